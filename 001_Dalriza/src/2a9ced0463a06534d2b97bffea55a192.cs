@@ -1,0 +1,417 @@
+using System;
+using System.Windows.Forms;
+
+public partial class WishesFormBase : ResultAreaForm.ResultAreaPage
+{
+  private GoalReviewSource questionManager;
+  private bool suppressFilter;
+  private string wishesGridTitle;
+
+  public WishesFormBase()
+  {
+    ownedComponents = null;
+    suppressFilter = false;
+    InitializeComponent();
+  }
+
+  protected override void InitializeControls()
+  {
+    base.InitializeControls();
+
+    wishGrid.Text = WishesGridTitle + wishGrid.Text;
+
+    wishGrid.SetCaption(WishesGridTitle + wishGrid.GetCaption());
+    wishGrid.SetSubCaption(WishesGridTitle + wishGrid.GetSubCaption());
+
+    RegisterRecordGrid(wishGrid);
+
+    GetRecordTypeCode().RegisterNonModifyControl(resultList);
+    GetRecordTypeCode().RegisterNonModifyControl(descriptionLabel);
+    GetRecordTypeCode().RegisterNonModifyControl(questionControl);
+
+    RegisterQuestionManager(QuestionManager, questionControl, null, null);
+  }
+
+  protected override void SaveData()
+  {
+    base.SaveData();
+
+    wishGrid.UpdateData();
+  }
+
+  protected override bool ValidateData()
+  {
+    if (!base.ValidateData())
+    {
+      return false;
+    }
+
+    return true;
+  }
+
+  protected override void SelectedResultAreaChanged()
+  {
+    CurrentItemNumber = 0;
+
+    if (GetRecordTypeCode().GetSelectedResultArea() != null)
+    {
+      descriptionLabel.Text = GetRecordTypeCode().GetSelectedResultArea().Description;
+    }
+
+    suppressFilter = true;
+
+    try
+    {
+      resultList.SelectMatchingItem(GetRecordTypeCode().GetSelectedResultAreaId(), 0);
+    }
+    finally
+    {
+      suppressFilter = false;
+    }
+
+    UpdateItemInfo();
+  }
+
+  protected override void Dispose(bool on)
+  {
+    if (on && ownedComponents != null)
+    {
+      ownedComponents.Dispose();
+    }
+
+    base.Dispose(on);
+  }
+
+  protected virtual GoalReviewSource QuestionManager
+  {
+    get
+    {
+      return questionManager;
+    }
+    set
+    {
+      questionManager = value;
+    }
+  }
+
+  protected virtual WishCollection WishCollection
+  {
+    get
+    {
+      return null;
+    }
+  }
+
+  protected virtual string WishesGridTitle
+  {
+    get
+    {
+      return wishesGridTitle;
+    }
+    set
+    {
+      wishesGridTitle = value;
+    }
+  }
+
+  private void ResultList_SelectedValueChanged(object senderValue, System.EventArgs eValue)
+  {
+    if (InitializingComplete || Saving || suppressFilter)
+    {
+      return;
+    }
+
+    if (resultList.SelectedItemValue != null)
+    {
+      GetRecordTypeCode().FilterOnResultAreaId(resultList.SelectedItemValue);
+    }
+  }
+}
+
+public class WishesPrimaryForm : WishesFormBase
+{
+  public WishesPrimaryForm()
+  {
+  }
+
+  protected override void InitializeControls()
+  {
+    QuestionManager = GetRecordTypeCode().GetQuaternaryItemGroup();
+
+    WishesGridTitle = TextFormatter.Combine("Reason", "Wishes");
+
+    base.InitializeControls();
+  }
+
+  protected override WishCollection WishCollection
+  {
+    get
+    {
+      return GetRecordTypeCode().GetDontWantAndDontHaveFilter();
+    }
+  }
+}
+
+public class WishesSecondaryForm : WishesFormBase
+{
+  public WishesSecondaryForm()
+  {
+  }
+
+  protected override void InitializeControls()
+  {
+    QuestionManager = GetRecordTypeCode().GetSecondaryItemGroup();
+
+    WishesGridTitle = TextFormatter.Combine("Outcome", "Wishes");
+
+    base.InitializeControls();
+  }
+
+  protected override WishCollection WishCollection
+  {
+    get
+    {
+      return GetRecordTypeCode().HasMasterForm();
+    }
+  }
+}
+
+public partial class ResultGridForm : ResultAreaForm.ResultAreaPage
+{
+  private bool suppressFilter;
+
+  public ResultGridForm()
+  {
+    ownedComponents = null;
+
+    suppressFilter = false;
+
+    InitializeComponent();
+  }
+
+  protected override void InitializeControls()
+  {
+    base.InitializeControls();
+
+    RegisterRecordGrid(resultGrid, true);
+
+    GetRecordTypeCode().RegisterNonModifyControl(resultList);
+    GetRecordTypeCode().RegisterNonModifyControl(descriptionLabel);
+  }
+
+  protected override void SaveData()
+  {
+    base.SaveData();
+
+    resultGrid.UpdateData();
+  }
+
+  protected override bool ValidateData()
+  {
+    if (!base.ValidateData())
+    {
+      return false;
+    }
+
+    return true;
+  }
+
+  protected override void GetRecordCellAppearancePriorityInfo(RecordEditForm record, long columnIndex, ref int priority, ref bool indeterminatePriority, ref bool lowestPriority, ref bool highestPriority)
+  {
+    var wish = record as ResultAreaWish;
+
+    if (wish != null)
+    {
+      priority = wish.Priority;
+      indeterminatePriority = false;
+    }
+  }
+
+  protected override void SelectedResultAreaChanged()
+  {
+    CurrentItemNumber = 0;
+
+    if (GetRecordTypeCode().GetSelectedResultArea() != null)
+    {
+      descriptionLabel.Text = GetRecordTypeCode().GetSelectedResultArea().Description;
+    }
+
+    suppressFilter = true;
+
+    try
+    {
+      resultList.SelectMatchingItem(GetRecordTypeCode().GetSelectedResultAreaId(), 0);
+    }
+    finally
+    {
+      suppressFilter = false;
+    }
+  }
+
+  protected override void Dispose(bool on)
+  {
+    if (on && ownedComponents != null)
+    {
+      ownedComponents.Dispose();
+    }
+
+    base.Dispose(on);
+  }
+
+  private void ResultList_SelectedValueChanged(object senderValue, System.EventArgs eValue)
+  {
+    if (InitializingComplete || Saving || suppressFilter)
+    {
+      return;
+    }
+
+    if (resultList.SelectedItemValue != null)
+    {
+      GetRecordTypeCode().FilterOnResultAreaId(resultList.SelectedItemValue);
+    }
+  }
+}
+
+public partial class ResultGridSecondaryForm : ResultAreaForm.ResultAreaPage
+{
+  private bool suppressFilter;
+
+  public ResultGridSecondaryForm()
+  {
+    ownedComponents = null;
+
+    suppressFilter = false;
+
+    InitializeComponent();
+  }
+
+  protected override void InitializeControls()
+  {
+    base.InitializeControls();
+
+    RegisterRecordGrid(resultGrid, true);
+
+    GetRecordTypeCode().RegisterNonModifyControl(resultList);
+    GetRecordTypeCode().RegisterNonModifyControl(descriptionLabel);
+  }
+
+  protected override void SaveData()
+  {
+    base.SaveData();
+
+    resultGrid.UpdateData();
+  }
+
+  protected override bool ValidateData()
+  {
+    if (!base.ValidateData())
+    {
+      return false;
+    }
+
+    return true;
+  }
+
+  protected override void GetRecordCellAppearancePriorityInfo(RecordEditForm record, long columnIndex, ref int priority, ref bool indeterminatePriority, ref bool lowestPriority, ref bool highestPriority)
+  {
+    var wish = record as ResultAreaWish;
+
+    if (wish != null)
+    {
+      priority = wish.Priority;
+      indeterminatePriority = false;
+    }
+  }
+
+  protected override void SelectedResultAreaChanged()
+  {
+    CurrentItemNumber = 0;
+
+    if (GetRecordTypeCode().GetSelectedResultArea() != null)
+    {
+      descriptionLabel.Text = GetRecordTypeCode().GetSelectedResultArea().Description;
+    }
+
+    suppressFilter = true;
+
+    try
+    {
+      resultList.SelectMatchingItem(GetRecordTypeCode().GetSelectedResultAreaId(), 0);
+    }
+    finally
+    {
+      suppressFilter = false;
+    }
+  }
+
+  protected override void Dispose(bool on)
+  {
+    if (on && ownedComponents != null)
+    {
+      ownedComponents.Dispose();
+    }
+
+    base.Dispose(on);
+  }
+
+  private void ResultList_SelectedValueChanged(object senderValue, System.EventArgs eValue)
+  {
+    if (InitializingComplete || Saving || suppressFilter)
+    {
+      return;
+    }
+
+    if (resultList.SelectedItemValue != null)
+    {
+      GetRecordTypeCode().FilterOnResultAreaId(resultList.SelectedItemValue);
+    }
+  }
+}
+
+public class WishesTertiaryForm : WishesFormBase
+{
+  public WishesTertiaryForm()
+  {
+  }
+
+  protected override void InitializeControls()
+  {
+    QuestionManager = GetRecordTypeCode().GetPrimaryItemGroup();
+
+    WishesGridTitle = TextFormatter.Combine("Next Action", "Wishes");
+
+    base.InitializeControls();
+  }
+
+  protected override WishCollection WishCollection
+  {
+    get
+    {
+      return GetRecordTypeCode().GetRecordTypeCode();
+    }
+  }
+}
+
+public class WishesQuaternaryForm : WishesFormBase
+{
+  public WishesQuaternaryForm()
+  {
+  }
+
+  protected override void InitializeControls()
+  {
+    QuestionManager = GetRecordTypeCode().GetTertiaryItemGroup();
+
+    WishesGridTitle = TextFormatter.Combine("Accomplished", StringDecoder.DecodeString("\r;4.z;4>z\u0012;,?"));
+
+    base.InitializeControls();
+  }
+
+  protected override WishCollection WishCollection
+  {
+    get
+    {
+      return GetRecordTypeCode().GetWantAndHaveFilter();
+    }
+  }
+}

@@ -1,0 +1,1292 @@
+public partial class AppointmentForm : ScheduleContext.CalendarFormBase {
+    /// <summary>
+    /// Initializes a new instance of the form.
+    /// </summary>
+    public AppointmentForm() {
+        components = null;
+
+        // This call is required by the Windows.Forms Designer.
+        this.InitializeComponent();
+
+        this.m_HorizontalSpringer = new SpringerLayout(this.components);
+        m_HorizontalSpringer.SetContainer(m_UpperPanel);
+        m_HorizontalSpringer.SetOrientation(Dalriza.Common.Layout.SpringerOrientation.Horizontal);
+        m_HorizontalSpringer.AddControl(m_LeftPanel, 0.75);
+        m_HorizontalSpringer.AddControl(m_RightPanel, 1d);
+
+        this.m_VerticalSpringer = new SpringerLayout(this.components);
+        m_VerticalSpringer.SetContainer(m_MainPanel);
+        m_VerticalSpringer.SetOrientation(Dalriza.Common.Layout.SpringerOrientation.Horizontal);
+        m_VerticalSpringer.AddControl(m_UpperPanel, 0.75);
+        m_VerticalSpringer.AddControl(m_LowerPanel, 1d);
+    }
+
+    #region Windows.Forms Class Initialization
+
+
+    protected override void InitializeControls() {
+        base.InitializeControls();
+
+        RegisterRecordGrid(m_AppointmentsGrid);
+        RegisterRecordGrid(m_ResultsGrid);
+
+        base.GetResultAreaManager().RegisterNonModifyControl(turtleIcon);
+        base.GetResultAreaManager().RegisterNonModifyControl(m_TitleLabel);
+        base.GetResultAreaManager().RegisterNonModifyControl(m_MissionStatementEditor);
+    }
+
+    #endregion
+
+    protected override void LoadData(bool on) {
+        base.LoadData(on);
+        base.GetResultAreaManager();
+
+        switch (on) {
+            case true: {
+                RegisterRecordTable((RecordTable) GetMainDatabase().GetTables().GetResultAreaTable());
+
+                m_Appointments = new AppointmentCollection(GetMainDatabase(), null);
+                m_AppointmentsGrid.SetRecordCollection(m_Appointments);
+                m_AppointmentsGrid.SetRecordView(this.GetDocument().GetRecordView(210L));
+
+                m_Results = new DeletionCollection(GetMainDatabase(), null);
+                m_ResultsGrid.SetRecordCollection(m_Results);
+                m_ResultsGrid.SetRecordView(this.GetDocument().GetRecordView(7000L));
+                break;
+            }
+        }
+
+        if (((WizardForm.WizardPage) this).IsDetailsEnabled() == null) {
+            this.ItemSource(new ReasonBase(base.GetResultAreaManager().GetOwner()));
+            CurrentItemNumber = 0;
+        } else {
+            SelectedResultAreaChanged();
+        }
+    }
+
+    protected override void SaveData() {
+        base.SaveData();
+
+        if (m_SelectedArea != null) {
+            m_SelectedArea.MissionStatement = m_MissionStatementEditor.GetContent();
+            base.GetResultAreaManager().SetAreaActive(m_SelectedArea, m_ActiveCheckBox.Checked);
+        }
+
+        m_AppointmentsGrid.UpdateData();
+        m_ResultsGrid.UpdateData();
+    }
+
+    protected override bool ValidateData() {
+        if (!base.ValidateData()) {
+            return false;
+        }
+
+        return true;
+    }
+
+    protected override void UpdateItemInfo() {
+        base.UpdateItemInfo();
+
+        SelectedResultAreaChanged();
+    }
+
+    protected override void UpdateRowCellAppearance(ScheduleItem grid, ScheduleItem.GridRow row) {
+        base.UpdateRowCellAppearance(grid, row);
+
+        if (grid == m_ResultsGrid) {
+            Project project = (Project) row.GetListObject();
+            if (project != null && row.GetGridRow().Cells.Exists(StringLookup.Get("\t92?>/6?\t.;./)\u000E?\"."))) {
+                row.GetGridRow().Cells[StringLookup.Get("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = Project.GetStateColor(project.GetState(), this.GetDocument());
+            }
+        }
+    }
+
+    protected override void Dispose(bool on) {
+        if (on && components != null) {
+            components.Dispose();
+        }
+        base.Dispose(on);
+    }
+
+    /// <summary>
+    /// The name of the item. Used to find the current selected item in the toolbars.
+    /// </summary>
+    protected override string ToolbarItemName {
+        get {
+            return this.GetDocument().GetName();
+        }
+    }
+
+    private void m_TextChangeComponent_TextChanged(object sender, System.EventArgs e) {
+        if (m_SelectedArea != null) {
+            m_SelectedArea.MissionStatement = m_MissionStatementEditor.GetContent();
+        }
+    }
+
+    private void m_CheckChangeComponent_CheckChanged(object sender, System.EventArgs e) {
+        if (m_SelectedArea != null) {
+            base.GetResultAreaManager().SetAreaActive(m_SelectedArea, m_ActiveCheckBox.Checked);
+        }
+    }
+
+    private void m_ResultsGrid_RecolorRow(object sender, TimeChartRecord e) {
+        Project project = e.IsDetailsEnabled() as Project;
+        if (project != null) {
+            ProjectGridForm.ApplyEffort(this.GetDocument(), project);
+        }
+    }
+}
+
+public partial class AppointmentRecord : RecordDetailsForm {
+    public static Appointment GetAppointmentById(DatabaseContext db, System.Guid recordId) {
+        return db.GetTables().GetAppointmentTable().Find(recordId);
+    }
+
+    public static Appointment[] GetAppointmentsByCriteria(DatabaseContext db, Dalriza.Record.RecordSelectCriteria criteria) {
+        return db.GetTables().GetAppointmentTable().Select(criteria);
+    }
+
+    public override System.Reflection.PropertyInfo GetProperty(string name) {
+        AchieveDatabase db = Database;
+        return db.GetTables().GetAppointmentTable().GetProperty(name);
+    }
+
+    public override System.Reflection.PropertyInfo[] GetProperties(params string[] names) {
+        AchieveDatabase db = Database;
+        return db.GetTables().GetAppointmentTable().GetProperties(names);
+    }
+
+    /// <summary>
+    /// Gets the record value from the data row. If the value was null, returns null, otherwise returns the data row value.
+    /// </summary>
+    /// <param name="row">The row.</param>
+    public static object GetRowValue(System.Data.DataRow row) {
+        object recordId = row[StringLookup.Get("\u001B**534.7?4.\u0013>")];
+        if (recordId is System.DBNull) {
+            return null;
+        }
+        return recordId;
+    }
+
+    /// <summary>
+    /// Gets the record value from the data row. If the value was null, returns null, otherwise returns the data row value.
+    /// </summary>
+    /// <param name="row">The row.</param>
+    public static object GetRowValue(System.Data.DataRow row, System.Data.DataRowVersion version) {
+        object recordId = row[StringLookup.Get("\u001B**534.7?4.\u0013>"), version];
+        if (recordId is System.DBNull) {
+            return null;
+        }
+        return recordId;
+    }
+
+    protected override void InitializeDatabaseTable() {
+        System.Data.DataSet set = DataSet;
+        if (set != null) {
+            AchieveDatabase db = (AchieveDatabase) ((System.Collections.Hashtable) set.ExtendedProperties)[StringLookup.Get("\u001E;.;8;)?")];
+            if (db != null) {
+                SetDatabaseTable((RecordTable) db.GetTables().GetAppointmentTable());
+            }
+        }
+    }
+
+    /// <summary>
+    /// Gets the record id for this record. A BusinessRecord is uniquely identified with a record id.
+    /// </summary>
+    /// <value>The record id.</value>
+    [RecurringCalendarEvent("RecordId")]
+    public override object RecordId {
+        get {
+            return AppointmentId;
+        }
+        set {
+            AppointmentId = (System.Guid) value;
+        }
+    }
+
+    [TimeChart("Subject")]
+    [BusyAppointment("Subject")]
+    public virtual string Subject {
+        get {
+            object value = this[1];
+            if (value is System.DBNull) {
+                return System.String.Empty;
+            }
+            return (string) value;
+        }
+        set {
+            this[1] = value;
+        }
+    }
+
+    [TimeChart("Location")]
+    [BusyAppointment("Location")]
+    public virtual string Location {
+        get {
+            object value = this[2];
+            if (value is System.DBNull) {
+                return System.String.Empty;
+            }
+            return (string) value;
+        }
+        set {
+            this[2] = value;
+        }
+    }
+
+    [TimeChart("Keywords")]
+    [BusyAppointment("Keywords")]
+    public virtual string Keywords {
+        get {
+            object value = this[3];
+            if (value is System.DBNull) {
+                return System.String.Empty;
+            }
+            return (string) value;
+        }
+        set {
+            this[3] = value;
+        }
+    }
+
+    [TimeChart("IsAllDayEvent")]
+    [BusyAppointment("IsAllDayEvent")]
+    public virtual bool IsAllDayEvent {
+        get {
+            object value = this[4];
+            if (value is System.DBNull) {
+                return false;
+            }
+            return (bool) value;
+        }
+        set {
+            this[4] = value;
+        }
+    }
+
+    [TimeChart("HasStartDateTime")]
+    public virtual bool HasStartDateTime {
+        get {
+            return !(this[5] is System.DBNull);
+        }
+    }
+
+    [TimeChart("HasEndDateTime")]
+    public virtual bool HasEndDateTime {
+        get {
+            return !(this[6] is System.DBNull);
+        }
+    }
+
+    [TimeChart("Priority")]
+    [BusyAppointment("Priority")]
+    public virtual int Priority {
+        get {
+            object value = this[7];
+            if (value is System.DBNull) {
+                return 100000;
+            }
+            return System.Math.Min((int) value, 100000);
+        }
+        set {
+            this[7] = value;
+        }
+    }
+
+    [BusyAppointment("MeetingId")]
+    [TimeChart("MeetingId")]
+    public virtual int MeetingId {
+        get {
+            object value = this[9];
+            if (value is System.DBNull) {
+                return 0;
+            }
+            return (int) value;
+        }
+        set {
+            this[9] = value;
+        }
+    }
+
+    [BusyAppointment("HasReminder")]
+    [TimeChart("HasReminder")]
+    public virtual bool HasReminder {
+        get {
+            object value = this[10];
+            if (value is System.DBNull) {
+                return false;
+            }
+            return (bool) value;
+        }
+        set {
+            this[10] = value;
+        }
+    }
+
+    [TimeChart("ReminderTime")]
+    [BusyAppointment("ReminderTime")]
+    public virtual int ReminderTime {
+        get {
+            object value = this[11];
+            if (value is System.DBNull) {
+                return 0;
+            }
+            return (int) value;
+        }
+        set {
+            this[11] = value;
+        }
+    }
+
+    [TimeChart("ReminderSound")]
+    [BusyAppointment("ReminderSound")]
+    public virtual string ReminderSound {
+        get {
+            object value = this[12];
+            if (value is System.DBNull) {
+                return System.String.Empty;
+            }
+            return (string) value;
+        }
+        set {
+            this[12] = value;
+        }
+    }
+
+    [TimeChart("ShowTimeAs")]
+    public virtual Dalriza.Achieve.DWP.ShowTimeAs ShowTimeAs {
+        get {
+            object value = this[13];
+            if (value is System.DBNull) {
+                return Dalriza.Achieve.DWP.ShowTimeAs.Busy;
+            }
+            return (Dalriza.Achieve.DWP.ShowTimeAs) (int) value;
+        }
+        set {
+            this[13] = (int) value;
+        }
+    }
+
+    [BusyAppointment("ShowTimeAs")]
+    public virtual int ShowTimeAsAsint {
+        get {
+            return (int) ShowTimeAs;
+        }
+        set {
+            ShowTimeAs = (Dalriza.Achieve.DWP.ShowTimeAs) value;
+        }
+    }
+
+    public static string ShowTimeAsToText(Dalriza.Achieve.DWP.ShowTimeAs value) {
+        return ResourceAvailability.GetEnumText(value);
+    }
+
+    public static Dalriza.Achieve.DWP.ShowTimeAs ShowTimeAsFromText(string value) {
+        return (Dalriza.Achieve.DWP.ShowTimeAs) ResourceAvailability.ParseEnumText(typeof(Dalriza.Achieve.DWP.ShowTimeAs), value);
+    }
+
+    [TimeChart("ShowTimeAsText")]
+    [RecurringCalendarEvent("ShowTimeAsText")]
+    public virtual string ShowTimeAsText {
+        get {
+            return ShowTimeAsToText(ShowTimeAs);
+        }
+        set {
+            ShowTimeAs = ShowTimeAsFromText(value);
+        }
+    }
+
+    [BusyAppointment("BillingInformation")]
+    [TimeChart("BillingInformation")]
+    public virtual string BillingInformation {
+        get {
+            object value = this[14];
+            if (value is System.DBNull) {
+                return System.String.Empty;
+            }
+            return (string) value;
+        }
+        set {
+            this[14] = value;
+        }
+    }
+
+    [TimeChart("CompanyText")]
+    [BusyAppointment("CompanyText")]
+    public virtual string CompanyText {
+        get {
+            object value = this[15];
+            if (value is System.DBNull) {
+                return System.String.Empty;
+            }
+            return (string) value;
+        }
+        set {
+            this[15] = value;
+        }
+    }
+
+    [TimeChart("MileageInformation")]
+    [BusyAppointment("MileageInformation")]
+    public virtual string MileageInformation {
+        get {
+            object value = this[16];
+            if (value is System.DBNull) {
+                return System.String.Empty;
+            }
+            return (string) value;
+        }
+        set {
+            this[16] = value;
+        }
+    }
+
+    [TimeChart("Notes")]
+    [BusyAppointment("Notes")]
+    public virtual string Notes {
+        get {
+            object value = this[17];
+            if (value is System.DBNull) {
+                return System.String.Empty;
+            }
+            return (string) value;
+        }
+        set {
+            this[17] = value;
+        }
+    }
+
+    [TimeChart("ActualWorkTime")]
+    [BusyAppointment("ActualWorkTime")]
+    public virtual int ActualWorkTime {
+        get {
+            object value = this[19];
+            if (value is System.DBNull) {
+                return 0;
+            }
+            return (int) value;
+        }
+        set {
+            this[19] = value;
+        }
+    }
+
+    [BusyAppointment("EvaluationScore")]
+    [TimeChart("EvaluationScore")]
+    public virtual int EvaluationScore {
+        get {
+            object value = this[20];
+            if (value is System.DBNull) {
+                return 0;
+            }
+            return (int) value;
+        }
+        set {
+            this[20] = value;
+        }
+    }
+
+    [BusyAppointment("EvaluationNotes")]
+    [TimeChart("EvaluationNotes")]
+    public virtual string EvaluationNotes {
+        get {
+            object value = this[21];
+            if (value is System.DBNull) {
+                return System.String.Empty;
+            }
+            return (string) value;
+        }
+        set {
+            this[21] = value;
+        }
+    }
+
+    [TimeChart("IsMVP")]
+    [BusyAppointment("IsMVP")]
+    public virtual bool IsMVP {
+        get {
+            object value = this[22];
+            if (value is System.DBNull) {
+                return false;
+            }
+            return (bool) value;
+        }
+        set {
+            this[22] = value;
+        }
+    }
+
+    [BusyAppointment("IsRecurring")]
+    [TimeChart("IsRecurring")]
+    public virtual bool IsRecurring {
+        get {
+            object value = this[23];
+            if (value is System.DBNull) {
+                return false;
+            }
+            return (bool) value;
+        }
+        set {
+            this[23] = value;
+        }
+    }
+
+    [BusyAppointment("BreaksRecurrence")]
+    [TimeChart("BreaksRecurrence")]
+    public virtual bool BreaksRecurrence {
+        get {
+            object value = this[24];
+            if (value is System.DBNull) {
+                return false;
+            }
+            return (bool) value;
+        }
+        set {
+            this[24] = value;
+        }
+    }
+
+    [TimeChart("HasRecurrenceDate")]
+    public virtual bool HasRecurrenceDate {
+        get {
+            return !(this[26] is System.DBNull);
+        }
+    }
+
+    [TimeChart("IsForeign")]
+    [BusyAppointment("IsForeign")]
+    public virtual bool IsForeign {
+        get {
+            object value = this[27];
+            if (value is System.DBNull) {
+                return false;
+            }
+            return (bool) value;
+        }
+        set {
+            this[27] = value;
+        }
+    }
+
+    [TimeChart("IsPrivate")]
+    [BusyAppointment("IsPrivate")]
+    public virtual bool IsPrivate {
+        get {
+            object value = this[28];
+            if (value is System.DBNull) {
+                return false;
+            }
+            return (bool) value;
+        }
+        set {
+            this[28] = value;
+        }
+    }
+
+    [TimeChart("PTCTag")]
+    [BusyAppointment("PTCTag")]
+    public virtual System.Guid PTCTag {
+        get {
+            object value = this[29];
+            if (!(value is System.DBNull)) {
+                return (System.Guid) value;
+            }
+            return System.Guid.Empty;
+        }
+        set {
+            System.Guid guid = System.Guid.Empty;
+            if (guid.Equals(value)) {
+                this[29] = System.DBNull.Value;
+                return;
+            }
+            this[29] = value;
+        }
+    }
+
+    [TimeChart("HasLastExpiredReminder")]
+    public virtual bool HasLastExpiredReminder {
+        get {
+            return !(this[30] is System.DBNull);
+        }
+    }
+
+    [TimeChart("HasDateModified")]
+    public virtual bool HasDateModified {
+        get {
+            return !(this[31] is System.DBNull);
+        }
+    }
+
+    /// <summary>
+    /// Gets the label record that this appointment uses. This member is a lazy initialized member.
+    /// </summary>
+    /// <value>The label.</value>
+    public virtual StyledLabel Label {
+        get {
+            object dbParentId = LabelId;
+            if (_label != null) {
+                if (dbParentId != null && dbParentId.Equals(_labelDbParentId)) {
+                    return _label;
+                }
+                _label = null;
+                _labelDbParentId = dbParentId;
+            }
+            AchieveDatabase db = Database;
+            if (db != null) {
+                _label = db.GetTables().GetLabelTable().Find(dbParentId);
+                _labelDbParentId = dbParentId;
+            }
+            return _label;
+        }
+    }
+
+    public virtual Project MasterProject {
+        get {
+            object dbParentId = ProjectId;
+            if (_projectAppointment != null) {
+                if (dbParentId != null && dbParentId.Equals(_projectAppointmentDbParentId)) {
+                    return _projectAppointment;
+                }
+                _projectAppointment = null;
+                _projectAppointmentDbParentId = dbParentId;
+            }
+            AchieveDatabase db = Database;
+            if (db != null) {
+                _projectAppointment = db.GetTables().GetProjectTable().Find(dbParentId);
+                _projectAppointmentDbParentId = dbParentId;
+            }
+            return _projectAppointment;
+        }
+    }
+
+    public virtual RecurrenceRule RecurrenceRecord {
+        get {
+            object dbParentId = RecurrenceId;
+            if (_recurrenceAppointment != null) {
+                if (dbParentId != null && dbParentId.Equals(_recurrenceAppointmentDbParentId)) {
+                    return _recurrenceAppointment;
+                }
+                _recurrenceAppointment = null;
+                _recurrenceAppointmentDbParentId = dbParentId;
+            }
+            AchieveDatabase db = Database;
+            if (db != null) {
+                _recurrenceAppointment = db.GetTables().GetRecurrenceTable().Find(dbParentId);
+                _recurrenceAppointmentDbParentId = dbParentId;
+            }
+            return _recurrenceAppointment;
+        }
+    }
+
+    public override int RecordType {
+        get {
+            return 0;
+        }
+    }
+
+    public static int IsDetailsEnabled {
+        get {
+            return 0;
+        }
+    }
+
+    /// <summary>
+    /// Gets or sets the parent collection this record is a member of.
+    /// </summary>
+    /// <value>The parent collection.</value>
+    public virtual IRecordPrioritizer Collection {
+        get {
+            return (IRecordPrioritizer) this.ParentCollection;
+        }
+        set {
+            this.ParentCollection = value;
+        }
+    }
+
+    /// <summary>
+    /// Gets the database this record is a member of. This member returns null if the record is not attached to the database.
+    /// </summary>
+    public virtual AchieveDatabase Database {
+        get {
+            return (AchieveDatabase) DatabaseBase;
+        }
+    }
+
+    public class SchemaInfo {
+    }
+}
+
+public partial class Appointment : AppointmentRecord {
+    /// <summary>
+    /// Initializes a new instance of the Appointment class.
+    /// </summary>
+    public Appointment(System.Data.DataRowView row): base(row) {
+    }
+
+    public Appointment(System.Data.DataRow row): base(row) {
+    }
+
+    public Appointment(AchieveDatabase db): base(db) {
+    }
+
+    public Appointment(Appointment record): base(record) {
+    }
+
+    public static new NoteEditorView GetRowValue(System.Data.DataRow row) {
+        AchieveDatabase db = DatabaseContext.GetDatabase(row.Table.DataSet);
+        Appointment appointment = db.GetTables().GetAppointmentTable().GetRecord(row);
+        return new NoteEditorView(appointment.AppointmentId);
+    }
+
+    public NoteEditorView GetAppointmentId() {
+        return new NoteEditorView(AppointmentId);
+    }
+
+    public RecurrenceRule GetRecurrence() {
+        return RecurrenceRecord;
+    }
+
+    /// <summary>
+    /// Separates the appointment out of the recurrence pattern. To do this,
+    /// the RecurrenceDate appointment in the recurrence pattern is marked as
+    /// deleted and the appointment is turned into a normal appointment by
+    /// calling MakeNonRecurring.
+    /// </summary>
+    public virtual void SeparateFromRecurrence() {
+        DeleteAppointmentOccurrence(RecurrenceDate, false);
+        MakeNonRecurring(false);
+    }
+
+    /// <summary>
+    /// Creates a background brush for the appointment for placing into a grid cell or calendar appointment.
+    /// </summary>
+    public virtual System.Drawing.Brush CreateBackgroundBrush() {
+        StyledLabel label = Label;
+        if (label != null) {
+            return label.CreateBrush();
+        }
+        Project project = MasterProject;
+        if (project != null && project.HasLabel) {
+            return project.CreateLabelBrush();
+        }
+        return ((System.Drawing.Brush) System.Drawing.Brushes.White.Clone());
+    }
+
+    /// <summary>
+    /// Creates the timebar brush to show the user info on their time availability.
+    ///
+    ///  Free, Busy and Out of Office appointments get a solid color, Tentative appointments
+    ///  get a hatched pattern.
+    /// </summary>
+    public virtual System.Drawing.Brush CreateTimeBarBrush() {
+        switch (ShowTimeAs) {
+            case Dalriza.Achieve.DWP.ShowTimeAs.Free: {
+                return new System.Drawing.SolidBrush(_free);
+            }
+            case Dalriza.Achieve.DWP.ShowTimeAs.Busy: {
+                return new System.Drawing.SolidBrush(_busy);
+            }
+            case Dalriza.Achieve.DWP.ShowTimeAs.Tentative: {
+                return new System.Drawing.Drawing2D.HatchBrush(_tentativeStyle, _tentativeForeColor, _tentativeBackColor);
+            }
+            case Dalriza.Achieve.DWP.ShowTimeAs.OutOfOffice: {
+                return new System.Drawing.SolidBrush(_outOfOffice);
+            }
+            default: {
+                return ((System.Drawing.Brush) System.Drawing.Brushes.Blue.Clone());
+            }
+        }
+    }
+
+    /// <param name="source"></param>
+    /// <param name="copyTime"></param>
+    public virtual void CopyContent(Appointment source, bool copyTime) {
+        Subject = source.Subject;
+        Location = source.Location;
+        Keywords = source.Keywords;
+        IsAllDayEvent = source.IsAllDayEvent;
+        if (copyTime) {
+            StartDateTime = source.StartDateTime;
+            EndDateTime = source.EndDateTime;
+        }
+        Priority = source.Priority;
+        LabelId = source.LabelId;
+        MeetingId = source.MeetingId;
+        HasReminder = source.HasReminder;
+        ReminderTime = source.ReminderTime;
+        ReminderSound = source.ReminderSound;
+        ShowTimeAs = source.ShowTimeAs;
+        BillingInformation = source.BillingInformation;
+        CompanyText = source.CompanyText;
+        MileageInformation = source.MileageInformation;
+        Notes = source.Notes;
+        ProjectId = source.ProjectId;
+        ActualWorkTime = source.ActualWorkTime;
+        EvaluationScore = source.EvaluationScore;
+        EvaluationNotes = source.EvaluationNotes;
+        IsMVP = source.IsMVP;
+        IsForeign = source.IsForeign;
+        IsPrivate = source.IsPrivate;
+    }
+
+    public virtual System.DateTime GetReminderTime() {
+        System.DateTime dueTime = GetReminderDueTime();
+        if (HasReminder) {
+            return dueTime.AddMinutes(-ReminderTime);
+        }
+        return dueTime;
+    }
+
+    public virtual System.DateTime GetReminderDueTime() {
+        System.DateTime startTime = StartDateTime;
+        if (IsRecurring) {
+            RecurrenceRule pattern = RecurrenceRecord;
+            if (pattern != null) {
+                if (!HasLastExpiredReminder) {
+                    LastExpiredReminder = System.DateTime.Today.AddDays(-1);
+                }
+                System.DateTime date = LastExpiredReminder.Date;
+                if (pattern.GetNextReminderDate(HasLastExpiredReminder, ref date)) {
+                    startTime = DurationParser.CombineDateAndTime(date, startTime);
+                } else {
+                    return System.DateTime.MaxValue;
+                }
+            }
+        }
+        return startTime;
+    }
+
+    public virtual void InitializeReminder() {
+        if (HasStartDateTime) {
+            HasReminder = true;
+            ReminderTime = 15;
+        }
+    }
+
+    public virtual void DismissReminder() {
+        if (IsRecurring && HasReminder) {
+            System.DateTime dueTime = GetReminderDueTime();
+            if (dueTime < System.DateTime.Today && DurationParser.DaysBetween(dueTime, System.DateTime.Today) > 5) {
+                dueTime = System.DateTime.Today.AddDays(-5);
+            }
+            LastExpiredReminder = dueTime;
+            if (! HasNextReminderDate) {
+                HasReminder = false;
+            }
+        } else {
+            HasReminder = false;
+            LastExpiredReminder = StartDateTime;
+        }
+    }
+
+    public void SetSubjectFromNames(System.Collections.ArrayList records) {
+        System.Text.StringBuilder subject = new System.Text.StringBuilder("A call with  ");
+        foreach (Person2 record in records) {
+            subject.AppendFormat("{0}, ", record.FullName);
+        }
+        subject.Remove(subject.Length - 2, 2);
+        Subject = subject.ToString();
+
+        // appointment date/time
+        System.DateTime now = System.DateTime.Now;
+        StartDateTime = new System.DateTime(now.Year, now.Month, now.Day, (now.Hour < 23) ? (now.Hour + 1) : now.Hour, 0, 0);
+        EndDateTime = StartDateTime.AddMinutes(30);
+
+        // reminder
+        HasReminder = true;
+        ReminderTime = 15;
+    }
+
+    protected override void OnRecordChanged() {
+        DateModified = System.DateTime.Now;
+    }
+
+    /// <summary>
+    /// Gets the display text for the appointment.
+    /// </summary>
+    public virtual string DisplayText {
+        get {
+            System.Text.StringBuilder display = new System.Text.StringBuilder();
+            Project project = MasterProject;
+            if (Subject.Length > 0) {
+                display.Append(Subject);
+                if (project != null) {
+                    display.Append(StringLookup.Get("zr"));
+                    display.Append(project.Name);
+                    display.Append(StringLookup.Get("s"));
+                }
+            } else if (project != null) {
+                display.Append(StringLookup.Get("r"));
+                display.Append(project.Name);
+                display.Append(StringLookup.Get("s"));
+            }
+            if (Location.Length > 0) {
+                display.Append(StringLookup.Get("z\u001Az"));
+                display.Append(Location);
+            }
+            return display.ToString();
+        }
+    }
+
+    public new string IsDetailsEnabled {
+        get {
+            System.Text.StringBuilder text = new System.Text.StringBuilder();
+            Project project = MasterProject;
+            if (Subject.Length > 0) {
+                text.Append(Subject);
+                if (project != null) {
+                    text.Append(StringLookup.Get("zr"));
+                    text.Append(project.Name);
+                    text.Append(StringLookup.Get("s"));
+                }
+            } else if (project != null) {
+                text.Append(StringLookup.Get("r"));
+                text.Append(project.Name);
+                text.Append(StringLookup.Get("s"));
+            }
+            return text.ToString();
+        }
+    }
+
+    public override string Keywords {
+        get {
+            return base.Keywords;
+        }
+        set {
+            base.Keywords = ResourceAssociation.ParseKeywords(value);
+        }
+    }
+
+    public virtual bool HasNextReminderDate {
+        get {
+            if (IsRecurring) {
+                RecurrenceRule pattern = RecurrenceRecord;
+                if (pattern != null) {
+                    System.DateTime date = LastExpiredReminder.Date;
+                    if (pattern.GetNextReminderDate(HasLastExpiredReminder, ref date)) {
+                        return true;
+                    }
+                    return false;
+                }
+            }
+            return false;
+        }
+    }
+
+    public override System.DateTime DateModified {
+        set {
+            base.DateModified = value;
+            if (BreaksRecurrence) {
+                RecurrenceRule pattern = RecurrenceRecord;
+                if (pattern != null) {
+                    pattern.DateModified = value;
+                }
+            }
+        }
+    }
+
+    static Appointment() {
+        _free = System.Drawing.Color.White;
+        _busy = System.Drawing.Color.Blue;
+        _outOfOffice = System.Drawing.Color.Purple;
+        _tentativeForeColor = System.Drawing.Color.White;
+        _tentativeBackColor = System.Drawing.Color.Blue;
+        _tentativeStyle = System.Drawing.Drawing2D.HatchStyle.WideUpwardDiagonal;
+    }
+
+    public class ExtendedSchema : AppointmentRecord.SchemaInfo {
+    }
+}
+
+public partial class TimeChartAppointment : Appointment2 {
+    public TimeChartAppointment(NoteEditorView appointmentId, Appointment source): base(appointmentId) {
+        _isRecurring = false;
+        _source = source;
+        _isRecurring = _source.IsRecurring;
+        Update();
+    }
+
+    public TimeChartAppointment(TimeChartAppointment source): base(source) {
+        _isRecurring = false;
+        _source = source._source;
+        _isRecurring = _source.IsRecurring;
+    }
+
+    public override NoteItem CloneAppointment() {
+        TimeChartAppointment clone = new TimeChartAppointment(this);
+        return clone;
+    }
+
+    public override ITimeChartArea CloneTimeChartArea() {
+        ITimeChartArea clone = new TimeChartAppointment(this);
+        return clone;
+    }
+
+    public override void Update() {
+        if (_source.HasStartDateTime) {
+            SetStartDateTime(_source.StartDateTime, false);
+        }
+        if (_source.HasEndDateTime) {
+            SetEndDateTime(_source.EndDateTime, true);
+        }
+        if (IsRecurring) {
+            AdjustInstanceDate(GetAppointmentId().RefreshEditorState());
+        }
+        SetText(_source.Subject);
+    }
+
+    /// <summary>
+    /// Creates a background brush for the appointment for placing into a grid cell or calendar appointment.
+    /// </summary>
+    public override System.Drawing.Brush CreateBackgroundBrush() {
+        return _source.CreateBackgroundBrush();
+    }
+
+    /// <summary>
+    /// Creates the timebar brush to show the user info on their time availability.
+    /// </summary>
+    public override System.Drawing.Brush CreateTimeBarBrush() {
+        return _source.CreateTimeBarBrush();
+    }
+
+    /// <param name="source"></param>
+    /// <param name="copyTime"></param>
+    public override void CopyContent(NoteItem source, bool copyTime) {
+        base.CopyContent(source, copyTime);
+        TimeChartAppointment sourceAppointment = source as TimeChartAppointment;
+        if (sourceAppointment != null) {
+            _source.CopyContent(sourceAppointment._source, copyTime);
+        }
+    }
+
+    public override void InitializeReminder() {
+        _source.InitializeReminder();
+    }
+
+    /// <summary>
+    /// When overridden in a derived class, gets a value indicating whether this appointment
+    /// is part of a recurring event.
+    /// </summary>
+    public override bool IsRecurring {
+        get {
+            return _isRecurring;
+        }
+    }
+
+    public Appointment GetAppointment() {
+        return _source;
+    }
+
+    public void SetAppointment(Appointment value) {
+        _source = value;
+    }
+
+    public override bool HasReminder {
+        get {
+            return _source.HasReminder;
+        }
+    }
+
+    public override bool IsMVP {
+        get {
+            return _source.IsMVP;
+        }
+    }
+
+    public override bool BreaksRecurrence {
+        get {
+            return _source.BreaksRecurrence;
+        }
+    }
+
+    public override Dalriza.Achieve.DWP.ShowTimeAs ShowTimeAs {
+        get {
+            return _source.ShowTimeAs;
+        }
+    }
+
+    public override string DisplayText {
+        get {
+            System.Text.StringBuilder display = new System.Text.StringBuilder(base.DisplayText);
+            if (_source.Location.Length > 0) {
+                display.Append(StringLookup.Get("z\u001Az"));
+                display.Append(_source.Location);
+            }
+            Project project = _source.MasterProject;
+            if (project != null && project.Name != GetText()) {
+                display.Append(StringLookup.Get("zr"));
+                display.Append(project.Name);
+                display.Append(StringLookup.Get("s"));
+            }
+            return display.ToString();
+        }
+    }
+
+    public override System.Guid AppointmentPTCTag {
+        get {
+            return _source.PTCTag;
+        }
+        set {
+            _source.PTCTag = value;
+        }
+    }
+}
+
+public partial class DeletionRecord : RecordDetailsForm {
+    public static DeletionEntry GetDeletionById(DatabaseContext db, System.Guid recordId) {
+        return db.GetTables().GetDeletionTable().Find(recordId);
+    }
+
+    public static DeletionEntry[] GetDeletionsByCriteria(DatabaseContext db, Dalriza.Record.RecordSelectCriteria criteria) {
+        return db.GetTables().GetDeletionTable().Select(criteria);
+    }
+
+    public override System.Reflection.PropertyInfo GetProperty(string name) {
+        AchieveDatabase db = Database;
+        return db.GetTables().GetDeletionTable().GetProperty(name);
+    }
+
+    public override System.Reflection.PropertyInfo[] GetProperties(params string[] names) {
+        AchieveDatabase db = Database;
+        return db.GetTables().GetDeletionTable().GetProperties(names);
+    }
+
+    /// <summary>
+    /// Gets the record value from the data row. If the value was null, returns null, otherwise returns the data row value.
+    /// </summary>
+    /// <param name="row">The row.</param>
+    public static object GetRowValue(System.Data.DataRow row) {
+        object recordId = row[StringLookup.Get("\u001E?6?.354\u0013>")];
+        if (recordId is System.DBNull) {
+            return null;
+        }
+        return recordId;
+    }
+
+    /// <summary>
+    /// Gets the record value from the data row. If the value was null, returns null, otherwise returns the data row value.
+    /// </summary>
+    /// <param name="row">The row.</param>
+    public static object GetRowValue(System.Data.DataRow row, System.Data.DataRowVersion version) {
+        object recordId = row[StringLookup.Get("\u001E?6?.354\u0013>"), version];
+        if (recordId is System.DBNull) {
+            return null;
+        }
+        return recordId;
+    }
+
+    protected override void InitializeDatabaseTable() {
+        System.Data.DataSet set = DataSet;
+        if (set != null) {
+            AchieveDatabase db = (AchieveDatabase) ((System.Collections.Hashtable) set.ExtendedProperties)[StringLookup.Get("\u001E;.;8;)?")];
+            if (db != null) {
+                SetDatabaseTable((RecordTable) db.GetTables().GetDeletionTable());
+            }
+        }
+    }
+
+    /// <summary>
+    /// Gets the record id for this record. A BusinessRecord is uniquely identified with a record id.
+    /// </summary>
+    /// <value>The record id.</value>
+    [RecurringCalendarEvent("RecordId")]
+    public override object RecordId {
+        get {
+            return DeletionId;
+        }
+        set {
+            DeletionId = (System.Guid) value;
+        }
+    }
+
+    [TimeChart("HasDate")]
+    public virtual bool HasDate {
+        get {
+            return !(this[2] is System.DBNull);
+        }
+    }
+
+    /// <summary>
+    /// Gets the recurrence record that with the recurrence id. This member is a lazy initialized member.
+    /// </summary>
+    /// <value>The recurrence record.</value>
+    public virtual RecurrenceRule RecurrenceRecord {
+        get {
+            object dbParentId = RecurrenceId;
+            if (_recurrence != null) {
+                if (dbParentId != null && dbParentId.Equals(_recurrenceDbParentId)) {
+                    return _recurrence;
+                }
+                _recurrence = null;
+                _recurrenceDbParentId = dbParentId;
+            }
+            AchieveDatabase db = Database;
+            if (db != null) {
+                _recurrence = db.GetTables().GetRecurrenceTable().Find(dbParentId);
+                _recurrenceDbParentId = dbParentId;
+            }
+            return _recurrence;
+        }
+    }
+
+    public override int RecordType {
+        get {
+            return 2;
+        }
+    }
+
+    public static int IsDetailsEnabled {
+        get {
+            return 2;
+        }
+    }
+
+    /// <summary>
+    /// Gets or sets the parent collection this record is a member of.
+    /// </summary>
+    /// <value>The parent collection.</value>
+    public virtual DeletionCollectionBase Collection {
+        get {
+            return (DeletionCollectionBase) this.ParentCollection;
+        }
+        set {
+            this.ParentCollection = value;
+        }
+    }
+
+    /// <summary>
+    /// Gets the database this record is a member of. This member returns null if the record is not attached to the database.
+    /// </summary>
+    public virtual AchieveDatabase Database {
+        get {
+            return (AchieveDatabase) DatabaseBase;
+        }
+    }
+
+    public class SchemaInfo {
+    }
+}
+
+public class DeletionEntry : DeletionRecord {
+    public DeletionEntry(AchieveDatabase db): base(db) {
+    }
+
+    public DeletionEntry(DeletionEntry source): base(source) {
+    }
+
+    public DeletionEntry(System.Data.DataRowView row): base(row) {
+    }
+
+    public DeletionEntry(System.Data.DataRow row): base(row) {
+    }
+
+    public override System.Guid RecurrenceId {
+        get {
+            System.Guid value = base.RecurrenceId;
+            return value;
+        }
+    }
+
+    public new class SchemaInfo : DeletionRecord.SchemaInfo {
+    }
+}

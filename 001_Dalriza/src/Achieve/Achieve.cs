@@ -1,0 +1,59 @@
+using System.Windows.Forms;
+
+using Infragistics.Excel;
+using Infragistics.Win;
+using Infragistics.Win.UltraWinChart;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinGrid.ExcelExport;
+using Infragistics.Win.UltraWinTabControl;
+using Infragistics.Win.UltraWinTree;
+using Infragistics.Win.UltraWinSchedule;
+using Infragistics.Win.UltraWinStatusBar;
+using Infragistics.Win.UltraWinTabbedMdi;
+using Infragistics.Win.UltraWinToolbars;
+using Infragistics.Win.UltraWinDock;
+using Infragistics.UltraChart.Resources;
+using Infragistics.Win.UltraWinPrintPreviewDialog;
+
+using Microsoft.Office.Interop.Outlook;
+
+using ActiproSoftware.Shared;
+using ActiproSoftware.Shared.UI;
+using ActiproSoftware.UIStudio;
+using ActiproSoftware.UIStudio.Bars;
+using ActiproSoftware.UIStudio.Dock;
+
+using Dalriza.Record;
+
+namespace Achieve
+{
+	public class ContactRecordCollection : Achieve.HistoryEntryList
+	{
+	    /// <summary>
+	    /// Passes the database and criteria unchanged to the base constructor and adds no state, so
+	    /// loading follows the base type alone.
+	    /// </summary>
+	    public ContactRecordCollection(Achieve.AchieveDatabase _hw,Dalriza.Record.RecordSelectCriteria crit) : base(_hw,crit)
+	    {
+	    }
+    }
+	/// <summary>
+	/// Adds no members of its own; every behaviour is inherited from Q.
+	/// </summary>
+	public class ContactRecordCollection2 : Achieve.Q
+	{
+	    public ContactRecordCollection2(Achieve.AchieveDatabase _hw,Dalriza.Record.RecordSelectCriteria crit) : base(_hw,crit)
+	    {
+	    }
+    }
+	/// <summary>
+	/// Also adds nothing to its base; only the type name tells it apart.
+	/// </summary>
+	public class ContactRecordCollection3 : Achieve.NotesEditor
+	{
+	    public ContactRecordCollection3(Achieve.AchieveDatabase _hw,Dalriza.Record.RecordSelectCriteria crit) : base(_hw,crit)
+	    {
+	    }
+    }
+}

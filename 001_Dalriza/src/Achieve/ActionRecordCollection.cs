@@ -1,0 +1,14 @@
+using System.Windows.Forms;
+using Dalriza.Logging;
+using Infragistics.Win.UltraWinGrid;
+
+namespace Achieve
+{
+	public class ActionRecordCollection : BenefitCollection
+	{
+		/// <summary>
+		/// Adds no members; database and criteria reach BenefitCollection unchanged.
+		/// </summary>
+		public ActionRecordCollection(AchieveDatabase database, Dalriza.Record.RecordSelectCriteria criteria) : base(database, criteria) { }
+	}
+}

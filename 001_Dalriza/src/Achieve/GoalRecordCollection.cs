@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+using Dalriza.Logging;
+
+namespace Achieve
+{
+	/// <summary>
+	/// Adds no members; all behaviour is inherited from GoalActionCollection.
+	/// </summary>
+	public class GoalRecordCollection : GoalActionCollection
+	{
+		public GoalRecordCollection(AchieveDatabase database, Dalriza.Record.RecordSelectCriteria criteria) : base(database, criteria) { }
+	}
+}

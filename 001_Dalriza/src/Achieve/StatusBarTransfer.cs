@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+using Dalriza.Logging;
+
+namespace Achieve
+{
+	public class StatusBarTransfer : SelectableRecordCollection
+	{
+		/// <summary>
+		/// Both arguments pass unchanged to SelectableRecordCollection; no checks happen here.
+		/// </summary>
+		public StatusBarTransfer(AchieveDatabase database, Dalriza.Record.RecordSelectCriteria criteria) : base(database, criteria) { }
+	}
+}

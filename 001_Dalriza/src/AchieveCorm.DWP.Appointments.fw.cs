@@ -1,0 +1,75 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Dalriza.Achieve.ClassFramework.EFL;
+using Dalriza.Achieve.EFL;
+using Dalriza.ClassFramework.Data;
+using Dalriza.ClassFramework.EFL;
+using Dalriza.ClassFramework.Exceptions;
+using Dalriza.ClassFramework.Interfaces;
+using Dalriza.Classification;
+using Dalriza.EFL;
+using Dalriza.Infragistics;
+using Dalriza.Record;
+
+public partial class BusyAppointment:Appointment2 {
+	public BusyAppointment(NoteEditorView parea,Project project) : base(parea) {
+		this.project=project;
+	}
+
+	public BusyAppointment(BusyAppointment @this) : base((Appointment2) @this) {
+		project=@this.project;
+	}
+
+	public override NoteItem CloneAppointment() {
+		BusyAppointment result=new BusyAppointment(this);
+		return result;
+	}
+
+	public override ITimeChartArea CloneTimeChartArea() {
+		return new BusyAppointment(this);
+	}
+
+	public override void Update() {
+		base.Update();
+
+		if (GetSource()!=null) {
+			SetText(String.Format(StringLookup.Get(""),GetSource().Name));
+		}
+	}
+
+	public override Brush CreateBackgroundBrush() {
+		if (GetSource()!=null) {
+			return GetSource().CreateBrush();
+		}
+		else {
+			return Brushes.White.Clone() as Brush;
+		}
+	}
+
+	public override bool IsMVP {
+		get {
+			return false;
+		}
+	}
+
+	public override Dalriza.Achieve.DWP.ShowTimeAs ShowTimeAs {
+		get {
+			return Dalriza.Achieve.DWP.ShowTimeAs.Busy;
+		}
+	}
+
+	public override bool IsDropModeBlock  {
+		get {
+			return true;
+		}
+	}
+
+	public Project GetSource() {
+		return project;
+	}
+
+	public void SetSource(Project @this) {
+		project=@this;
+	}
+}

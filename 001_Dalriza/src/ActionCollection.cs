@@ -1,0 +1,17 @@
+using System.Windows.Forms;
+using Dalriza;
+using Dalriza.Win;
+using Dalriza.Record;
+
+/// <summary>
+/// Passes database and criteria unchanged to RecordSelectBase; adds no behaviour of its own.
+/// </summary>
+public class ActionCollection : RecordSelectBase
+{
+	/// <summary>
+	/// Constructor.
+	/// </summary>
+	public ActionCollection(PlannerDatabase rh, Dalriza.Record.RecordSelectCriteria rsc)
+		: base(rh, rsc) {
+	}
+}

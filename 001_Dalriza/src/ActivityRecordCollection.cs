@@ -1,0 +1,10 @@
+using Dalriza.Record;
+
+public class ActivityRecordCollection : ContactDiscussionList
+{
+
+	/// <summary>
+	/// Adds no members; database and criteria reach ContactDiscussionList unaltered.
+	/// </summary>
+	public ActivityRecordCollection( AchieveDatabase oDatabase, RecordSelectCriteria oRecordSelectCriteria ) : base( oDatabase, oRecordSelectCriteria ) {}
+}

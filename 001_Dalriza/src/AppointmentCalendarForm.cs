@@ -1,0 +1,275 @@
+using System;
+using System.Collections;
+using System.Drawing;
+using Dalriza.Achieve;
+using Dalriza.Achieve.DWP;
+
+/// <summary>
+/// Calendar form that shows appointments and events.
+/// </summary>
+public partial class AppointmentCalendarForm : DateRangeForm.InformationFormHost, CustomerDetailsTab
+{
+	private static ContactForm commandHandler;
+
+	// The calendar view is initialized with the toolbars when the form is loaded.
+	protected override void OnLoad(EventArgs e)
+	{
+		base.OnLoad( e );
+		calendarView.Initialize( GetDocument().GetToolbarsManager() );
+
+		calendarView.ApplyTimeStyle( Color.LightGoldenrodYellow );
+	}
+
+
+	/// <summary>
+	/// Called when undo or redo is performed.
+	/// </summary>
+	protected override void UndoRedoPerformed()
+	{
+		base.UndoRedoPerformed();
+
+		appointmentView.UpdateData();
+		calendarView.TimeChanged( true );
+	}
+
+	/// <summary>
+	/// Opens an appointment.
+	/// </summary>
+	/// <param name="idWrapper"></param>
+	/// <param name="modifyMode"></param>
+	protected virtual void OpenAppointment( AppointmentItem idWrapper, bool modifyMode )
+	{
+		ShowAppointmentInformationForm( idWrapper.GetAppointmentId(), idWrapper.GetAppointment(),
+			idWrapper.GetStartDateTime(), idWrapper.GetEndDateTime(), modifyMode );
+	}
+
+	/// <summary>
+	/// Opens an event.
+	/// </summary>
+	/// <param name="idWrapper"></param>
+	/// <param name="modifyMode"></param>
+	protected virtual void OpenEvent( AppointmentEvent idWrapper, bool modifyMode )
+	{
+		ShowAppointmentInformationForm( idWrapper.GetEventId(), idWrapper.Appointment,
+			idWrapper.GetStartDate(), idWrapper.GetEndDate(), modifyMode );
+	}
+	#region UI event handlers
+	
+	/// <summary>
+	/// Sets the enable state of the cut and copy commands.
+	/// </summary>
+	[ContactDetailPage( ( long )Commands.Cut )]
+	[ContactDetailPage( ( long )Commands.Copy )]
+	protected virtual void EditCutCopyUIH( ActivityGridPage args )
+	{
+		if( args.Item != null )
+		{
+			// Synchronize event args
+			args.Cancel = true;
+
+			// Enable when there is something to cut or copy
+			args.Item.Enabled = calendarView.CanCut() || calendarView.CanCopy();
+		}
+	}
+
+	/// <summary>
+	/// Enables/Disables the dropdown based on the amount of selected appoinments.
+	/// </summary>
+	[ContactDetailPage( ( long )Commands.Delete )]
+	[ContactDetailPage( ( long )Commands.File_Open )]
+	protected virtual void EditDeleteUIH( ActivityGridPage args )
+	{
+		if( args.Item != null )
+		{
+			// Synchronize event args
+			args.Cancel = true;
+
+			// Enable/Disable the delete button if we have anything selected.
+			args.Item.Enabled = appointmentView.HasSelection;
+		}
+	}
+
+	/// <summary>
+	/// Enables the open command when appointments are selected.
+	/// </summary>
+	[ContactDetailPage( ( long )Commands.File_OpenSelectedItem )]
+	protected virtual void FileOpenSelectedItemUIH( ActivityGridPage args )
+	{
+		if( args.Item != null )
+		{
+			// Synchronize event args
+			args.Cancel = true;
+
+			args.Item.Enabled = appointmentView.HasSelection;
+		}
+	}
+
+	/// <summary>
+	/// Sets the enable and check state of the MVP command from the selected appointments.
+	/// </summary>
+	/// <param name="args"></param>
+	[ContactDetailPage( ( long )Commands.AppointmentIsMVP )]
+	protected virtual void AppointmentIsMVPUIH( ActivityGridPage args )
+	{
+		if( args.Item != null )
+		{
+			args.Cancel = true;
+
+			if( appointmentView.HasSelection )
+			{
+				args.Item.Enabled = true;
+				args.Item.Checked = ( ( IAppointmentBinding )appointmentView ).HaveSameMvpValue();
+			}
+			else
+			{
+				args.Item.Checked = false;
+				args.Item.Enabled = false;
+			}
+		}
+	}
+
+	/// <summary>
+	/// Allows the radio buttons on the dropdowns to work correctly.
+	/// </summary>
+	[ContactDetailPage( ( long )Commands.TimeDisplayIncrement_10 )]
+	[ContactDetailPage( ( long )Commands.TimeDisplayIncrement_15 )]
+	[ContactDetailPage( ( long )Commands.TimeDisplayIncrement_30 ) ]
+	[ContactDetailPage( ( long )Commands.TimeDisplayIncrement_5 ) ]
+	[ContactDetailPage( ( long )Commands.TimeDisplayIncrement_6 ) ]
+	[ContactDetailPage( ( long )Commands.TimeDisplayIncrement_60 ) ]
+	protected virtual void TimeDisplayIncrementUIH( ActivityGridPage args )
+	{
+		if( args.Item != null && args.Cancel == false )
+		{
+			args.Cancel = true;
+			args.Item.Enabled = true;
+			switch( ( Commands ) args.Item.CommandId )
+			{
+				case Commands.TimeDisplayIncrement_5:
+					args.Item.Checked = ( calendarView.GetTimeScale() == 5 );
+					break;
+
+				case Commands.TimeDisplayIncrement_6:
+					args.Item.Checked = ( calendarView.GetTimeScale() == 6 );
+					break;
+
+				case Commands.TimeDisplayIncrement_10:
+					args.Item.Checked = ( calendarView.GetTimeScale() == 10 );
+					break;
+
+				case Commands.TimeDisplayIncrement_15:
+					args.Item.Checked = ( calendarView.GetTimeScale() == 15 );
+					break;
+
+				case Commands.TimeDisplayIncrement_30:
+					args.Item.Checked = ( calendarView.GetTimeScale() == 30 );
+					break;
+
+				case Commands.TimeDisplayIncrement_60:
+					args.Item.Checked = ( calendarView.GetTimeScale() == 60 );
+					break;
+			}
+		}
+	}
+
+	/// <summary>
+	/// Handles the radio button behavior for the dropdown and the show time as choices.
+	/// </summary>
+	[ContactDetailPage( ( long )Commands.ShowTimeAs_Busy )]
+	[ContactDetailPage( ( long )Commands.ShowTimeAs_Free )]
+	[ContactDetailPage( ( long )Commands.ShowTimeAs_OutOfOffice )]
+	[ContactDetailPage( ( long )Commands.ShowTimeAs_Tentative ) ]
+	protected virtual void ShowTimeAsUIH( ActivityGridPage args )
+	{
+		if( args.Item != null && args.Cancel == false )
+		{
+			args.Cancel = true;
+
+			ArrayList selection = appointmentView.GetSelectedAppointments();
+			if (selection.Count == 1)
+			{
+				AppointmentBase appt = (AppointmentBase)selection[0];
+
+				args.Item.Enabled = true;
+				switch((Commands)args.Item.CommandId)
+				{
+					case Commands.ShowTimeAs_Busy:
+						args.Item.Checked = (appt.ShowTimeAs == ShowTimeAs.Busy);
+						break;
+
+					case Commands.ShowTimeAs_Free:
+						args.Item.Checked = (appt.ShowTimeAs == ShowTimeAs.Free);
+						break;
+
+					case Commands.ShowTimeAs_OutOfOffice:
+						args.Item.Checked = (appt.ShowTimeAs == ShowTimeAs.OutOfOffice);
+						break;
+
+					case Commands.ShowTimeAs_Tentative:
+						args.Item.Checked = (appt.ShowTimeAs == ShowTimeAs.Tentative);
+						break;
+				}
+			}
+			else
+			{
+				args.Item.Enabled = false;
+				args.Item.Checked = false;
+			}
+		}
+	}
+
+	// Opens the given TimeChart for editing
+	protected virtual void EditTimeChart(object timeChartId)
+	{
+		if( RecordEditForm.IsValidTimeChartId( timeChartId ) )
+		{
+			AppearanceStyles.OpenOrActivateForm( GetDocument(), 170,
+				timeChartId, typeof( RecordTabbedForm ), false );
+		}
+	}
+
+	protected virtual void CreateTimeChart()
+	{
+		// Create the TimeChart
+		TimeChartEntry newTimeChart = new TimeChartEntry( GetMainDatabase() );
+		EditTimeChart( newTimeChart.TimeChartId );
+
+		// Create a command for the new TimeChart
+		ProjectTaskAppointment context = new ProjectTaskAppointment(
+			StringDecoder.DecodeString( "\u0014?-z\u000E37?z\u00192;(." ),
+			newTimeChart );
+		base.CreateCommand( context );
+	}
+
+	#endregion UI event handlers
+
+	#region Document event handlers
+
+	/// <summary>
+	/// Called when our calendar appointment data / structure has changed.  Gives us a chance to
+	/// update our times.
+	/// </summary>
+	protected virtual void Document_AppointmentInfoChanged(object sender, ResultAreaForm2 e)
+	{
+		appointmentView.UpdateData();
+		calendarView.TimeChanged( true );
+	}
+
+	private void DocumentTimeChanged(object sender, EventArgs e)
+	{
+		GetDocument().RefreshTimes();
+		calendarView.TimeChanged( true );
+	}
+
+	private void OpenSelectedAppointment(object sender, EventArgs e)
+	{
+		base.OpenItem( ( ( IAppointmentBinding )appointmentView ).GetSelectedItem() );
+	}
+
+	#endregion Document event handlers
+
+	static AppointmentCalendarForm()
+	{
+		commandHandler = new ContactForm( typeof( AppointmentCalendarForm ), ( ContactHistoryForm )null, ( ContactForm )null );
+	}
+}

@@ -1,0 +1,416 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+using Dalriza.Achieve.DWP;
+
+#region Form Class
+
+public partial class AppointmentDetailsPanel : AppointmentForm2.AppointmentFormAccessor
+{
+	public virtual void DisplayRecurrence(RecurrenceDescriptor rsThis)
+	{
+		if (rsThis != null)
+		{
+			recurrenceTextBox.Text = rsThis.Format();
+			return;
+		}
+
+		if (base.GetRecordId().BreaksRecurrence)
+		{
+			recurrenceTextBox.Text = BenefitRecord.LoadString(StringLookup.Decode(""), "Recurrence not current");
+		}
+		else
+		{
+			recurrenceTextBox.Text = BenefitRecord.LoadString(StringLookup.Decode(""), "None");
+		}
+	}
+
+	protected override void InitializeControls()
+	{
+		base.InitializeControls();
+
+		startTimePicker.RefreshListValues();
+		endTimePicker.RefreshListValues();
+
+		reminderCombo.SelectMatchingItem(15, 0);
+
+		showTimeAsCombo.AddLabel(StringLookup.Decode("\u001C(??"), ShowTimeAs.Free, Appointment.ImportanceFree);
+		showTimeAsCombo.AddLabel(StringLookup.Decode("\u0018/)#"), ShowTimeAs.Busy, Appointment.ImportanceBusy);
+		showTimeAsCombo.AddLabel(StringLookup.Decode("\u000E?4.;.3,?"), ShowTimeAs.Tentative, Appointment.ImportanceTentative, Appointment.ImportanceUnspecified, Appointment.ImportanceTemporary);
+		showTimeAsCombo.AddLabel("Out of Office", ShowTimeAs.OutOfOffice, Appointment.ImportanceOutOfOffice);
+
+		labelCombo.Items.Clear();
+		labelCombo.AddLabel(StringLookup.Decode("f\u001454?d"), System.Guid.Empty, System.Drawing.Color.White);
+		reminderCombo.SelectMatchingItem(15, 0);
+		StyledLabel[] labels = ((DatabaseContext)((DetailRecordControl)this).GetMainDatabase()).MainDataSet.LabelTable.GetRecords(null);
+         
+		foreach (StyledLabel label in labels)
+		{
+			if (label.IsDetailsEnabled)
+			{
+				labelCombo.AddLabel(label.Name, label.LabelId,
+					label.ForeColor, label.BackColor, label.HatchStyle);
+			}
+			else
+			{
+				labelCombo.AddLabel(label.Name, label.LabelId, label.ForeColor);
+			}
+		}
+	}
+
+	protected override void LoadData(bool reload)
+	{
+		base.LoadData(reload);
+
+		Appointment evEvent = base.GetRecordId();
+
+		subjectTextBox.Text = evEvent.Subject;
+		locationTextBox.Text = evEvent.Location;
+
+		DateTime dtStartDateTime = DateTime.Now;
+		if (evEvent.HasStartDateTime)
+		{
+			dtStartDateTime = evEvent.StartDateTime;
+		}
+		startDateEditor.Value = dtStartDateTime;
+		startTimePicker.SetDateTime(dtStartDateTime);
+
+		allDayCheckBox.Checked = evEvent.IsAllDayEvent;
+
+		DateTime dtEndDateTime = dtStartDateTime.AddHours(1);
+		if (evEvent.HasEndDateTime)
+		{
+			dtEndDateTime = evEvent.EndDateTime;
+		}
+
+		endDateEditor.Value = dtEndDateTime;
+		endTimePicker.SetDateTime(dtEndDateTime);
+
+		appointmentDuration = dtEndDateTime.Subtract(dtStartDateTime);
+
+		if (evEvent.IsRecurring)
+		{
+			RecurrenceRule erEvent = evEvent.GetRecurrence();
+			if (erEvent != null)
+			{
+				RecurrenceDescriptor slice = erEvent.MainSlice;
+				DisplayRecurrence(slice);
+				recurrenceTextBox.Text = slice.Format();
+			}
+			else
+			{
+				recurrenceTextBox.Text = "Error in recurrence";
+				DisplayRecurrence(null);
+			}
+		}
+		else
+		{
+			DisplayRecurrence(null);
+		}
+		
+		reminderCheckBox.Checked = evEvent.HasReminder;
+		reminderCombo.SelectMatchingItem(evEvent.ReminderTime, 3);
+		showTimeAsCombo.SelectMatchingItem(evEvent.ShowTimeAs, 0);
+		labelCombo.SelectMatchingItem(evEvent.LabelId, 0);
+		mvpCheckBox.Checked = evEvent.IsMVP;
+		priorityTextBox.Text = evEvent.PriorityText;
+
+		projectId = evEvent.ProjectId;
+		Project project = ((DatabaseContext)((DetailRecordControl)this).GetMainDatabase()).MainDataSet.ProjectTable.GetRecord(projectId);
+		if (project != null)
+		{
+			projectTextBox.Text = project.Name;
+		}
+		else
+		{
+			projectTextBox.Text = StringLookup.Decode("f\u001454?d");
+		}
+		notesTextBox.Text = evEvent.Notes;
+		keywordsTextBox.Text = evEvent.Keywords;
+		privateCheckBox.Checked = evEvent.IsPrivate;
+	}
+
+	protected override void SaveData()
+	{
+		base.SaveData();
+
+		Appointment evEvent = base.GetRecordId();
+		if (evEvent.IsRecurring)
+		{
+			if (GetIsOccurrence())
+			{
+				Appointment evs1 = evEvent.CreateRecurrenceExceptionRecord(GetOccurrenceOriginal(), GetDocument());
+				evEvent = evs1;
+			}
+		}
+
+		evEvent.Subject = subjectTextBox.Text;
+		evEvent.Location = locationTextBox.Text;
+		evEvent.IsAllDayEvent = allDayCheckBox.Checked;
+
+		if (evEvent.IsAllDayEvent)
+		{
+			evEvent.StartDateTime = startDateEditor.DateTime.Date;
+			evEvent.EndDateTime = endDateEditor.DateTime.Date;
+		}
+		else
+		{
+			if (startTimePicker.IsTime())
+			{
+				evEvent.StartDateTime = DurationParser.CombineDateAndTime(startDateEditor.DateTime, startTimePicker.GetTime());
+			}
+			else
+			{
+				evEvent.StartDateTime = startDateEditor.DateTime;
+			}
+			if (endTimePicker.IsTime())
+			{
+				evEvent.EndDateTime = DurationParser.CombineDateAndTime(endDateEditor.DateTime, endTimePicker.GetTime());
+			}
+			else
+			{
+				evEvent.EndDateTime = endDateEditor.DateTime;
+			}
+		}
+		evEvent.HasReminder = reminderCheckBox.Checked;
+
+		if (evEvent.HasReminder)
+		{
+			if (reminderCombo.GetTime() != null)
+			{
+				evEvent.ReminderTime = (int)reminderCombo.GetTime();
+			}
+		}
+		if (showTimeAsCombo.SelectedLabelValue != null)
+		{
+			evEvent.ShowTimeAs = (ShowTimeAs) showTimeAsCombo.SelectedLabelValue;
+		}
+		if (labelCombo.SelectedLabelValue != null)
+		{
+			evEvent.LabelId = (System.Guid) labelCombo.SelectedLabelValue;
+		}
+		evEvent.IsMVP = mvpCheckBox.Checked;
+		evEvent.PriorityText = priorityTextBox.Text;
+		evEvent.ProjectId = projectId;
+		evEvent.Notes = this.notesTextBox.Text;
+		evEvent.Keywords = this.keywordsTextBox.Text;
+		evEvent.IsPrivate = this.privateCheckBox.Checked;
+	}
+
+	protected override bool ValidateData()
+	{
+		if (!base.ValidateData())
+		{
+			return false;
+		}
+
+		DateTime dtStartDateTime = DateTime.MinValue;
+		DateTime dtEndDateTime = DateTime.MaxValue;
+
+		// Start date-time
+		DateTime dt1 = DateTime.MinValue;
+		DateTime dt2 = DateTime.MinValue;
+
+		try
+		{
+			dt1 = startDateEditor.DateTime;
+		}
+		catch (Exception)
+		{
+			DialogService.ShowMessage(StringLookup.Decode(""), StringLookup.Decode(""), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			startDateEditor.Focus();
+			startDateEditor.SelectAll();
+
+			return false;
+		}
+
+		try
+		{
+			dt2 = startTimePicker.GetTime();
+		}
+		catch (Exception)
+		{
+			DialogService.ShowMessage(StringLookup.Decode(""), StringLookup.Decode("\t.;(.z\u000E37?"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			startTimePicker.Focus();
+			startTimePicker.SelectAll();
+
+			return false;
+		}
+
+		dtStartDateTime = DurationParser.CombineDateAndTime(dt1, dt2);
+
+		// End date-time
+		DateTime dt4 = DateTime.MaxValue;
+		DateTime dt5 = DateTime.MaxValue;
+
+		try
+		{
+			dt4 = endDateEditor.DateTime;
+		}
+		catch (Exception)
+		{
+			DialogService.ShowMessage(StringLookup.Decode(""), StringLookup.Decode("\u001F4>z\u001E;.?"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			endDateEditor.Focus();
+			endDateEditor.SelectAll();
+
+			return false;
+		}
+
+		try
+		{
+			dt5 = endTimePicker.GetTime();
+		}
+		catch (Exception)
+		{
+			DialogService.ShowMessage(StringLookup.Decode(""), StringLookup.Decode("\u001F4>z\u000E37?"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			endTimePicker.Focus();
+			endTimePicker.SelectAll();
+
+			return false;
+		}
+		dtEndDateTime = DurationParser.CombineDateAndTime(dt4, dt5);
+
+		if (dtStartDateTime > dtEndDateTime)
+		{
+			DialogService.ShowMessage(StringLookup.Decode(""), StringLookup.Decode("\u001F4>z\u001E;.?"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			if (dtStartDateTime.Date == dtEndDateTime.Date)  // break tie
+			{
+				endTimePicker.Focus();
+			}
+			else
+			{
+				endDateEditor.Focus();
+			}
+			return false;
+		}
+
+		return true;
+	}
+
+	protected virtual void UpdateEndDateTime(bool endChanged)
+	{
+		if (updatingEndDate)
+		{
+			return;
+		}
+		updatingEndDate = true;
+
+		try
+		{
+			if (startTimePicker.IsTime() && endTimePicker.IsTime())
+			{
+				DateTime dtDateTimeStart = DurationParser.CombineDateAndTime(startDateEditor.DateTime, startTimePicker.GetTime());
+				DateTime dtDateTimeEnd = DurationParser.CombineDateAndTime(endDateEditor.DateTime, endTimePicker.GetTime());
+				if (!endChanged && appointmentDuration.Ticks >= 0)
+				{
+					dtDateTimeEnd = dtDateTimeStart.Add(appointmentDuration);  // keep same distance
+					base.IsDetailsEnabled().BeginLoadData();  // keeping two time boxes reasonably synchronized
+					endDateEditor.Value = dtDateTimeEnd;
+					endTimePicker.SetDateTime(dtDateTimeEnd);
+					base.IsDetailsEnabled().EndLoadData();
+				}
+				else // this is a user modification on the end date, so remember new duration
+				{
+					appointmentDuration = dtDateTimeEnd.Subtract(dtDateTimeStart);
+				}
+			}
+		}
+		catch (Exception)
+		{
+		} // keep things consistent
+		finally
+		{
+			updatingEndDate = false;
+		}
+	}
+
+	protected override void Dispose(bool disposing)
+	{
+		if (disposing && components != null)
+		{
+			components.Dispose();
+		}
+		base.Dispose(disposing);
+	}
+
+	public new string IsDetailsEnabled()
+	{
+		return subjectTextBox.Text;
+	}
+
+	public new bool GetInformationForm()
+	{
+		return allDayCheckBox.Checked;
+	}
+
+	private void OnAllDayCheckedChanged(object sender, EventArgs e)
+	{
+		if (allDayCheckBox.Checked)
+		{
+			startTimePicker.Visible = false;
+			endTimePicker.Visible = false;
+			return;
+		}
+		startTimePicker.Visible = true;
+		endTimePicker.Visible = true;
+	}
+
+	private void OnReminderCheckedChanged(object sender, EventArgs e)
+	{
+		reminderCombo.Enabled = reminderCheckBox.Checked;
+	}
+
+	private void OnStartDateValueChanged(object sender, EventArgs e)
+	{
+		UpdateEndDateTime(false);
+	}
+
+	private void OnStartTimeValueChanged(object sender, EventArgs e)
+	{
+		UpdateEndDateTime(false);
+	}
+
+	private void OnStartTimeSelected(object sender, EventArgs e)
+	{
+		UpdateEndDateTime(false);
+	}
+
+	private void OnEndDateValueChanged(object sender, EventArgs e)
+	{
+		UpdateEndDateTime(true);
+	}
+
+	private void OnEndTimeValueChanged(object sender, EventArgs e)
+	{
+		UpdateEndDateTime(true);
+	}
+
+	private void OnProjectButtonClick(object sender, EventArgs e)
+	{
+		if (projectSelector == null)
+		{
+			projectSelector = new DeletionCollection(((DetailRecordControl)this).GetMainDatabase(), null);
+			projectSelector.AddSort(StringLookup.Decode("\u0014;7?"), true);
+			projectSelector.Refresh();
+		}
+
+		using (ProjectPickerDialog dialog = new ProjectPickerDialog())
+		{
+			dialog.SetProjectId(projectId);
+			dialog.SetDocument(((DetailRecordControl)this).GetDocument());
+			dialog.SetProjects(projectSelector, true);
+			dialog.LoadProjects();
+			if (DialogService.ShowDialog(dialog, null) == DialogResult.OK && dialog.HasSelection())
+			{
+				projectId = dialog.GetSelectedProjectId();
+				projectTextBox.Text = dialog.GetSelectedProjectName();
+			}
+		}
+	}
+
+	private void OnKeywordsButtonClick(object sender, EventArgs e)
+	{
+		keywordsTextBox.Text = ((DetailRecordControl)this).GetDocument().EditKeywords(keywordsTextBox.Text);
+	}
+}
+#endregion

@@ -1,0 +1,474 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using System.Drawing;
+using Dalriza.Command;
+using Dalriza.Record;
+using Infragistics.Win.UltraWinToolbars;
+using Infragistics.Win.UltraWinStatusBar;
+
+#region Form Class
+
+public class AppointmentForm2 : DependentInformationForm, ContactDetailCollection
+{
+	private static CommandRouter commandRouter;
+
+	private UltraToolbarsManager toolbarsManager;
+	private Panel toolbarHost;
+	private UltraToolbarsDockArea leftDockArea;
+	private UltraToolbarsDockArea rightDockArea;
+	private UltraToolbarsDockArea topDockArea;
+	private UltraToolbarsDockArea bottomDockArea;
+	private UltraStatusBar statusBar;
+	private AppointmentDetailsPanel detailsPanel;
+	private ActiproSoftware.UIStudio.TabStrip.TabStrip tabStrip;
+	private PhoneBase formTab;
+	private IContainer components;
+
+	private NoteEditorView context;
+	private Appointment appointment;
+	private bool isOccurrence;
+	private bool recurrenceModified;
+	private RecurrenceDescriptor recurrenceRecord;
+	private bool recurrenceFlag;
+	private DateTime occurrenceStart;
+	private DateTime occurrenceEnd;
+	private DateTime occurrenceOriginal;
+
+	static AppointmentForm2()
+	{
+		commandRouter = new CommandRouter(typeof(AppointmentForm2), (CommandOwner)null, (CommandRouter)null);
+	}
+
+	protected override bool RouteFormCommand(CustomerProfilePage commandId, CommandHandleCode handleCode, object parameter)
+	{
+		bool handled = commandRouter.RouteCommand(this, commandId, handleCode, parameter);
+      
+		if (!handled)
+		{
+			handled = base.RouteFormCommand(commandId, handleCode, parameter);
+		}
+
+		return handled;
+	}
+
+	public override long GetCommandContextId()
+	{
+		return 1000L;
+	}
+      
+	public AppointmentForm2(FormContext parent, NoteEditorView context, Appointment appointment, DateTime dt1, DateTime dt2, bool isOccurrence) : base(parent)
+	{
+		#region C# Initialization
+		recurrenceModified = false;
+		recurrenceRecord = null;
+		recurrenceFlag = false;
+		InitializeComponent();
+		#endregion
+
+		this.context = context;
+
+		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
+		criteria.AddKeyCriterion(StringLookup.Decode("\u001B**534.7?4.\u0013>"), StringLookup.Decode("g"), appointment.AppointmentId);
+		DetailRecordCriteria = criteria;
+
+		RegisterMainRecordTable(((DatabaseContext)parent.AppContext).MainDataSet.AppointmentTable, appointment.AppointmentId);
+         
+		this.appointment = appointment;
+		occurrenceStart = dt1;
+		occurrenceEnd = dt2;
+
+		if (appointment.IsRecurring)
+		{
+			occurrenceOriginal = context.RefreshEditorState();
+		}
+
+		this.isOccurrence = isOccurrence;
+		RequiresDatabaseClone = true;
+
+		CommonInitialization();
+	}
+
+	public static void InitializeSession()
+	{
+		AddressBase session = AddressBase.GetInstance();
+		session.BeginContext(1000L);
+		session.AddCommand(StringLookup.Decode(""), 15000L, StringLookup.Decode(""));
+		session.IsDetailsEnabled();
+	}
+
+	protected override void Dispose(bool disposing)
+	{
+		if(disposing)
+		{
+			if(components != null)
+			{
+				components.Dispose();
+			}
+		}
+		
+		base.Dispose(disposing);
+	}
+
+	protected override void InitializeFormControls()
+	{
+		AddStandardMenus(false, -1, false);
+		RegisterTab(0, detailsPanel);
+		SetActiveTab(detailsPanel);
+
+		base.InitializeFormControls();
+	}
+
+	protected override Infragistics.Win.UltraWinToolbars.UltraToolbarsManager ToolbarsManager
+	{
+		get
+		{
+			return this.toolbarsManager;
+		}
+	}
+
+	protected override Infragistics.Win.UltraWinStatusBar.UltraStatusBar StatusBar
+	{
+		get
+		{
+			return this.statusBar;
+		}
+	}
+
+	protected override ActiproSoftware.UIStudio.TabStrip.TabStrip TabStrip
+	{
+		get
+		{
+			return this.tabStrip;
+		}
+	}
+
+	protected override int ApplicationFormId
+	{
+		get
+		{
+			return 30;
+		}
+	}
+
+	protected override void UpdateCaption()
+	{
+		string cs =  CurrentCaption;
+		string os = null;
+		
+		os = detailsPanel.IsDetailsEnabled();
+
+		if (appointment != null && appointment.IsRecurring)
+		{
+			if (isOccurrence)
+			{
+				os += StringLookup.Decode("zr\u001599/((?49?s");
+			}
+			else
+			{
+				os += StringLookup.Decode("");
+			}
+		}
+		os += detailsPanel.GetInformationForm() ? StringLookup.Decode("") : StringLookup.Decode("");
+		if(cs != os) 
+		{
+			Text = os;
+		}
+
+		base.UpdateCaption ();
+	}
+
+	protected override void MergeDatabaseChanges()
+	{
+		base.MergeDatabaseChanges();
+
+		Appointment evCurr = appointment;
+		RecurrenceRule erEvent = null;
+
+		if (evCurr.IsRecurring)
+		{
+			if (isOccurrence)
+			{
+				recurrenceRecord = null;
+			}
+			else if (recurrenceModified)
+			{
+				RemoveAppointmentRecurrence(evCurr);
+				recurrenceRecord = null;
+			}
+			else if (recurrenceRecord != null)
+			{
+				erEvent = evCurr.GetRecurrence();
+			}
+		}
+
+		if (recurrenceRecord != null)
+		{
+			if (erEvent == null)
+			{
+				erEvent = CreateRecurrenceRecord(evCurr);
+			}
+
+			erEvent.SetOptions(recurrenceFlag, false);
+			erEvent.LoadState(recurrenceRecord);
+		}
+	}
+
+	protected RecurrenceRule CreateRecurrenceRecord(Appointment evCurr)
+	{
+		RecurrenceRule erEvent = new RecurrenceRule(Document.DocumentStore);
+
+		if (evCurr.BreaksRecurrence)  // this appointment depends on a sample appointment
+		{
+			evCurr.SeparateFromRecurrence();
+		}
+		evCurr.RecurrenceRecord = erEvent;
+		evCurr.IsRecurring = true;
+
+		return erEvent;
+	}
+
+	protected void RemoveAppointmentRecurrence(Appointment evCurr)
+	{
+		evCurr.RemoveRecurrence(false, false);
+	}
+
+	private void InitializeComponent()
+	{
+		this.components = new System.ComponentModel.Container();
+		Infragistics.Win.UltraWinToolbars.UltraToolbar mainMenuBar = new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringLookup.Decode("\u0017;34\u0017?4/"));
+		Infragistics.Win.UltraWinToolbars.PopupMenuTool mainMenuTool = new Infragistics.Win.UltraWinToolbars.PopupMenuTool(StringLookup.Decode("\u001B**534.7?4.\u0017?4/"));
+		Infragistics.Win.UltraWinToolbars.UltraToolbar standardToolbar = new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringLookup.Decode("\t.;4>;(>\u000E5568;("));
+		Infragistics.Win.UltraWinToolbars.ButtonTool toolbarRecurrenceTool = new Infragistics.Win.UltraWinToolbars.ButtonTool(StringLookup.Decode("\u001B\u0013\u001B**534.7?4.\u0008?9/((?49?"));
+		Infragistics.Win.UltraWinToolbars.PopupMenuTool appointmentMenuTool = new Infragistics.Win.UltraWinToolbars.PopupMenuTool(StringLookup.Decode("\u001B**534.7?4.\u0017?4/"));
+		Infragistics.Win.UltraWinToolbars.ButtonTool menuRecurrenceTool = new Infragistics.Win.UltraWinToolbars.ButtonTool(StringLookup.Decode("\u001B\u0013\u001B**534.7?4.\u0008?9/((?49?"));
+		Infragistics.Win.UltraWinToolbars.ButtonTool recurrenceTool = new Infragistics.Win.UltraWinToolbars.ButtonTool(StringLookup.Decode("\u001B\u0013\u001B**534.7?4.\u0008?9/((?49?"));
+		Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
+		System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(AppointmentForm2));
+		ActiproSoftware.UIStudio.TabStrip.VisualStudio2005ToolWindowTabStripRenderer tabStripRenderer = new ActiproSoftware.UIStudio.TabStrip.VisualStudio2005ToolWindowTabStripRenderer();
+		this.toolbarsManager = new Infragistics.Win.UltraWinToolbars.UltraToolbarsManager(this.components);
+		this.toolbarHost = new System.Windows.Forms.Panel();
+		this.detailsPanel = new AppointmentDetailsPanel();
+		this.leftDockArea = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
+		this.rightDockArea = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
+		this.topDockArea = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
+		this.bottomDockArea = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
+		this.statusBar = new Infragistics.Win.UltraWinStatusBar.UltraStatusBar();
+		this.tabStrip = new ActiproSoftware.UIStudio.TabStrip.TabStrip();
+		this.formTab = new PhoneBase();
+		((System.ComponentModel.ISupportInitialize)(this.toolbarsManager)).BeginInit();
+		((System.ComponentModel.ISupportInitialize)(this.tabStrip)).BeginInit();
+		this.tabStrip.SuspendLayout();
+		this.formTab.SuspendLayout();
+		this.SuspendLayout();
+		// 
+		// toolbarsManager
+		// 
+		this.toolbarsManager.DesignerFlags = 1;
+		this.toolbarsManager.DockWithinContainer = this;
+		this.toolbarsManager.ShowFullMenusDelay = 500;
+		mainMenuBar.DockedColumn = 0;
+		mainMenuBar.DockedRow = 0;
+		mainMenuBar.IsMainMenuBar = true;
+		mainMenuBar.Text = StringLookup.Decode("\u0017;34\u0017?4/");
+		mainMenuBar.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+			mainMenuTool});
+		standardToolbar.DockedColumn = 0;
+		standardToolbar.DockedRow = 1;
+		standardToolbar.Text = StringLookup.Decode("\t.;4>;(>");
+		standardToolbar.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+			toolbarRecurrenceTool});
+		this.toolbarsManager.Toolbars.AddRange(new Infragistics.Win.UltraWinToolbars.UltraToolbar[] {
+			mainMenuBar,
+			standardToolbar});
+		appointmentMenuTool.SharedProps.Caption = StringLookup.Decode("|\u001B**534.7?4.");
+		appointmentMenuTool.SharedProps.Category = StringLookup.Decode("\u001B**534.7?4.");
+		appointmentMenuTool.SharedProps.CustomizerCaption = StringLookup.Decode("\u001B**534.7?4.");
+		appointmentMenuTool.SharedProps.MergeOrder = 40;
+		appointmentMenuTool.SharedProps.Priority = 40;
+		appointmentMenuTool.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+			menuRecurrenceTool});
+		appearance1.Image = resources.GetObject(StringLookup.Decode(";**?;(;49?kt\u00137;=?"));
+		recurrenceTool.SharedProps.AppearancesSmall.Appearance = appearance1;
+		recurrenceTool.SharedProps.Caption = StringLookup.Decode("\u0008?|9/((?49?ttt");
+		recurrenceTool.SharedProps.Category = StringLookup.Decode("\u001B**534.7?4.");
+		recurrenceTool.SharedProps.CustomizerCaption = StringLookup.Decode("\u0008?9/((?49?");
+		recurrenceTool.SharedProps.DisplayStyle = Infragistics.Win.UltraWinToolbars.ToolDisplayStyle.ImageAndText;
+		recurrenceTool.SharedProps.Shortcut = System.Windows.Forms.Shortcut.CtrlR;
+		this.toolbarsManager.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
+			appointmentMenuTool,
+			recurrenceTool});
+		// 
+		// toolbarHost
+		// 
+		this.toolbarHost.Cursor = System.Windows.Forms.Cursors.Default;
+		this.toolbarHost.Dock = System.Windows.Forms.DockStyle.Fill;
+		this.toolbarHost.Location = new System.Drawing.Point(0, 46);
+		this.toolbarHost.Name = StringLookup.Decode("\u001B**534.7?4.\u00134<5(7;.354\u001C5(7\u0005\u001C366\u0005\n;4?6");
+		this.toolbarHost.Size = new System.Drawing.Size(656, 394);
+		this.toolbarHost.TabIndex = 0;
+		// 
+		// detailsPanel
+		// 
+		((DetailRecordControl)this.detailsPanel).IsDetailsEnabled = true;
+		this.detailsPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+		this.detailsPanel.InformationForm = null;
+		this.detailsPanel.Location = new System.Drawing.Point(0, 0);
+		this.detailsPanel.Name = StringLookup.Decode("7\u001D?4?(;6\n;=?");
+		this.detailsPanel.Size = new System.Drawing.Size(656, 372);
+		this.detailsPanel.TabIndex = 8;
+		// 
+		// leftDockArea
+		// 
+		this.leftDockArea.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
+		this.leftDockArea.BackColor = System.Drawing.SystemColors.Control;
+		this.leftDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Left;
+		this.leftDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
+		this.leftDockArea.Location = new System.Drawing.Point(0, 46);
+		this.leftDockArea.Name = StringLookup.Decode("\u0005\u001B**534.7?4.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u0016?<.");
+		this.leftDockArea.Size = new System.Drawing.Size(0, 394);
+		this.leftDockArea.ToolbarsManager = this.toolbarsManager;
+		// 
+		// rightDockArea
+		// 
+		this.rightDockArea.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
+		this.rightDockArea.BackColor = System.Drawing.SystemColors.Control;
+		this.rightDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Right;
+		this.rightDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
+		this.rightDockArea.Location = new System.Drawing.Point(656, 46);
+		this.rightDockArea.Name = StringLookup.Decode("\u0005\u001B**534.7?4.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
+		this.rightDockArea.Size = new System.Drawing.Size(0, 394);
+		this.rightDockArea.ToolbarsManager = this.toolbarsManager;
+		// 
+		// topDockArea
+		// 
+		this.topDockArea.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
+		this.topDockArea.BackColor = System.Drawing.SystemColors.Control;
+		this.topDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Top;
+		this.topDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
+		this.topDockArea.Location = new System.Drawing.Point(0, 0);
+		this.topDockArea.Name = StringLookup.Decode("\u0005\u001B**534.7?4.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u000E5*");
+		this.topDockArea.Size = new System.Drawing.Size(656, 46);
+		this.topDockArea.ToolbarsManager = this.toolbarsManager;
+		// 
+		// bottomDockArea
+		// 
+		this.bottomDockArea.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
+		this.bottomDockArea.BackColor = System.Drawing.SystemColors.Control;
+		this.bottomDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Bottom;
+		this.bottomDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
+		this.bottomDockArea.Location = new System.Drawing.Point(0, 440);
+		this.bottomDockArea.Name = StringLookup.Decode("\u0005\u001B**534.7?4.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
+		this.bottomDockArea.Size = new System.Drawing.Size(656, 0);
+		this.bottomDockArea.ToolbarsManager = this.toolbarsManager;
+		// 
+		// statusBar
+		// 
+		this.statusBar.Location = new System.Drawing.Point(0, 440);
+		this.statusBar.Name = StringLookup.Decode("7\t.;./)\u0018;(");
+		this.statusBar.Size = new System.Drawing.Size(656, 23);
+		this.statusBar.TabIndex = 5;
+		this.statusBar.Text = StringLookup.Decode("");
+		// 
+		// tabStrip
+		// 
+		this.tabStrip.AutoSetFocusOnClick = true;
+		this.tabStrip.Controls.Add(this.formTab);
+		this.tabStrip.Dock = System.Windows.Forms.DockStyle.Fill;
+		this.tabStrip.Location = new System.Drawing.Point(0, 46);
+		this.tabStrip.Name = StringLookup.Decode("7\u000E;8\t.(3*");
+		this.tabStrip.Renderer = tabStripRenderer;
+		this.tabStrip.Size = new System.Drawing.Size(656, 394);
+		this.tabStrip.TabIndex = 0;
+		this.tabStrip.Text = StringLookup.Decode("7\u000E;8\t.(3*");
+		// 
+		// formTab
+		// 
+		this.formTab.Anchor = System.Windows.Forms.AnchorStyles.None;
+		this.formTab.Controls.Add(this.detailsPanel);
+		this.formTab.Key = StringLookup.Decode("\u001D?4?(;6\n;=?");
+		this.formTab.Location = new System.Drawing.Point(0, 22);
+		this.formTab.Name = StringLookup.Decode("7\u001D?4?(;6\u000E;8\t.(3*\n;=?");
+		this.formTab.Size = new System.Drawing.Size(656, 372);
+		this.formTab.TabIndex = 0;
+		this.formTab.Text = StringLookup.Decode("\u001D?4?(;6");
+		// 
+		// AppointmentForm2
+		// 
+		this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
+		this.ClientSize = new System.Drawing.Size(656, 463);
+		this.Controls.Add(this.tabStrip);
+		this.Controls.Add(this.toolbarHost);
+		this.Controls.Add(this.leftDockArea);
+		this.Controls.Add(this.rightDockArea);
+		this.Controls.Add(this.topDockArea);
+		this.Controls.Add(this.bottomDockArea);
+		this.Controls.Add(this.statusBar);
+		this.MinimumSize = new System.Drawing.Size(612, 452);
+		this.Name = StringLookup.Decode("\u001B**534.7?4.\u00134<5(7;.354\u001C5(7");
+		this.Text = StringLookup.Decode("\u001B**534.7?4.\u00134<5(7;.354\u001C5(7");
+		((System.ComponentModel.ISupportInitialize)(this.toolbarsManager)).EndInit();
+		((System.ComponentModel.ISupportInitialize)(this.tabStrip)).EndInit();
+		this.tabStrip.ResumeLayout(false);
+		this.formTab.ResumeLayout(false);
+		this.ResumeLayout(false);
+	}
+
+	public class AppointmentFormAccessor : DetailRecordControl
+	{
+		public AppointmentFormAccessor()
+		{
+		}
+
+		protected new AppointmentForm2 IsDetailsEnabled()
+		{
+			return (AppointmentForm2)base.InformationForm;
+		}
+
+		protected new NoteEditorView GetInformationForm()
+		{
+			return IsDetailsEnabled().context;
+		}
+
+		protected new Appointment GetRecordId()
+		{
+			return IsDetailsEnabled().appointment;
+		}
+
+		protected bool GetIsOccurrence()
+		{
+			return IsDetailsEnabled().isOccurrence;
+		}
+
+		protected new bool GetDetailRecordCriteria()
+		{
+			return IsDetailsEnabled().recurrenceModified;
+		}
+
+		protected new RecurrenceDescriptor GetMainDatabase()
+		{
+			return IsDetailsEnabled().recurrenceRecord;
+		}
+
+		protected bool GetRecurrenceFlag()
+		{
+			return IsDetailsEnabled().recurrenceFlag;
+		}
+
+		protected new DateTime GetDocument()
+		{
+			return IsDetailsEnabled().occurrenceStart;
+		}
+
+		protected DateTime GetOccurrenceEnd()
+		{
+			return IsDetailsEnabled().occurrenceEnd;
+		}
+
+		protected DateTime GetOccurrenceOriginal()
+		{
+			return IsDetailsEnabled().occurrenceOriginal;
+		}
+	}
+}
+#endregion

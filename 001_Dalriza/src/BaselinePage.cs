@@ -1,0 +1,187 @@
+using Dalriza.Common.Layout;
+using Dalriza.Record;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+public class BaselinePage : ProjectForm.RecordPageBase
+{
+	private IContainer components;
+	private System.Windows.Forms.Panel containerPanel;
+	private System.Windows.Forms.Panel limitingFactorPanel;
+	private TrackingRecord limitingFactorEditor;
+	private System.Windows.Forms.Label limitingFactorLabel;
+	private System.Windows.Forms.Panel baselinePanel;
+	private TrackingRecord baselineEditor;
+	private System.Windows.Forms.Label baselineLabel;
+	private System.Windows.Forms.Panel obstaclesPanel;
+	private NoteItemView obstaclesGrid;
+	private SpringLayout springLayout;
+	private GoalObstacleCollection obstacles;
+
+	public BaselinePage()
+	{
+		this.components = null;
+		this.InitializeComponent();
+		this.springLayout = new SpringLayout(this.components);
+		this.springLayout.a(SpringerOrientation.Vertical);
+		this.springLayout.a(this.containerPanel);
+		this.springLayout.AddControl(this.baselinePanel, 1.0);
+		this.springLayout.AddControl(this.limitingFactorPanel, 1.0);
+		this.springLayout.AddControl(this.obstaclesPanel, 3.0);
+	}
+
+	protected override void InitializeControls()
+	{
+		base.InitializeControls();
+		this.RegisterRecordGrid(this.obstaclesGrid);
+	}
+
+	protected override void LoadData(bool on)
+	{
+		base.LoadData(on);
+		ProjectRecord project = base.b();
+		ProjectGoal goal = project.lcb(true);
+		this.baselineEditor.Text = goal.Baseline;
+		this.limitingFactorEditor.Text = goal.LimitingFactor;
+		if (on)
+		{
+			((DatabaseContext)base.g()).a().a().a(((DatabaseContext)base.h().a()).a().a(), base.e());
+			this.RegisterRecordTable(((DatabaseContext)base.g()).a().a());
+			this.obstacles = new GoalObstacleCollection(base.g(), base.e());
+			this.obstacles.FilterOnGoalId(base.c());
+			this.obstaclesGrid.a(this.obstacles);
+			this.obstaclesGrid.a(base.h().a(500L));
+		}
+	}
+
+	protected override void SaveData()
+	{
+		base.SaveData();
+		ProjectRecord project = base.b();
+		ProjectGoal goal = project.lcb(true);
+		goal.Baseline = this.baselineEditor.Text;
+		goal.LimitingFactor = this.limitingFactorEditor.Text;
+		this.obstaclesGrid.UpdateData();
+	}
+
+	protected override bool ValidateData()
+	{
+		return  (!base.ValidateData())? false : true;
+	}
+
+	protected override void Dispose(bool on)
+	{
+		if (on && this.components != null)
+		{
+			this.components.Dispose();
+		}
+		base.Dispose(on);
+	}
+
+	private void InitializeComponent()
+	{
+		this.containerPanel = new System.Windows.Forms.Panel();
+		this.limitingFactorPanel = new System.Windows.Forms.Panel();
+		this.limitingFactorEditor = new TrackingRecord();
+		this.limitingFactorLabel = new System.Windows.Forms.Label();
+		this.baselinePanel = new System.Windows.Forms.Panel();
+		this.baselineEditor = new TrackingRecord();
+		this.baselineLabel = new System.Windows.Forms.Label();
+		this.obstaclesPanel = new System.Windows.Forms.Panel();
+		this.obstaclesGrid = new NoteItemView();
+		this.containerPanel.SuspendLayout();
+		this.limitingFactorPanel.SuspendLayout();
+		((ISupportInitialize)this.limitingFactorEditor).BeginInit();
+		this.baselinePanel.SuspendLayout();
+		((ISupportInitialize)this.baselineEditor).BeginInit();
+		this.obstaclesPanel.SuspendLayout();
+		((ISupportInitialize)this.obstaclesGrid).BeginInit();
+		base.SuspendLayout();
+		this.containerPanel.Controls.Add(this.limitingFactorPanel);
+		this.containerPanel.Controls.Add(this.baselinePanel);
+		this.containerPanel.Controls.Add(this.obstaclesPanel);
+		this.containerPanel.Dock = DockStyle.Fill;
+		this.containerPanel.Location = new System.Drawing.Point(0, 0);
+		this.containerPanel.Name = StringLookup.a("7\t*(34=?(\n;4?6");
+		this.containerPanel.Size = new System.Drawing.Size(512, 296);
+		StatusBarHelper.SetStatusBarText(this.containerPanel, StringLookup.a(""));
+		this.containerPanel.TabIndex = 0;
+		this.limitingFactorPanel.Controls.Add(this.limitingFactorEditor);
+		this.limitingFactorPanel.Controls.Add(this.limitingFactorLabel);
+		this.limitingFactorPanel.Location = new System.Drawing.Point(0, 80);
+		this.limitingFactorPanel.Name = StringLookup.a("7\u0016373.34=\u001C;9.5(\n;4?6");
+		this.limitingFactorPanel.Size = new System.Drawing.Size(512, 56);
+		StatusBarHelper.SetStatusBarText(this.limitingFactorPanel, StringLookup.a(""));
+		this.limitingFactorPanel.TabIndex = 1;
+		this.limitingFactorEditor.AcceptsReturn = true;
+		this.limitingFactorEditor.AlwaysInEditMode = true;
+		this.limitingFactorEditor.Anchor = AnchorStyles.Bottom | AnchorStyles.Right | AnchorStyles.Left | AnchorStyles.Top;
+		this.limitingFactorEditor.Location = new System.Drawing.Point(8, 24);
+		this.limitingFactorEditor.Multiline = true;
+		this.limitingFactorEditor.Name = StringLookup.a("7\u0016373.34=\u001C;9.5(\u001F>3.5(");
+		this.limitingFactorEditor.Scrollbars = System.Windows.Forms.ScrollBars.Vertical;
+		this.limitingFactorEditor.a(System.Windows.Forms.ScrollBars.Vertical);
+		this.limitingFactorEditor.Size = new System.Drawing.Size(496, 24);
+		StatusBarHelper.SetStatusBarText(this.limitingFactorEditor, StringLookup.a(""));
+		this.limitingFactorEditor.TabIndex = 1;
+		this.limitingFactorLabel.Location = new System.Drawing.Point(8, 8);
+		this.limitingFactorLabel.Name = StringLookup.a("");
+		StatusBarHelper.SetStatusBarText(this.limitingFactorLabel, StringLookup.a(""));
+		this.limitingFactorLabel.TabIndex = 0;
+		this.limitingFactorLabel.Text = StringLookup.a("");
+		this.baselinePanel.Controls.Add(this.baselineEditor);
+		this.baselinePanel.Controls.Add(this.baselineLabel);
+		this.baselinePanel.Location = new System.Drawing.Point(0, 8);
+		this.baselinePanel.Name = StringLookup.a("7\u0018;)?634?\n;4?6");
+		this.baselinePanel.Size = new System.Drawing.Size(512, 56);
+		StatusBarHelper.SetStatusBarText(this.baselinePanel, StringLookup.a(""));
+		this.baselinePanel.TabIndex = 0;
+		this.baselineEditor.AcceptsReturn = true;
+		this.baselineEditor.AlwaysInEditMode = true;
+		this.baselineEditor.Anchor = AnchorStyles.Bottom | AnchorStyles.Right | AnchorStyles.Left | AnchorStyles.Top;
+		this.baselineEditor.Location = new System.Drawing.Point(8, 24);
+		this.baselineEditor.Multiline = true;
+		this.baselineEditor.Name = StringLookup.a("7\u0018;)?634?\u001F>3.5(");
+		this.baselineEditor.Scrollbars = System.Windows.Forms.ScrollBars.Vertical;
+		this.baselineEditor.a(System.Windows.Forms.ScrollBars.Vertical);
+		this.baselineEditor.Size = new System.Drawing.Size(496, 24);
+		StatusBarHelper.SetStatusBarText(this.baselineEditor, StringLookup.a(""));
+		this.baselineEditor.TabIndex = 1;
+		this.baselineLabel.Location = new System.Drawing.Point(8, 8);
+		this.baselineLabel.Name = StringLookup.a("");
+		this.baselineLabel.Size = new System.Drawing.Size(56, 23);
+		StatusBarHelper.SetStatusBarText(this.baselineLabel, StringLookup.a(""));
+		this.baselineLabel.TabIndex = 0;
+		this.baselineLabel.Text = StringLookup.a("|\u0018;)?634?`");
+		this.obstaclesPanel.Controls.Add(this.obstaclesGrid);
+		this.obstaclesPanel.Location = new System.Drawing.Point(0, 200);
+		this.obstaclesPanel.Name = StringLookup.a("7\u00158).;96?)\n;4?6");
+		this.obstaclesPanel.Size = new System.Drawing.Size(512, 80);
+		StatusBarHelper.SetStatusBarText(this.obstaclesPanel, StringLookup.a(""));
+		this.obstaclesPanel.TabIndex = 2;
+		this.obstaclesGrid.Anchor = AnchorStyles.Bottom | AnchorStyles.Right | AnchorStyles.Left | AnchorStyles.Top;
+		this.obstaclesGrid.DisplayLayout.TabNavigation = Infragistics.Win.UltraWinGrid.TabNavigation.NextControlOnLastCell;
+		this.obstaclesGrid.e(StringLookup.a(""));
+		this.obstaclesGrid.Location = new System.Drawing.Point(8, 0);
+		this.obstaclesGrid.Name = StringLookup.a("7\u00158).;96?)\u001D(3>");
+		this.obstaclesGrid.f(StringLookup.a("\u00158).;96?)"));
+		this.obstaclesGrid.u(true);
+		this.obstaclesGrid.t(true);
+		this.obstaclesGrid.Size = new System.Drawing.Size(496, 72);
+		StatusBarHelper.SetStatusBarText(this.obstaclesGrid, StringLookup.a(""));
+		this.obstaclesGrid.TabIndex = 0;
+		this.obstaclesGrid.Text = StringLookup.a("\u00158).;96?)");
+		base.Controls.Add(this.containerPanel);
+		base.Name = StringLookup.a("\u001D\u0013\u00158).;96?)\n;=?");
+		base.Size = new System.Drawing.Size(512, 296);
+		StatusBarHelper.SetStatusBarText(this, StringLookup.a(""));
+		this.containerPanel.ResumeLayout(false);
+		this.limitingFactorPanel.ResumeLayout(false);
+		((ISupportInitialize)this.limitingFactorEditor).EndInit();
+		this.baselinePanel.ResumeLayout(false);
+		((ISupportInitialize)this.baselineEditor).EndInit();
+		this.obstaclesPanel.ResumeLayout(false);
+		((ISupportInitialize)this.obstaclesGrid).EndInit();
+		base.ResumeLayout(false);
+	}
+}

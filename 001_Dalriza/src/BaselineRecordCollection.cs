@@ -1,0 +1,7 @@
+/// <summary>
+/// Adds no members; every list behaviour comes from ObstacleListView unchanged.
+/// </summary>
+public class BaselineRecordCollection : ObstacleListView {
+    public BaselineRecordCollection(AchieveDatabase Link, Dalriza.Record.RecordSelectCriteria SelectCriteria) : base(Link, SelectCriteria) {
+    }
+}

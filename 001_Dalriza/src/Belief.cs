@@ -1,0 +1,508 @@
+using System;
+using System.Data;
+using System.Collections;
+using Dalriza.Record;
+
+public partial class Belief : RecordBase
+{
+	private ProjectGoal fieldParentGoal = null;
+	private object fieldParentGoalKey;
+	private EmpoweringBelief fieldMasterParentBelief = null;
+	private BeliefChildCollection fieldChildBeliefs;
+
+	public Belief( DataSetBase db )
+	{
+		db.Get( TableName ).AddLoadedRecord( this );
+
+		if( ! RecordEditForm.HasValue( BeliefId ) )
+			BeliefId = Guid.NewGuid();
+	}
+	public Belief( Belief copy )
+	{
+		PlannerDatabase db = copy.Database;
+		if( db != null )
+		{
+			db.Get( TableName ).AddLoadedRecord( copy , this );
+
+			if( ! RecordEditForm.HasValue( BeliefId ) )
+				BeliefId = Guid.NewGuid();
+		}
+		else
+			throw new ArgumentException( "GoalEmpoweringBeliefBase" );
+	}
+
+	public Belief( DataRow row  ) : base( row )
+	{
+		if( ! RecordEditForm.HasValue( BeliefId ) )
+			BeliefId = Guid.NewGuid();
+	}
+
+	public override RecordEditForm CopyShallow()
+	{
+		EmpoweringBelief newObject = new EmpoweringBelief( (EmpoweringBelief) this );
+		return newObject;
+	}
+
+	public override RecordEditForm CopyDeep( Hashtable replacements )
+	{
+		if( replacements == null )
+			replacements = new Hashtable();
+
+		RecordEditForm clone = CopyShallow();
+
+		doCopyDeep( (EmpoweringBelief) clone, replacements );
+
+		return clone;
+	}
+
+	public override object SaveParentState()
+	{
+		return new ParentStateSnapshot( ParentBeliefId, this );
+	}
+
+	public override void RestoreParentState( object state )
+	{
+		ParentStateSnapshot info = state as ParentStateSnapshot;
+
+		if( info != null )
+			info.RestoreState( this );
+		else
+			base.RestoreParentState( state );
+	}
+
+	public static EmpoweringBelief FindBeliefById( DataSetBase db, Guid key )
+	{
+		return (EmpoweringBelief) db.Get( TableName ).GetSingleRecord( key );
+	}
+
+	public static ArrayList FindBeliefsByCriteria( DataSetBase db, RecordSelectCriteria criteria )
+	{
+		return db.Get( TableName ).SelectBase( criteria );
+	}
+
+	public static object ReadBeliefColumn( DataRow row  )
+	{
+		object tempObject = row[ StringDecoder.DecodeString( "\u0018?63?<\u0013>" ) ];
+
+		if( tempObject is System.DBNull )
+			return null;
+		else
+			return tempObject;
+	}
+
+	public static object ReadBeliefColumnInVersion( DataRow row , DataRowVersion version )
+	{
+		object tempObject = row[ StringDecoder.DecodeString( "\u0018?63?<\u0013>" ) , version ];
+		if( tempObject is System.DBNull )
+			return null;
+		else
+			return tempObject;
+	}
+
+	public override bool HasPotentialParentInCollection()
+	{
+		return RecordEditForm.HasValue( ParentBeliefId );
+	}
+
+	private void doCopyDeep( EmpoweringBelief targetObject , Hashtable replacements )
+	{
+		PlannerDatabase db = Database;
+		if( db != null )
+		{
+			RecordSelectCriteria criteria = new RecordSelectCriteria( true );
+
+			criteria.AddCondition( StringDecoder.DecodeString( "\n;(?4.\u0018?63?<\u0013>" ) , RecordFilterOperator.Equals , RecordId );
+
+			EmpoweringBelief containedByObject;
+
+			ArrayList array = db.Get( TableName ).SelectBase( criteria );
+			foreach( EmpoweringBelief newObject in array )
+			{
+				containedByObject = (EmpoweringBelief) doPropogateCopyDeep( newObject , StringDecoder.DecodeString( "\n;(?4.\u0018?63?<\u0013>" ), replacements );
+
+				if( containedByObject != null )
+					containedByObject.MasterParentBelief = targetObject;
+			}
+		}
+	}
+
+#region Complex Value Member Implementations
+
+	public override void SetExpansionState( bool value )
+	{
+		IsExpanded = value;
+	}
+
+	public override bool GetExpansionState()
+	{
+		return IsExpanded;
+	}
+
+	public override void PropagateValues( RecordEditForm record )
+	{
+		Belief actualRecord = record as Belief;
+		if( actualRecord == null )
+			return;
+
+		if(  GoalId != actualRecord.GoalId )
+		{
+			GoalId = actualRecord.GoalId;
+		}
+	}
+
+	public override void PropagateRelatedProperties( RecordEditForm record )
+	{
+		if( record != null )
+		{
+			GoalId = ( (Belief) record ).GoalId;
+		}
+	}
+
+	public override int GetPriority()
+	{
+		return Priority;
+	}
+
+	public override ArrayList GetChildRecords()
+	{
+		if( DatabaseTable != null )
+		{
+			RecordSelectCriteria criteria = new RecordSelectCriteria( true );
+			criteria.AddCondition( StringDecoder.DecodeString( "\n;(?4.\u0018?63?<\u0013>" ) , RecordFilterOperator.Equals , BeliefId );
+
+			return DatabaseTable.SelectBase( criteria );
+		}
+		else
+			return base.GetChildRecords();
+	}
+
+	protected override void InitializeDatabaseTable()
+	{
+		DataSet set = DataSet;
+
+		if( set != null )
+		{
+			PlannerDatabase database = (PlannerDatabase) set.ExtendedProperties[ StringDecoder.DecodeString( "\u001E;.;8;)?" ) ];
+			if( database != null )
+			{
+				this.SetDatabaseTable( database.Get( TableName ) );
+			}
+		}
+
+	}
+
+	protected override void ParentChanged()
+	{
+		base.ParentChanged();
+
+		Belief parentRecord = (Belief) ParentRecord;
+
+		if( parentRecord != null )
+			this.PropagateValues( parentRecord );
+	}
+
+	protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
+	{
+		RecordSelectCriteria criteria = new RecordSelectCriteria( true );
+		criteria.AddCondition( StringDecoder.DecodeString( "\u001D5;6\u0013>" ) , RecordFilterOperator.Equals , GoalId );
+		criteria.AddCondition( StringDecoder.DecodeString( "\n;(?4.\u0018?63?<\u0013>" ) , RecordFilterOperator.Equals , ParentBeliefId );
+		return criteria;
+	}
+
+	protected virtual RecordSelectCriteria GetPrioritizationSelectCriteria( bool criteriaForInsert )
+	{
+		RecordSelectCriteria criteria = new RecordSelectCriteria( true );
+		criteria.AddCondition( StringDecoder.DecodeString( "\u001D5;6\u0013>" ) , RecordFilterOperator.Equals , GoalId );
+		if( ! criteriaForInsert )
+			criteria.AddCondition( StringDecoder.DecodeString( "\n;(?4.\u0018?63?<\u0013>" ) , RecordFilterOperator.Equals , ParentBeliefId );
+		return criteria;
+	}
+
+	[RecordDetailForm2( "RecordId" )]
+	public override object RecordId
+	{
+		get
+		{
+			return BeliefId;
+		}
+		set
+		{
+			BeliefId = (Guid) value;
+		}
+	}
+
+	public virtual EmpoweringBelief ParentGoalEmpoweringBelief
+	{
+		get
+		{
+			return MasterParentBelief;
+		}
+		set
+		{
+			SetParent( value );
+		}
+	}
+
+	public override RecordEditForm ParentRecord
+	{
+		get
+		{
+			return ParentGoalEmpoweringBelief;
+		}
+	}
+
+	public override object ParentId
+	{
+		get
+		{
+			return ParentBeliefId;
+		}
+	}
+
+	public virtual ProjectGoal ParentGoal
+	{
+		get
+		{
+			object key = GoalId;
+			if( fieldParentGoal != null )
+			{
+				if( key != null && key.Equals( fieldParentGoalKey ) )
+					return fieldParentGoal;
+
+				fieldParentGoal = null;
+				fieldParentGoalKey = key;
+			}
+
+			PlannerDatabase db = Database;
+			if( db != null )
+			{
+				fieldParentGoal = (ProjectGoal) db.Get( ProjectGoal.TableName ).GetSingleRecord( key );
+				fieldParentGoalKey = key;
+			}
+			return fieldParentGoal;
+		}
+	}
+
+	public virtual EmpoweringBelief MasterParentBelief
+	{
+		get
+		{
+			object key = ParentBeliefId;
+			if( fieldMasterParentBelief != null )
+			{
+				if( key != null && key.Equals( parentIdCacheKey ) )
+					return fieldMasterParentBelief;
+
+				fieldMasterParentBelief = null;
+				parentIdCacheKey = key;
+			}
+
+			PlannerDatabase db = Database;
+			if( db != null )
+			{
+				fieldMasterParentBelief = (EmpoweringBelief) db.Get( TableName ).GetSingleRecord( key );
+				parentIdCacheKey = key;
+			}
+			return fieldMasterParentBelief;
+		}
+		set
+		{
+			ParentGoalEmpoweringBelief = value;
+		}
+	}
+
+	public virtual BeliefChildCollection ChildBeliefs
+	{
+		get
+		{
+			if( fieldChildBeliefs == null )
+				fieldChildBeliefs = CreateChildBeliefsCollection();
+
+			return fieldChildBeliefs;
+		}
+	}
+
+	protected virtual BeliefChildCollection CreateChildBeliefsCollection()
+	{
+		return new BeliefChildCollection( this );
+	}
+
+	[FeatureListPanel( "Title" )]
+	public virtual NameLevelExpansion NameLevelExpansionCombo
+	{
+		get
+		{
+			return new NameLevelExpansion( this );
+		}
+		set
+		{
+			if( value != null )
+			{
+				Title = value.Name;
+				IsExpanded = value.IsExpanded;
+			}
+			else
+			{
+				Title = string.Empty;
+				IsExpanded = true;
+			}
+		}
+	}
+
+	public override int RecordType
+	{
+		get
+		{
+			return 42;
+		}
+	}
+
+	public static int BeliefRecordType()
+	{
+		return 42;
+	}
+
+	public virtual GoalRecordFeed Collection
+	{
+		get
+		{
+			return (GoalRecordFeed) this.ParentCollection;
+		}
+		set
+		{
+			this.ParentCollection = value;
+		}
+	}
+
+	public virtual PlannerDatabase Database
+	{
+		get
+		{
+			return (PlannerDatabase) DatabaseBase;
+		}
+	}
+
+	public override TimeChartEntry RecordPrioritizer
+	{
+		get
+		{
+			BeliefPrioritizer prioritizer = new BeliefPrioritizer();
+			return prioritizer;
+		}
+	}
+
+	public override string RecordTypeDisplayName
+	{
+		get
+		{
+			return StringDecoder.DecodeString( "" );
+		}
+	}
+
+	public override string RecordDisplayName
+	{
+		get
+		{
+			return NameLevelExpansionCombo.Name;
+		}
+	}
+
+	public class BeliefMarker
+	{
+		public BeliefMarker()
+		{
+		}
+	}
+
+	public class ParentStateSnapshot : ToolbarContainerView
+	{
+		private Guid fieldGoalId;
+
+		public ParentStateSnapshot ( object newParentId , Belief record ) : base( newParentId )
+		{
+			SaveState( record );
+		}
+
+		public virtual void SaveState ( Belief record )
+		{
+			SetParentId( record.ParentBeliefId );
+			fieldGoalId = record.GoalId;
+		}
+
+		public virtual void RestoreState( Belief record )
+		{
+			record.ParentBeliefId = (Guid) getParentId();
+			record.GoalId = fieldGoalId;
+		}
+	}
+#endregion
+
+	protected class BeliefPrioritizer : TimeChartAreaEntry
+	{
+		public BeliefPrioritizer ()
+			: base()
+		{
+		}
+
+		public override bool AreRelated( RecordEditForm record1 , RecordEditForm record2 )
+		{
+			Belief converted1 = record1 as Belief;
+			Belief converted2 = record2 as Belief;
+
+			if( converted1 == null || converted2 == null )
+				return false;
+
+			if( ! converted1.GoalId.Equals(  converted2.GoalId ) )
+				return false;
+
+			if( ! converted1.ParentBeliefId.Equals(  converted2.ParentBeliefId ) )
+				return false;
+
+			return true;
+		}
+
+		protected override RecordSelectCriteria GetRelatedRecordCriteria( RecordEditForm record )
+		{
+			return ((Belief) record ).GetPrioritizationRelatedRecordCriteria();
+		}
+
+		public override RecordSelectCriteria GetPrioritizationSelectCriteria( RecordEditForm record , bool criteriaForInsert )
+		{
+			return ((Belief) record ).GetPrioritizationSelectCriteria( criteriaForInsert );
+		}
+	}
+
+	public class BeliefChildCollection : RecordCollectionBase
+	{
+		public BeliefChildCollection( Belief setOwner )
+		{
+			this.Database = setOwner.Database;
+			fieldoOwner = setOwner;
+		}
+
+		public override RecordSelectCriteria GetSelectCriteria()
+		{
+			RecordSelectCriteria criteria = new RecordSelectCriteria( true );
+
+			criteria.AddCondition( StringDecoder.DecodeString( "\n;(?4.\u0018?63?<\u0013>" ) , RecordFilterOperator.Equals , fieldoOwner.RecordId );
+
+			return criteria;
+		}
+
+		public override ScheduleView GetTable()
+		{
+			return Database.Get( Belief.TableName );
+		}
+
+		protected override void AssociateRecord( RecordEditForm setRecord )
+		{
+			EmpoweringBelief EmpoweringBelief = (EmpoweringBelief) setRecord;
+
+			EmpoweringBelief.ParentBeliefId = fieldoOwner.BeliefId;
+
+			InvalidateCache();
+		}
+
+		private Belief fieldoOwner;
+	}
+}

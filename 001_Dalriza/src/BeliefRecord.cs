@@ -1,0 +1,411 @@
+using System;
+using System.Collections;
+using System.Data;
+
+using Dalriza;
+using Dalriza.Record;
+
+public partial class BeliefRecord : DataRecord
+   { public BeliefRecord( DatabaseContext S )
+     { S.a().a().a( this );
+       if( !RecordBase.a( BeliefId ) )
+         BeliefId = Guid.NewGuid();
+     }
+     
+     public BeliefRecord( BeliefRecord T )
+     {   RecordDatabase Db = T.Database;
+         if( Db == null )
+           throw new ArgumentException( StringLookup.a(@"") );
+
+         ((DatabaseContext)Db).a().a().a( T, this );
+
+         if( !RecordBase.a( BeliefId ) )
+            BeliefId = Guid.NewGuid();
+     }
+     
+     public BeliefRecord( DataRow R )
+       : base( R )
+     { if( !RecordBase.a( BeliefId ) )
+         BeliefId = Guid.NewGuid();
+     }
+
+     // Note: This method *only* copies this object's own values; additional steps must be taken to
+     // replicate a child level object as a root level object.
+
+     public override RecordBase CopyShallow()
+     { BeliefView S = new BeliefView( (BeliefView)this ); 
+       return S;
+     }
+     
+     public override RecordBase CopyDeep( Hashtable H )
+     {
+        if( H == null )
+           H = new Hashtable();
+
+        RecordBase S = this.CopyShallow();
+        this.CopyDeepHelper( (BeliefView)S, H);
+
+        return S;
+     }     
+     
+     public override void PerformSearch( TableList m, ArrayList Title, string FieldPrompt, string TableName, 
+        string KeyField, object C, object Prev, object Printer)
+     {   
+       if (FieldPrompt == null) 
+          FieldPrompt = RecordDisplayName;
+
+       TableName = RecordTypeDisplayName;
+       if( Prev == null )
+          Prev = this;
+
+      if (C == null)
+        C = this;
+
+       base.PerformSearch( m, Title, FieldPrompt, TableName, KeyField, C, Prev, Printer);
+     }
+     
+     public override object SaveParentState() 
+     {
+       return new BeliefParentStateSnapshot( ParentBeliefId, this );
+     }
+     
+     public override void RestoreParentState( object C )
+     {
+       if( C is BeliefParentStateSnapshot PS )
+         PS.RestoreState( this );
+       else
+         base.RestoreParentState( C );
+     }
+     
+     public static new BeliefView FindBeliefById( DatabaseContext S, Guid Key )
+     {
+        return S.a().a().a( (object)Key );
+     }
+
+     public static new System.Collections.ArrayList FindBeliefs( DatabaseContext S, RecordSelectCriteria Criteria )
+     {
+        return S.a().a().a( Criteria );
+     }
+
+    public static new object GetBeliefDataValue( DataRow T )
+    {
+      object X = T[ StringLookup.a("\u0018?63?<\u0013>") ];
+      if (X is System.DBNull)
+        return null;
+
+      return X;
+    }
+    
+    public static new object GetBeliefDataValueForVersion( DataRow T, DataRowVersion Version )
+    {
+      object X = T[ StringLookup.a("\u0018?63?<\u0013>"), Version ];
+
+      if( X is System.DBNull )
+        return null;
+        
+      return X;
+    }
+
+    public override bool HasPotentialParentInCollection()
+    {
+       return RecordBase.a( ParentBeliefId );
+    }
+    
+    private void CopyDeepHelper( BeliefView To, Hashtable H)
+    {
+       RecordDatabase Db = this.Database;
+       if( Db != null )
+       {
+          RecordSelectCriteria Criteria = new RecordSelectCriteria( true );
+          Criteria.e( StringLookup.a("\n;(?4.\u0018?63?<\u0013>"), RecordFilterOperator.Equal, this.RecordId );
+
+          foreach( BeliefView C in ((DatabaseContext)Db).a().a().a( Criteria ) )
+          {  BeliefView To2 = (BeliefView)base.a( C, StringLookup.a("\n;(?4.\u0018?63?<\u0013>"), H);
+             if( To2 != null )
+                To2.MasterParentBelief = To;
+          }
+       }
+     }
+     
+     protected override void DeepSearchHelper( TableList m, string Caption, object FirstLoad, object PreviousLoad )
+     {    
+       RecordDatabase Db = this.Database;
+       if( Db != null && m.ContinueSearch && Db.IsNotTopSearchableTable( ((DatabaseContext)Db).a().a() ) )
+       {
+          RecordSelectCriteria Criteria = new RecordSelectCriteria( true );
+          Criteria.e( StringLookup.a("\n;(?4.\u0018?63?<\u0013>"), RecordFilterOperator.Equal, this.RecordId );
+          ((DatabaseContext)Db).a().a().Search( Criteria, m, Caption, this, FirstLoad, PreviousLoad );
+       }
+     }
+
+     public override void SetExpansionState( bool State )
+     {
+        this.IsExpanded = State;
+     }
+
+     public override bool GetExpansionState()
+     {
+        return this.IsExpanded;
+     }
+     
+     public override void PropagateValues(RecordBase T)
+     { BeliefRecord B = T as BeliefRecord;
+
+       if( B == null )
+          return;
+
+       if( !this.GoalId.Equals( B.GoalId ) )
+          this.GoalId = B.GoalId;
+     }
+     
+     public override void PropagateRelatedProperties(RecordBase T)
+     {
+       if( T != null)
+          this.GoalId = ((BeliefRecord)T).GoalId;
+     }
+     
+     public override int GetPriority()
+     {
+       return this.Priority;
+     }
+     
+     public override ArrayList GetChildRecords()
+     {
+        if( this.DatabaseTable != null )
+        {  
+            RecordSelectCriteria c = new RecordSelectCriteria( true );
+            c.e( StringLookup.a("\n;(?4.\u0018?63?<\u0013>"), RecordFilterOperator.Equal, this.BeliefId );
+            return this.DatabaseTable.SelectBase( c );
+        }
+   
+        return base.GetChildRecords();
+     }
+
+     protected override void InitializeDatabaseTable()
+     { DataSet S = this.DataSet;
+
+       if( S != null)
+       { RecordDatabase E = (RecordDatabase)S.ExtendedProperties[ StringLookup.a("\u001E;.;8;)?") ];
+         if( E != null)
+            this.SetDatabaseTable( ((DatabaseContext)E).a().a() );
+       }
+     }
+
+     protected override void ParentChanged() 
+     { base.ParentChanged();
+       BeliefRecord R = (BeliefRecord)this.ParentRecord;
+       if( R != null )
+         this.PropagateValues(R);
+     }
+     
+     protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
+     { RecordSelectCriteria SC = new RecordSelectCriteria(true);
+        SC.e(StringLookup.a("\u001D5;6\u0013>"), RecordFilterOperator.Equal, this.GoalId);
+        SC.e(StringLookup.a("\n;(?4.\u0018?63?<\u0013>"), RecordFilterOperator.Equal, this.ParentBeliefId);
+        return SC;
+     }
+
+     protected virtual RecordSelectCriteria GetPrioritizationSelectCriteria(bool  ChildrenIncluded)
+     { RecordSelectCriteria SC = new RecordSelectCriteria(true);
+        SC.e(StringLookup.a("\u001D5;6\u0013>"), RecordFilterOperator.Equal, this.GoalId);
+        if( !ChildrenIncluded )
+          SC.e(StringLookup.a("\n;(?4.\u0018?63?<\u0013>"), RecordFilterOperator.Equal, this.ParentBeliefId); 
+
+        return SC;
+     }
+     
+     public virtual BeliefView ParentGoalEmpoweringBelief
+     { get 
+       { RecordBase T = null;
+         if( this.HasPotentialParentInCollection() )
+         { 
+            if( Collection != null )
+               T = Collection.GetParentRecord( this );
+
+            DatabaseContext D = this.Database;
+            if( T == null && D != null )
+               T = D.a().a().a( this.ParentId );
+         }
+         return (BeliefView) T; 
+       }
+       
+       set { this.SetParent( value ); }
+     }
+     
+     public override RecordBase ParentRecord
+     {
+       get { return this.ParentGoalEmpoweringBelief; }
+     }
+     
+     public override object ParentId
+     {
+       get { return this.ParentBeliefId; }
+     }
+     
+     public virtual ProjectGoal ParentGoal
+     { get 
+       { object N = this.GoalId;
+         if( cachedParentGoal != null )
+         {  if( N != null && N.Equals( cachedParentGoalKey ) )
+              return cachedParentGoal;
+            cachedParentGoal = null;
+            cachedParentGoalKey = N;
+         }
+         RecordDatabase D = this.Database;
+         if( D != null )
+         {  cachedParentGoal = ((DatabaseContext)D).a().a().a( N );
+            cachedParentGoalKey = N;
+         }   
+         return cachedParentGoal;
+       }
+     }
+     
+     public virtual BeliefView MasterParentBelief
+     { get
+       { 
+         object N = this.ParentBeliefId;
+         if( cachedMasterParentBelief != null )
+         {  if( N != null && N.Equals( cachedMasterParentBeliefKey ) )
+              return cachedMasterParentBelief;
+            cachedMasterParentBelief = null;
+            cachedMasterParentBeliefKey = N;
+         }
+         RecordDatabase D = this.Database;
+         if( D != null)
+         {  cachedMasterParentBelief = ((DatabaseContext)D).a().a().a( N );
+            cachedMasterParentBeliefKey = N;
+         }
+         return cachedMasterParentBelief;
+       }
+     }
+     
+     public virtual BeliefRecord.BeliefChildren ChildBeliefs
+     { get 
+       {  if( childBeliefsCollection == null )
+             childBeliefsCollection = CreateChildBeliefsCollection();
+          return childBeliefsCollection;
+       }
+     }
+     
+     protected virtual BeliefRecord.BeliefChildren CreateChildBeliefsCollection()
+     {
+       return new BeliefRecord.BeliefChildren( this );
+     }
+
+     [FormattedLinkView(@"Title")]
+     public virtual BeliefRecord.BeliefExpansionCombo NameLevelExpansionCombo
+     { get { return new BeliefRecord.BeliefExpansionCombo( this ); }
+
+       set 
+       { if( value != null )
+          { this.Title = value.Name;
+            this.IsExpanded = value.IsExpanded;
+          }
+          else
+          { this.Title = string.Empty;
+            this.IsExpanded = true; 
+          }
+       }
+     }
+
+     public override int RecordType
+     { get 
+       {
+          return BeliefRecord.RecordTypeCode; 
+       }
+     }
+    
+    public new static System.Int32 RecordTypeCode
+    { get { return 42; } }
+
+    public virtual BeliefCollection Collection
+    { get
+      {
+            return (BeliefCollection)this.ParentCollection;
+      }
+      
+      set 
+      {
+            this.ParentCollection = value;
+      }
+    }
+
+    public virtual RecordDatabase Database
+    { get 
+      { return (RecordDatabase)this.DatabaseBase; }
+    }
+
+    public override TimeChart RecordPrioritizer
+     { get
+       { BeliefRecord.BeliefPrioritizer P= new BeliefRecord.BeliefPrioritizer();
+         return P;
+       }
+     }
+
+     public override string RecordTypeDisplayName
+     {
+        get
+        {
+            return StringLookup.a( @"" );
+        }
+     }
+     
+     public override string RecordDisplayName
+     {
+       get
+       { return this.NameLevelExpansionCombo.Name;
+       }
+     }
+
+    public class BeliefRecordMarker
+    {
+       public BeliefRecordMarker(){}
+    }
+
+    public partial class BeliefParentStateSnapshot : ParentStateBase
+    {
+       public BeliefParentStateSnapshot( object Id, BeliefRecord P ) : base( Id )
+       {  SaveState( P );
+       }
+
+       public virtual void SaveState( BeliefRecord P )
+       {  base.a( P.ParentBeliefId );
+          savedGoalId = P.GoalId;
+       }
+
+       public virtual void RestoreState( BeliefRecord P )
+       {  P.ParentBeliefId = (System.Guid)base.a();
+          P.GoalId = savedGoalId;
+       }
+    }
+
+     protected class BeliefPrioritizer : TimeChartArea
+     {
+       public BeliefPrioritizer(){}
+
+       public override bool AreRelated(RecordBase T, RecordBase T2 )
+       {  
+          BeliefRecord P1 = T as BeliefRecord;
+          BeliefRecord P2 = T2 as BeliefRecord;
+
+          if( P1 == null || P2 == null )
+             return false;
+
+          if( !P1.GoalId.Equals( P2.GoalId ) )
+             return false;
+
+          if( !P1.ParentBeliefId.Equals( P2.ParentBeliefId ) )
+             return false;
+
+          return true;
+       }
+       
+       protected override RecordSelectCriteria GetRelatedRecordCriteria( RecordBase To )
+       { return ((BeliefRecord)To).GetPrioritizationRelatedRecordCriteria();
+       }
+       
+       public override RecordSelectCriteria GetPrioritizationSelectCriteria(RecordBase T, bool  ChildrenIncluded)
+       { return ((BeliefRecord)T).GetPrioritizationSelectCriteria( ChildrenIncluded );
+       }
+     }
+  }

@@ -1,0 +1,397 @@
+using System;
+using System.Data;
+using System.Reflection;
+using eflib = Dalriza;
+
+/// <summary>
+/// A single benefit.
+/// </summary>
+public partial class Benefit:
+	RecordDetailsForm
+{
+	/* ----------------------------- Fields ----------------------------- */
+	private Goal2 masterGoal;
+	private object masterGoalKey;
+	private BenefitRecord masterParentBenefit;
+	private object masterParentBenefitKey;
+	private BenefitChildren children;
+
+	/* ----------------------------- Parent state ----------------------------- */
+	public override object SaveParentState()
+	{
+		return new BenefitState(ParentBenefitId, this);
+	}
+
+	public override void RestoreParentState(object state)
+	{
+		BenefitState benefitState = state as BenefitState;
+		if (benefitState!=null) {
+			benefitState.RestoreState(this);
+			return;
+		}
+		base.RestoreParentState(state);
+	}
+
+	/* ----------------------------- Returns a row in this table ----------------------------- */
+	public static BenefitRecord FindBenefit(DatabaseContext database, Guid rowId)
+	{
+		return database.GetBranolioTables().GetBenefitTable().FindById(rowId);
+	}
+
+	public static BenefitRecord[] FindBenefits(DatabaseContext database, eflib.Record.RecordSelectCriteria criteria)
+	{
+		return database.GetBranolioTables().GetBenefitTable().FindRows(criteria);
+	}
+
+	public override PropertyInfo GetProperty(string propertyName)
+	{
+		AchieveDatabase database = this.Database;
+
+		return database.GetBranolioTables().GetBenefitTable().GetProperty(propertyName);
+	}
+
+	public override PropertyInfo[] GetProperties(params string[] propertyNames)
+	{
+		AchieveDatabase database = this.Database;
+
+		return database.GetBranolioTables().GetBenefitTable().GetProperties(propertyNames);
+	}
+
+	/* ----------------------------- Common ----------------------------- */
+	public static object GetBenefitIdValue(DataRow row)
+	{
+		object result = row[StringLookup.Get("\u0018?4?<3.\u0013>")];
+		return ((result == DBNull.Value) ? null : result);
+	}
+
+	public static object GetBenefitIdValueForVersion(DataRow row, DataRowVersion version)
+	{
+		object result = row[StringLookup.Get("\u0018?4?<3.\u0013>"), version];
+		return ((result == DBNull.Value) ? null : result);
+	}
+
+	/* ----------------------------- Expansion ----------------------------- */
+	public override void SetExpansionState(bool expansionState)
+	{
+		IsExpanded = expansionState;
+	}
+
+	public override bool GetExpansionState()
+	{
+		return IsExpanded;
+	}
+
+	/* ----------------------------- Prioritization ----------------------------- */
+	public override int GetPriority()
+	{
+		return Priority;
+	}
+
+	public override bool GetPriorityCompleted()
+	{
+		return this.Received;
+	}
+
+	/* ----------------------------- Record (overrides) ----------------------------- */
+	protected override void InitializeDatabaseTable()
+	{
+		DataSet ds = DataSet;
+
+		if (ds!=null) {
+			AchieveDatabase database = (AchieveDatabase)ds.ExtendedProperties[StringLookup.Get("\u001E;.;8;)?")];
+			if (database!=null) 
+				SetDatabaseTable(database.GetBranolioTables().GetBenefitTable());
+		}
+	}
+
+	/* ----------------------------- Protected members ----------------------------- */
+	protected virtual eflib.Record.RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
+	{
+		eflib.Record.RecordSelectCriteria relatedRecordCriteria = new eflib.Record.RecordSelectCriteria(true);
+		relatedRecordCriteria.AddCriterion(StringLookup.Get("\u001D5;6\u0013>"), StringLookup.Get("g"), GoalId);
+		relatedRecordCriteria.AddCriterion(StringLookup.Get("\n;(?4.\u0018?4?<3.\u0013>"), StringLookup.Get("g"), ParentBenefitId);
+
+		return relatedRecordCriteria;
+	}
+
+	/* ----------------------------- Public members ----------------------------- */
+	[RecurringCalendarEvent("RecordId")]
+	public override object RecordId {
+		get { return BenefitId; }
+		set { BenefitId = (Guid)value; }
+	}
+
+	public override object ParentId {
+		get { return ParentBenefitId; }
+	}
+
+	[BusyAppointment("Priority")]
+	[TimeChart("Priority")]
+	public virtual int Priority {
+		get {
+			object value = this[2];
+			if (value is DBNull)
+				return 100000;
+			return Math.Min((int)value, 100000);
+		}
+		set { this[2] = value; }
+	}
+
+	[TimeChart("Title")]
+	[BusyAppointment("Title")]
+	public virtual string Title {
+		get {
+			object value = this[3];
+			if (value is DBNull)
+				return string.Empty;
+			return (string)value;
+		}
+		set { this[3] = value; }
+	}
+
+	[TimeChart("Description")]
+	[BusyAppointment("Description")]
+	public virtual string Description {
+		get {
+			object value = this[4];
+			if (value is DBNull)
+				return string.Empty;
+			return (string)value;
+		}
+		set { this[4] = value; }
+	}
+
+	[TimeChart("IsExpanded")]
+	[BusyAppointment("IsExpanded")]
+	public virtual bool IsExpanded {
+		get {
+			object value = this[6];
+			if (value is DBNull)
+				return true;
+			return (bool)value;
+		}
+		set { this[6] = value; }
+	}
+
+	[BusyAppointment("Received")]
+	[TimeChart("Received")]
+	public virtual bool Received {
+		get {
+			object value = this[7];
+			if (value is DBNull)
+				return false;
+			return (bool)value;
+		}
+		set { this[7] = value; }
+	}
+
+	[TimeChart("HasDateReceived")]
+	public virtual bool HasDateReceived {
+		get { return !(this[8] is DBNull); }
+	}
+
+	public virtual Goal2 MasterGoal {
+		get {
+			object key = GoalId;
+			if (masterGoal!=null) {
+				if (key!=null && key.Equals(masterGoalKey))
+					return masterGoal;
+				masterGoal = null;
+				masterGoalKey = key;
+			}
+			AchieveDatabase database = Database;
+			if (database!=null) {
+				masterGoal = database.GetBranolioTables().GetGoalTable().FindById(key);
+				masterGoalKey = key;
+			}
+			return masterGoal;
+		}
+	}
+
+	public virtual BenefitRecord MasterParentBenefit {
+		get {
+			object key = ParentBenefitId;
+			if (masterParentBenefit!=null) {
+				if (key!=null && key.Equals(masterParentBenefitKey))
+					return masterParentBenefit;
+				masterParentBenefit = null;
+				masterParentBenefitKey = key;
+			}
+			AchieveDatabase database = Database;
+			if (database!=null) {
+				masterParentBenefit = database.GetBranolioTables().GetBenefitTable().FindById(key);
+				masterParentBenefitKey = key;
+			}
+			return masterParentBenefit;
+		}
+	}
+
+	public virtual BenefitChildren Children {
+		get {
+			if (children==null)
+				children = CreateChildrenCollection();
+			return children;
+		}
+	}
+
+	protected virtual BenefitChildren CreateChildrenCollection()
+	{
+		return new BenefitChildren(this);
+	}
+
+	[BusyAppointment("Title")]
+	public virtual BenefitNameLevelItem NameLevelExpansionCombo {
+		get { return new BenefitNameLevelItem(this); }
+		set {
+			if (value!=null) {
+				Title = value.Name;
+				IsExpanded = value.IsExpanded;
+				return;
+			}
+			Title = string.Empty;
+			IsExpanded = true;
+		}
+	}
+
+	public override int RecordType {
+		get { return 48; }
+	}
+
+	public static int IsDetailsEnabled()
+	{
+		return 48;
+	}
+
+	public virtual ActionRecordCollection Collection {
+		get { return (ActionRecordCollection)this.ParentCollection; }
+		set { this.ParentCollection = value; }
+	}
+
+	public virtual AchieveDatabase Database {
+		get { return (AchieveDatabase)DatabaseBase; }
+	}
+
+	public override IRecordPrioritizer RecordPrioritizer {
+		get { return new BenefitPrioritizer(); }
+	}
+
+	/* ----------------------------- Nested types ----------------------------- */
+	public class BenefitState:
+		TimeChartMainForm
+	{
+		private Guid goalId;
+
+		public BenefitState(object parentId, Benefit benefit):
+			base(parentId)
+		{
+			SaveState(benefit);
+		}
+
+		public virtual void SaveState(Benefit benefit)
+		{
+			base.SetParentValue(benefit.ParentBenefitId);
+			goalId = benefit.GoalId;
+		}
+
+		public virtual void RestoreState(Benefit benefit)
+		{
+			benefit.ParentBenefitId = (Guid)base.GetParentValue();
+			benefit.GoalId = goalId;
+		}
+	}
+
+	/// <summary>
+	/// A prioritization strategy for benefits.
+	/// </summary>
+	protected class BenefitPrioritizer:
+		TimeChartAppointment
+	{
+		public BenefitPrioritizer()
+		{
+		}
+	}
+
+	/// <summary>
+	/// The child benefits of a benefit.
+	/// </summary>
+	public partial class BenefitChildren:
+		RecordEditorForm
+	{
+		private AchieveDatabase database;
+		private Benefit owner;
+		private eflib.Record.RecordSelectCriteria ownerCriteria;
+
+		public BenefitChildren(Benefit owner)
+		{
+			database = owner.Database;
+			this.owner = owner;
+			ownerCriteria = new eflib.Record.RecordSelectCriteria(true);
+			ownerCriteria.AddCriterion(StringLookup.Get("\n;(?4.\u0018?4?<3.\u0013>"), StringLookup.Get("g"), this.owner.RecordId);
+		}
+
+		public BenefitRecord[] FindRelatedBenefitChildren(eflib.Record.RecordSelectCriteria criteria)
+		{
+			eflib.Record.RecordSelectCriteria combinedCriteria = new eflib.Record.RecordSelectCriteria(true);
+			combinedCriteria.AddCriteria(criteria);
+			combinedCriteria.AddCriteria(ownerCriteria);
+			return database.GetBranolioTables().GetBenefitTable().FindRows(combinedCriteria);
+		}
+
+		public void RemoveBenefitChild(BenefitRecord child)
+		{
+			CheckCache();
+			int index = IndexOfBenefitChild(child);
+			if (index>=0)
+				RemoveAt(index);
+		}
+
+		public bool ContainsBenefitChild(BenefitRecord child)
+		{
+			return IndexOfBenefitChild(child)>=0;
+		}
+
+		public void AddBenefitChild(BenefitRecord child)
+		{
+			AssociateRecord(child);
+			InvalidateCache();
+		}
+	}
+}
+
+/// <summary>
+/// A single benefit record.
+/// </summary>
+public class BenefitRecord:
+	Benefit
+{
+	/* ----------------------------- Constructors ----------------------------- */
+	public BenefitRecord(AchieveDatabase database):
+		base(database)
+	{
+		this.InitializeComponent();
+	}
+
+	public BenefitRecord(BenefitRecord congener):
+		base(congener)
+	{
+		this.InitializeComponent();
+	}
+
+	public BenefitRecord(DataRowView row):
+		base(row)
+	{
+		this.InitializeComponent();
+	}
+
+	protected BenefitRecord(DataRow row):
+		base(row)
+	{
+	}
+
+	/// <summary>
+	/// Intialize the new BenefitRecord.
+	/// </summary>
+	private void InitializeComponent()
+	{
+	}
+}

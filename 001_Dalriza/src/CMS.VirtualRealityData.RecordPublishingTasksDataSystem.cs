@@ -1,0 +1,16 @@
+using Efx.Std;
+using Dalriza.Record;
+using Dalriza.Data.Device;
+using Dalriza.Resource;
+using Dalriza.Data;
+
+/// <summary>
+/// Adds no members of its own; all behaviour is inherited from TeamRoleFilter.
+/// </summary>
+public class FilteredRecordCollection : TeamRoleFilter
+{
+
+    public FilteredRecordCollection( AchieveDatabase database, Dalriza.Record.RecordSelectCriteria criteria ) : base( database, criteria )
+    {
+    }
+}

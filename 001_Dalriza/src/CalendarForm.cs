@@ -1,0 +1,253 @@
+using System;
+using System.Collections;
+using System.Windows.Forms;
+using Dalriza.Achieve;
+using Dalriza.Achieve.DWP;
+using Dalriza.Command;
+
+public partial class CalendarForm : MainForm3.ParentFormAccessor, ICommandRouter
+{
+    private static CommandRouter commandRouter;
+
+    private void AppointmentListGridEnterDownDblClickRowCallback(object sender, TwoLinksForm ea)
+    {
+        if (ea.IsAppointment)
+            OpenAppointment((TimeChartAppointment)ea.Item);
+        else
+            OpenEvent((RecurringCalendarEvent)ea.Item);
+    }
+
+    private void AppointmentListGridShowMenuRowCallback(object sender, TwoLinksForm ea)
+    {
+        if (ea.IsAppointment || ea.IsEvent)
+            ToolbarsManager.ShowPopup(StringLookup.Decode("\u001B**534.7?4.\u001954.?\".\u0017?4/"), this);
+        else
+            ToolbarsManager.ShowPopup(StringLookup.Decode("\u001454\u001B**534.7?4.\u001954.?\".\u0017?4/"), this);
+    }
+
+    private void CalendarActiveRecordChangedCallback(object sender, EventArgs ea)
+    {
+        GetDocument().RefreshActiveItem();
+        dayView.Update(true);
+    }
+
+    private void CalendarStatusTextChangedCallback(object sender, EventArgs ea)
+    {
+        base.SetStatusText(((CalendarView)calendarControl).GetStatusText());
+    }
+
+    protected virtual void OpenAppointment(TimeChartAppointment appointment)
+    {
+        ShowAppointmentInformationForm(appointment.GetAppointmentId(), appointment.GetAppointment(), appointment.GetStartDateTime(), appointment.GetEndDateTime());
+    }
+
+    protected virtual void OpenEvent(RecurringCalendarEvent calendarEvent)
+    {
+        ShowAppointmentInformationForm(calendarEvent.GetEventId(), calendarEvent.Appointment, calendarEvent.GetStartDate(), calendarEvent.GetEndDate());
+    }
+
+    protected virtual void ShowAppointmentInformationForm(NoteEditorView appointmentId, Appointment appointment, DateTime start, DateTime end)
+    {
+        AppointmentForm2 form = GetDocument().FindAppointmentForm(appointmentId);
+        if (form == null)
+        {
+            bool openSeries = true;
+            if (appointment.IsRecurring)
+            {
+                using (RecurrenceDialog dialog = new RecurrenceDialog())
+                {
+                    if (dialog.ShowDialog() == DialogResult.OK)
+                        openSeries = dialog.IsSeriesSelected();
+                    else
+                        return;
+                }
+            }
+            form = new AppointmentForm2(GetDocument(), appointmentId, appointment, start, end, openSeries);
+            GetDocument().RegisterAppointmentForm(appointmentId, form);
+            form.Show();
+            return;
+        }
+        form.Activate();
+    }
+
+    [ContactDiscussion(4294977299L)]
+    [ContactDiscussion(4294977298L)]
+    protected virtual void EditCutCopyUIH(ContactDiscussionBase item)
+    {
+        if(item.PropertySet != null)
+        {
+            item.Handled = true;
+            item.PropertySet.Enabled = dayView.CanCut || dayView.CanCopy;
+        }
+    }
+
+    [ContactDiscussion(4294977300L)]
+    protected virtual void EditPasteUIH(ContactDiscussionBase item)
+    {
+        if(item.PropertySet != null)
+        {
+            item.Handled = true;
+            item.PropertySet.Enabled = false;
+
+            if (AssignmentCodes.IsCommandDataAvailable())
+            {
+                object clipboardData = AssignmentCodes.GetCommandData();
+                if(clipboardData is SupportPage)
+                    item.PropertySet.Enabled = true;
+            }
+        }
+    }
+
+    [ContactDiscussion(15006L)]
+    [ContactDiscussion(4294977302L)]
+    protected virtual void EditDeleteUIH(ContactDiscussionBase item)
+    {
+        if(item.PropertySet != null)
+        {
+            item.Handled = true;
+            item.PropertySet.Enabled = calendarControl.HasSelection;
+        }
+    }
+
+    [ContactDiscussion(1L)]
+    protected virtual void FileOpenSelectedItemUIH(ContactDiscussionBase item)
+    {
+        if(item.PropertySet != null)
+        {
+            item.Handled = true;
+            item.PropertySet.Enabled = calendarControl.HasSelection;
+        }
+    }
+
+    [ContactDiscussion(15001L)]
+    protected virtual void AppointmentIsMVPUIH(ContactDiscussionBase item )
+    {
+        if(item.PropertySet != null)
+        {
+            item.Handled = true;
+
+            if(calendarControl.HasSelection)
+            {
+                item.PropertySet.Enabled = true;
+                item.PropertySet.Checked = ((CalendarView)calendarControl).CheckIfIsMVP();
+            }
+            else
+            {
+                item.PropertySet.Checked = false;
+                item.PropertySet.Enabled = false;
+            }
+        }
+    }
+
+    [ContactDiscussion(20004L)]
+    [ContactDiscussion(20005L)]
+    [ContactDiscussion(20001L)]
+    [ContactDiscussion(20000L)]
+    [ContactDiscussion(20002L)]
+    [ContactDiscussion(20003L)]
+    protected virtual void TimeDisplayIncrementUIH(ContactDiscussionBase item)
+    {
+        if(item.PropertySet != null)
+        {
+            if(!item.IsDetailsEnabled())
+            {
+                item.Handled = true;
+                item.PropertySet.Enabled = true;
+
+                switch( (Commands)item.PropertySet.Id)
+                {
+                case Commands.TimeDisplayIncrement5min:
+                    item.PropertySet.Checked = dayView.Increment == 5;
+                    break;
+                case Commands.TimeDisplayIncrement6min:
+                    item.PropertySet.Checked = dayView.Increment == 6;
+                    break;
+                case Commands.TimeDisplayIncrement10min:
+                    item.PropertySet.Checked = dayView.Increment == 10;
+                    break;
+                case Commands.TimeDisplayIncrement15min:
+                    item.PropertySet.Checked = dayView.Increment == 15;
+                    break;
+                case Commands.TimeDisplayIncrement30min:
+                    item.PropertySet.Checked = dayView.Increment == 30;
+                    break;
+                case Commands.TimeDisplayIncrement60min:
+                    item.PropertySet.Checked = dayView.Increment == 60;
+                    break;
+                default:
+                    break;
+                }
+            }
+        }
+    }
+
+    [ContactDiscussion(15002L)]
+    [ContactDiscussion(15005L)]
+    [ContactDiscussion(15004L)]
+    [ContactDiscussion(15003L)]
+    protected virtual void ShowTimeAsUIH(ContactDiscussionBase item)
+    {
+        if(item.PropertySet != null)
+        {
+            if(!item.IsDetailsEnabled())
+            {
+                item.Handled = true;
+
+                ArrayList appointments = calendarControl.GetSelectedAppointments();
+
+                if(appointments.Count == 1)
+                {
+                    Appointment2 appointment = (Appointment2)appointments[0];
+
+                    item.PropertySet.Enabled = true;
+
+                    switch( (Commands)item.PropertySet.Id)
+                    {
+                    case Commands.ShowTimeAsFree:
+                        item.PropertySet.Checked = appointment.ShowTimeAs == ShowTimeAs.Free;
+                        break;
+                    case Commands.ShowTimeAsBusy:
+                        item.PropertySet.Checked = appointment.ShowTimeAs == ShowTimeAs.Busy;
+                        break;
+                    case Commands.ShowTimeAsTentative:
+                        item.PropertySet.Checked = appointment.ShowTimeAs == ShowTimeAs.Tentative;
+                        break;
+                    case Commands.ShowTimeAsOutOfOffice:
+                        item.PropertySet.Checked = appointment.ShowTimeAs == ShowTimeAs.OutOfOffice;
+                        break;
+                    }
+                }
+                else
+                {
+                    item.PropertySet.Enabled = false;
+                    item.PropertySet.Checked = false;
+                }
+            }
+        }
+    }
+
+    protected override void UndoRedoPerformed()
+    {
+        base.UndoRedoPerformed ();
+
+        calendarControl.UpdateData();
+        dayView.Update(true);
+    }
+		
+    // CODEGEN:BEGIN:COMMAND_DISPATCH
+    static CalendarForm()
+    {
+        commandRouter =
+            new CommandRouter(
+                typeof(CalendarForm),	// type this CommandRouter belongs to
+                (CommandOwner)null,
+                (CommandRouter)null
+            );
+    }
+
+    public virtual bool RouteCommand(CustomerProfilePage source, CommandHandleCode type, object data)
+    {
+        return commandRouter.DispatchCommand(this, source, type, data);
+    }
+    // CODEGEN:END:COMMAND_DISPATCH
+}

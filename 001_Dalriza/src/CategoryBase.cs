@@ -1,0 +1,177 @@
+using System;
+using System.Collections;
+using System.Xml.Serialization;
+using System.Data;
+using System.Data.OleDb;
+using System.ComponentModel;
+using Dalriza.Record;
+
+public partial class CategoryBase : DataRecord
+{
+	//The default constructor adds the record to its table and makes sure it has a CategoryId
+	//so that the record is sufficiently initialized for insertion into the database.
+	public CategoryBase(DatabaseContext database)
+	{
+		database.GetTableAccessor().GetCategoryTable().AddRecordToCollection(this);
+		if (!RecordBase.IsSet(CategoryId))
+			CategoryId = Guid.NewGuid();
+	}
+
+	//The copy constructor makes a copy of the record for duplication purposes.
+	public CategoryBase(CategoryBase category)
+	{
+		RecordDatabase database = (RecordDatabase) category.Database;
+		if (database != null) {
+			database.GetTableAccessor().GetCategoryTable().DuplicateRecord(category, this);
+			if (!RecordBase.IsSet(CategoryId))
+			CategoryId = Guid.NewGuid();
+		} else
+			throw new ArgumentException(StringLookup.GetString("a;ul\xe008twizgyC\xb070g"));
+	}
+
+	//The DataRow constructor must accomodate the normal methods of DataSet population.
+	public CategoryBase(DataRow data_row) : base(data_row)
+	{
+		if (!RecordBase.IsSet(CategoryId))
+			CategoryId = Guid.NewGuid();
+	}
+
+	public override RecordBase CopyShallow()
+	{
+		Category new_record = new Category((Category) this);
+		return new_record;
+	}
+
+	public override RecordBase CopyDeep(Hashtable duplicate_hash_table)
+	{
+		if (duplicate_hash_table == null)
+			duplicate_hash_table = new Hashtable();
+		RecordBase return_value = CopyShallow();
+		FinishCopyDeep((Category) return_value, duplicate_hash_table);
+		return return_value;
+	}
+
+	public override void PerformSearch(TableList search_handler, ArrayList work_area, string prefix, string parent_prefix, string expand_context, object root_record, object parent_record, object passback)
+	{
+		if (prefix == null) {
+			prefix = RecordDisplayName;
+		}
+		parent_prefix = RecordTypeDisplayName;
+		if (parent_record == null)
+			parent_record = this;
+		if (root_record == null)
+			root_record = this;
+		base.PerformSearch(search_handler, work_area, prefix, parent_prefix, expand_context, root_record, parent_record, passback);
+	}
+
+	public static Category FindCategory(DatabaseContext database, Guid id)
+	{
+		return database.GetTableAccessor().GetCategoryTable().LoadRecord(id);
+	}
+
+	public static ArrayList SelectCategories(DatabaseContext database, RecordSelectCriteria criteria)
+	{
+		return database.GetTableAccessor().GetCategoryTable().Load(criteria);
+	}
+
+	public static object GetColumnValue(DataRow record)
+	{
+		object return_value = record[StringLookup.GetString("\u0019;.?=5(#\u0013>")];
+		if (return_value is DBNull)
+			return null;
+		return return_value;
+	}
+
+	public static object GetVersionedColumnValue(DataRow record, DataRowVersion version)
+	{
+		object return_value = record[StringLookup.GetString("\u0019;.?=5(#\u0013>"), version];
+		if (return_value is DBNull)
+			return null;
+		return return_value;
+	}
+
+	public override void PerformMergeConsistencyCheck()
+	{
+		base.PerformMergeConsistencyCheck();
+	}
+
+	private void FinishCopyDeep(Category new_record, Hashtable duplicate_hash_table)
+	{
+		RecordDatabase database = Database;
+	}
+
+	protected override void DeepSearchHelper(TableList search_handler, string parent_prefix, object root_record, object parent_record)
+	{
+		RecordDatabase database = Database;
+	}
+
+	protected override void InitializeDatabaseTable()
+	{
+		DataSet data_set = DataSet;
+		if (data_set != null) {
+			RecordDatabase database = (RecordDatabase) data_set.ExtendedProperties[StringLookup.GetString("\u001E;.;8;)?")];
+			if (database != null)
+				SetDatabaseTable(database.GetTableAccessor().GetCategoryTable());
+		}
+	}
+
+	private ResultAreasCollection m_result_areas = null;
+
+	public virtual ResultAreasCollection ResultAreas
+	{
+		get
+		{
+			if (m_result_areas == null)
+				m_result_areas = CreateResultAreasCollection();
+			return m_result_areas;
+		}
+	}
+
+	protected virtual ResultAreasCollection CreateResultAreasCollection()
+	{
+		return new ResultAreasCollection(this);
+	}
+
+	public override int RecordType
+	{
+		get {
+			return RecordTypeCode();
+		}
+	}
+
+	[System.Runtime.CompilerServices.SpecialName]
+	public static int RecordTypeCode() {
+		return 27;
+	}
+
+	public virtual CategoryCollection Collection
+	{
+		get { return(CategoryCollection) ParentCollection; }
+		set { ParentCollection = value; }
+	}
+
+	public virtual RecordDatabase Database
+	{
+		get { return(RecordDatabase) DatabaseBase; }
+	}
+
+	public override string RecordTypeDisplayName
+	{
+		get {
+			return StringLookup.GetString("\u0008?)/6.z\u001B(?;z\u0019;.?=5(#");
+		}
+	}
+
+	//RecordDisplayName is used as a default value for search results.
+	public override string RecordDisplayName
+	{
+		get
+		{
+			return string.Empty;
+		}
+	}
+
+	public class CategoryProxy
+	{
+	}
+}

@@ -1,0 +1,7 @@
+public class CategoryRecordCollection : QueryBase { 
+  /// <summary>
+  /// Passes database and criteria unchanged; any selection and loading comes from QueryBase.
+  /// </summary>
+  public CategoryRecordCollection(AchieveDatabase database, Dalriza.Record.RecordSelectCriteria criteria) : base(database, criteria) {
+  }
+}

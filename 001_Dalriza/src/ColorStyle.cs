@@ -1,0 +1,86 @@
+using System.Data;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Windows.Forms;
+
+    public class ColorStyle : LabelData
+    {
+      public ColorStyle(PlannerDatabase dlm)   : base(dlm) { _construct(); }
+      public ColorStyle(ColorStyle oSample) : base(oSample) { _construct(); }
+      public ColorStyle(DataRow oRow)       : base(oRow) { }
+      
+      private void _construct() {
+      }
+
+        public virtual Brush CreateBrush()
+        {
+            if (IsHatch)
+                return new HatchBrush(base.HatchStyle, ForeColor, BackColor);
+            else
+                return new SolidBrush(ForeColor);
+        }
+
+        public virtual void CopyContent(ColorStyle source)
+        {
+            this.ColorName = source.ColorName;
+            this.IsHatch = source.IsHatch;
+            this.BackColorName = source.BackColorName;
+            this.HatchStyleText = source.HatchStyleText;
+        }
+
+        public virtual void ToLabelSampler(ProjectGoal rSampler)
+        {
+            rSampler.setForeColor(ForeColor);
+            rSampler.SetUseBaseValues(IsHatch);
+            rSampler.setBackColor(BackColor);
+            rSampler.setHatchStyle(base.HatchStyle);
+        }
+
+        public virtual void FromLabelSampler(ProjectGoal rSampler)
+        {
+            ForeColor = rSampler.RecordTypeId();
+            IsHatch = rSampler.getIsHatch();
+            BackColor = rSampler.AlwaysEditable();
+            HatchStyle = rSampler.getHatchStyle();
+        }
+
+        public virtual void FromLabelPickerEntry(GoalRecord rEntry) {
+          ForeColor      = rEntry.ForeColor;
+          IsHatch        = rEntry.IsHatch;
+          BackColor      = rEntry.BackColor;            
+          HatchStyle     = rEntry.HatchStyle;
+        }
+        
+        public virtual void AddToLabelPicker(LabelPicker rSampler, string sText, object oTag)
+        {
+            if ( IsHatch )
+                rSampler.AddLabel(sText, oTag, ForeColor, BackColor, base.HatchStyle);
+            else
+                rSampler.AddLabel(sText, oTag, ForeColor);
+        }
+
+        public virtual Color ForeColor {
+            get {
+                return SyncItemRecord.ColorConverter.ToColor(ColorName, Color.Transparent);
+            }
+            set {
+                ColorName = value.Name;
+            }
+        }
+
+        public virtual Color BackColor {
+            get {
+                return SyncItemRecord.ColorConverter.ToColor(BackColorName, Color.Transparent );
+            }
+            set {
+                BackColorName = value.Name;
+            }
+        }
+
+        public virtual HatchStyle HatchStyle {
+            set {
+                HatchStyleText = value.ToString();
+            }
+        }
+
+    }

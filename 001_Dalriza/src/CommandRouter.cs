@@ -1,0 +1,10 @@
+using Dalriza.Record;
+
+/// <summary>
+/// Declares no members, so every behaviour comes from CommandOwner unchanged.
+/// </summary>
+public class CommandRouter : CommandOwner
+{
+
+	public CommandRouter( AchieveDatabase oDatabase, RecordSelectCriteria oRecordSelectCriteria ) : base( oDatabase, oRecordSelectCriteria ) {}
+}

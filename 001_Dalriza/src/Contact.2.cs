@@ -1,0 +1,369 @@
+using System;
+using System.Collections;
+using System.Data;
+using Dalriza.Record;
+using Dalriza.Achieve.CRM;
+
+#region Contact Derived Record
+
+public partial class Contact : DataRecord
+{
+	#region Constructors
+
+	public Contact( DatabaseContext database )
+	{
+		cachedMasterParentContact = null;
+		database.Tables.Contact.InvokeDefaultsFor( this );
+		if( !RecordHasValidNonTransientValue( ContactId ) )
+		{
+			ContactId = Guid.NewGuid();
+		}
+	}
+
+	public Contact( Contact sourceRecord )
+	{
+		cachedMasterParentContact = null;
+		RecordDatabase sourceDatabase = sourceRecord.Database;
+		if( sourceDatabase == null )
+		{
+			throw new ArgumentException( "A record must be attached to a table before copies can be made." );
+		}
+
+		sourceDatabase.Tables.Contact.CopyDataSetFor( sourceRecord, this );
+		if( !RecordHasValidNonTransientValue( ContactId ) )
+		{
+			ContactId = Guid.NewGuid();
+		}
+	}
+
+	public Contact( DataRow row )
+		: base( row )
+	{
+		cachedMasterParentContact = null;
+		if( !RecordHasValidNonTransientValue( ContactId ) )
+		{
+			ContactId = Guid.NewGuid();
+		}
+	}
+
+	#endregion Constructors
+
+	#region RecordBase Overridden Methods
+
+	public override RecordBase CopyShallow()
+	{
+		PersonContact temp = new PersonContact( (PersonContact) this );
+		return temp;
+	}
+
+	public override RecordBase CopyDeep(Hashtable equivalences)
+	{
+		if (null == equivalences)
+		{
+			equivalences = new Hashtable();
+		}
+
+		RecordBase temp = CopyShallow();
+		CopyDeepHelper( (PersonContact) temp, equivalences );
+
+		return temp;
+	}
+
+	public override void PerformSearch( TableList searchRequest, ArrayList searchList, string description, string type, string keyword, object contextObject, object strongObject, object activeObject )
+	{
+		if( null == description )
+		{
+			description = this.RecordDisplayName;
+		}
+
+		type = this.RecordTypeDisplayName;
+		if( null == strongObject )
+		{
+			strongObject = this;
+		}
+		if( null == contextObject )
+		{
+			contextObject = this;
+		}
+
+		base.PerformSearch( searchRequest, searchList, description, type, keyword, contextObject, strongObject, activeObject );
+	}
+
+	#endregion RecordBase Overridden Methods
+
+	#region Instance Methods (Public)
+
+	static public PersonContact GetContactById( DatabaseContext database, Guid recordId )
+	{
+		return database.Tables.Contact.SelectByPrimaryKey( recordId );
+	}
+
+	static public ArrayList SelectContacts( DatabaseContext database, RecordSelectCriteria selectCriteria )
+	{
+		return database.Tables.Contact.SelectBase( selectCriteria );
+	}
+
+	static public object GetValueOrNull( DataRow resultRow )
+	{
+		object temporaryValue = resultRow[ StringLookup.Get( "\u001954.;9.\u0013>" ) ];
+		return temporaryValue is DBNull ? null : temporaryValue;
+	}
+
+	static public object GetValueOrNullForVersion( DataRow resultRow, DataRowVersion desiredVersion )
+	{
+		object temporaryValue = resultRow[ StringLookup.Get( "\u001954.;9.\u0013>" ), desiredVersion ];
+		return temporaryValue is DBNull ? null : temporaryValue;
+	}
+
+	public override Boolean HasPotentialParentInCollection()
+	{
+		return ( RecordHasValidNonTransientValue( ParentContactId ) );
+	}
+
+	#endregion Instance Methods (Public)
+
+	#region Instance Methods (Private)
+
+	void CopyDeepHelper( PersonContact copy, Hashtable equivalences )
+	{
+		RecordDatabase masterDatabase = Database;
+		if( masterDatabase != null )
+		{
+			RecordSelectCriteria selector;
+
+			// ProjectResource.Contact Foreign Key Resolution
+			selector = new RecordSelectCriteria( true );
+			selector.Comparison( StringLookup.Get( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equals, RecordId );
+			foreach( ProjectResource currentProjectResource in masterDatabase.Tables.ProjectResource.SelectBase( selector ) )
+			{
+				ProjectResource Copy_currentProjectResource = (ProjectResource) SelectByPrimaryKey_Existing( currentProjectResource, StringLookup.Get( "\u001954.;9.\u0013>" ), equivalences );
+				if( null != Copy_currentProjectResource )
+				{
+					Copy_currentProjectResource.Contact = copy;
+				}
+			}
+
+			// Contact.MasterParentContact Foreign Key Resolution
+			selector = new RecordSelectCriteria( true );
+			selector.Comparison( StringLookup.Get( "\n;(?4.\u001954.;9.\u0013>" ), RecordFilterOperator.Equals, RecordId );
+			foreach( PersonContact currentChildContact in masterDatabase.Tables.Contact.SelectBase( selector ) )
+			{
+				PersonContact Copy_currentChildContact = (PersonContact) SelectByPrimaryKey_Existing( currentChildContact, StringLookup.Get( "\n;(?4.\u001954.;9.\u0013>" ), equivalences );
+				if( null != Copy_currentChildContact )
+				{
+					Copy_currentChildContact.MasterParentContact = copy;
+				}
+			}
+
+			// ContactAddress.Contact Foreign Key Resolution
+			selector = new RecordSelectCriteria( true );
+			selector.Comparison( StringLookup.Get( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equals, RecordId );
+			foreach( PostalAddress currentContactAddress in masterDatabase.Tables.ContactAddress.SelectBase( selector ) )
+			{
+				PostalAddress Copy_currentContactAddress = (PostalAddress) SelectByPrimaryKey_Existing( currentContactAddress, StringLookup.Get( "\u001954.;9.\u0013>" ), equivalences );
+				if( null != Copy_currentContactAddress )
+				{
+					Copy_currentContactAddress.Contact = copy;
+				}
+			}
+
+			// ContactEmail.Contact Foreign Key Resolution
+			selector = new RecordSelectCriteria( true );
+			selector.Comparison( StringLookup.Get( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equals, RecordId );
+			foreach( EmailRecord currentContactEmail in masterDatabase.Tables.ContactEmail.SelectBase( selector ) )
+			{
+				EmailRecord Copy_currentContactEmail = (EmailRecord) SelectByPrimaryKey_Existing( currentContactEmail, StringLookup.Get( "\u001954.;9.\u0013>" ), equivalences );
+				if( null != Copy_currentContactEmail )
+				{
+					Copy_currentContactEmail.Contact = copy;
+				}
+			}
+
+			// ContactPhone.Contact Foreign Key Resolution
+			selector = new RecordSelectCriteria( true );
+			selector.Comparison( StringLookup.Get( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equals, RecordId );
+			foreach( PhoneNumber currentContactPhone in masterDatabase.Tables.ContactPhone.SelectBase( selector ) )
+			{
+				PhoneNumber Copy_currentContactPhone = (PhoneNumber) SelectByPrimaryKey_Existing( currentContactPhone, StringLookup.Get( "\u001954.;9.\u0013>" ), equivalences );
+				if( null != Copy_currentContactPhone )
+				{
+					Copy_currentContactPhone.Contact = copy;
+				}
+			}
+
+			// ContactWeb.Contact Foreign Key Resolution
+			selector = new RecordSelectCriteria( true );
+			selector.Comparison( StringLookup.Get( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equals, RecordId );
+			foreach( WebAddress currentContactWeb in masterDatabase.Tables.ContactWeb.SelectBase( selector ) )
+			{
+				WebAddress Copy_currentContactWeb = (WebAddress) SelectByPrimaryKey_Existing( currentContactWeb, StringLookup.Get( "\u001954.;9.\u0013>" ), equivalences );
+				if( null != Copy_currentContactWeb )
+				{
+					Copy_currentContactWeb.Contact = copy;
+				}
+			}
+
+			// ContactDate.Contact Foreign Key Resolution
+			selector = new RecordSelectCriteria( true );
+			selector.Comparison( StringLookup.Get( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equals, RecordId );
+			foreach( DateRecordItem currentContactDate in masterDatabase.Tables.ContactDate.SelectBase( selector ) )
+			{
+				DateRecordItem Copy_currentContactDate = (DateRecordItem) SelectByPrimaryKey_Existing( currentContactDate, StringLookup.Get( "\u001954.;9.\u0013>" ), equivalences );
+				if( null != Copy_currentContactDate )
+				{
+					Copy_currentContactDate.Contact = copy;
+				}
+			}
+
+			// DiscussionItem.Contact Foreign Key Resolution
+			selector = new RecordSelectCriteria( true );
+			selector.Comparison( StringLookup.Get( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equals, RecordId );
+			foreach( ContactDiscussionRecord currentDiscussionItem in masterDatabase.Tables.DiscussionItem.SelectBase( selector ) )
+			{
+				ContactDiscussionRecord Copy_currentDiscussionItem = (ContactDiscussionRecord) SelectByPrimaryKey_Existing( currentDiscussionItem, StringLookup.Get( "\u001954.;9.\u0013>" ), equivalences );
+				if( null != Copy_currentDiscussionItem )
+				{
+					Copy_currentDiscussionItem.Contact = copy;
+				}
+			}
+
+			// ContactHistoryEntry.Contact Foreign Key Resolution
+			selector = new RecordSelectCriteria( true );
+			selector.Comparison( StringLookup.Get( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equals, RecordId );
+			foreach( ContactHistoryEntry currentContactHistoryEntry in masterDatabase.Tables.ContactHistoryEntry.SelectBase( selector ) )
+			{
+				ContactHistoryEntry Copy_currentContactHistoryEntry = (ContactHistoryEntry) SelectByPrimaryKey_Existing( currentContactHistoryEntry, StringLookup.Get( "\u001954.;9.\u0013>" ), equivalences );
+				if( null != Copy_currentContactHistoryEntry )
+				{
+					Copy_currentContactHistoryEntry.Contact = copy;
+				}
+			}
+		}
+	}
+
+	#endregion Instance Methods (Private)
+
+	#region Instance Methods (Protected)
+	
+	protected override void DeepSearchHelper( TableList deepSearchRequest, String keywords, object contextObject, object activeObject )
+	{
+		
+		RecordDatabase masterDatabase = Database;
+		if( masterDatabase != null )
+		{
+			if( ( deepSearchRequest.ContinueSearch ) && masterDatabase.IsNotTopSearchableTable( masterDatabase.Tables.ProjectResource ) )
+			{
+				RecordSelectCriteria selector;
+
+				selector = new RecordSelectCriteria( true );
+				selector.Comparison( StringLookup.Get( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equals, RecordId );
+				masterDatabase.Tables.ProjectResource.Search( selector, deepSearchRequest, keywords, this, contextObject, activeObject );
+			}
+
+			if( ( deepSearchRequest.ContinueSearch ) && masterDatabase.IsNotTopSearchableTable( masterDatabase.Tables.Contact ) )
+			{
+				RecordSelectCriteria selector;
+
+				selector = new RecordSelectCriteria( true );
+				selector.Comparison( StringLookup.Get( "\n;(?4.\u001954.;9.\u0013>" ), RecordFilterOperator.Equals, RecordId );
+				masterDatabase.Tables.Contact.Search( selector, deepSearchRequest, keywords, this, contextObject, activeObject );
+			}
+
+			if( ( deepSearchRequest.ContinueSearch ) && masterDatabase.IsNotTopSearchableTable( masterDatabase.Tables.ContactAddress ) )
+			{
+				RecordSelectCriteria selector;
+
+				selector = new RecordSelectCriteria( true );
+				selector.Comparison( StringLookup.Get( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equals, RecordId );
+				masterDatabase.Tables.ContactAddress.Search( selector, deepSearchRequest, keywords, this, contextObject, activeObject );
+			}
+
+			if( ( deepSearchRequest.ContinueSearch ) && masterDatabase.IsNotTopSearchableTable( masterDatabase.Tables.ContactEmail ) )
+			{
+				RecordSelectCriteria selector;
+
+				selector = new RecordSelectCriteria( true );
+				selector.Comparison( StringLookup.Get( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equals, RecordId );
+				masterDatabase.Tables.ContactEmail.Search( selector, deepSearchRequest, keywords, this, contextObject, activeObject );
+			}
+
+			if( ( deepSearchRequest.ContinueSearch ) && masterDatabase.IsNotTopSearchableTable( masterDatabase.Tables.ContactPhone ) )
+			{
+				RecordSelectCriteria selector;
+
+				selector = new RecordSelectCriteria( true );
+				selector.Comparison( StringLookup.Get( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equals, RecordId );
+				masterDatabase.Tables.ContactPhone.Search( selector, deepSearchRequest, keywords, this, contextObject, activeObject );
+			}
+
+			if( ( deepSearchRequest.ContinueSearch ) && masterDatabase.IsNotTopSearchableTable( masterDatabase.Tables.ContactWeb ) )
+			{
+				RecordSelectCriteria selector;
+
+				selector = new RecordSelectCriteria( true );
+				selector.Comparison( StringLookup.Get( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equals, RecordId );
+				masterDatabase.Tables.ContactWeb.Search( selector, deepSearchRequest, keywords, this, contextObject, activeObject );
+			}
+
+			if( ( deepSearchRequest.ContinueSearch ) && masterDatabase.IsNotTopSearchableTable( masterDatabase.Tables.ContactDate ) )
+			{
+				RecordSelectCriteria selector;
+
+				selector = new RecordSelectCriteria( true );
+				selector.Comparison( StringLookup.Get( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equals, RecordId );
+				masterDatabase.Tables.ContactDate.Search( selector, deepSearchRequest, keywords, this, contextObject, activeObject );
+			}
+
+			if( ( deepSearchRequest.ContinueSearch ) && masterDatabase.IsNotTopSearchableTable( masterDatabase.Tables.DiscussionItem ) )
+			{
+				RecordSelectCriteria selector;
+
+				selector = new RecordSelectCriteria( true );
+				selector.Comparison( StringLookup.Get( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equals, RecordId );
+				masterDatabase.Tables.DiscussionItem.Search( selector, deepSearchRequest, keywords, this, contextObject, activeObject );
+			}
+
+			if( ( deepSearchRequest.ContinueSearch ) && masterDatabase.IsNotTopSearchableTable( masterDatabase.Tables.ContactHistoryEntry ) )
+			{
+				RecordSelectCriteria selector;
+
+				selector = new RecordSelectCriteria( true );
+				selector.Comparison( StringLookup.Get( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equals, RecordId );
+				masterDatabase.Tables.ContactHistoryEntry.Search( selector, deepSearchRequest, keywords, this, contextObject, activeObject );
+			}
+		}
+	}
+
+	#endregion Instance Methods (Protected)
+
+	#region Hierarchy Methods
+
+	public override void SetExpansionState( bool expanded )
+	{
+		IsExpanded = expanded;
+	}
+
+	public override bool GetExpansionState()
+	{
+		return IsExpanded;
+	}
+
+	public override void PropagateValues( RecordBase record )
+	{
+	}
+
+	public override ArrayList GetChildRecords()
+	{
+		if( DatabaseTable != null )
+		{
+			RecordSelectCriteria selector = new RecordSelectCriteria( true );
+			selector.Comparison( StringLookup.Get( "\n;(?4.\u001954.;9.\u0013>" ), RecordFilterOperator.Equals, ContactId );
+			return DatabaseTable.SelectBase( selector );
+		}
+		return base.GetChildRecords();
+	}
+
+	#endregion Hierarchy Methods
+}
+
+#endregion Contact Derived Record

@@ -1,0 +1,10 @@
+using Dalriza.Record;
+
+public class ContactDetailCollection : RecordSearchBase
+{
+
+	/// <summary>
+	/// Adds no members; database and criteria reach RecordSearchBase unaltered.
+	/// </summary>
+	public ContactDetailCollection( AchieveDatabase oDatabase, RecordSelectCriteria oRecordSelectCriteria ) : base( oDatabase, oRecordSelectCriteria ) {}
+}

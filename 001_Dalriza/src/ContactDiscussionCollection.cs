@@ -1,0 +1,17 @@
+using Dalriza.Record;
+using Dalriza.Achieve.CRM;
+using Dalriza.Achieve;
+
+
+/// <summary>
+///  Collection of ContactDiscussion records
+/// </summary>
+public class ContactDiscussionCollection : ContactDiscussionCollectionBase
+{
+	/// <summary>
+	///  Initializes a new instance of the ContactDiscussionCollection class
+	/// </summary>
+	public ContactDiscussionCollection(RecordDatabase database, RecordSelectCriteria criteria) : base( database, criteria)
+	{
+	}
+}// End Class ContactDiscussionCollection

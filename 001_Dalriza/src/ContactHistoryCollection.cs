@@ -1,0 +1,17 @@
+using Dalriza.Record;
+using Dalriza.Achieve.CRM;
+using Dalriza.Achieve;
+
+
+/// <summary>
+///  Collection of ContactHistory records
+/// </summary>
+public class ContactHistoryCollection : ContactHistoryCollectionBase
+{
+	/// <summary>
+	///  Initializes a new instance of the ContactHistoryCollection class
+	/// </summary>
+	public ContactHistoryCollection(RecordDatabase database, RecordSelectCriteria criteria) : base( database, criteria)
+	{
+	}
+}// End Class ContactHistoryCollection

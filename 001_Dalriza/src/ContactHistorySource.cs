@@ -1,0 +1,9 @@
+using Dalriza.Record;
+
+public class ContactHistorySource : RecordSelectorBaseThird {
+    /// <summary>
+    /// Keeps no fields; the database and criteria are forwarded untouched to the base.
+    /// </summary>
+    public ContactHistorySource(PlannerDatabase database, RecordSelectCriteria criteria) : base(database, criteria) {
+    }
+}

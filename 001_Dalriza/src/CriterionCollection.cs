@@ -1,0 +1,9 @@
+/// <summary>
+/// Adds no members, so every behaviour is inherited from RecordSelectorBase.
+/// </summary>
+public class CriterionCollection : RecordSelectorBase
+{
+	public CriterionCollection(AchieveDatabase db, Dalriza.Record.RecordSelectCriteria criteria) : base(db, criteria)
+	{
+	}
+}

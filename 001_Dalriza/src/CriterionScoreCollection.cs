@@ -1,0 +1,10 @@
+/// <summary>
+/// Derives from RecordSelectorBaseExtended, unlike CriterionCollection; behaviour comes from that
+/// base.
+/// </summary>
+public class CriterionScoreCollection : RecordSelectorBaseExtended
+{
+	public CriterionScoreCollection(AchieveDatabase db, Dalriza.Record.RecordSelectCriteria criteria) : base(db, criteria)
+	{
+	}
+}

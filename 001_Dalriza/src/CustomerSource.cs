@@ -1,0 +1,9 @@
+using Dalriza.Record;
+
+public class CustomerSource : RecordSelectorBase {
+    /// <summary>
+    /// Adds no state of its own; database and criteria pass unchanged to the base.
+    /// </summary>
+    public CustomerSource(PlannerDatabase database, RecordSelectCriteria criteria) : base(database, criteria) {
+    }
+}

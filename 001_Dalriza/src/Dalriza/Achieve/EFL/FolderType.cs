@@ -1,0 +1,30 @@
+using Infragistics.Win;
+using Infragistics.Win.UltraWinDataSource;
+using EfxStd;
+using EfxStd.Errors;
+using Dalriza.Achieve.Model;
+
+namespace Dalriza.Achieve.EFL
+{
+	#region FolderType enumeration
+
+	/// <summary>
+	/// FolderType defines an enumeration of all folder types.
+	/// </summary>
+	public enum FolderType
+	{
+		/// <summary>
+		/// Values are implicit; ActiveProjects is 0.
+		/// </summary>
+		[ViewFilter("Active Projects")]
+		ActiveProjects,
+		[ViewFilter("Frequently Used")]
+		FrequentlyUsed,
+		[ViewFilter("Records")]
+		Records,
+		[ViewFilter("Reference")]
+		Reference
+	}
+
+	#endregion
+}

@@ -1,0 +1,25 @@
+using System.Runtime.Remoting;
+using Infragistics.Win;
+using Infragistics.Win.Shared;
+using Infragistics.Win.UltraWinDataSource;
+using System.Security;
+using System.Security.Cryptography;
+using Dalriza.Achieve.Mint;
+using Collections = System.Collections;
+using EfxStd;
+using EfxStd.Errors;
+
+namespace Dalriza.Achieve.Model
+{
+	/// <summary>
+	/// AchieveVisualStyles defines an enumeration of all visual styles used within Achieve.
+	/// </summary>
+	public enum AchieveVisualStyles
+	{
+		/// <summary>
+		/// Default is 0 and Office2003 is 1.
+		/// </summary>
+		Default,
+		Office2003
+	}
+}

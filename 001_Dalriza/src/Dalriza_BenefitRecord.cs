@@ -1,0 +1,40 @@
+using System.Data;
+
+using Dalriza;
+using Dalriza.Record;
+
+    public class BenefitView : BenefitRecord
+    {
+        public BenefitView( RecordDatabase Db ) : base( Db )
+        { this.Initialize();
+        }
+        
+        public BenefitView( BenefitView T ) : base( T )
+        { this.Initialize();
+        }
+        
+        public BenefitView( DataRow R ) : base( R )
+        { }
+        
+        private void Initialize()
+        { }
+    #region Set Subordinate Classes
+      public class BenefitViewMarker : BenefitRecord.BenefitRecordMarker
+      {  public BenefitViewMarker(){}
+      }
+    #endregion
+    }
+
+    public class BenefitTable : BenefitCollectionBase
+    { public BenefitTable( RecordDatabase Db, RecordSelectCriteria SC)
+        : base( Db, SC )
+      {}
+    }
+
+    public class BenefitSelectionTable : BenefitSelectionBase
+    {
+       public BenefitSelectionTable( RecordDatabase  Db, RecordSelectCriteria Criteria)
+          : base( Db, Criteria )
+       {
+       }
+    }

@@ -1,0 +1,32 @@
+using System.Data;
+
+using Dalriza;
+using Dalriza.Record;
+
+    public class GoalView : GoalRecord
+    {
+        public GoalView( RecordDatabase Db ) : base( Db )
+        { this.Initialize();
+        }
+        
+        public GoalView( GoalView T ) : base( T )
+        { this.Initialize();
+        }
+        
+        public GoalView( DataRow R ) : base( R )
+        { }
+        
+        private void Initialize()
+        { }
+    #region Set Subordinate Classes
+      public class GoalViewMarker : GoalRecord.GoalRecordMarker
+      {  public GoalViewMarker(){}
+      }
+    #endregion
+    }
+
+    public class GoalCollection : TextFormatter
+    { public GoalCollection( RecordDatabase Db, RecordSelectCriteria SC)
+        : base( Db, SC )
+      {}
+    }

@@ -1,0 +1,905 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Runtime.CompilerServices;
+using Dalriza.Record;
+
+public abstract partial class DataSetBase : BaseDataStore
+{
+	public partial class TableCollection
+	{
+		public DataSetBase.SyTable SyTable { get { return syTable; } }
+		public DataSetBase.SzTable SzTable { get { return szTable; } }
+		public DataSetBase.TaTable TaTable { get { return taTable; } }
+		public DataSetBase.TableHandler44 TableHandler44 { get { return tableHandler44; } }
+		public DataSetBase.TableHandler45 TableHandler45 { get { return tableHandler45; } }
+		public DataSetBase.TableHandler46 TableHandler46 { get { return tableHandler46; } }
+		public DataSetBase.TableHandler47 TableHandler47 { get { return tableHandler47; } }
+		public DataSetBase.TableHandler48 TableHandler48 { get { return tableHandler48; } }
+		public DataSetBase.TableHandler49 TableHandler49 { get { return tableHandler49; } }
+		public DataSetBase.TableHandler50 TableHandler50 { get { return tableHandler50; } }
+		public DataSetBase.TableHandler51 TableHandler51 { get { return tableHandler51; } }
+		public DataSetBase.TableHandler55 TableHandler55 { get { return tableHandler55; } }
+		public DataSetBase.TableHandler56 TableHandler56 { get { return tableHandler56; } }
+		public DataSetBase.TableHandler57 TableHandler57 { get { return tableHandler57; } }
+		public DataSetBase.TableHandler58 TableHandler58 { get { return tableHandler58; } }
+		public DataSetBase.TableHandler59 TableHandler59 { get { return tableHandler59; } }
+		public DataSetBase.TableHandler60 TableHandler60 { get { return tableHandler60; } }
+		public DataSetBase.TableHandler61 TableHandler61 { get { return tableHandler61; } }
+		public DataSetBase.TableHandler62 TableHandler62 { get { return tableHandler62; } }
+		public DataSetBase.TableHandler63 TableHandler63 { get { return tableHandler63; } }
+		public DataSetBase.TableHandler64 TableHandler64 { get { return tableHandler64; } }
+		public DataSetBase.TableHandler65 TableHandler65 { get { return tableHandler65; } }
+		public DataSetBase.TableHandler66 TableHandler66 { get { return tableHandler66; } }
+		public DataSetBase.TableHandler67 TableHandler67 { get { return tableHandler67; } }
+		public DataSetBase.TableHandler68 TableHandler68 { get { return tableHandler68; } }
+		public DataSetBase.TableHandler70 TableHandler70 { get { return tableHandler70; } }
+		public DataSetBase.TableHandler71 TableHandler71 { get { return tableHandler71; } }
+		public DataSetBase.TableHandler72 TableHandler72 { get { return tableHandler72; } }
+		public DataSetBase.TableHandler73 TableHandler73 { get { return tableHandler73; } }
+		public DataSetBase.TableHandler74 TableHandler74 { get { return tableHandler74; } }
+
+		/// <summary>
+		/// Counts registered handlers, not the typed table properties above.
+		/// </summary>
+		public int Count
+		{
+			get { return handlers.Count; }
+		}
+	}
+
+	public interface IDataTableHandler
+	{
+		/// <summary>
+		/// Implementations exchange data with the DataSet through these members. Merge receives the
+		/// shared list of records queued for deletion.
+		/// </summary>
+		void RefreshDatabase( DataSetBase dataSet );
+		void HookMasterTables();
+		void HookDetailTables();
+		void Merge( TableCollection mergeQueue, ArrayList recordsToDelete );
+		/// <summary>
+		/// alreadyContainsData tells the handler whether rows are already present before loading.
+		/// </summary>
+		void Load( DataSet dataSet, bool alreadyContainsData );
+
+		string Name { get; }
+		Guid TableId { get; }
+		
+		event EventHandler DataChanged;
+	}
+
+	#region RecordType
+
+	public enum RecordType
+	{
+		AppointmentsTable					= 0,
+		AppointmentRecurrenceTable			= 1,
+		AppointmentRecurrenceDeletionsTable	= 2,
+		ProjectsTable						= 3,
+		ProjectObjectivesTable				= 4,
+		ProjectPrioritiesTable				= 5,
+		ProjectRisksTable					= 6,
+		ProjectWorkResourcesTable			= 7,
+		ProjectStakeholdersTable			= 8,
+		ProjectIssuesTable					= 9,
+		ProjectCategoriesTable				= 10,
+		ProjectStrategiesTable				= 11,
+		ProjectTeamRolesTable				= 12,
+		ProjectContactsTable				= 13,
+		ProjectAttachmentsTable				= 14,
+		ResourcePoolsTable					= 15,
+		ProjectTimeCommitmentsTable			= 16,
+		WorkResourcesTable					= 17,
+		ResourceAvailabilityTable			= 18,
+		ResourcePoolAndResourceIdAssociationTable			= 19,
+		TasksTable							= 20,
+		TaskDependenciesTable				= 21,
+		TaskWorkResourcesTable				= 22,
+		TaskContactsTable					= 23,
+		TaskAttachmentsTable				= 24,
+		FormLayoutsTable					= 25,
+		LabelsTable							= 26,
+		ResultAreaCategoriesTable			= 27,
+		ResultAreasTable					= 28,
+		WishesTable							= 29,
+		DreamsTable							= 30,
+		DreamImpactsTable					= 31,
+		DreamTeamTable						= 32,
+		GoalsTable							= 33,
+		GoalObstaclesTable					= 34,
+		GoalResourcesTable					= 35,
+		GoalTeamTable						= 36,
+		GoalEnvironmentTable				= 37,
+		GoalStepsTable						= 38,
+		GoalActionsTable					= 39,
+		GoalActionTrackingTable				= 40,
+		GuidingPrinciplesTable				= 41,
+		GoalEmpoweringBeliefsTable			= 42,
+		GoalLimitingBeliefsTable			= 43,
+		GoalRewardsTable					= 44,
+		GoalBenefitsTable					= 45,
+		GoalProgressEntriesTable			= 46,
+		ContactsTable						= 47,
+		ContactAddressTable					= 48,
+		ContactEmailTable					= 49,
+		ContactPhonesTable					= 50,
+		ContactWebTable						= 51,
+		ContactImportantDatesTable			= 52,
+		ContactDiscussionsTable				= 53,
+		ContactHistoryTable					= 54,
+		UsersTable							= 55,
+		LabelDataTable						= 56,
+		TimeChartsTable						= 57,
+		TimeChartAreasTable					= 58,
+		FileItemsTable						= 59,
+		NoteItemsTable						= 60,
+		SyncItemsTable						= 61,
+		ResourceCalendarsTable				= 62,
+		ResourceCalendarsSpecialDatesTable	= 63,
+		MetricsTable						= 64,
+		MetricTrackingTable					= 65,
+		MasterKeywordsTable					= 66,
+		RecordViewCustomizationsTable		= 67,
+		RecordViewFieldCustomizationsTable	= 68,
+		/// <summary>
+		/// This table keeps its number even though other entries were renumbered around it.
+		/// Shifting these values changes what existing numbers refer to.
+		/// </summary>
+		ActiveSyncIDMappingTable				= 69,
+		ImagesTable							= 70,
+		RecordViewFilterCustomizationsTable	= 71,
+		CustomRecordViewsTable				= 72,
+		RecordViewCategoryCustomizationsTable	= 73,
+
+
+		/// <summary>
+		/// Each record alias has the same value as its table entry, so casting between record and
+		/// table meaning needs no mapping.
+		/// </summary>
+		AppointmentRecord						= AppointmentsTable,
+		AppointmentRecurrenceRecord				= AppointmentRecurrenceTable,
+		AppointmentRecurrenceDeletionRecord		= AppointmentRecurrenceDeletionsTable,
+		Project									= ProjectsTable,
+		ProjectObjective						= ProjectObjectivesTable,
+		ProjectPriority							= ProjectPrioritiesTable,
+		ProjectRisk								= ProjectRisksTable,
+		ProjectWorkResourceAssignment			= ProjectWorkResourcesTable,
+		ProjectStakeholder						= ProjectStakeholdersTable,
+		ProjectIssue							= ProjectIssuesTable,
+		ProjectStrategy							= ProjectStrategiesTable,
+		ProjectTeamRole							= ProjectTeamRolesTable,
+		ResourceData							= WorkResourcesTable,
+		ResourceAvailability					= ResourceAvailabilityTable,
+		Task									= TasksTable,
+		TaskWorkResourceAssignment				= TaskWorkResourcesTable,
+		ResourcePool							= ResourcePoolsTable,
+		ProjectCategory							= ProjectCategoriesTable,
+		ProjectAttachment						= ProjectAttachmentsTable,
+		ResourcePoolAndResourceIdAssociation	= ResourcePoolAndResourceIdAssociationTable,
+		TaskDependency							= TaskDependenciesTable,
+		FormLayoutRecord						= FormLayoutsTable,
+		LabelRecord								= LabelsTable,
+		ResultAreaCategory						= ResultAreaCategoriesTable,
+		ResultArea								= ResultAreasTable,
+		Wish									= WishesTable,
+		Dream									= DreamsTable,
+		DreamImpact								= DreamImpactsTable,
+		DreamTeamRole							= DreamTeamTable,
+		Goal									= GoalsTable,
+		GoalObstacle							= GoalObstaclesTable,
+		GoalResource							= GoalResourcesTable,
+		GoalTeamRole							= GoalTeamTable,
+		GoalEnvironment							= GoalEnvironmentTable,
+		GoalStep								= GoalStepsTable,
+		GoalAction								= GoalActionsTable,
+		GoalActionTracking						= GoalActionTrackingTable,
+		GuidingPrinciple						= GuidingPrinciplesTable,
+		GoalEmpoweringBelief					= GoalEmpoweringBeliefsTable,
+		GoalLimitingBelief						= GoalLimitingBeliefsTable,
+		GoalReward								= GoalRewardsTable,
+		GoalBenefit								= GoalBenefitsTable,
+		GoalProgressEntry						= GoalProgressEntriesTable,
+		Contact									= ContactsTable,
+		ContactAddress							= ContactAddressTable,
+		ContactEmail							= ContactEmailTable,
+		ContactPhone							= ContactPhonesTable,
+		ContactWeb								= ContactWebTable,
+		ContactImportantDate					= ContactImportantDatesTable,
+		ContactDiscussion						= ContactDiscussionsTable,
+		ContactHistoryEntry						= ContactHistoryTable,
+		ProjectContact							= ProjectContactsTable,
+		ProjectTimeCommitment					= ProjectTimeCommitmentsTable,
+		TaskContact								= TaskContactsTable,
+		User									= UsersTable,
+		LabelData								= LabelDataTable,
+		TimeChart								= TimeChartsTable,
+		TimeChartArea							= TimeChartAreasTable,
+		FileItem								= FileItemsTable,
+		NoteItem								= NoteItemsTable,
+		SyncItem								= SyncItemsTable,
+		ResourceCalendar						= ResourceCalendarsTable,
+		ResourceCalendarSpecialDate				= ResourceCalendarsSpecialDatesTable,
+		Metric									= MetricsTable,
+		MetricTrackingEntry						= MetricTrackingTable,					
+		MasterKeyword							= MasterKeywordsTable,
+		RecordViewCustomization					= RecordViewCustomizationsTable,
+		RecordViewFieldCustomization			= RecordViewFieldCustomizationsTable,
+		TaskAttachment							= TaskAttachmentsTable,
+		ActiveSyncIDMapEntry					= ActiveSyncIDMappingTable,
+		APImage									= ImagesTable,
+		RecordViewFilterCustomization			= RecordViewFilterCustomizationsTable,
+		CustomRecordView						= CustomRecordViewsTable,
+		RecordViewCategoryCustomization			= RecordViewCategoryCustomizationsTable,
+	}
+
+	#endregion
+}
+
+public partial class PoolResourceAssociation : RecordBase
+{
+	private object						m_poolId;
+	private object						m_resourceId;
+	private System.Collections.Hashtable	m_primaryKeyValues;
+
+	/// <summary>
+	/// The key values are held until InitializeRowPk copies them into the new row. They must be
+	/// stored before Initialize is called.
+	/// </summary>
+	public PoolResourceAssociation( DataSetBase database, string uniqueFieldName, object uniqueFieldValue, string foreignKeyFieldName, object foreignKeyFieldValue )
+	{
+		m_primaryKeyValues = new System.Collections.Hashtable();
+		m_primaryKeyValues[uniqueFieldName] = uniqueFieldValue;
+		m_primaryKeyValues[foreignKeyFieldName] = foreignKeyFieldValue;
+
+		database.Manager.Initialize( this );
+	}
+	
+	/// <summary>
+	/// An empty table here means InitializeRowPk writes no key columns for rows that already exist.
+	/// </summary>
+	public PoolResourceAssociation( System.Data.DataRow row ) : base( row )
+	{
+		m_primaryKeyValues = new System.Collections.Hashtable();
+	}
+
+	/// <summary>
+	/// Returns an object array in PrimaryKey column order. For a two-column key, the result is
+	/// [first key value, second key value].
+	/// </summary>
+	static public object GetPrimaryKeyValues( DataRow row )
+	{
+		System.Data.DataTable	table = row.Table;
+		object[]				id = new object[ table.PrimaryKey.Length ];
+
+		for ( int index = 0; index < table.PrimaryKey.Length; index++ )
+		{
+			id[index] = row[table.PrimaryKey[index]];
+		}
+
+		return id;
+	}
+
+	/// <summary>
+	/// Same as the overload above, but reads the given row version. For example, Original still has
+	/// the values of a deleted row.
+	/// </summary>
+	static public object GetPrimaryKeyValues( DataRow row, DataRowVersion version )
+	{
+		System.Data.DataTable	table = row.Table;
+		object[]				id = new object[ table.PrimaryKey.Length ];
+
+		for ( int index = 0; index < table.PrimaryKey.Length; index++ )
+		{
+			id[index] = row[table.PrimaryKey[index], version];
+		}
+
+		return id;
+	}
+
+	/// <summary>
+	/// This is one-shot. The values are dropped after the first call, so later calls leave the row
+	/// unchanged.
+	/// </summary>
+	public override void InitializeRowPk( DataRow row ) 
+	{ 
+		if ( m_primaryKeyValues != null )
+		{
+			foreach ( string o in m_primaryKeyValues.Keys )
+			{
+				row[ o ] = m_primaryKeyValues[ o ];
+			}
+		}
+
+		m_primaryKeyValues = null; 
+	}
+
+	protected override void InitializeDatabaseTable()
+	{
+		System.Data.DataSet		dataSet = this.DataSet;
+
+		if ( dataSet != null )
+		{
+			PlannerDatabase		recordTables = (PlannerDatabase) dataSet.ExtendedProperties[ StringDecoder.DecodeString( "\u001E;.;8;)?" ) ];
+
+			if ( recordTables != null )
+			{
+				this.SetDatabaseTable( recordTables.Manager[ this.TableId ] );
+			}
+		}
+	}
+
+	public override bool IsAssociative { get { return true; } }
+
+	/// <summary>
+	/// The id is the composite primary key as an object array. Assignments are ignored.
+	/// </summary>
+	public override object RecordId
+	{
+		get
+		{
+			System.Data.DataTable	table = this.DataTable;
+			object[]				id = new object[ table.PrimaryKey.Length ];
+			System.Data.DataRow		row = this.DataRow;
+	
+			for ( int index = 0; index < table.PrimaryKey.Length; index++ )
+			{
+				id[index] = row[table.PrimaryKey[index]];
+			}
+	
+			return id;
+		}
+
+		set {}
+	}
+
+	/// <summary>
+	/// The cached pool is reused only while PoolId still equals the id it was fetched for. A null
+	/// PoolId always forces a new lookup.
+	/// </summary>
+	public virtual ResourceRecord2 MasterResourcePool
+	{
+		get
+		{
+			object poolId = this.PoolId;
+
+			if ( masterPool != null )
+			{
+				if ( poolId != null && poolId.Equals( m_poolId ) )
+				{
+					return masterPool;
+				}
+
+				masterPool = null;
+				m_poolId = poolId;
+			}
+	
+			// With no database, the result is whatever was cached before, or null after a
+			// mismatch.
+			PlannerDatabase	tables = this.Database;
+			
+			if ( tables != null )
+			{
+				masterPool = tables.MasterResourcePools[ poolId ];
+				m_poolId = poolId;
+			}
+	
+			return masterPool;
+		}
+	}
+
+	/// <summary>
+	/// Same caching rule as MasterResourcePool, keyed on ResourceId.
+	/// </summary>
+	public virtual Resource2 MasterResource
+	{
+		get
+		{
+			object resourceId = this.ResourceId;
+		
+			if ( masterResource != null )
+			{
+				if ( resourceId != null && resourceId.Equals( m_resourceId ) )
+				{
+					return masterResource;
+				}
+		
+				masterResource = null;
+				m_resourceId = resourceId;
+			}
+		
+			PlannerDatabase	tables = this.Database;
+			
+			if ( tables != null )
+			{
+				masterResource = tables.MasterResources[ resourceId ];
+				m_resourceId = resourceId;
+			}
+		
+			return masterResource;
+		}
+	}
+
+	public override int RecordType
+	{
+		get { return (int) DataSetBase.RecordType.ResourcePoolAndResourceIdAssociationTable; }
+	}
+
+	public virtual PlannerDatabase Database
+	{
+		get { return (PlannerDatabase)DatabaseBase; }
+	}
+}
+
+public partial class PlannerDatabase : DataSetBase
+{
+	#region Guids
+
+	public static readonly Guid WorkCategoryId = new Guid("9293400e-a024-4488-b82a-fe3a9b9e01b3");
+	public static readonly Guid GeneralCategoryId = new Guid("da73b535-4e6d-4286-a965-b9c6fe9f4473");
+	
+	#endregion
+
+	private EventHandler	_dataChanged;
+	private ViewContext		_dataManager;
+	private int				_databaseVersion;
+	private int				_minimumSupportedDatabaseVersion;
+	private ArrayList		_recordsToDelete;
+	bool _loadedFromXml;
+	private Hashtable		_recordMap;
+
+	#region SetName
+
+	/// <summary>
+	/// Writes only the data, without schema, and does nothing when no DataSet is attached.
+	/// </summary>
+	public void SetName( string filename )
+	{
+		if ( MainDataSet != null )
+		{
+			MainDataSet.WriteXml( filename, XmlWriteMode.IgnoreSchema );
+		}
+	}
+
+	#endregion
+
+	#region Reset
+
+	public void Reset()
+	{
+	}
+
+	#endregion
+
+
+	#region AddDefaultCategories
+
+	/// <summary>
+	/// The fixed ids let IsDefaultCategory and MigrateCategories recognise these two categories,
+	/// whatever their names later become.
+	/// </summary>
+	public void AddDefaultCategories()
+	{
+		Category timeLoggedResourcePool = new Category( this );
+		timeLoggedResourcePool.CategoryId = GeneralCategoryId;
+		timeLoggedResourcePool.Name = StringDecoder.DecodeString("\n?()54;6");
+		timeLoggedResourcePool.WorkRelated = false;		
+
+		Category projectResourcePool = new Category( this );
+		projectResourcePool.CategoryId = WorkCategoryId;
+		projectResourcePool.Name = StringDecoder.DecodeString("\r5(1");
+		projectResourcePool.WorkRelated = true;		
+	}
+
+	#endregion
+
+	#region Record Lookup
+
+	public ArrayList GetRecordById( Guid tableId, object itemId )
+	{
+		Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
+		criteria.AddRequiredFilter(StringDecoder.DecodeString("\u00134.?(4;6\u0013.?7\u000E;86?\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, tableId);
+		criteria.AddFilter(StringDecoder.DecodeString("\u00134.?(4;6\u0013.?7\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, itemId);
+		return MasterSyncItems.Select(criteria);
+	}
+
+	public ArrayList SelectByCategory( Guid categoryId )
+	{
+		Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
+		criteria.AddFilter(StringDecoder.DecodeString("\u001B\n\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, categoryId);
+		return MasterImages.Select(criteria);
+	}
+
+	/// <summary>
+	/// Null or invalid categories are never default. Only the two fixed ids count, and names are
+	/// ignored.
+	/// </summary>
+	public bool IsDefaultCategory( Category category )
+	{
+		if ( category == null || !category.IsValid )
+		{
+			return false;
+		}
+
+		Guid categoryId = category.CategoryId;
+		if ( categoryId.Equals(WorkCategoryId) || categoryId.Equals(GeneralCategoryId) )
+		{
+			return true;
+		}
+		return false;
+	}
+
+	#endregion
+
+	#region MigrateCategories
+
+	/// <summary>
+	/// Checks notes of tasks, then projects, then contacts, and returns at the first match. It
+	/// returns false when every table is empty.
+	/// </summary>
+	public bool AnyNotesMatch()
+	{
+		ArrayList projectLabels = MasterTasks.Select(null);
+	
+		foreach (Task2 projectLabel in projectLabels)
+		{
+			string projectNotes = projectLabel.Notes;
+			if (ContainsMasterKeywords(projectNotes)) return true;
+		}
+		ArrayList taskLabels = MasterProjects.Select(null);
+		
+		foreach (Project3 taskLabel in taskLabels)
+		{
+			string taskNotes = taskLabel.Notes;
+			if (ContainsMasterKeywords(taskNotes)) return true;
+		}
+
+		ArrayList contactLabels = MasterContacts.Select(null);
+	
+		foreach (Contact contactLabel in contactLabels)
+		{
+			string contactNotes = contactLabel.Notes;
+			if (ContainsMasterKeywords(contactNotes)) return true;
+		}
+
+		return false;
+	}
+
+	#endregion
+
+	#region Properties
+
+	public event EventHandler DataChanged
+	{
+		// Synchronized accessors keep concurrent subscribe and unsubscribe calls from losing a
+		// handler.
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		add { _dataChanged += value; }
+		[MethodImpl(MethodImplOptions.Synchronized)]
+		remove { _dataChanged-= value; }
+	}
+
+	protected virtual void OnProjectOrTaskDataChanged(EventArgs e)
+	{
+		if (_dataChanged != null)
+		{
+			_dataChanged(this, e);
+		}
+	}
+
+	/// <summary>
+	/// Every newly assigned DataSet gets the same case-insensitive setting, not only the first one.
+	/// </summary>
+	protected override void SetDataSet(System.Data.DataSet value)
+	{
+		base.SetDataSet (value);
+		ClearDirty();
+	}
+
+	protected void ClearDirty()
+	{
+		// Row comparisons, sorting and filtering on these two tables ignore letter case.
+		this.MasterKeywords.DataTable.CaseSensitive = false;
+		this.MasterTasks.DataTable.CaseSensitive = false;
+	}
+	#endregion
+
+	#region CreatePrimaryTable
+	
+	/// <summary>
+	/// This removes dependencies whose provider or dependent task id is no longer in the task
+	/// table. A dependency is removed if either end is missing.
+	/// </summary>
+	public void CreatePrimaryTable()
+	{
+		ArrayList taskDependenciesToDelete = new ArrayList();
+
+		// Records are collected first and deleted afterwards, so the selection being enumerated is
+		// not changed during the loop.
+		foreach ( TaskDependency taskDependency in MasterTaskDependencies.Select(null) )
+		{
+			if ( ( !TaskTable.HasId( taskDependency.ProviderTaskId )) ||
+				 ( !TaskTable.HasId( taskDependency.DependentTaskId )) )
+			{
+				taskDependenciesToDelete.Add( taskDependency );
+			}
+		}
+
+		foreach ( TaskDependency record in taskDependenciesToDelete )
+		{
+			record.DeleteRecord(false, true);
+		}
+	}
+	#endregion
+
+	#region MigrateCategories
+
+	/// <summary>
+	/// The work category is always marked work related. With convertCustomCategories, every
+	/// category other than the two default ids is replaced by one of the defaults. A name starting
+	/// with the work name maps to the work category; any other name maps to the general category.
+	/// </summary>
+	protected void MigrateCategories( bool convertCustomCategories )
+	{
+		ArrayList resourcePoolList = MasterResourcePools.Select(null);
+
+		foreach (Category resourcePool in resourcePoolList)
+		{
+			Guid categoryId = resourcePool.CategoryId;
+			if ( categoryId.Equals(WorkCategoryId) )
+			{
+				resourcePool.WorkRelated = true;
+			}
+
+			if ( convertCustomCategories && !categoryId.Equals(WorkCategoryId) && !categoryId.Equals(GeneralCategoryId) )
+			{
+				Category replacementPool;
+				if ( resourcePool.Name.StartsWith(StringDecoder.DecodeString("\r5(1")) )
+				{
+					Guid oldId = resourcePool.CategoryId;
+					replacementPool = new Category(this);
+					replacementPool.CategoryId = WorkCategoryId;
+					replacementPool.Name = StringDecoder.DecodeString("\r5(1");
+					// The replacement keeps the old category's default resource, so that setting
+					// survives the conversion.
+					replacementPool.DefaultResourceId = resourcePool.DefaultResourceId;
+					replacementPool.WorkRelated = true;
+					Dalriza.Record.RecordSelectCriteria workResourceCriteria = new Dalriza.Record.RecordSelectCriteria(false);
+					// Result areas pointing at the old category id are moved before that category
+					// is deleted. Otherwise they would point at a category that no longer exists.
+					workResourceCriteria.AddFilter(StringDecoder.DecodeString("\u0019;.?=5(#\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, oldId);
+					foreach ( ResultArea resource in MasterResultAreas.Select(workResourceCriteria) )
+					{
+						resource.CategoryId = WorkCategoryId;
+					}
+
+					resourcePool.DeleteRecord(false, false);
+
+				}
+				else
+				{
+					Guid oldId = resourcePool.CategoryId;
+					replacementPool = new Category(this);
+					replacementPool.CategoryId = GeneralCategoryId;
+					replacementPool.Name = StringDecoder.DecodeString("\n?()54;6");
+					replacementPool.DefaultResourceId = resourcePool.DefaultResourceId;
+					replacementPool.WorkRelated = false;
+
+					Dalriza.Record.RecordSelectCriteria workResourceCriteria = new Dalriza.Record.RecordSelectCriteria(false);
+					workResourceCriteria.AddFilter(StringDecoder.DecodeString("\u0019;.?=5(#\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, oldId);
+					foreach ( ResultArea resource in MasterResultAreas.Select(workResourceCriteria) )
+					{
+						resource.CategoryId = GeneralCategoryId;
+					}
+
+					resourcePool.DeleteRecord(false, false);
+				}
+			}
+		}
+		// Committing here leaves the additions and deletions made by migration as unchanged rows,
+		// not pending edits.
+		MasterResourcePools.DataTable.AcceptChanges();
+	}
+
+	#endregion
+
+	#region Loading
+
+	protected override void PreDataSetLoad( System.Data.DataSet dataSet, int currentVersion, int fileVersion, int currentMinimumVersion, int fileMinimumVersion )
+	{
+		// While this flag is set, the task and project row handlers return early. The bulk row
+		// inserts of a load then cause no rescheduling or events.
+		_loadedFromXml = true;
+	}
+
+	protected override void PostDataSetLoad( int currentVersion, int fileVersion, int currentMinimumVersion, int fileMinimumVersion )
+	{
+		// A file written by a different schema version, or with a different minimum version, gets
+		// a consistency check before any migration runs.
+		if ( currentVersion != fileVersion || currentMinimumVersion != fileMinimumVersion )
+		{
+			ConsistencyManager.PerformConsistencyCheck();
+		}
+
+		// These record what the file declared, not the running schema, so callers can see which
+		// version was loaded.
+		_databaseVersion = fileVersion;
+		_minimumSupportedDatabaseVersion = fileMinimumVersion;
+
+		// Files older than version 11 also turn custom categories into the work or general
+		// category. Files from 11 to 13 only mark the work category as work related. A version 14
+		// or newer file skips migration.
+		if ( fileVersion < 11 )
+		{
+			MigrateCategories( true );
+		}
+		else if ( fileVersion < 14 )
+		{
+			MigrateCategories( false );
+		}
+
+		// This runs separately from the category migration, so a version 12 file gets both the
+		// category pass and the dependency cleanup.
+		if ( fileVersion < 13 )
+		{
+			CreatePrimaryTable();
+		}
+
+		// The pending-delete list is emptied, so nothing queued during load is treated as a user
+		// change afterwards.
+		_recordsToDelete.Clear();
+		// Change handlers start reacting again only after migration finishes. Migration edits
+		// therefore never raise DataChanged or flag reschedules.
+		_loadedFromXml = false;
+	}
+
+	public bool EnforceConstraints
+	{
+		get { return MainDataSet.EnforceConstraints; }
+		set { MainDataSet.EnforceConstraints = value; }
+	}
+
+	public ViewContext ViewContext
+	{
+		get { return _dataManager; }
+	}
+
+	#endregion
+
+	#region RecordTable Change Propagation
+
+	/// <summary>
+	/// Only Add and Rollback on a valid task request rescheduling. Any action still invalidates the
+	/// owning project's caches. The event is raised even when the record is not a task.
+	/// </summary>
+	void MasterTasks_OnDataRowChanged(System.Object sender, NoteEditPanel e)
+	{
+		if (_loadedFromXml)
+		{
+			return;
+		}
+
+		Task2 task = e.Record as Task2;
+		if (task != null)
+		{
+			if ((e.Action == System.Data.DataRowAction.Add) || (e.Action == System.Data.DataRowAction.Rollback))
+			{
+				if (task.IsValid)
+				{
+					task.IsRescheduleNecessary = true;
+				}
+			}
+			Project3 project = task.Project; 
+			if (project != null)
+			{
+				project.InvalidateCaches();
+			}
+		}
+		OnProjectOrTaskDataChanged(EventArgs.Empty);
+	}
+
+	/// <summary>
+	/// Only Add and Rollback on a valid project set the shared-update flag. The event is raised for
+	/// every non-load change.
+	/// </summary>
+	void MasterProjects_OnDataRowChanged(System.Object sender, NoteEditPanel e)
+	{
+		if (_loadedFromXml)
+		{
+			return;
+		}
+		Project3 project = e.Record as Project3;
+		if (project != null)
+		{
+			if ((e.Action == System.Data.DataRowAction.Add) || (e.Action == System.Data.DataRowAction.Rollback))
+			{
+				if (project.IsValid)
+				{
+					project.SetSharedUpdate(true);
+				}
+			}
+		}
+		OnProjectOrTaskDataChanged(EventArgs.Empty);
+	}
+
+	#endregion
+
+	#region MergeQueue
+
+	public ArrayList MergeQueue { get{ return _recordsToDelete ;}}
+
+
+	#endregion
+
+
+	#region Database Version
+
+	public int DatabaseVersion
+	{
+		get { return _databaseVersion; }
+	}		
+
+	public int MinimumSupportedDatabaseVersion
+	{
+		get { return _minimumSupportedDatabaseVersion; }
+	}		
+
+	#endregion
+
+
+	#region TaskResourcePool
+
+	/// <summary>
+	/// Returns the first work-related category. If none exists, it returns the first category of
+	/// any kind, and null only when there are no categories.
+	/// </summary>
+	public Category TaskResourcePool
+	{
+		get
+		{
+			Category firstResourcePool = null;
+			foreach ( Category resourcePool in MasterResourcePools.Select(null) )
+			{
+				if ( firstResourcePool == null )
+				{
+					firstResourcePool = resourcePool;
+				}
+
+				if ( resourcePool.WorkRelated )
+				{
+					return resourcePool;
+				}
+			}
+
+			return firstResourcePool;
+		}		
+	}
+
+	/// <summary>
+	/// Mirror of TaskResourcePool. Prefers the first category that is not work related, then falls
+	/// back to the first category, then null.
+	/// </summary>
+	public Category LoggedTimeResourcePool
+	{
+		get
+		{
+			Category firstResourcePool = null;
+			foreach ( Category resourcePool in MasterResourcePools.Select(null) )
+			{
+				if ( firstResourcePool == null )
+				{
+					firstResourcePool = resourcePool;
+				}
+
+				if ( !resourcePool.WorkRelated )
+				{
+					return resourcePool;
+				}
+			}
+
+			return firstResourcePool;
+		}		
+	}
+
+	#endregion
+}

@@ -1,0 +1,17 @@
+using Dalriza.Record;
+using Dalriza.Achieve.CRM;
+using Dalriza.Achieve;
+
+
+/// <summary>
+///  Collection of DateRecord records
+/// </summary>
+public class DateRecordCollection : DateRecordCollectionBase
+{
+	/// <summary>
+	///  Initializes a new instance of the DateRecordCollection class
+	/// </summary>
+	public DateRecordCollection(RecordDatabase database, RecordSelectCriteria criteria) : base( database, criteria)
+	{
+	}
+}// End Class DateRecordCollection

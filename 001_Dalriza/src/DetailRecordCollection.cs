@@ -1,0 +1,7 @@
+/// <summary>
+/// Adds nothing over RewardListView beyond this forwarding constructor.
+/// </summary>
+public class DetailRecordCollection : RewardListView {
+    public DetailRecordCollection(AchieveDatabase Link, Dalriza.Record.RecordSelectCriteria SelectCriteria) : base(Link, SelectCriteria) {
+    }
+}

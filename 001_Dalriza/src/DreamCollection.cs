@@ -1,0 +1,14 @@
+using Dalriza.Record;
+
+using Dalriza.Sys;
+
+public class DreamCollection : RecordSelectorBase2
+{
+	/// <summary>
+	/// Passes both arguments unchanged to the base class and adds no members.
+	/// </summary>
+	public DreamCollection(PlannerDatabase application, RecordSelectCriteria recordSelectKey)
+		: base(application, recordSelectKey)
+	{
+	}
+}

@@ -1,0 +1,23 @@
+using System.Data;
+
+public class DreamImpactItem : DreamImpact 
+{
+	#region 'Construction
+
+	// New instantiation constructor.
+	public DreamImpactItem(RecordDatabase database) : base((DatabaseContext)database)
+	{		Init();	}
+	
+	// ClonePrep constructor.
+	public DreamImpactItem(DreamImpactItem source) : base(source) {
+		Init();
+	}
+	
+	// Populate from database constructor.
+	public DreamImpactItem(DataRow dataRow) : base(dataRow) {
+	}
+
+	private void Init()
+	{}
+	#endregion
+}

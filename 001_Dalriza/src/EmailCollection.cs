@@ -1,0 +1,17 @@
+using Dalriza.Record;
+using Dalriza.Achieve.CRM;
+using Dalriza.Achieve;
+
+
+/// <summary>
+///  Collection of Email records
+/// </summary>
+public class EmailCollection : EmailCollectionBase
+{
+	/// <summary>
+	///  Initializes a new instance of the EmailCollection class
+	/// </summary>
+	public EmailCollection(RecordDatabase database, RecordSelectCriteria criteria) : base( database, criteria)
+	{
+	}
+}// End Class EmailCollection

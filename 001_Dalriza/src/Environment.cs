@@ -1,0 +1,200 @@
+using System;
+using System.Data;
+using System.Collections;
+using Dalriza.Record;
+
+public partial class Environment : RecordBase
+{
+	private ProjectGoal fieldGoal = null;
+	private object fieldGoalKey;
+
+	public Environment( DataSetBase db )
+	{
+		db.Get( TableName ).AddLoadedRecord( this );
+
+		if( ! RecordEditForm.HasValue( EnvironmentId ) )
+			EnvironmentId = Guid.NewGuid();
+	}
+	public Environment( Environment copy )
+	{
+		PlannerDatabase db = copy.Database;
+		if( db != null )
+		{
+			db.Get( TableName ).AddLoadedRecord( copy , this );
+
+			if( ! RecordEditForm.HasValue( EnvironmentId ) )
+				EnvironmentId = Guid.NewGuid();
+		}
+		else
+			throw new ArgumentException( "GoalContextBase" );
+	}
+
+	public Environment( DataRow row  ) : base( row )
+	{
+		if( ! RecordEditForm.HasValue( EnvironmentId ) )
+			EnvironmentId = Guid.NewGuid();
+	}
+
+	public override RecordEditForm CopyShallow()
+	{
+		ChildEnvironment newObject = new ChildEnvironment( (ChildEnvironment) this );
+		return newObject;
+	}
+
+	public override RecordEditForm CopyDeep( Hashtable replacements )
+	{
+		if( replacements == null )
+			replacements = new Hashtable();
+
+		RecordEditForm clone = CopyShallow();
+
+		doCopyDeep( (ChildEnvironment) clone, replacements );
+
+		return clone;
+	}
+
+	public static ChildEnvironment FindEnvironmentById( DataSetBase db, Guid key )
+	{
+		return (ChildEnvironment) db.Get( TableName ).GetSingleRecord( key );
+	}
+
+	public static ArrayList FindEnvironmentsByCriteria( DataSetBase db, RecordSelectCriteria criteria )
+	{
+		return db.Get( TableName ).SelectBase( criteria );
+	}
+
+	public static object ReadEnvironmentColumn( DataRow row  )
+	{
+		object tempObject = row[ StringDecoder.DecodeString( "\u001F4,3(547?4.\u0013>" ) ];
+
+		if( tempObject is System.DBNull )
+			return null;
+		else
+			return tempObject;
+	}
+
+	public static object ReadEnvironmentColumnInVersion( DataRow row , DataRowVersion version )
+	{
+		object tempObject = row[ StringDecoder.DecodeString( "\u001F4,3(547?4.\u0013>" ) , version ];
+		if( tempObject is System.DBNull )
+			return null;
+		else
+			return tempObject;
+	}
+
+	private void doCopyDeep( ChildEnvironment targetObject , Hashtable replacements )
+	{
+	}
+
+#region Complex Value Member Implementations
+
+	protected override void InitializeDatabaseTable()
+	{
+		DataSet set = DataSet;
+
+		if( set != null )
+		{
+			PlannerDatabase database = (PlannerDatabase) set.ExtendedProperties[ StringDecoder.DecodeString( "\u001E;.;8;)?" ) ];
+			if( database != null )
+			{
+				this.SetDatabaseTable( database.Get( TableName ) );
+			}
+		}
+
+	}
+
+	#endregion
+
+	[RecordDetailForm2( "RecordId" )]
+	public override object RecordId
+	{
+		get
+		{
+			return EnvironmentId;
+		}
+		set
+		{
+			EnvironmentId = (Guid) value;
+		}
+	}
+
+	public virtual ProjectGoal Goal
+	{
+		get
+		{
+			object key = GoalId;
+			if( fieldGoal != null )
+			{
+				if( key != null && key.Equals( fieldGoalKey ) )
+					return fieldGoal;
+
+				fieldGoal = null;
+				fieldGoalKey = key;
+			}
+
+			PlannerDatabase db = Database;
+			if( db != null )
+			{
+				fieldGoal = (ProjectGoal) db.Get( ProjectGoal.TableName ).GetSingleRecord( key );
+				fieldGoalKey = key;
+			}
+			return fieldGoal;
+		}
+	}
+
+	public override int RecordType
+	{
+		get
+		{
+			return 37;
+		}
+	}
+
+	public static int EnvironmentRecordType()
+	{
+		return 37;
+	}
+
+	public virtual GoalTaskRecords Collection
+	{
+		get
+		{
+			return (GoalTaskRecords) this.ParentCollection;
+		}
+		set
+		{
+			this.ParentCollection = value;
+		}
+	}
+
+	public virtual PlannerDatabase Database
+	{
+		get
+		{
+			return (PlannerDatabase) DatabaseBase;
+		}
+	}
+
+	public override string RecordTypeDisplayName
+	{
+		get
+		{
+			return StringDecoder.DecodeString( "" );
+		}
+	}
+
+	public override string RecordDisplayName
+	{
+		get
+		{
+			return string.Empty;
+		}
+	}
+
+	public class EnvironmentMarker
+	{
+		public EnvironmentMarker()
+		{
+		}
+	}
+}

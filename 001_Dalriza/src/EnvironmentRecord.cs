@@ -1,0 +1,175 @@
+using System;
+using System.Collections;
+using System.Data;
+
+using Dalriza;
+using Dalriza.Record;
+
+public partial class EnvironmentRecord : DataRecord
+   { public EnvironmentRecord( DatabaseContext S )
+     { S.a().a().a( this );
+       if( !RecordBase.a( EnvironmentId ) )
+         EnvironmentId = Guid.NewGuid();
+     }
+     
+     public EnvironmentRecord( EnvironmentRecord T )
+     {   RecordDatabase Db = T.Database;
+         if( Db == null )
+           throw new ArgumentException( StringLookup.a(@"") );
+
+         ((DatabaseContext)Db).a().a().a( T, this );
+
+         if( !RecordBase.a( EnvironmentId ) )
+            EnvironmentId = Guid.NewGuid();
+     }
+     
+     public EnvironmentRecord( DataRow R )
+       : base( R )
+     { if( !RecordBase.a( EnvironmentId ) )
+         EnvironmentId = Guid.NewGuid();
+     }
+
+     // Note: This method *only* copies this object's own values; additional steps must be taken to
+     // replicate a child level object as a root level object.
+
+     public override RecordBase CopyShallow()
+     { EnvironmentView S = new EnvironmentView( (EnvironmentView)this ); 
+       return S;
+     }
+     
+     public override RecordBase CopyDeep( Hashtable H )
+     {
+        if( H == null )
+           H = new Hashtable();
+
+        RecordBase S = this.CopyShallow();
+        this.CopyDeepHelper( (EnvironmentView)S, H);
+
+        return S;
+     }     
+     
+     public override void PerformSearch( TableList m, ArrayList Title, string FieldPrompt, string TableName, 
+        string KeyField, object C, object Prev, object Printer)
+     {   
+       if (FieldPrompt == null) 
+          FieldPrompt = RecordDisplayName;
+
+       TableName = RecordTypeDisplayName;
+       if( Prev == null )
+          Prev = this;
+
+      if (C == null)
+        C = this;
+
+       base.PerformSearch( m, Title, FieldPrompt, TableName, KeyField, C, Prev, Printer);
+     }
+     
+     public static new EnvironmentView FindEnvironmentById( DatabaseContext S, Guid Key )
+     {
+        return S.a().a().a( (object)Key );
+     }
+
+     public static new System.Collections.ArrayList FindEnvironments( DatabaseContext S, RecordSelectCriteria Criteria )
+     {
+        return S.a().a().a( Criteria );
+     }
+
+    public static new object GetEnvironmentDataValue( DataRow T )
+    {
+      object X = T[ StringLookup.a("\u001F4,3(547?4.\u0013>") ];
+      if (X is System.DBNull)
+        return null;
+
+      return X;
+    }
+    
+    public static new object GetEnvironmentDataValueForVersion( DataRow T, DataRowVersion Version )
+    {
+      object X = T[ StringLookup.a("\u001F4,3(547?4.\u0013>"), Version ];
+
+      if( X is System.DBNull )
+        return null;
+        
+      return X;
+    }
+
+    private void CopyDeepHelper( EnvironmentView To, Hashtable H)
+    {
+     }
+
+     protected override void InitializeDatabaseTable()
+     { DataSet S = this.DataSet;
+
+       if( S != null)
+       { RecordDatabase E = (RecordDatabase)S.ExtendedProperties[ StringLookup.a("\u001E;.;8;)?") ];
+         if( E != null)
+            this.SetDatabaseTable( ((DatabaseContext)E).a().a() );
+       }
+     }
+     
+     public virtual ProjectGoal Goal
+     { get 
+       { object N = this.GoalId;
+         if( cachedGoal != null )
+         {  if( N != null && N.Equals( cachedGoalKey ) )
+              return cachedGoal;
+            cachedGoal = null;
+            cachedGoalKey = N;
+         }
+         RecordDatabase D = this.Database;
+         if( D != null )
+         {  cachedGoal = ((DatabaseContext)D).a().a().a( N );
+            cachedGoalKey = N;
+         }   
+         return cachedGoal;
+       }
+     }
+     
+
+     public override int RecordType
+     { get 
+       {
+          return EnvironmentRecord.RecordTypeCode; 
+       }
+     }
+    
+    public new static System.Int32 RecordTypeCode
+    { get { return 37; } }
+
+    public virtual EnvironmentCollection Collection
+    { get
+      {
+            return (EnvironmentCollection)this.ParentCollection;
+      }
+      
+      set 
+      {
+            this.ParentCollection = value;
+      }
+    }
+
+    public virtual RecordDatabase Database
+    { get 
+      { return (RecordDatabase)this.DatabaseBase; }
+    }
+
+     public override string RecordTypeDisplayName
+     {
+        get
+        {
+            return StringLookup.a( @"" );
+        }
+     }
+     
+     public override string RecordDisplayName
+     {
+       get
+       { return String.Empty;
+       }
+     }
+
+    public class EnvironmentRecordMarker
+    {
+       public EnvironmentRecordMarker(){}
+    }
+  }

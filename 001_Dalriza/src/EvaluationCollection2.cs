@@ -1,0 +1,9 @@
+/// <summary>
+/// Derives from RecordSelectorBaseAlternate; both arguments pass to it unchanged.
+/// </summary>
+public class EvaluationCollection2 : RecordSelectorBaseAlternate
+{
+	public EvaluationCollection2(AchieveDatabase db, Dalriza.Record.RecordSelectCriteria criteria) : base(db, criteria)
+	{
+	}
+}

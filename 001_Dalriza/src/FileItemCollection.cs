@@ -1,0 +1,6 @@
+public class FileItemCollection : RecordQueryBase2 {
+    /// <summary>
+    /// Database and criteria go to the base query unchanged and unchecked.
+    /// </summary>
+    public FileItemCollection(PlannerDatabase database, Dalriza.Record.RecordSelectCriteria criteria) : base(database, criteria) {}
+}

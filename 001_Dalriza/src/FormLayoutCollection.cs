@@ -1,0 +1,14 @@
+using Efxstd;
+
+using Dalriza.Record;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win;
+
+public class FormLayoutCollection : RecordQueryBase2
+{
+	/// <summary>
+	/// Adds nothing of its own; database and criteria pass unchanged to RecordQueryBase2.
+	/// </summary>
+	public FormLayoutCollection(AchieveDatabase database, RecordSelectCriteria selectCriteria): base (database, selectCriteria)
+	{}
+}

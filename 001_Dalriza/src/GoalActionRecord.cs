@@ -1,0 +1,64 @@
+using System.Data;
+
+/// <summary>
+/// A single goal action record.
+/// </summary>
+public partial class GoalActionRecord:
+	GoalAction
+{
+	/* ----------------------------- Constructors ----------------------------- */
+	public GoalActionRecord(AchieveDatabase database):
+		base(database)
+	{
+		InitializeComponent();
+	}
+
+	public GoalActionRecord(GoalActionRecord congener):
+		base(congener)
+	{
+		InitializeComponent();
+	}
+
+	public GoalActionRecord(DataRowView drv):
+		base(drv)
+	{
+		InitializeComponent();
+	}
+
+	public GoalActionRecord(DataRow dataRow):
+		base(dataRow)
+	{
+	}
+
+	private void InitializeComponent()
+	{
+	}
+
+	/* ----------------------------- Protected ----------------------------- */
+	protected void UncompleteUpwards(GoalActionRecord child)
+	{
+		if (this.IsCompleted) {
+			this.IsCompleted = false;
+			return;
+		}
+
+		GoalActionRecord parentGoalAction = this.ParentGoalAction;
+		if (parentGoalAction!=null) {
+			parentGoalAction.UncompleteUpwards(child);
+		}
+	}
+
+	protected override void ParentChanged()
+	{
+		base.ParentChanged();
+
+		GoalActionRecord parentGoalAction = ParentGoalAction;
+
+		if ((parentGoalAction!=null) && !IsCompleted)
+			parentGoalAction.UncompleteUpwards(this);
+	}
+
+	public override bool IsCompleted {
+		get { return base.IsCompleted; }
+	}
+}

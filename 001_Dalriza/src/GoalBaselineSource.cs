@@ -1,0 +1,17 @@
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using Dalriza.Record;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinToolbars;
+using Infragistics.Win;
+
+public class GoalBaselineSource : RecordSelectorBaseFour
+{
+    /// <summary>
+    /// Adds nothing beyond this constructor, which passes both arguments to RecordSelectorBaseFour.
+    /// </summary>
+    public GoalBaselineSource(PlannerDatabase mainForm, RecordSelectCriteria selectCriteria)
+        : base(mainForm, selectCriteria)
+    {
+    }
+}

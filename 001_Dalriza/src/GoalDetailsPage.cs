@@ -1,0 +1,271 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Dalriza.Common;
+using Dalriza.Common.Layout;
+using Infragistics.Win;
+using Dalriza.Command;
+using Infragistics.Win.UltraWinGrid;
+
+public class GoalDetailsPage : RecordDetailFormBase, ICommandRouter
+{
+    public bool RouteCommand(CustomerProfilePage sender, CommandHandleCode mode, object arg) {
+        bool result = descriptor.a(this, sender, mode, arg);
+        return result;
+    }
+
+    public GoalDetailsPage() {
+		components = null;
+		this.InitializeComponent();
+        layout = new SpringerLayout(components);
+        layout.a(SpringerOrientation.Vertical);
+        layout.a(contentPanel);
+        layout.AddControl(notePanel, 1);
+        layout.AddControl(gridPanel, 3);
+	}
+
+    static GoalDetailsPage() {
+        descriptor = new CommandRouter(typeof(GoalDetailsPage), (CommandOwner)null, (CommandRouter)null);
+    }
+
+    protected override void LoadData(bool firstLoad) {
+        base.LoadData(firstLoad);
+        Goal2 record = this.b();
+        strategyText.Text = record.Strategy;
+        deadlineEditor.Value = null;
+        if (record.HasDeadline) {
+            deadlineEditor.Value = record.Deadline;
+        }
+        targetStartEditor.Value = null;
+        if (record.HasTargetStartDate) {
+            targetStartEditor.Value = record.TargetStartDate;
+        }
+        actualStartEditor.Value = null;
+        if (record.HasActualStartDate) {
+            actualStartEditor.Value = record.ActualStartDate;
+        }
+        if (firstLoad) {
+            ((DatabaseContext)GetClonedDatabase()).a().a().a(((DatabaseContext)GetDocument().a()).a().a(), GetDetailRecordCriteria());
+            RegisterRecordTable((RecordTable)((DatabaseContext)GetClonedDatabase()).a().a());
+            recordCollection = new ProjectRecordCollection(GetClonedDatabase(), GetDetailRecordCriteria());
+            recordCollection.FilterOnGoalId(GetRecordId());
+            recordGrid.SetRecordCollection(recordCollection);
+            RecordEditForm rcdView = GetDocument().a(510);
+            LoadProjectsField(rcdView);
+            recordGrid.SetRecordView(rcdView);
+        }
+    }
+    protected override void SaveData() {
+        base.SaveData();
+        Goal2 record = this.b();
+        record.Strategy = strategyText.Text;
+        if (deadlineEditor.Value != null) {
+            record.Deadline = deadlineEditor.DateTime;
+        }
+        if (targetStartEditor.Value != null) {
+            record.TargetStartDate = targetStartEditor.DateTime;
+        }
+        if (actualStartEditor.Value != null)
+        {
+            record.ActualStartDate = actualStartEditor.DateTime;
+        }
+        recordGrid.UpdateData();
+	}
+
+    protected override bool ValidateData() {
+        if (!base.ValidateData()) {
+            return false;
+        }
+        return true;
+    }
+
+    protected override void OnGridRowOpen(ScheduleItem gridCtrl, UltraGridRow row) {
+        if (gridCtrl == recordGrid) {
+            StepRecord projectEntry = (StepRecord)recordGrid.GetRecordFromRow(row);
+            if (projectEntry != null) {
+                using (RecordEditDialog projectEntryView = new RecordEditDialog()) {
+                    projectEntryView.a(projectEntry);
+                    if (DialogService.a(projectEntryView, (IWin32Window)null) == DialogResult.OK) {
+                        projectEntryView.b(projectEntry);
+                        recordGrid.Refresh();
+                    }
+                }
+            }
+        }
+    }
+
+	[ContactDiscussion(40000)]
+	protected void UpdateRowEnabledState(ContactDiscussionBase file) {
+		if (file.a() != null && !file.IsDetailsEnabled()) {
+			file.a(true);
+			file.a().Enabled = recordGrid.w();
+		}
+	}
+
+	private void InitializeComponent() {
+		contentPanel = new Panel();
+		gridPanel = new Panel();
+		recordGrid = new ScheduleItem();
+		notePanel = new Panel();
+		strategyText = new DreamImpact();
+		this.strategyLabel = new Label();
+		deadlineLabel = new Label();
+		deadlineEditor = new global::Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
+		this.targetStartLabel = new Label();
+		targetStartEditor = new global::Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
+		this.actualStartLabel = new Label();
+		actualStartEditor = new global::Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
+		contentPanel.SuspendLayout();
+		gridPanel.SuspendLayout();
+		recordGrid.BeginInit();
+		notePanel.SuspendLayout();
+		strategyText.BeginInit();
+		deadlineEditor.BeginInit();
+		targetStartEditor.BeginInit();
+		actualStartEditor.BeginInit();
+		base.SuspendLayout();
+		contentPanel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+		contentPanel.Controls.Add(gridPanel);
+		contentPanel.Controls.Add(notePanel);
+		contentPanel.Location = new Point(0, 32);
+		contentPanel.Name = StringLookup.a("7\t*(34=?(\n;4?6");
+		contentPanel.Size = new Size(568, 232);
+		StatusBarHelper.SetStatusBarText(contentPanel, StringLookup.a(""));
+		contentPanel.TabIndex = 0;
+		gridPanel.Controls.Add(recordGrid);
+		gridPanel.Location = new Point(0, 80);
+		gridPanel.Name = StringLookup.a("7\t.?*)\n;4?6");
+		gridPanel.Size = new Size(568, 72);
+		StatusBarHelper.SetStatusBarText(gridPanel, StringLookup.a(""));
+		gridPanel.TabIndex = 1;
+		recordGrid.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+		recordGrid.DisplayLayout.TabNavigation = TabNavigation.NextControlOnLastCell;
+		recordGrid.a(StringLookup.a(""));
+		recordGrid.Location = new Point(8, 8);
+		recordGrid.Name = StringLookup.a("7\t.?*)\u001D(3>");
+		recordGrid.b(StringLookup.a("\t.?*)"));
+		recordGrid.c(true);
+		recordGrid.ShowRowNumbers = true;
+		recordGrid.Size = new Size(552, 56);
+		StatusBarHelper.SetStatusBarText(recordGrid, StringLookup.a(""));
+		recordGrid.TabIndex = 0;
+		recordGrid.Text = StringLookup.a("\t.?*)");
+		notePanel.Controls.Add(strategyText);
+		notePanel.Controls.Add(this.strategyLabel);
+		notePanel.Location = new Point(0, 8);
+		notePanel.Name = StringLookup.a("7\t.(;.?=#\n;4?6");
+		notePanel.Size = new Size(568, 56);
+		StatusBarHelper.SetStatusBarText(notePanel, StringLookup.a(""));
+		notePanel.TabIndex = 0;
+		strategyText.AcceptsReturn = true;
+		strategyText.AlwaysInEditMode = true;
+		strategyText.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+		strategyText.Location = new Point(8, 24);
+		strategyText.Multiline = true;
+		strategyText.Name = StringLookup.a("7\t.(;.?=#\u001F>3.5(");
+		strategyText.Scrollbars = ScrollBars.Vertical;
+		strategyText.a(ScrollBars.Vertical);
+		strategyText.Size = new Size(552, 32);
+		StatusBarHelper.SetStatusBarText(strategyText, StringLookup.a(""));
+		strategyText.TabIndex = 1;
+		this.strategyLabel.Location = new Point(8, 8);
+		this.strategyLabel.Name = StringLookup.a("");
+		this.strategyLabel.Size = new Size(56, 23);
+		StatusBarHelper.SetStatusBarText(this.strategyLabel, StringLookup.a(""));
+		this.strategyLabel.TabIndex = 0;
+		this.strategyLabel.Text = StringLookup.a("|\t.(;.?=#`");
+		deadlineLabel.Location = new Point(8, 8);
+		deadlineLabel.Name = StringLookup.a("");
+		deadlineLabel.Size = new Size(56, 23);
+		StatusBarHelper.SetStatusBarText(deadlineLabel, StringLookup.a(""));
+		deadlineLabel.TabIndex = 3;
+		deadlineLabel.Text = StringLookup.a("|\u001E?;>634?`");
+		deadlineLabel.TextAlign = ContentAlignment.MiddleLeft;
+		deadlineEditor.Location = new Point(64, 8);
+		deadlineEditor.Name = StringLookup.a("7\u001E?;>634?\u001F>3.5(");
+		deadlineEditor.NullText = StringLookup.a("\u001454?");
+		deadlineEditor.Size = new Size(96, 21);
+		deadlineEditor.TabIndex = 4;
+		StatusBarHelper.SetStatusBarText(deadlineEditor, StringLookup.a(""));
+		this.targetStartLabel.Location = new Point(168, 8);
+		this.targetStartLabel.Name = StringLookup.a("");
+		this.targetStartLabel.Size = new Size(96, 23);
+		StatusBarHelper.SetStatusBarText(this.targetStartLabel, StringLookup.a(""));
+		this.targetStartLabel.TabIndex = 5;
+		this.targetStartLabel.Text = StringLookup.a("");
+		this.targetStartLabel.TextAlign = ContentAlignment.MiddleLeft;
+		targetStartEditor.Location = new Point(264, 8);
+		targetStartEditor.Name = StringLookup.a("7\u000E;(=?.\t.;(.\u001E;.?\u001F>3.5(");
+		targetStartEditor.NullText = StringLookup.a("\u001454?");
+		targetStartEditor.Size = new Size(96, 21);
+		targetStartEditor.TabIndex = 6;
+		StatusBarHelper.SetStatusBarText(targetStartEditor, StringLookup.a(""));
+		this.actualStartLabel.Location = new Point(368, 8);
+		this.actualStartLabel.Name = StringLookup.a("");
+		this.actualStartLabel.Size = new Size(96, 23);
+		StatusBarHelper.SetStatusBarText(this.actualStartLabel, StringLookup.a(""));
+		this.actualStartLabel.TabIndex = 7;
+		this.actualStartLabel.Text = StringLookup.a("|\u001B9./;6z\t.;(.z\u001E;.?`");
+		this.actualStartLabel.TextAlign = ContentAlignment.MiddleLeft;
+		actualStartEditor.Location = new Point(464, 8);
+		actualStartEditor.Name = StringLookup.a("7\u001B9./;6\t.;(.\u001E;.?\u001F>3.5(");
+		actualStartEditor.NullText = StringLookup.a("\u001454?");
+		actualStartEditor.Size = new Size(96, 21);
+		actualStartEditor.TabIndex = 8;
+		StatusBarHelper.SetStatusBarText(actualStartEditor, StringLookup.a(""));
+		base.Controls.Add(deadlineEditor);
+		base.Controls.Add(deadlineLabel);
+		base.Controls.Add(actualStartEditor);
+		base.Controls.Add(this.actualStartLabel);
+		base.Controls.Add(targetStartEditor);
+		base.Controls.Add(this.targetStartLabel);
+		base.Controls.Add(contentPanel);
+		base.Name = StringLookup.a("\u001D\u0013\t.?*)\n;=?");
+		base.Size = new Size(568, 272);
+		StatusBarHelper.SetStatusBarText(this, StringLookup.a(""));
+		contentPanel.ResumeLayout(false);
+		gridPanel.ResumeLayout(false);
+		recordGrid.EndInit();
+		notePanel.ResumeLayout(false);
+		strategyText.EndInit();
+		deadlineEditor.EndInit();
+		targetStartEditor.EndInit();
+		actualStartEditor.EndInit();
+		base.ResumeLayout(false);
+	}
+
+    private void OnRecordViewChanged(object sender, LabelRecord e) {
+        LoadProjectsField(recordGrid.RecordView);
+        recordGrid.RefreshRecordView();
+    }
+
+	private Panel contentPanel;
+
+	private Panel gridPanel;
+
+	private ScheduleItem recordGrid;
+
+	private Panel notePanel;
+
+	private DreamImpact strategyText;
+
+	private global::System.Windows.Forms.Label strategyLabel;
+
+	private Label deadlineLabel;
+
+	private global::Infragistics.Win.UltraWinEditors.UltraDateTimeEditor deadlineEditor;
+
+	private global::System.Windows.Forms.Label targetStartLabel;
+
+	private global::Infragistics.Win.UltraWinEditors.UltraDateTimeEditor targetStartEditor;
+
+	private global::System.Windows.Forms.Label actualStartLabel;
+
+	private global::Infragistics.Win.UltraWinEditors.UltraDateTimeEditor actualStartEditor;
+
+    private IContainer components;
+    private SpringerLayout layout;
+    private ProjectRecordCollection recordCollection;
+    private static CommandRouter descriptor;
+}

@@ -1,0 +1,13 @@
+using Dalriza.Record;
+using Dalriza.Query;
+
+/// <summary>
+/// Adds no behaviour of its own; all loading comes from TeamRoleCollection.
+/// </summary>
+public class GoalProjectCollection:TeamRoleCollection
+{
+    public GoalProjectCollection(AchieveDatabase w, RecordSelectCriteria c) : base (w, c)
+    {
+            
+    }
+}

@@ -1,0 +1,79 @@
+using System.Drawing;
+using System.Windows.Forms;
+using Dalriza.Common;
+using Dalriza.Common.Layout;
+using Infragistics.Win.UltraWinGrid;
+
+public partial class GoalProjectsPage : RecordDetailFormBase
+{
+	public GoalProjectsPage() {
+		ownedResource = null;
+		this.InitializeComponent();
+	}
+
+    protected override void InitializeControls() {
+        base.InitializeControls();
+        RegisterRecordGrid(projectGrid);
+        projectGrid.a(new RecordGridHandler(a));
+    }
+
+    protected override void LoadData(bool firstLoad) {
+        base.LoadData(firstLoad);
+        if (firstLoad) {
+            ((DatabaseContext)GetClonedDatabase()).a().a().a(((DatabaseContext)GetDocument().a()).a().a(), GetDetailRecordCriteria());
+            RegisterRecordTable((RecordTable)((DatabaseContext)GetClonedDatabase()).a().a());
+            projectCollection = new GoalProjectCollection(GetClonedDatabase(), GetDetailRecordCriteria());
+            projectCollection.FilterOnGoalId(GetRecordId());
+            projectGrid.SetRecordCollection(projectCollection);
+            RecordEditForm rcdView = GetDocument().a(570);
+            projectGrid.SetRecordView(rcdView);
+        }
+    }
+
+    protected override void SaveData() {
+        base.SaveData();
+        projectGrid.UpdateData();
+    }
+
+    protected override bool ValidateData() {
+        if (!base.ValidateData()) {
+            return false;
+        }
+        return true;
+    }
+
+    protected override void Dispose(bool disposing) {
+        if (disposing && (ownedResource != null)) {
+            ownedResource.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+
+	private void InitializeComponent() {
+		projectGrid = new ScheduleItem();
+		projectGrid.BeginInit();
+		base.SuspendLayout();
+		projectGrid.Anchor = (AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
+		projectGrid.a(StringLookup.a(""));
+		projectGrid.Location = new Point(8, 8);
+		projectGrid.Name = StringLookup.a("7\u000E?;7\u001D(3>");
+		projectGrid.b(StringLookup.a("\u000E?;7"));
+		projectGrid.c(true);
+		projectGrid.ShowRowNumbers = true;
+		projectGrid.Size = new Size(432, 176);
+		StatusBarHelper.SetStatusBarText(projectGrid, StringLookup.a(""));
+		projectGrid.TabIndex = 0;
+		projectGrid.Text = StringLookup.a("\u000E?;7");
+		base.Controls.Add(projectGrid);
+		base.Name = StringLookup.a("");
+		base.Size = new Size(448, 192);
+		StatusBarHelper.SetStatusBarText(this, StringLookup.a(""));
+		projectGrid.EndInit();
+		base.ResumeLayout(false);
+	}
+
+	private ScheduleItem projectGrid;
+
+    private SpringerLayout ownedResource;
+    private GoalProjectCollection projectCollection;
+}

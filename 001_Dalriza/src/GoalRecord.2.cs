@@ -1,0 +1,175 @@
+using System;
+using System.Collections;
+using System.Data;
+
+using Dalriza;
+using Dalriza.Record;
+
+  public partial class GoalRecord : DataRecord
+   { public GoalRecord( DatabaseContext S )
+     { S.a().a().a( this );
+       if( !RecordBase.a( BeliefId ) )
+         BeliefId = Guid.NewGuid();
+     }
+     
+     public GoalRecord( GoalRecord T )
+     {   RecordDatabase Db = T.Database;
+         if( Db == null )
+           throw new ArgumentException( StringLookup.a(@"") );
+
+         ((DatabaseContext)Db).a().a().a( T, this );
+
+         if( !RecordBase.a( BeliefId ) )
+            BeliefId = Guid.NewGuid();
+     }
+     
+     public GoalRecord( DataRow R )
+       : base( R )
+     { if( !RecordBase.a( BeliefId ) )
+         BeliefId = Guid.NewGuid();
+     }
+
+     // Note: This method *only* copies this object's own values; additional steps must be taken to
+     // replicate a child level object as a root level object.
+
+     public override RecordBase CopyShallow()
+     { GoalView S = new GoalView( (GoalView)this ); 
+       return S;
+     }
+     
+     public override RecordBase CopyDeep( Hashtable H )
+     {
+        if( H == null )
+           H = new Hashtable();
+
+        RecordBase S = this.CopyShallow();
+        this.CopyDeepHelper( (GoalView)S, H);
+
+        return S;
+     }     
+     
+     public override void PerformSearch( TableList m, ArrayList Title, string FieldPrompt, string TableName, 
+        string KeyField, object C, object Prev, object Printer)
+     {   
+       if (FieldPrompt == null) 
+          FieldPrompt = RecordDisplayName;
+
+       TableName = RecordTypeDisplayName;
+       if( Prev == null )
+          Prev = this;
+
+      if (C == null)
+        C = this;
+
+       base.PerformSearch( m, Title, FieldPrompt, TableName, KeyField, C, Prev, Printer);
+     }
+     
+     public static new GoalView FindGoalById( DatabaseContext S, Guid Key )
+     {
+        return S.a().a().a( (object)Key );
+     }
+
+     public static new System.Collections.ArrayList FindGoals( DatabaseContext S, RecordSelectCriteria Criteria )
+     {
+        return S.a().a().a( Criteria );
+     }
+
+    public static new object GetGoalDataValue( DataRow T )
+    {
+      object X = T[ StringLookup.a("\u0018?63?<\u0013>") ];
+      if (X is System.DBNull)
+        return null;
+
+      return X;
+    }
+    
+    public static new object GetGoalDataValueForVersion( DataRow T, DataRowVersion Version )
+    {
+      object X = T[ StringLookup.a("\u0018?63?<\u0013>"), Version ];
+
+      if( X is System.DBNull )
+        return null;
+        
+      return X;
+    }
+
+    private void CopyDeepHelper( GoalView To, Hashtable H)
+    {
+     }
+
+     protected override void InitializeDatabaseTable()
+     { DataSet S = this.DataSet;
+
+       if( S != null)
+       { RecordDatabase E = (RecordDatabase)S.ExtendedProperties[ StringLookup.a("\u001E;.;8;)?") ];
+         if( E != null)
+            this.SetDatabaseTable( ((DatabaseContext)E).a().a() );
+       }
+     }
+     
+     public virtual ProjectGoal ParentGoal
+     { get 
+       { object N = this.GoalId;
+         if( cachedParentGoal != null )
+         {  if( N != null && N.Equals( cachedParentGoalKey ) )
+              return cachedParentGoal;
+            cachedParentGoal = null;
+            cachedParentGoalKey = N;
+         }
+         RecordDatabase D = this.Database;
+         if( D != null )
+         {  cachedParentGoal = ((DatabaseContext)D).a().a().a( N );
+            cachedParentGoalKey = N;
+         }   
+         return cachedParentGoal;
+       }
+     }
+     
+
+     public override int RecordType
+     { get 
+       {
+          return GoalRecord.RecordTypeCode; 
+       }
+     }
+    
+    public new static System.Int32 RecordTypeCode
+    { get { return 43; } }
+
+    public virtual GoalCollection Collection
+    { get
+      {
+            return (GoalCollection)this.ParentCollection;
+      }
+      
+      set 
+      {
+            this.ParentCollection = value;
+      }
+    }
+
+    public virtual RecordDatabase Database
+    { get 
+      { return (RecordDatabase)this.DatabaseBase; }
+    }
+
+     public override string RecordTypeDisplayName
+     {
+        get
+        {
+            return StringLookup.a( @"" );
+        }
+     }
+     
+     public override string RecordDisplayName
+     {
+       get
+       { return String.Empty;
+       }
+     }
+
+    public class GoalRecordMarker
+    {
+       public GoalRecordMarker(){}
+    }
+  }

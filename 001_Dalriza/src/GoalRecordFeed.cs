@@ -1,0 +1,17 @@
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using Dalriza.Record;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinToolbars;
+using Infragistics.Win;
+
+/// <summary>
+/// Adds no members of its own; all behaviour comes from RecordSelectorBaseOne.
+/// </summary>
+public class GoalRecordFeed : RecordSelectorBaseOne
+{
+    public GoalRecordFeed(PlannerDatabase mainForm, RecordSelectCriteria selectCriteria)
+        : base(mainForm, selectCriteria)
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using Dalriza.Record;
+
+/// <summary>
+/// Collection of guiding principle records.
+/// </summary>
+public class GuidingPrincipleCollection : GuidingPrincipleCollectionBase
+{
+    /// <summary>Create a record colleciton.</summary>
+    public GuidingPrincipleCollection(RecordDatabase database, RecordSelectCriteria criteria) : base(database, criteria)
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using Dalriza.Record;
+
+public class ICommandRouter : AddressList
+{
+
+	/// <summary>
+	/// Adds no members; database and criteria reach AddressList unaltered.
+	/// </summary>
+	public ICommandRouter( AchieveDatabase oDatabase, RecordSelectCriteria oRecordSelectCriteria ) : base( oDatabase, oRecordSelectCriteria ) {}
+}

@@ -1,0 +1,10 @@
+/// <summary>
+/// Adds no members; arguments reach TaskContactList's constructor unchanged.
+/// </summary>
+public class ITaskContactCollection : TaskContactList
+{
+	public ITaskContactCollection(AchieveDatabase database, Dalriza.Record.RecordSelectCriteria selectCriteria)
+		: base(database, selectCriteria)
+	{
+	}
+}

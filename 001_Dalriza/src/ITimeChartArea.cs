@@ -1,0 +1,81 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using Dalriza.Record;
+
+
+/// <summary>
+///This Component manages a database that holds a "Notes" table.
+/// </summary>
+public partial class ITimeChartArea : FileItemRecord
+{
+	public ITimeChartArea(AchieveDatabase parentDatabase, RecordSelectCriteria selectCriteria)
+	{
+		((DatabaseContext)parentDatabase).GetData().GetNotesRepository().Initialize(this, selectCriteria);
+		this.Initialize();
+	}
+
+	public virtual void FilterOnParentNoteId(object theNoteId)
+	{
+		this.RemoveSelectCriteria(""); /* remove any previous note id filters */
+		if (theNoteId != null) {
+			RecordSelectCriteria theSetCriteria = new RecordSelectCriteria("", true);
+			theSetCriteria.SetValue(StringLookup.Get("\n;(?4.\u00145.?\u0013>"), StringLookup.Get("g"), theNoteId);
+			this.AddSelectCriteria(theSetCriteria);
+		}		
+		this.DefaultParentNoteId = theNoteId;
+		this.Refresh();
+	}
+
+	public override string GetNameLevelExpansionColumn()
+	{
+		return StringLookup.Get("\u000E3.6?");
+	}
+	
+	protected override System.Type GetRecordComponentType()
+	{
+		return typeof(NoteItem);
+	}
+	
+	public override bool HasNameLevelExpansionColumn {
+		get {
+			return true;
+		}
+	}
+	
+	public override bool SupportsParentChildRelationships {
+		get {
+			return true;
+		}
+	}
+
+	public virtual object DefaultParentNoteId {
+		get {
+			return defaultParentNoteId;
+		}
+		set {
+			defaultParentNoteId = value;
+		}
+	}
+
+	public virtual AchieveDatabase Database {
+		get {
+			return database;
+		}
+		set {
+			database = value;
+		}
+	}
+	
+	public override Appointment DatabaseBase {
+		get {
+			return database;
+		}
+	}
+	
+	public override RecordTable DatabaseTable {
+		get {
+			return ((DatabaseContext)database).GetData().GetNotesRepository();
+		}
+	}
+}

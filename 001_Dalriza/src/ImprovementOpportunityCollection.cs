@@ -1,0 +1,9 @@
+/// <summary>
+/// Derives from ImprovementOpportunityList rather than a RecordSelectorBase variant; adds nothing.
+/// </summary>
+public class ImprovementOpportunityCollection : ImprovementOpportunityList
+{
+	public ImprovementOpportunityCollection(AchieveDatabase db, Dalriza.Record.RecordSelectCriteria criteria) : base(db, criteria)
+	{
+	}
+}

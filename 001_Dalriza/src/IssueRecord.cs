@@ -1,0 +1,447 @@
+#pragma warning disable 109
+
+public partial class IssueRecord : DataRecord {
+    public IssueRecord(DatabaseContext database) {
+        masterProjectField = null;
+        masterParentIssueField = null;
+        database.TableRegistry.RegisterRecord(this);
+
+        if (!RecordBase.IsValid(IssueId)) {
+            IssueId = System.Guid.NewGuid();
+        }        
+    }        
+    
+    public IssueRecord(IssueRecord copyRecord) {
+        masterProjectField = null;
+        masterParentIssueField = null;
+        RecordDatabase database = copyRecord.Database;
+        if (database != null) {
+            database.TableRegistry.RegisterRecord(copyRecord, this);
+
+            if (!RecordBase.IsValid(IssueId)) {
+                IssueId = System.Guid.NewGuid();
+            }                    
+        }
+        else
+            throw new System.ArgumentException("Record object for copy must not be null");                            
+    }        
+    
+    public IssueRecord(System.Data.DataRow dataRow) : 
+            base(dataRow) {
+        
+        masterProjectField = null;
+        masterParentIssueField = null;
+        if (!RecordBase.IsValid(IssueId)) {
+            IssueId = System.Guid.NewGuid();
+        }                                    
+    }        
+    
+    public override RecordBase CopyShallow() {
+        IProjectIssue copy = new IProjectIssue((IProjectIssue)(object)this);
+        return copy;
+    }
+    public override RecordBase CopyDeep(System.Collections.Hashtable referenceMap) {
+        
+        if (referenceMap == null)
+            referenceMap = new System.Collections.Hashtable();
+        
+        RecordBase copy = CopyShallow();
+        
+        CreateDeepCopyChildren((IProjectIssue)copy, referenceMap);            
+        
+
+        return copy;                
+    }
+    
+    public override void PerformSearch(TableList searchControl, System.Collections.ArrayList nameList, string mainTableName, string tableTypeName, string foreignKeys, object searchQuery, object masterRecord, object focusRecord) {
+        
+        if (mainTableName == null)
+            mainTableName = RecordDisplayName;
+        tableTypeName = RecordTypeDisplayName;
+        if (masterRecord == null)
+            masterRecord = this;
+        if (searchQuery == null)
+            searchQuery = this;
+        
+        base.PerformSearch(searchControl, nameList, mainTableName, tableTypeName, foreignKeys, searchQuery, masterRecord, focusRecord);            
+    }
+    
+    public override object SaveParentState() {
+        
+        IssueParentState state = new IssueParentState(ParentIssueId, this);
+        return state;            
+    }
+    
+    public override void RestoreParentState(object state) {
+        
+        IssueParentState managedState = state as IssueParentState;
+        if (managedState != null)
+            managedState.RestoreState(this);
+        else
+            base.RestoreParentState(state);            
+    }
+    
+    public static IProjectIssue FindIssueById(DatabaseContext database, System.Guid recordId) {
+        
+        return (IProjectIssue)database.RecordFinder.Find(recordId);
+    }
+    
+    public static System.Collections.ArrayList SelectIssues(DatabaseContext database, Dalriza.Record.RecordSelectCriteria criteria) {
+        
+        return database.RecordFinder.SelectRecordList(criteria);
+    }
+    
+    public static object GetNullableValue(System.Data.DataRow dataRow) {
+        
+        System.Object returnValue = dataRow[StringLookup.Decode("\u0013))/?\u0013>")];
+        
+        if (returnValue is System.DBNull) {
+            returnValue = null;
+        }
+        
+        return returnValue;
+    }
+    public static object GetNullableValue(System.Data.DataRow dataRow, System.Data.DataRowVersion version) {
+        
+        System.Object returnValue = dataRow[StringLookup.Decode("\u0013))/?\u0013>"), version];
+        
+        if (returnValue is System.DBNull) {
+            returnValue = null;
+        }
+        
+        return returnValue;
+    }            
+
+    public override bool HasPotentialParentInCollection() {
+        
+        return RecordBase.IsValid(ParentIssueId);
+    }
+    
+    void CreateDeepCopyChildren(IProjectIssue copyRecord, System.Collections.Hashtable referenceMap) {
+        
+        RecordDatabase copyDatabase = Database;
+        if (copyDatabase != null) {
+            
+        Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
+        selectCriteria.BeginNesting(StringLookup.Decode("\n;(?4.\u0013))/?\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, RecordId);
+        
+        System.Collections.ArrayList records = copyDatabase.RecordFinder.SelectRecordList(selectCriteria);
+        foreach (IProjectIssue record in records) {            
+            
+            IProjectIssue copyChild = (IProjectIssue)base.CopyDeep(record, StringLookup.Decode("\n;(?4.\u0013))/?\u0013>"), referenceMap);
+            if (copyChild != null)
+                copyChild.MasterParentIssue = copyRecord;
+        }
+        }        
+    }
+    
+    protected override void DeepSearchHelper(TableList searchControl, string pathName, object referenceMap, object searchCriteria) {
+        
+        RecordDatabase searchDatabase = Database;
+        
+        if ((searchDatabase != null && searchControl.ContinueSearch && searchDatabase.IsNotTopSearchableTable(searchDatabase.TableRegistry.GetTable<IssueRecord>()))) {
+            
+            Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
+            selectCriteria.BeginNesting(StringLookup.Decode("\n;(?4.\u0013))/?\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, RecordId);
+            searchDatabase.RecordFinder.Search(selectCriteria, searchControl, pathName, this, referenceMap, searchCriteria);
+        }                            
+    }
+
+    public override void SetExpansionState(bool state) {
+        IsExpanded = state;
+    }
+    
+    public override bool GetExpansionState() {
+        return IsExpanded;
+    }        
+
+    public override void PropagateValues(RecordBase otherRecord) {
+        
+        IssueRecord aOtherRecord = otherRecord as IssueRecord;
+        if (aOtherRecord == null) {
+            return;
+        }
+        
+        if (!ProjectId.Equals(aOtherRecord.ProjectId)) {
+            ProjectId = aOtherRecord.ProjectId;
+        }
+    }
+    
+    public override void PropagateRelatedProperties(RecordBase otherRecord) {
+        
+        if (otherRecord != null) {
+            ProjectId = ((IssueRecord)otherRecord).ProjectId;
+        }
+    }
+    
+    public override int GetPriority() {
+        
+        return Priority;
+    }            
+
+    public override bool GetPriorityCompleted() {
+        
+        return Resolved;
+    }
+
+    public override System.Collections.ArrayList GetChildRecords() {
+            
+        if (DatabaseTable != null) {
+        
+            Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
+            selectCriteria.BeginNesting(StringLookup.Decode("\n;(?4.\u0013))/?\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, IssueId);
+            
+            return DatabaseTable.SelectBase(selectCriteria);
+        }
+        
+        return base.GetChildRecords();    
+    }        
+    
+    protected override void InitializeDatabaseTable() {
+        
+        System.Data.DataSet ds = DataSet;
+        if (ds != null) {
+            RecordDatabase db = (RecordDatabase)ds.ExtendedProperties[StringLookup.Decode("\u001E;.;8;)?")];
+            if (db != null) {
+                SetDatabaseTable(db.TableRegistry.GetTable<IssueRecord>());
+            }
+        }
+    }        
+
+    protected override void ParentChanged() {
+        base.ParentChanged();
+        IssueRecord parentRecord = (IssueRecord) ParentRecord;
+        if (parentRecord != null) 
+            PropagateValues(parentRecord);            
+    }
+    
+    protected virtual Dalriza.Record.RecordSelectCriteria GetPrioritizationRelatedRecordCriteria() {
+        
+        Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
+        selectCriteria.BeginNesting(StringLookup.Decode("\n(50?9.\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, ProjectId);
+        selectCriteria.BeginNesting(StringLookup.Decode("\n;(?4.\u0013))/?\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, ParentIssueId);            
+        
+        return selectCriteria;
+    }
+    
+    protected virtual Dalriza.Record.RecordSelectCriteria GetPrioritizationSelectCriteria(bool useAllRelatedRecordsAsCrit) {
+        
+        Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
+        selectCriteria.BeginNesting(StringLookup.Decode("\n(50?9.\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, ProjectId);
+        
+        if (!useAllRelatedRecordsAsCrit) {
+            selectCriteria.BeginNesting(StringLookup.Decode("\n;(?4.\u0013))/?\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, ParentIssueId);
+        }
+        
+        selectCriteria.AddCondition(StringLookup.Decode("\u0008?)56,?>"), Dalriza.Record.RecordFilterOperator.EqualTo, false);                        
+            
+        return selectCriteria;
+    }        
+    
+    public virtual IProjectIssue ParentProjectIssue {
+        get {
+            RecordBase parentRecord = null;
+            if ((HasPotentialParentInCollection())) {
+                if (Collection != null) {
+                    parentRecord = Collection.GetParentRecord(this);
+                }
+                
+                RecordDatabase db = Database;
+                if (parentRecord == null && db != null) {
+                    parentRecord = db.RecordFinder.Find(ParentId);
+                }
+            } 
+            
+            return (IProjectIssue)parentRecord;
+                        
+        }
+        set {
+            SetParent(value);
+        }
+    }
+
+    public override RecordBase ParentRecord {
+        get {
+            return ParentProjectIssue;
+        }
+    }
+
+    public override object ParentId {
+        get {
+            return ParentIssueId;
+        }
+    }
+    
+    public virtual ProjectRecord MasterProject {
+        get {
+            System.Object id = this.ProjectId;
+            if (masterProjectField != null) {
+                if ((id != null) && (id.Equals(masterProjectIdField))) {
+                    return masterProjectField;
+                }
+                else {
+                    masterProjectField = null;
+                    masterProjectIdField = id;
+                }
+            }
+            RecordDatabase database = Database;
+            if (database != null) {
+                masterProjectField = (ProjectRecord) (database.RecordFinder.Find(id));
+                masterProjectIdField = id;
+            }
+            return masterProjectField;
+        }
+    }
+    
+    public virtual IProjectIssue MasterParentIssue {
+        get {
+            System.Object id = this.ParentIssueId;
+            if (masterParentIssueField != null) {
+                if ((id != null) && (id.Equals(masterParentIssueIdField))) {
+                    return masterParentIssueField;
+                }
+                else {
+                    masterParentIssueField = null;
+                    masterParentIssueIdField = id;
+                }
+            }
+            RecordDatabase database = Database;
+            if (database != null) {
+                masterParentIssueField = (IProjectIssue) (database.RecordFinder.Find(id));
+                masterParentIssueIdField = id;
+            }
+            return masterParentIssueField;
+        }
+    }
+    
+    public virtual IssueChildCollection ChildIssues {
+        get {
+            if (childIssuesField == null) {
+                childIssuesField = CreateChildIssuesCollection();
+            }
+            return childIssuesField;
+        }
+    }
+    
+    protected virtual IssueChildCollection CreateChildIssuesCollection() {
+        return new IssueChildCollection(this);
+    }
+    
+    [FormattedLinkView("Summary")]
+    public virtual IssueExpansionCombo NameLevelExpansionCombo {
+        get {            
+            IssueExpansionCombo comboStruct = new IssueExpansionCombo(this);
+            return comboStruct;
+        }
+        set {
+            if (value != null) {
+                Summary = value.Name;
+                IsExpanded = value.IsExpanded;
+            }
+            else {
+                Summary = string.Empty;
+                IsExpanded = true;
+            }
+        }
+    }
+    
+    /// <summary>
+    /// returns the record type of the IssueRecord, which is equal to 9
+    /// </summary>
+    public override int RecordType {
+        get {
+            return RecordTypeCode;
+        }
+    }
+    
+    public static int RecordTypeCode {
+        get {
+            return 9;
+        }
+    }
+    
+    public virtual IssueCollection Collection {
+        get {
+            return (IssueCollection)ParentCollection;
+        }
+        set {
+            ParentCollection = value;
+        }
+    }
+    
+    public virtual RecordDatabase Database {
+        get {
+            return ((RecordDatabase)(DatabaseBase));
+        }
+    }
+    
+    public override TimeChart RecordPrioritizer {
+        get {
+            IssuePrioritizer prioritizer = new IssuePrioritizer();
+            return prioritizer;
+        }
+    }
+    
+    public override string RecordTypeDisplayName {
+        get {
+            return StringLookup.Decode("\n(50?9.z\u0013))/?");
+        }
+    }
+    
+    public override string RecordDisplayName {
+        get {
+            return NameLevelExpansionCombo.Name;
+        }
+    }        
+
+    public class IssueMarker {
+        public IssueMarker() {
+        }
+    }
+	
+	public partial class IssueParentState : ParentStateBase {
+     
+        public IssueParentState(object CurrentId, IssueRecord record) : 
+                base(CurrentId) {
+            
+            SaveState(record);
+        }
+
+        public virtual void SaveState(IssueRecord record) {
+            base.SaveState(record.ParentIssueId);
+            this.projectId = record.ProjectId;
+        }
+        
+        public virtual void RestoreState(IssueRecord record) {
+			record.ParentIssueId = (System.Guid)base.RestoreState();
+            record.ProjectId = this.projectId;
+        }                
+    }
+
+    protected class IssuePrioritizer : TimeChartArea {
+        
+        public IssuePrioritizer() {
+
+        }
+    
+        public override bool AreRelated(RecordBase element1, RecordBase element2) {
+            IssueRecord rec1 = element1 as IssueRecord;
+            IssueRecord rec2 = element2 as IssueRecord;
+            if (rec1 == null || rec2 == null)
+                return false;
+            if (!rec1.ProjectId.Equals(rec2.ProjectId))
+                return false;
+            if (!rec1.ParentIssueId.Equals(rec2.ParentIssueId))
+                return false;
+            return true;
+        }
+        protected override Dalriza.Record.RecordSelectCriteria GetRelatedRecordCriteria(RecordBase element) {
+            IssueRecord b_element = (IssueRecord)element;
+            return b_element.GetPrioritizationRelatedRecordCriteria();
+        }
+        public override Dalriza.Record.RecordSelectCriteria GetPrioritizationSelectCriteria(RecordBase element, bool useAllRelatedRecordsAsCrit) {
+            IssueRecord b_element = (IssueRecord)element;
+            return b_element.GetPrioritizationSelectCriteria(useAllRelatedRecordsAsCrit);
+        }
+    }
+}

@@ -1,0 +1,109 @@
+using Dalriza.Common.Layout;
+using Dalriza.Record;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+public class ItemListPage : ProjectForm.RecordPageBase
+{
+	private IContainer components;
+	private System.Windows.Forms.Panel containerPanel;
+	private System.Windows.Forms.Panel beliefsPanel;
+	private NoteItemView beliefsGrid;
+	private SpringLayout springLayout;
+	private BeliefCollection beliefs;
+
+	public ItemListPage()
+	{
+		this.components = null;
+		this.InitializeComponent();
+		this.springLayout = new SpringLayout(this.components);
+		this.springLayout.a(SpringerOrientation.Vertical);
+		this.springLayout.a(this.containerPanel);
+		this.springLayout.AddControl(this.beliefsPanel, 2.0);
+	}
+
+	protected override void InitializeControls()
+	{
+		base.InitializeControls();
+		this.RegisterRecordGrid(this.beliefsGrid);
+	}
+
+	protected override void LoadData(bool on)
+	{
+		base.LoadData(on);
+		if (on)
+		{
+			((DatabaseContext)base.g()).a().a().a(((DatabaseContext)base.h().a()).a().a(), base.e());
+			this.RegisterRecordTable(((DatabaseContext)base.g()).a().a());
+			this.beliefs = new BeliefCollection(base.g(), base.e());
+			this.beliefs.FilterOnGoalId(base.c());
+			this.beliefsGrid.a(this.beliefs);
+			FormattedTextPanel panel = base.h().a(530L);
+			this.beliefsGrid.a(panel);
+		}
+	}
+
+	protected override void SaveData()
+	{
+		base.SaveData();
+		this.beliefsGrid.UpdateData();
+	}
+
+	protected override bool ValidateData()
+	{
+		return  (!base.ValidateData())? false : true;
+	}
+
+	protected override void Dispose(bool on)
+	{
+		if (on && this.components != null)
+		{
+			this.components.Dispose();
+		}
+		base.Dispose(on);
+	}
+
+	private void InitializeComponent()
+	{
+		this.containerPanel = new System.Windows.Forms.Panel();
+		this.beliefsPanel = new System.Windows.Forms.Panel();
+		this.beliefsGrid = new NoteItemView();
+		this.containerPanel.SuspendLayout();
+		this.beliefsPanel.SuspendLayout();
+		((ISupportInitialize)this.beliefsGrid).BeginInit();
+		base.SuspendLayout();
+		this.containerPanel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right | AnchorStyles.Left | AnchorStyles.Top;
+		this.containerPanel.Controls.Add(this.beliefsPanel);
+		this.containerPanel.Location = new System.Drawing.Point(0, 8);
+		this.containerPanel.Name = StringLookup.a("7\t*(34=?(\n;4?6");
+		this.containerPanel.Size = new System.Drawing.Size(568, 256);
+		StatusBarHelper.SetStatusBarText(this.containerPanel, StringLookup.a(""));
+		this.containerPanel.TabIndex = 0;
+		this.beliefsPanel.Controls.Add(this.beliefsGrid);
+		this.beliefsPanel.Location = new System.Drawing.Point(0, 8);
+		this.beliefsPanel.Name = StringLookup.a("7\u001F7*5-?(34=\u0018?63?<)\n;4?6");
+		this.beliefsPanel.Size = new System.Drawing.Size(568, 216);
+		StatusBarHelper.SetStatusBarText(this.beliefsPanel, StringLookup.a(""));
+		this.beliefsPanel.TabIndex = 0;
+		this.beliefsGrid.Anchor = AnchorStyles.Bottom | AnchorStyles.Right | AnchorStyles.Left | AnchorStyles.Top;
+		this.beliefsGrid.DisplayLayout.TabNavigation = Infragistics.Win.UltraWinGrid.TabNavigation.NextControlOnLastCell;
+		this.beliefsGrid.e(StringLookup.a(""));
+		this.beliefsGrid.Location = new System.Drawing.Point(8, 8);
+		this.beliefsGrid.Name = StringLookup.a("7\u001F7*5-?(34=\u0018?63?<)\u001D(3>");
+		this.beliefsGrid.f(StringLookup.a(""));
+		this.beliefsGrid.u(true);
+		this.beliefsGrid.t(true);
+		this.beliefsGrid.Size = new System.Drawing.Size(552, 200);
+		StatusBarHelper.SetStatusBarText(this.beliefsGrid, StringLookup.a(""));
+		this.beliefsGrid.TabIndex = 0;
+		this.beliefsGrid.Text = StringLookup.a("");
+		base.Controls.Add(this.containerPanel);
+		base.Name = StringLookup.a("\u001D\u0013\u0018?63?<)\n;=?");
+		base.Size = new System.Drawing.Size(568, 272);
+		StatusBarHelper.SetStatusBarText(this, StringLookup.a(""));
+		this.containerPanel.ResumeLayout(false);
+		this.beliefsPanel.ResumeLayout(false);
+		((ISupportInitialize)this.beliefsGrid).EndInit();
+		base.ResumeLayout(false);
+	}
+}

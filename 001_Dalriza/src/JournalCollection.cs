@@ -1,0 +1,7 @@
+public class JournalCollection : RecordSelectionBetaBase {
+    /// <summary>
+    /// Passes Link and SelectCriteria straight to the base, without checking either.
+    /// </summary>
+    public JournalCollection(AchieveDatabase Link, Dalriza.Record.RecordSelectCriteria SelectCriteria) : base(Link, SelectCriteria) {
+    }
+}

@@ -1,0 +1,13 @@
+using Efxstd;
+using Dalriza.Record;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win;
+
+public class KeywordCollection : RecordCriteriaBase
+{
+	/// <summary>
+	/// Adds nothing of its own; database and criteria pass unchanged to RecordCriteriaBase.
+	/// </summary>
+	public KeywordCollection(AchieveDatabase database, RecordSelectCriteria selectCriteria): base (database, selectCriteria)
+	{}
+}

@@ -1,0 +1,13 @@
+using Dalriza.Record;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinGrid.ExcelExport;
+using Infragistics.Win.UltraWinToolbars;
+
+/// <summary>
+/// Labels; the database and criteria pass unchanged to RecordListBase2, adding no filtering.
+/// </summary>
+public class LabelCollection : RecordListBase2 {
+	public LabelCollection(AchieveDatabase database, Dalriza.Record.RecordSelectCriteria criteria) : base(database, criteria) {
+	}
+}

@@ -1,0 +1,10 @@
+using Dalriza.Record;
+
+/// <summary>
+/// Adds no members of its own; all selection behaviour is inherited from RecordSelectionBase2.
+/// </summary>
+public class LayoutInfo : RecordSelectionBase2 {
+	public LayoutInfo(AchieveDatabase ch, RecordSelectCriteria sc) : base(ch,
+		sc) {
+	}
+}

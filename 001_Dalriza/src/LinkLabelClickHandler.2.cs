@@ -1,0 +1,12 @@
+using Infragistics.Win.FormattedLinkLabel;
+
+
+public class LinkLabelClickHandler : WizardForm.WizardFormAccessor
+{
+	/// <summary>
+	/// Signature matches the formatted link label's LinkClicked event delegate.
+	/// </summary>
+	private void HandleLinkClicked(object sender, LinkClickedEventArgs e)
+	{
+	}
+}

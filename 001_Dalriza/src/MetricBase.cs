@@ -1,0 +1,1144 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Reflection;
+
+using Dalriza;
+using Dalriza.Achieve;
+using Dalriza.Achieve.Common.Recurrence;
+using Dalriza.Achieve.BRANOLIO;
+using Dalriza.Record;
+
+/// <summary>
+/// RecordComponent which represents a record in the Metrics table.
+/// </summary>
+public partial class MetricBase : RecordDetailsForm
+{
+	#region Static Select Operations
+
+	/// <summary>Returns the record whose primary key values are given.</summary>
+	public static RecurringMetric FindMetric(DatabaseContext pDatabase, System.Guid pMetricId)
+	{
+		return pDatabase.a().a().a(pMetricId);
+	}
+
+	/// <summary>Returns the records matching the given criteria.</summary>
+	public static RecurringMetric[] FindMetrics(DatabaseContext pDatabase, RecordSelectCriteria pSelectCriteria)
+	{
+		return pDatabase.a().a().a(pSelectCriteria);
+	}
+
+	#endregion
+
+	#region Public Database Methods
+
+	public override PropertyInfo GetProperty(string pPropertyName)
+	{
+		AchieveDatabase database = Database;
+		return ((DatabaseContext) database).a().a().a(pPropertyName);
+	}
+	
+	public override PropertyInfo[] GetProperties(params string[] pPropertyNames)
+	{
+		AchieveDatabase database = Database;
+		return ((DatabaseContext) database).a().a().a(pPropertyNames);
+	}
+	
+	#endregion
+
+	#region Orginal/Current Primary Key
+
+	public static System.Object GetNullableValue(DataRow pDataRow)
+	{
+		object _value = pDataRow[StringLookup.a("\u0017?.(39\u0013>")];
+
+		if (_value is System.DBNull)
+			return null;
+
+		return _value;
+	}
+
+	public static System.Object GetNullableValue(DataRow pDataRow, DataRowVersion pDataRowVersion)
+	{
+		object _value = pDataRow[StringLookup.a("\u0017?.(39\u0013>"), pDataRowVersion];
+
+		if (_value is System.DBNull)
+			return null;
+
+		return _value;
+	}
+
+	#endregion
+
+	public override void PerformMergeConsistencyCheck()
+	{
+		base.PerformMergeConsistencyCheck();
+	}
+	
+	protected override void InitializeDatabaseTable()
+	{
+		DataSet dataSet = DataSet;
+
+		if (dataSet != null)
+		{
+			AchieveDatabase database = (AchieveDatabase) dataSet.ExtendedProperties[StringLookup.a("\u001E;.;8;)?")];
+
+			if (database != null)
+			{
+				SetDatabaseTable((RecordTable) ((DatabaseContext) database).a().a());
+			}
+		}
+	}
+
+	#region object PropertyTemplateCodeGenerationEvents
+
+	[RecurringCalendarEvent("RecordId")]
+	public override object RecordId
+	{
+		get { return MetricId; }
+		set { MetricId = (System.Guid) value; }
+	}
+
+	/// <summary>
+	/// Gets or sets the UserId value.
+	/// </summary>
+	[TimeChart("UserId")]
+	[BusyAppointment("UserId")]
+	public virtual System.Guid UserId
+	{
+		get
+		{
+			object _value = this[1];
+
+			if (!(_value is System.DBNull))
+				return ((System.Guid) _value);
+
+			return System.Guid.Empty;
+		}
+
+		set
+		{
+			System.Guid _DBNull = System.Guid.Empty;
+			if (_DBNull.Equals(value))
+			{
+				this[1] = System.DBNull.Value;
+				return;
+			}
+			this[1] = value;
+		}
+	}
+
+	/// <summary>
+	/// The ID of the owner of this metric
+	/// </summary>
+	[BusyAppointment("OwnerId")]
+	[TimeChart("OwnerId")]
+	public virtual System.Guid OwnerId
+	{
+		get
+		{
+			object _value = this[2];
+
+			if (!(_value is System.DBNull))
+				return ((System.Guid) _value);
+
+			return System.Guid.Empty;
+		}
+
+		set
+		{
+			System.Guid _DBNull = System.Guid.Empty;
+			if (_DBNull.Equals(value))
+			{
+				this[2] = System.DBNull.Value;
+				return;
+			}
+			this[2] = value;
+		}
+	}
+
+	/// <summary>
+	/// The type of owner for the metric.
+	/// </summary>
+	[TimeChart("OwnerType")]
+	public virtual MetricOwnerType OwnerType
+	{
+		get
+		{
+			object _value = this[3];
+
+			if (_value is System.DBNull)
+				return Dalriza.Achieve.BRANOLIO.MetricOwnerType.None;
+
+			return (MetricOwnerType) ((System.Int32) _value);
+		}
+
+		set
+		{
+			this[3] = (System.Int32) value;
+		}
+	}
+
+	/// <summary>
+	/// The internal value of the MetricOwnerType enumeration
+	/// </summary>
+	[BusyAppointment("OwnerType")]
+	public virtual System.Int32 OwnerTypeAsint
+	{
+		get
+		{
+			return (System.Int32) OwnerType;
+		}
+
+		set
+		{
+			OwnerType = (MetricOwnerType) value;
+		}
+	}
+
+	public static System.String OwnerTypeToText(MetricOwnerType pMetricOwnerType)
+	{ return ResourceAvailability.a(pMetricOwnerType); }
+	public static Dalriza.Achieve.BRANOLIO.MetricOwnerType OwnerTypeFromText(System.String pMetricOwnerType) { return (MetricOwnerType) ResourceAvailability.a(typeof(MetricOwnerType), pMetricOwnerType); }
+
+	/// <summary>
+	/// The value of the MetricOwnerType enumeration in string form
+	/// </summary>
+	[TimeChart("OwnerTypeText")]
+	[RecurringCalendarEvent("OwnerTypeText")]
+	public virtual System.String OwnerTypeText
+	{
+		get
+		{
+			return OwnerTypeToText(OwnerType);
+		}
+
+		set
+		{
+			OwnerType = OwnerTypeFromText(value);
+		}
+	}
+
+	[TimeChart("Title")]
+	[BusyAppointment("Title")]
+	public virtual System.String Title
+	{
+		get
+		{
+			object _value = this[4];
+			if (_value is System.DBNull)
+				return string.Empty;
+			return (System.String) _value;
+		}
+
+		set
+		{
+			this[4] = value;
+		}
+	}
+
+	[TimeChart("Description")]
+	[BusyAppointment("Description")]
+	public virtual System.String Description
+	{
+		get
+		{
+			object _value = this[5];
+			if (_value is System.DBNull)
+				return string.Empty;
+			return (System.String) _value;
+		}
+
+		set
+		{
+			this[5] = value;
+		}
+	}
+
+	[BusyAppointment("Reason")]
+	[TimeChart("Reason")]
+	public virtual System.String Reason
+	{
+		get
+		{
+			object _value = this[6];
+			if (_value is System.DBNull)
+				return string.Empty;
+			return (System.String) _value;
+		}
+
+		set
+		{
+			this[6] = value;
+		}
+	}
+
+	/// <summary>
+	/// Gets or sets the Category value.
+	/// </summary>
+	[TimeChart("Category")]
+	[BusyAppointment("Category")]
+	public virtual System.String Category
+	{
+		get
+		{
+			object _value = this[7];
+			if (_value is System.DBNull)
+				return string.Empty;
+			return (System.String) _value;
+		}
+
+		set
+		{
+			this[7] = value;
+		}
+	}
+
+	[BusyAppointment("Question")]
+	[TimeChart("Question")]
+	public virtual System.String Question
+	{
+		get
+		{
+			object _value = this[8];
+			if (_value is System.DBNull)
+				return string.Empty;
+			return (System.String) _value;
+		}
+
+		set
+		{
+			this[8] = value;
+		}
+	}
+
+	[TimeChart("Units")]
+	[BusyAppointment("Units")]
+	public virtual System.String Units
+	{
+		get
+		{
+			object _value = this[9];
+			if (_value is System.DBNull)
+				return string.Empty;
+			return (System.String) _value;
+		}
+
+		set
+		{
+			this[9] = value;
+		}
+	}
+
+	[TimeChart("Type")]
+	public virtual MetricType Type
+	{
+		get
+		{
+			object _value = this[10];
+
+			if (_value is System.DBNull)
+				return Dalriza.Achieve.BRANOLIO.MetricType.Cumulative;
+
+			return (MetricType) ((System.Int32) _value);
+		}
+
+		set
+		{
+			this[10] = (System.Int32) value;
+		}
+	}
+
+	/// <summary>
+	/// The internal (enumeration ordinal) value of the Type property.
+	/// </summary>
+	[BusyAppointment("Type")]
+	public virtual System.Int32 TypeAsint
+	{
+		get
+		{
+			return (System.Int32) Type;
+		}
+
+		set
+		{
+			Type = (MetricType) value;
+		}
+	}
+
+	public static System.String TypeToText(MetricType pMetricType)
+	{ return ResourceAvailability.a(pMetricType); }
+	public static Dalriza.Achieve.BRANOLIO.MetricType TypeFromText(System.String pMetricType) { return (MetricType) ResourceAvailability.a(typeof(MetricType), pMetricType); }
+
+	/// <summary>
+	/// The textual value of the Type property.
+	/// </summary>
+	[TimeChart("TypeText")]
+	[RecurringCalendarEvent("TypeText")]
+	public virtual System.String TypeText
+	{
+		get
+		{
+			return TypeToText(Type);
+		}
+
+		set
+		{
+			Type = TypeFromText(value);
+		}
+	}
+
+	[BusyAppointment("HasObjectiveTarget")]
+	[TimeChart("HasObjectiveTarget")]
+	public virtual System.Boolean HasObjectiveTarget
+	{
+		get
+		{
+			object _value = this[11];
+			if (_value is System.DBNull)
+				return false;
+			return (System.Boolean) _value;
+		}
+
+		set
+		{
+			this[11] = value;
+		}
+	}
+
+	[TimeChart("ObjectiveTarget")]
+	[BusyAppointment("ObjectiveTarget")]
+	public virtual System.Double ObjectiveTarget
+	{
+		get
+		{
+			object _value = this[12];
+			if (_value is System.DBNull)
+				return 0;
+			return (System.Double) _value;
+		}
+
+		set
+		{
+			this[12] = value;
+		}
+	}
+
+	[TimeChart("ContributionTargetType")]
+	public virtual MetricContributionTargetType ContributionTargetType
+	{
+		get
+		{
+			object _value = this[13];
+
+			if (_value is System.DBNull)
+				return Dalriza.Achieve.BRANOLIO.MetricContributionTargetType.None;
+
+			return (MetricContributionTargetType) ((System.Int32) _value);
+		}
+
+		set
+		{
+			this[13] = (System.Int32) value;
+		}
+	}
+
+	/// <summary>
+	/// Gets or sets the value of the ContributionTargetType property as an internal element (enumeration ordinal)
+	/// </summary>
+	[BusyAppointment("ContributionTargetType")]
+	public virtual System.Int32 ContributionTargetTypeAsint
+	{
+		get
+		{
+			return (System.Int32) ContributionTargetType;
+		}
+
+		set
+		{
+			ContributionTargetType = (MetricContributionTargetType) value;
+		}
+	}
+
+	public static System.String ContributionTargetTypeToText(MetricContributionTargetType pMetricContributionTargetType) { return ResourceAvailability.a(pMetricContributionTargetType); }
+	public static Dalriza.Achieve.BRANOLIO.MetricContributionTargetType ContributionTargetTypeFromText(System.String pMetricContributionTargetType) { return (MetricContributionTargetType) ResourceAvailability.a(typeof(MetricContributionTargetType), pMetricContributionTargetType); }
+
+	[RecurringCalendarEvent("ContributionTargetTypeText")]
+	[TimeChart("ContributionTargetTypeText")]
+	public virtual System.String ContributionTargetTypeText
+	{
+		get
+		{
+			return ContributionTargetTypeToText(ContributionTargetType);
+		}
+
+		set
+		{
+			ContributionTargetType = ContributionTargetTypeFromText(value);
+		}
+	}
+
+	[BusyAppointment("DefaultContributionTarget")]
+	[TimeChart("DefaultContributionTarget")]
+	public virtual System.Double DefaultContributionTarget
+	{
+		get
+		{
+			object _value = this[14];
+			if (_value is System.DBNull)
+				return 0;
+			return (System.Double) _value;
+		}
+
+		set
+		{
+			this[14] = value;
+		}
+	}
+
+	[BusyAppointment("DefaultCTMonday")]
+	[TimeChart("DefaultCTMonday")]
+	public virtual System.Double DefaultCTMonday
+	{
+		get
+		{
+			object _value = this[15];
+			if (_value is System.DBNull)
+				return 0;
+			return (System.Double) _value;
+		}
+
+		set
+		{
+			this[15] = value;
+		}
+	}
+
+	[BusyAppointment("DefaultCTTuesday")]
+	[TimeChart("DefaultCTTuesday")]
+	public virtual System.Double DefaultCTTuesday
+	{
+		get
+		{
+			object _value = this[16];
+			if (_value is System.DBNull)
+				return 0;
+			return (System.Double) _value;
+		}
+
+		set
+		{
+			this[16] = value;
+		}
+	}
+
+	[TimeChart("DefaultCTWednesday")]
+	[BusyAppointment("DefaultCTWednesday")]
+	public virtual System.Double DefaultCTWednesday
+	{
+		get
+		{
+			object _value = this[17];
+			if (_value is System.DBNull)
+				return 0;
+			return (System.Double) _value;
+		}
+
+		set
+		{
+			this[17] = value;
+		}
+	}
+
+	[TimeChart("DefaultCTThursday")]
+	[BusyAppointment("DefaultCTThursday")]
+	public virtual System.Double DefaultCTThursday
+	{
+		get
+		{
+			object _value = this[18];
+			if (_value is System.DBNull)
+				return 0;
+			return (System.Double) _value;
+		}
+
+		set
+		{
+			this[18] = value;
+		}
+	}
+
+	[TimeChart("DefaultCTFriday")]
+	[BusyAppointment("DefaultCTFriday")]
+	public virtual System.Double DefaultCTFriday
+	{
+		get
+		{
+			object _value = this[19];
+			if (_value is System.DBNull)
+				return 0;
+			return (System.Double) _value;
+		}
+
+		set
+		{
+			this[19] = value;
+		}
+	}
+
+	[TimeChart("DefaultCTSaturday")]
+	[BusyAppointment("DefaultCTSaturday")]
+	public virtual System.Double DefaultCTSaturday
+	{
+		get
+		{
+			object _value = this[20];
+			if (_value is System.DBNull)
+				return 0;
+			return (System.Double) _value;
+		}
+
+		set
+		{
+			this[20] = value;
+		}
+	}
+
+	[BusyAppointment("DefaultCTSunday")]
+	[TimeChart("DefaultCTSunday")]
+	public virtual System.Double DefaultCTSunday
+	{
+		get
+		{
+			object _value = this[21];
+			if (_value is System.DBNull)
+				return 0;
+			return (System.Double) _value;
+		}
+
+		set
+		{
+			this[21] = value;
+		}
+	}
+
+	[TimeChart("AutoCTIncreaseType")]
+	public virtual MetricContributionTargetAutoIncreaseType AutoCTIncreaseType
+	{
+		get
+		{
+			object _value = this[22];
+
+			if (_value is System.DBNull)
+				return Dalriza.Achieve.BRANOLIO.MetricContributionTargetAutoIncreaseType.None;
+
+			return (MetricContributionTargetAutoIncreaseType) ((System.Int32) _value);
+		}
+
+		set
+		{
+			this[22] = (System.Int32) value;
+		}
+	}
+
+	[BusyAppointment("AutoCTIncreaseType")]
+	public virtual System.Int32 AutoCTIncreaseTypeAsint
+	{
+		get
+		{
+			return (System.Int32) AutoCTIncreaseType;
+		}
+
+		set
+		{
+			AutoCTIncreaseType = (MetricContributionTargetAutoIncreaseType) value;
+		}
+	}
+
+	public static System.String AutoCTIncreaseTypeToText(MetricContributionTargetAutoIncreaseType pMetricContributionTargetAutoIncreaseType) { return ResourceAvailability.a(pMetricContributionTargetAutoIncreaseType); }
+	public static Dalriza.Achieve.BRANOLIO.MetricContributionTargetAutoIncreaseType AutoCTIncreaseTypeFromText(System.String pMetricContributionTargetAutoIncreaseType) { return (MetricContributionTargetAutoIncreaseType) ResourceAvailability.a(typeof(MetricContributionTargetAutoIncreaseType), pMetricContributionTargetAutoIncreaseType); }
+
+	[TimeChart("AutoCTIncreaseTypeText")]
+	[RecurringCalendarEvent("AutoCTIncreaseTypeText")]
+	public virtual System.String AutoCTIncreaseTypeText
+	{
+		get
+		{
+			return AutoCTIncreaseTypeToText(AutoCTIncreaseType);
+		}
+
+		set
+		{
+			AutoCTIncreaseType = AutoCTIncreaseTypeFromText(value);
+		}
+	}
+
+	[BusyAppointment("AutoCTIncreaseAmount")]
+	[TimeChart("AutoCTIncreaseAmount")]
+	public virtual System.Double AutoCTIncreaseAmount
+	{
+		get
+		{
+			object _value = this[23];
+			if (_value is System.DBNull)
+				return 0;
+			return (System.Double) _value;
+		}
+
+		set
+		{
+			this[23] = value;
+		}
+	}
+
+	[TimeChart("AutoCTIncreaseFrom")]
+	public virtual AutoContributionTargetIncreaseFrom AutoCTIncreaseFrom
+	{
+		get
+		{
+			object _value = this[24];
+
+			if (_value is System.DBNull)
+				return Dalriza.Achieve.BRANOLIO.AutoContributionTargetIncreaseFrom.LastContributionTarget;
+
+			return (AutoContributionTargetIncreaseFrom) ((System.Int32) _value);
+		}
+
+		set
+		{
+			this[24] = (System.Int32) value;
+		}
+	}
+
+	[BusyAppointment("AutoCTIncreaseFrom")]
+	public virtual System.Int32 AutoCTIncreaseFromAsint
+	{
+		get
+		{
+			return (System.Int32) AutoCTIncreaseFrom;
+		}
+
+		set
+		{
+			AutoCTIncreaseFrom = (AutoContributionTargetIncreaseFrom) value;
+		}
+	}
+
+	public static System.String AutoCTIncreaseFromToText(AutoContributionTargetIncreaseFrom pAutoContributionTargetIncreaseFrom) { return ResourceAvailability.a(pAutoContributionTargetIncreaseFrom); }
+	public static Dalriza.Achieve.BRANOLIO.AutoContributionTargetIncreaseFrom AutoCTIncreaseFromFromText(System.String pAutoContributionTargetIncreaseFrom) { return (AutoContributionTargetIncreaseFrom) ResourceAvailability.a(typeof(AutoContributionTargetIncreaseFrom), pAutoContributionTargetIncreaseFrom); }
+
+	[TimeChart("AutoCTIncreaseFromText")]
+	[RecurringCalendarEvent("AutoCTIncreaseFromText")]
+	public virtual System.String AutoCTIncreaseFromText
+	{
+		get
+		{
+			return AutoCTIncreaseFromToText(AutoCTIncreaseFrom);
+		}
+
+		set
+		{
+			AutoCTIncreaseFrom = AutoCTIncreaseFromFromText(value);
+		}
+	}
+
+	[TimeChart("AutoCTIncreaseMax")]
+	[BusyAppointment("AutoCTIncreaseMax")]
+	public virtual System.Double AutoCTIncreaseMax
+	{
+		get
+		{
+			object _value = this[25];
+			if (_value is System.DBNull)
+				return 0;
+			return (System.Double) _value;
+		}
+
+		set
+		{
+			this[25] = value;
+		}
+	}
+
+	[BusyAppointment("AutoCTIncreaseMin")]
+	[TimeChart("AutoCTIncreaseMin")]
+	public virtual System.Double AutoCTIncreaseMin
+	{
+		get
+		{
+			object _value = this[26];
+			if (_value is System.DBNull)
+				return 0;
+			return (System.Double) _value;
+		}
+
+		set
+		{
+			this[26] = value;
+		}
+	}
+
+	[BusyAppointment("Active")]
+	[TimeChart("Active")]
+	public virtual System.Boolean Active
+	{
+		get
+		{
+			object _value = this[27];
+			if (_value is System.DBNull)
+				return true;
+			return (System.Boolean) _value;
+		}
+
+		set
+		{
+			this[27] = value;
+		}
+	}
+
+	#region object Reminders
+
+	/// <summary>
+	/// Indicates if this metric has a reminder.
+	/// </summary>
+	[TimeChart("HasReminder")]
+	[BusyAppointment("HasReminder")]
+	public virtual System.Boolean HasReminder
+	{
+		get
+		{
+			object _value = this[28];
+			if (_value is System.DBNull)
+				return false;
+			return (System.Boolean) _value;
+		}
+
+		set
+		{
+			this[28] = value;
+		}
+	}
+
+	[TimeChart("HasReminderTime")]
+	public virtual System.Boolean HasReminderTime
+	{
+		get
+		{
+			object _value = this[29];
+			return !(_value is System.DBNull);
+		}
+	}
+
+	[TimeChart("HasLastExpiredReminderDateTime")]
+	public virtual System.Boolean HasLastExpiredReminderDateTime
+	{
+		get
+		{
+			object _value = this[30];
+			return !(_value is System.DBNull);
+		}
+	}
+
+	#endregion
+
+	#region object RecurrenceEngineAutomationFwd
+
+	/// <summary>
+	/// Indicates if this metric has a recurrence.
+	/// </summary>
+	[TimeChart("HasRecurrence")]
+	[BusyAppointment("HasRecurrence")]
+	public virtual System.Boolean HasRecurrence
+	{
+		get
+		{
+			object _value = this[31];
+			if (_value is System.DBNull)
+				return false;
+			return (System.Boolean) _value;
+		}
+
+		set
+		{
+			this[31] = value;
+		}
+	}
+
+	[TimeChart("HasRecurrenceStart")]
+	public virtual System.Boolean HasRecurrenceStart
+	{
+		get
+		{
+			object _value = this[32];
+			return !(_value is System.DBNull);
+		}
+	}
+
+	[TimeChart("RecurrencePattern")]
+	public virtual RecurrencePattern RecurrencePattern
+	{
+		get
+		{
+			object _value = this[33];
+
+			if (_value is System.DBNull)
+				return Dalriza.Achieve.Common.Recurrence.RecurrencePattern.Weekly;
+
+			return (RecurrencePattern) ((System.Int32) _value);
+		}
+
+		set
+		{
+			this[33] = (System.Int32) value;
+		}
+	}
+
+	[BusyAppointment("RecurrencePattern")]
+	public virtual System.Int32 RecurrencePatternAsint
+	{
+		get
+		{
+			return (System.Int32) RecurrencePattern;
+		}
+
+		set
+		{
+			RecurrencePattern = (RecurrencePattern) value;
+		}
+	}
+
+	public static System.String RecurrencePatternToText(RecurrencePattern pRecurrencePattern)
+	{ return ResourceAvailability.a(pRecurrencePattern); }
+	public static Dalriza.Achieve.Common.Recurrence.RecurrencePattern RecurrencePatternFromText(System.String pRecurrencePattern) { return (RecurrencePattern) ResourceAvailability.a(typeof(RecurrencePattern), pRecurrencePattern); }
+
+	[RecurringCalendarEvent("RecurrencePatternText")]
+	[TimeChart("RecurrencePatternText")]
+	public virtual System.String RecurrencePatternText
+	{
+		get
+		{
+			return RecurrencePatternToText(RecurrencePattern);
+		}
+
+		set
+		{
+			RecurrencePattern = RecurrencePatternFromText(value);
+		}
+	}
+
+	[BusyAppointment("RecurrencePeriod")]
+	[TimeChart("RecurrencePeriod")]
+	public virtual System.Int32 RecurrencePeriod
+	{
+		get
+		{
+			object _value = this[34];
+			if (_value is System.DBNull)
+				return 0;
+			return (System.Int32) _value;
+		}
+
+		set
+		{
+			this[34] = value;
+		}
+	}
+
+	[TimeChart("RecurrenceData1")]
+	[BusyAppointment("RecurrenceData1")]
+	public virtual System.Int32 RecurrenceData1
+	{
+		get
+		{
+			object _value = this[35];
+			if (_value is System.DBNull)
+				return 0;
+			return (System.Int32) _value;
+		}
+
+		set
+		{
+			this[35] = value;
+		}
+	}
+
+	[TimeChart("RecurrenceData2")]
+	[BusyAppointment("RecurrenceData2")]
+	public virtual System.Int32 RecurrenceData2
+	{
+		get
+		{
+			object _value = this[36];
+			if (_value is System.DBNull)
+				return 0;
+			return (System.Int32) _value;
+		}
+
+		set
+		{
+			this[36] = value;
+		}
+	}
+
+	[TimeChart("RecurrenceRangeType")]
+	public virtual RecurrenceRange RecurrenceRangeType
+	{
+		get
+		{
+			object _value = this[37];
+
+			if (_value is System.DBNull)
+				return Dalriza.Achieve.Common.Recurrence.RecurrenceRange.NoEnd;
+
+			return (RecurrenceRange) ((System.Int32) _value);
+		}
+
+		set
+		{
+			this[37] = (System.Int32) value;
+		}
+	}
+
+	[BusyAppointment("RecurrenceRangeType")]
+	public virtual System.Int32 RecurrenceRangeTypeAsint
+	{
+		get
+		{
+			return (System.Int32) RecurrenceRangeType;
+		}
+
+		set
+		{
+			RecurrenceRangeType = (RecurrenceRange) value;
+		}
+	}
+
+	public static System.String RecurrenceRangeToText(RecurrenceRange pRecurrenceRange)
+	{ return ResourceAvailability.a(pRecurrenceRange); }
+	public static Dalriza.Achieve.Common.Recurrence.RecurrenceRange RecurrenceRangeFromText(System.String pRecurrenceRange) { return (RecurrenceRange) ResourceAvailability.a(typeof(RecurrenceRange), pRecurrenceRange); }
+
+	[TimeChart("RecurrenceRangeTypeText")]
+	[RecurringCalendarEvent("RecurrenceRangeTypeText")]
+	public virtual System.String RecurrenceRangeTypeText
+	{
+		get
+		{
+			return RecurrenceRangeToText(RecurrenceRangeType);
+		}
+
+		set
+		{
+			RecurrenceRangeType = RecurrenceRangeFromText(value);
+		}
+	}
+
+	[TimeChart("RecurrenceRangePeriod")]
+	[BusyAppointment("RecurrenceRangePeriod")]
+	public virtual System.Int32 RecurrenceRangePeriod
+	{
+		get
+		{
+			object _value = this[38];
+			if (_value is System.DBNull)
+				return 0;
+			return (System.Int32) _value;
+		}
+
+		set
+		{
+			this[38] = value;
+		}
+	}
+
+	[TimeChart("HasRecurrenceRangeEnd")]
+	public virtual System.Boolean HasRecurrenceRangeEnd
+	{
+		get
+		{
+			object _value = this[39];
+			return !(_value is System.DBNull);
+		}
+	}
+
+	#endregion
+
+	/// <summary>
+	/// The collection of tracking entries which are associated to this metric
+	/// </summary>
+	public virtual MetricBase.TrackingEntryCollection TrackingEntries
+	{
+		get
+		{
+			if (_MasterReferringTrackingEntries == null)
+				_MasterReferringTrackingEntries = CreateTrackingEntriesCollection();
+
+			return _MasterReferringTrackingEntries;
+		}
+	}
+
+	protected virtual MetricBase.TrackingEntryCollection CreateTrackingEntriesCollection()
+	{
+		return new MetricBase.TrackingEntryCollection(this);
+	}
+
+	#endregion
+
+	#region object ctPrioritizationRelatedRecords
+
+	public override System.Int32 RecordType { get { return 67; } }
+	public static new System.Int32 IsDetailsEnabled() { return 67; }
+
+	/// <summary>
+	/// The RecordSetCollection to which this DataRecord belongs
+	/// </summary>
+	public new virtual MetricOwnerFilter Collection
+	{
+		get { return (MetricOwnerFilter) ParentCollection; }
+		set { ParentCollection = value; }
+	}
+
+	/// <summary>
+	/// The DataRecordDatabase for this DataRecord
+	/// </summary>
+	public new virtual AchieveDatabase Database
+	{
+		get { return (AchieveDatabase) DatabaseBase; }
+	}
+
+	#endregion
+
+	public class MetricMarker {
+		public MetricMarker() {}
+	}
+	public partial class TrackingEntryCollection : RecordEditorForm {
+		public TrackingEntryCollection(MetricBase pMetric)
+		{
+			_Database = pMetric.Database;
+			_MasterMetric = pMetric;
+			_SelectCriteria = new RecordSelectCriteria(true);
+			_SelectCriteria.e(StringLookup.a("\u0017?.(39\u0013>"), StringLookup.a("g"), _MasterMetric.RecordId);
+		}
+		public TrackingEntry[] FindTrackingEntries(RecordSelectCriteria pSelectCriteria)
+		{
+			RecordSelectCriteria _selectCriteria = new RecordSelectCriteria(true);
+
+			_selectCriteria.j(pSelectCriteria);
+			_selectCriteria.j(_SelectCriteria);
+
+			return _Database.a().a().a(_selectCriteria);
+		}
+		public void RemoveTrackingEntry(TrackingEntry pTrackingEntry)
+		{
+			CheckCache();
+
+			int index = IndexOf(pTrackingEntry);
+
+			if (index >= 0)
+				RemoveAt(index);
+		}
+		public bool ContainsTrackingEntry(TrackingEntry pTrackingEntry) 
+		{ 
+			return (IndexOf(pTrackingEntry) >= 0); 
+		}
+		public void AddTrackingEntry(TrackingEntry pTrackingEntry) { AssociateRecord(pTrackingEntry); InvalidateCache(); }
+	}
+}

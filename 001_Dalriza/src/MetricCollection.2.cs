@@ -1,0 +1,42 @@
+using System;
+
+using Dalriza.Record;
+
+public partial class MetricCollection : RecordCollectionBase {
+
+	public MetricCollection(RecordDatabase db, Dalriza.Record.RecordSelectCriteria critter) : base (db, critter) {
+	}
+
+	public void ApplyOwnerFilter(object owner) {
+		RemoveSelectCriteria(StringLookup.Get("\u0005\u0005\u0015-4?(\u001C36.?(\u0019(3.?(3;\u0014;7?"));
+
+		if (owner != null) { // we need to filter
+			RecordSelectCriteria ownerSelect = new RecordSelectCriteria(StringLookup.Get("\u0005\u0005\u0015-4?(\u001C36.?(\u0019(3.?(3;\u0014;7?"), true);
+			ownerSelect.And(StringLookup.Get("\u0015-4?(\u0013>"),
+				RecordFilterOperator.Equal, owner);
+			AddSelectCriteria(ownerSelect);
+		}
+
+		SetOwnerFilter(owner);
+		Refresh();
+	}
+
+	protected override void AdjustNewRecord(RecordBase rec) {
+		Metric metric = (Metric)rec;
+		if (RecordBase.IsValidGuid(GetOwnerFilter())) {
+			metric.OwnerId = (System.Guid)GetOwnerFilter();
+		}
+		base.AdjustNewRecord(rec);
+	}
+
+	#region Filter Access
+
+	public object GetOwnerFilter() {
+		return ownerFilter;
+	}
+
+	public void SetOwnerFilter(object value) {
+		ownerFilter = value;
+	}
+	#endregion
+}

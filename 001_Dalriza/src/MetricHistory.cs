@@ -1,0 +1,20 @@
+using Infragistics.Win;
+using Infragistics.Win.UltraWinGrid;
+using Dalriza.ExceptionManagement;
+using Dalriza.Record;
+using Dalriza.Shared;
+using Dalriza.SecurityUtilities;
+using Dalriza.Win.Components.Misc;
+using Dalriza.Db.MetaData;
+using Dalriza.UI;
+
+/// <summary>
+/// All behaviour is inherited from RecordSelectorBase7.
+/// </summary>
+public class MetricHistory : RecordSelectorBase7 {
+    /// <summary>
+    /// Passes both arguments unchanged to the base constructor.
+    /// </summary>
+    public MetricHistory(PlannerDatabase database, Dalriza.Record.RecordSelectCriteria criteria) : base(database, criteria) {
+    }
+}

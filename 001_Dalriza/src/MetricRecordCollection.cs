@@ -1,0 +1,15 @@
+using Dalriza.Record;
+
+
+public class MetricRecordCollection : RecordSelectionBase
+{
+    /// <summary>
+    /// Passes the database and criteria unchanged to the base constructor.
+    /// </summary>
+    public MetricRecordCollection ( AchieveDatabase database , RecordSelectCriteria criteria ) : base ( database , criteria )
+    {
+
+
+    }
+
+}

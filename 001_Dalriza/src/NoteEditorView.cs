@@ -1,0 +1,1016 @@
+using System;
+using System.Drawing;
+using System.Text;
+using System.Windows.Forms;
+using Dalriza.Achieve.Model;
+using Dalriza.Achieve.EFL;
+using Dalriza.Command;
+using TXTextControl;
+using Infragistics.Win;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinGrid;
+
+public partial class NoteEditorView : ViewBase
+{	
+	#region Construction
+	private static CommandRouter commandRouter;
+
+	private Panel filterPanel;
+	private Panel filterControlPanel;
+	private UltraCheckEditor filterCheck;
+	private UltraButton filterClearButton;
+	private TextBox filterTextBox;
+	private Panel headerPanel;
+	private UltraCheckEditor horizontalCheck;
+	private UltraButton cmdChange;
+	private Label nlabel;
+	private MetricDetailForm notePosition;
+	private Label npolabel;
+	private UltraButton cmdClear;
+	private ScheduleItem grid;
+	private Panel gridPanel;
+	private Panel notePanel;
+	private NotesEditor noteText;
+	private Splitter splitter;
+	private Infragistics.Win.UltraWinDataSource.UltraDataSource ultraDataSource1;
+	private Infragistics.Win.UltraWinGrid.UltraDropDown noteTypeDropDown;
+
+	private NoteFilter currentFilter;
+	private NoteItem lastDocumentUpdated;
+	private double horizontalSplitterPosition;
+	private double verticalSplitterPosition;
+	private bool verticalDetails;
+	private int findSearchIndex;
+
+	static NoteEditorView()
+	{
+		commandRouter = new CommandRouter(typeof(NoteEditorView), null, ViewBase.aln);
+	}
+
+	public NoteEditorView()
+	{
+		// This call is required by the Windows.Forms Designer.
+		InitializeComponent();
+	}
+	
+	#endregion
+	#region Methods
+
+	public override bool RouteCommand(CustomerProfilePage cmd, CommandHandleCode mode, object param)
+	{
+		return commandRouter.a(this, cmd, mode, param);
+	}
+	
+	public override long GetCommandContextId()
+	{
+		return 10;
+	}
+
+	public override void OnViewContainerDataLoaded(bool backgroundOperation)
+	{
+		base.OnViewContainerDataLoaded(backgroundOperation);
+		
+		if (backgroundOperation)
+		{
+			lastDocumentUpdated = null;
+			RefreshEditorState();
+			alv.Focus();
+		}
+		else
+		{
+			FilteredRecordCollection2 document = s();
+			if (document != null)
+			{
+				if (document.HasProperty(StringLookup.a("\u00145.?\u001F>3.5(\u0012?3=2.\n?(9?4.;=?")))
+				{
+					horizontalSplitterPosition = document.a(
+						StringLookup.a("\u00145.?\u001F>3.5(\u0012?3=2.\n?(9?4.;=?"));
+				}
+				
+				if (document.HasProperty(StringLookup.a("\u00145.?\u001F>3.5(\r3>.2\n?(9?4.;=?")))
+				{
+					verticalSplitterPosition = document.a(
+						StringLookup.a("\u00145.?\u001F>3.5(\r3>.2\n?(9?4.;=?"));
+				}
+			}
+		
+			ApplySplitSize(false);
+		}
+	}
+	
+	public void SetOptionsPanelVisible(bool visible)
+	{
+		if (visible)
+		{
+			filterControlPanel.Visible = true;
+			filterPanel.Height = headerPanel.Height + filterControlPanel.Height;
+		}
+		else
+		{
+			filterControlPanel.Visible = false;
+			filterPanel.Height = headerPanel.Height;
+		}
+		
+		horizontalCheck.Checked = visible;
+	}
+	
+	public void SetSplitOrientation(bool horizontal)
+	{
+		if (verticalDetails != horizontal)
+		{
+			verticalDetails = horizontal;
+			
+			SuspendLayout();
+			if (horizontal)
+			{
+				gridPanel.Dock = DockStyle.Left;
+				splitter.Dock = DockStyle.Left;
+				notePanel.Dock = DockStyle.Fill;
+			}
+			else
+			{
+				gridPanel.Dock = DockStyle.Top;
+				splitter.Dock = DockStyle.Top;
+				notePanel.Dock = DockStyle.Fill;
+			}
+			ResumeLayout();
+			
+			ApplySplitSize(false);
+		}
+	}
+	
+	protected override void OnResize(EventArgs e)
+	{
+		base.OnResize(e);
+		
+		ApplySplitSize(true);
+	}
+	
+	protected override void ModelUpdated(DocumentChangeLevel level)
+	{
+		base.ModelUpdated(level);
+		lastDocumentUpdated = null;
+		RefreshEditorState();
+	}
+	
+	protected override void ChangeGridView()
+	{
+		base.ChangeGridView();
+
+		if (currentFilter.a())
+		{
+			noteCollection.BaseSelectCriteria.q(StringLookup.a("\u00145.?\u0013.?7\u001C36.?(\t?6?9.\u0019(3.?(3;"));
+			noteCollection.BaseSelectCriteria.j(currentFilter.CreateSelectCriteria());
+			noteCollection.Refresh();
+			filterCheck.Checked = currentFilter.g();
+		}
+		
+		RefreshEditorState();
+		
+		if (e() == 1080)
+		{
+			SetSplitOrientation(true);
+		}
+		else
+		{
+			SetSplitOrientation(false);
+		}
+	}
+
+	protected virtual void UpdateNoteItemFilter()
+	{
+		FilteredRecordCollection2 document = s();
+		if (currentFilter.a())
+		{
+			noteCollection.BaseSelectCriteria.q(StringLookup.a("\u00145.?\u0013.?7\u001C36.?(\t?6?9.\u0019(3.?(3;"));
+			noteCollection.BaseSelectCriteria.j(currentFilter.CreateSelectCriteria());
+			noteCollection.Refresh();
+		
+			nlabel.Text = BenefitRecord.a(StringLookup.a("\u001C36?\u0015(=;43 ?(\u000C3?-\u0005\u001C36.?("), StringLookup.a("r\u001C36.?(?>s"));
+			filterTextBox.Text = currentFilter.b();
+			
+			if (document != null)
+			{
+				document.SetProperty(StringLookup.a("\u00145.?\u0013.?7\u001C36.?("), currentFilter, false);
+			}
+		}
+		else
+		{
+			noteCollection.BaseSelectCriteria.q(StringLookup.a("\u00145.?\u0013.?7\u001C36.?(\t?6?9.\u0019(3.?(3;"));
+			nlabel.Text = BenefitRecord.a(StringLookup.a("\u001C36?\u0015(=;43 ?(\u000C3?-\u0005\u00145\u001C36.?("), StringLookup.a("\u00145z\u001C36.?("));
+			
+			noteCollection.Refresh();
+			filterTextBox.Text = String.Empty;
+			
+			if (document != null)
+			{
+				document.RemoveProperty(StringLookup.a("\u00145.?\u0013.?7\u001C36.?("), true);
+			}
+		}
+		
+		RefreshEditorState();
+	}
+
+	protected override void LoadLayoutData(FilteredRecordCollection2 document)
+	{
+		base.LoadLayoutData(document);
+		
+		if (document.HasProperty(StringLookup.a("\u00145.?\u0013.?7\u001C36.?(")))
+		{
+			currentFilter = (NoteFilter)document.GetProperty(StringLookup.a("\u00145.?\u0013.?7\u001C36.?("));
+			UpdateNoteItemFilter();
+		}
+	}
+	#endregion
+
+	#region Print
+
+	protected override void GetPrintPageHeader(StringBuilder pageHeader)
+	{
+		base.GetPrintPageHeader(pageHeader);
+		
+		if (currentFilter.a())
+		{
+			pageHeader.Append("<FilteredPrintHeader>");
+		}
+		else
+		{
+			pageHeader.Append("<UnfilteredPrintHeader>");
+		}
+	}
+	
+	#endregion
+
+	#region Helper methods
+	protected void RefreshEditorState()
+	{
+		NoteItem note = (NoteItem)alv.c();
+		
+		if (note != null)
+		{
+			noteText.Enabled = true;
+			noteText.BackColor = System.Drawing.SystemColors.Window;
+		}
+		else
+		{
+			noteText.Enabled = false;
+			noteText.BackColor = System.Drawing.SystemColors.Control;
+		}
+		
+		if (note != lastDocumentUpdated)
+		{
+			findSearchIndex = -1;
+			noteText.SelectAll();
+			if (noteText.Selection != null)
+			{
+				noteText.ResetContents();
+				noteText.Selection.Text  = String.Empty;
+				noteText.Selection.FontName  = StringLookup.a("\u001B(3;6");
+				noteText.Selection.FontSize = DialogService.ColorLookup.a(9.0f);
+			}
+			noteText.ClearUndo();
+			
+			if (note != null)
+			{
+				noteText.Enabled = true;
+				if (!ResourceAssociation.b(note.Notes))
+				{
+					try
+					{
+						noteText.a(note.Notes);
+					}
+					catch
+					{
+						
+					}
+				}
+			}
+			
+			lastDocumentUpdated = note;
+		}
+	}
+	
+	protected void SaveNoteText()
+	{
+		try
+		{
+			if (lastDocumentUpdated != null && lastDocumentUpdated.IsValid)
+			{
+				
+				string notes;
+				noteText.Save(out notes, TXTextControl.StringStreamType.InternalUnicodeFormat);
+			
+				if (!lastDocumentUpdated.Notes.Equals(notes))
+				{
+					lastDocumentUpdated.Notes = notes;
+					UpdateDocumentViews(this, DocumentChangeLevel.Content);
+				}
+			}
+		}
+		catch (Exception)
+		{
+			
+		}
+	}
+
+	protected override void SaveViewDataToDocument()
+	{
+		base.SaveViewDataToDocument();
+		
+		SaveNoteText();
+		
+		FilteredRecordCollection2 document = s();
+		if (document != null)
+		{	
+			document.SetProperty(StringLookup.a("\u00145.?\u001F>3.5(\u0012?3=2.\n?(9?4.;=?"),
+				horizontalSplitterPosition, true);
+
+			document.SetProperty(StringLookup.a("\u00145.?\u001F>3.5(\r3>.2\n?(9?4.;=?"),
+				verticalSplitterPosition, true);
+		}
+	}
+	
+	protected void SaveSplitRatio()
+	{
+		if (verticalDetails)
+		{
+			verticalSplitterPosition = (((double)splitter.SplitPosition) / (((double)Width) * 1.0));
+		}
+		else
+		{
+			horizontalSplitterPosition = (((double)splitter.SplitPosition) / (((double)Height) * 1.0));
+		}
+	}
+	
+	protected void ApplySplitSize(bool resizeControl)
+	{
+		verticalSplitterPosition = Math.Max(0.1, Math.Min(0.9, verticalSplitterPosition));
+		horizontalSplitterPosition = Math.Max(0.1, Math.Min(0.9, horizontalSplitterPosition));
+		
+		if (verticalDetails)
+		{
+			int pixels = (int)(((double)Width) * verticalSplitterPosition);
+			if (resizeControl)
+			{
+				gridPanel.Width = pixels;
+			}
+			else
+			{
+				splitter.SplitPosition = pixels;
+			}
+		}
+		else
+		{
+			int pixels = (int)(((double)Height) * horizontalSplitterPosition);
+			if (resizeControl)
+			{
+				gridPanel.Height = pixels;
+			}
+			else
+			{
+				splitter.SplitPosition = pixels;
+			}
+		}
+	}
+	
+	protected override void RowCellAppearanceHandler(object sender, ScheduleItem.GridRow e)
+	{
+		base.RowCellAppearanceHandler (sender, e);
+
+		NoteItem row = e.GetRecord() as NoteItem;
+		
+		if (row != null && AllowColorInRowCellAppearance)
+		{
+			e.GetCell().Appearance.ForeColor = NoteItem.a(row.Flag);
+		}
+	}
+	
+	protected override void NextPane()
+	{
+		if (alv.ContainsFocus)
+		{
+			noteText.Focus();
+		}
+		else
+		{
+			alv.Focus();
+		}
+	}
+	
+	protected override void FindNextTextMatch(string Text, bool MatchCase, bool NextMatch)
+	{
+		bool doSearch = !ResourceAssociation.a(Text);
+		String findString = null;
+		
+		if (MatchCase)
+		{
+			findString = Text;
+		}
+		else
+		{
+			findString = Text.ToLower();
+		}
+		
+		if (!NextMatch)
+		{
+			findSearchIndex = -1;
+		}
+		
+		while (doSearch)
+		{
+			doSearch = false;
+			if (lastDocumentUpdated != null)
+			{
+				TXTextControl.FindOptions flags = TXTextControl.FindOptions.NoMessageBox;
+				
+				if (MatchCase)
+				{
+					flags |= TXTextControl.FindOptions.MatchCase;
+				}
+		
+				int lastIndex = findSearchIndex;
+				if (!noteText.ContainsFocus)
+				{
+					noteText.Focus();
+				}
+				
+				findSearchIndex = noteText.Find(Text, findSearchIndex, flags);
+				if (findSearchIndex < 0)
+				{
+					UltraGridRow row = alv.ActiveRow;
+					UltraGridRow nextRow = alv.e(row);
+					bool scanRows = true;
+					DialogResult result = DialogResult.Yes;
+					
+					if (lastIndex >= 0)
+					{
+						result = DialogService.a(	BenefitRecord.a("NextSameTitle", "<NextSameTitle>"),
+												BenefitRecord.a(StringLookup.a("\u001B\u0019\u0012\u00145.?\u000C3?-\u001F4>\u0015<\u00145.?\u0008?;92?>\u0019;*.354"), "<DoneNextSameMessage>"),
+												MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+					}
+					
+					if (result == DialogResult.Yes)
+					{
+						findSearchIndex = -1;
+						SaveNoteText();
+					}
+					else
+					{
+						scanRows = false;
+					}
+					
+					while (scanRows)
+					{
+						scanRows = false;
+						while (nextRow != null)
+						{
+							NoteItem note = (NoteItem)alv.GetRecordFromRow(nextRow);
+							String match = note.NoteText;
+							if (!MatchCase)
+							{
+								match = match.ToLower();
+							}
+							
+							if (match.IndexOf(findString) >= 0)
+							{
+								alv.c(nextRow);
+								RefreshEditorState();
+								doSearch = true;
+								break;
+							}
+							
+							nextRow = alv.e(nextRow);
+							scanRows = true;
+						}
+						
+						if (nextRow == null)
+						{
+							scanRows = false;
+							result = DialogService.a(	BenefitRecord.a("NextSameTitle", "<NextSameTitle>"),
+													BenefitRecord.a(StringLookup.a("\u001B\u0019\u0012\u00145.?\u000C3?-\u001F4>\u0015<\u00163).\u0008?;92?>\u0019;*.354"), "<LoopNextSameMessage>"),
+													MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+							if (result == DialogResult.Yes)
+							{
+								alv.g();
+								nextRow = alv.ActiveRow;
+								if (nextRow != null && nextRow.Hidden)
+								{
+									nextRow = alv.e(nextRow);
+								}
+								scanRows = true;
+							}
+						}
+					}
+				}
+				else
+				{
+					findSearchIndex = findSearchIndex + noteText.Selection.Length;
+				}
+			}
+		}
+	}
+
+	[ContactHistoryForm(4294997296L, 4294997326L)]
+	protected void ApplyNoteStyle(CustomerProfilePage cmd)
+	{
+		if (lastDocumentUpdated != null)
+		{
+			EnumBinder.a( cmd.a(), this.noteText );
+		}
+	}
+
+	[ContactDiscussionList(4294997296L, 4294997326L)]
+	protected void ApplyTextAction(ContactDiscussionBase cmd)
+	{
+		if (cmd.a() != null && !(cmd.IsDetailsEnabled()))
+		{
+			cmd.a(true);
+			if (lastDocumentUpdated != null)
+			{
+				EnumBinder.a(cmd.a().a(), cmd.a(), this.noteText);
+			}
+			else
+			{
+				cmd.a().Enabled = false;
+			}
+		}
+	}
+
+	[WizardForm(4294997312L)]
+	[WizardForm(4294997311L)]
+	[WizardForm(4294997308L)]
+	protected void ApplyTextFormat(DetailRecordControl cmd)
+	{
+		if (!(cmd.IsDetailsEnabled()))
+		{
+			cmd.IsDetailsEnabled(true);
+			if (lastDocumentUpdated != null)
+			{
+				EnumBinder.a(cmd.a().a(), cmd, this.noteText);
+			}
+		}
+	}
+	#endregion
+	#region Properties
+	protected override int InformationFormId
+	{
+		get
+		{
+			return 220;
+		}
+	}
+
+	#endregion
+
+	#region Windows Form Designer generated code
+	/// <summary>
+	/// Required method for Designer support - do not modify 
+	/// the contents of this method with the code editor.
+	/// </summary>
+	private void InitializeComponent()
+	{
+		Infragistics.Win.UltraWinGrid.UltraGridBand ultraGridBand1 = new Infragistics.Win.UltraWinGrid.UltraGridBand("", -1);
+		Infragistics.Win.UltraWinGrid.UltraGridColumn noteTypeColumn = new Infragistics.Win.UltraWinGrid.UltraGridColumn(StringLookup.a("\u001C6;="));
+		Infragistics.Win.UltraWinGrid.UltraGridColumn noteType2Column = new Infragistics.Win.UltraWinGrid.UltraGridColumn(StringLookup.a("\u001E?)9(3*.354"));
+		Infragistics.Win.UltraWinDataSource.UltraDataColumn noteTypeDataColumn = new Infragistics.Win.UltraWinDataSource.UltraDataColumn(StringLookup.a("\u001C6;="));
+		Infragistics.Win.UltraWinDataSource.UltraDataColumn note2TypeDataColumn = new Infragistics.Win.UltraWinDataSource.UltraDataColumn(StringLookup.a("\u001E?)9(3*.354"));
+		System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(NoteEditorView));
+		Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
+		Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();
+		Infragistics.Win.Appearance appearance3 = new Infragistics.Win.Appearance();
+		Infragistics.Win.Appearance appearance4 = new Infragistics.Win.Appearance();
+		this.filterPanel = new System.Windows.Forms.Panel();
+		this.filterControlPanel = new System.Windows.Forms.Panel();
+		this.noteTypeDropDown = new Infragistics.Win.UltraWinGrid.UltraDropDown();
+		this.ultraDataSource1 = new Infragistics.Win.UltraWinDataSource.UltraDataSource();
+		this.filterCheck = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
+		this.filterClearButton = new Infragistics.Win.Misc.UltraButton();
+		this.filterTextBox = new System.Windows.Forms.TextBox();
+		this.headerPanel = new System.Windows.Forms.Panel();
+		this.horizontalCheck = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
+		this.cmdChange = new Infragistics.Win.Misc.UltraButton();
+		this.nlabel = new System.Windows.Forms.Label();
+		this.notePosition = new MetricDetailForm();
+		this.npolabel = new System.Windows.Forms.Label();
+		this.cmdClear = new Infragistics.Win.Misc.UltraButton();
+		this.grid = new ScheduleItem();
+		this.gridPanel = new System.Windows.Forms.Panel();
+		this.notePanel = new System.Windows.Forms.Panel();
+		this.noteText = new NotesEditor();
+		this.splitter = new System.Windows.Forms.Splitter();
+		this.filterPanel.SuspendLayout();
+		this.filterControlPanel.SuspendLayout();
+		((System.ComponentModel.ISupportInitialize)(this.noteTypeDropDown)).BeginInit();
+		((System.ComponentModel.ISupportInitialize)(this.ultraDataSource1)).BeginInit();
+		this.headerPanel.SuspendLayout();
+		((System.ComponentModel.ISupportInitialize)(this.notePosition)).BeginInit();
+		((System.ComponentModel.ISupportInitialize)(this.grid)).BeginInit();
+		this.gridPanel.SuspendLayout();
+		this.notePanel.SuspendLayout();
+		this.SuspendLayout();
+		// 
+		// filterPanel
+		// 
+		this.filterPanel.BackColor = System.Drawing.SystemColors.ControlDark;
+		this.filterPanel.Controls.Add(this.filterControlPanel);
+		this.filterPanel.Controls.Add(this.headerPanel);
+		this.filterPanel.Dock = System.Windows.Forms.DockStyle.Top;
+		this.filterPanel.Location = new System.Drawing.Point(0, 0);
+		this.filterPanel.Name = StringLookup.a("7\u001C36.?(\n;4?6");
+		this.filterPanel.Size = new System.Drawing.Size(688, 56);
+		this.filterPanel.TabIndex = 0;
+		// 
+		// filterControlPanel
+		// 
+		this.filterControlPanel.Controls.Add(this.noteTypeDropDown);
+		this.filterControlPanel.Controls.Add(this.filterCheck);
+		this.filterControlPanel.Controls.Add(this.filterClearButton);
+		this.filterControlPanel.Controls.Add(this.filterTextBox);
+		this.filterControlPanel.Dock = System.Windows.Forms.DockStyle.Top;
+		this.filterControlPanel.Location = new System.Drawing.Point(0, 28);
+		this.filterControlPanel.Name = StringLookup.a("7\u0011?#-5(>\u001C36.?(\n;4?6");
+		this.filterControlPanel.Size = new System.Drawing.Size(688, 28);
+		this.filterControlPanel.TabIndex = 1;
+		this.filterControlPanel.Visible = false;
+		// 
+		// noteTypeDropDown
+		// 
+		this.noteTypeDropDown.DataSource = this.ultraDataSource1;
+		noteTypeColumn.Header.VisiblePosition = 0;
+		noteType2Column.Header.VisiblePosition = 1;
+		ultraGridBand1.Columns.AddRange(new object[] {
+														 noteTypeColumn,
+														 noteType2Column});
+		this.noteTypeDropDown.DisplayLayout.BandsSerializer.Add(ultraGridBand1);
+		this.noteTypeDropDown.DisplayMember = "";
+		this.noteTypeDropDown.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.471698F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+		this.noteTypeDropDown.Location = new System.Drawing.Point(520, 16);
+		this.noteTypeDropDown.MaxDropDownItems = 12;
+		this.noteTypeDropDown.Name = StringLookup.a("7\u00145.?\u001C6;=\u001E(5*\u001E5-4");
+		this.noteTypeDropDown.TabIndex = 3;
+		this.noteTypeDropDown.ValueMember = "";
+		this.noteTypeDropDown.Visible = false;
+		this.noteTypeDropDown.InitializeRow += new Infragistics.Win.UltraWinGrid.InitializeRowEventHandler(this.noteTypeDropDown_InitializeRow);
+		// 
+		// ultraDataSource1
+		// 
+		this.ultraDataSource1.Band.Columns.AddRange(new object[] {
+													noteTypeDataColumn,
+													note2TypeDataColumn});
+		this.ultraDataSource1.Rows.AddRange(new object[] {
+							new Infragistics.Win.UltraWinDataSource.UltraDataRow(new object[] {
+			StringLookup.a("\u001C6;="),
+			resources.GetObject(StringLookup.a("(?)5/(9?")),
+			StringLookup.a("\u001E?)9(3*.354"),
+			StringLookup.a("\u001454?")}),
+							new Infragistics.Win.UltraWinDataSource.UltraDataRow(new object[] {
+			StringLookup.a("\u001C6;="),
+			StringLookup.a("\u001E"),
+			StringLookup.a("\u001E?)9(3*.354"),
+			StringLookup.a("\u001E54?")}),
+							new Infragistics.Win.UltraWinDataSource.UltraDataRow(new object[] {
+			StringLookup.a("\u001C6;="),
+			StringLookup.a("\u0018"),
+			StringLookup.a("\u001E?)9(3*.354"),
+			StringLookup.a("\u00186/?")}),
+							new Infragistics.Win.UltraWinDataSource.UltraDataRow(new object[] {
+			StringLookup.a("\u001C6;="),
+			StringLookup.a("\u0019"),
+			StringLookup.a("\u001E?)9(3*.354"),
+			StringLookup.a("\u0019#;4")}),
+							new Infragistics.Win.UltraWinDataSource.UltraDataRow(new object[] {
+			StringLookup.a("\u001C6;="),
+			StringLookup.a("\u001D"),
+			StringLookup.a("\u001E?)9(3*.354"),
+			StringLookup.a("\u001D(??4")}),
+							new Infragistics.Win.UltraWinDataSource.UltraDataRow(new object[] {
+			StringLookup.a("\u001C6;="),
+			StringLookup.a("\u0015"),
+			StringLookup.a("\u001E?)9(3*.354"),
+			StringLookup.a("\u0015(;4=?")}),
+							new Infragistics.Win.UltraWinDataSource.UltraDataRow(new object[] {
+			StringLookup.a("\u001C6;="),
+			StringLookup.a("\n"),
+			StringLookup.a("\u001E?)9(3*.354"),
+			StringLookup.a("\n/(*6?")}),
+							new Infragistics.Win.UltraWinDataSource.UltraDataRow(new object[] {
+			StringLookup.a("\u001C6;="),
+			StringLookup.a("\u0008"),
+			StringLookup.a("\u001E?)9(3*.354"),
+			StringLookup.a("\u0008?>")}),
+							new Infragistics.Win.UltraWinDataSource.UltraDataRow(new object[] {
+			StringLookup.a("\u001C6;="),
+			StringLookup.a("\u0003"),
+			StringLookup.a("\u001E?)9(3*.354"),
+			StringLookup.a("\u0003?665-")})});
+		// 
+		// filterCheck
+		// 
+		appearance1.FontData.BoldAsString = StringLookup.a("\u000E(/?");
+		appearance1.ForeColor = System.Drawing.Color.White;
+		this.filterCheck.Appearance = appearance1;
+		this.filterCheck.Location = new System.Drawing.Point(440, 8);
+		this.filterCheck.Name = StringLookup.a("7\u0017;.92\u001B66\u00185\"");
+		this.filterCheck.Size = new System.Drawing.Size(80, 20);
+		this.filterCheck.TabIndex = 2;
+		this.filterCheck.Text = StringLookup.a("\u0017;.92z|\u001B66");
+		this.filterCheck.UseMnemonics = true;
+		this.filterCheck.CheckedChanged += new System.EventHandler(this.filterCheck_CheckedChanged);
+		// 
+		// filterClearButton
+		// 
+		this.filterClearButton.Location = new System.Drawing.Point(8, 8);
+		this.filterClearButton.Name = StringLookup.a("7\u0011?#-5(>)\u0018/..54");
+		this.filterClearButton.TabIndex = 0;
+		this.filterClearButton.Text = "";
+		this.filterClearButton.Click += new System.EventHandler(this.filterClearButton_Click);
+		// 
+		// filterTextBox
+		// 
+		this.filterTextBox.Location = new System.Drawing.Point(88, 8);
+		this.filterTextBox.Name = StringLookup.a("7\u0011?#-5(>)\u001F>3.5(");
+		this.filterTextBox.ReadOnly = true;
+		this.filterTextBox.Size = new System.Drawing.Size(344, 20);
+		this.filterTextBox.TabIndex = 1;
+		this.filterTextBox.TabStop = false;
+		this.filterTextBox.Text = "";
+		// 
+		// headerPanel
+		// 
+		this.headerPanel.Controls.Add(this.horizontalCheck);
+		this.headerPanel.Controls.Add(this.cmdChange);
+		this.headerPanel.Controls.Add(this.nlabel);
+		this.headerPanel.Controls.Add(this.notePosition);
+		this.headerPanel.Controls.Add(this.npolabel);
+		this.headerPanel.Controls.Add(this.cmdClear);
+		this.headerPanel.Dock = System.Windows.Forms.DockStyle.Top;
+		this.headerPanel.Location = new System.Drawing.Point(0, 0);
+		this.headerPanel.Name = StringLookup.a("7\u000C3?-\n;4?6");
+		this.headerPanel.Size = new System.Drawing.Size(688, 28);
+		this.headerPanel.TabIndex = 0;
+		// 
+		// horizontalCheck
+		// 
+		appearance2.FontData.BoldAsString = StringLookup.a("\u000E(/?");
+		appearance2.ForeColor = System.Drawing.Color.White;
+		this.horizontalCheck.Appearance = appearance2;
+		this.horizontalCheck.Location = new System.Drawing.Point(448, 0);
+		this.horizontalCheck.Name = StringLookup.a("7\t25-\u0011?#-5(>)\u001C36.?(\u00185\"");
+		this.horizontalCheck.TabIndex = 5;
+		this.horizontalCheck.Text = StringLookup.a("\u0011?|#-5(>)z\u001C36.?(");
+		this.horizontalCheck.UseMnemonics = true;
+		this.horizontalCheck.CheckedChanged += new System.EventHandler(this.horizontalCheck_CheckedChanged);
+		// 
+		// cmdChange
+		// 
+		appearance3.BackColor = System.Drawing.SystemColors.Control;
+		appearance3.ForeColorDisabled = System.Drawing.SystemColors.GrayText;
+		this.cmdChange.Appearance = appearance3;
+		this.cmdChange.Location = new System.Drawing.Point(288, 0);
+		this.cmdChange.Name = StringLookup.a("7\u001C36.?(\u0018/..54");
+		this.cmdChange.Size = new System.Drawing.Size(64, 23);
+		this.cmdChange.TabIndex = 3;
+		this.cmdChange.Text = "";
+		this.cmdChange.Click += new System.EventHandler(this.cmdChange_Click);
+		// 
+		// nlabel
+		// 
+		this.nlabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.471698F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+		this.nlabel.ForeColor = System.Drawing.SystemColors.HighlightText;
+		this.nlabel.Location = new System.Drawing.Point(208, 0);
+		this.nlabel.Name = StringLookup.a("7\u001C36.?(\u0016;8?6");
+		this.nlabel.Size = new System.Drawing.Size(72, 23);
+		this.nlabel.TabIndex = 2;
+		this.nlabel.Text = StringLookup.a("\u00145z\u001C36.?(");
+		this.nlabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+		// 
+		// notePosition
+		// 
+		this.notePosition.a(true);
+		this.notePosition.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
+		this.notePosition.Location = new System.Drawing.Point(56, 0);
+		this.notePosition.Name = StringLookup.a("7\u000C3?-\u001F>3.5(");
+		this.notePosition.TabIndex = 1;
+		// 
+		// npolabel
+		// 
+		this.npolabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.471698F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+		this.npolabel.ForeColor = System.Drawing.SystemColors.HighlightText;
+		this.npolabel.Location = new System.Drawing.Point(16, 0);
+		this.npolabel.Name = StringLookup.a("7\u000C3?-\u0016;8?6");
+		this.npolabel.Size = new System.Drawing.Size(40, 23);
+		this.npolabel.TabIndex = 0;
+		this.npolabel.Text = StringLookup.a("|\u000C3?-`");
+		this.npolabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+		// 
+		// cmdClear
+		// 
+		appearance4.BackColor = System.Drawing.SystemColors.Control;
+		appearance4.ForeColorDisabled = System.Drawing.SystemColors.GrayText;
+		this.cmdClear.Appearance = appearance4;
+		this.cmdClear.Location = new System.Drawing.Point(360, 0);
+		this.cmdClear.Name = StringLookup.a("7\u00196?;(\u001C36.?(\u0018/..54");
+		this.cmdClear.TabIndex = 4;
+		this.cmdClear.Text = StringLookup.a("|\u00196?;(z\u001C36.?(");
+		this.cmdClear.Click += new System.EventHandler(this.cmdClear_Click);
+		// 
+		// grid
+		// 
+		this.grid.Cursor = System.Windows.Forms.Cursors.Default;
+		this.grid.f(true);
+		this.grid.Dock = System.Windows.Forms.DockStyle.Fill;
+		this.grid.a((string)null);
+		this.grid.Location = new System.Drawing.Point(0, 0);
+		this.grid.Name = StringLookup.a("7\u00145.?)\u001D(3>");
+		this.grid.b((string)null);
+		this.grid.c(true);
+		this.grid.c(StringLookup.a("\n(35(3.#\u000E?\"."));
+		this.grid.ShowRowNumbers = true;
+		this.grid.Size = new System.Drawing.Size(688, 272);
+		this.grid.TabIndex = 0;
+		this.grid.AfterRowActivate += new System.EventHandler(this.grid_AfterRowActivate);
+		this.grid.InitializeLayout += new Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler(this.grid_InitializeLayout);
+		// 
+		// gridPanel
+		// 
+		this.gridPanel.Controls.Add(this.grid);
+		this.gridPanel.Dock = System.Windows.Forms.DockStyle.Top;
+		this.gridPanel.Location = new System.Drawing.Point(0, 56);
+		this.gridPanel.Name = StringLookup.a("7\u00145.?\u00163).\n;4?6");
+		this.gridPanel.Size = new System.Drawing.Size(688, 272);
+		this.gridPanel.TabIndex = 1;
+		// 
+		// notePanel
+		// 
+		this.notePanel.Controls.Add(this.noteText);
+		this.notePanel.Dock = System.Windows.Forms.DockStyle.Fill;
+		this.notePanel.Location = new System.Drawing.Point(0, 331);
+		this.notePanel.Name = StringLookup.a("7\u00145.?\u001F>3.5(\n;4?6");
+		this.notePanel.Size = new System.Drawing.Size(688, 69);
+		this.notePanel.TabIndex = 3;
+		// 
+		// noteText
+		// 
+		this.noteText.a(true);
+		this.noteText.b(true);
+		this.noteText.BorderStyle = TXTextControl.BorderStyle.FixedSingle;
+		this.noteText.Dock = System.Windows.Forms.DockStyle.Fill;
+		this.noteText.Font = new System.Drawing.Font(StringLookup.a("\u001B(3;6"), 8.150944F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+		this.noteText.Location = new System.Drawing.Point(0, 0);
+		this.noteText.Name = StringLookup.a("7\u00145.?)\u001F>3.5(");
+		this.noteText.Size = new System.Drawing.Size(688, 69);
+		this.noteText.TabIndex = 0;
+		this.noteText.Leave += new System.EventHandler(this.noteText_Leave);
+		// 
+		// splitter
+		// 
+		this.splitter.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+		this.splitter.Dock = System.Windows.Forms.DockStyle.Top;
+		this.splitter.Location = new System.Drawing.Point(0, 328);
+		this.splitter.Name = StringLookup.a("7\t*63..?(");
+		this.splitter.Size = new System.Drawing.Size(688, 3);
+		this.splitter.TabIndex = 2;
+		this.splitter.TabStop = false;
+		this.splitter.SplitterMoved += new System.Windows.Forms.SplitterEventHandler(this.splitter_SplitterMoved);
+		// 
+		// NoteEditorView
+		// 
+		this.Controls.Add(this.notePanel);
+		this.Controls.Add(this.splitter);
+		this.Controls.Add(this.gridPanel);
+		this.Controls.Add(this.filterPanel);
+		this.Name = StringLookup.a("\u00145.?)\u000C3?-");
+		this.Size = new System.Drawing.Size(688, 400);
+		this.filterPanel.ResumeLayout(false);
+		this.filterControlPanel.ResumeLayout(false);
+		((System.ComponentModel.ISupportInitialize)(this.noteTypeDropDown)).EndInit();
+		((System.ComponentModel.ISupportInitialize)(this.ultraDataSource1)).EndInit();
+		this.headerPanel.ResumeLayout(false);
+		((System.ComponentModel.ISupportInitialize)(this.notePosition)).EndInit();
+		((System.ComponentModel.ISupportInitialize)(this.grid)).EndInit();
+		this.gridPanel.ResumeLayout(false);
+		this.notePanel.ResumeLayout(false);
+		this.ResumeLayout(false);
+	}
+	#endregion
+
+	#region Event handlers
+	private void noteTypeDropDown_InitializeRow(object sender, Infragistics.Win.UltraWinGrid.InitializeRowEventArgs e)
+	{
+		if (e.Row.Cells.Exists(StringLookup.a("\u001C6;=")))
+		{
+			if (StringLookup.a("\u0018").Equals(e.Row.Cells[StringLookup.a("\u001C6;=")].Value))
+			{
+				e.Row.Appearance.ForeColor = NoteItem.a(NoteFlag.Blue);
+			}
+			else if (StringLookup.a("\u0019").Equals(e.Row.Cells[StringLookup.a("\u001C6;=")].Value))
+			{
+				e.Row.Appearance.ForeColor = NoteItem.a(NoteFlag.Cyan);
+			}
+			else if (StringLookup.a("\u001D").Equals(e.Row.Cells[StringLookup.a("\u001C6;=")].Value))
+			{
+				e.Row.Appearance.ForeColor = NoteItem.a(NoteFlag.Green);
+			}
+			else if (StringLookup.a("\u0015").Equals(e.Row.Cells[StringLookup.a("\u001C6;=")].Value))
+			{
+				e.Row.Appearance.ForeColor = NoteItem.a(NoteFlag.Orange);
+			}
+			else if (StringLookup.a("\n").Equals(e.Row.Cells[StringLookup.a("\u001C6;=")].Value))
+			{
+				e.Row.Appearance.ForeColor = NoteItem.a(NoteFlag.Purple);
+			}
+			else if (StringLookup.a("\u0008").Equals(e.Row.Cells[StringLookup.a("\u001C6;=")].Value))
+			{
+				e.Row.Appearance.ForeColor = NoteItem.a(NoteFlag.Red);
+			}
+			else if (StringLookup.a("\u0003").Equals(e.Row.Cells[StringLookup.a("\u001C6;=")].Value))
+			{
+				e.Row.Appearance.ForeColor = NoteItem.a(NoteFlag.Yellow);
+			}
+			else if (StringLookup.a("\u001E").Equals(e.Row.Cells[StringLookup.a("\u001C6;=")].Value))
+			{
+				e.Row.Appearance.ForeColor = NoteItem.a(NoteFlag.Done);
+			}
+		}
+	}
+
+	private void splitter_SplitterMoved(object sender, System.Windows.Forms.SplitterEventArgs e)
+	{
+		SaveSplitRatio();
+	}
+	
+	private void horizontalCheck_CheckedChanged(object sender, System.EventArgs e)
+	{
+		SetOptionsPanelVisible(horizontalCheck.Checked);
+	}
+
+	private void filterClearButton_Click(object sender, System.EventArgs e)
+	{
+		String title = currentFilter.b();
+		bool reverse = currentFilter.g();
+		currentFilter.b(k().jqi(title));
+		currentFilter.f(reverse);
+		UpdateNoteItemFilter();
+		grid.Focus();
+	}
+
+	private void filterCheck_CheckedChanged(object sender, System.EventArgs e)
+	{
+		if (currentFilter.g() != filterCheck.Checked)
+		{
+			currentFilter.f(filterCheck.Checked);
+			if (currentFilter.a())
+			{
+				UpdateNoteItemFilter();
+			}
+		}
+	}
+
+	private void grid_AfterRowActivate(object sender, System.EventArgs e)
+	{
+		RefreshEditorState();
+	}
+
+	private void noteText_Leave(object sender, System.EventArgs e)
+	{
+		SaveNoteText();
+	}
+
+	private void cmdChange_Click(object sender, System.EventArgs e)
+	{
+		using (FilterDialog2 filterForm = new FilterDialog2())
+		{	
+			filterForm.a(currentFilter, k());
+			
+			if (filterForm.ShowDialog() == DialogResult.OK)
+			{
+				filterForm.a(currentFilter);
+				
+				UpdateNoteItemFilter();
+			}
+		}
+		
+		grid.Focus();
+	}
+
+	private void cmdClear_Click(object sender, System.EventArgs e)
+	{
+		currentFilter.jiv();
+		UpdateNoteItemFilter();
+		grid.Focus();
+	}
+	
+	private void grid_InitializeLayout(object sender, Infragistics.Win.UltraWinGrid.InitializeLayoutEventArgs e)
+	{
+		ScheduleItem g = (ScheduleItem)sender;
+		
+		if (g.DisplayLayout.Bands[0].Columns.Exists(StringLookup.a("\u001B88(?,3;.?>\u001C6;=\u000E?\".")))
+		{
+			g.DisplayLayout.Bands[0].Columns[StringLookup.a("\u001B88(?,3;.?>\u001C6;=\u000E?\".")].ValueList = this.noteTypeDropDown;
+		}
+	}
+	
+	#endregion
+	
+}

@@ -1,0 +1,9 @@
+using Dalriza.Record;
+
+public class NoteRecordTable : RecordSelectorBaseSecond {
+    /// <summary>
+    /// Holds nothing itself; both constructor arguments go straight to the base class.
+    /// </summary>
+    public NoteRecordTable(PlannerDatabase database, RecordSelectCriteria criteria) : base(database, criteria) {
+    }
+}

@@ -1,0 +1,546 @@
+#region Using
+
+using System;
+using System.Data;
+using System.Reflection;
+using Dalriza.Record;
+
+#endregion
+
+public partial class Objective : RecordDetailsForm
+{
+ public override System.Object SaveParentState()
+ {
+  return new ObjectiveParentState(this.ParentObjectiveId, this);
+ }
+
+ public override void RestoreParentState(System.Object saveState)
+ {
+  ObjectiveParentState saveData = saveState as ObjectiveParentState;
+
+  if (saveData != null)
+  {
+   saveData.RestoreState(this);
+  }
+  else
+  {
+   base.RestoreParentState(saveState);
+  }
+ }
+
+ public static ObjectiveRecord GetObjectiveById(DatabaseContext database, System.Guid objectiveId)
+ {
+  return database.Tables.Objectives.SelectForRecordId(objectiveId);
+ }
+
+ public static ObjectiveRecord[] GetObjectivesByCriteria(DatabaseContext database, Dalriza.Record.RecordSelectCriteria selectCriteria)
+ {
+  return database.Tables.Objectives.SelectForCriteria(selectCriteria);
+ }
+
+ public override PropertyInfo GetProperty(System.String propertyName)
+ {
+  AchieveDatabase database = this.Database;
+
+  return database.Tables.Objectives.GetProperty(propertyName);
+ }
+
+ public override PropertyInfo[] GetProperties(params System.String[] propertyNames)
+ {
+  AchieveDatabase database = this.Database;
+
+  return database.Tables.Objectives.GetProperties(propertyNames);
+ }
+
+ public static System.Object ReadNullableValue(DataRow row)
+ {
+  object fieldValue = row[StringLookup.Get("\u001580?9.3,?\u0013>")];
+
+  if (fieldValue is System.DBNull)
+  {
+   return null;
+  }
+
+  return fieldValue;
+ }
+
+ public static System.Object ReadNullableValue(DataRow row, DataRowVersion version)
+ {
+  object fieldValue = row[StringLookup.Get("\u001580?9.3,?\u0013>"), version];
+
+  if (fieldValue is System.DBNull)
+  {
+   return null;
+  }
+
+  return fieldValue;
+ }
+
+ public override void SetExpansionState(System.Boolean isExpanded)
+ {
+  this.IsExpanded = isExpanded;
+ }
+
+ public override System.Boolean GetExpansionState()
+ {
+  return this.IsExpanded;
+ }
+
+ public override System.Int32 GetPriority()
+ {
+  return this.Priority;
+ }
+
+ protected override void InitializeDatabaseTable()
+ {
+  DataSet dataSet = this.DataSet;
+
+  if (dataSet != null)
+  {
+   AchieveDatabase database = (AchieveDatabase)dataSet.ExtendedProperties[StringLookup.Get("\u001E;.;8;)?")];
+
+   if (database != null)
+   {
+    this.SetDatabaseTable(database.Tables.Objectives);
+   }
+  }
+ }
+
+ protected virtual Dalriza.Record.RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
+ {
+  Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
+
+  selectCriteria.And(StringLookup.Get("\n(50?9.\u0013>"), StringLookup.Get("g"), this.ProjectId);
+  selectCriteria.And(StringLookup.Get("\n;(?4.\u001580?9.3,?\u0013>"), StringLookup.Get("g"), this.ParentObjectiveId);
+
+  return selectCriteria;
+ }
+
+
+ [RecurringCalendarEvent("RecordId")]
+ public override object RecordId
+ {
+  get { return this.ObjectiveId ; }
+  set { this.ObjectiveId  = (System.Guid)value; }
+ }
+
+ public override object ParentId
+ {
+  get { return this.ParentObjectiveId; }
+ }
+ 
+ 
+ [BusyAppointment("Title")]
+ [TimeChart("Title")]
+ public virtual System.String Title
+ {
+  get
+  {
+   object fieldValue = this[2];
+
+   if (fieldValue is System.DBNull)
+   {
+    return string.Empty;
+   }
+
+   return (System.String)fieldValue;
+  }
+  set { this[2] = value; }
+ }
+
+ [TimeChart("Description")]
+ [BusyAppointment("Description")]
+ public virtual System.String Description
+ {
+  get
+  {
+   object fieldValue = this[3];
+
+   if (fieldValue is System.DBNull)
+   {
+    return string.Empty;
+   }
+
+   return (System.String)fieldValue;
+  }
+  set { this[3] = value; }
+ }
+
+ 
+ [TimeChart("Priority")]
+ [BusyAppointment("Priority")]
+ public virtual System.Int32 Priority
+ {
+  get
+  {
+   object fieldValue = this[4];
+
+   if (fieldValue is System.DBNull)
+   {
+    return 100000;
+   }
+
+   return System.Math.Min((System.Int32)fieldValue, 100000) ;
+  }
+  set { this[4] = value; }
+ }
+
+
+ [TimeChart("Criteria")]
+ [BusyAppointment("Criteria")]
+ public virtual System.String Criteria
+ {
+  get
+  {
+   object fieldValue = this[5];
+
+   if (fieldValue is System.DBNull)
+   {
+    return string.Empty;
+   }
+
+   return (System.String)fieldValue;
+  }
+  set { this[5] = value; }
+ }
+
+ [BusyAppointment("Stakeholders")]
+ [TimeChart("Stakeholders")]
+ public virtual System.String Stakeholders
+ {
+  get
+  {
+   object fieldValue = this[6];
+
+   if (fieldValue is System.DBNull)
+   {
+    return string.Empty;
+   }
+
+   return (System.String)fieldValue;
+  }
+  set { this[6] = value; }
+ }
+
+
+ [TimeChart("IsExpanded")]
+ [BusyAppointment("IsExpanded")]
+ public virtual System.Boolean IsExpanded
+ {
+  get
+  {
+   object fieldValue = this[8];
+
+   if (fieldValue is System.DBNull)
+   {
+    return true;
+   }
+
+   return (System.Boolean)fieldValue;
+  }
+  set { this[8] = value; }
+ }
+ 
+ 
+ public virtual Project MasterProject
+ {
+  get 
+  {
+   System.Object fieldValue = this.ProjectId;
+		
+   if (this.masterProjectCache != null)
+   {
+    if (fieldValue != null && fieldValue.Equals(this.masterProjectKey))
+    {
+     return this.masterProjectCache;
+    }
+    else
+    {
+     this.masterProjectCache = null;
+     this.masterProjectKey = fieldValue;
+    }
+   }
+
+   AchieveDatabase database = (AchieveDatabase)this.Database;
+
+   if (database != null)
+   {
+    this.masterProjectCache = database.Tables.Projects.SelectForRecordId(fieldValue);
+    this.masterProjectKey = fieldValue;
+   }
+
+   return this.masterProjectCache;
+  }
+ }
+ 
+ public virtual ObjectiveRecord MasterParentObjective
+ {
+  get 
+  {
+   System.Object fieldValue2 = this.ParentObjectiveId;
+		
+   if (this.masterParentObjectiveCache != null)
+   {
+    if (fieldValue2 != null && fieldValue2.Equals(this.masterParentObjectiveKey))
+    {
+     return this.masterParentObjectiveCache;
+    }
+    else
+    {
+     this.masterParentObjectiveCache = null;
+     this.masterParentObjectiveKey = fieldValue2;
+    }
+   }
+
+   AchieveDatabase database = (AchieveDatabase)this.Database;
+
+   if (database != null)
+   {
+    this.masterParentObjectiveCache = database.Tables.Objectives.SelectForRecordId(fieldValue2);
+    this.masterParentObjectiveKey = fieldValue2;
+   }
+   
+   return this.masterParentObjectiveCache;
+  }
+ }
+ 
+
+ public virtual ChildObjectiveCollection ChildObjectives
+ {
+  get
+  {
+   if (this.childObjectivesCache == null)
+   {
+    this.childObjectivesCache = this.CreateChildObjectivesCollection();
+   }
+
+   return this.childObjectivesCache;
+  }
+ }
+ 
+ protected virtual ChildObjectiveCollection CreateChildObjectivesCollection()
+ {
+  return new ChildObjectiveCollection(this);
+ }
+
+
+ [BusyAppointment("Title")]
+ public virtual NameLevelExpansion NameLevelExpansionCombo
+ {
+  get 
+  { 
+   return new NameLevelExpansion(this);
+  }
+  set 
+  {
+   if (value != null)
+   {
+    this.Title      = value.Name;
+    this.IsExpanded = value.IsExpanded;
+   }
+   else
+   {
+    this.Title      = string.Empty;
+    this.IsExpanded = true;
+   }
+  }
+ }
+
+
+
+ public override int RecordType
+ {
+  get { return 4; }
+ }
+
+ public new static int IsDetailsEnabled { get { return 4; } }
+
+ public virtual ObjectiveCollection Collection
+ {
+  get { return (ObjectiveCollection) base.ParentCollection; }
+  set { base.ParentCollection = value; }
+ }
+ 
+ public virtual AchieveDatabase Database
+ {
+  get { return (AchieveDatabase) base.DatabaseBase; }
+ }
+
+ #region RecordPrioritizer
+
+ public override IRecordPrioritizer RecordPrioritizer
+ {
+  get 
+  {
+   ObjectivePrioritizer recordPrioritizer	= new ObjectivePrioritizer();
+
+   return recordPrioritizer;
+  }
+ }
+ #endregion
+
+ public partial class ObjectiveParentState : TimeChartMainForm
+ {
+  public ObjectiveParentState(System.Object parentId, Objective objective) : base(parentId)
+  {
+   this.SaveState(objective);
+  }
+
+  public virtual void SaveState(Objective objective)
+  {
+   base.SetParentId(objective.ParentObjectiveId);
+   this.projectId = objective.ProjectId;
+  }
+
+  public virtual void RestoreState(Objective objective)
+  {
+   objective.ParentObjectiveId = (System.Guid)base.GetParentId();
+   objective.ProjectId = this.projectId;
+  }
+ }
+
+ protected class ObjectivePrioritizer : TimeChartAppointment
+ {
+  public ObjectivePrioritizer()
+  {
+  }
+ }
+
+ public partial class ChildObjectiveCollection : RecordEditorForm
+ {
+  public ChildObjectiveCollection(Objective parentObjective)
+  {
+   this.database = parentObjective.Database;
+   this.parentObjective = parentObjective;
+   this.parentCriteria = new Dalriza.Record.RecordSelectCriteria(true);
+   this.parentCriteria.And(StringLookup.Get("\n;(?4.\u001580?9.3,?\u0013>"), StringLookup.Get("g"), this.parentObjective.RecordId);
+  }
+
+  public ObjectiveRecord[] FindObjectives(Dalriza.Record.RecordSelectCriteria selectCriteria)
+  {
+   Dalriza.Record.RecordSelectCriteria combinedCriteria = new Dalriza.Record.RecordSelectCriteria(true);
+
+   combinedCriteria.Merge(selectCriteria);
+   combinedCriteria.Merge(this.parentCriteria);
+
+   return this.database.Tables.Objectives.SelectForCriteria(combinedCriteria);
+  }
+
+  public void RemoveObjective(ObjectiveRecord objective)
+  {
+   this.CheckCache();
+
+   int index = this.IndexOfObjective(objective);
+
+   if (index >= 0)
+   {
+    this.RemoveAt(index);
+   }
+  }
+
+  public bool ContainsObjective(ObjectiveRecord objective)
+  {
+   return this.IndexOfObjective(objective) >= 0;
+  }
+
+  public void AddObjective(ObjectiveRecord objective)
+  {
+   this.AssociateRecord(objective);
+   this.InvalidateCache();
+  }
+ }
+}
+
+public partial class ObjectiveList : FileItemRecord
+{
+ public ObjectiveList(AchieveDatabase database, Dalriza.Record.RecordSelectCriteria customSelectCriteria)
+ {
+  database.Tables.Objectives.AssociateRecords(this, customSelectCriteria);
+
+  this.Initialize();
+ }
+
+ public virtual void FilterOnProjectId(System.Object projectId)
+ {
+  this.RemoveSelectCriteria("ProjectId");
+
+  if (projectId != null)
+  {
+   Dalriza.Record.RecordSelectCriteria objectiveSelectCriteria = new Dalriza.Record.RecordSelectCriteria("ProjectId", true);
+
+   objectiveSelectCriteria.And(StringLookup.Get("\n(50?9.\u0013>"), StringLookup.Get("g"), projectId); 
+
+   this.AddSelectCriteria(objectiveSelectCriteria);
+  }
+
+  this.DefaultProjectId = projectId;
+
+  this.Refresh();
+ }
+
+ public virtual void FilterOnParentObjectiveId(System.Object parentObjectiveId)
+ {
+  this.RemoveSelectCriteria(StringLookup.Get("\u0005\u0005\u0017;).?(\u0005\n;(?4.\u001580?9.3,?\u0013>"));
+
+  if (parentObjectiveId != null)
+  {
+   Dalriza.Record.RecordSelectCriteria objectiveSelectCriteria = new Dalriza.Record.RecordSelectCriteria(StringLookup.Get("\u0005\u0005\u0017;).?(\u0005\n;(?4.\u001580?9.3,?\u0013>"), true);
+
+   objectiveSelectCriteria.And(StringLookup.Get("\n;(?4.\u001580?9.3,?\u0013>"), StringLookup.Get("g"), parentObjectiveId); 
+
+   this.AddSelectCriteria(objectiveSelectCriteria);
+  }
+
+  this.DefaultParentObjectiveId = parentObjectiveId;
+
+  this.Refresh();
+ }
+
+ public override System.String GetNameLevelExpansionColumn()
+ {
+  return StringLookup.Get("\u000E3.6?");
+ }
+
+ protected override System.Type GetRecordComponentType()
+ {
+  return typeof(ObjectiveRecord);
+ }
+
+ public override System.Boolean HasNameLevelExpansionColumn
+ {
+  get { return true; }
+ }
+
+ public override System.Boolean SupportsParentChildRelationships
+ {
+  get{ return true; }
+ }
+
+ public virtual object DefaultProjectId
+ {
+  get { return this.defaultProjectId; }
+  set { this.defaultProjectId = value; }
+ }
+
+ public virtual object DefaultParentObjectiveId
+ {
+  get { return this.defaultParentObjectiveId; }
+  set { this.defaultParentObjectiveId = value; }
+ }
+
+ public virtual AchieveDatabase Database
+ {
+  get { return this.database; }
+  set { this.database = value; }
+ }
+
+ public override Appointment DatabaseBase
+ {
+  get { return this.database; }
+ }
+ 
+ public override RecordTable DatabaseTable
+ {
+  get { return this.database.Tables.Objectives; }
+ }
+}

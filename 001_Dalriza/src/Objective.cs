@@ -1,0 +1,434 @@
+using System;
+using System.Data;
+using System.Collections;
+using Dalriza.Record;
+
+public partial class Objective : RecordBase
+{
+
+	/// Constructors
+
+
+	public Objective(DataSetBase database)
+	{
+		m_MasterProject = null;
+		m_MasterParentObjective = null;
+		database.Microcosms.Objectives.Add( this );
+		if ( !IsRecordIdValid( ObjectiveId ) ) {
+			ObjectiveId = System.Guid.NewGuid() ;
+		}
+	}
+
+
+	public Objective( Objective objective )
+	{
+		m_MasterProject = null;
+		m_MasterParentObjective = null;
+		DataSetBase database = ( DataSetBase ) objective.Database;
+		if ( database != null ) {
+			database.Microcosms.Objectives.CreateDeepCopy( objective, this );
+			if ( !IsRecordIdValid( ObjectiveId ) ) {
+				ObjectiveId = System.Guid.NewGuid() ;
+			}
+		}
+		else throw new System.ArgumentException( StringDecoder.DecodeString("") );
+	}
+
+
+	public Objective( DataRow dataRow ) : base( dataRow )
+	{
+		m_MasterProject = null;
+		m_MasterParentObjective = null;
+		if ( !IsRecordIdValid( ObjectiveId ) ) {
+			ObjectiveId = System.Guid.NewGuid() ;
+		}
+	}
+
+
+	/// Properties
+
+
+	[ RecordDetailForm2( "RecordId" ) ]	
+	public override object RecordId {
+
+		get {
+			return ( object ) ObjectiveId;
+		}
+
+		set {
+			ObjectiveId = ( System.Guid ) value;
+		}
+	}
+
+
+	public virtual Objective2 ParentProjectObjective {
+		get { return MasterParentObjective; }
+		set { SetParent( value ); }
+	}
+
+
+	public override RecordEditForm ParentRecord {
+		get { return ParentProjectObjective; }
+	}
+
+
+	public override object ParentId {
+		get { return ParentObjectiveId; }
+	}
+
+
+	public virtual Project3 MasterProject {
+
+		get {
+			object projectId = ProjectId;
+
+			if ( m_MasterProject != null ) {
+				if ( projectId != null && projectId.Equals( m_lastProjectId ) ) {
+					return m_MasterProject;
+				}
+				else {
+					m_MasterProject = null;
+					m_lastProjectId = projectId;
+				}
+			}
+
+			PlannerDatabase database = Database;
+			if ( database != null ) {
+				m_MasterProject = database.Microcosms.Projects.Find( projectId );
+				m_lastProjectId = projectId;
+			}
+
+			return m_MasterProject;
+		}
+	}
+
+
+	public virtual Objective2 MasterParentObjective {
+
+		get {
+			object parentObjectiveId = ParentObjectiveId;
+
+			if ( m_MasterParentObjective != null ) {
+				if ( parentObjectiveId != null && parentObjectiveId.Equals( m_lastParentObjectiveId ) ) {
+					return m_MasterParentObjective;
+				}
+				else {
+					m_MasterParentObjective = null;
+					m_lastParentObjectiveId = parentObjectiveId;
+				}
+			}
+
+			PlannerDatabase database = Database;
+			if ( database != null ) {
+				m_MasterParentObjective = database.Microcosms.Objectives.Find( parentObjectiveId );
+				m_lastParentObjectiveId = parentObjectiveId;
+			}
+
+			return m_MasterParentObjective;
+		}
+	}
+
+
+	public virtual ObjectiveChildCollection ChildObjectives {
+		get {
+			if ( m_ChildObjectives == null ) {
+				m_ChildObjectives = CreateChildObjectivesCollection();
+			}
+			return m_ChildObjectives;
+		}
+	}
+
+
+	protected virtual ObjectiveChildCollection CreateChildObjectivesCollection() 
+	{
+		return new ObjectiveChildCollection( this );
+	}
+
+
+	[FeatureListPanel( "Title" )]
+	public virtual ObjectiveExpansionCombo NameLevelExpansionCombo {
+		get { return new ObjectiveExpansionCombo( this ); }
+		set 
+		{
+			if (value != null ) {
+				Title = value.Name;
+				IsExpanded = value.IsExpanded;
+			} else {
+				Title = String.Empty;
+				IsExpanded = true;
+			}
+		}
+	}
+
+
+	public override int RecordType {
+		get { return 4; }
+	}
+	public static int GetRecordTypeValue() {
+		return 4;
+	}
+
+
+	public virtual ObjectiveCollection Collection {
+		get { return ( ObjectiveCollection ) ParentCollection; }
+		set { ParentCollection = value; }
+	}
+
+
+	public virtual PlannerDatabase Database {
+		get { return ( PlannerDatabase ) DatabaseBase; }
+	}
+
+
+	/// Inherited Methods
+
+
+	public override RecordEditForm CopyShallow() 
+	{
+		Objective2 copy = new Objective2( ( Objective2 ) this );
+		return copy;
+	}
+
+
+	public override RecordEditForm CopyDeep( System.Collections.Hashtable copiedRecords ) 
+	{
+		if (copiedRecords == null) {
+			copiedRecords = new System.Collections.Hashtable();
+		}
+
+		RecordEditForm dest = CopyShallow();
+		CopyChildren( ( Objective2 ) dest, copiedRecords );
+		return dest;
+	}
+
+
+	public override object SaveParentState()
+	{
+		return new ObjectiveParentState( ParentObjectiveId, this );
+	}
+
+	public override void RestoreParentState( object parentState )
+	{
+		ObjectiveParentState p = parentState as ObjectiveParentState;
+		if(p != null)
+		{
+			p.RestoreState(this);
+		}
+		else
+		{
+			base.RestoreParentState(parentState);
+		}
+	}
+
+	public override bool HasPotentialParentInCollection() {
+		return IsRecordIdValid( ParentObjectiveId );
+	}
+
+
+	private void CopyChildren( Objective2 copy, System.Collections.Hashtable copiedRecords ) 
+	{
+		PlannerDatabase database = Database;
+		if ( database != null ) {
+
+			Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
+			criteria.AddSelectCriterion( StringDecoder.DecodeString("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId );
+			System.Collections.ArrayList records = database.Microcosms.Objectives.Select( criteria );
+			Objective2 m;
+
+			foreach ( Objective2 objective in records ) {
+
+				m = ( Objective2 ) base.CopyChild( objective, StringDecoder.DecodeString("\n;(?4.\u001580?9.3,?\u0013>"), copiedRecords );
+
+				if ( m != null ) {
+					m.MasterParentObjective = copy;
+				}
+			}
+		}
+	}
+
+
+	public static Objective2 GetObjectiveById( DataSetBase database, System.Guid id ) 
+	{
+		return database.Microcosms.Objectives.Find( id );
+	}
+
+
+	public static System.Collections.ArrayList GetObjectives( DataSetBase database, Dalriza.Record.RecordSelectCriteria criteria ) 
+	{
+		return database.Microcosms.Objectives.Select( criteria );
+	}
+
+
+	public static object GetRowValue( DataRow drThis ) 
+	{
+		object drRet = drThis[ StringDecoder.DecodeString("\u001580?9.3,?\u0013>") ];
+		if ( drRet is System.DBNull ) {
+			return null;
+		} else {
+			return drRet;
+		}
+	}
+
+
+	public static object GetRowValueForVersion ( DataRow drThis, DataRowVersion datarow_version ) 
+	{
+		object drRet = drThis[ StringDecoder.DecodeString("\u001580?9.3,?\u0013>"), datarow_version ];
+		if ( drRet is System.DBNull ) {
+			return null;
+		} else {
+			return drRet;
+		}
+	}
+
+
+	public override void SetExpansionState( bool isExpanded ) 
+	{
+		IsExpanded = isExpanded;
+	}
+
+
+	public override bool GetExpansionState() 
+	{
+		return IsExpanded;
+	}
+
+
+	public override void    PropagateValues           ( RecordEditForm rec                 ) 
+	{
+		Objective or = rec as Objective;
+		if (or != null) {
+			if( ! ProjectId.Equals( or.ProjectId ) ) 
+				ProjectId = or.ProjectId;
+		}
+	}
+	public override void    PropagateRelatedProperties( RecordEditForm rec )
+	{
+		if( rec != null)
+		{
+			ProjectId = ((Objective)rec).ProjectId;
+		}
+	}
+
+
+	public override int GetPriority() 
+	{ 
+		return Priority; 
+	}
+
+
+	public override System.Collections.ArrayList GetChildRecords()
+	{
+		if ( DatabaseTable != null ) {
+			Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
+			criteria.AddSelectCriterion( StringDecoder.DecodeString("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ObjectiveId );
+			return DatabaseTable.SelectBase( criteria );
+		} else {
+			return base.GetChildRecords();
+		}
+	}
+
+
+	protected override void InitializeDatabaseTable() 
+	{
+		System.Data.DataSet dataSet = DataSet;
+		if ( dataSet != null ) {
+
+			PlannerDatabase database = ( PlannerDatabase ) dataSet.ExtendedProperties[ StringDecoder.DecodeString("\u001E;.;8;)?") ];
+			if ( database != null ) {
+				SetDatabaseTable( database.Microcosms.Objectives );
+			}
+		}
+
+	}
+
+
+	protected override void ParentChanged() 
+	{
+		base.ParentChanged();
+
+		Objective parentRecord = ( Objective ) ParentRecord;
+		if (parentRecord != null) {
+			PropagateValues(parentRecord);
+		}
+	}
+
+	protected class ObjectivePrioritizer : TimeChartAreaEntry
+	{
+		public override bool AreRelated( RecordEditForm recordA, RecordEditForm recordB ) 
+		{
+			Objective objA = recordA as Objective;
+			Objective objB = recordB as Objective;
+
+			if (objA == null || objB == null)
+				return false;
+
+			if ( ! objA.ProjectId.Equals( objB.ProjectId ) ) 
+				return false;
+
+			if ( ! objA.ParentObjectiveId.Equals( objB.ParentObjectiveId ) ) 
+				return false;
+
+			return true;
+		}
+
+		protected override Dalriza.Record.RecordSelectCriteria GetRelatedRecordCriteria( RecordEditForm record )
+		{
+			Objective baseRecord = record as Objective;
+			return baseRecord.GetPrioritizationRelatedRecordCriteria();
+		}
+
+		public override Dalriza.Record.RecordSelectCriteria GetPrioritizationSelectCriteria( RecordEditForm record, bool isTopLevel )
+		{
+			Objective baseRecord = record as Objective;
+			return baseRecord.GetPrioritizationSelectCriteria(isTopLevel);
+		}
+	}
+
+	protected virtual Dalriza.Record.RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
+	{
+		Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
+		criteria.AddSelectCriterion( StringDecoder.DecodeString("\n(50?9.\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ProjectId );
+		criteria.AddSelectCriterion( StringDecoder.DecodeString("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ParentObjectiveId );
+		return criteria;
+	}
+
+	protected virtual Dalriza.Record.RecordSelectCriteria GetPrioritizationSelectCriteria( bool isTopLevel )
+	{
+		Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
+		criteria.AddSelectCriterion( StringDecoder.DecodeString("\n(50?9.\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ProjectId );
+		if ( ! isTopLevel)
+			criteria.AddSelectCriterion( StringDecoder.DecodeString("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ParentObjectiveId );
+		return criteria;
+	}
+
+	public override TimeChartEntry RecordPrioritizer {
+		get { return new ObjectivePrioritizer(); }
+	}
+
+	public override string RecordTypeDisplayName {
+		get { return  StringDecoder.DecodeString("\u000b7.?\u0017&-(;<.3;-"); }
+	}
+	public override string RecordDisplayName {
+		get { return NameLevelExpansionCombo.Name; }
+	}
+
+	public partial class ObjectiveParentState : ToolbarContainerView
+	{
+		public ObjectiveParentState(object oldParentId, Objective o) : base(oldParentId)
+		{
+			SaveState(o);
+		}
+
+		public virtual void SaveState(Objective o)
+		{
+			base.SavedValue = o.ParentObjectiveId;
+			this.m_ProjectId = o.ProjectId;
+		}
+
+		public virtual void RestoreState(Objective o)
+		{
+			o.ParentObjectiveId = (System.Guid)base.SavedValue;
+			o.ProjectId = this.m_ProjectId;
+		}
+	}
+}

@@ -1,0 +1,31 @@
+public partial class Objective
+{
+	public partial class ObjectiveChildCollection : RecordCollectionBase 
+	{
+		public ObjectiveChildCollection( Objective record )
+		{
+			m_Database = record.Database;
+			m_ParentObjective = record;
+		}
+
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria() 
+		{
+			Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
+			criteria.AddSelectCriterion( StringDecoder.DecodeString("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, m_ParentObjective.RecordId );
+			return criteria;
+		}
+
+		public override ScheduleView GetTable() 
+		{
+			return m_Database.Microcosms.Objectives;
+		}
+
+		protected override void AssociateRecord(RecordEditForm record)
+		{
+			Objective2 objective = (Objective2) record;
+			objective.ParentObjectiveId = m_ParentObjective.ObjectiveId;
+			InvalidateCache();
+		}
+
+	}
+}

@@ -1,0 +1,440 @@
+#pragma warning disable 109
+
+public partial class ObjectiveRecord : DataRecord {
+    public ObjectiveRecord(DatabaseContext database) {
+        masterProjectField = null;
+        masterParentObjectiveField = null;
+        database.TableRegistry.RegisterRecord(this);
+
+        if (!RecordBase.IsValid(ObjectiveId)) {
+            ObjectiveId = System.Guid.NewGuid();
+        }        
+    }        
+    
+    public ObjectiveRecord(ObjectiveRecord copyRecord) {
+        masterProjectField = null;
+        masterParentObjectiveField = null;
+        RecordDatabase database = copyRecord.Database;
+        if (database != null) {
+            database.TableRegistry.RegisterRecord(copyRecord, this);
+
+            if (!RecordBase.IsValid(ObjectiveId)) {
+                ObjectiveId = System.Guid.NewGuid();
+            }                    
+        }
+        else
+            throw new System.ArgumentException("Record object for copy must not be null");                            
+    }        
+    
+    public ObjectiveRecord(System.Data.DataRow dataRow) : 
+            base(dataRow) {
+        
+        masterProjectField = null;
+        masterParentObjectiveField = null;
+        if (!RecordBase.IsValid(ObjectiveId)) {
+            ObjectiveId = System.Guid.NewGuid();
+        }                                    
+    }        
+    
+    public override RecordBase CopyShallow() {
+        IProjectObjective copy = new IProjectObjective((IProjectObjective)(object)this);
+        return copy;
+    }
+    public override RecordBase CopyDeep(System.Collections.Hashtable referenceMap) {
+        
+        if (referenceMap == null)
+            referenceMap = new System.Collections.Hashtable();
+        
+        RecordBase copy = CopyShallow();
+        
+        CreateDeepCopyChildren((IProjectObjective)copy, referenceMap);            
+        
+
+        return copy;                
+    }
+    
+    public override void PerformSearch(TableList searchControl, System.Collections.ArrayList nameList, string mainTableName, string tableTypeName, string foreignKeys, object searchQuery, object masterRecord, object focusRecord) {
+        
+        if (mainTableName == null)
+            mainTableName = RecordDisplayName;
+        tableTypeName = RecordTypeDisplayName;
+        if (masterRecord == null)
+            masterRecord = this;
+        if (searchQuery == null)
+            searchQuery = this;
+        
+        base.PerformSearch(searchControl, nameList, mainTableName, tableTypeName, foreignKeys, searchQuery, masterRecord, focusRecord);            
+    }
+    
+    public override object SaveParentState() {
+        
+        ObjectiveParentState state = new ObjectiveParentState(ParentObjectiveId, this);
+        return state;            
+    }
+    
+    public override void RestoreParentState(object state) {
+        
+        ObjectiveParentState managedState = state as ObjectiveParentState;
+        if (managedState != null)
+            managedState.RestoreState(this);
+        else
+            base.RestoreParentState(state);            
+    }
+    
+    public static IProjectObjective FindObjectiveById(DatabaseContext database, System.Guid recordId) {
+        
+        return (IProjectObjective)database.RecordFinder.Find(recordId);
+    }
+    
+    public static System.Collections.ArrayList SelectObjectives(DatabaseContext database, Dalriza.Record.RecordSelectCriteria criteria) {
+        
+        return database.RecordFinder.SelectRecordList(criteria);
+    }
+    
+    public static object GetNullableValue(System.Data.DataRow dataRow) {
+        
+        System.Object returnValue = dataRow[StringLookup.Decode("\u001580?9.3,?\u0013>")];
+        
+        if (returnValue is System.DBNull) {
+            returnValue = null;
+        }
+        
+        return returnValue;
+    }
+    public static object GetNullableValue(System.Data.DataRow dataRow, System.Data.DataRowVersion version) {
+        
+        System.Object returnValue = dataRow[StringLookup.Decode("\u001580?9.3,?\u0013>"), version];
+        
+        if (returnValue is System.DBNull) {
+            returnValue = null;
+        }
+        
+        return returnValue;
+    }            
+
+    public override bool HasPotentialParentInCollection() {
+        
+        return RecordBase.IsValid(ParentObjectiveId);
+    }
+    
+    void CreateDeepCopyChildren(IProjectObjective copyRecord, System.Collections.Hashtable referenceMap) {
+        
+        RecordDatabase copyDatabase = Database;
+        if (copyDatabase != null) {
+            
+        Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
+        selectCriteria.BeginNesting(StringLookup.Decode("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, RecordId);
+        
+        System.Collections.ArrayList records = copyDatabase.RecordFinder.SelectRecordList(selectCriteria);
+        foreach (IProjectObjective record in records) {            
+            
+            IProjectObjective copyChild = (IProjectObjective)base.CopyDeep(record, StringLookup.Decode("\n;(?4.\u001580?9.3,?\u0013>"), referenceMap);
+            if (copyChild != null)
+                copyChild.MasterParentObjective = copyRecord;
+        }
+        }        
+    }
+    
+    protected override void DeepSearchHelper(TableList searchControl, string pathName, object referenceMap, object searchCriteria) {
+        
+        RecordDatabase searchDatabase = Database;
+        
+        if ((searchDatabase != null && searchControl.ContinueSearch && searchDatabase.IsNotTopSearchableTable(searchDatabase.TableRegistry.GetTable<ObjectiveRecord>()))) {
+            
+            Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
+            selectCriteria.BeginNesting(StringLookup.Decode("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, RecordId);
+            searchDatabase.RecordFinder.Search(selectCriteria, searchControl, pathName, this, referenceMap, searchCriteria);
+        }                            
+    }
+
+    public override void SetExpansionState(bool state) {
+        IsExpanded = state;
+    }
+    
+    public override bool GetExpansionState() {
+        return IsExpanded;
+    }        
+
+    public override void PropagateValues(RecordBase otherRecord) {
+        
+        ObjectiveRecord aOtherRecord = otherRecord as ObjectiveRecord;
+        if (aOtherRecord == null) {
+            return;
+        }
+        
+        if (!ProjectId.Equals(aOtherRecord.ProjectId)) {
+            ProjectId = aOtherRecord.ProjectId;
+        }
+    }
+    
+    public override void PropagateRelatedProperties(RecordBase otherRecord) {
+        
+        if (otherRecord != null) {
+            ProjectId = ((ObjectiveRecord)otherRecord).ProjectId;
+        }
+    }
+    
+    public override int GetPriority() {
+        
+        return Priority;
+    }            
+
+    public override System.Collections.ArrayList GetChildRecords() {
+            
+        if (DatabaseTable != null) {
+        
+            Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
+            selectCriteria.BeginNesting(StringLookup.Decode("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, ObjectiveId);
+            
+            return DatabaseTable.SelectBase(selectCriteria);
+        }
+        
+        return base.GetChildRecords();    
+    }        
+    
+    protected override void InitializeDatabaseTable() {
+        
+        System.Data.DataSet ds = DataSet;
+        if (ds != null) {
+            RecordDatabase db = (RecordDatabase)ds.ExtendedProperties[StringLookup.Decode("\u001E;.;8;)?")];
+            if (db != null) {
+                SetDatabaseTable(db.TableRegistry.GetTable<ObjectiveRecord>());
+            }
+        }
+    }        
+
+    protected override void ParentChanged() {
+        base.ParentChanged();
+        ObjectiveRecord parentRecord = (ObjectiveRecord) ParentRecord;
+        if (parentRecord != null) 
+            PropagateValues(parentRecord);            
+    }
+    
+    protected virtual Dalriza.Record.RecordSelectCriteria GetPrioritizationRelatedRecordCriteria() {
+        
+        Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
+        selectCriteria.BeginNesting(StringLookup.Decode("\n(50?9.\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, ProjectId);
+        selectCriteria.BeginNesting(StringLookup.Decode("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, ParentObjectiveId);            
+        
+        return selectCriteria;
+    }
+    
+    protected virtual Dalriza.Record.RecordSelectCriteria GetPrioritizationSelectCriteria(bool useAllRelatedRecordsAsCrit) {
+        
+        Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
+        selectCriteria.BeginNesting(StringLookup.Decode("\n(50?9.\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, ProjectId);
+        
+        if (!useAllRelatedRecordsAsCrit) {
+            selectCriteria.BeginNesting(StringLookup.Decode("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, ParentObjectiveId);
+        }
+            
+        return selectCriteria;
+    }        
+    
+    public virtual IProjectObjective ParentProjectObjective {
+        get {
+            RecordBase parentRecord = null;
+            if ((HasPotentialParentInCollection())) {
+                if (Collection != null) {
+                    parentRecord = Collection.GetParentRecord(this);
+                }
+                
+                RecordDatabase db = Database;
+                if (parentRecord == null && db != null) {
+                    parentRecord = db.RecordFinder.Find(ParentId);
+                }
+            } 
+            
+            return (IProjectObjective)parentRecord;
+                        
+        }
+        set {
+            SetParent(value);
+        }
+    }
+
+    public override RecordBase ParentRecord {
+        get {
+            return ParentProjectObjective;
+        }
+    }
+
+    public override object ParentId {
+        get {
+            return ParentObjectiveId;
+        }
+    }
+    
+    public virtual ProjectRecord MasterProject {
+        get {
+            System.Object id = this.ProjectId;
+            if (masterProjectField != null) {
+                if ((id != null) && (id.Equals(masterProjectIdField))) {
+                    return masterProjectField;
+                }
+                else {
+                    masterProjectField = null;
+                    masterProjectIdField = id;
+                }
+            }
+            RecordDatabase database = Database;
+            if (database != null) {
+                masterProjectField = (ProjectRecord) (database.RecordFinder.Find(id));
+                masterProjectIdField = id;
+            }
+            return masterProjectField;
+        }
+    }
+    
+    public virtual IProjectObjective MasterParentObjective {
+        get {
+            System.Object id = this.ParentObjectiveId;
+            if (masterParentObjectiveField != null) {
+                if ((id != null) && (id.Equals(masterParentObjectiveIdField))) {
+                    return masterParentObjectiveField;
+                }
+                else {
+                    masterParentObjectiveField = null;
+                    masterParentObjectiveIdField = id;
+                }
+            }
+            RecordDatabase database = Database;
+            if (database != null) {
+                masterParentObjectiveField = (IProjectObjective) (database.RecordFinder.Find(id));
+                masterParentObjectiveIdField = id;
+            }
+            return masterParentObjectiveField;
+        }
+    }
+    
+    public virtual ObjectiveChildCollection ChildObjectives {
+        get {
+            if (childObjectivesField == null) {
+                childObjectivesField = CreateChildObjectivesCollection();
+            }
+            return childObjectivesField;
+        }
+    }
+    
+    protected virtual ObjectiveChildCollection CreateChildObjectivesCollection() {
+        return new ObjectiveChildCollection(this);
+    }
+    
+    [FormattedLinkView("Title")]
+    public virtual ObjectiveExpansionCombo NameLevelExpansionCombo {
+        get {            
+            ObjectiveExpansionCombo comboStruct = new ObjectiveExpansionCombo(this);
+            return comboStruct;
+        }
+        set {
+            if (value != null) {
+                Title = value.Name;
+                IsExpanded = value.IsExpanded;
+            }
+            else {
+                Title = string.Empty;
+                IsExpanded = true;
+            }
+        }
+    }
+    
+    /// <summary>
+    /// returns the record type of the ObjectiveRecord, which is equal to 4
+    /// </summary>
+    public override int RecordType {
+        get {
+            return RecordTypeCode;
+        }
+    }
+    
+    public static int RecordTypeCode {
+        get {
+            return 4;
+        }
+    }
+    
+    public virtual ObjectiveCollection Collection {
+        get {
+            return (ObjectiveCollection)ParentCollection;
+        }
+        set {
+            ParentCollection = value;
+        }
+    }
+    
+    public virtual RecordDatabase Database {
+        get {
+            return ((RecordDatabase)(DatabaseBase));
+        }
+    }
+    
+    public override TimeChart RecordPrioritizer {
+        get {
+            ObjectivePrioritizer prioritizer = new ObjectivePrioritizer();
+            return prioritizer;
+        }
+    }
+    
+    public override string RecordTypeDisplayName {
+        get {
+            return "";
+        }
+    }
+    
+    public override string RecordDisplayName {
+        get {
+            return NameLevelExpansionCombo.Name;
+        }
+    }        
+
+    public class ObjectiveMarker {
+        public ObjectiveMarker() {
+        }
+    }
+	
+	public partial class ObjectiveParentState : ParentStateBase {
+     
+        public ObjectiveParentState(object CurrentId, ObjectiveRecord record) : 
+                base(CurrentId) {
+            
+            SaveState(record);
+        }
+
+        public virtual void SaveState(ObjectiveRecord record) {
+            base.SaveState(record.ParentObjectiveId);
+            this.projectId = record.ProjectId;
+        }
+        
+        public virtual void RestoreState(ObjectiveRecord record) {
+			record.ParentObjectiveId = (System.Guid)base.RestoreState();
+            record.ProjectId = this.projectId;
+        }                
+    }
+
+    protected class ObjectivePrioritizer : TimeChartArea {
+        
+        public ObjectivePrioritizer() {
+
+        }
+    
+        public override bool AreRelated(RecordBase element1, RecordBase element2) {
+            ObjectiveRecord rec1 = element1 as ObjectiveRecord;
+            ObjectiveRecord rec2 = element2 as ObjectiveRecord;
+            if (rec1 == null || rec2 == null)
+                return false;
+            if (!rec1.ProjectId.Equals(rec2.ProjectId))
+                return false;
+            if (!rec1.ParentObjectiveId.Equals(rec2.ParentObjectiveId))
+                return false;
+            return true;
+        }
+        protected override Dalriza.Record.RecordSelectCriteria GetRelatedRecordCriteria(RecordBase element) {
+            ObjectiveRecord b_element = (ObjectiveRecord)element;
+            return b_element.GetPrioritizationRelatedRecordCriteria();
+        }
+        public override Dalriza.Record.RecordSelectCriteria GetPrioritizationSelectCriteria(RecordBase element, bool useAllRelatedRecordsAsCrit) {
+            ObjectiveRecord b_element = (ObjectiveRecord)element;
+            return b_element.GetPrioritizationSelectCriteria(useAllRelatedRecordsAsCrit);
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using System;
+using System.Windows.Forms;
+using efxstd;
+
+using Infragistics.Win;
+using Infragistics.Win.UltraWinTabControl;
+using Infragistics.Win.UltraWinExplorerBar;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinGrid.ExcelExport;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinEditors;
+using Infragistics.Win.UltraWinToolbars;
+using Infragistics.Win.UltraWinStatusBar;
+using Infragistics.Win.UltraWinTree;
+using Infragistics.Win.UltraWinSchedule;
+using Infragistics.Win.UltraWinListView;
+using Infragistics.Win.UltraWinDock;
+using Microsoft.Office.Interop.Outlook;
+
+using ActiproSoftware.UIStudio;
+using ActiproSoftware.UIStudio.Dock;
+using Exception = System.Exception;
+using RemoveCriteria = Dalriza.Record.RemoveCriteria;
+using Infragistics.Win.UltraWinChart;
+
+/// <summary>
+/// Adds no members of its own, so all query behavior comes from OrderedSelectBase.
+/// </summary>
+public class OrderedSelectQuery : OrderedSelectBase
+{
+	/// <summary>
+	/// Passes the database and criteria to the base as given; this constructor itself does no
+	/// checking or copying.
+	/// </summary>
+	public OrderedSelectQuery(PlannerDatabase achieve, Dalriza.Record.RecordSelectCriteria selectCriteria) : base(achieve, selectCriteria)
+	{
+	}
+}

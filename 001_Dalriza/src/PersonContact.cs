@@ -1,0 +1,281 @@
+using System;
+using Dalriza.Record;
+using Dalriza.Achieve.CRM;
+using System.Collections;
+using System.Data;
+
+#region Contact Derived Record
+
+[ColumnName("FirstName")]
+[ColumnName("MiddleName")]
+[ColumnName("LastName")]
+public class PersonContact : Contact, IDisplayableRecord
+{
+	#region Constructors
+
+	public PersonContact( RecordDatabase database )
+		: base( database )
+	{
+		initializeContactDerived( );
+	}
+
+	public PersonContact( PersonContact source )
+		: base( source )
+	{
+		initializeContactDerived( );
+	}
+
+	public PersonContact( DataRow row )
+		: base( row )
+	{
+	}
+
+	#endregion Constructors
+
+	#region Appended Members
+
+	private void initializeContactDerived()
+	{
+	}
+
+	#region IDisplayableRecord members
+
+	public bool CanDisplayInMainForm
+	{
+		get { return false; }
+	}
+
+	public int FindDisplayViewContainerId
+	{
+		get { return 8; }
+	}
+
+	public bool CanOpenInformationForm
+	{
+		get { return true; }
+	}
+
+	public void GetInformationFormDetails(out object value, out int edid, out System.Type type)
+	{
+		value = RecordId;
+		edid = 130;
+		type = typeof(ContactInformationForm);
+	}
+
+	#endregion IDisplayableRecord members
+
+	public string GetPhoneNumberText(PhoneType number)
+	{
+		RecordSelectCriteria pSelector = new RecordSelectCriteria(true);
+		pSelector.Where(StringLookup.Get("\u000E#*?"), RecordFilterOperator.Equals, (int)number);
+
+		ArrayList phoneNumbers = PhoneNumbers.SelectBase(pSelector);
+
+		if (phoneNumbers.Count > 0)
+		{
+			return (phoneNumbers[0] as PhoneNumber).Text;
+		}
+		else
+		{
+			return string.Empty;
+		}
+	}
+
+	public PhoneNumber FindPhoneNumber(PhoneType number)
+	{
+		RecordSelectCriteria pSelector = new RecordSelectCriteria(true);
+		pSelector.Where(StringLookup.Get("\u000E#*?"), RecordFilterOperator.Equals, (int)number);
+
+		ArrayList phoneNumbers = PhoneNumbers.SelectBase(pSelector);
+
+		if (phoneNumbers.Count > 0)
+		{
+			return phoneNumbers[0] as PhoneNumber;
+		}
+		else
+		{
+			return null;
+		}
+	}
+
+	public string GetAddressText(AddressType type)
+	{
+		RecordSelectCriteria selector = new RecordSelectCriteria(true);
+		selector.Where(StringLookup.Get("\u000E#*?"), RecordFilterOperator.Equals, (int)type);
+
+		ArrayList addresses = Addresses.SelectBase(selector);
+
+		if (addresses.Count > 0)
+		{
+			return (addresses[0] as PostalAddress).ShortAddress;
+		}
+		else
+		{
+			return string.Empty;
+		}
+	}
+
+	public string GetWebAddressText(string type)
+	{
+		RecordSelectCriteria selector = new RecordSelectCriteria(true);
+		selector.Where(StringLookup.Get("\u0014;7?"), RecordFilterOperator.Equals, type);
+
+		ArrayList webaddresses = WebAddresses.SelectBase(selector);
+
+		if (webaddresses.Count > 0)
+		{
+			return (webaddresses[0] as WebAddress).Address;
+		}
+		else
+		{
+			return string.Empty;
+		}
+	}
+
+	public EmailRecord FindEmailAddress(EmailType type)
+	{
+		RecordSelectCriteria selector = new RecordSelectCriteria(true);
+
+		selector.Where(StringLookup.Get("\u000E#*?"), RecordFilterOperator.Equals, (int)type);
+
+		ArrayList EmailAddresses = this.EmailAddresses.SelectBase(selector);
+
+		if (EmailAddresses.Count > 0)
+		{
+			return EmailAddresses[0] as EmailRecord;
+		}
+		else
+		{
+			return null;
+		}
+	}
+
+	public void SetPrimaryEmailAddress(EmailRecord primary)
+	{
+		if (primary.IsPrimary == false)
+			primary.IsPrimary = true;
+
+		foreach (EmailRecord ContactEmail in EmailAddresses)
+		{
+			if (ContactEmail.EqualId(primary) == false)
+				ContactEmail.IsPrimary = false;
+		}
+	}
+
+	#region Record Specific Virtuals
+
+	public override void PerformSearch(TableList searchRequest, ArrayList searchList, string description, string type, string keyword, object contactObject, object strongObject, object activeObject)
+	{
+		if (keyword == null)
+		{
+			keyword = string.Empty;
+		}
+		keyword = String.Format("{0} {1}", keyword, LastName);
+
+		base.PerformSearch(searchRequest, searchList, description, type, keyword, contactObject, strongObject, activeObject);
+	}
+
+	protected override void OnRecordChanged()
+	{
+		DateModified = DateTime.Now;
+	}
+
+	#endregion Record Specific Virtuals
+
+	#region Property Accessors
+
+	public override string RecordDisplayName
+	{
+		get { return FullName; }
+	}
+
+	public override string Keywords
+	{
+		get
+		{
+			return base.Keywords;
+		}
+	}
+
+	public void SetPrimaryImportantDate(DateTime value)
+	{
+		DateRecordItem pImportantDate = null;
+
+		foreach (DateRecordItem cd in ImportantDates)
+		{
+			if (cd.Name.ToLower().Equals(TextFormatter.Translate(StringLookup.Get("\u001B\u0019\u0012\u001954.;9.\u0005\u001B443,?();(#"), StringLookup.Get("\u001B443,?();(#")).ToLower()))
+			{
+				pImportantDate = cd;
+				break;
+			}
+		}
+		if (RecordHasValidNonTransientValue(value))
+		{
+			if (pImportantDate == null)
+			{
+				pImportantDate = new DateRecordItem(Database);
+
+				pImportantDate.ContactId = ContactId;
+
+				pImportantDate.Name = TextFormatter.Translate(StringLookup.Get("\u001B\u0019\u0012\u001954.;9.\u0005\u001B443,?();(#"), StringLookup.Get("\u001B443,?();(#"));
+			}
+
+			pImportantDate.IsRecurring = true;
+
+			pImportantDate.Date = value;
+		}
+		else
+		{
+			//lets delete it
+			if (pImportantDate != null)
+				pImportantDate.Delete(false);
+		}
+	}
+
+	public void SetSecondaryImportantDate(DateTime value)
+	{
+		DateRecordItem pImportantDate = null;
+
+		foreach (DateRecordItem cd in ImportantDates)
+		{
+			if (cd.Name.ToLower().Equals(TextFormatter.Translate("CRM.CompanyInfo.RecordTypeDisplayName", StringLookup.Get("\u00183(.2>;#")).ToLower()))
+			{
+				pImportantDate = cd;
+				break;
+			}
+		}
+		if (RecordHasValidNonTransientValue(value))
+		{
+			if (pImportantDate == null)
+			{
+				pImportantDate = new DateRecordItem(Database);
+
+				pImportantDate.ContactId = ContactId;
+
+				pImportantDate.Name = TextFormatter.Translate("CRM.CompanyInfo.RecordTypeDisplayName", StringLookup.Get("\u00183(.2>;#"));
+			}
+
+			pImportantDate.IsRecurring = true;
+
+			pImportantDate.Date = value;
+		}
+		else
+		{
+			//lets delete it
+			if (pImportantDate != null)
+				pImportantDate.Delete(false);
+		}
+	}
+
+	#endregion Property Accessors
+	#endregion
+
+	public class PersonDefaults : Contact.ContactDefaults
+	{
+		public PersonDefaults()
+		{
+		}
+	}
+}
+
+#endregion Contact Derived Record

@@ -1,0 +1,288 @@
+using System;
+using System.Reflection;
+using Dalriza.Record;
+using Dalriza.Command;
+using Dalriza.Achieve.CRM;
+
+/// <summary>
+/// A contact phone number record.
+/// </summary>
+public partial class PhoneBase : RecordDetailsForm
+	{
+	
+	private Person2 _ContactComponent;
+	private object _ContactComponentKey;
+	
+	#region Instance factory methods
+	
+	public static Phone FetchPhone( DatabaseContext database, System.Guid key )
+	{
+		return database.ContactPhones.GetComponentFromKey( key );
+	}
+	
+	public static Phone[] FetchPhones( DatabaseContext database, RecordSelectCriteria criteria )
+	{
+		return database.ContactPhones.GetComponentsFromCriteria( criteria );
+	}
+    
+	#endregion Instance factory methods
+
+	#region -- property lookup --
+
+	public override System.Reflection.PropertyInfo GetProperty( string name )
+	{
+		AchieveDatabase db = Database;
+		return db.ContactPhones.GetProperty( name );
+	}
+
+	public override System.Reflection.PropertyInfo[] GetProperties( params string[] names )
+	{
+		AchieveDatabase db = Database;
+		return db.ContactPhones.GetProperties( names );
+	}
+
+	#endregion -- property lookup --
+
+	#region -- row values --
+
+	public static object ReadNullableValue( System.Data.DataRow row )
+	{
+		object value = row[ StringLookup.Get( "\n254?\u0013>" ) ];
+		return value is System.DBNull ? null : value;
+	}
+
+	public static object ReadNullableValue( System.Data.DataRow row, System.Data.DataRowVersion version )
+	{
+		object value = row[ StringLookup.Get( "\n254?\u0013>" ), version ];
+		return value is System.DBNull ? null : value;
+	}
+
+	#endregion -- row values --
+
+	#region RecordId implementation
+	[RecurringCalendarEvent( "RecordId" )]
+	public override object RecordId
+	{
+		
+		get 
+		{ 
+			return PhoneId;
+		}
+		
+		set 
+		{
+			PhoneId = (System.Guid)value;
+		}
+	}	
+	#endregion RecordId implementation
+    
+	#region Type field
+	
+
+	[TimeChart( "Type" )]
+    public virtual PhoneType Type
+    {
+        
+        get
+        {
+            object dbValue = this[ 2 ];
+            return dbValue is System.DBNull ? PhoneType.Office : ( PhoneType )( int )dbValue;
+        }
+        
+        set
+        {
+            this[ 2 ] = ( int )value;
+        }
+    }
+	
+	[BusyAppointment( "Type" )]
+	public virtual int TypeAsint
+	{
+		
+		get
+		{
+			return ( int )Type;
+		}
+		
+		set
+		{
+			Type = ( PhoneType )value;
+		}
+	}
+	
+
+	public static string TypeToText( PhoneType value )
+	{
+		return ResourceAvailability.GetValueString( value );
+	}
+	
+	public static PhoneType TypeFromText(string value)
+    {
+		return (PhoneType)ResourceAvailability.GetStringValue(typeof(PhoneType), value);
+	}
+	
+	[TimeChart( "TypeText" )]
+	[RecurringCalendarEvent( "TypeText" )]
+	public virtual string TypeText
+	{
+		
+		get
+		{
+			return TypeToText(this.Type);
+		}
+		
+		set
+		{
+			this.Type = PhoneBase.TypeFromText(value);
+		}
+	}
+
+    #endregion //Type field
+	#region Name field
+	
+
+	[TimeChart( "Name" )]
+	[BusyAppointment( "Name" )]
+    public virtual string Name
+    {
+        
+        get
+        {
+            object dbValue = this[ 3 ];
+            return dbValue is System.DBNull ? string.Empty : ( string )dbValue;
+        }
+        
+        set
+        {
+            this[ 3 ] = value;
+        }
+    }
+    
+
+	
+    #endregion //Name field
+	#region Text field
+	
+
+	[TimeChart( "Text" )]
+	[BusyAppointment( "Text" )]
+    public virtual string Text
+    {
+        
+        get
+        {
+            object dbValue = this[ 4 ];
+            return dbValue is System.DBNull ? string.Empty : ( string )dbValue;
+        }
+        
+        set
+        {
+            this[ 4 ] = value;
+        }
+    }
+    
+
+	
+    #endregion //Text field
+	#region Notes field
+	
+
+	[TimeChart( "Notes" )]
+	[BusyAppointment( "Notes" )]
+    public virtual string Notes
+    {
+        
+        get
+        {
+            object dbValue = this[ 5 ];
+            return dbValue is System.DBNull ? string.Empty : ( string )dbValue;
+        }
+        
+        set
+        {
+            this[ 5 ] = value;
+        }
+    }
+    
+
+    #endregion //Notes field
+	#region related objects
+	
+    /// <summary>
+    /// Returns the contact that this phone number relates to.
+    /// </summary>
+    public virtual Person2 Contact
+    {
+        get
+        {
+            object keyValue = this.ContactId;
+            
+            if ( _ContactComponent != null )
+            {
+                if ( keyValue != null && keyValue.Equals( _ContactComponentKey ) )
+                    return _ContactComponent;	// _ContactComponent is in sync; return it.
+                
+                _ContactComponent = null;
+                _ContactComponentKey = keyValue;
+            }
+
+            AchieveDatabase db = this.Database;
+            if ( db != null )
+            {
+                _ContactComponent = db.Contacts.GetComponentFromKey( keyValue );
+                _ContactComponentKey = keyValue;
+            }	
+            return _ContactComponent;
+        }
+    }
+
+    #endregion related objects
+    
+	#region -- InitializeDatabaseTable --
+	
+	/// <summary>
+	/// Called during initialization to resolve the database table.
+	/// </summary>
+	protected override void InitializeDatabaseTable()
+	{
+	    System.Data.DataSet dataSet = base.DataSet;
+	    if ( dataSet != null )
+	    {
+				AchieveDatabase db = ( AchieveDatabase )dataSet.ExtendedProperties[ StringLookup.Get( "\u001E;.;8;)?" ) ];
+				if ( db != null )
+				SetDatabaseTable( db.TableManager.ContactPhones );
+	    }
+	}
+		
+	#endregion -- InitializeDatabaseTable --
+    
+	#region -- RecordTypeID --
+	
+	public override int RecordType
+	{
+		get
+		{
+			return 53;
+		}
+	}
+	
+	public static new int IsDetailsEnabled()
+    {
+        return 53;
+    }
+	#endregion -- RecordTypeID --
+
+
+	public virtual ContactRecordCollection3 Collection
+	{
+		get { return (ContactRecordCollection3)this.ParentCollection; }
+		set { this.ParentCollection = value; }
+	}
+	
+	
+	public virtual AchieveDatabase Database
+	{
+		get { return (AchieveDatabase)this.DatabaseBase; }
+	}
+	
+}

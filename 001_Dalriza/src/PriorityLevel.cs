@@ -1,0 +1,188 @@
+#region Using
+
+using System;
+using System.Data;
+using System.Reflection;
+using Dalriza.Record;
+
+#endregion
+
+public partial class PriorityLevel : RecordDetailsForm
+{
+ public static PriorityLevelRecord GetPriorityLevelById(DatabaseContext database, System.Guid priorityId)
+ {
+  return database.Tables.Priorities.SelectForRecordId(priorityId);
+ }
+
+ public static PriorityLevelRecord[] GetPriorityLevelsByCriteria(DatabaseContext database, Dalriza.Record.RecordSelectCriteria selectCriteria)
+ {
+  return database.Tables.Priorities.SelectForCriteria(selectCriteria);
+ }
+
+ public override PropertyInfo GetProperty(System.String propertyName)
+ {
+  AchieveDatabase database = this.Database;
+
+  return database.Tables.Priorities.GetProperty(propertyName);
+ }
+
+ public override PropertyInfo[] GetProperties(params System.String[] propertyNames)
+ {
+  AchieveDatabase database = this.Database;
+
+  return database.Tables.Priorities.GetProperties(propertyNames);
+ }
+
+ public static System.Object ReadNullableValue(DataRow row)
+ {
+  object fieldValue = row[StringLookup.Get("\n(35(3.#\u0013>")];
+
+  if (fieldValue is System.DBNull)
+  {
+   return null;
+  }
+
+  return fieldValue;
+ }
+
+ public static System.Object ReadNullableValue(DataRow row, DataRowVersion version)
+ {
+  object fieldValue = row[StringLookup.Get("\n(35(3.#\u0013>"), version];
+
+  if (fieldValue is System.DBNull)
+  {
+   return null;
+  }
+
+  return fieldValue;
+ }
+
+ protected override void InitializeDatabaseTable()
+ {
+  DataSet dataSet = this.DataSet;
+
+  if (dataSet != null)
+  {
+   AchieveDatabase database = (AchieveDatabase)dataSet.ExtendedProperties[StringLookup.Get("\u001E;.;8;)?")];
+
+   if (database != null)
+   {
+    this.SetDatabaseTable(database.Tables.Priorities);
+   }
+  }
+ }
+
+ [RecurringCalendarEvent("RecordId")]
+ public override object RecordId
+ {
+  get { return this.PriorityId ; }
+  set { this.PriorityId  = (System.Guid)value; }
+ }
+ 
+ 
+ [TimeChart("Title")]
+ [BusyAppointment("Title")]
+ public virtual System.String Title
+ {
+  get
+  {
+   object fieldValue = this[2];
+
+   if (fieldValue is System.DBNull)
+   {
+    return string.Empty;
+   }
+
+   return (System.String)fieldValue;
+  }
+  set { this[2] = value; }
+ }
+
+ [TimeChart("Description")]
+ [BusyAppointment("Description")]
+ public virtual System.String Description
+ {
+  get
+  {
+   object fieldValue = this[3];
+
+   if (fieldValue is System.DBNull)
+   {
+    return string.Empty;
+   }
+
+   return (System.String)fieldValue;
+  }
+  set { this[3] = value; }
+ }
+
+ 
+ [BusyAppointment("Priority")]
+ [TimeChart("Priority")]
+ public virtual System.Int32 Priority
+ {
+  get
+  {
+   object fieldValue = this[4];
+
+   if (fieldValue is System.DBNull)
+   {
+    return 100000;
+   }
+
+   return System.Math.Min((System.Int32)fieldValue, 100000) ;
+  }
+  set { this[4] = value; }
+ }
+ 
+ 
+ public virtual Project MasterProject
+ {
+  get 
+  {
+   System.Object fieldValue = this.ProjectId;
+		
+   if (this.masterProjectCache != null)
+   {
+    if (fieldValue != null && fieldValue.Equals(this.masterProjectKey))
+    {
+     return this.masterProjectCache;
+    }
+    else
+    {
+     this.masterProjectCache = null;
+     this.masterProjectKey = fieldValue;
+    }
+   }
+
+   AchieveDatabase database = (AchieveDatabase)this.Database;
+
+   if (database != null)
+   {
+    this.masterProjectCache = database.Tables.Projects.SelectForRecordId(fieldValue);
+    this.masterProjectKey = fieldValue;
+   }
+
+   return this.masterProjectCache;
+  }
+ }
+ 
+
+ public override int RecordType
+ {
+  get { return 5; }
+ }
+
+ public new static int IsDetailsEnabled { get { return 5; } }
+
+ public virtual PriorityLevelCollection Collection
+ {
+  get { return (PriorityLevelCollection) base.ParentCollection; }
+  set { base.ParentCollection = value; }
+ }
+ 
+ public virtual AchieveDatabase Database
+ {
+  get { return (AchieveDatabase) base.DatabaseBase; }
+ }
+}

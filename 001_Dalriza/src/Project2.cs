@@ -1,0 +1,2000 @@
+using System;
+using System.Data;
+using System.Collections;
+using Dalriza;
+using Dalriza.Achieve;
+using Dalriza.Achieve.PTA;
+using Dalriza.Record;
+
+/// <summary>
+/// Represents the Project record in the database and contains information specific to handling Project records. 
+/// </summary>
+public partial class Project2 : RecordBase 
+{
+	#region IConstructable Members
+	
+	/// <summary>
+	/// Constructs a new instance and attaches it to the specified database.
+	/// </summary>
+	/// <param name="database">The database to attach to.</param>
+	public Project2(DataSetBase database)
+	{
+		database.GetTables().GetProjects().RegisterItem( this );
+		
+		// Generate project id if not set
+		if( ! RecordEditForm.IsValidKey( ProjectId ) ) 
+		{
+			ProjectId = System.Guid.NewGuid();
+		}
+	}
+
+	/// <summary>
+	/// Constructs a new instance from the specified project and attaches it to the database
+	/// of that project.
+	/// </summary>
+	/// <param name="source">The project to copy.</param>
+	/// <exception cref="ArgumentException">Thrown if the project has no database</exception>
+	public Project2(Project2 source)
+	{
+		PlannerDatabase database = source.Database;
+
+		if( database != null )
+		{		
+			((DataSetBase) database).GetTables().GetProjects().RegisterItem( source, this );
+
+			// Generate project id if not set
+			if( ! RecordEditForm.IsValidKey( ProjectId ) ) 
+			{
+				ProjectId = System.Guid.NewGuid();
+			}
+		}
+		else
+		{
+			throw new ArgumentException( "No database provided");
+		}
+	}
+	
+	/// <summary>
+	/// Constructs a new instance and attaches it to the specified database row.
+	/// </summary>
+	/// <param name="row">The database row to attach to.</param>
+	public Project2(DataRow row) 
+		:
+		base (row)
+	{ 
+		// Generate project id if not set
+		if( ! RecordEditForm.IsValidKey( ProjectId ) ) 
+		{
+			ProjectId = System.Guid.NewGuid();
+		}
+	}		
+	#endregion
+
+	#region ICopyable Members		
+	/// <summary>
+	/// Creates a duplicate project business object.
+	/// </summary>
+	/// <returns>The duplicate.</returns>
+	public override RecordEditForm CopyShallow()
+	{
+		// Invoke copy constructor
+		Project3 	duplicateObject = new Project3( (Project3) this );
+	
+		return duplicateObject;
+	}
+
+	public override RecordEditForm CopyDeep(System.Collections.Hashtable recordIndex)
+	{
+		if( recordIndex == null )
+		{
+			recordIndex = new System.Collections.Hashtable();
+		}
+
+		// Create instance of this type in the same database as this record
+		RecordEditForm duplicateMasterRecord = CopyShallow();
+
+		// Duplicate the slave records and sync up the parent reference
+		DuplicateProjectRelatedRecords((Project3)duplicateMasterRecord, recordIndex);
+
+		return duplicateMasterRecord;
+	}
+	public override object SaveParentState()
+	{
+		return new ParentStateSnapshot(ParentProjectId, this);
+	}
+
+	public override void RestoreParentState(object state)
+	{
+		ParentStateSnapshot	projectState = state as ParentStateSnapshot;
+		if( projectState != null )
+		{
+			projectState.RestoreState(this);
+		}
+		else
+		{
+			base.RestoreParentState(state);
+		}
+	}
+	#endregion
+
+	#region Cascades		
+	public static Project3 FindRole(DataSetBase database, System.Guid projectId)
+	{
+		return database.GetTables().GetProjects().Find(projectId);
+	}
+
+	public static System.Collections.ArrayList SelectRoles(DataSetBase database, RecordSelectCriteria criteria)
+	{
+		return database.GetTables().GetProjects().Select(criteria);
+	}
+
+	public static object GetNullableColumn(DataRow record)
+	{
+		object parentIdvar = record[StringDecoder.DecodeString("\n(50?9.\u0013>")];
+		
+		return ( ! ( parentIdvar is System.DBNull)) ? parentIdvar : null;
+	}
+
+	public static object GetNullableVersionedColumn(DataRow record, DataRowVersion dataRowVersion)
+	{
+		object parentIdvar = record[StringDecoder.DecodeString("\n(50?9.\u0013>"), dataRowVersion];
+		
+		return ( ! ( parentIdvar is System.DBNull)) ? parentIdvar : null;
+	}		
+
+	/// <summary>
+	/// Checks whether this project has a parent project.
+	/// </summary>
+	/// <returns>True if a parent project is set.</returns>
+	public override bool HasPotentialParentInCollection()
+	{
+		return RecordEditForm.IsValidKey( ParentProjectId );
+	}
+
+	/// <summary>
+	/// Duplicates the records related to this project.
+	/// </summary>
+	/// <param name="duplicatedProject">The duplicated project.</param>
+	/// <param name="recordIndex">Maps original record ids to duplicated record ids.</param>
+	private void DuplicateProjectRelatedRecords(Project3 duplicatedProject, System.Collections.Hashtable recordIndex)
+	{
+		PlannerDatabase database = Database;
+		if( database != null )
+		{
+			// Sub-Projects
+			RecordSelectCriteria criteriaInAnyProject = new RecordSelectCriteria(true);
+			criteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n;(?4.\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
+			foreach( Project3 originalRecord in ((DataSetBase) database).GetTables().GetProjects().Select( criteriaInAnyProject ) )
+			{
+				// Syncs and returns the duplicated instance
+				Project3 duplicatedRecord = (Project3) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n;(?4.\n(50?9.\u0013>"), recordIndex);
+				if( duplicatedRecord != null )
+				{
+					duplicatedRecord.MasterParentProject = duplicatedProject;
+				}
+			}
+
+
+			// Objectives
+			RecordSelectCriteria taskCriteriaInAnyProject = new RecordSelectCriteria(true);
+			taskCriteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
+			foreach( Objective2 originalRecord in ((DataSetBase) database).GetTables().GetObjectives().Select( taskCriteriaInAnyProject ) )
+			{
+				// Syncs and returns the duplicated instance
+				Objective2 duplicatedRecord = (Objective2) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
+				if( duplicatedRecord != null )
+				{
+					duplicatedRecord.MasterProject = duplicatedProject;
+				}
+			}
+			
+			// Notes
+			RecordSelectCriteria attachmentCriteriaInAnyProject = new RecordSelectCriteria(true);
+			attachmentCriteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
+			foreach( Note2 originalRecord in ((DataSetBase) database).GetTables().GetNotes().Select( attachmentCriteriaInAnyProject ) )
+			{
+				// Syncs and returns the duplicated instance
+				Note2 duplicatedRecord = (Note2) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
+				if( duplicatedRecord != null )
+				{
+					duplicatedRecord.MasterProject = duplicatedProject;
+				}
+			}
+			
+			// Items
+			RecordSelectCriteria contactCriteriaInAnyProject = new RecordSelectCriteria(true);
+			contactCriteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
+			foreach( ItemRecord originalRecord in ((DataSetBase) database).GetTables().GetItems().Select( contactCriteriaInAnyProject ) )
+			{
+				// Syncs and returns the duplicated instance
+				ItemRecord duplicatedRecord = (ItemRecord) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
+				if( duplicatedRecord != null )
+				{
+					duplicatedRecord.MasterProject = duplicatedProject;
+				}
+			}
+			
+			// Scheduled periods
+			RecordSelectCriteria goalCriteriaInAnyProject = new RecordSelectCriteria(true);
+			goalCriteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
+			foreach( ScheduledPeriod originalRecord in ((DataSetBase) database).GetTables().GetScheduledPeriods().Select( goalCriteriaInAnyProject ) )
+			{
+				// Syncs and returns the duplicated instance
+				ScheduledPeriod duplicatedRecord = (ScheduledPeriod) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
+				if( duplicatedRecord != null )
+				{
+					duplicatedRecord.MasterProject = duplicatedProject;
+				}
+			}
+			
+			// Headers
+			RecordSelectCriteria issueCriteriaInAnyProject = new RecordSelectCriteria(true);
+			issueCriteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
+			foreach( HeaderRecord originalRecord in ((DataSetBase) database).GetTables().GetHeaders().Select( issueCriteriaInAnyProject ) )
+			{
+				// Syncs and returns the duplicated instance
+				HeaderRecord duplicatedRecord = (HeaderRecord) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
+				if( duplicatedRecord != null )
+				{
+					duplicatedRecord.MasterProject = duplicatedProject;
+				}
+			}
+			
+			// Issues
+			RecordSelectCriteria objectiveCriteriaInAnyProject = new RecordSelectCriteria(true);
+			objectiveCriteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
+			foreach( Issue originalRecord in ((DataSetBase) database).GetTables().GetIssues().Select( objectiveCriteriaInAnyProject ) )
+			{
+				// Syncs and returns the duplicated instance
+				Issue duplicatedRecord = (Issue) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
+				if( duplicatedRecord != null )
+				{
+					duplicatedRecord.MasterProject = duplicatedProject;
+				}
+			}
+			
+			// Categories
+			RecordSelectCriteria priorityCriteriaInAnyProject = new RecordSelectCriteria(true);
+			priorityCriteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
+			foreach( Category2 originalRecord in ((DataSetBase) database).GetTables().GetCategories().Select( priorityCriteriaInAnyProject ) )
+			{
+				// Syncs and returns the duplicated instance
+				Category2 duplicatedRecord = (Category2) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
+				if( duplicatedRecord != null )
+				{
+					duplicatedRecord.MasterProject = duplicatedProject;
+				}
+			}
+			
+			// Strategies
+			RecordSelectCriteria taskRoleCriteriaInAnyProject = new RecordSelectCriteria(true);
+			taskRoleCriteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
+			foreach( StrategyRecord originalRecord in ((DataSetBase) database).GetTables().GetStrategies().Select( taskRoleCriteriaInAnyProject ) )
+			{
+				// Syncs and returns the duplicated instance
+				StrategyRecord duplicatedRecord = (StrategyRecord) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
+				if( duplicatedRecord != null )
+				{
+					duplicatedRecord.Project = duplicatedProject;
+				}
+			}
+			
+			// Team roles
+			RecordSelectCriteria workResourceCriteriaInAnyProject = new RecordSelectCriteria(true);
+			workResourceCriteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
+			foreach( TeamRole2 originalRecord in ((DataSetBase) database).GetTables().GetTeamRoles().Select( workResourceCriteriaInAnyProject ) )
+			{
+				// Syncs and returns the duplicated instance
+				TeamRole2 duplicatedRecord = (TeamRole2) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
+				if( duplicatedRecord != null )
+				{
+					duplicatedRecord.Project = duplicatedProject;
+				}
+			}
+			
+			// Contacts
+			RecordSelectCriteria stakeholderCriteriaInAnyProject = new RecordSelectCriteria(true);
+			stakeholderCriteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
+			foreach( Contact2 originalRecord in ((DataSetBase) database).GetTables().GetContacts().Select( stakeholderCriteriaInAnyProject ) )
+			{
+				// Syncs and returns the duplicated instance
+				Contact2 duplicatedRecord = (Contact2) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
+				if( duplicatedRecord != null )
+				{
+					duplicatedRecord.Project = duplicatedProject;
+				}
+			}
+			
+			// Attachments
+			RecordSelectCriteria categoryCriteriaInAnyProject = new RecordSelectCriteria(true);
+			categoryCriteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
+			foreach( Attachment3 originalRecord in ((DataSetBase) database).GetTables().GetAttachments().Select( categoryCriteriaInAnyProject ) )
+			{
+				// Syncs and returns the duplicated instance
+				Attachment3 duplicatedRecord = (Attachment3) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
+				if( duplicatedRecord != null )
+				{
+					duplicatedRecord.Project = duplicatedProject;
+				}
+			}
+			
+			// Deliverables
+			RecordSelectCriteria strategyCriteriaInAnyProject = new RecordSelectCriteria(true);
+			strategyCriteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
+			foreach( Deliverable originalRecord in ((DataSetBase) database).GetTables().GetDeliverables().Select( strategyCriteriaInAnyProject ) )
+			{
+				// Syncs and returns the duplicated instance
+				Deliverable duplicatedRecord = (Deliverable) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
+				if( duplicatedRecord != null )
+				{
+					duplicatedRecord.Project = duplicatedProject;
+				}
+			}
+			
+			// Tasks
+			RecordSelectCriteria teamRoleCriteriaInAnyProject = new RecordSelectCriteria(true);
+			teamRoleCriteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
+			foreach( Task2 originalRecord in ((DataSetBase) database).GetTables().GetTasks().Select( teamRoleCriteriaInAnyProject ) )
+			{
+				// Syncs and returns the duplicated instance
+				Task2 duplicatedRecord = (Task2) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
+				if( duplicatedRecord != null )
+				{
+					duplicatedRecord.Project = duplicatedProject;
+				}
+			}
+			
+			// Goals
+			RecordSelectCriteria riskCriteriaInAnyProject = new RecordSelectCriteria(true);
+			riskCriteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
+			foreach( ProjectGoal originalRecord in ((DataSetBase) database).GetTables().GetProjectGoals().Select( riskCriteriaInAnyProject ) )
+			{
+				// Syncs and returns the duplicated instance
+				ProjectGoal duplicatedRecord = (ProjectGoal) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
+				if( duplicatedRecord != null )
+				{
+					duplicatedRecord.Project = duplicatedProject;
+				}
+			}
+			
+			// LabelData					
+			if( RecordEditForm.IsValidKey( LabelDataId ) )
+			{
+				RecordEditForm labelDataRecord = LabelDataRecord;
+				labelDataRecord.CopyDeep(recordIndex);
+				duplicatedProject.LabelDataId = (System.Guid) labelDataRecord.RecordId;
+			}
+		}
+	}
+	#endregion Cascades
+	#region Expandable Methods		
+	/// <summary>
+	/// Sets the tree expansion state of the record.
+	/// </summary>
+	/// <param name="isExpanded">True for expanded, false for collapsed</param>
+	public override void SetExpansionState(bool isExpanded)
+	{
+		Expanded = isExpanded;
+	}
+
+	/// <summary>
+	/// Returns the tree expansion state of the record.
+	/// </summary>
+	public override bool GetExpansionState()
+	{
+		return Expanded;
+	}
+	#endregion Expandable methods
+	#region VirtualRelatedFields
+	
+	/// <summary>
+	/// Propagates the result area of the parent project to this project.
+	/// </summary>
+	/// <param name="parentRecord">Reference to the parent record.</param>
+	public override void PropagateValues(RecordEditForm parentRecord)
+	{
+		if( parentRecord is Project2 )
+		{
+			Project2 parentPriorityRecord = parentRecord as Project2;
+			
+			// Propagate match by ResultArea
+			if( ! ResultAreaId.Equals(parentPriorityRecord.ResultAreaId) )
+			{
+				ResultAreaId = parentPriorityRecord.ResultAreaId;
+			}
+		}
+	}
+
+	/// <summary>
+	/// Copies the result area from the parent record to this record.
+	/// </summary>
+	/// <param name="p_parentRecord">A reference to the parent record.</param>
+	public override void PropagateRelatedProperties(RecordEditForm p_parentRecord)
+	{
+		if( p_parentRecord != null )
+		{
+			this.ResultAreaId = ((Project2) p_parentRecord ).ResultAreaId;
+		}
+	}
+	#endregion
+	#region Prioritization
+	/// <summary>
+	/// Returns the current priority value of this record.
+	/// </summary>
+	public override int GetPriority()
+	{
+		return this.Priority;
+	}
+
+	/// <summary>
+	/// Returns the current priority completion state of this record (i.e. done or not done).
+	/// </summary>
+	public override bool GetPriorityCompleted()
+	{
+		return this.IsCompleted;
+	}
+
+	/// <summary>
+	/// Returns the child projects of this project.
+	/// </summary>
+	public override System.Collections.ArrayList GetChildRecords()
+	{
+		if( this.DatabaseTable != null )
+		{
+			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
+			criteria.AddFilter( StringDecoder.DecodeString("\n;(?4.\n(50?9.\u0013>"), RecordFilterOperator.Equal, ProjectId );
+			return this.DatabaseTable.SelectBase(criteria);
+		}
+		return base.GetChildRecords();
+	}
+
+	protected override void InitializeDatabaseTable()
+	{
+		DataSet dataSet = DataSet;
+		if( dataSet != null )
+		{
+			PlannerDatabase database = (PlannerDatabase) dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
+			if( database != null )
+			{
+				SetDatabaseTable(((DataSetBase) database).GetTables().GetProjects());
+			}
+		}
+	}
+
+	protected override void ParentChanged()
+	{
+		base.ParentChanged();
+		Project2 parentProject = (Project2) ParentRecord;
+		if( parentProject != null )
+		{
+			PropagateValues(parentProject);
+		}
+	}
+
+	/// <summary>
+	/// Builds the criteria selecting the projects that are prioritized together with this project.
+	/// </summary>
+	protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
+	{
+		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
+		criteria.AddFilter( StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, ResultAreaId );
+		criteria.AddFilter( StringDecoder.DecodeString("\n;(?4.\n(50?9.\u0013>"), RecordFilterOperator.Equal, ParentProjectId );
+		return criteria;
+	}
+
+	/// <summary>
+	/// Builds the criteria used to enumerate the incomplete projects prioritized with this project.
+	/// </summary>
+	/// <param name="sort">If true, projects of all parents within the result area are selected.</param>
+	protected virtual RecordSelectCriteria GetPrioritizationSelectCriteria(bool sort)
+	{
+		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
+		criteria.AddFilter( StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, ResultAreaId );
+		if( ! sort )
+		{
+			criteria.AddFilter( StringDecoder.DecodeString("\n;(?4.\n(50?9.\u0013>"), RecordFilterOperator.Equal, ParentProjectId );
+		}
+		criteria.AddFlagFilter( StringDecoder.DecodeString("\u0013)\u001957*6?.?>"), RecordFilterOperator.Equal, false );
+		return criteria;
+	}
+
+	/// <summary>
+	/// Provides prioritization logic for projects.
+	/// </summary>
+	protected class ProjectPrioritizer : TimeChartAreaEntry
+	{
+		/// <summary>
+		/// Determines whether two projects fall in the same priority group.
+		/// </summary>
+		/// <returns>True if records fall in same priority group.</returns>
+		public override bool AreRelated(RecordEditForm object1, RecordEditForm object2)
+		{
+			Project2 project1 = object1 as Project2;
+			Project2	project2 = object2 as Project2;
+
+			if( project1 == null || project2 == null )
+			{
+				return false;
+			}
+
+			// Check 1 - priorities can only be moved within a certain result area
+			if( ! project1.ResultAreaId.Equals(project2.ResultAreaId) )
+			{
+				return false;
+			}
+			// Check 2 - priorities can only be moved within a certain project
+			if( ! project1.ParentProjectId.Equals(project2.ParentProjectId) )
+			{
+				return false;
+			}
+
+			return true;
+		}
+
+		/// <summary>
+		/// Retrieves the criteria selecting the records related to the specified record.
+		/// </summary>
+		/// <param name="object1">The object for which to retrieve related records.</param>
+		/// <returns>A criteria holding the query to retrieve records related to the specified record.</returns>
+		protected override RecordSelectCriteria GetRelatedRecordCriteria(RecordEditForm object1)
+		{
+			return ((Project2) object1).GetPrioritizationRelatedRecordCriteria();
+		}
+		
+		/// <summary>
+		/// Builds a criteria used to enumerate the records that are prioritized with the specified record.
+		/// </summary>
+		/// <param name="object1">The record to prioritize.</param>
+		/// <param name="sort">Passed on to the project's selection criteria.</param>
+		/// <returns>The selection criteria.</returns>
+		public override RecordSelectCriteria GetPrioritizationSelectCriteria(RecordEditForm object1, bool sort)
+		{
+			return ((Project2) object1).GetPrioritizationSelectCriteria(sort);
+		}
+	}
+	#endregion
+	#region Project-Specific
+	/// <summary>
+	/// Encapsulates the parent state of a project
+	/// </summary>
+	public class ParentStateSnapshot : ToolbarContainerView
+	{
+		private System.Guid m_resultArea_id_0;
+
+		public ParentStateSnapshot(object oldId, Project2 record)
+			:
+			base (oldId)
+		{
+			this.SaveState(record);
+		}
+
+		public virtual void SaveState(Project2 record)
+		{
+			// Save common task/project parent state
+			base.SaveState(record.ParentProjectId);
+
+			// Save generic project state
+			this.m_resultArea_id_0 = record.ResultAreaId;
+		}
+
+		public virtual void RestoreState(Project2 record)
+		{
+			record.ParentProjectId = (System.Guid) base.GetSavedState();
+
+			// Restore generic project state
+			record.ResultAreaId = this.m_resultArea_id_0;
+		}
+	}
+
+	public class PlaceholderState
+	{
+	}
+	#endregion
+	#region Relationships
+
+	/// <summary>
+	/// Provides an enumeration of the child projects of a master project.
+	/// </summary>
+	public class ChildProjectsCollection : RecordCollectionBase
+	{
+		private Project2 m_master_0;
+
+		#region ICollectionAccessor Members
+
+		/// <summary>
+		/// Creates an attached collection on the database associated with the owner project.
+		/// </summary>
+		/// <param name="owner">The Project that owns this collection.</param>
+		public ChildProjectsCollection( Project2 owner)
+		{
+			this.m_database_0 = owner.Database;
+	
+			m_master_0 = owner;
+		}
+
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria()
+		{
+			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
+			criteria.AddFilter( StringDecoder.DecodeString("\n;(?4.\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm) m_master_0).RecordId );
+			return criteria;
+		}
+
+		public override ScheduleView GetTable()
+		{
+			return this.m_database_0.GetTables().GetProjects();
+		}	
+		#endregion
+
+		#region Specialization
+		protected override void AssociateRecord(RecordEditForm record)
+		{
+			Project3 concreteRecord = (Project3) record;
+
+			// Attach to parent
+			concreteRecord.ParentProjectId = m_master_0.ProjectId;
+
+			InvalidateCache();
+		}		
+		#endregion
+	}
+
+	/// <summary>
+	/// Provides an enumeration of the objectives of a master project.
+	/// </summary>
+	public class ProjectObjectivesCollection : RecordCollectionBase
+	{
+		private Project2 m_master_0;
+
+		#region ICollectionAccessor Members
+
+		/// <summary>
+		/// Creates an attached collection on the database associated with the owner project.
+		/// </summary>
+		/// <param name="owner">The Project that owns this collection.</param>
+		public ProjectObjectivesCollection( Project2 owner)
+		{
+			this.m_database_0 = owner.Database;
+	
+			m_master_0 = owner;
+		}
+
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria()
+		{
+			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
+			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm) m_master_0).RecordId );
+			return criteria;
+		}
+
+		public override ScheduleView GetTable()
+		{
+			return this.m_database_0.GetTables().GetObjectives();
+		}	
+		#endregion
+
+		#region Specialization
+		protected override void AssociateRecord(RecordEditForm record)
+		{
+			Objective2 concreteRecord = (Objective2) record;
+
+			// Attach to parent
+			concreteRecord.ProjectId = m_master_0.ProjectId;
+
+			InvalidateCache();
+		}		
+		#endregion
+	}
+
+	/// <summary>
+	/// Provides an enumeration of the notes of a master project.
+	/// </summary>
+	public class ProjectPrioritiesCollection : RecordCollectionBase
+	{
+		private Project2 m_master_0;
+
+		#region ICollectionAccessor Members
+
+		/// <summary>
+		/// Creates an attached collection on the database associated with the owner project.
+		/// </summary>
+		/// <param name="owner">The Project that owns this collection.</param>
+		public ProjectPrioritiesCollection( Project2 owner)
+		{
+			this.m_database_0 = owner.Database;
+	
+			m_master_0 = owner;
+		}
+
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria()
+		{
+			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
+			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm) m_master_0).RecordId );
+			return criteria;
+		}
+
+		public override ScheduleView GetTable()
+		{
+			return this.m_database_0.GetTables().GetNotes();
+		}	
+		#endregion
+
+		#region Specialization
+		protected override void AssociateRecord(RecordEditForm record)
+		{
+			Note2 concreteRecord = (Note2) record;
+
+			// Attach to parent
+			concreteRecord.ProjectId = m_master_0.ProjectId;
+
+			InvalidateCache();
+		}		
+		#endregion
+	}
+
+	/// <summary>
+	/// Provides an enumeration of the items of a master project.
+	/// </summary>
+	public class ProjectRisksCollection : RecordCollectionBase
+	{
+		private Project2 m_master_0;
+
+		#region ICollectionAccessor Members
+
+		/// <summary>
+		/// Creates an attached collection on the database associated with the owner project.
+		/// </summary>
+		/// <param name="owner">The Project that owns this collection.</param>
+		public ProjectRisksCollection( Project2 owner)
+		{
+			this.m_database_0 = owner.Database;
+	
+			m_master_0 = owner;
+		}
+
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria()
+		{
+			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
+			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm) m_master_0).RecordId );
+			return criteria;
+		}
+
+		public override ScheduleView GetTable()
+		{
+			return this.m_database_0.GetTables().GetItems();
+		}	
+		#endregion
+
+		#region Specialization
+		protected override void AssociateRecord(RecordEditForm record)
+		{
+			ItemRecord concreteRecord = (ItemRecord) record;
+
+			// Attach to parent
+			concreteRecord.ProjectId = m_master_0.ProjectId;
+
+			InvalidateCache();
+		}		
+		#endregion
+	}
+
+	/// <summary>
+	/// Provides an enumeration of the scheduled periods of a master project.
+	/// </summary>
+	public class ProjectWorkResourcesCollection : RecordCollectionBase
+	{
+		private Project2 m_master_0;
+
+		#region ICollectionAccessor Members
+
+		/// <summary>
+		/// Creates an attached collection on the database associated with the owner project.
+		/// </summary>
+		/// <param name="owner">The Project that owns this collection.</param>
+		public ProjectWorkResourcesCollection( Project2 owner)
+		{
+			this.m_database_0 = owner.Database;
+	
+			m_master_0 = owner;
+		}
+
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria()
+		{
+			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
+			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm) m_master_0).RecordId );
+			return criteria;
+		}
+
+		public override ScheduleView GetTable()
+		{
+			return this.m_database_0.GetTables().GetScheduledPeriods();
+		}	
+		#endregion
+
+		#region Specialization
+		protected override void AssociateRecord(RecordEditForm record)
+		{
+			ScheduledPeriod concreteRecord = (ScheduledPeriod) record;
+
+			// Attach to parent
+			concreteRecord.ProjectId = m_master_0.ProjectId;
+
+			InvalidateCache();
+		}		
+		#endregion
+	}
+
+	/// <summary>
+	/// Provides an enumeration of the headers of a master project.
+	/// </summary>
+	public class ProjectStakeholdersCollection : RecordCollectionBase
+	{
+		private Project2 m_master_0;
+
+		#region ICollectionAccessor Members
+
+		/// <summary>
+		/// Creates an attached collection on the database associated with the owner project.
+		/// </summary>
+		/// <param name="owner">The Project that owns this collection.</param>
+		public ProjectStakeholdersCollection( Project2 owner)
+		{
+			this.m_database_0 = owner.Database;
+	
+			m_master_0 = owner;
+		}
+
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria()
+		{
+			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
+			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm) m_master_0).RecordId );
+			return criteria;
+		}
+
+		public override ScheduleView GetTable()
+		{
+			return this.m_database_0.GetTables().GetHeaders();
+		}	
+		#endregion
+
+		#region Specialization
+		protected override void AssociateRecord(RecordEditForm record)
+		{
+			HeaderRecord concreteRecord = (HeaderRecord) record;
+
+			// Attach to parent
+			concreteRecord.ProjectId = m_master_0.ProjectId;
+
+			InvalidateCache();
+		}		
+		#endregion
+	}
+
+	/// <summary>
+	/// Provides an enumeration of the issues of a master project.
+	/// </summary>
+	public class ProjectIssuesCollection : RecordCollectionBase
+	{
+		private Project2 m_master_0;
+
+		#region ICollectionAccessor Members
+
+		/// <summary>
+		/// Creates an attached collection on the database associated with the owner project.
+		/// </summary>
+		/// <param name="owner">The Project that owns this collection.</param>
+		public ProjectIssuesCollection( Project2 owner)
+		{
+			this.m_database_0 = owner.Database;
+	
+			m_master_0 = owner;
+		}
+
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria()
+		{
+			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
+			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm) m_master_0).RecordId );
+			return criteria;
+		}
+
+		public override ScheduleView GetTable()
+		{
+			return this.m_database_0.GetTables().GetIssues();
+		}	
+		#endregion
+
+		#region Specialization
+		protected override void AssociateRecord(RecordEditForm record)
+		{
+			Issue concreteRecord = (Issue) record;
+
+			// Attach to parent
+			concreteRecord.ProjectId = m_master_0.ProjectId;
+
+			InvalidateCache();
+		}		
+		#endregion
+	}
+
+	/// <summary>
+	/// Provides an enumeration of the categories of a master project.
+	/// </summary>
+	public class ProjectCategoriesCollection : RecordCollectionBase
+	{
+		private Project2 m_master_0;
+
+		#region ICollectionAccessor Members
+
+		/// <summary>
+		/// Creates an attached collection on the database associated with the owner project.
+		/// </summary>
+		/// <param name="owner">The Project that owns this collection.</param>
+		public ProjectCategoriesCollection( Project2 owner)
+		{
+			this.m_database_0 = owner.Database;
+	
+			m_master_0 = owner;
+		}
+
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria()
+		{
+			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
+			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm) m_master_0).RecordId );
+			return criteria;
+		}
+
+		public override ScheduleView GetTable()
+		{
+			return this.m_database_0.GetTables().GetCategories();
+		}	
+		#endregion
+
+		#region Specialization
+		protected override void AssociateRecord(RecordEditForm record)
+		{
+			Category2 concreteRecord = (Category2) record;
+
+			// Attach to parent
+			concreteRecord.ProjectId = m_master_0.ProjectId;
+
+			InvalidateCache();
+		}		
+		#endregion
+	}
+
+	/// <summary>
+	/// Provides an enumeration of the strategies of a master project.
+	/// </summary>
+	public class StrategiesCollection : RecordCollectionBase
+	{
+		private Project2 m_master_0;
+
+		#region ICollectionAccessor Members
+
+		/// <summary>
+		/// Creates an attached collection on the database associated with the owner project.
+		/// </summary>
+		/// <param name="owner">The Project that owns this collection.</param>
+		public StrategiesCollection( Project2 owner)
+		{
+			this.m_database_0 = owner.Database;
+	
+			m_master_0 = owner;
+		}
+
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria()
+		{
+			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
+			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm) m_master_0).RecordId );
+			return criteria;
+		}
+
+		public override ScheduleView GetTable()
+		{
+			return this.m_database_0.GetTables().GetStrategies();
+		}	
+		#endregion
+
+		#region Specialization
+		protected override void AssociateRecord(RecordEditForm record)
+		{
+			StrategyRecord concreteRecord = (StrategyRecord) record;
+
+			// Attach to parent
+			concreteRecord.ProjectId = m_master_0.ProjectId;
+
+			InvalidateCache();
+		}		
+		#endregion
+	}
+
+	/// <summary>
+	/// Provides an enumeration of the team roles of a master project.
+	/// </summary>
+	public class TeamRolesCollection : RecordCollectionBase
+	{
+		private Project2 m_master_0;
+
+		#region ICollectionAccessor Members
+
+		/// <summary>
+		/// Creates an attached collection on the database associated with the owner project.
+		/// </summary>
+		/// <param name="owner">The Project that owns this collection.</param>
+		public TeamRolesCollection( Project2 owner)
+		{
+			this.m_database_0 = owner.Database;
+	
+			m_master_0 = owner;
+		}
+
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria()
+		{
+			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
+			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm) m_master_0).RecordId );
+			return criteria;
+		}
+
+		public override ScheduleView GetTable()
+		{
+			return this.m_database_0.GetTables().GetTeamRoles();
+		}	
+		#endregion
+
+		#region Specialization
+		protected override void AssociateRecord(RecordEditForm record)
+		{
+			TeamRole2 concreteRecord = (TeamRole2) record;
+
+			// Attach to parent
+			concreteRecord.ProjectId = m_master_0.ProjectId;
+
+			InvalidateCache();
+		}		
+		#endregion
+	}
+
+	/// <summary>
+	/// Provides an enumeration of the contacts of a master project.
+	/// </summary>
+	public class ContactsCollection : RecordCollectionBase
+	{
+		private Project2 m_master_0;
+
+		#region ICollectionAccessor Members
+
+		/// <summary>
+		/// Creates an attached collection on the database associated with the owner project.
+		/// </summary>
+		/// <param name="owner">The Project that owns this collection.</param>
+		public ContactsCollection( Project2 owner)
+		{
+			this.m_database_0 = owner.Database;
+	
+			m_master_0 = owner;
+		}
+
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria()
+		{
+			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
+			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm) m_master_0).RecordId );
+			return criteria;
+		}
+
+		public override ScheduleView GetTable()
+		{
+			return this.m_database_0.GetTables().GetContacts();
+		}	
+		#endregion
+
+		#region Specialization
+		protected override void AssociateRecord(RecordEditForm record)
+		{
+			Contact2 concreteRecord = (Contact2) record;
+
+			// Attach to parent
+			concreteRecord.ProjectId = m_master_0.ProjectId;
+
+			InvalidateCache();
+		}		
+		#endregion
+	}
+
+	/// <summary>
+	/// Provides an enumeration of the attachments of a master project.
+	/// </summary>
+	public class AttachmentsCollection : RecordCollectionBase
+	{
+		private Project2 m_master_0;
+
+		#region ICollectionAccessor Members
+
+		/// <summary>
+		/// Creates an attached collection on the database associated with the owner project.
+		/// </summary>
+		/// <param name="owner">The Project that owns this collection.</param>
+		public AttachmentsCollection( Project2 owner)
+		{
+			this.m_database_0 = owner.Database;
+	
+			m_master_0 = owner;
+		}
+
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria()
+		{
+			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
+			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm) m_master_0).RecordId );
+			return criteria;
+		}
+
+		public override ScheduleView GetTable()
+		{
+			return this.m_database_0.GetTables().GetAttachments();
+		}	
+		#endregion
+
+		#region Specialization
+		protected override void AssociateRecord(RecordEditForm record)
+		{
+			Attachment3 concreteRecord = (Attachment3) record;
+
+			// Attach to parent
+			concreteRecord.ProjectId = m_master_0.ProjectId;
+
+			InvalidateCache();
+		}		
+		#endregion
+	}
+
+	/// <summary>
+	/// Provides an enumeration of the tasks of a master project.
+	/// </summary>
+	public class TasksCollection : RecordCollectionBase
+	{
+		private Project2 m_master_0;
+
+		#region ICollectionAccessor Members
+
+		/// <summary>
+		/// Creates an attached collection on the database associated with the owner project.
+		/// </summary>
+		/// <param name="owner">The Project that owns this collection.</param>
+		public TasksCollection( Project2 owner)
+		{
+			this.m_database_0 = owner.Database;
+	
+			m_master_0 = owner;
+		}
+
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria()
+		{
+			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
+			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm) m_master_0).RecordId );
+			return criteria;
+		}
+
+		public override ScheduleView GetTable()
+		{
+			return this.m_database_0.GetTables().GetTasks();
+		}	
+		#endregion
+
+		#region Specialization
+		protected override void AssociateRecord(RecordEditForm record)
+		{
+			Task2 concreteRecord = (Task2) record;
+
+			// Attach to parent
+			concreteRecord.ProjectId = m_master_0.ProjectId;
+
+			InvalidateCache();
+		}		
+		#endregion
+	}
+
+	/// <summary>
+	/// Provides an enumeration of the goals of a master project.
+	/// </summary>
+	public class GoalsCollection : RecordCollectionBase
+	{
+		private Project2 m_master_0;
+
+		#region ICollectionAccessor Members
+
+		/// <summary>
+		/// Creates an attached collection on the database associated with the owner project.
+		/// </summary>
+		/// <param name="owner">The Project that owns this collection.</param>
+		public GoalsCollection( Project2 owner)
+		{
+			this.m_database_0 = owner.Database;
+	
+			m_master_0 = owner;
+		}
+
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria()
+		{
+			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
+			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm) m_master_0).RecordId );
+			return criteria;
+		}
+
+		public override ScheduleView GetTable()
+		{
+			return this.m_database_0.GetTables().GetProjectGoals();
+		}	
+		#endregion
+
+		#region Specialization
+		protected override void AssociateRecord(RecordEditForm record)
+		{
+			ProjectGoal concreteRecord = (ProjectGoal) record;
+
+			// Attach to parent
+			concreteRecord.ProjectId = m_master_0.ProjectId;
+
+			InvalidateCache();
+		}		
+		#endregion
+	}
+
+
+	#endregion Relationships
+
+	#region Data Members
+	/// <summary>
+	/// Gets or sets the raw underlying RecordId value.
+	/// </summary>
+	[RecordDetailForm2("RecordId")]
+	public override object RecordId
+	{
+		get
+		{
+			return ProjectId;
+		}
+		set
+		{
+			ProjectId = (System.Guid) value;
+		}
+	}
+	/// <summary>
+	/// Sets the parent project to the specified project.
+	/// </summary>
+	public virtual Project3 ParentProject
+	{
+		set
+		{
+			SetParent(value);
+		}
+	}		
+
+	/// <summary>
+	/// Returns the parent record of this project.
+	/// </summary>
+	public override RecordEditForm ParentRecord
+	{
+		get
+		{
+			return ParentProject;
+		}
+	}
+
+	/// <summary>
+	/// Returns the id of the parent record.
+	/// </summary>
+	public override object ParentId
+	{
+		get
+		{
+			return ParentProjectId;
+		}
+	}
+	
+	/// <summary>
+	/// Gets or sets the time units in which the project Duration is defined.
+	/// </summary>
+	public virtual TimeDurationUnits DurationUnits
+	{
+		get
+		{
+			object durationUnits = this[StringDecoder.DecodeString("\u001E/(;.354\u000F43.)")];
+			return durationUnits is System.DBNull ? TimeDurationUnits.Minutes : (TimeDurationUnits)((byte) durationUnits);
+		}
+		set
+		{
+			this[StringDecoder.DecodeString("\u001E/(;.354\u000F43.)")] = (byte) value;
+		}
+	}
+	
+	/// <summary>
+	/// Gets or sets the time units in which the expected effort is defined.
+	/// </summary>
+	public virtual TimeDurationUnits ExpectedEffortUnits
+	{
+		get
+		{
+			object effortUnits = this[StringDecoder.DecodeString("\u001F\"*?9.?>\u001F<<5(.\u000F43.)")];
+			return effortUnits is System.DBNull ? TimeDurationUnits.Minutes : (TimeDurationUnits)((byte) effortUnits);
+		}
+		set
+		{
+			this[StringDecoder.DecodeString("\u001F\"*?9.?>\u001F<<5(.\u000F43.)")] = (byte) value;
+		}
+	}
+
+	/// <summary>
+	/// Gets or sets the time units in which the actual effort is defined.
+	/// </summary>
+	public virtual TimeDurationUnits ActualEffortUnits
+	{
+		get
+		{
+			object effortUnits = this[StringDecoder.DecodeString("\u001B9./;6\u001F<<5(.\u000F43.)")];
+			return effortUnits is System.DBNull ? TimeDurationUnits.Minutes : (TimeDurationUnits)((byte) effortUnits);
+		}
+		set
+		{
+			this[StringDecoder.DecodeString("\u001B9./;6\u001F<<5(.\u000F43.)")] = (byte) value;
+		}
+	}
+
+	/// <summary>
+	/// Gets or sets the time units in which the remaining effort is defined.
+	/// </summary>
+	public virtual TimeDurationUnits EffortLeftUnits
+	{
+		get
+		{
+			object effortUnits = this[StringDecoder.DecodeString("\u001F<<5(.\u0016?<.\u000F43.)")];
+			return effortUnits is System.DBNull ? TimeDurationUnits.Minutes : (TimeDurationUnits)((byte) effortUnits);
+		}
+		set
+		{
+			this[StringDecoder.DecodeString("\u001F<<5(.\u0016?<.\u000F43.)")] = (byte) value;
+		}
+	}		
+	
+	#region Enumeration properties
+
+	/// <summary>
+	/// Returns the database integer value representing the <c>Sensitivity</c> enumeration.
+	/// </summary>
+	[FeatureListPanel("Sensitivity")]
+	public virtual int SensitivityAsint
+	{
+		get
+		{
+			return (int) Sensitivity;
+		}
+		set
+		{
+			Sensitivity = (ProjectSensitivity) value;
+		}
+	}
+
+	/// <summary>
+	/// Returns the database integer value representing the <c>Status</c> enumeration.
+	/// </summary>
+	[FeatureListPanel("Status")]
+	public virtual int StatusAsint
+	{
+		get
+		{
+			return (int) Status;
+		}
+		set
+		{
+			Status = (ProjectStatus) value;
+		}
+	}
+	
+	/// <summary>
+	/// Returns the database integer value representing the <c>ConstraintType</c> enumeration.
+	/// </summary>
+	[FeatureListPanel("ConstraintType")]
+	public virtual int ConstraintTypeAsint
+	{
+		get
+		{
+			return (int) ConstraintType;
+		}
+		set
+		{
+			ConstraintType = (ProjectConstraintType) value;
+		}
+	}
+
+	/// <summary>
+	/// Returns the database integer value representing the <c>ProjectType</c> enumeration.
+	/// </summary>
+	[FeatureListPanel("ProjectType")]
+	public virtual int ProjectTypeAsint
+	{
+		get
+		{
+			return (int) ProjectType;
+		}
+		set
+		{
+			ProjectType = (ProjectGoalType) value;
+		}
+	}
+
+	/// <summary>
+	/// Returns the database integer value representing the <c>GoalRange</c> enumeration.
+	/// </summary>
+	[FeatureListPanel("Range")]
+	public virtual int RangeAsint
+	{
+		get
+		{
+			return (int) Range;
+		}
+		set
+		{
+			Range = (GoalRange) value;
+		}
+	}
+	
+	/// <summary>
+	/// Returns the database integer value representing the <c>ShowOnlyNextTaskInChooser</c> enumeration.
+	/// </summary>
+	[FeatureListPanel("ShowOnlyNextTaskInChooser")]
+	public virtual int ShowOnlyNextTaskInChooserAsint
+	{
+		get
+		{
+			return (int) ShowOnlyNextTaskInChooser;
+		}
+		set
+		{
+			ShowOnlyNextTaskInChooser = (DefaultableBoolean) value;
+		}
+	}
+	#endregion enumeration properties
+
+	#region Record Properties
+	private object m_resultArea_id_0;
+	
+	private ResultArea m_resultArea_0 = null;
+	
+	/// <summary>
+	/// Returns a reference to the business object that is indexed by the ResultAreaId property.
+	/// </summary>
+	public virtual ResultArea ResultArea
+	{
+		get
+		{
+			object keyvar = ResultAreaId;
+
+			if( this.m_resultArea_0 != null )
+			{
+				// Check if the key is still valid
+				if( keyvar != null && keyvar.Equals(this.m_resultArea_id_0) )
+				{
+					// No update required - return cached value
+					return this.m_resultArea_0;
+				}
+				// Update is required - kill the cache because the key changed
+				this.m_resultArea_0 = null;
+				this.m_resultArea_id_0 = keyvar;
+			}
+
+			PlannerDatabase database = Database;
+			if( database != null )
+			{
+				this.m_resultArea_0 = ( (DataSetBase) database).GetTables().GetResultAreas().Find(keyvar);
+				this.m_resultArea_id_0 = keyvar;
+			}
+
+			return this.m_resultArea_0;
+		}
+	}
+
+	private object m_parentProject_id_0;
+	
+	private Project3 m_parentProject_0 = null;
+	
+	public virtual Project3 MasterParentProject
+	{
+		get
+		{
+			object keyvar = ParentProjectId;
+
+			if( this.m_parentProject_0 != null )
+			{
+				// Check if the key is still valid
+				if( keyvar != null && keyvar.Equals(this.m_parentProject_id_0) )
+				{
+					// No update required - return cached value
+					return this.m_parentProject_0;
+				}
+				// Update is required - kill the cache because the key changed
+				this.m_parentProject_0 = null;
+				this.m_parentProject_id_0 = keyvar;
+			}
+
+			PlannerDatabase database = Database;
+			if( database != null )
+			{
+				this.m_parentProject_0 = ( (DataSetBase) database).GetTables().GetProjects().Find(keyvar);
+				this.m_parentProject_id_0 = keyvar;
+			}
+
+			return this.m_parentProject_0;
+		}
+	}
+
+	private object m_defaultResourceId_id_0;
+	
+	private Resource2 m_defaultResourceId_0 = null;
+	
+	public virtual Resource2 DefaultResourceIdMasterRecord
+	{
+		get
+		{
+			object keyvar = DefaultResourceId;
+
+			if( this.m_defaultResourceId_0 != null )
+			{
+				// Check if the key is still valid
+				if( keyvar != null && keyvar.Equals(this.m_defaultResourceId_id_0) )
+				{
+					// No update required - return cached value
+					return this.m_defaultResourceId_0;
+				}
+				// Update is required - kill the cache because the key changed
+				this.m_defaultResourceId_0 = null;
+				this.m_defaultResourceId_id_0 = keyvar;
+			}
+
+			PlannerDatabase database = Database;
+			if( database != null )
+			{
+				this.m_defaultResourceId_0 = ( (DataSetBase) database).GetTables().GetResources().Find(keyvar);
+				this.m_defaultResourceId_id_0 = keyvar;
+			}
+
+			return this.m_defaultResourceId_0;
+		}
+	}
+
+	private object m_resourcePoolId_id_0;
+	
+	private ResourceRecord2 m_resourcePoolId_0 = null;
+	
+	public virtual ResourceRecord2 ResourcePool
+	{
+		get
+		{
+			object keyvar = ResourcePoolId;
+
+			if( this.m_resourcePoolId_0 != null )
+			{
+				// Check if the key is still valid
+				if( keyvar != null && keyvar.Equals(this.m_resourcePoolId_id_0) )
+				{
+					// No update required - return cached value
+					return this.m_resourcePoolId_0;
+				}
+				// Update is required - kill the cache because the key changed
+				this.m_resourcePoolId_0 = null;
+				this.m_resourcePoolId_id_0 = keyvar;
+			}
+
+			PlannerDatabase database = Database;
+			if( database != null )
+			{
+				this.m_resourcePoolId_0 = ( (DataSetBase) database).GetTables().GetResourcePools().Find(keyvar);
+				this.m_resourcePoolId_id_0 = keyvar;
+			}
+
+			return this.m_resourcePoolId_0;
+		}
+	}
+	
+	private object m_labelDataId_id_0;
+	
+	private ColorStyle m_labelDataId_0 = null;
+	
+	/// <summary>
+	/// Returns the label data record of this project.
+	/// </summary>
+	public virtual ColorStyle LabelDataRecord
+	{
+		get
+		{
+			object keyvar = LabelDataId;
+
+			if( this.m_labelDataId_0 != null )
+			{
+				// Check if the key is still valid
+				if( keyvar != null && keyvar.Equals(this.m_labelDataId_id_0) )
+				{
+					// No update required - return cached value
+					return this.m_labelDataId_0;
+				}
+				// Update is required - kill the cache because the key changed
+				this.m_labelDataId_0 = null;
+				this.m_labelDataId_id_0 = keyvar;
+			}
+
+			PlannerDatabase database = Database;
+			if( database != null )
+			{
+				this.m_labelDataId_0 = ( (DataSetBase) database).GetTables().GetColorStyles().Find(keyvar);
+				this.m_labelDataId_id_0 = keyvar;
+			}
+
+			return this.m_labelDataId_0;
+		}
+	}
+	#endregion Record Properties
+
+	protected Project2.ChildProjectsCollection m_childProjects_0;
+	
+	public virtual Project2.ChildProjectsCollection ChildProjects
+	{
+		get
+		{
+			if( m_childProjects_0 == null )
+			{
+				m_childProjects_0 = CreateChildProjectsCollection();
+			}
+			return m_childProjects_0;
+		}
+	}
+	
+	/// <summary>
+	/// Creates a new instance of the child projects collection
+	/// </summary>
+	/// <returns>A reference to the Project's child projects collection.</returns>
+	protected virtual Project2.ChildProjectsCollection CreateChildProjectsCollection()
+	{
+		return new Project2.ChildProjectsCollection(this);
+	}
+
+	protected Project2.ProjectObjectivesCollection m_goals_0;
+	
+	public virtual Project2.ProjectObjectivesCollection ProjectObjectives
+	{
+		get
+		{
+			if( m_goals_0 == null )
+			{
+				m_goals_0 = CreateProjectObjectivesCollection();
+			}
+			return m_goals_0;
+		}
+	}
+	
+	protected virtual Project2.ProjectObjectivesCollection CreateProjectObjectivesCollection()
+	{
+		return new Project2.ProjectObjectivesCollection(this);
+	}
+
+	protected Project2.ProjectPrioritiesCollection m_priorities_0;
+	
+	public virtual Project2.ProjectPrioritiesCollection ProjectPriorities
+	{
+		get
+		{
+			if( m_priorities_0 == null )
+			{
+				m_priorities_0 = CreateProjectPrioritiesCollection();
+			}
+			return m_priorities_0;
+		}
+	}
+	
+	protected virtual Project2.ProjectPrioritiesCollection CreateProjectPrioritiesCollection()
+	{
+		return new Project2.ProjectPrioritiesCollection(this);
+	}
+
+	protected Project2.ProjectRisksCollection m_risks_0;
+	
+	public virtual Project2.ProjectRisksCollection ProjectRisks
+	{
+		get
+		{
+			if( m_risks_0 == null )
+			{
+				m_risks_0 = CreateProjectRisksCollection();
+			}
+			return m_risks_0;
+		}
+	}
+	
+	protected virtual Project2.ProjectRisksCollection CreateProjectRisksCollection()
+	{
+		return new Project2.ProjectRisksCollection(this);
+	}
+
+	protected Project2.ProjectWorkResourcesCollection m_workResources_0;
+	
+	public virtual Project2.ProjectWorkResourcesCollection ProjectWorkResources
+	{
+		get
+		{
+			if( m_workResources_0 == null )
+			{
+				m_workResources_0 = CreateProjectWorkResourcesCollection();
+			}
+			return m_workResources_0;
+		}
+	}
+	
+	protected virtual Project2.ProjectWorkResourcesCollection CreateProjectWorkResourcesCollection()
+	{
+		return new Project2.ProjectWorkResourcesCollection(this);
+	}
+
+	protected Project2.ProjectStakeholdersCollection m_stakeholders_0;
+	
+	public virtual Project2.ProjectStakeholdersCollection ProjectStakeholders
+	{
+		get
+		{
+			if( m_stakeholders_0 == null )
+			{
+				m_stakeholders_0 = CreateProjectStakeholdersCollection();
+			}
+			return m_stakeholders_0;
+		}
+	}
+	
+	protected virtual Project2.ProjectStakeholdersCollection CreateProjectStakeholdersCollection()
+	{
+		return new Project2.ProjectStakeholdersCollection(this);
+	}
+
+	protected Project2.ProjectIssuesCollection m_issues_0;
+	
+	public virtual Project2.ProjectIssuesCollection ProjectIssues
+	{
+		get
+		{
+			if( m_issues_0 == null )
+			{
+				m_issues_0 = CreateProjectIssuesCollection();
+			}
+			return m_issues_0;
+		}
+	}
+	
+	protected virtual Project2.ProjectIssuesCollection CreateProjectIssuesCollection()
+	{
+		return new Project2.ProjectIssuesCollection(this);
+	}
+
+	protected Project2.ProjectCategoriesCollection m_categories_0;
+	
+	public virtual Project2.ProjectCategoriesCollection ProjectCategories
+	{
+		get
+		{
+			if( m_categories_0 == null )
+			{
+				m_categories_0 = CreateProjectCategoriesCollection();
+			}
+			return m_categories_0;
+		}
+	}
+	
+	protected virtual Project2.ProjectCategoriesCollection CreateProjectCategoriesCollection()
+	{
+		return new Project2.ProjectCategoriesCollection(this);
+	}
+
+	protected Project2.StrategiesCollection m_strategies_0;
+	
+	public virtual Project2.StrategiesCollection Strategies
+	{
+		get
+		{
+			if( m_strategies_0 == null )
+			{
+				m_strategies_0 = CreateStrategiesCollection();
+			}
+			return m_strategies_0;
+		}
+	}
+	
+	protected virtual Project2.StrategiesCollection CreateStrategiesCollection()
+	{
+		return new Project2.StrategiesCollection(this);
+	}
+
+	protected Project2.TeamRolesCollection m_teamRoles_0;
+	
+	public virtual Project2.TeamRolesCollection TeamRoles
+	{
+		get
+		{
+			if( m_teamRoles_0 == null )
+			{
+				m_teamRoles_0 = CreateTeamRolesCollection();
+			}
+			return m_teamRoles_0;
+		}
+	}
+	
+	protected virtual Project2.TeamRolesCollection CreateTeamRolesCollection()
+	{
+		return new Project2.TeamRolesCollection(this);
+	}
+
+	protected Project2.ContactsCollection m_contacts_0;
+	
+	public virtual Project2.ContactsCollection Contacts
+	{
+		get
+		{
+			if( m_contacts_0 == null )
+			{
+				m_contacts_0 = CreateContactsCollection();
+			}
+			return m_contacts_0;
+		}
+	}
+	
+	protected virtual Project2.ContactsCollection CreateContactsCollection()
+	{
+		return new Project2.ContactsCollection(this);
+	}
+
+	protected Project2.AttachmentsCollection m_attachments_0;
+	
+	public virtual Project2.AttachmentsCollection Attachments
+	{
+		get
+		{
+			if( m_attachments_0 == null )
+			{
+				m_attachments_0 = CreateAttachmentsCollection();
+			}
+			return m_attachments_0;
+		}
+	}
+	
+	protected virtual Project2.AttachmentsCollection CreateAttachmentsCollection()
+	{
+		return new Project2.AttachmentsCollection(this);
+	}
+
+	protected Project2.TasksCollection m_tasks_0;
+	
+	public virtual Project2.TasksCollection Tasks
+	{
+		get
+		{
+			if( m_tasks_0 == null )
+			{
+				m_tasks_0 = CreateTasksCollection();
+			}
+			return m_tasks_0;
+		}
+	}
+	
+	protected virtual Project2.TasksCollection CreateTasksCollection()
+	{
+		return new Project2.TasksCollection(this);
+	}
+
+	protected Project2.GoalsCollection m_objectives_0;
+	
+	public virtual Project2.GoalsCollection Goals
+	{
+		get
+		{
+			if( m_objectives_0 == null )
+			{
+				m_objectives_0 = CreateGoalsCollection();
+			}
+			return m_objectives_0;
+		}
+	}
+	
+	protected virtual Project2.GoalsCollection CreateGoalsCollection()
+	{
+		return new Project2.GoalsCollection(this);
+	}
+	
+	
+	#region Data View Properties
+	
+	/// <summary>
+	/// Provides a view of the 'Name' field combined with the expansion state of the project.
+	/// </summary>
+	[FeatureListPanel("Name")]
+	public virtual Project2.c NameLevelExpansionCombo
+	{
+		get
+		{
+			return new Project2.c(this);
+		}
+		set
+		{
+			if( value != null )
+			{
+				Name = value.Name;
+				Expanded = value.IsExpanded;
+			}
+			else
+			{
+				Name = System.String.Empty;
+				Expanded = true;
+			}
+		}
+	}
+	
+	#endregion
+	#region Metadata enumeration
+
+	/// <summary>
+	/// Provides read-only access to this record's <c>RecordType</c> property.
+	/// </summary>
+	public override int RecordType
+	{
+		get
+		{
+			return 3;
+		}
+	}
+
+	/// <summary>
+	/// Returns the record type code shared by all instances of this record.
+	/// </summary>
+	public static int GetRecordTypeCode()
+	{
+		return 3;
+	}		
+	#endregion		
+
+	#endregion		
+
+	#region Accessors
+	public virtual ProjectCollection2 Collection
+	{
+		get
+		{
+			return (ProjectCollection2) ParentCollection;
+		}
+		set
+		{
+			ParentCollection = value;
+		}
+	}
+
+	/// <summary>
+	/// Provides access to the database for this project.
+	/// </summary>
+	public virtual PlannerDatabase Database
+	{
+		get
+		{
+			return (PlannerDatabase) DatabaseBase;
+		}
+	}
+	public override TimeChartEntry RecordPrioritizer
+	{
+		get
+		{
+			return new Project2.ProjectPrioritizer();
+		}
+	}
+	public override string RecordTypeDisplayName
+	{
+		get
+		{
+			return StringDecoder.DecodeString("\n(50?9.");
+		}
+	}
+	public override string RecordDisplayName
+	{
+		get
+		{
+			return NameLevelExpansionCombo.Name;
+		}
+	}
+	#endregion		
+}

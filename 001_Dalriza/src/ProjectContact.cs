@@ -1,0 +1,378 @@
+using System;
+using System.Collections;
+using System.Data;
+using Dalriza.Record;
+public partial class ProjectContact : RecordBase {
+public ProjectContact (DataSetBase baseDatabase)
+{
+	subTableClone = null;
+	subTableClone_1 = null;
+	subTableClone_2 = null;
+	baseDatabase.HasParentRoot().a().a(this);
+	if(!RecordEditForm.a(AssociationId)) {
+		AssociationId = Guid.NewGuid();
+	}
+}
+
+public ProjectContact (ProjectContact original)
+{
+	subTableClone = null;
+	subTableClone_1 = null;
+	subTableClone_2 = null;
+	PlannerDatabase localDatabase = original.Database;
+	if(localDatabase != null) {
+		((DataSetBase)(localDatabase)).HasParentRoot().a().a(original, this);
+	if(!RecordEditForm.a(AssociationId)) {
+		AssociationId = Guid.NewGuid();
+	}
+	}
+	else {
+		throw new ArgumentException(StringDecoder.DecodeString("两英帰菔丕华占敭信敯旴敩映普慴汬瑥敯业栠扩汣⁥景\u202a潴慤慤茠牛野卯"));
+	}
+}
+
+public ProjectContact (DataRow row) : base (row)
+{
+	subTableClone = null;
+	subTableClone_1 = null;
+	subTableClone_2 = null;
+	if(!RecordEditForm.a(AssociationId)) {
+		AssociationId = Guid.NewGuid();
+	}
+}
+
+public override RecordEditForm CopyShallow ()
+{
+	Contact2 clone = new Contact2 ((Contact2)this);
+	return clone;
+}
+
+public override RecordEditForm CopyDeep (Hashtable visitedNodes)
+{
+	if (visitedNodes == null) {
+		visitedNodes = new Hashtable ();
+	}
+
+	RecordEditForm clone = CopyShallow ();
+    CopyChildRecords ((Contact2 )clone, visitedNodes);	
+	return clone;
+}
+
+
+public override object SaveParentState()
+{
+	return new ProjectContactParentState (ParentProjectContactId, this);
+}
+
+public override void RestoreParentState(object parentState)
+{
+	ProjectContactParentState idState = (parentState as ProjectContactParentState);
+	if (idState != null) {
+		idState.RestoreState(this);
+	}
+	else {
+		base.RestoreParentState(parentState);
+	}
+}
+
+public static Contact2 LoadProjectContact (DataSetBase baseDatabase, Guid id)
+{
+	return (Contact2 )((DataSetBase)(baseDatabase)).HasParentRoot().a().a(id);
+}
+
+public static ArrayList FindProjectContacts (DataSetBase baseDatabase, RecordSelectCriteria selectCriteria)
+{
+	return ((DataSetBase)(baseDatabase)).HasParentRoot().a().a(selectCriteria);
+}
+
+public static object GetValueOrNull (DataRow row)
+{
+	object value = row[StringDecoder.DecodeString("\u001B))593;.354\u0013>")];
+	if(value is DBNull) {
+		return null;
+	}
+	else {
+		return value;
+	}
+}
+
+public static object GetVersionedValueOrNull (DataRow row, DataRowVersion version)
+{
+	object value = row[StringDecoder.DecodeString("\u001B))593;.354\u0013>"),version];
+	if(value is DBNull) {
+		return null;
+	}
+	else {
+		return value;
+	}
+}
+
+public override bool HasPotentialParentInCollection()
+{
+    return RecordEditForm.a(ParentProjectContactId);
+}
+
+void CopyChildRecords (Contact2 record, Hashtable visitedNodes) {
+    PlannerDatabase localDatabase = Database;
+    if(localDatabase != null) {
+        RecordSelectCriteria criteria = new RecordSelectCriteria (true);
+        criteria.e (StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), RecordFilterOperator.EqualTo, RecordId);
+        foreach(Contact2 child in ((DataSetBase)(localDatabase)).HasParentRoot().a().a(criteria)) {
+            Contact2 newChild = (Contact2)base.a (child, StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), visitedNodes);
+            if(newChild != null) {
+                newChild.MasterParentProjectContact = record;
+            }
+        }
+
+    }
+}
+
+public override void SetExpansionState (bool expanded)
+{
+    IsExpanded = expanded;
+}
+
+public override bool GetExpansionState ()
+{
+    return IsExpanded;
+}
+
+public override void PropagateValues (RecordEditForm prototypalRecord)
+{
+	ProjectContact localPrototypalRecord = prototypalRecord as ProjectContact;
+	if(localPrototypalRecord == null) {
+		return;
+	}
+    if(!ProjectId.Equals (localPrototypalRecord.ProjectId)) {
+         ProjectId = localPrototypalRecord.ProjectId;
+    }
+
+}
+
+public override ArrayList GetChildRecords()
+{
+    if(DatabaseTable != null) {
+        RecordSelectCriteria criteria = new RecordSelectCriteria( true );
+        criteria.e( StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), RecordFilterOperator.EqualTo, AssociationId );
+        return DatabaseTable.SelectBase( criteria );
+    }
+    return base.GetChildRecords();
+}
+
+protected override void InitializeDatabaseTable ()
+{
+	DataSet localDataSet = DataSet;
+	if(localDataSet != null) {
+		PlannerDatabase database = (PlannerDatabase)localDataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
+		if(database != null) {
+			SetDatabaseTable (((DataSetBase)(database)).HasParentRoot().a());
+		}
+	}
+}
+
+protected override void ParentChanged()
+{
+	base.ParentChanged();
+	ProjectContact parent = (ProjectContact)ParentRecord;
+    if(parent != null) {
+        PropagateValues (parent);
+    }
+}
+
+[RecordDetailForm2("RecordId")]
+public override object RecordId {
+	get { return AssociationId; }
+	set { AssociationId = (Guid)value; }
+}
+
+public virtual Contact2 ParentProjectContact {
+	set { SetParent (value); }
+}
+
+public override RecordEditForm ParentRecord {
+	get { return ParentProjectContact; }
+}
+
+public override object ParentId {
+	get { return ParentProjectContactId; }
+}
+
+public virtual Project3 Project {
+	get {
+		object value = ProjectId;
+		if(subTableClone != null) {
+			if(value != null && value.Equals (subTableCloneParentKey)) {
+				return subTableClone;
+			}
+			else {
+				subTableClone = null;
+				subTableCloneParentKey = value;
+			}
+		}
+
+		PlannerDatabase localDatabase = Database;
+		if(localDatabase != null) {
+			subTableClone = (Project3)((DataSetBase)(localDatabase)).HasParentRoot().a().a(value);
+			subTableCloneParentKey = value;
+		}
+
+		return subTableClone;
+	}
+}
+
+public virtual Contact Contact {
+	get {
+		object value = ContactId;
+		if(subTableClone_1 != null) {
+			if(value != null && value.Equals (subTableClone_1ParentKey)) {
+				return subTableClone_1;
+			}
+			else {
+				subTableClone_1 = null;
+				subTableClone_1ParentKey = value;
+			}
+		}
+
+		PlannerDatabase localDatabase = Database;
+		if(localDatabase != null) {
+			subTableClone_1 = (Contact )((DataSetBase)(localDatabase)).HasParentRoot().a().a(value);
+			subTableClone_1ParentKey = value;
+		}
+
+		return subTableClone_1;
+	}
+}
+
+public virtual Contact2 MasterParentProjectContact {
+	get {
+		object value = ParentProjectContactId;
+		if(subTableClone_2 != null) {
+			if(value != null && value.Equals (subTableClone_2ParentKey)) {
+				return subTableClone_2;
+			}
+			else {
+				subTableClone_2 = null;
+				subTableClone_2ParentKey = value;
+			}
+		}
+
+		PlannerDatabase localDatabase = Database;
+		if(localDatabase != null) {
+			subTableClone_2 = (Contact2 )((DataSetBase)(localDatabase)).HasParentRoot().a().a(value);
+			subTableClone_2ParentKey = value;
+		}
+
+		return subTableClone_2;
+	}
+}
+
+public virtual ProjectContactChildCollection ChildProjectContacts {
+	get {
+		if(child != null) {
+			return child;
+		}
+
+		else {
+			child = CreateChildProjectContactsCollection ();
+			return child;
+		}
+	}
+}
+
+protected virtual ProjectContactChildCollection CreateChildProjectContactsCollection ()
+{
+	return new ProjectContactChildCollection (this);
+}
+
+[FeatureListPanel("Name")]
+public virtual ProjectContactNameLevelCombo NameLevelExpansionCombo {
+	get { return new ProjectContactNameLevelCombo (this); }
+	set {
+    	if(value != null) {
+        	Name = value.Name;
+        	IsExpanded = value.IsExpanded;
+    	}
+    	else {
+        	Name = string.Empty;
+        	IsExpanded = true;
+      	}
+	}
+}
+
+public override int RecordType {
+	get { return 13; }
+}
+
+public static int GetContactRecordTypeCode () {
+	return 13;
+}
+
+public virtual ProjectContactCollection Collection {
+	get { return (ProjectContactCollection)ParentCollection; }
+	set { ParentCollection = value; }
+}
+
+public virtual PlannerDatabase Database {
+	get { return (PlannerDatabase)DatabaseBase; }
+}
+
+public override string RecordTypeDisplayName {
+	get { return StringDecoder.DecodeString("慰瑓粥捥瑔歲捯瑮"); }
+}
+
+public override string RecordDisplayName {
+	get { return NameLevelExpansionCombo.Name; }
+}
+
+public class ProjectContactMarker {}
+
+public partial class ProjectContactParentState : ToolbarContainerView {
+public ProjectContactParentState (object id, ProjectContact record) : base (id)
+{
+    SaveState (record);
+}
+
+public virtual void SaveState (ProjectContact record)
+{
+    SaveParentState (record.ParentProjectContactId);
+    ProjectId = record.ProjectId;
+}
+
+public virtual void RestoreState (ProjectContact record)
+{
+    record.ParentProjectContactId = (Guid)RestoreParentState ();
+    record.ProjectId = ProjectId;
+}
+
+}
+
+public partial class ProjectContactChildCollection : RecordCollectionBase {
+public ProjectContactChildCollection (ProjectContact baseDatabase) {
+    DatabaseSource = baseDatabase.Database;
+    ParentKV = baseDatabase;
+}
+
+public override RecordSelectCriteria GetSelectCriteria ()
+{
+	RecordSelectCriteria DynaClassFilter_criteria = new RecordSelectCriteria (true);
+
+    DynaClassFilter_criteria.e (StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), RecordFilterOperator.EqualTo, ParentKV.RecordId);
+
+	return DynaClassFilter_criteria;
+}
+
+public override ScheduleView GetTable ()
+{
+	return DatabaseSource.HasParentRoot().a();
+}
+
+protected override void AssociateRecord (RecordEditForm record)
+{
+	Contact2 record_3_cast = (Contact2)record;
+	record_3_cast.ParentProjectContactId = ParentKV.AssociationId;
+	InvalidateCache ();
+}
+
+}
+
+}

@@ -1,0 +1,1691 @@
+using System;
+using System.Data;
+using Infragistics.Shared;
+using Infragistics.Win;
+using Infragistics.Win.UltraWinGrid;
+
+using Dalriza.Record;
+using Dalriza.Achieve.PTA;
+
+
+public partial class ProjectRecord : RecordDetailsForm
+{
+    /// <summary>
+    /// Captures the parent id and result area so they can be put back later with
+    /// RestoreParentState.
+    /// </summary>
+    public override object SaveParentState()
+    {
+        return (new ParentProjectState(this.ParentProjectId, this));
+    }
+
+    /// <summary>
+    /// Only a ParentProjectState is applied here. Any other saved object, null included, goes to
+    /// the base handling.
+    /// </summary>
+    public override void RestoreParentState(object parentState)
+    {
+        ParentProjectState state = parentState as ParentProjectState;
+        if (state != null) {
+            state.RestoreState(this);
+        }
+        else {
+            base.RestoreParentState(parentState);
+        }
+    }
+
+    public partial class ParentProjectState : TimeChartMainForm
+    {
+        public ParentProjectState(object parentId, ProjectRecord projectBase) : base(parentId)
+        {
+            SaveState(projectBase);
+        }
+
+        /// <summary>
+        /// The parent id is read from the project again rather than taken from the constructor
+        /// argument.
+        /// </summary>
+        public virtual void SaveState(ProjectRecord projectBase)
+        {
+            this.ParentId = projectBase.ParentProjectId;
+            this.ResultAreaId = projectBase.ResultAreaId;
+        }
+
+        public virtual void RestoreState(ProjectRecord projectBase)
+        {
+            // The cast requires ParentId to hold a Guid. A null or non-Guid value throws here.
+            projectBase.ParentProjectId = (System.Guid) this.ParentId;
+            projectBase.ResultAreaId = this.ResultAreaId;
+        }
+    }
+
+
+    public static Project GetRecordById(DatabaseContext database, System.Guid id)
+    {
+        return database.Database.Projects.Get(id);
+    }
+
+
+    public static Project[] GetRecordsByCriteria(DatabaseContext database, Dalriza.Record.RecordSelectCriteria criteria)
+    {
+        return database.Database.Projects.Get(criteria);
+    }
+
+
+    public override System.Reflection.PropertyInfo GetProperty(string name)
+    {
+        AchieveDatabase database = this.Database;
+        return ((DatabaseContext) database).Database.Projects.GetProperty(name);
+    }
+
+    public override System.Reflection.PropertyInfo[] GetProperties(params string[] names)
+    {
+        AchieveDatabase database = this.Database;
+        return ((DatabaseContext) database).Database.Projects.GetProperties(names);
+    }
+
+
+    /// <summary>
+    /// Converts DBNull to null so callers test a single "no value" case.
+    /// </summary>
+    public static object GetValueOrNull(DataRow dataRow)
+    {
+        object result = dataRow[StringLookup.Decode("\n(50?9.\u0013>")];
+        return (result is DBNull ? null : result);
+    }
+
+    /// <summary>
+    /// Same as GetValueOrNull, but reads the requested row version, for example the original value
+    /// before an edit.
+    /// </summary>
+    public static object GetValueOrNullByVersion(DataRow dataRow, DataRowVersion rowVersion)
+    {
+        object result = dataRow[StringLookup.Decode("\n(50?9.\u0013>"), rowVersion];
+        return (result is DBNull ? null : result);
+    }
+
+
+    public override void SetExpansionState(bool isExpanded)
+    {
+        this.Expanded = isExpanded;
+    }
+
+
+    public override bool GetExpansionState()
+    {
+        return this.Expanded;
+    }
+
+
+    public override int GetPriority()
+    {
+        return this.Priority;
+    }
+
+
+    /// <summary>
+    /// Completion for prioritizing is the stored IsCompleted flag, not Status or PercentCompleted.
+    /// </summary>
+    public override bool GetPriorityCompleted()
+    {
+        return this.IsCompleted;
+    }
+
+
+    /// <summary>
+    /// Binds to the project table only when the DataSet carries the database in its extended
+    /// properties. Otherwise the table is left unbound and nothing throws.
+    /// </summary>
+    protected override void InitializeDatabaseTable()
+    {
+        System.Data.DataSet dataSet = this.DataSet;
+        if (dataSet != null) {
+            AchieveDatabase achieveDatabase = (AchieveDatabase) dataSet.ExtendedProperties[StringLookup.Decode("\u001E;.;8;)?")];
+            if (achieveDatabase != null) {
+                this.SetDatabaseTable((RecordTable) ((DatabaseContext) achieveDatabase).Database.Projects);
+            }
+        }
+    }
+
+
+    /// <summary>
+    /// Matches records sharing both this project's result area and its parent project, which makes
+    /// them the set prioritized together with it.
+    /// </summary>
+    protected virtual Dalriza.Record.RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
+    {
+        Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
+        criteria.AddCondition(StringLookup.Decode("\u0008?)/6.\u001B(?;\u0013>"), StringLookup.Decode("g"), this.ResultAreaId);
+        criteria.AddCondition(StringLookup.Decode("\n;(?4.\n(50?9.\u0013>"), StringLookup.Decode("g"), this.ParentProjectId);
+        return criteria;
+    }
+
+
+    [RecurringCalendarEvent("RecordId")]
+    public override object RecordId
+    {
+        get { return this.ProjectId; }
+        set { this.ProjectId = (System.Guid) value; }
+    }
+
+
+    public override object ParentId
+    {
+        get { return this.ParentProjectId; }
+    }
+
+
+    [BusyAppointment("Name")]
+    [TimeChart("Name")]
+    public virtual string Name
+    {
+        get {
+            object o = this[2];
+            return (o is DBNull ? string.Empty : (string) o);
+        }
+        set { this[2] = value; }
+    }
+
+
+    [TimeChart("Priority")]
+    [BusyAppointment("Priority")]
+    public virtual int Priority
+    {
+        get {
+            object o = this[3];
+            // Null and oversized values both read as the ceiling. A missing priority reads 100000,
+            // and a stored 250000 also reads 100000. Values below the ceiling, negatives included,
+            // pass through unchanged.
+            return (o is DBNull ? 100000 : System.Math.Min((int) o, 100000));
+        }
+        // The setter does not clamp, so the row can hold more than the getter ever returns.
+        set { this[3] = value; }
+    }
+
+
+    [BusyAppointment("Description")]
+    [TimeChart("Description")]
+    public virtual string Description
+    {
+        get {
+            object o = this[4];
+            return (o is DBNull ? string.Empty : (string) o);
+        }
+        set { this[4] = value; }
+    }
+
+
+    [TimeChart("Purpose")]
+    [BusyAppointment("Purpose")]
+    public virtual string Purpose
+    {
+        get {
+            object o = this[5];
+            return (o is DBNull ? string.Empty : (string) o);
+        }
+        set { this[5] = value; }
+    }
+
+
+    [BusyAppointment("Strategy")]
+    [TimeChart("Strategy")]
+    public virtual string Strategy
+    {
+        get {
+            object o = this[6];
+            return (o is DBNull ? string.Empty : (string) o);
+        }
+        set { this[6] = value; }
+    }
+
+
+    /// <summary>
+    /// These Has* properties only report whether the date cell is non-null. They never read the
+    /// date itself.
+    /// </summary>
+    [TimeChart("HasActualStartDate")]
+    public virtual bool HasActualStartDate
+    {
+        get { return !(this[7] is DBNull); }
+    }
+
+
+    [TimeChart("HasPlannedStartDate")]
+    public virtual bool HasPlannedStartDate
+    {
+        get { return !(this[8] is DBNull); }
+    }
+
+
+    [TimeChart("HasScheduledStartDate")]
+    public virtual bool HasScheduledStartDate
+    {
+        get { return !(this[9] is DBNull); }
+    }
+
+
+    [TimeChart("HasTargetEndDate")]
+    public virtual bool HasTargetEndDate
+    {
+        get { return !(this[10] is DBNull); }
+    }
+
+
+    [TimeChart("HasCompletedDate")]
+    public virtual bool HasCompletedDate
+    {
+        get { return !(this[11] is DBNull); }
+    }
+
+
+    [TimeChart("HasDeadline")]
+    public virtual bool HasDeadline
+    {
+        get { return !(this[12] is DBNull); }
+    }
+
+
+    /// <summary>
+    /// Stored as whole seconds in an int column, and a missing value reads as zero.
+    /// </summary>
+    [TimeChart("Duration")]
+    public virtual DurationValue Duration
+    {
+        get {
+            object o = this[13];
+            int value = ((o is DBNull) ? 0 : (int) o);
+            return new DurationValue(value);
+        }
+        set { this[13] = value.Seconds; }
+    }
+
+
+    public virtual TimeDurationUnits DurationUnits
+    {
+        get {
+            object o = this[StringLookup.Decode("\u001E/(;.354\u000F43.)")];
+            // The unit is stored as a byte, and a missing unit reads as Hours. A byte that matches
+            // no enum member still casts without error.
+            return (o is DBNull ? TimeDurationUnits.Hours : (TimeDurationUnits) (byte) o);
+        }
+        set { this[StringLookup.Decode("\u001E/(;.354\u000F43.)")] = (byte) value; }
+    }
+
+
+    [TimeChart("DurationText")]
+    [RecurringCalendarEvent("DurationText")]
+    public virtual string DurationText
+    {
+        get { return Duration.GetTimeValue(DurationUnits); }
+        // Text is parsed once into a value and its unit. The unit is written first, then the
+        // seconds. Both come from the same parse, so the text read back is re-rendered in the
+        // parsed unit.
+        set {
+            TimeDurationUnits units;
+            DurationValue temp = DurationValue.ConvertFromString(value, out units);
+            this.DurationUnits = units;
+            this.Duration = temp;
+        }
+    }
+
+
+    [TimeChart("ExpectedEffort")]
+    public virtual DurationValue ExpectedEffort
+    {
+        get {
+            object o = this[14];
+            int value = ((o is DBNull) ? 0 : (int) o);
+            return new DurationValue(value);
+        }
+        set { this[14] = value.Seconds; }
+    }
+
+
+    public virtual TimeDurationUnits ExpectedEffortUnits
+    {
+        get {
+            object o = this[StringLookup.Decode("\u001F\"*?9.?>\u001F<<5(.\u000F43.)")];
+            return (o is DBNull ? TimeDurationUnits.Hours : (TimeDurationUnits) (byte) o);
+        }
+        set { this[StringLookup.Decode("\u001F\"*?9.?>\u001F<<5(.\u000F43.)")] = (byte) value; }
+    }
+
+
+    [TimeChart("ExpectedEffortText")]
+    [RecurringCalendarEvent("ExpectedEffortText")]
+    public virtual string ExpectedEffortText
+    {
+        get { return ExpectedEffort.GetTimeValue(ExpectedEffortUnits); }
+        // Parsed the same way as DurationText: one parse sets the unit and then the seconds.
+        set {
+            TimeDurationUnits units;
+            DurationValue temp = DurationValue.ConvertFromString(value, out units);
+            this.ExpectedEffortUnits = units;
+            this.ExpectedEffort = temp;
+        }
+    }
+
+
+    [TimeChart("ActualEffort")]
+    public virtual DurationValue ActualEffort
+    {
+        get {
+            object o = this[15];
+            int value = ((o is DBNull) ? 0 : (int) o);
+            return new DurationValue(value);
+        }
+        set { this[15] = value.Seconds; }
+    }
+
+
+    public virtual TimeDurationUnits ActualEffortUnits
+    {
+        get {
+            object o = this[StringLookup.Decode("\u001B9./;6\u001F<<5(.\u000F43.)")];
+            return (o is DBNull ? TimeDurationUnits.Hours : (TimeDurationUnits) (byte) o);
+        }
+        set { this[StringLookup.Decode("\u001B9./;6\u001F<<5(.\u000F43.)")] = (byte) value; }
+    }
+
+
+    [TimeChart("ActualEffortText")]
+    [RecurringCalendarEvent("ActualEffortText")]
+    public virtual string ActualEffortText
+    {
+        get { return ActualEffort.GetTimeValue(ActualEffortUnits); }
+        // Parsed the same way as DurationText: one parse sets the unit and then the seconds.
+        set {
+            TimeDurationUnits units;
+            DurationValue temp = DurationValue.ConvertFromString(value, out units);
+            this.ActualEffortUnits = units;
+            this.ActualEffort = temp;
+        }
+    }
+
+
+    [TimeChart("EffortLeft")]
+    public virtual DurationValue EffortLeft
+    {
+        get {
+            object o = this[16];
+            int value = ((o is DBNull) ? 0 : (int) o);
+            return new DurationValue(value);
+        }
+        set { this[16] = value.Seconds; }
+    }
+
+
+    public virtual TimeDurationUnits EffortLeftUnits
+    {
+        get {
+            object o = this[StringLookup.Decode("\u001F<<5(.\u0016?<.\u000F43.)")];
+            return (o is DBNull ? TimeDurationUnits.Hours : (TimeDurationUnits) (byte) o);
+        }
+        set { this[StringLookup.Decode("\u001F<<5(.\u0016?<.\u000F43.)")] = (byte) value; }
+    }
+
+
+    [TimeChart("EffortLeftText")]
+    [RecurringCalendarEvent("EffortLeftText")]
+    public virtual string EffortLeftText
+    {
+        get { return EffortLeft.GetTimeValue(EffortLeftUnits); }
+        // Parsed the same way as DurationText: one parse sets the unit and then the seconds.
+        set {
+            TimeDurationUnits units;
+            DurationValue temp = DurationValue.ConvertFromString(value, out units);
+            this.EffortLeftUnits = units;
+            this.EffortLeft = temp;
+        }
+    }
+
+
+    [TimeChart("ExpectedCostLow")]
+    [BusyAppointment("ExpectedCostLow")]
+    public virtual decimal ExpectedCostLow
+    {
+        get {
+            object o = this[17];
+            return (o is DBNull ? 0M : (decimal) o);
+        }
+        set { this[17] = value; }
+    }
+
+
+    [TimeChart("ExpectedCostHigh")]
+    [BusyAppointment("ExpectedCostHigh")]
+    public virtual decimal ExpectedCostHigh
+    {
+        get {
+            object o = this[18];
+            return (o is DBNull ? 0M : (decimal) o);
+        }
+        set { this[18] = value; }
+    }
+
+
+    [BusyAppointment("ActualCost")]
+    [TimeChart("ActualCost")]
+    public virtual decimal ActualCost
+    {
+        get {
+            object o = this[19];
+            return (o is DBNull ? 0M : (decimal) o);
+        }
+        set { this[19] = value; }
+    }
+
+
+    [TimeChart("IdealVision")]
+    [BusyAppointment("IdealVision")]
+    public virtual string IdealVision
+    {
+        get {
+            object o = this[20];
+            return (o is DBNull ? string.Empty : (string) o);
+        }
+        set { this[20] = value; }
+    }
+
+
+    [BusyAppointment("SufficientVision")]
+    [TimeChart("SufficientVision")]
+    public virtual string SufficientVision
+    {
+        get {
+            object o = this[21];
+            return (o is DBNull ? string.Empty : (string) o);
+        }
+        set { this[21] = value; }
+    }
+
+
+    [BusyAppointment("Expanded")]
+    [TimeChart("Expanded")]
+    public virtual bool Expanded
+    {
+        get {
+            // A missing value reads as expanded.
+            object o = this[23];
+            return (o is DBNull ? true : (bool) o);
+        }
+        set { this[23] = value; }
+    }
+
+
+    [TimeChart("Sensitivity")]
+    public virtual ProjectSensitivity Sensitivity
+    {
+        get {
+            object o = this[24];
+            // A missing value reads as Private. The value is stored as an int, so any int casts
+            // without validation.
+            return (o is DBNull ? ProjectSensitivity.Private : (ProjectSensitivity) (int) o);
+        }
+        set { this[24] = (int) value; }
+    }
+
+
+    /// <summary>
+    /// Integer view of Sensitivity for bindings that need a plain number. It round-trips through
+    /// the enum.
+    /// </summary>
+    [BusyAppointment("Sensitivity")]
+    public virtual int SensitivityAsint
+    {
+        get { return (int) this.Sensitivity; }
+        set { this.Sensitivity = ((ProjectSensitivity) value); }
+    }
+
+
+    public static string SensitivityToText(ProjectSensitivity projectSensitivity)
+    {
+        return ResourceAvailability.GetDescriptionForEnum(projectSensitivity);
+    }
+
+
+    public static ProjectSensitivity SensitivityFromText(string sensitivityString)
+    {
+        return (ProjectSensitivity) ResourceAvailability.ParseEnumFromString(typeof(ProjectSensitivity), sensitivityString);
+    }
+
+
+    [TimeChart("SensitivityText")]
+    [RecurringCalendarEvent("SensitivityText")]
+    public virtual string SensitivityText
+    {
+        get { return SensitivityToText(this.Sensitivity); }
+        set { this.Sensitivity = SensitivityFromText(value); }
+    }
+
+
+    [TimeChart("Assigned")]
+    [BusyAppointment("Assigned")]
+    public virtual bool Assigned
+    {
+        get {
+            object o = this[25];
+            return (o is DBNull ? false : (bool) o);
+        }
+        set { this[25] = value; }
+    }
+
+
+    [TimeChart("BillingInformation")]
+    [BusyAppointment("BillingInformation")]
+    public virtual string BillingInformation
+    {
+        get {
+            object o = this[26];
+            return (o is DBNull ? string.Empty : (string) o);
+        }
+        set { this[26] = value; }
+    }
+
+
+    [BusyAppointment("Company")]
+    [TimeChart("Company")]
+    public virtual string Company
+    {
+        get {
+            object o = this[27];
+            return (o is DBNull ? string.Empty : (string) o);
+        }
+        set { this[27] = value; }
+    }
+
+
+    [BusyAppointment("Mileage")]
+    [TimeChart("Mileage")]
+    public virtual string Mileage
+    {
+        get {
+            object o = this[28];
+            return (o is DBNull ? string.Empty : (string) o);
+        }
+        set { this[28] = value; }
+    }
+
+
+    [TimeChart("Status")]
+    public virtual ProjectStatus Status
+    {
+        get {
+            object o = this[29];
+            // A missing value reads as NotStarted.
+            return (o is DBNull ? ProjectStatus.NotStarted : (ProjectStatus) (int) o);
+        }
+        set { this[29] = (int) value; }
+    }
+
+
+    /// <summary>
+    /// Integer view of Status. It round-trips through the enum.
+    /// </summary>
+    [BusyAppointment("Status")]
+    public virtual int StatusAsint
+    {
+        get { return (int) this.Status; }
+        set { this.Status = ((ProjectStatus) value); }
+    }
+
+
+    public static string StatusToText(ProjectStatus projectStatus)
+    {
+        return ResourceAvailability.GetDescriptionForEnum(projectStatus);
+    }
+
+
+    public static ProjectStatus StatusFromText(string statusString)
+    {
+        return (ProjectStatus) ResourceAvailability.ParseEnumFromString(typeof(ProjectStatus), statusString);
+    }
+
+
+    [RecurringCalendarEvent("StatusText")]
+    [TimeChart("StatusText")]
+    public virtual string StatusText
+    {
+        get { return StatusToText(this.Status); }
+        set { this.Status = StatusFromText(value); }
+    }
+
+
+    [TimeChart("PercentCompleted")]
+    [BusyAppointment("PercentCompleted")]
+    public virtual int PercentCompleted
+    {
+        get {
+            object o = this[30];
+            return (o is DBNull ? 0 : (int) o);
+        }
+        set { this[30] = value; }
+    }
+
+
+    [TimeChart("HasDateCreated")]
+    public virtual bool HasDateCreated
+    {
+        get { return !(this[31] is DBNull); }
+    }
+
+
+    [TimeChart("HasDateModified")]
+    public virtual bool HasDateModified
+    {
+        get { return !(this[32] is DBNull); }
+    }
+
+
+    [TimeChart("Notes")]
+    [BusyAppointment("Notes")]
+    public virtual string Notes
+    {
+        get {
+            object o = this[33];
+            return (o is DBNull ? string.Empty : (string) o);
+        }
+        set { this[33] = value; }
+    }
+
+
+    [BusyAppointment("EffortDriven")]
+    [TimeChart("EffortDriven")]
+    public virtual bool EffortDriven
+    {
+        get {
+            object o = this[34];
+            // A missing value reads as true, unlike the other flags, which default to false.
+            return (o is DBNull ? true : (bool) o);
+        }
+        set { this[34] = value; }
+    }
+
+
+    [TimeChart("ConstraintType")]
+    public virtual ProjectConstraintType ConstraintType
+    {
+        get {
+            object o = this[35];
+            // A missing value reads as AsLateAsPossible.
+            return (o is DBNull ? ProjectConstraintType.AsLateAsPossible : (ProjectConstraintType) (int) o);
+        }
+        set { this[35] = (int) value; }
+    }
+
+
+    /// <summary>
+    /// Integer view of ConstraintType. It round-trips through the enum.
+    /// </summary>
+    [BusyAppointment("ConstraintType")]
+    public virtual int ConstraintTypeAsint
+    {
+        get { return (int) this.ConstraintType; }
+        set { this.ConstraintType = ((ProjectConstraintType) value); }
+    }
+
+
+    public static string ConstraintTypeToText(ProjectConstraintType projectConstraintType)
+    {
+        return ResourceAvailability.GetDescriptionForEnum(projectConstraintType);
+    }
+
+
+    public static ProjectConstraintType ConstraintTypeFromText(string constraintTypeString)
+    {
+        return (ProjectConstraintType) ResourceAvailability.ParseEnumFromString(typeof(ProjectConstraintType), constraintTypeString);
+    }
+
+
+    [RecurringCalendarEvent("ConstraintTypeText")]
+    [TimeChart("ConstraintTypeText")]
+    public virtual string ConstraintTypeText
+    {
+        get { return ConstraintTypeToText(this.ConstraintType); }
+        set { this.ConstraintType = ConstraintTypeFromText(value); }
+    }
+
+
+    [TimeChart("HasConstraintDate")]
+    public virtual bool HasConstraintDate
+    {
+        get { return !(this[36] is DBNull); }
+    }
+
+
+    [BusyAppointment("IsForeign")]
+    [TimeChart("IsForeign")]
+    public virtual bool IsForeign
+    {
+        get {
+            object o = this[39];
+            return (o is DBNull ? false : (bool) o);
+        }
+        set { this[39] = value; }
+    }
+
+
+    [BusyAppointment("IsCompleted")]
+    [TimeChart("IsCompleted")]
+    public virtual bool IsCompleted
+    {
+        get {
+            object o = this[40];
+            return (o is DBNull ? false : (bool) o);
+        }
+        set { this[40] = value; }
+    }
+
+
+    [TimeChart("Keywords")]
+    [BusyAppointment("Keywords")]
+    public virtual string Keywords
+    {
+        get {
+            object o = this[41];
+            return (o is DBNull ? string.Empty : (string) o);
+        }
+        set { this[41] = value; }
+    }
+
+
+    [BusyAppointment("Place")]
+    [TimeChart("Place")]
+    public virtual string Place
+    {
+        get {
+            object o = this[43];
+            return (o is DBNull ? string.Empty : (string) o);
+        }
+        set { this[43] = value; }
+    }
+
+
+    [BusyAppointment("AssignedTo")]
+    [TimeChart("AssignedTo")]
+    public virtual string AssignedTo
+    {
+        get {
+            object o = this[44];
+            return (o is DBNull ? string.Empty : (string) o);
+        }
+        set { this[44] = value; }
+    }
+
+
+    [TimeChart("ProjectBlockSize")]
+    [BusyAppointment("ProjectBlockSize")]
+    public virtual int ProjectBlockSize
+    {
+        get {
+            object o = this[45];
+            // A missing block size reads as 6.
+            return (o is DBNull ? 6 : (int) o);
+        }
+        set { this[45] = value; }
+    }
+
+	private ResultArea m_resultArea;
+	private object m_resultAreaReferenceId;
+
+	/// <summary>
+	/// The cached area is reused only while the current id equals the id it was loaded for. A null
+	/// id never matches, so it always triggers a fresh lookup.
+	/// </summary>
+	public virtual ResultArea ResultArea
+	{
+		get {
+			object currentId = this.ResultAreaId;
+			if (m_resultArea != null) {
+				if (currentId != null && currentId.Equals(m_resultAreaReferenceId)) {
+					return m_resultArea;
+				}
+				// The id changed, so the stale record is dropped before reloading. If no database
+				// is attached, the property then returns null rather than the old record.
+				m_resultArea = null;
+				m_resultAreaReferenceId = currentId;
+			}
+			// With no database there is nothing to load. The result stays null whenever nothing
+			// was cached or the cache was just dropped.
+			AchieveDatabase db = this.Database;
+			if (db != null) {
+				m_resultArea = ((DatabaseContext) db).Database.ResultAreas.Get(currentId);
+				m_resultAreaReferenceId = currentId;
+			}
+
+			return m_resultArea;
+		}
+	}
+
+
+	private Project m_parentProject;
+	private object m_parentProjectReferenceId;
+
+	/// <summary>
+	/// Uses the same id-keyed caching rule as ResultArea, keyed on ParentProjectId.
+	/// </summary>
+	public virtual Project MasterParentProject
+	{
+		get {
+			object currentId = this.ParentProjectId;
+			if (m_parentProject != null) {
+				if (currentId != null && currentId.Equals(m_parentProjectReferenceId)) {
+					return m_parentProject;
+				}
+				m_parentProject = null;
+				m_parentProjectReferenceId = currentId;
+			}
+			AchieveDatabase db = this.Database;
+			if (db != null) {
+				m_parentProject = ((DatabaseContext) db).Database.Projects.Get(currentId);
+				m_parentProjectReferenceId = currentId;
+			}
+
+			return m_parentProject;
+		}
+	}
+
+	
+	
+	private Resource2 m_defaultResource;
+	private	object m_defaultResourceRefId;
+
+	/// <summary>
+	/// Uses the same id-keyed caching rule as ResultArea, keyed on DefaultResourceId.
+	/// </summary>
+	public virtual Resource2 DefaultResourceIdMasterRecord
+	{
+		get {
+			object currentId = this.DefaultResourceId;
+			if (m_defaultResource != null) {
+				if (currentId != null && currentId.Equals(m_defaultResourceRefId)) {
+					return m_defaultResource;
+				}
+				m_defaultResource = null;
+				m_defaultResourceRefId = currentId;
+			}
+			AchieveDatabase db = this.Database;
+			if (db != null) {
+				m_defaultResource = ((DatabaseContext) db).Database.ResourceMasters.Get(currentId);
+				m_defaultResourceRefId = currentId;
+			}
+
+			return m_defaultResource;
+		}
+	}
+
+	private AssignmentView m_resourcePool;
+	private object m_resourcePoolReferenceId;
+	/// <summary>
+	/// Uses the same id-keyed caching rule as ResultArea, keyed on ResourcePoolId.
+	/// </summary>
+	public virtual AssignmentView ResourcePool
+	{
+		get {
+			object currentId = this.ResourcePoolId;
+			if (m_resourcePool != null) {
+				if (currentId != null && currentId.Equals(m_resourcePoolReferenceId)) {
+					return m_resourcePool;
+				}
+				m_resourcePool = null;
+				m_resourcePoolReferenceId = currentId;
+			}
+			AchieveDatabase db = this.Database;
+			if (db != null) {
+				m_resourcePool = ((DatabaseContext) db).Database.ResourcePools.Get(currentId);
+				m_resourcePoolReferenceId = currentId;
+			}
+
+			return m_resourcePool;
+		}
+	}
+
+	private LabelStyle m_labelDataRecord;
+	private object m_labelDataReferenceId;
+	/// <summary>
+	/// Uses the same id-keyed caching rule as ResultArea, keyed on LabelDataId.
+	/// </summary>
+	public virtual LabelStyle LabelDataRecord
+	{
+		get {
+			object currentId = this.LabelDataId;
+			if (m_labelDataRecord != null) {
+				if (currentId != null && currentId.Equals(m_labelDataReferenceId)) {
+					return m_labelDataRecord;
+				}
+				m_labelDataRecord = null;
+				m_labelDataReferenceId = currentId;
+			}
+			AchieveDatabase db = this.Database;
+			if (db != null) {
+				m_labelDataRecord = ((DatabaseContext) db).Database.LabelDatas.Get(currentId);
+				m_labelDataReferenceId = currentId;
+			}
+
+			return m_labelDataRecord;
+		}
+	}
+    private ChildProjectCollection m_childProjects;
+	/// <summary>
+	/// Created once on first access and reused afterward. Derived classes supply their own list
+	/// type through CreateChildProjectsCollection.
+	/// </summary>
+	public virtual ChildProjectCollection ChildProjects {
+		get {
+			if(this.m_childProjects == null)
+				this.m_childProjects = CreateChildProjectsCollection();
+
+			return this.m_childProjects;
+		}
+	}
+	protected virtual ChildProjectCollection CreateChildProjectsCollection() {
+		return new ChildProjectCollection(this);
+	}
+    private ProjectObjectiveCollection m_projectObjectives;
+	public virtual ProjectObjectiveCollection ProjectObjectives {
+		get {
+			if(this.m_projectObjectives == null)
+				this.m_projectObjectives = CreateProjectObjectivesCollection();
+
+			return this.m_projectObjectives;
+		}
+	}
+	protected virtual ProjectObjectiveCollection CreateProjectObjectivesCollection() {
+		return new ProjectObjectiveCollection(this);
+	}
+    private ProjectPriorityCollection m_projectPriorities;
+	public virtual ProjectPriorityCollection ProjectPriorities {
+		get {
+			if(this.m_projectPriorities == null)
+				this.m_projectPriorities = CreateProjectPrioritiesCollection();
+
+			return this.m_projectPriorities;
+		}
+	}
+	protected virtual ProjectPriorityCollection CreateProjectPrioritiesCollection() {
+		return new ProjectPriorityCollection(this);
+	}
+
+    private ProjectRiskCollection m_projectRisks;
+	public virtual ProjectRiskCollection ProjectRisks {
+		get {
+			if(this.m_projectRisks == null)
+				this.m_projectRisks = CreateProjectRisksCollection();
+
+			return this.m_projectRisks;
+		}
+	}
+	protected virtual ProjectRiskCollection CreateProjectRisksCollection() {
+		return new ProjectRiskCollection(this);
+	}
+
+    private ProjectResourceCollection m_ProjectWorkResources;
+	public virtual ProjectResourceCollection ProjectWorkResources {
+		get {
+			if(this.m_ProjectWorkResources == null)
+				this.m_ProjectWorkResources = CreateProjectWorkResourcesCollection();
+
+			return this.m_ProjectWorkResources;
+		}
+	}
+	protected virtual ProjectResourceCollection CreateProjectWorkResourcesCollection() {
+		return new ProjectResourceCollection(this);
+	}
+
+    private ProjectStakeholderCollection m_ProjectStakeholders;
+	public virtual ProjectStakeholderCollection ProjectStakeholders {
+		get {
+			if(this.m_ProjectStakeholders == null)
+				this.m_ProjectStakeholders = CreateProjectStakeholdersCollection();
+
+			return this.m_ProjectStakeholders;
+		}
+	}
+	protected virtual ProjectStakeholderCollection CreateProjectStakeholdersCollection() {
+		return new ProjectStakeholderCollection(this);
+	}
+
+    private ProjectIssueCollection m_ProjectIssues;
+	public virtual ProjectIssueCollection ProjectIssues {
+		get {
+			if(this.m_ProjectIssues == null)
+				this.m_ProjectIssues = CreateProjectIssuesCollection();
+
+			return this.m_ProjectIssues;
+		}
+	}
+	protected virtual ProjectIssueCollection CreateProjectIssuesCollection() {
+		return new ProjectIssueCollection(this);
+	}
+
+	private ProjectCategoryCollection m_projectCategories;
+	public virtual ProjectCategoryCollection ProjectCategories {
+		get {
+			if(this.m_projectCategories == null)
+				this.m_projectCategories = CreateProjectCategoriesCollection();
+
+			return this.m_projectCategories;
+		}
+	}
+	protected virtual ProjectCategoryCollection CreateProjectCategoriesCollection() {
+		return new ProjectCategoryCollection(this);
+	}
+
+	private ProjectStrategyCollection m_strategies;
+	public virtual ProjectStrategyCollection Strategies {
+		get {
+			if(this.m_strategies == null)
+				this.m_strategies = CreateStrategiesCollection();
+
+			return this.m_strategies;
+		}
+	}
+	protected virtual ProjectStrategyCollection CreateStrategiesCollection() {
+		return new ProjectStrategyCollection(this);
+	}
+
+    private ProjectTeamRoleCollection m_teamRoles;
+	public virtual ProjectTeamRoleCollection TeamRoles {
+		get {
+			if(this.m_teamRoles == null)
+				this.m_teamRoles = CreateTeamRolesCollection();
+
+			return this.m_teamRoles;
+		}
+	}
+	protected virtual ProjectTeamRoleCollection CreateTeamRolesCollection() {
+		return new ProjectTeamRoleCollection(this);
+	}
+
+    private ProjectContactCollection m_contacts;
+	public virtual ProjectContactCollection Contacts {
+		get {
+			if(this.m_contacts == null)
+				this.m_contacts = CreateContactsCollection();
+
+			return this.m_contacts;
+		}
+	}
+	protected virtual ProjectContactCollection CreateContactsCollection() {
+		return new ProjectContactCollection(this);
+	}
+   
+    private ProjectTaskCollection m_tasks;
+	public virtual ProjectTaskCollection Tasks {
+		get {
+			if(this.m_tasks == null)
+				this.m_tasks = CreateTasksCollection();
+
+			return this.m_tasks;
+		}
+	}
+	protected virtual ProjectTaskCollection CreateTasksCollection() {
+		return new ProjectTaskCollection(this);
+	}
+
+
+    [BusyAppointment("Name")]
+    public virtual NameLevelExpansion NameLevelExpansionCombo {
+        // Returns a fresh snapshot on every read, so editing the returned object does not change
+        // this record until it is assigned back.
+        get {
+            return new NameLevelExpansion(this);
+        }
+        set {
+            // Assigning null resets the record to an empty name and the expanded state, which
+            // matches the DBNull defaults.
+            if (value != null) {
+                this.Name = value.Name;
+                this.Expanded = value.IsExpanded;
+            }
+            else {
+                this.Name = string.Empty;
+                this.Expanded = true;
+            }
+        }
+    }        
+    
+
+
+	public partial class ChildProjectCollection : RecordEditorForm
+	{
+		private AchieveDatabase database;
+		private ProjectRecord m_parentProject;
+		private Dalriza.Record.RecordSelectCriteria criteria;
+
+		/// <summary>
+		/// The filter captures RecordId at construction. Because the list itself is cached, the
+		/// filter keeps that id even if RecordId changes later.
+		/// </summary>
+		public ChildProjectCollection(ProjectRecord project) {
+			this.database = project.Database;
+			m_parentProject = project;
+			this.criteria = new Dalriza.Record.RecordSelectCriteria(true);
+			this.criteria.AddCondition(StringLookup.Decode("\n;(?4.\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
+		}
+
+        /// <summary>
+        /// The caller's criteria come first and this list's parent filter is appended after.
+        /// Results are therefore always limited to this project's children.
+        /// </summary>
+        public Project[] SelectChildProjects(Dalriza.Record.RecordSelectCriteria criteria) {
+            Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
+            compositeCriteria.AppendCriteria(criteria);
+            compositeCriteria.AppendCriteria(this.criteria);
+            return this.database.Database.Projects.Get(compositeCriteria);
+        }
+
+		/// <summary>
+		/// The cache is refreshed before searching, so an item added since the last read can be
+		/// found. Removing an item that is not present does nothing.
+		/// </summary>
+		public void RemoveChildProject(Project project) {
+			this.CheckCache();
+			int index = this.IndexOf(project);
+
+			if (index >= 0)
+				base.RemoveAt(index);
+		}
+
+		/// <summary>
+		/// This does not refresh the cache first, unlike RemoveChildProject.
+		/// </summary>
+		public bool ContainsChildProject(Project value) {
+			return this.IndexOf(value) >= 0;
+		}
+
+		/// <summary>
+		/// The cache is invalidated after associating so the next read reloads and includes the new
+		/// record.
+		/// </summary>
+		public void AddChildProject(Project project) {
+			base.AssociateRecord(project);
+			this.InvalidateCache();
+		}
+	}
+
+	public partial class ProjectObjectiveCollection : RecordEditorForm
+	{
+		private AchieveDatabase database;
+		private ProjectRecord m_parentProject;
+		private Dalriza.Record.RecordSelectCriteria criteria;
+
+		/// <summary>
+		/// The filter on this list and the lists after it holds the owning project's RecordId at
+		/// construction. Select, Remove, Contains and Add in those lists follow the same rules as
+		/// ChildProjectCollection.
+		/// </summary>
+		public ProjectObjectiveCollection(ProjectRecord project) {
+			this.database = project.Database;
+			m_parentProject = project;
+			this.criteria = new Dalriza.Record.RecordSelectCriteria(true);
+			this.criteria.AddCondition(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
+		}
+
+		public ProjectObjective[] SelectProjectObjectives(Dalriza.Record.RecordSelectCriteria criteria) {
+			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
+			compositeCriteria.AppendCriteria(criteria);
+			compositeCriteria.AppendCriteria(this.criteria);
+			return this.database.Database.ProjectObjectives.Get(compositeCriteria);
+		}
+
+		public void RemoveProjectObjective(ProjectObjective projectObjective) {
+			this.CheckCache();
+			int index = this.IndexOf(projectObjective);
+			
+			if (index >= 0)
+				base.RemoveAt(index);
+		}
+
+		public bool ContainsProjectObjective(ProjectObjective value) {
+			return this.IndexOf(value) >= 0;
+		}
+
+		public void AddProjectObjective(ProjectObjective projectObjective) {
+			base.AssociateRecord(projectObjective);
+			this.InvalidateCache();
+		}
+	}
+	public partial class ProjectPriorityCollection : RecordEditorForm
+	{
+		private AchieveDatabase database;
+		private ProjectRecord m_parentProject;
+		private Dalriza.Record.RecordSelectCriteria criteria;
+
+		public ProjectPriorityCollection(ProjectRecord project) {
+			this.database = project.Database;
+			m_parentProject = project;
+			this.criteria = new Dalriza.Record.RecordSelectCriteria(true);
+			this.criteria.AddCondition(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
+		}
+
+		public ProjectPriority[] SelectProjectPriorities(Dalriza.Record.RecordSelectCriteria criteria) {
+			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
+			compositeCriteria.AppendCriteria(criteria);
+			compositeCriteria.AppendCriteria(this.criteria);
+			return this.database.Database.ProjectPriorities.Get(compositeCriteria);
+		}
+
+		public void RemoveProjectPriority(ProjectPriority projectPriority) {
+			this.CheckCache();
+			int index = this.IndexOf(projectPriority);
+			
+			if (index >= 0)
+				base.RemoveAt(index);
+		}
+
+		public bool ContainsProjectPriority(ProjectPriority value) {
+			return this.IndexOf(value) >= 0;
+		}
+
+		public void AddProjectPriority(ProjectPriority projectPriority) {
+			base.AssociateRecord(projectPriority);
+			this.InvalidateCache();
+		}
+	}
+	public partial class ProjectRiskCollection : RecordEditorForm
+	{
+		private AchieveDatabase database;
+		private ProjectRecord m_parentProject;
+		private Dalriza.Record.RecordSelectCriteria criteria;
+
+		public ProjectRiskCollection(ProjectRecord project) {
+			this.database = project.Database;
+			m_parentProject = project;
+			this.criteria = new Dalriza.Record.RecordSelectCriteria(true);
+			this.criteria.AddCondition(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
+		}
+
+		public ProjectRisk[] SelectProjectRisks(Dalriza.Record.RecordSelectCriteria criteria) {
+			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
+			compositeCriteria.AppendCriteria(criteria);
+			compositeCriteria.AppendCriteria(this.criteria);
+			return this.database.Database.ProjectRisks.Get(compositeCriteria);
+		}
+
+		public void RemoveProjectRisk(ProjectRisk projectRisk) {
+			this.CheckCache();
+			int index = this.IndexOf(projectRisk);
+			
+			if (index >= 0)
+				base.RemoveAt(index);
+		}
+
+		public bool ContainsProjectRisk(ProjectRisk value) {
+			return this.IndexOf(value) >= 0;
+		}
+
+		public void AddProjectRisk(ProjectRisk projectRisk) {
+			base.AssociateRecord(projectRisk);
+			this.InvalidateCache();
+		}
+	}
+	public partial class ProjectResourceCollection : RecordEditorForm
+	{
+		private AchieveDatabase database;
+		private ProjectRecord m_parentProject;
+		private Dalriza.Record.RecordSelectCriteria criteria;
+
+		public ProjectResourceCollection(ProjectRecord project) {
+			this.database = project.Database;
+			m_parentProject = project;
+			this.criteria = new Dalriza.Record.RecordSelectCriteria(true);
+			this.criteria.AddCondition(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
+		}
+
+		public ResourceAssignment[] SelectProjectResources(Dalriza.Record.RecordSelectCriteria criteria) {
+			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
+			compositeCriteria.AppendCriteria(criteria);
+			compositeCriteria.AppendCriteria(this.criteria);
+			return this.database.Database.ProjectWorkResources.Get(compositeCriteria);
+		}
+
+		public void RemoveProjectResource(ResourceAssignment projectWorkResource) {
+			this.CheckCache();
+			int index = this.IndexOf(projectWorkResource);
+			
+			if (index >= 0)
+				base.RemoveAt(index);
+		}
+
+		public bool ContainsProjectResource(ResourceAssignment value) {
+			return this.IndexOf(value) >= 0;
+		}
+
+		public void AddProjectResource(ResourceAssignment projectWorkResource) {
+			base.AssociateRecord(projectWorkResource);
+			this.InvalidateCache();
+		}
+	}
+	public partial class ProjectStakeholderCollection : RecordEditorForm
+	{
+		private AchieveDatabase database;
+		private ProjectRecord m_parentProject;
+		private Dalriza.Record.RecordSelectCriteria criteria;
+
+		public ProjectStakeholderCollection(ProjectRecord project) {
+			this.database = project.Database;
+			m_parentProject = project;
+			this.criteria = new Dalriza.Record.RecordSelectCriteria(true);
+			this.criteria.AddCondition(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
+		}
+
+		public StakeholderRecord[] SelectProjectStakeholders(Dalriza.Record.RecordSelectCriteria criteria) {
+			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
+			compositeCriteria.AppendCriteria(criteria);
+			compositeCriteria.AppendCriteria(this.criteria);
+			return this.database.Database.ProjectStakeholders.Get(compositeCriteria);
+		}
+
+		public void RemoveProjectStakeholder(StakeholderRecord projectStakeholder) {
+			this.CheckCache();
+			int index = this.IndexOf(projectStakeholder);
+			
+			if (index >= 0)
+				base.RemoveAt(index);
+		}
+
+		public bool ContainsProjectStakeholder(StakeholderRecord value) {
+			return this.IndexOf(value) >= 0;
+		}
+
+		public void AddProjectStakeholder(StakeholderRecord projectStakeholder) {
+			base.AssociateRecord(projectStakeholder);
+			this.InvalidateCache();
+		}
+	}
+	public partial class ProjectIssueCollection : RecordEditorForm
+	{
+		private AchieveDatabase database;
+		private ProjectRecord m_parentProject;
+		private Dalriza.Record.RecordSelectCriteria criteria;
+
+		public ProjectIssueCollection(ProjectRecord project) {
+			this.database = project.Database;
+			m_parentProject = project;
+			this.criteria = new Dalriza.Record.RecordSelectCriteria(true);
+			this.criteria.AddCondition(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
+		}
+
+		public ProjectIssue[] SelectProjectIssues(Dalriza.Record.RecordSelectCriteria criteria) {
+			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
+			compositeCriteria.AppendCriteria(criteria);
+			compositeCriteria.AppendCriteria(this.criteria);
+			return this.database.Database.ProjectIssues.Get(compositeCriteria);
+		}
+
+		public void RemoveProjectIssue(ProjectIssue projectIssue) {
+			this.CheckCache();
+			int index = this.IndexOf(projectIssue);
+			
+			if (index >= 0)
+				base.RemoveAt(index);
+		}
+
+		public bool ContainsProjectIssue(ProjectIssue value) {
+			return this.IndexOf(value) >= 0;
+		}
+
+		public void AddProjectIssue(ProjectIssue projectIssue) {
+			base.AssociateRecord(projectIssue);
+			this.InvalidateCache();
+		}
+	}
+	public partial class ProjectCategoryCollection : RecordEditorForm
+	{
+		private AchieveDatabase database;
+		private ProjectRecord m_parentProject;
+		private Dalriza.Record.RecordSelectCriteria criteria;
+
+		public ProjectCategoryCollection(ProjectRecord project) {
+			this.database = project.Database;
+			m_parentProject = project;
+			this.criteria = new Dalriza.Record.RecordSelectCriteria(true);
+			this.criteria.AddCondition(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
+		}
+
+		public ProjectCategory[] SelectProjectCategories(Dalriza.Record.RecordSelectCriteria criteria) {
+			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
+			compositeCriteria.AppendCriteria(criteria);
+			compositeCriteria.AppendCriteria(this.criteria);
+			return this.database.Database.ProjectCategories.Get(compositeCriteria);
+		}
+
+		public void RemoveProjectCategory(ProjectCategory projectCategory) {
+			this.CheckCache();
+			int index = this.IndexOf(projectCategory);
+			
+			if (index >= 0)
+				base.RemoveAt(index);
+		}
+
+		public bool ContainsProjectCategory(ProjectCategory value) {
+			return this.IndexOf(value) >= 0;
+		}
+
+		public void AddProjectCategory(ProjectCategory projectCategory) {
+			base.AssociateRecord(projectCategory);
+			this.InvalidateCache();
+		}
+	}
+	public partial class ProjectStrategyCollection : RecordEditorForm
+	{
+		private AchieveDatabase database;
+		private ProjectRecord m_parentProject;
+		private Dalriza.Record.RecordSelectCriteria criteria;
+
+		public ProjectStrategyCollection(ProjectRecord project) {
+			this.database = project.Database;
+			m_parentProject = project;
+			this.criteria = new Dalriza.Record.RecordSelectCriteria(true);
+			this.criteria.AddCondition(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
+		}
+
+		public StrategyRecord[] SelectProjectStrategies(Dalriza.Record.RecordSelectCriteria criteria) {
+			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
+			compositeCriteria.AppendCriteria(criteria);
+			compositeCriteria.AppendCriteria(this.criteria);
+			return this.database.Database.Strategies.Get(compositeCriteria);
+		}
+
+		public void RemoveProjectStrategy(StrategyRecord strategy) {
+			this.CheckCache();
+			int index = this.IndexOf(strategy);
+			
+			if (index >= 0)
+				base.RemoveAt(index);
+		}
+
+		public bool ContainsProjectStrategy(StrategyRecord value) {
+			return this.IndexOf(value) >= 0;
+		}
+
+		public void AddProjectStrategy(StrategyRecord strategy) {
+			base.AssociateRecord(strategy);
+			this.InvalidateCache();
+		}
+	}
+	public partial class ProjectTeamRoleCollection : RecordEditorForm
+	{
+		private AchieveDatabase database;
+		private ProjectRecord m_parentProject;
+		private Dalriza.Record.RecordSelectCriteria criteria;
+
+		public ProjectTeamRoleCollection(ProjectRecord project) {
+			this.database = project.Database;
+			m_parentProject = project;
+			this.criteria = new Dalriza.Record.RecordSelectCriteria(true);
+			this.criteria.AddCondition(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
+		}
+
+		public ProjectTeamRole[] SelectProjectTeamRoles(Dalriza.Record.RecordSelectCriteria criteria) {
+			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
+			compositeCriteria.AppendCriteria(criteria);
+			compositeCriteria.AppendCriteria(this.criteria);
+			return this.database.Database.TeamRoles.Get(compositeCriteria);
+		}
+
+		public void RemoveProjectTeamRole(ProjectTeamRole teamRole) {
+			this.CheckCache();
+			int index = this.IndexOf(teamRole);
+			
+			if (index >= 0)
+				base.RemoveAt(index);
+		}
+
+		public bool ContainsProjectTeamRole(ProjectTeamRole value) {
+			return this.IndexOf(value) >= 0;
+		}
+
+		public void AddProjectTeamRole(ProjectTeamRole teamRole) {
+			base.AssociateRecord(teamRole);
+			this.InvalidateCache();
+		}
+	}
+	public partial class ProjectContactCollection : RecordEditorForm
+	{
+		private AchieveDatabase database;
+		private ProjectRecord m_parentProject;
+		private Dalriza.Record.RecordSelectCriteria criteria;
+
+		public ProjectContactCollection(ProjectRecord project) {
+			this.database = project.Database;
+			m_parentProject = project;
+			this.criteria = new Dalriza.Record.RecordSelectCriteria(true);
+			this.criteria.AddCondition(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
+		}
+
+		public ContactRecord[] SelectProjectContacts(Dalriza.Record.RecordSelectCriteria criteria) {
+			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
+			compositeCriteria.AppendCriteria(criteria);
+			compositeCriteria.AppendCriteria(this.criteria);
+			return this.database.Database.Contacts.Get(compositeCriteria);
+		}
+
+		public void RemoveProjectContact(ContactRecord contact) {
+			this.CheckCache();
+			int index = this.IndexOf(contact);
+			
+			if (index >= 0)
+				base.RemoveAt(index);
+		}
+
+		public bool ContainsProjectContact(ContactRecord value) {
+			return this.IndexOf(value) >= 0;
+		}
+
+		public void AddProjectContact(ContactRecord contact) {
+			base.AssociateRecord(contact);
+			this.InvalidateCache();
+		}
+	}
+	public partial class ProjectTaskCollection : RecordEditorForm
+	{
+		private AchieveDatabase database;
+		private ProjectRecord m_parentProject;
+		private Dalriza.Record.RecordSelectCriteria criteria;
+
+		public ProjectTaskCollection(ProjectRecord project) {
+			this.database = project.Database;
+			m_parentProject = project;
+			this.criteria = new Dalriza.Record.RecordSelectCriteria(true);
+			this.criteria.AddCondition(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
+		}
+
+		public TaskRecord2[] SelectProjectTasks(Dalriza.Record.RecordSelectCriteria criteria) {
+			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
+			compositeCriteria.AppendCriteria(criteria);
+			compositeCriteria.AppendCriteria(this.criteria);
+			return this.database.Database.Tasks.Get(compositeCriteria);
+		}
+
+		public void RemoveProjectTask(TaskRecord2 task) {
+			this.CheckCache();
+			int index = this.IndexOf(task);
+			
+			if (index >= 0)
+				base.RemoveAt(index);
+		}
+
+		public bool ContainsProjectTask(TaskRecord2 value) {
+			return this.IndexOf(value) >= 0;
+		}
+
+		public void AddProjectTask(TaskRecord2 task) {
+			base.AssociateRecord(task);
+			this.InvalidateCache();
+		}
+	}
+
+
+	/// <summary>
+	/// Pairs a project name with its expanded flag so both can be edited as one value.
+	/// </summary>
+	public class NameLevelExpansion 
+	{
+		public NameLevelExpansion(ProjectRecord projectBase) {
+			this.m_name = projectBase.Name;
+			this.m_expanded = projectBase.Expanded;
+		}
+
+		public string Name {
+			get { return m_name; }
+			set { m_name = value; }
+		}
+
+        public bool IsExpanded
+        {
+			get { return m_expanded; }
+			set { m_expanded = value; }
+		}
+		private string m_name; 
+		private bool m_expanded; 
+	}
+    
+
+	/// <summary>
+	/// Must stay equal to TypeId, since both report this record kind as 3.
+	/// </summary>
+	public override int RecordType 
+	{
+		get { return 3; }
+	}
+
+	public static int TypeId { get { return 3;}}
+
+	/// <summary>
+	/// The cast throws if the parent collection is set to some other collection type.
+	/// </summary>
+	public virtual DeletionCollection Collection
+	{
+		get { return (DeletionCollection) base.ParentCollection; }
+		set { base.ParentCollection = value; }
+	}
+
+
+	public virtual AchieveDatabase Database
+	{
+		get { return (AchieveDatabase) this.DatabaseBase; }
+	}
+
+	protected class ProjectPrioritizer : TimeChartAppointment
+	{
+		public ProjectPrioritizer()
+		{
+		}
+	}
+
+
+
+    /// <summary>
+    /// Every read builds a new prioritizer, so no state carries over between calls.
+    /// </summary>
+    public override IRecordPrioritizer RecordPrioritizer
+    {
+        get
+        {
+            ProjectPrioritizer prioritizer = new ProjectPrioritizer();
+            return prioritizer;
+        }
+    }
+}

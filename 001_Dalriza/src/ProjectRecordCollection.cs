@@ -1,0 +1,7 @@
+/// <summary>
+/// Both arguments reach StepListView unchanged; this class keeps no state.
+/// </summary>
+public class ProjectRecordCollection : StepListView {
+    public ProjectRecordCollection(AchieveDatabase Link, Dalriza.Record.RecordSelectCriteria SelectCriteria) : base(Link, SelectCriteria) {
+    }
+}

@@ -1,0 +1,10 @@
+/// <summary>
+/// Adds no members, so it behaves exactly as TaskRecordList.
+/// </summary>
+public class ProjectRecordCollection2 : TaskRecordList
+{
+	public ProjectRecordCollection2(AchieveDatabase database, Dalriza.Record.RecordSelectCriteria selectCriteria)
+		: base(database, selectCriteria)
+	{
+	}
+}

@@ -1,0 +1,624 @@
+using System;
+using System.Collections;
+using System.Collections.ObjectModel;
+using System.Data;
+using Infragistics.Win;
+using Dalriza.Record;
+
+/// <summary>A wrapper for records of the ProjectStrategyTable data table.</summary>
+public partial class ProjectStrategy : RecordBase
+{
+
+  /// <summary>A constructor for the ProjectStrategy class.</summary>
+  /// <param name="database">The data set containing the record's data table.</param>
+  public ProjectStrategy(DataSetBase database)
+  {
+    m_masterProject = null;
+    m_masterParentStrategy = null;
+    database.ProjectStrategyTable.Select(this);
+    if (!RecordEditForm.IsGuidDefined(this.StrategyId))
+    {
+      this.StrategyId = System.Guid.NewGuid();
+    }
+  }
+
+  /// <summary>A copying constructor for the ProjectStrategy class.</summary>
+  /// <param name="record">The record whose data is to be copied.</param>
+  /// <remarks>If the copy does not have a unique identifier, one is assigned.</remarks>
+  public ProjectStrategy(ProjectStrategy record)
+  {
+    m_masterProject = null;
+    m_masterParentStrategy = null;
+    PlannerDatabase database = record.Database;
+    if (database != null)
+    {
+      database.ProjectStrategyTable.Select(record, this);
+      if (!RecordEditForm.IsGuidDefined(this.StrategyId))
+      {
+        this.StrategyId = System.Guid.NewGuid();
+      }
+    }
+    else
+    {
+      throw new System.ArgumentException(VTriResources.GetString(StringId.CopyInvalidRecordSource));
+    }
+  }
+
+  /// <summary>A constructor for the ProjectStrategy class.</summary>
+  /// <param name="row">The data row from which a record is to be constructed.</param>
+  /// <remarks>If the record does not already have a valid unique identifier, one will be assigned.</remarks>
+  public ProjectStrategy(DataRow row) : base(row)
+  {
+    m_masterProject = null;
+    m_masterParentStrategy = null;
+    if (!RecordEditForm.IsGuidDefined(this.StrategyId))
+    {
+      this.StrategyId = System.Guid.NewGuid();
+    }
+  }
+
+  /// <summary>A virtual method to create a copy of the record.</summary>
+  /// <returns>The new copy.</returns>
+  public override RecordEditForm CopyShallow()
+  {
+    StrategyRecord record = new StrategyRecord((StrategyRecord)this);
+    return record;
+  }
+
+  /// <summary>A virtual method to create a copy of the record and its related records.</summary>
+  /// <param name="hashtable">A table of records that have already been copied, and maybe additional information.</param>
+  // if null, one is created
+  /// <returns>The new copy.</returns>
+  public override RecordEditForm CopyDeep(System.Collections.Hashtable hashtable)
+  {
+    if (hashtable == null)
+    {
+      hashtable = new System.Collections.Hashtable();
+    }
+    RecordEditForm record = this.CopyShallow();
+    this.InitializeChildRelationships((StrategyRecord)record, hashtable);
+    return record;
+  }
+
+
+  /// <summary>A virtual method to save the current state of the record's parent relationships.</summary>
+  /// <returns> An object containing data necessary to restore the relationships at a later time.</returns>
+  public override object SaveParentState()
+  {
+    return new ProjectStrategy.StrategyParentState(this.ParentStrategyId, this);
+  }
+
+  /// <summary>A virtual method to restore the current relationship state.</summary>
+  /// <param name="state">The state returned by a call to SaveParentState.</param>
+  public override void RestoreParentState(object state)
+  {
+    ProjectStrategy.StrategyParentState parentState = state as ProjectStrategy.StrategyParentState;
+    if (parentState != null)
+    {
+      parentState.RestoreState(this);
+    }
+    else
+    {
+      base.RestoreParentState(state);
+    }
+  }
+
+  /// <summary>A static method returning a record selected by primary key.</summary>
+  /// <param name="database">The database containing the data to be selected.</param>
+  /// <param name="key">The record primary key.</param>
+  /// <returns>The corresponding record or null if there is no match.</returns>
+  public static StrategyRecord FindById(DataSetBase database, System.Guid key)
+  {
+    return (StrategyRecord)database.ProjectStrategyTable.Select(key);
+  }
+
+  /// <summary>A static method that fills a list with all of the table's records that satisfy the specified criteria.</summary>
+  /// <param name="database">The database containing the data to be selected.</param>
+  /// <param name="criteria">An object providing the selection criteria.</param>
+  /// <returns>The selected records in an array list.</returns>
+  public static System.Collections.ArrayList FindByCriteria(DataSetBase database, RecordSelectCriteria criteria)
+  {
+    return database.ProjectStrategyTable.Select(criteria);
+  }
+
+  /// <summary>A static method returning the row's identifier value.</summary>
+  /// <param name="row">The row to be read.</param>
+  /// <remarks>DBNull values are returned as null.</remarks>
+  public static object ReadColumn(DataRow row)
+  {
+    object field = row[StringDecoder.DecodeString("\t.(;.?=#\u0013>")];
+    return field is DBNull ? null : field;
+  }
+
+  /// <summary>A static method returning the row's identifier value in the version indicated by rowVersion.</summary>
+  /// <param name="row">The row to be read.</param>
+  /// <param name="rowVersion">The desired version of the row data.</param>
+  /// <remarks>DBNull values are returned as null.</remarks>
+  public static object ReadColumnVersion(DataRow row, DataRowVersion rowVersion)
+  {
+    object field = row[StringDecoder.DecodeString("\t.(;.?=#\u0013>"), rowVersion];
+    return field is DBNull ? null : field;
+  }
+
+  /// <summary>A virtual function required to return whether another record could be its parent.</summary>
+  public override bool HasPotentialParentInCollection()
+  {
+    return RecordEditForm.IsGuidDefined(this.ParentStrategyId);
+  }
+
+  /// <summary>A method that copies child relationships.</summary>
+  /// <param name="record">The copied record information is returned here.</param>
+  /// <param name="hashtable">A table of records that have already been copied.</param>
+  private void InitializeChildRelationships(StrategyRecord record, System.Collections.Hashtable hashtable)
+  {
+    // copy the ChildStrategies relationships
+    PlannerDatabase database = this.Database;
+    if (database != null)
+    {
+      RecordSelectCriteria criteria = new RecordSelectCriteria(true);
+      criteria.AddCondition(StringDecoder.DecodeString("\n;(?4.\t.(;.?=#\u0013>"), RecordFilterOperator.Equal, this.RecordId);
+      string graphKey;
+      StrategyRecord instance;
+      foreach (StrategyRecord child in database.ProjectStrategyTable.Select(criteria))
+      {
+        graphKey = StringDecoder.DecodeString("\n;(?4.\t.(;.?=#\u0013>");
+        instance = (StrategyRecord)base.InitializeChild(child, graphKey, hashtable);
+        if (instance != null)
+        {
+          instance.MasterParentStrategy = record;
+        }
+      }
+    }
+  }
+
+  #region Internal
+
+  /// <summary>A virtual method providing base record expansion support.</summary>
+  /// <param name="expanded">A flag indicating whether or not the record has been expanded.</param>
+  public override void SetExpansionState(bool expanded)
+  {
+    this.IsExpanded = expanded;
+  }
+
+  /// <summary>A virtual method providing base record expansion support.</summary>
+  public override bool GetExpansionState()
+  {
+    return this.IsExpanded;
+  }
+
+  /// <summary>A virtual method called by location actions to propagate its values to another record.</summary>
+  /// <param name="record">The record whose values are taken over.</param>
+  public override void PropagateValues(RecordEditForm record)
+  {
+    ProjectStrategy typedRecord = record as ProjectStrategy;
+    if (typedRecord == null)
+    {
+      return;
+    }
+    if (!this.ProjectId.Equals(typedRecord.ProjectId))
+    {
+      this.ProjectId = typedRecord.ProjectId;
+    }
+  }
+
+  /// <summary>A virtual method called by location actions to propagate the values of another record when it is added to a collection.</summary>
+  /// <param name="record">The the record with the property values that should be propagated to this record.</param>
+  public override void PropagateRelatedProperties(RecordEditForm record)
+  {
+    if (record != null)
+    {
+      this.ProjectId = ((ProjectStrategy)record).ProjectId;
+    }
+  }
+
+  /// <summary>A virtual method to return a default action item priority for child record.</summary>
+  public override int GetPriority()
+  {
+    return this.Priority;
+  }
+
+  /// <summary>A virtual method to return the child records of this record.</summary>
+  /// <returns>An array list of child records.</returns>
+  public override System.Collections.ArrayList GetChildRecords()
+  {
+    if (this.DatabaseTable != null)
+    {
+      // select all child records
+      RecordSelectCriteria criteria = new RecordSelectCriteria(true);
+      criteria.AddCondition(StringDecoder.DecodeString("\n;(?4.\t.(;.?=#\u0013>"), RecordFilterOperator.Equal, this.StrategyId);
+      return this.DatabaseTable.SelectBase(criteria);
+    }
+    return base.GetChildRecords();
+  }
+
+  /// <summary>A protected virtual method to establish the record's database table reference.</summary>
+  protected override void InitializeDatabaseTable()
+  {
+    DataSet dataSet = this.DataSet;
+    if (dataSet != null)
+    {
+      PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
+      if (database != null)
+      {
+        this.SetDatabaseTable(database.ProjectStrategyTable);
+      }
+    }
+  }
+
+  /// <summary>An overridable method called when assigning the ParentRecord property.</summary>
+  /// <remarks>Takes over the parent's values after the base handling.</remarks>
+  protected override void ParentChanged()
+  {
+    base.ParentChanged();
+    ProjectStrategy parent = (ProjectStrategy)this.ParentRecord;
+    if (parent != null)
+    {
+      this.PropagateValues(parent);
+    }
+  }
+
+  /// <summary>A virtual method to obtain the record selection criteria for prioritization.</summary>
+  /// <remarks>The criteria are: ProjectId = this.ProjectId AND ParentStrategyId = this.ParentStrategyId.</remarks>
+  protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
+  {
+    RecordSelectCriteria criteria = new RecordSelectCriteria(true);
+    criteria.AddCondition(StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, this.ProjectId);
+    criteria.AddCondition(StringDecoder.DecodeString("\n;(?4.\t.(;.?=#\u0013>"), RecordFilterOperator.Equal, this.ParentStrategyId);
+    return criteria;
+  }
+
+  /// <summary>A virtual method to return the selection criteria used by the prioritization operations.</summary>
+  /// <param name="relatedOnly">A flag indicating whether the parent condition is left out.</param>
+  protected virtual RecordSelectCriteria GetPrioritizationSelectCriteria(bool relatedOnly)
+  {
+    RecordSelectCriteria criteria = new RecordSelectCriteria(true);
+    criteria.AddCondition(StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, this.ProjectId);
+    if (!relatedOnly)
+    {
+      criteria.AddCondition(StringDecoder.DecodeString("\n;(?4.\t.(;.?=#\u0013>"), RecordFilterOperator.Equal, this.ParentStrategyId);
+    }
+    return criteria;
+  }
+
+  #endregion
+
+  #region Public
+
+  /// <summary>The unique identifier for this instance.</summary>
+  [RecordDetailForm2("RecordId")]
+  public override object RecordId
+  {
+    get
+    {
+      return this.StrategyId;
+    }
+    set
+    {
+      this.StrategyId = (System.Guid)value;
+    }
+  }
+
+
+  /// <summary>A property giving access to the record's parent.</summary>
+  /// <remarks>Use this property when the record already belongs to the hierarchy and its parent must change.</remarks>
+  public virtual StrategyRecord ParentProjectStrategy
+  {
+    get
+    {
+      return this.MasterParentStrategy;
+    }
+    set
+    {
+      this.SetParent(value);
+    }
+  }
+
+
+  /// <summary>A virtual property returning the parent record.</summary>
+  public override RecordEditForm ParentRecord
+  {
+    get
+    {
+      return this.ParentProjectStrategy;
+    }
+  }
+
+  /// <summary>The unique identifier of this record's parent.</summary>
+  public override object ParentId
+  {
+    get
+    {
+      return this.ParentStrategyId;
+    }
+  }
+
+
+  /// <remarks>This method caches and returns the related record.</remarks>
+  public virtual Project3 Project
+  {
+    get
+    {
+      object currentValue = this.ProjectId;
+      if (m_masterProject != null)
+      {
+        // if database key matches cache return it
+        if (currentValue != null && currentValue.Equals(m_masterProjectId))
+        {
+          return m_masterProject;
+        }
+        m_masterProject = null;
+        m_masterProjectId = currentValue;
+      }
+      // if the database query is possible get a value
+      PlannerDatabase database = this.Database;
+      if (database != null)
+      {
+        m_masterProject = database.ProjectTable.Select(currentValue);
+        m_masterProjectId = currentValue;
+      }
+      return m_masterProject;
+    }
+  }
+
+
+  /// <remarks>This method caches and returns the related record.</remarks>
+  public virtual StrategyRecord MasterParentStrategy
+  {
+    get
+    {
+      object currentValue = this.ParentStrategyId;
+      if (m_masterParentStrategy != null)
+      {
+        // if database key matches cache return it
+        if (currentValue != null && currentValue.Equals(m_masterParentStrategyId))
+        {
+          return m_masterParentStrategy;
+        }
+        m_masterParentStrategy = null;
+        m_masterParentStrategyId = currentValue;
+      }
+      // if the database query is possible get a value
+      PlannerDatabase database = this.Database;
+      if (database != null)
+      {
+        m_masterParentStrategy = database.ProjectStrategyTable.Select(currentValue);
+        m_masterParentStrategyId = currentValue;
+      }
+      return m_masterParentStrategy;
+    }
+  }
+
+
+  /// <remarks>This method caches and returns the collection of related records.</remarks>
+  public virtual StrategyChildCollection ChildStrategies
+  {
+    get
+    {
+      if (m_childStrategies == null)
+      {
+        m_childStrategies = this.CreateChildStrategiesCollection();
+      }
+      return m_childStrategies;
+    }
+  }
+
+  /// <summary>A virtual method to return an instance of StrategyChildCollection.</summary>
+  /// <returns>The new instance.</returns>
+  protected virtual StrategyChildCollection CreateChildStrategiesCollection()
+  {
+    return new StrategyChildCollection(this);
+  }
+
+
+  /// <summary>A property object combining the record's title and expansion state.</summary>
+  [FeatureListPanel("Title")]
+  public virtual StrategyExpansionItem NameLevelExpansionCombo
+  {
+    get
+    {
+      return new StrategyExpansionItem(this);
+    }
+    set
+    {
+      if (value != null)
+      {
+        this.Title = value.Name;
+        this.IsExpanded = value.IsExpanded;
+      }
+      else
+      {
+        this.Title = string.Empty;
+        this.IsExpanded = true;
+      }
+    }
+  }
+
+  /// <summary>The unique identifier for the record's table in the database.</summary>
+  public override int RecordType
+  {
+    get
+    {
+      return 11;
+    }
+  }
+
+  /// <summary>The unique identifier for the record's table in the database.</summary>
+  public static int RecordTypeCode()
+  {
+    return 11;
+  }
+
+
+  /// <summary>The collection in which this record is contained, or null.</summary>
+  public virtual StrategyCollection Collection
+  {
+    get
+    {
+      return (StrategyCollection)this.ParentCollection;
+    }
+    set
+    {
+      this.ParentCollection = value;
+    }
+  }
+
+  /// <summary>A read-only property returning the database to which this record belongs.</summary>
+  public virtual PlannerDatabase Database
+  {
+    get
+    {
+      return (PlannerDatabase)this.DatabaseBase;
+    }
+  }
+
+  /// <summary>A read-only property returning an instance of a class defining the record's prioritization property and method.</summary>
+  public override TimeChartEntry RecordPrioritizer
+  {
+    get
+    {
+      StrategyPrioritizer prioritizer = new StrategyPrioritizer();
+      return prioritizer;
+    }
+  }
+
+  /// <summary>A read-only property returning the display name of the record's record type.</summary>
+  public override string RecordTypeDisplayName
+  {
+    get
+    {
+      return StringDecoder.DecodeString("\n(50?9.z\t.(;.?=#");
+    }
+  }
+
+
+  /// <summary>A read-only property returning the display name of the record.</summary>
+  public override string RecordDisplayName
+  {
+    get
+    {
+      return this.NameLevelExpansionCombo.Name;
+    }
+  }
+
+  #endregion
+
+  public class StrategyStateMarker
+  {
+    public StrategyStateMarker()
+    {
+    }
+  }
+
+  /// <summary>A nested helper class for preserving a ProjectStrategy's parent state.</summary>
+  public partial class StrategyParentState : ToolbarContainerView
+  {
+    /// <summary>A constructor of the nested helper class.</summary>
+    /// <param name="baseParent">The returned object from a call to the base record's SaveParentState().</param>
+    /// <param name="record">The record whose parent state is to be saved.</param>
+    public StrategyParentState(object baseParent, ProjectStrategy record) : base(baseParent)
+    {
+      this.SaveState(record);
+    }
+
+    /// <summary>A virtual method saving the current state of the record's relationships.</summary>
+    /// <param name="record">The record whose parent state is to be saved.</param>
+    public virtual void SaveState(ProjectStrategy record)
+    {
+      base.BaseParentState = record.ParentStrategyId;
+      this.m_projectId = record.ProjectId;
+    }
+
+    /// <summary>A virtual method restoring a previous state of the record's relationships.</summary>
+    /// <param name="record">The record whose parent state is to be restored.</param>
+    public virtual void RestoreState(ProjectStrategy record)
+    {
+      record.ParentStrategyId = (System.Guid)base.BaseParentState;
+      record.ProjectId = this.m_projectId;
+    }
+  }
+
+  /// <summary>A nested class providing support for controlling record prioritization.</summary>
+  protected class StrategyPrioritizer : TimeChartAreaEntry
+  {
+    /// <summary>A constructor of the nested prioritizer class.</summary>
+    public StrategyPrioritizer()
+    {
+    }
+
+    /// <summary>A virtual function required to return whether two records of the same derived type are related.</summary>
+    /// <param name="lhs">The first record.</param>
+    /// <param name="rhs">The second record.</param>
+    /// <returns>True if related, and false if not.</returns>
+    public override bool AreRelated(RecordEditForm lhs, RecordEditForm rhs)
+    {
+      ProjectStrategy prioritizable1 = lhs as ProjectStrategy;
+      ProjectStrategy prioritizable2 = rhs as ProjectStrategy;
+      if (prioritizable1 == null || prioritizable2 == null)
+      {
+        return false;
+      }
+      if (!prioritizable1.ProjectId.Equals(prioritizable2.ProjectId))
+      {
+        return false;
+      }
+      if (!prioritizable1.ParentStrategyId.Equals(prioritizable2.ParentStrategyId))
+      {
+        return false;
+      }
+      return true;
+    }
+
+    /// <summary>A virtual function to get selection criteria for loading related records.</summary>
+    /// <param name="item">The record for which related records are to be found.</param>
+    /// <returns>The selection criteria object to be used to find the related records in the database.</returns>
+    protected override RecordSelectCriteria GetRelatedRecordCriteria(RecordEditForm item)
+    {
+      return ((ProjectStrategy)item).GetPrioritizationRelatedRecordCriteria();
+    }
+
+    /// <summary>An overriden method to get selection criteria for queries performed by prioritization methods.</summary>
+    /// <param name="record">The record for which the criteria are obtained.</param>
+    /// <param name="relatedOnly">A flag indicating whether the parent condition is left out.</param>
+    public override RecordSelectCriteria GetPrioritizationSelectCriteria(RecordEditForm record, bool relatedOnly)
+    {
+      return ((ProjectStrategy)record).GetPrioritizationSelectCriteria(relatedOnly);
+    }
+  }
+
+  /// <summary>A nested collection class holding the child records of a record.</summary>
+  public partial class StrategyChildCollection : RecordCollectionBase
+  {
+    /// <summary>A constructor that is a member of the nested collection class.</summary>
+    /// <param name="parent">The record whose child records are to be contained in this collection.</param>
+    public StrategyChildCollection(ProjectStrategy parent)
+    {
+      Database = parent.Database;
+      m_parentProjectStrategy = parent;
+    }
+
+    /// <summary>A virtual method that returns the criteria for selecting the child records.</summary>
+    /// <returns>The selection criteria object used to select the child records from the database.</returns>
+    public override RecordSelectCriteria GetSelectCriteria()
+    {
+      RecordSelectCriteria criteria = new RecordSelectCriteria(true);
+      criteria.AddCondition(StringDecoder.DecodeString("\n;(?4.\t.(;.?=#\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm)m_parentProjectStrategy).RecordId);
+      return criteria;
+    }
+
+    /// <summary>A virtual method that provides access to the proper database table.</summary>
+    /// <returns>A reference to the database table.</returns>
+    public override ScheduleView GetTable()
+    {
+      return Database.ProjectStrategyTable;
+    }
+
+    /// <summary>A virtual method to cause the specified record to be added to the specified parent.</summary>
+    /// <param name="record">The record being added.</param>
+    protected override void AssociateRecord(RecordEditForm record)
+    {
+      StrategyRecord derivedRecord = (StrategyRecord)record;
+      derivedRecord.ParentStrategyId = m_parentProjectStrategy.StrategyId;
+      this.InvalidateCache();
+    }
+  }
+}

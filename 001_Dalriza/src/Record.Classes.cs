@@ -1,0 +1,1245 @@
+using System;
+using System.Data;
+
+public partial class Task : RecordBase {
+	
+	public Task( DataSetBase ds ) {
+		
+		cachedProject = null;
+		cachedDirectResultArea = null;
+		cachedMasterParentTask = null;
+		
+		ds.PublicDbTableAdapters.TaskTableAdapter.Attach( this );
+		
+		if ( ! RecordEditForm.IsRecordId( TaskId ) ) {
+			TaskId = System.Guid.NewGuid();
+		}
+	}
+	
+	public Task( Task prototype ) /* throws ArgumentException */ {
+		
+		cachedProject = null;
+		cachedDirectResultArea = null;
+		cachedMasterParentTask = null;
+		
+		PlannerDatabase ds = prototype.Database;
+		if ( ds == null )
+			throw new System.ArgumentException( Constants.NullDatabaseMessage );
+		else {
+			ds.PublicDbTableAdapters.TaskTableAdapter.Attach( prototype, this );
+		
+			if ( ! RecordEditForm.IsRecordId( TaskId ) ) {
+				TaskId = System.Guid.NewGuid();
+			}
+		}
+	}
+	
+	public Task( DataRow row ) : base( row ) {
+
+		cachedProject = null;
+		cachedDirectResultArea = null;
+		cachedMasterParentTask = null;
+
+		if ( ! RecordEditForm.IsRecordId( TaskId ) ) {
+			TaskId = System.Guid.NewGuid();
+		}
+	}
+	
+	public override RecordEditForm CopyShallow() {
+		return new Task2( (Task2) this );
+	}
+
+	public override RecordEditForm CopyDeep( System.Collections.Hashtable recordStateTracker) {
+		
+		if ( recordStateTracker == null ) {
+			recordStateTracker = new System.Collections.Hashtable();
+		}
+		
+		RecordEditForm copy = CopyShallow();
+		
+		PropagateChildren( (Task2) copy, recordStateTracker );
+		
+		return copy;
+	}
+
+	// Saves and restores the state of the foreign key members for ParentTask
+	// that refer to this task - TaskId.
+	
+	public override object SaveParentState() {
+
+		return new ParentStateSnapshot( ParentTaskId, this );
+	}
+	
+	public override void RestoreParentState( object saver ) {
+		ParentStateSnapshot stateSaver = saver as ParentStateSnapshot;
+		if ( stateSaver != null ) {
+			stateSaver.RestoreState( this );
+		} else {
+			base.RestoreParentState( saver );
+		}
+	}
+	
+	public class ParentStateSnapshot : ToolbarContainerView {
+		public ParentStateSnapshot( object parentKey, Task task ) : base( parentKey ) {
+			SaveState( task );
+		}
+		
+		public virtual void SaveState( Task task ) {
+			
+			SaveParentKey( task.ParentTaskId );
+								
+			projectId = task.ProjectId;
+			resultAreaId = task.ResultAreaId;
+		}
+
+		public virtual void RestoreState( Task task ) {
+			
+			task.ParentTaskId = (System.Guid) GetSavedParentKey();
+				
+			task.ProjectId = projectId;
+			task.ResultAreaId = resultAreaId;
+		}
+
+		private System.Guid projectId;
+		private System.Guid resultAreaId;
+	}
+	
+	public class TaskTypeMarker {
+	}
+	
+	public static Task2 LoadTask( DataSetBase ds, System.Guid key ) {
+		return ds.PublicDbTableAdapters.TaskTableAdapter.Find( key );
+	}
+	
+	public static System.Collections.ArrayList SelectTasks( DataSetBase ds, Dalriza.Record.RecordSelectCriteria criteria ) {
+		return ds.PublicDbTableAdapters.TaskTableAdapter.Select( criteria );
+	}
+
+	public static object ReadTaskIdColumn( DataRow source ) {
+		object result = source[ StringDecoder.DecodeString( "\u000E;)1\u0013>" ) ];
+		if ( result is DBNull ) {
+			return null;
+		}
+		return result;
+	}
+
+	public static object ReadTaskIdColumnVersion( DataRow source, DataRowVersion version ) {
+		object result = source[ StringDecoder.DecodeString( "\u000E;)1\u0013>" ), version ];
+		if ( result is DBNull ) {
+			return null;
+		}
+		return result;
+	}
+
+	public override bool HasPotentialParentInCollection() {
+		return RecordEditForm.IsRecordId( ParentTaskId );
+	}
+	
+	private void PropagateChildren( Task2 copy, System.Collections.Hashtable recordStateTracker ) {
+		
+		PlannerDatabase ds = Database;
+		if ( ds != null ) {
+			// Propagate ChildTask
+			Dalriza.Record.RecordSelectCriteria ChildTaskFilter = new Dalriza.Record.RecordSelectCriteria( true );
+			ChildTaskFilter.AddFilter( StringDecoder.DecodeString( "\n;(?4.\u000E;)1\u0013>" ), Dalriza.Record.RecordFilterOperator.Equal, RecordId );
+			foreach ( Task2 childTask in ds.PublicDbTableAdapters.TaskTableAdapter.Select( ChildTaskFilter ) ) {
+				Task2 ChildTask = (Task2) PropagateRecord( childTask, StringDecoder.DecodeString( "\n;(?4.\u000E;)1\u0013>" ), recordStateTracker );
+				if ( ChildTask != null ) {
+					ChildTask.MasterParentTask = copy;
+				}
+			}
+							
+			// Propagate DependentTaskDependency
+			Dalriza.Record.RecordSelectCriteria TaskDependencyFilter = new Dalriza.Record.RecordSelectCriteria( true );
+			TaskDependencyFilter.AddFilter( StringDecoder.DecodeString( "\u001E?*?4>?4.\u000E;)1\u0013>" ), Dalriza.Record.RecordFilterOperator.Equal, RecordId );
+			foreach ( TaskDependency taskDependency in ds.PublicDbTableAdapters.TaskDependencyTableAdapter.Select( TaskDependencyFilter ) ) {
+				TaskDependency TaskDependency = (TaskDependency) PropagateRecord( taskDependency, StringDecoder.DecodeString( "\u001E?*?4>?4.\u000E;)1\u0013>" ), recordStateTracker );
+				if ( TaskDependency != null ) {
+					TaskDependency.DependentTask = copy;
+				}
+			}
+							
+			// Propagate ProviderTaskDependency
+			Dalriza.Record.RecordSelectCriteria TaskDependency1Filter = new Dalriza.Record.RecordSelectCriteria( true );
+			TaskDependency1Filter.AddFilter( StringDecoder.DecodeString( "\n(5,3>?(\u000E;)1\u0013>" ), Dalriza.Record.RecordFilterOperator.Equal, RecordId );
+			foreach ( TaskDependency taskDependency1 in ds.PublicDbTableAdapters.TaskDependencyTableAdapter.Select( TaskDependency1Filter ) ) {
+				TaskDependency TaskDependency1 = (TaskDependency) PropagateRecord( taskDependency1, StringDecoder.DecodeString( "\n(5,3>?(\u000E;)1\u0013>" ), recordStateTracker );
+				if ( TaskDependency1 != null ) {
+					TaskDependency1.ProviderTask = copy;
+				}
+			}
+							
+			// Propagate TaskWorkResource
+			Dalriza.Record.RecordSelectCriteria TaskWorkResourceFilter = new Dalriza.Record.RecordSelectCriteria( true );
+			TaskWorkResourceFilter.AddFilter( StringDecoder.DecodeString( "\u000E;)1\u0013>" ), Dalriza.Record.RecordFilterOperator.Equal, RecordId );
+			foreach ( ResourceAssignment taskWorkResource in ds.PublicDbTableAdapters.TaskWorkResourceTableAdapter.Select( TaskWorkResourceFilter ) ) {
+				ResourceAssignment TaskWorkResource = (ResourceAssignment) PropagateRecord( taskWorkResource, StringDecoder.DecodeString( "\u000E;)1\u0013>" ), recordStateTracker );
+				if ( TaskWorkResource != null ) {
+					TaskWorkResource.MasterTask = copy;
+				}
+			}
+							
+			// Propagate TaskContact
+			Dalriza.Record.RecordSelectCriteria TaskContactFilter = new Dalriza.Record.RecordSelectCriteria( true );
+			TaskContactFilter.AddFilter( StringDecoder.DecodeString( "\u000E;)1\u0013>" ), Dalriza.Record.RecordFilterOperator.Equal, RecordId );
+			foreach ( ProjectContact2 taskContact in ds.PublicDbTableAdapters.TaskContactTableAdapter.Select( TaskContactFilter ) ) {
+				ProjectContact2 TaskContact = (ProjectContact2) PropagateRecord( taskContact, StringDecoder.DecodeString( "\u000E;)1\u0013>" ), recordStateTracker );
+				if ( TaskContact != null ) {
+					TaskContact.Task = copy;
+				}
+			}
+							
+			// Propagate Attachment
+			Dalriza.Record.RecordSelectCriteria AttachmentFilter = new Dalriza.Record.RecordSelectCriteria( true );
+			AttachmentFilter.AddFilter( StringDecoder.DecodeString( "\u000E;)1\u0013>" ), Dalriza.Record.RecordFilterOperator.Equal, RecordId );
+			foreach ( WebLink attachment in ds.PublicDbTableAdapters.AttachmentTableAdapter.Select( AttachmentFilter ) ) {
+				WebLink Attachment = (WebLink) PropagateRecord( attachment, StringDecoder.DecodeString( "\u000E;)1\u0013>" ), recordStateTracker );
+				if ( Attachment != null ) {
+					Attachment.Task = copy;
+				}
+			}
+		}
+	}
+
+	public override void SetExpansionState( bool expanded ) {
+		Expanded = expanded;
+	}
+	
+	public override bool GetExpansionState() {
+		return Expanded;
+	}
+
+	public override void PropagateValues( RecordEditForm parent ) {
+	
+		Task task = parent as Task;
+
+		if ( task == null ) {
+		
+			return;
+		}
+
+		if ( ! ProjectId.Equals( task.ProjectId ) ) {
+			ProjectId = task.ProjectId;
+		}
+		if ( ! ResultAreaId.Equals( task.ResultAreaId ) ) {
+			ResultAreaId = task.ResultAreaId;
+		}
+	}
+
+	public override void PropagateRelatedProperties( RecordEditForm parent ) {
+		if (parent != null) {
+			ProjectId = ((Task)parent).ProjectId;
+		}
+	}
+
+	protected class TaskPrioritizer : TimeChartAreaEntry {
+		protected override Dalriza.Record.RecordSelectCriteria GetRelatedRecordCriteria( RecordEditForm record ) {
+		 	return ((Task)record).GetPrioritizationRelatedRecordCriteria();
+		}
+		
+		public override Dalriza.Record.RecordSelectCriteria GetPrioritizationSelectCriteria( RecordEditForm record, bool priorityCompleted ) {
+			return ((Task)record).GetPrioritizationSelectCriteria(priorityCompleted);
+		}
+
+		public override bool AreRelated( RecordEditForm value, RecordEditForm candidate ) {
+
+			Task valueT = value as Task;
+			Task candidateT = candidate as Task;
+			
+			if ( valueT == null || candidateT == null ) {
+				return false;
+			}
+			
+			if ( ! valueT.ProjectId.Equals( candidateT.ProjectId ) ) {
+				return false;
+			}
+			if ( ! valueT.ParentTaskId.Equals( candidateT.ParentTaskId ) ) {
+				return false;
+			}
+			
+			return true;
+		}
+	}
+	
+	public class ChildTasksCollection : RecordCollectionBase {
+		public ChildTasksCollection( Task owner ) {
+			database = owner.Database;
+			this.owner = owner;
+		}
+
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria() {
+			Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria( true );
+			criteria.AddFilter( StringDecoder.DecodeString( "\n;(?4.\u000E;)1\u0013>" ), Dalriza.Record.RecordFilterOperator.Equal, owner.RecordId );
+			return criteria;
+		}
+
+		public override ScheduleView GetTable() {
+			return database.PublicDbTableAdapters.TaskTableAdapter;
+		}
+
+		protected override void AssociateRecord( RecordEditForm record ) {
+			Task2 childTask = (Task2) record;
+			childTask.ParentTaskId = owner.TaskId;
+			InvalidateCache();
+		}
+
+		private Task owner;
+	}
+
+	public class DependentTaskDependenciesCollection : RecordCollectionBase {
+		public DependentTaskDependenciesCollection( Task owner ) {
+			database = owner.Database;
+			this.owner = owner;
+		}
+
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria() {
+			Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria( true );
+			criteria.AddFilter( StringDecoder.DecodeString( "\u001E?*?4>?4.\u000E;)1\u0013>" ), Dalriza.Record.RecordFilterOperator.Equal, owner.RecordId );
+			return criteria;
+		}
+
+		public override ScheduleView GetTable() {
+			return database.PublicDbTableAdapters.TaskDependencyTableAdapter;
+		}
+
+		protected override void AssociateRecord( RecordEditForm record ) {
+			TaskDependency dependency = (TaskDependency) record;
+			dependency.DependentTaskId = owner.TaskId;
+			InvalidateCache();
+		}
+
+		private Task owner;
+	}
+
+	public class ProviderTaskDependenciesCollection : RecordCollectionBase {
+		public ProviderTaskDependenciesCollection( Task owner ) {
+			database = owner.Database;
+			this.owner = owner;
+		}
+
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria() {
+			Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria( true );
+			criteria.AddFilter( StringDecoder.DecodeString( "\n(5,3>?(\u000E;)1\u0013>" ), Dalriza.Record.RecordFilterOperator.Equal, owner.RecordId );
+			return criteria;
+		}
+
+		public override ScheduleView GetTable() {
+			return database.PublicDbTableAdapters.TaskDependencyTableAdapter;
+		}
+
+		protected override void AssociateRecord( RecordEditForm record ) {
+			TaskDependency dependency = (TaskDependency) record;
+			dependency.ProviderTaskId = owner.TaskId;
+			InvalidateCache();
+		}
+
+		private Task owner;
+	}
+
+	public class TaskWorkResourcesCollection : RecordCollectionBase {
+		public TaskWorkResourcesCollection( Task owner ) {
+			database = owner.Database;
+			this.owner = owner;
+		}
+
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria() {
+			Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria( true );
+			criteria.AddFilter( StringDecoder.DecodeString( "\u000E;)1\u0013>" ), Dalriza.Record.RecordFilterOperator.Equal, owner.RecordId );
+			return criteria;
+		}
+
+		public override ScheduleView GetTable() {
+			return database.PublicDbTableAdapters.TaskWorkResourceTableAdapter;
+		}
+
+		protected override void AssociateRecord( RecordEditForm record ) {
+			ResourceAssignment assignment = (ResourceAssignment) record;
+			assignment.TaskId = owner.TaskId;
+			InvalidateCache();
+		}
+
+		private Task owner;
+	}
+
+	public class TaskContactsCollection : RecordCollectionBase {
+		public TaskContactsCollection( Task owner ) {
+			database = owner.Database;
+			this.owner = owner;
+		}
+
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria() {
+			Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria( true );
+			criteria.AddFilter( StringDecoder.DecodeString( "\u000E;)1\u0013>" ), Dalriza.Record.RecordFilterOperator.Equal, owner.RecordId );
+			return criteria;
+		}
+
+		public override ScheduleView GetTable() {
+			return database.PublicDbTableAdapters.TaskContactTableAdapter;
+		}
+
+		protected override void AssociateRecord( RecordEditForm record ) {
+			ProjectContact2 contact = (ProjectContact2) record;
+			contact.TaskId = owner.TaskId;
+			InvalidateCache();
+		}
+
+		private Task owner;
+	}
+
+	public class AttachmentsCollection : RecordCollectionBase {
+		public AttachmentsCollection( Task owner ) {
+			database = owner.Database;
+			this.owner = owner;
+		}
+
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria() {
+			Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria( true );
+			criteria.AddFilter( StringDecoder.DecodeString( "\u000E;)1\u0013>" ), Dalriza.Record.RecordFilterOperator.Equal, owner.RecordId );
+			return criteria;
+		}
+
+		public override ScheduleView GetTable() {
+			return database.PublicDbTableAdapters.AttachmentTableAdapter;
+		}
+
+		protected override void AssociateRecord( RecordEditForm record ) {
+			WebLink attachment = (WebLink) record;
+			attachment.TaskId = owner.TaskId;
+			InvalidateCache();
+		}
+
+		private Task owner;
+	}
+	
+	public override int GetPriority() {
+		return Priority;
+	}
+	
+	public override bool GetPriorityCompleted() {
+		return IsCompleted;
+	}
+
+	public override System.Collections.ArrayList GetChildRecords() {
+		if ( DatabaseTable != null ) {
+			Dalriza.Record.RecordSelectCriteria  criteria = new Dalriza.Record.RecordSelectCriteria( true );
+			criteria.AddFilter( StringDecoder.DecodeString( "\n;(?4.\u000E;)1\u0013>" ), Dalriza.Record.RecordFilterOperator.Equal, TaskId );
+			return DatabaseTable.SelectBase( criteria );
+		} else {
+			return base.GetChildRecords();
+		}
+	}
+
+	protected virtual Dalriza.Record.RecordSelectCriteria GetPrioritizationRelatedRecordCriteria() {
+	 	Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria( true );
+		criteria.AddFilter( StringDecoder.DecodeString( "\n(50?9.\u0013>" ), Dalriza.Record.RecordFilterOperator.Equal, ProjectId );
+		criteria.AddFilter( StringDecoder.DecodeString( "\n;(?4.\u000E;)1\u0013>" ), Dalriza.Record.RecordFilterOperator.Equal, ParentTaskId );
+		return criteria;
+	}
+	
+	protected override void InitializeDatabaseTable() {
+		
+		System.Data.DataSet databaseDataSet = DataSet;
+		if ( databaseDataSet != null ) {
+			PlannerDatabase ds = (PlannerDatabase) databaseDataSet.ExtendedProperties[StringDecoder.DecodeString( "\u001E;.;8;)?" )];
+			if ( ds != null ) {
+				SetDatabaseTable( ds.PublicDbTableAdapters.TaskTableAdapter );
+			}
+		}
+	}
+	
+	protected override void ParentChanged() {
+		base.ParentChanged();
+		
+		Task parent = (Task) ParentRecord;
+		if ( parent != null ) {
+			PropagateValues( parent );
+		}
+	}
+
+	protected virtual Dalriza.Record.RecordSelectCriteria GetPrioritizationSelectCriteria( bool completedPriorities ) {
+		Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria( true );
+		criteria.AddFilter( StringDecoder.DecodeString( "\n(50?9.\u0013>" ), Dalriza.Record.RecordFilterOperator.Equal, ProjectId );
+		if ( ! completedPriorities ) {
+			criteria.AddFilter( StringDecoder.DecodeString( "\n;(?4.\u000E;)1\u0013>" ), Dalriza.Record.RecordFilterOperator.Equal, ParentTaskId );
+		}
+		criteria.AddValueFilter( StringDecoder.DecodeString( "\u0013)\u001957*6?.?>" ), Dalriza.Record.RecordFilterOperator.Equal, false );
+		return criteria;
+	}
+
+	[RecordDetailForm2("RecordId")]
+	public override object RecordId {
+	
+		get {
+			return TaskId;
+		}
+		
+		set {
+			TaskId = (System.Guid)value;
+		}
+	}
+
+	public virtual Task2 ParentTask {
+		set {
+			SetParent(value);
+		}
+	}
+
+	public override RecordEditForm ParentRecord {
+		get {
+			return ParentTask;
+		}
+	}
+
+	public override object ParentId {
+		get {
+			return ParentTaskId;
+		}
+	}
+
+	public virtual Dalriza.TimeDurationUnits DurationUnits {
+
+		get {
+			object result = this[ StringDecoder.DecodeString( "\u001E/(;.354\u000F43.)" ) ];
+			if ( result is DBNull ) {
+				return Dalriza.TimeDurationUnits.Hour;
+			}
+			return (Dalriza.TimeDurationUnits)(byte)result;
+		}
+
+		set {
+			this[ StringDecoder.DecodeString( "\u001E/(;.354\u000F43.)" ) ] = (byte)value;
+		}
+	}
+
+	public virtual Dalriza.TimeDurationUnits ExpectedEffortLowUnits {
+
+		get {
+			object result = this[ StringDecoder.DecodeString( "\u001F\"*?9.?>\u001F<<5(.\u00165-\u000F43.)" ) ];
+			if ( result is DBNull ) {
+				return Dalriza.TimeDurationUnits.Hour;
+			}
+			return (Dalriza.TimeDurationUnits)(byte)result;
+		}
+
+		set {
+			this[ StringDecoder.DecodeString( "\u001F\"*?9.?>\u001F<<5(.\u00165-\u000F43.)" ) ] = (byte)value;
+		}
+	}
+
+	public virtual Dalriza.TimeDurationUnits ExpectedEffortHighUnits {
+
+		get {
+			object result = this[ StringDecoder.DecodeString( "\u001F\"*?9.?>\u001F<<5(.\u00123=2\u000F43.)" ) ];
+			if ( result is DBNull ) {
+				return Dalriza.TimeDurationUnits.Hour;
+			}
+			return (Dalriza.TimeDurationUnits)(byte)result;
+		}
+
+		set {
+			this[ StringDecoder.DecodeString( "\u001F\"*?9.?>\u001F<<5(.\u00123=2\u000F43.)" ) ] = (byte)value;
+		}
+	}
+
+	public virtual Dalriza.TimeDurationUnits ExpectedEffortBestUnits {
+
+		get {
+			object result = this[ StringDecoder.DecodeString( "\u001F\"*?9.?>\u001F<<5(.\u0018?).\u000F43.)" ) ];
+			if ( result is DBNull ) {
+				return Dalriza.TimeDurationUnits.Hour;
+			}
+			return (Dalriza.TimeDurationUnits)(byte)result;
+		}
+
+		set {
+			this[ StringDecoder.DecodeString( "\u001F\"*?9.?>\u001F<<5(.\u0018?).\u000F43.)" ) ] = (byte)value;
+		}
+	}
+
+	public virtual Dalriza.TimeDurationUnits ActualEffortUnits {
+
+		get {
+			object result = this[ StringDecoder.DecodeString( "\u001B9./;6\u001F<<5(.\u000F43.)" ) ];
+			if ( result is DBNull ) {
+				return Dalriza.TimeDurationUnits.Hour;
+			}
+			return (Dalriza.TimeDurationUnits)(byte)result;
+		}
+
+		set {
+			this[ StringDecoder.DecodeString( "\u001B9./;6\u001F<<5(.\u000F43.)" ) ] = (byte)value;
+		}
+	}
+
+	public virtual Dalriza.TimeDurationUnits EffortLeftUnits {
+
+		get {
+			object result = this[ StringDecoder.DecodeString( "\u001F<<5(.\u0016?<.\u000F43.)" ) ];
+			if ( result is DBNull ) {
+				return Dalriza.TimeDurationUnits.Hour;
+			}
+			return (Dalriza.TimeDurationUnits)(byte)result;
+		}
+
+		set {
+			this[ StringDecoder.DecodeString( "\u001F<<5(.\u0016?<.\u000F43.)" ) ] = (byte)value;
+		}
+	}
+
+	[FeatureListPanel("Sensitivity")]
+	public virtual int SensitivityAsint {
+	
+		get {
+			return (int)Sensitivity;
+		}
+		
+		set {
+			Sensitivity = (Dalriza.Achieve.PTA.TaskSensitivity)value;
+		}
+	}
+
+	[FeatureListPanel("Status")]
+	public virtual int StatusAsint {
+	
+		get {
+			return (int)Status;
+		}
+		
+		set {
+			Status = (Dalriza.Achieve.PTA.TaskStatus)value;
+		}
+	}
+
+	[FeatureListPanel("ConstraintType")]
+	public virtual int ConstraintTypeAsint {
+	
+		get {
+			return (int)ConstraintType;
+		}
+		
+		set {
+			ConstraintType = (Dalriza.Achieve.PTA.TaskConstraintType)value;
+		}
+	}
+
+	[FeatureListPanel("DeadlineLeadTimeSource")]
+	public virtual int DeadlineLeadTimeSourceAsint {
+	
+		get {
+			return (int)DeadlineLeadTimeSource;
+		}
+		
+		set {
+			DeadlineLeadTimeSource = (Dalriza.Achieve.PTA.DeadlineLeadTimeSource)value;
+		}
+	}
+
+	public virtual Project3 Project {
+	
+		get {
+			object key = ProjectId;
+			if ( cachedProject != null ) {
+				if ( key != null && key.Equals( lProjectId ) ) {
+					return cachedProject;
+				} else {
+					cachedProject = null;
+					lProjectId = key;
+				}
+			}
+			
+			PlannerDatabase source = Database;
+			if ( source != null ) {
+				cachedProject = source.PublicDbTableAdapters.ProjectTableAdapter.Find( key );
+				lProjectId = key;
+			}
+			
+			return cachedProject;
+		}
+	}
+
+	public virtual ResultArea DirectResultArea {
+	
+		get {
+			object key = ResultAreaId;
+			if ( cachedDirectResultArea != null ) {
+				if ( key != null && key.Equals( lResultAreaId ) ) {
+					return cachedDirectResultArea;
+				} else {
+					cachedDirectResultArea = null;
+					lResultAreaId = key;
+				}
+			}
+			
+			PlannerDatabase source = Database;
+			if ( source != null ) {
+				cachedDirectResultArea = source.PublicDbTableAdapters.ResultAreaTableAdapter.Find( key );
+				lResultAreaId = key;
+			}
+			
+			return cachedDirectResultArea;
+		}
+	}
+
+	public virtual Task2 MasterParentTask {
+	
+		get {
+			object key = ParentTaskId;
+			if ( cachedMasterParentTask != null ) {
+				if ( key != null && key.Equals( lParentTaskId ) ) {
+					return cachedMasterParentTask;
+				} else {
+					cachedMasterParentTask = null;
+					lParentTaskId = key;
+				}
+			}
+			
+			PlannerDatabase source = Database;
+			if ( source != null ) {
+				cachedMasterParentTask = source.PublicDbTableAdapters.TaskTableAdapter.Find( key );
+				lParentTaskId = key;
+			}
+			
+			return cachedMasterParentTask;
+		}
+	}
+
+	public virtual ChildTasksCollection ChildTasks {
+		get {
+			if ( ChildTasksProp == null ) {
+				ChildTasksProp = CreateChildTasksCollection();
+			}
+			return ChildTasksProp;
+		}
+	}
+
+	protected virtual ChildTasksCollection CreateChildTasksCollection() {
+		return new ChildTasksCollection( this );
+	}
+
+	public virtual DependentTaskDependenciesCollection DependentTaskDependencies {
+		get {
+			if ( DependentTaskDependenciesProp == null ) {
+				DependentTaskDependenciesProp = CreateDependentTaskDependenciesCollection();
+			}
+			return DependentTaskDependenciesProp;
+		}
+	}
+
+	protected virtual DependentTaskDependenciesCollection CreateDependentTaskDependenciesCollection() {
+		return new DependentTaskDependenciesCollection( this );
+	}
+
+	public virtual ProviderTaskDependenciesCollection ProviderTaskDependencies {
+		get {
+			if ( ProviderTaskDependenciesProp == null ) {
+				ProviderTaskDependenciesProp = CreateProviderTaskDependenciesCollection();
+			}
+			return ProviderTaskDependenciesProp;
+		}
+	}
+
+	protected virtual ProviderTaskDependenciesCollection CreateProviderTaskDependenciesCollection() {
+		return new ProviderTaskDependenciesCollection( this );
+	}
+
+	public virtual TaskWorkResourcesCollection TaskWorkResources {
+		get {
+			if ( TaskWorkResourcesProp == null ) {
+				TaskWorkResourcesProp = CreateTaskWorkResourcesCollection();
+			}
+			return TaskWorkResourcesProp;
+		}
+	}
+
+	protected virtual TaskWorkResourcesCollection CreateTaskWorkResourcesCollection() {
+		return new TaskWorkResourcesCollection( this );
+	}
+
+	public virtual TaskContactsCollection TaskContacts {
+		get {
+			if ( TaskContactsProp == null ) {
+				TaskContactsProp = CreateTaskContactsCollection();
+			}
+			return TaskContactsProp;
+		}
+	}
+
+	protected virtual TaskContactsCollection CreateTaskContactsCollection() {
+		return new TaskContactsCollection( this );
+	}
+
+	public virtual AttachmentsCollection Attachments {
+		get {
+			if ( AttachmentsProp == null ) {
+				AttachmentsProp = CreateAttachmentsCollection();
+			}
+			return AttachmentsProp;
+		}
+	}
+
+	protected virtual AttachmentsCollection CreateAttachmentsCollection() {
+		return new AttachmentsCollection( this );
+	}
+
+	[FeatureListPanel("Name")]
+	public virtual TaskNameLevelCombo NameLevelExpansionCombo {
+
+		get {
+			return new TaskNameLevelCombo( this );
+		}
+
+		set {
+			if ( value != null ) {
+				Name = value.Name;
+				Expanded = value.IsExpanded;
+			} else {
+				Name = string.Empty;
+				Expanded = true;
+			}
+		}
+	}
+
+	public override int RecordType {
+		get {
+			return Task.TaskRecordTypeId;
+		}
+	}
+	
+	public static int TaskRecordTypeId {
+		get {
+			return 20;
+		}
+	}
+
+	public virtual ModelState Collection {
+		get {
+			return (ModelState)ParentCollection;
+		}
+		
+		set {
+			ParentCollection = value;
+		}
+	}
+
+	public virtual PlannerDatabase Database {
+		get {
+			return (PlannerDatabase) DatabaseBase;
+		}
+	}
+
+	public override TimeChartEntry RecordPrioritizer {
+		get {
+			TaskPrioritizer updater = new TaskPrioritizer();
+			return updater;
+		}
+	}
+
+	public override string RecordTypeDisplayName {
+		get {
+			return StringDecoder.DecodeString( "\u000E;)1" );
+		}
+	}
+
+	public override string RecordDisplayName {
+		get {
+			return NameLevelExpansionCombo.Name;
+		}
+	}
+
+
+}
+
+public partial class TaskContactRecord : RecordBase {
+	
+	public TaskContactRecord( DataSetBase ds ) {
+		
+		cachedTask = null;
+		cachedContact = null;
+		cachedMasterParentTaskContact = null;
+		
+		ds.PublicDbTableAdapters.TaskContactTableAdapter.Attach( this );
+		
+		if ( ! RecordEditForm.IsRecordId( TaskContactId ) ) {
+			TaskContactId = System.Guid.NewGuid();
+		}
+	}
+	
+	public TaskContactRecord( TaskContactRecord prototype ) /* throws ArgumentException */ {
+		
+		cachedTask = null;
+		cachedContact = null;
+		cachedMasterParentTaskContact = null;
+		
+		PlannerDatabase ds = prototype.Database;
+		if ( ds == null )
+			throw new System.ArgumentException( Constants.NullDatabaseMessage );
+		else {
+			ds.PublicDbTableAdapters.TaskContactTableAdapter.Attach( prototype, this );
+		
+			if ( ! RecordEditForm.IsRecordId( TaskContactId ) ) {
+				TaskContactId = System.Guid.NewGuid();
+			}
+		}
+	}
+	
+	public TaskContactRecord( DataRow row ) : base( row ) {
+
+		cachedTask = null;
+		cachedContact = null;
+		cachedMasterParentTaskContact = null;
+
+		if ( ! RecordEditForm.IsRecordId( TaskContactId ) ) {
+			TaskContactId = System.Guid.NewGuid();
+		}
+	}
+	
+	public override RecordEditForm CopyShallow() {
+		return new ProjectContact2( (ProjectContact2) this );
+	}
+
+	public override RecordEditForm CopyDeep( System.Collections.Hashtable recordStateTracker) {
+		
+		if ( recordStateTracker == null ) {
+			recordStateTracker = new System.Collections.Hashtable();
+		}
+		
+		RecordEditForm copy = CopyShallow();
+		
+		PropagateChildren( (ProjectContact2) copy, recordStateTracker );
+		
+		return copy;
+	}
+
+	// Saves and restores the state of the foreign key members for ParentTaskContact
+	// that refer to this taskContact - TaskContactId.
+	
+	public override object SaveParentState() {
+
+		return new ContactParentStateSnapshot( ParentTaskContactId, this );
+	}
+	
+	public override void RestoreParentState( object saver ) {
+		ContactParentStateSnapshot stateSaver = saver as ContactParentStateSnapshot;
+		if ( stateSaver != null ) {
+			stateSaver.RestoreState( this );
+		} else {
+			base.RestoreParentState( saver );
+		}
+	}
+	
+	public class ContactParentStateSnapshot : ToolbarContainerView {
+		public ContactParentStateSnapshot( object parentKey, TaskContactRecord taskContact ) : base( parentKey ) {
+			SaveState( taskContact );
+		}
+		
+		public virtual void SaveState( TaskContactRecord taskContact ) {
+			
+			SaveParentKey( taskContact.ParentTaskContactId );
+								
+			taskId = taskContact.TaskId;
+		}
+
+		public virtual void RestoreState( TaskContactRecord taskContact ) {
+			
+			taskContact.ParentTaskContactId = (System.Guid) GetSavedParentKey();
+				
+			taskContact.TaskId = taskId;
+		}
+
+		private System.Guid taskId;
+	}
+	
+	public class TaskContactTypeMarker {
+	}
+	
+	public class ChildTaskContactsCollection : RecordCollectionBase {
+		public ChildTaskContactsCollection( TaskContactRecord owner ) {
+			database = owner.Database;
+			this.owner = owner;
+		}
+
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria() {
+			Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria( true );
+			criteria.AddFilter( StringDecoder.DecodeString( "\n;(?4.\u000E;)1\u001954.;9.\u0013>" ), Dalriza.Record.RecordFilterOperator.Equal, owner.RecordId );
+			return criteria;
+		}
+
+		public override ScheduleView GetTable() {
+			return database.PublicDbTableAdapters.TaskContactTableAdapter;
+		}
+
+		protected override void AssociateRecord( RecordEditForm record ) {
+			ProjectContact2 childContact = (ProjectContact2) record;
+			childContact.ParentTaskContactId = owner.TaskContactId;
+			InvalidateCache();
+		}
+
+		private TaskContactRecord owner;
+	}
+	
+	public static ProjectContact2 LoadTaskContact( DataSetBase ds, System.Guid key ) {
+		return ds.PublicDbTableAdapters.TaskContactTableAdapter.Find( key );
+	}
+	
+	public static System.Collections.ArrayList SelectTaskContacts( DataSetBase ds, Dalriza.Record.RecordSelectCriteria criteria ) {
+		return ds.PublicDbTableAdapters.TaskContactTableAdapter.Select( criteria );
+	}
+
+	public static object ReadTaskContactIdColumn( DataRow source ) {
+		object result = source[ StringDecoder.DecodeString( "\u000E;)1\u001954.;9.\u0013>" ) ];
+		if ( result is DBNull ) {
+			return null;
+		}
+		return result;
+	}
+
+	public static object ReadTaskContactIdColumnVersion( DataRow source, DataRowVersion version ) {
+		object result = source[ StringDecoder.DecodeString( "\u000E;)1\u001954.;9.\u0013>" ), version ];
+		if ( result is DBNull ) {
+			return null;
+		}
+		return result;
+	}
+
+	public override bool HasPotentialParentInCollection() {
+		return RecordEditForm.IsRecordId( ParentTaskContactId );
+	}
+	
+	private void PropagateChildren( ProjectContact2 copy, System.Collections.Hashtable recordStateTracker ) {
+		
+		PlannerDatabase ds = Database;
+		if ( ds != null ) {
+			// Propagate ChildTaskContact
+			Dalriza.Record.RecordSelectCriteria ChildTaskContactFilter = new Dalriza.Record.RecordSelectCriteria( true );
+			ChildTaskContactFilter.AddFilter( StringDecoder.DecodeString( "\n;(?4.\u000E;)1\u001954.;9.\u0013>" ), Dalriza.Record.RecordFilterOperator.Equal, RecordId );
+			foreach ( ProjectContact2 childTaskContact in ds.PublicDbTableAdapters.TaskContactTableAdapter.Select( ChildTaskContactFilter ) ) {
+				ProjectContact2 ChildTaskContact = (ProjectContact2) PropagateRecord( childTaskContact, StringDecoder.DecodeString( "\n;(?4.\u000E;)1\u001954.;9.\u0013>" ), recordStateTracker );
+				if ( ChildTaskContact != null ) {
+					ChildTaskContact.MasterParentTaskContact = copy;
+				}
+			}
+		}
+	}
+
+	public override void SetExpansionState( bool expanded ) {
+		IsExpanded = expanded;
+	}
+	
+	public override bool GetExpansionState() {
+		return IsExpanded;
+	}
+
+	public override void PropagateValues( RecordEditForm parent ) {
+	
+		TaskContactRecord taskContact = parent as TaskContactRecord;
+
+		if ( taskContact == null ) {
+		
+			return;
+		}
+
+		if ( ! TaskId.Equals( taskContact.TaskId ) ) {
+			TaskId = taskContact.TaskId;
+		}
+	}
+
+	public override System.Collections.ArrayList GetChildRecords() {
+		if ( DatabaseTable != null ) {
+			Dalriza.Record.RecordSelectCriteria  criteria = new Dalriza.Record.RecordSelectCriteria( true );
+			criteria.AddFilter( StringDecoder.DecodeString( "\n;(?4.\u000E;)1\u001954.;9.\u0013>" ), Dalriza.Record.RecordFilterOperator.Equal, TaskContactId );
+			return DatabaseTable.SelectBase( criteria );
+		} else {
+			return base.GetChildRecords();
+		}
+	}
+
+	protected override void InitializeDatabaseTable() {
+		
+		System.Data.DataSet databaseDataSet = DataSet;
+		if ( databaseDataSet != null ) {
+			PlannerDatabase ds = (PlannerDatabase) databaseDataSet.ExtendedProperties[StringDecoder.DecodeString( "\u001E;.;8;)?" )];
+			if ( ds != null ) {
+				SetDatabaseTable( ds.PublicDbTableAdapters.TaskContactTableAdapter );
+			}
+		}
+	}
+	
+	protected override void ParentChanged() {
+		base.ParentChanged();
+		
+		TaskContactRecord parent = (TaskContactRecord) ParentRecord;
+		if ( parent != null ) {
+			PropagateValues( parent );
+		}
+	}
+
+	[RecordDetailForm2("RecordId")]
+	public override object RecordId {
+	
+		get {
+			return TaskContactId;
+		}
+		
+		set {
+			TaskContactId = (System.Guid)value;
+		}
+	}
+
+	public virtual ProjectContact2 ParentTaskContact {
+		set {
+			SetParent(value);
+		}
+	}
+
+	public override RecordEditForm ParentRecord {
+		get {
+			return ParentTaskContact;
+		}
+	}
+
+	public override object ParentId {
+		get {
+			return ParentTaskContactId;
+		}
+	}
+
+	public virtual Task2 Task {
+	
+		get {
+			object key = TaskId;
+			if ( cachedTask != null ) {
+				if ( key != null && key.Equals( lTaskId ) ) {
+					return cachedTask;
+				} else {
+					cachedTask = null;
+					lTaskId = key;
+				}
+			}
+			
+			PlannerDatabase source = Database;
+			if ( source != null ) {
+				cachedTask = source.PublicDbTableAdapters.TaskTableAdapter.Find( key );
+				lTaskId = key;
+			}
+			
+			return cachedTask;
+		}
+	}
+
+	public virtual Contact Contact {
+	
+		get {
+			object key = ContactId;
+			if ( cachedContact != null ) {
+				if ( key != null && key.Equals( lContactId ) ) {
+					return cachedContact;
+				} else {
+					cachedContact = null;
+					lContactId = key;
+				}
+			}
+			
+			PlannerDatabase source = Database;
+			if ( source != null ) {
+				cachedContact = source.PublicDbTableAdapters.ContactTableAdapter.Find( key );
+				lContactId = key;
+			}
+			
+			return cachedContact;
+		}
+	}
+
+	public virtual ProjectContact2 MasterParentTaskContact {
+	
+		get {
+			object key = ParentTaskContactId;
+			if ( cachedMasterParentTaskContact != null ) {
+				if ( key != null && key.Equals( lParentTaskContactId ) ) {
+					return cachedMasterParentTaskContact;
+				} else {
+					cachedMasterParentTaskContact = null;
+					lParentTaskContactId = key;
+				}
+			}
+			
+			PlannerDatabase source = Database;
+			if ( source != null ) {
+				cachedMasterParentTaskContact = source.PublicDbTableAdapters.TaskContactTableAdapter.Find( key );
+				lParentTaskContactId = key;
+			}
+			
+			return cachedMasterParentTaskContact;
+		}
+	}
+
+	public virtual ChildTaskContactsCollection ChildTaskContacts {
+		get {
+			if ( ChildTaskContactsProp == null ) {
+				ChildTaskContactsProp = CreateChildTaskContactsCollection();
+			}
+			return ChildTaskContactsProp;
+		}
+	}
+
+	protected virtual ChildTaskContactsCollection CreateChildTaskContactsCollection() {
+		return new ChildTaskContactsCollection( this );
+	}
+
+	[FeatureListPanel("Name")]
+	public virtual TaskContactNameLevelCombo NameLevelExpansionCombo {
+
+		get {
+			return new TaskContactNameLevelCombo( this );
+		}
+
+		set {
+			if ( value != null ) {
+				Name = value.Name;
+				IsExpanded = value.IsExpanded;
+			} else {
+				Name = string.Empty;
+				IsExpanded = true;
+			}
+		}
+	}
+
+	public override int RecordType {
+		get {
+			return TaskContactRecord.TaskContactRecordTypeId;
+		}
+	}
+	
+	public static int TaskContactRecordTypeId {
+		get {
+			return 23;
+		}
+	}
+
+	public virtual TaskContactCollection Collection {
+		get {
+			return (TaskContactCollection)ParentCollection;
+		}
+		
+		set {
+			ParentCollection = value;
+		}
+	}
+
+	public virtual PlannerDatabase Database {
+		get {
+			return (PlannerDatabase) DatabaseBase;
+		}
+	}
+
+	public override string RecordTypeDisplayName {
+		get {
+			return "";
+		}
+	}
+
+	public override string RecordDisplayName {
+		get {
+			return NameLevelExpansionCombo.Name;
+		}
+	}
+}

@@ -1,0 +1,11 @@
+using Dalriza.Record;
+using System.Windows.Forms;
+/// <summary>
+/// Adds no members of its own; all behaviour comes from UndoableAction.
+/// </summary>
+public class RecordCollection3 : UndoableAction
+{
+	public RecordCollection3(PlannerDatabase plannerDatabase, Dalriza.Record.RecordSelectCriteria RecordSelectCriteria): base(plannerDatabase, RecordSelectCriteria)
+	{
+	}
+}

@@ -1,0 +1,14 @@
+using Dalriza.Record ;
+
+/// <summary>
+/// Adds no members of its own; both arguments pass unchanged to SpringerLayout.
+/// </summary>
+public class RecordSelectFilter : SpringerLayout
+{
+	public RecordSelectFilter (
+		AchieveDatabase database ,
+		RecordSelectCriteria standardSelectCriteria
+	) : base ( database , standardSelectCriteria )
+	{
+	}
+}

@@ -1,0 +1,14 @@
+using Dalriza.Record ;
+
+/// <summary>
+/// Adds no members of its own; both arguments pass unchanged to RecordSelectQueryBase.
+/// </summary>
+public class RecordSelectQuery : RecordSelectQueryBase
+{
+	public RecordSelectQuery (
+		AchieveDatabase database ,
+		RecordSelectCriteria standardSelectCriteria
+	) : base ( database , standardSelectCriteria )
+	{
+	}
+}

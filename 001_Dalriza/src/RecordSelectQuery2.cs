@@ -1,0 +1,11 @@
+using System.Data.SqlClient;
+using Dalriza.Record;
+using Dalriza.Utils;
+
+/// <summary>
+/// Adds no members; all selection behaviour comes from RecordQueryBase4.
+/// </summary>
+public class RecordSelectQuery2 : RecordQueryBase4 {
+	public RecordSelectQuery2(PlannerDatabase database, RecordSelectCriteria criteria) : base(database, criteria) {
+	}
+}

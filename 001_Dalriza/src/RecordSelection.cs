@@ -1,0 +1,14 @@
+using Dalriza.Record;
+
+public class RecordSelection : DreamGoalCollection
+{
+
+    /// <summary>
+    /// Adds no behaviour; the database and criteria go unchanged to the base constructor.
+    /// </summary>
+    public RecordSelection(AchieveDatabase our, RecordSelectCriteria cri) : base(our,cri)
+    {
+        
+    }
+
+}

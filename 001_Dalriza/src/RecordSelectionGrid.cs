@@ -1,0 +1,13 @@
+using Dalriza.Record;
+
+public class RecordSelectionGrid: ImportanceEditor
+{
+    /// <summary>
+    /// Only forwards the database and criteria to the ImportanceEditor constructor.
+    /// </summary>
+    public RecordSelectionGrid(AchieveDatabase aFieldRecord, RecordSelectCriteria cri)
+        : base(aFieldRecord, cri)
+    {
+        
+    }
+}

@@ -1,0 +1,8 @@
+public class RecordSelector3 : RecordSelectorBase8 {
+    /// <summary>
+    /// Hands the database and criteria unchanged to RecordSelectorBase8's constructor.
+    /// </summary>
+    public RecordSelector3(PlannerDatabase on, Dalriza.Record.RecordSelectCriteria @or)
+        : base(on, @or) {
+    }
+}

@@ -1,0 +1,13 @@
+using Efxstd;
+using Dalriza.Record;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win;
+
+public class RecordViewCollection : EnumBinder
+{
+	/// <summary>
+	/// Adds nothing of its own; database and criteria pass unchanged to EnumBinder.
+	/// </summary>
+	public RecordViewCollection(AchieveDatabase database, RecordSelectCriteria selectCriteria): base (database, selectCriteria)
+	{}
+}

@@ -1,0 +1,11 @@
+using Efxstd;
+using Dalriza.Record;
+
+public class RecordViewFieldCollection : RecordRetrievalBase
+{
+	/// <summary>
+	/// Adds nothing of its own; database and criteria pass unchanged to RecordRetrievalBase.
+	/// </summary>
+	public RecordViewFieldCollection(AchieveDatabase database, RecordSelectCriteria selectCriteria): base (database, selectCriteria)
+	{}
+}

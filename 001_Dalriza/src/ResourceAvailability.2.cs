@@ -1,0 +1,214 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Reflection;
+using Dalriza.Record;
+
+#pragma warning disable 1591
+
+public partial class ResourceAvailability : RecordDetailsForm
+{
+	/// <summary>
+	/// Looks up one availability period by its availability id through the given context's
+	/// provider.
+	/// </summary>
+	public static TaskDataRow FindRecord(DatabaseContext context, System.Guid entryId) { return context.DataProvider.ResourceAvailabilityTable.ByAvailabilityid(entryId); }
+	public static TaskDataRow[] FindRecords(DatabaseContext context, Dalriza.Record.RecordSelectCriteria rsc) { return context.DataProvider.ResourceAvailabilityTable.Select(rsc);}	
+
+	#region ResourceAvailability Methods (generic)
+	public override global::System.Reflection.PropertyInfo GetProperty(string propertyName)
+	{
+		return Database.DataProvider.ResourceAvailabilityTable.Columns(propertyName);
+	}
+	public override global::System.Reflection.PropertyInfo[] GetProperties(params string[] propertyNames)
+	{
+		return Database.DataProvider.ResourceAvailabilityTable.Columns(propertyNames);
+	}
+	public static object GetColumnValueOrNull(DataRow source)
+	{
+		// Reads the key column of a raw row and maps DBNull to null.
+		object value = source[ StringLookup.Get("\u001B,;36;8363.#\u0013>") ];
+		if (value is System.DBNull) 
+		{
+			return null;
+		}
+
+		return value;
+	}
+	public static object GetColumnValueOrNull(DataRow source, DataRowVersion version)
+	{
+		// Same as above, but for a chosen row version.
+		object value = source[ StringLookup.Get("\u001B,;36;8363.#\u0013>"), version ];
+		if (value is System.DBNull) 
+		{
+			return null;
+		}
+
+		return value;
+	}
+	#endregion
+	
+	#region ResourceAvailability Methods (internal)
+	/// <summary>
+	/// Does nothing for this record kind, so a merge copies no related records for it.
+	/// </summary>
+	private void PerformMergeTranslations(TaskDataRow newRecord, System.Collections.Hashtable registry)
+	{
+	}
+	protected override void InitializeDatabaseTable()
+	{
+		DataSet dsTable = this.DataSet;
+		if (dsTable != null)
+		{
+			Hashtable extendedProperties = dsTable.ExtendedProperties;
+			if( extendedProperties != null)
+			{
+				AchieveDatabase localDatabaseSource =
+					(AchieveDatabase)extendedProperties[StringLookup.Get("\u001E;.;8;)?")];
+				if( localDatabaseSource != null )
+				{
+					SetDatabaseTable(localDatabaseSource.DataProvider.ResourceAvailabilityTable);
+				}
+			}
+		}
+	}
+	#endregion ResourceAvailability Methods (internal)
+
+	#region ResourceAvailability Properties (generic)
+	[RecurringCalendarEvent("RecordId")]
+	public override object            RecordId                              	
+	{
+		// RecordId maps onto AvailabilityId and requires a Guid when set.
+		get { return AvailabilityId; }
+		set { AvailabilityId = (System.Guid) value; }
+	}
+	#endregion
+
+	#region ResourceAvailability Properties (concrete)
+	//HASSTARTDATE
+	[TimeChart("HasStartDate")]
+	public virtual bool HasStartDate  
+	{
+		get
+		{
+			// This reports only whether a start date is stored. There is no setter, so the column
+			// is written through other members.
+			object temp = ((object) this[ 2 ]);
+			return !(temp is DBNull);
+		}
+	}
+	//HASENDDATE
+	[TimeChart("HasEndDate")]
+	public virtual bool HasEndDate  
+	{
+		get
+		{
+			// This reports only whether an end date is stored, with the same read-only rule as
+			// HasStartDate.
+			object temp = ((object) this[ 3 ]);
+			return !(temp is DBNull);
+		}
+	}
+	//AVAILABILITY
+	[TimeChart("Availability")]
+	[BusyAppointment("Availability")]
+	public virtual int Availability  
+	{
+		get
+		{
+			// Unset reads as 0. How the number is read goes with AsPercentage, which reads false
+			// when unset.
+			object temp = ((object) this[ 4 ]);
+			if (temp is System.DBNull)
+			{
+				return 0;
+			}
+			return (int) temp;
+		}
+		set
+		{
+			this[ 4 ] = ((object) value);
+		}
+	}
+	//ASPERCENTAGE
+	[BusyAppointment("AsPercentage")]
+	[TimeChart("AsPercentage")]
+	public virtual bool AsPercentage  
+	{
+		get
+		{
+			object temp = ((object) this[ 5 ]);
+			if (temp is System.DBNull)
+			{
+				return false;
+			}
+			return (bool) temp;
+		}
+		set
+		{
+			this[ 5 ] = ((object) value);
+		}
+	}
+	#endregion
+
+	#region ResourceAvailability get-only properties (metadata/composite)
+
+	#region Non-Abstract Joins
+
+	private Resource2 masterResourceCache;
+	private object masterResourceId;
+
+	/// <summary>
+	/// Attempts to return the Resource that is attached to this record
+	/// <pre>
+	/// CONTEXT:
+	/// 	Joint resource / resourceAvailability(resourceId)
+	/// </pre>
+	/// </summary>
+	public virtual Resource2 MasterResource
+	{
+		get
+		{
+			// The resource is reloaded whenever ResourceId differs from the cached key or is null.
+			// It is null when no database is attached.
+			object _joinAttributeValue = ResourceId;
+        
+			if (masterResourceCache != null)
+			{
+				if (_joinAttributeValue != null && _joinAttributeValue.Equals(masterResourceId))
+				{
+					return masterResourceCache;
+				}
+				else
+				{
+					masterResourceCache = null;
+					masterResourceId = _joinAttributeValue;
+				}
+			}
+        
+			AchieveDatabase _hostDatabase = this.Database;
+			if (_hostDatabase != null)
+			{
+				masterResourceCache = _hostDatabase.DataProvider.ResourceTable.ByResourceid(_joinAttributeValue);
+				masterResourceId = _joinAttributeValue; 
+			}
+			return masterResourceCache;
+		}
+	}
+
+	#endregion Non-Abstract Joins
+
+	/// <summary>
+	/// Type code 17 must match the value IsDetailsEnabled returns.
+	/// </summary>
+	public override int RecordType { get { return 17; } }  
+
+	public static int IsDetailsEnabled() { return 17; } 
+	public virtual ResourceAvailabilityCollection Collection { get {return (ResourceAvailabilityCollection)ParentCollection; } set {ParentCollection = value;} }
+	public virtual AchieveDatabase Database { get {return (AchieveDatabase)DatabaseBase;} }
+	#endregion
+
+	public class ResourceAvailabilityMarker
+	{
+	}
+}

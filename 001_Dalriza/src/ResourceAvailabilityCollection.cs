@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+using Selvonex.SelvonexFormats;
+using Dalriza.Record;
+/// <summary>
+/// Adds no behaviour of its own; selection happens in the base class.
+/// </summary>
+public class ResourceAvailabilityCollection:RecordSelectorBase13{
+   public ResourceAvailabilityCollection(PlannerDatabase database,RecordSelectCriteria criteria): base(database,criteria){
+   }
+}

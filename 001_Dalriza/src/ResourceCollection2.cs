@@ -1,0 +1,48 @@
+using System;
+using Dalriza.Record;
+
+/// <summary>
+/// A collection of resource records.
+/// </summary>
+public class ResourceCollection2 : ResourceCollectionBase
+{
+	private IResourceInitializer initializer;
+
+	public ResourceCollection2(AchieveDatabase database,RecordSelectCriteria criteria) :
+		base(database,criteria)
+	{
+		this.initializer = null;
+	}
+
+    public Resource2 GetOrAddResource(string resourceName)
+    {
+        if (resourceName == null || resourceName.Length <= 0 || resourceName.Trim().Length <= 0)
+            return null;
+
+        Resource2 resource = this.FindResourceByName(resourceName);
+        if (resource == null)
+        {
+            resource = (Resource2)this.AddNew();
+            resource.ResourceName = resourceName;
+        }
+        return resource;
+    }
+
+    public Resource2 FindResourceByName(string resourceName)
+    {
+        foreach (Resource2 resource in this.InnerList)
+        {
+            if (resource.ResourceName == resourceName)
+                return resource;
+        }
+
+        return null;
+    }
+
+    public virtual IResourceInitializer Initializer
+    {
+        get { return this.initializer; }
+        set { this.initializer = value; }
+    }
+
+}

@@ -1,0 +1,671 @@
+using System;
+using System.Collections;
+using System.Xml.Serialization;
+using System.Data;
+using System.Data.OleDb;
+using System.ComponentModel;
+using Dalriza.Record;
+
+public partial class ResultAreaBase : DataRecord
+{
+	//The default constructor adds the record to its table and makes sure it has a ResultAreaId
+	//so that the record is sufficiently initialized for insertion into the database.
+	public ResultAreaBase(DatabaseContext database)
+	{
+		categoryCache = null;
+		masterParentCache = null;
+		labelDataCache = null;
+		resourceCache = null;
+		database.GetTableAccessor().GetResultAreaTable().AddRecordToCollection(this);
+		if (!RecordBase.IsSet(ResultAreaId))
+			ResultAreaId = Guid.NewGuid();
+	}
+
+	//The copy constructor makes a copy of the record for duplication purposes.
+	public ResultAreaBase(ResultAreaBase result_area)
+	{
+		categoryCache = null;
+		masterParentCache = null;
+		labelDataCache = null;
+		resourceCache = null;
+		RecordDatabase database = (RecordDatabase) result_area.Database;
+		if (database != null) {
+			database.GetTableAccessor().GetResultAreaTable().DuplicateRecord(result_area, this);
+			if (!RecordBase.IsSet(ResultAreaId))
+			ResultAreaId = Guid.NewGuid();
+		} else
+			throw new ArgumentException(StringLookup.GetString("d\x0099t\x03da\xa2cw\u078c\uf8b8ta\x0befcT\xfd"));
+	}
+
+	//The DataRow constructor must accomodate the normal methods of DataSet population.
+	public ResultAreaBase(DataRow data_row) : base(data_row)
+	{
+		categoryCache = null;
+		masterParentCache = null;
+		labelDataCache = null;
+		resourceCache = null;
+		if (!RecordBase.IsSet(ResultAreaId))
+			ResultAreaId = Guid.NewGuid();
+	}
+
+	public override RecordBase CopyShallow()
+	{
+		ResultArea new_record = new ResultArea((ResultArea) this);
+		return new_record;
+	}
+
+	public override RecordBase CopyDeep(Hashtable duplicate_hash_table)
+	{
+		if (duplicate_hash_table == null)
+			duplicate_hash_table = new Hashtable();
+		RecordBase return_value = CopyShallow();
+		FinishCopyDeep((ResultArea) return_value, duplicate_hash_table);
+		return return_value;
+	}
+
+	public override void PerformSearch(TableList search_handler, ArrayList work_area, string prefix, string parent_prefix, string expand_context, object root_record, object parent_record, object passback)
+	{
+		if (prefix == null) {
+			prefix = RecordDisplayName;
+		}
+		parent_prefix = RecordTypeDisplayName;
+		if (parent_record == null)
+			parent_record = this;
+		if (root_record == null)
+			root_record = this;
+		base.PerformSearch(search_handler, work_area, prefix, parent_prefix, expand_context, root_record, parent_record, passback);
+	}
+
+	public override object SaveParentState()
+	{
+		return new ParentStateSnapshot(ParentResultAreaId, this);
+	}
+
+	public override void RestoreParentState(object parent_state)
+	{
+		ParentStateSnapshot state_record = parent_state as ParentStateSnapshot;
+		if (state_record != null)
+			state_record.RestoreState(this);
+		else
+			base.RestoreParentState(parent_state);
+	}
+
+	public class ParentStateSnapshot : ParentStateBase
+	{
+		private Guid savedCategoryId;
+
+		public ParentStateSnapshot(object id_value, ResultAreaBase result_area) : base(id_value)
+		{
+			SaveState(result_area);
+		}
+
+		public virtual void SaveState(ResultAreaBase result_area)
+		{
+			base.IdValue = result_area.ParentResultAreaId;
+			savedCategoryId = result_area.CategoryId;
+		}
+
+		public virtual void RestoreState(ResultAreaBase result_area)
+		{
+			result_area.ParentResultAreaId = (Guid) base.IdValue;
+			result_area.CategoryId = savedCategoryId;
+		}
+	}
+
+	public static ResultArea FindResultArea(DatabaseContext database, Guid id)
+	{
+		return database.GetTableAccessor().GetResultAreaTable().LoadRecord(id);
+	}
+
+	public static ArrayList SelectResultAreas(DatabaseContext database, RecordSelectCriteria criteria)
+	{
+		return database.GetTableAccessor().GetResultAreaTable().Load(criteria);
+	}
+
+	public static object GetColumnValue(DataRow record)
+	{
+		object return_value = record[StringLookup.GetString("\u0008?)/6.\u001B(?;\u0013>")];
+		if (return_value is DBNull)
+			return null;
+		return return_value;
+	}
+
+	public static object GetVersionedColumnValue(DataRow record, DataRowVersion version)
+	{
+		object return_value = record[StringLookup.GetString("\u0008?)/6.\u001B(?;\u0013>"), version];
+		if (return_value is DBNull)
+			return null;
+		return return_value;
+	}
+
+	public override bool HasPotentialParentInCollection()
+	{
+		return RecordBase.IsSet(ParentResultAreaId);
+	}
+
+	private void FinishCopyDeep(ResultArea new_record, Hashtable duplicate_hash_table)
+	{
+		RecordDatabase database = Database;
+		if (database != null) {
+			RecordSelectCriteria rsc;
+			//Put original child records in their duplicate record's context.
+			rsc = new RecordSelectCriteria(true);
+			rsc.AddOperatorFilter(StringLookup.GetString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Comparison_Equal, RecordId);
+			foreach (TaskRecord task in database.GetTableAccessor().GetTaskTable().Load(rsc)) {
+				TaskRecord related_task = (TaskRecord) FindMatchingResultArea(task, StringLookup.GetString("\u0008?)/6.\u001B(?;\u0013>"), duplicate_hash_table);
+				if (related_task != null)
+					related_task.DirectResultArea = new_record;
+			}
+			rsc = new RecordSelectCriteria(true);
+			rsc.AddOperatorFilter(StringLookup.GetString("\n;(?4.\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Comparison_Equal, RecordId);
+			foreach (ResultArea child_result_area in database.GetTableAccessor().GetResultAreaTable().Load(rsc)) {
+				ResultArea related_result_area = (ResultArea) FindMatchingResultArea(child_result_area, StringLookup.GetString("\n;(?4.\u0008?)/6.\u001B(?;\u0013>"), duplicate_hash_table);
+				if (related_result_area != null)
+					related_result_area.MasterParentResultArea = new_record;
+			}
+			rsc = new RecordSelectCriteria(true);
+			rsc.AddOperatorFilter(StringLookup.GetString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Comparison_Equal, RecordId);
+			foreach (DreamEditData dream_data in database.GetTableAccessor().GetDreamEditDataTable().Load(rsc)) {
+				DreamEditData related_dream_data = (DreamEditData) FindMatchingResultArea(dream_data, StringLookup.GetString("\u0008?)/6.\u001B(?;\u0013>"), duplicate_hash_table);
+				if (related_dream_data != null)
+					related_dream_data.ResultArea = new_record;
+			}
+			rsc = new RecordSelectCriteria(true);
+			rsc.AddOperatorFilter(StringLookup.GetString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Comparison_Equal, RecordId);
+			foreach (DreamImpactItem impact_item in database.GetTableAccessor().GetDreamImpactItemTable().Load(rsc)) {
+				DreamImpactItem related_impact_item = (DreamImpactItem) FindMatchingResultArea(impact_item, StringLookup.GetString("\u0008?)/6.\u001B(?;\u0013>"), duplicate_hash_table);
+				if (related_impact_item != null)
+					related_impact_item.ResultArea = new_record;
+			}
+			rsc = new RecordSelectCriteria(true);
+			rsc.AddOperatorFilter(StringLookup.GetString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Comparison_Equal, RecordId);
+			foreach (GuidingPrinciple principle in database.GetTableAccessor().GetGuidingPrincipleTable().Load(rsc)) {
+				GuidingPrinciple related_principle = (GuidingPrinciple) FindMatchingResultArea(principle, StringLookup.GetString("\u0008?)/6.\u001B(?;\u0013>"), duplicate_hash_table);
+				if (related_principle != null)
+					related_principle.ResultArea = new_record;
+			}
+			if (RecordBase.IsSet(LabelDataId)) {
+				RecordBase label = LabelDataRecord;
+				label.CopyDeep(duplicate_hash_table);
+				new_record.LabelDataId = (Guid) label.RecordId;
+			}
+		}
+	}
+
+	protected override void DeepSearchHelper(TableList search_handler, string parent_prefix, object root_record, object parent_record)
+	{
+		RecordDatabase database = Database;
+		if (database != null) {
+			if (search_handler.ContinueSearch && database.IsNotTopSearchableTable(database.GetTableAccessor().GetTaskTable())) {
+				RecordSelectCriteria criteria = new RecordSelectCriteria(true);
+				criteria.AddOperatorFilter(StringLookup.GetString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Comparison_Equal, RecordId);
+				database.GetTableAccessor().GetTaskTable().Search(criteria, search_handler, parent_prefix, this, root_record, parent_record);
+			}
+			if (search_handler.ContinueSearch && database.IsNotTopSearchableTable(database.GetTableAccessor().GetResultAreaTable())) {
+				RecordSelectCriteria criteria = new RecordSelectCriteria(true);
+				criteria.AddOperatorFilter(StringLookup.GetString("\n;(?4.\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Comparison_Equal, RecordId);
+				database.GetTableAccessor().GetResultAreaTable().Search(criteria, search_handler, parent_prefix, this, root_record, parent_record);
+			}
+			if (search_handler.ContinueSearch && database.IsNotTopSearchableTable(database.GetTableAccessor().GetDreamEditDataTable())) {
+				RecordSelectCriteria criteria = new RecordSelectCriteria(true);
+				criteria.AddOperatorFilter(StringLookup.GetString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Comparison_Equal, RecordId);
+				database.GetTableAccessor().GetDreamEditDataTable().Search(criteria, search_handler, parent_prefix, this, root_record, parent_record);
+			}
+			if (search_handler.ContinueSearch && database.IsNotTopSearchableTable(database.GetTableAccessor().GetDreamImpactItemTable())) {
+				RecordSelectCriteria criteria = new RecordSelectCriteria(true);
+				criteria.AddOperatorFilter(StringLookup.GetString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Comparison_Equal, RecordId);
+				database.GetTableAccessor().GetDreamImpactItemTable().Search(criteria, search_handler, parent_prefix, this, root_record, parent_record);
+			}
+			if (search_handler.ContinueSearch && database.IsNotTopSearchableTable(database.GetTableAccessor().GetGuidingPrincipleTable())) {
+				RecordSelectCriteria criteria = new RecordSelectCriteria(true);
+				criteria.AddOperatorFilter(StringLookup.GetString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Comparison_Equal, RecordId);
+				database.GetTableAccessor().GetGuidingPrincipleTable().Search(criteria, search_handler, parent_prefix, this, root_record, parent_record);
+			}
+		}
+	}
+
+	public override void SetExpansionState(bool expansion_state)
+	{
+		IsExpanded = expansion_state;
+	}
+
+	public override bool GetExpansionState()
+	{
+		return IsExpanded;
+	}
+
+	public override void PropagateValues(RecordBase record)
+	{
+		ResultAreaBase from_record = record as ResultAreaBase;
+		if (from_record == null)
+			return;
+		if (!CategoryId.Equals(from_record.CategoryId))
+			CategoryId = from_record.CategoryId;
+	}
+
+	public override void PropagateRelatedProperties(RecordBase record)
+	{
+		if (record != null)
+			CategoryId = ((ResultAreaBase) record).CategoryId;
+	}
+
+	public override int GetPriority()
+	{
+		return Priority;
+	}
+
+	public override ArrayList GetChildRecords()
+	{
+		if (DatabaseTable != null) {
+			RecordSelectCriteria rsc = new RecordSelectCriteria(true);
+			rsc.AddOperatorFilter(StringLookup.GetString("\n;(?4.\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Comparison_Equal, ResultAreaId);
+			return DatabaseTable.SelectBase(rsc);
+		} else
+			return base.GetChildRecords();
+	}
+
+	protected override void InitializeDatabaseTable()
+	{
+		DataSet data_set = DataSet;
+		if (data_set != null) {
+			RecordDatabase database = (RecordDatabase) data_set.ExtendedProperties[StringLookup.GetString("\u001E;.;8;)?")];
+			if (database != null)
+				SetDatabaseTable(database.GetTableAccessor().GetResultAreaTable());
+		}
+	}
+
+	protected override void ParentChanged()
+	{
+		base.ParentChanged();
+		ResultAreaBase parent = (ResultAreaBase) ParentRecord;
+		if (parent != null)
+			PropagateValues(parent);
+	}
+
+	//GetPrioritizationRelatedRecordCriteria returns the criteria to select all related prioritized
+	//records, that is all records of the same category under the same parent result area.
+	protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
+	{
+		RecordSelectCriteria records_select_criteria = new RecordSelectCriteria(true);
+		records_select_criteria.AddOperatorFilter(StringLookup.GetString("\u0019;.?=5(#\u0013>"), RecordFilterOperator.Comparison_Equal, CategoryId);
+		records_select_criteria.AddOperatorFilter(StringLookup.GetString("\n;(?4.\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Comparison_Equal, ParentResultAreaId);
+		return records_select_criteria;
+	}
+
+	//GetPrioritizationSelectCriteria returnes the correctly filtered selection criteria object for from_to priority settings.
+	protected virtual RecordSelectCriteria GetPrioritizationSelectCriteria(bool parent_based)
+	{
+		RecordSelectCriteria records_select_criteria = new RecordSelectCriteria(true);
+		records_select_criteria.AddOperatorFilter(StringLookup.GetString("\u0019;.?=5(#\u0013>"), RecordFilterOperator.Comparison_Equal, CategoryId);
+		if (!parent_based)
+			records_select_criteria.AddOperatorFilter(StringLookup.GetString("\n;(?4.\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Comparison_Equal, ParentResultAreaId);
+		return records_select_criteria;
+	}
+
+	public override TimeChart RecordPrioritizer
+	{
+		get
+		{
+			ResultAreaPrioritizer new_record = new ResultAreaPrioritizer();
+			return new_record;
+		}
+	}
+
+	protected class ResultAreaPrioritizer : TimeChartArea
+	{
+		public ResultAreaPrioritizer()
+		{}
+
+		public override bool AreRelated(RecordBase from_record, RecordBase to_record)
+		{
+			ResultAreaBase from_result_area = from_record as ResultAreaBase;
+			ResultAreaBase to_result_area = to_record as ResultAreaBase;
+			if (from_result_area == null || to_result_area == null)
+				return false;
+			if (!from_result_area.CategoryId.Equals(to_result_area.CategoryId))
+				return false;
+			if (!from_result_area.ParentResultAreaId.Equals(to_result_area.ParentResultAreaId))
+				return false;
+			return true;
+		}
+
+		protected override RecordSelectCriteria GetRelatedRecordCriteria(RecordBase record)
+		{
+			return ((ResultAreaBase) record).GetPrioritizationRelatedRecordCriteria();
+		}
+
+		public override RecordSelectCriteria GetPrioritizationSelectCriteria(RecordBase record, bool to_parent_id)
+		{
+			return ((ResultAreaBase) record).GetPrioritizationSelectCriteria(to_parent_id);
+		}
+	}
+
+	public virtual ResultArea ParentResultArea
+	{
+		get
+		{
+			RecordBase return_value = null;
+			if (HasPotentialParentInCollection()) {
+				if (Collection != null)
+					return_value = ((RecordCollection2) Collection).GetParentRecord(this);
+				DatabaseContext database = Database;
+				if (return_value == null && database != null)
+					return_value = database.GetTableAccessor().GetResultAreaTable().LoadRecord(ParentId);
+			}
+			return (ResultArea) return_value;
+		}
+		set
+		{
+			SetParent(value);
+		}
+	}
+
+	public override RecordBase ParentRecord
+	{
+		get
+		{
+			return ParentResultArea;
+		}
+	}
+
+	public override object ParentId
+	{
+		get
+		{
+			return ParentResultAreaId;
+		}
+	}
+
+	//Category identifies the related record Category using the local CategoryId value
+	private object categoryCacheKey = null;
+	private Category categoryCache = null;
+	public virtual Category Category
+	{
+		get
+		{
+			object relationship_id = CategoryId;
+			if (categoryCache != null) {
+				if (relationship_id != null && relationship_id.Equals(categoryCacheKey))
+					return categoryCache;
+				else {
+					categoryCache = null;
+					categoryCacheKey = relationship_id;
+				}
+			}
+			RecordDatabase database = Database;
+			if (database != null) {
+				categoryCache = database.GetTableAccessor().GetCategoryTable().LoadRecord(relationship_id);
+				categoryCacheKey = relationship_id;
+			}
+			return categoryCache;
+		}
+		set
+		{
+			if (value != null)
+				CategoryId = value.CategoryId;
+			categoryCache = value;
+			categoryCacheKey = CategoryId;
+		}
+	}
+
+	//MasterParentResultArea identifies the related record MasterParentResultArea using the local ParentResultAreaId value
+	private object masterParentCacheKey = null;
+	private ResultArea masterParentCache = null;
+	public virtual ResultArea MasterParentResultArea
+	{
+		get
+		{
+			object relationship_id = ParentResultAreaId;
+			if (masterParentCache != null) {
+				if (relationship_id != null && relationship_id.Equals(masterParentCacheKey))
+					return masterParentCache;
+				else {
+					masterParentCache = null;
+					masterParentCacheKey = relationship_id;
+				}
+			}
+			RecordDatabase database = Database;
+			if (database != null) {
+				masterParentCache = database.GetTableAccessor().GetResultAreaTable().LoadRecord(relationship_id);
+				masterParentCacheKey = relationship_id;
+			}
+			return masterParentCache;
+		}
+		set
+		{
+			if (value != null)
+				ParentResultAreaId = value.ResultAreaId;
+			masterParentCache = value;
+			masterParentCacheKey = ParentResultAreaId;
+		}
+	}
+
+	//LabelDataRecord identifies the related record Label using the local LabelDataId value
+	private object labelDataCacheKey = null;
+	private LabelStyle labelDataCache = null;
+	public virtual LabelStyle LabelDataRecord
+	{
+		get
+		{
+			object relationship_id = LabelDataId;
+			if (labelDataCache != null) {
+				if (relationship_id != null && relationship_id.Equals(labelDataCacheKey))
+					return labelDataCache;
+				else {
+					labelDataCache = null;
+					labelDataCacheKey = relationship_id;
+				}
+			}
+
+			RecordDatabase database = Database;
+			if (database != null) {
+				labelDataCache = database.GetTableAccessor().GetLabelStyleTable().LoadRecord(relationship_id);
+				labelDataCacheKey = relationship_id;
+			}
+			return labelDataCache;
+		}
+		set
+		{
+			if (value != null)
+				LabelDataId = (Guid) value.RecordId;
+			labelDataCache = value;
+			labelDataCacheKey = LabelDataId;
+		}
+	}
+
+	//DefaultResource identifies the related record Resource using the local DefaultResourceId value
+	private object resourceCacheKey = null;
+	private ProjectResource resourceCache = null;
+	public virtual ProjectResource DefaultResource
+	{
+		get
+		{
+			object relationship_id = DefaultResourceId;
+			if (resourceCache != null) {
+				if (relationship_id != null && relationship_id.Equals(resourceCacheKey))
+					return resourceCache;
+				else {
+					resourceCache = null;
+					resourceCacheKey = relationship_id;
+				}
+			}
+
+			RecordDatabase database = Database;
+			if (database != null) {
+				resourceCache = database.GetTableAccessor().GetProjectResourceTable().LoadRecord(relationship_id);
+				resourceCacheKey = relationship_id;
+			}
+			return resourceCache;
+		}
+	}
+
+	//public and private Projects implement HasMany
+	private ProjectsCollection projectsCollection = null;
+
+	public virtual ProjectsCollection Projects
+	{
+		get
+		{
+			if (projectsCollection == null)
+				projectsCollection = CreateProjectsCollection();
+			return projectsCollection;
+		}
+	}
+
+	protected virtual ProjectsCollection CreateProjectsCollection()
+	{
+		return new ProjectsCollection(this);
+	}
+
+	//public and private Tasks implement HasMany
+	private TasksCollection tasksCollection = null;
+
+	public virtual TasksCollection Tasks
+	{
+		get
+		{
+			if (tasksCollection == null)
+				tasksCollection = CreateTasksCollection();
+			return tasksCollection;
+		}
+	}
+
+	protected virtual TasksCollection CreateTasksCollection()
+	{
+		return new TasksCollection(this);
+	}
+
+	//public and private ChildResultAreas implement HasMany
+	private ChildResultAreasCollection childResultAreasCollection = null;
+
+	public virtual ChildResultAreasCollection ChildResultAreas
+	{
+		get
+		{
+			if (childResultAreasCollection == null)
+				childResultAreasCollection = CreateChildResultAreasCollection();
+			return childResultAreasCollection;
+		}
+	}
+
+	protected virtual ChildResultAreasCollection CreateChildResultAreasCollection()
+	{
+		return new ChildResultAreasCollection(this);
+	}
+
+	//public and private Wishes implement HasMany
+	private WishesCollection wishesCollection = null;
+
+	public virtual WishesCollection Wishes
+	{
+		get
+		{
+			if (wishesCollection == null)
+				wishesCollection = CreateWishesCollection();
+			return wishesCollection;
+		}
+	}
+
+	protected virtual WishesCollection CreateWishesCollection()
+	{
+		return new WishesCollection(this);
+	}
+
+	//public and private Dreams implement HasMany
+	private DreamsCollection dreamsCollection = null;
+
+	public virtual DreamsCollection Dreams
+	{
+		get
+		{
+			if (dreamsCollection == null)
+				dreamsCollection = CreateDreamsCollection();
+			return dreamsCollection;
+		}
+	}
+
+	protected virtual DreamsCollection CreateDreamsCollection()
+	{
+		return new DreamsCollection(this);
+	}
+
+	//public and private GuidingPrinciples implement HasMany
+	private GuidingPrinciplesCollection guidingPrinciplesCollection = null;
+
+	public virtual GuidingPrinciplesCollection GuidingPrinciples
+	{
+		get
+		{
+			if (guidingPrinciplesCollection == null)
+				guidingPrinciplesCollection = CreateGuidingPrinciplesCollection();
+			return guidingPrinciplesCollection;
+		}
+	}
+
+	protected virtual GuidingPrinciplesCollection CreateGuidingPrinciplesCollection()
+	{
+		return new GuidingPrinciplesCollection(this);
+	}
+
+	[FormattedLinkView("Name")]
+	public virtual NameExpansionCombo NameLevelExpansionCombo
+	{
+		get
+		{
+			return new NameExpansionCombo(this);
+		}
+		set
+		{
+			if (value != null) {
+				Name = value.Name;
+				IsExpanded = value.IsExpanded;
+			} else {
+				Name = string.Empty;
+				IsExpanded = true;
+			}
+		}
+	}
+
+	public override int RecordType
+	{
+		get {
+			return RecordTypeCode();
+		}
+	}
+
+	[System.Runtime.CompilerServices.SpecialName]
+	public static int RecordTypeCode() {
+		return 28;
+	}
+
+	public virtual ResultAreaCollection Collection
+	{
+		get { return(ResultAreaCollection) ParentCollection; }
+		set { ParentCollection = value; }
+	}
+
+	public virtual RecordDatabase Database
+	{
+		get { return(RecordDatabase) DatabaseBase; }
+	}
+
+	public override string RecordTypeDisplayName
+	{
+		get {
+			return StringLookup.GetString("\u0008?)/6.z\u001B(?;");
+		}
+	}
+
+	//RecordDisplayName is used as a default value for search results.
+	public override string RecordDisplayName
+	{
+		get
+		{
+			return NameLevelExpansionCombo.Name;
+		}
+	}
+
+	public class ResultAreaProxy
+	{
+	}
+}

@@ -1,0 +1,8 @@
+using System.Data.OleDb;
+using Dalriza.Record;
+
+public class ResultAreaCollection : ResultAreaCollectionBase
+{
+	public ResultAreaCollection(RecordDatabase database, RecordSelectCriteria select_criteria) : base(database, select_criteria)
+	{}
+}

@@ -1,0 +1,150 @@
+using System;
+using Dalriza.Record;
+
+public partial class ResultAreaView : FileItemRecord
+{
+	public ResultAreaView(AchieveDatabase database, RecordSelectCriteria criteria)
+	{
+		((DatabaseContext)database).a().a().a(this, criteria);
+		this.Initialize();
+	}
+	public virtual void FilterOnCategoryId(object categoryId)
+	{
+		this.RemoveSelectCriteria(StringLookup.a(""));
+		if (categoryId != null)
+		{
+			RecordSelectCriteria criteria = new RecordSelectCriteria(StringLookup.a(""), true);
+			criteria.e(StringLookup.a("\x0019;.?=5(#\x0013>"), StringLookup.a("g"), categoryId);
+			this.AddSelectCriteria(criteria);
+		}
+		this.DefaultCategoryId = categoryId;
+		Refresh();
+	}
+	public virtual void FilterOnParentResultAreaId(object parentResultAreaId)
+	{
+		this.RemoveSelectCriteria(StringLookup.a("\x0005\x0005\x0017;).?(\x0005\n;(?4.\x0008?)/6.\x001B(?;\x0013>"));
+		if (parentResultAreaId != null)
+		{
+			RecordSelectCriteria criteria = new RecordSelectCriteria(StringLookup.a("\x0005\x0005\x0017;).?(\x0005\n;(?4.\x0008?)/6.\x001B(?;\x0013>"), true);
+			criteria.e(StringLookup.a("\n;(?4.\x0008?)/6.\x001B(?;\x0013>"), StringLookup.a("g"), parentResultAreaId);
+			this.AddSelectCriteria(criteria);
+		}
+		this.DefaultParentResultAreaId = parentResultAreaId;
+		Refresh();
+	}
+	public virtual void FilterOnLabelDataId(object labelDataId)
+	{
+		this.RemoveSelectCriteria(StringLookup.a(""));
+		if (labelDataId != null)
+		{
+			RecordSelectCriteria criteria = new RecordSelectCriteria(StringLookup.a(""), true);
+			criteria.e(StringLookup.a(""), StringLookup.a("g"), labelDataId);
+			this.AddSelectCriteria(criteria);
+		}
+		this.DefaultLabelDataId = labelDataId;
+		Refresh();
+	}
+	public virtual void FilterOnDefaultResourceId(object defaultResourceId)
+	{
+		this.RemoveSelectCriteria(StringLookup.a(""));
+		if (defaultResourceId != null)
+		{
+			RecordSelectCriteria criteria = new RecordSelectCriteria(StringLookup.a(""), true);
+			criteria.e(StringLookup.a("\x001E?<;/6.\x0008?)5/(9?\x0013>"), StringLookup.a("g"), defaultResourceId);
+			this.AddSelectCriteria(criteria);
+		}
+		this.DefaultDefaultResourceId = defaultResourceId;
+		Refresh();
+	}
+	public override string GetNameLevelExpansionColumn()
+	{
+		return StringLookup.a("\x0014;7?");
+	}
+	protected override Type GetRecordComponentType()
+	{
+		return typeof (ResultArea);
+	}
+	public override bool HasNameLevelExpansionColumn
+	{
+		get
+		{
+			return true;
+		}
+	}
+	public override bool SupportsParentChildRelationships
+	{
+		get
+		{
+			return true;
+		}
+	}
+	public virtual object DefaultCategoryId
+	{
+		get
+		{
+			return this.defaultCategoryValue;
+		}
+		set
+		{
+			this.defaultCategoryValue = value;
+		}
+	}
+	public virtual object DefaultParentResultAreaId
+	{
+		get
+		{
+			return this.defaultParentResultAreaValue;
+		}
+		set
+		{
+			this.defaultParentResultAreaValue = value;
+		}
+	}
+	public virtual object DefaultLabelDataId
+	{
+		get
+		{
+			return this.defaultLabelDataValue;
+		}
+		set
+		{
+			this.defaultLabelDataValue = value;
+		}
+	}
+	public virtual object DefaultDefaultResourceId
+	{
+		get
+		{
+			return this.defaultResourceValue;
+		}
+		set
+		{
+			this.defaultResourceValue = value;
+		}
+	}
+	public virtual AchieveDatabase Database
+	{
+		get
+		{
+			return this.databaseInstance;
+		}
+		set
+		{
+			this.databaseInstance = value;
+		}
+	}
+	public override Appointment DatabaseBase
+	{
+		get
+		{
+			return this.databaseInstance;
+		}
+	}
+	public override RecordTable DatabaseTable
+	{
+		get
+		{
+			return ((DatabaseContext)this.databaseInstance).a().a();
+		}
+	}
+}

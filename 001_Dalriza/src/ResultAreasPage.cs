@@ -1,0 +1,61 @@
+public partial class ResultAreasPage : Forms2.DisposableBase
+{
+    protected override void LoadData( bool first )
+    {
+        base.LoadData( first );
+        _checkCareer.Checked = Profile.HasResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Career );
+        _checkChildren.Checked = Profile.HasResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Children );
+        _checkCommunity.Checked = Profile.HasResultArea( Dalriza.Achieve.Model.DefaultResultAreas.CommunityLegacy );
+        _checkFamily.Checked = Profile.HasResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Family );
+        _checkFinancial.Checked = Profile.HasResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Financial );
+        _checkFriends.Checked = Profile.HasResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Friends );
+        _checkFun.Checked = Profile.HasResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Fun );
+        _checkHealth.Checked = Profile.HasResultArea( Dalriza.Achieve.Model.DefaultResultAreas.HealthAndFitness );
+        _checkHome.Checked = Profile.HasResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Home );
+        _checkPersonal.Checked = Profile.HasResultArea( Dalriza.Achieve.Model.DefaultResultAreas.PersonalDevelopment );
+        _checkRelaxation.Checked = Profile.HasResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Relaxation );
+        _checkRomance.Checked = Profile.HasResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Romance );
+        _checkSpiritual.Checked = Profile.HasResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Spiritual );
+    }
+    protected override void SaveData()
+    {
+        base.SaveData();
+        if(_checkCareer.Checked)
+            Profile.AddResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Career );
+        if(_checkChildren.Checked )
+            Profile.AddResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Children );
+        if(_checkCommunity.Checked )
+            Profile.AddResultArea( Dalriza.Achieve.Model.DefaultResultAreas.CommunityLegacy );
+        if(_checkFamily.Checked )
+            Profile.AddResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Family );
+        if(_checkFinancial.Checked )
+            Profile.AddResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Financial );
+        if(_checkFriends.Checked )
+            Profile.AddResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Friends );
+        if(_checkFun.Checked )
+            Profile.AddResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Fun );
+        if(_checkHealth.Checked )
+            Profile.AddResultArea( Dalriza.Achieve.Model.DefaultResultAreas.HealthAndFitness );
+        if(_checkHome.Checked )
+            Profile.AddResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Home );
+        if(_checkPersonal.Checked )
+            Profile.AddResultArea( Dalriza.Achieve.Model.DefaultResultAreas.PersonalDevelopment );
+        if(_checkRelaxation.Checked )
+            Profile.AddResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Relaxation );
+        if(_checkRomance.Checked )
+            Profile.AddResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Romance );
+        if(_checkSpiritual.Checked )
+            Profile.AddResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Spiritual );
+
+        if(_checkOthers.Checked )
+            Profile.AddResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Relationships );
+    }
+    protected override void Dispose( bool disposing )
+    {
+        if( disposing && (_pickerControl != null) )
+            _pickerControl.Dispose();
+        base.Dispose( disposing );
+    }
+
+
+}

@@ -1,0 +1,617 @@
+#region Using
+
+using System;
+using System.Data;
+using System.Reflection;
+using Dalriza.Record;
+
+#endregion
+
+public partial class Risk : RecordDetailsForm
+{
+ public override System.Object SaveParentState()
+ {
+  return new RiskParentState(this.ParentRiskId, this);
+ }
+
+ public override void RestoreParentState(System.Object saveState)
+ {
+  RiskParentState saveData = saveState as RiskParentState;
+
+  if (saveData != null)
+  {
+   saveData.RestoreState(this);
+  }
+  else
+  {
+   base.RestoreParentState(saveState);
+  }
+ }
+
+ public static RiskRecord GetRiskById(DatabaseContext database, System.Guid riskId)
+ {
+  return database.Tables.Risks.SelectForRecordId(riskId);
+ }
+
+ public static RiskRecord[] GetRisksByCriteria(DatabaseContext database, Dalriza.Record.RecordSelectCriteria selectCriteria)
+ {
+  return database.Tables.Risks.SelectForCriteria(selectCriteria);
+ }
+
+ public override PropertyInfo GetProperty(System.String propertyName)
+ {
+  AchieveDatabase database = this.Database;
+
+  return database.Tables.Risks.GetProperty(propertyName);
+ }
+
+ public override PropertyInfo[] GetProperties(params System.String[] propertyNames)
+ {
+  AchieveDatabase database = this.Database;
+
+  return database.Tables.Risks.GetProperties(propertyNames);
+ }
+
+ public static System.Object ReadNullableValue(DataRow row)
+ {
+  object fieldValue = row[StringLookup.Get("\u00083)1\u0013>")];
+
+  if (fieldValue is System.DBNull)
+  {
+   return null;
+  }
+
+  return fieldValue;
+ }
+
+ public static System.Object ReadNullableValue(DataRow row, DataRowVersion version)
+ {
+  object fieldValue = row[StringLookup.Get("\u00083)1\u0013>"), version];
+
+  if (fieldValue is System.DBNull)
+  {
+   return null;
+  }
+
+  return fieldValue;
+ }
+
+ public override void SetExpansionState(System.Boolean isExpanded)
+ {
+  this.IsExpanded = isExpanded;
+ }
+
+ public override System.Boolean GetExpansionState()
+ {
+  return this.IsExpanded;
+ }
+
+ public override System.Int32 GetPriority()
+ {
+  return this.Priority;
+ }
+
+ protected override void InitializeDatabaseTable()
+ {
+  DataSet dataSet = this.DataSet;
+
+  if (dataSet != null)
+  {
+   AchieveDatabase database = (AchieveDatabase)dataSet.ExtendedProperties[StringLookup.Get("\u001E;.;8;)?")];
+
+   if (database != null)
+   {
+    this.SetDatabaseTable(database.Tables.Risks);
+   }
+  }
+ }
+
+ protected virtual Dalriza.Record.RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
+ {
+  Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
+
+  selectCriteria.And(StringLookup.Get("\n(50?9.\u0013>"), StringLookup.Get("g"), this.ProjectId);
+  selectCriteria.And(StringLookup.Get("\n;(?4.\u00083)1\u0013>"), StringLookup.Get("g"), this.ParentRiskId);
+
+  return selectCriteria;
+ }
+
+
+ [RecurringCalendarEvent("RecordId")]
+ public override object RecordId
+ {
+  get { return this.RiskId ; }
+  set { this.RiskId  = (System.Guid)value; }
+ }
+
+ public override object ParentId
+ {
+  get { return this.ParentRiskId; }
+ }
+ 
+ 
+ [BusyAppointment("Title")]
+ [TimeChart("Title")]
+ public virtual System.String Title
+ {
+  get
+  {
+   object fieldValue = this[2];
+
+   if (fieldValue is System.DBNull)
+   {
+    return string.Empty;
+   }
+
+   return (System.String)fieldValue;
+  }
+  set { this[2] = value; }
+ }
+
+ [BusyAppointment("Description")]
+ [TimeChart("Description")]
+ public virtual System.String Description
+ {
+  get
+  {
+   object fieldValue = this[3];
+
+   if (fieldValue is System.DBNull)
+   {
+    return string.Empty;
+   }
+
+   return (System.String)fieldValue;
+  }
+  set { this[3] = value; }
+ }
+
+ [BusyAppointment("Owners")]
+ [TimeChart("Owners")]
+ public virtual System.String Owners
+ {
+  get
+  {
+   object fieldValue = this[4];
+
+   if (fieldValue is System.DBNull)
+   {
+    return string.Empty;
+   }
+
+   return (System.String)fieldValue;
+  }
+  set { this[4] = value; }
+ }
+
+ [BusyAppointment("Probability")]
+ [TimeChart("Probability")]
+ public virtual System.Int32 Probability
+ {
+  get
+  {
+   object fieldValue = this[5];
+
+   if (fieldValue is System.DBNull)
+   {
+    return 0;
+   }
+
+   return (System.Int32)fieldValue;
+  }
+  set { this[5] = value; }
+ }
+
+ [BusyAppointment("Severity")]
+ [TimeChart("Severity")]
+ public virtual System.Int32 Severity
+ {
+  get
+  {
+   object fieldValue = this[6];
+
+   if (fieldValue is System.DBNull)
+   {
+    return 0;
+   }
+
+   return (System.Int32)fieldValue;
+  }
+  set { this[6] = value; }
+ }
+
+ [BusyAppointment("Priority")]
+ [TimeChart("Priority")]
+ public virtual System.Int32 Priority
+ {
+  get
+  {
+   object fieldValue = this[7];
+
+   if (fieldValue is System.DBNull)
+   {
+    return 100000;
+   }
+
+   return System.Math.Min((System.Int32)fieldValue, 100000) ;
+  }
+  set { this[7] = value; }
+ }
+
+
+ [BusyAppointment("Detection")]
+ [TimeChart("Detection")]
+ public virtual System.String Detection
+ {
+  get
+  {
+   object fieldValue = this[8];
+
+   if (fieldValue is System.DBNull)
+   {
+    return string.Empty;
+   }
+
+   return (System.String)fieldValue;
+  }
+  set { this[8] = value; }
+ }
+
+ [TimeChart("Prevention")]
+ [BusyAppointment("Prevention")]
+ public virtual System.String Prevention
+ {
+  get
+  {
+   object fieldValue = this[9];
+
+   if (fieldValue is System.DBNull)
+   {
+    return string.Empty;
+   }
+
+   return (System.String)fieldValue;
+  }
+  set { this[9] = value; }
+ }
+
+ [TimeChart("Mitigation")]
+ [BusyAppointment("Mitigation")]
+ public virtual System.String Mitigation
+ {
+  get
+  {
+   object fieldValue = this[10];
+
+   if (fieldValue is System.DBNull)
+   {
+    return string.Empty;
+   }
+
+   return (System.String)fieldValue;
+  }
+  set { this[10] = value; }
+ }
+
+ 
+ [BusyAppointment("IsExpanded")]
+ [TimeChart("IsExpanded")]
+ public virtual System.Boolean IsExpanded
+ {
+  get
+  {
+   object fieldValue = this[12];
+
+   if (fieldValue is System.DBNull)
+   {
+    return true;
+   }
+
+   return (System.Boolean)fieldValue;
+  }
+  set { this[12] = value; }
+ }
+ 
+ 
+ public virtual Project MasterProject
+ {
+  get 
+  {
+   System.Object fieldValue = this.ProjectId;
+		
+   if (this.masterProjectCache != null)
+   {
+    if (fieldValue != null && fieldValue.Equals(this.masterProjectKey))
+    {
+     return this.masterProjectCache;
+    }
+    else
+    {
+     this.masterProjectCache = null;
+     this.masterProjectKey = fieldValue;
+    }
+   }
+
+   AchieveDatabase database = (AchieveDatabase)this.Database;
+
+   if (database != null)
+   {
+    this.masterProjectCache = database.Tables.Projects.SelectForRecordId(fieldValue);
+    this.masterProjectKey = fieldValue;
+   }
+
+   return this.masterProjectCache;
+  }
+ }
+ 
+ public virtual RiskRecord MasterParentRisk
+ {
+  get 
+  {
+   System.Object fieldValue2 = this.ParentRiskId;
+		
+   if (this.masterParentRiskCache != null)
+   {
+    if (fieldValue2 != null && fieldValue2.Equals(this.masterParentRiskKey))
+    {
+     return this.masterParentRiskCache;
+    }
+    else
+    {
+     this.masterParentRiskCache = null;
+     this.masterParentRiskKey = fieldValue2;
+    }
+   }
+
+   AchieveDatabase database = (AchieveDatabase)this.Database;
+
+   if (database != null)
+   {
+    this.masterParentRiskCache = database.Tables.Risks.SelectForRecordId(fieldValue2);
+    this.masterParentRiskKey = fieldValue2;
+   }
+   
+   return this.masterParentRiskCache;
+  }
+ }
+ 
+
+ public virtual ChildRiskCollection ChildRisks
+ {
+  get
+  {
+   if (this.childRisksCache == null)
+   {
+    this.childRisksCache = this.CreateChildRisksCollection();
+   }
+
+   return this.childRisksCache;
+  }
+ }
+ 
+ protected virtual ChildRiskCollection CreateChildRisksCollection()
+ {
+  return new ChildRiskCollection(this);
+ }
+
+
+ [BusyAppointment("Title")]
+ public virtual NameLevelExpansion NameLevelExpansionCombo
+ {
+  get 
+  { 
+   return new NameLevelExpansion(this);
+  }
+  set 
+  {
+   if (value != null)
+   {
+    this.Title      = value.Name;
+    this.IsExpanded = value.IsExpanded;
+   }
+   else
+   {
+    this.Title      = string.Empty;
+    this.IsExpanded = true;
+   }
+  }
+ }
+
+
+
+ public override int RecordType
+ {
+  get { return 6; }
+ }
+
+ public new static int IsDetailsEnabled { get { return 6; } }
+
+ public virtual RiskCollection Collection
+ {
+  get { return (RiskCollection) base.ParentCollection; }
+  set { base.ParentCollection = value; }
+ }
+ 
+ public virtual AchieveDatabase Database
+ {
+  get { return (AchieveDatabase) base.DatabaseBase; }
+ }
+
+ #region RecordPrioritizer
+
+ public override IRecordPrioritizer RecordPrioritizer
+ {
+  get 
+  {
+   RiskPrioritizer recordPrioritizer	= new RiskPrioritizer();
+
+   return recordPrioritizer;
+  }
+ }
+ #endregion
+
+ public partial class RiskParentState : TimeChartMainForm
+ {
+  public RiskParentState(System.Object parentId, Risk risk) : base(parentId)
+  {
+   this.SaveState(risk);
+  }
+
+  public virtual void SaveState(Risk risk)
+  {
+   base.SetParentId(risk.ParentRiskId);
+   this.projectId = risk.ProjectId;
+  }
+
+  public virtual void RestoreState(Risk risk)
+  {
+   risk.ParentRiskId = (System.Guid)base.GetParentId();
+   risk.ProjectId = this.projectId;
+  }
+ }
+
+ protected class RiskPrioritizer : TimeChartAppointment
+ {
+  public RiskPrioritizer()
+  {
+  }
+ }
+
+ public partial class ChildRiskCollection : RecordEditorForm
+ {
+  public ChildRiskCollection(Risk parentRisk)
+  {
+   this.database = parentRisk.Database;
+   this.parentRisk = parentRisk;
+   this.parentCriteria = new Dalriza.Record.RecordSelectCriteria(true);
+   this.parentCriteria.And(StringLookup.Get("\n;(?4.\u00083)1\u0013>"), StringLookup.Get("g"), this.parentRisk.RecordId);
+  }
+
+  public RiskRecord[] FindRisks(Dalriza.Record.RecordSelectCriteria selectCriteria)
+  {
+   Dalriza.Record.RecordSelectCriteria combinedCriteria = new Dalriza.Record.RecordSelectCriteria(true);
+
+   combinedCriteria.Merge(selectCriteria);
+   combinedCriteria.Merge(this.parentCriteria);
+
+   return this.database.Tables.Risks.SelectForCriteria(combinedCriteria);
+  }
+
+  public void RemoveRisk(RiskRecord risk)
+  {
+   this.CheckCache();
+
+   int index = this.IndexOfRisk(risk);
+
+   if (index >= 0)
+   {
+    this.RemoveAt(index);
+   }
+  }
+
+  public bool ContainsRisk(RiskRecord risk)
+  {
+   return this.IndexOfRisk(risk) >= 0;
+  }
+
+  public void AddRisk(RiskRecord risk)
+  {
+   this.AssociateRecord(risk);
+   this.InvalidateCache();
+  }
+ }
+}
+
+public partial class RiskList : FileItemRecord
+{
+ public RiskList(AchieveDatabase database, Dalriza.Record.RecordSelectCriteria customSelectCriteria)
+ {
+  database.Tables.Risks.AssociateRecords(this, customSelectCriteria);
+
+  this.Initialize();
+ }
+
+ public virtual void FilterOnProjectId(System.Object projectId)
+ {
+  this.RemoveSelectCriteria("ProjectId");
+
+  if (projectId != null)
+  {
+   Dalriza.Record.RecordSelectCriteria riskSelectCriteria = new Dalriza.Record.RecordSelectCriteria("ProjectId", true);
+
+   riskSelectCriteria.And(StringLookup.Get("\n(50?9.\u0013>"), StringLookup.Get("g"), projectId); 
+
+   this.AddSelectCriteria(riskSelectCriteria);
+  }
+
+  this.DefaultProjectId = projectId;
+
+  this.Refresh();
+ }
+
+ public virtual void FilterOnParentRiskId(System.Object parentRiskId)
+ {
+  this.RemoveSelectCriteria("");
+
+  if (parentRiskId != null)
+  {
+   Dalriza.Record.RecordSelectCriteria riskSelectCriteria = new Dalriza.Record.RecordSelectCriteria("", true);
+
+   riskSelectCriteria.And(StringLookup.Get("\n;(?4.\u00083)1\u0013>"), StringLookup.Get("g"), parentRiskId); 
+
+   this.AddSelectCriteria(riskSelectCriteria);
+  }
+
+  this.DefaultParentRiskId = parentRiskId;
+
+  this.Refresh();
+ }
+
+ public override System.String GetNameLevelExpansionColumn()
+ {
+  return StringLookup.Get("\u000E3.6?");
+ }
+
+ protected override System.Type GetRecordComponentType()
+ {
+  return typeof(RiskRecord);
+ }
+
+ public override System.Boolean HasNameLevelExpansionColumn
+ {
+  get { return true; }
+ }
+
+ public override System.Boolean SupportsParentChildRelationships
+ {
+  get{ return true; }
+ }
+
+ public virtual object DefaultProjectId
+ {
+  get { return this.defaultProjectId; }
+  set { this.defaultProjectId = value; }
+ }
+
+ public virtual object DefaultParentRiskId
+ {
+  get { return this.defaultParentRiskId; }
+  set { this.defaultParentRiskId = value; }
+ }
+
+ public virtual AchieveDatabase Database
+ {
+  get { return this.database; }
+  set { this.database = value; }
+ }
+
+ public override Appointment DatabaseBase
+ {
+  get { return this.database; }
+ }
+ 
+ public override RecordTable DatabaseTable
+ {
+  get { return this.database.Tables.Risks; }
+ }
+}

@@ -1,0 +1,31 @@
+public partial class Risk
+{
+	public partial class RiskChildCollection : RecordCollectionBase 
+	{
+		public RiskChildCollection( Risk record )
+		{
+			m_Database = record.Database;
+			m_ParentRisk = record;
+		}
+
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria() 
+		{
+			Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
+			criteria.AddSelectCriterion( StringDecoder.DecodeString("\n;(?4.\u00083)1\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, m_ParentRisk.RecordId );
+			return criteria;
+		}
+
+		public override ScheduleView GetTable() 
+		{
+			return m_Database.Microcosms.Risks;
+		}
+
+		protected override void AssociateRecord(RecordEditForm record)
+		{
+			ItemRecord Risk = (ItemRecord) record;
+			Risk.ParentRiskId = m_ParentRisk.RiskId;
+			InvalidateCache();
+		}
+
+	}
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Derives from RecordSelectorBaseLegacy; both arguments pass to it unchanged.
+/// </summary>
+public class ScoreCollection : RecordSelectorBaseLegacy
+{
+	public ScoreCollection(AchieveDatabase db, Dalriza.Record.RecordSelectCriteria criteria) : base(db, criteria)
+	{
+	}
+}

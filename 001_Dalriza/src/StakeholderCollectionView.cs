@@ -1,0 +1,79 @@
+/// <summary>
+/// This is a record collection that supports <c cref="StakeholderRecord">StakeholderRecords</c>.
+/// </summary>
+public class StakeholderCollectionView : FileItemRecord {
+    private AchieveDatabase _database;
+    private object _defaultProjectId;
+    private object _defaultParentStakeholderId;
+
+    /// <summary>Initializes an instance of this class.</summary>
+    public StakeholderCollectionView(AchieveDatabase database, Dalriza.Record.RecordSelectCriteria select) {
+        ((DatabaseContext)database).a().a().a(this, select);
+        this.Initialize();
+    }
+
+    /// <summary>Filters the collection based on project Id.</summary>
+    public virtual void FilterOnProjectId(object projectId) {
+        this.RemoveSelectCriteria(this.GetFieldReference(PriorityTable.ProjectIdField));
+        if (ReferenceEquals(projectId, null) == false) {
+            Dalriza.Record.RecordSelectCriteria select = new Dalriza.Record.RecordSelectCriteria(this.GetFieldReference(PriorityTable.ProjectIdField), true);
+            select.e(StringLookup.a("\n(50?9.\u0013>"), StringLookup.a("g"), projectId);
+            this.AddSelectCriteria(select);
+        }
+        this.DefaultProjectId = projectId;
+        this.Refresh();
+    }
+
+    /// <summary>Filters the collection based on parent stakeholder Id.</summary>
+    public virtual void FilterOnParentStakeholderId(object parentStakeholderId) {
+        this.RemoveSelectCriteria(StringLookup.a("\u0005\u0005\u0017;).?(\u0005\n;(?4.\t.;1?256>?(\u0013>"));
+        if (ReferenceEquals(parentStakeholderId, null) == false) {
+            Dalriza.Record.RecordSelectCriteria select = new Dalriza.Record.RecordSelectCriteria(StringLookup.a("\u0005\u0005\u0017;).?(\u0005\n;(?4.\t.;1?256>?(\u0013>"), true);
+            select.e(StringLookup.a("\n;(?4.\t.;1?256>?(\u0013>"), StringLookup.a("g"), parentStakeholderId);
+            this.AddSelectCriteria(select);
+        }
+        this.DefaultParentStakeholderId = parentStakeholderId;
+        this.Refresh();
+    }
+
+    /// <summary>Returns the name of the name-level expansion column.</summary>
+    public override string GetNameLevelExpansionColumn() {
+        return StringLookup.a("\u000E3.6?");
+    }
+
+    /// <summary>Returns the .NET type of the components that are part of the collection.</summary>
+    protected override System.Type GetRecordComponentType() {
+        return typeof(StakeholderRecord);
+    }
+
+    /// <summary>Returns true if this collection supports the filtering of its results by name level. </summary>
+    public override bool HasNameLevelExpansionColumn {
+        get { return true; }
+    }
+
+    /// <summary>Returns true if the collection contains records that support the concept of parents and children. </summary>
+    public override bool SupportsParentChildRelationships {
+        get { return true; }
+    }
+
+    /// <summary>Gets or sets the default project id.</summary>
+    public virtual object DefaultProjectId {
+        get { return this._defaultProjectId; }
+        set { this._defaultProjectId = value; }
+    }
+
+    /// <summary>Gets or sets the default parent stakeholder id.</summary>
+    public virtual object DefaultParentStakeholderId {
+        get { return this._defaultParentStakeholderId; }
+        set { this._defaultParentStakeholderId = value; }
+    }
+
+    /// <summary>Gets the database associated with this collection.</summary>
+    public virtual AchieveDatabase Database { get { return this._database; } set { this._database = value; } }
+
+    /// <summary>Gets the database as its base type.</summary>
+    public override Appointment DatabaseBase { get { return this._database; } }
+
+    /// <summary>Gets the database table.</summary>
+    public override RecordTable DatabaseTable { get { return ((DatabaseContext)this._database).a().a(); } }
+}

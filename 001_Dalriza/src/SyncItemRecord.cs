@@ -1,0 +1,404 @@
+using System;
+using System.Data;
+using System.Reflection;
+using Dalriza.Achieve.Sync;
+using Dalriza.Record;
+
+public class SyncItemRecord : RecordDetailsForm
+{
+    #region Constant Values
+    /// <summary>The Id value of this Record Type used for serialization and identification</summary>
+    public static new int IsDetailsEnabled() { return 64; }
+
+    #endregion
+
+    #region Lookup methods
+
+    public static Record2 FindByGuid( DatabaseContext database, Guid id )
+    {
+        return database.a().a().a( (object) id );
+    }
+
+    public static Record2[] FindByCriteria( DatabaseContext database, RecordSelectCriteria criteria )
+    {
+        return database.a().a().a( criteria );
+    }
+
+    public override PropertyInfo GetProperty( string name )
+    {
+        AchieveDatabase database = this.Database;
+        return ((DatabaseContext) database).a().a().a( name );
+    }
+
+    public override PropertyInfo[] GetProperties( params string[] names )
+    {
+        AchieveDatabase database = this.Database;
+        return ((DatabaseContext) database).a().a().a( names );
+    }
+
+    /// <summary>
+    /// Returns the named column of a raw row, mapping DBNull to null so callers need not test for
+    /// DBNull.
+    /// </summary>
+    public static object GetRowValue( DataRow row )
+    {
+        object value = row[ StringLookup.a( "\t#49\u0013.?7\u0013>" ) ];
+        if( value is System.DBNull )
+            return null;
+        return value;
+    }
+
+    /// <summary>
+    /// Same as GetRowValue, but reads the requested row version, so original values can be compared
+    /// with current ones before changes are accepted.
+    /// </summary>
+    public static object GetRowValueByVersion( DataRow row, DataRowVersion version )
+    {
+        object value = row[ StringLookup.a( "\t#49\u0013.?7\u0013>" ), version ];
+        if( value is System.DBNull )
+            return null;
+        return value;
+    }
+
+    public override void PerformMergeConsistencyCheck()
+    {
+        base.PerformMergeConsistencyCheck();
+    }
+
+    #endregion
+
+    #region Spotlight fields
+    //
+    // Spotlight fields
+    //
+
+	protected override void InitializeDatabaseTable()
+	{	
+        // The table is bound only when the record belongs to a DataSet whose extended properties
+        // hold the database; otherwise no table is set.
+        DataSet dataSet = this.DataSet;
+        if( dataSet != null )
+        {
+            AchieveDatabase activeDatabase = (AchieveDatabase) dataSet.ExtendedProperties[ StringLookup.a( "\u001E;.;8;)?" ) ];
+            if( activeDatabase != null )
+                this.SetDatabaseTable( (RecordTable) ((DatabaseContext) activeDatabase).a().a() );
+        }
+	}
+
+	#endregion
+
+
+	#region RecordId implementation
+	
+	/// <summary>
+	/// The generic RecordId is this record's SyncItemId; setting it with a value that is not a Guid
+	/// throws InvalidCastException.
+	/// </summary>
+	[RecurringCalendarEvent("RecordId")]
+	public override object RecordId
+	{
+		get	{ return this.SyncItemId; }
+		set	{ this.SyncItemId = (System.Guid)value; }
+	}
+	#endregion
+
+
+	#region Field Properties
+	
+	[TimeChart("SyncItemType")]
+	public virtual Dalriza.Achieve.Sync.SyncItemType SyncItemType
+	{
+		// A DBNull column reads as SyncItemType.None, so None cannot be told apart from an unset
+		// type.
+		get
+		{
+			object value = this[ 1 ];
+			if( value is System.DBNull )
+				return Dalriza.Achieve.Sync.SyncItemType.None;
+			else
+				return (Dalriza.Achieve.Sync.SyncItemType) ((int) value);
+		}
+		// The enum is stored as its int value; the getter casts it back, so the column must hold
+		// an int.
+		set
+		{   
+            this[ 1 ] = (int) value; 
+		}
+
+	}
+	
+	/// <summary>
+	/// Int view of SyncItemType; out-of-range ints are cast without checking and stored as given.
+	/// </summary>
+	[BusyAppointment("SyncItemType")]
+	public virtual int SyncItemTypeAsint
+	{
+		get{ return (int) this.SyncItemType; }
+		set{ this.SyncItemType = (Dalriza.Achieve.Sync.SyncItemType) ((int) value); }
+	}
+	
+	public static string SyncItemTypeToText( Dalriza.Achieve.Sync.SyncItemType value ) { return ResourceAvailability.a( (Enum) value ); }
+	public static Dalriza.Achieve.Sync.SyncItemType ParseSyncItemType( string value ) { return (Dalriza.Achieve.Sync.SyncItemType) ResourceAvailability.a( typeof( Dalriza.Achieve.Sync.SyncItemType ), value ); }
+	
+	/// <summary>
+	/// Text view through ResourceAvailability; setting text parses it back into the enum, and the
+	/// column keeps the int.
+	/// </summary>
+	[TimeChart("SyncItemTypeText")]
+	[RecurringCalendarEvent("SyncItemTypeText")]
+	public virtual string SyncItemTypeText
+	{
+		get{ return SyncItemTypeToText( this.SyncItemType ); }
+		set{ this.SyncItemType = ParseSyncItemType( value ); }
+	}
+	
+	[BusyAppointment("InternalItemId")]
+	[TimeChart("InternalItemId")]
+	public virtual Guid InternalItemId
+	{
+		get
+        {
+			object value = this[ 2 ];
+			if( value is System.DBNull )
+				return Guid.Empty;
+			else
+				return (Guid) value;
+		}
+   		// Guid.Empty is stored as DBNull rather than as a zero guid, so the getter's
+   		// DBNull-to-Empty mapping round-trips: writing Empty and reading back gives Empty, and the
+   		// column holds null.
+   		set
+        {
+            if( Guid.Empty.Equals( value ) )
+                this[ 2 ] = System.DBNull.Value;
+            else
+			    this[ 2 ] = value; 
+		}
+
+	}
+	
+	
+	[TimeChart("InternalItemTableId")]
+	[BusyAppointment("InternalItemTableId")]
+	public virtual Guid InternalItemTableId
+	{
+		get
+        {
+			object value = this[ 3 ];
+			if( value is System.DBNull )
+				return Guid.Empty;
+			else
+				return (Guid) value;
+		}
+   		// Same rule as InternalItemId: Guid.Empty is written as DBNull, so a cleared table id
+   		// reads back as Guid.Empty.
+   		set
+        {
+            if( Guid.Empty.Equals( value ) )
+                this[ 3 ] = System.DBNull.Value;
+            else
+			    this[ 3 ] = value; 
+		}
+
+	}
+	
+	
+	/// <summary>
+    /// Identifies the Outlook global appointment id, or Exchange Web Services item id.
+    /// </summary>
+	[TimeChart("ExternalItemId")]
+	[BusyAppointment("ExternalItemId")]
+	public virtual string ExternalItemId
+	{
+		get
+        {
+			object value = this[ 4 ];
+			if( value is System.DBNull )
+				return string.Empty;
+			else
+				return (string) value;
+		}
+   		// Unlike the guid setters, no empty check is made, so an empty string is stored as is,
+   		// while a DBNull column reads back as string.Empty; the two states look the same to
+   		// callers.
+   		set
+        {
+			this[ 4 ] = value; 
+		}
+
+	}
+	
+	
+	/// <summary>
+    /// Identifies where the External item is to be located if copied into Outlook.
+    /// </summary>
+	[TimeChart("ExternalItemLocation")]
+	[BusyAppointment("ExternalItemLocation")]
+	public virtual int ExternalItemLocation
+	{
+		// DBNull reads as 0, so 0 also stands for an unset location.
+		get
+        {
+			object value = this[ 5 ];
+			if( value is System.DBNull )
+				return (int) 0;
+			else
+				return (int) value;
+		}
+   		set
+        {
+			this[ 5 ] = value; 
+		}
+
+	}
+	
+	
+	[TimeChart("SyncDirection")]
+	public virtual Dalriza.Achieve.Sync.SyncDirection SyncDirection
+	{
+		// A DBNull column reads as SyncDirection.None; the setter stores the int value of the
+		// enum.
+		get
+		{
+			object value = this[ 6 ];
+			if( value is System.DBNull )
+				return Dalriza.Achieve.Sync.SyncDirection.None;
+			else
+				return (Dalriza.Achieve.Sync.SyncDirection) ((int) value);
+		}
+		set
+		{   
+            this[ 6 ] = (int) value; 
+		}
+
+	}
+	
+	[BusyAppointment("SyncDirection")]
+	public virtual int SyncDirectionAsint
+	{
+		get{ return (int) this.SyncDirection; }
+		set{ this.SyncDirection = (Dalriza.Achieve.Sync.SyncDirection) ((int) value); }
+	}
+	
+	public static string SyncDirectionToText( Dalriza.Achieve.Sync.SyncDirection value ) { return ResourceAvailability.a( (Enum) value ); }
+	public static Dalriza.Achieve.Sync.SyncDirection ParseSyncDirection( string value ) { return (Dalriza.Achieve.Sync.SyncDirection) ResourceAvailability.a( typeof( Dalriza.Achieve.Sync.SyncDirection ), value ); }
+	
+	[TimeChart("SyncDirectionText")]
+	[RecurringCalendarEvent("SyncDirectionText")]
+	public virtual string SyncDirectionText
+	{
+		get{ return SyncDirectionToText( this.SyncDirection ); }
+		set{ this.SyncDirection = ParseSyncDirection( value ); }
+	}
+	
+	/// <summary>
+	/// Only reports whether column 7 is non-null; the date value itself is not exposed by this
+	/// record.
+	/// </summary>
+	[TimeChart("HasLastSyncDate")]
+	public virtual bool HasLastSyncDate
+	{
+		get{ return !( this[ 7 ] is System.DBNull ); }
+	}
+	
+	[TimeChart("ReadyForSyncCleanup")]
+	[BusyAppointment("ReadyForSyncCleanup")]
+	public virtual bool ReadyForSyncCleanup
+	{
+		// DBNull reads as false, so an unset flag behaves like false.
+		get
+		{
+			object value = this[ 8 ];
+			if( value is System.DBNull )
+				return false;
+			else
+				return (bool) value;
+		}
+   		set
+        {
+			this[ 8 ] = value; 
+		}
+
+	}
+	
+	/// <summary>
+	/// Like HasLastSyncDate, this tests column 9 for null without exposing the stored date.
+	/// </summary>
+	[TimeChart("HasLastExternalItemModificationDate")]
+	public virtual bool HasLastExternalItemModificationDate
+	{
+		get{ return !( this[ 9 ] is System.DBNull ); }
+	}
+	
+	/// <summary>
+    /// .  Constraints: When true, the items referenced by this record will no longer be included in the synchronization process.
+    /// </summary>
+	[TimeChart("SkipSynchronization")]
+	[BusyAppointment("SkipSynchronization")]
+	public virtual bool SkipSynchronization
+	{
+		// DBNull reads as false, so records whose flag was never set stay in synchronization.
+		get
+        {
+			object value = this[ 10 ];
+			if( value is System.DBNull )
+				return false;
+			else
+				return (bool) value;
+		}
+   		set
+        {
+			this[ 10 ] = value; 
+		}
+
+	}
+	
+
+	#endregion
+
+    /// <summary>
+    /// Reports the same type id that IsDetailsEnabled returns, which serialization and
+    /// identification depend on.
+    /// </summary>
+    public override int RecordType { get { return SyncItemRecord.IsDetailsEnabled(); } }
+
+    #region Associations
+    //
+    // Associations
+    //
+
+    /// <summary>
+    /// Returns the collection that owns this record.
+    /// </summary>
+    public virtual RecordCollection Collection
+    {
+        get
+        {
+            return (RecordCollection) this.ParentCollection;
+        }
+        set
+        {
+            this.ParentCollection = value;
+        }
+    }
+    
+    /// <summary>
+    /// Returns the database that owns this record.
+    /// </summary>
+    public virtual AchieveDatabase Database
+    {
+        get
+        {
+            return (AchieveDatabase) this.DatabaseBase;
+        }
+    }
+    
+    #endregion
+
+    public class SyncItemPlaceholder
+    {
+        public SyncItemPlaceholder()
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using Dalriza.Record;
+
+public class TableList : TableListBase
+{
+    public TableList( RecordDatabase database, RecordSelectCriteria where )
+        : base( database, where )
+    {
+    }
+}

@@ -1,0 +1,117 @@
+using System;
+using System.Data;
+
+public class TaskContact : 
+	ProjectContactRecord
+{
+	public TaskContact(RecordDatabase database) : base((DatabaseContext) database)
+	{
+		InitPTALinks();
+	}
+
+	public TaskContact(TaskContact source) : base(source)
+	{
+		InitPTALinks();
+	}
+
+	public TaskContact(DataRow row) : base(row)
+	{
+		InitPTALinks();
+	}
+
+	private void InitPTALinks()
+	{
+	}
+
+	public void CopyFrom(ContactSource source)
+	{
+		Association = source.Association;
+		ContactId = source.ContactId;
+		Name = source.Name;
+
+		RecordDatabase database = Database;
+		foreach (ContactSource childSource in source.ChildTaskContacts)
+		{
+			TaskContact child = new TaskContact(database);
+			child.ProjectId = ProjectId;
+			child.CopyFrom(childSource);
+		}
+	}
+
+	public override void PerformConsistencyCheck()
+	{
+		// Base class first
+		base.PerformConsistencyCheck();
+
+        // Synchronize the name if we reference a contact
+		if (RecordBase.IsValid(ContactId))
+		{
+			string name = Name;
+		}
+	}
+
+	public override string Name
+	{
+		get
+		{
+			if (!RecordBase.IsValid(ContactId))
+			{
+				return base.Name;
+			}
+
+			PersonContact contact = Contact;
+			if (contact == null && ((DatabaseContext)Database).HasParentDatabase())
+			{
+				contact = ((DatabaseContext)((DatabaseContext)Database).GetParentDatabase()).GetTables().GetContactTable().Find((object)ContactId);
+			}
+            
+            // Now show who the contact is, if we have one
+			if (contact != null)
+			{
+				string name = contact.FullName;
+				if (base.Name != name)
+					base.Name = name;
+				return name;
+			}
+			return base.Name;
+		}
+		set
+		{
+			if (!RecordBase.IsValid(ContactId))
+			{
+				base.Name = value;
+			}
+		}
+	}
+
+	public override Guid ContactId
+	{
+		get
+		{
+			return base.ContactId;
+		}
+		set
+		{
+			base.ContactId = value;
+            if (RecordBase.IsValid(value))
+            {
+                // Re-establish new contact name
+                PerformConsistencyCheck();
+            }
+		}
+	}
+
+	/// <summary>
+	/// Is true if this record references a contact
+	/// </summary>
+	/// <returns></returns>
+	public new bool RecordTypeCode()
+	{
+		return RecordBase.IsValid(ContactId);
+	}
+
+	public class TaskContactSnapshot : ProjectContactRecord.ProjectContactMarker
+	{
+		public TaskContactSnapshot() : base() {}
+	}
+}

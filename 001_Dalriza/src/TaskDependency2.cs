@@ -1,0 +1,211 @@
+using System;
+using System.Data;
+using System.Text;
+using System.Text.RegularExpressions;
+using Dalriza.Achieve.PTA;
+using Dalriza.Achieve.PTA.TaskScheduling;
+
+/// <summary>
+/// The class that represents a dependency between two tasks.
+/// </summary>
+public class TaskDependency2 : TaskDependency
+{
+    #region Inherited Record Methods
+
+    /// <summary>
+    /// Constructor for the class.
+    /// </summary>
+    public TaskDependency2(AchieveDatabase database) :
+        base(database)
+    {}
+
+    /// <summary>
+    /// Constructor for the class.
+    /// </summary>
+    public TaskDependency2(TaskDependency2 original) :
+        base(original)
+    {}
+
+    /// <summary>
+    /// Constructor for the class.
+    /// </summary>
+    public TaskDependency2(DataRowView row) :
+        base(row)
+    {}
+
+    /// <summary>
+    /// Constructor for the class for an existing record.
+    /// </summary>
+    protected TaskDependency2(DataRow row) :
+        base(row)
+    {}
+
+    #endregion
+
+    #region Public Methods
+
+    /// <summary>
+    /// Gets the display text used to represent this dependency as a string.
+    /// </summary>
+    /// <param name="tasks">The tasks used to find the number of the providing task.</param>
+    public virtual string GetDisplayText(ProjectRecordCollection2 tasks)
+    {
+        StringBuilder display = new StringBuilder();
+        int index = -1;
+        if (tasks != null)
+            index = tasks.IndexOfRecordById(this.ProviderTaskId);
+
+        if (index >= 0)
+        {
+            index = TaskRecord2.GetTaskNumber(index);
+            display.Append(index.ToString());
+        }
+        else
+        {
+            display.Append(this.ProviderTaskId.ToString(StringLookup.GetString("\u0018")));
+        }
+
+        bool hasLag = this.Lag.UnitTotal != 0;
+        switch (this.Type)
+        {
+            case TaskDependencyType.FinishToFinish:
+                display.Append(StringLookup.GetString("\u001C\u001C"));
+                break;
+            case TaskDependencyType.FinishToStart:
+                if (hasLag)
+                    display.Append(StringLookup.GetString("\u001C\t"));
+                break;
+            case TaskDependencyType.StartToFinish:
+                display.Append(StringLookup.GetString("\t\u001C"));
+                break;
+            case TaskDependencyType.StartToStart:
+                display.Append(StringLookup.GetString("\t\t"));
+                break;
+        }
+
+        if (hasLag)
+        {
+            if (this.Lag.UnitTotal > 0)
+                display.Append(StringLookup.GetString("q"));
+
+            display.Append(this.Lag.ToDisplayString(this.LagUnits));
+        }
+
+        return display.ToString();
+    }
+
+    /// <summary>
+    /// Reads a dependency from its string representation.
+    /// </summary>
+    public static TaskDependencyInfo ParseType(string text)
+    {
+        if (text == null || text.Length == 0)
+            return new TaskDependencyInfo();
+
+        text = text.Trim();
+
+        Regex rx = new Regex(StringLookup.GetString(""));
+        if (!rx.IsMatch(text))
+            throw new TimeChartArea(StringLookup.GetString("") + text);
+
+        Match match = rx.Match(text);
+        if (match.Length != text.Length)
+            throw new TimeChartArea(StringLookup.GetString("") + text);
+
+        string taskIdText = match.Result(StringLookup.GetString("~!.;)1\u0013>'"));
+        string typeText = match.Result(StringLookup.GetString("~!.#*?'")).ToUpper();
+        string lagText = match.Result(StringLookup.GetString("~!6;='"));
+        string lagValueText = match.Result(StringLookup.GetString("~!6;=\u000C;6'"));
+
+        TaskDependencyInfo info = new TaskDependencyInfo();
+        info.TaskIdText = taskIdText;
+
+        if (typeText == null || typeText.Length == 0 || typeText == StringLookup.GetString("\u001C\t"))
+            info.Type = TaskDependencyType.FinishToStart;
+        else if (typeText == StringLookup.GetString("\u001C\u001C"))
+            info.Type = TaskDependencyType.FinishToFinish;
+        else if (typeText == StringLookup.GetString("\t\u001C"))
+            info.Type = TaskDependencyType.StartToFinish;
+        else if (typeText == StringLookup.GetString("\t\t"))
+            info.Type = TaskDependencyType.StartToStart;
+        else
+            throw new TimeChartArea(string.Format(StringLookup.GetString(""), typeText));
+
+        if (lagText != null && lagText.Length > 0)
+        {
+            TimeDurationUnits lagUnits;
+            DurationValue lag = DurationValue.Parse(lagValueText, out lagUnits, true, true);
+            if (lagText.StartsWith(StringLookup.GetString("w")))
+                lag.SetUnitTotal(-lag.UnitTotal);
+
+            info.Lag = lag;
+            info.LagUnits = lagUnits;
+        }
+        else
+        {
+            info.Lag = DurationValue.Zero;
+            info.LagUnits = TimeDurationUnits.Minutes;
+        }
+
+        return info;
+    }
+
+    /// <summary>
+    /// Indicates if another dependency links the same tasks in the same way.
+    /// </summary>
+    public bool IsSameDependency(TaskDependency2 other)
+    {
+        if (this.DependencyId.Equals(other.DependencyId))
+            return false;
+
+        if (this.ProviderTaskId.Equals(other.ProviderTaskId))
+        {
+            if (this.DependentTaskId.Equals(other.DependentTaskId))
+            {
+                if (this.Lag.Equals(other.Lag) && this.LagUnits.Equals(other.LagUnits) && this.Type.Equals(other.Type))
+                    return true;
+            }
+        }
+
+        return false;
+    }
+
+    #endregion
+
+    #region Public Properties
+
+    public virtual bool LagAsPercentage
+    {
+        get
+        {
+            return this.LagUnits == TimeDurationUnits.Percentage;
+        }
+    }
+
+    public override string LagText
+    {
+        get
+        {
+            return this.Lag.ToDisplayString(this.LagUnits);
+        }
+        set
+        {
+            TimeDurationUnits units;
+            this.Lag = DurationValue.Parse(value, out units, true, true);
+            this.LagUnits = units;
+        }
+    }
+
+    /// <summary>
+    /// Indicates if the dependency constrains the start of the dependent task.
+    /// </summary>
+    public bool AffectsDependentStart
+    {
+        get
+        {
+            return this.Type == TaskDependencyType.FinishToStart || this.Type == TaskDependencyType.StartToStart;
+        }
+    }
+
+    #endregion
+}

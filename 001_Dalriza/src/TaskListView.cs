@@ -1,0 +1,672 @@
+using System;
+using System.Collections;
+using System.Text;
+using Infragistics.Win;
+using Infragistics.Win.UltraWinGrid;
+using Dalriza.Achieve.Model;
+
+
+/// <summary>
+/// Outline view of goals, projects and tasks
+/// </summary>
+public partial class TaskListView : ChildView
+{
+	public override long GetCommandContextId( )
+	{
+		return 13L;
+	}
+
+	#region Protected Methods and Events
+
+	#region Event Handlers
+
+	public override void OnViewContainerDataLoaded(bool loaded)
+	{
+		bool rebuild = false;
+		ChildObstacle settings = this.GetViewSettings();
+		if (settings != null)
+		{
+			if (settings.HasProperty(StringDecoder.DecodeString("")))
+			{
+				bool groupBy = settings.GetBoolProperty(StringDecoder.DecodeString(""));
+				if (groupBy != this.groupByCheck.Checked)
+					this.groupByCheck.Checked = groupBy;
+			}
+
+			if (settings.HasProperty(StringDecoder.DecodeString("")))
+			{
+				bool expandState = settings.GetBoolProperty(StringDecoder.DecodeString(""));
+				if (expandState != !this.expandStateCheck.Checked)
+					this.expandStateCheck.Checked = !expandState;
+			}
+			else
+				this.expandStateCheck.Checked = true;
+
+			if (this.Outline.GetShowResultAreas() != this.expandStateCheck.Checked)
+			{
+				rebuild = true;
+				this.Outline.SetShowResultAreas(this.expandStateCheck.Checked);
+			}
+
+			if (settings.HasProperty(StringDecoder.DecodeString("")))
+			{
+				bool sortState = settings.GetBoolProperty(StringDecoder.DecodeString(""));
+				if (sortState != !this.sortStateCheck.Checked)
+					this.sortStateCheck.Checked = !sortState;
+			}
+			else
+				this.sortStateCheck.Checked = true;
+
+			if (settings.HasProperty(StringDecoder.DecodeString("")))
+			{
+				bool pinState = settings.GetBoolProperty(StringDecoder.DecodeString(""));
+				if (pinState != !this.pinStateCheck.Checked)
+					this.pinStateCheck.Checked = !pinState;
+			}
+			else
+				this.pinStateCheck.Checked = true;
+
+			if (settings.HasProperty(StringDecoder.DecodeString("")))
+			{
+				bool filtering = settings.GetBoolProperty(StringDecoder.DecodeString(""));
+				this.Outline.SetIsFiltering(filtering);
+				if (filtering != this.completedFilterCheck.Checked)
+					this.completedFilterCheck.Checked = filtering;
+				if (filtering)
+					rebuild = true;
+			}
+
+			if (this.Outline.GetShowTasks() != this.sortStateCheck.Checked)
+			{
+				rebuild = true;
+				this.Outline.SetShowTasks(this.sortStateCheck.Checked);
+			}
+
+			if (((OutlineModel)this.Outline).GetShowNodes() != this.pinStateCheck.Checked)
+			{
+				rebuild = true;
+				((OutlineModel)this.Outline).SetShowNodes(this.pinStateCheck.Checked);
+			}
+
+			if (settings.HasProperty(StringDecoder.DecodeString("")))
+			{
+				bool filterState = settings.GetBoolProperty(StringDecoder.DecodeString(""));
+				if (filterState != !this.filterStateCheck.Checked)
+					this.filterStateCheck.Checked = !filterState;
+			}
+			else
+				this.filterStateCheck.Checked = true;
+
+			if (this.Outline.GetShowGoals() != this.filterStateCheck.Checked)
+			{
+				rebuild = true;
+				this.Outline.SetShowGoals(this.filterStateCheck.Checked);
+			}
+		}
+
+		if (rebuild)
+			this.Outline.Rebuild();
+
+		base.OnViewContainerDataLoaded(loaded);
+	}
+
+	#endregion
+
+	#region Utility Methods
+
+	public override DreamTeamRole OpenRecordForm(RecordEditForm record, bool newMode)
+	{
+		InformationRecord info = record as InformationRecord;
+		if (info != null)
+		{
+			return OpenRecordForm(record, info.InformationFormId, newMode);
+		}
+
+		return null;
+	}
+
+	public bool SelectRecordRow(RecordEditForm record)
+	{
+		object recordId = record.RecordId;
+		if (!(record is OutlineItem))
+		{
+			RecordNode node = this.Outline.FindFirstNodeForRecord((Guid)recordId);
+			if (node != null && node.GetRecord() != null)
+				recordId = node.GetRecord().RecordId;
+		}
+
+		UltraGridRow row = this.Grid.FindRow(recordId, this.Grid.Rows, true);
+		if (row == null && this.Outline.IsZoomed)
+		{
+			this.Outline.Zoom(null);
+			row = this.Grid.FindRow(recordId, this.Grid.Rows, true);
+		}
+
+		if (row != null)
+			this.Grid.ActivateRow(row);
+
+		return row != null;
+	}
+
+	protected override void ApplyDefaultRecordViewFilter()
+	{
+		base.ApplyDefaultRecordViewFilter();
+	}
+
+	protected override void ModelUpdated(DocumentChangeLevel level)
+	{
+		if (level == DocumentChangeLevel.Structural ||
+			level == DocumentChangeLevel.Model ||
+			level == DocumentChangeLevel.Database)
+			this.Outline.Refresh(true, true, true);
+
+		this.toolTip.Active = this.GetAchieveForm().GetToolTipsEnabled();
+	}
+
+	protected override object GetIFRecordId(RecordEditForm record)
+	{
+		InformationRecord info = record as InformationRecord;
+		if (info != null)
+			return ((OutlineItem)info).GetRecord().RecordId;
+
+		return base.GetIFRecordId(record);
+	}
+
+	protected override void ChangeGridView()
+	{
+		base.ChangeGridView();
+
+		this.UpdateGroupFilterState();
+		this.ApplyGroupByView();
+	}
+	
+	protected override void UpdateVisualStyles()
+	{
+		base.UpdateVisualStyles();
+
+		this.GetAchieveForm().GetViewManager().SetWinControlStyle(this.toolbarPanel);
+	}
+
+    protected override void ShowGridHelpTips()
+    {
+        if (this.Outline.IsZoomed)
+        {
+            string message = TextFormatter.Format(
+                StringDecoder.DecodeString("\u0008?95(>\u001D(3>\u000C3?-\u0005\0557\u000855.\u000E3.6?"),
+                StringDecoder.DecodeString("\0557`z!j'"),
+                new object[] { this.Outline.ZoomRootTitle });
+
+            this.Grid.ShowGridHelpToolTip(message);
+            this.Grid.ShowCaptionGridHelpToolTip(message);
+        }
+        else
+            base.ShowGridHelpTips();
+    }
+
+	/// <summary>
+	/// Applies the schedule colors and the notification images to the status cell of project and task rows.
+	/// </summary>
+	/// <param name="sender"></param>
+	/// <param name="e"></param>
+	protected override void RowCellAppearanceHandler(object sender, GridRowArgs e)
+	{
+		base.RowCellAppearanceHandler(sender, e);
+
+		string statusKey = StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".");
+
+		ProjectNode project = e.GetListObject() as ProjectNode;
+		if (project != null &&
+			e.GetRow().Cells.Exists(statusKey))
+			CellColorApplier.Apply(this.GetAchieveForm(), project.GetProjectRecord(), e.GetRow().Cells[statusKey], AllowColorInRowCellAppearance);
+
+		TaskOutlineRecord task = e.GetListObject() as TaskOutlineRecord;
+		if (task != null &&
+			e.GetRow().Cells.Exists(statusKey))
+			CellImageApplier.Apply(this.GetAchieveForm(), task.GetTask(), e.GetRow().Cells[statusKey], AllowColorInRowCellAppearance);
+	}
+
+	/// <summary>
+	/// Stores the group-by choice and switches the grid between the grouped and the plain layout.
+	/// </summary>
+	protected void ApplyGroupByView()
+	{
+		ChildObstacle settings = this.GetViewSettings();
+		if (settings != null)
+			settings.SetProperty(StringDecoder.DecodeString(""), this.groupByCheck.Checked, true);
+
+		if (this.groupByCheck == null || this.Grid == null || this.Grid.DisplayLayout == null || this.Grid.DisplayLayout.Bands[0] == null)
+			return;
+
+		UltraGridLayout layout = this.Grid.DisplayLayout;
+		UltraGridBand band = layout.Bands[0];
+		string groupColumnKey = StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0019;.?=5(#");
+
+		if (this.groupByCheck.Checked)
+		{
+			if (band.Columns.Exists(groupColumnKey))
+			{
+				if (band.Columns[groupColumnKey] != null)
+					band.Columns[groupColumnKey].Header.Caption = StringDecoder.DecodeString("\u0019;.?=5(#");
+
+				layout.ViewStyleBand = ViewStyleBand.OutlookGroupBy;
+				layout.GroupByBox.Hidden = true;
+
+				if (!band.SortedColumns.Exists(groupColumnKey))
+					band.SortedColumns.Add(groupColumnKey, false, true);
+
+				this.Grid.SetGroupByRowsExpanded(true);
+			}
+		}
+		else
+		{
+			if (layout.ViewStyleBand == ViewStyleBand.OutlookGroupBy)
+			{
+				this.Grid.ClearGroupBy();
+				this.Grid.Update();
+				System.Windows.Forms.Application.DoEvents();
+			}
+
+			layout.ViewStyleBand = ViewStyleBand.Vertical;
+
+			if (band.SortedColumns.Exists(groupColumnKey))
+				band.SortedColumns.Remove(groupColumnKey);
+		}
+	}
+
+	/// <summary>
+	/// Retrieves priority information for an information form.
+	/// </summary>
+	/// <param name="isWin">Indicates whether appearance is for a Windows client.</param>
+	/// <param name="record">The record for which priority is being retrieved.</param>
+	/// <param name="scheduledPriorityId"></param>
+	/// <param name="appearancePriority">The priority to use for the record display.</param>
+	/// <param name="isCompleted">Indicates whether the record is completed.</param>
+	/// <param name="isScheduled"></param>
+	/// <param name="isDayItem"></param>
+	/// <param name="isCancelled">Indicates whether the record is cancelled.</param>
+	protected override void GetRecordCellAppearancePriorityInfo(
+		bool isWin,
+		RecordEditForm record,
+		long scheduledPriorityId,
+		ref int appearancePriority,
+		ref bool isCompleted,
+		ref bool isScheduled,
+		ref bool isDayItem,
+		ref bool isCancelled)
+	{
+		appearancePriority = record.GetDisplayAppearancePriority(isWin, true);
+
+		isCompleted = record.GetPriorityCompleted();
+		InformationRecord ifr = record as InformationRecord;
+
+		if (ifr != null)
+		{
+			isCompleted = ifr.IsCompleted;
+            isCancelled = ifr.IsCancelled;
+		}
+	}
+
+	protected void SetExpandState(bool on)
+	{
+		if (this.Outline.GetShowResultAreas() != !on)
+		{
+			this.Outline.SetShowResultAreas(!on);
+			this.Outline.Rebuild();
+
+			ChildObstacle settings = this.GetViewSettings();
+			if (settings != null)
+				settings.SetProperty(StringDecoder.DecodeString(""), on, true);
+		}
+	}
+
+	protected void SetSortState(bool on)
+	{
+		if (this.Outline.GetShowTasks() != !on)
+		{
+			this.Outline.SetShowTasks(!on);
+			this.Outline.Rebuild();
+
+			ChildObstacle settings = this.GetViewSettings();
+			if (settings != null)
+				settings.SetProperty(StringDecoder.DecodeString(""), on, true);
+		}
+	}
+
+	protected void SetPinState(bool on)
+	{
+		if (((OutlineModel)this.Outline).GetShowNodes() != !on)
+		{
+			((OutlineModel)this.Outline).SetShowNodes(!on);
+			this.Outline.Rebuild();
+
+			ChildObstacle settings = this.GetViewSettings();
+			if (settings != null)
+				settings.SetProperty(StringDecoder.DecodeString(""), on, true);
+		}
+	}
+
+	protected void SetFilterState(bool on)
+	{
+		if (this.Outline.GetShowGoals() != !on)
+		{
+			this.Outline.SetShowGoals(!on);
+			this.Outline.Rebuild();
+
+			ChildObstacle settings = this.GetViewSettings();
+			if (settings != null)
+				settings.SetProperty(StringDecoder.DecodeString(""), on, true);
+		}
+	}
+
+	protected void SetCompletedFilter(bool on)
+	{
+		if (this.Outline.GetIsFiltering() == on)
+			return;
+
+		this.Outline.SetIsFiltering(on);
+		this.Outline.Rebuild();
+
+		ChildObstacle settings = this.GetViewSettings();
+		if (settings != null)
+			settings.SetProperty(StringDecoder.DecodeString(""), on, true);
+
+		if (on != this.completedFilterCheck.Checked)
+			this.completedFilterCheck.Checked = on;
+
+		if (this.GetAchieveForm().GetViewManager().GetOptions().GetFilterCompletedByIcon())
+		{
+			UltraGridBand band = this.Grid.DisplayLayout.Bands[0];
+			string iconKey = StringDecoder.DecodeString("\u0013954");
+			if (band != null && band.Columns.Exists(iconKey))
+			{
+				UltraGridColumn iconColumn = band.Columns[iconKey];
+				if (iconColumn != null)
+				{
+					ColumnFilter filter = band.ColumnFilters[iconColumn];
+					filter.ClearFilterConditions();
+					if (on)
+						filter.FilterConditions.Add(FilterComparisionOperator.DoesNotStartWith, StringDecoder.DecodeString(""));
+				}
+			}
+		}
+	}
+
+	protected override void OnCurrentViewCustomized()
+	{
+		base.OnCurrentViewCustomized();
+
+		this.UpdateGroupFilterState();
+		this.ApplyGroupByView();
+	}
+
+	protected void UpdateGroupFilterState()
+	{
+		if (this.Grid == null)
+			return;
+
+		string predecessorsKey = StringDecoder.DecodeString("\n(?>?9?))5()");
+		if (this.Grid.GetColumnSettings() != null && this.Grid.GetColumnSettings().Contains(predecessorsKey))
+		{
+			DocumentViewForm columnInfo = this.Grid.GetColumnSettings().Get(predecessorsKey);
+			this.Grid.SetLinkMode(columnInfo != null && columnInfo.IsVisible());
+		}
+		else
+			this.Grid.SetLinkMode(false);
+	}
+
+	protected void LinkPredecessor(InformationRecord successor, InformationRecord predecessor)
+	{
+		if (successor == null || predecessor == null)
+			return;
+
+		successor.AddPredecessor(predecessor);
+	}
+
+	protected override void InitializeCustomAutoCompleteValues()
+	{
+		base.InitializeCustomAutoCompleteValues();
+
+		foreach (UltraGridColumn column in this.Grid.DisplayLayout.Bands[0].Columns)
+		{
+			DocumentViewForm columnInfo = ReviewItemWorkspace.GetColumnInfo(column);
+			if (columnInfo != null && columnInfo.GetDataMember() == StringDecoder.DecodeString("\u001B))3=4??)"))
+			{
+				ArrayList resourceNames = Resource2.GetResourceNames(this.GetAchieveForm());
+				this.Grid.SetAutoCompleteValues(column, resourceNames);
+			}
+		}
+	}
+
+	#endregion
+
+	protected override DreamTeamRole CreateInformationForm(object recordId, RecordEditForm record, bool newMode)
+	{
+		InformationRecord ifr = record as InformationRecord;
+		if (ifr != null)
+		{
+			return ifr.CreateInformationForm(this.GetAchieveForm(), (Guid)recordId, newMode);
+		}
+
+		return null;
+	}
+
+	protected override void GetPrintPageHeader(StringBuilder header)
+	{
+		base.GetPrintPageHeader(header);
+
+		if (this.Outline.IsZoomed)
+		{
+			if (header.Length > 0)
+				header.Insert(0, string.Format(StringDecoder.DecodeString("\0557`z!j'S"), this.Outline.ZoomRootTitle));
+			else
+				header.Insert(0, string.Format(StringDecoder.DecodeString("\0557`z!j'"), this.Outline.ZoomRootTitle));
+		}
+	}
+
+	#endregion
+
+	#region Command Handlers
+
+	#region Menu
+
+	[ContactDetailPage(1031L)]
+	protected void UpdateSelectionCommand(ActivityGridPage command)
+	{
+		if (command.GetTool() != null && !command.IsHandled())
+		{
+			command.SetHandled(true);
+			command.GetTool().Enabled = this.Grid.GetSelectedRecord(false) != null;
+		}
+	}
+
+	[ContactDetailPage(1032L)]
+	protected void UpdateZoomOutCommand(ActivityGridPage command)
+	{
+		if (command.GetTool() != null && !command.IsHandled())
+		{
+			command.SetHandled(true);
+			command.GetTool().Enabled = this.Outline.IsZoomed;
+		}
+	}
+
+	[ContactDetailPage(1033L)]
+	protected void UpdateZoomInCommand(ActivityGridPage command)
+	{
+		if (command.GetTool() != null && !command.IsHandled())
+		{
+			command.SetHandled(true);
+			command.GetTool().Enabled = this.Outline.IsZoomed;
+		}
+	}
+
+	[ContactDetailPage(4525L)]
+	protected void UpdateCopyCommand(ActivityGridPage command)
+	{
+		if (command.GetTool() != null && !command.IsHandled())
+		{
+			command.SetHandled(true);
+			command.GetTool().Enabled = this.Grid.HasSelection();
+		}
+	}
+
+	[ContactDetailPage(4528L)]
+	protected void UpdateConvertToTaskCommand(ActivityGridPage command)
+	{
+		if (command.GetTool() != null && !command.IsHandled())
+		{
+			command.SetHandled(true);
+			OutlineItem item = this.Grid.GetSelectedRecord(false) as OutlineItem;
+			command.GetTool().Enabled = item != null && item.CanConvertToTask;
+		}
+	}
+
+	[ContactDetailPage(4527L)]
+	protected void UpdateConvertToProjectCommand(ActivityGridPage command)
+	{
+		if (command.GetTool() != null && !command.IsHandled())
+		{
+			command.SetHandled(true);
+			OutlineItem item = this.Grid.GetSelectedRecord(false) as OutlineItem;
+			command.GetTool().Enabled = item != null && item.CanConvertToProject;
+		}
+	}
+
+	[ContactDetailPage(4532L)]
+	protected void UpdateConvertToGoalCommand(ActivityGridPage command)
+	{
+		if (command.GetTool() != null && !command.IsHandled())
+		{
+			command.SetHandled(true);
+			OutlineItem item = this.Grid.GetSelectedRecord(false) as OutlineItem;
+			command.GetTool().Enabled = item != null && item.CanConvertToGoal;
+		}
+	}
+
+	[ContactDetailPage(4531L)]
+	protected void UpdateRecordExpensesCommand(ActivityGridPage command)
+	{
+		if (command.GetTool() != null && !command.IsHandled())
+		{
+			InformationRecord record = this.Grid.GetSelectedRecord(false) as InformationRecord;
+			command.SetHandled(true);
+			command.GetTool().Enabled = record != null && record.CanRecordWorkExpenses;
+		}
+	}
+
+	[ContactDetailPage(4530L)]
+	protected void UpdateMoveCommand(ActivityGridPage command)
+	{
+		if (command.GetTool() != null && !command.IsHandled())
+		{
+			command.SetHandled(true);
+			command.GetTool().Enabled = this.Grid.HasSelection();
+		}
+	}
+
+	[ContactDetailPage(4529L)]
+	protected void UpdateAssignCommand(ActivityGridPage command)
+	{
+		if (command.GetTool() != null && !command.IsHandled())
+		{
+			command.SetHandled(true);
+			ArrayList records = this.Grid.GetSelectedRecords(false);
+			command.GetTool().Enabled = false;
+			foreach (OutlineItem item in records)
+			{
+				if (this.GetAchieveForm().CanAssignRecord(item.GetRecord()))
+				{
+					command.GetTool().Enabled = true;
+					break;
+				}
+			}
+		}
+	}
+
+	[ContactDetailPage(4533L)]
+	protected void UpdateIndentCommand(ActivityGridPage command)
+	{
+		if (command.GetTool() != null && !command.IsHandled())
+		{
+			command.SetHandled(true);
+			command.GetTool().Enabled = this.Grid.HasSelection();
+		}
+	}
+
+	[ContactDetailPage(4526L)]
+	protected void UpdateOutdentCommand(ActivityGridPage command)
+	{
+		if (command.GetTool() != null && !command.IsHandled())
+		{
+			command.SetHandled(true);
+			command.GetTool().Enabled = this.Grid.HasSelection();
+		}
+	}
+
+	[ContactDetailPage(4004L)]
+	protected void UpdateScheduleBlockCommand(ActivityGridPage command)
+	{
+		if (command.GetTool() != null && !command.IsHandled())
+		{
+			InformationRecord record = this.Grid.GetSelectedRecord(false) as InformationRecord;
+			command.SetHandled(true);
+			command.GetTool().Enabled = record != null && record.CanScheduleBlock;
+		}
+	}
+
+	[ContactDetailPage(4002L)]
+	protected void UpdateRecurrenceCommand(ActivityGridPage command)
+	{
+		if (command.GetTool() != null && !command.IsHandled())
+		{
+			command.SetHandled(true);
+			OutlineItem item = this.Grid.GetSelectedRecord(false) as OutlineItem;
+			command.GetTool().Enabled = item != null && item.CanSetRecurrence;
+		}
+	}
+
+	[ContactDetailPage(4003L)]
+	protected void UpdateRecurringCommand(ActivityGridPage command)
+	{
+		if (command.GetTool() != null && !command.IsHandled())
+		{
+			command.SetHandled(true);
+			OutlineItem item = this.Grid.GetSelectedRecord(false) as OutlineItem;
+			command.GetTool().Enabled = item != null && item.IsRecurring;
+		}
+	}
+
+	[ContactDetailPage(1035L)]
+	protected void UpdateGroupByCommand(ActivityGridPage command)
+	{
+		if (command.GetTool() != null && !command.IsHandled())
+		{
+			command.SetHandled(true);
+			command.GetTool().Enabled = true;
+			command.GetTool().Checked = this.Outline.GetIsFiltering();
+		}
+	}
+
+	[ContactDetailPage(4008L)]
+	protected void UpdateDeleteCommand(ActivityGridPage command)
+	{
+		if (command.GetTool() != null && !command.IsHandled())
+		{
+			command.SetHandled(true);
+			command.GetTool().Enabled = this.Grid.HasSelection();
+		}
+	}
+
+	[ContactDetailPage(4541L)]
+	protected void UpdatePasteCommand(ActivityGridPage command)
+	{
+		if (command.GetTool() != null && !command.IsHandled())
+		{
+			command.SetHandled(true);
+			command.GetTool().Enabled = this.Grid.HasSelection();
+		}
+	}
+
+	#endregion
+
+	#endregion
+}

@@ -1,0 +1,1989 @@
+using System;
+using Dalriza.Record;
+using Dalriza.Achieve.PTA;
+using System.Data;
+using System.Reflection;
+using System.ComponentModel;
+
+/// <summary>
+/// The Record class for PTA_TASK.  Each record within a PTA_TASK DataSet is an
+/// instance of this class.
+/// </summary>
+public partial class TaskRecord : RecordDetailsForm 
+{
+		/// <summary>
+		/// Saves the state of the relationship between the current
+		/// record and its parent record.  This is used by the
+		/// <see cref="RestoreParentState"/> method to ensure that the
+		/// current record is restored to the same parent record that
+		/// was previously in effect.
+		/// </summary>
+		/// <returns>The saved parent state</returns>
+		/// <seealso cref="RestoreParentState"/>
+		public override object SaveParentState() {
+			return new TaskParentState(this.ParentTaskId, this);
+		}
+
+		/// <summary>
+		/// Restores the state of the relationship between the current
+		/// record and its parent record.
+		/// </summary>
+		/// <param name="parentState">The saved parent state</param>
+		/// <seealso cref="SaveParentState"/>
+		public override void RestoreParentState(object parentState) {
+			TaskParentState restorer = parentState as TaskParentState;
+			if (restorer != null) {
+				restorer.RestoreState(this);
+			} else {
+				base.RestoreParentState(parentState);
+			}
+		}
+
+	/// <summary>
+	/// The Record Prioritizer class for PTA_TASK records.
+	/// </summary>
+	protected class TaskPrioritizer : TimeChartAppointment 
+	{
+	}
+	
+
+
+
+#region << Access to Record Information >>
+#region << Access By RecordId >>
+/// <summary>
+/// Finds a record within a given database managed table by that table's primary key value.
+/// </summary>
+/// <param name="primaryKeyValue">The record's primary key to be used to locate the record</param>
+/// <param name="recordDatabase">The database that contains the
+/// record to be found</param>
+/// <returns>A PTA_TASK record, or null if there is no matching
+/// record within the given database managed table</returns>
+public static TaskRecord2 GetTaskById(DatabaseContext recordDatabase, Guid primaryKeyValue) {
+	return recordDatabase.a().a().a((object)primaryKeyValue);
+}
+
+/// <summary>
+/// Finds one or more records within a given database managed table
+/// that match the given select criteria.
+/// </summary>
+/// <param name="recordSelectCriteria">Contains parameters that should
+/// be used to determine which records should be returned</param>
+/// <param name="recordDatabase">The database that contains the
+/// records to be found</param>
+/// <returns>An array of one or more PTA_TASK records
+/// objects that match the given select criteria</returns>
+public static TaskRecord2[] GetTasksByCriteria(DatabaseContext recordDatabase, RecordSelectCriteria recordSelectCriteria) {
+	return recordDatabase.a().a().a(recordSelectCriteria);
+}
+#endregion
+
+#region << Access By PropertyInfo >>
+/// <summary>
+/// See <see cref="Dalriza.Record.Record.GetProperty"/>.
+/// </summary>
+public override System.Reflection.PropertyInfo GetProperty(string propertyName) {
+	AchieveDatabase theRecordset = Database;
+	return ((DatabaseContext)theRecordset).a().a().a(propertyName);
+}
+
+/// <summary>
+/// See <see cref="Dalriza.Record.Record.GetProperties"/>.
+/// </summary>
+public override System.Reflection.PropertyInfo[] GetProperties(params string[] excludePropertyNames) {
+	AchieveDatabase theRecordset = Database;
+	return ((DatabaseContext)theRecordset).a().a().a(excludePropertyNames);
+}
+#endregion
+#endregion
+
+
+#region << Field Access Helpers >>
+/// <summary>
+/// Retrieves the value of a Data Source field from an ADO.NET data row.
+/// This method can be used within a custom constructor.
+/// </summary>
+/// <remarks>
+/// Do not call this method directly from outside of a constructor -- use the record properties instead.
+/// </remarks>
+/// <param name="dataSourceRow">The data row containing the value</param>
+/// <returns>The value of the field, or <c>null</c> if the field
+/// contains <c>System.DBNull.Value</c></returns>
+public static object GetValueOrNull(DataRow dataSourceRow) {
+	object result = dataSourceRow[StringLookup.a("\u000E;)1\u0013>")];
+	if (result is DBNull) {
+		return null;
+	}
+	return result;
+}
+
+/// <summary>
+/// Retrieves a versioned value of a Data Source field from an ADO.NET data row.
+/// This method can be used within a custom constructor.
+/// </summary>
+/// <remarks>
+/// Do not call this method directly from outside of a constructor -- use the record properties instead.
+/// </remarks>
+/// <param name="dataSourceRow">The data row containing the value</param>
+/// <param name="versionqualifier">Which version of data from the data row should be returned?</param>
+/// <returns>The value of the field, or <c>null</c> if the field
+/// contains <c>System.DBNull.Value</c></returns>
+public static object GetVersionedValueOrNull(DataRow dataSourceRow, DataRowVersion versionqualifier) {
+	object result = dataSourceRow[StringLookup.a("\u000E;)1\u0013>"), versionqualifier];
+	if (result is DBNull) {
+		return null;
+	}
+	return result;
+}
+#endregion
+
+
+#region << Flexible Expansion Methods>>
+/// <summary>
+/// Sets the Expanded field for this record.
+/// </summary>
+/// <param name="expanded">
+/// If set to <c>true</c> then the record is expanded, otherwise collapsed
+/// </param>
+public override void SetExpansionState(bool expanded) {
+	Expanded = expanded;
+}
+
+/// <summary>
+/// Returns the expanded field for this record.
+/// </summary>
+/// <returns>
+/// <c>True</c> if the record is expanded, otherwise <c>false</c>
+/// </returns>
+public override bool GetExpansionState() {
+	return Expanded;
+}
+
+/// <summary>
+/// Returns the priority of this record, used to prioritize sibling records.
+/// </summary>
+/// <returns>
+/// The value of the <see cref="Priority"/> property.
+/// </returns>
+public override int GetPriority() {
+	return Priority;
+}
+
+/// <summary>
+/// Returns the status of the record as a boolean. Used to identify completed
+/// records.
+/// </summary>
+/// <returns>
+/// <c>True</c> if the record is completed, otherwise <c>false</c>
+/// </returns>
+public override bool GetPriorityCompleted() {
+	return IsCompleted;
+}
+#endregion
+
+
+#region << Database Accessor Methods >>
+/// <summary>
+/// Invoked by the record object during instantiation, this method binds
+/// the record object to the underlying database table it represents.
+/// </summary>
+protected override void InitializeDatabaseTable()
+{
+	System.Data.DataSet dataSet = DataSet;
+	if (dataSet != null)
+	{
+		AchieveDatabase Database = (AchieveDatabase)dataSet.ExtendedProperties[StringLookup.a("\u001E;.;8;)?")];
+		if (Database != null)
+		{
+			SetDatabaseTable(((DatabaseContext)Database).a().a());
+		}
+	}
+}
+#endregion
+
+
+#region << Prioritization >>
+/// <summary>
+/// Returns a <see cref="Dalriza.Record.RecordSelectCriteria"/>
+/// indicating which sibling records should be considered when prioritizing this record.
+/// </summary>
+protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
+{
+	RecordSelectCriteria criteria = new RecordSelectCriteria(true);
+	criteria.e(StringLookup.a("\n(50?9.\u0013>"), StringLookup.a("g"), ProjectId);
+	criteria.e(StringLookup.a("\n;(?4.\u000E;)1\u0013>"), StringLookup.a("g"), ParentTaskId);
+	return criteria;
+}
+#endregion
+
+
+#region << Access to Field Values >>
+
+#region << Key >>
+/// <summary>
+/// This record's primary key
+/// </summary>
+[RecurringCalendarEvent("RecordId")] 
+public override object RecordId
+{
+	get
+	{
+		return TaskId;
+	}
+	set
+	{
+		 TaskId = (Guid)value;
+	}
+}
+#endregion
+
+
+/// <summary>
+/// This record's parent primary key.  This value indicates which
+/// PTA_TASK this record belongs to.
+/// </summary>
+public override object ParentId 
+{
+	get
+	{
+		return ParentTaskId;
+	}
+}
+/// <summary>
+/// The value of this PTA_TASK record's Name field
+/// </summary>
+[TimeChart("Name")] 
+[BusyAppointment("Name")] 
+public virtual string Name
+{
+	get
+	{
+		object oo = this[2];
+		if (oo is DBNull)
+		{
+			return string.Empty;
+		}
+		return (string)oo;
+	}
+	set
+	{
+		this[2] = value;
+	}
+}
+
+/// <summary>
+/// The value of this PTA_TASK record's Priority field
+/// </summary>
+/// <remarks>
+///  Values above 100000 are read as 100000.
+/// </remarks>
+[BusyAppointment("Priority")] 
+[TimeChart("Priority")] 
+public virtual int Priority
+{
+	get
+	{
+		object oo = this[3];
+		if (oo is DBNull)
+		{
+			return 100000;
+		}
+		return Math.Min((int)oo, 100000);
+	}
+	set
+	{
+		this[3] = value;
+	}
+}
+
+/// <summary>
+/// The value of this PTA_TASK record's Description field
+/// </summary>
+[TimeChart("Description")] 
+[BusyAppointment("Description")] 
+public virtual string Description
+{
+	get
+	{
+		object oo = this[4];
+		if (oo is DBNull)
+		{
+			return string.Empty;
+		}
+		return (string)oo;
+	}
+	set
+	{
+		this[4] = value;
+	}
+}
+
+/// <summary>
+/// True if the ActualStartDate field contains a value, otherwise false
+/// </summary>
+[TimeChart("HasActualStartDate")] 
+public virtual bool HasActualStartDate
+{
+	get
+	{
+		return !(this[5] is DBNull);
+	}
+}
+
+/// <summary>
+/// True if the TargetStartDate field contains a value, otherwise false
+/// </summary>
+[TimeChart("HasTargetStartDate")] 
+public virtual bool HasTargetStartDate
+{
+	get
+	{
+		return !(this[6] is DBNull);
+	}
+}
+
+/// <summary>
+/// True if the TargetEndDate field contains a value, otherwise false
+/// </summary>
+[TimeChart("HasTargetEndDate")] 
+public virtual bool HasTargetEndDate
+{
+	get
+	{
+		return !(this[7] is DBNull);
+	}
+}
+
+/// <summary>
+/// True if the CompletedDate field contains a value, otherwise false
+/// </summary>
+[TimeChart("HasCompletedDate")] 
+public virtual bool HasCompletedDate
+{
+	get
+	{
+		return !(this[8] is DBNull);
+	}
+}
+
+/// <summary>
+/// True if the Deadline field contains a value, otherwise false
+/// </summary>
+[TimeChart("HasDeadline")] 
+public virtual bool HasDeadline
+{
+	get
+	{
+		return !(this[9] is DBNull);
+	}
+}
+
+/// <summary>
+/// The value of this PTA_TASK record's Duration field
+/// </summary>
+/// <remarks>
+///  Use the DurationText property for human readable text.
+/// </remarks>
+[TimeChart("Duration")] 
+public virtual DurationValue Duration
+{
+	get
+	{
+		object oo = this[10];
+		int actualValue = 0;
+		if (!(oo is DBNull))
+		{
+			actualValue = (int)oo;
+		}
+		return new DurationValue(actualValue);
+	}
+	set
+	{
+		this[10] = value.a();
+	}
+}
+/// <summary>
+/// Indicates the time duration units that should be used when
+/// interpreting the value of the Duration
+/// </summary>
+public virtual TimeDurationUnits DurationUnits
+{
+	get
+	{
+		object oo = this[StringLookup.a("\u001E/(;.354\u000F43.)")];
+		if (oo is DBNull)
+		{
+			return TimeDurationUnits.Hours;
+		}
+		return (TimeDurationUnits)(byte)oo;
+	}
+	set
+	{
+		this[StringLookup.a("\u001E/(;.354\u000F43.)")] = (byte)value;
+	}
+}
+
+/// <summary>
+/// Unlike the Duration property, this property works
+/// with human readable duration text.  The human
+/// readable values are based on the values of the Duration and DurationUnits
+/// properties.
+/// </summary>
+[TimeChart("DurationText")] 
+[RecurringCalendarEvent("DurationText")] 
+public virtual string DurationText
+{
+	get
+	{
+		return Duration.a(DurationUnits);
+	}
+	set
+	{
+		TimeDurationUnits actualUnits;
+		DurationValue actualTimeDuration = DurationValue.a(value, out actualUnits);
+		DurationUnits = actualUnits;
+		Duration = actualTimeDuration;
+	}
+}
+
+/// <summary>
+/// The value of this PTA_TASK record's ExpectedEffortLow field
+/// </summary>
+/// <remarks>
+///  Use the ExpectedEffortLowText property for human readable text.
+/// </remarks>
+[TimeChart("ExpectedEffortLow")] 
+public virtual DurationValue ExpectedEffortLow
+{
+	get
+	{
+		object oo = this[11];
+		int actualValue = 0;
+		if (!(oo is DBNull))
+		{
+			actualValue = (int)oo;
+		}
+		return new DurationValue(actualValue);
+	}
+	set
+	{
+		this[11] = value.a();
+	}
+}
+/// <summary>
+/// Indicates the time duration units that should be used when
+/// interpreting the value of the ExpectedEffortLow
+/// </summary>
+public virtual TimeDurationUnits ExpectedEffortLowUnits
+{
+	get
+	{
+		object oo = this[StringLookup.a("\u001F\"*?9.?>\u001F<<5(.\u00165-\u000F43.)")];
+		if (oo is DBNull)
+		{
+			return TimeDurationUnits.Hours;
+		}
+		return (TimeDurationUnits)(byte)oo;
+	}
+	set
+	{
+		this[StringLookup.a("\u001F\"*?9.?>\u001F<<5(.\u00165-\u000F43.)")] = (byte)value;
+	}
+}
+
+/// <summary>
+/// Unlike the ExpectedEffortLow property, this property works
+/// with human readable duration text.
+/// </summary>
+[RecurringCalendarEvent("ExpectedEffortLowText")] 
+[TimeChart("ExpectedEffortLowText")] 
+public virtual string ExpectedEffortLowText
+{
+	get
+	{
+		return ExpectedEffortLow.a(ExpectedEffortLowUnits);
+	}
+	set
+	{
+		TimeDurationUnits actualUnits;
+		DurationValue actualTimeDuration = DurationValue.a(value, out actualUnits);
+		ExpectedEffortLowUnits = actualUnits;
+		ExpectedEffortLow = actualTimeDuration;
+	}
+}
+
+/// <summary>
+/// The value of this PTA_TASK record's ExpectedEffortHigh field
+/// </summary>
+/// <remarks>
+///  Use the ExpectedEffortHighText property for human readable text.
+/// </remarks>
+[TimeChart("ExpectedEffortHigh")] 
+public virtual DurationValue ExpectedEffortHigh
+{
+	get
+	{
+		object oo = this[12];
+		int actualValue = 0;
+		if (!(oo is DBNull))
+		{
+			actualValue = (int)oo;
+		}
+		return new DurationValue(actualValue);
+	}
+	set
+	{
+		this[12] = value.a();
+	}
+}
+/// <summary>
+/// Indicates the time duration units that should be used when
+/// interpreting the value of the ExpectedEffortHigh
+/// </summary>
+public virtual TimeDurationUnits ExpectedEffortHighUnits
+{
+	get
+	{
+		object oo = this[StringLookup.a("\u001F\"*?9.?>\u001F<<5(.\u00123=2\u000F43.)")];
+		if (oo is DBNull)
+		{
+			return TimeDurationUnits.Hours;
+		}
+		return (TimeDurationUnits)(byte)oo;
+	}
+	set
+	{
+		this[StringLookup.a("\u001F\"*?9.?>\u001F<<5(.\u00123=2\u000F43.)")] = (byte)value;
+	}
+}
+
+/// <summary>
+/// Unlike the ExpectedEffortHigh property, this property works
+/// with human readable duration text.
+/// </summary>
+[RecurringCalendarEvent("ExpectedEffortHighText")] 
+[TimeChart("ExpectedEffortHighText")] 
+public virtual string ExpectedEffortHighText
+{
+	get
+	{
+		return ExpectedEffortHigh.a(ExpectedEffortHighUnits);
+	}
+	set
+	{
+		TimeDurationUnits actualUnits;
+		DurationValue actualTimeDuration = DurationValue.a(value, out actualUnits);
+		ExpectedEffortHighUnits = actualUnits;
+		ExpectedEffortHigh = actualTimeDuration;
+	}
+}
+
+/// <summary>
+/// The value of this PTA_TASK record's ExpectedEffortBest field
+/// </summary>
+/// <remarks>
+///  Use the ExpectedEffortBestText property for human readable text.
+/// </remarks>
+[TimeChart("ExpectedEffortBest")] 
+public virtual DurationValue ExpectedEffortBest
+{
+	get
+	{
+		object oo = this[13];
+		int actualValue = 0;
+		if (!(oo is DBNull))
+		{
+			actualValue = (int)oo;
+		}
+		return new DurationValue(actualValue);
+	}
+	set
+	{
+		this[13] = value.a();
+	}
+}
+/// <summary>
+/// Indicates the time duration units that should be used when
+/// interpreting the value of the ExpectedEffortBest
+/// </summary>
+public virtual TimeDurationUnits ExpectedEffortBestUnits
+{
+	get
+	{
+		object oo = this[StringLookup.a("\u001F\"*?9.?>\u001F<<5(.\u0018?).\u000F43.)")];
+		if (oo is DBNull)
+		{
+			return TimeDurationUnits.Hours;
+		}
+		return (TimeDurationUnits)(byte)oo;
+	}
+	set
+	{
+		this[StringLookup.a("\u001F\"*?9.?>\u001F<<5(.\u0018?).\u000F43.)")] = (byte)value;
+	}
+}
+
+/// <summary>
+/// Unlike the ExpectedEffortBest property, this property works
+/// with human readable duration text.
+/// </summary>
+[RecurringCalendarEvent("ExpectedEffortBestText")] 
+[TimeChart("ExpectedEffortBestText")] 
+public virtual string ExpectedEffortBestText
+{
+	get
+	{
+		return ExpectedEffortBest.a(ExpectedEffortBestUnits);
+	}
+	set
+	{
+		TimeDurationUnits actualUnits;
+		DurationValue actualTimeDuration = DurationValue.a(value, out actualUnits);
+		ExpectedEffortBestUnits = actualUnits;
+		ExpectedEffortBest = actualTimeDuration;
+	}
+}
+
+/// <summary>
+/// The value of this PTA_TASK record's ActualEffort field
+/// </summary>
+/// <remarks>
+///  Use the ActualEffortText property for human readable text.
+/// </remarks>
+[TimeChart("ActualEffort")] 
+public virtual DurationValue ActualEffort
+{
+	get
+	{
+		object oo = this[14];
+		int actualValue = 0;
+		if (!(oo is DBNull))
+		{
+			actualValue = (int)oo;
+		}
+		return new DurationValue(actualValue);
+	}
+	set
+	{
+		this[14] = value.a();
+	}
+}
+/// <summary>
+/// Indicates the time duration units that should be used when
+/// interpreting the value of the ActualEffort
+/// </summary>
+public virtual TimeDurationUnits ActualEffortUnits
+{
+	get
+	{
+		object oo = this[StringLookup.a("\u001B9./;6\u001F<<5(.\u000F43.)")];
+		if (oo is DBNull)
+		{
+			return TimeDurationUnits.Hours;
+		}
+		return (TimeDurationUnits)(byte)oo;
+	}
+	set
+	{
+		this[StringLookup.a("\u001B9./;6\u001F<<5(.\u000F43.)")] = (byte)value;
+	}
+}
+
+/// <summary>
+/// Unlike the ActualEffort property, this property works
+/// with human readable duration text.
+/// </summary>
+[RecurringCalendarEvent("ActualEffortText")] 
+[TimeChart("ActualEffortText")] 
+public virtual string ActualEffortText
+{
+	get
+	{
+		return ActualEffort.a(ActualEffortUnits);
+	}
+	set
+	{
+		TimeDurationUnits actualUnits;
+		DurationValue actualTimeDuration = DurationValue.a(value, out actualUnits);
+		ActualEffortUnits = actualUnits;
+		ActualEffort = actualTimeDuration;
+	}
+}
+
+/// <summary>
+/// The value of this PTA_TASK record's EffortLeft field
+/// </summary>
+/// <remarks>
+///  Use the EffortLeftText property for human readable text.
+/// </remarks>
+[TimeChart("EffortLeft")] 
+public virtual DurationValue EffortLeft
+{
+	get
+	{
+		object oo = this[15];
+		int actualValue = 0;
+		if (!(oo is DBNull))
+		{
+			actualValue = (int)oo;
+		}
+		return new DurationValue(actualValue);
+	}
+	set
+	{
+		this[15] = value.a();
+	}
+}
+/// <summary>
+/// Indicates the time duration units that should be used when
+/// interpreting the value of the EffortLeft
+/// </summary>
+public virtual TimeDurationUnits EffortLeftUnits
+{
+	get
+	{
+		object oo = this[StringLookup.a("\u001F<<5(.\u0016?<.\u000F43.)")];
+		if (oo is DBNull)
+		{
+			return TimeDurationUnits.Hours;
+		}
+		return (TimeDurationUnits)(byte)oo;
+	}
+	set
+	{
+		this[StringLookup.a("\u001F<<5(.\u0016?<.\u000F43.)")] = (byte)value;
+	}
+}
+
+/// <summary>
+/// Unlike the EffortLeft property, this property works
+/// with human readable duration text.
+/// </summary>
+[RecurringCalendarEvent("EffortLeftText")] 
+[TimeChart("EffortLeftText")] 
+public virtual string EffortLeftText
+{
+	get
+	{
+		return EffortLeft.a(EffortLeftUnits);
+	}
+	set
+	{
+		TimeDurationUnits actualUnits;
+		DurationValue actualTimeDuration = DurationValue.a(value, out actualUnits);
+		EffortLeftUnits = actualUnits;
+		EffortLeft = actualTimeDuration;
+	}
+}
+
+
+/// <summary>
+/// The value of this PTA_TASK record's ExpectedCostLow field
+/// </summary>
+[BusyAppointment("ExpectedCostLow")] 
+[TimeChart("ExpectedCostLow")] 
+public virtual decimal ExpectedCostLow
+{
+	get
+	{
+		object oo = this[16];
+		if (oo is DBNull)
+		{
+			return 0m;
+		}
+		return (decimal)oo;
+	}
+	set
+	{
+		this[16] = value;
+	}
+}
+
+/// <summary>
+/// The value of this PTA_TASK record's ExpectedCostHigh field
+/// </summary>
+[TimeChart("ExpectedCostHigh")] 
+[BusyAppointment("ExpectedCostHigh")] 
+public virtual decimal ExpectedCostHigh
+{
+	get
+	{
+		object oo = this[17];
+		if (oo is DBNull)
+		{
+			return 0m;
+		}
+		return (decimal)oo;
+	}
+	set
+	{
+		this[17] = value;
+	}
+}
+
+/// <summary>
+/// The value of this PTA_TASK record's ActualCost field
+/// </summary>
+[BusyAppointment("ActualCost")] 
+[TimeChart("ActualCost")] 
+public virtual decimal ActualCost
+{
+	get
+	{
+		object oo = this[18];
+		if (oo is DBNull)
+		{
+			return 0m;
+		}
+		return (decimal)oo;
+	}
+	set
+	{
+		this[18] = value;
+	}
+}
+
+/// <summary>
+/// The value of this PTA_TASK record's Expanded field
+/// </summary>
+[TimeChart("Expanded")] 
+[BusyAppointment("Expanded")] 
+public virtual bool Expanded
+{
+	get
+	{
+		object oo = this[20];
+		if (oo is DBNull)
+		{
+			return true;
+		}
+		return (bool)oo;
+	}
+	set
+	{
+		this[20] = value;
+	}
+}
+
+/// <summary>
+/// The value of this PTA_TASK record's Sensitivity field
+/// </summary>
+[BusyAppointment("Sensitivity")] 
+[TimeChart("Sensitivity")] 
+public virtual int Sensitivity
+{
+	get
+	{
+		object oo = this[21];
+		if (oo is DBNull)
+		{
+			return 0;
+		}
+		return (int)oo;
+	}
+	set
+	{
+		this[21] = value;
+	}
+}
+
+/// <summary>
+/// The value of this PTA_TASK record's Assigned field
+/// </summary>
+[TimeChart("Assigned")] 
+[BusyAppointment("Assigned")] 
+public virtual bool Assigned
+{
+	get
+	{
+		object oo = this[22];
+		if (oo is DBNull)
+		{
+			return false;
+		}
+		return (bool)oo;
+	}
+	set
+	{
+		this[22] = value;
+	}
+}
+
+/// <summary>
+/// The value of this PTA_TASK record's BillingInformation field
+/// </summary>
+[BusyAppointment("BillingInformation")] 
+[TimeChart("BillingInformation")] 
+public virtual string BillingInformation
+{
+	get
+	{
+		object oo = this[23];
+		if (oo is DBNull)
+		{
+			return string.Empty;
+		}
+		return (string)oo;
+	}
+	set
+	{
+		this[23] = value;
+	}
+}
+
+/// <summary>
+/// The value of this PTA_TASK record's Company field
+/// </summary>
+[TimeChart("Company")] 
+[BusyAppointment("Company")] 
+public virtual string Company
+{
+	get
+	{
+		object oo = this[24];
+		if (oo is DBNull)
+		{
+			return string.Empty;
+		}
+		return (string)oo;
+	}
+	set
+	{
+		this[24] = value;
+	}
+}
+
+/// <summary>
+/// The value of this PTA_TASK record's Mileage field
+/// </summary>
+[TimeChart("Mileage")] 
+[BusyAppointment("Mileage")] 
+public virtual string Mileage
+{
+	get
+	{
+		object oo = this[25];
+		if (oo is DBNull)
+		{
+			return string.Empty;
+		}
+		return (string)oo;
+	}
+	set
+	{
+		this[25] = value;
+	}
+}
+
+/// <summary>
+/// The value of this PTA_TASK record's Status field
+/// </summary>
+[TimeChart("Status")] 
+public virtual TaskStatus Status
+{
+	get
+	{
+		object oo = this[26];
+		if (oo is DBNull)
+		{
+			return TaskStatus.NotStarted;
+		}
+		return (TaskStatus)(int)oo;
+	}
+	set
+	{
+		this[26] = (int)value;
+	}
+}
+/// <summary>
+/// Returns an integer representation of the <see cref="Status"/>
+/// property.  This property is intended to be used for setting
+/// and data-binding purposes
+/// </summary>
+[BusyAppointment("Status")] 
+public virtual int StatusAsint
+{
+	get
+	{
+		return (int)Status;
+	}
+	set
+	{
+		Status = (TaskStatus)value;
+	}
+}
+		/// <summary>
+		/// See <see cref="StatusText"/>.
+		/// </summary>
+		/// <param name="TaskStatusValue"></param>
+		public static string StatusToText(TaskStatus TaskStatusValue) {
+			return ResourceAvailability.a(TaskStatusValue);
+		}
+		/// <summary>
+		/// See <see cref="StatusText"/>.
+		/// </summary>
+		/// <param name="displayText"></param>
+		public static TaskStatus StatusFromText(string displayText) {
+			return (TaskStatus)ResourceAvailability.a(typeof(TaskStatus), displayText);
+		}
+/// <summary>
+/// Unlike the Status property, this property works
+/// with a human readable string instead of an enumeration.
+/// </summary>
+[TimeChart("StatusText")] 
+[RecurringCalendarEvent("StatusText")] 
+public virtual string StatusText
+{
+	get
+	{
+		return StatusToText(Status);
+	}
+	set
+	{
+		Status = StatusFromText(value);
+	}
+}
+
+/// <summary>
+/// The value of this PTA_TASK record's PercentCompleted field
+/// </summary>
+[BusyAppointment("PercentCompleted")] 
+[TimeChart("PercentCompleted")] 
+public virtual int PercentCompleted
+{
+	get
+	{
+		object oo = this[27];
+		if (oo is DBNull)
+		{
+			return 0;
+		}
+		return (int)oo;
+	}
+	set
+	{
+		this[27] = value;
+	}
+}
+
+/// <summary>
+/// True if the DateCreated field contains a value, otherwise false
+/// </summary>
+[TimeChart("HasDateCreated")] 
+public virtual bool HasDateCreated
+{
+	get
+	{
+		return !(this[28] is DBNull);
+	}
+}
+
+/// <summary>
+/// True if the DateModified field contains a value, otherwise false
+/// </summary>
+[TimeChart("HasDateModified")] 
+public virtual bool HasDateModified
+{
+	get
+	{
+		return !(this[29] is DBNull);
+	}
+}
+
+/// <summary>
+/// The value of this PTA_TASK record's Notes field
+/// </summary>
+[TimeChart("Notes")] 
+[BusyAppointment("Notes")] 
+public virtual string Notes
+{
+	get
+	{
+		object oo = this[30];
+		if (oo is DBNull)
+		{
+			return string.Empty;
+		}
+		return (string)oo;
+	}
+	set
+	{
+		this[30] = value;
+	}
+}
+
+/// <summary>
+/// The value of this PTA_TASK record's IsMilestone field
+/// </summary>
+[BusyAppointment("IsMilestone")] 
+[TimeChart("IsMilestone")] 
+public virtual bool IsMilestone
+{
+	get
+	{
+		object oo = this[31];
+		if (oo is DBNull)
+		{
+			return false;
+		}
+		return (bool)oo;
+	}
+	set
+	{
+		this[31] = value;
+	}
+}
+
+/// <summary>
+/// The value of this PTA_TASK record's EffortDriven field
+/// </summary>
+[BusyAppointment("EffortDriven")] 
+[TimeChart("EffortDriven")] 
+public virtual bool EffortDriven
+{
+	get
+	{
+		object oo = this[32];
+		if (oo is DBNull)
+		{
+			return true;
+		}
+		return (bool)oo;
+	}
+	set
+	{
+		this[32] = value;
+	}
+}
+
+/// <summary>
+/// The value of this PTA_TASK record's ConstraintType field
+/// </summary>
+[TimeChart("ConstraintType")] 
+public virtual TaskConstraintType ConstraintType
+{
+	get
+	{
+		object oo = this[33];
+		if (oo is DBNull)
+		{
+			return TaskConstraintType.AsSoonAsPossible;
+		}
+		return (TaskConstraintType)(int)oo;
+	}
+	set
+	{
+		this[33] = (int)value;
+	}
+}
+/// <summary>
+/// Returns an integer representation of the <see cref="ConstraintType"/>
+/// property.  This property is intended to be used for setting
+/// and data-binding purposes
+/// </summary>
+[BusyAppointment("ConstraintType")] 
+public virtual int ConstraintTypeAsint
+{
+	get
+	{
+		return (int)ConstraintType;
+	}
+	set
+	{
+		ConstraintType = (TaskConstraintType)value;
+	}
+}
+		/// <summary>
+		/// See <see cref="ConstraintTypeText"/>.
+		/// </summary>
+		/// <param name="TaskConstraintTypeValue"></param>
+		public static string ConstraintTypeToText(TaskConstraintType TaskConstraintTypeValue) {
+			return ResourceAvailability.a(TaskConstraintTypeValue);
+		}
+		/// <summary>
+		/// See <see cref="ConstraintTypeText"/>.
+		/// </summary>
+		/// <param name="displayText"></param>
+		public static TaskConstraintType ConstraintTypeFromText(string displayText) {
+			return (TaskConstraintType)ResourceAvailability.a(typeof(TaskConstraintType), displayText);
+		}
+/// <summary>
+/// Unlike the ConstraintType property, this property works
+/// with a human readable string instead of an enumeration.
+/// </summary>
+[TimeChart("ConstraintTypeText")] 
+[RecurringCalendarEvent("ConstraintTypeText")] 
+public virtual string ConstraintTypeText
+{
+	get
+	{
+		return ConstraintTypeToText(ConstraintType);
+	}
+	set
+	{
+		ConstraintType = ConstraintTypeFromText(value);
+	}
+}
+
+/// <summary>
+/// True if the ConstraintDate field contains a value, otherwise false
+/// </summary>
+[TimeChart("HasConstraintDate")] 
+public virtual bool HasConstraintDate
+{
+	get
+	{
+		return !(this[34] is DBNull);
+	}
+}
+
+/// <summary>
+/// The value of this PTA_TASK record's IsForeign field
+/// </summary>
+[BusyAppointment("IsForeign")] 
+[TimeChart("IsForeign")] 
+public virtual bool IsForeign
+{
+	get
+	{
+		object oo = this[35];
+		if (oo is DBNull)
+		{
+			return false;
+		}
+		return (bool)oo;
+	}
+	set
+	{
+		this[35] = value;
+	}
+}
+
+/// <summary>
+/// The value of this PTA_TASK record's IsCompleted field
+/// </summary>
+[TimeChart("IsCompleted")] 
+[BusyAppointment("IsCompleted")] 
+public virtual bool IsCompleted
+{
+	get
+	{
+		object oo = this[36];
+		if (oo is DBNull)
+		{
+			return false;
+		}
+		return (bool)oo;
+	}
+	set
+	{
+		this[36] = value;
+	}
+}
+
+/// <summary>
+/// The value of this PTA_TASK record's Keywords field
+/// </summary>
+[BusyAppointment("Keywords")] 
+[TimeChart("Keywords")] 
+public virtual string Keywords
+{
+	get
+	{
+		object oo = this[37];
+		if (oo is DBNull)
+		{
+			return string.Empty;
+		}
+		return (string)oo;
+	}
+	set
+	{
+		this[37] = value;
+	}
+}
+
+/// <summary>
+/// The value of this PTA_TASK record's WBS field
+/// </summary>
+[BusyAppointment("WBS")] 
+[TimeChart("WBS")] 
+public virtual string WBS
+{
+	get
+	{
+		object oo = this[38];
+		if (oo is DBNull)
+		{
+			return string.Empty;
+		}
+		return (string)oo;
+	}
+	set
+	{
+		this[38] = value;
+	}
+}
+
+/// <summary>
+/// The value of this PTA_TASK record's Place field
+/// </summary>
+[TimeChart("Place")] 
+[BusyAppointment("Place")] 
+public virtual string Place
+{
+	get
+	{
+		object oo = this[39];
+		if (oo is DBNull)
+		{
+			return string.Empty;
+		}
+		return (string)oo;
+	}
+	set
+	{
+		this[39] = value;
+	}
+}
+public virtual Project Project
+{
+	get
+	{
+		object foreignKeyValue = ProjectId;
+		if(hhs != null)
+		{ 
+			if (foreignKeyValue != null && foreignKeyValue.Equals(hht)) {
+				return hhs;
+			} else {
+				hhs = null;
+				hht = foreignKeyValue;
+			}
+		}
+		AchieveDatabase theRecordset = Database;
+		if (theRecordset != null)
+		{
+			hhs = ((DatabaseContext)theRecordset).a().a().a(foreignKeyValue);
+			hht = foreignKeyValue;
+		}
+		return hhs;
+	}
+}
+public virtual TaskRecord2 MasterParentTask
+{
+	get
+	{
+		object foreignKeyValue = ParentTaskId;
+		if(hhu != null)
+		{ 
+			if (foreignKeyValue != null && foreignKeyValue.Equals(hhv)) {
+				return hhu;
+			} else {
+				hhu = null;
+				hhv = foreignKeyValue;
+			}
+		}
+		AchieveDatabase theRecordset = Database;
+		if (theRecordset != null)
+		{
+			hhu = ((DatabaseContext)theRecordset).a().a().a(foreignKeyValue);
+			hhv = foreignKeyValue;
+		}
+		return hhu;
+	}
+}
+/// <summary>
+/// Holds the collection of child task records of this record.  This collection is managed
+/// by the CreateChildTasksCollection method.
+/// </summary>
+public virtual TaskRecord.ChildTasksCollection ChildTasks
+{
+	get
+	{
+		if(hhw == null)
+		{
+			hhw = CreateChildTasksCollection();
+		}
+		return hhw;
+	}
+}
+
+/// <summary>
+/// Creates the <see cref="ChildTasks"/> collection for the
+/// current record.
+/// </summary>
+/// <returns>The <see cref="ChildTasks"/> collection for this record</returns>
+protected virtual TaskRecord.ChildTasksCollection CreateChildTasksCollection()
+{
+	return new TaskRecord.ChildTasksCollection(this);
+}
+/// <summary>
+/// Holds the collection of task dependency records in which this record
+/// is the dependent task.  This collection is managed
+/// by the CreateDependentTaskDependenciesCollection method.
+/// </summary>
+public virtual TaskRecord.DependentTaskDependenciesCollection DependentTaskDependencies
+{
+	get
+	{
+		if(hhx == null)
+		{
+			hhx = CreateDependentTaskDependenciesCollection();
+		}
+		return hhx;
+	}
+}
+
+/// <summary>
+/// Creates the <see cref="DependentTaskDependencies"/> collection for the
+/// current record.
+/// </summary>
+/// <returns>The <see cref="DependentTaskDependencies"/> collection for this record</returns>
+protected virtual TaskRecord.DependentTaskDependenciesCollection CreateDependentTaskDependenciesCollection()
+{
+	return new TaskRecord.DependentTaskDependenciesCollection(this);
+}
+/// <summary>
+/// Holds the collection of task dependency records in which this record
+/// is the providing task.  This collection is managed
+/// by the CreateProviderTaskDependenciesCollection method.
+/// </summary>
+public virtual TaskRecord.ProviderTaskDependenciesCollection ProviderTaskDependencies
+{
+	get
+	{
+		if(hhy == null)
+		{
+			hhy = CreateProviderTaskDependenciesCollection();
+		}
+		return hhy;
+	}
+}
+
+/// <summary>
+/// Creates the <see cref="ProviderTaskDependencies"/> collection for the
+/// current record.
+/// </summary>
+/// <returns>The <see cref="ProviderTaskDependencies"/> collection for this record</returns>
+protected virtual TaskRecord.ProviderTaskDependenciesCollection CreateProviderTaskDependenciesCollection()
+{
+	return new TaskRecord.ProviderTaskDependenciesCollection(this);
+}
+/// <summary>
+/// Holds the collection of resource assignment records of this record.  This collection is managed
+/// by the CreateTaskWorkResourcesCollection method.
+/// </summary>
+public virtual TaskRecord.TaskWorkResourcesCollection TaskWorkResources
+{
+	get
+	{
+		if(hhz == null)
+		{
+			hhz = CreateTaskWorkResourcesCollection();
+		}
+		return hhz;
+	}
+}
+
+/// <summary>
+/// Creates the <see cref="TaskWorkResources"/> collection for the
+/// current record.
+/// </summary>
+/// <returns>The <see cref="TaskWorkResources"/> collection for this record</returns>
+protected virtual TaskRecord.TaskWorkResourcesCollection CreateTaskWorkResourcesCollection()
+{
+	return new TaskRecord.TaskWorkResourcesCollection(this);
+}
+/// <summary>
+/// Holds the collection of contact records of this record.  This collection is managed
+/// by the CreateTaskContactsCollection method.
+/// </summary>
+public virtual TaskRecord.TaskContactsCollection TaskContacts
+{
+	get
+	{
+		if(hia == null)
+		{
+			hia = CreateTaskContactsCollection();
+		}
+		return hia;
+	}
+}
+
+/// <summary>
+/// Creates the <see cref="TaskContacts"/> collection for the
+/// current record.
+/// </summary>
+/// <returns>The <see cref="TaskContacts"/> collection for this record</returns>
+protected virtual TaskRecord.TaskContactsCollection CreateTaskContactsCollection()
+{
+	return new TaskRecord.TaskContactsCollection(this);
+}
+/// <summary>
+/// Returns an object containing both the
+/// value of the <see cref="Name"/> property of this record, and the
+/// expansion state of this record (i.e. its value for the
+/// <see cref="Expanded"/> property).  Setting this value causes
+/// both the Name and the Expanded properties to be set.
+/// </summary>
+[BusyAppointment("Name")] 
+public virtual ExpansionComboState NameLevelExpansionCombo
+{
+	get
+	{
+		return new ExpansionComboState(this);
+	}
+	set
+	{
+		if (value != null) {
+			Name = value.Name;
+			Expanded = value.IsExpanded;
+		} else {
+			Name = string.Empty;
+			Expanded = true;
+		}
+	}
+}
+
+
+
+#endregion
+
+
+#region << Instance Methods >>
+
+
+
+/// <summary>
+/// See <see cref="Dalriza.Record.Record.RecordType"/>.
+/// </summary>
+public override int RecordType
+{
+	get
+	{
+		return IsDetailsEnabled();
+	}
+}
+
+/// <summary>
+/// Returns the value of the <see cref="RecordType"/> property in a static context
+/// </summary>
+public static int IsDetailsEnabled() {
+	return 19;
+}
+
+/// <summary>
+/// The RecordCollection to which this record belongs.
+/// </summary>
+public virtual ProjectRecordCollection2 Collection
+{
+	get
+	{
+		return (ProjectRecordCollection2)ParentCollection;
+	}
+	set
+	{
+		ParentCollection = value;
+	}
+}
+
+/// <summary>
+/// The database to which this record belongs.
+/// </summary>
+public virtual AchieveDatabase Database
+{
+	get
+{
+			return (AchieveDatabase)DatabaseBase;
+}
+}
+
+		public override IRecordPrioritizer RecordPrioritizer
+		{
+			get {
+				return new TaskPrioritizer();
+			}
+		}
+
+#endregion
+
+	public class PlaceholderState
+	{
+
+	}
+
+	/// <summary>
+	/// Captures the state of the relationship betwen a record and
+	/// its parent record.  This is used by the
+	/// <see cref="SaveParentState"/> method.
+	/// </summary>
+	public class TaskParentState : TimeChartMainForm 
+	{
+		/// <summary>
+		/// Initializes a new instance of the <see cref="TaskParentState"/> class.
+		/// </summary>
+		/// <param name="parentId">The primary key of the record's
+		/// parent record</param>
+		/// <param name="record">The record being saved</param>
+		public TaskParentState(object parentId, TaskRecord record) : base(parentId) {
+			SaveState(record);
+		}
+
+		/// <summary>
+		/// Saves the state of the given record
+		/// </summary>
+		/// <param name="record">The record whose relationship to its
+		/// parent record is to be saved</param>
+		public virtual void SaveState(TaskRecord record) {
+			base.a(record.ParentTaskId);
+			_ProjectId = record.ProjectId;
+		}
+
+		/// <summary>
+		/// Restores the state of the given record
+		/// </summary>
+		/// <param name="record">The record whose relationship to its
+		/// parent record is to be restored</param>
+		public virtual void RestoreState(TaskRecord record) {
+			record.ParentTaskId = (Guid)base.a();
+			record.ProjectId = _ProjectId;
+		}
+
+		private object _ProjectId;
+	}
+
+	/// <summary>
+	/// Represents the collection of child task records for PTA_TASK records.
+	/// </summary>
+	[DefaultMemberAttribute("Item")] 
+	public partial class ChildTasksCollection : RecordEditorForm 
+	{
+		/// <summary>
+		/// Initializes a new instance of the <see cref="ChildTasksCollection"/> class.
+		/// </summary>
+		/// <param name="owner">The parent record</param>
+		public ChildTasksCollection(TaskRecord owner) 
+		{
+			hjx = owner.Database;
+			hjy = owner;
+			hjz = new RecordSelectCriteria(true);
+			hjz.e(StringLookup.a("\n;(?4.\u000E;)1\u0013>"), StringLookup.a("g"), hjy.RecordId);
+		}
+
+		/// <summary>
+		/// Returns an array of child records.
+		/// </summary>
+		/// <param name="additionalSelectCriteria">Additional criteria to
+		/// be used to determine which child records to return</param>
+		/// <returns>An array of child records</returns>
+		public TaskRecord2[] SelectChildTasks(RecordSelectCriteria additionalSelectCriteria) {
+			RecordSelectCriteria actualSelectCriteria = new RecordSelectCriteria(true);
+			actualSelectCriteria.j(additionalSelectCriteria);
+			actualSelectCriteria.j(hjz);
+			return hjx.a().a().a(actualSelectCriteria);
+		}
+
+		/// <summary>
+		/// Removes the association between the given child record and
+		/// its parent.
+		/// </summary>
+		/// <param name="item">The child record whose association is to be removed</param>
+		public void RemoveChildTask(TaskRecord2 item) {
+			CheckCache();
+			int itemIndex = jpi(item);
+			if (itemIndex >= 0) {
+				RemoveAt(itemIndex);
+			}
+		}
+
+		/// <summary>
+		/// Indicates whether or not the given record is a member
+		/// of the collection.
+		/// </summary>
+		/// <param name="item">The item to be tested</param>
+		/// <returns><c>True</c> if the given record is a member of the
+		/// collection, <c>false</c> otherwise</returns>
+		public bool ContainsChildTask(TaskRecord2 item) {
+			return jpi(item) >= 0;
+		}
+
+		/// <summary>
+		/// Associates the given record with the collection and data source.
+		/// Once the record is associated, subsequent updates to the record
+		/// will propagate to the data source.
+		/// </summary>
+		/// <param name="item">The record to be associated with the collection</param>
+		public void AddChildTask(TaskRecord2 item) {
+			AssociateRecord(item);
+			InvalidateCache();
+		}
+	}
+
+	/// <summary>
+	/// Represents the collection of dependent task dependency records for PTA_TASK records.
+	/// </summary>
+	[DefaultMemberAttribute("Item")] 
+	public partial class DependentTaskDependenciesCollection : RecordEditorForm 
+	{
+		/// <summary>
+		/// Initializes a new instance of the <see cref="DependentTaskDependenciesCollection"/> class.
+		/// </summary>
+		/// <param name="owner">The parent record</param>
+		public DependentTaskDependenciesCollection(TaskRecord owner) 
+		{
+			hka = owner.Database;
+			hkb = owner;
+			hkc = new RecordSelectCriteria(true);
+			hkc.e(StringLookup.a("\u001E?*?4>?4.\u000E;)1\u0013>"), StringLookup.a("g"), hkb.RecordId);
+		}
+
+		/// <summary>
+		/// Returns an array of child records.
+		/// </summary>
+		/// <param name="additionalSelectCriteria">Additional criteria to
+		/// be used to determine which child records to return</param>
+		/// <returns>An array of child records</returns>
+		public TaskDependency2[] SelectDependentDependencies(RecordSelectCriteria additionalSelectCriteria) {
+			RecordSelectCriteria actualSelectCriteria = new RecordSelectCriteria(true);
+			actualSelectCriteria.j(additionalSelectCriteria);
+			actualSelectCriteria.j(hkc);
+			return hka.a().a().a(actualSelectCriteria);
+		}
+
+		/// <summary>
+		/// Removes the association between the given child record and
+		/// its parent.
+		/// </summary>
+		/// <param name="item">The child record whose association is to be removed</param>
+		public void RemoveDependentDependency(TaskDependency2 item) {
+			CheckCache();
+			int itemIndex = jpk(item);
+			if (itemIndex >= 0) {
+				RemoveAt(itemIndex);
+			}
+		}
+
+		/// <summary>
+		/// Indicates whether or not the given record is a member
+		/// of the collection.
+		/// </summary>
+		/// <param name="item">The item to be tested</param>
+		/// <returns><c>True</c> if the given record is a member of the
+		/// collection, <c>false</c> otherwise</returns>
+		public bool ContainsDependentDependency(TaskDependency2 item) {
+			return jpk(item) >= 0;
+		}
+
+		/// <summary>
+		/// Associates the given record with the collection and data source.
+		/// Once the record is associated, subsequent updates to the record
+		/// will propagate to the data source.
+		/// </summary>
+		/// <param name="item">The record to be associated with the collection</param>
+		public void AddDependentDependency(TaskDependency2 item) {
+			AssociateRecord(item);
+			InvalidateCache();
+		}
+	}
+
+	/// <summary>
+	/// Represents the collection of provider task dependency records for PTA_TASK records.
+	/// </summary>
+	[DefaultMemberAttribute("Item")] 
+	public partial class ProviderTaskDependenciesCollection : RecordEditorForm 
+	{
+		/// <summary>
+		/// Initializes a new instance of the <see cref="ProviderTaskDependenciesCollection"/> class.
+		/// </summary>
+		/// <param name="owner">The parent record</param>
+		public ProviderTaskDependenciesCollection(TaskRecord owner) 
+		{
+			hkd = owner.Database;
+			hke = owner;
+			hkf = new RecordSelectCriteria(true);
+			hkf.e(StringLookup.a("\n(5,3>?(\u000E;)1\u0013>"), StringLookup.a("g"), hke.RecordId);
+		}
+
+		/// <summary>
+		/// Returns an array of child records.
+		/// </summary>
+		/// <param name="additionalSelectCriteria">Additional criteria to
+		/// be used to determine which child records to return</param>
+		/// <returns>An array of child records</returns>
+		public TaskDependency2[] SelectProviderDependencies(RecordSelectCriteria additionalSelectCriteria) {
+			RecordSelectCriteria actualSelectCriteria = new RecordSelectCriteria(true);
+			actualSelectCriteria.j(additionalSelectCriteria);
+			actualSelectCriteria.j(hkf);
+			return hkd.a().a().a(actualSelectCriteria);
+		}
+
+		/// <summary>
+		/// Removes the association between the given child record and
+		/// its parent.
+		/// </summary>
+		/// <param name="item">The child record whose association is to be removed</param>
+		public void RemoveProviderDependency(TaskDependency2 item) {
+			CheckCache();
+			int itemIndex = jpm(item);
+			if (itemIndex >= 0) {
+				RemoveAt(itemIndex);
+			}
+		}
+
+		/// <summary>
+		/// Indicates whether or not the given record is a member
+		/// of the collection.
+		/// </summary>
+		/// <param name="item">The item to be tested</param>
+		/// <returns><c>True</c> if the given record is a member of the
+		/// collection, <c>false</c> otherwise</returns>
+		public bool ContainsProviderDependency(TaskDependency2 item) {
+			return jpm(item) >= 0;
+		}
+
+		/// <summary>
+		/// Associates the given record with the collection and data source.
+		/// Once the record is associated, subsequent updates to the record
+		/// will propagate to the data source.
+		/// </summary>
+		/// <param name="item">The record to be associated with the collection</param>
+		public void AddProviderDependency(TaskDependency2 item) {
+			AssociateRecord(item);
+			InvalidateCache();
+		}
+	}
+
+	/// <summary>
+	/// Represents the collection of resource assignment records for PTA_TASK records.
+	/// </summary>
+	[DefaultMemberAttribute("Item")] 
+	public partial class TaskWorkResourcesCollection : RecordEditorForm 
+	{
+		/// <summary>
+		/// Initializes a new instance of the <see cref="TaskWorkResourcesCollection"/> class.
+		/// </summary>
+		/// <param name="owner">The parent record</param>
+		public TaskWorkResourcesCollection(TaskRecord owner) 
+		{
+			hkg = owner.Database;
+			hkh = owner;
+			hki = new RecordSelectCriteria(true);
+			hki.e(StringLookup.a("\u000E;)1\u0013>"), StringLookup.a("g"), hkh.RecordId);
+		}
+
+		/// <summary>
+		/// Returns an array of child records.
+		/// </summary>
+		/// <param name="additionalSelectCriteria">Additional criteria to
+		/// be used to determine which child records to return</param>
+		/// <returns>An array of child records</returns>
+		public ResourceAssignment2[] SelectTaskWorkResources(RecordSelectCriteria additionalSelectCriteria) {
+			RecordSelectCriteria actualSelectCriteria = new RecordSelectCriteria(true);
+			actualSelectCriteria.j(additionalSelectCriteria);
+			actualSelectCriteria.j(hki);
+			return hkg.a().a().a(actualSelectCriteria);
+		}
+
+		/// <summary>
+		/// Removes the association between the given child record and
+		/// its parent.
+		/// </summary>
+		/// <param name="item">The child record whose association is to be removed</param>
+		public void RemoveTaskWorkResource(ResourceAssignment2 item) {
+			CheckCache();
+			int itemIndex = jpo(item);
+			if (itemIndex >= 0) {
+				RemoveAt(itemIndex);
+			}
+		}
+
+		/// <summary>
+		/// Indicates whether or not the given record is a member
+		/// of the collection.
+		/// </summary>
+		/// <param name="item">The item to be tested</param>
+		/// <returns><c>True</c> if the given record is a member of the
+		/// collection, <c>false</c> otherwise</returns>
+		public bool ContainsTaskWorkResource(ResourceAssignment2 item) {
+			return jpo(item) >= 0;
+		}
+
+		/// <summary>
+		/// Associates the given record with the collection and data source.
+		/// Once the record is associated, subsequent updates to the record
+		/// will propagate to the data source.
+		/// </summary>
+		/// <param name="item">The record to be associated with the collection</param>
+		public void AddTaskWorkResource(ResourceAssignment2 item) {
+			AssociateRecord(item);
+			InvalidateCache();
+		}
+	}
+
+	/// <summary>
+	/// Represents the collection of contact records for PTA_TASK records.
+	/// </summary>
+	[DefaultMemberAttribute("Item")] 
+	public partial class TaskContactsCollection : RecordEditorForm 
+	{
+		/// <summary>
+		/// Initializes a new instance of the <see cref="TaskContactsCollection"/> class.
+		/// </summary>
+		/// <param name="owner">The parent record</param>
+		public TaskContactsCollection(TaskRecord owner) 
+		{
+			hkj = owner.Database;
+			hkk = owner;
+			hkl = new RecordSelectCriteria(true);
+			hkl.e(StringLookup.a("\u000E;)1\u0013>"), StringLookup.a("g"), hkk.RecordId);
+		}
+
+		/// <summary>
+		/// Returns an array of child records.
+		/// </summary>
+		/// <param name="additionalSelectCriteria">Additional criteria to
+		/// be used to determine which child records to return</param>
+		/// <returns>An array of child records</returns>
+		public ContactRow[] SelectTaskContacts(RecordSelectCriteria additionalSelectCriteria) {
+			RecordSelectCriteria actualSelectCriteria = new RecordSelectCriteria(true);
+			actualSelectCriteria.j(additionalSelectCriteria);
+			actualSelectCriteria.j(hkl);
+			return hkj.a().a().a(actualSelectCriteria);
+		}
+
+		/// <summary>
+		/// Removes the association between the given child record and
+		/// its parent.
+		/// </summary>
+		/// <param name="item">The child record whose association is to be removed</param>
+		public void RemoveTaskContact(ContactRow item) {
+			CheckCache();
+			int itemIndex = jpq(item);
+			if (itemIndex >= 0) {
+				RemoveAt(itemIndex);
+			}
+		}
+
+		/// <summary>
+		/// Indicates whether or not the given record is a member
+		/// of the collection.
+		/// </summary>
+		/// <param name="item">The item to be tested</param>
+		/// <returns><c>True</c> if the given record is a member of the
+		/// collection, <c>false</c> otherwise</returns>
+		public bool ContainsTaskContact(ContactRow item) {
+			return jpq(item) >= 0;
+		}
+
+		/// <summary>
+		/// Associates the given record with the collection and data source.
+		/// Once the record is associated, subsequent updates to the record
+		/// will propagate to the data source.
+		/// </summary>
+		/// <param name="item">The record to be associated with the collection</param>
+		public void AddTaskContact(ContactRow item) {
+			AssociateRecord(item);
+			InvalidateCache();
+		}
+	}
+}

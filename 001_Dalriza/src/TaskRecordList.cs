@@ -1,0 +1,155 @@
+using System;
+using System.Data.Common;
+using Dalriza.Record;
+using Dalriza.Achieve.PTA;
+
+/// <summary>
+/// Provides CRUD access to PTA_TASK records
+/// </summary>
+public partial class TaskRecordList : FileItemRecord 
+{
+	/// <summary>
+	/// Initializes a new instance of the <see cref="TaskRecordList"/> class
+	/// with a given set of conditions relating to the records that
+	/// should be managed by this instance and a
+	/// <see cref="AchieveDatabase"/>.
+	/// </summary>
+	/// <param name="Database">The database which contains the
+	/// PTA_TASK records that this instance should manage</param>
+	/// <param name="initialSelectCriteria">A set of conditions that
+	/// should be used to determine which records should be managed
+	/// by this instance</param>
+	public TaskRecordList(AchieveDatabase Database, RecordSelectCriteria initialSelectCriteria) 
+	{
+		((DatabaseContext)Database).a().a().a(this, initialSelectCriteria);
+		Initialize();
+	}
+		
+		public virtual void FilterOnProjectId(object indicatedValue) 
+		{
+			RemoveSelectCriteria("");
+			if (indicatedValue != null)
+			{
+				RecordSelectCriteria selectCriteria = new RecordSelectCriteria("", true);
+				selectCriteria.e(StringLookup.a("\n(50?9.\u0013>"), StringLookup.a("g"), indicatedValue);
+				AddSelectCriteria(selectCriteria);
+			}
+			DefaultProjectId = indicatedValue;
+			Refresh();
+		}
+		public virtual void FilterOnParentTaskId(object indicatedValue) 
+		{
+			RemoveSelectCriteria("");
+			if (indicatedValue != null)
+			{
+				RecordSelectCriteria selectCriteria = new RecordSelectCriteria("", true);
+				selectCriteria.e(StringLookup.a("\n;(?4.\u000E;)1\u0013>"), StringLookup.a("g"), indicatedValue);
+				AddSelectCriteria(selectCriteria);
+			}
+			DefaultParentTaskId = indicatedValue;
+			Refresh();
+		}
+	/// <summary>
+	/// Overridden.
+	/// </summary>
+	public override string GetNameLevelExpansionColumn() 
+	{
+		return StringLookup.a("\u0014;7?");
+	}
+	/// <summary>
+	/// Overridden.  See <see cref="Dalriza.Record.RecordCollection.GetRecordComponentType()"/>.
+	/// </summary>
+	/// <returns>The generated Record class type that should be used
+	/// to instantiate records</returns>
+	protected override System.Type GetRecordComponentType() {
+		return typeof(TaskRecord2);
+	}
+	/// <summary>
+	/// See <see cref="Dalriza.Record.RecordCollection.HasNameLevelExpansionColumn"/>.
+	/// </summary>
+	public override bool HasNameLevelExpansionColumn 
+	{ 
+		get
+		{ 
+			return true;
+		} 
+	}
+
+	/// <summary>
+	/// See <see cref="Dalriza.Record.RecordCollection.SupportsParentChildRelationships"/>.
+	/// </summary>
+	public override bool SupportsParentChildRelationships 
+	{ 
+		get
+		{ 
+			return true;
+		} 
+	}
+
+	/// <summary>
+	/// The default value to use for the ProjectId field when inserting a new record
+	/// </summary>
+	public virtual object DefaultProjectId
+	{
+		get
+		{
+			return hkn;
+		}
+		set
+		{
+			hkn = value;
+		}
+	}
+
+	/// <summary>
+	/// The default value to use for the ParentTaskId field when inserting a new record
+	/// </summary>
+	public virtual object DefaultParentTaskId
+	{
+		get
+		{
+			return this.b;
+		}
+		set
+		{
+			this.b = value;
+		}
+	}
+
+	/// <summary>
+	/// This RecordCollection's database handler
+	/// </summary>
+	public virtual AchieveDatabase Database
+	{
+		get
+		{
+			return hkm;
+		}
+		set
+		{
+			hkm = value;
+		}
+	}
+
+	/// <summary>
+	/// See <see cref="Dalriza.Record.RecordCollection.DatabaseBase"/>.
+	/// </summary>
+	public override Appointment DatabaseBase
+	{
+		get
+		{
+			return hkm;
+		}
+	}
+
+	/// <summary>
+	/// See <see cref="Dalriza.Record.RecordCollection.DatabaseTable"/>.
+	/// </summary>
+	public override RecordTable DatabaseTable
+	{
+		get
+		{
+			return ((DatabaseContext)hkm).a().a();
+		}
+	}
+}

@@ -1,0 +1,157 @@
+using System;
+
+public partial class TaskSchedulePage : 
+	RecordEditorForm2.RecordFormBase
+{
+	public TaskSchedulePage() : base()
+	{
+		components = null;
+		InitializeComponent();
+
+        ExpectedEffortFields = new SpringLayout();
+        ExpectedEffortFields.SetOrientation(Dalriza.Common.Layout.SpringerOrientation.Horizontal);
+        ExpectedEffortFields.SetLeadingControl(TBD_CheckBox);
+        ExpectedEffortFields.AddControl(mdAverageLbl, 1.0);
+        ExpectedEffortFields.AddControl(mdOptimisticLbl, 1.0);
+        ExpectedEffortFields.AddControl(mdPessimisticLbl, 1.0);
+
+        EffortLeftFields = new SpringLayout();
+        EffortLeftFields.SetOrientation(Dalriza.Common.Layout.SpringerOrientation.Horizontal);
+        EffortLeftFields.SetLeadingControl(effortLeftLeadControl);
+        EffortLeftFields.AddControl(effortLeftControl1, 1.0);
+        EffortLeftFields.AddControl(effortLeftControl2, 1.0);
+        EffortLeftFields.AddControl(effortLeftControl3, 1.0);
+
+        ExpectedCostFields = new SpringLayout();
+        ExpectedCostFields.SetOrientation(Dalriza.Common.Layout.SpringerOrientation.Horizontal);
+        ExpectedCostFields.SetLeadingControl(BillingAverage_LBL);
+        ExpectedCostFields.AddControl(expectedCostControl1, 1.0);
+        ExpectedCostFields.AddControl(expectedCostControl2, 1.0);
+
+        PercentComplete_Container = new SpringLayout();
+        PercentComplete_Container.SetOrientation(Dalriza.Common.Layout.SpringerOrientation.Horizontal);
+        PercentComplete_Container.SetLeadingControl(PercentComplete_LBL);
+        PercentComplete_Container.AddControl(AdjustPercent_Friendly_Button, 1.0);
+        PercentComplete_Container.AddControl(Focus_Percent_Button, 1.0);
+	}
+
+	public void SetSummaryText(DateRange range)
+	{
+		if (range == null)
+		{
+			dateRangeLabel.Text = TextFormatter.Format(StringLookup.Get("\u00145\u0008?9/((?49?"), StringLookup.Get(""));
+		}
+		else
+		{
+			dateRangeLabel.Text = range.GetText();
+		}
+	}
+
+	protected override void OnLoad(System.EventArgs e)
+	{
+		base.OnLoad(e);
+
+		// Focus on first field
+		targetStartPicker.Focus();
+	}
+
+	protected override void LoadData(bool initialLoad)
+	{
+		// Load supplied data
+		base.LoadData(initialLoad);
+
+		// Populate controls
+		TaskRecord task =  this.GetRecord();
+
+		// Ensure the record is consistent
+		task.PerformConsistencyCheck();
+
+        // Let's start with the dates
+		targetStartPicker.SetDate(task.TargetStartDate, task.HasTargetStartDate);
+		targetEndPicker.SetDate(task.TargetEndDate, task.HasTargetEndDate);
+		deferredPicker.SetDate(task.DeferredDate, task.HasDeferredDate);
+		actualStartPicker.SetDate(task.ActualStartDate, task.HasActualStartDate);
+		completedPicker.SetDate(task.CompletedDate, task.HasCompletedDate);
+
+		percentCompleteField.Text = task.PercentCompletedText;
+		expectedEffortField.Text = task.ExpectedEffortText;
+		effortLeftField.Text = task.EffortLeftText;
+		durationField.Text = task.DurationText;
+		Effort_Driven_Check.Checked = task.EffortDriven;
+		Has_Is_Milestone_Checkbox.Checked = task.IsMilestone;
+
+		expectedCostLowField.Text = task.ExpectedCostLowText;
+		expectedCostHighField.Text = task.ExpectedCostHighText;
+		actualCostField.Text = task.ActualCostText;
+		actualEffortField.Text = task.ActualEffortText;
+		constraintTypeField.SelectMatchingItem(task.ConstraintType, 0);
+		
+		constraintDatePicker.SetDate(task.ConstraintDate, task.HasConstraintDate);
+
+        // Now the WBS, if there is one
+		wbsField.Text = task.WBS;
+
+        this.SetSummaryText(task.GetDateRange());
+
+		leadTimeField.Text = task.LeadTimeText;
+
+		if (initialLoad)
+		{
+			// Load new data
+			((DatabaseContext)GetDatabase()).GetTables().GetTaskResourceTable().CopyFrom(
+				((DatabaseContext)GetSession().GetDatabase()).GetTables().GetTaskResourceTable(), GetStyle());
+			RegisterRecordTable(((DatabaseContext)GetDatabase()).GetTables().GetTaskResourceTable());
+			taskFilter =
+				new TaskFilter(GetDatabase(), GetStyle());
+
+            // Bind data view to control
+			taskFilter.FilterOnTaskId(GetTaskId());
+			taskResourceGrid.SetFilter(taskFilter);
+
+			taskResourceGrid.ApplySettings(GetSession().GetSetting(6000L));
+		}
+
+		if (task.IsSummary)
+		{
+			actualCostField.ReadOnly = true;
+			actualEffortField.ReadOnly = true;
+			actualStartPicker.ReadOnly = true;
+			constraintDatePicker.ReadOnly = true;
+			constraintTypeField.ReadOnly = true;
+			expectedCostHighField.ReadOnly = true;
+			expectedCostLowField.ReadOnly = true;
+			completedPicker.ReadOnly = true;
+			durationField.ReadOnly = true;
+			expectedEffortField.ReadOnly = true;
+			effortLeftField.ReadOnly = true;
+			percentCompleteField.ReadOnly = true;
+			targetEndPicker.ReadOnly = true;
+			targetStartPicker.ReadOnly = true;
+		}
+	}
+
+	protected override void Dispose(bool disposing)
+	{
+		// Dispose of controls if needed
+		if (disposing && components != null)
+		{
+			components.Dispose();
+		}
+
+		// base class last
+		base.Dispose (disposing);
+	}
+
+	private void ShowEffortControls(object sender, System.EventArgs e)
+	{
+		bool effortDriven = Effort_Driven_Check.Checked;
+		expectedEffortField.Enabled = effortDriven;
+		effortLeftField.Enabled = effortDriven;
+		actualEffortField.Enabled = effortDriven;
+        durationField.ReadOnly = effortDriven;
+	}
+
+	private void ShowConstraintControls(object sender, System.EventArgs e)
+	{
+	}
+}

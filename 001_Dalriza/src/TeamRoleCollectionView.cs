@@ -1,0 +1,98 @@
+/// <summary>
+/// This is a record collection that supports <c cref="ProjectTeamRole">ProjectTeamRoles</c>.
+/// </summary>
+public class TeamRoleCollectionView : FileItemRecord {
+    private AchieveDatabase _database;
+    private object _defaultProjectId;
+    private object _defaultParentRoleId;
+    private object _defaultWorkResourceId;
+
+    /// <summary>Initializes an instance of this class.</summary>
+    public TeamRoleCollectionView(AchieveDatabase database, Dalriza.Record.RecordSelectCriteria select) {
+        ((DatabaseContext)database).a().a().a(this, select);
+        this.Initialize();
+    }
+
+    /// <summary>Filters the collection based on project Id.</summary>
+    public virtual void FilterOnProjectId(object projectId) {
+        this.RemoveSelectCriteria(this.GetFieldReference(TeamRoleTable.ProjectIdField));
+        if (ReferenceEquals(projectId, null) == false) {
+            Dalriza.Record.RecordSelectCriteria select = new Dalriza.Record.RecordSelectCriteria(this.GetFieldReference(TeamRoleTable.ProjectIdField), true);
+            select.e(StringLookup.a("\n(50?9.\u0013>"), StringLookup.a("g"), projectId);
+            this.AddSelectCriteria(select);
+        }
+        this.DefaultProjectId = projectId;
+        this.Refresh();
+    }
+
+    /// <summary>Filters the collection based on parent Team Role Id.</summary>
+    public virtual void FilterOnParentRoleId(object parentRoleId) {
+        this.RemoveSelectCriteria(this.GetFieldReference(TeamRoleTable.ParentRoleIdField));
+        if (ReferenceEquals(parentRoleId, null) == false) {
+            Dalriza.Record.RecordSelectCriteria select = new Dalriza.Record.RecordSelectCriteria(this.GetFieldReference(TeamRoleTable.ParentRoleIdField), true);
+            select.e(StringLookup.a("\n;(?4.\u000856?\u0013>"), StringLookup.a("g"), parentRoleId);
+            this.AddSelectCriteria(select);
+        }
+        this.DefaultParentRoleId = parentRoleId;
+        this.Refresh();
+    }
+
+    /// <summary>Filters the collection based on work resource id.</summary>
+    public virtual void FilterOnWorkResourceId(object workResourceId) {
+        this.RemoveSelectCriteria(this.GetFieldReference(TeamRoleTable.WorkResourceIdField));
+        if (ReferenceEquals(workResourceId, null) == false) {
+            Dalriza.Record.RecordSelectCriteria select = new Dalriza.Record.RecordSelectCriteria(this.GetFieldReference(TeamRoleTable.WorkResourceIdField), true);
+            select.e(StringLookup.a("\r5(1\u0008?)5/(9?\u0013>"), StringLookup.a("g"), workResourceId);
+            this.AddSelectCriteria(select);
+        }
+        this.DefaultWorkResourceId = workResourceId;
+        this.Refresh();
+    }
+
+    /// <summary>Returns the name of the name-level expansion column.</summary>
+    public override string GetNameLevelExpansionColumn() {
+        return StringLookup.a("\u000E3.6?");
+    }
+
+    /// <summary>Returns the .NET type of the components that are part of the collection.</summary>
+    protected override System.Type GetRecordComponentType() {
+        return typeof(ProjectTeamRole);
+    }
+
+    /// <summary>Returns true if this collection supports the filtering of its results by name level. </summary>
+    public override bool HasNameLevelExpansionColumn {
+        get { return true; }
+    }
+
+    /// <summary>Returns true if the collection contains records that support the concept of parents and children. </summary>
+    public override bool SupportsParentChildRelationships {
+        get { return true; }
+    }
+
+    /// <summary>Gets or sets the default project id.</summary>
+    public virtual object DefaultProjectId {
+        get { return this._defaultProjectId; }
+        set { this._defaultProjectId = value; }
+    }
+
+    /// <summary>Gets or sets the default parent team role id.</summary>
+    public virtual object DefaultParentRoleId {
+        get { return this._defaultParentRoleId; }
+        set { this._defaultParentRoleId = value; }
+    }
+
+    /// <summary>Gets or sets the default work resource id.</summary>
+    public virtual object DefaultWorkResourceId {
+        get { return this._defaultWorkResourceId; }
+        set { this._defaultWorkResourceId = value; }
+    }
+
+    /// <summary>Gets the database associated with this collection.</summary>
+    public virtual AchieveDatabase Database { get { return this._database; } set { this._database = value; } }
+
+    /// <summary>Gets the database as its base type.</summary>
+    public override Appointment DatabaseBase { get { return this._database; } }
+
+    /// <summary>Gets the database table.</summary>
+    public override RecordTable DatabaseTable { get { return ((DatabaseContext)this._database).a().a(); } }
+}

@@ -1,0 +1,236 @@
+using System;
+using System.Data;
+using System.Collections;
+using Dalriza.Record;
+
+public partial class TimeChart : DataRecord
+{
+    private TimeChart.TimeChartAreaCollection _cacheTimeChartAreaCollection;
+
+    // ===========================================================
+    // Constructors and Destructors
+    // ===========================================================
+
+    public TimeChart( DatabaseContext database )
+    {
+        database.GetTables().ReadTimeChart().InitializeRecord( this );
+        if ( !RecordBase.IsValidId( TimeChartId ) )
+            TimeChartId = Guid.NewGuid();
+    }
+
+    public TimeChart( TimeChart record )
+    {
+        RecordDatabase dr = record.Database;
+        if ( dr != null )
+        {
+            dr.GetTables().ReadTimeChart().CopyRecord( record, this );
+            if ( !RecordBase.IsValidId( TimeChartId ) )
+                TimeChartId = Guid.NewGuid();
+        }
+        else
+        {
+            throw new ArgumentException( StringLookup.Get( "" ) );
+        }
+    }
+
+    public TimeChart( DataRow row )
+        : base( row )
+    {
+        if ( !RecordBase.IsValidId( TimeChartId ) )
+            TimeChartId = Guid.NewGuid();
+    }
+
+    // ===========================================================
+    // General overrides
+    // ===========================================================
+
+    public override RecordBase CopyShallow()
+    {
+        TimeChartRecord copy = new TimeChartRecord( (TimeChartRecord)this );
+        return copy;
+    }
+
+    public override RecordBase CopyDeep( Hashtable dupMap )
+    {
+        if ( dupMap == null )
+            dupMap = new Hashtable();
+
+        RecordBase copy = CopyShallow();
+        CopyDependencies( (TimeChartRecord)copy, dupMap );
+        return copy;
+    }
+
+    public override void PerformSearch( TableList search, ArrayList list, string recordDisplayName, string recordTypeDisplayName, string searchType, object matchValue, object containerValue, object searchedItemValue )
+    {
+        if ( recordDisplayName == null )
+            recordDisplayName = RecordDisplayName;
+
+        recordTypeDisplayName = RecordTypeDisplayName;
+
+        if ( containerValue == null )
+            containerValue = this;
+        if ( matchValue == null )
+            matchValue = this;
+
+        base.PerformSearch( search, list, recordDisplayName, recordTypeDisplayName, searchType, matchValue, containerValue, searchedItemValue );
+    }
+
+    // ===========================================================
+    // General Impl Methods
+    // ===========================================================
+
+    public static TimeChartRecord GetTimeChart( DatabaseContext db, Guid recordId )
+    {
+        return db.GetTables().ReadTimeChart().GetRecord( (System.Object)recordId );
+    }
+
+    public static ArrayList SearchTimeCharts( DatabaseContext db, RecordSelectCriteria where )
+    {
+        return db.GetTables().ReadTimeChart().GetRecords( where );
+    }
+
+    public static object GetTimeChartColumnValue( DataRow row )
+    {
+        object q = row[StringLookup.Get( "" )];
+        if ( q is System.DBNull )
+            return null;
+        else
+            return q;
+    }
+
+    public static object GetTimeChartColumnValueVersion( DataRow row, DataRowVersion version )
+    {
+        object q = row[StringLookup.Get( "" ), version];
+        if ( q is System.DBNull )
+            return null;
+        else
+            return q;
+    }
+
+    public override void PerformMergeConsistencyCheck()
+    {
+        base.PerformMergeConsistencyCheck();
+    }
+
+    private void CopyDependencies( TimeChartRecord newTimeChartRecord, Hashtable dupMap )
+    {
+        RecordDatabase dr;
+        if ( ( ( dr = this.Database ) != null ) )
+        {
+            RecordSelectCriteria where;
+            where = new RecordSelectCriteria( true );
+            where.AddTest( "ef_fm_setting_id", RecordFilterOperator.Equals, RecordId );
+            TimeChartBar newSub;
+            foreach ( TimeChartBar curSub in dr.GetTables().ReadTimeChartArea().GetRecords( where ) )
+            {
+                newSub = (TimeChartBar)CloneChild( curSub, "ef_fm_setting_id", dupMap );
+                if ( newSub != null )
+                    newSub.TimeChart = newTimeChartRecord;
+
+            }
+        }
+    }
+
+    // ===========================================================
+    // General Impl Deep Merge Overrides
+    // ===========================================================
+
+    protected override void DeepSearchHelper( TableList search, string searchType, object matchValue, object containerValue )
+    {
+        RecordDatabase dr;
+        if ( ( ( dr = this.Database ) != null ) )
+        {
+            if ( search.ContinueSearch && dr.IsNotTopSearchableTable( dr.GetTables().ReadTimeChart() ) )
+            {
+                RecordSelectCriteria where = new RecordSelectCriteria( true );
+
+                where.AddTest( StringLookup.Get( "" ), RecordFilterOperator.Equals, RecordId );
+
+                dr.GetTables().ReadTimeChart().Search( where, search, searchType, this, matchValue, containerValue );
+            }
+        }
+    }
+
+    // ===========================================================
+    // General Impl Inherited Methods
+    // ===========================================================
+
+    protected override void InitializeDatabaseTable()
+    {
+        DataSet dsx = DataSet;
+        if ( dsx != null )
+        {
+            RecordDatabase dr = (RecordDatabase)( (System.Collections.Hashtable)( dsx.ExtendedProperties ) )[StringLookup.Get( "\u001E;.;8;)?" )];
+            if ( dr != null )
+                SetDatabaseTable( dr.GetTables().ReadTimeChart() );
+        }
+    }
+
+    // ===========================================================
+    // Accessors
+    // ===========================================================
+
+    public virtual TimeChart.TimeChartAreaCollection TimeChartAreas
+    {
+        get
+        {
+            if ( _cacheTimeChartAreaCollection == null )
+                _cacheTimeChartAreaCollection = CreateTimeChartAreasCollection();
+
+            return _cacheTimeChartAreaCollection;
+        }
+    }
+
+    protected virtual TimeChart.TimeChartAreaCollection CreateTimeChartAreasCollection()
+    {
+        return new TimeChart.TimeChartAreaCollection( this );
+    }
+
+    public override System.Int32 RecordType
+    {
+        get
+        {
+            return 57;
+        }
+    }
+
+    public static System.Int32 GetTimeChartRecordTypeCode()
+    {
+        return 57;
+    }
+
+    public virtual TimeChartList Collection
+    {
+        get { return (TimeChartList)ParentCollection; }
+        set { ParentCollection = value; }
+    }
+
+    public virtual RecordDatabase Database
+    {
+        get { return (RecordDatabase)DatabaseBase; }
+    }
+
+    public override string RecordTypeDisplayName
+    {
+        get
+        {
+            return StringLookup.Get( "\u000E37?z\u00192;(." );
+        }
+    }
+
+    public override string RecordDisplayName
+    {
+        get
+        {
+            return string.Empty;
+        }
+    }
+
+    // ===========================================================
+    // Other nested classes
+    // ===========================================================
+
+    public class TimeChartMarker
+    {
+    }
+}

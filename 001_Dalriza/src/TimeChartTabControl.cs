@@ -1,0 +1,473 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+/// <summary>
+/// Edit panel that lets the user pick a time chart and shows it.
+/// </summary>
+public partial class TimeChartEditForm : AppointmentCalendarForm {
+
+    private static ContactInformationForm s_FormInfo = new ContactInformationForm(typeof(TimeChartEditForm), (ActivityEditor)null, (ContactInformationForm)null);
+
+    private System.ComponentModel.Container components;
+    private Label m_DescriptionLabel;
+    private Panel m_ChartPanel;
+    private Panel m_HeaderPanel;
+    private ChartSelectorCombo m_ChartSelector;
+    private Label m_ChartLabel;
+    private ImageList m_ImageList;
+    private ControlDockManager m_DockManager;
+    private AppointmentResults m_Appointments;
+    private TimeChartAreaList m_TimeChartAreas;
+    private bool m_SuppressSelectionEvents;
+
+    /// <summary>
+    /// Constructor.
+    /// </summary>
+    public TimeChartEditForm() {
+        m_SuppressSelectionEvents = false;
+
+        // Initialize the controls...
+        InitializeComponent();
+
+        m_DockManager = new ControlDockManager(components);
+        m_DockManager.SetContainer(m_HeaderPanel);
+        m_DockManager.SetAutoResize(true);
+        m_DockManager.AddControl(m_ChartLabel, 4d);
+        m_DockManager.AddControl(m_ChartSelector, 1d);
+
+        FileItemLink.AssignImages(m_ImageList, m_TimeChart);
+
+        m_ChartView.Parent = m_ChartPanel;
+        m_ChartView.BringToFront();
+        m_ChartView.Dock = DockStyle.Fill;
+        m_ChartView.TabIndex = 0;
+    }
+
+    /// <summary>
+    /// Override the InitializeControls method.
+    /// </summary>
+    protected override void InitializeControls() {
+        base.InitializeControls();
+    }
+
+    protected override void LoadData(bool refresh) {
+        base.LoadData(refresh);
+        FormContext formContext = base.GetFormContext();
+        if (m_Appointments == null) {
+            m_Appointments = new AppointmentResults(this.GetDatabaseContext(), null);
+            m_TimeChartAreas = new TimeChartAreaList(this.GetDatabaseContext(), null);
+            m_TimeChart.Initialize(this.GetRecordDatabase(), m_Appointments, m_TimeChartAreas, formContext.GetContextData());
+        } else {
+            m_TimeChart.UpdateData();
+        }
+        LoadTimeChartPicker();
+    }
+
+    protected override void SaveData() {
+        base.SaveData();
+    }
+
+    protected override bool ValidateData() {
+        if (!base.ValidateData()) {
+            return false;
+        }
+        return true;
+    }
+
+    /// <summary>
+    /// Clean up any resources being used.
+    /// </summary>
+    protected override void Dispose(bool disposing) {
+        if (disposing) {
+            if (m_TimeChartList != null) {
+                ((RecordCollection2)m_TimeChartList).RemoveListChangedHandler(new ListChangedEventHandler(this.OnTimeChartListChanged));
+                m_TimeChartList = null;
+            }
+            if (components != null) {
+                components.Dispose();
+            }
+        }
+        base.Dispose(disposing);
+    }
+
+    private void InitializeComponent() {
+        this.components = new System.ComponentModel.Container();
+        this.m_DescriptionLabel = new Label();
+        this.m_ChartPanel = new Panel();
+        this.m_HeaderPanel = new Panel();
+        this.m_ChartSelector = new ChartSelectorCombo();
+        this.m_ChartLabel = new Label();
+        this.m_ImageList = new ImageList(this.components);
+        this.m_ChartPanel.SuspendLayout();
+        this.m_HeaderPanel.SuspendLayout();
+        ((ISupportInitialize)this.m_ChartSelector).BeginInit();
+        this.SuspendLayout();
+        //
+        // m_ChartView
+        //
+        this.m_ChartView.Name = StringLookup.Decode("7\r??1\u000C3?-");
+        StatusBarHelper.SetStatusBarText(this.m_ChartView, StringLookup.Decode(""));
+        //
+        // m_DescriptionLabel
+        //
+        this.m_DescriptionLabel.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+        this.m_DescriptionLabel.Location = new Point(8, 8);
+        this.m_DescriptionLabel.Name = StringLookup.Decode("");
+        this.m_DescriptionLabel.Size = new Size(544, 32);
+        StatusBarHelper.SetStatusBarText(this.m_DescriptionLabel, StringLookup.Decode(""));
+        this.m_DescriptionLabel.TabIndex = 0;
+        this.m_DescriptionLabel.Text = StringLookup.Decode("");
+        //
+        // m_ChartPanel
+        //
+        this.m_ChartPanel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+        this.m_ChartPanel.Controls.Add(this.m_HeaderPanel);
+        this.m_ChartPanel.Location = new Point(0, 40);
+        this.m_ChartPanel.Name = StringLookup.Decode("7\u0019;6?4>;(\n;4?6");
+        this.m_ChartPanel.Size = new Size(560, 232);
+        StatusBarHelper.SetStatusBarText(this.m_ChartPanel, StringLookup.Decode(""));
+        this.m_ChartPanel.TabIndex = 1;
+        //
+        // m_HeaderPanel
+        //
+        this.m_HeaderPanel.BackColor = SystemColors.ControlDark;
+        this.m_HeaderPanel.Controls.Add(this.m_ChartSelector);
+        this.m_HeaderPanel.Controls.Add(this.m_ChartLabel);
+        this.m_HeaderPanel.Dock = DockStyle.Top;
+        this.m_HeaderPanel.Location = new Point(0, 0);
+        this.m_HeaderPanel.Name = StringLookup.Decode("7\u000E37?\u0018;(\n;4?6");
+        this.m_HeaderPanel.Size = new Size(560, 28);
+        StatusBarHelper.SetStatusBarText(this.m_HeaderPanel, StringLookup.Decode(""));
+        this.m_HeaderPanel.TabIndex = 0;
+        //
+        // m_ChartSelector
+        //
+        this.m_ChartSelector.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
+        this.m_ChartSelector.Location = new Point(80, 8);
+        this.m_ChartSelector.Name = StringLookup.Decode("7\u000E37?\u00192;(.\n391?(");
+        this.m_ChartSelector.Size = new Size(128, 21);
+        StatusBarHelper.SetStatusBarText(this.m_ChartSelector, StringLookup.Decode(""));
+        this.m_ChartSelector.TabIndex = 1;
+        this.m_ChartSelector.SelectionChanged += new EventHandler(this.OnChartSelectorSelectionChanged);
+        //
+        // m_ChartLabel
+        //
+        this.m_ChartLabel.Font = new Font(StringLookup.Decode(""), 8f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+        this.m_ChartLabel.ForeColor = Color.White;
+        this.m_ChartLabel.Location = new Point(8, 8);
+        this.m_ChartLabel.Name = StringLookup.Decode("7\u000E37?\u00192;(.\u0016;8?6");
+        this.m_ChartLabel.Size = new Size(80, 20);
+        StatusBarHelper.SetStatusBarText(this.m_ChartLabel, StringLookup.Decode(""));
+        this.m_ChartLabel.TabIndex = 0;
+        this.m_ChartLabel.Text = StringLookup.Decode("|\u000E37?z\u00192;(.`");
+        this.m_ChartLabel.TextAlign = ContentAlignment.MiddleLeft;
+        //
+        // m_ImageList
+        //
+        this.m_ImageList.ImageSize = new Size(16, 16);
+        StatusBarHelper.SetStatusBarText(this.m_ImageList, StringLookup.Decode(""));
+        this.m_ImageList.TransparentColor = Color.Transparent;
+        //
+        // TimeChartEditForm
+        //
+        this.Controls.Add(this.m_ChartPanel);
+        this.Controls.Add(this.m_DescriptionLabel);
+        this.Name = StringLookup.Decode("\u001E\n\0\u0008?,3?-\t92?>/6?\n;=?");
+        this.Size = new Size(560, 272);
+        StatusBarHelper.SetStatusBarText(this, StringLookup.Decode(""));
+        this.m_ChartPanel.ResumeLayout(false);
+        this.m_HeaderPanel.ResumeLayout(false);
+        ((ISupportInitialize)this.m_ChartSelector).EndInit();
+        this.ResumeLayout(false);
+    }
+
+    private void OnTimeChartListChanged(object sender, ListChangedEventArgs e) {
+        LoadTimeChartPicker();
+    }
+
+    private void OnChartSelectorSelectionChanged(object sender, EventArgs e) {
+        if (m_SuppressSelectionEvents) {
+            return;
+        }
+        m_TimeChart.SetActiveTimeChart((object)m_ChartSelector.GetSelectedValue());
+        m_ChartView.SetModified(true);
+    }
+}
+
+/// <summary>
+/// Record window that shows a time chart on a single tab.
+/// </summary>
+public class TimeChartForm : RecordFormBase {
+
+    private static ContactInformationForm s_FormInfo = new ContactInformationForm(typeof(TimeChartForm), (ActivityEditor)null, (ContactInformationForm)null);
+
+    private System.ComponentModel.Container components;
+    private Infragistics.Win.UltraWinStatusBar.UltraStatusBar m_StatusBar;
+    private Infragistics.Win.UltraWinToolbars.UltraToolbarsManager m_ToolbarsManager;
+    private Panel m_ContentPanel;
+    private ChartTabContent m_ChartTabContent;
+    private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea m_LeftDockArea;
+    private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea m_RightDockArea;
+    private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea m_TopDockArea;
+    private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea m_BottomDockArea;
+    private ActiproSoftware.UIStudio.TabStrip.TabStrip m_TabStrip;
+    private ContactHistoryEntry m_ChartTabPage;
+
+    /// <summary>
+    /// Constructor.
+    /// </summary>
+    public TimeChartForm(RecordFormBase parentForm, ControlHost controlHost, RecordDatabase database, object record, bool isReadOnly)
+        : base(parentForm, controlHost, database, isReadOnly) {
+        InitializeComponent();
+        RegisterMainRecordTable(((DatabaseContext)database).GetSchema().GetMainTable(), record);
+        RequiresDatabaseClone = false;
+        CommonInitialization();
+    }
+
+    protected override void InitializeFormControls() {
+        AddStandardMenus(false, -1, false);
+        RegisterTab(0L, m_ChartTabContent);
+        SetActiveTab(m_ChartTabContent);
+        base.InitializeFormControls();
+    }
+
+    protected override void UpdateCaption() {
+        TimeChartBar record = TimeChartArea;
+        string parentCaption = string.Empty;
+        if (record != null) {
+            MasterForm masterForm = MasterInformationForm as MasterForm;
+            if (masterForm != null) {
+                parentCaption = string.Concat(StringLookup.Decode("z\u0001"), masterForm.GetCaption(), StringLookup.Decode("\u0007"));
+            }
+        }
+        string currentCaption = CurrentCaption;
+        string newCaption = string.Concat(m_ChartTabContent.GetRecordForm(), parentCaption, StringLookup.Decode(""));
+        if (currentCaption != newCaption) {
+            this.Text = newCaption;
+        }
+        base.UpdateCaption();
+    }
+
+    protected override void UpdateDocumentViews() {
+    }
+
+    /// <summary>
+    /// Clean up any resources being used.
+    /// </summary>
+    protected override void Dispose(bool disposing) {
+        if (disposing && components != null) {
+            components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+
+    protected override Infragistics.Win.UltraWinToolbars.UltraToolbarsManager ToolbarsManager {
+        get { return m_ToolbarsManager; }
+    }
+
+    protected override Infragistics.Win.UltraWinStatusBar.UltraStatusBar StatusBar {
+        get { return m_StatusBar; }
+    }
+
+    protected override ActiproSoftware.UIStudio.TabStrip.TabStrip TabStrip {
+        get { return m_TabStrip; }
+    }
+
+    protected override int ApplicationFormId {
+        get { return 180; }
+    }
+
+    protected virtual TimeChartBar TimeChartArea {
+        get { return (TimeChartBar)Record; }
+        set { Record = value; }
+    }
+
+    private void InitializeComponent() {
+        this.components = new System.ComponentModel.Container();
+        Infragistics.Win.UltraWinToolbars.UltraToolbar mainMenuToolbar = new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringLookup.Decode("\u0017;34\u0017?4/"));
+        ActiproSoftware.UIStudio.TabStrip.VisualStudio2005ToolWindowTabStripRenderer tabStripRenderer = new ActiproSoftware.UIStudio.TabStrip.VisualStudio2005ToolWindowTabStripRenderer();
+        this.m_StatusBar = new Infragistics.Win.UltraWinStatusBar.UltraStatusBar();
+        this.m_ToolbarsManager = new Infragistics.Win.UltraWinToolbars.UltraToolbarsManager(this.components);
+        this.m_ContentPanel = new Panel();
+        this.m_ChartTabContent = new ChartTabContent();
+        this.m_LeftDockArea = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
+        this.m_RightDockArea = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
+        this.m_TopDockArea = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
+        this.m_BottomDockArea = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
+        this.m_TabStrip = new ActiproSoftware.UIStudio.TabStrip.TabStrip();
+        this.m_ChartTabPage = new ContactHistoryEntry();
+        ((ISupportInitialize)this.m_ToolbarsManager).BeginInit();
+        ((ISupportInitialize)this.m_TabStrip).BeginInit();
+        this.m_TabStrip.SuspendLayout();
+        this.m_ChartTabPage.SuspendLayout();
+        this.SuspendLayout();
+        //
+        // m_StatusBar
+        //
+        this.m_StatusBar.Location = new Point(0, 436);
+        this.m_StatusBar.Name = StringLookup.Decode("7\t.;./)\u0018;(");
+        this.m_StatusBar.Size = new Size(640, 23);
+        this.m_StatusBar.TabIndex = 0;
+        this.m_StatusBar.Text = StringLookup.Decode("");
+        //
+        // m_ToolbarsManager
+        //
+        this.m_ToolbarsManager.DesignerFlags = 1;
+        this.m_ToolbarsManager.DockWithinContainer = this;
+        this.m_ToolbarsManager.ShowFullMenusDelay = 500;
+        mainMenuToolbar.DockedColumn = 0;
+        mainMenuToolbar.DockedRow = 0;
+        mainMenuToolbar.IsMainMenuBar = true;
+        mainMenuToolbar.Text = StringLookup.Decode("\u0017;34\u0017?4/");
+        this.m_ToolbarsManager.Toolbars.AddRange(new Infragistics.Win.UltraWinToolbars.UltraToolbar[] { mainMenuToolbar });
+        //
+        // m_ContentPanel
+        //
+        this.m_ContentPanel.Cursor = Cursors.Default;
+        this.m_ContentPanel.Dock = DockStyle.Fill;
+        this.m_ContentPanel.Location = new Point(0, 18);
+        this.m_ContentPanel.Name = StringLookup.Decode("\u000E37?\u00192;(.\u001B(?;\u00134<5(7;.354\u001C5(7\u0005\u001C366\u0005\n;4?6");
+        this.m_ContentPanel.Size = new Size(640, 418);
+        this.m_ContentPanel.TabIndex = 1;
+        //
+        // m_ChartTabContent
+        //
+        this.m_ChartTabContent.SetActive(true);
+        this.m_ChartTabContent.Dock = DockStyle.Fill;
+        this.m_ChartTabContent.InformationForm = null;
+        this.m_ChartTabContent.Location = new Point(0, 0);
+        this.m_ChartTabContent.Name = StringLookup.Decode("7\u001D?4?(;6\n;=?");
+        this.m_ChartTabContent.Size = new Size(640, 396);
+        this.m_ChartTabContent.TabIndex = 1;
+        //
+        // m_LeftDockArea
+        //
+        this.m_LeftDockArea.AccessibleRole = AccessibleRole.Grouping;
+        this.m_LeftDockArea.BackColor = SystemColors.Control;
+        this.m_LeftDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Left;
+        this.m_LeftDockArea.ForeColor = SystemColors.ControlText;
+        this.m_LeftDockArea.Location = new Point(0, 18);
+        this.m_LeftDockArea.Name = StringLookup.Decode("\u0005\u000E37?\u00192;(.\u001B(?;\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u0016?<.");
+        this.m_LeftDockArea.Size = new Size(0, 418);
+        this.m_LeftDockArea.ToolbarsManager = this.m_ToolbarsManager;
+        //
+        // m_RightDockArea
+        //
+        this.m_RightDockArea.AccessibleRole = AccessibleRole.Grouping;
+        this.m_RightDockArea.BackColor = SystemColors.Control;
+        this.m_RightDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Right;
+        this.m_RightDockArea.ForeColor = SystemColors.ControlText;
+        this.m_RightDockArea.Location = new Point(640, 18);
+        this.m_RightDockArea.Name = StringLookup.Decode("\u0005\u000E37?\u00192;(.\u001B(?;\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
+        this.m_RightDockArea.Size = new Size(0, 418);
+        this.m_RightDockArea.ToolbarsManager = this.m_ToolbarsManager;
+        //
+        // m_TopDockArea
+        //
+        this.m_TopDockArea.AccessibleRole = AccessibleRole.Grouping;
+        this.m_TopDockArea.BackColor = SystemColors.Control;
+        this.m_TopDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Top;
+        this.m_TopDockArea.ForeColor = SystemColors.ControlText;
+        this.m_TopDockArea.Location = new Point(0, 0);
+        this.m_TopDockArea.Name = StringLookup.Decode("\u0005\u000E37?\u00192;(.\u001B(?;\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u000E5*");
+        this.m_TopDockArea.Size = new Size(640, 18);
+        this.m_TopDockArea.ToolbarsManager = this.m_ToolbarsManager;
+        //
+        // m_BottomDockArea
+        //
+        this.m_BottomDockArea.AccessibleRole = AccessibleRole.Grouping;
+        this.m_BottomDockArea.BackColor = SystemColors.Control;
+        this.m_BottomDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Bottom;
+        this.m_BottomDockArea.ForeColor = SystemColors.ControlText;
+        this.m_BottomDockArea.Location = new Point(0, 436);
+        this.m_BottomDockArea.Name = StringLookup.Decode("\u0005\u000E37?\u00192;(.\u001B(?;\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
+        this.m_BottomDockArea.Size = new Size(640, 0);
+        this.m_BottomDockArea.ToolbarsManager = this.m_ToolbarsManager;
+        //
+        // m_TabStrip
+        //
+        this.m_TabStrip.AutoSetFocusOnClick = true;
+        this.m_TabStrip.Controls.Add(this.m_ChartTabPage);
+        this.m_TabStrip.Dock = DockStyle.Fill;
+        this.m_TabStrip.Location = new Point(0, 18);
+        this.m_TabStrip.Name = StringLookup.Decode("7\u000E;8\t.(3*");
+        this.m_TabStrip.Renderer = tabStripRenderer;
+        this.m_TabStrip.Size = new Size(640, 418);
+        this.m_TabStrip.TabIndex = 0;
+        //
+        // m_ChartTabPage
+        //
+        this.m_ChartTabPage.Anchor = AnchorStyles.None;
+        this.m_ChartTabPage.Controls.Add(this.m_ChartTabContent);
+        this.m_ChartTabPage.Key = StringLookup.Decode("\u001D?4?(;6\n;=?");
+        this.m_ChartTabPage.Location = new Point(0, 22);
+        this.m_ChartTabPage.Name = StringLookup.Decode("7\u001D?4?(;6\u000E;8\t.(3*\n;=?");
+        this.m_ChartTabPage.Size = new Size(640, 396);
+        this.m_ChartTabPage.TabIndex = 0;
+        this.m_ChartTabPage.Text = StringLookup.Decode("\u001D?4?(;6");
+        //
+        // TimeChartForm
+        //
+        this.AutoScaleBaseSize = new Size(5, 13);
+        this.ClientSize = new Size(640, 459);
+        this.Controls.Add(this.m_TabStrip);
+        this.Controls.Add(this.m_ContentPanel);
+        this.Controls.Add(this.m_LeftDockArea);
+        this.Controls.Add(this.m_RightDockArea);
+        this.Controls.Add(this.m_TopDockArea);
+        this.Controls.Add(this.m_BottomDockArea);
+        this.Controls.Add(this.m_StatusBar);
+        this.MinimumSize = new Size(544, 392);
+        this.Name = StringLookup.Decode("\u000E37?\u00192;(.\u001B(?;\u00134<5(7;.354\u001C5(7");
+        this.Text = StringLookup.Decode("\u000E37?\u00192;(.\u001B(?;\u00134<5(7;.354\u001C5(7");
+        ((ISupportInitialize)this.m_ToolbarsManager).EndInit();
+        ((ISupportInitialize)this.m_TabStrip).EndInit();
+        this.m_TabStrip.ResumeLayout(false);
+        this.m_ChartTabPage.ResumeLayout(false);
+        this.ResumeLayout(false);
+    }
+
+    /// <summary>
+    /// Base class for the parts hosted on the time chart window.
+    /// </summary>
+    public class ChartFormPart : ChildFormBase {
+
+        protected TimeChartForm GetRecordForm() {
+            return (TimeChartForm)InformationForm;
+        }
+
+        protected TimeChartBar GetTimeChartRecord() {
+            return (TimeChartBar)GetRecordForm().Record;
+        }
+
+        public ChartFormPart() {
+        }
+    }
+}
+
+/// <summary>
+/// Tab content that shows the time chart record.
+/// </summary>
+public partial class ChartTabContent : TimeChartForm.ChartFormPart {
+
+    public ChartTabContent() {
+        components = null;
+        InitializeComponent();
+    }
+
+    /// <summary>
+    /// Clean up any resources being used.
+    /// </summary>
+    protected override void Dispose(bool disposing) {
+        if (disposing && components != null) {
+            components.Dispose();
+        }
+        base.Dispose(disposing);
+    }
+
+    public new string GetRecordForm() {
+        return GetTimeChartRecord().Text;
+    }
+}

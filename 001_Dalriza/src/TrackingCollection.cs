@@ -1,0 +1,18 @@
+using System.Windows.Forms;
+using Dalriza;
+using Dalriza.Win;
+using Dalriza.Record;
+
+/// <summary>
+/// Adds nothing beyond RecordSelectListBase; database and criteria are handed on unchanged.
+/// </summary>
+public class TrackingCollection : RecordSelectListBase
+{
+	/// <summary>
+	/// constructor
+	/// </summary>
+	public TrackingCollection(PlannerDatabase rh, Dalriza.Record.RecordSelectCriteria rsc): 
+		base(rh, rsc) {
+	}
+
+}

@@ -1,0 +1,19 @@
+using Dalriza.Record;
+
+/// <summary>
+/// Collection helper class for a list of GoalActionTrackings.
+/// </summary>
+public class TrackingRecordCollection : TrackingCollectionBase
+{
+	/// <summary>
+	/// Constructor for DB-based operations.
+	/// </summary>
+	public TrackingRecordCollection
+    (
+        RecordDatabase database,
+        RecordSelectCriteria criteria
+       )
+        : base(database, criteria)
+	{
+	}
+}

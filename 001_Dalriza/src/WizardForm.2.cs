@@ -1,0 +1,524 @@
+using System;
+using System.Windows.Forms;
+using Dalriza.Command;
+using Infragistics.Win.UltraWinToolbars;
+
+public class WizardForm : DependentInformationForm
+{
+	private static readonly CommandRouter _commandRouter;
+	private static bool _firstUpdated;
+
+	public WizardForm(
+		FormContext navigationData) : base(navigationData)
+	{
+		base.EnableRecordNavigation(false);
+	}
+
+	public WizardForm(DependentInformationForm masterForm, 
+		FormContext queryForm, 
+		AchieveDatabase formData) : 
+		base(masterForm, queryForm, formData)
+	{
+		base.EnableRecordNavigation(false);
+	}
+
+	static WizardForm()
+	{
+		_commandRouter = new CommandRouter(typeof(WizardForm), (CommandOwner)null, (CommandRouter)null);
+		_firstUpdated = false;
+	}
+
+	#region Command Routing Overrides
+	/// <summary>
+	/// Try and route a command from a form that is not in the current
+	/// command path of such forms.
+	/// </summary>
+	/// <returns>If the command was routed by the derived class,
+	/// true is returned.</returns>
+	protected override bool RouteFormCommand(CustomerProfilePage command, 
+		CommandHandleCode code, 
+		object parameter)
+	{
+		// Route the command within the document class.
+		bool bHandled = _commandRouter.Route(this, 
+			command, 
+			code, 
+			parameter);
+		// Return the command handled value to the caller now.
+		if (bHandled == false) {
+			bHandled = base.RouteFormCommand(command, code, parameter);
+		}
+		return bHandled;
+	}
+	#endregion
+
+	public override long GetCommandContextId()
+	{
+		return 100L;
+	}
+
+	public static void RegisterWizardCommands()
+	{
+		// See if this is the first time.
+		bool first = false;
+		lock (typeof(WizardForm)) {
+			if (_firstUpdated == false) {
+				first = true;
+				_firstUpdated = true;
+			}
+		}
+		// Get the command provider now.
+		AddressBase provider = AddressBase.GetInterface();
+		// Add the appropriate items to the command argument manager.
+		if (first == true) {
+			provider.Add(StringLookup.Decode("\r3 ;(>t\u0014?\".\n;=?"), 9500L, String.Empty);
+			provider.Add(StringLookup.Decode("\r3 ;(>t\n(?,35/)\n;=?"), 9501L, String.Empty);
+			provider.Add(StringLookup.Decode("\r3 ;(>t\u0014?\".\u0013.?7"), 9502L, String.Empty);
+			provider.Add(StringLookup.Decode(""), 9503L, String.Empty);
+		}
+		if (provider.Load() == true && provider.Table != null) {
+			provider.Clear(9500L);
+			provider.Clear(9501L);
+			provider.Clear(9502L);
+			provider.Clear(9503L);
+			WideResultsEditor.UpdateToolbars(true, true);
+		}
+		provider.AssignShortcut(9500L, Keys.Control | Keys.Shift | Keys.N);
+		provider.AssignShortcut(9501L, Keys.Control | Keys.Shift | Keys.R);
+		provider.AssignShortcut(9502L, Keys.Control | Keys.N);
+		provider.AssignShortcut(9503L, Keys.Control | Keys.R);
+	}
+
+	#region General Routing Methods/Operations
+	public virtual void NextPage()
+	{
+		NextTab(false);
+	}
+
+	public virtual void PreviousPage()
+	{
+		PreviousTab(false);
+	}
+
+	public virtual void NextItem()
+	{
+		WizardPage pageV4 = (WizardPage)SelectedWizardPage;
+		if (pageV4 != null && pageV4.NextItem() == false
+			&& CanMoveToNextPage == true) {
+			// Go to the next page.
+			NextPage();
+			// Reset the current page to the start.
+			pageV4 = (WizardPage)SelectedWizardPage;
+			if (pageV4 != null) {
+				pageV4.MoveItemCounterToStart();
+			}
+		}
+	}
+
+	public virtual void PreviousItem()
+	{
+		WizardPage pageV4 = (WizardPage)SelectedWizardPage;
+		if (pageV4 != null && pageV4.PreviousItem() == false
+			&& CanMoveToPreviousPage == true) {
+			PreviousPage();
+			// Reset the current page to the end.
+			pageV4 = (WizardPage)SelectedWizardPage;
+			if (pageV4 != null) {
+				pageV4.MoveItemCounterToEnd();
+			}
+		}
+	}
+	#endregion
+
+	protected virtual void AddWizardMenu(int itemStart, 
+		bool showItemNavigation, 
+		bool showSubItemNavigation)
+	{
+		// Get the manager now.
+		UltraToolbarsManager manager = ToolbarsManager;
+		// Validate the manager for this operation now.
+		if (manager != null) {
+			ButtonTool buttonTool;
+			// Add this menu item now, if possible.
+			if (showItemNavigation == true) {
+				// Check the tool key now.
+				if (manager.Tools.Exists(StringLookup.Decode("\r3 ;(>\u00134<5(7;.354\u0014?\".\n;=?")) == false) {
+					buttonTool = new ButtonTool(StringLookup.Decode("\r3 ;(>\u00134<5(7;.354\u0014?\".\n;=?"));
+					buttonTool.SharedProps.Caption = StringLookup.Decode("");
+					buttonTool.SharedProps.Category = StringLookup.Decode("\r3 ;(>");
+					buttonTool.SharedProps.CustomizerCaption = StringLookup.Decode("");
+					manager.Tools.Add(buttonTool);
+				}
+				// Check the tool key now.
+				if (manager.Tools.Exists(StringLookup.Decode("\r3 ;(>\u00134<5(7;.354\n(?,35/)\n;=?")) == false) {
+					buttonTool = new ButtonTool(StringLookup.Decode("\r3 ;(>\u00134<5(7;.354\n(?,35/)\n;=?"));
+					buttonTool.SharedProps.Caption = StringLookup.Decode("|\n(?,35/)z\t.?*");
+					buttonTool.SharedProps.Category = StringLookup.Decode("\r3 ;(>");
+					buttonTool.SharedProps.CustomizerCaption = StringLookup.Decode("\n(?,35/)z\t.?*");
+					manager.Tools.Add(buttonTool);
+				}
+			}
+			// Add this menu item now, if possible.
+			if (showSubItemNavigation == true) {
+				// Get the subitem name now.
+				string strItemName = ItemName;
+				// Check the tool key now.
+				if (manager.Tools.Exists(StringLookup.Decode("\r3 ;(>\u00134<5(7;.354\u0014?\".\u0013.?7")) == false) {
+					buttonTool = new ButtonTool(StringLookup.Decode("\r3 ;(>\u00134<5(7;.354\u0014?\".\u0013.?7"));
+					buttonTool.SharedProps.Caption = StringLookup.Decode("") + strItemName;
+					buttonTool.SharedProps.Category = StringLookup.Decode("\r3 ;(>");
+					buttonTool.SharedProps.CustomizerCaption = StringLookup.Decode("") + strItemName;
+					manager.Tools.Add(buttonTool);
+				}
+				// Check the tool key now.
+				if (manager.Tools.Exists(StringLookup.Decode("\r3 ;(>\u00134<5(7;.354\n(?,35/)\u0013.?7")) == false) {
+					buttonTool = new ButtonTool(StringLookup.Decode("\r3 ;(>\u00134<5(7;.354\n(?,35/)\u0013.?7"));
+					buttonTool.SharedProps.Caption = StringLookup.Decode("\n(?|,35/)z") + strItemName;
+					buttonTool.SharedProps.Category = StringLookup.Decode("\r3 ;(>");
+					buttonTool.SharedProps.CustomizerCaption = StringLookup.Decode("\n(?,35/)z") + strItemName;
+					manager.Tools.Add(buttonTool);
+				}
+			}
+			// Add this menu item now, if possible.
+			if (manager.Tools.Exists(StringLookup.Decode("\r3 ;(>\u0017?4/")) == false) {
+				PopupMenuTool popupMenu = new PopupMenuTool(StringLookup.Decode("\r3 ;(>\u0017?4/"));
+				// Define the properties of the popup so they can be seen.
+				popupMenu.SharedProps.Caption = StringLookup.Decode("\r3| ;(>");
+				// Define the visual attributes of the popup.
+				popupMenu.SharedProps.Category = StringLookup.Decode("\r3 ;(>");
+				popupMenu.SharedProps.CustomizerCaption = StringLookup.Decode("\r3 ;(>z\u0017?4/");
+				// Add it to the collection.
+				manager.Tools.Add(popupMenu);
+				// Add all the properties of the tools here.
+				if (showItemNavigation == true) {
+					popupMenu.Tools.AddTool(StringLookup.Decode("\r3 ;(>\u00134<5(7;.354\u0014?\".\n;=?"));
+					popupMenu.Tools.AddTool(StringLookup.Decode("\r3 ;(>\u00134<5(7;.354\n(?,35/)\n;=?"));
+				}
+				// Add all the properties of the tools here.
+				if (showSubItemNavigation == true) {
+					popupMenu.Tools.AddTool(StringLookup.Decode("\r3 ;(>\u00134<5(7;.354\u0014?\".\u0013.?7"));
+					popupMenu.Tools.AddTool(StringLookup.Decode("\r3 ;(>\u00134<5(7;.354\n(?,35/)\u0013.?7"));
+					popupMenu.Tools[StringLookup.Decode("\r3 ;(>\u00134<5(7;.354\u0014?\".\u0013.?7")].InstanceProps.IsFirstInGroup = true;
+				}
+			}
+			// Put this one in the index location.
+			if (manager.Toolbars.Exists(StringLookup.Decode("\u0017;34\u0017?4/"))) {
+				UltraToolbar bar = manager.Toolbars[StringLookup.Decode("\u0017;34\u0017?4/")];
+				if (bar.Tools.Exists(StringLookup.Decode("\r3 ;(>\u0017?4/")) == false) {
+					bar.Tools.InsertTool(itemStart, StringLookup.Decode("\r3 ;(>\u0017?4/"));
+				}
+			}
+		}
+	}
+
+	[ContactDiscussion(9500L)]
+	protected virtual void WizardNextPageUIH(ContactDiscussionBase testParameter)
+	{
+		if (testParameter.CommandItem != null && testParameter.IsDetailsEnabled == false) {
+			testParameter.IsDetailsEnabled = true;
+			testParameter.CommandItem.Enabled = CanMoveToNextPage;
+		}
+	}
+
+	[ContactDiscussion(9501L)]
+	protected virtual void WizardPreviousPageUIH(ContactDiscussionBase testParameter)
+	{
+		if (testParameter.CommandItem != null && testParameter.IsDetailsEnabled == false) {
+			testParameter.IsDetailsEnabled = true;
+			testParameter.CommandItem.Enabled = CanMoveToPreviousPage;
+		}
+	}
+
+	[ContactDiscussion(9502L)]
+	protected virtual void WizardNextItemUIH(ContactDiscussionBase testParameter)
+	{
+		if (testParameter.CommandItem != null && testParameter.IsDetailsEnabled == false) {
+			testParameter.IsDetailsEnabled = true;
+			testParameter.CommandItem.Enabled = CanMoveToNextItem;
+		}
+	}
+
+	[ContactDiscussion(9503L)]
+	protected virtual void WizardPreviousItemUIH(ContactDiscussionBase testParameter)
+	{
+		if (testParameter.CommandItem != null && testParameter.IsDetailsEnabled == false) {
+			testParameter.IsDetailsEnabled = true;
+			testParameter.CommandItem.Enabled = CanMoveToPreviousItem;
+		}
+	}
+
+	public virtual bool CanMoveToNextPage
+	{
+		get
+		{
+			// Get the containing tab control now.
+			return (TabStrip != null 
+				&& TabStrip.SelectedIndex < (TabStrip.Pages.Count - 1));
+		}
+	}
+
+	public virtual bool CanMoveToPreviousPage
+	{
+		get
+		{
+			// Get the containing tab control now.
+			return (TabStrip != null && TabStrip.SelectedIndex > 0);
+		}
+	}
+
+	public virtual bool CanMoveToNextItem
+	{
+		get
+		{
+			WizardPage pageV4 = (WizardPage)SelectedWizardPage;
+			return (pageV4 != null 
+				&& (pageV4.CanMoveToNextItem == true
+				|| CanMoveToNextPage == true));
+		}
+	}
+
+	public virtual bool CanMoveToPreviousItem
+	{
+		get
+		{
+			WizardPage pageV4 = (WizardPage)SelectedWizardPage;
+			return (pageV4 != null 
+				&& (pageV4.CanMoveToPreviousItem == true
+				|| CanMoveToPreviousPage == true));
+		}
+	}
+
+	protected virtual WizardPage SelectedWizardPage
+	{
+		get { return ActiveFormPage as WizardPage; }
+	}
+
+	protected virtual string ItemName
+	{
+		get { return StringLookup.Decode("\u0013.?7"); }
+	}
+
+	protected virtual string SubItemName
+	{
+		get { return StringLookup.Decode("\t/8\u0013.?7"); }
+	}
+
+	public class WizardPage : DetailRecordControl
+	{
+		#region Private Data / Property Implementation
+
+		private WishesEditorQuaternary	_items = null;
+
+		private Reason					_questions = null;
+		private DreamImpact				_label = null;
+		private Control					_back = null;
+		private Control					_next = null;
+		private int						_item = 0;
+
+		public WishesEditorQuaternary ItemSource
+		{
+			get { return _items; }
+			set { _items = value; }
+		}
+
+		public virtual bool CanMoveToNextItem
+		{
+			get
+			{
+				return (_items != null 
+					&& _item < _items.Count - 1);
+			}
+		}
+
+		public virtual bool CanMoveToPreviousItem
+		{
+			get
+			{
+				return (_items != null 
+					&& _item > 0);
+			}
+		}
+
+		protected virtual int CurrentItemNumber
+		{
+			get 
+			{ 
+				if (_items != null) {
+					_item = Math.Max(0, Math.Min(_item, _items.Count-1));
+				}
+				return _item; 
+			}
+			set 
+			{ 
+				if (_items != null) {
+					_item = Math.Max(0, Math.Min(value, _items.Count - 1));
+				}
+				else {
+					_item = value;
+				}
+				UpdateItemInfo();
+			}
+		}
+
+		protected virtual string ToolbarItemName
+		{
+			get { return ((WizardForm)(InformationForm)).ItemName; }
+		}
+		#endregion
+
+		#region Constructor and Event Handlers
+		public WizardPage() : base()
+		{
+			_questions = null;
+			_item = 0;
+		}
+		#endregion
+
+		#region Required methods
+		public virtual bool NextItem()
+		{
+			if (_items != null && CanMoveToNextItem == true) {
+				_item = Math.Min(_item+1, _items.Count - 1);
+				UpdateItemInfo();
+				return true;
+			}
+			return false;
+		}
+
+		public virtual bool PreviousItem()
+		{
+			if (_items != null && CanMoveToPreviousItem == true) {
+				_item = Math.Max(0, _item - 1);
+				UpdateItemInfo();
+				return true;
+			}
+			return false;
+		}
+
+		public virtual void SetPageToolbarItemName(string name)
+		{
+			WizardForm form = (WizardForm)(InformationForm);
+			UltraToolbarsManager manager = (form != null ? form.ToolbarsManager : null);
+			if (manager != null) {
+				if (manager.Tools.Exists(StringLookup.Decode("\r3 ;(>\u00134<5(7;.354\u0014?\".\u0013.?7"))) {
+					manager.Tools[StringLookup.Decode("\r3 ;(>\u00134<5(7;.354\u0014?\".\u0013.?7")].SharedProps.Caption = 
+						StringLookup.Decode("") + name;
+					manager.Tools[StringLookup.Decode("\r3 ;(>\u00134<5(7;.354\u0014?\".\u0013.?7")].SharedProps.CustomizerCaption =
+						StringLookup.Decode("") + name;
+				}
+				if (manager.Tools.Exists(StringLookup.Decode("\r3 ;(>\u00134<5(7;.354\n(?,35/)\u0013.?7"))) {
+					manager.Tools[StringLookup.Decode("\r3 ;(>\u00134<5(7;.354\n(?,35/)\u0013.?7")].SharedProps.Caption =
+						StringLookup.Decode("\n(?|,35/)z") + name;
+					manager.Tools[StringLookup.Decode("\r3 ;(>\u00134<5(7;.354\n(?,35/)\u0013.?7")].SharedProps.CustomizerCaption =
+						StringLookup.Decode("\n(?,35/)z") + name;
+				}
+			}
+		}
+
+		public virtual void ResetPageToolbarItemName()
+		{
+			WizardForm form = (WizardForm)(InformationForm);
+			SetPageToolbarItemName(form.ItemName);
+		}
+
+		public virtual void MoveItemCounterToStart()
+		{
+			_item = 0;
+			UpdateItemInfo();
+		}
+
+		public virtual void MoveItemCounterToEnd()
+		{
+			if (_items != null) {
+				_item = Math.Max(0, _items.Count-1);
+				UpdateItemInfo();
+			}
+			else {
+				MoveItemCounterToStart();
+			}
+		}
+
+		#region Base Class Overrides
+		protected override void OnEnter(EventArgs eventArgs)
+		{
+			base.OnEnter (eventArgs);
+			SetPageToolbarItemName(ToolbarItemName);
+		}
+		#endregion
+
+		protected virtual void RegisterQuestionManager(Reason questions,
+			DreamImpact label,
+			Control prev,
+			Control next)
+		{
+			// Register the question manager now.
+			_questions = questions;
+			// Get the item container now.
+			_items = questions;
+			_label = label;
+			// Register the previous/next buttons now.
+			RegisterPreviousNextItemButtons(prev, next);
+		}
+
+		protected virtual void RegisterPreviousNextItemButtons(Control prev,
+			Control next)
+		{
+			// Unregister the button now.
+			if (_back != null) {
+				_back.Click -= new EventHandler(PreviousItemButton_Click);
+			}
+			if (_next != null) {
+				_next.Click -= new EventHandler(NextItemButton_Click);
+			}
+			// Register the button now.
+			_back = prev;
+			_next = next;
+			// Register the button now.
+			if (_back != null) {
+				_back.Click += new EventHandler(PreviousItemButton_Click);
+			}
+			// Register the button now.
+			if (_next != null) {
+				_next.Click += new EventHandler(NextItemButton_Click);
+			}
+		}
+
+		protected virtual void UpdateItemInfo()
+		{
+			if (_questions != null && _questions.Count > 0 && _label != null) {
+				_label.Text = _questions.GetQuestion(_item);
+			}
+			if (_items != null) {
+				if (_next != null) {
+					if (CanMoveToNextItem == true) {
+						_next.Enabled = true;
+					}
+					else {
+						_next.Enabled = false;
+					}
+				}
+				if (_back != null) {
+					if (CanMoveToPreviousItem == true) {
+						_back.Enabled = true;
+					}
+					else {
+						_back.Enabled = false;
+					}
+				}
+			}
+		}
+		#endregion
+
+		#region Event Handlers
+		private void PreviousItemButton_Click(object sender, EventArgs e)
+		{
+			PreviousItem();
+		}
+
+		private void NextItemButton_Click(object sender, EventArgs e)
+		{
+			NextItem();
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,311 @@
+using System;
+using System.Collections;
+using System.Data;
+using Dalriza.Record;
+
+public partial class Appointment : RecordBase
+{
+    public Appointment(DataSetBase dataSet)
+    {
+        m_label = null;
+        m_masterProject = null;
+        m_associatedTask = null;
+        m_recurrence = null;
+        dataSet.RecordTables.Appointments.InitializeRecord(this);
+        if (!RecordEditForm.IsValidId(AppointmentId))
+        {
+            AppointmentId = Guid.NewGuid();
+        }
+    }
+
+    public Appointment(Appointment source)
+    {
+        m_label = null;
+        m_masterProject = null;
+        m_associatedTask = null;
+        m_recurrence = null;
+        PlannerDatabase database = source.Database;
+        if (database != null)
+        {
+            database.RecordTables.Appointments.CopyRecord(source, this);
+            if (!RecordEditForm.IsValidId(AppointmentId))
+            {
+                AppointmentId = Guid.NewGuid();
+            }
+        }
+        else
+        {
+            throw new ArgumentException(StringDecoder.DecodeString(""));
+        }
+    }
+
+    public Appointment(DataRow row) : base(row)
+    {
+        m_label = null;
+        m_masterProject = null;
+        m_associatedTask = null;
+        m_recurrence = null;
+        if (!RecordEditForm.IsValidId(AppointmentId))
+        {
+            AppointmentId = Guid.NewGuid();
+        }
+    }
+
+    public override RecordEditForm CopyShallow()
+    {
+        Appointment2 copy = new Appointment2((Appointment2)this);
+        return copy;
+    }
+
+    public override RecordEditForm CopyDeep(Hashtable copiedRecords)
+    {
+        if (copiedRecords == null)
+        {
+            copiedRecords = new Hashtable();
+        }
+        RecordEditForm copy = CopyShallow();
+        CopyChildren((Appointment2)copy, copiedRecords);
+        return copy;
+    }
+
+    public static Appointment2 FindAppointment(DataSetBase dataSet, Guid appointmentId)
+    {
+        return dataSet.RecordTables.Appointments.Find(appointmentId);
+    }
+
+    public static ArrayList FindAppointments(DataSetBase dataSet, RecordSelectCriteria criteria)
+    {
+        return dataSet.RecordTables.Appointments.Select(criteria);
+    }
+
+    public static object GetNullableValue(DataRow row)
+    {
+        object value = row[StringDecoder.DecodeString("\u001B**534.7?4.\u0013>")];
+        if (value is DBNull)
+        {
+            return null;
+        }
+        return value;
+    }
+
+    public static object GetNullableValue(DataRow row, DataRowVersion version)
+    {
+        object value = row[StringDecoder.DecodeString("\u001B**534.7?4.\u0013>"), version];
+        if (value is DBNull)
+        {
+            return null;
+        }
+        return value;
+    }
+
+    private void CopyChildren(Appointment2 copy, Hashtable copiedRecords)
+    {
+    }
+
+    protected override void InitializeDatabaseTable()
+    {
+        DataSet dataSet = DataSet;
+        if (dataSet != null)
+        {
+            PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
+            if (database != null)
+            {
+                SetDatabaseTable(database.RecordTables.AppointmentTable);
+            }
+        }
+    }
+
+    [RecordDetailForm2("RecordId")]
+    public override object RecordId
+    {
+        get
+        {
+            return AppointmentId;
+        }
+        set
+        {
+            AppointmentId = (Guid)value;
+        }
+    }
+
+    [FeatureListPanel("ShowTimeAs")]
+    public virtual int ShowTimeAsAsint
+    {
+        get
+        {
+            return (int)ShowTimeAs;
+        }
+        set
+        {
+            ShowTimeAs = (Dalriza.Achieve.DWP.ShowTimeAs)value;
+        }
+    }
+
+    [FeatureListPanel("CompletionState")]
+    public virtual int CompletionStateAsint
+    {
+        get
+        {
+            return (int)CompletionState;
+        }
+        set
+        {
+            CompletionState = (Dalriza.Achieve.DWP.AppointmentCompletionState)value;
+        }
+    }
+
+    public virtual ColoredLabelRecord Label
+    {
+        get
+        {
+            object labelId = LabelId;
+            if (m_label != null)
+            {
+                if (labelId != null && labelId.Equals(m_labelKey))
+                {
+                    return m_label;
+                }
+                m_label = null;
+                m_labelKey = labelId;
+            }
+            PlannerDatabase database = Database;
+            if (database != null)
+            {
+                m_label = database.RecordTables.Labels.Find(labelId);
+                m_labelKey = labelId;
+            }
+            return m_label;
+        }
+    }
+
+    public virtual Project3 MasterProject
+    {
+        get
+        {
+            object projectId = ProjectId;
+            if (m_masterProject != null)
+            {
+                if (projectId != null && projectId.Equals(m_masterProjectKey))
+                {
+                    return m_masterProject;
+                }
+                m_masterProject = null;
+                m_masterProjectKey = projectId;
+            }
+            PlannerDatabase database = Database;
+            if (database != null)
+            {
+                m_masterProject = database.RecordTables.Projects.Find(projectId);
+                m_masterProjectKey = projectId;
+            }
+            return m_masterProject;
+        }
+    }
+
+    public virtual Task2 AssociatedTask
+    {
+        get
+        {
+            object taskId = TaskId;
+            if (m_associatedTask != null)
+            {
+                if (taskId != null && taskId.Equals(m_associatedTaskKey))
+                {
+                    return m_associatedTask;
+                }
+                m_associatedTask = null;
+                m_associatedTaskKey = taskId;
+            }
+            PlannerDatabase database = Database;
+            if (database != null)
+            {
+                m_associatedTask = database.RecordTables.Tasks.Find(taskId);
+                m_associatedTaskKey = taskId;
+            }
+            return m_associatedTask;
+        }
+    }
+
+    public virtual Recurrence2 RecurrenceRecord
+    {
+        get
+        {
+            object recurrenceId = RecurrenceId;
+            if (m_recurrence != null)
+            {
+                if (recurrenceId != null && recurrenceId.Equals(m_recurrenceKey))
+                {
+                    return m_recurrence;
+                }
+                m_recurrence = null;
+                m_recurrenceKey = recurrenceId;
+            }
+            PlannerDatabase database = Database;
+            if (database != null)
+            {
+                m_recurrence = database.RecordTables.Recurrences.Find(recurrenceId);
+                m_recurrenceKey = recurrenceId;
+            }
+            return m_recurrence;
+        }
+    }
+
+    public override int RecordType
+    {
+        get
+        {
+            return 0;
+        }
+    }
+
+    public static int DefaultKind
+    {
+        get
+        {
+            return 0;
+        }
+    }
+
+    public virtual AppointmentCollection Collection
+    {
+        get
+        {
+            return (AppointmentCollection)ParentCollection;
+        }
+        set
+        {
+            ParentCollection = value;
+        }
+    }
+
+    public virtual PlannerDatabase Database
+    {
+        get
+        {
+            return (PlannerDatabase)DatabaseBase;
+        }
+    }
+
+    public override string RecordTypeDisplayName
+    {
+        get
+        {
+            return StringDecoder.DecodeString("\u001B**534.7?4.");
+        }
+    }
+
+    public override string RecordDisplayName
+    {
+        get
+        {
+            return string.Empty;
+        }
+    }
+
+    public class AppointmentMarker
+    {
+        public AppointmentMarker()
+        {
+        }
+    }
+}

@@ -1,0 +1,1899 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Reflection;
+using Dalriza.Achieve.BRANOLIO;
+using Dalriza.Record;
+
+#region	Properties
+/// <summary>
+/// An Obstacle list view is a collection of Obstacle records.
+/// </summary>
+public partial class ObstacleListView : FileItemRecord
+{
+	public ObstacleListView(AchieveDatabase database, RecordSelectCriteria selectCriteria)
+	{
+		database.GetTables().GetObstacleTable().InitializeView(this, selectCriteria);
+		Initialize();
+	}
+
+	/// <summary>
+	/// Filter Obstacles by GoalId Identifier.
+	/// </summary>
+	public virtual void FilterOnGoalId(object goalId)
+	{
+		RemoveSelectCriteria("");
+		if (goalId != null)
+		{
+			var selectCriteria = new RecordSelectCriteria("", true);
+			selectCriteria.AddCriterion(StringLookup.Get("\u001D5;6\u0013>"), StringLookup.Get("g"), goalId);
+			AddSelectCriteria(selectCriteria);
+		}
+		DefaultGoalId = goalId;
+		Refresh();
+	}
+
+	/// <summary>
+	/// Filter Obstacles by ParentObstacleId Identifier.
+	/// </summary>
+	public virtual void FilterOnParentObstacleId(object parentObstacleId)
+	{
+		RemoveSelectCriteria(StringLookup.Get("\u0005\u0005\u0017;).?(\u0005\n;(?4.\u00158).;96?\u0013>"));
+		if (parentObstacleId != null)
+		{
+			var selectCriteria = new RecordSelectCriteria(StringLookup.Get("\u0005\u0005\u0017;).?(\u0005\n;(?4.\u00158).;96?\u0013>"), true);
+			selectCriteria.AddCriterion(StringLookup.Get("\n;(?4.\u00158).;96?\u0013>"), StringLookup.Get("g"), parentObstacleId);
+			AddSelectCriteria(selectCriteria);
+		}
+		DefaultParentObstacleId = parentObstacleId;
+		Refresh();
+	}
+
+	public override string GetNameLevelExpansionColumn()
+	{
+		return StringLookup.Get("\u000E3.6?");
+	}
+
+	protected override Type GetRecordComponentType()
+	{
+		return typeof (Obstacle);
+	}
+
+	public override bool HasNameLevelExpansionColumn
+	{
+		get
+		{
+			return true;
+		}
+	}
+
+	public override bool SupportsParentChildRelationships
+	{
+		get
+		{
+			return true;
+		}
+	}
+
+	public virtual object DefaultGoalId
+	{
+		get
+		{
+			return _defaultGoalId;
+		}
+		set
+		{;
+			_defaultGoalId = value;
+		}
+	}
+
+	public virtual object DefaultParentObstacleId
+	{
+		get
+		{
+			return _defaultParentObstacleId;
+		}
+		set
+		{;
+			_defaultParentObstacleId = value;
+		}
+	}
+
+	public virtual AchieveDatabase Database
+	{
+		get
+		{
+			return _database;
+		}
+		set
+		{
+			_database = value;
+		}
+	}
+
+	public override Appointment DatabaseBase
+	{
+		get
+		{
+			return _database;
+		}
+	}
+
+	public override RecordTable DatabaseTable
+	{
+		get
+		{
+			return _database.GetTables().GetObstacleTable();
+		}
+	}
+}
+#endregion
+
+#region	Properties
+/// <summary>
+///  JournalEntry records each corresponds to a single journal entry of a goal.
+/// </summary>
+public partial class JournalEntry : RecordDetailsForm
+{
+	public static DatedJournalEntry FindJournalEntryById(DatabaseContext database, Guid entryId)
+	{
+		return database.GetTables().GetJournalEntryTable().GetJournalEntryById(entryId);
+	}
+
+	public static DatedJournalEntry[] FindJournalEntriesByCriteria(DatabaseContext database, RecordSelectCriteria selectCriteria)
+	{
+		return database.GetTables().GetJournalEntryTable().GetJournalEntriesByCriteria(selectCriteria);
+	}
+
+	/// <summary>
+	/// Returns the PropertyInfo for the property specified by propertyName, if it exists; otherwise, null
+	/// </summary>
+	public override System.Reflection.PropertyInfo GetProperty(string propertyName)
+	{
+		AchieveDatabase database = Database;
+		return database.GetTables().GetJournalEntryTable().GetProperty(propertyName);
+	}
+
+	/// <summary>
+	/// Returns an array of PropertyInfo for the properties specified in the arguments
+	/// </summary>
+	public override System.Reflection.PropertyInfo[] GetProperties(params string[] propertyNames)
+	{
+		AchieveDatabase database = Database;
+		return database.GetTables().GetJournalEntryTable().GetProperties(propertyNames);
+	}
+
+	public static object ReadEntryKeyOrNull(DataRow record)
+	{
+		object id = record[StringLookup.Get("\u001F4.(#\u0013>")];
+		if (id is DBNull) return null;
+		return id;
+	}
+
+	public static object ReadEntryKeyOrNullForVersion(DataRow record, DataRowVersion recordVersion)
+	{
+		object id = record[StringLookup.Get("\u001F4.(#\u0013>"), recordVersion];
+		if (id is DBNull) return null;
+		return id;
+	}
+
+	void OnCopyRecord(DatedJournalEntry copiedRecord, Hashtable copyContext)
+	{                   
+	}
+
+	protected override void InitializeDatabaseTable()
+	{
+		DataSet dataSet = DataSet;
+		if (dataSet !=null)
+		{
+			var database = (AchieveDatabase) dataSet.ExtendedProperties[StringLookup.Get("\u001E;.;8;)?")];
+			if (database != null)
+			{
+				SetDatabaseTable(database.GetTables().GetJournalEntryTable());
+			}
+		}
+	}
+
+	[RecurringCalendarEvent("RecordId")]
+	public override object RecordId
+	{
+		get
+		{
+			return EntryId;
+		}
+		set
+		{
+			EntryId = (Guid) value;
+		}
+	}
+
+	[TimeChart("HasDate")]
+	public virtual bool HasDate
+	{
+		get
+		{
+			return !(this[1] is DBNull);
+		}
+	}
+
+	[TimeChart("Text")]
+	[BusyAppointment("Text")]
+	public virtual string Text
+	{
+		get
+		{
+			object value = this[3];
+			if (value is DBNull) return String.Empty;
+			return (string) value;
+		}
+		set
+		{
+			this[3] = value;
+		}
+	}
+	/// <summary>
+	/// Gets the Goal for this record.
+	/// </summary>
+	public virtual Goal2 Goal
+	{
+		get
+		{
+			object goalId = GoalId;
+			if (_goal != null)
+			{
+				if (goalId != null && goalId.Equals(_goalId))
+				{
+					return _goal;
+				}
+				_goal = null;
+				_goalId = goalId;
+			}
+			AchieveDatabase database = Database;
+			if (database != null)
+			{
+				_goal = database.GetTables().GetGoalTable().GetGoalById(goalId);
+				_goalId = goalId;
+			}
+            return _goal;
+		}
+	}
+
+	public override int RecordType
+	{
+		get
+		{
+			return 49;
+		}
+	}
+
+	public static new int IsDetailsEnabled()
+	{
+		return 49;
+	}
+
+	public virtual JournalCollection Collection
+	{
+		get
+		{
+			return (JournalCollection) ParentCollection;
+		}
+		set
+		{
+			ParentCollection = value;
+		}
+	}
+
+	public virtual AchieveDatabase Database
+	{
+		get
+		{
+			return (AchieveDatabase) DatabaseBase;
+		}
+	}
+
+	public class JournalEntryMetadata
+	{
+	}
+}
+#endregion
+
+#region	Properties
+/// <summary>
+///  A journal entry that is dated today unless it already has a date.
+/// </summary>
+public class DatedJournalEntry : JournalEntry
+{
+	public DatedJournalEntry(AchieveDatabase database) : base(database)
+	{
+		SetDefaultDate();
+	}
+
+	public DatedJournalEntry(DatedJournalEntry record) : base(record)
+	{
+		SetDefaultDate();
+	}
+
+	public DatedJournalEntry(DataRowView dataView) : base(dataView)
+	{
+		SetDefaultDate();
+	}
+
+	protected DatedJournalEntry(DataRow dataRow) : base(dataRow)
+	{
+	}
+
+	private void SetDefaultDate()
+	{
+		if (!HasDate)
+		{
+			Date = DateTime.Today;
+		}
+	}
+
+	public class DatedJournalEntryMetadata : JournalEntry.JournalEntryMetadata
+	{
+	}
+}
+#endregion
+
+#region	Properties
+/// <summary>
+///  GoalResource records each corresponds to a single GoalResource object, and vice versa.
+/// </summary>
+public partial class GoalResource : RecordDetailsForm
+{
+	public static GoalResourceRecord FindResourceById(DatabaseContext database, Guid resourceId)
+	{
+		return database.GetTables().GetGoalResourceTable().GetGoalResourceById(resourceId);
+	}
+
+	public static GoalResourceRecord[] FindResourcesByCriteria(DatabaseContext database, RecordSelectCriteria selectCriteria)
+	{
+		return database.GetTables().GetGoalResourceTable().GetGoalResourceByCriteria(selectCriteria);
+	}
+
+	/// <summary>
+	/// Returns the PropertyInfo for the property specified by propertyName, if it exists; otherwise, null
+	/// </summary>
+	public override System.Reflection.PropertyInfo GetProperty(string propertyName)
+	{
+		AchieveDatabase database = Database;
+		return database.GetTables().GetGoalResourceTable().GetProperty(propertyName);
+	}
+
+	/// <summary>
+	/// Returns an array of PropertyInfo for the properties specified in the arguments
+	/// </summary>
+	public override System.Reflection.PropertyInfo[] GetProperties(params string[] propertyNames)
+	{
+		AchieveDatabase database = Database;
+		return database.GetTables().GetGoalResourceTable().GetProperties(propertyNames);
+	}
+
+	public static object ReadResourceKeyOrNull(DataRow record)
+	{
+		object id = record[StringLookup.Get("\u0008?)5/(9?\u0013>")];
+		if (id is DBNull) return null;
+		return id;
+	}
+
+	public static object ReadResourceKeyOrNullForVersion(DataRow record, DataRowVersion recordVersion)
+	{
+		object id = record[StringLookup.Get("\u0008?)5/(9?\u0013>"), recordVersion];
+		if (id is DBNull) return null;
+		return id;
+	}
+
+	void OnCopyRecord(GoalResourceRecord copiedRecord, Hashtable copyContext)
+	{                   
+	}
+
+	public static string FormatTypeName(GoalResourceType goalResourceType)
+	{
+		return ResourceAvailability.UnmangleName(goalResourceType);
+	}
+
+	public static GoalResourceType ParseTypeName(string columnText)
+	{
+		return (GoalResourceType)ResourceAvailability.MangleName(typeof(GoalResourceType), columnText);
+	}
+
+	protected override void InitializeDatabaseTable()
+	{
+		DataSet dataSet = DataSet;
+		if (dataSet !=null)
+		{
+			var database = (AchieveDatabase) dataSet.ExtendedProperties[StringLookup.Get("\u001E;.;8;)?")];
+			if (database != null)
+			{
+				SetDatabaseTable(database.GetTables().GetGoalResourceTable());
+			}
+		}
+	}
+
+	[RecurringCalendarEvent("RecordId")]
+	public override object RecordId
+	{
+		get
+		{
+			return ResourceId;
+		}
+		set
+		{
+			ResourceId = (Guid) value;
+		}
+	}
+	[TimeChart("Title")]
+	[BusyAppointment("Title")]
+	public virtual string Title
+	{
+		get
+		{
+			object value = this[2];
+			if (value is DBNull) return String.Empty;
+			return (string) value;
+		}
+		set
+		{
+			this[2] = value;
+		}
+	}
+
+	[TimeChart("Description")]
+	[BusyAppointment("Description")]
+	public virtual string Description
+	{
+		get
+		{
+			object value = this[3];
+			if (value is DBNull) return String.Empty;
+			return (string) value;
+		}
+		set
+		{
+			this[3] = value;
+		}
+	}
+
+	[TimeChart("Type")]
+	public virtual GoalResourceType Type
+	{
+		get
+		{
+			object value = this[4];
+			if (value is DBNull) return GoalResourceType.Other;
+			return (GoalResourceType) (int) value;
+		}
+		set
+		{
+			this[4] = (int) value;
+		}
+	}
+
+	[BusyAppointment("Type")]
+	public virtual int TypeAsint
+	{
+		get
+		{
+			return (int) Type;
+		}
+		set
+		{
+			Type = (GoalResourceType)value;
+		}
+	}
+
+	[RecurringCalendarEvent("TypeText")]
+	[TimeChart("TypeText")]
+	public virtual string TypeText
+	{
+		get
+		{
+			return FormatTypeName(Type);
+		}
+		set
+		{
+			Type = ParseTypeName(value);
+		}
+	}
+	/// <summary>
+	/// Gets the Goal for this record.
+	/// </summary>
+	public virtual Goal2 Goal
+	{
+		get
+		{
+			object goalId = GoalId;
+			if (_goal != null)
+			{
+				if (goalId != null && goalId.Equals(_goalId))
+				{
+					return _goal;
+				}
+				_goal = null;
+				_goalId = goalId;
+			}
+			AchieveDatabase database = Database;
+			if (database != null)
+			{
+				_goal = database.GetTables().GetGoalTable().GetGoalById(goalId);
+				_goalId = goalId;
+			}
+            return _goal;
+		}
+	}
+    public override int RecordType
+    {
+        get
+        {
+            return 38;
+        }
+    }
+
+	public static new int IsDetailsEnabled()
+	{
+		return 38;
+	}
+
+	public virtual GoalResourceCollection Collection
+	{
+		get
+		{
+			return (GoalResourceCollection) ParentCollection;
+		}
+		set
+		{
+			ParentCollection = value;
+		}
+	}
+
+	public virtual AchieveDatabase Database
+	{
+		get
+		{
+			return (AchieveDatabase) DatabaseBase;
+		}
+	}
+
+	public class GoalResourceMetadata
+	{
+	}
+}
+#endregion
+
+#region	Properties
+/// <summary>
+///  A concrete GoalResource record.
+/// </summary>
+public class GoalResourceRecord : GoalResource
+{
+	public GoalResourceRecord(AchieveDatabase database) : base(database)
+	{
+		InitializeRecord();
+	}
+
+	public GoalResourceRecord(GoalResourceRecord record) : base(record)
+	{
+		InitializeRecord();
+	}
+
+	public GoalResourceRecord(DataRowView dataView) : base(dataView)
+	{
+		InitializeRecord();
+	}
+
+	public GoalResourceRecord(DataRow dataRow) : base(dataRow)
+	{
+	}
+
+	private void InitializeRecord()
+	{
+	}
+
+	public class GoalResourceRecordMetadata : GoalResource.GoalResourceMetadata
+	{
+	}
+}
+#endregion
+
+#region	Properties
+/// <summary>
+///  Reward records each corresponds to a single Reward object, and vice versa.
+/// </summary>
+public partial class Reward : RecordDetailsForm
+{
+	public override object SaveParentState()
+	{
+		return new RewardParentState(ParentRewardId, this);
+	}
+
+	public override void RestoreParentState(object parentState)
+	{
+		RewardParentState rewardParentState = parentState as RewardParentState;
+		if (rewardParentState != null)
+		{
+			rewardParentState.RestoreState(this);
+			return;
+		}
+		base.RestoreParentState(parentState);
+	}
+
+	public static RewardRecord FindRewardById(DatabaseContext database, Guid rewardId)
+	{
+		return database.GetTables().GetRewardTable().GetRewardById(rewardId);
+	}
+
+	public static RewardRecord[] FindRewardsByCriteria(DatabaseContext database, RecordSelectCriteria selectCriteria)
+	{
+		return database.GetTables().GetRewardTable().GetRewardByCriteria(selectCriteria);
+	}
+
+	/// <summary>
+	/// Returns the PropertyInfo for the property specified by propertyName, if it exists; otherwise, null
+	/// </summary>
+	public override System.Reflection.PropertyInfo GetProperty(string propertyName)
+	{
+		AchieveDatabase database = Database;
+		return database.GetTables().GetRewardTable().GetProperty(propertyName);
+	}
+
+	/// <summary>
+	/// Returns an array of PropertyInfo for the properties specified in the arguments
+	/// </summary>
+	public override System.Reflection.PropertyInfo[] GetProperties(params string[] propertyNames)
+	{
+		AchieveDatabase database = Database;
+		return database.GetTables().GetRewardTable().GetProperties(propertyNames);
+	}
+
+	public static object ReadRewardKeyOrNull(DataRow record)
+	{
+		object id = record[StringLookup.Get("\u0008?-;(>\u0013>")];
+		if (id is DBNull) return null;
+		return id;
+	}
+
+	public static object ReadRewardKeyOrNullForVersion(DataRow record, DataRowVersion recordVersion)
+	{
+		object id = record[StringLookup.Get("\u0008?-;(>\u0013>"), recordVersion];
+		if (id is DBNull) return null;
+		return id;
+	}
+
+	public override void SetExpansionState(bool expanded)
+	{
+		IsExpanded = expanded;
+	}
+
+	public override bool GetExpansionState()
+	{
+		return IsExpanded;
+	}
+
+    public override int GetPriority()
+    {
+        return Priority;
+    }
+
+    public override bool GetPriorityCompleted()
+    {
+        return Awarded;
+    }
+
+	protected override void InitializeDatabaseTable()
+	{
+		DataSet dataSet = DataSet;
+		if (dataSet !=null)
+		{
+			var database = (AchieveDatabase) dataSet.ExtendedProperties[StringLookup.Get("\u001E;.;8;)?")];
+			if (database != null)
+			{
+				SetDatabaseTable(database.GetTables().GetRewardTable());
+			}
+		}
+	}
+
+	protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
+	{
+		var criteria = new RecordSelectCriteria(true);
+		criteria.AddCriterion(StringLookup.Get("\u001D5;6\u0013>"), StringLookup.Get("g"), GoalId);
+		criteria.AddCriterion(StringLookup.Get("\n;(?4.\u0008?-;(>\u0013>"), StringLookup.Get("g"), ParentRewardId);
+		return criteria;
+	}
+
+	[RecurringCalendarEvent("RecordId")]
+	public override object RecordId
+	{
+		get
+		{
+			return RewardId;
+		}
+		set
+		{
+			RewardId = (Guid) value;
+		}
+	}
+
+    public override object ParentId
+    {
+        get
+        {
+            return ParentRewardId;
+        }
+    }
+	[TimeChart("Title")]
+	[BusyAppointment("Title")]
+	public virtual string Title
+	{
+		get
+		{
+			object value = this[2];
+			if (value is DBNull) return String.Empty;
+			return (string) value;
+		}
+		set
+		{
+			this[2] = value;
+		}
+	}
+
+	[TimeChart("Description")]
+	[BusyAppointment("Description")]
+	public virtual string Description
+	{
+		get
+		{
+			object value = this[3];
+			if (value is DBNull) return String.Empty;
+			return (string) value;
+		}
+		set
+		{
+			this[3] = value;
+		}
+	}
+
+	[TimeChart("Condition")]
+	[BusyAppointment("Condition")]
+	public virtual string Condition
+	{
+		get
+		{
+			object value = this[4];
+			if (value is DBNull) return String.Empty;
+			return (string) value;
+		}
+		set
+		{
+			this[4] = value;
+		}
+	}
+
+	[TimeChart("Awarded")]
+	[BusyAppointment("Awarded")]
+	public virtual bool Awarded
+	{
+		get
+		{
+			object value = this[5];
+			if (value is DBNull) return false;
+			return (bool) value;
+		}
+		set
+		{
+			this[5] = value;
+		}
+	}
+
+	[TimeChart("Priority")]
+	[BusyAppointment("Priority")]
+	public virtual int Priority
+	{
+		get
+		{
+			object value = this[6];
+			if (value is DBNull) return 100000;
+			return Math.Min((int) value, 100000);
+		}
+		set
+		{
+			this[6] = value;
+		}
+	}
+
+	[TimeChart("IsExpanded")]
+	[BusyAppointment("IsExpanded")]
+	public virtual bool IsExpanded
+	{
+		get
+		{
+			object value = this[8];
+			if (value is DBNull) return true;
+			return (bool) value;
+		}
+		set
+		{
+			this[8] = value;
+		}
+	}
+
+	[TimeChart("HasDateAwarded")]
+	public virtual bool HasDateAwarded
+	{
+		get
+		{
+			return !(this[9] is DBNull);
+		}
+	}
+	/// <summary>
+	/// Gets the MasterGoal for this record.
+	/// </summary>
+	public virtual Goal2 MasterGoal
+	{
+		get
+		{
+			object goalId = GoalId;
+			if (_masterGoal != null)
+			{
+				if (goalId != null && goalId.Equals(_goalId))
+				{
+					return _masterGoal;
+				}
+				_masterGoal = null;
+				_goalId = goalId;
+			}
+			AchieveDatabase database = Database;
+			if (database != null)
+			{
+				_masterGoal = database.GetTables().GetGoalTable().GetGoalById(goalId);
+				_goalId = goalId;
+			}
+            return _masterGoal;
+		}
+	}
+	/// <summary>
+	/// Gets the MasterParentReward for this record.
+	/// </summary>
+	public virtual RewardRecord MasterParentReward
+	{
+		get
+		{
+			object parentRewardId = ParentRewardId;
+			if (_masterParentReward != null)
+			{
+				if (parentRewardId != null && parentRewardId.Equals(_parentRewardId))
+				{
+					return _masterParentReward;
+				}
+				_masterParentReward = null;
+				_parentRewardId = parentRewardId;
+			}
+			AchieveDatabase database = Database;
+			if (database != null)
+			{
+				_masterParentReward = database.GetTables().GetRewardTable().GetRewardById(parentRewardId);
+				_parentRewardId = parentRewardId;
+			}
+            return _masterParentReward;
+		}
+	}
+	/// <summary>
+	/// Gets the collection of Rewards related to the current Reward via the parent-child relationship.
+	/// </summary>
+	public virtual RewardChildCollection Children
+	{
+		get
+		{
+			if (_children == null)
+			{
+				_children = CreateChildrenCollection();
+			}
+			return _children;
+		}
+	}
+
+	protected virtual RewardChildCollection CreateChildrenCollection()
+	{
+		return new RewardChildCollection(this);
+	}
+
+	/// <summary>
+	/// Name/Expansion state of Reward
+	/// </summary>
+	[BusyAppointment("Title")]
+	public virtual RewardNameCombo NameLevelExpansionCombo
+	{
+	get
+		{
+			return new RewardNameCombo(this);
+		}
+		set
+		{
+			if (value != null)
+			{
+				Title = 
+					value.Name;  
+					IsExpanded = value.IsExpanded;
+			}
+			else
+			{
+				Title = String.Empty; 
+				IsExpanded = true;
+				
+			}
+		}
+	}
+	public override int RecordType
+	{
+		get
+		{
+			return 47;
+		}
+	}
+
+	public static new int IsDetailsEnabled()
+	{
+		return 47;
+	}
+
+	public virtual DetailRecordCollection Collection
+	{
+		get
+		{
+			return (DetailRecordCollection) ParentCollection;
+		}
+		set
+		{
+			ParentCollection = value;
+		}
+	}
+
+	public virtual AchieveDatabase Database
+	{
+		get
+		{
+			return (AchieveDatabase) DatabaseBase;
+		}
+	}
+
+	public override IRecordPrioritizer RecordPrioritizer
+	{
+		get
+		{
+			var recordPrioritizer = new RewardPrioritizer();
+			return recordPrioritizer;
+		}
+	}
+
+	public class RewardMetadata
+	{
+	}
+
+	public partial class RewardParentState : TimeChartMainForm
+	{
+		public RewardParentState(object id, Reward record) : base(id)
+		{
+			SaveState(record);
+		}
+
+		public virtual void SaveState(Reward record)
+		{
+			base.SetId(record.ParentRewardId);
+			GoalId = record.GoalId;
+		}
+
+		public virtual void RestoreState(Reward record)
+		{
+			record.ParentRewardId = (Guid) base.GetId();
+			record.GoalId = GoalId;
+		}
+	}
+
+	protected class RewardPrioritizer : TimeChartAppointment
+	{
+	}
+
+	/// <summary>
+	/// Provides a strongly-typed collection of child Reward records.
+	/// </summary>
+	[DefaultMember("Item")]
+	public partial class RewardChildCollection : RecordEditorForm
+	{
+		/// <summary>
+		/// Constructs a new collection of child Reward records.
+		/// </summary>
+		public RewardChildCollection(Reward record)
+		{
+			_database = record.Database;
+			_record = record;
+			_additionalSelectCriteria = new RecordSelectCriteria(true);
+			_additionalSelectCriteria.AddCriterion(StringLookup.Get("\n;(?4.\u0008?-;(>\u0013>"), StringLookup.Get("g"), _record.RecordId);
+		}
+	
+	    /// <summary>
+	    /// Select records from the database.
+	    /// </summary>
+	    public RewardRecord[] FindMatching(RecordSelectCriteria additionalSelectCriteria)
+	    {
+	        RecordSelectCriteria selectCriteria = new RecordSelectCriteria(true);
+	        selectCriteria.AddSubCriteria(additionalSelectCriteria);
+	        selectCriteria.AddSubCriteria(_additionalSelectCriteria);
+	        return _database.GetTables().GetRewardTable().GetRewardByCriteria(selectCriteria);
+	    }
+
+	    /// <summary>
+	    /// Removes a Reward from the collection.
+	    /// </summary>
+	    public void RemoveRecord(RewardRecord reward)
+	    {
+			CheckCache();
+			var i = ItemIndex(reward);
+			if (i >= 0)
+			{
+				RemoveAt(i);
+			}
+		}
+	
+		/// <summary>
+		///  Indicates whether the Reward collection contains the specified Reward.
+		/// </summary>
+		public bool ContainsRecord(RewardRecord reward)
+	    {
+	        return ItemIndex(reward) >= 0;
+		}
+
+		public void AddRecord(RewardRecord newReward)
+		{
+			AssociateRecord(newReward);
+			InvalidateCache();
+		}
+	}
+}
+#endregion
+
+#region	Properties
+/// <summary>
+///  A concrete Reward record.
+/// </summary>
+public class RewardRecord : Reward
+{
+	public RewardRecord(AchieveDatabase database) : base(database)
+	{
+		InitializeRecord();
+	}
+
+	public RewardRecord(RewardRecord record) : base(record)
+	{
+		InitializeRecord();
+	}
+
+	public RewardRecord(DataRowView dataView) : base(dataView)
+	{
+		InitializeRecord();
+	}
+
+	public RewardRecord(DataRow dataRow) : base(dataRow)
+	{
+	}
+
+	private void InitializeRecord()
+	{
+	}
+
+	public class RewardRecordMetadata : Reward.RewardMetadata
+	{
+	}
+}
+#endregion
+
+#region	Properties
+/// <summary>
+/// A Reward list view is a collection of Reward records.
+/// </summary>
+public partial class RewardListView : FileItemRecord
+{
+	public RewardListView(AchieveDatabase database, RecordSelectCriteria selectCriteria)
+	{
+		database.GetTables().GetRewardTable().InitializeView(this, selectCriteria);
+		Initialize();
+	}
+
+	/// <summary>
+	/// Filter Rewards by GoalId Identifier.
+	/// </summary>
+	public virtual void FilterOnGoalId(object goalId)
+	{
+		RemoveSelectCriteria("");
+		if (goalId != null)
+		{
+			var selectCriteria = new RecordSelectCriteria("", true);
+			selectCriteria.AddCriterion(StringLookup.Get("\u001D5;6\u0013>"), StringLookup.Get("g"), goalId);
+			AddSelectCriteria(selectCriteria);
+		}
+		DefaultGoalId = goalId;
+		Refresh();
+	}
+
+	/// <summary>
+	/// Filter Rewards by ParentRewardId Identifier.
+	/// </summary>
+	public virtual void FilterOnParentRewardId(object parentRewardId)
+	{
+		RemoveSelectCriteria("");
+		if (parentRewardId != null)
+		{
+			var selectCriteria = new RecordSelectCriteria("", true);
+			selectCriteria.AddCriterion(StringLookup.Get("\n;(?4.\u0008?-;(>\u0013>"), StringLookup.Get("g"), parentRewardId);
+			AddSelectCriteria(selectCriteria);
+		}
+		DefaultParentRewardId = parentRewardId;
+		Refresh();
+	}
+
+	public override string GetNameLevelExpansionColumn()
+	{
+		return StringLookup.Get("\u000E3.6?");
+	}
+
+	protected override Type GetRecordComponentType()
+	{
+		return typeof (RewardRecord);
+	}
+
+	public override bool HasNameLevelExpansionColumn
+	{
+		get
+		{
+			return true;
+		}
+	}
+
+	public override bool SupportsParentChildRelationships
+	{
+		get
+		{
+			return true;
+		}
+	}
+
+	public virtual object DefaultGoalId
+	{
+		get
+		{
+			return _defaultGoalId;
+		}
+		set
+		{;
+			_defaultGoalId = value;
+		}
+	}
+
+	public virtual object DefaultParentRewardId
+	{
+		get
+		{
+			return _defaultParentRewardId;
+		}
+		set
+		{;
+			_defaultParentRewardId = value;
+		}
+	}
+
+	public virtual AchieveDatabase Database
+	{
+		get
+		{
+			return _database;
+		}
+		set
+		{
+			_database = value;
+		}
+	}
+
+	public override Appointment DatabaseBase
+	{
+		get
+		{
+			return _database;
+		}
+	}
+
+	public override RecordTable DatabaseTable
+	{
+		get
+		{
+			return _database.GetTables().GetRewardTable();
+		}
+	}
+}
+#endregion
+
+#region	Properties
+/// <summary>
+///  Step records each corresponds to a single Step object, and vice versa.
+/// </summary>
+public partial class Step : RecordDetailsForm
+{
+	public static StepRecord FindStepById(DatabaseContext database, Guid stepId)
+	{
+		return database.GetTables().GetStepTable().GetStepById(stepId);
+	}
+
+	public static StepRecord[] FindStepsByCriteria(DatabaseContext database, RecordSelectCriteria selectCriteria)
+	{
+		return database.GetTables().GetStepTable().GetStepByCriteria(selectCriteria);
+	}
+
+	/// <summary>
+	/// Returns the PropertyInfo for the property specified by propertyName, if it exists; otherwise, null
+	/// </summary>
+	public override System.Reflection.PropertyInfo GetProperty(string propertyName)
+	{
+		AchieveDatabase database = Database;
+		return database.GetTables().GetStepTable().GetProperty(propertyName);
+	}
+
+	/// <summary>
+	/// Returns an array of PropertyInfo for the properties specified in the arguments
+	/// </summary>
+	public override System.Reflection.PropertyInfo[] GetProperties(params string[] propertyNames)
+	{
+		AchieveDatabase database = Database;
+		return database.GetTables().GetStepTable().GetProperties(propertyNames);
+	}
+
+	public static object ReadStepKeyOrNull(DataRow record)
+	{
+		object id = record[StringLookup.Get("\t.?*\u0013>")];
+		if (id is DBNull) return null;
+		return id;
+	}
+
+	public static object ReadStepKeyOrNullForVersion(DataRow record, DataRowVersion recordVersion)
+	{
+		object id = record[StringLookup.Get("\t.?*\u0013>"), recordVersion];
+		if (id is DBNull) return null;
+		return id;
+	}
+
+	public override void SetExpansionState(bool expanded)
+	{
+		IsExpanded = expanded;
+	}
+
+	public override bool GetExpansionState()
+	{
+		return IsExpanded;
+	}
+
+    public override int GetPriority()
+    {
+        return Priority;
+    }
+
+    public override bool GetPriorityCompleted()
+    {
+        return IsCompleted;
+    }
+
+	protected override void InitializeDatabaseTable()
+	{
+		DataSet dataSet = DataSet;
+		if (dataSet !=null)
+		{
+			var database = (AchieveDatabase) dataSet.ExtendedProperties[StringLookup.Get("\u001E;.;8;)?")];
+			if (database != null)
+			{
+				SetDatabaseTable(database.GetTables().GetStepTable());
+			}
+		}
+	}
+
+	protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
+	{
+		var criteria = new RecordSelectCriteria(true);
+		criteria.AddCriterion(StringLookup.Get("\u001D5;6\u0013>"), StringLookup.Get("g"), GoalId);
+		criteria.AddCriterion(StringLookup.Get("\n;(?4.\t.?*\u0013>"), StringLookup.Get("g"), ParentStepId);
+		return criteria;
+	}
+
+	[RecurringCalendarEvent("RecordId")]
+	public override object RecordId
+	{
+		get
+		{
+			return StepId;
+		}
+		set
+		{
+			StepId = (Guid) value;
+		}
+	}
+
+    public override object ParentId
+    {
+        get
+        {
+            return ParentStepId;
+        }
+    }
+	[TimeChart("Title")]
+	[BusyAppointment("Title")]
+	public virtual string Title
+	{
+		get
+		{
+			object value = this[2];
+			if (value is DBNull) return String.Empty;
+			return (string) value;
+		}
+		set
+		{
+			this[2] = value;
+		}
+	}
+
+	[TimeChart("Description")]
+	[BusyAppointment("Description")]
+	public virtual string Description
+	{
+		get
+		{
+			object value = this[3];
+			if (value is DBNull) return String.Empty;
+			return (string) value;
+		}
+		set
+		{
+			this[3] = value;
+		}
+	}
+
+	[TimeChart("Priority")]
+	[BusyAppointment("Priority")]
+	public virtual int Priority
+	{
+		get
+		{
+			object value = this[4];
+			if (value is DBNull) return 100000;
+			return Math.Min((int) value, 100000);
+		}
+		set
+		{
+			this[4] = value;
+		}
+	}
+
+	[TimeChart("IsExpanded")]
+	[BusyAppointment("IsExpanded")]
+	public virtual bool IsExpanded
+	{
+		get
+		{
+			object value = this[6];
+			if (value is DBNull) return true;
+			return (bool) value;
+		}
+		set
+		{
+			this[6] = value;
+		}
+	}
+
+	[TimeChart("IsMilestone")]
+	[BusyAppointment("IsMilestone")]
+	public virtual bool IsMilestone
+	{
+		get
+		{
+			object value = this[8];
+			if (value is DBNull) return false;
+			return (bool) value;
+		}
+		set
+		{
+			this[8] = value;
+		}
+	}
+
+	[TimeChart("HasDeadline")]
+	public virtual bool HasDeadline
+	{
+		get
+		{
+			return !(this[9] is DBNull);
+		}
+	}
+
+	[TimeChart("HasDateCompleted")]
+	public virtual bool HasDateCompleted
+	{
+		get
+		{
+			return !(this[10] is DBNull);
+		}
+	}
+
+	[TimeChart("IsCompleted")]
+	[BusyAppointment("IsCompleted")]
+	public virtual bool IsCompleted
+	{
+		get
+		{
+			object value = this[11];
+			if (value is DBNull) return false;
+			return (bool) value;
+		}
+		set
+		{
+			this[11] = value;
+		}
+	}
+	/// <summary>
+	/// Gets the Goal for this record.
+	/// </summary>
+	public virtual Goal2 Goal
+	{
+		get
+		{
+			object goalId = GoalId;
+			if (_goal != null)
+			{
+				if (goalId != null && goalId.Equals(_goalId))
+				{
+					return _goal;
+				}
+				_goal = null;
+				_goalId = goalId;
+			}
+			AchieveDatabase database = Database;
+			if (database != null)
+			{
+				_goal = database.GetTables().GetGoalTable().GetGoalById(goalId);
+				_goalId = goalId;
+			}
+            return _goal;
+		}
+	}
+	/// <summary>
+	/// Gets the ParentStep for this record.
+	/// </summary>
+	public virtual StepRecord ParentStep
+	{
+		get
+		{
+			object parentStepId = ParentStepId;
+			if (_parentStep != null)
+			{
+				if (parentStepId != null && parentStepId.Equals(_parentStepId))
+				{
+					return _parentStep;
+				}
+				_parentStep = null;
+				_parentStepId = parentStepId;
+			}
+			AchieveDatabase database = Database;
+			if (database != null)
+			{
+				_parentStep = database.GetTables().GetStepTable().GetStepById(parentStepId);
+				_parentStepId = parentStepId;
+			}
+            return _parentStep;
+		}
+	}
+	/// <summary>
+	/// Gets the Project for this record.
+	/// </summary>
+	public virtual Project Project
+	{
+		get
+		{
+			object projectId = ProjectId;
+			if (_project != null)
+			{
+				if (projectId != null && projectId.Equals(_projectId))
+				{
+					return _project;
+				}
+				_project = null;
+				_projectId = projectId;
+			}
+			AchieveDatabase database = Database;
+			if (database != null)
+			{
+				_project = database.GetTables().GetProjectTable().GetProjectById(projectId);
+				_projectId = projectId;
+			}
+            return _project;
+		}
+	}
+	/// <summary>
+	/// Gets the collection of Steps related to the current Step via the parent-child relationship.
+	/// </summary>
+	public virtual StepChildCollection ChildSteps
+	{
+		get
+		{
+			if (_childSteps == null)
+			{
+				_childSteps = CreateChildStepsCollection();
+			}
+			return _childSteps;
+		}
+	}
+
+	protected virtual StepChildCollection CreateChildStepsCollection()
+	{
+		return new StepChildCollection(this);
+	}
+
+	/// <summary>
+	/// Name/Expansion state of Step
+	/// </summary>
+	[BusyAppointment("Title")]
+	public virtual StepNameCombo NameLevelExpansionCombo
+	{
+	get
+		{
+			return new StepNameCombo(this);
+		}
+		set
+		{
+			if (value != null)
+			{
+				Title = 
+					value.Name;  
+					IsExpanded = value.IsExpanded;
+			}
+			else
+			{
+				Title = String.Empty; 
+				IsExpanded = true;
+				
+			}
+		}
+	}
+	public override int RecordType
+	{
+		get
+		{
+			return 41;
+		}
+	}
+
+	public static new int IsDetailsEnabled()
+	{
+		return 41;
+	}
+
+	public virtual ProjectRecordCollection Collection
+	{
+		get
+		{
+			return (ProjectRecordCollection) ParentCollection;
+		}
+		set
+		{
+			ParentCollection = value;
+		}
+	}
+
+	public virtual AchieveDatabase Database
+	{
+		get
+		{
+			return (AchieveDatabase) DatabaseBase;
+		}
+	}
+
+	public override IRecordPrioritizer RecordPrioritizer
+	{
+		get
+		{
+			var recordPrioritizer = new StepPrioritizer();
+			return recordPrioritizer;
+		}
+	}
+
+	public class StepMetadata
+	{
+	}
+
+	protected class StepPrioritizer : TimeChartAppointment
+	{
+	}
+
+	/// <summary>
+	/// Provides a strongly-typed collection of child Step records.
+	/// </summary>
+	[DefaultMember("Item")]
+	public partial class StepChildCollection : RecordEditorForm
+	{
+		/// <summary>
+		/// Constructs a new collection of child Step records.
+		/// </summary>
+		public StepChildCollection(Step record)
+		{
+			_database = record.Database;
+			_record = record;
+			_additionalSelectCriteria = new RecordSelectCriteria(true);
+			_additionalSelectCriteria.AddCriterion(StringLookup.Get("\n;(?4.\t.?*\u0013>"), StringLookup.Get("g"), _record.RecordId);
+		}
+	
+	    /// <summary>
+	    /// Select records from the database.
+	    /// </summary>
+	    public StepRecord[] FindMatching(RecordSelectCriteria additionalSelectCriteria)
+	    {
+	        RecordSelectCriteria selectCriteria = new RecordSelectCriteria(true);
+	        selectCriteria.AddSubCriteria(additionalSelectCriteria);
+	        selectCriteria.AddSubCriteria(_additionalSelectCriteria);
+	        return _database.GetTables().GetStepTable().GetStepByCriteria(selectCriteria);
+	    }
+
+	    /// <summary>
+	    /// Removes a Step from the collection.
+	    /// </summary>
+	    public void RemoveRecord(StepRecord step)
+	    {
+			CheckCache();
+			var i = ItemIndex(step);
+			if (i >= 0)
+			{
+				RemoveAt(i);
+			}
+		}
+	
+		/// <summary>
+		///  Indicates whether the Step collection contains the specified Step.
+		/// </summary>
+		public bool ContainsRecord(StepRecord step)
+	    {
+	        return ItemIndex(step) >= 0;
+		}
+
+		public void AddRecord(StepRecord newStep)
+		{
+			AssociateRecord(newStep);
+			InvalidateCache();
+		}
+	}
+}
+#endregion
+
+#region	Properties
+/// <summary>
+///  A concrete Step record; reopening a step also reopens its completed parent steps.
+/// </summary>
+public partial class StepRecord : Step
+{
+	public StepRecord(AchieveDatabase database) : base(database)
+	{
+		InitializeRecord();
+	}
+
+	public StepRecord(StepRecord record) : base(record)
+	{
+		InitializeRecord();
+	}
+
+	public StepRecord(DataRowView dataView) : base(dataView)
+	{
+		InitializeRecord();
+	}
+
+	public StepRecord(DataRow dataRow) : base(dataRow)
+	{
+	}
+
+	private void InitializeRecord()
+	{
+	}
+
+	protected void UnmarkCompletion(StepRecord step)
+	{
+		if (IsCompleted)
+		{
+			IsCompleted = false;
+			return;
+		}
+		StepRecord parentStep = ParentGoalStep;
+		if (parentStep != null)
+		{
+			parentStep.UnmarkCompletion(step);
+		}
+	}
+
+	protected override void ParentChanged()
+	{
+		base.ParentChanged();
+		StepRecord parentStep = ParentGoalStep;
+		if (parentStep != null && !IsCompleted)
+		{
+			parentStep.UnmarkCompletion(this);
+		}
+	}
+
+	[TimeChart("ProjectName")]
+	[RecurringCalendarEvent("ProjectName")]
+	public virtual string ProjectName
+	{
+		get
+		{
+			Project project = Project;
+			if (project != null)
+			{
+				return project.Name;
+			}
+			return BenefitRecord.GetString(StringLookup.Get("\u001D5;6\t.?*\u0005\n(50?9.\u0014;7?\u001454?"), StringLookup.Get("\u001454?"));
+		}
+	}
+
+	public override bool IsCompleted
+	{
+		get
+		{
+			return base.IsCompleted;
+		}
+	}
+
+	public class StepRecordMetadata : Step.StepMetadata
+	{
+	}
+}
+#endregion
+
+#region	Properties
+/// <summary>
+/// A Step list view is a collection of Step records.
+/// </summary>
+public partial class StepListView : FileItemRecord
+{
+	public StepListView(AchieveDatabase database, RecordSelectCriteria selectCriteria)
+	{
+		database.GetTables().GetStepTable().InitializeView(this, selectCriteria);
+		Initialize();
+	}
+
+	/// <summary>
+	/// Filter Steps by GoalId Identifier.
+	/// </summary>
+	public virtual void FilterOnGoalId(object goalId)
+	{
+		RemoveSelectCriteria("");
+		if (goalId != null)
+		{
+			var selectCriteria = new RecordSelectCriteria("", true);
+			selectCriteria.AddCriterion(StringLookup.Get("\u001D5;6\u0013>"), StringLookup.Get("g"), goalId);
+			AddSelectCriteria(selectCriteria);
+		}
+		DefaultGoalId = goalId;
+		Refresh();
+	}
+
+	/// <summary>
+	/// Filter Steps by ParentStepId Identifier.
+	/// </summary>
+	public virtual void FilterOnParentStepId(object parentStepId)
+	{
+		RemoveSelectCriteria(StringLookup.Get("\u0005\u0005\u0017;).?(\u0005\n;(?4.\t.?*\u0013>"));
+		if (parentStepId != null)
+		{
+			var selectCriteria = new RecordSelectCriteria(StringLookup.Get("\u0005\u0005\u0017;).?(\u0005\n;(?4.\t.?*\u0013>"), true);
+			selectCriteria.AddCriterion(StringLookup.Get("\n;(?4.\t.?*\u0013>"), StringLookup.Get("g"), parentStepId);
+			AddSelectCriteria(selectCriteria);
+		}
+		DefaultParentStepId = parentStepId;
+		Refresh();
+	}
+
+	/// <summary>
+	/// Filter Steps by ProjectId Identifier.
+	/// </summary>
+	public virtual void FilterOnProjectId(object projectId)
+	{
+		RemoveSelectCriteria("");
+		if (projectId != null)
+		{
+			var selectCriteria = new RecordSelectCriteria("", true);
+			selectCriteria.AddCriterion(StringLookup.Get("\n(50?9.\u0013>"), StringLookup.Get("g"), projectId);
+			AddSelectCriteria(selectCriteria);
+		}
+		DefaultProjectId = projectId;
+		Refresh();
+	}
+
+	public override string GetNameLevelExpansionColumn()
+	{
+		return StringLookup.Get("\u000E3.6?");
+	}
+
+	protected override Type GetRecordComponentType()
+	{
+		return typeof (StepRecord);
+	}
+
+	public override bool HasNameLevelExpansionColumn
+	{
+		get
+		{
+			return true;
+		}
+	}
+
+	public override bool SupportsParentChildRelationships
+	{
+		get
+		{
+			return true;
+		}
+	}
+
+	public virtual object DefaultGoalId
+	{
+		get
+		{
+			return _defaultGoalId;
+		}
+		set
+		{;
+			_defaultGoalId = value;
+		}
+	}
+
+	public virtual object DefaultParentStepId
+	{
+		get
+		{
+			return _defaultParentStepId;
+		}
+		set
+		{;
+			_defaultParentStepId = value;
+		}
+	}
+
+	public virtual object DefaultProjectId
+	{
+		get
+		{
+			return _defaultProjectId;
+		}
+		set
+		{;
+			_defaultProjectId = value;
+		}
+	}
+
+	public virtual AchieveDatabase Database
+	{
+		get
+		{
+			return _database;
+		}
+		set
+		{
+			_database = value;
+		}
+	}
+
+	public override Appointment DatabaseBase
+	{
+		get
+		{
+			return _database;
+		}
+	}
+
+	public override RecordTable DatabaseTable
+	{
+		get
+		{
+			return _database.GetTables().GetStepTable();
+		}
+	}
+}
+#endregion

@@ -1,0 +1,21 @@
+using System.Windows.Forms;
+using Dalriza.MiniComm;
+using Dalriza.Record;
+using System.Xml.Serialization;
+using System.Xml.Schema;
+
+/// <summary>
+/// Same constructor arguments as CriteriaRecordSelector, but built on FormDataSource instead.
+/// </summary>
+public class
+AlternateCriteriaRecordSelector :
+	FormDataSource
+{
+	public
+	AlternateCriteriaRecordSelector (
+		PlannerDatabase branchForm,
+		RecordSelectCriteria record
+		)
+		: base ( branchForm, record )
+	{ }
+}

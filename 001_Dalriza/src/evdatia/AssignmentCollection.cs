@@ -1,0 +1,9 @@
+namespace evdatia{
+	/// <summary>
+	/// Adds nothing of its own; both arguments go unchanged to FilterBase.
+	/// </summary>
+	public class AssignmentCollection : FilterBase
+	{
+		public AssignmentCollection( AchieveDatabase database , Dalriza.Record.RecordSelectCriteria RecordSelectCriteria ) : base( database , RecordSelectCriteria ) {}
+	}
+}

@@ -1,0 +1,10 @@
+namespace evdatia{
+	/// <summary>
+	/// Adds nothing of its own; both arguments go unchanged to SelectorBase.
+	/// </summary>
+	public class DependencyCollection : SelectorBase
+	{
+		public DependencyCollection( AchieveDatabase database , Dalriza.Record.RecordSelectCriteria RecordSelectCriteria ) : base( database , RecordSelectCriteria ) {}
+		
+	}
+}

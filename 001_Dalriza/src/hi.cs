@@ -1,0 +1,18 @@
+using Dalriza.Record;
+using System.Windows.Forms;
+
+/// <summary>
+/// Adds no members; its behaviour is inherited from RecordSelectorBase11.
+/// </summary>
+public class RecordEntryCollection : RecordSelectorBase11
+{
+    public RecordEntryCollection(PlannerDatabase database, RecordSelectCriteria criteria) : base(database, criteria) { }
+}
+
+/// <summary>
+/// Likewise adds nothing beyond RecordFilterBase2.
+/// </summary>
+public class ViewCustomizationCollection : RecordFilterBase2
+{
+    public ViewCustomizationCollection(PlannerDatabase database, RecordSelectCriteria criteria) : base(database, criteria) { }
+}

@@ -1,0 +1,353 @@
+using System;
+using System.Data;
+using System.Reflection;
+using Dalriza.Record;
+
+#pragma warning disable 1591
+
+public partial class CategoryRecord : fB
+{
+    public class CategoryMarker
+    {
+        public CategoryMarker()
+        {
+        }
+    }
+
+    public static jj FindRecord(DatabaseContext database, System.Guid categoryId)
+    {
+        return database.a().a().a(categoryId);
+    }
+
+    public static jj[] FindRecord(DatabaseContext database, RecordSelectCriteria recordSelectCriteria)
+    {
+        return database.a().a().a(recordSelectCriteria);
+    }
+
+    public override System.Reflection.PropertyInfo GetProperty(string serializationName)
+    {
+        return ((DatabaseContext)(Database)).a().a().a(serializationName);
+    }
+
+    public override System.Reflection.PropertyInfo[] GetProperties(params string[] serializationNames)
+    {
+        return ((DatabaseContext)(Database)).a().a().a(serializationNames);
+    }
+
+    public static object GetColumnValue(System.Data.DataRow row)
+    {
+        object value = row[StringLookup.a("\u0019;.?=5(#\u0013>")];
+        if (value is System.DBNull)
+        {
+            return null;
+        }
+        else
+        {
+            return value;
+        }
+    }
+
+    public static object GetColumnValue(System.Data.DataRow row, System.Data.DataRowVersion version)
+    {
+        object value = row[StringLookup.a("\u0019;.?=5(#\u0013>"), version];
+        if (value is System.DBNull)
+        {
+            return null;
+        }
+        else
+        {
+            return value;
+        }
+    }
+
+    protected override void InitializeDatabaseTable()
+    {
+        System.Data.DataSet dataSet = this.DataSet;
+        if (dataSet != null)
+        {
+            AchieveDatabase database = (AchieveDatabase)(dataSet.ExtendedProperties[StringLookup.a("\u001E;.;8;)?")]);
+            if (database != null)
+            {
+                SetDatabaseTable(((DatabaseContext)database).a().a());
+            }
+        }
+    }
+
+    [eZ("RecordId")]
+    public override object RecordId
+    {
+        get
+        {
+            return CategoryId;
+        }
+        set
+        {
+            CategoryId = (System.Guid)value;
+        }
+    }
+
+    [fi("Text")]
+    [fw("Text")]
+    public virtual string Text
+    {
+        get
+        {
+            object value = this[2];
+            if (this[2] is System.DBNull)
+            {
+                return System.String.Empty;
+            }
+            else
+            {
+                return (string)(value);
+            }
+        }
+
+        set
+        {
+            this[2] = value;
+        }
+    }
+
+    public virtual Project MasterProject
+    {
+        get
+        {
+            object key = ProjectId;
+            if (gwy != null)
+            {
+                if(key != null &&  key.Equals(gwz))
+                {
+                    return gwy;
+                }
+                gwy = null;
+                gwz = key;
+            }
+            AchieveDatabase Database = this.Database;
+            if (Database != null)
+            {
+                gwy = ((DatabaseContext)Database).a().a().a(key);
+                gwz = key;
+            }
+            return gwy;
+        }
+    }
+
+    public override int RecordType
+    {
+        get
+        {
+            return 10;
+        }
+    }
+
+    public virtual jk Collection 
+    {
+        get 
+        {
+            return (jk)(ParentCollection);
+        }
+        set 
+        {
+            this.ParentCollection = value;
+        }
+    }
+
+    public virtual AchieveDatabase Database 
+    {
+        get 
+        {
+            return (AchieveDatabase)(this.DatabaseBase);
+        }
+    }
+}
+
+public partial class ProjectList : fD 
+{
+
+    public ProjectList(AchieveDatabase database, RecordSelectCriteria recordSelectCriteria)
+        : base()
+    {
+        ((DatabaseContext)database).a().a().a(this, recordSelectCriteria);
+        this.Initialize();
+    }
+
+    public virtual void FilterOnResultAreaId(object resultAreaId)
+    {
+        this.RemoveSelectCriteria(@"ResultAreaId");
+        if (resultAreaId != null)
+        {
+            Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(@"ResultAreaId",true);
+            recordSelectCriteria.e(StringLookup.a("\u0008?)/6.\u001B(?;\u0013>"), StringLookup.a("g"),resultAreaId);
+            this.AddSelectCriteria(recordSelectCriteria);
+        }
+        DefaultResultAreaId = resultAreaId;
+        this.Refresh();
+    }
+
+    public virtual void FilterOnParentProjectId(object parentProjectId)
+    {
+        this.RemoveSelectCriteria(StringLookup.a("\u0005\u0005\u0017;).?(\u0005\n;(?4.\n(50?9.\u0013>"));
+        if (parentProjectId != null)
+        {
+            Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(StringLookup.a("\u0005\u0005\u0017;).?(\u0005\n;(?4.\n(50?9.\u0013>"),true);
+            recordSelectCriteria.e(StringLookup.a("\n;(?4.\n(50?9.\u0013>"), StringLookup.a("g"),parentProjectId);
+            this.AddSelectCriteria(recordSelectCriteria);
+        }
+        DefaultParentProjectId = parentProjectId;
+        this.Refresh();
+    }
+
+    public virtual void FilterOnDefaultResourceId(object defaultResourceId)
+    {
+        this.RemoveSelectCriteria(@"DefaultResourceId");
+        if (defaultResourceId != null)
+        {
+            Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(@"DefaultResourceId",true);
+            recordSelectCriteria.e(StringLookup.a("\u001E?<;/6.\u0008?)5/(9?\u0013>"), StringLookup.a("g"),defaultResourceId);
+            this.AddSelectCriteria(recordSelectCriteria);
+        }
+        DefaultDefaultResourceId = defaultResourceId;
+        this.Refresh();
+    }
+
+    public virtual void FilterOnResourcePoolId(object resourcePoolId)
+    {
+        this.RemoveSelectCriteria(@"ResourcePoolId");
+        if (resourcePoolId != null)
+        {
+            Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(@"ResourcePoolId",true);
+            recordSelectCriteria.e(StringLookup.a("\u0008?)5/(9?\n556\u0013>"), StringLookup.a("g"),resourcePoolId);
+            this.AddSelectCriteria(recordSelectCriteria);
+        }
+        DefaultResourcePoolId = resourcePoolId;
+        this.Refresh();
+    }
+
+    public virtual void FilterOnLabelDataId(object labelDataId)
+    {
+        this.RemoveSelectCriteria(@"LabelDataId");
+        if (labelDataId != null)
+        {
+            Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(@"LabelDataId",true);
+            recordSelectCriteria.e(@"LabelDataId", StringLookup.a("g"),labelDataId);
+            this.AddSelectCriteria(recordSelectCriteria);
+        }
+        DefaultLabelDataId = labelDataId;
+        this.Refresh();
+    }
+
+    public override string GetNameLevelExpansionColumn()
+    {
+        return StringLookup.a("\u0014;7?");
+    }
+
+    protected override System.Type GetRecordComponentType()
+    {
+        return typeof(Project);
+    }
+
+    public override bool HasNameLevelExpansionColumn
+    {
+        get
+        {
+            return true;
+        }
+    }
+
+    public override bool SupportsParentChildRelationships
+    {
+        get
+        {
+            return true;
+        }
+    }
+
+    public virtual object DefaultResultAreaId
+    {
+        get
+        {
+            return gxf;
+        }
+        set
+        {
+            gxf = value;
+        }
+    }
+
+    public virtual object DefaultParentProjectId
+    {
+        get
+        {
+            return this.b;
+        }
+        set
+        {
+            this.b = value;
+        }
+    }
+
+    public virtual object DefaultDefaultResourceId
+    {
+        get
+        {
+            return this.c;
+        }
+        set
+        {
+            this.c = value;
+        }
+    }
+
+    public virtual object DefaultResourcePoolId
+    {
+        get
+        {
+            return this.d;
+        }
+        set
+        {
+            this.d = value;
+        }
+    }
+
+    public virtual object DefaultLabelDataId
+    {
+        get
+        {
+            return this.e;
+        }
+        set
+        {
+            this.e = value;
+        }
+    }
+
+    public virtual AchieveDatabase Database
+    {
+        get
+        {
+            return gxe;
+        }
+        set
+        {
+            gxe = value;
+        }
+    }
+
+    public override eH DatabaseBase
+    {
+        get
+        {
+            return gxe;
+        }
+    }
+
+    public override RecordTable DatabaseTable
+    {
+        get
+        {
+            return ((DatabaseContext)(gxe)).a().a();
+        }
+    }
+}

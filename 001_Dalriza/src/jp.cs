@@ -1,0 +1,583 @@
+using System;
+using System.Data;
+using System.Reflection;
+using Dalriza.Record;
+
+#pragma warning disable 1591
+
+public partial class Issue : fB
+{
+    public class IssueMarker
+    {
+        public IssueMarker()
+        {
+        }
+    }
+
+    public partial class IssueParentState : ft
+    {
+        public IssueParentState(object parentId, Issue record) : base(parentId)
+        {
+            this.SaveState(record);
+        }
+        public virtual void SaveState(Issue record)
+        {
+            base.a(record.ParentIssueId);
+            this.a = record.ProjectId;
+        }
+        public virtual void RestoreState(Issue record)
+        {
+            record.ParentIssueId = (System.Guid)(base.a());
+            record.ProjectId = this.a;
+        }
+    }
+
+    protected class IssuePrioritizer : eK
+    {
+        public IssuePrioritizer()
+        {
+        }
+    }
+
+    [DefaultMemberAttribute("Item")]
+    public partial class ChildIssueCollection : fA
+    {
+        public ChildIssueCollection(Issue hierarchicalRecord)
+        {
+            gym = hierarchicalRecord.Database;
+            gyn = hierarchicalRecord;
+            gyo = new Dalriza.Record.RecordSelectCriteria(true);
+            gyo.e(StringLookup.a("\n;(?4.\u0013))/?\u0013>"), StringLookup.a("g"), gyn.RecordId);
+        }
+
+        public jp[] SelectMatching(Dalriza.Record.RecordSelectCriteria recordSelectCriteria)
+        {
+            Dalriza.Record.RecordSelectCriteria localRecordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
+            localRecordSelectCriteria.j(recordSelectCriteria);
+            localRecordSelectCriteria.j(gyo);
+            return gym.a().a().a(localRecordSelectCriteria);
+        }
+
+        public void RemoveChild(jp assocRecord)
+        {
+            CheckCache();
+            int assocIndex = jnr(assocRecord);
+            if (assocIndex >= 0)
+            {
+                RemoveAt(assocIndex);
+            }
+        }
+
+        public bool ContainsChild(jp assocRecord)
+        {
+            return jnr(assocRecord) >= 0;
+        }
+
+        public void AddChild(jp assocRecord)
+        {
+            base.AssociateRecord(assocRecord);
+            InvalidateCache();
+        }
+    }
+
+    public override object SaveParentState()
+    {
+        return new IssueParentState(this.ParentIssueId, this);
+    }
+
+    public override void RestoreParentState(object associatedParentState)
+    {
+        IssueParentState state = associatedParentState as IssueParentState;
+        if (state != null)
+        {
+            state.RestoreState(this);
+            return;
+        }
+        base.RestoreParentState(associatedParentState);
+    }
+
+    public static jp FindRecord(DatabaseContext database, System.Guid issueId)
+    {
+        return database.a().a().a(issueId);
+    }
+
+    public static jp[] FindRecord(DatabaseContext database, RecordSelectCriteria recordSelectCriteria)
+    {
+        return database.a().a().a(recordSelectCriteria);
+    }
+
+    public override System.Reflection.PropertyInfo GetProperty(string serializationName)
+    {
+        return ((DatabaseContext)(Database)).a().a().a(serializationName);
+    }
+
+    public override System.Reflection.PropertyInfo[] GetProperties(params string[] serializationNames)
+    {
+        return ((DatabaseContext)(Database)).a().a().a(serializationNames);
+    }
+
+    public static object GetColumnValue(System.Data.DataRow row)
+    {
+        object value = row[StringLookup.a("\u0013))/?\u0013>")];
+        if (value is System.DBNull)
+        {
+            return null;
+        }
+        else
+        {
+            return value;
+        }
+    }
+
+    public static object GetColumnValue(System.Data.DataRow row, System.Data.DataRowVersion version)
+    {
+        object value = row[StringLookup.a("\u0013))/?\u0013>"), version];
+        if (value is System.DBNull)
+        {
+            return null;
+        }
+        else
+        {
+            return value;
+        }
+    }
+
+    public override void SetExpansionState(bool setExpanded)
+    {
+        this.IsExpanded = setExpanded;
+    }
+
+    public override bool GetExpansionState()
+    {
+        return this.IsExpanded;
+    }
+
+    public override int GetPriority()
+    {
+        return this.Priority;
+    }
+
+    public override bool GetPriorityCompleted()
+    {
+        return this.Resolved;
+    }
+
+    protected override void InitializeDatabaseTable()
+    {
+        System.Data.DataSet dataSet = this.DataSet;
+        if (dataSet != null)
+        {
+            AchieveDatabase database = (AchieveDatabase)(dataSet.ExtendedProperties[StringLookup.a("\u001E;.;8;)?")]);
+            if (database != null)
+            {
+                SetDatabaseTable(((DatabaseContext)database).a().a());
+            }
+        }
+    }
+
+    protected virtual Dalriza.Record.RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
+    {
+        Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
+        recordSelectCriteria.e(StringLookup.a("\n(50?9.\u0013>"), StringLookup.a("g"), ProjectId);
+        recordSelectCriteria.e(StringLookup.a("\n;(?4.\u0013))/?\u0013>"), StringLookup.a("g"), ParentIssueId);
+        return recordSelectCriteria;
+    }
+
+    [eZ("RecordId")]
+    public override object RecordId
+    {
+        get
+        {
+            return IssueId;
+        }
+        set
+        {
+            IssueId = (System.Guid)value;
+        }
+    }
+
+    public override object ParentId
+    {
+        get
+        {
+            return ParentIssueId;
+        }
+    }
+
+    [fw("Summary")]
+    [fi("Summary")]
+    public virtual string Summary
+    {
+        get
+        {
+            object value = this[2];
+            if (value is System.DBNull)
+            {
+                return System.String.Empty;
+            }
+            else
+            {
+                return (string)(value);
+            }
+        }
+
+        set
+        {
+            this[2] = value;
+        }
+    }
+
+    [fi("Description")]
+    [fw("Description")]
+    public virtual string Description
+    {
+        get
+        {
+            object value = this[3];
+            if (value is System.DBNull)
+            {
+                return System.String.Empty;
+            }
+            else
+            {
+                return (string)(value);
+            }
+        }
+
+        set
+        {
+            this[3] = value;
+        }
+    }
+
+    [fi("Resolved")]
+    [fw("Resolved")]
+    public virtual bool Resolved
+    {
+        get
+        {
+            object value = this[4];
+            if (value is System.DBNull)
+            {
+                return false;
+            }
+            else
+            {
+                return (bool)(value);
+            }
+        }
+
+        set
+        {
+            this[4] = value;
+        }
+    }
+
+    [fi("Priority")]
+    [fw("Priority")]
+    public virtual int Priority
+    {
+        get
+        {
+            object value = this[5];
+            if (value is System.DBNull)
+            {
+                return 100000;
+            }
+            else
+            {
+                return System.Math.Min((int)(value), 100000);
+            }
+        }
+
+        set
+        {
+            this[5] = value;
+        }
+    }
+
+    [fw("Resolution")]
+    [fi("Resolution")]
+    public virtual string Resolution
+    {
+        get
+        {
+            object value = this[6];
+            if (value is System.DBNull)
+            {
+                return System.String.Empty;
+            }
+            else
+            {
+                return (string)(value);
+            }
+        }
+
+        set
+        {
+            this[6] = value;
+        }
+    }
+
+    [fi("IsExpanded")]
+    [fw("IsExpanded")]
+    public virtual bool IsExpanded
+    {
+        get
+        {
+            object value = this[8];
+            if (value is System.DBNull)
+            {
+                return true;
+            }
+            else
+            {
+                return (bool)(value);
+            }
+        }
+
+        set
+        {
+            this[8] = value;
+        }
+    }
+
+    public virtual Project MasterProject
+    {
+        get
+        {
+            object key = ProjectId;
+            if (gxy != null)
+            {
+                if(key != null &&  key.Equals(gxz))
+                {
+                    return gxy;
+                }
+                gxy = null;
+                gxz = key;
+            }
+            AchieveDatabase Database = this.Database;
+            if (Database != null)
+            {
+                gxy = ((DatabaseContext)Database).a().a().a(key);
+                gxz = key;
+            }
+            return gxy;
+        }
+    }
+
+    public virtual jp MasterParentIssue
+    {
+        get
+        {
+            object key = ParentIssueId;
+            if (gya != null)
+            {
+                if(key != null &&  key.Equals(gyb))
+                {
+                    return gya;
+                }
+                gya = null;
+                gyb = key;
+            }
+            AchieveDatabase Database = this.Database;
+            if (Database != null)
+            {
+                gya = ((DatabaseContext)Database).a().a().a(key);
+                gyb = key;
+            }
+            return gya;
+        }
+    }
+
+    public virtual ChildIssueCollection ChildIssues
+    {
+        get
+        {
+            if ( gyc == null )
+            {
+                gyc = CreateChildIssuesCollection();
+            }
+            return gyc;
+        }
+    }
+
+    protected virtual ChildIssueCollection CreateChildIssuesCollection()
+    {
+        return new ChildIssueCollection(this);
+    }
+
+    [fw("Summary")]
+    public virtual c NameLevelExpansionCombo
+    {
+        get
+        {
+            return new c(this);
+        }
+        set
+        {
+            if (value != null)
+            {
+                Summary = value.Name;
+                IsExpanded = value.IsExpanded;
+            }
+            else
+            {
+                Summary = string.Empty;
+                IsExpanded = true;
+            }
+        }
+    }
+
+    public override int RecordType
+    {
+        get
+        {
+            return 9;
+        }
+    }
+
+    public virtual jq Collection
+    {
+        get
+        {
+            return (jq)(ParentCollection);
+        }
+        set
+        {
+            this.ParentCollection = value;
+        }
+    }
+
+    public virtual AchieveDatabase Database
+    {
+        get
+        {
+            return (AchieveDatabase)(this.DatabaseBase);
+        }
+    }
+
+    public override IRecordPrioritizer RecordPrioritizer
+    {
+        get
+        {
+            IssuePrioritizer prioritizer = new IssuePrioritizer();
+            return prioritizer;
+        }
+    }
+}
+
+public partial class IssueList : fD
+{
+
+    public IssueList(AchieveDatabase database, RecordSelectCriteria recordSelectCriteria)
+        : base()
+    {
+        ((DatabaseContext)database).a().a().a(this, recordSelectCriteria);
+        this.Initialize();
+    }
+
+    public virtual void FilterOnProjectId(object projectId)
+    {
+        this.RemoveSelectCriteria(StringLookup.a(""));
+        if (projectId != null)
+        {
+            Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(StringLookup.a(""),true);
+            recordSelectCriteria.e(StringLookup.a("\n(50?9.\u0013>"), StringLookup.a("g"),projectId);
+            this.AddSelectCriteria(recordSelectCriteria);
+        }
+        DefaultProjectId = projectId;
+        this.Refresh();
+    }
+
+    public virtual void FilterOnParentIssueId(object parentIssueId)
+    {
+        this.RemoveSelectCriteria(StringLookup.a(""));
+        if (parentIssueId != null)
+        {
+            Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(StringLookup.a(""),true);
+            recordSelectCriteria.e(StringLookup.a("\n;(?4.\u0013))/?\u0013>"), StringLookup.a("g"),parentIssueId);
+            this.AddSelectCriteria(recordSelectCriteria);
+        }
+        DefaultParentIssueId = parentIssueId;
+        this.Refresh();
+    }
+
+    public override string GetNameLevelExpansionColumn()
+    {
+        return StringLookup.a("\t/77;(#");
+    }
+
+    protected override System.Type GetRecordComponentType()
+    {
+        return typeof(jp);
+    }
+
+    public override bool HasNameLevelExpansionColumn
+    {
+        get
+        {
+            return true;
+        }
+    }
+
+    public override bool SupportsParentChildRelationships
+    {
+        get
+        {
+            return true;
+        }
+    }
+
+    public virtual object DefaultProjectId
+    {
+        get
+        {
+            return gyq;
+        }
+        set
+        {
+            gyq = value;
+        }
+    }
+
+    public virtual object DefaultParentIssueId
+    {
+        get
+        {
+            return this.b;
+        }
+        set
+        {
+            this.b = value;
+        }
+    }
+
+    public virtual AchieveDatabase Database
+    {
+        get
+        {
+            return gyp;
+        }
+        set
+        {
+            gyp = value;
+        }
+    }
+
+    public override eH DatabaseBase
+    {
+        get
+        {
+            return gyp;
+        }
+    }
+
+    public override RecordTable DatabaseTable
+    {
+        get
+        {
+            return ((DatabaseContext)(gyp)).a().a();
+        }
+    }
+}
