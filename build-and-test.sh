@@ -1,0 +1,20 @@
+#!/bin/bash
+# Installs what is missing (Mono, Xvfb from Debian), builds every project and runs the tests.
+# Prints the test count as "N passed, N failed" on a line of its own.
+set -e
+cd "$(dirname "$0")"
+if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null || ! command -v xauth >/dev/null; then
+    apt-get update -qq
+    DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-complete xvfb xauth >/dev/null
+fi
+dotnet build Dalriza.slnx -nologo -v q
+export MONO_IOMAP=all
+runner=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
+status=0
+xvfb-run -a mono "$runner" tests/Dalriza.Tests/bin/Debug/Dalriza.Tests.dll -noshadow -xml /tmp/dalriza-tests.xml "$@" || status=$?
+total=$(grep -o 'total="[0-9]*"' /tmp/dalriza-tests.xml | head -1 | grep -o '[0-9]*')
+failed=$(grep -o 'failed="[0-9]*"' /tmp/dalriza-tests.xml | head -1 | grep -o '[0-9]*')
+skipped=$(grep -o 'skipped="[0-9]*"' /tmp/dalriza-tests.xml | head -1 | grep -o '[0-9]*')
+errors=$(grep -o 'errors="[0-9]*"' /tmp/dalriza-tests.xml | head -1 | grep -o '[0-9]*')
+echo "$((total - failed - skipped)) passed, $((failed + errors)) failed"
+exit $status
