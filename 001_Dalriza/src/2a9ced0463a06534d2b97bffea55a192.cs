@@ -138,7 +138,7 @@ public class WishesPrimaryForm : WishesFormBase
   {
     QuestionManager = GetRecordTypeCode().GetQuaternaryItemGroup();
 
-    WishesGridTitle = TextFormatter.Combine("Reason", "Wishes");
+    WishesGridTitle = TextFormatter.Format("Reason", "Wishes");
 
     base.InitializeControls();
   }
@@ -162,7 +162,7 @@ public class WishesSecondaryForm : WishesFormBase
   {
     QuestionManager = GetRecordTypeCode().GetSecondaryItemGroup();
 
-    WishesGridTitle = TextFormatter.Combine("Outcome", "Wishes");
+    WishesGridTitle = TextFormatter.Format("Outcome", "Wishes");
 
     base.InitializeControls();
   }
@@ -378,7 +378,7 @@ public class WishesTertiaryForm : WishesFormBase
   {
     QuestionManager = GetRecordTypeCode().GetPrimaryItemGroup();
 
-    WishesGridTitle = TextFormatter.Combine("Next Action", "Wishes");
+    WishesGridTitle = TextFormatter.Format("Next Action", "Wishes");
 
     base.InitializeControls();
   }
@@ -402,7 +402,7 @@ public class WishesQuaternaryForm : WishesFormBase
   {
     QuestionManager = GetRecordTypeCode().GetTertiaryItemGroup();
 
-    WishesGridTitle = TextFormatter.Combine("Accomplished", StringDecoder.DecodeString("\r;4.z;4>z\u0012;,?"));
+    WishesGridTitle = TextFormatter.Format("Accomplished", StringDecoder.DecodeString("\r;4.z;4>z\u0012;,?"));
 
     base.InitializeControls();
   }

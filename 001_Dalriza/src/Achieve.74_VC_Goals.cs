@@ -60,9 +60,9 @@ public class GoalSelectionPage : FormContext.ProjectPageBase
         {
             RecordSelectCriteria selection = new RecordSelectCriteria(true);
 
-            selection.AddRestrictions(StringLookup.Get("\n(50?9.\u000E#*?"), RecordFilterOperator.Equals, 1);
-            selection.AddRestrictions(StringLookup.Get("\u0013)\u001957*6?.?>"), RecordFilterOperator.Equals, false);
-            selection.AddFlagRestriction(StringLookup.Get("\n(35(3.#"), true);
+            selection.AddFilter(StringLookup.Get("\n(50?9.\u000E#*?"), RecordFilterOperator.Equal, 1);
+            selection.AddFilter(StringLookup.Get("\u0013)\u001957*6?.?>"), RecordFilterOperator.Equal, false);
+            selection.AddSort(StringLookup.Get("\n(35(3.#"), true);
         
             ArrayList goalList = ((DatabaseContext)GetSession()).GetData().GetProjects().LoadProjects(selection);        
             m_goalList = new ArrayList(goalList.Count);

@@ -33,7 +33,7 @@ public abstract partial class DataSetBase : BaseDataStore {
 
 		dsConfigType.PrimaryKey = new System.Data.DataColumn[] { dsConfigType.Columns[StringDecoder.DecodeString("\n(3493*6?\u0013>")] };
 
-		this.HasParentRoot().Tables.Add(dsConfigType);
+		this.DataSet.Tables.Add(dsConfigType);
 	}
 
 	protected void CreateTableTwo2()
@@ -73,7 +73,7 @@ public abstract partial class DataSetBase : BaseDataStore {
 
 		dsConfigType.PrimaryKey = new System.Data.DataColumn[] { dsConfigType.Columns[StringDecoder.DecodeString("\u0018?63?<\u0013>")] };
 
-		this.HasParentRoot().Tables.Add(dsConfigType);
+		this.DataSet.Tables.Add(dsConfigType);
 	}
 
 	protected void CreateTableThree2()
@@ -116,7 +116,7 @@ public abstract partial class DataSetBase : BaseDataStore {
 
 		dsConfigType.PrimaryKey = new System.Data.DataColumn[] { dsConfigType.Columns[StringDecoder.DecodeString("\u0018?63?<\u0013>")] };
 
-		this.HasParentRoot().Tables.Add(dsConfigType);
+		this.DataSet.Tables.Add(dsConfigType);
 	}
 
 	protected void CreateTableFour2()
@@ -163,7 +163,7 @@ public abstract partial class DataSetBase : BaseDataStore {
 
 		dsConfigType.PrimaryKey = new System.Data.DataColumn[] { dsConfigType.Columns[StringDecoder.DecodeString("\u0008?-;(>\u0013>")] };
 
-		this.HasParentRoot().Tables.Add(dsConfigType);
+		this.DataSet.Tables.Add(dsConfigType);
 	}
 
 	protected void CreateTableFive2()
@@ -207,7 +207,7 @@ public abstract partial class DataSetBase : BaseDataStore {
 
 		dsConfigType.PrimaryKey = new System.Data.DataColumn[] { dsConfigType.Columns[StringDecoder.DecodeString("\u0018?4?<3.\u0013>")] };
 
-		this.HasParentRoot().Tables.Add(dsConfigType);
+		this.DataSet.Tables.Add(dsConfigType);
 	}
 
 	protected void CreateTableSix2()
@@ -237,7 +237,7 @@ public abstract partial class DataSetBase : BaseDataStore {
 
 		dsConfigType.PrimaryKey = new System.Data.DataColumn[] { dsConfigType.Columns[StringDecoder.DecodeString("\u001F4.(#\u0013>")] };
 
-		this.HasParentRoot().Tables.Add(dsConfigType);
+		this.DataSet.Tables.Add(dsConfigType);
 	}
 
 	protected void CreateTableSeven2()
@@ -341,7 +341,7 @@ public abstract partial class DataSetBase : BaseDataStore {
 
 		dsConfigType.PrimaryKey = new System.Data.DataColumn[] { dsConfigType.Columns[StringDecoder.DecodeString("\u001954.;9.\u0013>")] };
 
-		this.HasParentRoot().Tables.Add(dsConfigType);
+		this.DataSet.Tables.Add(dsConfigType);
 	}
 
 	protected void CreateTableEight2()
@@ -386,7 +386,7 @@ public abstract partial class DataSetBase : BaseDataStore {
 
 		dsConfigType.PrimaryKey = new System.Data.DataColumn[] { dsConfigType.Columns[StringDecoder.DecodeString("\u001B>>(?))\u0013>")] };
 
-		this.HasParentRoot().Tables.Add(dsConfigType);
+		this.DataSet.Tables.Add(dsConfigType);
 	}
 
 	protected void CreateTableNine2()
@@ -426,7 +426,7 @@ public abstract partial class DataSetBase : BaseDataStore {
 
 		dsConfigType.PrimaryKey = new System.Data.DataColumn[] { dsConfigType.Columns[StringDecoder.DecodeString("\u001F7;36\u0013>")] };
 
-		this.HasParentRoot().Tables.Add(dsConfigType);
+		this.DataSet.Tables.Add(dsConfigType);
 	}
 
 	protected void CreateTableTen2()
@@ -459,7 +459,7 @@ public abstract partial class DataSetBase : BaseDataStore {
 
 		dsConfigType.PrimaryKey = new System.Data.DataColumn[] { dsConfigType.Columns[StringDecoder.DecodeString("\n254?\u0013>")] };
 
-		this.HasParentRoot().Tables.Add(dsConfigType);
+		this.DataSet.Tables.Add(dsConfigType);
 	}
 
 	protected void CreateTableEleven2()
@@ -488,7 +488,7 @@ public abstract partial class DataSetBase : BaseDataStore {
 
 		dsConfigType.PrimaryKey = new System.Data.DataColumn[] { dsConfigType.Columns[StringDecoder.DecodeString("\r?8\u0013>")] };
 
-		this.HasParentRoot().Tables.Add(dsConfigType);
+		this.DataSet.Tables.Add(dsConfigType);
 	}
 
 	protected void CreateTableTwelve()
@@ -537,7 +537,7 @@ public abstract partial class DataSetBase : BaseDataStore {
 
 		dsConfigType.PrimaryKey = new System.Data.DataColumn[] { dsConfigType.Columns[StringDecoder.DecodeString("\u001E;.?\u0013>")] };
 
-		this.HasParentRoot().Tables.Add(dsConfigType);
+		this.DataSet.Tables.Add(dsConfigType);
 	}
 
 	protected void CreateTableThirteen()
@@ -592,7 +592,7 @@ public abstract partial class DataSetBase : BaseDataStore {
 
 		dsConfigType.PrimaryKey = new System.Data.DataColumn[] { dsConfigType.Columns[StringDecoder.DecodeString("\u001E3)9/))354\u0013>")] };
 
-		this.HasParentRoot().Tables.Add(dsConfigType);
+		this.DataSet.Tables.Add(dsConfigType);
 	}
 
 	protected void CreateTableFourteen()
@@ -639,6 +639,6 @@ public abstract partial class DataSetBase : BaseDataStore {
 
 		dsConfigType.PrimaryKey = new System.Data.DataColumn[] { dsConfigType.Columns[StringDecoder.DecodeString("\u00123).5(#\u001F4.(#\u0013>")] };
 
-		this.HasParentRoot().Tables.Add(dsConfigType);
+		this.DataSet.Tables.Add(dsConfigType);
 	}
 }

@@ -1,4 +1,4 @@
-public partial class AppointmentForm : ScheduleContext.CalendarFormBase {
+public partial class AppointmentForm {
     /// <summary>
     /// Initializes a new instance of the form.
     /// </summary>
@@ -95,18 +95,12 @@ public partial class AppointmentForm : ScheduleContext.CalendarFormBase {
 
         if (grid == m_ResultsGrid) {
             Project project = (Project) row.GetListObject();
-            if (project != null && row.GetGridRow().Cells.Exists(StringLookup.Get("\t92?>/6?\t.;./)\u000E?\"."))) {
-                row.GetGridRow().Cells[StringLookup.Get("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = Project.GetStateColor(project.GetState(), this.GetDocument());
+            if (project != null && row.GetGridRow().Cells.Exists(StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\"."))) {
+                row.GetGridRow().Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = Project.GetStateColor(project.GetState(), this.GetDocument());
             }
         }
     }
 
-    protected override void Dispose(bool on) {
-        if (on && components != null) {
-            components.Dispose();
-        }
-        base.Dispose(on);
-    }
 
     /// <summary>
     /// The name of the item. Used to find the current selected item in the toolbars.
@@ -137,22 +131,22 @@ public partial class AppointmentForm : ScheduleContext.CalendarFormBase {
     }
 }
 
-public partial class AppointmentRecord : RecordDetailsForm {
-    public static Appointment GetAppointmentById(DatabaseContext db, System.Guid recordId) {
+public partial class AppointmentRecord : RecordBase {
+    public static Appointment GetAppointmentById(DataSetBase db, System.Guid recordId) {
         return db.GetTables().GetAppointmentTable().Find(recordId);
     }
 
-    public static Appointment[] GetAppointmentsByCriteria(DatabaseContext db, Dalriza.Record.RecordSelectCriteria criteria) {
+    public static Appointment[] GetAppointmentsByCriteria(DataSetBase db, Dalriza.Record.RecordSelectCriteria criteria) {
         return db.GetTables().GetAppointmentTable().Select(criteria);
     }
 
     public override System.Reflection.PropertyInfo GetProperty(string name) {
-        AchieveDatabase db = Database;
+        PlannerDatabase db = Database;
         return db.GetTables().GetAppointmentTable().GetProperty(name);
     }
 
     public override System.Reflection.PropertyInfo[] GetProperties(params string[] names) {
-        AchieveDatabase db = Database;
+        PlannerDatabase db = Database;
         return db.GetTables().GetAppointmentTable().GetProperties(names);
     }
 
@@ -161,7 +155,7 @@ public partial class AppointmentRecord : RecordDetailsForm {
     /// </summary>
     /// <param name="row">The row.</param>
     public static object GetRowValue(System.Data.DataRow row) {
-        object recordId = row[StringLookup.Get("\u001B**534.7?4.\u0013>")];
+        object recordId = row[StringDecoder.DecodeString("\u001B**534.7?4.\u0013>")];
         if (recordId is System.DBNull) {
             return null;
         }
@@ -173,7 +167,7 @@ public partial class AppointmentRecord : RecordDetailsForm {
     /// </summary>
     /// <param name="row">The row.</param>
     public static object GetRowValue(System.Data.DataRow row, System.Data.DataRowVersion version) {
-        object recordId = row[StringLookup.Get("\u001B**534.7?4.\u0013>"), version];
+        object recordId = row[StringDecoder.DecodeString("\u001B**534.7?4.\u0013>"), version];
         if (recordId is System.DBNull) {
             return null;
         }
@@ -183,7 +177,7 @@ public partial class AppointmentRecord : RecordDetailsForm {
     protected override void InitializeDatabaseTable() {
         System.Data.DataSet set = DataSet;
         if (set != null) {
-            AchieveDatabase db = (AchieveDatabase) ((System.Collections.Hashtable) set.ExtendedProperties)[StringLookup.Get("\u001E;.;8;)?")];
+            PlannerDatabase db = (PlannerDatabase) ((System.Collections.Hashtable) set.ExtendedProperties)[StringDecoder.DecodeString("\u001E;.;8;)?")];
             if (db != null) {
                 SetDatabaseTable((RecordTable) db.GetTables().GetAppointmentTable());
             }
@@ -204,8 +198,8 @@ public partial class AppointmentRecord : RecordDetailsForm {
         }
     }
 
-    [TimeChart("Subject")]
-    [BusyAppointment("Subject")]
+    [FieldMapping("Subject")]
+    [PropertyMapping("Subject")]
     public virtual string Subject {
         get {
             object value = this[1];
@@ -219,8 +213,8 @@ public partial class AppointmentRecord : RecordDetailsForm {
         }
     }
 
-    [TimeChart("Location")]
-    [BusyAppointment("Location")]
+    [FieldMapping("Location")]
+    [PropertyMapping("Location")]
     public virtual string Location {
         get {
             object value = this[2];
@@ -234,8 +228,8 @@ public partial class AppointmentRecord : RecordDetailsForm {
         }
     }
 
-    [TimeChart("Keywords")]
-    [BusyAppointment("Keywords")]
+    [FieldMapping("Keywords")]
+    [PropertyMapping("Keywords")]
     public virtual string Keywords {
         get {
             object value = this[3];
@@ -249,8 +243,8 @@ public partial class AppointmentRecord : RecordDetailsForm {
         }
     }
 
-    [TimeChart("IsAllDayEvent")]
-    [BusyAppointment("IsAllDayEvent")]
+    [FieldMapping("IsAllDayEvent")]
+    [PropertyMapping("IsAllDayEvent")]
     public virtual bool IsAllDayEvent {
         get {
             object value = this[4];
@@ -264,22 +258,22 @@ public partial class AppointmentRecord : RecordDetailsForm {
         }
     }
 
-    [TimeChart("HasStartDateTime")]
+    [FieldMapping("HasStartDateTime")]
     public virtual bool HasStartDateTime {
         get {
             return !(this[5] is System.DBNull);
         }
     }
 
-    [TimeChart("HasEndDateTime")]
+    [FieldMapping("HasEndDateTime")]
     public virtual bool HasEndDateTime {
         get {
             return !(this[6] is System.DBNull);
         }
     }
 
-    [TimeChart("Priority")]
-    [BusyAppointment("Priority")]
+    [FieldMapping("Priority")]
+    [PropertyMapping("Priority")]
     public virtual int Priority {
         get {
             object value = this[7];
@@ -293,8 +287,8 @@ public partial class AppointmentRecord : RecordDetailsForm {
         }
     }
 
-    [BusyAppointment("MeetingId")]
-    [TimeChart("MeetingId")]
+    [PropertyMapping("MeetingId")]
+    [FieldMapping("MeetingId")]
     public virtual int MeetingId {
         get {
             object value = this[9];
@@ -308,8 +302,8 @@ public partial class AppointmentRecord : RecordDetailsForm {
         }
     }
 
-    [BusyAppointment("HasReminder")]
-    [TimeChart("HasReminder")]
+    [PropertyMapping("HasReminder")]
+    [FieldMapping("HasReminder")]
     public virtual bool HasReminder {
         get {
             object value = this[10];
@@ -323,8 +317,8 @@ public partial class AppointmentRecord : RecordDetailsForm {
         }
     }
 
-    [TimeChart("ReminderTime")]
-    [BusyAppointment("ReminderTime")]
+    [FieldMapping("ReminderTime")]
+    [PropertyMapping("ReminderTime")]
     public virtual int ReminderTime {
         get {
             object value = this[11];
@@ -338,8 +332,8 @@ public partial class AppointmentRecord : RecordDetailsForm {
         }
     }
 
-    [TimeChart("ReminderSound")]
-    [BusyAppointment("ReminderSound")]
+    [FieldMapping("ReminderSound")]
+    [PropertyMapping("ReminderSound")]
     public virtual string ReminderSound {
         get {
             object value = this[12];
@@ -353,7 +347,7 @@ public partial class AppointmentRecord : RecordDetailsForm {
         }
     }
 
-    [TimeChart("ShowTimeAs")]
+    [FieldMapping("ShowTimeAs")]
     public virtual Dalriza.Achieve.DWP.ShowTimeAs ShowTimeAs {
         get {
             object value = this[13];
@@ -367,7 +361,7 @@ public partial class AppointmentRecord : RecordDetailsForm {
         }
     }
 
-    [BusyAppointment("ShowTimeAs")]
+    [PropertyMapping("ShowTimeAs")]
     public virtual int ShowTimeAsAsint {
         get {
             return (int) ShowTimeAs;
@@ -385,7 +379,7 @@ public partial class AppointmentRecord : RecordDetailsForm {
         return (Dalriza.Achieve.DWP.ShowTimeAs) ResourceAvailability.ParseEnumText(typeof(Dalriza.Achieve.DWP.ShowTimeAs), value);
     }
 
-    [TimeChart("ShowTimeAsText")]
+    [FieldMapping("ShowTimeAsText")]
     [RecurringCalendarEvent("ShowTimeAsText")]
     public virtual string ShowTimeAsText {
         get {
@@ -396,8 +390,8 @@ public partial class AppointmentRecord : RecordDetailsForm {
         }
     }
 
-    [BusyAppointment("BillingInformation")]
-    [TimeChart("BillingInformation")]
+    [PropertyMapping("BillingInformation")]
+    [FieldMapping("BillingInformation")]
     public virtual string BillingInformation {
         get {
             object value = this[14];
@@ -411,8 +405,8 @@ public partial class AppointmentRecord : RecordDetailsForm {
         }
     }
 
-    [TimeChart("CompanyText")]
-    [BusyAppointment("CompanyText")]
+    [FieldMapping("CompanyText")]
+    [PropertyMapping("CompanyText")]
     public virtual string CompanyText {
         get {
             object value = this[15];
@@ -426,8 +420,8 @@ public partial class AppointmentRecord : RecordDetailsForm {
         }
     }
 
-    [TimeChart("MileageInformation")]
-    [BusyAppointment("MileageInformation")]
+    [FieldMapping("MileageInformation")]
+    [PropertyMapping("MileageInformation")]
     public virtual string MileageInformation {
         get {
             object value = this[16];
@@ -441,8 +435,8 @@ public partial class AppointmentRecord : RecordDetailsForm {
         }
     }
 
-    [TimeChart("Notes")]
-    [BusyAppointment("Notes")]
+    [FieldMapping("Notes")]
+    [PropertyMapping("Notes")]
     public virtual string Notes {
         get {
             object value = this[17];
@@ -456,8 +450,8 @@ public partial class AppointmentRecord : RecordDetailsForm {
         }
     }
 
-    [TimeChart("ActualWorkTime")]
-    [BusyAppointment("ActualWorkTime")]
+    [FieldMapping("ActualWorkTime")]
+    [PropertyMapping("ActualWorkTime")]
     public virtual int ActualWorkTime {
         get {
             object value = this[19];
@@ -471,8 +465,8 @@ public partial class AppointmentRecord : RecordDetailsForm {
         }
     }
 
-    [BusyAppointment("EvaluationScore")]
-    [TimeChart("EvaluationScore")]
+    [PropertyMapping("EvaluationScore")]
+    [FieldMapping("EvaluationScore")]
     public virtual int EvaluationScore {
         get {
             object value = this[20];
@@ -486,8 +480,8 @@ public partial class AppointmentRecord : RecordDetailsForm {
         }
     }
 
-    [BusyAppointment("EvaluationNotes")]
-    [TimeChart("EvaluationNotes")]
+    [PropertyMapping("EvaluationNotes")]
+    [FieldMapping("EvaluationNotes")]
     public virtual string EvaluationNotes {
         get {
             object value = this[21];
@@ -501,8 +495,8 @@ public partial class AppointmentRecord : RecordDetailsForm {
         }
     }
 
-    [TimeChart("IsMVP")]
-    [BusyAppointment("IsMVP")]
+    [FieldMapping("IsMVP")]
+    [PropertyMapping("IsMVP")]
     public virtual bool IsMVP {
         get {
             object value = this[22];
@@ -516,8 +510,8 @@ public partial class AppointmentRecord : RecordDetailsForm {
         }
     }
 
-    [BusyAppointment("IsRecurring")]
-    [TimeChart("IsRecurring")]
+    [PropertyMapping("IsRecurring")]
+    [FieldMapping("IsRecurring")]
     public virtual bool IsRecurring {
         get {
             object value = this[23];
@@ -531,8 +525,8 @@ public partial class AppointmentRecord : RecordDetailsForm {
         }
     }
 
-    [BusyAppointment("BreaksRecurrence")]
-    [TimeChart("BreaksRecurrence")]
+    [PropertyMapping("BreaksRecurrence")]
+    [FieldMapping("BreaksRecurrence")]
     public virtual bool BreaksRecurrence {
         get {
             object value = this[24];
@@ -546,15 +540,15 @@ public partial class AppointmentRecord : RecordDetailsForm {
         }
     }
 
-    [TimeChart("HasRecurrenceDate")]
+    [FieldMapping("HasRecurrenceDate")]
     public virtual bool HasRecurrenceDate {
         get {
             return !(this[26] is System.DBNull);
         }
     }
 
-    [TimeChart("IsForeign")]
-    [BusyAppointment("IsForeign")]
+    [FieldMapping("IsForeign")]
+    [PropertyMapping("IsForeign")]
     public virtual bool IsForeign {
         get {
             object value = this[27];
@@ -568,8 +562,8 @@ public partial class AppointmentRecord : RecordDetailsForm {
         }
     }
 
-    [TimeChart("IsPrivate")]
-    [BusyAppointment("IsPrivate")]
+    [FieldMapping("IsPrivate")]
+    [PropertyMapping("IsPrivate")]
     public virtual bool IsPrivate {
         get {
             object value = this[28];
@@ -583,8 +577,8 @@ public partial class AppointmentRecord : RecordDetailsForm {
         }
     }
 
-    [TimeChart("PTCTag")]
-    [BusyAppointment("PTCTag")]
+    [FieldMapping("PTCTag")]
+    [PropertyMapping("PTCTag")]
     public virtual System.Guid PTCTag {
         get {
             object value = this[29];
@@ -603,14 +597,14 @@ public partial class AppointmentRecord : RecordDetailsForm {
         }
     }
 
-    [TimeChart("HasLastExpiredReminder")]
+    [FieldMapping("HasLastExpiredReminder")]
     public virtual bool HasLastExpiredReminder {
         get {
             return !(this[30] is System.DBNull);
         }
     }
 
-    [TimeChart("HasDateModified")]
+    [FieldMapping("HasDateModified")]
     public virtual bool HasDateModified {
         get {
             return !(this[31] is System.DBNull);
@@ -631,7 +625,7 @@ public partial class AppointmentRecord : RecordDetailsForm {
                 _label = null;
                 _labelDbParentId = dbParentId;
             }
-            AchieveDatabase db = Database;
+            PlannerDatabase db = Database;
             if (db != null) {
                 _label = db.GetTables().GetLabelTable().Find(dbParentId);
                 _labelDbParentId = dbParentId;
@@ -650,7 +644,7 @@ public partial class AppointmentRecord : RecordDetailsForm {
                 _projectAppointment = null;
                 _projectAppointmentDbParentId = dbParentId;
             }
-            AchieveDatabase db = Database;
+            PlannerDatabase db = Database;
             if (db != null) {
                 _projectAppointment = db.GetTables().GetProjectTable().Find(dbParentId);
                 _projectAppointmentDbParentId = dbParentId;
@@ -669,7 +663,7 @@ public partial class AppointmentRecord : RecordDetailsForm {
                 _recurrenceAppointment = null;
                 _recurrenceAppointmentDbParentId = dbParentId;
             }
-            AchieveDatabase db = Database;
+            PlannerDatabase db = Database;
             if (db != null) {
                 _recurrenceAppointment = db.GetTables().GetRecurrenceTable().Find(dbParentId);
                 _recurrenceAppointmentDbParentId = dbParentId;
@@ -694,9 +688,9 @@ public partial class AppointmentRecord : RecordDetailsForm {
     /// Gets or sets the parent collection this record is a member of.
     /// </summary>
     /// <value>The parent collection.</value>
-    public virtual IRecordPrioritizer Collection {
+    public virtual AppointmentListBase Collection {
         get {
-            return (IRecordPrioritizer) this.ParentCollection;
+            return (AppointmentListBase) this.ParentCollection;
         }
         set {
             this.ParentCollection = value;
@@ -706,9 +700,9 @@ public partial class AppointmentRecord : RecordDetailsForm {
     /// <summary>
     /// Gets the database this record is a member of. This member returns null if the record is not attached to the database.
     /// </summary>
-    public virtual AchieveDatabase Database {
+    public virtual PlannerDatabase Database {
         get {
-            return (AchieveDatabase) DatabaseBase;
+            return (PlannerDatabase) DatabaseBase;
         }
     }
 
@@ -723,17 +717,11 @@ public partial class Appointment : AppointmentRecord {
     public Appointment(System.Data.DataRowView row): base(row) {
     }
 
-    public Appointment(System.Data.DataRow row): base(row) {
-    }
 
-    public Appointment(AchieveDatabase db): base(db) {
-    }
 
-    public Appointment(Appointment record): base(record) {
-    }
 
     public static new NoteEditorView GetRowValue(System.Data.DataRow row) {
-        AchieveDatabase db = DatabaseContext.GetDatabase(row.Table.DataSet);
+        PlannerDatabase db = DataSetBase.GetDatabase(row.Table.DataSet);
         Appointment appointment = db.GetTables().GetAppointmentTable().GetRecord(row);
         return new NoteEditorView(appointment.AppointmentId);
     }
@@ -911,17 +899,17 @@ public partial class Appointment : AppointmentRecord {
             if (Subject.Length > 0) {
                 display.Append(Subject);
                 if (project != null) {
-                    display.Append(StringLookup.Get("zr"));
+                    display.Append(StringDecoder.DecodeString("zr"));
                     display.Append(project.Name);
-                    display.Append(StringLookup.Get("s"));
+                    display.Append(StringDecoder.DecodeString("s"));
                 }
             } else if (project != null) {
-                display.Append(StringLookup.Get("r"));
+                display.Append(StringDecoder.DecodeString("r"));
                 display.Append(project.Name);
-                display.Append(StringLookup.Get("s"));
+                display.Append(StringDecoder.DecodeString("s"));
             }
             if (Location.Length > 0) {
-                display.Append(StringLookup.Get("z\u001Az"));
+                display.Append(StringDecoder.DecodeString("z\u001Az"));
                 display.Append(Location);
             }
             return display.ToString();
@@ -935,14 +923,14 @@ public partial class Appointment : AppointmentRecord {
             if (Subject.Length > 0) {
                 text.Append(Subject);
                 if (project != null) {
-                    text.Append(StringLookup.Get("zr"));
+                    text.Append(StringDecoder.DecodeString("zr"));
                     text.Append(project.Name);
-                    text.Append(StringLookup.Get("s"));
+                    text.Append(StringDecoder.DecodeString("s"));
                 }
             } else if (project != null) {
-                text.Append(StringLookup.Get("r"));
+                text.Append(StringDecoder.DecodeString("r"));
                 text.Append(project.Name);
-                text.Append(StringLookup.Get("s"));
+                text.Append(StringDecoder.DecodeString("s"));
             }
             return text.ToString();
         }
@@ -1109,14 +1097,14 @@ public partial class TimeChartAppointment : Appointment2 {
         get {
             System.Text.StringBuilder display = new System.Text.StringBuilder(base.DisplayText);
             if (_source.Location.Length > 0) {
-                display.Append(StringLookup.Get("z\u001Az"));
+                display.Append(StringDecoder.DecodeString("z\u001Az"));
                 display.Append(_source.Location);
             }
             Project project = _source.MasterProject;
             if (project != null && project.Name != GetText()) {
-                display.Append(StringLookup.Get("zr"));
+                display.Append(StringDecoder.DecodeString("zr"));
                 display.Append(project.Name);
-                display.Append(StringLookup.Get("s"));
+                display.Append(StringDecoder.DecodeString("s"));
             }
             return display.ToString();
         }
@@ -1132,22 +1120,22 @@ public partial class TimeChartAppointment : Appointment2 {
     }
 }
 
-public partial class DeletionRecord : RecordDetailsForm {
-    public static DeletionEntry GetDeletionById(DatabaseContext db, System.Guid recordId) {
+public partial class DeletionRecord : RecordBase {
+    public static DeletionEntry GetDeletionById(DataSetBase db, System.Guid recordId) {
         return db.GetTables().GetDeletionTable().Find(recordId);
     }
 
-    public static DeletionEntry[] GetDeletionsByCriteria(DatabaseContext db, Dalriza.Record.RecordSelectCriteria criteria) {
+    public static DeletionEntry[] GetDeletionsByCriteria(DataSetBase db, Dalriza.Record.RecordSelectCriteria criteria) {
         return db.GetTables().GetDeletionTable().Select(criteria);
     }
 
     public override System.Reflection.PropertyInfo GetProperty(string name) {
-        AchieveDatabase db = Database;
+        PlannerDatabase db = Database;
         return db.GetTables().GetDeletionTable().GetProperty(name);
     }
 
     public override System.Reflection.PropertyInfo[] GetProperties(params string[] names) {
-        AchieveDatabase db = Database;
+        PlannerDatabase db = Database;
         return db.GetTables().GetDeletionTable().GetProperties(names);
     }
 
@@ -1156,7 +1144,7 @@ public partial class DeletionRecord : RecordDetailsForm {
     /// </summary>
     /// <param name="row">The row.</param>
     public static object GetRowValue(System.Data.DataRow row) {
-        object recordId = row[StringLookup.Get("\u001E?6?.354\u0013>")];
+        object recordId = row[StringDecoder.DecodeString("\u001E?6?.354\u0013>")];
         if (recordId is System.DBNull) {
             return null;
         }
@@ -1168,7 +1156,7 @@ public partial class DeletionRecord : RecordDetailsForm {
     /// </summary>
     /// <param name="row">The row.</param>
     public static object GetRowValue(System.Data.DataRow row, System.Data.DataRowVersion version) {
-        object recordId = row[StringLookup.Get("\u001E?6?.354\u0013>"), version];
+        object recordId = row[StringDecoder.DecodeString("\u001E?6?.354\u0013>"), version];
         if (recordId is System.DBNull) {
             return null;
         }
@@ -1178,7 +1166,7 @@ public partial class DeletionRecord : RecordDetailsForm {
     protected override void InitializeDatabaseTable() {
         System.Data.DataSet set = DataSet;
         if (set != null) {
-            AchieveDatabase db = (AchieveDatabase) ((System.Collections.Hashtable) set.ExtendedProperties)[StringLookup.Get("\u001E;.;8;)?")];
+            PlannerDatabase db = (PlannerDatabase) ((System.Collections.Hashtable) set.ExtendedProperties)[StringDecoder.DecodeString("\u001E;.;8;)?")];
             if (db != null) {
                 SetDatabaseTable((RecordTable) db.GetTables().GetDeletionTable());
             }
@@ -1199,7 +1187,7 @@ public partial class DeletionRecord : RecordDetailsForm {
         }
     }
 
-    [TimeChart("HasDate")]
+    [FieldMapping("HasDate")]
     public virtual bool HasDate {
         get {
             return !(this[2] is System.DBNull);
@@ -1220,7 +1208,7 @@ public partial class DeletionRecord : RecordDetailsForm {
                 _recurrence = null;
                 _recurrenceDbParentId = dbParentId;
             }
-            AchieveDatabase db = Database;
+            PlannerDatabase db = Database;
             if (db != null) {
                 _recurrence = db.GetTables().GetRecurrenceTable().Find(dbParentId);
                 _recurrenceDbParentId = dbParentId;
@@ -1257,9 +1245,9 @@ public partial class DeletionRecord : RecordDetailsForm {
     /// <summary>
     /// Gets the database this record is a member of. This member returns null if the record is not attached to the database.
     /// </summary>
-    public virtual AchieveDatabase Database {
+    public virtual PlannerDatabase Database {
         get {
-            return (AchieveDatabase) DatabaseBase;
+            return (PlannerDatabase) DatabaseBase;
         }
     }
 
@@ -1268,7 +1256,7 @@ public partial class DeletionRecord : RecordDetailsForm {
 }
 
 public class DeletionEntry : DeletionRecord {
-    public DeletionEntry(AchieveDatabase db): base(db) {
+    public DeletionEntry(PlannerDatabase db): base(db) {
     }
 
     public DeletionEntry(DeletionEntry source): base(source) {

@@ -6,7 +6,7 @@ using Dalriza.Record;
 /// <summary>
 /// Passes database and criteria unchanged to RecordSelectBase; adds no behaviour of its own.
 /// </summary>
-public class ActionCollection : RecordSelectBase
+public class ActionCollection : RecordCollectionBase
 {
 	/// <summary>
 	/// Constructor.

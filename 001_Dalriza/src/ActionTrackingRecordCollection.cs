@@ -6,34 +6,33 @@ using eflib = Dalriza;
 /// <summary>
 /// A single tracking record of a goal action.
 /// </summary>
-public partial class TrackingRecord:
-	RecordDetailsForm
+public partial class TrackingRecord
 {
 	/* ----------------------------- Fields ----------------------------- */
 	private GoalActionRecord action;
 	private object actionKey;
 
 	/* ----------------------------- Returns a row in this table ----------------------------- */
-	public static TrackingRecordEntry FindTrackingRecordById(DatabaseContext database, Guid rowId)
+	public static TrackingRecordEntry FindTrackingRecordById(DataSetBase database, Guid rowId)
 	{
 		return database.GetBranolioTables().GetTrackingRecordTable().FindById(rowId);
 	}
 
-	public static TrackingRecordEntry[] FindTrackingRecordsBy(DatabaseContext database, eflib.Record.RecordSelectCriteria criteria)
+	public static TrackingRecordEntry[] FindTrackingRecordsBy(DataSetBase database, eflib.Record.RecordSelectCriteria criteria)
 	{
 		return database.GetBranolioTables().GetTrackingRecordTable().FindRows(criteria);
 	}
 
 	public override PropertyInfo GetProperty(string propertyName)
 	{
-		AchieveDatabase database = this.Database;
+		PlannerDatabase database = this.Database;
 
 		return database.GetBranolioTables().GetTrackingRecordTable().GetProperty(propertyName);
 	}
 
 	public override PropertyInfo[] GetProperties(params string[] propertyNames)
 	{
-		AchieveDatabase database = this.Database;
+		PlannerDatabase database = this.Database;
 
 		return database.GetBranolioTables().GetTrackingRecordTable().GetProperties(propertyNames);
 	}
@@ -41,27 +40,16 @@ public partial class TrackingRecord:
 	/* ----------------------------- Common ----------------------------- */
 	public static object GetTrackingIdValue(DataRow row)
 	{
-		object result = row[StringLookup.Get("\u000E(;9134=\u0013>")];
+		object result = row[StringDecoder.DecodeString("\u000E(;9134=\u0013>")];
 		return ((result == DBNull.Value) ? null : result);
 	}
 
 	public static object GetTrackingIdValueForVersion(DataRow row, DataRowVersion version)
 	{
-		object result = row[StringLookup.Get("\u000E(;9134=\u0013>"), version];
+		object result = row[StringDecoder.DecodeString("\u000E(;9134=\u0013>"), version];
 		return ((result == DBNull.Value) ? null : result);
 	}
 
-	/* ----------------------------- Record (overrides) ----------------------------- */
-	protected override void InitializeDatabaseTable()
-	{
-		DataSet ds = DataSet;
-
-		if (ds!=null) {
-			AchieveDatabase database = (AchieveDatabase)ds.ExtendedProperties[StringLookup.Get("\u001E;.;8;)?")];
-			if (database!=null) 
-				SetDatabaseTable(database.GetBranolioTables().GetTrackingRecordTable());
-		}
-	}
 
 	/* ----------------------------- Public members ----------------------------- */
 	[RecurringCalendarEvent("RecordId")]
@@ -70,13 +58,13 @@ public partial class TrackingRecord:
 		set { TrackingId = (Guid)value; }
 	}
 
-	[TimeChart("HasDate")]
+	[FieldMapping("HasDate")]
 	public virtual bool HasDate {
 		get { return !(this[2] is DBNull); }
 	}
 
-	[BusyAppointment("Completed")]
-	[TimeChart("Completed")]
+	[PropertyMapping("Completed")]
+	[FieldMapping("Completed")]
 	public virtual bool Completed {
 		get {
 			object value = this[3];
@@ -87,8 +75,8 @@ public partial class TrackingRecord:
 		set { this[3] = value; }
 	}
 
-	[BusyAppointment("Contribution")]
-	[TimeChart("Contribution")]
+	[PropertyMapping("Contribution")]
+	[FieldMapping("Contribution")]
 	public virtual double Contribution {
 		get {
 			object value = this[4];
@@ -99,41 +87,14 @@ public partial class TrackingRecord:
 		set { this[4] = value; }
 	}
 
-	public virtual GoalActionRecord Action {
-		get {
-			object key = ActionId;
-			if (action!=null) {
-				if (key!=null && key.Equals(actionKey))
-					return action;
-				action = null;
-				actionKey = key;
-			}
-			AchieveDatabase database = Database;
-			if (database!=null) {
-				action = database.GetBranolioTables().GetGoalActionTable().FindById(key);
-				actionKey = key;
-			}
-			return action;
-		}
-	}
 
-	public override int RecordType {
-		get { return 43; }
-	}
 
 	public static int IsDetailsEnabled()
 	{
 		return 43;
 	}
 
-	public virtual StatusBarTransfer Collection {
-		get { return (StatusBarTransfer)this.ParentCollection; }
-		set { this.ParentCollection = value; }
-	}
 
-	public virtual AchieveDatabase Database {
-		get { return (AchieveDatabase)DatabaseBase; }
-	}
 }
 
 /// <summary>
@@ -143,7 +104,7 @@ public class TrackingRecordEntry:
 	TrackingRecord
 {
 	/* ----------------------------- Constructors ----------------------------- */
-	public TrackingRecordEntry(AchieveDatabase database):
+	public TrackingRecordEntry(PlannerDatabase database):
 		base(database)
 	{
 		InitializeComponent();

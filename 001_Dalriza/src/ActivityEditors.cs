@@ -15,13 +15,13 @@ public class BeliefCollectionType : BeliefCollection {
 /// <summary>
 /// Likewise only forwards both arguments to its base constructor.
 /// </summary>
-public class MilestoneRecordCollection : RecordSelectExtended
+public class MilestoneRecordCollection : RecordCollectionBase
 {
 	public MilestoneRecordCollection(AchieveDatabase database, Dalriza.Record.RecordSelectCriteria criteria) : base(database, criteria)
 	{
 	}
 }
 
-public class EvaluationCollection : RecordSelectAbstract {
+public class EvaluationCollection : RecordCollectionBase {
 	public EvaluationCollection(AchieveDatabase database, Dalriza.Record.RecordSelectCriteria criteria) : base(database, criteria) {}
 }

@@ -1,6 +1,6 @@
 using Dalriza.Record;
 
-public class ActivityRecordCollection : ContactDiscussionList
+public class ActivityRecordCollection : RecordCollectionBase
 {
 
 	/// <summary>

@@ -4,7 +4,7 @@ using System.Data;
 using System;
 using System.Collections;
 
-public partial class AddressRecord : DataRecord
+public partial class AddressRecord : RecordBase
 {
 	#region Contructors
 
@@ -67,7 +67,7 @@ public partial class AddressRecord : DataRecord
 		return temp;
 	}
 
-	public override void PerformSearch( TableList searchRequest, ArrayList searchList, string description, string type, string keyword, object contextObject, object strongObject, object activeObject )
+	public override void PerformSearch( ISearchCriteria searchRequest, ArrayList searchList, string description, string type, string keyword, object contextObject, object strongObject, object activeObject )
 	{
 		if( null == description )
 		{
@@ -144,7 +144,7 @@ public partial class AddressRecord : DataRecord
 
 		#region Field Accessors
 
-	[ FormattedLinkView( "Type" ) ]
+	[ PropertyMapping( "Type" ) ]
 	virtual public int TypeAsint
 	{
 		get { return (int) Type; }

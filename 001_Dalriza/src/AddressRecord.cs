@@ -13,7 +13,7 @@ public partial class AddressRecord : RecordBase
     private Contact cachedContact;
     private object cachedContactId;
 
-    [RecordDetailForm2("RecordId")]
+    [RecurringCalendarEvent("RecordId")]
     public override object RecordId
     {
         get
@@ -27,7 +27,7 @@ public partial class AddressRecord : RecordBase
         }
     }
 
-    [FeatureListPanel("Type")]
+    [PropertyMapping("Type")]
     public virtual int TypeAsint
     {
         get
@@ -156,13 +156,13 @@ public partial class AddressRecord : RecordBase
         }
     }
 
-    public override RecordEditForm CopyShallow()
+    public override RecordBase CopyShallow()
     {
         Address copy = new Address((Address)this);
         return copy;
     }
 
-    public override RecordEditForm CopyDeep(Hashtable copiedRecords)
+    public override RecordBase CopyDeep(Hashtable copiedRecords)
     {
         if (copiedRecords == null)
         {

@@ -58,8 +58,8 @@ public partial class AppointmentCalendarForm : DateRangeForm.InformationFormHost
 	/// <summary>
 	/// Sets the enable state of the cut and copy commands.
 	/// </summary>
-	[ContactDetailPage( ( long )Commands.Cut )]
-	[ContactDetailPage( ( long )Commands.Copy )]
+	[CommandId( ( long )Commands.Cut )]
+	[CommandId( ( long )Commands.Copy )]
 	protected virtual void EditCutCopyUIH( ActivityGridPage args )
 	{
 		if( args.Item != null )
@@ -75,8 +75,8 @@ public partial class AppointmentCalendarForm : DateRangeForm.InformationFormHost
 	/// <summary>
 	/// Enables/Disables the dropdown based on the amount of selected appoinments.
 	/// </summary>
-	[ContactDetailPage( ( long )Commands.Delete )]
-	[ContactDetailPage( ( long )Commands.File_Open )]
+	[CommandId( ( long )Commands.Delete )]
+	[CommandId( ( long )Commands.File_Open )]
 	protected virtual void EditDeleteUIH( ActivityGridPage args )
 	{
 		if( args.Item != null )
@@ -92,7 +92,7 @@ public partial class AppointmentCalendarForm : DateRangeForm.InformationFormHost
 	/// <summary>
 	/// Enables the open command when appointments are selected.
 	/// </summary>
-	[ContactDetailPage( ( long )Commands.File_OpenSelectedItem )]
+	[CommandId( ( long )Commands.File_OpenSelectedItem )]
 	protected virtual void FileOpenSelectedItemUIH( ActivityGridPage args )
 	{
 		if( args.Item != null )
@@ -108,7 +108,7 @@ public partial class AppointmentCalendarForm : DateRangeForm.InformationFormHost
 	/// Sets the enable and check state of the MVP command from the selected appointments.
 	/// </summary>
 	/// <param name="args"></param>
-	[ContactDetailPage( ( long )Commands.AppointmentIsMVP )]
+	[CommandId( ( long )Commands.AppointmentIsMVP )]
 	protected virtual void AppointmentIsMVPUIH( ActivityGridPage args )
 	{
 		if( args.Item != null )
@@ -131,12 +131,12 @@ public partial class AppointmentCalendarForm : DateRangeForm.InformationFormHost
 	/// <summary>
 	/// Allows the radio buttons on the dropdowns to work correctly.
 	/// </summary>
-	[ContactDetailPage( ( long )Commands.TimeDisplayIncrement_10 )]
-	[ContactDetailPage( ( long )Commands.TimeDisplayIncrement_15 )]
-	[ContactDetailPage( ( long )Commands.TimeDisplayIncrement_30 ) ]
-	[ContactDetailPage( ( long )Commands.TimeDisplayIncrement_5 ) ]
-	[ContactDetailPage( ( long )Commands.TimeDisplayIncrement_6 ) ]
-	[ContactDetailPage( ( long )Commands.TimeDisplayIncrement_60 ) ]
+	[CommandId( ( long )Commands.TimeDisplayIncrement_10 )]
+	[CommandId( ( long )Commands.TimeDisplayIncrement_15 )]
+	[CommandId( ( long )Commands.TimeDisplayIncrement_30 ) ]
+	[CommandId( ( long )Commands.TimeDisplayIncrement_5 ) ]
+	[CommandId( ( long )Commands.TimeDisplayIncrement_6 ) ]
+	[CommandId( ( long )Commands.TimeDisplayIncrement_60 ) ]
 	protected virtual void TimeDisplayIncrementUIH( ActivityGridPage args )
 	{
 		if( args.Item != null && args.Cancel == false )
@@ -175,10 +175,10 @@ public partial class AppointmentCalendarForm : DateRangeForm.InformationFormHost
 	/// <summary>
 	/// Handles the radio button behavior for the dropdown and the show time as choices.
 	/// </summary>
-	[ContactDetailPage( ( long )Commands.ShowTimeAs_Busy )]
-	[ContactDetailPage( ( long )Commands.ShowTimeAs_Free )]
-	[ContactDetailPage( ( long )Commands.ShowTimeAs_OutOfOffice )]
-	[ContactDetailPage( ( long )Commands.ShowTimeAs_Tentative ) ]
+	[CommandId( ( long )Commands.ShowTimeAs_Busy )]
+	[CommandId( ( long )Commands.ShowTimeAs_Free )]
+	[CommandId( ( long )Commands.ShowTimeAs_OutOfOffice )]
+	[CommandId( ( long )Commands.ShowTimeAs_Tentative ) ]
 	protected virtual void ShowTimeAsUIH( ActivityGridPage args )
 	{
 		if( args.Item != null && args.Cancel == false )

@@ -69,7 +69,7 @@ public class AppointmentForm2 : DependentInformationForm, ContactDetailCollectio
 		this.context = context;
 
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-		criteria.AddKeyCriterion(StringLookup.Decode("\u001B**534.7?4.\u0013>"), StringLookup.Decode("g"), appointment.AppointmentId);
+		criteria.AddFilter(StringLookup.Decode("\u001B**534.7?4.\u0013>"), StringLookup.Decode("g"), appointment.AppointmentId);
 		DetailRecordCriteria = criteria;
 
 		RegisterMainRecordTable(((DatabaseContext)parent.AppContext).MainDataSet.AppointmentTable, appointment.AppointmentId);

@@ -1,6 +1,6 @@
 using Dalriza.Record;
 
-public class AppointmentList : RecordListBase2
+public class AppointmentList : RecordCollectionBase
 {
     public AppointmentList(RecordDatabase database, RecordSelectCriteria where)
         : base(database, where)

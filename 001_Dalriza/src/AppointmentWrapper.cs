@@ -333,23 +333,23 @@ public partial class AppointmentWrapper : IDisposable
 		RecordSelectCriteria criteria = new RecordSelectCriteria( true );
 		if ( _appointmentItem.AllDayEvent == true )
 		{
-			criteria.AddCriteria( StringDecoder.DecodeString( "\t.;(.\u001E;.?\u000E37?" ), RecordFilterOperator.EqualTo, _appointmentItem.Start );
-			criteria.AddCriteria( StringDecoder.DecodeString( "\u0013)\u001B66\u001E;#\u001F,?4." ), RecordFilterOperator.EqualTo, true );
+			criteria.AddFilter( StringDecoder.DecodeString( "\t.;(.\u001E;.?\u000E37?" ), RecordFilterOperator.Equal, _appointmentItem.Start );
+			criteria.AddFilter( StringDecoder.DecodeString( "\u0013)\u001B66\u001E;#\u001F,?4." ), RecordFilterOperator.Equal, true );
 		}
 		else
 		{
-			criteria.AddCriteria( StringDecoder.DecodeString( "\t.;(.\u001E;.?\u000E37?" ), RecordFilterOperator.EqualTo, _appointmentItem.Start );
-			criteria.AddCriteria( Appointment2.FIELD_END_DATE_TIME, RecordFilterOperator.EqualTo, _appointmentItem.End );
-			criteria.AddCriteria( StringDecoder.DecodeString( "\u0013)\u001B66\u001E;#\u001F,?4." ), RecordFilterOperator.EqualTo, false );
+			criteria.AddFilter( StringDecoder.DecodeString( "\t.;(.\u001E;.?\u000E37?" ), RecordFilterOperator.Equal, _appointmentItem.Start );
+			criteria.AddFilter( Appointment2.FIELD_END_DATE_TIME, RecordFilterOperator.Equal, _appointmentItem.End );
+			criteria.AddFilter( StringDecoder.DecodeString( "\u0013)\u001B66\u001E;#\u001F,?4." ), RecordFilterOperator.Equal, false );
 		}
 
         if (_appointmentItem.IsRecurring == true)
 		{
-			criteria.AddCriteria( StringDecoder.DecodeString( "\u0013)\u0008?9/((34=" ), RecordFilterOperator.EqualTo, true );
+			criteria.AddFilter( StringDecoder.DecodeString( "\u0013)\u0008?9/((34=" ), RecordFilterOperator.Equal, true );
 		}
 		else
 		{
-			criteria.AddCriteria( StringDecoder.DecodeString( "\u0013)\u0008?9/((34=" ), RecordFilterOperator.EqualTo, false );
+			criteria.AddFilter( StringDecoder.DecodeString( "\u0013)\u0008?9/((34=" ), RecordFilterOperator.Equal, false );
 		}
 
 		ArrayList records = prefs.Database.GetRecords( criteria );

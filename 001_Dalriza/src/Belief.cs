@@ -37,13 +37,13 @@ public partial class Belief : RecordBase
 			BeliefId = Guid.NewGuid();
 	}
 
-	public override RecordEditForm CopyShallow()
+	public override RecordBase CopyShallow()
 	{
 		EmpoweringBelief newObject = new EmpoweringBelief( (EmpoweringBelief) this );
 		return newObject;
 	}
 
-	public override RecordEditForm CopyDeep( Hashtable replacements )
+	public override RecordBase CopyDeep( Hashtable replacements )
 	{
 		if( replacements == null )
 			replacements = new Hashtable();
@@ -111,7 +111,7 @@ public partial class Belief : RecordBase
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria( true );
 
-			criteria.AddCondition( StringDecoder.DecodeString( "\n;(?4.\u0018?63?<\u0013>" ) , RecordFilterOperator.Equals , RecordId );
+			criteria.AddFilter( StringDecoder.DecodeString( "\n;(?4.\u0018?63?<\u0013>" ) , RecordFilterOperator.Equal , RecordId );
 
 			EmpoweringBelief containedByObject;
 
@@ -138,7 +138,7 @@ public partial class Belief : RecordBase
 		return IsExpanded;
 	}
 
-	public override void PropagateValues( RecordEditForm record )
+	public override void PropagateValues( RecordBase record )
 	{
 		Belief actualRecord = record as Belief;
 		if( actualRecord == null )
@@ -150,7 +150,7 @@ public partial class Belief : RecordBase
 		}
 	}
 
-	public override void PropagateRelatedProperties( RecordEditForm record )
+	public override void PropagateRelatedProperties( RecordBase record )
 	{
 		if( record != null )
 		{
@@ -168,7 +168,7 @@ public partial class Belief : RecordBase
 		if( DatabaseTable != null )
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria( true );
-			criteria.AddCondition( StringDecoder.DecodeString( "\n;(?4.\u0018?63?<\u0013>" ) , RecordFilterOperator.Equals , BeliefId );
+			criteria.AddFilter( StringDecoder.DecodeString( "\n;(?4.\u0018?63?<\u0013>" ) , RecordFilterOperator.Equal , BeliefId );
 
 			return DatabaseTable.SelectBase( criteria );
 		}
@@ -204,21 +204,21 @@ public partial class Belief : RecordBase
 	protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
 	{
 		RecordSelectCriteria criteria = new RecordSelectCriteria( true );
-		criteria.AddCondition( StringDecoder.DecodeString( "\u001D5;6\u0013>" ) , RecordFilterOperator.Equals , GoalId );
-		criteria.AddCondition( StringDecoder.DecodeString( "\n;(?4.\u0018?63?<\u0013>" ) , RecordFilterOperator.Equals , ParentBeliefId );
+		criteria.AddFilter( StringDecoder.DecodeString( "\u001D5;6\u0013>" ) , RecordFilterOperator.Equal , GoalId );
+		criteria.AddFilter( StringDecoder.DecodeString( "\n;(?4.\u0018?63?<\u0013>" ) , RecordFilterOperator.Equal , ParentBeliefId );
 		return criteria;
 	}
 
 	protected virtual RecordSelectCriteria GetPrioritizationSelectCriteria( bool criteriaForInsert )
 	{
 		RecordSelectCriteria criteria = new RecordSelectCriteria( true );
-		criteria.AddCondition( StringDecoder.DecodeString( "\u001D5;6\u0013>" ) , RecordFilterOperator.Equals , GoalId );
+		criteria.AddFilter( StringDecoder.DecodeString( "\u001D5;6\u0013>" ) , RecordFilterOperator.Equal , GoalId );
 		if( ! criteriaForInsert )
-			criteria.AddCondition( StringDecoder.DecodeString( "\n;(?4.\u0018?63?<\u0013>" ) , RecordFilterOperator.Equals , ParentBeliefId );
+			criteria.AddFilter( StringDecoder.DecodeString( "\n;(?4.\u0018?63?<\u0013>" ) , RecordFilterOperator.Equal , ParentBeliefId );
 		return criteria;
 	}
 
-	[RecordDetailForm2( "RecordId" )]
+	[RecurringCalendarEvent( "RecordId" )]
 	public override object RecordId
 	{
 		get
@@ -243,7 +243,7 @@ public partial class Belief : RecordBase
 		}
 	}
 
-	public override RecordEditForm ParentRecord
+	public override RecordBase ParentRecord
 	{
 		get
 		{
@@ -327,7 +327,7 @@ public partial class Belief : RecordBase
 		return new BeliefChildCollection( this );
 	}
 
-	[FeatureListPanel( "Title" )]
+	[PropertyMapping( "Title" )]
 	public virtual NameLevelExpansion NameLevelExpansionCombo
 	{
 		get
@@ -484,17 +484,17 @@ public partial class Belief : RecordBase
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria( true );
 
-			criteria.AddCondition( StringDecoder.DecodeString( "\n;(?4.\u0018?63?<\u0013>" ) , RecordFilterOperator.Equals , fieldoOwner.RecordId );
+			criteria.AddFilter( StringDecoder.DecodeString( "\n;(?4.\u0018?63?<\u0013>" ) , RecordFilterOperator.Equal , fieldoOwner.RecordId );
 
 			return criteria;
 		}
 
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return Database.Get( Belief.TableName );
 		}
 
-		protected override void AssociateRecord( RecordEditForm setRecord )
+		protected override void AssociateRecord( GridRecord setRecord )
 		{
 			EmpoweringBelief EmpoweringBelief = (EmpoweringBelief) setRecord;
 

@@ -5,7 +5,7 @@ using System.Data;
 using Dalriza;
 using Dalriza.Record;
 
-public partial class BeliefRecord : DataRecord
+public partial class BeliefRecord : RecordBase
    { public BeliefRecord( DatabaseContext S )
      { S.a().a().a( this );
        if( !RecordBase.a( BeliefId ) )
@@ -48,7 +48,7 @@ public partial class BeliefRecord : DataRecord
         return S;
      }     
      
-     public override void PerformSearch( TableList m, ArrayList Title, string FieldPrompt, string TableName, 
+     public override void PerformSearch( ISearchCriteria m, ArrayList Title, string FieldPrompt, string TableName, 
         string KeyField, object C, object Prev, object Printer)
      {   
        if (FieldPrompt == null) 
@@ -117,7 +117,7 @@ public partial class BeliefRecord : DataRecord
        if( Db != null )
        {
           RecordSelectCriteria Criteria = new RecordSelectCriteria( true );
-          Criteria.e( StringLookup.a("\n;(?4.\u0018?63?<\u0013>"), RecordFilterOperator.Equal, this.RecordId );
+          Criteria.AddFilter( StringLookup.a("\n;(?4.\u0018?63?<\u0013>"), RecordFilterOperator.Equal, this.RecordId );
 
           foreach( BeliefView C in ((DatabaseContext)Db).a().a().a( Criteria ) )
           {  BeliefView To2 = (BeliefView)base.a( C, StringLookup.a("\n;(?4.\u0018?63?<\u0013>"), H);
@@ -127,13 +127,13 @@ public partial class BeliefRecord : DataRecord
        }
      }
      
-     protected override void DeepSearchHelper( TableList m, string Caption, object FirstLoad, object PreviousLoad )
+     protected override void DeepSearchHelper( ISearchCriteria m, string Caption, object FirstLoad, object PreviousLoad )
      {    
        RecordDatabase Db = this.Database;
        if( Db != null && m.ContinueSearch && Db.IsNotTopSearchableTable( ((DatabaseContext)Db).a().a() ) )
        {
           RecordSelectCriteria Criteria = new RecordSelectCriteria( true );
-          Criteria.e( StringLookup.a("\n;(?4.\u0018?63?<\u0013>"), RecordFilterOperator.Equal, this.RecordId );
+          Criteria.AddFilter( StringLookup.a("\n;(?4.\u0018?63?<\u0013>"), RecordFilterOperator.Equal, this.RecordId );
           ((DatabaseContext)Db).a().a().Search( Criteria, m, Caption, this, FirstLoad, PreviousLoad );
        }
      }
@@ -174,7 +174,7 @@ public partial class BeliefRecord : DataRecord
         if( this.DatabaseTable != null )
         {  
             RecordSelectCriteria c = new RecordSelectCriteria( true );
-            c.e( StringLookup.a("\n;(?4.\u0018?63?<\u0013>"), RecordFilterOperator.Equal, this.BeliefId );
+            c.AddFilter( StringLookup.a("\n;(?4.\u0018?63?<\u0013>"), RecordFilterOperator.Equal, this.BeliefId );
             return this.DatabaseTable.SelectBase( c );
         }
    
@@ -200,16 +200,16 @@ public partial class BeliefRecord : DataRecord
      
      protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
      { RecordSelectCriteria SC = new RecordSelectCriteria(true);
-        SC.e(StringLookup.a("\u001D5;6\u0013>"), RecordFilterOperator.Equal, this.GoalId);
-        SC.e(StringLookup.a("\n;(?4.\u0018?63?<\u0013>"), RecordFilterOperator.Equal, this.ParentBeliefId);
+        SC.AddFilter(StringLookup.a("\u001D5;6\u0013>"), RecordFilterOperator.Equal, this.GoalId);
+        SC.AddFilter(StringLookup.a("\n;(?4.\u0018?63?<\u0013>"), RecordFilterOperator.Equal, this.ParentBeliefId);
         return SC;
      }
 
      protected virtual RecordSelectCriteria GetPrioritizationSelectCriteria(bool  ChildrenIncluded)
      { RecordSelectCriteria SC = new RecordSelectCriteria(true);
-        SC.e(StringLookup.a("\u001D5;6\u0013>"), RecordFilterOperator.Equal, this.GoalId);
+        SC.AddFilter(StringLookup.a("\u001D5;6\u0013>"), RecordFilterOperator.Equal, this.GoalId);
         if( !ChildrenIncluded )
-          SC.e(StringLookup.a("\n;(?4.\u0018?63?<\u0013>"), RecordFilterOperator.Equal, this.ParentBeliefId); 
+          SC.AddFilter(StringLookup.a("\n;(?4.\u0018?63?<\u0013>"), RecordFilterOperator.Equal, this.ParentBeliefId); 
 
         return SC;
      }
@@ -292,7 +292,7 @@ public partial class BeliefRecord : DataRecord
        return new BeliefRecord.BeliefChildren( this );
      }
 
-     [FormattedLinkView(@"Title")]
+     [PropertyMapping(@"Title")]
      public virtual BeliefRecord.BeliefExpansionCombo NameLevelExpansionCombo
      { get { return new BeliefRecord.BeliefExpansionCombo( this ); }
 

@@ -7,7 +7,7 @@ using eflib = Dalriza;
 /// A single benefit.
 /// </summary>
 public partial class Benefit:
-	RecordDetailsForm
+	RecordBase
 {
 	/* ----------------------------- Fields ----------------------------- */
 	private Goal2 masterGoal;
@@ -33,26 +33,26 @@ public partial class Benefit:
 	}
 
 	/* ----------------------------- Returns a row in this table ----------------------------- */
-	public static BenefitRecord FindBenefit(DatabaseContext database, Guid rowId)
+	public static BenefitRecord FindBenefit(DataSetBase database, Guid rowId)
 	{
 		return database.GetBranolioTables().GetBenefitTable().FindById(rowId);
 	}
 
-	public static BenefitRecord[] FindBenefits(DatabaseContext database, eflib.Record.RecordSelectCriteria criteria)
+	public static BenefitRecord[] FindBenefits(DataSetBase database, eflib.Record.RecordSelectCriteria criteria)
 	{
 		return database.GetBranolioTables().GetBenefitTable().FindRows(criteria);
 	}
 
 	public override PropertyInfo GetProperty(string propertyName)
 	{
-		AchieveDatabase database = this.Database;
+		PlannerDatabase database = this.Database;
 
 		return database.GetBranolioTables().GetBenefitTable().GetProperty(propertyName);
 	}
 
 	public override PropertyInfo[] GetProperties(params string[] propertyNames)
 	{
-		AchieveDatabase database = this.Database;
+		PlannerDatabase database = this.Database;
 
 		return database.GetBranolioTables().GetBenefitTable().GetProperties(propertyNames);
 	}
@@ -60,13 +60,13 @@ public partial class Benefit:
 	/* ----------------------------- Common ----------------------------- */
 	public static object GetBenefitIdValue(DataRow row)
 	{
-		object result = row[StringLookup.Get("\u0018?4?<3.\u0013>")];
+		object result = row[StringDecoder.DecodeString("\u0018?4?<3.\u0013>")];
 		return ((result == DBNull.Value) ? null : result);
 	}
 
 	public static object GetBenefitIdValueForVersion(DataRow row, DataRowVersion version)
 	{
-		object result = row[StringLookup.Get("\u0018?4?<3.\u0013>"), version];
+		object result = row[StringDecoder.DecodeString("\u0018?4?<3.\u0013>"), version];
 		return ((result == DBNull.Value) ? null : result);
 	}
 
@@ -98,7 +98,7 @@ public partial class Benefit:
 		DataSet ds = DataSet;
 
 		if (ds!=null) {
-			AchieveDatabase database = (AchieveDatabase)ds.ExtendedProperties[StringLookup.Get("\u001E;.;8;)?")];
+			PlannerDatabase database = (PlannerDatabase)ds.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if (database!=null) 
 				SetDatabaseTable(database.GetBranolioTables().GetBenefitTable());
 		}
@@ -108,8 +108,8 @@ public partial class Benefit:
 	protected virtual eflib.Record.RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
 	{
 		eflib.Record.RecordSelectCriteria relatedRecordCriteria = new eflib.Record.RecordSelectCriteria(true);
-		relatedRecordCriteria.AddCriterion(StringLookup.Get("\u001D5;6\u0013>"), StringLookup.Get("g"), GoalId);
-		relatedRecordCriteria.AddCriterion(StringLookup.Get("\n;(?4.\u0018?4?<3.\u0013>"), StringLookup.Get("g"), ParentBenefitId);
+		relatedRecordCriteria.AddFilter(StringDecoder.DecodeString("\u001D5;6\u0013>"), StringDecoder.DecodeString("g"), GoalId);
+		relatedRecordCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u0018?4?<3.\u0013>"), StringDecoder.DecodeString("g"), ParentBenefitId);
 
 		return relatedRecordCriteria;
 	}
@@ -125,8 +125,8 @@ public partial class Benefit:
 		get { return ParentBenefitId; }
 	}
 
-	[BusyAppointment("Priority")]
-	[TimeChart("Priority")]
+	[PropertyMapping("Priority")]
+	[FieldMapping("Priority")]
 	public virtual int Priority {
 		get {
 			object value = this[2];
@@ -137,8 +137,8 @@ public partial class Benefit:
 		set { this[2] = value; }
 	}
 
-	[TimeChart("Title")]
-	[BusyAppointment("Title")]
+	[FieldMapping("Title")]
+	[PropertyMapping("Title")]
 	public virtual string Title {
 		get {
 			object value = this[3];
@@ -149,8 +149,8 @@ public partial class Benefit:
 		set { this[3] = value; }
 	}
 
-	[TimeChart("Description")]
-	[BusyAppointment("Description")]
+	[FieldMapping("Description")]
+	[PropertyMapping("Description")]
 	public virtual string Description {
 		get {
 			object value = this[4];
@@ -161,8 +161,8 @@ public partial class Benefit:
 		set { this[4] = value; }
 	}
 
-	[TimeChart("IsExpanded")]
-	[BusyAppointment("IsExpanded")]
+	[FieldMapping("IsExpanded")]
+	[PropertyMapping("IsExpanded")]
 	public virtual bool IsExpanded {
 		get {
 			object value = this[6];
@@ -173,8 +173,8 @@ public partial class Benefit:
 		set { this[6] = value; }
 	}
 
-	[BusyAppointment("Received")]
-	[TimeChart("Received")]
+	[PropertyMapping("Received")]
+	[FieldMapping("Received")]
 	public virtual bool Received {
 		get {
 			object value = this[7];
@@ -185,7 +185,7 @@ public partial class Benefit:
 		set { this[7] = value; }
 	}
 
-	[TimeChart("HasDateReceived")]
+	[FieldMapping("HasDateReceived")]
 	public virtual bool HasDateReceived {
 		get { return !(this[8] is DBNull); }
 	}
@@ -199,7 +199,7 @@ public partial class Benefit:
 				masterGoal = null;
 				masterGoalKey = key;
 			}
-			AchieveDatabase database = Database;
+			PlannerDatabase database = Database;
 			if (database!=null) {
 				masterGoal = database.GetBranolioTables().GetGoalTable().FindById(key);
 				masterGoalKey = key;
@@ -217,7 +217,7 @@ public partial class Benefit:
 				masterParentBenefit = null;
 				masterParentBenefitKey = key;
 			}
-			AchieveDatabase database = Database;
+			PlannerDatabase database = Database;
 			if (database!=null) {
 				masterParentBenefit = database.GetBranolioTables().GetBenefitTable().FindById(key);
 				masterParentBenefitKey = key;
@@ -239,7 +239,7 @@ public partial class Benefit:
 		return new BenefitChildren(this);
 	}
 
-	[BusyAppointment("Title")]
+	[PropertyMapping("Title")]
 	public virtual BenefitNameLevelItem NameLevelExpansionCombo {
 		get { return new BenefitNameLevelItem(this); }
 		set {
@@ -267,8 +267,8 @@ public partial class Benefit:
 		set { this.ParentCollection = value; }
 	}
 
-	public virtual AchieveDatabase Database {
-		get { return (AchieveDatabase)DatabaseBase; }
+	public virtual PlannerDatabase Database {
+		get { return (PlannerDatabase)DatabaseBase; }
 	}
 
 	public override IRecordPrioritizer RecordPrioritizer {
@@ -317,7 +317,7 @@ public partial class Benefit:
 	public partial class BenefitChildren:
 		RecordEditorForm
 	{
-		private AchieveDatabase database;
+		private PlannerDatabase database;
 		private Benefit owner;
 		private eflib.Record.RecordSelectCriteria ownerCriteria;
 
@@ -326,7 +326,7 @@ public partial class Benefit:
 			database = owner.Database;
 			this.owner = owner;
 			ownerCriteria = new eflib.Record.RecordSelectCriteria(true);
-			ownerCriteria.AddCriterion(StringLookup.Get("\n;(?4.\u0018?4?<3.\u0013>"), StringLookup.Get("g"), this.owner.RecordId);
+			ownerCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u0018?4?<3.\u0013>"), StringDecoder.DecodeString("g"), this.owner.RecordId);
 		}
 
 		public BenefitRecord[] FindRelatedBenefitChildren(eflib.Record.RecordSelectCriteria criteria)
@@ -361,21 +361,10 @@ public partial class Benefit:
 /// <summary>
 /// A single benefit record.
 /// </summary>
-public class BenefitRecord:
+public partial class BenefitRecord:
 	Benefit
 {
-	/* ----------------------------- Constructors ----------------------------- */
-	public BenefitRecord(AchieveDatabase database):
-		base(database)
-	{
-		this.InitializeComponent();
-	}
 
-	public BenefitRecord(BenefitRecord congener):
-		base(congener)
-	{
-		this.InitializeComponent();
-	}
 
 	public BenefitRecord(DataRowView row):
 		base(row)
@@ -383,10 +372,6 @@ public class BenefitRecord:
 		this.InitializeComponent();
 	}
 
-	protected BenefitRecord(DataRow row):
-		base(row)
-	{
-	}
 
 	/// <summary>
 	/// Intialize the new BenefitRecord.

@@ -9,7 +9,7 @@ public class BenefitCollection:
 	FileItemRecord
 {
 	/* ----------------------------- Fields ----------------------------- */
-	private AchieveDatabase database;
+	private PlannerDatabase database;
 	private object defaultGoalId;
 	private object defaultParentBenefitId;
 
@@ -26,7 +26,7 @@ public class BenefitCollection:
 	/// <param name="recordSelectCriteria">
 	/// The criteria used to select which records should be displayed.
 	/// </param>
-	public BenefitCollection(AchieveDatabase database, eflib.Record.RecordSelectCriteria recordSelectCriteria)
+	public BenefitCollection(PlannerDatabase database, eflib.Record.RecordSelectCriteria recordSelectCriteria)
 	{
 		database.GetBranolioTables().GetBenefitTable().AssociateControl(this, recordSelectCriteria);
 		Initialize();
@@ -38,7 +38,7 @@ public class BenefitCollection:
 
 		if (goalId != null) {
 			eflib.Record.RecordSelectCriteria newSelectCriteria = new eflib.Record.RecordSelectCriteria("", true);
-			newSelectCriteria.AddCriterion(StringLookup.Get("\u001D5;6\u0013>"), StringLookup.Get("g"), goalId);
+			newSelectCriteria.AddFilter(StringDecoder.DecodeString("\u001D5;6\u0013>"), StringDecoder.DecodeString("g"), goalId);
 			this.AddSelectCriteria(newSelectCriteria);
 		}
 
@@ -52,7 +52,7 @@ public class BenefitCollection:
 
 		if (parentBenefitId != null) {
 			eflib.Record.RecordSelectCriteria newSelectCriteria = new eflib.Record.RecordSelectCriteria("", true);
-			newSelectCriteria.AddCriterion(StringLookup.Get("\n;(?4.\u0018?4?<3.\u0013>"), StringLookup.Get("g"), parentBenefitId);
+			newSelectCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u0018?4?<3.\u0013>"), StringDecoder.DecodeString("g"), parentBenefitId);
 			this.AddSelectCriteria(newSelectCriteria);
 		}
 
@@ -63,7 +63,7 @@ public class BenefitCollection:
 	/* ----------------------------- BaseForm (overrides) ----------------------------- */
 	public override System.String GetNameLevelExpansionColumn()
 	{
-		return StringLookup.Get("\u000E3.6?");
+		return StringDecoder.DecodeString("\u000E3.6?");
 	}
 
 	/* ----------------------------- DataGrid2Form (overrides) ----------------------------- */
@@ -108,7 +108,7 @@ public class BenefitCollection:
 	/// <remarks>
 	/// <para>This member stores the database in which this form's records are stored.</para>
 	/// </remarks>
-	public virtual AchieveDatabase Database {
+	public virtual PlannerDatabase Database {
 		get { return database; }
 		set { database = value; }
 	}

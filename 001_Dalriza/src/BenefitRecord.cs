@@ -5,19 +5,19 @@ using System.Data;
 using Dalriza;
 using Dalriza.Record;
 
-public partial class BenefitRecord : DataRecord
-   { public BenefitRecord( DatabaseContext S )
+public partial class BenefitRecord
+   { public BenefitRecord( DataSetBase S )
      { S.a().a().a( this );
        if( !RecordBase.a( BenefitId ) )
          BenefitId = Guid.NewGuid();
      }
      
      public BenefitRecord( BenefitRecord T )
-     {   RecordDatabase Db = T.Database;
+     {   PlannerDatabase Db = T.Database;
          if( Db == null )
-           throw new ArgumentException( StringLookup.a(@"") );
+           throw new ArgumentException( StringDecoder.DecodeString(@"") );
 
-         ((DatabaseContext)Db).a().a().a( T, this );
+         ((DataSetBase)Db).a().a().a( T, this );
 
          if( !RecordBase.a( BenefitId ) )
             BenefitId = Guid.NewGuid();
@@ -48,7 +48,7 @@ public partial class BenefitRecord : DataRecord
         return S;
      }     
      
-     public override void PerformSearch( TableList m, ArrayList Title, string FieldPrompt, string TableName, 
+     public override void PerformSearch( ISearchCriteria m, ArrayList Title, string FieldPrompt, string TableName, 
         string KeyField, object C, object Prev, object Printer)
      {   
        if (FieldPrompt == null) 
@@ -77,19 +77,19 @@ public partial class BenefitRecord : DataRecord
          base.RestoreParentState( C );
      }
      
-     public static new BenefitView FindBenefitById( DatabaseContext S, Guid Key )
+     public static new BenefitView FindBenefitById( DataSetBase S, Guid Key )
      {
         return S.a().a().a( (object)Key );
      }
 
-     public static new System.Collections.ArrayList FindBenefits( DatabaseContext S, RecordSelectCriteria Criteria )
+     public static new System.Collections.ArrayList FindBenefits( DataSetBase S, RecordSelectCriteria Criteria )
      {
         return S.a().a().a( Criteria );
      }
 
     public static new object GetBenefitDataValue( DataRow T )
     {
-      object X = T[ StringLookup.a("\u0018?4?<3.\u0013>") ];
+      object X = T[ StringDecoder.DecodeString("\u0018?4?<3.\u0013>") ];
       if (X is System.DBNull)
         return null;
 
@@ -98,7 +98,7 @@ public partial class BenefitRecord : DataRecord
     
     public static new object GetBenefitDataValueForVersion( DataRow T, DataRowVersion Version )
     {
-      object X = T[ StringLookup.a("\u0018?4?<3.\u0013>"), Version ];
+      object X = T[ StringDecoder.DecodeString("\u0018?4?<3.\u0013>"), Version ];
 
       if( X is System.DBNull )
         return null;
@@ -113,28 +113,28 @@ public partial class BenefitRecord : DataRecord
     
     private void CopyDeepHelper( BenefitView To, Hashtable H)
     {
-       RecordDatabase Db = this.Database;
+       PlannerDatabase Db = this.Database;
        if( Db != null )
        {
           RecordSelectCriteria Criteria = new RecordSelectCriteria( true );
-          Criteria.e( StringLookup.a("\n;(?4.\u0018?4?<3.\u0013>"), RecordFilterOperator.Equal, this.RecordId );
+          Criteria.AddFilter( StringDecoder.DecodeString("\n;(?4.\u0018?4?<3.\u0013>"), RecordFilterOperator.Equal, this.RecordId );
 
-          foreach( BenefitView C in ((DatabaseContext)Db).a().a().a( Criteria ) )
-          {  BenefitView To2 = (BenefitView)base.a( C, StringLookup.a("\n;(?4.\u0018?4?<3.\u0013>"), H);
+          foreach( BenefitView C in ((DataSetBase)Db).a().a().a( Criteria ) )
+          {  BenefitView To2 = (BenefitView)base.a( C, StringDecoder.DecodeString("\n;(?4.\u0018?4?<3.\u0013>"), H);
              if( To2 != null )
                 To2.MasterParentBenefit = To;
           }
        }
      }
      
-     protected override void DeepSearchHelper( TableList m, string Caption, object FirstLoad, object PreviousLoad )
+     protected override void DeepSearchHelper( ISearchCriteria m, string Caption, object FirstLoad, object PreviousLoad )
      {    
-       RecordDatabase Db = this.Database;
-       if( Db != null && m.ContinueSearch && Db.IsNotTopSearchableTable( ((DatabaseContext)Db).a().a() ) )
+       PlannerDatabase Db = this.Database;
+       if( Db != null && m.ContinueSearch && Db.IsNotTopSearchableTable( ((DataSetBase)Db).a().a() ) )
        {
           RecordSelectCriteria Criteria = new RecordSelectCriteria( true );
-          Criteria.e( StringLookup.a("\n;(?4.\u0018?4?<3.\u0013>"), RecordFilterOperator.Equal, this.RecordId );
-          ((DatabaseContext)Db).a().a().Search( Criteria, m, Caption, this, FirstLoad, PreviousLoad );
+          Criteria.AddFilter( StringDecoder.DecodeString("\n;(?4.\u0018?4?<3.\u0013>"), RecordFilterOperator.Equal, this.RecordId );
+          ((DataSetBase)Db).a().a().Search( Criteria, m, Caption, this, FirstLoad, PreviousLoad );
        }
      }
 
@@ -179,7 +179,7 @@ public partial class BenefitRecord : DataRecord
         if( this.DatabaseTable != null )
         {  
             RecordSelectCriteria c = new RecordSelectCriteria( true );
-            c.e( StringLookup.a("\n;(?4.\u0018?4?<3.\u0013>"), RecordFilterOperator.Equal, this.BenefitId );
+            c.AddFilter( StringDecoder.DecodeString("\n;(?4.\u0018?4?<3.\u0013>"), RecordFilterOperator.Equal, this.BenefitId );
             return this.DatabaseTable.SelectBase( c );
         }
    
@@ -190,9 +190,9 @@ public partial class BenefitRecord : DataRecord
      { DataSet S = this.DataSet;
 
        if( S != null)
-       { RecordDatabase E = (RecordDatabase)S.ExtendedProperties[ StringLookup.a("\u001E;.;8;)?") ];
+       { PlannerDatabase E = (PlannerDatabase)S.ExtendedProperties[ StringDecoder.DecodeString("\u001E;.;8;)?") ];
          if( E != null)
-            this.SetDatabaseTable( ((DatabaseContext)E).a().a() );
+            this.SetDatabaseTable( ((DataSetBase)E).a().a() );
        }
      }
 
@@ -205,18 +205,18 @@ public partial class BenefitRecord : DataRecord
      
      protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
      { RecordSelectCriteria SC = new RecordSelectCriteria(true);
-        SC.e(StringLookup.a("\u001D5;6\u0013>"), RecordFilterOperator.Equal, this.GoalId);
-        SC.e(StringLookup.a("\n;(?4.\u0018?4?<3.\u0013>"), RecordFilterOperator.Equal, this.ParentBenefitId);
+        SC.AddFilter(StringDecoder.DecodeString("\u001D5;6\u0013>"), RecordFilterOperator.Equal, this.GoalId);
+        SC.AddFilter(StringDecoder.DecodeString("\n;(?4.\u0018?4?<3.\u0013>"), RecordFilterOperator.Equal, this.ParentBenefitId);
         return SC;
      }
 
      protected virtual RecordSelectCriteria GetPrioritizationSelectCriteria(bool  ChildrenIncluded)
      { RecordSelectCriteria SC = new RecordSelectCriteria(true);
-        SC.e(StringLookup.a("\u001D5;6\u0013>"), RecordFilterOperator.Equal, this.GoalId);
+        SC.AddFilter(StringDecoder.DecodeString("\u001D5;6\u0013>"), RecordFilterOperator.Equal, this.GoalId);
         if( !ChildrenIncluded )
-          SC.e(StringLookup.a("\n;(?4.\u0018?4?<3.\u0013>"), RecordFilterOperator.Equal, this.ParentBenefitId); 
+          SC.AddFilter(StringDecoder.DecodeString("\n;(?4.\u0018?4?<3.\u0013>"), RecordFilterOperator.Equal, this.ParentBenefitId); 
 
-        SC.d(StringLookup.a("\u0008?9?3,?>"), RecordFilterOperator.Equal, false );
+        SC.AddFilter(StringDecoder.DecodeString("\u0008?9?3,?>"), RecordFilterOperator.Equal, false );
         return SC;
      }
      
@@ -228,7 +228,7 @@ public partial class BenefitRecord : DataRecord
             if( Collection != null )
                T = Collection.GetParentRecord( this );
 
-            DatabaseContext D = this.Database;
+            DataSetBase D = this.Database;
             if( T == null && D != null )
                T = D.a().a().a( this.ParentId );
          }
@@ -257,9 +257,9 @@ public partial class BenefitRecord : DataRecord
             cachedMasterGoal = null;
             cachedMasterGoalKey = N;
          }
-         RecordDatabase D = this.Database;
+         PlannerDatabase D = this.Database;
          if( D != null )
-         {  cachedMasterGoal = ((DatabaseContext)D).a().a().a( N );
+         {  cachedMasterGoal = ((DataSetBase)D).a().a().a( N );
             cachedMasterGoalKey = N;
          }   
          return cachedMasterGoal;
@@ -276,9 +276,9 @@ public partial class BenefitRecord : DataRecord
             cachedMasterParentBenefit = null;
             cachedMasterParentBenefitKey = N;
          }
-         RecordDatabase D = this.Database;
+         PlannerDatabase D = this.Database;
          if( D != null)
-         {  cachedMasterParentBenefit = ((DatabaseContext)D).a().a().a( N );
+         {  cachedMasterParentBenefit = ((DataSetBase)D).a().a().a( N );
             cachedMasterParentBenefitKey = N;
          }
          return cachedMasterParentBenefit;
@@ -298,7 +298,7 @@ public partial class BenefitRecord : DataRecord
        return new BenefitRecord.BenefitChildren( this );
      }
 
-     [FormattedLinkView(@"Title")]
+     [PropertyMapping(@"Title")]
      public virtual BenefitRecord.BenefitExpansionCombo NameLevelExpansionCombo
      { get { return new BenefitRecord.BenefitExpansionCombo( this ); }
 
@@ -336,9 +336,9 @@ public partial class BenefitRecord : DataRecord
       }
     }
 
-    public virtual RecordDatabase Database
+    public virtual PlannerDatabase Database
     { get 
-      { return (RecordDatabase)this.DatabaseBase; }
+      { return (PlannerDatabase)this.DatabaseBase; }
     }
 
     public override TimeChart RecordPrioritizer
@@ -352,7 +352,7 @@ public partial class BenefitRecord : DataRecord
      {
         get
         {
-            return StringLookup.a( @"" );
+            return StringDecoder.DecodeString( @"" );
         }
      }
      

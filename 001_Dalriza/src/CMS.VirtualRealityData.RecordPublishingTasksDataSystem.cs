@@ -7,7 +7,7 @@ using Dalriza.Data;
 /// <summary>
 /// Adds no members of its own; all behaviour is inherited from TeamRoleFilter.
 /// </summary>
-public class FilteredRecordCollection : TeamRoleFilter
+public class FilteredRecordCollection : RecordCollectionBase
 {
 
     public FilteredRecordCollection( AchieveDatabase database, Dalriza.Record.RecordSelectCriteria criteria ) : base( database, criteria )

@@ -70,8 +70,8 @@ public partial class CalendarForm : MainForm3.ParentFormAccessor, ICommandRouter
         form.Activate();
     }
 
-    [ContactDiscussion(4294977299L)]
-    [ContactDiscussion(4294977298L)]
+    [CommandId(4294977299L)]
+    [CommandId(4294977298L)]
     protected virtual void EditCutCopyUIH(ContactDiscussionBase item)
     {
         if(item.PropertySet != null)
@@ -81,7 +81,7 @@ public partial class CalendarForm : MainForm3.ParentFormAccessor, ICommandRouter
         }
     }
 
-    [ContactDiscussion(4294977300L)]
+    [CommandId(4294977300L)]
     protected virtual void EditPasteUIH(ContactDiscussionBase item)
     {
         if(item.PropertySet != null)
@@ -98,8 +98,8 @@ public partial class CalendarForm : MainForm3.ParentFormAccessor, ICommandRouter
         }
     }
 
-    [ContactDiscussion(15006L)]
-    [ContactDiscussion(4294977302L)]
+    [CommandId(15006L)]
+    [CommandId(4294977302L)]
     protected virtual void EditDeleteUIH(ContactDiscussionBase item)
     {
         if(item.PropertySet != null)
@@ -109,7 +109,7 @@ public partial class CalendarForm : MainForm3.ParentFormAccessor, ICommandRouter
         }
     }
 
-    [ContactDiscussion(1L)]
+    [CommandId(1L)]
     protected virtual void FileOpenSelectedItemUIH(ContactDiscussionBase item)
     {
         if(item.PropertySet != null)
@@ -119,7 +119,7 @@ public partial class CalendarForm : MainForm3.ParentFormAccessor, ICommandRouter
         }
     }
 
-    [ContactDiscussion(15001L)]
+    [CommandId(15001L)]
     protected virtual void AppointmentIsMVPUIH(ContactDiscussionBase item )
     {
         if(item.PropertySet != null)
@@ -139,12 +139,12 @@ public partial class CalendarForm : MainForm3.ParentFormAccessor, ICommandRouter
         }
     }
 
-    [ContactDiscussion(20004L)]
-    [ContactDiscussion(20005L)]
-    [ContactDiscussion(20001L)]
-    [ContactDiscussion(20000L)]
-    [ContactDiscussion(20002L)]
-    [ContactDiscussion(20003L)]
+    [CommandId(20004L)]
+    [CommandId(20005L)]
+    [CommandId(20001L)]
+    [CommandId(20000L)]
+    [CommandId(20002L)]
+    [CommandId(20003L)]
     protected virtual void TimeDisplayIncrementUIH(ContactDiscussionBase item)
     {
         if(item.PropertySet != null)
@@ -181,10 +181,10 @@ public partial class CalendarForm : MainForm3.ParentFormAccessor, ICommandRouter
         }
     }
 
-    [ContactDiscussion(15002L)]
-    [ContactDiscussion(15005L)]
-    [ContactDiscussion(15004L)]
-    [ContactDiscussion(15003L)]
+    [CommandId(15002L)]
+    [CommandId(15005L)]
+    [CommandId(15004L)]
+    [CommandId(15003L)]
     protected virtual void ShowTimeAsUIH(ContactDiscussionBase item)
     {
         if(item.PropertySet != null)

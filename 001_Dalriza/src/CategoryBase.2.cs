@@ -3,46 +3,42 @@ using System.Data;
 using System.Data.SqlTypes;
 using Dalriza.Record;
 
-public partial class CategoryBase : RecordDetailsForm
+public partial class CategoryBase
 {
 	public class CategoryPlaceholder
 	{
 	}
-	public static Category FindCategory(DatabaseContext context, System.Guid id)
-	{
-		return context.a().a().a(id);
-	}
-	public static Category[] FindCategories(DatabaseContext context, RecordSelectCriteria criteria)
+	public static Category[] FindCategories(DataSetBase context, RecordSelectCriteria criteria)
 	{
 		return context.a().a().a(criteria);
 	}
 	public override System.Reflection.PropertyInfo GetProperty(string name)
 	{
-		AchieveDatabase database = this.Database;
-		return ((DatabaseContext)database).a().a().a(name);
+		PlannerDatabase database = this.Database;
+		return ((DataSetBase)database).a().a().a(name);
 	}
 	public override System.Reflection.PropertyInfo[] GetProperties(params string[] names)
 	{
-		AchieveDatabase database = this.Database;
-		return ((DatabaseContext)database).a().a().a(names);
+		PlannerDatabase database = this.Database;
+		return ((DataSetBase)database).a().a().a(names);
 	}
 	public static object GetCategoryColumnValue(DataRow row)
 	{
-		object value = row[StringLookup.a("\x0019;.?=5(#\x0013>")];
+		object value = row[StringDecoder.DecodeString("\x0019;.?=5(#\x0013>")];
 		if ((System.Object)value is System.DBNull)
 			return null;
 		return value;
 	}
 	public static object GetCategoryColumnVersionValue(DataRow row, DataRowVersion version)
 	{
-		object value = row[StringLookup.a("\x0019;.?=5(#\x0013>"), version];
+		object value = row[StringDecoder.DecodeString("\x0019;.?=5(#\x0013>"), version];
 		if ((System.Object)value is System.DBNull)
 			return null;
 		return value;
 	}
 	public class CategoryResultAreaCollection : RecordEditorForm
 	{
-		private AchieveDatabase database;
+		private PlannerDatabase database;
 		private CategoryBase owner;
 		private RecordSelectCriteria ownerCriteria;
 		public CategoryResultAreaCollection(CategoryBase category)
@@ -50,13 +46,13 @@ public partial class CategoryBase : RecordDetailsForm
 			database = category.Database;
 			owner = category;
 			ownerCriteria = new RecordSelectCriteria(true);
-			ownerCriteria.e(StringLookup.a("\x0019;.?=5(#\x0013>"), StringLookup.a("g"), owner.RecordId);
+			ownerCriteria.AddFilter(StringDecoder.DecodeString("\x0019;.?=5(#\x0013>"), StringDecoder.DecodeString("g"), owner.RecordId);
 		}
 		public ResultArea[] SelectResultAreas(RecordSelectCriteria criteria)
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
-			combined.j(criteria);
-			combined.j(ownerCriteria);
+			combined.AddCriteria(criteria);
+			combined.AddCriteria(ownerCriteria);
 			return database.a().a().a(combined);
 		}
 		public void RemoveResultArea(ResultArea resultArea)
@@ -76,8 +72,8 @@ public partial class CategoryBase : RecordDetailsForm
 			this.InvalidateCache();
 		}
 	}
-	[TimeChart("Name")]
-	[BusyAppointment("Name")]
+	[FieldMapping("Name")]
+	[PropertyMapping("Name")]
 	public virtual string Name
 	{
 		get
@@ -92,8 +88,8 @@ public partial class CategoryBase : RecordDetailsForm
 			this[1] = value;
 		}
 	}
-	[TimeChart("DefaultResourceId")]
-	[BusyAppointment("DefaultResourceId")]
+	[FieldMapping("DefaultResourceId")]
+	[PropertyMapping("DefaultResourceId")]
 	public virtual System.Guid DefaultResourceId
 	{
 		get
@@ -112,32 +108,15 @@ public partial class CategoryBase : RecordDetailsForm
 				this[2] = value;
 		}
 	}
-	public virtual CategoryBase.CategoryResultAreaCollection ResultAreas
-	{
-		get
-		{
-			if (this.resultAreasCollection == null)
-				this.resultAreasCollection = this.CreateResultAreasCollection();
-			return this.resultAreasCollection;
-		}
-	}
-	protected virtual CategoryBase.CategoryResultAreaCollection CreateResultAreasCollection()
-	{
-		return new CategoryResultAreaCollection(this);
-	}
 	protected override void InitializeDatabaseTable()
 	{
 		DataSet dataSet = this.DataSet;
 		if (dataSet != null)
 		{
-			AchieveDatabase database = (AchieveDatabase)dataSet.ExtendedProperties[StringLookup.a("\x001E;.;8;)?")];
+			PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringDecoder.DecodeString("\x001E;.;8;)?")];
 			if (database != null)
-				this.SetDatabaseTable(((DatabaseContext)database).a().a());
+				this.SetDatabaseTable(((DataSetBase)database).a().a());
 		}
-	}
-	public override void PerformMergeConsistencyCheck()
-	{
-		base.PerformMergeConsistencyCheck();
 	}
 	[RecurringCalendarEvent("RecordId")]
 	public override object RecordId
@@ -173,11 +152,11 @@ public partial class CategoryBase : RecordDetailsForm
 			this.ParentCollection = value;
 		}
 	}
-	public virtual AchieveDatabase Database
+	public virtual PlannerDatabase Database
 	{
 		get
 		{
-			return (AchieveDatabase)this.DatabaseBase;
+			return (PlannerDatabase)this.DatabaseBase;
 		}
 	}
 }

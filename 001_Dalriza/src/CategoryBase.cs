@@ -6,11 +6,11 @@ using System.Data.OleDb;
 using System.ComponentModel;
 using Dalriza.Record;
 
-public partial class CategoryBase : DataRecord
+public partial class CategoryBase : RecordBase
 {
 	//The default constructor adds the record to its table and makes sure it has a CategoryId
 	//so that the record is sufficiently initialized for insertion into the database.
-	public CategoryBase(DatabaseContext database)
+	public CategoryBase(DataSetBase database)
 	{
 		database.GetTableAccessor().GetCategoryTable().AddRecordToCollection(this);
 		if (!RecordBase.IsSet(CategoryId))
@@ -20,13 +20,13 @@ public partial class CategoryBase : DataRecord
 	//The copy constructor makes a copy of the record for duplication purposes.
 	public CategoryBase(CategoryBase category)
 	{
-		RecordDatabase database = (RecordDatabase) category.Database;
+		PlannerDatabase database = (PlannerDatabase) category.Database;
 		if (database != null) {
 			database.GetTableAccessor().GetCategoryTable().DuplicateRecord(category, this);
 			if (!RecordBase.IsSet(CategoryId))
 			CategoryId = Guid.NewGuid();
 		} else
-			throw new ArgumentException(StringLookup.GetString("a;ul\xe008twizgyC\xb070g"));
+			throw new ArgumentException(StringDecoder.DecodeString("a;ul\xe008twizgyC\xb070g"));
 	}
 
 	//The DataRow constructor must accomodate the normal methods of DataSet population.
@@ -51,7 +51,7 @@ public partial class CategoryBase : DataRecord
 		return return_value;
 	}
 
-	public override void PerformSearch(TableList search_handler, ArrayList work_area, string prefix, string parent_prefix, string expand_context, object root_record, object parent_record, object passback)
+	public override void PerformSearch(ISearchCriteria search_handler, ArrayList work_area, string prefix, string parent_prefix, string expand_context, object root_record, object parent_record, object passback)
 	{
 		if (prefix == null) {
 			prefix = RecordDisplayName;
@@ -64,19 +64,19 @@ public partial class CategoryBase : DataRecord
 		base.PerformSearch(search_handler, work_area, prefix, parent_prefix, expand_context, root_record, parent_record, passback);
 	}
 
-	public static Category FindCategory(DatabaseContext database, Guid id)
+	public static Category FindCategory(DataSetBase database, Guid id)
 	{
 		return database.GetTableAccessor().GetCategoryTable().LoadRecord(id);
 	}
 
-	public static ArrayList SelectCategories(DatabaseContext database, RecordSelectCriteria criteria)
+	public static ArrayList SelectCategories(DataSetBase database, RecordSelectCriteria criteria)
 	{
 		return database.GetTableAccessor().GetCategoryTable().Load(criteria);
 	}
 
 	public static object GetColumnValue(DataRow record)
 	{
-		object return_value = record[StringLookup.GetString("\u0019;.?=5(#\u0013>")];
+		object return_value = record[StringDecoder.DecodeString("\u0019;.?=5(#\u0013>")];
 		if (return_value is DBNull)
 			return null;
 		return return_value;
@@ -84,7 +84,7 @@ public partial class CategoryBase : DataRecord
 
 	public static object GetVersionedColumnValue(DataRow record, DataRowVersion version)
 	{
-		object return_value = record[StringLookup.GetString("\u0019;.?=5(#\u0013>"), version];
+		object return_value = record[StringDecoder.DecodeString("\u0019;.?=5(#\u0013>"), version];
 		if (return_value is DBNull)
 			return null;
 		return return_value;
@@ -97,23 +97,14 @@ public partial class CategoryBase : DataRecord
 
 	private void FinishCopyDeep(Category new_record, Hashtable duplicate_hash_table)
 	{
-		RecordDatabase database = Database;
+		PlannerDatabase database = Database;
 	}
 
-	protected override void DeepSearchHelper(TableList search_handler, string parent_prefix, object root_record, object parent_record)
+	protected override void DeepSearchHelper(ISearchCriteria search_handler, string parent_prefix, object root_record, object parent_record)
 	{
-		RecordDatabase database = Database;
+		PlannerDatabase database = Database;
 	}
 
-	protected override void InitializeDatabaseTable()
-	{
-		DataSet data_set = DataSet;
-		if (data_set != null) {
-			RecordDatabase database = (RecordDatabase) data_set.ExtendedProperties[StringLookup.GetString("\u001E;.;8;)?")];
-			if (database != null)
-				SetDatabaseTable(database.GetTableAccessor().GetCategoryTable());
-		}
-	}
 
 	private ResultAreasCollection m_result_areas = null;
 
@@ -132,33 +123,18 @@ public partial class CategoryBase : DataRecord
 		return new ResultAreasCollection(this);
 	}
 
-	public override int RecordType
-	{
-		get {
-			return RecordTypeCode();
-		}
-	}
 
 	[System.Runtime.CompilerServices.SpecialName]
 	public static int RecordTypeCode() {
 		return 27;
 	}
 
-	public virtual CategoryCollection Collection
-	{
-		get { return(CategoryCollection) ParentCollection; }
-		set { ParentCollection = value; }
-	}
 
-	public virtual RecordDatabase Database
-	{
-		get { return(RecordDatabase) DatabaseBase; }
-	}
 
 	public override string RecordTypeDisplayName
 	{
 		get {
-			return StringLookup.GetString("\u0008?)/6.z\u001B(?;z\u0019;.?=5(#");
+			return StringDecoder.DecodeString("\u0008?)/6.z\u001B(?;z\u0019;.?=5(#");
 		}
 	}
 

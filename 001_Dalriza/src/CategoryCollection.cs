@@ -5,7 +5,7 @@ using Dalriza.Record;
 /// <summary>
 /// Adds no members; all selection behaviour comes from RecordSelectorBase5.
 /// </summary>
-public class CategoryCollection : RecordSelectorBase5 
+public class CategoryCollection : RecordCollectionBase 
 {
   /// <summary>
   /// Constructor

@@ -1,4 +1,4 @@
-public class CategoryRecordCollection : QueryBase { 
+public class CategoryRecordCollection : RecordCollectionBase { 
   /// <summary>
   /// Passes database and criteria unchanged; any selection and loading comes from QueryBase.
   /// </summary>

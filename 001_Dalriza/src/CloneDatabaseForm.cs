@@ -43,7 +43,7 @@ public class CloneDatabaseForm : WizardForm2
 
 	protected override void UpdateCaption()
 	{
-		string strCaption = string.Format(StringDecoder.DecodeString("!j'"), TextFormatter.GetText(StringDecoder.DecodeString(""), StringDecoder.DecodeString("\u000E;)1z\u0019;*./(?z\r3 ;(>")));
+		string strCaption = string.Format(StringDecoder.DecodeString("!j'"), TextFormatter.Format(StringDecoder.DecodeString(""), StringDecoder.DecodeString("\u000E;)1z\u0019;*./(?z\r3 ;(>")));
 		this.Text = strCaption;
 		base.UpdateCaption();
 	}

@@ -3,7 +3,7 @@ using Dalriza.Record;
 /// <summary>
 /// Declares no members, so every behaviour comes from CommandOwner unchanged.
 /// </summary>
-public class CommandRouter : CommandOwner
+public class CommandRouter : RecordCollectionBase
 {
 
 	public CommandRouter( AchieveDatabase oDatabase, RecordSelectCriteria oRecordSelectCriteria ) : base( oDatabase, oRecordSelectCriteria ) {}

@@ -6,11 +6,11 @@ using Dalriza.Achieve.CRM;
 
 #region Contact Derived Record
 
-public partial class Contact : DataRecord
+public partial class Contact
 {
 	#region Constructors
 
-	public Contact( DatabaseContext database )
+	public Contact( DataSetBase database )
 	{
 		cachedMasterParentContact = null;
 		database.Tables.Contact.InvokeDefaultsFor( this );
@@ -23,7 +23,7 @@ public partial class Contact : DataRecord
 	public Contact( Contact sourceRecord )
 	{
 		cachedMasterParentContact = null;
-		RecordDatabase sourceDatabase = sourceRecord.Database;
+		PlannerDatabase sourceDatabase = sourceRecord.Database;
 		if( sourceDatabase == null )
 		{
 			throw new ArgumentException( "A record must be attached to a table before copies can be made." );
@@ -69,7 +69,7 @@ public partial class Contact : DataRecord
 		return temp;
 	}
 
-	public override void PerformSearch( TableList searchRequest, ArrayList searchList, string description, string type, string keyword, object contextObject, object strongObject, object activeObject )
+	public override void PerformSearch( ISearchCriteria searchRequest, ArrayList searchList, string description, string type, string keyword, object contextObject, object strongObject, object activeObject )
 	{
 		if( null == description )
 		{
@@ -93,25 +93,21 @@ public partial class Contact : DataRecord
 
 	#region Instance Methods (Public)
 
-	static public PersonContact GetContactById( DatabaseContext database, Guid recordId )
-	{
-		return database.Tables.Contact.SelectByPrimaryKey( recordId );
-	}
 
-	static public ArrayList SelectContacts( DatabaseContext database, RecordSelectCriteria selectCriteria )
+	static public ArrayList SelectContacts( DataSetBase database, RecordSelectCriteria selectCriteria )
 	{
 		return database.Tables.Contact.SelectBase( selectCriteria );
 	}
 
 	static public object GetValueOrNull( DataRow resultRow )
 	{
-		object temporaryValue = resultRow[ StringLookup.Get( "\u001954.;9.\u0013>" ) ];
+		object temporaryValue = resultRow[ StringDecoder.DecodeString( "\u001954.;9.\u0013>" ) ];
 		return temporaryValue is DBNull ? null : temporaryValue;
 	}
 
 	static public object GetValueOrNullForVersion( DataRow resultRow, DataRowVersion desiredVersion )
 	{
-		object temporaryValue = resultRow[ StringLookup.Get( "\u001954.;9.\u0013>" ), desiredVersion ];
+		object temporaryValue = resultRow[ StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), desiredVersion ];
 		return temporaryValue is DBNull ? null : temporaryValue;
 	}
 
@@ -126,17 +122,17 @@ public partial class Contact : DataRecord
 
 	void CopyDeepHelper( PersonContact copy, Hashtable equivalences )
 	{
-		RecordDatabase masterDatabase = Database;
+		PlannerDatabase masterDatabase = Database;
 		if( masterDatabase != null )
 		{
 			RecordSelectCriteria selector;
 
 			// ProjectResource.Contact Foreign Key Resolution
 			selector = new RecordSelectCriteria( true );
-			selector.Comparison( StringLookup.Get( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equals, RecordId );
+			selector.AddFilter( StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
 			foreach( ProjectResource currentProjectResource in masterDatabase.Tables.ProjectResource.SelectBase( selector ) )
 			{
-				ProjectResource Copy_currentProjectResource = (ProjectResource) SelectByPrimaryKey_Existing( currentProjectResource, StringLookup.Get( "\u001954.;9.\u0013>" ), equivalences );
+				ProjectResource Copy_currentProjectResource = (ProjectResource) SelectByPrimaryKey_Existing( currentProjectResource, StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), equivalences );
 				if( null != Copy_currentProjectResource )
 				{
 					Copy_currentProjectResource.Contact = copy;
@@ -145,10 +141,10 @@ public partial class Contact : DataRecord
 
 			// Contact.MasterParentContact Foreign Key Resolution
 			selector = new RecordSelectCriteria( true );
-			selector.Comparison( StringLookup.Get( "\n;(?4.\u001954.;9.\u0013>" ), RecordFilterOperator.Equals, RecordId );
+			selector.AddFilter( StringDecoder.DecodeString( "\n;(?4.\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
 			foreach( PersonContact currentChildContact in masterDatabase.Tables.Contact.SelectBase( selector ) )
 			{
-				PersonContact Copy_currentChildContact = (PersonContact) SelectByPrimaryKey_Existing( currentChildContact, StringLookup.Get( "\n;(?4.\u001954.;9.\u0013>" ), equivalences );
+				PersonContact Copy_currentChildContact = (PersonContact) SelectByPrimaryKey_Existing( currentChildContact, StringDecoder.DecodeString( "\n;(?4.\u001954.;9.\u0013>" ), equivalences );
 				if( null != Copy_currentChildContact )
 				{
 					Copy_currentChildContact.MasterParentContact = copy;
@@ -157,10 +153,10 @@ public partial class Contact : DataRecord
 
 			// ContactAddress.Contact Foreign Key Resolution
 			selector = new RecordSelectCriteria( true );
-			selector.Comparison( StringLookup.Get( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equals, RecordId );
+			selector.AddFilter( StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
 			foreach( PostalAddress currentContactAddress in masterDatabase.Tables.ContactAddress.SelectBase( selector ) )
 			{
-				PostalAddress Copy_currentContactAddress = (PostalAddress) SelectByPrimaryKey_Existing( currentContactAddress, StringLookup.Get( "\u001954.;9.\u0013>" ), equivalences );
+				PostalAddress Copy_currentContactAddress = (PostalAddress) SelectByPrimaryKey_Existing( currentContactAddress, StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), equivalences );
 				if( null != Copy_currentContactAddress )
 				{
 					Copy_currentContactAddress.Contact = copy;
@@ -169,10 +165,10 @@ public partial class Contact : DataRecord
 
 			// ContactEmail.Contact Foreign Key Resolution
 			selector = new RecordSelectCriteria( true );
-			selector.Comparison( StringLookup.Get( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equals, RecordId );
+			selector.AddFilter( StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
 			foreach( EmailRecord currentContactEmail in masterDatabase.Tables.ContactEmail.SelectBase( selector ) )
 			{
-				EmailRecord Copy_currentContactEmail = (EmailRecord) SelectByPrimaryKey_Existing( currentContactEmail, StringLookup.Get( "\u001954.;9.\u0013>" ), equivalences );
+				EmailRecord Copy_currentContactEmail = (EmailRecord) SelectByPrimaryKey_Existing( currentContactEmail, StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), equivalences );
 				if( null != Copy_currentContactEmail )
 				{
 					Copy_currentContactEmail.Contact = copy;
@@ -181,10 +177,10 @@ public partial class Contact : DataRecord
 
 			// ContactPhone.Contact Foreign Key Resolution
 			selector = new RecordSelectCriteria( true );
-			selector.Comparison( StringLookup.Get( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equals, RecordId );
+			selector.AddFilter( StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
 			foreach( PhoneNumber currentContactPhone in masterDatabase.Tables.ContactPhone.SelectBase( selector ) )
 			{
-				PhoneNumber Copy_currentContactPhone = (PhoneNumber) SelectByPrimaryKey_Existing( currentContactPhone, StringLookup.Get( "\u001954.;9.\u0013>" ), equivalences );
+				PhoneNumber Copy_currentContactPhone = (PhoneNumber) SelectByPrimaryKey_Existing( currentContactPhone, StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), equivalences );
 				if( null != Copy_currentContactPhone )
 				{
 					Copy_currentContactPhone.Contact = copy;
@@ -193,10 +189,10 @@ public partial class Contact : DataRecord
 
 			// ContactWeb.Contact Foreign Key Resolution
 			selector = new RecordSelectCriteria( true );
-			selector.Comparison( StringLookup.Get( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equals, RecordId );
+			selector.AddFilter( StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
 			foreach( WebAddress currentContactWeb in masterDatabase.Tables.ContactWeb.SelectBase( selector ) )
 			{
-				WebAddress Copy_currentContactWeb = (WebAddress) SelectByPrimaryKey_Existing( currentContactWeb, StringLookup.Get( "\u001954.;9.\u0013>" ), equivalences );
+				WebAddress Copy_currentContactWeb = (WebAddress) SelectByPrimaryKey_Existing( currentContactWeb, StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), equivalences );
 				if( null != Copy_currentContactWeb )
 				{
 					Copy_currentContactWeb.Contact = copy;
@@ -205,10 +201,10 @@ public partial class Contact : DataRecord
 
 			// ContactDate.Contact Foreign Key Resolution
 			selector = new RecordSelectCriteria( true );
-			selector.Comparison( StringLookup.Get( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equals, RecordId );
+			selector.AddFilter( StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
 			foreach( DateRecordItem currentContactDate in masterDatabase.Tables.ContactDate.SelectBase( selector ) )
 			{
-				DateRecordItem Copy_currentContactDate = (DateRecordItem) SelectByPrimaryKey_Existing( currentContactDate, StringLookup.Get( "\u001954.;9.\u0013>" ), equivalences );
+				DateRecordItem Copy_currentContactDate = (DateRecordItem) SelectByPrimaryKey_Existing( currentContactDate, StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), equivalences );
 				if( null != Copy_currentContactDate )
 				{
 					Copy_currentContactDate.Contact = copy;
@@ -217,10 +213,10 @@ public partial class Contact : DataRecord
 
 			// DiscussionItem.Contact Foreign Key Resolution
 			selector = new RecordSelectCriteria( true );
-			selector.Comparison( StringLookup.Get( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equals, RecordId );
+			selector.AddFilter( StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
 			foreach( ContactDiscussionRecord currentDiscussionItem in masterDatabase.Tables.DiscussionItem.SelectBase( selector ) )
 			{
-				ContactDiscussionRecord Copy_currentDiscussionItem = (ContactDiscussionRecord) SelectByPrimaryKey_Existing( currentDiscussionItem, StringLookup.Get( "\u001954.;9.\u0013>" ), equivalences );
+				ContactDiscussionRecord Copy_currentDiscussionItem = (ContactDiscussionRecord) SelectByPrimaryKey_Existing( currentDiscussionItem, StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), equivalences );
 				if( null != Copy_currentDiscussionItem )
 				{
 					Copy_currentDiscussionItem.Contact = copy;
@@ -229,10 +225,10 @@ public partial class Contact : DataRecord
 
 			// ContactHistoryEntry.Contact Foreign Key Resolution
 			selector = new RecordSelectCriteria( true );
-			selector.Comparison( StringLookup.Get( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equals, RecordId );
+			selector.AddFilter( StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
 			foreach( ContactHistoryEntry currentContactHistoryEntry in masterDatabase.Tables.ContactHistoryEntry.SelectBase( selector ) )
 			{
-				ContactHistoryEntry Copy_currentContactHistoryEntry = (ContactHistoryEntry) SelectByPrimaryKey_Existing( currentContactHistoryEntry, StringLookup.Get( "\u001954.;9.\u0013>" ), equivalences );
+				ContactHistoryEntry Copy_currentContactHistoryEntry = (ContactHistoryEntry) SelectByPrimaryKey_Existing( currentContactHistoryEntry, StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), equivalences );
 				if( null != Copy_currentContactHistoryEntry )
 				{
 					Copy_currentContactHistoryEntry.Contact = copy;
@@ -245,10 +241,10 @@ public partial class Contact : DataRecord
 
 	#region Instance Methods (Protected)
 	
-	protected override void DeepSearchHelper( TableList deepSearchRequest, String keywords, object contextObject, object activeObject )
+	protected override void DeepSearchHelper( ISearchCriteria deepSearchRequest, String keywords, object contextObject, object activeObject )
 	{
 		
-		RecordDatabase masterDatabase = Database;
+		PlannerDatabase masterDatabase = Database;
 		if( masterDatabase != null )
 		{
 			if( ( deepSearchRequest.ContinueSearch ) && masterDatabase.IsNotTopSearchableTable( masterDatabase.Tables.ProjectResource ) )
@@ -256,7 +252,7 @@ public partial class Contact : DataRecord
 				RecordSelectCriteria selector;
 
 				selector = new RecordSelectCriteria( true );
-				selector.Comparison( StringLookup.Get( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equals, RecordId );
+				selector.AddFilter( StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
 				masterDatabase.Tables.ProjectResource.Search( selector, deepSearchRequest, keywords, this, contextObject, activeObject );
 			}
 
@@ -265,7 +261,7 @@ public partial class Contact : DataRecord
 				RecordSelectCriteria selector;
 
 				selector = new RecordSelectCriteria( true );
-				selector.Comparison( StringLookup.Get( "\n;(?4.\u001954.;9.\u0013>" ), RecordFilterOperator.Equals, RecordId );
+				selector.AddFilter( StringDecoder.DecodeString( "\n;(?4.\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
 				masterDatabase.Tables.Contact.Search( selector, deepSearchRequest, keywords, this, contextObject, activeObject );
 			}
 
@@ -274,7 +270,7 @@ public partial class Contact : DataRecord
 				RecordSelectCriteria selector;
 
 				selector = new RecordSelectCriteria( true );
-				selector.Comparison( StringLookup.Get( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equals, RecordId );
+				selector.AddFilter( StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
 				masterDatabase.Tables.ContactAddress.Search( selector, deepSearchRequest, keywords, this, contextObject, activeObject );
 			}
 
@@ -283,7 +279,7 @@ public partial class Contact : DataRecord
 				RecordSelectCriteria selector;
 
 				selector = new RecordSelectCriteria( true );
-				selector.Comparison( StringLookup.Get( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equals, RecordId );
+				selector.AddFilter( StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
 				masterDatabase.Tables.ContactEmail.Search( selector, deepSearchRequest, keywords, this, contextObject, activeObject );
 			}
 
@@ -292,7 +288,7 @@ public partial class Contact : DataRecord
 				RecordSelectCriteria selector;
 
 				selector = new RecordSelectCriteria( true );
-				selector.Comparison( StringLookup.Get( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equals, RecordId );
+				selector.AddFilter( StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
 				masterDatabase.Tables.ContactPhone.Search( selector, deepSearchRequest, keywords, this, contextObject, activeObject );
 			}
 
@@ -301,7 +297,7 @@ public partial class Contact : DataRecord
 				RecordSelectCriteria selector;
 
 				selector = new RecordSelectCriteria( true );
-				selector.Comparison( StringLookup.Get( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equals, RecordId );
+				selector.AddFilter( StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
 				masterDatabase.Tables.ContactWeb.Search( selector, deepSearchRequest, keywords, this, contextObject, activeObject );
 			}
 
@@ -310,7 +306,7 @@ public partial class Contact : DataRecord
 				RecordSelectCriteria selector;
 
 				selector = new RecordSelectCriteria( true );
-				selector.Comparison( StringLookup.Get( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equals, RecordId );
+				selector.AddFilter( StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
 				masterDatabase.Tables.ContactDate.Search( selector, deepSearchRequest, keywords, this, contextObject, activeObject );
 			}
 
@@ -319,7 +315,7 @@ public partial class Contact : DataRecord
 				RecordSelectCriteria selector;
 
 				selector = new RecordSelectCriteria( true );
-				selector.Comparison( StringLookup.Get( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equals, RecordId );
+				selector.AddFilter( StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
 				masterDatabase.Tables.DiscussionItem.Search( selector, deepSearchRequest, keywords, this, contextObject, activeObject );
 			}
 
@@ -328,7 +324,7 @@ public partial class Contact : DataRecord
 				RecordSelectCriteria selector;
 
 				selector = new RecordSelectCriteria( true );
-				selector.Comparison( StringLookup.Get( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equals, RecordId );
+				selector.AddFilter( StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
 				masterDatabase.Tables.ContactHistoryEntry.Search( selector, deepSearchRequest, keywords, this, contextObject, activeObject );
 			}
 		}
@@ -338,15 +334,7 @@ public partial class Contact : DataRecord
 
 	#region Hierarchy Methods
 
-	public override void SetExpansionState( bool expanded )
-	{
-		IsExpanded = expanded;
-	}
 
-	public override bool GetExpansionState()
-	{
-		return IsExpanded;
-	}
 
 	public override void PropagateValues( RecordBase record )
 	{
@@ -357,7 +345,7 @@ public partial class Contact : DataRecord
 		if( DatabaseTable != null )
 		{
 			RecordSelectCriteria selector = new RecordSelectCriteria( true );
-			selector.Comparison( StringLookup.Get( "\n;(?4.\u001954.;9.\u0013>" ), RecordFilterOperator.Equals, ContactId );
+			selector.AddFilter( StringDecoder.DecodeString( "\n;(?4.\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, ContactId );
 			return DatabaseTable.SelectBase( selector );
 		}
 		return base.GetChildRecords();

@@ -1,29 +1,18 @@
 using Dalriza.Achieve.CRM;
 
 [
-FormattedLinkForm("FirstName"), 
-FormattedLinkForm("MiddleName"), 
-FormattedLinkForm("LastName")]
+ColumnName("FirstName"), 
+ColumnName("MiddleName"), 
+ColumnName("LastName")]
 public partial class Contact : ContactBase, IInformationFormHost
 {
 
 	#region Constructors
 
-	public Contact(PlannerDatabase database) : base((DataSetBase)database)
-	{
-		Init();
-	}
 
 
-	public Contact(Contact ec) : base(ec)
-	{
-		Init();
-	}
 
 
-	public Contact(System.Data.DataRow dr) : base(dr)
-	{
-	}
 
 
 	#endregion
@@ -78,7 +67,7 @@ public partial class Contact : ContactBase, IInformationFormHost
 	public string GetPhoneNumberText(Dalriza.Achieve.CRM.PhoneType state)
 	{
 		Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-		recordSelectCriteria.Add(PhoneNumberProperties.p1_0_0_0_0.a0, Dalriza.Record.RecordFilterOperator.Equal, (int)state);
+		recordSelectCriteria.AddFilter(PhoneNumberProperties.p1_0_0_0_0.a0, Dalriza.Record.RecordFilterOperator.Equal, (int)state);
 		System.Collections.ArrayList array = this.PhoneNumbers.Select(recordSelectCriteria);
 		if (array.Count > 0)
 		{
@@ -91,7 +80,7 @@ public partial class Contact : ContactBase, IInformationFormHost
 	public PhoneNumber GetPhoneNumber(Dalriza.Achieve.CRM.PhoneType state)
 	{
 		Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-		recordSelectCriteria.Add(PhoneNumberProperties.p1_0_0_0_0.a0, Dalriza.Record.RecordFilterOperator.Equal, (int)state);
+		recordSelectCriteria.AddFilter(PhoneNumberProperties.p1_0_0_0_0.a0, Dalriza.Record.RecordFilterOperator.Equal, (int)state);
 		System.Collections.ArrayList array = this.PhoneNumbers.Select(recordSelectCriteria);
 		if (array.Count > 0)
 		{
@@ -104,7 +93,7 @@ public partial class Contact : ContactBase, IInformationFormHost
 	public string GetAddressText(Dalriza.Achieve.CRM.AddressType state)
 	{
 		Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-		recordSelectCriteria.Add(AddressProperties.p1_0_0_0_0.a0, Dalriza.Record.RecordFilterOperator.Equal, (int)state);
+		recordSelectCriteria.AddFilter(AddressProperties.p1_0_0_0_0.a0, Dalriza.Record.RecordFilterOperator.Equal, (int)state);
 		System.Collections.ArrayList array = this.Addresses.Select(recordSelectCriteria);
 		if (array.Count > 0)
 		{
@@ -117,7 +106,7 @@ public partial class Contact : ContactBase, IInformationFormHost
 	public string GetWebAddressText(string webAddressType)
 	{
 		Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-		recordSelectCriteria.Add(WebAddressProperties.kWebAddressType, Dalriza.Record.RecordFilterOperator.Equal, webAddressType);
+		recordSelectCriteria.AddFilter(WebAddressProperties.kWebAddressType, Dalriza.Record.RecordFilterOperator.Equal, webAddressType);
 		System.Collections.ArrayList array = this.WebAddresses.Select(recordSelectCriteria);
 		if (array.Count > 0)
 		{
@@ -130,7 +119,7 @@ public partial class Contact : ContactBase, IInformationFormHost
 	public Email2 GetEmailAddress(Dalriza.Achieve.CRM.EmailType state)
 	{
 		Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-		recordSelectCriteria.Add(EmailAddressProperties.p1_0_0_0_0.a0, Dalriza.Record.RecordFilterOperator.Equal, (int)state);
+		recordSelectCriteria.AddFilter(EmailAddressProperties.p1_0_0_0_0.a0, Dalriza.Record.RecordFilterOperator.Equal, (int)state);
 		System.Collections.ArrayList array = this.EmailAddresses.Select(recordSelectCriteria);
 		if (array.Count > 0)
 		{
@@ -175,21 +164,10 @@ public partial class Contact : ContactBase, IInformationFormHost
 	}
 
 
-	public override string Keywords
-	{
-		get
-		{
-			return base.Keywords;
-		}
-		set
-		{
-			base.Keywords = KeywordFilter.ParseKeywords(value);
-		}
-	}
 
 
 	[
-	RecordDetailForm2("DiscussionItemCount")
+	RecurringCalendarEvent("DiscussionItemCount")
 	]
 	public virtual int DiscussionItemCount
 	{
@@ -213,7 +191,7 @@ public partial class Contact : ContactBase, IInformationFormHost
 		ImportantDate name = null;
 		foreach (ImportantDate ctdat in this.ImportantDates)
 		{
-			if (ctdat.Name.ToLower().Equals(TextFormatter.GetString(ImportantDateProperties.p1_0_0_0_0.k0, ContactPropertiesStrings.kstrBusinessAnniversary).ToLower()))
+			if (ctdat.Name.ToLower().Equals(TextFormatter.Format(ImportantDateProperties.p1_0_0_0_0.k0, ContactPropertiesStrings.kstrBusinessAnniversary).ToLower()))
 			{
 				name = ctdat;
 				break;
@@ -225,7 +203,7 @@ public partial class Contact : ContactBase, IInformationFormHost
 			{
 				name = new ImportantDate(this.Database);
 				name.ContactId = this.ContactId;
-				name.Name = TextFormatter.GetString(ImportantDateProperties.p1_0_0_0_0.k0, ContactPropertiesStrings.kstrBusinessAnniversary);
+				name.Name = TextFormatter.Format(ImportantDateProperties.p1_0_0_0_0.k0, ContactPropertiesStrings.kstrBusinessAnniversary);
 			}
 			name.IsRecurring = true;
 			name.Date = value;
@@ -245,7 +223,7 @@ public partial class Contact : ContactBase, IInformationFormHost
 		ImportantDate name = null;
 		foreach (ImportantDate ctdat in this.ImportantDates)
 		{
-			if (ctdat.Name.ToLower().Equals(TextFormatter.GetString(ImportantDateProperties.p1_0_0_0_0.k0, ContactPropertiesStrings.kstrBusinessBirthday).ToLower()))
+			if (ctdat.Name.ToLower().Equals(TextFormatter.Format(ImportantDateProperties.p1_0_0_0_0.k0, ContactPropertiesStrings.kstrBusinessBirthday).ToLower()))
 			{
 				name = ctdat;
 				break;
@@ -257,7 +235,7 @@ public partial class Contact : ContactBase, IInformationFormHost
 			{
 				name = new ImportantDate(this.Database);
 				name.ContactId = this.ContactId;
-				name.Name = TextFormatter.GetString(ImportantDateProperties.p1_0_0_0_0.k0, ContactPropertiesStrings.kstrBusinessBirthday);
+				name.Name = TextFormatter.Format(ImportantDateProperties.p1_0_0_0_0.k0, ContactPropertiesStrings.kstrBusinessBirthday);
 			}
 			name.IsRecurring = true;
 			name.Date = value;
@@ -273,7 +251,7 @@ public partial class Contact : ContactBase, IInformationFormHost
 
 
 	[
-	RecordDetailForm2("OfficePhoneNumber")
+	RecurringCalendarEvent("OfficePhoneNumber")
 	]
 	public virtual string OfficePhoneNumber
 	{
@@ -289,7 +267,7 @@ public partial class Contact : ContactBase, IInformationFormHost
 
 
 	[
-	RecordDetailForm2("HomePhoneNumber")
+	RecurringCalendarEvent("HomePhoneNumber")
 	]
 	public virtual string HomePhoneNumber
 	{
@@ -305,7 +283,7 @@ public partial class Contact : ContactBase, IInformationFormHost
 
 
 	[
-	RecordDetailForm2("BusinessPhoneNumber")
+	RecurringCalendarEvent("BusinessPhoneNumber")
 	]
 	public virtual string BusinessPhoneNumber
 	{
@@ -321,7 +299,7 @@ public partial class Contact : ContactBase, IInformationFormHost
 
 
 	[
-	RecordDetailForm2("AssistantPhoneNumber")
+	RecurringCalendarEvent("AssistantPhoneNumber")
 	]
 	public virtual string AssistantPhoneNumber
 	{
@@ -337,7 +315,7 @@ public partial class Contact : ContactBase, IInformationFormHost
 
 
 	[
-	RecordDetailForm2("BusinessFaxNumber")
+	RecurringCalendarEvent("BusinessFaxNumber")
 	]
 	public virtual string BusinessFaxNumber
 	{
@@ -353,7 +331,7 @@ public partial class Contact : ContactBase, IInformationFormHost
 
 
 	[
-	RecordDetailForm2("CallbackPhoneNumber")
+	RecurringCalendarEvent("CallbackPhoneNumber")
 	]
 	public virtual string CallbackPhoneNumber
 	{
@@ -369,7 +347,7 @@ public partial class Contact : ContactBase, IInformationFormHost
 
 
 	[
-	RecordDetailForm2("CompanyPhoneNumber")
+	RecurringCalendarEvent("CompanyPhoneNumber")
 	]
 	public virtual string CompanyPhoneNumber
 	{
@@ -385,7 +363,7 @@ public partial class Contact : ContactBase, IInformationFormHost
 
 
 	[
-	RecordDetailForm2("HomeFaxNumber")
+	RecurringCalendarEvent("HomeFaxNumber")
 	]
 	public virtual string HomeFaxNumber
 	{
@@ -401,7 +379,7 @@ public partial class Contact : ContactBase, IInformationFormHost
 
 
 	[
-	RecordDetailForm2("CarPhoneNumber")
+	RecurringCalendarEvent("CarPhoneNumber")
 	]
 	public virtual string CarPhoneNumber
 	{
@@ -417,7 +395,7 @@ public partial class Contact : ContactBase, IInformationFormHost
 
 
 	[
-	RecordDetailForm2("MobilePhoneNumber")
+	RecurringCalendarEvent("MobilePhoneNumber")
 	]
 	public virtual string MobilePhoneNumber
 	{
@@ -433,7 +411,7 @@ public partial class Contact : ContactBase, IInformationFormHost
 
 
 	[
-	RecordDetailForm2("ISDNPhoneNumber")
+	RecurringCalendarEvent("ISDNPhoneNumber")
 	]
 	public virtual string ISDNPhoneNumber
 	{
@@ -449,7 +427,7 @@ public partial class Contact : ContactBase, IInformationFormHost
 
 
 	[
-	RecordDetailForm2("OtherPhoneNumber")
+	RecurringCalendarEvent("OtherPhoneNumber")
 	]
 	public virtual string OtherPhoneNumber
 	{
@@ -465,7 +443,7 @@ public partial class Contact : ContactBase, IInformationFormHost
 
 
 	[
-	RecordDetailForm2("PagerNumber")
+	RecurringCalendarEvent("PagerNumber")
 	]
 	public virtual string PagerNumber
 	{
@@ -481,7 +459,7 @@ public partial class Contact : ContactBase, IInformationFormHost
 
 
 	[
-	RecordDetailForm2("PrimaryPhoneNumber")
+	RecurringCalendarEvent("PrimaryPhoneNumber")
 	]
 	public virtual string PrimaryPhoneNumber
 	{
@@ -497,7 +475,7 @@ public partial class Contact : ContactBase, IInformationFormHost
 
 
 	[
-	RecordDetailForm2("RadioPhoneNumber")
+	RecurringCalendarEvent("RadioPhoneNumber")
 	]
 	public virtual string RadioPhoneNumber
 	{
@@ -513,7 +491,7 @@ public partial class Contact : ContactBase, IInformationFormHost
 
 
 	[
-	RecordDetailForm2("TelexNumber")
+	RecurringCalendarEvent("TelexNumber")
 	]
 	public virtual string TelexNumber
 	{
@@ -529,7 +507,7 @@ public partial class Contact : ContactBase, IInformationFormHost
 
 
 	[
-	RecordDetailForm2("TTY_TDDNumber")
+	RecurringCalendarEvent("TTY_TDDNumber")
 	]
 	public virtual string TTY_TDDNumber
 	{
@@ -545,7 +523,7 @@ public partial class Contact : ContactBase, IInformationFormHost
 
 
 	[
-	RecordDetailForm2("Business2PhoneNumber")
+	RecurringCalendarEvent("Business2PhoneNumber")
 	]
 	public virtual string Business2PhoneNumber
 	{
@@ -561,7 +539,7 @@ public partial class Contact : ContactBase, IInformationFormHost
 
 
 	[
-	RecordDetailForm2("Home2PhoneNumber")
+	RecurringCalendarEvent("Home2PhoneNumber")
 	]
 	public virtual string Home2PhoneNumber
 	{

@@ -71,14 +71,14 @@ public partial class ContactBase : RecordBase
 
 	#region Copy Methods
 
-	public override RecordEditForm CopyShallow()
+	public override RecordBase CopyShallow()
 	{
 		Contact result = new Contact((Contact)this);
 		return result;
 	}
 
 
-	public override RecordEditForm CopyDeep(System.Collections.Hashtable duplicateHash)
+	public override RecordBase CopyDeep(System.Collections.Hashtable duplicateHash)
 	{
 		if (duplicateHash == null)
 		{
@@ -158,7 +158,7 @@ public partial class ContactBase : RecordBase
 			Dalriza.Record.RecordSelectCriteria crit;
 
 			crit = new Dalriza.Record.RecordSelectCriteria(true);
-			crit.Add(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
+			crit.AddFilter(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
 			foreach (Resource2 record in idb.Tables.WorkResourceIds.Select(crit))
 			{
 				Resource2 rc = (Resource2)base.GetDuplicateObject(record, ContactProperties.kContactId, duplicateHash);
@@ -169,7 +169,7 @@ public partial class ContactBase : RecordBase
 			}
 
 			crit = new Dalriza.Record.RecordSelectCriteria(true);
-			crit.Add(ContactProperties.kParentContactId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
+			crit.AddFilter(ContactProperties.kParentContactId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
 
 			foreach (Contact record in idb.Tables.Contact.Select(crit))
 			{
@@ -181,7 +181,7 @@ public partial class ContactBase : RecordBase
 			}
 
 			crit = new Dalriza.Record.RecordSelectCriteria(true);
-			crit.Add(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
+			crit.AddFilter(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
 			foreach (Address record in idb.Tables.Address.Select(crit))
 			{
 				Address rc = (Address)base.GetDuplicateObject(record, ContactProperties.kContactId, duplicateHash);
@@ -192,7 +192,7 @@ public partial class ContactBase : RecordBase
 			}
 
 			crit = new Dalriza.Record.RecordSelectCriteria(true);
-			crit.Add(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
+			crit.AddFilter(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
 			foreach (Email2 record in idb.Tables.EmailAddress.Select(crit))
 			{
 				Email2 rc = (Email2)base.GetDuplicateObject(record, ContactProperties.kContactId, duplicateHash);
@@ -203,7 +203,7 @@ public partial class ContactBase : RecordBase
 			}
 
 			crit = new Dalriza.Record.RecordSelectCriteria(true);
-			crit.Add(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
+			crit.AddFilter(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
 			foreach (PhoneNumber record in idb.Tables.PhoneNumber.Select(crit))
 			{
 				PhoneNumber rc = (PhoneNumber)base.GetDuplicateObject(record, ContactProperties.kContactId, duplicateHash);
@@ -214,7 +214,7 @@ public partial class ContactBase : RecordBase
 			}
 
 			crit = new Dalriza.Record.RecordSelectCriteria(true);
-			crit.Add(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
+			crit.AddFilter(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
 			foreach (WebAddress record in idb.Tables.WebAddress.Select(crit))
 			{
 				WebAddress rc = (WebAddress)base.GetDuplicateObject(record, ContactProperties.kContactId, duplicateHash);
@@ -225,7 +225,7 @@ public partial class ContactBase : RecordBase
 			}
 
 			crit = new Dalriza.Record.RecordSelectCriteria(true);
-			crit.Add(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
+			crit.AddFilter(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
 			foreach (ImportantDate record in idb.Tables.ContactImportantDateIds.Select(crit))
 			{
 				ImportantDate rc = (ImportantDate)base.GetDuplicateObject(record, ContactProperties.kContactId, duplicateHash);
@@ -236,7 +236,7 @@ public partial class ContactBase : RecordBase
 			}
 
 			crit = new Dalriza.Record.RecordSelectCriteria(true);
-			crit.Add(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
+			crit.AddFilter(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
 			foreach (ContactDiscussion record in idb.Tables.ContactDiscussionId.Select(crit))
 			{
 				ContactDiscussion rc = (ContactDiscussion)base.GetDuplicateObject(record, ContactProperties.kContactId, duplicateHash);
@@ -247,7 +247,7 @@ public partial class ContactBase : RecordBase
 			}
 
 			crit = new Dalriza.Record.RecordSelectCriteria(true);
-			crit.Add(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
+			crit.AddFilter(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
 			foreach (ContactHistoryEntry record in idb.Tables.ContactContactHistoryIds.Select(crit))
 			{
 				ContactHistoryEntry rc = (ContactHistoryEntry)base.GetDuplicateObject(record, ContactProperties.kContactId, duplicateHash);
@@ -272,7 +272,7 @@ public partial class ContactBase : RecordBase
 	}
 
 
-	public override void PropagateValues(RecordEditForm objectToBaseOn)
+	public override void PropagateValues(RecordBase objectToBaseOn)
 	{
 	}
 
@@ -283,7 +283,7 @@ public partial class ContactBase : RecordBase
 		if ((DatabaseTable) != null)
 		{
 			Dalriza.Record.RecordSelectCriteria crit = new Dalriza.Record.RecordSelectCriteria(true);
-			crit.Add(ContactProperties.kParentContactId, Dalriza.Record.RecordFilterOperator.Equal, this.ContactId);
+			crit.AddFilter(ContactProperties.kParentContactId, Dalriza.Record.RecordFilterOperator.Equal, this.ContactId);
 			return DatabaseTable.SelectBase(crit);
 		}
 		else
@@ -310,7 +310,7 @@ public partial class ContactBase : RecordBase
 	#endregion
 
 
-	[RecordDetailForm2("RecordId")]
+	[RecurringCalendarEvent("RecordId")]
 	public override object RecordId
 	{
 		get
@@ -337,7 +337,7 @@ public partial class ContactBase : RecordBase
 	/// <summary>
 	/// Returns the database enabled 'hidden' parent for this record.
 	/// </summary>
-	public override RecordEditForm ParentRecord
+	public override RecordBase ParentRecord
 	{
 		get
 		{
@@ -357,7 +357,7 @@ public partial class ContactBase : RecordBase
 	}
 
 
-	[FeatureListPanel("Type")]
+	[PropertyMapping("Type")]
 	public virtual int TypeAsint
 	{
 		get
@@ -614,7 +614,7 @@ public partial class ContactBase : RecordBase
 	/// <summary>
 	/// Name level expansion item of the contact, based on the LastName property.
 	/// </summary>
-	[FeatureListPanel("LastName")]
+	[PropertyMapping("LastName")]
 	public virtual NameLevelExpansionItem NameLevelExpansionCombo
 	{
 		get
@@ -731,18 +731,18 @@ public partial class ContactBase : RecordBase
 		{
 
 			Dalriza.Record.RecordSelectCriteria crit = new Dalriza.Record.RecordSelectCriteria(true);
-			crit.Add(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, parentContactItem.RecordId);
+			crit.AddFilter(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, parentContactItem.RecordId);
 			return crit;
 		}
 
 
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return this.database.Tables.ProjectContactIds;
 		}
 
 
-		protected override void AssociateRecord(RecordEditForm record)
+		protected override void AssociateRecord(GridRecord record)
 		{
 			Contact2 projectContact = (Contact2)record;
 			projectContact.ContactId = parentContactItem.ContactId;
@@ -766,18 +766,18 @@ public partial class ContactBase : RecordBase
 		{
 
 			Dalriza.Record.RecordSelectCriteria crit = new Dalriza.Record.RecordSelectCriteria(true);
-			crit.Add(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, parentContactItem.RecordId);
+			crit.AddFilter(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, parentContactItem.RecordId);
 			return crit;
 		}
 
 
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return this.database.Tables.WorkResourceIds;
 		}
 
 
-		protected override void AssociateRecord(RecordEditForm record)
+		protected override void AssociateRecord(GridRecord record)
 		{
 			Resource2 stdWorkResourceId = (Resource2)record;
 			stdWorkResourceId.ContactId = parentContactItem.ContactId;
@@ -801,18 +801,18 @@ public partial class ContactBase : RecordBase
 		{
 
 			Dalriza.Record.RecordSelectCriteria crit = new Dalriza.Record.RecordSelectCriteria(true);
-			crit.Add(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, parentContactItem.RecordId);
+			crit.AddFilter(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, parentContactItem.RecordId);
 			return crit;
 		}
 
 
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return this.database.Tables.ContactTaskContactIds;
 		}
 
 
-		protected override void AssociateRecord(RecordEditForm record)
+		protected override void AssociateRecord(GridRecord record)
 		{
 			ProjectContact2 stdTaskContactId = (ProjectContact2)record;
 			stdTaskContactId.ContactId = parentContactItem.ContactId;
@@ -836,18 +836,18 @@ public partial class ContactBase : RecordBase
 		{
 
 			Dalriza.Record.RecordSelectCriteria crit = new Dalriza.Record.RecordSelectCriteria(true);
-			crit.Add(ContactProperties.kParentContactId, Dalriza.Record.RecordFilterOperator.Equal, parentContactItem.RecordId);
+			crit.AddFilter(ContactProperties.kParentContactId, Dalriza.Record.RecordFilterOperator.Equal, parentContactItem.RecordId);
 			return crit;
 		}
 
 
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return this.database.Tables.Contact;
 		}
 
 
-		protected override void AssociateRecord(RecordEditForm record)
+		protected override void AssociateRecord(GridRecord record)
 		{
 			Contact childContact = (Contact)record;
 			childContact.ParentContactId = parentContactItem.ContactId;
@@ -871,18 +871,18 @@ public partial class ContactBase : RecordBase
 		{
 
 			Dalriza.Record.RecordSelectCriteria crit = new Dalriza.Record.RecordSelectCriteria(true);
-			crit.Add(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, parentContactItem.RecordId);
+			crit.AddFilter(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, parentContactItem.RecordId);
 			return crit;
 		}
 
 
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return this.database.Tables.Address;
 		}
 
 
-		protected override void AssociateRecord(RecordEditForm record)
+		protected override void AssociateRecord(GridRecord record)
 		{
 			Address stdAddress = (Address)record;
 			stdAddress.ContactId = parentContactItem.ContactId;
@@ -906,18 +906,18 @@ public partial class ContactBase : RecordBase
 		{
 
 			Dalriza.Record.RecordSelectCriteria crit = new Dalriza.Record.RecordSelectCriteria(true);
-			crit.Add(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, parentContactItem.RecordId);
+			crit.AddFilter(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, parentContactItem.RecordId);
 			return crit;
 		}
 
 
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return this.database.Tables.EmailAddress;
 		}
 
 
-		protected override void AssociateRecord(RecordEditForm record)
+		protected override void AssociateRecord(GridRecord record)
 		{
 			Email2 stdEmailAddress = (Email2)record;
 			stdEmailAddress.ContactId = parentContactItem.ContactId;
@@ -941,18 +941,18 @@ public partial class ContactBase : RecordBase
 		{
 
 			Dalriza.Record.RecordSelectCriteria crit = new Dalriza.Record.RecordSelectCriteria(true);
-			crit.Add(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, parentContactItem.RecordId);
+			crit.AddFilter(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, parentContactItem.RecordId);
 			return crit;
 		}
 
 
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return this.database.Tables.PhoneNumber;
 		}
 
 
-		protected override void AssociateRecord(RecordEditForm record)
+		protected override void AssociateRecord(GridRecord record)
 		{
 			PhoneNumber stdPhoneNumber = (PhoneNumber)record;
 			stdPhoneNumber.ContactId = parentContactItem.ContactId;
@@ -976,18 +976,18 @@ public partial class ContactBase : RecordBase
 		{
 
 			Dalriza.Record.RecordSelectCriteria crit = new Dalriza.Record.RecordSelectCriteria(true);
-			crit.Add(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, parentContactItem.RecordId);
+			crit.AddFilter(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, parentContactItem.RecordId);
 			return crit;
 		}
 
 
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return this.database.Tables.WebAddress;
 		}
 
 
-		protected override void AssociateRecord(RecordEditForm record)
+		protected override void AssociateRecord(GridRecord record)
 		{
 			WebAddress stdWebAddress = (WebAddress)record;
 			stdWebAddress.ContactId = parentContactItem.ContactId;
@@ -1011,18 +1011,18 @@ public partial class ContactBase : RecordBase
 		{
 
 			Dalriza.Record.RecordSelectCriteria crit = new Dalriza.Record.RecordSelectCriteria(true);
-			crit.Add(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, parentContactItem.RecordId);
+			crit.AddFilter(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, parentContactItem.RecordId);
 			return crit;
 		}
 
 
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return this.database.Tables.ContactImportantDateIds;
 		}
 
 
-		protected override void AssociateRecord(RecordEditForm record)
+		protected override void AssociateRecord(GridRecord record)
 		{
 			ImportantDate stdContactImportantDateId = (ImportantDate)record;
 			stdContactImportantDateId.ContactId = parentContactItem.ContactId;
@@ -1046,18 +1046,18 @@ public partial class ContactBase : RecordBase
 		{
 
 			Dalriza.Record.RecordSelectCriteria crit = new Dalriza.Record.RecordSelectCriteria(true);
-			crit.Add(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, parentContactItem.RecordId);
+			crit.AddFilter(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, parentContactItem.RecordId);
 			return crit;
 		}
 
 
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return this.database.Tables.ContactDiscussionId;
 		}
 
 
-		protected override void AssociateRecord(RecordEditForm record)
+		protected override void AssociateRecord(GridRecord record)
 		{
 			ContactDiscussion stdContactDiscussionId = (ContactDiscussion)record;
 			stdContactDiscussionId.ContactId = parentContactItem.ContactId;
@@ -1081,18 +1081,18 @@ public partial class ContactBase : RecordBase
 		{
 
 			Dalriza.Record.RecordSelectCriteria crit = new Dalriza.Record.RecordSelectCriteria(true);
-			crit.Add(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, parentContactItem.RecordId);
+			crit.AddFilter(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, parentContactItem.RecordId);
 			return crit;
 		}
 
 
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return this.database.Tables.ContactContactHistoryIds;
 		}
 
 
-		protected override void AssociateRecord(RecordEditForm record)
+		protected override void AssociateRecord(GridRecord record)
 		{
 			ContactHistoryEntry stdContactContactHistoryId = (ContactHistoryEntry)record;
 			stdContactContactHistoryId.ContactId = parentContactItem.ContactId;

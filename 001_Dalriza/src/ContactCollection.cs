@@ -1,6 +1,6 @@
 using Dalriza.Record;
 
-public class ContactCollection : RecordSet
+public class ContactCollection : RecordCollectionBase
 {
 	public ContactCollection( RecordDatabase database, RecordSelectCriteria selectCriteria )
 		: base( database, selectCriteria )

@@ -9,19 +9,19 @@ using Dalriza.Database;
 using Dalriza.Record;
 using Dalriza.Utility;
 
-public partial class Contact : RecordDetailsForm
+public partial class Contact
 {
 	/// <summary>
 	/// Looks up one contact by its key through the database's contact procedures; the record comes
 	/// back as a Person2.
 	/// </summary>
-	public static Person2 GetContactById(DatabaseContext database, Guid contactId)
+	public static Person2 GetContactById(DataSetBase database, Guid contactId)
 	{
 		return database.GetProcedures().ContactProcedures.NewData(contactId);
 	}
 	
 	[CLSCompliant(false)]
-	public static Person2[] GetContacts(DatabaseContext database, RecordSelectCriteria criteria)
+	public static Person2[] GetContacts(DataSetBase database, RecordSelectCriteria criteria)
 	{
 		return database.GetProcedures().ContactProcedures.SelectData(criteria);
 	}
@@ -32,7 +32,7 @@ public partial class Contact : RecordDetailsForm
 	/// </summary>
 	public override PropertyInfo GetProperty(string name)
 	{
-		AchieveDatabase database = Database;
+		PlannerDatabase database = Database;
 		return database.GetProcedures().ContactProcedures.GetProperty(name);
 	}
 	
@@ -41,7 +41,7 @@ public partial class Contact : RecordDetailsForm
 	/// </summary>
 	public override PropertyInfo[] GetProperties(params string[] names)
 	{
-		AchieveDatabase database = Database;
+		PlannerDatabase database = Database;
 		return database.GetProcedures().ContactProcedures.GetProperty(names);
 	}
 
@@ -51,7 +51,7 @@ public partial class Contact : RecordDetailsForm
 	/// </summary>
 	public static object GetDataRowValue(DataRow row)
 	{
-		object val = row[StringLookup.Get("\u001954.;9.\u0013>")];
+		object val = row[StringDecoder.DecodeString("\u001954.;9.\u0013>")];
 		if (val is DBNull)
 			return null;
 		
@@ -64,7 +64,7 @@ public partial class Contact : RecordDetailsForm
 	/// </summary>
 	public static object GetDataRowValueByVersion(DataRow row, DataRowVersion version)
 	{
-		object val = row[StringLookup.Get("\u001954.;9.\u0013>"), version];
+		object val = row[StringDecoder.DecodeString("\u001954.;9.\u0013>"), version];
 		if (val is DBNull)
 			return null;
 		
@@ -98,8 +98,8 @@ public partial class Contact : RecordDetailsForm
 		if (dataSet != null)
 		{
 			// This cast throws if the extended property holds an object that is not an
-			// AchieveDatabase.
-			AchieveDatabase database = (AchieveDatabase)dataSet.ExtendedProperties[StringLookup.Get("\u001E;.;8;)?")];
+			// PlannerDatabase.
+			PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 
 			if (database != null)
 				SetDatabaseTable(database.GetTables().ContactTable);
@@ -129,11 +129,6 @@ public partial class Contact : RecordDetailsForm
 		}
 	}
 	
-	/// <summary>
-	/// This property should be implmented by most subclasses. It should generally
-	/// return the key of its parent.
-	/// </summary>	
-	public override object ParentId { get { return ParentContactId; } }
 
 	#region - Data Layer Getters and Setters -
 	//
@@ -962,7 +957,7 @@ public partial class Contact : RecordDetailsForm
 		
 			// When there is no database, the cached parent was already cleared above and null is
 			// returned.
-			AchieveDatabase database = Database;
+			PlannerDatabase database = Database;
 		
 			if (database != null)
 			{
@@ -1215,9 +1210,9 @@ public partial class Contact : RecordDetailsForm
 		set { ParentCollection = value; }
 	}
 	
-	public virtual AchieveDatabase Database
+	public virtual PlannerDatabase Database
 	{
-		get { return (AchieveDatabase)DatabaseBase; }
+		get { return (PlannerDatabase)DatabaseBase; }
 	}
 
 	#region - Related Record Collections -
@@ -1233,7 +1228,7 @@ public partial class Contact : RecordDetailsForm
 			_database = contact.Database;
 			_contact = contact;
 			_criteria = new RecordSelectCriteria(true);
-			_criteria.e(StringLookup.Get("\u001954.;9.\u0013>"), StringLookup.Get("g"), _contact.RecordId);
+			_criteria.AddFilter(StringDecoder.DecodeString("\u001954.;9.\u0013>"), StringDecoder.DecodeString("g"), _contact.RecordId);
 		}
 
 		/// <summary>
@@ -1243,8 +1238,8 @@ public partial class Contact : RecordDetailsForm
 		public ContactRecord[] GetItems(RecordSelectCriteria criteria)
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
-			combined.j(criteria);
-			combined.j(_criteria);
+			combined.AddCriteria(criteria);
+			combined.AddCriteria(_criteria);
 			return _database.GetProcedures().ProjectContactProcedures.SelectData(combined);
 		}
 
@@ -1278,14 +1273,14 @@ public partial class Contact : RecordDetailsForm
 			_database = contact.Database;
 			_contact = contact;
 			_criteria = new RecordSelectCriteria(true);
-			_criteria.e(StringLookup.Get("\u001954.;9.\u0013>"), StringLookup.Get("g"), _contact.RecordId);
+			_criteria.AddFilter(StringDecoder.DecodeString("\u001954.;9.\u0013>"), StringDecoder.DecodeString("g"), _contact.RecordId);
 		}
 
 		public Resource2[] GetItems(RecordSelectCriteria criteria)
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
-			combined.j(criteria);
-			combined.j(_criteria);
+			combined.AddCriteria(criteria);
+			combined.AddCriteria(_criteria);
 			return _database.GetProcedures().WorkResourceProcedures.SelectData(combined);
 		}
 
@@ -1316,14 +1311,14 @@ public partial class Contact : RecordDetailsForm
 			_database = contact.Database;
 			_contact = contact;
 			_criteria = new RecordSelectCriteria(true);
-			_criteria.e(StringLookup.Get("\u001954.;9.\u0013>"), StringLookup.Get("g"), _contact.RecordId);
+			_criteria.AddFilter(StringDecoder.DecodeString("\u001954.;9.\u0013>"), StringDecoder.DecodeString("g"), _contact.RecordId);
 		}
 
 		public ContactRow[] GetItems(RecordSelectCriteria criteria)
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
-			combined.j(criteria);
-			combined.j(_criteria);
+			combined.AddCriteria(criteria);
+			combined.AddCriteria(_criteria);
 			return _database.GetProcedures().TaskContactProcedures.SelectData(combined);
 		}
 
@@ -1356,14 +1351,14 @@ public partial class Contact : RecordDetailsForm
 			_criteria = new RecordSelectCriteria(true);
 			// Child contacts are matched on the parent key column, not on the contact key used by
 			// the other collections.
-			_criteria.e(StringLookup.Get("\n;(?4.\u001954.;9.\u0013>"), StringLookup.Get("g"), _contact.RecordId);
+			_criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u001954.;9.\u0013>"), StringDecoder.DecodeString("g"), _contact.RecordId);
 		}
 
 		public Person2[] GetItems(RecordSelectCriteria criteria)
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
-			combined.j(criteria);
-			combined.j(_criteria);
+			combined.AddCriteria(criteria);
+			combined.AddCriteria(_criteria);
 			// Children are selected through the contact procedures, since they are contacts
 			// themselves.
 			return _database.GetProcedures().ContactProcedures.SelectData(combined);
@@ -1396,14 +1391,14 @@ public partial class Contact : RecordDetailsForm
 			_database = contact.Database;
 			_contact = contact;
 			_criteria = new RecordSelectCriteria(true);
-			_criteria.e(StringLookup.Get("\u001954.;9.\u0013>"), StringLookup.Get("g"), _contact.RecordId);
+			_criteria.AddFilter(StringDecoder.DecodeString("\u001954.;9.\u0013>"), StringDecoder.DecodeString("g"), _contact.RecordId);
 		}
 
 		public Address[] GetItems(RecordSelectCriteria criteria)
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
-			combined.j(criteria);
-			combined.j(_criteria);
+			combined.AddCriteria(criteria);
+			combined.AddCriteria(_criteria);
 			return _database.GetProcedures().AddressProcedures.SelectData(combined);
 		}
 
@@ -1434,14 +1429,14 @@ public partial class Contact : RecordDetailsForm
 			_database = contact.Database;
 			_contact = contact;
 			_criteria = new RecordSelectCriteria(true);
-			_criteria.e(StringLookup.Get("\u001954.;9.\u0013>"), StringLookup.Get("g"), _contact.RecordId);
+			_criteria.AddFilter(StringDecoder.DecodeString("\u001954.;9.\u0013>"), StringDecoder.DecodeString("g"), _contact.RecordId);
 		}
 
 		public Email[] GetItems(RecordSelectCriteria criteria)
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
-			combined.j(criteria);
-			combined.j(_criteria);
+			combined.AddCriteria(criteria);
+			combined.AddCriteria(_criteria);
 			return _database.GetProcedures().EmailProcedures.SelectData(combined);
 		}
 
@@ -1472,14 +1467,14 @@ public partial class Contact : RecordDetailsForm
 			_database = contact.Database;
 			_contact = contact;
 			_criteria = new RecordSelectCriteria(true);
-			_criteria.e(StringLookup.Get("\u001954.;9.\u0013>"), StringLookup.Get("g"), _contact.RecordId);
+			_criteria.AddFilter(StringDecoder.DecodeString("\u001954.;9.\u0013>"), StringDecoder.DecodeString("g"), _contact.RecordId);
 		}
 
 		public Phone[] GetItems(RecordSelectCriteria criteria)
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
-			combined.j(criteria);
-			combined.j(_criteria);
+			combined.AddCriteria(criteria);
+			combined.AddCriteria(_criteria);
 			return _database.GetProcedures().PhoneProcedures.SelectData(combined);
 		}
 
@@ -1510,14 +1505,14 @@ public partial class Contact : RecordDetailsForm
 			_database = contact.Database;
 			_contact = contact;
 			_criteria = new RecordSelectCriteria(true);
-			_criteria.e(StringLookup.Get("\u001954.;9.\u0013>"), StringLookup.Get("g"), _contact.RecordId);
+			_criteria.AddFilter(StringDecoder.DecodeString("\u001954.;9.\u0013>"), StringDecoder.DecodeString("g"), _contact.RecordId);
 		}
 
 		public WebAddress[] GetItems(RecordSelectCriteria criteria)
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
-			combined.j(criteria);
-			combined.j(_criteria);
+			combined.AddCriteria(criteria);
+			combined.AddCriteria(_criteria);
 			return _database.GetProcedures().WebAddressProcedures.SelectData(combined);
 		}
 
@@ -1548,14 +1543,14 @@ public partial class Contact : RecordDetailsForm
 			_database = contact.Database;
 			_contact = contact;
 			_criteria = new RecordSelectCriteria(true);
-			_criteria.e(StringLookup.Get("\u001954.;9.\u0013>"), StringLookup.Get("g"), _contact.RecordId);
+			_criteria.AddFilter(StringDecoder.DecodeString("\u001954.;9.\u0013>"), StringDecoder.DecodeString("g"), _contact.RecordId);
 		}
 
 		public Reminder[] GetItems(RecordSelectCriteria criteria)
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
-			combined.j(criteria);
-			combined.j(_criteria);
+			combined.AddCriteria(criteria);
+			combined.AddCriteria(_criteria);
 			return _database.GetProcedures().ReminderProcedures.SelectData(combined);
 		}
 
@@ -1586,14 +1581,14 @@ public partial class Contact : RecordDetailsForm
 			_database = contact.Database;
 			_contact = contact;
 			_criteria = new RecordSelectCriteria(true);
-			_criteria.e(StringLookup.Get("\u001954.;9.\u0013>"), StringLookup.Get("g"), _contact.RecordId);
+			_criteria.AddFilter(StringDecoder.DecodeString("\u001954.;9.\u0013>"), StringDecoder.DecodeString("g"), _contact.RecordId);
 		}
 
 		public ContactDiscussion[] GetItems(RecordSelectCriteria criteria)
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
-			combined.j(criteria);
-			combined.j(_criteria);
+			combined.AddCriteria(criteria);
+			combined.AddCriteria(_criteria);
 			return _database.GetProcedures().ContactDiscussionProcedures.SelectData(combined);
 		}
 
@@ -1624,14 +1619,14 @@ public partial class Contact : RecordDetailsForm
 			_database = contact.Database;
 			_contact = contact;
 			_criteria = new RecordSelectCriteria(true);
-			_criteria.e(StringLookup.Get("\u001954.;9.\u0013>"), StringLookup.Get("g"), _contact.RecordId);
+			_criteria.AddFilter(StringDecoder.DecodeString("\u001954.;9.\u0013>"), StringDecoder.DecodeString("g"), _contact.RecordId);
 		}
 
 		public HistoryEntry[] GetItems(RecordSelectCriteria criteria)
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
-			combined.j(criteria);
-			combined.j(_criteria);
+			combined.AddCriteria(criteria);
+			combined.AddCriteria(_criteria);
 			return _database.GetProcedures().HistoryEntryProcedures.SelectData(combined);
 		}
 

@@ -1,6 +1,6 @@
 using Dalriza.Record;
 
-public class ContactDetailCollection : RecordSearchBase
+public class ContactDetailCollection : RecordCollectionBase
 {
 
 	/// <summary>

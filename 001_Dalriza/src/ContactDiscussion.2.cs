@@ -17,7 +17,7 @@ using System.Windows.Forms;
 ///		These behaviors are related to special object accessors used by the UI models.
 ///	</para>
 /// </summary>
-public partial class ContactDiscussion : DataRecord
+public partial class ContactDiscussion : RecordBase
 {
 	private PersonContact contactLazyLoad = null;
 	private object currentContactKey;
@@ -73,7 +73,7 @@ public partial class ContactDiscussion : DataRecord
 		return newThis;
 	}
 
-	public override void PerformSearch( TableList dataStore, System.Collections.ArrayList propertiesToFind, string label, string recordType, string recordCategory, object returnedRecord, object parentRecord, object parentDataGridRecord )
+	public override void PerformSearch( ISearchCriteria dataStore, System.Collections.ArrayList propertiesToFind, string label, string recordType, string recordCategory, object returnedRecord, object parentRecord, object parentDataGridRecord )
 	{
 		if ( label == null )
 		{
@@ -175,7 +175,7 @@ public partial class ContactDiscussion : DataRecord
 		if( myDatabase != null)
 		{	
 			Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria( true);
-			criteria.AddCriterion( ContactDiscussion.Columns.ParentContactDiscussionId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
+			criteria.AddFilter( ContactDiscussion.Columns.ParentContactDiscussionId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
 			foreach( ContactDiscussionRecord walker in myDatabase.RecordOperations.ContactDiscussion.SelectRecordsFromDatabase( criteria))
 			{
 				ContactDiscussionRecord myClone =  (ContactDiscussionRecord)CopyDeepHelper( walker, ContactDiscussion.Columns.ParentContactDiscussionId, propagationDictionary);
@@ -187,7 +187,7 @@ public partial class ContactDiscussion : DataRecord
 		}
 	}
 
-	protected override void DeepSearchHelper( TableList searchProperty, string searchId, object returnedRecord, object parentRecord)
+	protected override void DeepSearchHelper( ISearchCriteria searchProperty, string searchId, object returnedRecord, object parentRecord)
 	{
 		RecordDatabase database = (RecordDatabase)Database;
 		if ( database != null)
@@ -195,7 +195,7 @@ public partial class ContactDiscussion : DataRecord
 			if ( searchProperty.ContinueSearch && database.IsNotTopSearchableTable( database.ContactDiscussionTableData))
 			{
 				Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria( true);
-				selectCriteria.AddCriterion( ContactDiscussion.Columns.ParentContactDiscussionId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
+				selectCriteria.AddFilter( ContactDiscussion.Columns.ParentContactDiscussionId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
 				database.ContactDiscussionTableData.Search( selectCriteria, searchProperty, searchId, this, returnedRecord, parentRecord);
 			}
 		}
@@ -252,7 +252,7 @@ public partial class ContactDiscussion : DataRecord
 		if( DatabaseTable != null)
 		{
 			Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria( true);
-			criteria.AddCriterion( ContactDiscussion.Columns.ParentContactDiscussionId, Dalriza.Record.RecordFilterOperator.Equal, DiscussionId);
+			criteria.AddFilter( ContactDiscussion.Columns.ParentContactDiscussionId, Dalriza.Record.RecordFilterOperator.Equal, DiscussionId);
 			return DatabaseTable.SelectBase( criteria);
 		}
 
@@ -287,20 +287,20 @@ public partial class ContactDiscussion : DataRecord
 	protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
 	{
 		RecordSelectCriteria selectCriteria = new RecordSelectCriteria( true);   
-		selectCriteria.AddCriterion( ColumnKeys.ContactId, RecordFilterOperator.Equal, ContactId);   
-		selectCriteria.AddCriterion( ContactDiscussion.Columns.ParentContactDiscussionId, RecordFilterOperator.Equal, ParentContactDiscussionId);	
+		selectCriteria.AddFilter( ColumnKeys.ContactId, RecordFilterOperator.Equal, ContactId);   
+		selectCriteria.AddFilter( ContactDiscussion.Columns.ParentContactDiscussionId, RecordFilterOperator.Equal, ParentContactDiscussionId);	
 		return selectCriteria;
 	}
 
 	protected virtual RecordSelectCriteria GetPrioritizationSelectCriteria( bool uniqueParentId)
 	{
 		RecordSelectCriteria selectCriteria = new RecordSelectCriteria( true);  
-		selectCriteria.AddCriterion( ColumnKeys.ContactId, RecordFilterOperator.Equal, ContactId);  
+		selectCriteria.AddFilter( ColumnKeys.ContactId, RecordFilterOperator.Equal, ContactId);  
 		if ( !uniqueParentId )
 		{
-			selectCriteria.AddCriterion( ContactDiscussion.Columns.ParentContactDiscussionId, RecordFilterOperator.Equal, ParentContactDiscussionId);	
+			selectCriteria.AddFilter( ContactDiscussion.Columns.ParentContactDiscussionId, RecordFilterOperator.Equal, ParentContactDiscussionId);	
 		}
-		selectCriteria.AddCriterion( ContactDiscussion.Columns.Resolved, RecordFilterOperator.Equal, false);	
+		selectCriteria.AddFilter( ContactDiscussion.Columns.Resolved, RecordFilterOperator.Equal, false);	
 		return selectCriteria;
 	}
 
@@ -358,7 +358,7 @@ public partial class ContactDiscussion : DataRecord
 		}
 	}
 
-	[FormattedLinkView("Type")]
+	[PropertyMapping("Type")]
 	public virtual int TypeAsint
 	{
 		get
@@ -371,7 +371,7 @@ public partial class ContactDiscussion : DataRecord
 		}
 	}
 
-	[FormattedLinkView("Context")]
+	[PropertyMapping("Context")]
 	public virtual int ContextAsint
 	{
 		get
@@ -459,7 +459,7 @@ public partial class ContactDiscussion : DataRecord
 		return new ContactDiscussionChildren( this);
 	}
 
-	[FormattedLinkView("Title")]
+	[PropertyMapping("Title")]
 	public virtual ContactDiscussionNameCombo NameLevelExpansionCombo
 	{
 		get

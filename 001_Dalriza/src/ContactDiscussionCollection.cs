@@ -6,7 +6,7 @@ using Dalriza.Achieve;
 /// <summary>
 ///  Collection of ContactDiscussion records
 /// </summary>
-public class ContactDiscussionCollection : ContactDiscussionCollectionBase
+public class ContactDiscussionCollection : RecordCollectionBase
 {
 	/// <summary>
 	///  Initializes a new instance of the ContactDiscussionCollection class

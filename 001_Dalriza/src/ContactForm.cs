@@ -36,7 +36,7 @@ public partial class ContactForm : RecordInformationForm
 		InitializeComponent();
 
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-		criteria.d(StringDecoder.DecodeString("\u001954.;9.\u0013>"), RecordFilterOperator.Equal, keyValue);
+		criteria.AddFilter(StringDecoder.DecodeString("\u001954.;9.\u0013>"), RecordFilterOperator.Equal, keyValue);
 		DetailRecordCriteria = criteria;
 
 		RegisterMainRecordTable(((DataSetBase)context.a()).HasParentRoot().a(), keyValue);

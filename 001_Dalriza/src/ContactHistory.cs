@@ -17,7 +17,7 @@ using System.Windows.Forms;
 ///		These behaviors are related to special object accessors used by the UI models.
 ///	</para>
 /// </summary>
-public partial class ContactHistory : DataRecord
+public partial class ContactHistory : RecordBase
 {
 	private PersonContact contactLazyLoad = null;
 	private object currentContactKey;
@@ -25,7 +25,7 @@ public partial class ContactHistory : DataRecord
 	private object currentTopLevelKey;
 	private ContactHistoryChildren cachedSiblings;
 
-	public ContactHistory( DatabaseContext database )
+	public ContactHistory( DataSetBase database )
 	{
 		database.RecordOperations.ContactHistory.InitializeBase( this );
 		if( !RecordBase.IsKeyValueValid( HistoryEntryId ) )
@@ -36,7 +36,7 @@ public partial class ContactHistory : DataRecord
 
 	public ContactHistory( ContactHistory source )
 	{
-		RecordDatabase database = (RecordDatabase)source.Database;
+		PlannerDatabase database = (PlannerDatabase)source.Database;
 		if( database == null )
 		{
 			throw new System.ArgumentException( Dalriza.Achieve.Framework.EncodingLookup.LookupText( Dalriza.Achieve.Framework.IdEncoding.Class_Called_On_Deleted_Record));
@@ -73,7 +73,7 @@ public partial class ContactHistory : DataRecord
 		return newThis;
 	}
 
-	public override void PerformSearch( TableList dataStore, System.Collections.ArrayList propertiesToFind, string label, string recordType, string recordCategory, object returnedRecord, object parentRecord, object parentDataGridRecord )
+	public override void PerformSearch( ISearchCriteria dataStore, System.Collections.ArrayList propertiesToFind, string label, string recordType, string recordCategory, object returnedRecord, object parentRecord, object parentDataGridRecord )
 	{
 		if ( label == null )
 		{
@@ -124,7 +124,7 @@ public partial class ContactHistory : DataRecord
 	/// <param name="database">The database the element is read from.</param>
 	/// <param name="myId">The id of the element.</param>
 	/// <returns>The manufactured element</returns>
-	public static ContactHistoryEntry FindHistoryById( DatabaseContext database, System.Guid myId)
+	public static ContactHistoryEntry FindHistoryById( DataSetBase database, System.Guid myId)
 	{
 		return database.RecordOperations.ContactHistory.SelectOneRecordFromDatabase( myId);
 	}
@@ -135,7 +135,7 @@ public partial class ContactHistory : DataRecord
 	/// </para>
 	/// </summary>
 	/// <returns>An array list of the manufactured ContactHistory data elements</returns>
-	public static System.Collections.ArrayList SelectHistory( DatabaseContext database, RecordSelectCriteria queryFilter)
+	public static System.Collections.ArrayList SelectHistory( DataSetBase database, RecordSelectCriteria queryFilter)
 	{
 		return database.RecordOperations.ContactHistory.SelectRecordsFromDatabase( queryFilter);
 	}
@@ -171,11 +171,11 @@ public partial class ContactHistory : DataRecord
 	/// <param name="propagationDictionary">The records already copied.</param>
 	private void HierarchyFix( ContactHistoryEntry newParent, System.Collections.Hashtable propagationDictionary)
 	{
-		RecordDatabase myDatabase = (RecordDatabase)Database;
+		PlannerDatabase myDatabase = (PlannerDatabase)Database;
 		if( myDatabase != null)
 		{	
 			Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria( true);
-			criteria.AddCriterion( ContactHistory.Columns.ParentHistoryEntryId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
+			criteria.AddFilter( ContactHistory.Columns.ParentHistoryEntryId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
 			foreach( ContactHistoryEntry walker in myDatabase.RecordOperations.ContactHistory.SelectRecordsFromDatabase( criteria))
 			{
 				ContactHistoryEntry myClone =  (ContactHistoryEntry)CopyDeepHelper( walker, ContactHistory.Columns.ParentHistoryEntryId, propagationDictionary);
@@ -187,15 +187,15 @@ public partial class ContactHistory : DataRecord
 		}
 	}
 
-	protected override void DeepSearchHelper( TableList searchProperty, string searchId, object returnedRecord, object parentRecord)
+	protected override void DeepSearchHelper( ISearchCriteria searchProperty, string searchId, object returnedRecord, object parentRecord)
 	{
-		RecordDatabase database = (RecordDatabase)Database;
+		PlannerDatabase database = (PlannerDatabase)Database;
 		if ( database != null)
 		{
 			if ( searchProperty.ContinueSearch && database.IsNotTopSearchableTable( database.ContactHistoryTableData))
 			{
 				Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria( true);
-				selectCriteria.AddCriterion( ContactHistory.Columns.ParentHistoryEntryId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
+				selectCriteria.AddFilter( ContactHistory.Columns.ParentHistoryEntryId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
 				database.ContactHistoryTableData.Search( selectCriteria, searchProperty, searchId, this, returnedRecord, parentRecord);
 			}
 		}
@@ -229,7 +229,7 @@ public partial class ContactHistory : DataRecord
 		if( DatabaseTable != null)
 		{
 			Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria( true);
-			criteria.AddCriterion( ContactHistory.Columns.ParentHistoryEntryId, Dalriza.Record.RecordFilterOperator.Equal, HistoryEntryId);
+			criteria.AddFilter( ContactHistory.Columns.ParentHistoryEntryId, Dalriza.Record.RecordFilterOperator.Equal, HistoryEntryId);
 			return DatabaseTable.SelectBase( criteria);
 		}
 
@@ -241,7 +241,7 @@ public partial class ContactHistory : DataRecord
 		DataSet dataSet = DataSet;
 		if( dataSet != null)
 		{
-			RecordDatabase temp = (RecordDatabase)dataSet.ExtendedProperties[Partition.DatabaseTag];
+			PlannerDatabase temp = (PlannerDatabase)dataSet.ExtendedProperties[Partition.DatabaseTag];
 			if ( temp != null )
 			{
 				SetDatabaseTable( temp.ContactHistoryTableData);
@@ -278,7 +278,7 @@ public partial class ContactHistory : DataRecord
 					parent = Collection.GetParentRecord( this);
 				}
 
-				DatabaseContext myDatabase = Database;
+				DataSetBase myDatabase = Database;
 				if ( parent == null && myDatabase != null)
 				{
 					parent = myDatabase.RecordOperations.ContactHistory.SelectOneRecordFromDatabase( ParentId);
@@ -315,7 +315,7 @@ public partial class ContactHistory : DataRecord
 		}
 	}
 
-	[FormattedLinkView("Type")]
+	[PropertyMapping("Type")]
 	public virtual int TypeAsint
 	{
 		get
@@ -328,7 +328,7 @@ public partial class ContactHistory : DataRecord
 		}
 	}
 
-	[FormattedLinkView("Context")]
+	[PropertyMapping("Context")]
 	public virtual int ContextAsint
 	{
 		get
@@ -360,7 +360,7 @@ public partial class ContactHistory : DataRecord
 					currentContactKey = keyValue;
 				}
 			}
-			RecordDatabase myDatabase = (RecordDatabase)Database;
+			PlannerDatabase myDatabase = (PlannerDatabase)Database;
 			if( myDatabase != null)
 			{
 				contactLazyLoad = myDatabase.RecordOperations.Contact.SelectOneRecordFromDatabase( keyValue);
@@ -388,7 +388,7 @@ public partial class ContactHistory : DataRecord
 					currentTopLevelKey = keyValue;
 				}
 			}
-			RecordDatabase myDatabase = (RecordDatabase)Database;
+			PlannerDatabase myDatabase = (PlannerDatabase)Database;
 			if( myDatabase != null)
 			{
 				topLevel = myDatabase.RecordOperations.ContactHistory.SelectOneRecordFromDatabase( keyValue);
@@ -416,7 +416,7 @@ public partial class ContactHistory : DataRecord
 		return new ContactHistoryChildren( this);
 	}
 
-	[FormattedLinkView("Subject")]
+	[PropertyMapping("Subject")]
 	public virtual ContactHistorySubjectCombo NameLevelExpansionCombo
 	{
 		get
@@ -476,11 +476,11 @@ public partial class ContactHistory : DataRecord
 	/// <summary>
 	///  Get the type specific database for this record.
 	/// </summary>
-	public virtual RecordDatabase Database
+	public virtual PlannerDatabase Database
 	{
 		get
 		{
-			return (RecordDatabase)DatabaseBase;
+			return (PlannerDatabase)DatabaseBase;
 		}
 	}
 
@@ -544,7 +544,7 @@ public partial class ContactHistory : DataRecord
 public class ContactHistoryEntry : ContactHistory, IDisplayableRecord
 {
 
-	public ContactHistoryEntry( RecordDatabase database ) : 
+	public ContactHistoryEntry( PlannerDatabase database ) : 
 			base( database ) 
 	{
 		InitializeSpecific();

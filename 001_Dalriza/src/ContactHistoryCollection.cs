@@ -6,7 +6,7 @@ using Dalriza.Achieve;
 /// <summary>
 ///  Collection of ContactHistory records
 /// </summary>
-public class ContactHistoryCollection : ContactHistoryCollectionBase
+public class ContactHistoryCollection : RecordCollectionBase
 {
 	/// <summary>
 	///  Initializes a new instance of the ContactHistoryCollection class

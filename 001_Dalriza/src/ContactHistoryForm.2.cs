@@ -42,14 +42,14 @@ public class ContactHistoryForm : DependentInformationForm
 	public ContactHistoryForm(
 		DependentInformationForm masterForm, 
 		FormContext queryForm, 
-		AchieveDatabase formData,
+		PlannerDatabase formData,
 		object record) : base(masterForm, queryForm, formData)
 	{
 		// Call the design time support routines.
 		InitializeComponent();
 
 		// Register the main table and record now.
-		RegisterMainRecordTable(((DatabaseContext)formData).MainTable.Table, record);
+		RegisterMainRecordTable(((DataSetBase)formData).MainTable.Table, record);
 
 		// Override these settings.
 		RequiresDatabaseClone = false;
@@ -81,7 +81,7 @@ public class ContactHistoryForm : DependentInformationForm
 			// Get the query form here.
 		ContactDetailForm queryForm = MasterInformationForm as ContactDetailForm;
 		if (queryForm != null) {
-			contactList = string.Concat(StringLookup.Decode("z\u0001"), queryForm.GetContactFullName(), StringLookup.Decode("\u0007"));
+			contactList = string.Concat(StringDecoder.DecodeString("z\u0001"), queryForm.GetContactFullName(), StringDecoder.DecodeString("\u0007"));
 		}
 		// Get the master caption now.
 		string oldName = CurrentCaption;
@@ -144,7 +144,7 @@ public class ContactHistoryForm : DependentInformationForm
 	void InitializeComponent()
 	{
         this.components = new System.ComponentModel.Container();
-        Infragistics.Win.UltraWinToolbars.UltraToolbar ultraToolbar1 = new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringLookup.Decode("\u0017;34\u0017?4/"));
+        Infragistics.Win.UltraWinToolbars.UltraToolbar ultraToolbar1 = new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringDecoder.DecodeString("\u0017;34\u0017?4/"));
         ActiproSoftware.UIStudio.TabStrip.VisualStudio2005ToolWindowTabStripRenderer visualStudio2005ToolWindowTabStripRenderer1 = new ActiproSoftware.UIStudio.TabStrip.VisualStudio2005ToolWindowTabStripRenderer();
         this.ultraStatusBar1 = new Infragistics.Win.UltraWinStatusBar.UltraStatusBar();
         this.ultraToolbarsManager1 = new Infragistics.Win.UltraWinToolbars.UltraToolbarsManager(this.components);
@@ -165,7 +165,7 @@ public class ContactHistoryForm : DependentInformationForm
         // ultraStatusBar1
         // 
         this.ultraStatusBar1.Location = new System.Drawing.Point(0, 372);
-        this.ultraStatusBar1.Name = StringLookup.Decode("7\t.;./)\u0018;(");
+        this.ultraStatusBar1.Name = StringDecoder.DecodeString("7\t.;./)\u0018;(");
         this.ultraStatusBar1.Size = new System.Drawing.Size(624, 23);
         this.ultraStatusBar1.TabIndex = 0;
         this.ultraStatusBar1.Text = "ultraStatusBar1";
@@ -178,7 +178,7 @@ public class ContactHistoryForm : DependentInformationForm
         ultraToolbar1.DockedColumn = 0;
         ultraToolbar1.DockedRow = 0;
         ultraToolbar1.IsMainMenuBar = true;
-        ultraToolbar1.Text = StringLookup.Decode("\u0017;34\u0017?4/");
+        ultraToolbar1.Text = StringDecoder.DecodeString("\u0017;34\u0017?4/");
         this.ultraToolbarsManager1.Toolbars.AddRange(new Infragistics.Win.UltraWinToolbars.UltraToolbar[] {
         ultraToolbar1});
         // 
@@ -187,7 +187,7 @@ public class ContactHistoryForm : DependentInformationForm
         this.panel1.Cursor = System.Windows.Forms.Cursors.Default;
         this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
         this.panel1.Location = new System.Drawing.Point(0, 18);
-        this.panel1.Name = StringLookup.Decode("\u001954.;9.\u00123).5(#\u00134<5(7;.354\u001C5(7\u0005\u001C366\u0005\n;4?6");
+        this.panel1.Name = StringDecoder.DecodeString("\u001954.;9.\u00123).5(#\u00134<5(7;.354\u001C5(7\u0005\u001C366\u0005\n;4?6");
         this.panel1.Size = new System.Drawing.Size(624, 354);
         this.panel1.TabIndex = 1;
         // 
@@ -197,7 +197,7 @@ public class ContactHistoryForm : DependentInformationForm
         this._masterEntryControl.Dock = System.Windows.Forms.DockStyle.Fill;
         this._masterEntryControl.InformationForm = null;
         this._masterEntryControl.Location = new System.Drawing.Point(0, 0);
-        this._masterEntryControl.Name = StringLookup.Decode("7\u001D?4?(;6\n;=?");
+        this._masterEntryControl.Name = StringDecoder.DecodeString("7\u001D?4?(;6\n;=?");
         this._masterEntryControl.Size = new System.Drawing.Size(624, 332);
         this._masterEntryControl.TabIndex = 1;
         // 
@@ -208,7 +208,7 @@ public class ContactHistoryForm : DependentInformationForm
         this.ultraToolbarsDockArea1.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Left;
         this.ultraToolbarsDockArea1.ForeColor = System.Drawing.SystemColors.ControlText;
         this.ultraToolbarsDockArea1.Location = new System.Drawing.Point(0, 18);
-        this.ultraToolbarsDockArea1.Name = StringLookup.Decode("\u0005\u001954.;9.\u00123).5(#\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u0016?<.");
+        this.ultraToolbarsDockArea1.Name = StringDecoder.DecodeString("\u0005\u001954.;9.\u00123).5(#\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u0016?<.");
         this.ultraToolbarsDockArea1.Size = new System.Drawing.Size(0, 354);
         this.ultraToolbarsDockArea1.ToolbarsManager = this.ultraToolbarsManager1;
         // 
@@ -219,7 +219,7 @@ public class ContactHistoryForm : DependentInformationForm
         this.ultraToolbarsDockArea4.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Right;
         this.ultraToolbarsDockArea4.ForeColor = System.Drawing.SystemColors.ControlText;
         this.ultraToolbarsDockArea4.Location = new System.Drawing.Point(624, 18);
-        this.ultraToolbarsDockArea4.Name = StringLookup.Decode("\u0005\u001954.;9.\u00123).5(#\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
+        this.ultraToolbarsDockArea4.Name = StringDecoder.DecodeString("\u0005\u001954.;9.\u00123).5(#\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
         this.ultraToolbarsDockArea4.Size = new System.Drawing.Size(0, 354);
         this.ultraToolbarsDockArea4.ToolbarsManager = this.ultraToolbarsManager1;
         // 
@@ -230,7 +230,7 @@ public class ContactHistoryForm : DependentInformationForm
         this.mileageLabel.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Top;
         this.mileageLabel.ForeColor = System.Drawing.SystemColors.ControlText;
         this.mileageLabel.Location = new System.Drawing.Point(0, 0);
-        this.mileageLabel.Name = StringLookup.Decode("\u0005\u001954.;9.\u00123).5(#\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u000E5*");
+        this.mileageLabel.Name = StringDecoder.DecodeString("\u0005\u001954.;9.\u00123).5(#\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u000E5*");
         this.mileageLabel.Size = new System.Drawing.Size(624, 18);
         this.mileageLabel.ToolbarsManager = this.ultraToolbarsManager1;
         // 
@@ -241,7 +241,7 @@ public class ContactHistoryForm : DependentInformationForm
         this.bottomDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Bottom;
         this.bottomDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
         this.bottomDockArea.Location = new System.Drawing.Point(0, 372);
-        this.bottomDockArea.Name = StringLookup.Decode("\u0005\u001954.;9.\u00123).5(#\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
+        this.bottomDockArea.Name = StringDecoder.DecodeString("\u0005\u001954.;9.\u00123).5(#\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
         this.bottomDockArea.Size = new System.Drawing.Size(624, 0);
         this.bottomDockArea.ToolbarsManager = this.ultraToolbarsManager1;
         // 
@@ -251,22 +251,22 @@ public class ContactHistoryForm : DependentInformationForm
         this.tabControl1.Controls.Add(this.tabPage1);
         this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
         this.tabControl1.Location = new System.Drawing.Point(0, 18);
-        this.tabControl1.Name = StringLookup.Decode("7\u000E;8\t.(3*");
+        this.tabControl1.Name = StringDecoder.DecodeString("7\u000E;8\t.(3*");
         this.tabControl1.Renderer = visualStudio2005ToolWindowTabStripRenderer1;
         this.tabControl1.Size = new System.Drawing.Size(624, 354);
         this.tabControl1.TabIndex = 6;
-        this.tabControl1.Text = StringLookup.Decode("\u000E;8\t.(3*");
+        this.tabControl1.Text = StringDecoder.DecodeString("\u000E;8\t.(3*");
         // 
         // tabPage1
         // 
         this.tabPage1.Anchor = System.Windows.Forms.AnchorStyles.None;
         this.tabPage1.Controls.Add(this._masterEntryControl);
-        this.tabPage1.Key = StringLookup.Decode("\u001D?4?(;6\n;=?");
+        this.tabPage1.Key = StringDecoder.DecodeString("\u001D?4?(;6\n;=?");
         this.tabPage1.Location = new System.Drawing.Point(0, 22);
-        this.tabPage1.Name = StringLookup.Decode("7\u001D?4?(;6\u000E;8\t.(3*\n;=?");
+        this.tabPage1.Name = StringDecoder.DecodeString("7\u001D?4?(;6\u000E;8\t.(3*\n;=?");
         this.tabPage1.Size = new System.Drawing.Size(624, 332);
         this.tabPage1.TabIndex = 0;
-        this.tabPage1.Text = StringLookup.Decode("\u001D?4?(;6");
+        this.tabPage1.Text = StringDecoder.DecodeString("\u001D?4?(;6");
         // 
         // ContactHistoryForm
         // 
@@ -280,8 +280,8 @@ public class ContactHistoryForm : DependentInformationForm
         this.Controls.Add(this.bottomDockArea);
         this.Controls.Add(this.ultraStatusBar1);
         this.MinimumSize = new System.Drawing.Size(520, 328);
-        this.Name = StringLookup.Decode("\u001954.;9.\u00123).5(#\u00134<5(7;.354\u001C5(7");
-        this.Text = StringLookup.Decode("\u001954.;9.\u00123).5(#\u00134<5(7;.354\u001C5(7");
+        this.Name = StringDecoder.DecodeString("\u001954.;9.\u00123).5(#\u00134<5(7;.354\u001C5(7");
+        this.Text = StringDecoder.DecodeString("\u001954.;9.\u00123).5(#\u00134<5(7;.354\u001C5(7");
         ((System.ComponentModel.ISupportInitialize)(this.ultraToolbarsManager1)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.tabControl1)).EndInit();
         this.tabControl1.ResumeLayout(false);

@@ -1,6 +1,6 @@
 using Dalriza.Record;
 
-public class ContactHistorySource : RecordSelectorBaseThird {
+public class ContactHistorySource : RecordCollectionBase {
     /// <summary>
     /// Keeps no fields; the database and criteria are forwarded untouched to the base.
     /// </summary>

@@ -1,7 +1,7 @@
 /// <summary>
 /// Adds no members, so every behaviour is inherited from RecordSelectorBase.
 /// </summary>
-public class CriterionCollection : RecordSelectorBase
+public class CriterionCollection : RecordCollectionBase
 {
 	public CriterionCollection(AchieveDatabase db, Dalriza.Record.RecordSelectCriteria criteria) : base(db, criteria)
 	{

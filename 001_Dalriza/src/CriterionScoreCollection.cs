@@ -2,7 +2,7 @@
 /// Derives from RecordSelectorBaseExtended, unlike CriterionCollection; behaviour comes from that
 /// base.
 /// </summary>
-public class CriterionScoreCollection : RecordSelectorBaseExtended
+public class CriterionScoreCollection : RecordCollectionBase
 {
 	public CriterionScoreCollection(AchieveDatabase db, Dalriza.Record.RecordSelectCriteria criteria) : base(db, criteria)
 	{

@@ -1,6 +1,6 @@
 using Dalriza.Record;
 
-public class CustomerSource : RecordSelectorBase {
+public class CustomerSource : RecordCollectionBase {
     /// <summary>
     /// Adds no state of its own; database and criteria pass unchanged to the base.
     /// </summary>

@@ -2,7 +2,7 @@
 /// Adds no members, so every selection behaviour comes from RecordSelectorBaseA. Changes to how
 /// records are picked belong in the base, not here.
 /// </summary>
-public class CriteriaSelectorA : RecordSelectorBaseA {
+public class CriteriaSelectorA : RecordCollectionBase {
     
     /// <summary>
     /// Passes both arguments through unchanged and checks neither of them, so how a null context or
@@ -13,14 +13,14 @@ public class CriteriaSelectorA : RecordSelectorBaseA {
     }
 }
 
-public class CriteriaSelectorB : RecordSelectorBaseB {
+public class CriteriaSelectorB : RecordCollectionBase {
     
     public CriteriaSelectorB(RecordContext context, Dalriza.Record.RecordSelectCriteria selectCriteria) : 
             base(context, selectCriteria) {
     }
 }
 
-public class CriteriaSelectorC : RecordSelectorBaseC {
+public class CriteriaSelectorC : RecordCollectionBase {
     
     public CriteriaSelectorC(RecordContext context, Dalriza.Record.RecordSelectCriteria selectCriteria) : 
             base(context, selectCriteria) {
@@ -31,54 +31,54 @@ public class CriteriaSelectorC : RecordSelectorBaseC {
 /// Each selector from here to K follows the same pattern as A. When a base constructor's signature
 /// changes, only the selector derived from that base needs to change with it.
 /// </summary>
-public class CriteriaSelectorD : RecordSelectorBaseD { 
+public class CriteriaSelectorD : RecordCollectionBase { 
     public CriteriaSelectorD(RecordContext context, Dalriza.Record.RecordSelectCriteria selectCriteria) : 
             base(context, selectCriteria) {
     }
 }
 
-public class CriteriaSelectorE : RecordSelectorBaseE { 
+public class CriteriaSelectorE : RecordCollectionBase { 
     public CriteriaSelectorE(RecordContext context, Dalriza.Record.RecordSelectCriteria selectCriteria) : 
             base(context, selectCriteria) {
     }
 }
 
-public class CriteriaSelectorF : RecordSelectorBaseF {
+public class CriteriaSelectorF : RecordCollectionBase {
     
     public CriteriaSelectorF(RecordContext context, Dalriza.Record.RecordSelectCriteria selectCriteria) : 
             base(context, selectCriteria) {
     }
 }
 
-public class CriteriaSelectorG : RecordSelectorBaseG {
+public class CriteriaSelectorG : RecordCollectionBase {
     
     public CriteriaSelectorG(RecordContext context, Dalriza.Record.RecordSelectCriteria selectCriteria) : 
             base(context, selectCriteria) {
     }
 }
 
-public class CriteriaSelectorH : RecordSelectorBaseH {
+public class CriteriaSelectorH : RecordCollectionBase {
     
     public CriteriaSelectorH(RecordContext context, Dalriza.Record.RecordSelectCriteria selectCriteria) : 
             base(context, selectCriteria) {
     }
 }
 
-public class CriteriaSelectorI : RecordSelectorBaseI {
+public class CriteriaSelectorI : RecordCollectionBase {
     
     public CriteriaSelectorI(RecordContext context, Dalriza.Record.RecordSelectCriteria selectCriteria) : 
             base(context, selectCriteria) {
     }
 }
 
-public class CriteriaSelectorJ : RecordSelectorBaseJ {
+public class CriteriaSelectorJ : RecordCollectionBase {
     
     public CriteriaSelectorJ(RecordContext context, Dalriza.Record.RecordSelectCriteria selectCriteria) : 
             base(context, selectCriteria) {
     }
 }
 
-public class CriteriaSelectorK : RecordSelectorBaseK {
+public class CriteriaSelectorK : RecordCollectionBase {
     
     public CriteriaSelectorK(RecordContext context, Dalriza.Record.RecordSelectCriteria selectCriteria) : 
             base(context, selectCriteria) {

@@ -25,7 +25,7 @@ using Dalriza.Record;
     #endregion
     }
 
-    public class BeliefCollection : BeliefCollectionBase
+    public class BeliefCollection : RecordCollectionBase
     { public BeliefCollection( RecordDatabase Db, RecordSelectCriteria SC)
         : base( Db, SC )
       {}

@@ -25,13 +25,13 @@ using Dalriza.Record;
     #endregion
     }
 
-    public class BenefitTable : BenefitCollectionBase
+    public class BenefitTable : RecordCollectionBase
     { public BenefitTable( RecordDatabase Db, RecordSelectCriteria SC)
         : base( Db, SC )
       {}
     }
 
-    public class BenefitSelectionTable : BenefitSelectionBase
+    public class BenefitSelectionTable : RecordCollectionBase
     {
        public BenefitSelectionTable( RecordDatabase  Db, RecordSelectCriteria Criteria)
           : base( Db, Criteria )

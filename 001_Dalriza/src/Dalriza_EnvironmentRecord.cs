@@ -25,7 +25,7 @@ using Dalriza.Record;
     #endregion
     }
 
-    public class EnvironmentCollection : EnvironmentCollectionBase
+    public class EnvironmentCollection : RecordCollectionBase
     { public EnvironmentCollection( RecordDatabase Db, RecordSelectCriteria SC)
         : base( Db, SC )
       {}

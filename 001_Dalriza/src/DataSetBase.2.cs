@@ -1,4 +1,3 @@
-using efxstd;
 using System;
 using System.Data;
 
@@ -26,7 +25,7 @@ public abstract partial class DataSetBase : BaseDataStore
         {
           dataTable.Columns[StringDecoder.DecodeString("\n(35(3.#\u0013>")]
         };
-        this.HasParentRoot().Tables.Add(dataTable);
+        this.DataSet.Tables.Add(dataTable);
     }
 
     protected void CreateFourteenColumnTable()
@@ -69,7 +68,7 @@ public abstract partial class DataSetBase : BaseDataStore
         {
           dataTable.Columns[StringDecoder.DecodeString("\u00083)1\u0013>")]
         };
-        this.HasParentRoot().Tables.Add(dataTable);
+        this.DataSet.Tables.Add(dataTable);
     }
 
     protected void CreateNineColumnTable()
@@ -102,7 +101,7 @@ public abstract partial class DataSetBase : BaseDataStore
         {
           dataTable.Columns[StringDecoder.DecodeString("\u001B))593;.354\u0013>")]
         };
-        this.HasParentRoot().Tables.Add(dataTable);
+        this.DataSet.Tables.Add(dataTable);
     }
 
     protected void CreateTenColumnTable()
@@ -137,7 +136,7 @@ public abstract partial class DataSetBase : BaseDataStore
         {
           dataTable.Columns[StringDecoder.DecodeString("\t.;1?256>?(\u0013>")]
         };
-        this.HasParentRoot().Tables.Add(dataTable);
+        this.DataSet.Tables.Add(dataTable);
     }
 
     protected void CreateElevenColumnTable()
@@ -174,7 +173,7 @@ public abstract partial class DataSetBase : BaseDataStore
         {
           dataTable.Columns[StringDecoder.DecodeString("\u0013))/?\u0013>")]
         };
-        this.HasParentRoot().Tables.Add(dataTable);
+        this.DataSet.Tables.Add(dataTable);
     }
 
     protected void CreateFourColumnTable()
@@ -194,7 +193,7 @@ public abstract partial class DataSetBase : BaseDataStore
         {
           dataTable.Columns[StringDecoder.DecodeString("\u0019;.?=5(#\u0013>")]
         };
-        this.HasParentRoot().Tables.Add(dataTable);
+        this.DataSet.Tables.Add(dataTable);
     }
 
     protected void CreateElevenColumnTableB()
@@ -230,7 +229,7 @@ public abstract partial class DataSetBase : BaseDataStore
         {
           dataTable.Columns[StringDecoder.DecodeString("\t.(;.?=#\u0013>")]
         };
-        this.HasParentRoot().Tables.Add(dataTable);
+        this.DataSet.Tables.Add(dataTable);
     }
 
     protected void CreateFourteenColumnTableB()
@@ -274,7 +273,7 @@ public abstract partial class DataSetBase : BaseDataStore
         {
           dataTable.Columns[StringDecoder.DecodeString("\u000856?\u0013>")]
         };
-        this.HasParentRoot().Tables.Add(dataTable);
+        this.DataSet.Tables.Add(dataTable);
     }
 
     protected void CreateEightColumnTable()
@@ -303,7 +302,7 @@ public abstract partial class DataSetBase : BaseDataStore
         {
           dataTable.Columns[StringDecoder.DecodeString("\u001B))593;.354\u0013>")]
         };
-        this.HasParentRoot().Tables.Add(dataTable);
+        this.DataSet.Tables.Add(dataTable);
     }
 
     protected void CreateSevenColumnTable()
@@ -330,7 +329,7 @@ public abstract partial class DataSetBase : BaseDataStore
         {
           dataTable.Columns[StringDecoder.DecodeString("\u001B..;927?4.\u0013>")]
         };
-        this.HasParentRoot().Tables.Add(dataTable);
+        this.DataSet.Tables.Add(dataTable);
     }
 
     protected void CreateThreeColumnTable()
@@ -348,7 +347,7 @@ public abstract partial class DataSetBase : BaseDataStore
         {
           dataTable.Columns[StringDecoder.DecodeString("\n556\u0013>")]
         };
-        this.HasParentRoot().Tables.Add(dataTable);
+        this.DataSet.Tables.Add(dataTable);
     }
 
     protected void CreateEightColumnTableB()
@@ -377,7 +376,7 @@ public abstract partial class DataSetBase : BaseDataStore
         {
           dataTable.Columns[StringDecoder.DecodeString("\n(50?9.\u000E37?\u00195773.7?4.\u0013>")]
         };
-        this.HasParentRoot().Tables.Add(dataTable);
+        this.DataSet.Tables.Add(dataTable);
     }
 
     protected void CreateFourteenColumnTableC()
@@ -428,7 +427,7 @@ public abstract partial class DataSetBase : BaseDataStore
         {
           dataTable.Columns[StringDecoder.DecodeString("\u0008?)5/(9?\u0013>")]
         };
-        this.HasParentRoot().Tables.Add(dataTable);
+        this.DataSet.Tables.Add(dataTable);
     }
 
     protected void CreateSevenColumnTableB()
@@ -455,7 +454,7 @@ public abstract partial class DataSetBase : BaseDataStore
         {
           dataTable.Columns[StringDecoder.DecodeString("\u001B,;36;8363.#\u0013>")]
         };
-        this.HasParentRoot().Tables.Add(dataTable);
+        this.DataSet.Tables.Add(dataTable);
     }
 
     protected void CreateThreeColumnTableB()
@@ -474,6 +473,6 @@ public abstract partial class DataSetBase : BaseDataStore
           dataTable.Columns[StringDecoder.DecodeString("\n556\u0013>")],
           dataTable.Columns[StringDecoder.DecodeString("\u0008?)5/(9?\u0013>")]
         };
-        this.HasParentRoot().Tables.Add(dataTable);
+        this.DataSet.Tables.Add(dataTable);
     }
 }

@@ -66,7 +66,7 @@ public abstract partial class DataSetBase : BaseDataStore
         c.DefaultValue = 0;
         t.Columns.Add(c);
         t.PrimaryKey = new DataColumn[] { t.Columns[StringDecoder.DecodeString("\u001E(?;7\u0013>")] };
-        HasParentRoot().Tables.Add(t);
+        this.DataSet.Tables.Add(t);
     }
 
     protected void CreateTableTwo()
@@ -94,7 +94,7 @@ public abstract partial class DataSetBase : BaseDataStore
         c.DefaultValue = 0;
         t.Columns.Add(c);
         t.PrimaryKey = new DataColumn[] { t.Columns[StringDecoder.DecodeString("\u00137*;9.\u0013>")] };
-        HasParentRoot().Tables.Add(t);
+        this.DataSet.Tables.Add(t);
     }
 
     protected void CreateTableThree()
@@ -135,7 +135,7 @@ public abstract partial class DataSetBase : BaseDataStore
         c.DefaultValue = 0;
         t.Columns.Add(c);
         t.PrimaryKey = new DataColumn[] { t.Columns[StringDecoder.DecodeString("\u000856?\u0013>")] };
-        HasParentRoot().Tables.Add(t);
+        this.DataSet.Tables.Add(t);
     }
 
     protected void CreateTableFour()
@@ -216,7 +216,7 @@ public abstract partial class DataSetBase : BaseDataStore
         c.DefaultValue = 0;
         t.Columns.Add(c);
         t.PrimaryKey = new DataColumn[] { t.Columns[StringDecoder.DecodeString("\u001D5;6\u0013>")] };
-        HasParentRoot().Tables.Add(t);
+        this.DataSet.Tables.Add(t);
     }
 
     protected void CreateTableFive()
@@ -258,7 +258,7 @@ public abstract partial class DataSetBase : BaseDataStore
         c.DefaultValue = 0;
         t.Columns.Add(c);
         t.PrimaryKey = new DataColumn[] { t.Columns[StringDecoder.DecodeString("\u00158).;96?\u0013>")] };
-        HasParentRoot().Tables.Add(t);
+        this.DataSet.Tables.Add(t);
     }
     protected void CreateTableSix()
     {
@@ -279,7 +279,7 @@ public abstract partial class DataSetBase : BaseDataStore
         c.DefaultValue = 0;
         t.Columns.Add(c);
         t.PrimaryKey = new DataColumn[] { t.Columns[StringDecoder.DecodeString("\u0008?)5/(9?\u0013>")] };
-        HasParentRoot().Tables.Add(t);
+        this.DataSet.Tables.Add(t);
     }
     protected void CreateTableSeven()
     {
@@ -319,7 +319,7 @@ public abstract partial class DataSetBase : BaseDataStore
         c.DefaultValue = 0;
         t.Columns.Add(c);
         t.PrimaryKey = new DataColumn[] { t.Columns[StringDecoder.DecodeString("\u000856?\u0013>")] };
-        HasParentRoot().Tables.Add(t);
+        this.DataSet.Tables.Add(t);
     }
     protected void CreateTableEight()
     {
@@ -339,7 +339,7 @@ public abstract partial class DataSetBase : BaseDataStore
         c.DefaultValue = 0;
         t.Columns.Add(c);
         t.PrimaryKey = new DataColumn[] { t.Columns[StringDecoder.DecodeString("\u001F4,3(547?4.\u0013>")] };
-        HasParentRoot().Tables.Add(t);
+        this.DataSet.Tables.Add(t);
     }
     protected void CreateTableNine()
     {
@@ -377,7 +377,7 @@ public abstract partial class DataSetBase : BaseDataStore
         c.DefaultValue = 0;
         t.Columns.Add(c);
         t.PrimaryKey = new DataColumn[] { t.Columns[StringDecoder.DecodeString("\t.?*\u0013>")] };
-        HasParentRoot().Tables.Add(t);
+        this.DataSet.Tables.Add(t);
     }
     protected void CreateTableTen()
     {
@@ -432,7 +432,7 @@ public abstract partial class DataSetBase : BaseDataStore
         c.DefaultValue = 0;
         t.Columns.Add(c);
         t.PrimaryKey = new DataColumn[] { t.Columns[StringDecoder.DecodeString("\u001B9.354\u0013>")] };
-        HasParentRoot().Tables.Add(t);
+        this.DataSet.Tables.Add(t);
     }
     protected void CreateTableEleven()
     {
@@ -453,6 +453,6 @@ public abstract partial class DataSetBase : BaseDataStore
         c.DefaultValue = 0;
         t.Columns.Add(c);
         t.PrimaryKey = new DataColumn[] { t.Columns[StringDecoder.DecodeString("\u000E(;9134=\u0013>")] };
-        HasParentRoot().Tables.Add(t);
+        this.DataSet.Tables.Add(t);
     }
 }

@@ -379,7 +379,6 @@ public abstract partial class DataSetBase : BaseDataStore
       this.DataSet.ExtendedProperties.Remove(StringDecoder.DecodeString("\u001E;.;8;)?"));
       this.DataSet.ExtendedProperties.Add(StringDecoder.DecodeString("\u001E;.;8;)?"), this);
       this.AssignAutoIncrementSeeds();
-      ExtendedProperties.RegisterDataSet(this.Data);
       this.Data.RefreshAll(this);
       }
 

@@ -234,7 +234,7 @@ public abstract partial class DataSetBase : BaseDataStore
 
         table.PrimaryKey = new System.Data.DataColumn[] {
             table.Columns[StringDecoder.DecodeString("\u000E;)1\u0013>")]};
-        this.HasParentRoot().Tables.Add(table);
+        this.DataSet.Tables.Add(table);
     }
 
     protected void BuildCompositeKeyTable()
@@ -267,7 +267,7 @@ public abstract partial class DataSetBase : BaseDataStore
 
         table.PrimaryKey = new System.Data.DataColumn[] {
             table.Columns[StringDecoder.DecodeString("\u001E?*?4>?49#\u0013>")]};
-        this.HasParentRoot().Tables.Add(table);
+        this.DataSet.Tables.Add(table);
     }
 
     protected void BuildNegativeDefaultTable()
@@ -294,7 +294,7 @@ public abstract partial class DataSetBase : BaseDataStore
 
         table.PrimaryKey = new System.Data.DataColumn[] {
             table.Columns[StringDecoder.DecodeString("\u001B))593;.354\u0013>")]};
-        this.HasParentRoot().Tables.Add(table);
+        this.DataSet.Tables.Add(table);
     }
 
     protected void BuildGuidKeyedTable()
@@ -330,7 +330,7 @@ public abstract partial class DataSetBase : BaseDataStore
 
         table.PrimaryKey = new System.Data.DataColumn[] {
             table.Columns[StringDecoder.DecodeString("\u000E;)1\u001954.;9.\u0013>")]};
-        this.HasParentRoot().Tables.Add(table);
+        this.DataSet.Tables.Add(table);
     }
 
     protected void BuildPairTable()
@@ -363,7 +363,7 @@ public abstract partial class DataSetBase : BaseDataStore
 
         table.PrimaryKey = new System.Data.DataColumn[] {
             table.Columns[StringDecoder.DecodeString("\u001B..;927?4.\u0013>")]};
-        this.HasParentRoot().Tables.Add(table);
+        this.DataSet.Tables.Add(table);
     }
 
     protected void BuildCompactTable()
@@ -386,7 +386,7 @@ public abstract partial class DataSetBase : BaseDataStore
 
         table.PrimaryKey = new System.Data.DataColumn[] {
             table.Columns[StringDecoder.DecodeString("\u0016;#5/.\u0013>")]};
-        this.HasParentRoot().Tables.Add(table);
+        this.DataSet.Tables.Add(table);
     }
 
     protected void BuildFlagTable()
@@ -409,7 +409,7 @@ public abstract partial class DataSetBase : BaseDataStore
 
         table.PrimaryKey = new System.Data.DataColumn[] {
             table.Columns[StringDecoder.DecodeString("\u0016;8?6\u0013>")]};
-        this.HasParentRoot().Tables.Add(table);
+        this.DataSet.Tables.Add(table);
     }
 
     protected void BuildTaggedTable()
@@ -436,7 +436,7 @@ public abstract partial class DataSetBase : BaseDataStore
 
         table.PrimaryKey = new System.Data.DataColumn[] {
             table.Columns[StringDecoder.DecodeString("\u0019;.?=5(#\u0013>")]};
-        this.HasParentRoot().Tables.Add(table);
+        this.DataSet.Tables.Add(table);
     }
 
     protected void BuildExtendedRecordTable()
@@ -518,7 +518,7 @@ public abstract partial class DataSetBase : BaseDataStore
 
         table.PrimaryKey = new System.Data.DataColumn[] {
             table.Columns[StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>")]};
-        this.HasParentRoot().Tables.Add(table);
+        this.DataSet.Tables.Add(table);
     }
 
     protected void BuildCodeTable()
@@ -565,6 +565,6 @@ public abstract partial class DataSetBase : BaseDataStore
 
         table.PrimaryKey = new System.Data.DataColumn[] {
             table.Columns[StringDecoder.DecodeString("\r3)2\u0013>")]};
-        this.HasParentRoot().Tables.Add(table);
+        this.DataSet.Tables.Add(table);
     }
 }

@@ -17,18 +17,18 @@ public abstract partial class DataSetBase : BaseDataStore
         {
             name = string.Empty;
         }
-        if (base.ys() != null)
+        if (this.DataSet != null)
         {
-            base.ys().ExtendedProperties[StringDecoder.DecodeString("\n(?<?(?49?)")] = name;
+            this.DataSet.ExtendedProperties[StringDecoder.DecodeString("\n(?<?(?49?)")] = name;
         }
     }
 
     public string GetName()
     {
         string name = string.Empty;
-        if (base.ys() != null)
+        if (this.DataSet != null)
         {
-            name = (string)base.ys().ExtendedProperties[StringDecoder.DecodeString("\n(?<?(?49?)")];
+            name = (string)this.DataSet.ExtendedProperties[StringDecoder.DecodeString("\n(?<?(?49?)")];
         }
         if (name == null)
         {
@@ -37,9 +37,9 @@ public abstract partial class DataSetBase : BaseDataStore
         return name;
     }
 
-    public RecordEditForm GetRecordById(Guid tableId, object recordId)
+    public GridRecord GetRecordById(Guid tableId, object recordId)
     {
-        ScheduleView table = this.HandlerSet.FindByTableId(tableId) as ScheduleView;
+        IRecordTable table = this.HandlerSet.FindByTableId(tableId) as IRecordTable;
         if (table != null)
         {
             return table.GetBaseRecordWithId(recordId);
@@ -64,7 +64,6 @@ public abstract partial class DataSetBase : BaseDataStore
             else
             {
                 this.MainDataSet.Clear();
-                this.eyp.Clear();
                 bool enforceConstraints = dataSet.EnforceConstraints;
                 this.MainDataSet.EnforceConstraints = false;
                 try
@@ -89,18 +88,18 @@ public abstract partial class DataSetBase : BaseDataStore
     {
         get
         {
-            return this.HandlerSet.a();
+            return this.HandlerSet.Count;
         }
     }
 
-    public ScheduleView GetTable(int index)
+    public IRecordTable GetTable(int index)
     {
-        return this.HandlerSet.GetHandler(index) as ScheduleView;
+        return this.HandlerSet.GetHandler(index) as IRecordTable;
     }
 
-    public ScheduleView GetTable(string name)
+    public IRecordTable GetTable(string name)
     {
-        return this.HandlerSet.FindByName(name) as ScheduleView;
+        return this.HandlerSet.FindByName(name) as IRecordTable;
     }
 
     public static PlannerDatabase GetRootFromDataSet(DataSet dataSet)
@@ -114,17 +113,19 @@ public abstract partial class DataSetBase : BaseDataStore
 
     public virtual void CreateDatabase()
     {
+        this.SetStrategy(new RecordStrategy());
         this.MainDataSet = new DataSet(StringDecoder.DecodeString("\u001B923?,?\u001E\u0018"));
-        base.ys().ExtendedProperties.Add(StringDecoder.DecodeString("\u001E;.;8;)?"), this);
+        this.DataSet.ExtendedProperties.Add(StringDecoder.DecodeString("\u001E;.;8;)?"), this);
         this.CreateTables();
+        this.HandlerSet = new TableCollection(this);
+        this.HandlerSet.HookAllTables();
         this.AssignAutoIncrementSeeds();
         this.OnTablesCreated();
-        this.eyp.RegisterDataSet(base.ys());
     }
 
     public void AcceptAllChanges()
     {
-        base.ys().AcceptChanges();
+        this.DataSet.AcceptChanges();
     }
 
     public void SetParentRoot(PlannerDatabase root)
@@ -141,7 +142,7 @@ public abstract partial class DataSetBase : BaseDataStore
         {
             ArrayList mergedRecords = new ArrayList();
             this.HandlerSet.MergeAll(source.HandlerSet, mergedRecords);
-            foreach (RecordEditForm record in mergedRecords)
+            foreach (RecordBase record in mergedRecords)
             {
                 record.PerformMergeConsistencyCheck();
             }
@@ -415,7 +416,7 @@ public abstract partial class DataSetBase : BaseDataStore
         column.DefaultValue = 0;
         table.Columns.Add(column);
         table.PrimaryKey = new DataColumn[] { table.Columns[StringDecoder.DecodeString("\u001B**534.7?4.\u0013>")] };
-        base.ys().Tables.Add(table);
+        this.DataSet.Tables.Add(table);
     }
 
     protected void CreateNestedTable()
@@ -448,7 +449,7 @@ public abstract partial class DataSetBase : BaseDataStore
         column.DefaultValue = 0;
         table.Columns.Add(column);
         table.PrimaryKey = new DataColumn[] { table.Columns[StringDecoder.DecodeString("\u0008?9/((?49?\u0013>")] };
-        base.ys().Tables.Add(table);
+        this.DataSet.Tables.Add(table);
     }
 
     protected void CreateLinkTable()
@@ -465,7 +466,7 @@ public abstract partial class DataSetBase : BaseDataStore
         column.DefaultValue = 0;
         table.Columns.Add(column);
         table.PrimaryKey = new DataColumn[] { table.Columns[StringDecoder.DecodeString("\u001E?6?.354\u0013>")] };
-        base.ys().Tables.Add(table);
+        this.DataSet.Tables.Add(table);
     }
 
     protected void CreateMainDataTable()
@@ -641,7 +642,7 @@ public abstract partial class DataSetBase : BaseDataStore
         column.DefaultValue = 0;
         table.Columns.Add(column);
         table.PrimaryKey = new DataColumn[] { table.Columns[StringDecoder.DecodeString("\n(50?9.\u0013>")] };
-        base.ys().Tables.Add(table);
+        this.DataSet.Tables.Add(table);
     }
 
     protected void CreateSmallTable()
@@ -672,6 +673,6 @@ public abstract partial class DataSetBase : BaseDataStore
         column.DefaultValue = 0;
         table.Columns.Add(column);
         table.PrimaryKey = new DataColumn[] { table.Columns[StringDecoder.DecodeString("\u001580?9.3,?\u0013>")] };
-        base.ys().Tables.Add(table);
+        this.DataSet.Tables.Add(table);
     }
 }

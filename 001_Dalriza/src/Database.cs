@@ -4,40 +4,40 @@ using System.Data;
 using System.Runtime.CompilerServices;
 using Dalriza.Record;
 
-public abstract partial class DataSetBase : BaseDataStore
+public abstract partial class DataSetBase : BaseDataStore, IRecordDatabase
 {
 	public partial class TableCollection
 	{
 		public DataSetBase.SyTable SyTable { get { return syTable; } }
 		public DataSetBase.SzTable SzTable { get { return szTable; } }
 		public DataSetBase.TaTable TaTable { get { return taTable; } }
-		public DataSetBase.TableHandler44 TableHandler44 { get { return tableHandler44; } }
-		public DataSetBase.TableHandler45 TableHandler45 { get { return tableHandler45; } }
-		public DataSetBase.TableHandler46 TableHandler46 { get { return tableHandler46; } }
-		public DataSetBase.TableHandler47 TableHandler47 { get { return tableHandler47; } }
-		public DataSetBase.TableHandler48 TableHandler48 { get { return tableHandler48; } }
-		public DataSetBase.TableHandler49 TableHandler49 { get { return tableHandler49; } }
-		public DataSetBase.TableHandler50 TableHandler50 { get { return tableHandler50; } }
-		public DataSetBase.TableHandler51 TableHandler51 { get { return tableHandler51; } }
-		public DataSetBase.TableHandler55 TableHandler55 { get { return tableHandler55; } }
-		public DataSetBase.TableHandler56 TableHandler56 { get { return tableHandler56; } }
-		public DataSetBase.TableHandler57 TableHandler57 { get { return tableHandler57; } }
-		public DataSetBase.TableHandler58 TableHandler58 { get { return tableHandler58; } }
-		public DataSetBase.TableHandler59 TableHandler59 { get { return tableHandler59; } }
-		public DataSetBase.TableHandler60 TableHandler60 { get { return tableHandler60; } }
-		public DataSetBase.TableHandler61 TableHandler61 { get { return tableHandler61; } }
-		public DataSetBase.TableHandler62 TableHandler62 { get { return tableHandler62; } }
-		public DataSetBase.TableHandler63 TableHandler63 { get { return tableHandler63; } }
-		public DataSetBase.TableHandler64 TableHandler64 { get { return tableHandler64; } }
-		public DataSetBase.TableHandler65 TableHandler65 { get { return tableHandler65; } }
-		public DataSetBase.TableHandler66 TableHandler66 { get { return tableHandler66; } }
-		public DataSetBase.TableHandler67 TableHandler67 { get { return tableHandler67; } }
-		public DataSetBase.TableHandler68 TableHandler68 { get { return tableHandler68; } }
-		public DataSetBase.TableHandler70 TableHandler70 { get { return tableHandler70; } }
-		public DataSetBase.TableHandler71 TableHandler71 { get { return tableHandler71; } }
-		public DataSetBase.TableHandler72 TableHandler72 { get { return tableHandler72; } }
-		public DataSetBase.TableHandler73 TableHandler73 { get { return tableHandler73; } }
-		public DataSetBase.TableHandler74 TableHandler74 { get { return tableHandler74; } }
+		public DataSetBase.TableHandler44 TableHandler44 { get { return handler44; } }
+		public DataSetBase.TableHandler45 TableHandler45 { get { return handler45; } }
+		public DataSetBase.TableHandler46 TableHandler46 { get { return handler46; } }
+		public DataSetBase.TableHandler47 TableHandler47 { get { return handler47; } }
+		public DataSetBase.TableHandler48 TableHandler48 { get { return handler48; } }
+		public DataSetBase.TableHandler49 TableHandler49 { get { return handler49; } }
+		public DataSetBase.TableHandler50 TableHandler50 { get { return handler50; } }
+		public DataSetBase.TableHandler51 TableHandler51 { get { return handler51; } }
+		public DataSetBase.TableHandler55 TableHandler55 { get { return handler55; } }
+		public DataSetBase.TableHandler56 TableHandler56 { get { return handler56; } }
+		public DataSetBase.TableHandler57 TableHandler57 { get { return handler57; } }
+		public DataSetBase.TableHandler58 TableHandler58 { get { return handler58; } }
+		public DataSetBase.TableHandler59 TableHandler59 { get { return handler59; } }
+		public DataSetBase.TableHandler60 TableHandler60 { get { return handler60; } }
+		public DataSetBase.TableHandler61 TableHandler61 { get { return handler61; } }
+		public DataSetBase.TableHandler62 TableHandler62 { get { return handler62; } }
+		public DataSetBase.TableHandler63 TableHandler63 { get { return handler63; } }
+		public DataSetBase.TableHandler64 TableHandler64 { get { return handler64; } }
+		public DataSetBase.TableHandler65 TableHandler65 { get { return handler65; } }
+		public DataSetBase.TableHandler66 TableHandler66 { get { return handler66; } }
+		public DataSetBase.TableHandler67 TableHandler67 { get { return handler67; } }
+		public DataSetBase.TableHandler68 TableHandler68 { get { return handler68; } }
+		public DataSetBase.TableHandler70 TableHandler70 { get { return handler70; } }
+		public DataSetBase.TableHandler71 TableHandler71 { get { return handler71; } }
+		public DataSetBase.TableHandler72 TableHandler72 { get { return handler72; } }
+		public DataSetBase.TableHandler73 TableHandler73 { get { return handler73; } }
+		public DataSetBase.TableHandler74 TableHandler74 { get { return handler74; } }
 
 		/// <summary>
 		/// Counts registered handlers, not the typed table properties above.
@@ -448,6 +448,40 @@ public partial class PlannerDatabase : DataSetBase
 	bool _loadedFromXml;
 	private Hashtable		_recordMap;
 
+	/// <summary>
+	/// The record classes of the rows of the tables this class reads.
+	/// </summary>
+	static PlannerDatabase()
+	{
+		RegisterRecordClass(RecordType.ResultAreaCategoriesTable, typeof(Category));
+		RegisterRecordClass(RecordType.ResultAreasTable, typeof(ResultArea));
+		RegisterRecordClass(RecordType.TasksTable, typeof(Task2));
+		RegisterRecordClass(RecordType.TaskDependenciesTable, typeof(TaskDependency));
+		RegisterRecordClass(RecordType.ProjectsTable, typeof(Project3));
+		RegisterRecordClass(RecordType.ContactsTable, typeof(Contact));
+		RegisterRecordClass(RecordType.ResourcePoolAndResourceIdAssociationTable, typeof(PoolResourceAssociation));
+	}
+
+	/// <summary>
+	/// An empty database of the current version; New or Open fills it.
+	/// </summary>
+	public PlannerDatabase()
+	{
+		// The version a file made now records: the first one PostDataSetLoad leaves unmigrated.
+		this.SchemaVersion = 14;
+		this._recordsToDelete = new ArrayList();
+		this.CreateDatabase();
+		this.InitializeVersion();
+	}
+
+	/// <summary>
+	/// A new data file holds the default categories.
+	/// </summary>
+	protected override void OnNewData()
+	{
+		this.AddDefaultCategories();
+	}
+
 	#region SetName
 
 	/// <summary>
@@ -498,15 +532,15 @@ public partial class PlannerDatabase : DataSetBase
 	public ArrayList GetRecordById( Guid tableId, object itemId )
 	{
 		Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
-		criteria.AddRequiredFilter(StringDecoder.DecodeString("\u00134.?(4;6\u0013.?7\u000E;86?\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, tableId);
-		criteria.AddFilter(StringDecoder.DecodeString("\u00134.?(4;6\u0013.?7\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, itemId);
+		criteria.AddFilter(StringDecoder.DecodeString("\u00134.?(4;6\u0013.?7\u000E;86?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, tableId);
+		criteria.AddFilter(StringDecoder.DecodeString("\u00134.?(4;6\u0013.?7\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, itemId);
 		return MasterSyncItems.Select(criteria);
 	}
 
 	public ArrayList SelectByCategory( Guid categoryId )
 	{
 		Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
-		criteria.AddFilter(StringDecoder.DecodeString("\u001B\n\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, categoryId);
+		criteria.AddFilter(StringDecoder.DecodeString("\u001B\n\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, categoryId);
 		return MasterImages.Select(criteria);
 	}
 
@@ -667,7 +701,7 @@ public partial class PlannerDatabase : DataSetBase
 					Dalriza.Record.RecordSelectCriteria workResourceCriteria = new Dalriza.Record.RecordSelectCriteria(false);
 					// Result areas pointing at the old category id are moved before that category
 					// is deleted. Otherwise they would point at a category that no longer exists.
-					workResourceCriteria.AddFilter(StringDecoder.DecodeString("\u0019;.?=5(#\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, oldId);
+					workResourceCriteria.AddFilter(StringDecoder.DecodeString("\u0019;.?=5(#\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, oldId);
 					foreach ( ResultArea resource in MasterResultAreas.Select(workResourceCriteria) )
 					{
 						resource.CategoryId = WorkCategoryId;
@@ -686,7 +720,7 @@ public partial class PlannerDatabase : DataSetBase
 					replacementPool.WorkRelated = false;
 
 					Dalriza.Record.RecordSelectCriteria workResourceCriteria = new Dalriza.Record.RecordSelectCriteria(false);
-					workResourceCriteria.AddFilter(StringDecoder.DecodeString("\u0019;.?=5(#\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, oldId);
+					workResourceCriteria.AddFilter(StringDecoder.DecodeString("\u0019;.?=5(#\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, oldId);
 					foreach ( ResultArea resource in MasterResultAreas.Select(workResourceCriteria) )
 					{
 						resource.CategoryId = GeneralCategoryId;
@@ -772,7 +806,7 @@ public partial class PlannerDatabase : DataSetBase
 	/// Only Add and Rollback on a valid task request rescheduling. Any action still invalidates the
 	/// owning project's caches. The event is raised even when the record is not a task.
 	/// </summary>
-	void MasterTasks_OnDataRowChanged(System.Object sender, NoteEditPanel e)
+	void MasterTasks_OnDataRowChanged(System.Object sender, RecordChangedArgs e)
 	{
 		if (_loadedFromXml)
 		{
@@ -802,7 +836,7 @@ public partial class PlannerDatabase : DataSetBase
 	/// Only Add and Rollback on a valid project set the shared-update flag. The event is raised for
 	/// every non-load change.
 	/// </summary>
-	void MasterProjects_OnDataRowChanged(System.Object sender, NoteEditPanel e)
+	void MasterProjects_OnDataRowChanged(System.Object sender, RecordChangedArgs e)
 	{
 		if (_loadedFromXml)
 		{

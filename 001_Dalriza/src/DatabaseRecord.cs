@@ -66,14 +66,14 @@ public class DatabaseRecord : RecordBase
 	#region Copying
 
 	//--------------------------------------------------------
-	public override RecordEditForm CopyShallow()
+	public override RecordBase CopyShallow()
 	{
 		DatabaseRecord u = new DatabaseRecord(this);
 		return(u);
 	}
 
 	//--------------------------------------------------------
-	public override RecordEditForm CopyDeep(Hashtable map)
+	public override RecordBase CopyDeep(Hashtable map)
 	{
 		if(null == map)
 			map = new Hashtable();
@@ -150,7 +150,7 @@ public class DatabaseRecord : RecordBase
 	#region Properties
 
 	//--------------------------------------------------------
-	[RecordDetailForm2("RecordId")]
+	[RecurringCalendarEvent("RecordId")]
 	public override object RecordId
 	{
 		get { return MappingID; }

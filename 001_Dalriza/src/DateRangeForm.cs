@@ -58,7 +58,7 @@ public class DateRangeForm : WizardForm2
 
     protected override void UpdateCaption()
     {
-        string caption = string.Format(StringDecoder.DecodeString(""), TextFormatter.GetText(StringDecoder.DecodeString(""), StringDecoder.DecodeString("")), endDate.ToShortDateString());
+        string caption = string.Format(StringDecoder.DecodeString(""), TextFormatter.Format(StringDecoder.DecodeString(""), StringDecoder.DecodeString("")), endDate.ToShortDateString());
         this.Text = caption;
     }
 

@@ -6,7 +6,7 @@ using Dalriza.Achieve;
 /// <summary>
 ///  Collection of DateRecord records
 /// </summary>
-public class DateRecordCollection : DateRecordCollectionBase
+public class DateRecordCollection : RecordCollectionBase
 {
 	/// <summary>
 	///  Initializes a new instance of the DateRecordCollection class

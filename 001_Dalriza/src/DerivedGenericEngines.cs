@@ -4,7 +4,7 @@ using Dalriza.Record;
 /// Adds only a constructor that passes the database and criteria unchanged, so all behaviour comes
 /// from CriteriaSelectorBase.
 /// </summary>
-public class AddressCollection : CriteriaSelectorBase
+public class AddressCollection : RecordCollectionBase
 {
     public AddressCollection(PlannerDatabase pa_parent, RecordSelectCriteria rsc) : base(pa_parent, rsc)
     {
@@ -14,7 +14,7 @@ public class AddressCollection : CriteriaSelectorBase
 /// <summary>
 /// Each class below does the same with its own, different base class.
 /// </summary>
-public class IRecordForm : CriteriaQueryBase
+public class IRecordForm : RecordCollectionBase
 {
     public IRecordForm(PlannerDatabase pa_parent, RecordSelectCriteria rsc) : base(pa_parent, rsc)
     {
@@ -35,7 +35,7 @@ public class EmailCollection : CriteriaLookupBase
     }
 }
 
-public class RichTextEditor : CriteriaSearchBase
+public class RichTextEditor : RecordCollectionBase
 {
     public RichTextEditor(PlannerDatabase pa_parent, RecordSelectCriteria rsc) : base(pa_parent, rsc)
     {

@@ -17,16 +17,16 @@ public partial class DiscussionRecord
         public override RecordSelectCriteria GetSelectCriteria()
         {
             RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-            criteria.AddCondition(StringDecoder.DecodeString("\n;(?4.\u001954.;9.\u001E3)9/))354\u0013>"), RecordFilterOperator.Equal, contactDiscussion.RecordId);
+            criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u001954.;9.\u001E3)9/))354\u0013>"), RecordFilterOperator.Equal, contactDiscussion.RecordId);
             return criteria;
         }
 
-        public override ScheduleView GetTable()
+        public override IRecordTable GetTable()
         {
             return database.ContactDiscussion.Table;
         }
 
-        protected override void AssociateRecord(RecordEditForm record)
+        protected override void AssociateRecord(GridRecord record)
         {
             ContactDiscussion recordCT = (ContactDiscussion)record;
             recordCT.ParentContactDiscussionId = contactDiscussion.DiscussionId;

@@ -18,7 +18,7 @@ public partial class DiscussionRecord : RecordBase
 
     private DiscussionChildren childrenCollection;
 
-    [RecordDetailForm2("RecordId")]
+    [RecurringCalendarEvent("RecordId")]
     public override object RecordId
     {
         get
@@ -45,7 +45,7 @@ public partial class DiscussionRecord : RecordBase
         }
     }
 
-    public override RecordEditForm ParentRecord
+    public override RecordBase ParentRecord
     {
         get
         {
@@ -61,7 +61,7 @@ public partial class DiscussionRecord : RecordBase
         }
     }
 
-    [FeatureListPanel("Type")]
+    [PropertyMapping("Type")]
     public virtual int TypeAsint
     {
         get
@@ -75,7 +75,7 @@ public partial class DiscussionRecord : RecordBase
         }
     }
 
-    [FeatureListPanel("Context")]
+    [PropertyMapping("Context")]
     public virtual int ContextAsint
     {
         get
@@ -166,7 +166,7 @@ public partial class DiscussionRecord : RecordBase
         return new DiscussionChildren(this);
     }
 
-    [FeatureListPanel("Title")]
+    [PropertyMapping("Title")]
     public virtual DiscussionNameCombo NameLevelExpansionCombo
     {
         get
@@ -288,13 +288,13 @@ public partial class DiscussionRecord : RecordBase
         }
     }
 
-    public override RecordEditForm CopyShallow()
+    public override RecordBase CopyShallow()
     {
         ContactDiscussion copy = new ContactDiscussion((ContactDiscussion)this);
         return copy;
     }
 
-    public override RecordEditForm CopyDeep(Hashtable copiedRecords)
+    public override RecordBase CopyDeep(Hashtable copiedRecords)
     {
         if (copiedRecords == null)
         {
@@ -371,7 +371,7 @@ public partial class DiscussionRecord : RecordBase
         if (databaseBase != null)
         {
             RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-            criteria.AddCondition(StringDecoder.DecodeString("\n;(?4.\u001954.;9.\u001E3)9/))354\u0013>"), RecordFilterOperator.Equal, RecordId);
+            criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u001954.;9.\u001E3)9/))354\u0013>"), RecordFilterOperator.Equal, RecordId);
             ArrayList copyChildren = databaseBase.ContactDiscussion.SelectRecords(criteria);
             foreach (ContactDiscussion child in copyChildren)
             {
@@ -394,7 +394,7 @@ public partial class DiscussionRecord : RecordBase
         return IsExpanded;
     }
 
-    public override void PropagateValues(RecordEditForm source)
+    public override void PropagateValues(RecordBase source)
     {
         DiscussionRecord csource = source as DiscussionRecord;
         if (csource == null)
@@ -408,7 +408,7 @@ public partial class DiscussionRecord : RecordBase
         }
     }
 
-    public override void PropagateRelatedProperties(RecordEditForm record)
+    public override void PropagateRelatedProperties(RecordBase record)
     {
         if (record != null)
         {
@@ -431,7 +431,7 @@ public partial class DiscussionRecord : RecordBase
         if (DatabaseTable != null)
         {
             RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-            criteria.AddCondition(StringDecoder.DecodeString("\n;(?4.\u001954.;9.\u001E3)9/))354\u0013>"), RecordFilterOperator.Equal, DiscussionId);
+            criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u001954.;9.\u001E3)9/))354\u0013>"), RecordFilterOperator.Equal, DiscussionId);
             return DatabaseTable.SelectBase(criteria);
         }
 
@@ -464,21 +464,21 @@ public partial class DiscussionRecord : RecordBase
     protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
     {
         RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-        criteria.AddCondition(StringDecoder.DecodeString("\u001954.;9.\u0013>"), RecordFilterOperator.Equal, ContactId);
-        criteria.AddCondition(StringDecoder.DecodeString("\n;(?4.\u001954.;9.\u001E3)9/))354\u0013>"), RecordFilterOperator.Equal, ParentContactDiscussionId);
+        criteria.AddFilter(StringDecoder.DecodeString("\u001954.;9.\u0013>"), RecordFilterOperator.Equal, ContactId);
+        criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u001954.;9.\u001E3)9/))354\u0013>"), RecordFilterOperator.Equal, ParentContactDiscussionId);
         return criteria;
     }
 
     protected virtual RecordSelectCriteria GetPrioritizationSelectCriteria(bool includeParentCondition)
     {
         RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-        criteria.AddCondition(StringDecoder.DecodeString("\u001954.;9.\u0013>"), RecordFilterOperator.Equal, ContactId);
+        criteria.AddFilter(StringDecoder.DecodeString("\u001954.;9.\u0013>"), RecordFilterOperator.Equal, ContactId);
         if (!includeParentCondition)
         {
-            criteria.AddCondition(StringDecoder.DecodeString("\n;(?4.\u001954.;9.\u001E3)9/))354\u0013>"), RecordFilterOperator.Equal, ParentContactDiscussionId);
+            criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u001954.;9.\u001E3)9/))354\u0013>"), RecordFilterOperator.Equal, ParentContactDiscussionId);
         }
 
-        criteria.AddBaseCondition(StringDecoder.DecodeString("\u0008?)56,?>"), RecordFilterOperator.Equal, false);
+        criteria.AddFilter(StringDecoder.DecodeString("\u0008?)56,?>"), RecordFilterOperator.Equal, false);
         return criteria;
     }
 

@@ -89,7 +89,7 @@ public class DocumentViewForm : ControlDockManager, IModelViewContainer
         this.leftToolbarsDockArea.DockedPosition = DockedPosition.Left;
         this.leftToolbarsDockArea.ForeColor = SystemColors.ControlText;
         this.leftToolbarsDockArea.Location = new Point(0, 0);
-        this.leftToolbarsDockArea.Name = StringLookup.Decode("\u0005\u00163<?\n6;4\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u0016?<.");
+        this.leftToolbarsDockArea.Name = StringDecoder.DecodeString("\u0005\u00163<?\n6;4\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u0016?<.");
         this.leftToolbarsDockArea.Size = new Size(0, 263);
         this.leftToolbarsDockArea.ToolbarsManager = this.ultraToolbarsManager;
         //
@@ -100,7 +100,7 @@ public class DocumentViewForm : ControlDockManager, IModelViewContainer
         this.rightToolbarsDockArea.DockedPosition = DockedPosition.Right;
         this.rightToolbarsDockArea.ForeColor = SystemColors.ControlText;
         this.rightToolbarsDockArea.Location = new Point(292, 0);
-        this.rightToolbarsDockArea.Name = StringLookup.Decode("\u0005\u00163<?\n6;4\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
+        this.rightToolbarsDockArea.Name = StringDecoder.DecodeString("\u0005\u00163<?\n6;4\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
         this.rightToolbarsDockArea.Size = new Size(0, 263);
         this.rightToolbarsDockArea.ToolbarsManager = this.ultraToolbarsManager;
         //
@@ -111,7 +111,7 @@ public class DocumentViewForm : ControlDockManager, IModelViewContainer
         this.topToolbarsDockArea.DockedPosition = DockedPosition.Top;
         this.topToolbarsDockArea.ForeColor = SystemColors.ControlText;
         this.topToolbarsDockArea.Location = new Point(0, 0);
-        this.topToolbarsDockArea.Name = StringLookup.Decode("\u0005\u00163<?\n6;4\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u000E5*");
+        this.topToolbarsDockArea.Name = StringDecoder.DecodeString("\u0005\u00163<?\n6;4\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u000E5*");
         this.topToolbarsDockArea.Size = new Size(292, 0);
         this.topToolbarsDockArea.ToolbarsManager = this.ultraToolbarsManager;
         //
@@ -122,7 +122,7 @@ public class DocumentViewForm : ControlDockManager, IModelViewContainer
         this.bottomToolbarsDockArea.DockedPosition = DockedPosition.Bottom;
         this.bottomToolbarsDockArea.ForeColor = SystemColors.ControlText;
         this.bottomToolbarsDockArea.Location = new Point(0, 263);
-        this.bottomToolbarsDockArea.Name = StringLookup.Decode("\u0005\u00163<?\n6;4\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
+        this.bottomToolbarsDockArea.Name = StringDecoder.DecodeString("\u0005\u00163<?\n6;4\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
         this.bottomToolbarsDockArea.Size = new Size(292, 0);
         this.bottomToolbarsDockArea.ToolbarsManager = this.ultraToolbarsManager;
         //
@@ -134,7 +134,7 @@ public class DocumentViewForm : ControlDockManager, IModelViewContainer
         this.Controls.Add(this.rightToolbarsDockArea);
         this.Controls.Add(this.topToolbarsDockArea);
         this.Controls.Add(this.bottomToolbarsDockArea);
-        this.Name = StringLookup.Decode("\u00163<?\n6;4\u000C3?-\u001954.;34?(");
+        this.Name = StringDecoder.DecodeString("\u00163<?\n6;4\u000C3?-\u001954.;34?(");
         this.Text = "";
         ((ISupportInitialize)(this.ultraToolbarsManager)).EndInit();
         this.ResumeLayout(false);

@@ -4,7 +4,7 @@ using System.Collections;
 using Dalriza.Achieve.BRANOLIO;
 using Dalriza.Record;
 
-public partial class Dream2 : DataRecord 
+public partial class Dream2 : RecordBase 
 {
 	private ResultArea cachedResultArea;
 	private object cachedResultAreaId;
@@ -173,19 +173,19 @@ public partial class Dream2 : DataRecord
 			// Select the related records and point their parent pointers at the clone.
 			Dalriza.Record.RecordSelectCriteria criteria;
 			criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			criteria.Add(StringLookup.Get("\n;(?4.\u001E(?;7\u0013>"), RecordFilterOperator.Equal, RecordId);
+			criteria.AddFilter(StringLookup.Get("\n;(?4.\u001E(?;7\u0013>"), RecordFilterOperator.Equal, RecordId);
 			foreach (GoalDream dream in db.Tables.Dream.Select(criteria)) {
 				GoalDream item = (GoalDream)base.GetDeepCopyRecordFromMap(dream, StringLookup.Get("\n;(?4.\u001E(?;7\u0013>"), map);
 				if (item != null) item.MasterParentDream = clone;
 			}
 			criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			criteria.Add(StringLookup.Get("\u001E(?;7\u0013>"), RecordFilterOperator.Equal, RecordId);
+			criteria.AddFilter(StringLookup.Get("\u001E(?;7\u0013>"), RecordFilterOperator.Equal, RecordId);
 			foreach (DreamImpactItem impact in db.Tables.DreamImpact.Select(criteria)) {
 				DreamImpactItem item = (DreamImpactItem)base.GetDeepCopyRecordFromMap(impact, StringLookup.Get("\u001E(?;7\u0013>"), map);
 				if (item != null) item.MasterDream = clone;
 			}
 			criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			criteria.Add(StringLookup.Get("\u001E(?;7\u0013>"), RecordFilterOperator.Equal, RecordId);
+			criteria.AddFilter(StringLookup.Get("\u001E(?;7\u0013>"), RecordFilterOperator.Equal, RecordId);
 			foreach (DreamTeamRole role in db.Tables.DreamTeam.Select(criteria)) {
 				DreamTeamRole item = (DreamTeamRole)base.GetDeepCopyRecordFromMap(role, StringLookup.Get("\u001E(?;7\u0013>"), map);
 				if (item != null) item.Dream = clone;
@@ -208,7 +208,7 @@ public partial class Dream2 : DataRecord
 			{
 				// Select all dependent rows
 				RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-				criteria.Add(StringLookup.Get("\n;(?4.\u001E(?;7\u0013>"),
+				criteria.AddFilter(StringLookup.Get("\n;(?4.\u001E(?;7\u0013>"),
 					RecordFilterOperator.Equal,
 					RecordId);
 			
@@ -225,7 +225,7 @@ public partial class Dream2 : DataRecord
 			{
 				// Select all dependent rows
 				RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-				criteria.Add(StringLookup.Get("\u001E(?;7\u0013>"),
+				criteria.AddFilter(StringLookup.Get("\u001E(?;7\u0013>"),
 					RecordFilterOperator.Equal,
 					RecordId);
 			
@@ -242,7 +242,7 @@ public partial class Dream2 : DataRecord
 			{
 				// Select all dependent rows
 				RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-				criteria.Add(StringLookup.Get("\u001E(?;7\u0013>"),
+				criteria.AddFilter(StringLookup.Get("\u001E(?;7\u0013>"),
 					RecordFilterOperator.Equal,
 					RecordId);
 			
@@ -281,7 +281,7 @@ public partial class Dream2 : DataRecord
 		if (this.DatabaseTable != null)
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-			criteria.Add(StringLookup.Get("\n;(?4.\u001E(?;7\u0013>"),
+			criteria.AddFilter(StringLookup.Get("\n;(?4.\u001E(?;7\u0013>"),
 				RecordFilterOperator.Equal,
 				DreamId);
 			return this.DatabaseTable.SelectBase(criteria);
@@ -315,8 +315,8 @@ public partial class Dream2 : DataRecord
 	protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
 	{
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-		criteria.Add(StringLookup.Get("\u0008?)/6.\u001B(?;\u0013>"),	RecordFilterOperator.Equal,	this.ResultAreaId);
-		criteria.Add(StringLookup.Get("\n;(?4.\u001E(?;7\u0013>"),	RecordFilterOperator.Equal,	this.ParentDreamId);
+		criteria.AddFilter(StringLookup.Get("\u0008?)/6.\u001B(?;\u0013>"),	RecordFilterOperator.Equal,	this.ResultAreaId);
+		criteria.AddFilter(StringLookup.Get("\n;(?4.\u001E(?;7\u0013>"),	RecordFilterOperator.Equal,	this.ParentDreamId);
 		return criteria;
 	}
 	// The full scope covers the whole result area, otherwise only the siblings;
@@ -324,9 +324,9 @@ public partial class Dream2 : DataRecord
 	protected virtual RecordSelectCriteria GetPrioritizationSelectCriteria(bool fullScope)
 	{
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-		criteria.Add(StringLookup.Get("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, this.ResultAreaId);
+		criteria.AddFilter(StringLookup.Get("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, this.ResultAreaId);
 		if (!fullScope) {
-			criteria.Add(StringLookup.Get("\n;(?4.\u001E(?;7\u0013>"), RecordFilterOperator.Equal, this.ParentDreamId);
+			criteria.AddFilter(StringLookup.Get("\n;(?4.\u001E(?;7\u0013>"), RecordFilterOperator.Equal, this.ParentDreamId);
 		}
 		criteria.AddFilter(StringLookup.Get("\u0013)\u001957*6?.?>"), 
 			RecordFilterOperator.Equal, false);
@@ -364,7 +364,7 @@ public partial class Dream2 : DataRecord
 	}
     public override object ParentId { get { return ParentDreamId; } }
 
-	[FormattedLinkView("Status")]
+	[PropertyMapping("Status")]
 	public virtual int StatusAsint
 	{
 		get { return (int)Status; }
@@ -450,7 +450,7 @@ public partial class Dream2 : DataRecord
 	{
 		return new DreamTeamCollection(this);
 	}
-	[FormattedLinkView("Title")]
+	[PropertyMapping("Title")]
 	public virtual DreamNameExpansionCombo NameLevelExpansionCombo
 	{
 		get {

@@ -80,7 +80,7 @@ public partial class Dream2 : RecordBase
 	/// Creates a new object, copies all relevant fields to the new object, and returns the new object. 
 	/// </summary>
 	/// <returns>Copied dream object</returns>
-	public override RecordEditForm CopyShallow()
+	public override RecordBase CopyShallow()
 	{
 		DreamGoal dream = new DreamGoal((DreamGoal)this);
 		return dream;
@@ -93,7 +93,7 @@ public partial class Dream2 : RecordBase
 	/// responsibility of the caller to obtain the new object ids of new objects and map them to their associated 
 	/// child objects. </param>
 	/// <returns></returns>
-	public override RecordEditForm CopyDeep(System.Collections.Hashtable hashtable)
+	public override RecordBase CopyDeep(System.Collections.Hashtable hashtable)
 	{
 		if (hashtable == null)
 		{
@@ -267,7 +267,7 @@ public partial class Dream2 : RecordBase
 			// copy the child dreams //
 
 			criteria = new RecordSelectCriteria(true);
-			criteria.AddCondition(StringDecoder.DecodeString("\n;(?4.\u001E(?;7\u0013>"), RecordFilterOperator.Equal, RecordId);
+			criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u001E(?;7\u0013>"), RecordFilterOperator.Equal, RecordId);
 			foreach (DreamGoal subDream in ((DataSetBase)database).HasParentRoot.DreamRelator.Select(criteria))
 			{
 				DreamGoal newDream = (DreamGoal)base.EstablishRelation(subDream, StringDecoder.DecodeString("\n;(?4.\u001E(?;7\u0013>"), hashtable);
@@ -280,7 +280,7 @@ public partial class Dream2 : RecordBase
 			// copy the impacts //
 
 			criteria = new RecordSelectCriteria(true);
-			criteria.AddCondition(StringDecoder.DecodeString("\u001E(?;7\u0013>"), RecordFilterOperator.Equal, RecordId);
+			criteria.AddFilter(StringDecoder.DecodeString("\u001E(?;7\u0013>"), RecordFilterOperator.Equal, RecordId);
 			foreach (ImpactSummary harvestImpact in ((DataSetBase)database).HasParentRoot.DreamImpactRelator.Select(criteria))
 			{
 				ImpactSummary newImpact = (ImpactSummary)base.EstablishRelation(harvestImpact, StringDecoder.DecodeString("\u001E(?;7\u0013>"), hashtable);
@@ -293,7 +293,7 @@ public partial class Dream2 : RecordBase
 			// copy the dream team (relations) //
 
 			criteria = new RecordSelectCriteria(true);
-			criteria.AddCondition(StringDecoder.DecodeString("\u001E(?;7\u0013>"), RecordFilterOperator.Equal, RecordId);
+			criteria.AddFilter(StringDecoder.DecodeString("\u001E(?;7\u0013>"), RecordFilterOperator.Equal, RecordId);
 			foreach (RoleDetail harvestTeamMember in ((DataSetBase)database).HasParentRoot.DreamTeamMemberRelator.Select(criteria))
 			{
 				RoleDetail newTeamMember = (RoleDetail)base.EstablishRelation(harvestTeamMember, StringDecoder.DecodeString("\u001E(?;7\u0013>"), hashtable);
@@ -333,7 +333,7 @@ public partial class Dream2 : RecordBase
 	#region Prioritization & Consistency Methods
 
 	/// <summary></summary>
-	public override void PropagateValues(RecordEditForm dataObject)
+	public override void PropagateValues(RecordBase dataObject)
 	{
 		Dream2 dream = dataObject as Dream2;
 		if (dream == null)
@@ -349,7 +349,7 @@ public partial class Dream2 : RecordBase
 	}
 
 	/// <summary></summary>
-	public override void PropagateRelatedProperties(RecordEditForm property)
+	public override void PropagateRelatedProperties(RecordBase property)
 	{
 		if (property != null)
 		{
@@ -375,7 +375,7 @@ public partial class Dream2 : RecordBase
 		if (this.DatabaseTable != null)
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-			criteria.AddCondition(StringDecoder.DecodeString("\n;(?4.\u001E(?;7\u0013>"), RecordFilterOperator.Equal, DreamId);
+			criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u001E(?;7\u0013>"), RecordFilterOperator.Equal, DreamId);
 			return this.DatabaseTable.SelectBase(criteria);
 		}
 		else
@@ -427,8 +427,8 @@ public partial class Dream2 : RecordBase
 	protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
 	{
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-		criteria.AddCondition(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, ResultAreaId);
-		criteria.AddCondition(StringDecoder.DecodeString("\n;(?4.\u001E(?;7\u0013>"), RecordFilterOperator.Equal, ParentDreamId);
+		criteria.AddFilter(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, ResultAreaId);
+		criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u001E(?;7\u0013>"), RecordFilterOperator.Equal, ParentDreamId);
 		return criteria;
 	}
 
@@ -436,12 +436,12 @@ public partial class Dream2 : RecordBase
 	protected virtual RecordSelectCriteria GetPrioritizationSelectCriteria(bool isMonotonous)
 	{
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-		criteria.AddCondition(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, ResultAreaId);
+		criteria.AddFilter(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, ResultAreaId);
 		if (!isMonotonous)
 		{
-			criteria.AddCondition(StringDecoder.DecodeString("\n;(?4.\u001E(?;7\u0013>"), RecordFilterOperator.Equal, ParentDreamId);
+			criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u001E(?;7\u0013>"), RecordFilterOperator.Equal, ParentDreamId);
 		}
-		criteria.RemoveAfter(StringDecoder.DecodeString("\u0013)\u001957*6?.?>"), RecordFilterOperator.Equal, false);
+		criteria.AddFilter(StringDecoder.DecodeString("\u0013)\u001957*6?.?>"), RecordFilterOperator.Equal, false);
 		return criteria;
 	}
 
@@ -452,7 +452,7 @@ public partial class Dream2 : RecordBase
 	// properties //
 
 	/// <summary></summary>
-	[RecordDetailForm2("RecordId")]
+	[RecurringCalendarEvent("RecordId")]
 	public override object RecordId
 	{
 		set
@@ -479,7 +479,7 @@ public partial class Dream2 : RecordBase
 	}
 
 	/// <summary></summary>
-	public override RecordEditForm ParentRecord
+	public override RecordBase ParentRecord
 	{
 		get
 		{
@@ -497,7 +497,7 @@ public partial class Dream2 : RecordBase
 	}
 
 	/// <summary></summary>
-	[FeatureListPanel("Status")]
+	[PropertyMapping("Status")]
 	public virtual int StatusAsint
 	{
 		set
@@ -643,7 +643,7 @@ public partial class Dream2 : RecordBase
 	}
 
 	/// <summary></summary>
-	[FeatureListPanel("Title")]
+	[PropertyMapping("Title")]
 	public virtual NameLevelExpansion NameLevelExpansionCombo
 	{
 		get
@@ -762,18 +762,18 @@ public partial class Dream2 : RecordBase
 		public override RecordSelectCriteria GetSelectCriteria()
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-			criteria.AddCondition(StringDecoder.DecodeString("\n;(?4.\u001E(?;7\u0013>"), RecordFilterOperator.Equal, _dream.RecordId);
+			criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u001E(?;7\u0013>"), RecordFilterOperator.Equal, _dream.RecordId);
 			return criteria;
 		}
 
 		/// <summary></summary>
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return _database.HasParentRoot.DreamRelator;
 		}
 
 		/// <summary></summary>
-		protected override void AssociateRecord(RecordEditForm record)
+		protected override void AssociateRecord(GridRecord record)
 		{
 			DreamGoal dream = (DreamGoal)record;
 			dream.ParentDreamId = _dream.DreamId;
@@ -800,18 +800,18 @@ public partial class Dream2 : RecordBase
 		public override RecordSelectCriteria GetSelectCriteria()
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-			criteria.AddCondition(StringDecoder.DecodeString("\u001E(?;7\u0013>"), RecordFilterOperator.Equal, _dream.RecordId);
+			criteria.AddFilter(StringDecoder.DecodeString("\u001E(?;7\u0013>"), RecordFilterOperator.Equal, _dream.RecordId);
 			return criteria;
 		}
 
 		/// <summary></summary>
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return _database.HasParentRoot.DreamImpactRelator;
 		}
 
 		/// <summary></summary>
-		protected override void AssociateRecord(RecordEditForm record)
+		protected override void AssociateRecord(GridRecord record)
 		{
 			ImpactSummary impact = (ImpactSummary)record;
 			impact.DreamId = _dream.DreamId;
@@ -838,18 +838,18 @@ public partial class Dream2 : RecordBase
 		public override RecordSelectCriteria GetSelectCriteria()
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-			criteria.AddCondition(StringDecoder.DecodeString("\u001E(?;7\u0013>"), RecordFilterOperator.Equal, _dream.RecordId);
+			criteria.AddFilter(StringDecoder.DecodeString("\u001E(?;7\u0013>"), RecordFilterOperator.Equal, _dream.RecordId);
 			return criteria;
 		}
 
 		/// <summary></summary>
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return _database.HasParentRoot.DreamTeamMemberRelator;
 		}
 
 		/// <summary></summary>
-		protected override void AssociateRecord(RecordEditForm record)
+		protected override void AssociateRecord(GridRecord record)
 		{
 			RoleDetail teamMember = (RoleDetail)record;
 			teamMember.DreamId = _dream.DreamId;

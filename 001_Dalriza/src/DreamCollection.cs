@@ -2,7 +2,7 @@ using Dalriza.Record;
 
 using Dalriza.Sys;
 
-public class DreamCollection : RecordSelectorBase2
+public class DreamCollection : RecordCollectionBase
 {
 	/// <summary>
 	/// Passes both arguments unchanged to the base class and adds no members.

@@ -68,7 +68,7 @@ public class DreamEditData : WishBase
 
 	#endregion
 
-	public override void PerformSearch(TableList searchType, ArrayList list, string recordDisplayName, string recordTypeDisplayName, string captionAdd, object matches, object thisObject, object eventHandlerInstance)
+	public override void PerformSearch(ISearchCriteria searchType, ArrayList list, string recordDisplayName, string recordTypeDisplayName, string captionAdd, object matches, object thisObject, object eventHandlerInstance)
 	{
 		if (captionAdd == null)
 			captionAdd = string.Empty;

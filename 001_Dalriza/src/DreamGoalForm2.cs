@@ -32,10 +32,10 @@ public class DreamGoalForm2 : MainForm3.ParentFormAccessor
 		if(goals == null)
 		{
 			RecordSelectCriteria statusCriteria = new RecordSelectCriteria(false);
-			statusCriteria.AddCondition(StringLookup.Decode("\t.;./)"), StringLookup.Decode("g"), DreamGoalStatus.Active);
-			statusCriteria.AddCondition(StringLookup.Decode("\t.;./)"), StringLookup.Decode("g"), DreamGoalStatus.New);
+			statusCriteria.AddFilter(StringLookup.Decode("\t.;./)"), StringLookup.Decode("g"), DreamGoalStatus.Active);
+			statusCriteria.AddFilter(StringLookup.Decode("\t.;./)"), StringLookup.Decode("g"), DreamGoalStatus.New);
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-			criteria.AddCondition(StringLookup.Decode("\n(35(3.#"), StringLookup.Decode("fg"), 2500);
+			criteria.AddFilter(StringLookup.Decode("\n(35(3.#"), StringLookup.Decode("fg"), 2500);
 			criteria.AddCriteria(statusCriteria);
 			goals = new FilteredRecordCollection2(GetMainDatabase(), criteria);
 			goals.AddSort(StringLookup.Decode("\n(35(3.#"), true);

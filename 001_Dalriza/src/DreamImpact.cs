@@ -3,7 +3,7 @@ using System.Collections;
 using System.Data;
 using Dalriza.Record;
 
-public class DreamImpact : DataRecord 
+public class DreamImpact : RecordBase 
 {
 	private GoalDream cachedMasterDream;
 	private object cachedMasterDreamId;

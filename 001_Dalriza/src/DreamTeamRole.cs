@@ -59,7 +59,7 @@ public partial class DreamTeamRole: RecordBase {
     /// Creates a field-level copy of this object. References to other record objects are copied as references, not
     /// copies.
     /// </summary>
-    public override RecordEditForm CopyShallow() {
+    public override RecordBase CopyShallow() {
         RoleDetail copy = new RoleDetail((RoleDetail) this);
         return copy;
     }
@@ -68,7 +68,7 @@ public partial class DreamTeamRole: RecordBase {
     /// Creates a deep copy of the object. Field values are copied recursively. References to other record objects are
     /// also copied recursively.
     /// </summary>
-    public override RecordEditForm CopyDeep(Hashtable aCopyRegistryTable) {
+    public override RecordBase CopyDeep(Hashtable aCopyRegistryTable) {
         if (aCopyRegistryTable == null) {
             aCopyRegistryTable = new Hashtable();
         }
@@ -122,7 +122,7 @@ public partial class DreamTeamRole: RecordBase {
         PlannerDatabase database = Database;
         if (database != null) {
             RecordSelectCriteria ParentRoleFilter = new RecordSelectCriteria(true);
-            ParentRoleFilter.e (StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equal, RecordId);
+            ParentRoleFilter.AddFilter (StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equal, RecordId);
 
             foreach (RoleDetail child in database.a().a().a(ParentRoleFilter)) {
                 RoleDetail targetChild = (RoleDetail) base.a(child, StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), aCopyRegistryTable);
@@ -151,7 +151,7 @@ public partial class DreamTeamRole: RecordBase {
     /// Propagates selected data group values to another instance of an object of this type.
     /// </summary>
     /// <param name="aDestinationObject">Destination object to which values are to be set.</param>
-    public override void PropagateValues(RecordEditForm aDestinationObject) {
+    public override void PropagateValues(RecordBase aDestinationObject) {
         DreamTeamRole destinationObjectAsDreamTeamRole = aDestinationObject as DreamTeamRole;
         if (destinationObjectAsDreamTeamRole == null) {
             return;
@@ -163,7 +163,7 @@ public partial class DreamTeamRole: RecordBase {
     /// already taken care of through the value properagation process. This is usually relationships
     /// to other objects, and/or other misc. fields.
     /// </summary>
-    public override void PropagateRelatedProperties(RecordEditForm aDestinationObject) {
+    public override void PropagateRelatedProperties(RecordBase aDestinationObject) {
         if (aDestinationObject != null) {
             DreamId = ((DreamTeamRole) (aDestinationObject)).DreamId;
         }
@@ -179,7 +179,7 @@ public partial class DreamTeamRole: RecordBase {
     public override ArrayList GetChildRecords() {
         if (DatabaseTable != null) {
             RecordSelectCriteria ParentRoleFilter = new RecordSelectCriteria(true);
-            ParentRoleFilter.e (StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equal, RoleId);
+            ParentRoleFilter.AddFilter (StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equal, RoleId);
             return DatabaseTable.SelectBase(ParentRoleFilter);
         }
         else {
@@ -206,16 +206,16 @@ public partial class DreamTeamRole: RecordBase {
          // This prioritizer class assumes that we are prioritization a child group of another
          // hierarchical record, therefore the RelatedRecordCriteria is the same as the SelectionCriteria.
         RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-        criteria.e (StringDecoder.DecodeString("\u001E(?;7\u0013>"), RecordFilterOperator.Equal, DreamId);
-        criteria.e (StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equal, ParentRoleId);
+        criteria.AddFilter (StringDecoder.DecodeString("\u001E(?;7\u0013>"), RecordFilterOperator.Equal, DreamId);
+        criteria.AddFilter (StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equal, ParentRoleId);
         return criteria;
     }
     
     protected virtual RecordSelectCriteria GetPrioritizationSelectCriteria(bool isParent) {
         RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-        criteria.e (StringDecoder.DecodeString("\u001E(?;7\u0013>"), RecordFilterOperator.Equal, DreamId);
+        criteria.AddFilter (StringDecoder.DecodeString("\u001E(?;7\u0013>"), RecordFilterOperator.Equal, DreamId);
         if (!isParent) {
-            criteria.e (StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equal, ParentRoleId);
+            criteria.AddFilter (StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equal, ParentRoleId);
         }
         return criteria;
     }
@@ -223,7 +223,7 @@ public partial class DreamTeamRole: RecordBase {
     /// <summary>
     /// Gets or sets the RoleId relationship field.
     /// </summary>
-    [RecordDetailForm2("RecordId")]
+    [RecurringCalendarEvent("RecordId")]
     public override object RecordId {
         get {
             return RoleId;
@@ -248,7 +248,7 @@ public partial class DreamTeamRole: RecordBase {
     /// <summary>
     /// Returns the parent record for hierarchical data structures.
     /// </summary>
-    public override RecordEditForm ParentRecord {
+    public override RecordBase ParentRecord {
         get {
             return ParentDreamTeamRole;
         }
@@ -268,7 +268,7 @@ public partial class DreamTeamRole: RecordBase {
     /// 
     /// This is the same as the Type property, except the value is converted to an int object.
     /// </summary>
-    [FeatureListPanel("Type")]
+    [PropertyMapping("Type")]
     public virtual int TypeAsint {
         get {
             return ((int) (Type));
@@ -369,7 +369,7 @@ public partial class DreamTeamRole: RecordBase {
     /// <summary>
     /// This property retrieves and sets name, level and expansion state.
     /// </summary>
-    [FeatureListPanel("Title")]
+    [PropertyMapping("Title")]
     public virtual DreamTeamRole.ExpansionCombo NameLevelExpansionCombo {
         get {
             return new ExpansionCombo(this);
@@ -487,21 +487,21 @@ public partial class DreamTeamRole: RecordBase {
         /// </summary>
         public override RecordSelectCriteria GetSelectCriteria() {
             RecordSelectCriteria ParentCriteria = new RecordSelectCriteria(true);
-            ParentCriteria.e (StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm) (ParentObject)).RecordId);
+            ParentCriteria.AddFilter (StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm) (ParentObject)).RecordId);
             return ParentCriteria;
         }
 
         /// <summary>
         /// Returns a reference to the database table object for the child table.
         /// </summary>
-        public override ScheduleView GetTable() {
+        public override IRecordTable GetTable() {
             return iDatabase.a().a();
         }
 
         /// <summary>
         /// Associates a child record with the collection.
         /// </summary>
-        protected override void AssociateRecord(RecordEditForm aRecord) {
+        protected override void AssociateRecord(GridRecord aRecord) {
             RoleDetail subClass = (RoleDetail) aRecord;
             subClass.ParentRoleId = ParentObject.RoleId;
             InvalidateCache();

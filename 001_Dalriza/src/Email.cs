@@ -17,12 +17,12 @@ using System.Windows.Forms;
 ///		These behaviors are related to special object accessors used by the UI models.
 ///	</para>
 /// </summary>
-public partial class Email : DataRecord
+public partial class Email : RecordBase
 {
 	private PersonContact contactLazyLoad = null;
 	private object currentContactKey;
 
-	public Email( DatabaseContext database )
+	public Email( DataSetBase database )
 	{
 		database.RecordOperations.EmailHistory.InitializeBase( this );
 		if( !RecordBase.IsKeyValueValid( EmailId ) )
@@ -33,7 +33,7 @@ public partial class Email : DataRecord
 
 	public Email( Email source )
 	{
-		RecordDatabase database = (RecordDatabase)source.Database;
+		PlannerDatabase database = (PlannerDatabase)source.Database;
 		if( database == null )
 		{
 			throw new System.ArgumentException( Dalriza.Achieve.Framework.EncodingLookup.LookupText( Dalriza.Achieve.Framework.IdEncoding.Class_Called_On_Deleted_Record));
@@ -70,7 +70,7 @@ public partial class Email : DataRecord
 		return newThis;
 	}
 
-	public override void PerformSearch( TableList dataStore, System.Collections.ArrayList propertiesToFind, string label, string recordType, string recordCategory, object returnedRecord, object parentRecord, object parentDataGridRecord )
+	public override void PerformSearch( ISearchCriteria dataStore, System.Collections.ArrayList propertiesToFind, string label, string recordType, string recordCategory, object returnedRecord, object parentRecord, object parentDataGridRecord )
 	{
 		if ( label == null )
 		{
@@ -97,7 +97,7 @@ public partial class Email : DataRecord
 	/// <param name="database">The database the element is read from.</param>
 	/// <param name="myId">The id of the element.</param>
 	/// <returns>The manufactured element</returns>
-	public static EmailRecord FindEmailById( DatabaseContext database, System.Guid myId)
+	public static EmailRecord FindEmailById( DataSetBase database, System.Guid myId)
 	{
 		return database.RecordOperations.EmailHistory.SelectOneRecordFromDatabase( myId);
 	}
@@ -108,7 +108,7 @@ public partial class Email : DataRecord
 	/// </para>
 	/// </summary>
 	/// <returns>An array list of the manufactured Email data elements</returns>
-	public static System.Collections.ArrayList SelectEmails( DatabaseContext database, RecordSelectCriteria queryFilter)
+	public static System.Collections.ArrayList SelectEmails( DataSetBase database, RecordSelectCriteria queryFilter)
 	{
 		return database.RecordOperations.EmailHistory.SelectRecordsFromDatabase( queryFilter);
 	}
@@ -142,7 +142,7 @@ public partial class Email : DataRecord
 		DataSet dataSet = DataSet;
 		if( dataSet != null)
 		{
-			RecordDatabase temp = (RecordDatabase)dataSet.ExtendedProperties[Partition.DatabaseTag];
+			PlannerDatabase temp = (PlannerDatabase)dataSet.ExtendedProperties[Partition.DatabaseTag];
 			if ( temp != null )
 			{
 				SetDatabaseTable( temp.EmailHistoryTableData);
@@ -154,7 +154,7 @@ public partial class Email : DataRecord
 	#endregion //Properties
 	#endregion //Base Implementation
 	#region Properties
-	[FormattedLinkView("Type")]
+	[PropertyMapping("Type")]
 	public virtual int TypeAsint
 	{
 		get
@@ -185,7 +185,7 @@ public partial class Email : DataRecord
 					currentContactKey = keyValue;
 				}
 			}
-			RecordDatabase myDatabase = (RecordDatabase)Database;
+			PlannerDatabase myDatabase = (PlannerDatabase)Database;
 			if( myDatabase != null)
 			{
 				contactLazyLoad = myDatabase.RecordOperations.Contact.SelectOneRecordFromDatabase( keyValue);
@@ -234,11 +234,11 @@ public partial class Email : DataRecord
 	/// <summary>
 	///  Get the type specific database for this record.
 	/// </summary>
-	public virtual RecordDatabase Database
+	public virtual PlannerDatabase Database
 	{
 		get
 		{
-			return (RecordDatabase)DatabaseBase;
+			return (PlannerDatabase)DatabaseBase;
 		}
 	}
 
@@ -274,7 +274,7 @@ public partial class Email : DataRecord
 public class EmailRecord : Email
 {
 
-	public EmailRecord( RecordDatabase database ) : 
+	public EmailRecord( PlannerDatabase database ) : 
 			base( database ) 
 	{
 		InitializeSpecific();

@@ -6,7 +6,7 @@ using Dalriza.Achieve;
 /// <summary>
 ///  Collection of Email records
 /// </summary>
-public class EmailCollection : EmailCollectionBase
+public class EmailCollection : RecordCollectionBase
 {
 	/// <summary>
 	///  Initializes a new instance of the EmailCollection class

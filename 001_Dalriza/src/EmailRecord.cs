@@ -9,7 +9,7 @@ public partial class EmailRecord : RecordBase
     private Contact cachedContact;
     private object cachedContactId;
 
-    [RecordDetailForm2("RecordId")]
+    [RecurringCalendarEvent("RecordId")]
     public override object RecordId
     {
         get
@@ -23,7 +23,7 @@ public partial class EmailRecord : RecordBase
         }
     }
 
-    [FeatureListPanel("Type")]
+    [PropertyMapping("Type")]
     public virtual int TypeAsint
     {
         get
@@ -152,13 +152,13 @@ public partial class EmailRecord : RecordBase
         }
     }
 
-    public override RecordEditForm CopyShallow()
+    public override RecordBase CopyShallow()
     {
         Email2 copy = new Email2((Email2)this);
         return copy;
     }
 
-    public override RecordEditForm CopyDeep(Hashtable copiedRecords)
+    public override RecordBase CopyDeep(Hashtable copiedRecords)
     {
         if (copiedRecords == null)
         {

@@ -35,13 +35,13 @@ public partial class Environment : RecordBase
 			EnvironmentId = Guid.NewGuid();
 	}
 
-	public override RecordEditForm CopyShallow()
+	public override RecordBase CopyShallow()
 	{
 		ChildEnvironment newObject = new ChildEnvironment( (ChildEnvironment) this );
 		return newObject;
 	}
 
-	public override RecordEditForm CopyDeep( Hashtable replacements )
+	public override RecordBase CopyDeep( Hashtable replacements )
 	{
 		if( replacements == null )
 			replacements = new Hashtable();
@@ -105,7 +105,7 @@ public partial class Environment : RecordBase
 
 	#endregion
 
-	[RecordDetailForm2( "RecordId" )]
+	[RecurringCalendarEvent( "RecordId" )]
 	public override object RecordId
 	{
 		get

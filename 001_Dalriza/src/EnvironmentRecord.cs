@@ -5,7 +5,7 @@ using System.Data;
 using Dalriza;
 using Dalriza.Record;
 
-public partial class EnvironmentRecord : DataRecord
+public partial class EnvironmentRecord : RecordBase
    { public EnvironmentRecord( DatabaseContext S )
      { S.a().a().a( this );
        if( !RecordBase.a( EnvironmentId ) )
@@ -48,7 +48,7 @@ public partial class EnvironmentRecord : DataRecord
         return S;
      }     
      
-     public override void PerformSearch( TableList m, ArrayList Title, string FieldPrompt, string TableName, 
+     public override void PerformSearch( ISearchCriteria m, ArrayList Title, string FieldPrompt, string TableName, 
         string KeyField, object C, object Prev, object Printer)
      {   
        if (FieldPrompt == null) 

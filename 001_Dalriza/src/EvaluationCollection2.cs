@@ -1,7 +1,7 @@
 /// <summary>
 /// Derives from RecordSelectorBaseAlternate; both arguments pass to it unchanged.
 /// </summary>
-public class EvaluationCollection2 : RecordSelectorBaseAlternate
+public class EvaluationCollection2 : RecordCollectionBase
 {
 	public EvaluationCollection2(AchieveDatabase db, Dalriza.Record.RecordSelectCriteria criteria) : base(db, criteria)
 	{

@@ -1,4 +1,4 @@
-public class FileItemCollection : RecordQueryBase2 {
+public class FileItemCollection : RecordCollectionBase {
     /// <summary>
     /// Database and criteria go to the base query unchanged and unchecked.
     /// </summary>

@@ -26,7 +26,7 @@ using Infragistics.Win.UltraWinChart;
 /// <summary>
 /// Adds no members of its own, so all query behavior comes from FilteredSelectBase.
 /// </summary>
-public class FilteredSelectQuery : FilteredSelectBase
+public class FilteredSelectQuery : RecordCollectionBase
 {
 	/// <summary>
 	/// Passes the database and criteria to the base as given; this constructor itself does no

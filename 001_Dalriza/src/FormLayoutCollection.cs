@@ -4,7 +4,7 @@ using Dalriza.Record;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 
-public class FormLayoutCollection : RecordQueryBase2
+public class FormLayoutCollection : RecordCollectionBase
 {
 	/// <summary>
 	/// Adds nothing of its own; database and criteria pass unchanged to RecordQueryBase2.

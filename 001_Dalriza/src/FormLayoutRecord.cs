@@ -8,7 +8,7 @@ using Dalriza.Record;
 /// <summary>
 /// Manages the Layout table in the Achieve Database.
 /// </summary>
-public partial class FormLayoutRecord : RecordDetailsForm {
+public partial class FormLayoutRecord : RecordBase {
 	/// <summary>
 	/// Gets a record from the Layout table of the specified database by primary key.
 	/// </summary>
@@ -109,7 +109,7 @@ public partial class FormLayoutRecord : RecordDetailsForm {
 	/// <remarks>
 	/// This property is used to reference a single Form in the Database.
 	/// </remarks>
-	[TimeChart("FormId"), BusyAppointment("FormId")]
+	[FieldMapping("FormId"), PropertyMapping("FormId")]
 	public virtual int FormId {
 		get {
 			object obj = this[1];
@@ -125,7 +125,7 @@ public partial class FormLayoutRecord : RecordDetailsForm {
 	/// <remarks>
 	/// This property is used to reference a single LayoutData in the Database.
 	/// </remarks>
-	[TimeChart("LayoutData"), BusyAppointment("LayoutData")]
+	[FieldMapping("LayoutData"), PropertyMapping("LayoutData")]
 	public virtual string LayoutData {
 		get {
 			object obj = this[2];

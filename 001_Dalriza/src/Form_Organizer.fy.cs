@@ -30,11 +30,11 @@ public partial class RecordEditForm:DependentInformationForm {
 		InitializeComponent();
 
 		Dalriza.Record.RecordSelectCriteria selectCriteria=new Dalriza.Record.RecordSelectCriteria(true);
-		selectCriteria.Add(StringLookup.Get(""),StringLookup.Get("g"),recordId);
+		selectCriteria.AddFilter(StringDecoder.DecodeString(""),StringDecoder.DecodeString("g"),recordId);
 
 		DetailRecordCriteria=selectCriteria;
 
-		RegisterMainRecordTable(((DatabaseContext) @this.Application).RecordSession.EntitiesDbConn,recordId);
+		RegisterMainRecordTable(((DataSetBase) @this.Application).RecordSession.EntitiesDbConn,recordId);
 
 		RequiresDatabaseClone=false;
 		CommonInitialization();
@@ -60,7 +60,7 @@ public partial class RecordEditForm:DependentInformationForm {
 		String paCurrentText=CurrentCaption;
 		String pstrText=null;
 
-		pstrText=organizerGeneralView.IsDetailsEnabled()+StringLookup.Get("");
+		pstrText=organizerGeneralView.IsDetailsEnabled()+StringDecoder.DecodeString("");
 
 		if (paCurrentText!=pstrText) {
 			Text=pstrText;
@@ -111,8 +111,8 @@ public partial class RecordEditForm:DependentInformationForm {
 
 	private void InitializeComponent() {
 		this.components=new System.ComponentModel.Container();
-		Infragistics.Win.UltraWinToolbars.UltraToolbar mainMenuToolbar=new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringLookup.Get("\u0017;34\u0017?4/"));
-		Infragistics.Win.UltraWinToolbars.UltraToolbar standardToolbar=new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringLookup.Get("\t.;4>;(>\u000E5568;("));
+		Infragistics.Win.UltraWinToolbars.UltraToolbar mainMenuToolbar=new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringDecoder.DecodeString("\u0017;34\u0017?4/"));
+		Infragistics.Win.UltraWinToolbars.UltraToolbar standardToolbar=new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringDecoder.DecodeString("\t.;4>;(>\u000E5568;("));
 		ActiproSoftware.UIStudio.TabStrip.VisualStudio2005ToolWindowTabStripRenderer tabStripRenderer=new ActiproSoftware.UIStudio.TabStrip.VisualStudio2005ToolWindowTabStripRenderer();
 		this.ultraStatusBar=new Infragistics.Win.UltraWinStatusBar.UltraStatusBar();
 		this.ultraToolbarsManager1=new Infragistics.Win.UltraWinToolbars.UltraToolbarsManager(this.components);
@@ -134,10 +134,10 @@ public partial class RecordEditForm:DependentInformationForm {
 		// ultraStatusBar
 		// 
 		this.ultraStatusBar.Location=new System.Drawing.Point(0,436);
-		this.ultraStatusBar.Name=StringLookup.Get("7\t.;./)\u0018;(");
+		this.ultraStatusBar.Name=StringDecoder.DecodeString("7\t.;./)\u0018;(");
 		this.ultraStatusBar.Size=new System.Drawing.Size(496,23);
 		this.ultraStatusBar.TabIndex=0;
-		this.ultraStatusBar.Text=StringLookup.Get("");
+		this.ultraStatusBar.Text=StringDecoder.DecodeString("");
 		// 
 		// ultraToolbarsManager1
 		// 
@@ -147,10 +147,10 @@ public partial class RecordEditForm:DependentInformationForm {
 		mainMenuToolbar.DockedColumn=0;
 		mainMenuToolbar.DockedRow=0;
 		mainMenuToolbar.IsMainMenuBar=true;
-		mainMenuToolbar.Text=StringLookup.Get("\u0017;34\u0017?4/");
+		mainMenuToolbar.Text=StringDecoder.DecodeString("\u0017;34\u0017?4/");
 		standardToolbar.DockedColumn=0;
 		standardToolbar.DockedRow=1;
-		standardToolbar.Text=StringLookup.Get("\t.;4>;(>\u000E5568;(");
+		standardToolbar.Text=StringDecoder.DecodeString("\t.;4>;(>\u000E5568;(");
 		this.ultraToolbarsManager1.Toolbars.AddRange(new Infragistics.Win.UltraWinToolbars.UltraToolbar[] {
 			mainMenuToolbar,
 			standardToolbar});
@@ -161,7 +161,7 @@ public partial class RecordEditForm:DependentInformationForm {
 		this.mainPanel.Cursor=System.Windows.Forms.Cursors.Default;
 		this.mainPanel.Dock=System.Windows.Forms.DockStyle.Fill;
 		this.mainPanel.Location=new System.Drawing.Point(0,42);
-		this.mainPanel.Name=StringLookup.Get("\u001C36?\u0013.?7\u00134<5(7;.354\u001C5(7\u0005\u001C366\u0005\n;4?6");
+		this.mainPanel.Name=StringDecoder.DecodeString("\u001C36?\u0013.?7\u00134<5(7;.354\u001C5(7\u0005\u001C366\u0005\n;4?6");
 		this.mainPanel.Size=new System.Drawing.Size(496,394);
 		this.mainPanel.TabIndex=1;
 		// 
@@ -171,7 +171,7 @@ public partial class RecordEditForm:DependentInformationForm {
 		this.organizerGeneralView.Dock=System.Windows.Forms.DockStyle.Fill;
 		this.organizerGeneralView.InformationForm=null;
 		this.organizerGeneralView.Location=new System.Drawing.Point(0,0);
-		this.organizerGeneralView.Name=StringLookup.Get("7\u001D?4?(;6\n;=?");
+		this.organizerGeneralView.Name=StringDecoder.DecodeString("7\u001D?4?(;6\n;=?");
 		this.organizerGeneralView.Size=new System.Drawing.Size(496,372);
 		this.organizerGeneralView.TabIndex=1;
 		// 
@@ -182,7 +182,7 @@ public partial class RecordEditForm:DependentInformationForm {
 		this.leftDockArea.DockedPosition=Infragistics.Win.UltraWinToolbars.DockedPosition.Left;
 		this.leftDockArea.ForeColor=System.Drawing.SystemColors.ControlText;
 		this.leftDockArea.Location=new System.Drawing.Point(0,42);
-		this.leftDockArea.Name=StringLookup.Get("");
+		this.leftDockArea.Name=StringDecoder.DecodeString("");
 		this.leftDockArea.Size=new System.Drawing.Size(0,394);
 		this.leftDockArea.ToolbarsManager=this.ultraToolbarsManager1;
 		// 
@@ -193,7 +193,7 @@ public partial class RecordEditForm:DependentInformationForm {
 		this.rightDockArea.DockedPosition=Infragistics.Win.UltraWinToolbars.DockedPosition.Right;
 		this.rightDockArea.ForeColor=System.Drawing.SystemColors.ControlText;
 		this.rightDockArea.Location=new System.Drawing.Point(496,42);
-		this.rightDockArea.Name=StringLookup.Get("\u0005\u001C36?\u0013.?7\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
+		this.rightDockArea.Name=StringDecoder.DecodeString("\u0005\u001C36?\u0013.?7\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
 		this.rightDockArea.Size=new System.Drawing.Size(0,394);
 		this.rightDockArea.ToolbarsManager=this.ultraToolbarsManager1;
 		// 
@@ -204,7 +204,7 @@ public partial class RecordEditForm:DependentInformationForm {
 		this.mileageLabel.DockedPosition=Infragistics.Win.UltraWinToolbars.DockedPosition.Top;
 		this.mileageLabel.ForeColor=System.Drawing.SystemColors.ControlText;
 		this.mileageLabel.Location=new System.Drawing.Point(0,0);
-		this.mileageLabel.Name=StringLookup.Get("");
+		this.mileageLabel.Name=StringDecoder.DecodeString("");
 		this.mileageLabel.Size=new System.Drawing.Size(496,42);
 		this.mileageLabel.ToolbarsManager=this.ultraToolbarsManager1;
 		// 
@@ -215,7 +215,7 @@ public partial class RecordEditForm:DependentInformationForm {
 		this.bottomDockArea.DockedPosition=Infragistics.Win.UltraWinToolbars.DockedPosition.Bottom;
 		this.bottomDockArea.ForeColor=System.Drawing.SystemColors.ControlText;
 		this.bottomDockArea.Location=new System.Drawing.Point(0,436);
-		this.bottomDockArea.Name=StringLookup.Get("\u0005\u001C36?\u0013.?7\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
+		this.bottomDockArea.Name=StringDecoder.DecodeString("\u0005\u001C36?\u0013.?7\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
 		this.bottomDockArea.Size=new System.Drawing.Size(496,0);
 		this.bottomDockArea.ToolbarsManager=this.ultraToolbarsManager1;
 		// 
@@ -225,7 +225,7 @@ public partial class RecordEditForm:DependentInformationForm {
 		this.mainTabStrip.Controls.Add(this.generalTabPage);
 		this.mainTabStrip.Dock=System.Windows.Forms.DockStyle.Fill;
 		this.mainTabStrip.Location=new System.Drawing.Point(0,0);
-		this.mainTabStrip.Name=StringLookup.Get("7\u000E;8\t.(3*");
+		this.mainTabStrip.Name=StringDecoder.DecodeString("7\u000E;8\t.(3*");
 		this.mainTabStrip.Renderer=tabStripRenderer;
 		this.mainTabStrip.Size=new System.Drawing.Size(496,394);
 		this.mainTabStrip.TabIndex=0;
@@ -234,12 +234,12 @@ public partial class RecordEditForm:DependentInformationForm {
 		// 
 		this.generalTabPage.Anchor=System.Windows.Forms.AnchorStyles.None;
 		this.generalTabPage.Controls.Add(this.organizerGeneralView);
-		this.generalTabPage.Key=StringLookup.Get("\u001D?4?(;6\n;=?");
+		this.generalTabPage.Key=StringDecoder.DecodeString("\u001D?4?(;6\n;=?");
 		this.generalTabPage.Location=new System.Drawing.Point(0,22);
-		this.generalTabPage.Name=StringLookup.Get("7\u001D?4?(;6\u000E;8\t.(3*\n;=?");
+		this.generalTabPage.Name=StringDecoder.DecodeString("7\u001D?4?(;6\u000E;8\t.(3*\n;=?");
 		this.generalTabPage.Size=new System.Drawing.Size(496,372);
 		this.generalTabPage.TabIndex=0;
-		this.generalTabPage.Text=StringLookup.Get("\u001D?4?(;6");
+		this.generalTabPage.Text=StringDecoder.DecodeString("\u001D?4?(;6");
 		// 
 		// RecordEditForm
 		// 
@@ -252,8 +252,8 @@ public partial class RecordEditForm:DependentInformationForm {
 		base.Controls.Add(this.bottomDockArea);
 		base.Controls.Add(this.ultraStatusBar);
 		base.MinimumSize=new System.Drawing.Size(504,496);
-		base.Name=StringLookup.Get("\u001C36?\u0013.?7\u00134<5(7;.354\u001C5(7");
-		this.Text=StringLookup.Get("\u001C36?\u0013.?7\u00134<5(7;.354\u001C5(7");
+		base.Name=StringDecoder.DecodeString("\u001C36?\u0013.?7\u00134<5(7;.354\u001C5(7");
+		this.Text=StringDecoder.DecodeString("\u001C36?\u0013.?7\u00134<5(7;.354\u001C5(7");
 		((System.ComponentModel.ISupportInitialize) (this.ultraToolbarsManager1)).EndInit();
 		this.mainPanel.ResumeLayout(false);
 		((System.ComponentModel.ISupportInitialize) (this.mainTabStrip)).EndInit();

@@ -7,8 +7,7 @@ using eflib = Dalriza;
 /// <summary>
 /// A single goal action.
 /// </summary>
-public partial class GoalAction:
-	RecordDetailsForm
+public partial class GoalAction
 {
 	/* ----------------------------- Fields ----------------------------- */
 	private Goal2 goal;
@@ -18,43 +17,29 @@ public partial class GoalAction:
 	private GoalActionChildren childActions;
 	private GoalActionTrackingRecords trackingRecords;
 
-	/* ----------------------------- Parent state ----------------------------- */
-	public override object SaveParentState()
-	{
-		return new ParentStateSnapshot(ParentActionId, this);
-	}
 
-	public override void RestoreParentState(object state)
-	{
-		ParentStateSnapshot snapshot = state as ParentStateSnapshot;
-		if (snapshot!=null) {
-			snapshot.RestoreState(this);
-			return;
-		}
-		base.RestoreParentState(state);
-	}
 
 	/* ----------------------------- Returns a row in this table ----------------------------- */
-	public static GoalActionRecord FindGoalAction(DatabaseContext database, Guid rowId)
+	public static GoalActionRecord FindGoalAction(DataSetBase database, Guid rowId)
 	{
 		return database.GetBranolioTables().GetGoalActionTable().FindById(rowId);
 	}
 
-	public static GoalActionRecord[] FindGoalActions(DatabaseContext database, eflib.Record.RecordSelectCriteria criteria)
+	public static GoalActionRecord[] FindGoalActions(DataSetBase database, eflib.Record.RecordSelectCriteria criteria)
 	{
 		return database.GetBranolioTables().GetGoalActionTable().FindRows(criteria);
 	}
 
 	public override PropertyInfo GetProperty(string propertyName)
 	{
-		AchieveDatabase database = this.Database;
+		PlannerDatabase database = this.Database;
 
 		return database.GetBranolioTables().GetGoalActionTable().GetProperty(propertyName);
 	}
 
 	public override PropertyInfo[] GetProperties(params string[] propertyNames)
 	{
-		AchieveDatabase database = this.Database;
+		PlannerDatabase database = this.Database;
 
 		return database.GetBranolioTables().GetGoalActionTable().GetProperties(propertyNames);
 	}
@@ -62,59 +47,21 @@ public partial class GoalAction:
 	/* ----------------------------- Common ----------------------------- */
 	public static object GetActionIdValue(DataRow row)
 	{
-		object result = row[StringLookup.Get("\u001B9.354\u0013>")];
+		object result = row[StringDecoder.DecodeString("\u001B9.354\u0013>")];
 		return ((result == DBNull.Value) ? null : result);
 	}
 
 	public static object GetActionIdValueForVersion(DataRow row, DataRowVersion version)
 	{
-		object result = row[StringLookup.Get("\u001B9.354\u0013>"), version];
+		object result = row[StringDecoder.DecodeString("\u001B9.354\u0013>"), version];
 		return ((result == DBNull.Value) ? null : result);
 	}
 
-	/* ----------------------------- Expansion ----------------------------- */
-	public override void SetExpansionState(bool expansionState)
-	{
-		IsExpanded = expansionState;
-	}
 
-	public override bool GetExpansionState()
-	{
-		return IsExpanded;
-	}
 
-	/* ----------------------------- Prioritization ----------------------------- */
-	public override int GetPriority()
-	{
-		return Priority;
-	}
 
-	public override bool GetPriorityCompleted()
-	{
-		return IsCompleted;
-	}
 
-	/* ----------------------------- Record (overrides) ----------------------------- */
-	protected override void InitializeDatabaseTable()
-	{
-		DataSet ds = DataSet;
 
-		if (ds!=null) {
-			AchieveDatabase database = (AchieveDatabase)ds.ExtendedProperties[StringLookup.Get("\u001E;.;8;)?")];
-			if (database!=null) 
-				SetDatabaseTable(database.GetBranolioTables().GetGoalActionTable());
-		}
-	}
-
-	/* ----------------------------- Protected members ----------------------------- */
-	protected virtual eflib.Record.RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
-	{
-		eflib.Record.RecordSelectCriteria relatedRecordCriteria = new eflib.Record.RecordSelectCriteria(true);
-		relatedRecordCriteria.AddCriterion(StringLookup.Get("\u001D5;6\u0013>"), StringLookup.Get("g"), GoalId);
-		relatedRecordCriteria.AddCriterion(StringLookup.Get("\n;(?4.\u001B9.354\u0013>"), StringLookup.Get("g"), ParentActionId);
-
-		return relatedRecordCriteria;
-	}
 
 	/* ----------------------------- Public members ----------------------------- */
 	[RecurringCalendarEvent("RecordId")]
@@ -123,12 +70,9 @@ public partial class GoalAction:
 		set { ActionId = (Guid)value; }
 	}
 
-	public override object ParentId {
-		get { return ParentActionId; }
-	}
 
-	[BusyAppointment("Title")]
-	[TimeChart("Title")]
+	[PropertyMapping("Title")]
+	[FieldMapping("Title")]
 	public virtual string Title {
 		get {
 			object value = this[2];
@@ -139,8 +83,8 @@ public partial class GoalAction:
 		set { this[2] = value; }
 	}
 
-	[TimeChart("Description")]
-	[BusyAppointment("Description")]
+	[FieldMapping("Description")]
+	[PropertyMapping("Description")]
 	public virtual string Description {
 		get {
 			object value = this[3];
@@ -151,8 +95,8 @@ public partial class GoalAction:
 		set { this[3] = value; }
 	}
 
-	[BusyAppointment("Purpose")]
-	[TimeChart("Purpose")]
+	[PropertyMapping("Purpose")]
+	[FieldMapping("Purpose")]
 	public virtual string Purpose {
 		get {
 			object value = this[4];
@@ -163,8 +107,8 @@ public partial class GoalAction:
 		set { this[4] = value; }
 	}
 
-	[TimeChart("Priority")]
-	[BusyAppointment("Priority")]
+	[FieldMapping("Priority")]
+	[PropertyMapping("Priority")]
 	public virtual int Priority {
 		get {
 			object value = this[5];
@@ -175,8 +119,8 @@ public partial class GoalAction:
 		set { this[5] = value; }
 	}
 
-	[TimeChart("IsExpanded")]
-	[BusyAppointment("IsExpanded")]
+	[FieldMapping("IsExpanded")]
+	[PropertyMapping("IsExpanded")]
 	public virtual bool IsExpanded {
 		get {
 			object value = this[7];
@@ -187,7 +131,7 @@ public partial class GoalAction:
 		set { this[7] = value; }
 	}
 
-	[TimeChart("Type")]
+	[FieldMapping("Type")]
 	public virtual GoalActionType Type {
 		get {
 			object value = this[8];
@@ -198,11 +142,6 @@ public partial class GoalAction:
 		set { this[8] = (int)value; }
 	}
 
-	[BusyAppointment("Type")]
-	public virtual int TypeAsint {
-		get { return (int)Type; }
-		set { Type = (GoalActionType)value; }
-	}
 
 	public static string GoalActionTypeToText(GoalActionType type)
 	{
@@ -214,15 +153,15 @@ public partial class GoalAction:
 		return (GoalActionType)ResourceAvailability.TextToEnum(typeof(GoalActionType), text);
 	}
 
-	[TimeChart("TypeText")]
+	[FieldMapping("TypeText")]
 	[RecurringCalendarEvent("TypeText")]
 	public virtual string TypeText {
 		get { return GoalActionTypeToText(Type); }
 		set { Type = ParseGoalActionType(value); }
 	}
 
-	[BusyAppointment("IsTracked")]
-	[TimeChart("IsTracked")]
+	[PropertyMapping("IsTracked")]
+	[FieldMapping("IsTracked")]
 	public virtual bool IsTracked {
 		get {
 			object value = this[9];
@@ -233,7 +172,7 @@ public partial class GoalAction:
 		set { this[9] = value; }
 	}
 
-	[TimeChart("TrackStyle")]
+	[FieldMapping("TrackStyle")]
 	public virtual GoalActionTrackingStyle TrackStyle {
 		get {
 			object value = this[10];
@@ -244,11 +183,6 @@ public partial class GoalAction:
 		set { this[10] = (int)value; }
 	}
 
-	[BusyAppointment("TrackStyle")]
-	public virtual int TrackStyleAsint {
-		get { return (int)TrackStyle; }
-		set { TrackStyle = (GoalActionTrackingStyle)value; }
-	}
 
 	public static string TrackStyleToText(GoalActionTrackingStyle trackingStyle)
 	{
@@ -260,15 +194,15 @@ public partial class GoalAction:
 		return (GoalActionTrackingStyle)ResourceAvailability.TextToEnum(typeof(GoalActionTrackingStyle), text);
 	}
 
-	[TimeChart("TrackStyleText")]
+	[FieldMapping("TrackStyleText")]
 	[RecurringCalendarEvent("TrackStyleText")]
 	public virtual string TrackStyleText {
 		get { return TrackStyleToText(TrackStyle); }
 		set { TrackStyle = ParseTrackStyle(value); }
 	}
 
-	[BusyAppointment("ContributionQuestion")]
-	[TimeChart("ContributionQuestion")]
+	[PropertyMapping("ContributionQuestion")]
+	[FieldMapping("ContributionQuestion")]
 	public virtual string ContributionQuestion {
 		get {
 			object value = this[11];
@@ -279,8 +213,8 @@ public partial class GoalAction:
 		set { this[11] = value; }
 	}
 
-	[BusyAppointment("HasTarget")]
-	[TimeChart("HasTarget")]
+	[PropertyMapping("HasTarget")]
+	[FieldMapping("HasTarget")]
 	public virtual bool HasTarget {
 		get {
 			object value = this[12];
@@ -291,8 +225,8 @@ public partial class GoalAction:
 		set { this[12] = value; }
 	}
 
-	[BusyAppointment("TrackTarget")]
-	[TimeChart("TrackTarget")]
+	[PropertyMapping("TrackTarget")]
+	[FieldMapping("TrackTarget")]
 	public virtual double TrackTarget {
 		get {
 			object value = this[13];
@@ -303,7 +237,7 @@ public partial class GoalAction:
 		set { this[13] = value; }
 	}
 
-	[TimeChart("TrackVariable")]
+	[FieldMapping("TrackVariable")]
 	public virtual ActionTrackVariable TrackVariable {
 		get {
 			object value = this[14];
@@ -314,11 +248,6 @@ public partial class GoalAction:
 		set { this[14] = (int)value; }
 	}
 
-	[BusyAppointment("TrackVariable")]
-	public virtual int TrackVariableAsint {
-		get { return (int)TrackVariable; }
-		set { TrackVariable = (ActionTrackVariable)value; }
-	}
 
 	public static string TrackVariableToText(ActionTrackVariable trackVariable)
 	{
@@ -331,14 +260,14 @@ public partial class GoalAction:
 	}
 
 	[RecurringCalendarEvent("TrackVariableText")]
-	[TimeChart("TrackVariableText")]
+	[FieldMapping("TrackVariableText")]
 	public virtual string TrackVariableText {
 		get { return TrackVariableToText(TrackVariable); }
 		set { TrackVariable = ParseTrackVariable(value); }
 	}
 
-	[BusyAppointment("TargetReached")]
-	[TimeChart("TargetReached")]
+	[PropertyMapping("TargetReached")]
+	[FieldMapping("TargetReached")]
 	public virtual bool TargetReached {
 		get {
 			object value = this[15];
@@ -349,8 +278,8 @@ public partial class GoalAction:
 		set { this[15] = value; }
 	}
 
-	[TimeChart("IsCompleted")]
-	[BusyAppointment("IsCompleted")]
+	[FieldMapping("IsCompleted")]
+	[PropertyMapping("IsCompleted")]
 	public virtual bool IsCompleted {
 		get {
 			object value = this[16];
@@ -361,108 +290,26 @@ public partial class GoalAction:
 		set { this[16] = value; }
 	}
 
-	[TimeChart("HasDateCompleted")]
+	[FieldMapping("HasDateCompleted")]
 	public virtual bool HasDateCompleted {
 		get { return !(this[17] is DBNull); }
 	}
 
-	public virtual Goal2 Goal {
-		get {
-			object key = GoalId;
-			if (goal!=null) {
-				if (key!=null && key.Equals(goalKey))
-					return goal;
-				goal = null;
-				goalKey = key;
-			}
-			AchieveDatabase database = Database;
-			if (database!=null) {
-				goal = database.GetBranolioTables().GetGoalTable().FindById(key);
-				goalKey = key;
-			}
-			return goal;
-		}
-	}
 
-	public virtual GoalActionRecord ParentAction {
-		get {
-			object key = ParentActionId;
-			if (parentAction!=null) {
-				if (key!=null && key.Equals(parentActionKey))
-					return parentAction;
-				parentAction = null;
-				parentActionKey = key;
-			}
-			AchieveDatabase database = Database;
-			if (database!=null) {
-				parentAction = database.GetBranolioTables().GetGoalActionTable().FindById(key);
-				parentActionKey = key;
-			}
-			return parentAction;
-		}
-	}
 
-	public virtual GoalActionChildren ChildActions {
-		get {
-			if (childActions==null)
-				childActions = CreateChildActionsCollection();
-			return childActions;
-		}
-	}
 
-	protected virtual GoalActionChildren CreateChildActionsCollection()
-	{
-		return new GoalActionChildren(this);
-	}
 
-	public virtual GoalActionTrackingRecords TrackingRecords {
-		get {
-			if (trackingRecords==null)
-				trackingRecords = CreateTrackingRecordsCollection();
-			return trackingRecords;
-		}
-	}
 
-	protected virtual GoalActionTrackingRecords CreateTrackingRecordsCollection()
-	{
-		return new GoalActionTrackingRecords(this);
-	}
 
-	[BusyAppointment("Title")]
-	public virtual NameLevelExpansionItem NameLevelExpansionCombo {
-		get { return new NameLevelExpansionItem(this); }
-		set {
-			if (value!=null) {
-				Title = value.Name;
-				IsExpanded = value.IsExpanded;
-				return;
-			}
-			Title = string.Empty;
-			IsExpanded = true;
-		}
-	}
 
-	public override int RecordType {
-		get { return 42; }
-	}
 
 	public static int IsDetailsEnabled()
 	{
 		return 42;
 	}
 
-	public virtual GoalRecordCollection Collection {
-		get { return (GoalRecordCollection)this.ParentCollection; }
-		set { this.ParentCollection = value; }
-	}
 
-	public virtual AchieveDatabase Database {
-		get { return (AchieveDatabase)DatabaseBase; }
-	}
 
-	public override IRecordPrioritizer RecordPrioritizer {
-		get { return new GoalActionPrioritizer(); }
-	}
 
 	/* ----------------------------- Nested types ----------------------------- */
 	public class ParentStateSnapshot:
@@ -489,16 +336,6 @@ public partial class GoalAction:
 		}
 	}
 
-	/// <summary>
-	/// A prioritization strategy for goal actions.
-	/// </summary>
-	protected class GoalActionPrioritizer:
-		TimeChartAppointment
-	{
-		public GoalActionPrioritizer()
-		{
-		}
-	}
 
 	/// <summary>
 	/// The child actions of a goal action.
@@ -506,7 +343,7 @@ public partial class GoalAction:
 	public partial class GoalActionChildren:
 		RecordEditorForm
 	{
-		private AchieveDatabase database;
+		private PlannerDatabase database;
 		private GoalAction owner;
 		private eflib.Record.RecordSelectCriteria ownerCriteria;
 
@@ -515,7 +352,7 @@ public partial class GoalAction:
 			database = owner.Database;
 			this.owner = owner;
 			ownerCriteria = new eflib.Record.RecordSelectCriteria(true);
-			ownerCriteria.AddCriterion(StringLookup.Get("\n;(?4.\u001B9.354\u0013>"), StringLookup.Get("g"), this.owner.RecordId);
+			ownerCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u001B9.354\u0013>"), StringDecoder.DecodeString("g"), this.owner.RecordId);
 		}
 
 		public GoalActionRecord[] FindRelatedChildren(eflib.Record.RecordSelectCriteria criteria)
@@ -552,7 +389,7 @@ public partial class GoalAction:
 	public partial class GoalActionTrackingRecords:
 		RecordEditorForm
 	{
-		private AchieveDatabase database;
+		private PlannerDatabase database;
 		private GoalAction owner;
 		private eflib.Record.RecordSelectCriteria ownerCriteria;
 
@@ -561,7 +398,7 @@ public partial class GoalAction:
 			database = owner.Database;
 			this.owner = owner;
 			ownerCriteria = new eflib.Record.RecordSelectCriteria(true);
-			ownerCriteria.AddCriterion(StringLookup.Get("\u001B9.354\u0013>"), StringLookup.Get("g"), this.owner.RecordId);
+			ownerCriteria.AddFilter(StringDecoder.DecodeString("\u001B9.354\u0013>"), StringDecoder.DecodeString("g"), this.owner.RecordId);
 		}
 
 		public TrackingRecordEntry[] FindTrackingRecords(eflib.Record.RecordSelectCriteria criteria)

@@ -9,7 +9,7 @@ public class GoalActionCollection:
 	FileItemRecord
 {
 	/* ----------------------------- Fields ----------------------------- */
-	private AchieveDatabase database;
+	private PlannerDatabase database;
 	private object defaultGoalId;
 	private object defaultParentActionId;
 
@@ -26,7 +26,7 @@ public class GoalActionCollection:
 	/// <param name="recordSelectCriteria">
 	/// The criteria used to select which records should be displayed.
 	/// </param>
-	public GoalActionCollection(AchieveDatabase database, eflib.Record.RecordSelectCriteria recordSelectCriteria)
+	public GoalActionCollection(PlannerDatabase database, eflib.Record.RecordSelectCriteria recordSelectCriteria)
 	{
 		database.GetBranolioTables().GetGoalActionTable().AssociateControl(this, recordSelectCriteria);
 		Initialize();
@@ -38,7 +38,7 @@ public class GoalActionCollection:
 		
 		if (goalId != null) {
 			eflib.Record.RecordSelectCriteria newSelectCriteria = new eflib.Record.RecordSelectCriteria("", true);
-			newSelectCriteria.AddCriterion(StringLookup.Get("\u001D5;6\u0013>"), StringLookup.Get("g"), goalId);
+			newSelectCriteria.AddFilter(StringDecoder.DecodeString("\u001D5;6\u0013>"), StringDecoder.DecodeString("g"), goalId);
 			this.AddSelectCriteria(newSelectCriteria);
 		}
 		
@@ -48,11 +48,11 @@ public class GoalActionCollection:
 
 	public virtual void FilterOnParentActionId(object parentActionId)
 	{
-		this.RemoveSelectCriteria(StringLookup.Get("\u0005\u0005\u0017;).?(\u0005\n;(?4.\u001B9.354\u0013>"));
+		this.RemoveSelectCriteria(StringDecoder.DecodeString("\u0005\u0005\u0017;).?(\u0005\n;(?4.\u001B9.354\u0013>"));
 		
 		if (parentActionId != null) {
-			eflib.Record.RecordSelectCriteria newSelectCriteria = new eflib.Record.RecordSelectCriteria(StringLookup.Get("\u0005\u0005\u0017;).?(\u0005\n;(?4.\u001B9.354\u0013>"), true);
-			newSelectCriteria.AddCriterion(StringLookup.Get("\n;(?4.\u001B9.354\u0013>"), StringLookup.Get("g"), parentActionId);
+			eflib.Record.RecordSelectCriteria newSelectCriteria = new eflib.Record.RecordSelectCriteria(StringDecoder.DecodeString("\u0005\u0005\u0017;).?(\u0005\n;(?4.\u001B9.354\u0013>"), true);
+			newSelectCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u001B9.354\u0013>"), StringDecoder.DecodeString("g"), parentActionId);
 			this.AddSelectCriteria(newSelectCriteria);
 		}
 		
@@ -63,7 +63,7 @@ public class GoalActionCollection:
 	/* ----------------------------- BaseForm (overrides) ----------------------------- */
 	public override System.String GetNameLevelExpansionColumn()
 	{
-		return StringLookup.Get("\u000E3.6?");
+		return StringDecoder.DecodeString("\u000E3.6?");
 	}
 
 	/* ----------------------------- DataGrid2Form (overrides) ----------------------------- */
@@ -103,7 +103,7 @@ public class GoalActionCollection:
 	/// Gets or sets the database.
 	/// </summary>
 	/// <value>The database.</value>
-	public virtual AchieveDatabase Database {
+	public virtual PlannerDatabase Database {
 		get { return database; }
 		set { database = value; }
 	}

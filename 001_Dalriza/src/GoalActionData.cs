@@ -9,7 +9,7 @@ using Dalriza.Record;
 /// <summary>
 /// Base class for all GoalAction data classes.
 /// </summary>
-public partial class GoalAction : global::DataRecord
+public partial class GoalAction : global::RecordBase
 {
 	private ProjectGoal cachedGoal = null;
 	private object cachedGoalId;
@@ -23,7 +23,7 @@ public partial class GoalAction : global::DataRecord
 	/// </summary>
 	public GoalAction
     (
-		DatabaseContext database
+		DataSetBase database
        )
 	{
 		database.Tables.GoalActions.Register(this);
@@ -42,7 +42,7 @@ public partial class GoalAction : global::DataRecord
 		GoalAction c
        )
 	{
-		DatabaseContext db = (DatabaseContext) c.Database;
+		DataSetBase db = (DataSetBase) c.Database;
 		if (db != null)
 		{
 			db.Tables.GoalActions.Register(c, this);
@@ -105,7 +105,7 @@ public partial class GoalAction : global::DataRecord
 	/// <summary>
 	/// Override displayable type name.
 	/// </summary>
-	public override void PerformSearch(TableList context, System.Collections.ArrayList recordPath, string displayName, string typeDisplayName, string caption, object objectFound, object searchSource, object resultSource)
+	public override void PerformSearch(ISearchCriteria context, System.Collections.ArrayList recordPath, string displayName, string typeDisplayName, string caption, object objectFound, object searchSource, object resultSource)
 	{
 		if (displayName == null)
 		{
@@ -157,7 +157,7 @@ public partial class GoalAction : global::DataRecord
 	/// </summary>
 	public static NestedGoalAction FindAction
     (
-        DatabaseContext database,
+        DataSetBase database,
         System.Guid actionId
        )
 	{
@@ -169,7 +169,7 @@ public partial class GoalAction : global::DataRecord
 	/// </summary>
 	public static System.Collections.ArrayList SelectActions
     (
-        DatabaseContext database,
+        DataSetBase database,
         RecordSelectCriteria criteria
        )
 	{
@@ -184,7 +184,7 @@ public partial class GoalAction : global::DataRecord
         System.Data.DataRow row
        )
 	{
-		object v = row[StringLookup.Get("\u001B9.354\u0013>")];
+		object v = row[StringDecoder.DecodeString("\u001B9.354\u0013>")];
 		return ((v is System.DBNull) ? null : v);
 	}
 
@@ -197,7 +197,7 @@ public partial class GoalAction : global::DataRecord
         System.Data.DataRowVersion version
        )
 	{
-		object v = row[StringLookup.Get("\u001B9.354\u0013>"), version];
+		object v = row[StringDecoder.DecodeString("\u001B9.354\u0013>"), version];
 		return ((v is System.DBNull) ? null : v);
 	}
 
@@ -215,19 +215,19 @@ public partial class GoalAction : global::DataRecord
         System.Collections.Hashtable prevCopy
        )
 	{
-		RecordDatabase db = this.Database;
+		PlannerDatabase db = this.Database;
 		if (db != null)
 		{
 			RecordSelectCriteria criteria1 = new RecordSelectCriteria(true);
-			criteria1.AddComponent(
-				StringLookup.Get("\n;(?4.\u001B9.354\u0013>"), 
-				RecordFilterOperator.EqualTo, 
+			criteria1.AddFilter(
+				StringDecoder.DecodeString("\n;(?4.\u001B9.354\u0013>"), 
+				RecordFilterOperator.Equal, 
 				this.RecordId);
 
-			System.Collections.ArrayList al1 = ((DatabaseContext) db).Tables.GoalActions.Select(criteria1);
+			System.Collections.ArrayList al1 = ((DataSetBase) db).Tables.GoalActions.Select(criteria1);
 			foreach (NestedGoalAction ce in al1)
 			{
-				NestedGoalAction cee = (NestedGoalAction) base.PerformDeepCopy(ce, StringLookup.Get("\n;(?4.\u001B9.354\u0013>"), prevCopy);
+				NestedGoalAction cee = (NestedGoalAction) base.PerformDeepCopy(ce, StringDecoder.DecodeString("\n;(?4.\u001B9.354\u0013>"), prevCopy);
 				if (cee != null)
 				{
 					cee.ParentGoalAction = copyOfMe;
@@ -237,15 +237,15 @@ public partial class GoalAction : global::DataRecord
 			TrackingEntry tr;
 			{
 				RecordSelectCriteria criteria2 = new RecordSelectCriteria(true);
-				criteria2.AddComponent(
-					StringLookup.Get("\u001B9.354\u0013>"), 
-					RecordFilterOperator.EqualTo, 
+				criteria2.AddFilter(
+					StringDecoder.DecodeString("\u001B9.354\u0013>"), 
+					RecordFilterOperator.Equal, 
 					this.RecordId);
 
-				System.Collections.ArrayList al2 = ((DatabaseContext) db).Tables.TrackingEntries.Select(criteria2);
+				System.Collections.ArrayList al2 = ((DataSetBase) db).Tables.TrackingEntries.Select(criteria2);
 				foreach (TrackingEntry o in al2)
 				{
-					tr = (TrackingEntry) base.PerformDeepCopy(o, StringLookup.Get("\u001B9.354\u0013>"), prevCopy);
+					tr = (TrackingEntry) base.PerformDeepCopy(o, StringDecoder.DecodeString("\u001B9.354\u0013>"), prevCopy);
 					if (tr != null)
 					{
 						tr.ActionId = copyOfMe.ActionId;
@@ -266,29 +266,29 @@ public partial class GoalAction : global::DataRecord
         object resultSource
        )
 	{
-		RecordDatabase db = this.Database;
+		PlannerDatabase db = this.Database;
 		if (db != null)
 		{
-			if (context.ContinueSearch && db.IsNotTopSearchableTable(((DatabaseContext) db).Tables.GoalActions))
+			if (context.ContinueSearch && db.IsNotTopSearchableTable(((DataSetBase) db).Tables.GoalActions))
 			{
 				RecordSelectCriteria criteria1 = new RecordSelectCriteria(true);
-				criteria1.AddComponent(
-					StringLookup.Get("\n;(?4.\u001B9.354\u0013>"), 
-					RecordFilterOperator.EqualTo, 
+				criteria1.AddFilter(
+					StringDecoder.DecodeString("\n;(?4.\u001B9.354\u0013>"), 
+					RecordFilterOperator.Equal, 
 					this.RecordId);
 
-				((DatabaseContext) db).Tables.GoalActions.Search(criteria1, context, containmentRole, this, recordPath, resultSource);
+				((DataSetBase) db).Tables.GoalActions.Search(criteria1, context, containmentRole, this, recordPath, resultSource);
 			}
 
-			if (context.ContinueSearch && db.IsNotTopSearchableTable(((DatabaseContext) db).Tables.TrackingEntries))
+			if (context.ContinueSearch && db.IsNotTopSearchableTable(((DataSetBase) db).Tables.TrackingEntries))
 			{
 				RecordSelectCriteria criteria2 = new RecordSelectCriteria(true);
-				criteria2.AddComponent(
-					StringLookup.Get("\u001B9.354\u0013>"), 
-					RecordFilterOperator.EqualTo, 
+				criteria2.AddFilter(
+					StringDecoder.DecodeString("\u001B9.354\u0013>"), 
+					RecordFilterOperator.Equal, 
 					this.RecordId);
 
-				((DatabaseContext) db).Tables.TrackingEntries.Search(criteria2, context, containmentRole, this, recordPath, resultSource);
+				((DataSetBase) db).Tables.TrackingEntries.Search(criteria2, context, containmentRole, this, recordPath, resultSource);
 			}
 		}
 	}
@@ -370,9 +370,9 @@ public partial class GoalAction : global::DataRecord
 		if (this.DatabaseTable != null)
 		{
 			RecordSelectCriteria criteria1 = new RecordSelectCriteria(true);
-			criteria1.AddComponent(
-				StringLookup.Get("\n;(?4.\u001B9.354\u0013>"), 
-				RecordFilterOperator.EqualTo, 
+			criteria1.AddFilter(
+				StringDecoder.DecodeString("\n;(?4.\u001B9.354\u0013>"), 
+				RecordFilterOperator.Equal, 
 				this.ActionId);
 
 			return this.DatabaseTable.SelectBase(criteria1);
@@ -389,10 +389,10 @@ public partial class GoalAction : global::DataRecord
 		System.Data.DataSet DataSet = this.DataSet;
 		if (DataSet != null)
 		{
-			RecordDatabase db = (RecordDatabase)((System.Collections.Hashtable)DataSet.ExtendedProperties)[StringLookup.Get("\u001E;.;8;)?")];
+			PlannerDatabase db = (PlannerDatabase)((System.Collections.Hashtable)DataSet.ExtendedProperties)[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if (db != null)
 			{
-				this.SetDatabaseTable(((DatabaseContext) db).Tables.GoalActions);
+				this.SetDatabaseTable(((DataSetBase) db).Tables.GoalActions);
 			}
 		}
 	}
@@ -418,13 +418,13 @@ public partial class GoalAction : global::DataRecord
 	protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
 	{
 		var criteria = new RecordSelectCriteria(true);
-		criteria.AddComponent(
-			StringLookup.Get("\u001D5;6\u0013>"), 
-			RecordFilterOperator.EqualTo, 
+		criteria.AddFilter(
+			StringDecoder.DecodeString("\u001D5;6\u0013>"), 
+			RecordFilterOperator.Equal, 
 			this.GoalId);
-		criteria.AddComponent(
-			StringLookup.Get("\n;(?4.\u001B9.354\u0013>"), 
-			RecordFilterOperator.EqualTo, 
+		criteria.AddFilter(
+			StringDecoder.DecodeString("\n;(?4.\u001B9.354\u0013>"), 
+			RecordFilterOperator.Equal, 
 			this.ParentActionId);
 
 		return criteria;
@@ -439,20 +439,20 @@ public partial class GoalAction : global::DataRecord
        )
 	{
 		var criteria1 = new RecordSelectCriteria(true);
-		criteria1.AddComponent(
-			StringLookup.Get("\u001D5;6\u0013>"), 
-			RecordFilterOperator.EqualTo, 
+		criteria1.AddFilter(
+			StringDecoder.DecodeString("\u001D5;6\u0013>"), 
+			RecordFilterOperator.Equal, 
 			this.GoalId);
 		if (!containerIsProject)
 		{
-			criteria1.AddComponent(
-				StringLookup.Get("\n;(?4.\u001B9.354\u0013>"), 
-				RecordFilterOperator.EqualTo, 
+			criteria1.AddFilter(
+				StringDecoder.DecodeString("\n;(?4.\u001B9.354\u0013>"), 
+				RecordFilterOperator.Equal, 
 				this.ParentActionId);
 		}
 		criteria1.AddFilter(
-			StringLookup.Get("\u0013)\u001957*6?.?>"), 
-			RecordFilterOperator.EqualTo, 
+			StringDecoder.DecodeString("\u0013)\u001957*6?.?>"), 
+			RecordFilterOperator.Equal, 
 			false);
 
 		return criteria1;
@@ -477,7 +477,7 @@ public partial class GoalAction : global::DataRecord
 				}
 
 				// Otherwise check if our database has the record.
-				DatabaseContext db = (DatabaseContext) this.Database;
+				DataSetBase db = (DataSetBase) this.Database;
 				if (parent == null && db != null)
 				{
 					parent = db.Tables.GoalActions.Find(this.ParentId);
@@ -514,7 +514,7 @@ public partial class GoalAction : global::DataRecord
 	/// <summary>
 	/// Type accessor.
 	/// </summary>
-	[FormattedLinkView("Type")]
+	[PropertyMapping("Type")]
 	public virtual int TypeAsint
     {
 		get {
@@ -528,7 +528,7 @@ public partial class GoalAction : global::DataRecord
 	/// <summary>
 	/// TrackStyle accessor.
 	/// </summary>
-	[FormattedLinkView("TrackStyle")]
+	[PropertyMapping("TrackStyle")]
 	public virtual int TrackStyleAsint
     {
 		get {
@@ -542,7 +542,7 @@ public partial class GoalAction : global::DataRecord
 	/// <summary>
 	/// TrackVariable accessor.
 	/// </summary>
-	[FormattedLinkView("TrackVariable")]
+	[PropertyMapping("TrackVariable")]
 	public virtual int TrackVariableAsint
     {
 		get {
@@ -573,10 +573,10 @@ public partial class GoalAction : global::DataRecord
 				}
 			}
 
-			RecordDatabase db = this.Database;
+			PlannerDatabase db = this.Database;
 			if ( db != null )
 			{
-				cachedGoal = ((DatabaseContext) db).Tables.ProjectGoals.Find(id);
+				cachedGoal = ((DataSetBase) db).Tables.ProjectGoals.Find(id);
 				cachedGoalId = id;
 			}
 
@@ -604,10 +604,10 @@ public partial class GoalAction : global::DataRecord
 				}
 			}
 
-			RecordDatabase db = this.Database;
+			PlannerDatabase db = this.Database;
 			if ( db != null )
 			{
-				cachedParentAction = ((DatabaseContext) db).Tables.GoalActions.Find(id);
+				cachedParentAction = ((DataSetBase) db).Tables.GoalActions.Find(id);
 				cachedParentActionId = id;
 			}
 
@@ -665,7 +665,7 @@ public partial class GoalAction : global::DataRecord
 	/// Provides the name and level expansion state in a single conbo
 	/// for display in a UI grid.
 	/// </summary>
-	[FormattedLinkView("Title")]
+	[PropertyMapping("Title")]
 	public virtual NameLevelCombo NameLevelExpansionCombo
     {
 		get {
@@ -719,11 +719,11 @@ public partial class GoalAction : global::DataRecord
 	/// <summary>
 	/// Database/Table hosting this record.
 	/// </summary>
-	public virtual RecordDatabase Database
+	public virtual PlannerDatabase Database
     {
 		get
         {
-			return (RecordDatabase) this.DatabaseBase;
+			return (PlannerDatabase) this.DatabaseBase;
 		}
 	}
 

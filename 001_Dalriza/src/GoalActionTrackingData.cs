@@ -8,7 +8,7 @@ using Dalriza.Record;
 /// <summary>
 /// Data class for tracking goal-action events.
 /// </summary>
-public class TrackingRecord : DataRecord
+public partial class TrackingRecord : RecordBase
 {
 	private NestedGoalAction cachedAction = null;
 	private object cachedActionId;
@@ -18,7 +18,7 @@ public class TrackingRecord : DataRecord
 	/// </summary>
 	public TrackingRecord
     (
-		DatabaseContext database
+		DataSetBase database
        )
 	{
 		database.Tables.TrackingEntries.Register(this);
@@ -36,7 +36,7 @@ public class TrackingRecord : DataRecord
 		TrackingRecord c
 	)
 	{
-		DatabaseContext db = (DatabaseContext) c.Database;
+		DataSetBase db = (DataSetBase) c.Database;
 		if (db != null)
 		{
 			db.Tables.TrackingEntries.Register(c, this);
@@ -98,7 +98,7 @@ public class TrackingRecord : DataRecord
 	/// <summary>
 	/// Override displayable type name.
 	/// </summary>
-	public override void PerformSearch(TableList context, System.Collections.ArrayList recordPath, string displayName, string typeDisplayName, string caption, object objectFound, object searchSource, object resultSource)
+	public override void PerformSearch(ISearchCriteria context, System.Collections.ArrayList recordPath, string displayName, string typeDisplayName, string caption, object objectFound, object searchSource, object resultSource)
 	{
 		if (displayName == null)
 		{
@@ -121,7 +121,7 @@ public class TrackingRecord : DataRecord
 	/// </summary>
 	public static TrackingEntry FindTrackingRecord
     (
-        DatabaseContext database,
+        DataSetBase database,
         System.Guid trackingId
        )
 	{
@@ -133,7 +133,7 @@ public class TrackingRecord : DataRecord
 	/// </summary>
 	public static System.Collections.ArrayList SelectTrackingRecords
     (
-        DatabaseContext database,
+        DataSetBase database,
         RecordSelectCriteria criteria
        )
 	{
@@ -148,7 +148,7 @@ public class TrackingRecord : DataRecord
         System.Data.DataRow row
        )
 	{
-		object v = row[StringLookup.Get("\u000E(;9134=\u0013>")];
+		object v = row[StringDecoder.DecodeString("\u000E(;9134=\u0013>")];
 		return ((v is System.DBNull) ? null : v);
 	}
 
@@ -161,7 +161,7 @@ public class TrackingRecord : DataRecord
         System.Data.DataRowVersion version
        )
 	{
-		object v = row[StringLookup.Get("\u000E(;9134=\u0013>"), version];
+		object v = row[StringDecoder.DecodeString("\u000E(;9134=\u0013>"), version];
 		return ((v is System.DBNull) ? null : v);
 	}
 
@@ -181,10 +181,10 @@ public class TrackingRecord : DataRecord
 		System.Data.DataSet DataSet = this.DataSet;
 		if (DataSet != null)
 		{
-			RecordDatabase db = (RecordDatabase)((System.Collections.Hashtable)DataSet.ExtendedProperties)[StringLookup.Get("\u001E;.;8;)?")];
+			PlannerDatabase db = (PlannerDatabase)((System.Collections.Hashtable)DataSet.ExtendedProperties)[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if (db != null)
 			{
-				this.SetDatabaseTable(((DatabaseContext) db).Tables.TrackingEntries);
+				this.SetDatabaseTable(((DataSetBase) db).Tables.TrackingEntries);
 			}
 		}
 	}
@@ -209,10 +209,10 @@ public class TrackingRecord : DataRecord
 				}
 			}
 
-			RecordDatabase db = this.Database;
+			PlannerDatabase db = this.Database;
 			if ( db != null )
 			{
-				cachedAction = ((DatabaseContext) db).Tables.GoalActions.Find(id);
+				cachedAction = ((DataSetBase) db).Tables.GoalActions.Find(id);
 				cachedActionId = id;
 			}
 
@@ -254,11 +254,11 @@ public class TrackingRecord : DataRecord
 	/// <summary>
 	/// Database/Table hosting this record.
 	/// </summary>
-	public virtual RecordDatabase Database
+	public virtual PlannerDatabase Database
     {
 		get
         {
-			return (RecordDatabase) this.DatabaseBase;
+			return (PlannerDatabase) this.DatabaseBase;
 		}
 	}
 
@@ -268,7 +268,7 @@ public class TrackingRecord : DataRecord
 	public override string RecordTypeDisplayName
     {
 		get {
-			return StringLookup.Get("\u001D5;6\u001B9.354\u000E(;9134=");
+			return StringDecoder.DecodeString("\u001D5;6\u001B9.354\u000E(;9134=");
 		}
 	}
 

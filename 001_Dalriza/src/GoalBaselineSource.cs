@@ -5,7 +5,7 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win;
 
-public class GoalBaselineSource : RecordSelectorBaseFour
+public class GoalBaselineSource : RecordCollectionBase
 {
     /// <summary>
     /// Adds nothing beyond this constructor, which passes both arguments to RecordSelectorBaseFour.

@@ -126,7 +126,7 @@ public class ProjectGoal : DreamGoal
 	/// <summary>
 	/// Appends the title to the displayed name.
 	/// </summary>
-	public override void PerformSearch(TableList context, System.Collections.ArrayList recordPath, string recordType, string recordTypePlural, string recordDisplayName, object objectFound, object searchSource, object resultSource)
+	public override void PerformSearch(ISearchCriteria context, System.Collections.ArrayList recordPath, string recordType, string recordTypePlural, string recordDisplayName, object objectFound, object searchSource, object resultSource)
 	{
 		if (recordDisplayName == null)
 		{

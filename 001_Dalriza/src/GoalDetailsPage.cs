@@ -95,7 +95,7 @@ public class GoalDetailsPage : RecordDetailFormBase, ICommandRouter
         }
     }
 
-	[ContactDiscussion(40000)]
+	[CommandId(40000)]
 	protected void UpdateRowEnabledState(ContactDiscussionBase file) {
 		if (file.a() != null && !file.IsDetailsEnabled()) {
 			file.a(true);

@@ -3,7 +3,7 @@ using Dalriza.Record;
 /// <summary>
 /// GoalDream collection
 /// </summary>
-public class GoalDreamCollection : DreamCollectionBase 
+public class GoalDreamCollection : RecordCollectionBase 
 {
 	#region ' Construction
 	public GoalDreamCollection(RecordDatabase db, RecordSelectCriteria selectSpec) :

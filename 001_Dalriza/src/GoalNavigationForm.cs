@@ -323,8 +323,8 @@ public partial class GoalNavigationForm : TimesheetForm.WeekPage
 		if (m_blnEnabled)
 		{
 			RecordSelectCriteria objSelect = new RecordSelectCriteria(true);
-			objSelect.Add(StringDecoder.DecodeString("\n(50?9.\u000E#*?"),RecordFilterOperator.Equal,2);
-			objSelect.SetOrderBy(StringDecoder.DecodeString("\n(35(3.#"),true);
+			objSelect.AddFilter(StringDecoder.DecodeString("\n(50?9.\u000E#*?"),RecordFilterOperator.Equal,2);
+			objSelect.AddSort(StringDecoder.DecodeString("\n(35(3.#"),true);
 			ArrayList objProjects = ((DataSetBase)GetMainDatabase()).HasParentRoot().GetProjects().GetFilteredRecordCollection(objSelect);
 			m_objListDreams = new ArrayList(objProjects.Count);
 			ProjectStatus enmStatus;
@@ -357,10 +357,10 @@ public partial class GoalNavigationForm : TimesheetForm.WeekPage
 		if (m_blnEnabled)
 		{
 			RecordSelectCriteria objSelect = new RecordSelectCriteria(true);
-			objSelect.Add(StringDecoder.DecodeString("\n(50?9.\u000E#*?"),RecordFilterOperator.Equal,1);
+			objSelect.AddFilter(StringDecoder.DecodeString("\n(50?9.\u000E#*?"),RecordFilterOperator.Equal,1);
 			objSelect.AddFilter(StringDecoder.DecodeString("\n;(?4.\n(50?9.\u0013>"),RecordFilterOperator.Equal,guidDreamId);
 			m_guidDreamId = guidDreamId;
-			objSelect.SetOrderBy(StringDecoder.DecodeString("\n(35(3.#"),true);
+			objSelect.AddSort(StringDecoder.DecodeString("\n(35(3.#"),true);
 			ArrayList objProjects = ((DataSetBase)GetMainDatabase()).HasParentRoot().GetProjects().GetFilteredRecordCollection(objSelect);
 			m_objListGoals = new ArrayList(objProjects.Count);
 			ProjectStatus enmStatus;
@@ -387,8 +387,8 @@ public partial class GoalNavigationForm : TimesheetForm.WeekPage
 	protected void LoadChildGoals(ArrayList objList, Project3 objParent)
 	{
 		RecordSelectCriteria objSelect = new RecordSelectCriteria(true);
-		objSelect.Add(StringDecoder.DecodeString("\n(50?9.\u000E#*?"),RecordFilterOperator.Equal,1);
-		objSelect.SetOrderBy(StringDecoder.DecodeString("\n(35(3.#"),true);
+		objSelect.AddFilter(StringDecoder.DecodeString("\n(50?9.\u000E#*?"),RecordFilterOperator.Equal,1);
+		objSelect.AddSort(StringDecoder.DecodeString("\n(35(3.#"),true);
 		ArrayList objChildren = objParent.ChildProjects.GetFilteredRecordCollection(objSelect);
 		ProjectStatus enmStatus;
 		foreach (Project3 objChild in objChildren)

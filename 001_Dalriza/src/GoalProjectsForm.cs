@@ -89,11 +89,11 @@ public class GoalProjectsForm : DateRangeForm.InformationFormHost
 			// Select only the active goals.
 			RecordSelectCriteria criteria = new RecordSelectCriteria( true );
 			
-			criteria.AddFilterItem( StringDecoder.DecodeString( "\n(50?9.\u000E#*?" ),
-				RecordFilterOperator.Equals, 1 ); 
-			criteria.AddFilterItem( StringDecoder.DecodeString( "\u0013)\u001957*6?.?>" ),
-				RecordFilterOperator.Equals, false ); 
-			criteria.AddSortKey( StringDecoder.DecodeString( "\n(35(3.#" ), true );
+			criteria.AddFilter( StringDecoder.DecodeString( "\n(50?9.\u000E#*?" ),
+				RecordFilterOperator.Equal, 1 ); 
+			criteria.AddFilter( StringDecoder.DecodeString( "\u0013)\u001957*6?.?>" ),
+				RecordFilterOperator.Equal, false ); 
+			criteria.AddSort( StringDecoder.DecodeString( "\n(35(3.#" ), true );
 			
 			ArrayList ptas = ( ( DataSetBase )GetMainDatabase() ).HasParentRoot().RecordTable.SelectAsList( criteria );
 			

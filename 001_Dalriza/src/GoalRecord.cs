@@ -98,7 +98,7 @@ public class GoalRecord : RecordBase
 	/// Creates a shallow copy of the Record.
 	/// </summary>
 	/// <returns>A shallow copy of the Record.</returns>
-	public override RecordEditForm CopyShallow()
+	public override RecordBase CopyShallow()
 	{
 		ProjectGoal clone = new ProjectGoal( (ProjectGoal)this );
 		return clone;
@@ -112,7 +112,7 @@ public class GoalRecord : RecordBase
 	/// <param name="initializedObjects">A Hashtable used to track records that
 	/// correspond to each other in the original and copied Records.</param>
 	/// <returns>A deep copy of the Record.</returns>
-	public override RecordEditForm CopyDeep( Hashtable initializedObjects )
+	public override RecordBase CopyDeep( Hashtable initializedObjects )
 	{
 		// Check if there is not initializedObjects hashtable.
 		// If there is no hashtable, create one.
@@ -213,7 +213,7 @@ public class GoalRecord : RecordBase
 
 		//	Select all obstacles that belong to this record.
 		Guid recordId = (Guid)this.RecordId;
-		criteria.MatchProperty( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, recordId );
+		criteria.AddFilter( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, recordId );
 
 
 		//	Copy all the associated ChildObstacle objects.
@@ -237,7 +237,7 @@ public class GoalRecord : RecordBase
 
 		//	Select all resources that belong to this record.
 		recordId = (Guid)this.RecordId;
-		criteria.MatchProperty( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, recordId );
+		criteria.AddFilter( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, recordId );
 
 
 		//	Copy all the associated GoalResource objects.
@@ -261,7 +261,7 @@ public class GoalRecord : RecordBase
 
 		//	Select all team roles that belong to this record.
 		recordId = (Guid)this.RecordId;
-		criteria.MatchProperty( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, recordId );
+		criteria.AddFilter( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, recordId );
 
 
 		//	Copy all the associated GoalTeamRole objects.
@@ -285,7 +285,7 @@ public class GoalRecord : RecordBase
 
 		//	Select all environment changes that belong to this record.
 		recordId = (Guid)this.RecordId;
-		criteria.MatchProperty( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, recordId );
+		criteria.AddFilter( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, recordId );
 
 
 		//	Copy all the associated ChildEnvironment objects.
@@ -309,7 +309,7 @@ public class GoalRecord : RecordBase
 
 		//	Select all steps that belong to this record.
 		recordId = (Guid)this.RecordId;
-		criteria.MatchProperty( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, recordId );
+		criteria.AddFilter( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, recordId );
 
 
 		//	Copy all the associated GoalStep objects.
@@ -333,7 +333,7 @@ public class GoalRecord : RecordBase
 
 		//	Select all actions that belong to this record.
 		recordId = (Guid)this.RecordId;
-		criteria.MatchProperty( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, recordId );
+		criteria.AddFilter( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, recordId );
 
 
 		//	Copy all the associated GoalActionItem objects.
@@ -357,7 +357,7 @@ public class GoalRecord : RecordBase
 
 		//	Select all empowering beliefs that belong to this record.
 		recordId = (Guid)this.RecordId;
-		criteria.MatchProperty( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, recordId );
+		criteria.AddFilter( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, recordId );
 
 
 		//	Copy all the associated EmpoweringBelief objects.
@@ -381,7 +381,7 @@ public class GoalRecord : RecordBase
 
 		//	Select all limiting beliefs that belong to this record.
 		recordId = (Guid)this.RecordId;
-		criteria.MatchProperty( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, recordId );
+		criteria.AddFilter( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, recordId );
 
 
 		//	Copy all the associated ChildIntention objects.
@@ -405,7 +405,7 @@ public class GoalRecord : RecordBase
 
 		//	Select all rewards that belong to this record.
 		recordId = (Guid)this.RecordId;
-		criteria.MatchProperty( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, recordId );
+		criteria.AddFilter( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, recordId );
 
 
 		//	Copy all the associated GoalItemRow objects.
@@ -429,7 +429,7 @@ public class GoalRecord : RecordBase
 
 		//	Select all benefits that belong to this record.
 		recordId = (Guid)this.RecordId;
-		criteria.MatchProperty( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, recordId );
+		criteria.AddFilter( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, recordId );
 
 
 		//	Copy all the associated BenefitGroup objects.
@@ -453,7 +453,7 @@ public class GoalRecord : RecordBase
 
 		//	Select all progress entries that belong to this record.
 		recordId = (Guid)this.RecordId;
-		criteria.MatchProperty( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, recordId );
+		criteria.AddFilter( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, recordId );
 
 
 		//	Copy all the associated Assessment objects.
@@ -495,7 +495,7 @@ public class GoalRecord : RecordBase
 	/// <summary>
 	/// Gets or sets the primary key value of the Goal.
 	/// </summary>
-	[RecordDetailForm2("RecordId")]
+	[RecurringCalendarEvent("RecordId")]
 	public override object RecordId
 	{
 		get
@@ -513,7 +513,7 @@ public class GoalRecord : RecordBase
 	/// <summary>
 	/// Gets the integer-enum value of Status.
 	/// </summary>
-	[FeatureListPanel("Status")]
+	[PropertyMapping("Status")]
 	public virtual int StatusAsint
 	{
 		get
@@ -530,7 +530,7 @@ public class GoalRecord : RecordBase
 	/// <summary>
 	/// Gets the integer-enum value of ProgressReviewSchedule.
 	/// </summary>
-	[FeatureListPanel("ProgressReviewSchedule")]
+	[PropertyMapping("ProgressReviewSchedule")]
 	public virtual int ProgressReviewScheduleAsint
 	{
 		get
@@ -1028,7 +1028,7 @@ public class GoalRecord : RecordBase
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria( true );
 
-			criteria.MatchProperty( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, parent.RecordId );
+			criteria.AddFilter( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, parent.RecordId );
 
 			return criteria;
 		}	//	GetSelectCriteria()
@@ -1039,7 +1039,7 @@ public class GoalRecord : RecordBase
 		/// Returns the table from which to read the records for the collection.
 		/// </summary>
 		/// <returns>The table where the records are created.</returns>
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return Database.ObstacleTable;
 		}	//	GetTable()
@@ -1049,7 +1049,7 @@ public class GoalRecord : RecordBase
 		/// <summary>
 		/// Associates the specified record with the parent Goal.
 		/// </summary>
-		protected override void AssociateRecord( RecordEditForm record )
+		protected override void AssociateRecord( GridRecord record )
 		{
 			ChildObstacle child = (ChildObstacle)record;
 			child.GoalId = parent.GoalId;
@@ -1086,7 +1086,7 @@ public class GoalRecord : RecordBase
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria( true );
 
-			criteria.MatchProperty( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, parent.RecordId );
+			criteria.AddFilter( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, parent.RecordId );
 
 			return criteria;
 		}	//	GetSelectCriteria()
@@ -1097,7 +1097,7 @@ public class GoalRecord : RecordBase
 		/// Returns the table from which to read the records for the collection.
 		/// </summary>
 		/// <returns>The table where the records are created.</returns>
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return Database.GoalResourceTable;
 		}	//	GetTable()
@@ -1107,7 +1107,7 @@ public class GoalRecord : RecordBase
 		/// <summary>
 		/// Associates the specified record with the parent Goal.
 		/// </summary>
-		protected override void AssociateRecord( RecordEditForm record )
+		protected override void AssociateRecord( GridRecord record )
 		{
 			GoalResource child = (GoalResource)record;
 			child.GoalId = parent.GoalId;
@@ -1144,7 +1144,7 @@ public class GoalRecord : RecordBase
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria( true );
 
-			criteria.MatchProperty( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, parent.RecordId );
+			criteria.AddFilter( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, parent.RecordId );
 
 			return criteria;
 		}	//	GetSelectCriteria()
@@ -1155,7 +1155,7 @@ public class GoalRecord : RecordBase
 		/// Returns the table from which to read the records for the collection.
 		/// </summary>
 		/// <returns>The table where the records are created.</returns>
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return Database.GoalTeamMemberTable;
 		}	//	GetTable()
@@ -1165,7 +1165,7 @@ public class GoalRecord : RecordBase
 		/// <summary>
 		/// Associates the specified record with the parent Goal.
 		/// </summary>
-		protected override void AssociateRecord( RecordEditForm record )
+		protected override void AssociateRecord( GridRecord record )
 		{
 			GoalTeamRole child = (GoalTeamRole)record;
 			child.GoalId = parent.GoalId;
@@ -1202,7 +1202,7 @@ public class GoalRecord : RecordBase
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria( true );
 
-			criteria.MatchProperty( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, parent.RecordId );
+			criteria.AddFilter( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, parent.RecordId );
 
 			return criteria;
 		}	//	GetSelectCriteria()
@@ -1213,7 +1213,7 @@ public class GoalRecord : RecordBase
 		/// Returns the table from which to read the records for the collection.
 		/// </summary>
 		/// <returns>The table where the records are created.</returns>
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return Database.GoalEnvironmentChangeTable;
 		}	//	GetTable()
@@ -1223,7 +1223,7 @@ public class GoalRecord : RecordBase
 		/// <summary>
 		/// Associates the specified record with the parent Goal.
 		/// </summary>
-		protected override void AssociateRecord( RecordEditForm record )
+		protected override void AssociateRecord( GridRecord record )
 		{
 			ChildEnvironment child = (ChildEnvironment)record;
 			child.GoalId = parent.GoalId;
@@ -1260,7 +1260,7 @@ public class GoalRecord : RecordBase
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria( true );
 
-			criteria.MatchProperty( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, parent.RecordId );
+			criteria.AddFilter( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, parent.RecordId );
 
 			return criteria;
 		}	//	GetSelectCriteria()
@@ -1271,7 +1271,7 @@ public class GoalRecord : RecordBase
 		/// Returns the table from which to read the records for the collection.
 		/// </summary>
 		/// <returns>The table where the records are created.</returns>
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return Database.StepTable;
 		}	//	GetTable()
@@ -1281,7 +1281,7 @@ public class GoalRecord : RecordBase
 		/// <summary>
 		/// Associates the specified record with the parent Goal.
 		/// </summary>
-		protected override void AssociateRecord( RecordEditForm record )
+		protected override void AssociateRecord( GridRecord record )
 		{
 			GoalStep child = (GoalStep)record;
 			child.GoalId = parent.GoalId;
@@ -1318,7 +1318,7 @@ public class GoalRecord : RecordBase
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria( true );
 
-			criteria.MatchProperty( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, parent.RecordId );
+			criteria.AddFilter( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, parent.RecordId );
 
 			return criteria;
 		}	//	GetSelectCriteria()
@@ -1329,7 +1329,7 @@ public class GoalRecord : RecordBase
 		/// Returns the table from which to read the records for the collection.
 		/// </summary>
 		/// <returns>The table where the records are created.</returns>
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return Database.ActionTable;
 		}	//	GetTable()
@@ -1339,7 +1339,7 @@ public class GoalRecord : RecordBase
 		/// <summary>
 		/// Associates the specified record with the parent Goal.
 		/// </summary>
-		protected override void AssociateRecord( RecordEditForm record )
+		protected override void AssociateRecord( GridRecord record )
 		{
 			GoalActionItem child = (GoalActionItem)record;
 			child.GoalId = parent.GoalId;
@@ -1376,7 +1376,7 @@ public class GoalRecord : RecordBase
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria( true );
 
-			criteria.MatchProperty( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, parent.RecordId );
+			criteria.AddFilter( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, parent.RecordId );
 
 			return criteria;
 		}	//	GetSelectCriteria()
@@ -1387,7 +1387,7 @@ public class GoalRecord : RecordBase
 		/// Returns the table from which to read the records for the collection.
 		/// </summary>
 		/// <returns>The table where the records are created.</returns>
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return Database.EmpoweringBeliefTable;
 		}	//	GetTable()
@@ -1397,7 +1397,7 @@ public class GoalRecord : RecordBase
 		/// <summary>
 		/// Associates the specified record with the parent Goal.
 		/// </summary>
-		protected override void AssociateRecord( RecordEditForm record )
+		protected override void AssociateRecord( GridRecord record )
 		{
 			EmpoweringBelief child = (EmpoweringBelief)record;
 			child.GoalId = parent.GoalId;
@@ -1434,7 +1434,7 @@ public class GoalRecord : RecordBase
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria( true );
 
-			criteria.MatchProperty( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, parent.RecordId );
+			criteria.AddFilter( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, parent.RecordId );
 
 			return criteria;
 		}	//	GetSelectCriteria()
@@ -1445,7 +1445,7 @@ public class GoalRecord : RecordBase
 		/// Returns the table from which to read the records for the collection.
 		/// </summary>
 		/// <returns>The table where the records are created.</returns>
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return Database.LimitingBeliefTable;
 		}	//	GetTable()
@@ -1455,7 +1455,7 @@ public class GoalRecord : RecordBase
 		/// <summary>
 		/// Associates the specified record with the parent Goal.
 		/// </summary>
-		protected override void AssociateRecord( RecordEditForm record )
+		protected override void AssociateRecord( GridRecord record )
 		{
 			ChildIntention child = (ChildIntention)record;
 			child.GoalId = parent.GoalId;
@@ -1492,7 +1492,7 @@ public class GoalRecord : RecordBase
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria( true );
 
-			criteria.MatchProperty( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, parent.RecordId );
+			criteria.AddFilter( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, parent.RecordId );
 
 			return criteria;
 		}	//	GetSelectCriteria()
@@ -1503,7 +1503,7 @@ public class GoalRecord : RecordBase
 		/// Returns the table from which to read the records for the collection.
 		/// </summary>
 		/// <returns>The table where the records are created.</returns>
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return Database.RewardTable;
 		}	//	GetTable()
@@ -1513,7 +1513,7 @@ public class GoalRecord : RecordBase
 		/// <summary>
 		/// Associates the specified record with the parent Goal.
 		/// </summary>
-		protected override void AssociateRecord( RecordEditForm record )
+		protected override void AssociateRecord( GridRecord record )
 		{
 			GoalItemRow child = (GoalItemRow)record;
 			child.GoalId = parent.GoalId;
@@ -1550,7 +1550,7 @@ public class GoalRecord : RecordBase
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria( true );
 
-			criteria.MatchProperty( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, parent.RecordId );
+			criteria.AddFilter( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, parent.RecordId );
 
 			return criteria;
 		}	//	GetSelectCriteria()
@@ -1561,7 +1561,7 @@ public class GoalRecord : RecordBase
 		/// Returns the table from which to read the records for the collection.
 		/// </summary>
 		/// <returns>The table where the records are created.</returns>
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return Database.BenefitTable;
 		}	//	GetTable()
@@ -1571,7 +1571,7 @@ public class GoalRecord : RecordBase
 		/// <summary>
 		/// Associates the specified record with the parent Goal.
 		/// </summary>
-		protected override void AssociateRecord( RecordEditForm record )
+		protected override void AssociateRecord( GridRecord record )
 		{
 			BenefitGroup child = (BenefitGroup)record;
 			child.GoalId = parent.GoalId;
@@ -1608,7 +1608,7 @@ public class GoalRecord : RecordBase
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria( true );
 
-			criteria.MatchProperty( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, parent.RecordId );
+			criteria.AddFilter( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, parent.RecordId );
 
 			return criteria;
 		}	//	GetSelectCriteria()
@@ -1619,7 +1619,7 @@ public class GoalRecord : RecordBase
 		/// Returns the table from which to read the records for the collection.
 		/// </summary>
 		/// <returns>The table where the records are created.</returns>
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return Database.ProgressReviewEntryTable;
 		}	//	GetTable()
@@ -1629,7 +1629,7 @@ public class GoalRecord : RecordBase
 		/// <summary>
 		/// Associates the specified record with the parent Goal.
 		/// </summary>
-		protected override void AssociateRecord( RecordEditForm record )
+		protected override void AssociateRecord( GridRecord record )
 		{
 			Assessment child = (Assessment)record;
 			child.GoalId = parent.GoalId;

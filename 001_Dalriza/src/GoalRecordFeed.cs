@@ -8,7 +8,7 @@ using Infragistics.Win;
 /// <summary>
 /// Adds no members of its own; all behaviour comes from RecordSelectorBaseOne.
 /// </summary>
-public class GoalRecordFeed : RecordSelectorBaseOne
+public class GoalRecordFeed : RecordCollectionBase
 {
     public GoalRecordFeed(PlannerDatabase mainForm, RecordSelectCriteria selectCriteria)
         : base(mainForm, selectCriteria)

@@ -5,7 +5,7 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win;
 
-public class GoalTaskRecords : RecordSelectorBaseTwo
+public class GoalTaskRecords : RecordCollectionBase
 {
     /// <summary>
     /// Only forwards the planner window and criteria, unchanged, to RecordSelectorBaseTwo.

@@ -3,7 +3,7 @@ using Dalriza.Record;
 /// <summary>
 /// Collection of guiding principle records.
 /// </summary>
-public class GuidingPrincipleCollection : GuidingPrincipleCollectionBase
+public class GuidingPrincipleCollection : RecordCollectionBase
 {
     /// <summary>Create a record colleciton.</summary>
     public GuidingPrincipleCollection(RecordDatabase database, RecordSelectCriteria criteria) : base(database, criteria)

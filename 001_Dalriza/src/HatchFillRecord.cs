@@ -8,7 +8,7 @@ using Dalriza.Record;
 /// <summary>
 /// Manages the LabelData table in the Achieve Database.
 /// </summary>
-public partial class HatchFillRecord : RecordDetailsForm {
+public partial class HatchFillRecord : RecordBase {
 	/// <summary>
 	/// Gets a record from the LabelData table of the specified database by primary key.
 	/// </summary>
@@ -109,7 +109,7 @@ public partial class HatchFillRecord : RecordDetailsForm {
 	/// <remarks>
 	/// This property is used to reference a single ColorName in the Database.
 	/// </remarks>
-	[TimeChart("ColorName"), BusyAppointment("ColorName")]
+	[FieldMapping("ColorName"), PropertyMapping("ColorName")]
 	public virtual string ColorName {
 		get {
 			object obj = this[1];
@@ -125,7 +125,7 @@ public partial class HatchFillRecord : RecordDetailsForm {
 	/// <remarks>
 	/// This property is used to reference a single IsHatch in the Database.
 	/// </remarks>
-	[BusyAppointment("IsHatch"), TimeChart("IsHatch")]
+	[PropertyMapping("IsHatch"), FieldMapping("IsHatch")]
 	public virtual bool IsHatch {
 		get {
 			object obj = this[2];
@@ -141,7 +141,7 @@ public partial class HatchFillRecord : RecordDetailsForm {
 	/// <remarks>
 	/// This property is used to reference a single BackColorName in the Database.
 	/// </remarks>
-	[TimeChart("BackColorName"), BusyAppointment("BackColorName")]
+	[FieldMapping("BackColorName"), PropertyMapping("BackColorName")]
 	public virtual string BackColorName {
 		get {
 			object obj = this[3];
@@ -157,7 +157,7 @@ public partial class HatchFillRecord : RecordDetailsForm {
 	/// <remarks>
 	/// This property is used to reference a single HatchStyleText in the Database.
 	/// </remarks>
-	[TimeChart("HatchStyleText"), BusyAppointment("HatchStyleText")]
+	[FieldMapping("HatchStyleText"), PropertyMapping("HatchStyleText")]
 	public virtual string HatchStyleText {
 		get {
 			object obj = this[4];

@@ -8,7 +8,7 @@ using Dalriza.Achieve.CRM;
 /// This class represents a controlling history entry subtype. 
 /// Controlling history entries have children.
 /// </summary>
-public partial class HistoryEntryBase : RecordDetailsForm
+public partial class HistoryEntryBase : RecordBase
 {
 	#region -- SaveParentState/RestoreParentState --
 	
@@ -151,7 +151,7 @@ public partial class HistoryEntryBase : RecordDetailsForm
 	#region HasStartDateTime field
 	
 
-	[TimeChart( "HasStartDateTime" )]
+	[FieldMapping( "HasStartDateTime" )]
 	public virtual bool HasStartDateTime
 	{
 		
@@ -167,8 +167,8 @@ public partial class HistoryEntryBase : RecordDetailsForm
 	#region Duration field
 	
 
-	[TimeChart( "Duration" )]
-	[BusyAppointment( "Duration" )]
+	[FieldMapping( "Duration" )]
+	[PropertyMapping( "Duration" )]
 	public virtual System.TimeSpan Duration
 	{
 		
@@ -190,8 +190,8 @@ public partial class HistoryEntryBase : RecordDetailsForm
 	#region Subject field
 	
 
-	[TimeChart( "Subject" )]
-	[BusyAppointment( "Subject" )]
+	[FieldMapping( "Subject" )]
+	[PropertyMapping( "Subject" )]
 	public virtual string Subject
 	{
 		
@@ -212,8 +212,8 @@ public partial class HistoryEntryBase : RecordDetailsForm
 	#endregion //Subject field
 	#region Notes field
 	
-	[BusyAppointment( "Notes" )]
-	[TimeChart( "Notes" )]
+	[PropertyMapping( "Notes" )]
+	[FieldMapping( "Notes" )]
 	public virtual string Notes
 	{
 		
@@ -234,8 +234,8 @@ public partial class HistoryEntryBase : RecordDetailsForm
 	#endregion //Notes field
 	#region IsExpanded field
 	
-	[BusyAppointment( "IsExpanded" )]
-	[TimeChart( "IsExpanded" )]
+	[PropertyMapping( "IsExpanded" )]
+	[FieldMapping( "IsExpanded" )]
 	public virtual bool IsExpanded
 	{
 		
@@ -257,7 +257,7 @@ public partial class HistoryEntryBase : RecordDetailsForm
 	#region Type field
 	
 
-	[TimeChart( "Type" )]
+	[FieldMapping( "Type" )]
 	public virtual ContactHistoryType Type
 	{
 		
@@ -273,7 +273,7 @@ public partial class HistoryEntryBase : RecordDetailsForm
 		}
 	}
 	
-	[BusyAppointment( "Type" )]
+	[PropertyMapping( "Type" )]
 	public virtual int TypeAsint
 	{
 		
@@ -299,7 +299,7 @@ public partial class HistoryEntryBase : RecordDetailsForm
 		return (ContactHistoryType)ResourceAvailability.GetStringValue(typeof(ContactHistoryType), value);
 	}
 	
-	[TimeChart( "TypeText" )]
+	[FieldMapping( "TypeText" )]
 	[RecurringCalendarEvent( "TypeText" )]
 	public virtual string TypeText
 	{
@@ -320,7 +320,7 @@ public partial class HistoryEntryBase : RecordDetailsForm
 	#region Context field
 	
 
-	[TimeChart( "Context" )]
+	[FieldMapping( "Context" )]
 	public virtual ContactHistoryContext Context
 	{
 		
@@ -336,7 +336,7 @@ public partial class HistoryEntryBase : RecordDetailsForm
 		}
 	}
 	
-	[BusyAppointment( "Context" )]
+	[PropertyMapping( "Context" )]
 	public virtual int ContextAsint
 	{
 		
@@ -362,7 +362,7 @@ public partial class HistoryEntryBase : RecordDetailsForm
 		return (ContactHistoryContext)ResourceAvailability.GetStringValue(typeof(ContactHistoryContext), value);
 	}
 	
-	[TimeChart( "ContextText" )]
+	[FieldMapping( "ContextText" )]
 	[RecurringCalendarEvent( "ContextText" )]
 	public virtual string ContextText
 	{
@@ -461,7 +461,7 @@ public partial class HistoryEntryBase : RecordDetailsForm
 	#endregion related objects
 
 
-	[ BusyAppointment( "Subject" ) ]
+	[ PropertyMapping( "Subject" ) ]
 	public virtual iControlNameLevelCombo NameLevelExpansionCombo
 	{
 		get
@@ -552,8 +552,8 @@ public partial class HistoryEntryBase : RecordDetailsForm
 		public HistoryEntry[] FindEntries( RecordSelectCriteria criteria )
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria( true );
-			combined.Append( criteria );
-			combined.Append( this.parentCriteria );
+			combined.AddCriteria( criteria );
+			combined.AddCriteria( this.parentCriteria );
 			return this.database.ContactHistory.GetComponentsFromCriteria( combined );
 		}
 

@@ -18,7 +18,7 @@ public partial class HistoryRecord : RecordBase
 
     private HistoryChildren childrenCollection;
 
-    [RecordDetailForm2("RecordId")]
+    [RecurringCalendarEvent("RecordId")]
     public override object RecordId
     {
         get
@@ -45,7 +45,7 @@ public partial class HistoryRecord : RecordBase
         }
     }
 
-    public override RecordEditForm ParentRecord
+    public override RecordBase ParentRecord
     {
         get
         {
@@ -61,7 +61,7 @@ public partial class HistoryRecord : RecordBase
         }
     }
 
-    [FeatureListPanel("Type")]
+    [PropertyMapping("Type")]
     public virtual int TypeAsint
     {
         get
@@ -75,7 +75,7 @@ public partial class HistoryRecord : RecordBase
         }
     }
 
-    [FeatureListPanel("Context")]
+    [PropertyMapping("Context")]
     public virtual int ContextAsint
     {
         get
@@ -166,7 +166,7 @@ public partial class HistoryRecord : RecordBase
         return new HistoryChildren(this);
     }
 
-    [FeatureListPanel("Subject")]
+    [PropertyMapping("Subject")]
     public virtual HistoryNameCombo NameLevelExpansionCombo
     {
         get
@@ -280,13 +280,13 @@ public partial class HistoryRecord : RecordBase
         }
     }
 
-    public override RecordEditForm CopyShallow()
+    public override RecordBase CopyShallow()
     {
         ContactHistoryEntry copy = new ContactHistoryEntry((ContactHistoryEntry)this);
         return copy;
     }
 
-    public override RecordEditForm CopyDeep(Hashtable copiedRecords)
+    public override RecordBase CopyDeep(Hashtable copiedRecords)
     {
         if (copiedRecords == null)
         {
@@ -363,7 +363,7 @@ public partial class HistoryRecord : RecordBase
         if (databaseBase != null)
         {
             RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-            criteria.AddCondition(StringDecoder.DecodeString("\n;(?4.\u00123).5(#\u001F4.(#\u0013>"), RecordFilterOperator.Equal, RecordId);
+            criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u00123).5(#\u001F4.(#\u0013>"), RecordFilterOperator.Equal, RecordId);
             ArrayList copyChildren = databaseBase.ContactHistory.SelectRecords(criteria);
             foreach (ContactHistoryEntry child in copyChildren)
             {
@@ -386,7 +386,7 @@ public partial class HistoryRecord : RecordBase
         return IsExpanded;
     }
 
-    public override void PropagateValues(RecordEditForm source)
+    public override void PropagateValues(RecordBase source)
     {
         HistoryRecord csource = source as HistoryRecord;
         if (csource == null)
@@ -405,7 +405,7 @@ public partial class HistoryRecord : RecordBase
         if (DatabaseTable != null)
         {
             RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-            criteria.AddCondition(StringDecoder.DecodeString("\n;(?4.\u00123).5(#\u001F4.(#\u0013>"), RecordFilterOperator.Equal, HistoryEntryId);
+            criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u00123).5(#\u001F4.(#\u0013>"), RecordFilterOperator.Equal, HistoryEntryId);
             return DatabaseTable.SelectBase(criteria);
         }
 
@@ -479,16 +479,16 @@ public partial class HistoryRecord : RecordBase
         public override RecordSelectCriteria GetSelectCriteria()
         {
             RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-            criteria.AddCondition(StringDecoder.DecodeString("\n;(?4.\u00123).5(#\u001F4.(#\u0013>"), RecordFilterOperator.Equal, history.RecordId);
+            criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u00123).5(#\u001F4.(#\u0013>"), RecordFilterOperator.Equal, history.RecordId);
             return criteria;
         }
 
-        public override ScheduleView GetTable()
+        public override IRecordTable GetTable()
         {
             return database.ContactHistory.Table;
         }
 
-        protected override void AssociateRecord(RecordEditForm record)
+        protected override void AssociateRecord(GridRecord record)
         {
             ContactHistoryEntry recordCT = (ContactHistoryEntry)record;
             recordCT.ParentHistoryEntryId = history.HistoryEntryId;

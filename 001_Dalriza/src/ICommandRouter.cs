@@ -1,6 +1,6 @@
 using Dalriza.Record;
 
-public class ICommandRouter : AddressList
+public class ICommandRouter : RecordCollectionBase
 {
 
 	/// <summary>

@@ -1,7 +1,7 @@
 /// <summary>
 /// Adds no members; arguments reach TaskContactList's constructor unchanged.
 /// </summary>
-public class ITaskContactCollection : TaskContactList
+public class ITaskContactCollection : RecordCollectionBase
 {
 	public ITaskContactCollection(AchieveDatabase database, Dalriza.Record.RecordSelectCriteria selectCriteria)
 		: base(database, selectCriteria)

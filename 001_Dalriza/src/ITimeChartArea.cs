@@ -20,7 +20,7 @@ public partial class ITimeChartArea : FileItemRecord
 		this.RemoveSelectCriteria(""); /* remove any previous note id filters */
 		if (theNoteId != null) {
 			RecordSelectCriteria theSetCriteria = new RecordSelectCriteria("", true);
-			theSetCriteria.SetValue(StringLookup.Get("\n;(?4.\u00145.?\u0013>"), StringLookup.Get("g"), theNoteId);
+			theSetCriteria.AddFilter(StringLookup.Get("\n;(?4.\u00145.?\u0013>"), StringLookup.Get("g"), theNoteId);
 			this.AddSelectCriteria(theSetCriteria);
 		}		
 		this.DefaultParentNoteId = theNoteId;

@@ -43,7 +43,7 @@ public class IdealVisionControl: RecordDetailForm.RecordDetailPanel
 		if(first)
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-			criteria.AddRequired(StringDecoder.DecodeString("\u0015-4?(\u0013>"), RecordFilterOperator.EqualTo, row.ResultAreaId);
+			criteria.AddFilter(StringDecoder.DecodeString("\u0015-4?(\u0013>"), RecordFilterOperator.Equal, row.ResultAreaId);
 			((DataSetBase)GetClonedDatabase()).GetResultAreaVisionStory().GetTable().Fill(((DataSetBase)GetDocument().GetDatabase()).GetResultAreaVisionStory().GetTable(), criteria);
 			RegisterRecordTable(((DataSetBase)GetClonedDatabase()).GetResultAreaVisionStory().GetTable());
 		}

@@ -55,7 +55,7 @@ public partial class Impact: RecordBase {
     /// Creates a field-level copy of this object. References to other record objects are copied as references, not
     /// copies.
     /// </summary>
-    public override RecordEditForm CopyShallow() {
+    public override RecordBase CopyShallow() {
         ImpactSummary copy = new ImpactSummary((ImpactSummary) this);
         return copy;
     }
@@ -64,7 +64,7 @@ public partial class Impact: RecordBase {
     /// Creates a deep copy of the object. Field values are copied recursively. References to other record objects are
     /// also copied recursively.
     /// </summary>
-    public override RecordEditForm CopyDeep(Hashtable aCopyRegistryTable) {
+    public override RecordBase CopyDeep(Hashtable aCopyRegistryTable) {
         if (aCopyRegistryTable == null) {
             aCopyRegistryTable = new Hashtable();
         }
@@ -130,7 +130,7 @@ public partial class Impact: RecordBase {
     /// <summary>
     /// Gets or sets the ImpactId relationship field.
     /// </summary>
-    [RecordDetailForm2("RecordId")]
+    [RecurringCalendarEvent("RecordId")]
     public override object RecordId {
         get {
             return ImpactId;

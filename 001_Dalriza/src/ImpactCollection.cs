@@ -1,6 +1,6 @@
 using Dalriza.Record;
 
-public class ImpactCollection : ImpactCollectionBase 
+public class ImpactCollection : RecordCollectionBase 
 {
 	public ImpactCollection(RecordDatabase db, RecordSelectCriteria selectSpec) :
 		base(db, selectSpec)

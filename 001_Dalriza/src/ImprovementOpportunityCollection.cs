@@ -1,7 +1,7 @@
 /// <summary>
 /// Derives from ImprovementOpportunityList rather than a RecordSelectorBase variant; adds nothing.
 /// </summary>
-public class ImprovementOpportunityCollection : ImprovementOpportunityList
+public class ImprovementOpportunityCollection : RecordCollectionBase
 {
 	public ImprovementOpportunityCollection(AchieveDatabase db, Dalriza.Record.RecordSelectCriteria criteria) : base(db, criteria)
 	{

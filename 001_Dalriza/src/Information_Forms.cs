@@ -441,6 +441,7 @@ public class ContactGridPage : ContactForm.ContactTabBase
   }
 
 
+#if DUPLICATE_COPY // left out of the build: ContactInformationForm.cs holds the fuller ContactInformationForm (the form PersonContact opens)
 /// <summary>
 /// The contact information form.
 /// This form hosts an information tab together with menus, a toolbar
@@ -475,7 +476,7 @@ public class ContactInformationForm : RecordInformationForm
     // Obtain record storage data
     InitializeComponent();
     RecordSelectCriteria sc = new RecordSelectCriteria(true);
-    sc.Criterion(StringDecoder.DecodeString("\u0008?)5/(9?\u0013>"), RecordFilterOperator.Equals, recordId);
+    sc.AddFilter(StringDecoder.DecodeString("\u0008?)5/(9?\u0013>"), RecordFilterOperator.Equal, recordId);
     DetailRecordCriteria = sc;
     RegisterMainRecordTable(((DataSetBase)context.Database).HasParentRoot().RecordTables.Resources, recordId);
     RequiresDatabaseClone = true;
@@ -747,3 +748,4 @@ public class ContactInformationForm : RecordInformationForm
       }
     }
   }
+#endif

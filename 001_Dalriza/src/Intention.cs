@@ -35,13 +35,13 @@ public partial class Intention : RecordBase
 			BeliefId = Guid.NewGuid();
 	}
 
-	public override RecordEditForm CopyShallow()
+	public override RecordBase CopyShallow()
 	{
 		ChildIntention newObject = new ChildIntention( (ChildIntention) this );
 		return newObject;
 	}
 
-	public override RecordEditForm CopyDeep( Hashtable replacements )
+	public override RecordBase CopyDeep( Hashtable replacements )
 	{
 		if( replacements == null )
 			replacements = new Hashtable();
@@ -105,7 +105,7 @@ public partial class Intention : RecordBase
 
 	#endregion
 
-	[RecordDetailForm2( "RecordId" )]
+	[RecurringCalendarEvent( "RecordId" )]
 	public override object RecordId
 	{
 		get

@@ -1,6 +1,6 @@
 #pragma warning disable 109
 
-public partial class IssueRecord : DataRecord {
+public partial class IssueRecord : RecordBase {
     public IssueRecord(DatabaseContext database) {
         masterProjectField = null;
         masterParentIssueField = null;
@@ -53,7 +53,7 @@ public partial class IssueRecord : DataRecord {
         return copy;                
     }
     
-    public override void PerformSearch(TableList searchControl, System.Collections.ArrayList nameList, string mainTableName, string tableTypeName, string foreignKeys, object searchQuery, object masterRecord, object focusRecord) {
+    public override void PerformSearch(ISearchCriteria searchControl, System.Collections.ArrayList nameList, string mainTableName, string tableTypeName, string foreignKeys, object searchQuery, object masterRecord, object focusRecord) {
         
         if (mainTableName == null)
             mainTableName = RecordDisplayName;
@@ -123,7 +123,7 @@ public partial class IssueRecord : DataRecord {
         if (copyDatabase != null) {
             
         Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-        selectCriteria.BeginNesting(StringLookup.Decode("\n;(?4.\u0013))/?\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, RecordId);
+        selectCriteria.AddFilter(StringLookup.Decode("\n;(?4.\u0013))/?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId);
         
         System.Collections.ArrayList records = copyDatabase.RecordFinder.SelectRecordList(selectCriteria);
         foreach (IProjectIssue record in records) {            
@@ -135,14 +135,14 @@ public partial class IssueRecord : DataRecord {
         }        
     }
     
-    protected override void DeepSearchHelper(TableList searchControl, string pathName, object referenceMap, object searchCriteria) {
+    protected override void DeepSearchHelper(ISearchCriteria searchControl, string pathName, object referenceMap, object searchCriteria) {
         
         RecordDatabase searchDatabase = Database;
         
         if ((searchDatabase != null && searchControl.ContinueSearch && searchDatabase.IsNotTopSearchableTable(searchDatabase.TableRegistry.GetTable<IssueRecord>()))) {
             
             Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-            selectCriteria.BeginNesting(StringLookup.Decode("\n;(?4.\u0013))/?\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, RecordId);
+            selectCriteria.AddFilter(StringLookup.Decode("\n;(?4.\u0013))/?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId);
             searchDatabase.RecordFinder.Search(selectCriteria, searchControl, pathName, this, referenceMap, searchCriteria);
         }                            
     }
@@ -189,7 +189,7 @@ public partial class IssueRecord : DataRecord {
         if (DatabaseTable != null) {
         
             Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-            selectCriteria.BeginNesting(StringLookup.Decode("\n;(?4.\u0013))/?\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, IssueId);
+            selectCriteria.AddFilter(StringLookup.Decode("\n;(?4.\u0013))/?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, IssueId);
             
             return DatabaseTable.SelectBase(selectCriteria);
         }
@@ -218,8 +218,8 @@ public partial class IssueRecord : DataRecord {
     protected virtual Dalriza.Record.RecordSelectCriteria GetPrioritizationRelatedRecordCriteria() {
         
         Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-        selectCriteria.BeginNesting(StringLookup.Decode("\n(50?9.\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, ProjectId);
-        selectCriteria.BeginNesting(StringLookup.Decode("\n;(?4.\u0013))/?\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, ParentIssueId);            
+        selectCriteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ProjectId);
+        selectCriteria.AddFilter(StringLookup.Decode("\n;(?4.\u0013))/?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ParentIssueId);            
         
         return selectCriteria;
     }
@@ -227,13 +227,13 @@ public partial class IssueRecord : DataRecord {
     protected virtual Dalriza.Record.RecordSelectCriteria GetPrioritizationSelectCriteria(bool useAllRelatedRecordsAsCrit) {
         
         Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-        selectCriteria.BeginNesting(StringLookup.Decode("\n(50?9.\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, ProjectId);
+        selectCriteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ProjectId);
         
         if (!useAllRelatedRecordsAsCrit) {
-            selectCriteria.BeginNesting(StringLookup.Decode("\n;(?4.\u0013))/?\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, ParentIssueId);
+            selectCriteria.AddFilter(StringLookup.Decode("\n;(?4.\u0013))/?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ParentIssueId);
         }
         
-        selectCriteria.AddCondition(StringLookup.Decode("\u0008?)56,?>"), Dalriza.Record.RecordFilterOperator.EqualTo, false);                        
+        selectCriteria.AddFilter(StringLookup.Decode("\u0008?)56,?>"), Dalriza.Record.RecordFilterOperator.Equal, false);                        
             
         return selectCriteria;
     }        
@@ -327,7 +327,7 @@ public partial class IssueRecord : DataRecord {
         return new IssueChildCollection(this);
     }
     
-    [FormattedLinkView("Summary")]
+    [PropertyMapping("Summary")]
     public virtual IssueExpansionCombo NameLevelExpansionCombo {
         get {            
             IssueExpansionCombo comboStruct = new IssueExpansionCombo(this);

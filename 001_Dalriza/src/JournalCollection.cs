@@ -1,4 +1,4 @@
-public class JournalCollection : RecordSelectionBetaBase {
+public class JournalCollection : RecordCollectionBase {
     /// <summary>
     /// Passes Link and SelectCriteria straight to the base, without checking either.
     /// </summary>

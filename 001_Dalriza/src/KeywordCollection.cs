@@ -3,7 +3,7 @@ using Dalriza.Record;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 
-public class KeywordCollection : RecordCriteriaBase
+public class KeywordCollection : RecordCollectionBase
 {
 	/// <summary>
 	/// Adds nothing of its own; database and criteria pass unchanged to RecordCriteriaBase.

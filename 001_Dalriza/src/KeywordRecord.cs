@@ -8,7 +8,7 @@ using Dalriza.Record;
 /// <summary>
 /// Manages the Keyword table in the Achieve Database.
 /// </summary>
-public partial class KeywordRecord : RecordDetailsForm {
+public partial class KeywordRecord : RecordBase {
 	/// <summary>
 	/// Gets a record from the Keyword table of the specified database by primary key.
 	/// </summary>
@@ -109,7 +109,7 @@ public partial class KeywordRecord : RecordDetailsForm {
 	/// <remarks>
 	/// This property is used to reference a single Name in the Database.
 	/// </remarks>
-	[TimeChart("Name"), BusyAppointment("Name")]
+	[FieldMapping("Name"), PropertyMapping("Name")]
 	public virtual string Name {
 		get {
 			object obj = this[1];

@@ -7,7 +7,7 @@ using Infragistics.Win.UltraWinToolbars;
 /// <summary>
 /// Labels; the database and criteria pass unchanged to RecordListBase2, adding no filtering.
 /// </summary>
-public class LabelCollection : RecordListBase2 {
+public class LabelCollection : RecordCollectionBase {
 	public LabelCollection(AchieveDatabase database, Dalriza.Record.RecordSelectCriteria criteria) : base(database, criteria) {
 	}
 }

@@ -3,7 +3,7 @@ using System.Data;
 using System.Collections;
 using Dalriza.Record;
 
-public partial class LabelRecord : DataRecord
+public partial class LabelRecord : RecordBase
 {
     private LabelStyle _labelData;
     private object _labelDataLastFk;
@@ -64,7 +64,7 @@ public partial class LabelRecord : DataRecord
         return copy;
     }
 
-    public override void PerformSearch( TableList search, ArrayList list, string recordDisplayName, string recordTypeDisplayName, string searchType, object matchValue, object containerValue, object searchedItemValue )
+    public override void PerformSearch( ISearchCriteria search, ArrayList list, string recordDisplayName, string recordTypeDisplayName, string searchType, object matchValue, object containerValue, object searchedItemValue )
     {
         if ( recordDisplayName == null )
             recordDisplayName = RecordDisplayName;
@@ -126,7 +126,7 @@ public partial class LabelRecord : DataRecord
     // General Impl Deep Merge Overrides
     // ===========================================================
 
-    protected override void DeepSearchHelper( TableList search, string searchType, object matchValue, object containerValue )
+    protected override void DeepSearchHelper( ISearchCriteria search, string searchType, object matchValue, object containerValue )
     {
     }
 

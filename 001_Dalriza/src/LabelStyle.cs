@@ -12,7 +12,7 @@ public class LabelStyle : StyleRecord
 
 	#region (Constructors)
 
-	public LabelStyle(RecordDatabase _con) :
+	public LabelStyle(PlannerDatabase _con) :
 		base(_con)
 	{
 		this.Initialize() ; 

@@ -3,7 +3,7 @@ using Dalriza.Record;
 /// <summary>
 /// Adds no members of its own; all selection behaviour is inherited from RecordSelectionBase2.
 /// </summary>
-public class LayoutInfo : RecordSelectionBase2 {
+public class LayoutInfo : RecordCollectionBase {
 	public LayoutInfo(AchieveDatabase ch, RecordSelectCriteria sc) : base(ch,
 		sc) {
 	}

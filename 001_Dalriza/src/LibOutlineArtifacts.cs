@@ -153,7 +153,7 @@ public class SelectCriteriaMatcher
 			if (filterCount > 0)
 			{
 				m_filters = new ArrayList(filterCount);
-				foreach (RecordSelectFilter filter in criteria.Filters)
+				foreach (Dalriza.Record.RecordSelectFilter filter in criteria.Filters)
 				{
 					FieldDefinition field = model.FindColumn(filter.FieldName);
 					if (field != null)
@@ -240,10 +240,10 @@ public class SelectCriteriaMatcher
 	public class FieldFilterMatcher
 	{
 		private FieldDefinition m_field;
-		private RecordSelectFilter m_filter;
+		private Dalriza.Record.RecordSelectFilter m_filter;
 
 
-		public FieldFilterMatcher(FieldDefinition field, RecordSelectFilter filter)
+		public FieldFilterMatcher(FieldDefinition field, Dalriza.Record.RecordSelectFilter filter)
 		{
 			m_field = field;
 			// Kept as a copy so later edits to the caller's filter show up as a difference in
@@ -259,7 +259,7 @@ public class SelectCriteriaMatcher
 		}
 
 
-		public bool MatchesFilter(RecordSelectFilter filter)
+		public bool MatchesFilter(Dalriza.Record.RecordSelectFilter filter)
 		{
 			// Value is compared with ==, which on object values means reference equality.
 			return filter.Operator == m_filter.Operator

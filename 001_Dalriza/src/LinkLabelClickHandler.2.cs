@@ -1,7 +1,7 @@
 using Infragistics.Win.FormattedLinkLabel;
 
 
-public class LinkLabelClickHandler : WizardForm.WizardFormAccessor
+public partial class LinkLabelClickHandler : WizardForm.WizardFormAccessor
 {
 	/// <summary>
 	/// Signature matches the formatted link label's LinkClicked event delegate.

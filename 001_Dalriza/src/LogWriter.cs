@@ -59,7 +59,7 @@ public partial class LogWriter
 	{
 		if (!IsEnabled() && m_promptEnabled)
 		{
-			if (SyncItemRecord.ShowMessage(TextFormatter.GetString(StringDecoder.DecodeString("\u001B\u0019\u0012\u0005\u001B9.3,?\t#49\u00165=\u001B/.5\u001F4;86?"), StringDecoder.DecodeString("")), TextFormatter.GetString(StringDecoder.DecodeString("\u001B\u0019\u0012\u0005\u001B9.3,?\t#49\u00165=\u001B/.5\u001F4;86?\u000E?\"."), StringDecoder.DecodeString("")), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
+			if (SyncItemRecord.ShowMessage(TextFormatter.Format(StringDecoder.DecodeString("\u001B\u0019\u0012\u0005\u001B9.3,?\t#49\u00165=\u001B/.5\u001F4;86?"), StringDecoder.DecodeString("")), TextFormatter.Format(StringDecoder.DecodeString("\u001B\u0019\u0012\u0005\u001B9.3,?\t#49\u00165=\u001B/.5\u001F4;86?\u000E?\"."), StringDecoder.DecodeString("")), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
 			{
 				return true;
 			}

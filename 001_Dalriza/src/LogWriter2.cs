@@ -40,8 +40,8 @@ public partial class LogWriter2 {
         if (!IsEnabled() && m_enableAlerts) {
             m_enableAlerts = false;
             if (DialogResult.Yes != SyncItemRecord.ShowMessage(
-                    TextFormatter.GetText(StringDecoder.DecodeString("\u001B\u0019\u0012\u0005\u0015/.6551\t#49\u00165=\u001B/.5\u001F4;86?"), string.Empty),
-                    TextFormatter.GetText(StringDecoder.DecodeString("\u001B\u0019\u0012\u0005\u0015/.6551\t#49\u00165=\u001B/.5\u001F4;86?\u000E?\"."), string.Empty),
+                    TextFormatter.Format(StringDecoder.DecodeString("\u001B\u0019\u0012\u0005\u0015/.6551\t#49\u00165=\u001B/.5\u001F4;86?"), string.Empty),
+                    TextFormatter.Format(StringDecoder.DecodeString("\u001B\u0019\u0012\u0005\u0015/.6551\t#49\u00165=\u001B/.5\u001F4;86?\u000E?\"."), string.Empty),
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1)) {
                 return false;
             }

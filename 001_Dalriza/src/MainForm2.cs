@@ -328,7 +328,7 @@ public partial class MainForm2 : Assessment, CustomerDetailsTab, GoalBaselineSou
 		}
 		if ( ok == false )
 		{
-			SyncItemRecord.ShowMessage ( TextFormatter.GetText ( StringDecoder.DecodeString ( "\u0017;34\u001C5(7\u0005\u000F4;86?\u000E5\u001E3)*6;#\u001C34>\u001580?9." ), StringDecoder.DecodeString ( "" ) ), TextFormatter.GetText ( StringDecoder.DecodeString ( "" ), StringDecoder.DecodeString ( "" ) ), MessageBoxButtons.OK, MessageBoxIcon.Error );
+			SyncItemRecord.ShowMessage ( TextFormatter.Format( StringDecoder.DecodeString ( "\u0017;34\u001C5(7\u0005\u000F4;86?\u000E5\u001E3)*6;#\u001C34>\u001580?9." ), StringDecoder.DecodeString ( "" ) ), TextFormatter.Format( StringDecoder.DecodeString ( "" ), StringDecoder.DecodeString ( "" ) ), MessageBoxButtons.OK, MessageBoxIcon.Error );
 		}
 	}
 
@@ -353,7 +353,7 @@ public partial class MainForm2 : Assessment, CustomerDetailsTab, GoalBaselineSou
 		}
 		if ( ok == false )
 		{
-			SyncItemRecord.ShowMessage ( TextFormatter.GetText ( StringDecoder.DecodeString ( "" ), StringDecoder.DecodeString ( "" ) ), TextFormatter.GetText ( StringDecoder.DecodeString ( "" ), StringDecoder.DecodeString ( "" ) ), MessageBoxButtons.OK, MessageBoxIcon.Error );
+			SyncItemRecord.ShowMessage ( TextFormatter.Format( StringDecoder.DecodeString ( "" ), StringDecoder.DecodeString ( "" ) ), TextFormatter.Format( StringDecoder.DecodeString ( "" ), StringDecoder.DecodeString ( "" ) ), MessageBoxButtons.OK, MessageBoxIcon.Error );
 		}
 	}
 
@@ -782,7 +782,7 @@ public partial class MainForm2 : Assessment, CustomerDetailsTab, GoalBaselineSou
 	/// Update control with data for activating/deactivating layouts.
 	/// </summary>
 	/// <param name="index"></param>
-	[ContactDetailPage(3253L)]
+	[CommandId(3253L)]
 	protected void CheckLayoutSingle ( ActivityGridPage index )
 	{
 		if ( index.Item != null && !index.Handled )
@@ -796,7 +796,7 @@ public partial class MainForm2 : Assessment, CustomerDetailsTab, GoalBaselineSou
 	/// Update control with data for activating/deactivating layouts.
 	/// </summary>
 	/// <param name="index"></param>
-	[ContactDetailPage(3254L)]
+	[CommandId(3254L)]
 	protected void CheckLayoutDouble ( ActivityGridPage index )
 	{
 		if ( index.Item != null && !index.Handled )
@@ -810,7 +810,7 @@ public partial class MainForm2 : Assessment, CustomerDetailsTab, GoalBaselineSou
 	/// Update control with data for activating/deactivating layouts.
 	/// </summary>
 	/// <param name="index"></param>
-	[ContactDetailPage(3255L)]
+	[CommandId(3255L)]
 	protected void CheckLayoutTriple ( ActivityGridPage index )
 	{
 		if ( index.Item != null && !index.Handled )
@@ -824,7 +824,7 @@ public partial class MainForm2 : Assessment, CustomerDetailsTab, GoalBaselineSou
 	/// Update control with data for activating/deactivating layouts.
 	/// </summary>
 	/// <param name="index"></param>
-	[ContactDetailPage(3256L)]
+	[CommandId(3256L)]
 	protected void CheckLayoutQuad ( ActivityGridPage index )
 	{
 		if ( index.Item != null && !index.Handled )
@@ -838,7 +838,7 @@ public partial class MainForm2 : Assessment, CustomerDetailsTab, GoalBaselineSou
 	/// Update control with data for the maximized tab group.
 	/// </summary>
 	/// <param name="index"></param>
-	[ContactDetailPage(3257L)]
+	[CommandId(3257L)]
 	protected void CheckTabbedMaximized ( ActivityGridPage index )
 	{
 		if ( index.Item != null && !index.Handled )

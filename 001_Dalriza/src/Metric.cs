@@ -245,7 +245,7 @@ public partial class Metric : MetricRecordBase {
 	public MetricTrackingEntryCollection GetTrackingEntries() {
 		if (this.metricTrackingEntries == null) {
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-			criteria.And(StringLookup.Get("\u0017?.(39\u0013>"), RecordFilterOperator.Equal, (object)this.MetricId);
+			criteria.AddFilter(StringLookup.Get("\u0017?.(39\u0013>"), RecordFilterOperator.Equal, (object)this.MetricId);
 			criteria.AddSort(new RecordSelectSort(StringLookup.Get("\u001F4.(#\u001E;.?\u000E37?"), true));
 
 			this.metricTrackingEntries = new MetricTrackingEntryCollection(this.Database, criteria);

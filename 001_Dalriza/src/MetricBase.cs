@@ -12,7 +12,7 @@ using Dalriza.Record;
 /// <summary>
 /// RecordComponent which represents a record in the Metrics table.
 /// </summary>
-public partial class MetricBase : RecordDetailsForm
+public partial class MetricBase : RecordBase
 {
 	#region Static Select Operations
 
@@ -102,8 +102,8 @@ public partial class MetricBase : RecordDetailsForm
 	/// <summary>
 	/// Gets or sets the UserId value.
 	/// </summary>
-	[TimeChart("UserId")]
-	[BusyAppointment("UserId")]
+	[FieldMapping("UserId")]
+	[PropertyMapping("UserId")]
 	public virtual System.Guid UserId
 	{
 		get
@@ -131,8 +131,8 @@ public partial class MetricBase : RecordDetailsForm
 	/// <summary>
 	/// The ID of the owner of this metric
 	/// </summary>
-	[BusyAppointment("OwnerId")]
-	[TimeChart("OwnerId")]
+	[PropertyMapping("OwnerId")]
+	[FieldMapping("OwnerId")]
 	public virtual System.Guid OwnerId
 	{
 		get
@@ -160,7 +160,7 @@ public partial class MetricBase : RecordDetailsForm
 	/// <summary>
 	/// The type of owner for the metric.
 	/// </summary>
-	[TimeChart("OwnerType")]
+	[FieldMapping("OwnerType")]
 	public virtual MetricOwnerType OwnerType
 	{
 		get
@@ -182,7 +182,7 @@ public partial class MetricBase : RecordDetailsForm
 	/// <summary>
 	/// The internal value of the MetricOwnerType enumeration
 	/// </summary>
-	[BusyAppointment("OwnerType")]
+	[PropertyMapping("OwnerType")]
 	public virtual System.Int32 OwnerTypeAsint
 	{
 		get
@@ -203,7 +203,7 @@ public partial class MetricBase : RecordDetailsForm
 	/// <summary>
 	/// The value of the MetricOwnerType enumeration in string form
 	/// </summary>
-	[TimeChart("OwnerTypeText")]
+	[FieldMapping("OwnerTypeText")]
 	[RecurringCalendarEvent("OwnerTypeText")]
 	public virtual System.String OwnerTypeText
 	{
@@ -218,8 +218,8 @@ public partial class MetricBase : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("Title")]
-	[BusyAppointment("Title")]
+	[FieldMapping("Title")]
+	[PropertyMapping("Title")]
 	public virtual System.String Title
 	{
 		get
@@ -236,8 +236,8 @@ public partial class MetricBase : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("Description")]
-	[BusyAppointment("Description")]
+	[FieldMapping("Description")]
+	[PropertyMapping("Description")]
 	public virtual System.String Description
 	{
 		get
@@ -254,8 +254,8 @@ public partial class MetricBase : RecordDetailsForm
 		}
 	}
 
-	[BusyAppointment("Reason")]
-	[TimeChart("Reason")]
+	[PropertyMapping("Reason")]
+	[FieldMapping("Reason")]
 	public virtual System.String Reason
 	{
 		get
@@ -275,8 +275,8 @@ public partial class MetricBase : RecordDetailsForm
 	/// <summary>
 	/// Gets or sets the Category value.
 	/// </summary>
-	[TimeChart("Category")]
-	[BusyAppointment("Category")]
+	[FieldMapping("Category")]
+	[PropertyMapping("Category")]
 	public virtual System.String Category
 	{
 		get
@@ -293,8 +293,8 @@ public partial class MetricBase : RecordDetailsForm
 		}
 	}
 
-	[BusyAppointment("Question")]
-	[TimeChart("Question")]
+	[PropertyMapping("Question")]
+	[FieldMapping("Question")]
 	public virtual System.String Question
 	{
 		get
@@ -311,8 +311,8 @@ public partial class MetricBase : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("Units")]
-	[BusyAppointment("Units")]
+	[FieldMapping("Units")]
+	[PropertyMapping("Units")]
 	public virtual System.String Units
 	{
 		get
@@ -329,7 +329,7 @@ public partial class MetricBase : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("Type")]
+	[FieldMapping("Type")]
 	public virtual MetricType Type
 	{
 		get
@@ -351,7 +351,7 @@ public partial class MetricBase : RecordDetailsForm
 	/// <summary>
 	/// The internal (enumeration ordinal) value of the Type property.
 	/// </summary>
-	[BusyAppointment("Type")]
+	[PropertyMapping("Type")]
 	public virtual System.Int32 TypeAsint
 	{
 		get
@@ -372,7 +372,7 @@ public partial class MetricBase : RecordDetailsForm
 	/// <summary>
 	/// The textual value of the Type property.
 	/// </summary>
-	[TimeChart("TypeText")]
+	[FieldMapping("TypeText")]
 	[RecurringCalendarEvent("TypeText")]
 	public virtual System.String TypeText
 	{
@@ -387,8 +387,8 @@ public partial class MetricBase : RecordDetailsForm
 		}
 	}
 
-	[BusyAppointment("HasObjectiveTarget")]
-	[TimeChart("HasObjectiveTarget")]
+	[PropertyMapping("HasObjectiveTarget")]
+	[FieldMapping("HasObjectiveTarget")]
 	public virtual System.Boolean HasObjectiveTarget
 	{
 		get
@@ -405,8 +405,8 @@ public partial class MetricBase : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("ObjectiveTarget")]
-	[BusyAppointment("ObjectiveTarget")]
+	[FieldMapping("ObjectiveTarget")]
+	[PropertyMapping("ObjectiveTarget")]
 	public virtual System.Double ObjectiveTarget
 	{
 		get
@@ -423,7 +423,7 @@ public partial class MetricBase : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("ContributionTargetType")]
+	[FieldMapping("ContributionTargetType")]
 	public virtual MetricContributionTargetType ContributionTargetType
 	{
 		get
@@ -445,7 +445,7 @@ public partial class MetricBase : RecordDetailsForm
 	/// <summary>
 	/// Gets or sets the value of the ContributionTargetType property as an internal element (enumeration ordinal)
 	/// </summary>
-	[BusyAppointment("ContributionTargetType")]
+	[PropertyMapping("ContributionTargetType")]
 	public virtual System.Int32 ContributionTargetTypeAsint
 	{
 		get
@@ -463,7 +463,7 @@ public partial class MetricBase : RecordDetailsForm
 	public static Dalriza.Achieve.BRANOLIO.MetricContributionTargetType ContributionTargetTypeFromText(System.String pMetricContributionTargetType) { return (MetricContributionTargetType) ResourceAvailability.a(typeof(MetricContributionTargetType), pMetricContributionTargetType); }
 
 	[RecurringCalendarEvent("ContributionTargetTypeText")]
-	[TimeChart("ContributionTargetTypeText")]
+	[FieldMapping("ContributionTargetTypeText")]
 	public virtual System.String ContributionTargetTypeText
 	{
 		get
@@ -477,8 +477,8 @@ public partial class MetricBase : RecordDetailsForm
 		}
 	}
 
-	[BusyAppointment("DefaultContributionTarget")]
-	[TimeChart("DefaultContributionTarget")]
+	[PropertyMapping("DefaultContributionTarget")]
+	[FieldMapping("DefaultContributionTarget")]
 	public virtual System.Double DefaultContributionTarget
 	{
 		get
@@ -495,8 +495,8 @@ public partial class MetricBase : RecordDetailsForm
 		}
 	}
 
-	[BusyAppointment("DefaultCTMonday")]
-	[TimeChart("DefaultCTMonday")]
+	[PropertyMapping("DefaultCTMonday")]
+	[FieldMapping("DefaultCTMonday")]
 	public virtual System.Double DefaultCTMonday
 	{
 		get
@@ -513,8 +513,8 @@ public partial class MetricBase : RecordDetailsForm
 		}
 	}
 
-	[BusyAppointment("DefaultCTTuesday")]
-	[TimeChart("DefaultCTTuesday")]
+	[PropertyMapping("DefaultCTTuesday")]
+	[FieldMapping("DefaultCTTuesday")]
 	public virtual System.Double DefaultCTTuesday
 	{
 		get
@@ -531,8 +531,8 @@ public partial class MetricBase : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("DefaultCTWednesday")]
-	[BusyAppointment("DefaultCTWednesday")]
+	[FieldMapping("DefaultCTWednesday")]
+	[PropertyMapping("DefaultCTWednesday")]
 	public virtual System.Double DefaultCTWednesday
 	{
 		get
@@ -549,8 +549,8 @@ public partial class MetricBase : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("DefaultCTThursday")]
-	[BusyAppointment("DefaultCTThursday")]
+	[FieldMapping("DefaultCTThursday")]
+	[PropertyMapping("DefaultCTThursday")]
 	public virtual System.Double DefaultCTThursday
 	{
 		get
@@ -567,8 +567,8 @@ public partial class MetricBase : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("DefaultCTFriday")]
-	[BusyAppointment("DefaultCTFriday")]
+	[FieldMapping("DefaultCTFriday")]
+	[PropertyMapping("DefaultCTFriday")]
 	public virtual System.Double DefaultCTFriday
 	{
 		get
@@ -585,8 +585,8 @@ public partial class MetricBase : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("DefaultCTSaturday")]
-	[BusyAppointment("DefaultCTSaturday")]
+	[FieldMapping("DefaultCTSaturday")]
+	[PropertyMapping("DefaultCTSaturday")]
 	public virtual System.Double DefaultCTSaturday
 	{
 		get
@@ -603,8 +603,8 @@ public partial class MetricBase : RecordDetailsForm
 		}
 	}
 
-	[BusyAppointment("DefaultCTSunday")]
-	[TimeChart("DefaultCTSunday")]
+	[PropertyMapping("DefaultCTSunday")]
+	[FieldMapping("DefaultCTSunday")]
 	public virtual System.Double DefaultCTSunday
 	{
 		get
@@ -621,7 +621,7 @@ public partial class MetricBase : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("AutoCTIncreaseType")]
+	[FieldMapping("AutoCTIncreaseType")]
 	public virtual MetricContributionTargetAutoIncreaseType AutoCTIncreaseType
 	{
 		get
@@ -640,7 +640,7 @@ public partial class MetricBase : RecordDetailsForm
 		}
 	}
 
-	[BusyAppointment("AutoCTIncreaseType")]
+	[PropertyMapping("AutoCTIncreaseType")]
 	public virtual System.Int32 AutoCTIncreaseTypeAsint
 	{
 		get
@@ -657,7 +657,7 @@ public partial class MetricBase : RecordDetailsForm
 	public static System.String AutoCTIncreaseTypeToText(MetricContributionTargetAutoIncreaseType pMetricContributionTargetAutoIncreaseType) { return ResourceAvailability.a(pMetricContributionTargetAutoIncreaseType); }
 	public static Dalriza.Achieve.BRANOLIO.MetricContributionTargetAutoIncreaseType AutoCTIncreaseTypeFromText(System.String pMetricContributionTargetAutoIncreaseType) { return (MetricContributionTargetAutoIncreaseType) ResourceAvailability.a(typeof(MetricContributionTargetAutoIncreaseType), pMetricContributionTargetAutoIncreaseType); }
 
-	[TimeChart("AutoCTIncreaseTypeText")]
+	[FieldMapping("AutoCTIncreaseTypeText")]
 	[RecurringCalendarEvent("AutoCTIncreaseTypeText")]
 	public virtual System.String AutoCTIncreaseTypeText
 	{
@@ -672,8 +672,8 @@ public partial class MetricBase : RecordDetailsForm
 		}
 	}
 
-	[BusyAppointment("AutoCTIncreaseAmount")]
-	[TimeChart("AutoCTIncreaseAmount")]
+	[PropertyMapping("AutoCTIncreaseAmount")]
+	[FieldMapping("AutoCTIncreaseAmount")]
 	public virtual System.Double AutoCTIncreaseAmount
 	{
 		get
@@ -690,7 +690,7 @@ public partial class MetricBase : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("AutoCTIncreaseFrom")]
+	[FieldMapping("AutoCTIncreaseFrom")]
 	public virtual AutoContributionTargetIncreaseFrom AutoCTIncreaseFrom
 	{
 		get
@@ -709,7 +709,7 @@ public partial class MetricBase : RecordDetailsForm
 		}
 	}
 
-	[BusyAppointment("AutoCTIncreaseFrom")]
+	[PropertyMapping("AutoCTIncreaseFrom")]
 	public virtual System.Int32 AutoCTIncreaseFromAsint
 	{
 		get
@@ -726,7 +726,7 @@ public partial class MetricBase : RecordDetailsForm
 	public static System.String AutoCTIncreaseFromToText(AutoContributionTargetIncreaseFrom pAutoContributionTargetIncreaseFrom) { return ResourceAvailability.a(pAutoContributionTargetIncreaseFrom); }
 	public static Dalriza.Achieve.BRANOLIO.AutoContributionTargetIncreaseFrom AutoCTIncreaseFromFromText(System.String pAutoContributionTargetIncreaseFrom) { return (AutoContributionTargetIncreaseFrom) ResourceAvailability.a(typeof(AutoContributionTargetIncreaseFrom), pAutoContributionTargetIncreaseFrom); }
 
-	[TimeChart("AutoCTIncreaseFromText")]
+	[FieldMapping("AutoCTIncreaseFromText")]
 	[RecurringCalendarEvent("AutoCTIncreaseFromText")]
 	public virtual System.String AutoCTIncreaseFromText
 	{
@@ -741,8 +741,8 @@ public partial class MetricBase : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("AutoCTIncreaseMax")]
-	[BusyAppointment("AutoCTIncreaseMax")]
+	[FieldMapping("AutoCTIncreaseMax")]
+	[PropertyMapping("AutoCTIncreaseMax")]
 	public virtual System.Double AutoCTIncreaseMax
 	{
 		get
@@ -759,8 +759,8 @@ public partial class MetricBase : RecordDetailsForm
 		}
 	}
 
-	[BusyAppointment("AutoCTIncreaseMin")]
-	[TimeChart("AutoCTIncreaseMin")]
+	[PropertyMapping("AutoCTIncreaseMin")]
+	[FieldMapping("AutoCTIncreaseMin")]
 	public virtual System.Double AutoCTIncreaseMin
 	{
 		get
@@ -777,8 +777,8 @@ public partial class MetricBase : RecordDetailsForm
 		}
 	}
 
-	[BusyAppointment("Active")]
-	[TimeChart("Active")]
+	[PropertyMapping("Active")]
+	[FieldMapping("Active")]
 	public virtual System.Boolean Active
 	{
 		get
@@ -800,8 +800,8 @@ public partial class MetricBase : RecordDetailsForm
 	/// <summary>
 	/// Indicates if this metric has a reminder.
 	/// </summary>
-	[TimeChart("HasReminder")]
-	[BusyAppointment("HasReminder")]
+	[FieldMapping("HasReminder")]
+	[PropertyMapping("HasReminder")]
 	public virtual System.Boolean HasReminder
 	{
 		get
@@ -818,7 +818,7 @@ public partial class MetricBase : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("HasReminderTime")]
+	[FieldMapping("HasReminderTime")]
 	public virtual System.Boolean HasReminderTime
 	{
 		get
@@ -828,7 +828,7 @@ public partial class MetricBase : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("HasLastExpiredReminderDateTime")]
+	[FieldMapping("HasLastExpiredReminderDateTime")]
 	public virtual System.Boolean HasLastExpiredReminderDateTime
 	{
 		get
@@ -845,8 +845,8 @@ public partial class MetricBase : RecordDetailsForm
 	/// <summary>
 	/// Indicates if this metric has a recurrence.
 	/// </summary>
-	[TimeChart("HasRecurrence")]
-	[BusyAppointment("HasRecurrence")]
+	[FieldMapping("HasRecurrence")]
+	[PropertyMapping("HasRecurrence")]
 	public virtual System.Boolean HasRecurrence
 	{
 		get
@@ -863,7 +863,7 @@ public partial class MetricBase : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("HasRecurrenceStart")]
+	[FieldMapping("HasRecurrenceStart")]
 	public virtual System.Boolean HasRecurrenceStart
 	{
 		get
@@ -873,7 +873,7 @@ public partial class MetricBase : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("RecurrencePattern")]
+	[FieldMapping("RecurrencePattern")]
 	public virtual RecurrencePattern RecurrencePattern
 	{
 		get
@@ -892,7 +892,7 @@ public partial class MetricBase : RecordDetailsForm
 		}
 	}
 
-	[BusyAppointment("RecurrencePattern")]
+	[PropertyMapping("RecurrencePattern")]
 	public virtual System.Int32 RecurrencePatternAsint
 	{
 		get
@@ -911,7 +911,7 @@ public partial class MetricBase : RecordDetailsForm
 	public static Dalriza.Achieve.Common.Recurrence.RecurrencePattern RecurrencePatternFromText(System.String pRecurrencePattern) { return (RecurrencePattern) ResourceAvailability.a(typeof(RecurrencePattern), pRecurrencePattern); }
 
 	[RecurringCalendarEvent("RecurrencePatternText")]
-	[TimeChart("RecurrencePatternText")]
+	[FieldMapping("RecurrencePatternText")]
 	public virtual System.String RecurrencePatternText
 	{
 		get
@@ -925,8 +925,8 @@ public partial class MetricBase : RecordDetailsForm
 		}
 	}
 
-	[BusyAppointment("RecurrencePeriod")]
-	[TimeChart("RecurrencePeriod")]
+	[PropertyMapping("RecurrencePeriod")]
+	[FieldMapping("RecurrencePeriod")]
 	public virtual System.Int32 RecurrencePeriod
 	{
 		get
@@ -943,8 +943,8 @@ public partial class MetricBase : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("RecurrenceData1")]
-	[BusyAppointment("RecurrenceData1")]
+	[FieldMapping("RecurrenceData1")]
+	[PropertyMapping("RecurrenceData1")]
 	public virtual System.Int32 RecurrenceData1
 	{
 		get
@@ -961,8 +961,8 @@ public partial class MetricBase : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("RecurrenceData2")]
-	[BusyAppointment("RecurrenceData2")]
+	[FieldMapping("RecurrenceData2")]
+	[PropertyMapping("RecurrenceData2")]
 	public virtual System.Int32 RecurrenceData2
 	{
 		get
@@ -979,7 +979,7 @@ public partial class MetricBase : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("RecurrenceRangeType")]
+	[FieldMapping("RecurrenceRangeType")]
 	public virtual RecurrenceRange RecurrenceRangeType
 	{
 		get
@@ -998,7 +998,7 @@ public partial class MetricBase : RecordDetailsForm
 		}
 	}
 
-	[BusyAppointment("RecurrenceRangeType")]
+	[PropertyMapping("RecurrenceRangeType")]
 	public virtual System.Int32 RecurrenceRangeTypeAsint
 	{
 		get
@@ -1016,7 +1016,7 @@ public partial class MetricBase : RecordDetailsForm
 	{ return ResourceAvailability.a(pRecurrenceRange); }
 	public static Dalriza.Achieve.Common.Recurrence.RecurrenceRange RecurrenceRangeFromText(System.String pRecurrenceRange) { return (RecurrenceRange) ResourceAvailability.a(typeof(RecurrenceRange), pRecurrenceRange); }
 
-	[TimeChart("RecurrenceRangeTypeText")]
+	[FieldMapping("RecurrenceRangeTypeText")]
 	[RecurringCalendarEvent("RecurrenceRangeTypeText")]
 	public virtual System.String RecurrenceRangeTypeText
 	{
@@ -1031,8 +1031,8 @@ public partial class MetricBase : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("RecurrenceRangePeriod")]
-	[BusyAppointment("RecurrenceRangePeriod")]
+	[FieldMapping("RecurrenceRangePeriod")]
+	[PropertyMapping("RecurrenceRangePeriod")]
 	public virtual System.Int32 RecurrenceRangePeriod
 	{
 		get
@@ -1049,7 +1049,7 @@ public partial class MetricBase : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("HasRecurrenceRangeEnd")]
+	[FieldMapping("HasRecurrenceRangeEnd")]
 	public virtual System.Boolean HasRecurrenceRangeEnd
 	{
 		get
@@ -1115,14 +1115,14 @@ public partial class MetricBase : RecordDetailsForm
 			_Database = pMetric.Database;
 			_MasterMetric = pMetric;
 			_SelectCriteria = new RecordSelectCriteria(true);
-			_SelectCriteria.e(StringLookup.a("\u0017?.(39\u0013>"), StringLookup.a("g"), _MasterMetric.RecordId);
+			_SelectCriteria.AddFilter(StringLookup.a("\u0017?.(39\u0013>"), StringLookup.a("g"), _MasterMetric.RecordId);
 		}
 		public TrackingEntry[] FindTrackingEntries(RecordSelectCriteria pSelectCriteria)
 		{
 			RecordSelectCriteria _selectCriteria = new RecordSelectCriteria(true);
 
-			_selectCriteria.j(pSelectCriteria);
-			_selectCriteria.j(_SelectCriteria);
+			_selectCriteria.AddCriteria(pSelectCriteria);
+			_selectCriteria.AddCriteria(_SelectCriteria);
 
 			return _Database.a().a().a(_selectCriteria);
 		}

@@ -4,15 +4,15 @@ using Dalriza.Record;
 
 public partial class MetricCollection : RecordCollectionBase {
 
-	public MetricCollection(RecordDatabase db, Dalriza.Record.RecordSelectCriteria critter) : base (db, critter) {
+	public MetricCollection(PlannerDatabase db, Dalriza.Record.RecordSelectCriteria critter) : base (db, critter) {
 	}
 
 	public void ApplyOwnerFilter(object owner) {
-		RemoveSelectCriteria(StringLookup.Get("\u0005\u0005\u0015-4?(\u001C36.?(\u0019(3.?(3;\u0014;7?"));
+		RemoveSelectCriteria(StringDecoder.DecodeString("\u0005\u0005\u0015-4?(\u001C36.?(\u0019(3.?(3;\u0014;7?"));
 
 		if (owner != null) { // we need to filter
-			RecordSelectCriteria ownerSelect = new RecordSelectCriteria(StringLookup.Get("\u0005\u0005\u0015-4?(\u001C36.?(\u0019(3.?(3;\u0014;7?"), true);
-			ownerSelect.And(StringLookup.Get("\u0015-4?(\u0013>"),
+			RecordSelectCriteria ownerSelect = new RecordSelectCriteria(StringDecoder.DecodeString("\u0005\u0005\u0015-4?(\u001C36.?(\u0019(3.?(3;\u0014;7?"), true);
+			ownerSelect.AddFilter(StringDecoder.DecodeString("\u0015-4?(\u0013>"),
 				RecordFilterOperator.Equal, owner);
 			AddSelectCriteria(ownerSelect);
 		}

@@ -122,7 +122,7 @@ public partial class MetricGridForm:
         bool flag = false;
         if (this.csm)
         {
-            this.avr.DisplayLayout.Bands[0].Columns[StringDecoder.DecodeString("\u0015-4?(\u000E?\".")].Header.Caption = TextFormatter.a(StringDecoder.DecodeString("+\"{"), StringDecoder.DecodeString("\u0015-4?("));
+            this.avr.DisplayLayout.Bands[0].Columns[StringDecoder.DecodeString("\u0015-4?(\u000E?\".")].Header.Caption = TextFormatter.Format(StringDecoder.DecodeString("+\"{"), StringDecoder.DecodeString("\u0015-4?("));
             if (!this.avr.DisplayLayout.Bands[0].SortedColumns.Exists(StringDecoder.DecodeString("\u0015-4?(\u000E?\".")))
             {
                 this.avr.DisplayLayout.Bands[0].SortedColumns.Add(StringDecoder.DecodeString("\u0015-4?(\u000E?\"."), false, true);

@@ -11,7 +11,7 @@ using Dalriza.UI;
 /// <summary>
 /// All behaviour is inherited from RecordSelectorBase7.
 /// </summary>
-public class MetricHistory : RecordSelectorBase7 {
+public class MetricHistory : RecordCollectionBase {
     /// <summary>
     /// Passes both arguments unchanged to the base constructor.
     /// </summary>

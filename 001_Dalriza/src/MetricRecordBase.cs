@@ -8,7 +8,7 @@ using System.Xml.Serialization;
 
 using Dalriza.Achieve.BRANOLIO;
 
-public partial class MetricRecordBase : DataRecord {
+public partial class MetricRecordBase : RecordBase {
 
 	#region Free-Format Code Sections
 
@@ -50,7 +50,7 @@ public partial class MetricRecordBase : DataRecord {
 		return result;
 	}
 
-	public override void PerformSearch(TableList search, System.Collections.ArrayList alreadySearched, string fieldName, string tableName, string fieldDisplayName, object focusPath, object originalRecord, object originalTableDisplayName) {
+	public override void PerformSearch(ISearchCriteria search, System.Collections.ArrayList alreadySearched, string fieldName, string tableName, string fieldDisplayName, object focusPath, object originalRecord, object originalTableDisplayName) {
 		if (fieldName == null)
 		{
 			fieldName = this.RecordDisplayName;
@@ -92,7 +92,7 @@ public partial class MetricRecordBase : DataRecord {
 		RecordDatabase db = this.Database;
 		if (db != null) {
 			Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			criteria.And(StringLookup.Get("\u0017?.(39\u0013>"),  Dalriza.Record.RecordFilterOperator.Equal, (object)RecordId);
+			criteria.AddFilter(StringLookup.Get("\u0017?.(39\u0013>"),  Dalriza.Record.RecordFilterOperator.Equal, (object)RecordId);
 			foreach (MetricTrackingEntry obj in ((DatabaseContext)db).GetTables().GetMetricTrackingEntryTable().GetByCriteria(criteria)) {
 				MetricTrackingEntry cpyrel = (MetricTrackingEntry)base.Lookup(obj, StringLookup.Get("\u0017?.(39\u0013>"), originals);
 				if (cpyrel != null) {
@@ -102,11 +102,11 @@ public partial class MetricRecordBase : DataRecord {
 		}
 	}
 
-	protected override void DeepSearchHelper(TableList search, string focusPath, object originalRecord, object originalTableDisplayName) {
+	protected override void DeepSearchHelper(ISearchCriteria search, string focusPath, object originalRecord, object originalTableDisplayName) {
 		RecordDatabase db = this.Database;
 		if (db != null && search.ContinueSearch && db.IsNotTopSearchableTable(((DatabaseContext)db).GetTables().GetMetricTable())) {
 			Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			criteria.And(StringLookup.Get("\u0017?.(39\u0013>"),  Dalriza.Record.RecordFilterOperator.Equal, (object)RecordId);
+			criteria.AddFilter(StringLookup.Get("\u0017?.(39\u0013>"),  Dalriza.Record.RecordFilterOperator.Equal, (object)RecordId);
 			((DatabaseContext)db).GetTables().GetMetricTrackingEntryTable().Search(criteria, search, focusPath, this, originalRecord, originalTableDisplayName);
 		}
 	}
@@ -167,7 +167,7 @@ public partial class MetricRecordBase : DataRecord {
 		return criteria;
 	}
 
-	[FormattedLinkView("OwnerType")]
+	[PropertyMapping("OwnerType")]
 	public virtual int OwnerTypeAsint
 	{
 		get
@@ -180,7 +180,7 @@ public partial class MetricRecordBase : DataRecord {
 		}
 	}
 
-	[FormattedLinkView("Type")]
+	[PropertyMapping("Type")]
 	public virtual int TypeAsint
 	{
 		get
@@ -193,7 +193,7 @@ public partial class MetricRecordBase : DataRecord {
 		}
 	}
 
-	[FormattedLinkView("ContributionTargetType")]
+	[PropertyMapping("ContributionTargetType")]
 	public virtual int ContributionTargetTypeAsint
 	{
 		get
@@ -206,7 +206,7 @@ public partial class MetricRecordBase : DataRecord {
 		}
 	}
 
-	[FormattedLinkView("AutoCTIncreaseType")]
+	[PropertyMapping("AutoCTIncreaseType")]
 	public virtual int AutoCTIncreaseTypeAsint
 	{
 		get
@@ -219,7 +219,7 @@ public partial class MetricRecordBase : DataRecord {
 		}
 	}
 
-	[FormattedLinkView("AutoCTIncreaseFrom")]
+	[PropertyMapping("AutoCTIncreaseFrom")]
 	public virtual int AutoCTIncreaseFromAsint
 	{
 		get
@@ -232,7 +232,7 @@ public partial class MetricRecordBase : DataRecord {
 		}
 	}
 
-	[FormattedLinkView("RecurrencePattern")]
+	[PropertyMapping("RecurrencePattern")]
 	public virtual int RecurrencePatternAsint
 	{
 		get
@@ -245,7 +245,7 @@ public partial class MetricRecordBase : DataRecord {
 		}
 	}
 
-	[FormattedLinkView("RecurrenceRangeType")]
+	[PropertyMapping("RecurrenceRangeType")]
 	public virtual int RecurrenceRangeTypeAsint
 	{
 		get

@@ -1,7 +1,7 @@
 using Dalriza.Record;
 
 
-public class MetricRecordCollection : RecordSelectionBase
+public class MetricRecordCollection : RecordCollectionBase
 {
     /// <summary>
     /// Passes the database and criteria unchanged to the base constructor.

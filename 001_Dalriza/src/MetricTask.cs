@@ -10,7 +10,7 @@ using Dalriza.Achieve.Model;
 using Dalriza.Record;
 
 
-[FormattedLinkForm("Title")]
+[ColumnName("Title")]
 public partial class MetricTask:
     MetricRecord
 {
@@ -175,7 +175,7 @@ public partial class MetricTask:
         {
             return project.Name;
         }
-        return TextFormatter.a(StringDecoder.DecodeString(";>haq#hF\\[`A9r[UUZ}A7zU\u001D9zUo~!#"), StringDecoder.DecodeString("\u001454?"));
+        return TextFormatter.Format(StringDecoder.DecodeString(";>haq#hF\\[`A9r[UUZ}A7zU\u001D9zUo~!#"), StringDecoder.DecodeString("\u001454?"));
     }
     
     public double ComputeValue()
@@ -263,8 +263,8 @@ public partial class MetricTask:
         if (this.cqb == null)
         {
             RecordSelectCriteria recordSelectCriteria = new RecordSelectCriteria(true);
-            recordSelectCriteria.e(StringDecoder.DecodeString("\u0017?.(39\u0013>"), RecordFilterOperator.Equal, this.MetricId);
-            recordSelectCriteria.h(new RecordSelectSort(StringDecoder.DecodeString("\u001F4.(#\u001E;.?\u000E37?"), true));
+            recordSelectCriteria.AddFilter(StringDecoder.DecodeString("\u0017?.(39\u0013>"), RecordFilterOperator.Equal, this.MetricId);
+            recordSelectCriteria.AddSort(new RecordSelectSort(StringDecoder.DecodeString("\u001F4.(#\u001E;.?\u000E37?"), true));
             this.cqb = new MetricHistory(this.Database, recordSelectCriteria);
         }
         return this.cqb;
@@ -277,7 +277,7 @@ public partial class MetricTask:
         }
     }
 
-    [RecordDetailForm2("LastDate")]
+    [RecurringCalendarEvent("LastDate")]
     public virtual DateTime LastDate
     {
         get

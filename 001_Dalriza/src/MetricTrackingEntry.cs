@@ -43,12 +43,12 @@ public partial class MetricTrackingRecord:RecordBase
 			TrackingId=Guid.NewGuid();
 		}
 	}
-	public override RecordEditForm CopyShallow()
+	public override RecordBase CopyShallow()
 	{
 		MetricTrackingEntry mte = new MetricTrackingEntry((MetricTrackingEntry)this);
 		return mte;
 	}
-	public override RecordEditForm CopyDeep(Hashtable alreadyCopiedFlatValues)
+	public override RecordBase CopyDeep(Hashtable alreadyCopiedFlatValues)
 	{
 		if((Hashtable)null==alreadyCopiedFlatValues)alreadyCopiedFlatValues=new Hashtable();
 		RecordEditForm shallowCopy=CopyShallow();
@@ -92,7 +92,7 @@ public partial class MetricTrackingRecord:RecordBase
 		}
 	}
 #region RecordTypeInfo
-	[RecordDetailForm2("RecordId")]
+	[RecurringCalendarEvent("RecordId")]
 	public override object RecordId
 	{
 		get
@@ -104,7 +104,7 @@ public partial class MetricTrackingRecord:RecordBase
 			TrackingId=(Guid)value;
 		}
 	}
-	[FeatureListPanel("Type")]
+	[PropertyMapping("Type")]
 	public virtual int TypeAsint
 	{ 
 		get 

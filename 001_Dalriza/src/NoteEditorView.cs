@@ -511,7 +511,7 @@ public partial class NoteEditorView : ViewBase
 		}
 	}
 
-	[ContactHistoryForm(4294997296L, 4294997326L)]
+	[CommandRange(4294997296L, 4294997326L)]
 	protected void ApplyNoteStyle(CustomerProfilePage cmd)
 	{
 		if (lastDocumentUpdated != null)
@@ -520,7 +520,7 @@ public partial class NoteEditorView : ViewBase
 		}
 	}
 
-	[ContactDiscussionList(4294997296L, 4294997326L)]
+	[CommandRange(4294997296L, 4294997326L)]
 	protected void ApplyTextAction(ContactDiscussionBase cmd)
 	{
 		if (cmd.a() != null && !(cmd.IsDetailsEnabled()))
@@ -537,9 +537,9 @@ public partial class NoteEditorView : ViewBase
 		}
 	}
 
-	[WizardForm(4294997312L)]
-	[WizardForm(4294997311L)]
-	[WizardForm(4294997308L)]
+	[CommandId(4294997312L)]
+	[CommandId(4294997311L)]
+	[CommandId(4294997308L)]
 	protected void ApplyTextFormat(DetailRecordControl cmd)
 	{
 		if (!(cmd.IsDetailsEnabled()))

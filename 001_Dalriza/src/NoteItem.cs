@@ -58,13 +58,13 @@ public partial class Note : RecordBase
 
     #region Methods
 
-    public override RecordEditForm CopyShallow()
+    public override RecordBase CopyShallow()
     {
         NoteListItem paRecord = new NoteListItem((NoteListItem)this);
         return paRecord;
     }
 
-    public override RecordEditForm CopyDeep(Hashtable paCopied)
+    public override RecordBase CopyDeep(Hashtable paCopied)
     {
         if (paCopied == null) paCopied = new Hashtable();
 
@@ -113,7 +113,7 @@ public partial class Note : RecordBase
         {
             // Update parent relationships based on copied data
             RecordSelectCriteria tempparaCmd = new RecordSelectCriteria(true);
-            tempparaCmd.Add(StringDecoder.DecodeString("\n;(?4.\u00145.?\u0013>"), RecordFilterOperator.EqualTo, RecordId);
+            tempparaCmd.AddFilter(StringDecoder.DecodeString("\n;(?4.\u00145.?\u0013>"), RecordFilterOperator.Equal, RecordId);
             foreach (NoteListItem paRow in db.AchieveDatabase.NoteDatabase.SelectAdaptedRecords(tempparaCmd))
             {
                 NoteListItem paFind = (NoteListItem)GetMatchingRecordInHashtable(paRow, StringDecoder.DecodeString("\n;(?4.\u00145.?\u0013>"), paCopied);
@@ -141,7 +141,7 @@ public partial class Note : RecordBase
 
     #region Copy Values
 
-    public override void PropagateValues(RecordEditForm paoriginal)
+    public override void PropagateValues(RecordBase paoriginal)
     {
 
         Note poriginalNote = paoriginal as Note;
@@ -163,7 +163,7 @@ public partial class Note : RecordBase
         if (DatabaseTable != null)
         {
             RecordSelectCriteria tempparaCmd = new RecordSelectCriteria(true);
-            tempparaCmd.Add(StringDecoder.DecodeString("\n;(?4.\u00145.?\u0013>"), RecordFilterOperator.EqualTo, NoteItemId);
+            tempparaCmd.AddFilter(StringDecoder.DecodeString("\n;(?4.\u00145.?\u0013>"), RecordFilterOperator.Equal, NoteItemId);
             return DatabaseTable.SelectBase(tempparaCmd);
         }
         else
@@ -185,9 +185,9 @@ public partial class Note : RecordBase
     {
         RecordSelectCriteria acmdCriteria = new RecordSelectCriteria(true);
 
-        acmdCriteria.Add(
+        acmdCriteria.AddFilter(
             StringDecoder.DecodeString("\n;(?4.\u00145.?\u0013>"),
-            RecordFilterOperator.EqualTo,
+            RecordFilterOperator.Equal,
             ParentNoteId);
 
         return acmdCriteria;
@@ -200,9 +200,9 @@ public partial class Note : RecordBase
         // Only select records within a similar context if insertion point is in middle or end
         if (!pbinFront)
         {
-            acmdCriteria.Add(
+            acmdCriteria.AddFilter(
                 StringDecoder.DecodeString("\n;(?4.\u00145.?\u0013>"),
-                RecordFilterOperator.EqualTo,
+                RecordFilterOperator.Equal,
                 ParentNoteId);
         }
 
@@ -269,7 +269,7 @@ public partial class Note : RecordBase
         }
     }
 
-    public override RecordEditForm ParentRecord
+    public override RecordBase ParentRecord
     {
         get
         {
@@ -446,20 +446,20 @@ public partial class Note : RecordBase
         {
             RecordSelectCriteria acmdCriteria = new RecordSelectCriteria( true );
 
-            acmdCriteria.Add(
+            acmdCriteria.AddFilter(
                 StringDecoder.DecodeString("\n;(?4.\u00145.?\u0013>"),
-                RecordFilterOperator.EqualTo,
+                RecordFilterOperator.Equal,
                 this.atparentRecord.RecordId );
 
             return acmdCriteria;
         }
 
-        public override ScheduleView GetTable( )
+        public override IRecordTable GetTable( )
         {
             return this.atdatabase.AchieveDatabase.NoteDatabase;
         }
 
-        protected override void AssociateRecord( RecordEditForm fvChildRecord )
+        protected override void AssociateRecord( GridRecord fvChildRecord )
         {
             NoteListItem tempaloChildRecord = (NoteListItem)fvChildRecord;
 

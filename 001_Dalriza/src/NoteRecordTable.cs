@@ -1,6 +1,6 @@
 using Dalriza.Record;
 
-public class NoteRecordTable : RecordSelectorBaseSecond {
+public class NoteRecordTable : RecordCollectionBase {
     /// <summary>
     /// Holds nothing itself; both constructor arguments go straight to the base class.
     /// </summary>

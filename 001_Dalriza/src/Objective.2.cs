@@ -7,12 +7,8 @@ using Dalriza.Record;
 
 #endregion
 
-public partial class Objective : RecordDetailsForm
+public partial class Objective
 {
- public override System.Object SaveParentState()
- {
-  return new ObjectiveParentState(this.ParentObjectiveId, this);
- }
 
  public override void RestoreParentState(System.Object saveState)
  {
@@ -28,33 +24,29 @@ public partial class Objective : RecordDetailsForm
   }
  }
 
- public static ObjectiveRecord GetObjectiveById(DatabaseContext database, System.Guid objectiveId)
- {
-  return database.Tables.Objectives.SelectForRecordId(objectiveId);
- }
 
- public static ObjectiveRecord[] GetObjectivesByCriteria(DatabaseContext database, Dalriza.Record.RecordSelectCriteria selectCriteria)
+ public static ObjectiveRecord[] GetObjectivesByCriteria(DataSetBase database, Dalriza.Record.RecordSelectCriteria selectCriteria)
  {
   return database.Tables.Objectives.SelectForCriteria(selectCriteria);
  }
 
  public override PropertyInfo GetProperty(System.String propertyName)
  {
-  AchieveDatabase database = this.Database;
+  PlannerDatabase database = this.Database;
 
   return database.Tables.Objectives.GetProperty(propertyName);
  }
 
  public override PropertyInfo[] GetProperties(params System.String[] propertyNames)
  {
-  AchieveDatabase database = this.Database;
+  PlannerDatabase database = this.Database;
 
   return database.Tables.Objectives.GetProperties(propertyNames);
  }
 
  public static System.Object ReadNullableValue(DataRow row)
  {
-  object fieldValue = row[StringLookup.Get("\u001580?9.3,?\u0013>")];
+  object fieldValue = row[StringDecoder.DecodeString("\u001580?9.3,?\u0013>")];
 
   if (fieldValue is System.DBNull)
   {
@@ -66,7 +58,7 @@ public partial class Objective : RecordDetailsForm
 
  public static System.Object ReadNullableValue(DataRow row, DataRowVersion version)
  {
-  object fieldValue = row[StringLookup.Get("\u001580?9.3,?\u0013>"), version];
+  object fieldValue = row[StringDecoder.DecodeString("\u001580?9.3,?\u0013>"), version];
 
   if (fieldValue is System.DBNull)
   {
@@ -76,20 +68,8 @@ public partial class Objective : RecordDetailsForm
   return fieldValue;
  }
 
- public override void SetExpansionState(System.Boolean isExpanded)
- {
-  this.IsExpanded = isExpanded;
- }
 
- public override System.Boolean GetExpansionState()
- {
-  return this.IsExpanded;
- }
 
- public override System.Int32 GetPriority()
- {
-  return this.Priority;
- }
 
  protected override void InitializeDatabaseTable()
  {
@@ -97,7 +77,7 @@ public partial class Objective : RecordDetailsForm
 
   if (dataSet != null)
   {
-   AchieveDatabase database = (AchieveDatabase)dataSet.ExtendedProperties[StringLookup.Get("\u001E;.;8;)?")];
+   PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 
    if (database != null)
    {
@@ -110,19 +90,13 @@ public partial class Objective : RecordDetailsForm
  {
   Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
 
-  selectCriteria.And(StringLookup.Get("\n(50?9.\u0013>"), StringLookup.Get("g"), this.ProjectId);
-  selectCriteria.And(StringLookup.Get("\n;(?4.\u001580?9.3,?\u0013>"), StringLookup.Get("g"), this.ParentObjectiveId);
+  selectCriteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), StringDecoder.DecodeString("g"), this.ProjectId);
+  selectCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u001580?9.3,?\u0013>"), StringDecoder.DecodeString("g"), this.ParentObjectiveId);
 
   return selectCriteria;
  }
 
 
- [RecurringCalendarEvent("RecordId")]
- public override object RecordId
- {
-  get { return this.ObjectiveId ; }
-  set { this.ObjectiveId  = (System.Guid)value; }
- }
 
  public override object ParentId
  {
@@ -130,8 +104,8 @@ public partial class Objective : RecordDetailsForm
  }
  
  
- [BusyAppointment("Title")]
- [TimeChart("Title")]
+ [PropertyMapping("Title")]
+ [FieldMapping("Title")]
  public virtual System.String Title
  {
   get
@@ -148,8 +122,8 @@ public partial class Objective : RecordDetailsForm
   set { this[2] = value; }
  }
 
- [TimeChart("Description")]
- [BusyAppointment("Description")]
+ [FieldMapping("Description")]
+ [PropertyMapping("Description")]
  public virtual System.String Description
  {
   get
@@ -167,8 +141,8 @@ public partial class Objective : RecordDetailsForm
  }
 
  
- [TimeChart("Priority")]
- [BusyAppointment("Priority")]
+ [FieldMapping("Priority")]
+ [PropertyMapping("Priority")]
  public virtual System.Int32 Priority
  {
   get
@@ -186,8 +160,8 @@ public partial class Objective : RecordDetailsForm
  }
 
 
- [TimeChart("Criteria")]
- [BusyAppointment("Criteria")]
+ [FieldMapping("Criteria")]
+ [PropertyMapping("Criteria")]
  public virtual System.String Criteria
  {
   get
@@ -204,8 +178,8 @@ public partial class Objective : RecordDetailsForm
   set { this[5] = value; }
  }
 
- [BusyAppointment("Stakeholders")]
- [TimeChart("Stakeholders")]
+ [PropertyMapping("Stakeholders")]
+ [FieldMapping("Stakeholders")]
  public virtual System.String Stakeholders
  {
   get
@@ -223,8 +197,8 @@ public partial class Objective : RecordDetailsForm
  }
 
 
- [TimeChart("IsExpanded")]
- [BusyAppointment("IsExpanded")]
+ [FieldMapping("IsExpanded")]
+ [PropertyMapping("IsExpanded")]
  public virtual System.Boolean IsExpanded
  {
   get
@@ -261,7 +235,7 @@ public partial class Objective : RecordDetailsForm
     }
    }
 
-   AchieveDatabase database = (AchieveDatabase)this.Database;
+   PlannerDatabase database = (PlannerDatabase)this.Database;
 
    if (database != null)
    {
@@ -292,7 +266,7 @@ public partial class Objective : RecordDetailsForm
     }
    }
 
-   AchieveDatabase database = (AchieveDatabase)this.Database;
+   PlannerDatabase database = (PlannerDatabase)this.Database;
 
    if (database != null)
    {
@@ -318,13 +292,9 @@ public partial class Objective : RecordDetailsForm
   }
  }
  
- protected virtual ChildObjectiveCollection CreateChildObjectivesCollection()
- {
-  return new ChildObjectiveCollection(this);
- }
 
 
- [BusyAppointment("Title")]
+ [PropertyMapping("Title")]
  public virtual NameLevelExpansion NameLevelExpansionCombo
  {
   get 
@@ -361,9 +331,9 @@ public partial class Objective : RecordDetailsForm
   set { base.ParentCollection = value; }
  }
  
- public virtual AchieveDatabase Database
+ public virtual PlannerDatabase Database
  {
-  get { return (AchieveDatabase) base.DatabaseBase; }
+  get { return (PlannerDatabase) base.DatabaseBase; }
  }
 
  #region RecordPrioritizer
@@ -379,27 +349,8 @@ public partial class Objective : RecordDetailsForm
  }
  #endregion
 
- public partial class ObjectiveParentState : TimeChartMainForm
- {
-  public ObjectiveParentState(System.Object parentId, Objective objective) : base(parentId)
-  {
-   this.SaveState(objective);
-  }
 
-  public virtual void SaveState(Objective objective)
-  {
-   base.SetParentId(objective.ParentObjectiveId);
-   this.projectId = objective.ProjectId;
-  }
-
-  public virtual void RestoreState(Objective objective)
-  {
-   objective.ParentObjectiveId = (System.Guid)base.GetParentId();
-   objective.ProjectId = this.projectId;
-  }
- }
-
- protected class ObjectivePrioritizer : TimeChartAppointment
+ protected partial class ObjectivePrioritizer
  {
   public ObjectivePrioritizer()
   {
@@ -413,15 +364,15 @@ public partial class Objective : RecordDetailsForm
    this.database = parentObjective.Database;
    this.parentObjective = parentObjective;
    this.parentCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-   this.parentCriteria.And(StringLookup.Get("\n;(?4.\u001580?9.3,?\u0013>"), StringLookup.Get("g"), this.parentObjective.RecordId);
+   this.parentCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u001580?9.3,?\u0013>"), StringDecoder.DecodeString("g"), this.parentObjective.RecordId);
   }
 
   public ObjectiveRecord[] FindObjectives(Dalriza.Record.RecordSelectCriteria selectCriteria)
   {
    Dalriza.Record.RecordSelectCriteria combinedCriteria = new Dalriza.Record.RecordSelectCriteria(true);
 
-   combinedCriteria.Merge(selectCriteria);
-   combinedCriteria.Merge(this.parentCriteria);
+   combinedCriteria.AddCriteria(selectCriteria);
+   combinedCriteria.AddCriteria(this.parentCriteria);
 
    return this.database.Tables.Objectives.SelectForCriteria(combinedCriteria);
   }
@@ -453,7 +404,7 @@ public partial class Objective : RecordDetailsForm
 
 public partial class ObjectiveList : FileItemRecord
 {
- public ObjectiveList(AchieveDatabase database, Dalriza.Record.RecordSelectCriteria customSelectCriteria)
+ public ObjectiveList(PlannerDatabase database, Dalriza.Record.RecordSelectCriteria customSelectCriteria)
  {
   database.Tables.Objectives.AssociateRecords(this, customSelectCriteria);
 
@@ -468,7 +419,7 @@ public partial class ObjectiveList : FileItemRecord
   {
    Dalriza.Record.RecordSelectCriteria objectiveSelectCriteria = new Dalriza.Record.RecordSelectCriteria("ProjectId", true);
 
-   objectiveSelectCriteria.And(StringLookup.Get("\n(50?9.\u0013>"), StringLookup.Get("g"), projectId); 
+   objectiveSelectCriteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), StringDecoder.DecodeString("g"), projectId); 
 
    this.AddSelectCriteria(objectiveSelectCriteria);
   }
@@ -480,13 +431,13 @@ public partial class ObjectiveList : FileItemRecord
 
  public virtual void FilterOnParentObjectiveId(System.Object parentObjectiveId)
  {
-  this.RemoveSelectCriteria(StringLookup.Get("\u0005\u0005\u0017;).?(\u0005\n;(?4.\u001580?9.3,?\u0013>"));
+  this.RemoveSelectCriteria(StringDecoder.DecodeString("\u0005\u0005\u0017;).?(\u0005\n;(?4.\u001580?9.3,?\u0013>"));
 
   if (parentObjectiveId != null)
   {
-   Dalriza.Record.RecordSelectCriteria objectiveSelectCriteria = new Dalriza.Record.RecordSelectCriteria(StringLookup.Get("\u0005\u0005\u0017;).?(\u0005\n;(?4.\u001580?9.3,?\u0013>"), true);
+   Dalriza.Record.RecordSelectCriteria objectiveSelectCriteria = new Dalriza.Record.RecordSelectCriteria(StringDecoder.DecodeString("\u0005\u0005\u0017;).?(\u0005\n;(?4.\u001580?9.3,?\u0013>"), true);
 
-   objectiveSelectCriteria.And(StringLookup.Get("\n;(?4.\u001580?9.3,?\u0013>"), StringLookup.Get("g"), parentObjectiveId); 
+   objectiveSelectCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u001580?9.3,?\u0013>"), StringDecoder.DecodeString("g"), parentObjectiveId); 
 
    this.AddSelectCriteria(objectiveSelectCriteria);
   }
@@ -498,7 +449,7 @@ public partial class ObjectiveList : FileItemRecord
 
  public override System.String GetNameLevelExpansionColumn()
  {
-  return StringLookup.Get("\u000E3.6?");
+  return StringDecoder.DecodeString("\u000E3.6?");
  }
 
  protected override System.Type GetRecordComponentType()
@@ -528,7 +479,7 @@ public partial class ObjectiveList : FileItemRecord
   set { this.defaultParentObjectiveId = value; }
  }
 
- public virtual AchieveDatabase Database
+ public virtual PlannerDatabase Database
  {
   get { return this.database; }
   set { this.database = value; }

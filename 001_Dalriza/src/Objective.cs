@@ -48,7 +48,7 @@ public partial class Objective : RecordBase
 	/// Properties
 
 
-	[ RecordDetailForm2( "RecordId" ) ]	
+	[ RecurringCalendarEvent( "RecordId" ) ]	
 	public override object RecordId {
 
 		get {
@@ -67,76 +67,17 @@ public partial class Objective : RecordBase
 	}
 
 
-	public override RecordEditForm ParentRecord {
+	public override RecordBase ParentRecord {
 		get { return ParentProjectObjective; }
 	}
 
 
-	public override object ParentId {
-		get { return ParentObjectiveId; }
-	}
 
 
-	public virtual Project3 MasterProject {
-
-		get {
-			object projectId = ProjectId;
-
-			if ( m_MasterProject != null ) {
-				if ( projectId != null && projectId.Equals( m_lastProjectId ) ) {
-					return m_MasterProject;
-				}
-				else {
-					m_MasterProject = null;
-					m_lastProjectId = projectId;
-				}
-			}
-
-			PlannerDatabase database = Database;
-			if ( database != null ) {
-				m_MasterProject = database.Microcosms.Projects.Find( projectId );
-				m_lastProjectId = projectId;
-			}
-
-			return m_MasterProject;
-		}
-	}
 
 
-	public virtual Objective2 MasterParentObjective {
-
-		get {
-			object parentObjectiveId = ParentObjectiveId;
-
-			if ( m_MasterParentObjective != null ) {
-				if ( parentObjectiveId != null && parentObjectiveId.Equals( m_lastParentObjectiveId ) ) {
-					return m_MasterParentObjective;
-				}
-				else {
-					m_MasterParentObjective = null;
-					m_lastParentObjectiveId = parentObjectiveId;
-				}
-			}
-
-			PlannerDatabase database = Database;
-			if ( database != null ) {
-				m_MasterParentObjective = database.Microcosms.Objectives.Find( parentObjectiveId );
-				m_lastParentObjectiveId = parentObjectiveId;
-			}
-
-			return m_MasterParentObjective;
-		}
-	}
 
 
-	public virtual ObjectiveChildCollection ChildObjectives {
-		get {
-			if ( m_ChildObjectives == null ) {
-				m_ChildObjectives = CreateChildObjectivesCollection();
-			}
-			return m_ChildObjectives;
-		}
-	}
 
 
 	protected virtual ObjectiveChildCollection CreateChildObjectivesCollection() 
@@ -145,52 +86,28 @@ public partial class Objective : RecordBase
 	}
 
 
-	[FeatureListPanel( "Title" )]
-	public virtual ObjectiveExpansionCombo NameLevelExpansionCombo {
-		get { return new ObjectiveExpansionCombo( this ); }
-		set 
-		{
-			if (value != null ) {
-				Title = value.Name;
-				IsExpanded = value.IsExpanded;
-			} else {
-				Title = String.Empty;
-				IsExpanded = true;
-			}
-		}
-	}
 
 
-	public override int RecordType {
-		get { return 4; }
-	}
 	public static int GetRecordTypeValue() {
 		return 4;
 	}
 
 
-	public virtual ObjectiveCollection Collection {
-		get { return ( ObjectiveCollection ) ParentCollection; }
-		set { ParentCollection = value; }
-	}
 
 
-	public virtual PlannerDatabase Database {
-		get { return ( PlannerDatabase ) DatabaseBase; }
-	}
 
 
 	/// Inherited Methods
 
 
-	public override RecordEditForm CopyShallow() 
+	public override RecordBase CopyShallow() 
 	{
 		Objective2 copy = new Objective2( ( Objective2 ) this );
 		return copy;
 	}
 
 
-	public override RecordEditForm CopyDeep( System.Collections.Hashtable copiedRecords ) 
+	public override RecordBase CopyDeep( System.Collections.Hashtable copiedRecords ) 
 	{
 		if (copiedRecords == null) {
 			copiedRecords = new System.Collections.Hashtable();
@@ -207,18 +124,6 @@ public partial class Objective : RecordBase
 		return new ObjectiveParentState( ParentObjectiveId, this );
 	}
 
-	public override void RestoreParentState( object parentState )
-	{
-		ObjectiveParentState p = parentState as ObjectiveParentState;
-		if(p != null)
-		{
-			p.RestoreState(this);
-		}
-		else
-		{
-			base.RestoreParentState(parentState);
-		}
-	}
 
 	public override bool HasPotentialParentInCollection() {
 		return IsRecordIdValid( ParentObjectiveId );
@@ -231,7 +136,7 @@ public partial class Objective : RecordBase
 		if ( database != null ) {
 
 			Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			criteria.AddSelectCriterion( StringDecoder.DecodeString("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId );
+			criteria.AddFilter( StringDecoder.DecodeString("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId );
 			System.Collections.ArrayList records = database.Microcosms.Objectives.Select( criteria );
 			Objective2 m;
 
@@ -293,7 +198,7 @@ public partial class Objective : RecordBase
 	}
 
 
-	public override void    PropagateValues           ( RecordEditForm rec                 ) 
+	public override void    PropagateValues           ( RecordBase rec                 ) 
 	{
 		Objective or = rec as Objective;
 		if (or != null) {
@@ -301,7 +206,7 @@ public partial class Objective : RecordBase
 				ProjectId = or.ProjectId;
 		}
 	}
-	public override void    PropagateRelatedProperties( RecordEditForm rec )
+	public override void    PropagateRelatedProperties( RecordBase rec )
 	{
 		if( rec != null)
 		{
@@ -320,7 +225,7 @@ public partial class Objective : RecordBase
 	{
 		if ( DatabaseTable != null ) {
 			Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			criteria.AddSelectCriterion( StringDecoder.DecodeString("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ObjectiveId );
+			criteria.AddFilter( StringDecoder.DecodeString("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ObjectiveId );
 			return DatabaseTable.SelectBase( criteria );
 		} else {
 			return base.GetChildRecords();
@@ -328,18 +233,6 @@ public partial class Objective : RecordBase
 	}
 
 
-	protected override void InitializeDatabaseTable() 
-	{
-		System.Data.DataSet dataSet = DataSet;
-		if ( dataSet != null ) {
-
-			PlannerDatabase database = ( PlannerDatabase ) dataSet.ExtendedProperties[ StringDecoder.DecodeString("\u001E;.;8;)?") ];
-			if ( database != null ) {
-				SetDatabaseTable( database.Microcosms.Objectives );
-			}
-		}
-
-	}
 
 
 	protected override void ParentChanged() 
@@ -352,7 +245,7 @@ public partial class Objective : RecordBase
 		}
 	}
 
-	protected class ObjectivePrioritizer : TimeChartAreaEntry
+	protected partial class ObjectivePrioritizer : TimeChartAreaEntry
 	{
 		public override bool AreRelated( RecordEditForm recordA, RecordEditForm recordB ) 
 		{
@@ -384,26 +277,16 @@ public partial class Objective : RecordBase
 		}
 	}
 
-	protected virtual Dalriza.Record.RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
-	{
-		Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
-		criteria.AddSelectCriterion( StringDecoder.DecodeString("\n(50?9.\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ProjectId );
-		criteria.AddSelectCriterion( StringDecoder.DecodeString("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ParentObjectiveId );
-		return criteria;
-	}
 
 	protected virtual Dalriza.Record.RecordSelectCriteria GetPrioritizationSelectCriteria( bool isTopLevel )
 	{
 		Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
-		criteria.AddSelectCriterion( StringDecoder.DecodeString("\n(50?9.\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ProjectId );
+		criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ProjectId );
 		if ( ! isTopLevel)
-			criteria.AddSelectCriterion( StringDecoder.DecodeString("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ParentObjectiveId );
+			criteria.AddFilter( StringDecoder.DecodeString("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ParentObjectiveId );
 		return criteria;
 	}
 
-	public override TimeChartEntry RecordPrioritizer {
-		get { return new ObjectivePrioritizer(); }
-	}
 
 	public override string RecordTypeDisplayName {
 		get { return  StringDecoder.DecodeString("\u000b7.?\u0017&-(;<.3;-"); }

@@ -11,16 +11,16 @@ public partial class Objective
 		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria() 
 		{
 			Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			criteria.AddSelectCriterion( StringDecoder.DecodeString("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, m_ParentObjective.RecordId );
+			criteria.AddFilter( StringDecoder.DecodeString("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, m_ParentObjective.RecordId );
 			return criteria;
 		}
 
-		public override ScheduleView GetTable() 
+		public override IRecordTable GetTable() 
 		{
 			return m_Database.Microcosms.Objectives;
 		}
 
-		protected override void AssociateRecord(RecordEditForm record)
+		protected override void AssociateRecord(GridRecord record)
 		{
 			Objective2 objective = (Objective2) record;
 			objective.ParentObjectiveId = m_ParentObjective.ObjectiveId;

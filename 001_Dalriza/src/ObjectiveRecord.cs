@@ -1,6 +1,6 @@
 #pragma warning disable 109
 
-public partial class ObjectiveRecord : DataRecord {
+public partial class ObjectiveRecord : RecordBase {
     public ObjectiveRecord(DatabaseContext database) {
         masterProjectField = null;
         masterParentObjectiveField = null;
@@ -53,7 +53,7 @@ public partial class ObjectiveRecord : DataRecord {
         return copy;                
     }
     
-    public override void PerformSearch(TableList searchControl, System.Collections.ArrayList nameList, string mainTableName, string tableTypeName, string foreignKeys, object searchQuery, object masterRecord, object focusRecord) {
+    public override void PerformSearch(ISearchCriteria searchControl, System.Collections.ArrayList nameList, string mainTableName, string tableTypeName, string foreignKeys, object searchQuery, object masterRecord, object focusRecord) {
         
         if (mainTableName == null)
             mainTableName = RecordDisplayName;
@@ -123,7 +123,7 @@ public partial class ObjectiveRecord : DataRecord {
         if (copyDatabase != null) {
             
         Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-        selectCriteria.BeginNesting(StringLookup.Decode("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, RecordId);
+        selectCriteria.AddFilter(StringLookup.Decode("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId);
         
         System.Collections.ArrayList records = copyDatabase.RecordFinder.SelectRecordList(selectCriteria);
         foreach (IProjectObjective record in records) {            
@@ -135,14 +135,14 @@ public partial class ObjectiveRecord : DataRecord {
         }        
     }
     
-    protected override void DeepSearchHelper(TableList searchControl, string pathName, object referenceMap, object searchCriteria) {
+    protected override void DeepSearchHelper(ISearchCriteria searchControl, string pathName, object referenceMap, object searchCriteria) {
         
         RecordDatabase searchDatabase = Database;
         
         if ((searchDatabase != null && searchControl.ContinueSearch && searchDatabase.IsNotTopSearchableTable(searchDatabase.TableRegistry.GetTable<ObjectiveRecord>()))) {
             
             Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-            selectCriteria.BeginNesting(StringLookup.Decode("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, RecordId);
+            selectCriteria.AddFilter(StringLookup.Decode("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId);
             searchDatabase.RecordFinder.Search(selectCriteria, searchControl, pathName, this, referenceMap, searchCriteria);
         }                            
     }
@@ -184,7 +184,7 @@ public partial class ObjectiveRecord : DataRecord {
         if (DatabaseTable != null) {
         
             Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-            selectCriteria.BeginNesting(StringLookup.Decode("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, ObjectiveId);
+            selectCriteria.AddFilter(StringLookup.Decode("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ObjectiveId);
             
             return DatabaseTable.SelectBase(selectCriteria);
         }
@@ -213,8 +213,8 @@ public partial class ObjectiveRecord : DataRecord {
     protected virtual Dalriza.Record.RecordSelectCriteria GetPrioritizationRelatedRecordCriteria() {
         
         Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-        selectCriteria.BeginNesting(StringLookup.Decode("\n(50?9.\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, ProjectId);
-        selectCriteria.BeginNesting(StringLookup.Decode("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, ParentObjectiveId);            
+        selectCriteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ProjectId);
+        selectCriteria.AddFilter(StringLookup.Decode("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ParentObjectiveId);            
         
         return selectCriteria;
     }
@@ -222,10 +222,10 @@ public partial class ObjectiveRecord : DataRecord {
     protected virtual Dalriza.Record.RecordSelectCriteria GetPrioritizationSelectCriteria(bool useAllRelatedRecordsAsCrit) {
         
         Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-        selectCriteria.BeginNesting(StringLookup.Decode("\n(50?9.\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, ProjectId);
+        selectCriteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ProjectId);
         
         if (!useAllRelatedRecordsAsCrit) {
-            selectCriteria.BeginNesting(StringLookup.Decode("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, ParentObjectiveId);
+            selectCriteria.AddFilter(StringLookup.Decode("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ParentObjectiveId);
         }
             
         return selectCriteria;
@@ -320,7 +320,7 @@ public partial class ObjectiveRecord : DataRecord {
         return new ObjectiveChildCollection(this);
     }
     
-    [FormattedLinkView("Title")]
+    [PropertyMapping("Title")]
     public virtual ObjectiveExpansionCombo NameLevelExpansionCombo {
         get {            
             ObjectiveExpansionCombo comboStruct = new ObjectiveExpansionCombo(this);

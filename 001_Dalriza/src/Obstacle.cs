@@ -38,13 +38,13 @@ public partial class Obstacle : RecordBase
 			ObstacleId = Guid.NewGuid();
 	}
 
-	public override RecordEditForm CopyShallow()
+	public override RecordBase CopyShallow()
 	{
 		ChildObstacle newObject = new ChildObstacle( (ChildObstacle) this );
 		return newObject;
 	}
 
-	public override RecordEditForm CopyDeep( Hashtable replacements )
+	public override RecordBase CopyDeep( Hashtable replacements )
 	{
 		if( replacements == null )
 			replacements = new Hashtable();
@@ -97,7 +97,7 @@ public partial class Obstacle : RecordBase
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria( true );
 
-			criteria.AddCondition( StringDecoder.DecodeString( "\n;(?4.\u00158).;96?\u0013>" ) , RecordFilterOperator.Equals , RecordId );
+			criteria.AddFilter( StringDecoder.DecodeString( "\n;(?4.\u00158).;96?\u0013>" ) , RecordFilterOperator.Equal , RecordId );
 
 			ChildObstacle containedByObject;
 
@@ -124,7 +124,7 @@ public partial class Obstacle : RecordBase
 		return IsExpanded;
 	}
 
-	public override void PropagateValues( RecordEditForm record )
+	public override void PropagateValues( RecordBase record )
 	{
 		Obstacle actualRecord = record as Obstacle;
 		if( actualRecord == null )
@@ -132,7 +132,7 @@ public partial class Obstacle : RecordBase
 
 	}
 
-	public override void PropagateRelatedProperties( RecordEditForm record )
+	public override void PropagateRelatedProperties( RecordBase record )
 	{
 		if( record != null )
 		{
@@ -155,7 +155,7 @@ public partial class Obstacle : RecordBase
 		if( DatabaseTable != null )
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria( true );
-			criteria.AddCondition( StringDecoder.DecodeString( "\n;(?4.\u00158).;96?\u0013>" ) , RecordFilterOperator.Equals , ObstacleId );
+			criteria.AddFilter( StringDecoder.DecodeString( "\n;(?4.\u00158).;96?\u0013>" ) , RecordFilterOperator.Equal , ObstacleId );
 
 			return DatabaseTable.SelectBase( criteria );
 		}
@@ -181,22 +181,22 @@ public partial class Obstacle : RecordBase
 	protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
 	{
 		RecordSelectCriteria criteria = new RecordSelectCriteria( true );
-		criteria.AddCondition( StringDecoder.DecodeString( "\u001D5;6\u0013>" ) , RecordFilterOperator.Equals , GoalId );
-		criteria.AddCondition( StringDecoder.DecodeString( "\n;(?4.\u00158).;96?\u0013>" ) , RecordFilterOperator.Equals , ParentObstacleId );
+		criteria.AddFilter( StringDecoder.DecodeString( "\u001D5;6\u0013>" ) , RecordFilterOperator.Equal , GoalId );
+		criteria.AddFilter( StringDecoder.DecodeString( "\n;(?4.\u00158).;96?\u0013>" ) , RecordFilterOperator.Equal , ParentObstacleId );
 		return criteria;
 	}
 
 	protected virtual RecordSelectCriteria GetPrioritizationSelectCriteria( bool criteriaForInsert )
 	{
 		RecordSelectCriteria criteria = new RecordSelectCriteria( true );
-		criteria.AddCondition( StringDecoder.DecodeString( "\u001D5;6\u0013>" ) , RecordFilterOperator.Equals , GoalId );
+		criteria.AddFilter( StringDecoder.DecodeString( "\u001D5;6\u0013>" ) , RecordFilterOperator.Equal , GoalId );
 		if( ! criteriaForInsert )
-			criteria.AddCondition( StringDecoder.DecodeString( "\n;(?4.\u00158).;96?\u0013>" ) , RecordFilterOperator.Equals , ParentObstacleId );
-		criteria.AddFixedCondition( StringDecoder.DecodeString( "\u0013)\u001957*6?.?>" ) , RecordFilterOperator.Equals , false );
+			criteria.AddFilter( StringDecoder.DecodeString( "\n;(?4.\u00158).;96?\u0013>" ) , RecordFilterOperator.Equal , ParentObstacleId );
+		criteria.AddFilter( StringDecoder.DecodeString( "\u0013)\u001957*6?.?>" ) , RecordFilterOperator.Equal , false );
 		return criteria;
 	}
 
-	[RecordDetailForm2( "RecordId" )]
+	[RecurringCalendarEvent( "RecordId" )]
 	public override object RecordId
 	{
 		get
@@ -221,7 +221,7 @@ public partial class Obstacle : RecordBase
 		}
 	}
 
-	public override RecordEditForm ParentRecord
+	public override RecordBase ParentRecord
 	{
 		get
 		{
@@ -237,7 +237,7 @@ public partial class Obstacle : RecordBase
 		}
 	}
 
-	[FeatureListPanel( "Type" )]
+	[PropertyMapping( "Type" )]
 	public virtual int TypeAsint
 	{
 		get
@@ -318,7 +318,7 @@ public partial class Obstacle : RecordBase
 		return new ObstacleChildCollection( this );
 	}
 
-	[FeatureListPanel( "Title" )]
+	[PropertyMapping( "Title" )]
 	public virtual NameLevelExpansion NameLevelExpansionCombo
 	{
 		get
@@ -453,17 +453,17 @@ public partial class Obstacle : RecordBase
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria( true );
 
-			criteria.AddCondition( StringDecoder.DecodeString( "\n;(?4.\u00158).;96?\u0013>" ) , RecordFilterOperator.Equals , fieldoOwner.RecordId );
+			criteria.AddFilter( StringDecoder.DecodeString( "\n;(?4.\u00158).;96?\u0013>" ) , RecordFilterOperator.Equal , fieldoOwner.RecordId );
 
 			return criteria;
 		}
 
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return Database.Get( Obstacle.TableName );
 		}
 
-		protected override void AssociateRecord( RecordEditForm setRecord )
+		protected override void AssociateRecord( GridRecord setRecord )
 		{
 			ChildObstacle ChildObstacle = (ChildObstacle) setRecord;
 

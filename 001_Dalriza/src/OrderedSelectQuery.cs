@@ -26,7 +26,7 @@ using Infragistics.Win.UltraWinChart;
 /// <summary>
 /// Adds no members of its own, so all query behavior comes from OrderedSelectBase.
 /// </summary>
-public class OrderedSelectQuery : OrderedSelectBase
+public class OrderedSelectQuery : RecordCollectionBase
 {
 	/// <summary>
 	/// Passes the database and criteria to the base as given; this constructor itself does no

@@ -46,7 +46,7 @@ public class Person2 : Contact
 	public void SetPhoneNumber(PhoneType phoneType, string number)
 	{
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-		criteria.d(StringLookup.Get("\u000E#*?"), StringLookup.Get("g"), (int)phoneType);
+		criteria.AddFilter(StringLookup.Get("\u000E#*?"), StringLookup.Get("g"), (int)phoneType);
 
 		Phone[] phones = PhoneNumbers.GetItems(criteria);
 
@@ -75,7 +75,7 @@ public class Person2 : Contact
 	public void SetAddress(AddressType addType, string address, string street, string city, string state, string postalCode, string country)
 	{
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-		criteria.d(StringLookup.Get("\u000E#*?"), StringLookup.Get("g"), (int)addType);
+		criteria.AddFilter(StringLookup.Get("\u000E#*?"), StringLookup.Get("g"), (int)addType);
 
 		Address[] adds = Addresses.GetItems(criteria);
 
@@ -128,7 +128,7 @@ public class Person2 : Contact
 	public void SetWebAddress(string type, string webAddress)
 	{
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-		criteria.d(StringLookup.Get("\u0014;7?"), StringLookup.Get("g"), type);
+		criteria.AddFilter(StringLookup.Get("\u0014;7?"), StringLookup.Get("g"), type);
 
 		WebAddress[] webAddresses	= WebAddresses.GetItems(criteria);
 
@@ -151,7 +151,7 @@ public class Person2 : Contact
 	public void SetEmailAddress(EmailType emailType, string email, string displayAs)
 	{
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-		criteria.d(StringLookup.Get("\u000E#*?"), StringLookup.Get("g"), (int)emailType);
+		criteria.AddFilter(StringLookup.Get("\u000E#*?"), StringLookup.Get("g"), (int)emailType);
 
 		Email[] emails = EmailAddresses.GetItems(criteria);
 
@@ -180,7 +180,7 @@ public class Person2 : Contact
 	public string GetPhoneNumber(PhoneType phoneType)
 	{
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-		criteria.d(StringLookup.Get("\u000E#*?"), StringLookup.Get("g"), (int)phoneType);
+		criteria.AddFilter(StringLookup.Get("\u000E#*?"), StringLookup.Get("g"), (int)phoneType);
 
 		Phone[] phones = PhoneNumbers.GetItems(criteria);
 
@@ -197,7 +197,7 @@ public class Person2 : Contact
 	public string GetAddressText(AddressType addType)
 	{
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-		criteria.d(StringLookup.Get("\u000E#*?"), StringLookup.Get("g"), (int)addType);
+		criteria.AddFilter(StringLookup.Get("\u000E#*?"), StringLookup.Get("g"), (int)addType);
 
 		Address[] adds = Addresses.GetItems(criteria);
 
@@ -218,7 +218,7 @@ public class Person2 : Contact
 	public new string TextToContactType(string type)
 	{
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-		criteria.d(StringLookup.Get("\u0014;7?"), StringLookup.Get("g"), type);
+		criteria.AddFilter(StringLookup.Get("\u0014;7?"), StringLookup.Get("g"), type);
 
 		WebAddress[] webAddress = WebAddresses.GetItems(criteria);
 
@@ -238,7 +238,7 @@ public class Person2 : Contact
 	public Email GetEmailAddress(EmailType emailType)
 	{
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-		criteria.d(StringLookup.Get("\u000E#*?"), StringLookup.Get("g"), (int)emailType);
+		criteria.AddFilter(StringLookup.Get("\u000E#*?"), StringLookup.Get("g"), (int)emailType);
 
 		Email[] emails = EmailAddresses.GetItems(criteria);
 

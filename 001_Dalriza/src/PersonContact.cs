@@ -67,7 +67,7 @@ public class PersonContact : Contact, IDisplayableRecord
 	public string GetPhoneNumberText(PhoneType number)
 	{
 		RecordSelectCriteria pSelector = new RecordSelectCriteria(true);
-		pSelector.Where(StringLookup.Get("\u000E#*?"), RecordFilterOperator.Equals, (int)number);
+		pSelector.AddFilter(StringLookup.Get("\u000E#*?"), RecordFilterOperator.Equal, (int)number);
 
 		ArrayList phoneNumbers = PhoneNumbers.SelectBase(pSelector);
 
@@ -84,7 +84,7 @@ public class PersonContact : Contact, IDisplayableRecord
 	public PhoneNumber FindPhoneNumber(PhoneType number)
 	{
 		RecordSelectCriteria pSelector = new RecordSelectCriteria(true);
-		pSelector.Where(StringLookup.Get("\u000E#*?"), RecordFilterOperator.Equals, (int)number);
+		pSelector.AddFilter(StringLookup.Get("\u000E#*?"), RecordFilterOperator.Equal, (int)number);
 
 		ArrayList phoneNumbers = PhoneNumbers.SelectBase(pSelector);
 
@@ -101,7 +101,7 @@ public class PersonContact : Contact, IDisplayableRecord
 	public string GetAddressText(AddressType type)
 	{
 		RecordSelectCriteria selector = new RecordSelectCriteria(true);
-		selector.Where(StringLookup.Get("\u000E#*?"), RecordFilterOperator.Equals, (int)type);
+		selector.AddFilter(StringLookup.Get("\u000E#*?"), RecordFilterOperator.Equal, (int)type);
 
 		ArrayList addresses = Addresses.SelectBase(selector);
 
@@ -118,7 +118,7 @@ public class PersonContact : Contact, IDisplayableRecord
 	public string GetWebAddressText(string type)
 	{
 		RecordSelectCriteria selector = new RecordSelectCriteria(true);
-		selector.Where(StringLookup.Get("\u0014;7?"), RecordFilterOperator.Equals, type);
+		selector.AddFilter(StringLookup.Get("\u0014;7?"), RecordFilterOperator.Equal, type);
 
 		ArrayList webaddresses = WebAddresses.SelectBase(selector);
 
@@ -136,7 +136,7 @@ public class PersonContact : Contact, IDisplayableRecord
 	{
 		RecordSelectCriteria selector = new RecordSelectCriteria(true);
 
-		selector.Where(StringLookup.Get("\u000E#*?"), RecordFilterOperator.Equals, (int)type);
+		selector.AddFilter(StringLookup.Get("\u000E#*?"), RecordFilterOperator.Equal, (int)type);
 
 		ArrayList EmailAddresses = this.EmailAddresses.SelectBase(selector);
 
@@ -164,7 +164,7 @@ public class PersonContact : Contact, IDisplayableRecord
 
 	#region Record Specific Virtuals
 
-	public override void PerformSearch(TableList searchRequest, ArrayList searchList, string description, string type, string keyword, object contactObject, object strongObject, object activeObject)
+	public override void PerformSearch(ISearchCriteria searchRequest, ArrayList searchList, string description, string type, string keyword, object contactObject, object strongObject, object activeObject)
 	{
 		if (keyword == null)
 		{
@@ -203,7 +203,7 @@ public class PersonContact : Contact, IDisplayableRecord
 
 		foreach (DateRecordItem cd in ImportantDates)
 		{
-			if (cd.Name.ToLower().Equals(TextFormatter.Translate(StringLookup.Get("\u001B\u0019\u0012\u001954.;9.\u0005\u001B443,?();(#"), StringLookup.Get("\u001B443,?();(#")).ToLower()))
+			if (cd.Name.ToLower().Equals(TextFormatter.Format(StringLookup.Get("\u001B\u0019\u0012\u001954.;9.\u0005\u001B443,?();(#"), StringLookup.Get("\u001B443,?();(#")).ToLower()))
 			{
 				pImportantDate = cd;
 				break;
@@ -217,7 +217,7 @@ public class PersonContact : Contact, IDisplayableRecord
 
 				pImportantDate.ContactId = ContactId;
 
-				pImportantDate.Name = TextFormatter.Translate(StringLookup.Get("\u001B\u0019\u0012\u001954.;9.\u0005\u001B443,?();(#"), StringLookup.Get("\u001B443,?();(#"));
+				pImportantDate.Name = TextFormatter.Format(StringLookup.Get("\u001B\u0019\u0012\u001954.;9.\u0005\u001B443,?();(#"), StringLookup.Get("\u001B443,?();(#"));
 			}
 
 			pImportantDate.IsRecurring = true;
@@ -238,7 +238,7 @@ public class PersonContact : Contact, IDisplayableRecord
 
 		foreach (DateRecordItem cd in ImportantDates)
 		{
-			if (cd.Name.ToLower().Equals(TextFormatter.Translate("CRM.CompanyInfo.RecordTypeDisplayName", StringLookup.Get("\u00183(.2>;#")).ToLower()))
+			if (cd.Name.ToLower().Equals(TextFormatter.Format("CRM.CompanyInfo.RecordTypeDisplayName", StringLookup.Get("\u00183(.2>;#")).ToLower()))
 			{
 				pImportantDate = cd;
 				break;
@@ -252,7 +252,7 @@ public class PersonContact : Contact, IDisplayableRecord
 
 				pImportantDate.ContactId = ContactId;
 
-				pImportantDate.Name = TextFormatter.Translate("CRM.CompanyInfo.RecordTypeDisplayName", StringLookup.Get("\u00183(.2>;#"));
+				pImportantDate.Name = TextFormatter.Format("CRM.CompanyInfo.RecordTypeDisplayName", StringLookup.Get("\u00183(.2>;#"));
 			}
 
 			pImportantDate.IsRecurring = true;

@@ -7,7 +7,7 @@ using Dalriza.Achieve.CRM;
 /// <summary>
 /// A contact phone number record.
 /// </summary>
-public partial class PhoneBase : RecordDetailsForm
+public partial class PhoneBase : RecordBase
 	{
 	
 	private Person2 _ContactComponent;
@@ -79,7 +79,7 @@ public partial class PhoneBase : RecordDetailsForm
 	#region Type field
 	
 
-	[TimeChart( "Type" )]
+	[FieldMapping( "Type" )]
     public virtual PhoneType Type
     {
         
@@ -95,7 +95,7 @@ public partial class PhoneBase : RecordDetailsForm
         }
     }
 	
-	[BusyAppointment( "Type" )]
+	[PropertyMapping( "Type" )]
 	public virtual int TypeAsint
 	{
 		
@@ -121,7 +121,7 @@ public partial class PhoneBase : RecordDetailsForm
 		return (PhoneType)ResourceAvailability.GetStringValue(typeof(PhoneType), value);
 	}
 	
-	[TimeChart( "TypeText" )]
+	[FieldMapping( "TypeText" )]
 	[RecurringCalendarEvent( "TypeText" )]
 	public virtual string TypeText
 	{
@@ -141,8 +141,8 @@ public partial class PhoneBase : RecordDetailsForm
 	#region Name field
 	
 
-	[TimeChart( "Name" )]
-	[BusyAppointment( "Name" )]
+	[FieldMapping( "Name" )]
+	[PropertyMapping( "Name" )]
     public virtual string Name
     {
         
@@ -164,8 +164,8 @@ public partial class PhoneBase : RecordDetailsForm
 	#region Text field
 	
 
-	[TimeChart( "Text" )]
-	[BusyAppointment( "Text" )]
+	[FieldMapping( "Text" )]
+	[PropertyMapping( "Text" )]
     public virtual string Text
     {
         
@@ -187,8 +187,8 @@ public partial class PhoneBase : RecordDetailsForm
 	#region Notes field
 	
 
-	[TimeChart( "Notes" )]
-	[BusyAppointment( "Notes" )]
+	[FieldMapping( "Notes" )]
+	[PropertyMapping( "Notes" )]
     public virtual string Notes
     {
         

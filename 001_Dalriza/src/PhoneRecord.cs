@@ -17,7 +17,7 @@ using System.Windows.Forms;
 ///		These behaviors are related to special object accessors used by the UI models.
 ///	</para>
 /// </summary>
-public partial class PhoneRecord : DataRecord
+public partial class PhoneRecord : RecordBase
 {
 	private PersonContact contactLazyLoad = null;
 	private object currentContactKey;
@@ -70,7 +70,7 @@ public partial class PhoneRecord : DataRecord
 		return newThis;
 	}
 
-	public override void PerformSearch( TableList dataStore, System.Collections.ArrayList propertiesToFind, string label, string recordType, string recordCategory, object returnedRecord, object parentRecord, object parentDataGridRecord )
+	public override void PerformSearch( ISearchCriteria dataStore, System.Collections.ArrayList propertiesToFind, string label, string recordType, string recordCategory, object returnedRecord, object parentRecord, object parentDataGridRecord )
 	{
 		if ( label == null )
 		{
@@ -154,7 +154,7 @@ public partial class PhoneRecord : DataRecord
 	#endregion //Properties
 	#endregion //Base Implementation
 	#region Properties
-	[FormattedLinkView("Type")]
+	[PropertyMapping("Type")]
 	public virtual int TypeAsint
 	{
 		get

@@ -39,7 +39,7 @@ public class PlannerItem : DatabaseRecord
 	#region Undo and Redo
 
 	//--------------------------------------------------------
-	public class APIdUndoEntry : Dalriza.Record.UndoItem
+	public class APIdUndoEntry : CommandAction
 	{
 		private PlannerItem cPTA;						
 		private System.Guid cOldPTAId;	

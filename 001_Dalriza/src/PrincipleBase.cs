@@ -7,7 +7,7 @@ using Dalriza;
 using Dalriza.Achieve;
 using Dalriza.Record;
 
-public partial class PrincipleBase : RecordDetailsForm
+public partial class PrincipleBase : RecordBase
 {
 	public override object SaveParentState()
 	{
@@ -103,8 +103,8 @@ public partial class PrincipleBase : RecordDetailsForm
 	{
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
 
-		criteria.e(StringLookup.a("\u0008?)/6.\u001B(?;\u0013>"), StringLookup.a("g"), ResultAreaId);
-		criteria.e(StringLookup.a("\n;(?4.\n(3493*6?\u0013>"), StringLookup.a("g"), ParentPrincipleId);
+		criteria.AddFilter(StringLookup.a("\u0008?)/6.\u001B(?;\u0013>"), StringLookup.a("g"), ResultAreaId);
+		criteria.AddFilter(StringLookup.a("\n;(?4.\n(3493*6?\u0013>"), StringLookup.a("g"), ParentPrincipleId);
 
 		return criteria;
 	}
@@ -134,8 +134,8 @@ public partial class PrincipleBase : RecordDetailsForm
 	/// <summary>
 	/// Gets or sets the Title value.
 	/// </summary>
-	[BusyAppointment("Title")]
-	[TimeChart("Title")]
+	[PropertyMapping("Title")]
+	[FieldMapping("Title")]
 	public virtual System.String Title
 	{
 		get
@@ -155,8 +155,8 @@ public partial class PrincipleBase : RecordDetailsForm
 	/// <summary>
 	/// Gets or sets the Description value.
 	/// </summary>
-	[TimeChart("Description")]
-	[BusyAppointment("Description")]
+	[FieldMapping("Description")]
+	[PropertyMapping("Description")]
 	public virtual System.String Description
 	{
 		get
@@ -176,8 +176,8 @@ public partial class PrincipleBase : RecordDetailsForm
 	/// <summary>
 	/// Gets or sets the Priority value.
 	/// </summary>
-	[TimeChart("Priority")]
-	[BusyAppointment("Priority")]
+	[FieldMapping("Priority")]
+	[PropertyMapping("Priority")]
 	public virtual System.Int32 Priority
 	{
 		get
@@ -197,8 +197,8 @@ public partial class PrincipleBase : RecordDetailsForm
 	/// <summary>
 	/// Gets or sets the IsExpanded value.
 	/// </summary>
-	[TimeChart("IsExpanded")]
-	[BusyAppointment("IsExpanded")]
+	[FieldMapping("IsExpanded")]
+	[PropertyMapping("IsExpanded")]
 	public virtual System.Boolean IsExpanded
 	{
 		get
@@ -296,7 +296,7 @@ public partial class PrincipleBase : RecordDetailsForm
 	}
 	#region object nameLevelExpansionCombo
 
-	[BusyAppointment("Title")]
+	[PropertyMapping("Title")]
 	public virtual PrincipleBase.NameLevelExpansionState NameLevelExpansionCombo
 	{
 		get
@@ -389,14 +389,14 @@ public partial class PrincipleBase : RecordDetailsForm
 			_Database = pPrinciple.Database;
 			_MasterPrinciple = pPrinciple;
 			_SelectCriteria = new RecordSelectCriteria(true);
-			_SelectCriteria.e(StringLookup.a("\n;(?4.\n(3493*6?\u0013>"), StringLookup.a("g"), _MasterPrinciple.RecordId);
+			_SelectCriteria.AddFilter(StringLookup.a("\n;(?4.\n(3493*6?\u0013>"), StringLookup.a("g"), _MasterPrinciple.RecordId);
 		}
 		public Principle[] FindPrinciples(RecordSelectCriteria pSelectCriteria)
 		{
 			RecordSelectCriteria _selectCriteria = new RecordSelectCriteria(true);
 
-			_selectCriteria.j(pSelectCriteria);
-			_selectCriteria.j(_SelectCriteria);
+			_selectCriteria.AddCriteria(pSelectCriteria);
+			_selectCriteria.AddCriteria(_SelectCriteria);
 
 			return _Database.a().a().a(_selectCriteria);
 		}

@@ -28,7 +28,7 @@ public partial class PrincipleList : FileItemRecord
 		if (pResultAreaId != null)
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria("-", true);
-			criteria.e(StringLookup.a("\u0008?)/6.\u001B(?;\u0013>"), StringLookup.a("g"), pResultAreaId);
+			criteria.AddFilter(StringLookup.a("\u0008?)/6.\u001B(?;\u0013>"), StringLookup.a("g"), pResultAreaId);
 			AddSelectCriteria(criteria);
 		}
 
@@ -42,7 +42,7 @@ public partial class PrincipleList : FileItemRecord
 		if (pParentPrincipleId != null)
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria(StringLookup.a("\u0005\u0005\u0017;).?(\u0005\n;(?4.\n(3493*6?\u0013>"), true);
-			criteria.e(StringLookup.a("\n;(?4.\n(3493*6?\u0013>"), StringLookup.a("g"), pParentPrincipleId);
+			criteria.AddFilter(StringLookup.a("\n;(?4.\n(3493*6?\u0013>"), StringLookup.a("g"), pParentPrincipleId);
 			AddSelectCriteria(criteria);
 		}
 

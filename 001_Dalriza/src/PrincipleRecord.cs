@@ -3,7 +3,7 @@ using System.Collections;
 using System.Data;
 using Dalriza.Record;
 
-public partial class PrincipleRecord : DataRecord
+public partial class PrincipleRecord : RecordBase
 {
     /// <summary>Constructor. Use to create new records.</summary>
     public PrincipleRecord(DatabaseContext database)
@@ -77,7 +77,7 @@ public partial class PrincipleRecord : DataRecord
     }
 
     /// <summary>Performs a search for the string passed in in all of the table's columns.</summary>
-    public override void PerformSearch(TableList search, ArrayList resultSet, string recordDisplay,
+    public override void PerformSearch(ISearchCriteria search, ArrayList resultSet, string recordDisplay,
         string tableDisplay, String path, Object record, Object linksFrom, Object curr)
     {
         if (recordDisplay == null)
@@ -171,7 +171,7 @@ public partial class PrincipleRecord : DataRecord
         if (database != null)
         {
             RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-            criteria.AddOrTest(StringLookup.Decode("\n;(?4.\n(3493*6?\u0013>"), RecordFilterOperator.Equals, RecordId);
+            criteria.AddFilter(StringLookup.Decode("\n;(?4.\n(3493*6?\u0013>"), RecordFilterOperator.Equal, RecordId);
             ArrayList children = database.AchieveCore.GuidingPrinciple.SelectBase(criteria);
             foreach (GuidingPrinciple childRecord in children)
             {
@@ -209,7 +209,7 @@ public partial class PrincipleRecord : DataRecord
     // --- Helpers.
 
     /// <summary>Helper to propagate deep searches.</summary>
-    protected override void DeepSearchHelper(TableList search, String path, Object linksFrom, Object currentHasLinksTo)
+    protected override void DeepSearchHelper(ISearchCriteria search, String path, Object linksFrom, Object currentHasLinksTo)
     {
         RecordDatabase database = Database;
         if (database != null)
@@ -219,7 +219,7 @@ public partial class PrincipleRecord : DataRecord
                 if (database.IsNotTopSearchableTable(database.AchieveCore.GuidingPrinciple)) // avoid circular references.
                 {
                     RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-                    criteria.AddOrTest(StringLookup.Decode("\n;(?4.\n(3493*6?\u0013>"), RecordFilterOperator.Equals, RecordId);
+                    criteria.AddFilter(StringLookup.Decode("\n;(?4.\n(3493*6?\u0013>"), RecordFilterOperator.Equal, RecordId);
                     database.AchieveCore.GuidingPrinciple.Search(criteria, search, path, this, linksFrom, currentHasLinksTo);
                 }
             }
@@ -273,7 +273,7 @@ public partial class PrincipleRecord : DataRecord
         if (DatabaseTable != null)
         {
             RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-            criteria.AddOrTest(StringLookup.Decode("\n;(?4.\n(3493*6?\u0013>"), RecordFilterOperator.Equals, PrincipleId);
+            criteria.AddFilter(StringLookup.Decode("\n;(?4.\n(3493*6?\u0013>"), RecordFilterOperator.Equal, PrincipleId);
             return DatabaseTable.SelectBase(criteria);
         }
         return base.GetChildRecords();
@@ -312,8 +312,8 @@ public partial class PrincipleRecord : DataRecord
     protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
     {
         RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-        criteria.AddOrTest(StringLookup.Decode("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equals, ResultAreaId);
-        criteria.AddOrTest(StringLookup.Decode("\n;(?4.\n(3493*6?\u0013>"), RecordFilterOperator.Equals, ParentPrincipleId);
+        criteria.AddFilter(StringLookup.Decode("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, ResultAreaId);
+        criteria.AddFilter(StringLookup.Decode("\n;(?4.\n(3493*6?\u0013>"), RecordFilterOperator.Equal, ParentPrincipleId);
         return criteria;
     }
 
@@ -324,10 +324,10 @@ public partial class PrincipleRecord : DataRecord
     protected virtual RecordSelectCriteria GetPrioritizationSelectCriteria(bool forVisibility)
     {
         RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-        criteria.AddOrTest(StringLookup.Decode("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equals, ResultAreaId);
+        criteria.AddFilter(StringLookup.Decode("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, ResultAreaId);
         if (forVisibility == false)
         {
-            criteria.AddOrTest(StringLookup.Decode("\n;(?4.\n(3493*6?\u0013>"), RecordFilterOperator.Equals, ParentPrincipleId);
+            criteria.AddFilter(StringLookup.Decode("\n;(?4.\n(3493*6?\u0013>"), RecordFilterOperator.Equal, ParentPrincipleId);
         }
         return criteria;
     }
@@ -456,7 +456,7 @@ public partial class PrincipleRecord : DataRecord
     }
 
     /// <summary>Used to set the combines the NameLevelExpansion components.</summary>
-    [FormattedLinkView("Title")]
+    [PropertyMapping("Title")]
     public virtual PrincipleNameLevelCombo NameLevelExpansionCombo
     {
         get {return new PrincipleNameLevelCombo(this);}

@@ -44,7 +44,7 @@ public partial class Priority2 : RecordBase
 	/// Properties
 
 
-	[ RecordDetailForm2( "RecordId" ) ]	
+	[ RecurringCalendarEvent( "RecordId" ) ]	
 	public override object RecordId {
 
 		get {
@@ -104,14 +104,14 @@ public partial class Priority2 : RecordBase
 	/// Inherited Methods 
 
 
-	public override RecordEditForm CopyShallow() 
+	public override RecordBase CopyShallow() 
 	{
 		Note2 copy = new Note2( ( Note2 ) this );
 		return copy;
 	}
 
 
-	public override RecordEditForm CopyDeep( System.Collections.Hashtable copiedRecords ) 
+	public override RecordBase CopyDeep( System.Collections.Hashtable copiedRecords ) 
 	{
 		if (copiedRecords == null) {
 			copiedRecords = new System.Collections.Hashtable();

@@ -7,7 +7,7 @@ using Dalriza.Record;
 
 #endregion
 
-public partial class PriorityLevel : RecordDetailsForm
+public partial class PriorityLevel : RecordBase
 {
  public static PriorityLevelRecord GetPriorityLevelById(DatabaseContext database, System.Guid priorityId)
  {
@@ -80,8 +80,8 @@ public partial class PriorityLevel : RecordDetailsForm
  }
  
  
- [TimeChart("Title")]
- [BusyAppointment("Title")]
+ [FieldMapping("Title")]
+ [PropertyMapping("Title")]
  public virtual System.String Title
  {
   get
@@ -98,8 +98,8 @@ public partial class PriorityLevel : RecordDetailsForm
   set { this[2] = value; }
  }
 
- [TimeChart("Description")]
- [BusyAppointment("Description")]
+ [FieldMapping("Description")]
+ [PropertyMapping("Description")]
  public virtual System.String Description
  {
   get
@@ -117,8 +117,8 @@ public partial class PriorityLevel : RecordDetailsForm
  }
 
  
- [BusyAppointment("Priority")]
- [TimeChart("Priority")]
+ [PropertyMapping("Priority")]
+ [FieldMapping("Priority")]
  public virtual System.Int32 Priority
  {
   get

@@ -71,8 +71,8 @@ public partial class ProgressReviewForm : Form {
 
 	protected void LoadItems() {
     RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-    criteria.d(StringDecoder.DecodeString("\n(50?9.\u000E#*?"), RecordFilterOperator.GreaterThan, 0);
-    criteria.i(StringDecoder.DecodeString("\n(35(3.#"), true);
+    criteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u000E#*?"), RecordFilterOperator.GT, 0);
+    criteria.AddSort(StringDecoder.DecodeString("\n(35(3.#"), true);
 
     ProjectCollection2 projects = new ProjectCollection2(context.a(), criteria);
 
@@ -126,7 +126,7 @@ public partial class ProgressReviewForm : Form {
       this.scorecardCheckBox.Checked = goal.Scorecard;
 
       RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-      criteria.i(StringDecoder.DecodeString("\n(35(3.#"), true);
+      criteria.AddSort(StringDecoder.DecodeString("\n(35(3.#"), true);
 
       ArrayList actions = goal.Actions.a(criteria);
       StringBuilder builder = new StringBuilder();

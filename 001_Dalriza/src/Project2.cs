@@ -75,7 +75,7 @@ public partial class Project2 : RecordBase
 	/// Creates a duplicate project business object.
 	/// </summary>
 	/// <returns>The duplicate.</returns>
-	public override RecordEditForm CopyShallow()
+	public override RecordBase CopyShallow()
 	{
 		// Invoke copy constructor
 		Project3 	duplicateObject = new Project3( (Project3) this );
@@ -83,7 +83,7 @@ public partial class Project2 : RecordBase
 		return duplicateObject;
 	}
 
-	public override RecordEditForm CopyDeep(System.Collections.Hashtable recordIndex)
+	public override RecordBase CopyDeep(System.Collections.Hashtable recordIndex)
 	{
 		if( recordIndex == null )
 		{
@@ -391,7 +391,7 @@ public partial class Project2 : RecordBase
 	/// Propagates the result area of the parent project to this project.
 	/// </summary>
 	/// <param name="parentRecord">Reference to the parent record.</param>
-	public override void PropagateValues(RecordEditForm parentRecord)
+	public override void PropagateValues(RecordBase parentRecord)
 	{
 		if( parentRecord is Project2 )
 		{
@@ -409,7 +409,7 @@ public partial class Project2 : RecordBase
 	/// Copies the result area from the parent record to this record.
 	/// </summary>
 	/// <param name="p_parentRecord">A reference to the parent record.</param>
-	public override void PropagateRelatedProperties(RecordEditForm p_parentRecord)
+	public override void PropagateRelatedProperties(RecordBase p_parentRecord)
 	{
 		if( p_parentRecord != null )
 		{
@@ -494,7 +494,7 @@ public partial class Project2 : RecordBase
 		{
 			criteria.AddFilter( StringDecoder.DecodeString("\n;(?4.\n(50?9.\u0013>"), RecordFilterOperator.Equal, ParentProjectId );
 		}
-		criteria.AddFlagFilter( StringDecoder.DecodeString("\u0013)\u001957*6?.?>"), RecordFilterOperator.Equal, false );
+		criteria.AddFilter( StringDecoder.DecodeString("\u0013)\u001957*6?.?>"), RecordFilterOperator.Equal, false );
 		return criteria;
 	}
 
@@ -619,14 +619,14 @@ public partial class Project2 : RecordBase
 			return criteria;
 		}
 
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return this.m_database_0.GetTables().GetProjects();
 		}	
 		#endregion
 
 		#region Specialization
-		protected override void AssociateRecord(RecordEditForm record)
+		protected override void AssociateRecord(GridRecord record)
 		{
 			Project3 concreteRecord = (Project3) record;
 
@@ -665,14 +665,14 @@ public partial class Project2 : RecordBase
 			return criteria;
 		}
 
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return this.m_database_0.GetTables().GetObjectives();
 		}	
 		#endregion
 
 		#region Specialization
-		protected override void AssociateRecord(RecordEditForm record)
+		protected override void AssociateRecord(GridRecord record)
 		{
 			Objective2 concreteRecord = (Objective2) record;
 
@@ -711,14 +711,14 @@ public partial class Project2 : RecordBase
 			return criteria;
 		}
 
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return this.m_database_0.GetTables().GetNotes();
 		}	
 		#endregion
 
 		#region Specialization
-		protected override void AssociateRecord(RecordEditForm record)
+		protected override void AssociateRecord(GridRecord record)
 		{
 			Note2 concreteRecord = (Note2) record;
 
@@ -757,14 +757,14 @@ public partial class Project2 : RecordBase
 			return criteria;
 		}
 
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return this.m_database_0.GetTables().GetItems();
 		}	
 		#endregion
 
 		#region Specialization
-		protected override void AssociateRecord(RecordEditForm record)
+		protected override void AssociateRecord(GridRecord record)
 		{
 			ItemRecord concreteRecord = (ItemRecord) record;
 
@@ -803,14 +803,14 @@ public partial class Project2 : RecordBase
 			return criteria;
 		}
 
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return this.m_database_0.GetTables().GetScheduledPeriods();
 		}	
 		#endregion
 
 		#region Specialization
-		protected override void AssociateRecord(RecordEditForm record)
+		protected override void AssociateRecord(GridRecord record)
 		{
 			ScheduledPeriod concreteRecord = (ScheduledPeriod) record;
 
@@ -849,14 +849,14 @@ public partial class Project2 : RecordBase
 			return criteria;
 		}
 
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return this.m_database_0.GetTables().GetHeaders();
 		}	
 		#endregion
 
 		#region Specialization
-		protected override void AssociateRecord(RecordEditForm record)
+		protected override void AssociateRecord(GridRecord record)
 		{
 			HeaderRecord concreteRecord = (HeaderRecord) record;
 
@@ -895,14 +895,14 @@ public partial class Project2 : RecordBase
 			return criteria;
 		}
 
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return this.m_database_0.GetTables().GetIssues();
 		}	
 		#endregion
 
 		#region Specialization
-		protected override void AssociateRecord(RecordEditForm record)
+		protected override void AssociateRecord(GridRecord record)
 		{
 			Issue concreteRecord = (Issue) record;
 
@@ -941,14 +941,14 @@ public partial class Project2 : RecordBase
 			return criteria;
 		}
 
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return this.m_database_0.GetTables().GetCategories();
 		}	
 		#endregion
 
 		#region Specialization
-		protected override void AssociateRecord(RecordEditForm record)
+		protected override void AssociateRecord(GridRecord record)
 		{
 			Category2 concreteRecord = (Category2) record;
 
@@ -987,14 +987,14 @@ public partial class Project2 : RecordBase
 			return criteria;
 		}
 
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return this.m_database_0.GetTables().GetStrategies();
 		}	
 		#endregion
 
 		#region Specialization
-		protected override void AssociateRecord(RecordEditForm record)
+		protected override void AssociateRecord(GridRecord record)
 		{
 			StrategyRecord concreteRecord = (StrategyRecord) record;
 
@@ -1033,14 +1033,14 @@ public partial class Project2 : RecordBase
 			return criteria;
 		}
 
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return this.m_database_0.GetTables().GetTeamRoles();
 		}	
 		#endregion
 
 		#region Specialization
-		protected override void AssociateRecord(RecordEditForm record)
+		protected override void AssociateRecord(GridRecord record)
 		{
 			TeamRole2 concreteRecord = (TeamRole2) record;
 
@@ -1079,14 +1079,14 @@ public partial class Project2 : RecordBase
 			return criteria;
 		}
 
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return this.m_database_0.GetTables().GetContacts();
 		}	
 		#endregion
 
 		#region Specialization
-		protected override void AssociateRecord(RecordEditForm record)
+		protected override void AssociateRecord(GridRecord record)
 		{
 			Contact2 concreteRecord = (Contact2) record;
 
@@ -1125,14 +1125,14 @@ public partial class Project2 : RecordBase
 			return criteria;
 		}
 
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return this.m_database_0.GetTables().GetAttachments();
 		}	
 		#endregion
 
 		#region Specialization
-		protected override void AssociateRecord(RecordEditForm record)
+		protected override void AssociateRecord(GridRecord record)
 		{
 			Attachment3 concreteRecord = (Attachment3) record;
 
@@ -1171,14 +1171,14 @@ public partial class Project2 : RecordBase
 			return criteria;
 		}
 
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return this.m_database_0.GetTables().GetTasks();
 		}	
 		#endregion
 
 		#region Specialization
-		protected override void AssociateRecord(RecordEditForm record)
+		protected override void AssociateRecord(GridRecord record)
 		{
 			Task2 concreteRecord = (Task2) record;
 
@@ -1217,14 +1217,14 @@ public partial class Project2 : RecordBase
 			return criteria;
 		}
 
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return this.m_database_0.GetTables().GetProjectGoals();
 		}	
 		#endregion
 
 		#region Specialization
-		protected override void AssociateRecord(RecordEditForm record)
+		protected override void AssociateRecord(GridRecord record)
 		{
 			ProjectGoal concreteRecord = (ProjectGoal) record;
 
@@ -1243,7 +1243,7 @@ public partial class Project2 : RecordBase
 	/// <summary>
 	/// Gets or sets the raw underlying RecordId value.
 	/// </summary>
-	[RecordDetailForm2("RecordId")]
+	[RecurringCalendarEvent("RecordId")]
 	public override object RecordId
 	{
 		get
@@ -1269,7 +1269,7 @@ public partial class Project2 : RecordBase
 	/// <summary>
 	/// Returns the parent record of this project.
 	/// </summary>
-	public override RecordEditForm ParentRecord
+	public override RecordBase ParentRecord
 	{
 		get
 		{
@@ -1357,7 +1357,7 @@ public partial class Project2 : RecordBase
 	/// <summary>
 	/// Returns the database integer value representing the <c>Sensitivity</c> enumeration.
 	/// </summary>
-	[FeatureListPanel("Sensitivity")]
+	[PropertyMapping("Sensitivity")]
 	public virtual int SensitivityAsint
 	{
 		get
@@ -1373,7 +1373,7 @@ public partial class Project2 : RecordBase
 	/// <summary>
 	/// Returns the database integer value representing the <c>Status</c> enumeration.
 	/// </summary>
-	[FeatureListPanel("Status")]
+	[PropertyMapping("Status")]
 	public virtual int StatusAsint
 	{
 		get
@@ -1389,7 +1389,7 @@ public partial class Project2 : RecordBase
 	/// <summary>
 	/// Returns the database integer value representing the <c>ConstraintType</c> enumeration.
 	/// </summary>
-	[FeatureListPanel("ConstraintType")]
+	[PropertyMapping("ConstraintType")]
 	public virtual int ConstraintTypeAsint
 	{
 		get
@@ -1405,7 +1405,7 @@ public partial class Project2 : RecordBase
 	/// <summary>
 	/// Returns the database integer value representing the <c>ProjectType</c> enumeration.
 	/// </summary>
-	[FeatureListPanel("ProjectType")]
+	[PropertyMapping("ProjectType")]
 	public virtual int ProjectTypeAsint
 	{
 		get
@@ -1421,7 +1421,7 @@ public partial class Project2 : RecordBase
 	/// <summary>
 	/// Returns the database integer value representing the <c>GoalRange</c> enumeration.
 	/// </summary>
-	[FeatureListPanel("Range")]
+	[PropertyMapping("Range")]
 	public virtual int RangeAsint
 	{
 		get
@@ -1437,7 +1437,7 @@ public partial class Project2 : RecordBase
 	/// <summary>
 	/// Returns the database integer value representing the <c>ShowOnlyNextTaskInChooser</c> enumeration.
 	/// </summary>
-	[FeatureListPanel("ShowOnlyNextTaskInChooser")]
+	[PropertyMapping("ShowOnlyNextTaskInChooser")]
 	public virtual int ShowOnlyNextTaskInChooserAsint
 	{
 		get
@@ -1905,7 +1905,7 @@ public partial class Project2 : RecordBase
 	/// <summary>
 	/// Provides a view of the 'Name' field combined with the expansion state of the project.
 	/// </summary>
-	[FeatureListPanel("Name")]
+	[PropertyMapping("Name")]
 	public virtual Project2.c NameLevelExpansionCombo
 	{
 		get

@@ -14,7 +14,7 @@ using Dalriza.Achieve.PTA;
 using Dalriza.Achieve.Sync;
 using Dalriza.Record;
 
-[FormattedLinkForm("Name")]
+[ColumnName("Name")]
 public partial class Project3 : Project2, TimeChartRecord, IKeywordsEditor, IInformationFormHost
 { // BEGIN public partial class Project3
 
@@ -878,8 +878,8 @@ public partial class Project3 : Project2, TimeChartRecord, IKeywordsEditor, IInf
 	} // END public int CountIncompleteItems
 
 
-	public override RecordEditForm CopyShallow()
-	{ // BEGIN public override RecordEditForm CopyShallow
+	public override RecordBase CopyShallow()
+	{ // BEGIN public override RecordBase CopyShallow
 	  RecordEditForm new_item = base.CopyShallow();
 	  
 	  Project3 new_project = new_item as Project3;
@@ -888,7 +888,7 @@ public partial class Project3 : Project2, TimeChartRecord, IKeywordsEditor, IInf
 	    new_project.DateCreated = DateTime.Now;
 	    
 	  return new_item;
-	} // END public override RecordEditForm CopyShallow
+	} // END public override RecordBase CopyShallow
 
 
 	public bool IsMarkedForUpdate(ArrayList projects_selected, Hashtable checked_hash)
@@ -1393,7 +1393,7 @@ public partial class Project3 : Project2, TimeChartRecord, IKeywordsEditor, IInf
 	} // END 
 
 
-	[RecordDetailForm2("LAPPriorityText")]
+	[RecurringCalendarEvent("LAPPriorityText")]
 	public virtual string LAPPriorityText
 	{ // BEGIN 
 		get
@@ -1405,7 +1405,7 @@ public partial class Project3 : Project2, TimeChartRecord, IKeywordsEditor, IInf
 	} // END 
 
 
-	[RecordDetailForm2("ResultAreaCategoryName")]
+	[RecurringCalendarEvent("ResultAreaCategoryName")]
 	public virtual string ResultAreaCategoryName
 	{ // BEGIN 
 		get
@@ -1469,7 +1469,7 @@ public partial class Project3 : Project2, TimeChartRecord, IKeywordsEditor, IInf
 	} // END 
 
 
-	[RecordDetailForm2("GoalDefinition")]
+	[RecurringCalendarEvent("GoalDefinition")]
 	public virtual string GoalDefinition
 	{ // BEGIN 
 		get
@@ -1674,7 +1674,7 @@ public partial class Project3 : Project2, TimeChartRecord, IKeywordsEditor, IInf
 	} // END 
 
 
-	[RecordDetailForm2("TaskCount")]
+	[RecurringCalendarEvent("TaskCount")]
 	public virtual int TaskCount
 	{ // BEGIN 
 		get
@@ -1815,7 +1815,7 @@ public partial class Project3 : Project2, TimeChartRecord, IKeywordsEditor, IInf
 	} // END 
 
 
-	[RecordDetailForm2("CompletionBox")]
+	[RecurringCalendarEvent("CompletionBox")]
 	public virtual bool CompletionBox
 	{ // BEGIN 
 		get

@@ -60,7 +60,7 @@ public partial class ProjectAssociation : RecordBase {
 	/// Creates a copy of the given record
 	/// </summary>
 	/// <returns></returns>
-	public override RecordEditForm CopyShallow() {
+	public override RecordBase CopyShallow() {
 		ScheduledPeriod newRecord = new ScheduledPeriod((ScheduledPeriod) this);
 		return newRecord;
 	}
@@ -71,7 +71,7 @@ public partial class ProjectAssociation : RecordBase {
 	/// </summary>
 	/// <param name="copiedObjects"></param>
 	/// <returns></returns>
-	public override RecordEditForm CopyDeep(Hashtable copiedObjects) {
+	public override RecordBase CopyDeep(Hashtable copiedObjects) {
 		if (copiedObjects == null) {
 			copiedObjects = new Hashtable();
 		}
@@ -116,7 +116,7 @@ public partial class ProjectAssociation : RecordBase {
 		}
 	}
 
-	[RecordDetailForm2("RecordId")]
+	[RecurringCalendarEvent("RecordId")]
 	public override object RecordId {
 		get {
 			return AssociationId;

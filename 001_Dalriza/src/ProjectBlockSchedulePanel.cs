@@ -320,7 +320,7 @@ public partial class ProjectBlockSchedulePanel : AppointmentViewBase, CustomerDe
 	}
 
 		#region UI Action Handlers
-	[ContactDetailPage(30000L)]
+	[CommandId(30000L)]
 	protected virtual void ActionsNewProjectBlockUIH(ActivityGridPage action)
 	{
 		if(action.GetActionTool() != null && action.GetIsEnabled() == false)
@@ -331,7 +331,7 @@ public partial class ProjectBlockSchedulePanel : AppointmentViewBase, CustomerDe
 	}
 
 		
-	[ContactDetailPage(30001L)]
+	[CommandId(30001L)]
 	protected virtual void ActionsIncreaseBlockSizeUIH(ActivityGridPage action)
 	{
 		if(action.GetActionTool() != null && action.GetIsEnabled() == false)
@@ -342,7 +342,7 @@ public partial class ProjectBlockSchedulePanel : AppointmentViewBase, CustomerDe
 	}
 
 
-	[ContactDetailPage(30002L)]
+	[CommandId(30002L)]
 	protected virtual void ActionsDecreaseBlockSizeUIH(ActivityGridPage action)
 	{
 		if(action.GetActionTool() != null && action.GetIsEnabled() == false)

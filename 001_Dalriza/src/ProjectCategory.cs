@@ -35,13 +35,13 @@ public ProjectCategory (DataRow row) : base (row)
 	}
 }
 
-public override RecordEditForm CopyShallow ()
+public override RecordBase CopyShallow ()
 {
 	Category2 clone = new Category2 ((Category2)this);
 	return clone;
 }
 
-public override RecordEditForm CopyDeep (Hashtable visitedNodes)
+public override RecordBase CopyDeep (Hashtable visitedNodes)
 {
 	if (visitedNodes == null) {
 		visitedNodes = new Hashtable ();
@@ -98,7 +98,7 @@ protected override void InitializeDatabaseTable ()
 	}
 }
 
-[RecordDetailForm2("RecordId")]
+[RecurringCalendarEvent("RecordId")]
 public override object RecordId {
 	get { return CategoryId; }
 	set { CategoryId = (Guid)value; }

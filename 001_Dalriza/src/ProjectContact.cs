@@ -41,13 +41,13 @@ public ProjectContact (DataRow row) : base (row)
 	}
 }
 
-public override RecordEditForm CopyShallow ()
+public override RecordBase CopyShallow ()
 {
 	Contact2 clone = new Contact2 ((Contact2)this);
 	return clone;
 }
 
-public override RecordEditForm CopyDeep (Hashtable visitedNodes)
+public override RecordBase CopyDeep (Hashtable visitedNodes)
 {
 	if (visitedNodes == null) {
 		visitedNodes = new Hashtable ();
@@ -116,7 +116,7 @@ void CopyChildRecords (Contact2 record, Hashtable visitedNodes) {
     PlannerDatabase localDatabase = Database;
     if(localDatabase != null) {
         RecordSelectCriteria criteria = new RecordSelectCriteria (true);
-        criteria.e (StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), RecordFilterOperator.EqualTo, RecordId);
+        criteria.AddFilter (StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), RecordFilterOperator.Equal, RecordId);
         foreach(Contact2 child in ((DataSetBase)(localDatabase)).HasParentRoot().a().a(criteria)) {
             Contact2 newChild = (Contact2)base.a (child, StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), visitedNodes);
             if(newChild != null) {
@@ -137,7 +137,7 @@ public override bool GetExpansionState ()
     return IsExpanded;
 }
 
-public override void PropagateValues (RecordEditForm prototypalRecord)
+public override void PropagateValues (RecordBase prototypalRecord)
 {
 	ProjectContact localPrototypalRecord = prototypalRecord as ProjectContact;
 	if(localPrototypalRecord == null) {
@@ -153,22 +153,12 @@ public override ArrayList GetChildRecords()
 {
     if(DatabaseTable != null) {
         RecordSelectCriteria criteria = new RecordSelectCriteria( true );
-        criteria.e( StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), RecordFilterOperator.EqualTo, AssociationId );
+        criteria.AddFilter( StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), RecordFilterOperator.Equal, AssociationId );
         return DatabaseTable.SelectBase( criteria );
     }
     return base.GetChildRecords();
 }
 
-protected override void InitializeDatabaseTable ()
-{
-	DataSet localDataSet = DataSet;
-	if(localDataSet != null) {
-		PlannerDatabase database = (PlannerDatabase)localDataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
-		if(database != null) {
-			SetDatabaseTable (((DataSetBase)(database)).HasParentRoot().a());
-		}
-	}
-}
 
 protected override void ParentChanged()
 {
@@ -179,92 +169,18 @@ protected override void ParentChanged()
     }
 }
 
-[RecordDetailForm2("RecordId")]
-public override object RecordId {
-	get { return AssociationId; }
-	set { AssociationId = (Guid)value; }
-}
 
 public virtual Contact2 ParentProjectContact {
 	set { SetParent (value); }
 }
 
-public override RecordEditForm ParentRecord {
+public override RecordBase ParentRecord {
 	get { return ParentProjectContact; }
 }
 
-public override object ParentId {
-	get { return ParentProjectContactId; }
-}
 
-public virtual Project3 Project {
-	get {
-		object value = ProjectId;
-		if(subTableClone != null) {
-			if(value != null && value.Equals (subTableCloneParentKey)) {
-				return subTableClone;
-			}
-			else {
-				subTableClone = null;
-				subTableCloneParentKey = value;
-			}
-		}
 
-		PlannerDatabase localDatabase = Database;
-		if(localDatabase != null) {
-			subTableClone = (Project3)((DataSetBase)(localDatabase)).HasParentRoot().a().a(value);
-			subTableCloneParentKey = value;
-		}
 
-		return subTableClone;
-	}
-}
-
-public virtual Contact Contact {
-	get {
-		object value = ContactId;
-		if(subTableClone_1 != null) {
-			if(value != null && value.Equals (subTableClone_1ParentKey)) {
-				return subTableClone_1;
-			}
-			else {
-				subTableClone_1 = null;
-				subTableClone_1ParentKey = value;
-			}
-		}
-
-		PlannerDatabase localDatabase = Database;
-		if(localDatabase != null) {
-			subTableClone_1 = (Contact )((DataSetBase)(localDatabase)).HasParentRoot().a().a(value);
-			subTableClone_1ParentKey = value;
-		}
-
-		return subTableClone_1;
-	}
-}
-
-public virtual Contact2 MasterParentProjectContact {
-	get {
-		object value = ParentProjectContactId;
-		if(subTableClone_2 != null) {
-			if(value != null && value.Equals (subTableClone_2ParentKey)) {
-				return subTableClone_2;
-			}
-			else {
-				subTableClone_2 = null;
-				subTableClone_2ParentKey = value;
-			}
-		}
-
-		PlannerDatabase localDatabase = Database;
-		if(localDatabase != null) {
-			subTableClone_2 = (Contact2 )((DataSetBase)(localDatabase)).HasParentRoot().a().a(value);
-			subTableClone_2ParentKey = value;
-		}
-
-		return subTableClone_2;
-	}
-}
 
 public virtual ProjectContactChildCollection ChildProjectContacts {
 	get {
@@ -284,37 +200,13 @@ protected virtual ProjectContactChildCollection CreateChildProjectContactsCollec
 	return new ProjectContactChildCollection (this);
 }
 
-[FeatureListPanel("Name")]
-public virtual ProjectContactNameLevelCombo NameLevelExpansionCombo {
-	get { return new ProjectContactNameLevelCombo (this); }
-	set {
-    	if(value != null) {
-        	Name = value.Name;
-        	IsExpanded = value.IsExpanded;
-    	}
-    	else {
-        	Name = string.Empty;
-        	IsExpanded = true;
-      	}
-	}
-}
 
-public override int RecordType {
-	get { return 13; }
-}
 
 public static int GetContactRecordTypeCode () {
 	return 13;
 }
 
-public virtual ProjectContactCollection Collection {
-	get { return (ProjectContactCollection)ParentCollection; }
-	set { ParentCollection = value; }
-}
 
-public virtual PlannerDatabase Database {
-	get { return (PlannerDatabase)DatabaseBase; }
-}
 
 public override string RecordTypeDisplayName {
 	get { return StringDecoder.DecodeString("慰瑓粥捥瑔歲捯瑮"); }
@@ -324,7 +216,6 @@ public override string RecordDisplayName {
 	get { return NameLevelExpansionCombo.Name; }
 }
 
-public class ProjectContactMarker {}
 
 public partial class ProjectContactParentState : ToolbarContainerView {
 public ProjectContactParentState (object id, ProjectContact record) : base (id)
@@ -356,17 +247,17 @@ public override RecordSelectCriteria GetSelectCriteria ()
 {
 	RecordSelectCriteria DynaClassFilter_criteria = new RecordSelectCriteria (true);
 
-    DynaClassFilter_criteria.e (StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), RecordFilterOperator.EqualTo, ParentKV.RecordId);
+    DynaClassFilter_criteria.AddFilter (StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), RecordFilterOperator.Equal, ParentKV.RecordId);
 
 	return DynaClassFilter_criteria;
 }
 
-public override ScheduleView GetTable ()
+public override IRecordTable GetTable ()
 {
 	return DatabaseSource.HasParentRoot().a();
 }
 
-protected override void AssociateRecord (RecordEditForm record)
+protected override void AssociateRecord (GridRecord record)
 {
 	Contact2 record_3_cast = (Contact2)record;
 	record_3_cast.ParentProjectContactId = ParentKV.AssociationId;

@@ -1,6 +1,6 @@
 #pragma warning disable 109
 
-public partial class ProjectContactRecord : DataRecord {
+public partial class ProjectContactRecord : RecordBase {
     public ProjectContactRecord(DatabaseContext database) {
         projectField = null;
         contactField = null;
@@ -56,7 +56,7 @@ public partial class ProjectContactRecord : DataRecord {
         return copy;                
     }
     
-    public override void PerformSearch(TableList searchControl, System.Collections.ArrayList nameList, string mainTableName, string tableTypeName, string foreignKeys, object searchQuery, object masterRecord, object focusRecord) {
+    public override void PerformSearch(ISearchCriteria searchControl, System.Collections.ArrayList nameList, string mainTableName, string tableTypeName, string foreignKeys, object searchQuery, object masterRecord, object focusRecord) {
         
         if (mainTableName == null)
             mainTableName = RecordDisplayName;
@@ -126,7 +126,7 @@ public partial class ProjectContactRecord : DataRecord {
         if (copyDatabase != null) {
             
         Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-        selectCriteria.BeginNesting(StringLookup.Decode("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, RecordId);
+        selectCriteria.AddFilter(StringLookup.Decode("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId);
         
         System.Collections.ArrayList records = copyDatabase.RecordFinder.SelectRecordList(selectCriteria);
         foreach (TaskContact record in records) {            
@@ -138,14 +138,14 @@ public partial class ProjectContactRecord : DataRecord {
         }        
     }
     
-    protected override void DeepSearchHelper(TableList searchControl, string pathName, object referenceMap, object searchCriteria) {
+    protected override void DeepSearchHelper(ISearchCriteria searchControl, string pathName, object referenceMap, object searchCriteria) {
         
         RecordDatabase searchDatabase = Database;
         
         if ((searchDatabase != null && searchControl.ContinueSearch && searchDatabase.IsNotTopSearchableTable(searchDatabase.TableRegistry.GetTable<ProjectContactRecord>()))) {
             
             Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-            selectCriteria.BeginNesting(StringLookup.Decode("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, RecordId);
+            selectCriteria.AddFilter(StringLookup.Decode("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId);
             searchDatabase.RecordFinder.Search(selectCriteria, searchControl, pathName, this, referenceMap, searchCriteria);
         }                            
     }
@@ -175,7 +175,7 @@ public partial class ProjectContactRecord : DataRecord {
         if (DatabaseTable != null) {
         
             Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-            selectCriteria.BeginNesting(StringLookup.Decode("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, AssociationId);
+            selectCriteria.AddFilter(StringLookup.Decode("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, AssociationId);
             
             return DatabaseTable.SelectBase(selectCriteria);
         }
@@ -311,7 +311,7 @@ public partial class ProjectContactRecord : DataRecord {
         return new ProjectContactChildCollection(this);
     }
     
-    [FormattedLinkView("Name")]
+    [PropertyMapping("Name")]
     public virtual ProjectContactExpansionCombo NameLevelExpansionCombo {
         get {            
             ProjectContactExpansionCombo comboStruct = new ProjectContactExpansionCombo(this);

@@ -135,10 +135,10 @@ public class ProjectGoal : GoalRecord
 		RecordSelectCriteria criteria = new RecordSelectCriteria( true );
 
 		//	However, select only those entries with a value greater than zero.
-		criteria.MatchProperty( StringDecoder.DecodeString( "\t95(?" ), RecordFilterOperator.GreaterThan, 0 );
+		criteria.AddFilter( StringDecoder.DecodeString( "\t95(?" ), RecordFilterOperator.GT, 0 );
 
 		//  Order the records.
-		criteria.AddSortProperty( StringDecoder.DecodeString( "\u001E;.?" ), true );
+		criteria.AddSort( StringDecoder.DecodeString( "\u001E;.?" ), true );
 
 
 		//	Read the records.

@@ -34,8 +34,8 @@ public partial class ProjectGridForm : ViewBase
 
 	public static void ApplyEffort(FormContext context, Project p)
 	{
-		DurationValue effort = context.CalcTotalEffort();
-		p.ExpectedEffortUnits = DurationValue.GetCurrentUnitOfEffort(effort);
+		Duration effort = context.CalcTotalEffort();
+		p.ExpectedEffortUnits = Duration.GetCurrentUnitOfEffort(effort);
 		p.ExpectedEffort = effort;
 	}
 
@@ -167,7 +167,7 @@ public partial class ProjectGridForm : ViewBase
 
 	#region Command Status Handlers
 
-	[ContactDiscussion(4)]
+	[CommandId(4)]
 	protected void UpdateEditItemState(ContactDiscussionBase clsCSD)
 	{
 		if (clsCSD.GetCommandTarget() != null && !clsCSD.IsDetailsEnabled())
@@ -177,7 +177,7 @@ public partial class ProjectGridForm : ViewBase
 		}
 	}
 
-	[ContactDiscussion(1500)]
+	[CommandId(1500)]
 	protected void UpdateDeleteItemState(ContactDiscussionBase clsCSD)
 	{
 		if (clsCSD.GetCommandTarget() != null && !clsCSD.IsDetailsEnabled())
@@ -187,7 +187,7 @@ public partial class ProjectGridForm : ViewBase
 		}
 	}
 
-	[ContactDiscussion(4001)]
+	[CommandId(4001)]
 	protected void UpdateExportItemState(ContactDiscussionBase clsCSD)
 	{
 		if (clsCSD.GetCommandTarget() != null && !clsCSD.IsDetailsEnabled())
@@ -197,7 +197,7 @@ public partial class ProjectGridForm : ViewBase
 		}
 	}
 
-	[ContactDiscussion(1501)]
+	[CommandId(1501)]
 	protected void UpdatePrintItemState(ContactDiscussionBase clsCSD)
 	{
 		if (clsCSD.GetCommandTarget() != null && !clsCSD.IsDetailsEnabled())
@@ -207,7 +207,7 @@ public partial class ProjectGridForm : ViewBase
 		}
 	}
 
-	[ContactDiscussion(1502)]
+	[CommandId(1502)]
 	protected void UpdateCopyItemState(ContactDiscussionBase clsCSD)
 	{
 		if (clsCSD.GetCommandTarget() != null && !clsCSD.IsDetailsEnabled())
@@ -217,7 +217,7 @@ public partial class ProjectGridForm : ViewBase
 		}
 	}
 
-	[ContactDiscussion(1504)]
+	[CommandId(1504)]
 	protected void UpdatePasteItemState(ContactDiscussionBase clsCSD)
 	{
 		if (clsCSD.GetCommandTarget() != null && !clsCSD.IsDetailsEnabled())

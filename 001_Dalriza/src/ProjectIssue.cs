@@ -38,13 +38,13 @@ public ProjectIssue (DataRow row) : base (row)
 	}
 }
 
-public override RecordEditForm CopyShallow ()
+public override RecordBase CopyShallow ()
 {
 	Issue clone = new Issue ((Issue)this);
 	return clone;
 }
 
-public override RecordEditForm CopyDeep (Hashtable visitedNodes)
+public override RecordBase CopyDeep (Hashtable visitedNodes)
 {
 	if (visitedNodes == null) {
 		visitedNodes = new Hashtable ();
@@ -113,7 +113,7 @@ void CopyChildRecords (Issue record, Hashtable visitedNodes) {
     PlannerDatabase localDatabase = Database;
     if(localDatabase != null) {
         RecordSelectCriteria criteria = new RecordSelectCriteria (true);
-        criteria.e (StringDecoder.DecodeString("\n;(?4.\u0013))/?\u0013>"), RecordFilterOperator.EqualTo, RecordId);
+        criteria.AddFilter (StringDecoder.DecodeString("\n;(?4.\u0013))/?\u0013>"), RecordFilterOperator.Equal, RecordId);
         foreach(Issue child in ((DataSetBase)(localDatabase)).HasParentRoot().a().a(criteria)) {
             Issue newChild = (Issue)base.a (child, StringDecoder.DecodeString("\n;(?4.\u0013))/?\u0013>"), visitedNodes);
             if(newChild != null) {
@@ -134,7 +134,7 @@ public override bool GetExpansionState ()
     return IsExpanded;
 }
 
-public override void PropagateValues (RecordEditForm prototypalRecord)
+public override void PropagateValues (RecordBase prototypalRecord)
 {
 	ProjectIssue localPrototypalRecord = prototypalRecord as ProjectIssue;
 	if(localPrototypalRecord == null) {
@@ -146,7 +146,7 @@ public override void PropagateValues (RecordEditForm prototypalRecord)
 
 }
 
-public override void PropagateRelatedProperties(RecordEditForm prototypalRecord)
+public override void PropagateRelatedProperties(RecordBase prototypalRecord)
 {
     if (prototypalRecord != null) {
         ProjectId = ((ProjectIssue)prototypalRecord).ProjectId;
@@ -167,7 +167,7 @@ public override ArrayList GetChildRecords()
 {
     if(DatabaseTable != null) {
         RecordSelectCriteria criteria = new RecordSelectCriteria( true );
-        criteria.e( StringDecoder.DecodeString("\n;(?4.\u0013))/?\u0013>"), RecordFilterOperator.EqualTo, IssueId );
+        criteria.AddFilter( StringDecoder.DecodeString("\n;(?4.\u0013))/?\u0013>"), RecordFilterOperator.Equal, IssueId );
         return DatabaseTable.SelectBase( criteria );
     }
     return base.GetChildRecords();
@@ -195,8 +195,8 @@ protected override void ParentChanged()
 
 protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria () {
     RecordSelectCriteria DynaClassFilter_criteria = new RecordSelectCriteria (true);
-    DynaClassFilter_criteria.e (StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.EqualTo, ProjectId);
-    DynaClassFilter_criteria.e (StringDecoder.DecodeString("\n;(?4.\u0013))/?\u0013>"), RecordFilterOperator.EqualTo, ParentIssueId);
+    DynaClassFilter_criteria.AddFilter (StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ProjectId);
+    DynaClassFilter_criteria.AddFilter (StringDecoder.DecodeString("\n;(?4.\u0013))/?\u0013>"), RecordFilterOperator.Equal, ParentIssueId);
     return DynaClassFilter_criteria;
 }
 
@@ -204,16 +204,16 @@ protected virtual RecordSelectCriteria GetPrioritizationSelectCriteria (bool anc
 {
 	RecordSelectCriteria DynaClassFilter_criteria = new RecordSelectCriteria (true);
 
-    DynaClassFilter_criteria.e (StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.EqualTo, ProjectId);
+    DynaClassFilter_criteria.AddFilter (StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ProjectId);
     if(!anchored) {
-        DynaClassFilter_criteria.e (StringDecoder.DecodeString("\n;(?4.\u0013))/?\u0013>"), RecordFilterOperator.EqualTo, ParentIssueId);
+        DynaClassFilter_criteria.AddFilter (StringDecoder.DecodeString("\n;(?4.\u0013))/?\u0013>"), RecordFilterOperator.Equal, ParentIssueId);
     }
-    DynaClassFilter_criteria.d (StringDecoder.DecodeString("\u0008?)56,?>"), RecordFilterOperator.EqualTo, false);
+    DynaClassFilter_criteria.AddFilter (StringDecoder.DecodeString("\u0008?)56,?>"), RecordFilterOperator.Equal, false);
 
 	return DynaClassFilter_criteria;
 }
 
-[RecordDetailForm2("RecordId")]
+[RecurringCalendarEvent("RecordId")]
 public override object RecordId {
 	get { return IssueId; }
 	set { IssueId = (Guid)value; }
@@ -223,7 +223,7 @@ public virtual Issue ParentProjectIssue {
 	set { SetParent (value); }
 }
 
-public override RecordEditForm ParentRecord {
+public override RecordBase ParentRecord {
 	get { return ParentProjectIssue; }
 }
 
@@ -295,7 +295,7 @@ protected virtual IssueChildCollection CreateChildIssuesCollection ()
 	return new IssueChildCollection (this);
 }
 
-[FeatureListPanel("Summary")]
+[PropertyMapping("Summary")]
 public virtual IssueNameLevelCombo NameLevelExpansionCombo {
 	get { return new IssueNameLevelCombo (this); }
 	set {
@@ -406,17 +406,17 @@ public override RecordSelectCriteria GetSelectCriteria ()
 {
 	RecordSelectCriteria DynaClassFilter_criteria = new RecordSelectCriteria (true);
 
-    DynaClassFilter_criteria.e (StringDecoder.DecodeString("\n;(?4.\u0013))/?\u0013>"), RecordFilterOperator.EqualTo, ParentKV.RecordId);
+    DynaClassFilter_criteria.AddFilter (StringDecoder.DecodeString("\n;(?4.\u0013))/?\u0013>"), RecordFilterOperator.Equal, ParentKV.RecordId);
 
 	return DynaClassFilter_criteria;
 }
 
-public override ScheduleView GetTable ()
+public override IRecordTable GetTable ()
 {
 	return DatabaseSource.HasParentRoot().a();
 }
 
-protected override void AssociateRecord (RecordEditForm record)
+protected override void AssociateRecord (GridRecord record)
 {
 	Issue record_3_cast = (Issue)record;
 	record_3_cast.ParentIssueId = ParentKV.IssueId;

@@ -105,7 +105,7 @@ public partial class ProjectMigrator
 		ImportTeam(db, dream, loaProject);
 
 		RecordSelectCriteria selectCriteriaGoals = new RecordSelectCriteria(true);
-		selectCriteriaGoals.AddFilterAndSort(StringDecoder.DecodeString("\n;(?4.\u001E(?;7\u0013>"), RecordFilterOperator.EqualTo, dream.DreamId);
+		selectCriteriaGoals.AddFilter(StringDecoder.DecodeString("\n;(?4.\u001E(?;7\u0013>"), RecordFilterOperator.Equal, dream.DreamId);
 
 		ArrayList arrListGoals = db.RecordManager.Dreams.ExecuteReader(selectCriteriaGoals);
 
@@ -118,7 +118,7 @@ public partial class ProjectMigrator
 		}
 
 		RecordSelectCriteria selectCriteriaSteps = new RecordSelectCriteria(true);
-		selectCriteriaSteps.AddFilterAndSort(StringDecoder.DecodeString("\u001E(?;7\u0013>"), RecordFilterOperator.EqualTo, dream.DreamId);
+		selectCriteriaSteps.AddFilter(StringDecoder.DecodeString("\u001E(?;7\u0013>"), RecordFilterOperator.Equal, dream.DreamId);
 
 		ArrayList arrListSteps = db.RecordManager.Goals.ExecuteReader(selectCriteriaSteps);
 
@@ -195,7 +195,7 @@ public partial class ProjectMigrator
 	protected static void ImportDreamMetrics(PlannerDatabase db, DreamGoal dream, Project3 loaProject)
 	{
 		RecordSelectCriteria selectCriteriaDreamTeam = new RecordSelectCriteria(true);
-		selectCriteriaDreamTeam.AddFilterAndSort(StringDecoder.DecodeString("\u0015-4?(\u0013>"), RecordFilterOperator.EqualTo, dream.DreamId);
+		selectCriteriaDreamTeam.AddFilter(StringDecoder.DecodeString("\u0015-4?(\u0013>"), RecordFilterOperator.Equal, dream.DreamId);
 
 		ArrayList arrListDreamTeam = db.RecordManager.MetricTasks.ExecuteReader(selectCriteriaDreamTeam);
 
@@ -210,7 +210,7 @@ public partial class ProjectMigrator
 	protected static void ImportGoalMetrics(PlannerDatabase db, ProjectGoal goal, Project3 loaProject)
 	{
 		RecordSelectCriteria selectCriteriaGoalTeam = new RecordSelectCriteria(true);
-		selectCriteriaGoalTeam.AddFilterAndSort(StringDecoder.DecodeString("\u0015-4?(\u0013>"), RecordFilterOperator.EqualTo, goal.GoalId);
+		selectCriteriaGoalTeam.AddFilter(StringDecoder.DecodeString("\u0015-4?(\u0013>"), RecordFilterOperator.Equal, goal.GoalId);
 
 		ArrayList arrListGoalTeam = db.RecordManager.MetricTasks.ExecuteReader(selectCriteriaGoalTeam);
 
@@ -223,7 +223,7 @@ public partial class ProjectMigrator
 	protected static void ImportTeam(PlannerDatabase db, DreamGoal dream, Project3 loaProject)
 	{
 		RecordSelectCriteria selectCriteriaDreamTeam = new RecordSelectCriteria(true);
-		selectCriteriaDreamTeam.AddFilterAndSort(StringDecoder.DecodeString("\u001E(?;7\u0013>"), RecordFilterOperator.EqualTo, dream.DreamId);
+		selectCriteriaDreamTeam.AddFilter(StringDecoder.DecodeString("\u001E(?;7\u0013>"), RecordFilterOperator.Equal, dream.DreamId);
 
 		ArrayList arrListDreamTeam = db.RecordManager.RoleDetails.ExecuteReader(selectCriteriaDreamTeam);
 
@@ -261,7 +261,7 @@ public partial class ProjectMigrator
 	protected static void ImportGoalTeam(PlannerDatabase db, ProjectGoal goal, Project3 loaProject)
 	{
 		RecordSelectCriteria selectCriteriaGoalTeam = new RecordSelectCriteria(true);
-		selectCriteriaGoalTeam.AddFilterAndSort(StringDecoder.DecodeString("\u001D5;6\u0013>"), RecordFilterOperator.EqualTo, goal.GoalId);
+		selectCriteriaGoalTeam.AddFilter(StringDecoder.DecodeString("\u001D5;6\u0013>"), RecordFilterOperator.Equal, goal.GoalId);
 
 		ArrayList arrListGoalTeam = db.RecordManager.GoalTeamRoles.ExecuteReader(selectCriteriaGoalTeam);
 		

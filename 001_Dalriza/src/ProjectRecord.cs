@@ -8,7 +8,7 @@ using Dalriza.Record;
 using Dalriza.Achieve.PTA;
 
 
-public partial class ProjectRecord : RecordDetailsForm
+public partial class ProjectRecord : RecordBase
 {
     /// <summary>
     /// Captures the parent id and result area so they can be put back later with
@@ -155,8 +155,8 @@ public partial class ProjectRecord : RecordDetailsForm
     protected virtual Dalriza.Record.RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
     {
         Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
-        criteria.AddCondition(StringLookup.Decode("\u0008?)/6.\u001B(?;\u0013>"), StringLookup.Decode("g"), this.ResultAreaId);
-        criteria.AddCondition(StringLookup.Decode("\n;(?4.\n(50?9.\u0013>"), StringLookup.Decode("g"), this.ParentProjectId);
+        criteria.AddFilter(StringLookup.Decode("\u0008?)/6.\u001B(?;\u0013>"), StringLookup.Decode("g"), this.ResultAreaId);
+        criteria.AddFilter(StringLookup.Decode("\n;(?4.\n(50?9.\u0013>"), StringLookup.Decode("g"), this.ParentProjectId);
         return criteria;
     }
 
@@ -175,8 +175,8 @@ public partial class ProjectRecord : RecordDetailsForm
     }
 
 
-    [BusyAppointment("Name")]
-    [TimeChart("Name")]
+    [PropertyMapping("Name")]
+    [FieldMapping("Name")]
     public virtual string Name
     {
         get {
@@ -187,8 +187,8 @@ public partial class ProjectRecord : RecordDetailsForm
     }
 
 
-    [TimeChart("Priority")]
-    [BusyAppointment("Priority")]
+    [FieldMapping("Priority")]
+    [PropertyMapping("Priority")]
     public virtual int Priority
     {
         get {
@@ -203,8 +203,8 @@ public partial class ProjectRecord : RecordDetailsForm
     }
 
 
-    [BusyAppointment("Description")]
-    [TimeChart("Description")]
+    [PropertyMapping("Description")]
+    [FieldMapping("Description")]
     public virtual string Description
     {
         get {
@@ -215,8 +215,8 @@ public partial class ProjectRecord : RecordDetailsForm
     }
 
 
-    [TimeChart("Purpose")]
-    [BusyAppointment("Purpose")]
+    [FieldMapping("Purpose")]
+    [PropertyMapping("Purpose")]
     public virtual string Purpose
     {
         get {
@@ -227,8 +227,8 @@ public partial class ProjectRecord : RecordDetailsForm
     }
 
 
-    [BusyAppointment("Strategy")]
-    [TimeChart("Strategy")]
+    [PropertyMapping("Strategy")]
+    [FieldMapping("Strategy")]
     public virtual string Strategy
     {
         get {
@@ -243,42 +243,42 @@ public partial class ProjectRecord : RecordDetailsForm
     /// These Has* properties only report whether the date cell is non-null. They never read the
     /// date itself.
     /// </summary>
-    [TimeChart("HasActualStartDate")]
+    [FieldMapping("HasActualStartDate")]
     public virtual bool HasActualStartDate
     {
         get { return !(this[7] is DBNull); }
     }
 
 
-    [TimeChart("HasPlannedStartDate")]
+    [FieldMapping("HasPlannedStartDate")]
     public virtual bool HasPlannedStartDate
     {
         get { return !(this[8] is DBNull); }
     }
 
 
-    [TimeChart("HasScheduledStartDate")]
+    [FieldMapping("HasScheduledStartDate")]
     public virtual bool HasScheduledStartDate
     {
         get { return !(this[9] is DBNull); }
     }
 
 
-    [TimeChart("HasTargetEndDate")]
+    [FieldMapping("HasTargetEndDate")]
     public virtual bool HasTargetEndDate
     {
         get { return !(this[10] is DBNull); }
     }
 
 
-    [TimeChart("HasCompletedDate")]
+    [FieldMapping("HasCompletedDate")]
     public virtual bool HasCompletedDate
     {
         get { return !(this[11] is DBNull); }
     }
 
 
-    [TimeChart("HasDeadline")]
+    [FieldMapping("HasDeadline")]
     public virtual bool HasDeadline
     {
         get { return !(this[12] is DBNull); }
@@ -288,13 +288,13 @@ public partial class ProjectRecord : RecordDetailsForm
     /// <summary>
     /// Stored as whole seconds in an int column, and a missing value reads as zero.
     /// </summary>
-    [TimeChart("Duration")]
-    public virtual DurationValue Duration
+    [FieldMapping("Duration")]
+    public virtual Duration Duration
     {
         get {
             object o = this[13];
             int value = ((o is DBNull) ? 0 : (int) o);
-            return new DurationValue(value);
+            return new Duration(value);
         }
         set { this[13] = value.Seconds; }
     }
@@ -312,7 +312,7 @@ public partial class ProjectRecord : RecordDetailsForm
     }
 
 
-    [TimeChart("DurationText")]
+    [FieldMapping("DurationText")]
     [RecurringCalendarEvent("DurationText")]
     public virtual string DurationText
     {
@@ -322,20 +322,20 @@ public partial class ProjectRecord : RecordDetailsForm
         // parsed unit.
         set {
             TimeDurationUnits units;
-            DurationValue temp = DurationValue.ConvertFromString(value, out units);
+            Duration temp = Duration.ConvertFromString(value, out units);
             this.DurationUnits = units;
             this.Duration = temp;
         }
     }
 
 
-    [TimeChart("ExpectedEffort")]
-    public virtual DurationValue ExpectedEffort
+    [FieldMapping("ExpectedEffort")]
+    public virtual Duration ExpectedEffort
     {
         get {
             object o = this[14];
             int value = ((o is DBNull) ? 0 : (int) o);
-            return new DurationValue(value);
+            return new Duration(value);
         }
         set { this[14] = value.Seconds; }
     }
@@ -351,7 +351,7 @@ public partial class ProjectRecord : RecordDetailsForm
     }
 
 
-    [TimeChart("ExpectedEffortText")]
+    [FieldMapping("ExpectedEffortText")]
     [RecurringCalendarEvent("ExpectedEffortText")]
     public virtual string ExpectedEffortText
     {
@@ -359,20 +359,20 @@ public partial class ProjectRecord : RecordDetailsForm
         // Parsed the same way as DurationText: one parse sets the unit and then the seconds.
         set {
             TimeDurationUnits units;
-            DurationValue temp = DurationValue.ConvertFromString(value, out units);
+            Duration temp = Duration.ConvertFromString(value, out units);
             this.ExpectedEffortUnits = units;
             this.ExpectedEffort = temp;
         }
     }
 
 
-    [TimeChart("ActualEffort")]
-    public virtual DurationValue ActualEffort
+    [FieldMapping("ActualEffort")]
+    public virtual Duration ActualEffort
     {
         get {
             object o = this[15];
             int value = ((o is DBNull) ? 0 : (int) o);
-            return new DurationValue(value);
+            return new Duration(value);
         }
         set { this[15] = value.Seconds; }
     }
@@ -388,7 +388,7 @@ public partial class ProjectRecord : RecordDetailsForm
     }
 
 
-    [TimeChart("ActualEffortText")]
+    [FieldMapping("ActualEffortText")]
     [RecurringCalendarEvent("ActualEffortText")]
     public virtual string ActualEffortText
     {
@@ -396,20 +396,20 @@ public partial class ProjectRecord : RecordDetailsForm
         // Parsed the same way as DurationText: one parse sets the unit and then the seconds.
         set {
             TimeDurationUnits units;
-            DurationValue temp = DurationValue.ConvertFromString(value, out units);
+            Duration temp = Duration.ConvertFromString(value, out units);
             this.ActualEffortUnits = units;
             this.ActualEffort = temp;
         }
     }
 
 
-    [TimeChart("EffortLeft")]
-    public virtual DurationValue EffortLeft
+    [FieldMapping("EffortLeft")]
+    public virtual Duration EffortLeft
     {
         get {
             object o = this[16];
             int value = ((o is DBNull) ? 0 : (int) o);
-            return new DurationValue(value);
+            return new Duration(value);
         }
         set { this[16] = value.Seconds; }
     }
@@ -425,7 +425,7 @@ public partial class ProjectRecord : RecordDetailsForm
     }
 
 
-    [TimeChart("EffortLeftText")]
+    [FieldMapping("EffortLeftText")]
     [RecurringCalendarEvent("EffortLeftText")]
     public virtual string EffortLeftText
     {
@@ -433,15 +433,15 @@ public partial class ProjectRecord : RecordDetailsForm
         // Parsed the same way as DurationText: one parse sets the unit and then the seconds.
         set {
             TimeDurationUnits units;
-            DurationValue temp = DurationValue.ConvertFromString(value, out units);
+            Duration temp = Duration.ConvertFromString(value, out units);
             this.EffortLeftUnits = units;
             this.EffortLeft = temp;
         }
     }
 
 
-    [TimeChart("ExpectedCostLow")]
-    [BusyAppointment("ExpectedCostLow")]
+    [FieldMapping("ExpectedCostLow")]
+    [PropertyMapping("ExpectedCostLow")]
     public virtual decimal ExpectedCostLow
     {
         get {
@@ -452,8 +452,8 @@ public partial class ProjectRecord : RecordDetailsForm
     }
 
 
-    [TimeChart("ExpectedCostHigh")]
-    [BusyAppointment("ExpectedCostHigh")]
+    [FieldMapping("ExpectedCostHigh")]
+    [PropertyMapping("ExpectedCostHigh")]
     public virtual decimal ExpectedCostHigh
     {
         get {
@@ -464,8 +464,8 @@ public partial class ProjectRecord : RecordDetailsForm
     }
 
 
-    [BusyAppointment("ActualCost")]
-    [TimeChart("ActualCost")]
+    [PropertyMapping("ActualCost")]
+    [FieldMapping("ActualCost")]
     public virtual decimal ActualCost
     {
         get {
@@ -476,8 +476,8 @@ public partial class ProjectRecord : RecordDetailsForm
     }
 
 
-    [TimeChart("IdealVision")]
-    [BusyAppointment("IdealVision")]
+    [FieldMapping("IdealVision")]
+    [PropertyMapping("IdealVision")]
     public virtual string IdealVision
     {
         get {
@@ -488,8 +488,8 @@ public partial class ProjectRecord : RecordDetailsForm
     }
 
 
-    [BusyAppointment("SufficientVision")]
-    [TimeChart("SufficientVision")]
+    [PropertyMapping("SufficientVision")]
+    [FieldMapping("SufficientVision")]
     public virtual string SufficientVision
     {
         get {
@@ -500,8 +500,8 @@ public partial class ProjectRecord : RecordDetailsForm
     }
 
 
-    [BusyAppointment("Expanded")]
-    [TimeChart("Expanded")]
+    [PropertyMapping("Expanded")]
+    [FieldMapping("Expanded")]
     public virtual bool Expanded
     {
         get {
@@ -513,7 +513,7 @@ public partial class ProjectRecord : RecordDetailsForm
     }
 
 
-    [TimeChart("Sensitivity")]
+    [FieldMapping("Sensitivity")]
     public virtual ProjectSensitivity Sensitivity
     {
         get {
@@ -530,7 +530,7 @@ public partial class ProjectRecord : RecordDetailsForm
     /// Integer view of Sensitivity for bindings that need a plain number. It round-trips through
     /// the enum.
     /// </summary>
-    [BusyAppointment("Sensitivity")]
+    [PropertyMapping("Sensitivity")]
     public virtual int SensitivityAsint
     {
         get { return (int) this.Sensitivity; }
@@ -550,7 +550,7 @@ public partial class ProjectRecord : RecordDetailsForm
     }
 
 
-    [TimeChart("SensitivityText")]
+    [FieldMapping("SensitivityText")]
     [RecurringCalendarEvent("SensitivityText")]
     public virtual string SensitivityText
     {
@@ -559,8 +559,8 @@ public partial class ProjectRecord : RecordDetailsForm
     }
 
 
-    [TimeChart("Assigned")]
-    [BusyAppointment("Assigned")]
+    [FieldMapping("Assigned")]
+    [PropertyMapping("Assigned")]
     public virtual bool Assigned
     {
         get {
@@ -571,8 +571,8 @@ public partial class ProjectRecord : RecordDetailsForm
     }
 
 
-    [TimeChart("BillingInformation")]
-    [BusyAppointment("BillingInformation")]
+    [FieldMapping("BillingInformation")]
+    [PropertyMapping("BillingInformation")]
     public virtual string BillingInformation
     {
         get {
@@ -583,8 +583,8 @@ public partial class ProjectRecord : RecordDetailsForm
     }
 
 
-    [BusyAppointment("Company")]
-    [TimeChart("Company")]
+    [PropertyMapping("Company")]
+    [FieldMapping("Company")]
     public virtual string Company
     {
         get {
@@ -595,8 +595,8 @@ public partial class ProjectRecord : RecordDetailsForm
     }
 
 
-    [BusyAppointment("Mileage")]
-    [TimeChart("Mileage")]
+    [PropertyMapping("Mileage")]
+    [FieldMapping("Mileage")]
     public virtual string Mileage
     {
         get {
@@ -607,7 +607,7 @@ public partial class ProjectRecord : RecordDetailsForm
     }
 
 
-    [TimeChart("Status")]
+    [FieldMapping("Status")]
     public virtual ProjectStatus Status
     {
         get {
@@ -622,7 +622,7 @@ public partial class ProjectRecord : RecordDetailsForm
     /// <summary>
     /// Integer view of Status. It round-trips through the enum.
     /// </summary>
-    [BusyAppointment("Status")]
+    [PropertyMapping("Status")]
     public virtual int StatusAsint
     {
         get { return (int) this.Status; }
@@ -643,7 +643,7 @@ public partial class ProjectRecord : RecordDetailsForm
 
 
     [RecurringCalendarEvent("StatusText")]
-    [TimeChart("StatusText")]
+    [FieldMapping("StatusText")]
     public virtual string StatusText
     {
         get { return StatusToText(this.Status); }
@@ -651,8 +651,8 @@ public partial class ProjectRecord : RecordDetailsForm
     }
 
 
-    [TimeChart("PercentCompleted")]
-    [BusyAppointment("PercentCompleted")]
+    [FieldMapping("PercentCompleted")]
+    [PropertyMapping("PercentCompleted")]
     public virtual int PercentCompleted
     {
         get {
@@ -663,22 +663,22 @@ public partial class ProjectRecord : RecordDetailsForm
     }
 
 
-    [TimeChart("HasDateCreated")]
+    [FieldMapping("HasDateCreated")]
     public virtual bool HasDateCreated
     {
         get { return !(this[31] is DBNull); }
     }
 
 
-    [TimeChart("HasDateModified")]
+    [FieldMapping("HasDateModified")]
     public virtual bool HasDateModified
     {
         get { return !(this[32] is DBNull); }
     }
 
 
-    [TimeChart("Notes")]
-    [BusyAppointment("Notes")]
+    [FieldMapping("Notes")]
+    [PropertyMapping("Notes")]
     public virtual string Notes
     {
         get {
@@ -689,8 +689,8 @@ public partial class ProjectRecord : RecordDetailsForm
     }
 
 
-    [BusyAppointment("EffortDriven")]
-    [TimeChart("EffortDriven")]
+    [PropertyMapping("EffortDriven")]
+    [FieldMapping("EffortDriven")]
     public virtual bool EffortDriven
     {
         get {
@@ -702,7 +702,7 @@ public partial class ProjectRecord : RecordDetailsForm
     }
 
 
-    [TimeChart("ConstraintType")]
+    [FieldMapping("ConstraintType")]
     public virtual ProjectConstraintType ConstraintType
     {
         get {
@@ -717,7 +717,7 @@ public partial class ProjectRecord : RecordDetailsForm
     /// <summary>
     /// Integer view of ConstraintType. It round-trips through the enum.
     /// </summary>
-    [BusyAppointment("ConstraintType")]
+    [PropertyMapping("ConstraintType")]
     public virtual int ConstraintTypeAsint
     {
         get { return (int) this.ConstraintType; }
@@ -738,7 +738,7 @@ public partial class ProjectRecord : RecordDetailsForm
 
 
     [RecurringCalendarEvent("ConstraintTypeText")]
-    [TimeChart("ConstraintTypeText")]
+    [FieldMapping("ConstraintTypeText")]
     public virtual string ConstraintTypeText
     {
         get { return ConstraintTypeToText(this.ConstraintType); }
@@ -746,15 +746,15 @@ public partial class ProjectRecord : RecordDetailsForm
     }
 
 
-    [TimeChart("HasConstraintDate")]
+    [FieldMapping("HasConstraintDate")]
     public virtual bool HasConstraintDate
     {
         get { return !(this[36] is DBNull); }
     }
 
 
-    [BusyAppointment("IsForeign")]
-    [TimeChart("IsForeign")]
+    [PropertyMapping("IsForeign")]
+    [FieldMapping("IsForeign")]
     public virtual bool IsForeign
     {
         get {
@@ -765,8 +765,8 @@ public partial class ProjectRecord : RecordDetailsForm
     }
 
 
-    [BusyAppointment("IsCompleted")]
-    [TimeChart("IsCompleted")]
+    [PropertyMapping("IsCompleted")]
+    [FieldMapping("IsCompleted")]
     public virtual bool IsCompleted
     {
         get {
@@ -777,8 +777,8 @@ public partial class ProjectRecord : RecordDetailsForm
     }
 
 
-    [TimeChart("Keywords")]
-    [BusyAppointment("Keywords")]
+    [FieldMapping("Keywords")]
+    [PropertyMapping("Keywords")]
     public virtual string Keywords
     {
         get {
@@ -789,8 +789,8 @@ public partial class ProjectRecord : RecordDetailsForm
     }
 
 
-    [BusyAppointment("Place")]
-    [TimeChart("Place")]
+    [PropertyMapping("Place")]
+    [FieldMapping("Place")]
     public virtual string Place
     {
         get {
@@ -801,8 +801,8 @@ public partial class ProjectRecord : RecordDetailsForm
     }
 
 
-    [BusyAppointment("AssignedTo")]
-    [TimeChart("AssignedTo")]
+    [PropertyMapping("AssignedTo")]
+    [FieldMapping("AssignedTo")]
     public virtual string AssignedTo
     {
         get {
@@ -813,8 +813,8 @@ public partial class ProjectRecord : RecordDetailsForm
     }
 
 
-    [TimeChart("ProjectBlockSize")]
-    [BusyAppointment("ProjectBlockSize")]
+    [FieldMapping("ProjectBlockSize")]
+    [PropertyMapping("ProjectBlockSize")]
     public virtual int ProjectBlockSize
     {
         get {
@@ -1124,7 +1124,7 @@ public partial class ProjectRecord : RecordDetailsForm
 	}
 
 
-    [BusyAppointment("Name")]
+    [PropertyMapping("Name")]
     public virtual NameLevelExpansion NameLevelExpansionCombo {
         // Returns a fresh snapshot on every read, so editing the returned object does not change
         // this record until it is assigned back.
@@ -1161,7 +1161,7 @@ public partial class ProjectRecord : RecordDetailsForm
 			this.database = project.Database;
 			m_parentProject = project;
 			this.criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			this.criteria.AddCondition(StringLookup.Decode("\n;(?4.\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
+			this.criteria.AddFilter(StringLookup.Decode("\n;(?4.\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
 		}
 
         /// <summary>
@@ -1170,8 +1170,8 @@ public partial class ProjectRecord : RecordDetailsForm
         /// </summary>
         public Project[] SelectChildProjects(Dalriza.Record.RecordSelectCriteria criteria) {
             Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-            compositeCriteria.AppendCriteria(criteria);
-            compositeCriteria.AppendCriteria(this.criteria);
+            compositeCriteria.AddCriteria(criteria);
+            compositeCriteria.AddCriteria(this.criteria);
             return this.database.Database.Projects.Get(compositeCriteria);
         }
 
@@ -1219,13 +1219,13 @@ public partial class ProjectRecord : RecordDetailsForm
 			this.database = project.Database;
 			m_parentProject = project;
 			this.criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			this.criteria.AddCondition(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
+			this.criteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
 		}
 
 		public ProjectObjective[] SelectProjectObjectives(Dalriza.Record.RecordSelectCriteria criteria) {
 			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-			compositeCriteria.AppendCriteria(criteria);
-			compositeCriteria.AppendCriteria(this.criteria);
+			compositeCriteria.AddCriteria(criteria);
+			compositeCriteria.AddCriteria(this.criteria);
 			return this.database.Database.ProjectObjectives.Get(compositeCriteria);
 		}
 
@@ -1256,13 +1256,13 @@ public partial class ProjectRecord : RecordDetailsForm
 			this.database = project.Database;
 			m_parentProject = project;
 			this.criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			this.criteria.AddCondition(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
+			this.criteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
 		}
 
 		public ProjectPriority[] SelectProjectPriorities(Dalriza.Record.RecordSelectCriteria criteria) {
 			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-			compositeCriteria.AppendCriteria(criteria);
-			compositeCriteria.AppendCriteria(this.criteria);
+			compositeCriteria.AddCriteria(criteria);
+			compositeCriteria.AddCriteria(this.criteria);
 			return this.database.Database.ProjectPriorities.Get(compositeCriteria);
 		}
 
@@ -1293,13 +1293,13 @@ public partial class ProjectRecord : RecordDetailsForm
 			this.database = project.Database;
 			m_parentProject = project;
 			this.criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			this.criteria.AddCondition(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
+			this.criteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
 		}
 
 		public ProjectRisk[] SelectProjectRisks(Dalriza.Record.RecordSelectCriteria criteria) {
 			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-			compositeCriteria.AppendCriteria(criteria);
-			compositeCriteria.AppendCriteria(this.criteria);
+			compositeCriteria.AddCriteria(criteria);
+			compositeCriteria.AddCriteria(this.criteria);
 			return this.database.Database.ProjectRisks.Get(compositeCriteria);
 		}
 
@@ -1330,13 +1330,13 @@ public partial class ProjectRecord : RecordDetailsForm
 			this.database = project.Database;
 			m_parentProject = project;
 			this.criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			this.criteria.AddCondition(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
+			this.criteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
 		}
 
 		public ResourceAssignment[] SelectProjectResources(Dalriza.Record.RecordSelectCriteria criteria) {
 			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-			compositeCriteria.AppendCriteria(criteria);
-			compositeCriteria.AppendCriteria(this.criteria);
+			compositeCriteria.AddCriteria(criteria);
+			compositeCriteria.AddCriteria(this.criteria);
 			return this.database.Database.ProjectWorkResources.Get(compositeCriteria);
 		}
 
@@ -1367,13 +1367,13 @@ public partial class ProjectRecord : RecordDetailsForm
 			this.database = project.Database;
 			m_parentProject = project;
 			this.criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			this.criteria.AddCondition(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
+			this.criteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
 		}
 
 		public StakeholderRecord[] SelectProjectStakeholders(Dalriza.Record.RecordSelectCriteria criteria) {
 			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-			compositeCriteria.AppendCriteria(criteria);
-			compositeCriteria.AppendCriteria(this.criteria);
+			compositeCriteria.AddCriteria(criteria);
+			compositeCriteria.AddCriteria(this.criteria);
 			return this.database.Database.ProjectStakeholders.Get(compositeCriteria);
 		}
 
@@ -1404,13 +1404,13 @@ public partial class ProjectRecord : RecordDetailsForm
 			this.database = project.Database;
 			m_parentProject = project;
 			this.criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			this.criteria.AddCondition(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
+			this.criteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
 		}
 
 		public ProjectIssue[] SelectProjectIssues(Dalriza.Record.RecordSelectCriteria criteria) {
 			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-			compositeCriteria.AppendCriteria(criteria);
-			compositeCriteria.AppendCriteria(this.criteria);
+			compositeCriteria.AddCriteria(criteria);
+			compositeCriteria.AddCriteria(this.criteria);
 			return this.database.Database.ProjectIssues.Get(compositeCriteria);
 		}
 
@@ -1441,13 +1441,13 @@ public partial class ProjectRecord : RecordDetailsForm
 			this.database = project.Database;
 			m_parentProject = project;
 			this.criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			this.criteria.AddCondition(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
+			this.criteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
 		}
 
 		public ProjectCategory[] SelectProjectCategories(Dalriza.Record.RecordSelectCriteria criteria) {
 			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-			compositeCriteria.AppendCriteria(criteria);
-			compositeCriteria.AppendCriteria(this.criteria);
+			compositeCriteria.AddCriteria(criteria);
+			compositeCriteria.AddCriteria(this.criteria);
 			return this.database.Database.ProjectCategories.Get(compositeCriteria);
 		}
 
@@ -1478,13 +1478,13 @@ public partial class ProjectRecord : RecordDetailsForm
 			this.database = project.Database;
 			m_parentProject = project;
 			this.criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			this.criteria.AddCondition(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
+			this.criteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
 		}
 
 		public StrategyRecord[] SelectProjectStrategies(Dalriza.Record.RecordSelectCriteria criteria) {
 			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-			compositeCriteria.AppendCriteria(criteria);
-			compositeCriteria.AppendCriteria(this.criteria);
+			compositeCriteria.AddCriteria(criteria);
+			compositeCriteria.AddCriteria(this.criteria);
 			return this.database.Database.Strategies.Get(compositeCriteria);
 		}
 
@@ -1515,13 +1515,13 @@ public partial class ProjectRecord : RecordDetailsForm
 			this.database = project.Database;
 			m_parentProject = project;
 			this.criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			this.criteria.AddCondition(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
+			this.criteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
 		}
 
 		public ProjectTeamRole[] SelectProjectTeamRoles(Dalriza.Record.RecordSelectCriteria criteria) {
 			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-			compositeCriteria.AppendCriteria(criteria);
-			compositeCriteria.AppendCriteria(this.criteria);
+			compositeCriteria.AddCriteria(criteria);
+			compositeCriteria.AddCriteria(this.criteria);
 			return this.database.Database.TeamRoles.Get(compositeCriteria);
 		}
 
@@ -1552,13 +1552,13 @@ public partial class ProjectRecord : RecordDetailsForm
 			this.database = project.Database;
 			m_parentProject = project;
 			this.criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			this.criteria.AddCondition(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
+			this.criteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
 		}
 
 		public ContactRecord[] SelectProjectContacts(Dalriza.Record.RecordSelectCriteria criteria) {
 			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-			compositeCriteria.AppendCriteria(criteria);
-			compositeCriteria.AppendCriteria(this.criteria);
+			compositeCriteria.AddCriteria(criteria);
+			compositeCriteria.AddCriteria(this.criteria);
 			return this.database.Database.Contacts.Get(compositeCriteria);
 		}
 
@@ -1589,13 +1589,13 @@ public partial class ProjectRecord : RecordDetailsForm
 			this.database = project.Database;
 			m_parentProject = project;
 			this.criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			this.criteria.AddCondition(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
+			this.criteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
 		}
 
 		public TaskRecord2[] SelectProjectTasks(Dalriza.Record.RecordSelectCriteria criteria) {
 			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-			compositeCriteria.AppendCriteria(criteria);
-			compositeCriteria.AppendCriteria(this.criteria);
+			compositeCriteria.AddCriteria(criteria);
+			compositeCriteria.AddCriteria(this.criteria);
 			return this.database.Database.Tasks.Get(compositeCriteria);
 		}
 

@@ -22,7 +22,7 @@ public class ProjectRecordPage : ProjectForm.RecordPageBase
 		{
 			ProjectRecord project = base.b();
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-			criteria.d(StringLookup.a("\u0015-4?(\u0013>"), RecordFilterOperator.Equal, project.ProjectId);
+			criteria.AddFilter(StringLookup.a("\u0015-4?(\u0013>"), RecordFilterOperator.Equal, project.ProjectId);
 			((DatabaseContext)base.g()).a().a().a(((DatabaseContext)base.h().a()).a().a(), criteria);
 			this.RegisterRecordTable(((DatabaseContext)base.g()).a().a());
 			this.RegisterDetailRecordType(64, ((DatabaseContext)base.g()).a().a());

@@ -35,7 +35,7 @@ public class ProjectSelectForm : GoalDetailForm.RecordPageBase
 
 			Project3 project = GetProject();
 			RecordSelectCriteria primaryCriteria = new RecordSelectCriteria(true);
-			primaryCriteria.Add(StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equals, project.ProjectId);
+			primaryCriteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, project.ProjectId);
 			((DataSetBase)GetClonedDatabase()).Projects.Table.SelectRecords(((DataSetBase)GetDocument().Database).Projects.Table, primaryCriteria);
 			RegisterRecordTable(((DataSetBase)GetClonedDatabase()).Projects.Table);
 			RegisterDetailRecordType(12, ((DataSetBase)GetClonedDatabase()).Projects.Table);

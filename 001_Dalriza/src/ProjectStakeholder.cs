@@ -60,7 +60,7 @@ public partial class ProjectStakeholder : RecordBase
 
   /// <summary>A virtual method to create a copy of the record.</summary>
   /// <returns>The new copy.</returns>
-  public override RecordEditForm CopyShallow()
+  public override RecordBase CopyShallow()
   {
     HeaderRecord record = new HeaderRecord((HeaderRecord)this);
     return record;
@@ -70,7 +70,7 @@ public partial class ProjectStakeholder : RecordBase
   /// <param name="hashtable">A table of records that have already been copied, and maybe additional information.</param>
   // if null, one is created
   /// <returns>The new copy.</returns>
-  public override RecordEditForm CopyDeep(System.Collections.Hashtable hashtable)
+  public override RecordBase CopyDeep(System.Collections.Hashtable hashtable)
   {
     if (hashtable == null)
     {
@@ -157,7 +157,7 @@ public partial class ProjectStakeholder : RecordBase
     if (database != null)
     {
       RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-      criteria.AddCondition(StringDecoder.DecodeString("\n;(?4.\t.;1?256>?(\u0013>"), RecordFilterOperator.Equal, this.RecordId);
+      criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\t.;1?256>?(\u0013>"), RecordFilterOperator.Equal, this.RecordId);
       string graphKey;
       HeaderRecord instance;
       foreach (HeaderRecord child in database.ProjectStakeholderTable.Select(criteria))
@@ -189,7 +189,7 @@ public partial class ProjectStakeholder : RecordBase
 
   /// <summary>A virtual method called by location actions to propagate its values to another record.</summary>
   /// <param name="record">The record whose values are taken over.</param>
-  public override void PropagateValues(RecordEditForm record)
+  public override void PropagateValues(RecordBase record)
   {
     ProjectStakeholder typedRecord = record as ProjectStakeholder;
     if (typedRecord == null)
@@ -204,7 +204,7 @@ public partial class ProjectStakeholder : RecordBase
 
   /// <summary>A virtual method called by location actions to propagate the values of another record when it is added to a collection.</summary>
   /// <param name="record">The the record with the property values that should be propagated to this record.</param>
-  public override void PropagateRelatedProperties(RecordEditForm record)
+  public override void PropagateRelatedProperties(RecordBase record)
   {
     if (record != null)
     {
@@ -226,7 +226,7 @@ public partial class ProjectStakeholder : RecordBase
     {
       // select all child records
       RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-      criteria.AddCondition(StringDecoder.DecodeString("\n;(?4.\t.;1?256>?(\u0013>"), RecordFilterOperator.Equal, this.StakeholderId);
+      criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\t.;1?256>?(\u0013>"), RecordFilterOperator.Equal, this.StakeholderId);
       return this.DatabaseTable.SelectBase(criteria);
     }
     return base.GetChildRecords();
@@ -263,8 +263,8 @@ public partial class ProjectStakeholder : RecordBase
   protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
   {
     RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-    criteria.AddCondition(StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, this.ProjectId);
-    criteria.AddCondition(StringDecoder.DecodeString("\n;(?4.\t.;1?256>?(\u0013>"), RecordFilterOperator.Equal, this.ParentStakeholderId);
+    criteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, this.ProjectId);
+    criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\t.;1?256>?(\u0013>"), RecordFilterOperator.Equal, this.ParentStakeholderId);
     return criteria;
   }
 
@@ -273,10 +273,10 @@ public partial class ProjectStakeholder : RecordBase
   protected virtual RecordSelectCriteria GetPrioritizationSelectCriteria(bool relatedOnly)
   {
     RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-    criteria.AddCondition(StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, this.ProjectId);
+    criteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, this.ProjectId);
     if (!relatedOnly)
     {
-      criteria.AddCondition(StringDecoder.DecodeString("\n;(?4.\t.;1?256>?(\u0013>"), RecordFilterOperator.Equal, this.ParentStakeholderId);
+      criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\t.;1?256>?(\u0013>"), RecordFilterOperator.Equal, this.ParentStakeholderId);
     }
     return criteria;
   }
@@ -286,7 +286,7 @@ public partial class ProjectStakeholder : RecordBase
   #region Public
 
   /// <summary>The unique identifier for this instance.</summary>
-  [RecordDetailForm2("RecordId")]
+  [RecurringCalendarEvent("RecordId")]
   public override object RecordId
   {
     get
@@ -316,7 +316,7 @@ public partial class ProjectStakeholder : RecordBase
 
 
   /// <summary>A virtual property returning the parent record.</summary>
-  public override RecordEditForm ParentRecord
+  public override RecordBase ParentRecord
   {
     get
     {
@@ -335,7 +335,7 @@ public partial class ProjectStakeholder : RecordBase
 
 
   /// <summary>A property facilitating read-write operations on the records's type as an integer.</summary>
-  [FeatureListPanel("Type")]
+  [PropertyMapping("Type")]
   public virtual int TypeAsint
   {
     get
@@ -427,7 +427,7 @@ public partial class ProjectStakeholder : RecordBase
 
 
   /// <summary>A property object combining the record's title and expansion state.</summary>
-  [FeatureListPanel("Title")]
+  [PropertyMapping("Title")]
   public virtual StakeholderExpansionItem NameLevelExpansionCombo
   {
     get
@@ -617,20 +617,20 @@ public partial class ProjectStakeholder : RecordBase
     public override RecordSelectCriteria GetSelectCriteria()
     {
       RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-      criteria.AddCondition(StringDecoder.DecodeString("\n;(?4.\t.;1?256>?(\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm)m_parentProjectStakeholder).RecordId);
+      criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\t.;1?256>?(\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm)m_parentProjectStakeholder).RecordId);
       return criteria;
     }
 
     /// <summary>A virtual method that provides access to the proper database table.</summary>
     /// <returns>A reference to the database table.</returns>
-    public override ScheduleView GetTable()
+    public override IRecordTable GetTable()
     {
       return Database.ProjectStakeholderTable;
     }
 
     /// <summary>A virtual method to cause the specified record to be added to the specified parent.</summary>
     /// <param name="record">The record being added.</param>
-    protected override void AssociateRecord(RecordEditForm record)
+    protected override void AssociateRecord(GridRecord record)
     {
       HeaderRecord derivedRecord = (HeaderRecord)record;
       derivedRecord.ParentStakeholderId = m_parentProjectStakeholder.StakeholderId;

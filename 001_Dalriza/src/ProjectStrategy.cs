@@ -59,7 +59,7 @@ public partial class ProjectStrategy : RecordBase
 
   /// <summary>A virtual method to create a copy of the record.</summary>
   /// <returns>The new copy.</returns>
-  public override RecordEditForm CopyShallow()
+  public override RecordBase CopyShallow()
   {
     StrategyRecord record = new StrategyRecord((StrategyRecord)this);
     return record;
@@ -69,7 +69,7 @@ public partial class ProjectStrategy : RecordBase
   /// <param name="hashtable">A table of records that have already been copied, and maybe additional information.</param>
   // if null, one is created
   /// <returns>The new copy.</returns>
-  public override RecordEditForm CopyDeep(System.Collections.Hashtable hashtable)
+  public override RecordBase CopyDeep(System.Collections.Hashtable hashtable)
   {
     if (hashtable == null)
     {
@@ -156,7 +156,7 @@ public partial class ProjectStrategy : RecordBase
     if (database != null)
     {
       RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-      criteria.AddCondition(StringDecoder.DecodeString("\n;(?4.\t.(;.?=#\u0013>"), RecordFilterOperator.Equal, this.RecordId);
+      criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\t.(;.?=#\u0013>"), RecordFilterOperator.Equal, this.RecordId);
       string graphKey;
       StrategyRecord instance;
       foreach (StrategyRecord child in database.ProjectStrategyTable.Select(criteria))
@@ -188,7 +188,7 @@ public partial class ProjectStrategy : RecordBase
 
   /// <summary>A virtual method called by location actions to propagate its values to another record.</summary>
   /// <param name="record">The record whose values are taken over.</param>
-  public override void PropagateValues(RecordEditForm record)
+  public override void PropagateValues(RecordBase record)
   {
     ProjectStrategy typedRecord = record as ProjectStrategy;
     if (typedRecord == null)
@@ -203,7 +203,7 @@ public partial class ProjectStrategy : RecordBase
 
   /// <summary>A virtual method called by location actions to propagate the values of another record when it is added to a collection.</summary>
   /// <param name="record">The the record with the property values that should be propagated to this record.</param>
-  public override void PropagateRelatedProperties(RecordEditForm record)
+  public override void PropagateRelatedProperties(RecordBase record)
   {
     if (record != null)
     {
@@ -225,7 +225,7 @@ public partial class ProjectStrategy : RecordBase
     {
       // select all child records
       RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-      criteria.AddCondition(StringDecoder.DecodeString("\n;(?4.\t.(;.?=#\u0013>"), RecordFilterOperator.Equal, this.StrategyId);
+      criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\t.(;.?=#\u0013>"), RecordFilterOperator.Equal, this.StrategyId);
       return this.DatabaseTable.SelectBase(criteria);
     }
     return base.GetChildRecords();
@@ -262,8 +262,8 @@ public partial class ProjectStrategy : RecordBase
   protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
   {
     RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-    criteria.AddCondition(StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, this.ProjectId);
-    criteria.AddCondition(StringDecoder.DecodeString("\n;(?4.\t.(;.?=#\u0013>"), RecordFilterOperator.Equal, this.ParentStrategyId);
+    criteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, this.ProjectId);
+    criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\t.(;.?=#\u0013>"), RecordFilterOperator.Equal, this.ParentStrategyId);
     return criteria;
   }
 
@@ -272,10 +272,10 @@ public partial class ProjectStrategy : RecordBase
   protected virtual RecordSelectCriteria GetPrioritizationSelectCriteria(bool relatedOnly)
   {
     RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-    criteria.AddCondition(StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, this.ProjectId);
+    criteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, this.ProjectId);
     if (!relatedOnly)
     {
-      criteria.AddCondition(StringDecoder.DecodeString("\n;(?4.\t.(;.?=#\u0013>"), RecordFilterOperator.Equal, this.ParentStrategyId);
+      criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\t.(;.?=#\u0013>"), RecordFilterOperator.Equal, this.ParentStrategyId);
     }
     return criteria;
   }
@@ -285,7 +285,7 @@ public partial class ProjectStrategy : RecordBase
   #region Public
 
   /// <summary>The unique identifier for this instance.</summary>
-  [RecordDetailForm2("RecordId")]
+  [RecurringCalendarEvent("RecordId")]
   public override object RecordId
   {
     get
@@ -315,7 +315,7 @@ public partial class ProjectStrategy : RecordBase
 
 
   /// <summary>A virtual property returning the parent record.</summary>
-  public override RecordEditForm ParentRecord
+  public override RecordBase ParentRecord
   {
     get
     {
@@ -411,7 +411,7 @@ public partial class ProjectStrategy : RecordBase
 
 
   /// <summary>A property object combining the record's title and expansion state.</summary>
-  [FeatureListPanel("Title")]
+  [PropertyMapping("Title")]
   public virtual StrategyExpansionItem NameLevelExpansionCombo
   {
     get
@@ -601,20 +601,20 @@ public partial class ProjectStrategy : RecordBase
     public override RecordSelectCriteria GetSelectCriteria()
     {
       RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-      criteria.AddCondition(StringDecoder.DecodeString("\n;(?4.\t.(;.?=#\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm)m_parentProjectStrategy).RecordId);
+      criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\t.(;.?=#\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm)m_parentProjectStrategy).RecordId);
       return criteria;
     }
 
     /// <summary>A virtual method that provides access to the proper database table.</summary>
     /// <returns>A reference to the database table.</returns>
-    public override ScheduleView GetTable()
+    public override IRecordTable GetTable()
     {
       return Database.ProjectStrategyTable;
     }
 
     /// <summary>A virtual method to cause the specified record to be added to the specified parent.</summary>
     /// <param name="record">The record being added.</param>
-    protected override void AssociateRecord(RecordEditForm record)
+    protected override void AssociateRecord(GridRecord record)
     {
       StrategyRecord derivedRecord = (StrategyRecord)record;
       derivedRecord.ParentStrategyId = m_parentProjectStrategy.StrategyId;

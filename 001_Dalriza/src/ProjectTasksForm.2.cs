@@ -69,17 +69,17 @@ public partial class ProjectTasksForm : MainForm3.ParentFormAccessor
 		if(grid == taskGrid)
 		{
 			Project project = (Project)ea.GetListObject();
-			if(project != null && ea.GetRow().Cells.Exists(StringLookup.Decode("\t92?>/6?\t.;./)\u000E?\".")))
+			if(project != null && ea.GetRow().Cells.Exists(StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")))
 			{
-				ea.GetRow().Cells[StringLookup.Decode("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = Project.GetForeColor(project.GetScheduleStatus(), GetDocument());
+				ea.GetRow().Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = Project.GetForeColor(project.GetScheduleStatus(), GetDocument());
 			}
 		}
 		else if(grid == projectGrid)
 		{
-			TaskRecord2 task = (TaskRecord2)ea.GetListObject();
-			if(task != null && ea.GetRow().Cells.Exists(StringLookup.Decode("\t92?>/6?\t.;./)\u000E?\".")))
+			TaskRecord task = (TaskRecord)ea.GetListObject();
+			if(task != null && ea.GetRow().Cells.Exists(StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")))
 			{
-				ea.GetRow().Cells[StringLookup.Decode("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = TaskRecord2.GetForeColor(task.GetScheduleStatus(), GetDocument());
+				ea.GetRow().Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = TaskRecord.GetForeColor(task.GetScheduleStatus(), GetDocument());
 			}
 		}
 	}
@@ -123,24 +123,24 @@ public partial class ProjectTasksForm : MainForm3.ParentFormAccessor
 	#region EVENT HANDLERS
 	private void TaskListBeginEditGridRowCallback(object sender, TimeChartRecord e)
 	{
-		TaskRecord2 item = e.IsDetailsEnabled() as TaskRecord2;
+		TaskRecord item = e.IsDetailsEnabled() as TaskRecord;
 		if(item != null)
 		{
 			// Get parent task of this task (if it has parent)
-			TaskRecord2 parentTask = item.ParentTask;
+			TaskRecord parentTask = item.ParentTask;
 
 			// If its parent task contains only this task then set priority defaultly
 			if(parentTask != null && parentTask.ChildTasks.Count == 1)
 			{
-				item.PriorityText = StringLookup.Decode("\u001Bk");
+				item.PriorityText = StringDecoder.DecodeString("\u001Bk");
 				if(e.GetChangedColumn() == null)
-					e.SetChangedColumn(StringLookup.Decode("\u0014;7?"));
+					e.SetChangedColumn(StringDecoder.DecodeString("\u0014;7?"));
 			}
 
 			// Apply the default effort units of this task
 			TaskRecordControl.ApplyDefaultEffortUnits(GetDocument(), item);
 			if(e.GetChangedColumn() == null)
-				e.SetChangedColumn(StringLookup.Decode("\n(35(3.#\u000E?\"."));
+				e.SetChangedColumn(StringDecoder.DecodeString("\n(35(3.#\u000E?\"."));
 		}
 	}
 
@@ -155,15 +155,15 @@ public partial class ProjectTasksForm : MainForm3.ParentFormAccessor
 			// If its parent project contains only this project then set priority defaultly
 			if(parentProject != null && parentProject.ChildProjects.Count == 1)
 			{
-				item.PriorityText = StringLookup.Decode("\u001Bk");
+				item.PriorityText = StringDecoder.DecodeString("\u001Bk");
 				if(e.GetChangedColumn() == null)
-					e.SetChangedColumn(StringLookup.Decode("\u0014;7?"));
+					e.SetChangedColumn(StringDecoder.DecodeString("\u0014;7?"));
 			}
 
 			// Apply the effort of this project
 			ProjectGridForm.ApplyEffort(GetDocument(), item);
 			if(e.GetChangedColumn() == null)
-				e.SetChangedColumn(StringLookup.Decode("\n(35(3.#\u000E?\"."));
+				e.SetChangedColumn(StringDecoder.DecodeString("\n(35(3.#\u000E?\"."));
 
 			// A project without parent gets a result area chosen by the user
 			if(parentProject == null)
@@ -175,8 +175,8 @@ public partial class ProjectTasksForm : MainForm3.ParentFormAccessor
 						resultAreaTree = new ResultAreaRecordCollection(GetMainDatabase(), null);
 					}
 					resultAreaForm.LoadResultAreaTree(resultAreaTree, true);
-					resultAreaForm.SetPromptText(BenefitRecord.GetString(StringLookup.Decode("\u001B\u0019\u0012\n(50?9.\u000C3?-\u0005\u0008?)/6.\u001B(?;\u001C5(\u0014?-\n(50?9.\u0016;8?6"), ""));
-					resultAreaForm.Text = BenefitRecord.GetString(StringLookup.Decode("\u001B\u0019\u0012\n(50?9.\u000C3?-\u0005\u0008?)/6.\u001B(?;\u001C5(\u0014?-\n(50?9.\u0019;*.354"), "");
+					resultAreaForm.SetPromptText(BenefitRecord.GetString(StringDecoder.DecodeString("\u001B\u0019\u0012\n(50?9.\u000C3?-\u0005\u0008?)/6.\u001B(?;\u001C5(\u0014?-\n(50?9.\u0016;8?6"), ""));
+					resultAreaForm.Text = BenefitRecord.GetString(StringDecoder.DecodeString("\u001B\u0019\u0012\n(50?9.\u000C3?-\u0005\u0008?)/6.\u001B(?;\u001C5(\u0014?-\n(50?9.\u0019;*.354"), "");
 
 					if(DialogService.ShowModalForm(resultAreaForm, null) == DialogResult.OK && resultAreaForm.IsResultAreaSelected())
 					{

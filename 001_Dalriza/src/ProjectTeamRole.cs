@@ -63,7 +63,7 @@ public partial class ProjectTeamRole : RecordBase
 
   /// <summary>A virtual method to create a copy of the record.</summary>
   /// <returns>The new copy.</returns>
-  public override RecordEditForm CopyShallow()
+  public override RecordBase CopyShallow()
   {
     TeamRole2 record = new TeamRole2((TeamRole2)this);
     return record;
@@ -73,7 +73,7 @@ public partial class ProjectTeamRole : RecordBase
   /// <param name="hashtable">A table of records that have already been copied, and maybe additional information.</param>
   // if null, one is created
   /// <returns>The new copy.</returns>
-  public override RecordEditForm CopyDeep(System.Collections.Hashtable hashtable)
+  public override RecordBase CopyDeep(System.Collections.Hashtable hashtable)
   {
     if (hashtable == null)
     {
@@ -160,7 +160,7 @@ public partial class ProjectTeamRole : RecordBase
     if (database != null)
     {
       RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-      criteria.AddCondition(StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equal, this.RecordId);
+      criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equal, this.RecordId);
       string graphKey;
       TeamRole2 instance;
       foreach (TeamRole2 child in database.ProjectTeamRoleTable.Select(criteria))
@@ -192,7 +192,7 @@ public partial class ProjectTeamRole : RecordBase
 
   /// <summary>A virtual method called by location actions to propagate its values to another record.</summary>
   /// <param name="record">The record whose values are taken over.</param>
-  public override void PropagateValues(RecordEditForm record)
+  public override void PropagateValues(RecordBase record)
   {
     ProjectTeamRole typedRecord = record as ProjectTeamRole;
     if (typedRecord == null)
@@ -207,7 +207,7 @@ public partial class ProjectTeamRole : RecordBase
 
   /// <summary>A virtual method called by location actions to propagate the values of another record when it is added to a collection.</summary>
   /// <param name="record">The the record with the property values that should be propagated to this record.</param>
-  public override void PropagateRelatedProperties(RecordEditForm record)
+  public override void PropagateRelatedProperties(RecordBase record)
   {
     if (record != null)
     {
@@ -229,7 +229,7 @@ public partial class ProjectTeamRole : RecordBase
     {
       // select all child records
       RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-      criteria.AddCondition(StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equal, this.RoleId);
+      criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equal, this.RoleId);
       return this.DatabaseTable.SelectBase(criteria);
     }
     return base.GetChildRecords();
@@ -266,8 +266,8 @@ public partial class ProjectTeamRole : RecordBase
   protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
   {
     RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-    criteria.AddCondition(StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, this.ProjectId);
-    criteria.AddCondition(StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equal, this.ParentRoleId);
+    criteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, this.ProjectId);
+    criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equal, this.ParentRoleId);
     return criteria;
   }
 
@@ -276,10 +276,10 @@ public partial class ProjectTeamRole : RecordBase
   protected virtual RecordSelectCriteria GetPrioritizationSelectCriteria(bool relatedOnly)
   {
     RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-    criteria.AddCondition(StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, this.ProjectId);
+    criteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, this.ProjectId);
     if (!relatedOnly)
     {
-      criteria.AddCondition(StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equal, this.ParentRoleId);
+      criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equal, this.ParentRoleId);
     }
     return criteria;
   }
@@ -289,7 +289,7 @@ public partial class ProjectTeamRole : RecordBase
   #region Public
 
   /// <summary>The unique identifier for this instance.</summary>
-  [RecordDetailForm2("RecordId")]
+  [RecurringCalendarEvent("RecordId")]
   public override object RecordId
   {
     get
@@ -319,7 +319,7 @@ public partial class ProjectTeamRole : RecordBase
 
 
   /// <summary>A virtual property returning the parent record.</summary>
-  public override RecordEditForm ParentRecord
+  public override RecordBase ParentRecord
   {
     get
     {
@@ -338,7 +338,7 @@ public partial class ProjectTeamRole : RecordBase
 
 
   /// <summary>A property facilitating read-write operations on the records's type as an integer.</summary>
-  [FeatureListPanel("Type")]
+  [PropertyMapping("Type")]
   public virtual int TypeAsint
   {
     get
@@ -458,7 +458,7 @@ public partial class ProjectTeamRole : RecordBase
 
 
   /// <summary>A property object combining the record's title and expansion state.</summary>
-  [FeatureListPanel("Title")]
+  [PropertyMapping("Title")]
   public virtual RoleExpansionItem NameLevelExpansionCombo
   {
     get
@@ -648,20 +648,20 @@ public partial class ProjectTeamRole : RecordBase
     public override RecordSelectCriteria GetSelectCriteria()
     {
       RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-      criteria.AddCondition(StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm)m_parentProjectTeamRole).RecordId);
+      criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm)m_parentProjectTeamRole).RecordId);
       return criteria;
     }
 
     /// <summary>A virtual method that provides access to the proper database table.</summary>
     /// <returns>A reference to the database table.</returns>
-    public override ScheduleView GetTable()
+    public override IRecordTable GetTable()
     {
       return Database.ProjectTeamRoleTable;
     }
 
     /// <summary>A virtual method to cause the specified record to be added to the specified parent.</summary>
     /// <param name="record">The record being added.</param>
-    protected override void AssociateRecord(RecordEditForm record)
+    protected override void AssociateRecord(GridRecord record)
     {
       TeamRole2 derivedRecord = (TeamRole2)record;
       derivedRecord.ParentRoleId = m_parentProjectTeamRole.RoleId;

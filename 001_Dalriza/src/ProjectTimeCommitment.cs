@@ -63,7 +63,7 @@ public partial class ProjectTimeCommitment : RecordBase {
 	/// Creates a copy of the given record
 	/// </summary>
 	/// <returns></returns>
-	public override RecordEditForm CopyShallow() {
+	public override RecordBase CopyShallow() {
 		Deliverable newRecord = new Deliverable((Deliverable) this);
 		return newRecord;
 	}
@@ -74,7 +74,7 @@ public partial class ProjectTimeCommitment : RecordBase {
 	/// </summary>
 	/// <param name="copiedObjects"></param>
 	/// <returns></returns>
-	public override RecordEditForm CopyDeep(Hashtable copiedObjects) {
+	public override RecordBase CopyDeep(Hashtable copiedObjects) {
 		if (copiedObjects == null) {
 			copiedObjects = new Hashtable();
 		}
@@ -119,7 +119,7 @@ public partial class ProjectTimeCommitment : RecordBase {
 		}
 	}
 
-	[RecordDetailForm2("RecordId")]
+	[RecurringCalendarEvent("RecordId")]
 	public override object RecordId {
 		get {
 			return ProjectTimeCommitmentId;

@@ -45,11 +45,11 @@ public partial class Task : RecordBase {
 		}
 	}
 	
-	public override RecordEditForm CopyShallow() {
+	public override RecordBase CopyShallow() {
 		return new Task2( (Task2) this );
 	}
 
-	public override RecordEditForm CopyDeep( System.Collections.Hashtable recordStateTracker) {
+	public override RecordBase CopyDeep( System.Collections.Hashtable recordStateTracker) {
 		
 		if ( recordStateTracker == null ) {
 			recordStateTracker = new System.Collections.Hashtable();
@@ -209,7 +209,7 @@ public partial class Task : RecordBase {
 		return Expanded;
 	}
 
-	public override void PropagateValues( RecordEditForm parent ) {
+	public override void PropagateValues( RecordBase parent ) {
 	
 		Task task = parent as Task;
 
@@ -226,7 +226,7 @@ public partial class Task : RecordBase {
 		}
 	}
 
-	public override void PropagateRelatedProperties( RecordEditForm parent ) {
+	public override void PropagateRelatedProperties( RecordBase parent ) {
 		if (parent != null) {
 			ProjectId = ((Task)parent).ProjectId;
 		}
@@ -273,11 +273,11 @@ public partial class Task : RecordBase {
 			return criteria;
 		}
 
-		public override ScheduleView GetTable() {
+		public override IRecordTable GetTable() {
 			return database.PublicDbTableAdapters.TaskTableAdapter;
 		}
 
-		protected override void AssociateRecord( RecordEditForm record ) {
+		protected override void AssociateRecord( GridRecord record ) {
 			Task2 childTask = (Task2) record;
 			childTask.ParentTaskId = owner.TaskId;
 			InvalidateCache();
@@ -298,11 +298,11 @@ public partial class Task : RecordBase {
 			return criteria;
 		}
 
-		public override ScheduleView GetTable() {
+		public override IRecordTable GetTable() {
 			return database.PublicDbTableAdapters.TaskDependencyTableAdapter;
 		}
 
-		protected override void AssociateRecord( RecordEditForm record ) {
+		protected override void AssociateRecord( GridRecord record ) {
 			TaskDependency dependency = (TaskDependency) record;
 			dependency.DependentTaskId = owner.TaskId;
 			InvalidateCache();
@@ -323,11 +323,11 @@ public partial class Task : RecordBase {
 			return criteria;
 		}
 
-		public override ScheduleView GetTable() {
+		public override IRecordTable GetTable() {
 			return database.PublicDbTableAdapters.TaskDependencyTableAdapter;
 		}
 
-		protected override void AssociateRecord( RecordEditForm record ) {
+		protected override void AssociateRecord( GridRecord record ) {
 			TaskDependency dependency = (TaskDependency) record;
 			dependency.ProviderTaskId = owner.TaskId;
 			InvalidateCache();
@@ -348,11 +348,11 @@ public partial class Task : RecordBase {
 			return criteria;
 		}
 
-		public override ScheduleView GetTable() {
+		public override IRecordTable GetTable() {
 			return database.PublicDbTableAdapters.TaskWorkResourceTableAdapter;
 		}
 
-		protected override void AssociateRecord( RecordEditForm record ) {
+		protected override void AssociateRecord( GridRecord record ) {
 			ResourceAssignment assignment = (ResourceAssignment) record;
 			assignment.TaskId = owner.TaskId;
 			InvalidateCache();
@@ -373,11 +373,11 @@ public partial class Task : RecordBase {
 			return criteria;
 		}
 
-		public override ScheduleView GetTable() {
+		public override IRecordTable GetTable() {
 			return database.PublicDbTableAdapters.TaskContactTableAdapter;
 		}
 
-		protected override void AssociateRecord( RecordEditForm record ) {
+		protected override void AssociateRecord( GridRecord record ) {
 			ProjectContact2 contact = (ProjectContact2) record;
 			contact.TaskId = owner.TaskId;
 			InvalidateCache();
@@ -398,11 +398,11 @@ public partial class Task : RecordBase {
 			return criteria;
 		}
 
-		public override ScheduleView GetTable() {
+		public override IRecordTable GetTable() {
 			return database.PublicDbTableAdapters.AttachmentTableAdapter;
 		}
 
-		protected override void AssociateRecord( RecordEditForm record ) {
+		protected override void AssociateRecord( GridRecord record ) {
 			WebLink attachment = (WebLink) record;
 			attachment.TaskId = owner.TaskId;
 			InvalidateCache();
@@ -462,11 +462,11 @@ public partial class Task : RecordBase {
 		if ( ! completedPriorities ) {
 			criteria.AddFilter( StringDecoder.DecodeString( "\n;(?4.\u000E;)1\u0013>" ), Dalriza.Record.RecordFilterOperator.Equal, ParentTaskId );
 		}
-		criteria.AddValueFilter( StringDecoder.DecodeString( "\u0013)\u001957*6?.?>" ), Dalriza.Record.RecordFilterOperator.Equal, false );
+		criteria.AddFilter( StringDecoder.DecodeString( "\u0013)\u001957*6?.?>" ), Dalriza.Record.RecordFilterOperator.Equal, false );
 		return criteria;
 	}
 
-	[RecordDetailForm2("RecordId")]
+	[RecurringCalendarEvent("RecordId")]
 	public override object RecordId {
 	
 		get {
@@ -484,7 +484,7 @@ public partial class Task : RecordBase {
 		}
 	}
 
-	public override RecordEditForm ParentRecord {
+	public override RecordBase ParentRecord {
 		get {
 			return ParentTask;
 		}
@@ -586,7 +586,7 @@ public partial class Task : RecordBase {
 		}
 	}
 
-	[FeatureListPanel("Sensitivity")]
+	[PropertyMapping("Sensitivity")]
 	public virtual int SensitivityAsint {
 	
 		get {
@@ -598,7 +598,7 @@ public partial class Task : RecordBase {
 		}
 	}
 
-	[FeatureListPanel("Status")]
+	[PropertyMapping("Status")]
 	public virtual int StatusAsint {
 	
 		get {
@@ -610,7 +610,7 @@ public partial class Task : RecordBase {
 		}
 	}
 
-	[FeatureListPanel("ConstraintType")]
+	[PropertyMapping("ConstraintType")]
 	public virtual int ConstraintTypeAsint {
 	
 		get {
@@ -622,7 +622,7 @@ public partial class Task : RecordBase {
 		}
 	}
 
-	[FeatureListPanel("DeadlineLeadTimeSource")]
+	[PropertyMapping("DeadlineLeadTimeSource")]
 	public virtual int DeadlineLeadTimeSourceAsint {
 	
 		get {
@@ -781,7 +781,7 @@ public partial class Task : RecordBase {
 		return new AttachmentsCollection( this );
 	}
 
-	[FeatureListPanel("Name")]
+	[PropertyMapping("Name")]
 	public virtual TaskNameLevelCombo NameLevelExpansionCombo {
 
 		get {
@@ -893,11 +893,11 @@ public partial class TaskContactRecord : RecordBase {
 		}
 	}
 	
-	public override RecordEditForm CopyShallow() {
+	public override RecordBase CopyShallow() {
 		return new ProjectContact2( (ProjectContact2) this );
 	}
 
-	public override RecordEditForm CopyDeep( System.Collections.Hashtable recordStateTracker) {
+	public override RecordBase CopyDeep( System.Collections.Hashtable recordStateTracker) {
 		
 		if ( recordStateTracker == null ) {
 			recordStateTracker = new System.Collections.Hashtable();
@@ -964,11 +964,11 @@ public partial class TaskContactRecord : RecordBase {
 			return criteria;
 		}
 
-		public override ScheduleView GetTable() {
+		public override IRecordTable GetTable() {
 			return database.PublicDbTableAdapters.TaskContactTableAdapter;
 		}
 
-		protected override void AssociateRecord( RecordEditForm record ) {
+		protected override void AssociateRecord( GridRecord record ) {
 			ProjectContact2 childContact = (ProjectContact2) record;
 			childContact.ParentTaskContactId = owner.TaskContactId;
 			InvalidateCache();
@@ -1029,7 +1029,7 @@ public partial class TaskContactRecord : RecordBase {
 		return IsExpanded;
 	}
 
-	public override void PropagateValues( RecordEditForm parent ) {
+	public override void PropagateValues( RecordBase parent ) {
 	
 		TaskContactRecord taskContact = parent as TaskContactRecord;
 
@@ -1073,7 +1073,7 @@ public partial class TaskContactRecord : RecordBase {
 		}
 	}
 
-	[RecordDetailForm2("RecordId")]
+	[RecurringCalendarEvent("RecordId")]
 	public override object RecordId {
 	
 		get {
@@ -1091,7 +1091,7 @@ public partial class TaskContactRecord : RecordBase {
 		}
 	}
 
-	public override RecordEditForm ParentRecord {
+	public override RecordBase ParentRecord {
 		get {
 			return ParentTaskContact;
 		}
@@ -1185,7 +1185,7 @@ public partial class TaskContactRecord : RecordBase {
 		return new ChildTaskContactsCollection( this );
 	}
 
-	[FeatureListPanel("Name")]
+	[PropertyMapping("Name")]
 	public virtual TaskContactNameLevelCombo NameLevelExpansionCombo {
 
 		get {

@@ -6,7 +6,7 @@ using Dalriza.Record;
 /// <summary>
 /// Only forwards database and criteria to RecordSelectTreeBase; defines no members itself.
 /// </summary>
-public class RecordCollection2 : RecordSelectTreeBase
+public class RecordCollection2 : RecordCollectionBase
 {
 	/// <summary>
 	/// Constructor.

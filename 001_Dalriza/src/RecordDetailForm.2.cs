@@ -65,7 +65,7 @@ public class RecordDetailForm : DependentInformationForm
 	{
 		this.InitializeComponent();
 		RecordSelectCriteria lCriteria = new RecordSelectCriteria(true);
-		lCriteria.d(StringLookup.a("\u0008?)/6.\u001B(?;\u0013>"), StringLookup.a("g"), aCID);
+		lCriteria.AddFilter(StringLookup.a("\u0008?)/6.\u001B(?;\u0013>"), StringLookup.a("g"), aCID);
 		this.DetailRecordCriteria = lCriteria;
 		this.RegisterMainRecordTable(((DatabaseContext)aParent.a()).a().a(), aCID);
 		this.RequiresDatabaseClone = true;

@@ -16,9 +16,9 @@ public class RecordDetailForm : RecordFormBase
         InitializeComponent();
 
         RecordSelectCriteria frc_ = new RecordSelectCriteria(true);
-        frc_.Add(StringLookup.Get("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, gCHOICE_);
+        frc_.AddFilter(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, gCHOICE_);
         DetailRecordCriteria = frc_;
-        RegisterMainRecordTable(((DatabaseContext)o_.GetDatabase()).GetRecord().GetRecordTable(), gCHOICE_);
+        RegisterMainRecordTable(((DataSetBase)o_.GetDatabase()).GetRecord().GetRecordTable(), gCHOICE_);
         RequiresDatabaseClone = true;
         CommonInitialization();
     }
@@ -46,7 +46,7 @@ public class RecordDetailForm : RecordFormBase
     protected override void UpdateCaption()
     {
         string sOldCaption_ = CurrentCaption;
-        string sNewCaption_ = info_Info.GetParentForm() + StringLookup.Get("");
+        string sNewCaption_ = info_Info.GetParentForm() + StringDecoder.DecodeString("");
 
         if (sOldCaption_ != sNewCaption_) Text = sNewCaption_;
         base.UpdateCaption();
@@ -109,9 +109,9 @@ public class RecordDetailForm : RecordFormBase
     private void InitializeComponent()
     {
         this.components = new System.ComponentModel.Container();
-        Infragistics.Win.UltraWinToolbars.UltraToolbar _MainMenuBar = new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringLookup.Get("\u0017;34\u0017?4/"));
-        Infragistics.Win.UltraWinToolbars.UltraToolbar _CommandBar = new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringLookup.Get("\t.;4>;(>\u000E5568;("));
-        Infragistics.Win.UltraWinToolbars.UltraToolbar _RecordBar = new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringLookup.Get("\u001C5(7;.\u000E5568;("));
+        Infragistics.Win.UltraWinToolbars.UltraToolbar _MainMenuBar = new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringDecoder.DecodeString("\u0017;34\u0017?4/"));
+        Infragistics.Win.UltraWinToolbars.UltraToolbar _CommandBar = new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringDecoder.DecodeString("\t.;4>;(>\u000E5568;("));
+        Infragistics.Win.UltraWinToolbars.UltraToolbar _RecordBar = new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringDecoder.DecodeString("\u001C5(7;.\u000E5568;("));
         ActiproSoftware.UIStudio.TabStrip.VisualStudio2005ToolWindowTabStripRenderer tabStripRenderer = new ActiproSoftware.UIStudio.TabStrip.VisualStudio2005ToolWindowTabStripRenderer();
         this.ultraToolbarsManager1 = new Infragistics.Win.UltraWinToolbars.UltraToolbarsManager(this.components);
         this.pnlDummy = new System.Windows.Forms.Panel();
@@ -156,13 +156,13 @@ public class RecordDetailForm : RecordFormBase
         _MainMenuBar.DockedColumn = 0;
         _MainMenuBar.DockedRow = 0;
         _MainMenuBar.IsMainMenuBar = true;
-        _MainMenuBar.Text = StringLookup.Get("\u0017;34\u0017?4/");
+        _MainMenuBar.Text = StringDecoder.DecodeString("\u0017;34\u0017?4/");
         //
         // _CommandBar
         //
         _CommandBar.DockedColumn = 0;
         _CommandBar.DockedRow = 1;
-        _CommandBar.Text = StringLookup.Get("\t.;4>;(>z\u000E5568;(");
+        _CommandBar.Text = StringDecoder.DecodeString("\t.;4>;(>z\u000E5568;(");
         //
         // _RecordBar
         //
@@ -179,7 +179,7 @@ public class RecordDetailForm : RecordFormBase
         this.pnlDummy.Cursor = System.Windows.Forms.Cursors.Default;
         this.pnlDummy.Dock = System.Windows.Forms.DockStyle.Fill;
         this.pnlDummy.Location = new System.Drawing.Point(0, 40);
-        this.pnlDummy.Name = StringLookup.Get("\u0008?)/6.\u001B(?;\u00134<5(7;.354\u001C5(7\u0005\u001C366\u0005\n;4?6");
+        this.pnlDummy.Name = StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u00134<5(7;.354\u001C5(7\u0005\u001C366\u0005\n;4?6");
         this.pnlDummy.Size = new System.Drawing.Size(672, 380);
         this.pnlDummy.TabIndex = 0;
         //
@@ -189,7 +189,7 @@ public class RecordDetailForm : RecordFormBase
         this.info_Info.Dock = System.Windows.Forms.DockStyle.Fill;
         this.info_Info.InformationForm = null;
         this.info_Info.Location = new System.Drawing.Point(0, 0);
-        this.info_Info.Name = StringLookup.Get("7\u001D?4?(;6\n;=?");
+        this.info_Info.Name = StringDecoder.DecodeString("7\u001D?4?(;6\n;=?");
         this.info_Info.Size = new System.Drawing.Size(672, 358);
         this.info_Info.TabIndex = 7;
         //
@@ -199,7 +199,7 @@ public class RecordDetailForm : RecordFormBase
         this.info_Att.Dock = System.Windows.Forms.DockStyle.Fill;
         this.info_Att.InformationForm = null;
         this.info_Att.Location = new System.Drawing.Point(0, 0);
-        this.info_Att.Name = StringLookup.Get("7\t\r\u0015\u000E\n;=?");
+        this.info_Att.Name = StringDecoder.DecodeString("7\t\r\u0015\u000E\n;=?");
         this.info_Att.Size = new System.Drawing.Size(672, 358);
         this.info_Att.TabIndex = 11;
         //
@@ -209,7 +209,7 @@ public class RecordDetailForm : RecordFormBase
         this.info_Eval.Dock = System.Windows.Forms.DockStyle.Fill;
         this.info_Eval.InformationForm = null;
         this.info_Eval.Location = new System.Drawing.Point(0, 0);
-        this.info_Eval.Name = StringLookup.Get("7\r3)2\n;=?");
+        this.info_Eval.Name = StringDecoder.DecodeString("7\r3)2\n;=?");
         this.info_Eval.Size = new System.Drawing.Size(672, 358);
         this.info_Eval.TabIndex = 10;
         //
@@ -219,7 +219,7 @@ public class RecordDetailForm : RecordFormBase
         this.info_Profic.Dock = System.Windows.Forms.DockStyle.Fill;
         this.info_Profic.InformationForm = null;
         this.info_Profic.Location = new System.Drawing.Point(0, 0);
-        this.info_Profic.Name = StringLookup.Get("7\u000C3)354\n;=?");
+        this.info_Profic.Name = StringDecoder.DecodeString("7\u000C3)354\n;=?");
         this.info_Profic.Size = new System.Drawing.Size(672, 358);
         this.info_Profic.TabIndex = 9;
         //
@@ -229,7 +229,7 @@ public class RecordDetailForm : RecordFormBase
         this.info_Descr.Dock = System.Windows.Forms.DockStyle.Fill;
         this.info_Descr.InformationForm = null;
         this.info_Descr.Location = new System.Drawing.Point(0, 0);
-        this.info_Descr.Name = StringLookup.Get("7\u00173))354\n;=?");
+        this.info_Descr.Name = StringDecoder.DecodeString("7\u00173))354\n;=?");
         this.info_Descr.Size = new System.Drawing.Size(672, 358);
         this.info_Descr.TabIndex = 8;
         //
@@ -240,7 +240,7 @@ public class RecordDetailForm : RecordFormBase
         this.dockableWindowControl_L.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Left;
         this.dockableWindowControl_L.ForeColor = System.Drawing.SystemColors.ControlText;
         this.dockableWindowControl_L.Location = new System.Drawing.Point(0, 40);
-        this.dockableWindowControl_L.Name = StringLookup.Get("\u0005\u0008?)/6.\u001B(?;\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u0016?<.");
+        this.dockableWindowControl_L.Name = StringDecoder.DecodeString("\u0005\u0008?)/6.\u001B(?;\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u0016?<.");
         this.dockableWindowControl_L.Size = new System.Drawing.Size(0, 380);
         this.dockableWindowControl_L.ToolbarsManager = this.ultraToolbarsManager1;
         //
@@ -251,7 +251,7 @@ public class RecordDetailForm : RecordFormBase
         this.dockableWindowControl_R.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Right;
         this.dockableWindowControl_R.ForeColor = System.Drawing.SystemColors.ControlText;
         this.dockableWindowControl_R.Location = new System.Drawing.Point(672, 40);
-        this.dockableWindowControl_R.Name = StringLookup.Get("\u0005\u0008?)/6.\u001B(?;\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
+        this.dockableWindowControl_R.Name = StringDecoder.DecodeString("\u0005\u0008?)/6.\u001B(?;\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
         this.dockableWindowControl_R.Size = new System.Drawing.Size(0, 380);
         this.dockableWindowControl_R.ToolbarsManager = this.ultraToolbarsManager1;
         //
@@ -262,7 +262,7 @@ public class RecordDetailForm : RecordFormBase
         this.dockableWindowControl_T.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Top;
         this.dockableWindowControl_T.ForeColor = System.Drawing.SystemColors.ControlText;
         this.dockableWindowControl_T.Location = new System.Drawing.Point(0, 0);
-        this.dockableWindowControl_T.Name = StringLookup.Get("\u0005\u0008?)/6.\u001B(?;\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u000E5*");
+        this.dockableWindowControl_T.Name = StringDecoder.DecodeString("\u0005\u0008?)/6.\u001B(?;\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u000E5*");
         this.dockableWindowControl_T.Size = new System.Drawing.Size(672, 40);
         this.dockableWindowControl_T.ToolbarsManager = this.ultraToolbarsManager1;
         //
@@ -273,14 +273,14 @@ public class RecordDetailForm : RecordFormBase
         this.dockableWindowControl_B.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Bottom;
         this.dockableWindowControl_B.ForeColor = System.Drawing.SystemColors.ControlText;
         this.dockableWindowControl_B.Location = new System.Drawing.Point(0, 420);
-        this.dockableWindowControl_B.Name = StringLookup.Get("\u0005\u0008?)/6.\u001B(?;\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
+        this.dockableWindowControl_B.Name = StringDecoder.DecodeString("\u0005\u0008?)/6.\u001B(?;\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
         this.dockableWindowControl_B.Size = new System.Drawing.Size(672, 0);
         this.dockableWindowControl_B.ToolbarsManager = this.ultraToolbarsManager1;
         //
         // statusBar1
         //
         this.statusBar1.Location = new System.Drawing.Point(0, 420);
-        this.statusBar1.Name = StringLookup.Get("7\t.;./)\u0018;(");
+        this.statusBar1.Name = StringDecoder.DecodeString("7\t.;./)\u0018;(");
         this.statusBar1.Size = new System.Drawing.Size(672, 23);
         this.statusBar1.TabIndex = 5;
         this.statusBar1.Text = "";
@@ -296,7 +296,7 @@ public class RecordDetailForm : RecordFormBase
         this.tabStrip1.Controls.Add(this.tabPage1);
         this.tabStrip1.Dock = System.Windows.Forms.DockStyle.Fill;
         this.tabStrip1.Location = new System.Drawing.Point(0, 40);
-        this.tabStrip1.Name = StringLookup.Get("7\u000E;8\t.(3*");
+        this.tabStrip1.Name = StringDecoder.DecodeString("7\u000E;8\t.(3*");
         this.tabStrip1.Renderer = tabStripRenderer;
         this.tabStrip1.Size = new System.Drawing.Size(672, 380);
         this.tabStrip1.TabIndex = 0;
@@ -305,67 +305,67 @@ public class RecordDetailForm : RecordFormBase
         //
         this.tabInfo.Anchor = System.Windows.Forms.AnchorStyles.None;
         this.tabInfo.Controls.Add(this.info_Info);
-        this.tabInfo.Key = StringLookup.Get("\u001D?4?(;6\n;=?");
+        this.tabInfo.Key = StringDecoder.DecodeString("\u001D?4?(;6\n;=?");
         this.tabInfo.Location = new System.Drawing.Point(0, 22);
-        this.tabInfo.Name = StringLookup.Get("7\u001D?4?(;6\u000E;8\t.(3*\n;=?");
+        this.tabInfo.Name = StringDecoder.DecodeString("7\u001D?4?(;6\u000E;8\t.(3*\n;=?");
         this.tabInfo.Size = new System.Drawing.Size(672, 358);
         this.tabInfo.TabIndex = 0;
-        this.tabInfo.Text = StringLookup.Get("\u001D?4?(;6");
+        this.tabInfo.Text = StringDecoder.DecodeString("\u001D?4?(;6");
         //
         // tabDescr
         //
         this.tabDescr.Anchor = System.Windows.Forms.AnchorStyles.None;
         this.tabDescr.Controls.Add(this.info_Descr);
-        this.tabDescr.Key = StringLookup.Get("\u00173))354\n;=?");
+        this.tabDescr.Key = StringDecoder.DecodeString("\u00173))354\n;=?");
         this.tabDescr.Location = new System.Drawing.Point(0, 22);
-        this.tabDescr.Name = StringLookup.Get("7\u00173))354\u000E;8\t.(3*\n;=?");
+        this.tabDescr.Name = StringDecoder.DecodeString("7\u00173))354\u000E;8\t.(3*\n;=?");
         this.tabDescr.Size = new System.Drawing.Size(672, 358);
         this.tabDescr.TabIndex = 1;
-        this.tabDescr.Text = StringLookup.Get("\u00173))354");
+        this.tabDescr.Text = StringDecoder.DecodeString("\u00173))354");
         //
         // tabProfic
         //
         this.tabProfic.Anchor = System.Windows.Forms.AnchorStyles.None;
         this.tabProfic.Controls.Add(this.info_Profic);
-        this.tabProfic.Key = StringLookup.Get("\u000C3)354\n;=?");
+        this.tabProfic.Key = StringDecoder.DecodeString("\u000C3)354\n;=?");
         this.tabProfic.Location = new System.Drawing.Point(0, 22);
-        this.tabProfic.Name = StringLookup.Get("7\u000C3)354\u000E;8\t.(3*\n;=?");
+        this.tabProfic.Name = StringDecoder.DecodeString("7\u000C3)354\u000E;8\t.(3*\n;=?");
         this.tabProfic.Size = new System.Drawing.Size(672, 358);
         this.tabProfic.TabIndex = 2;
-        this.tabProfic.Text = StringLookup.Get("\u000C3)354");
+        this.tabProfic.Text = StringDecoder.DecodeString("\u000C3)354");
         //
         // tabEval
         //
         this.tabEval.Anchor = System.Windows.Forms.AnchorStyles.None;
         this.tabEval.Controls.Add(this.info_Eval);
-        this.tabEval.Key = StringLookup.Get("\r3)2\n;=?");
+        this.tabEval.Key = StringDecoder.DecodeString("\r3)2\n;=?");
         this.tabEval.Location = new System.Drawing.Point(0, 22);
-        this.tabEval.Name = StringLookup.Get("7\r3)2\u000E;8\t.(3*\n;=?");
+        this.tabEval.Name = StringDecoder.DecodeString("7\r3)2\u000E;8\t.(3*\n;=?");
         this.tabEval.Size = new System.Drawing.Size(672, 358);
         this.tabEval.TabIndex = 3;
-        this.tabEval.Text = StringLookup.Get("\r3)2");
+        this.tabEval.Text = StringDecoder.DecodeString("\r3)2");
         //
         // tabAtt
         //
         this.tabAtt.Anchor = System.Windows.Forms.AnchorStyles.None;
         this.tabAtt.Controls.Add(this.info_Att);
-        this.tabAtt.Key = StringLookup.Get("\t\r\u0015\u000E\n;=?");
+        this.tabAtt.Key = StringDecoder.DecodeString("\t\r\u0015\u000E\n;=?");
         this.tabAtt.Location = new System.Drawing.Point(0, 22);
-        this.tabAtt.Name = StringLookup.Get("7\t\r\u0015\u000E\u000E;8\t.(3*\n;=?");
+        this.tabAtt.Name = StringDecoder.DecodeString("7\t\r\u0015\u000E\u000E;8\t.(3*\n;=?");
         this.tabAtt.Size = new System.Drawing.Size(672, 358);
         this.tabAtt.TabIndex = 4;
-        this.tabAtt.Text = StringLookup.Get("");
+        this.tabAtt.Text = StringDecoder.DecodeString("");
         //
         // tabPage1
         //
         this.tabPage1.Anchor = System.Windows.Forms.AnchorStyles.None;
         this.tabPage1.Controls.Add(this.info_links);
-        this.tabPage1.Key = StringLookup.Get("\u00145.?)\n;=?");
+        this.tabPage1.Key = StringDecoder.DecodeString("\u00145.?)\n;=?");
         this.tabPage1.Location = new System.Drawing.Point(0, 22);
-        this.tabPage1.Name = StringLookup.Get("7\u00145.?)\u000E;8\t.(3*\n;=?");
+        this.tabPage1.Name = StringDecoder.DecodeString("7\u00145.?)\u000E;8\t.(3*\n;=?");
         this.tabPage1.Size = new System.Drawing.Size(672, 358);
         this.tabPage1.TabIndex = 5;
-        this.tabPage1.Text = StringLookup.Get("\u00145.?)");
+        this.tabPage1.Text = StringDecoder.DecodeString("\u00145.?)");
         //
         // info_links
         //
@@ -373,7 +373,7 @@ public class RecordDetailForm : RecordFormBase
         this.info_links.Dock = System.Windows.Forms.DockStyle.Fill;
         this.info_links.InformationForm = null;
         this.info_links.Location = new System.Drawing.Point(0, 0);
-        this.info_links.Name = StringLookup.Get("7\u00145.?)\n;=?");
+        this.info_links.Name = StringDecoder.DecodeString("7\u00145.?)\n;=?");
         this.info_links.Size = new System.Drawing.Size(672, 358);
         this.info_links.TabIndex = 0;
         //
@@ -388,8 +388,8 @@ public class RecordDetailForm : RecordFormBase
         this.Controls.Add(this.dockableWindowControl_T);
         this.Controls.Add(this.dockableWindowControl_B);
         this.Controls.Add(this.statusBar1);
-        this.Name = StringLookup.Get("\u0008?)/6.\u001B(?;\u00134<5(7;.354\u001C5(7");
-        this.Text = StringLookup.Get("\u0008?)/6.\u001B(?;\u00134<5(7;.354\u001C5(7");
+        this.Name = StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u00134<5(7;.354\u001C5(7");
+        this.Text = StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u00134<5(7;.354\u001C5(7");
         ((System.ComponentModel.ISupportInitialize)(this.ultraToolbarsManager1)).EndInit();
         ((System.ComponentModel.ISupportInitialize)(this.tabStrip1)).EndInit();
         this.tabStrip1.ResumeLayout(false);

@@ -23,9 +23,9 @@ public class RecordDetailForm2 : RecordFormBase {
         mainForm.knf();
 
         var filter = new RecordSelectCriteria(true);
-        filter.d(StringLookup.a("\n(50?9.\u0013>"), RecordFilterOperator.Equal, MapId);
+        filter.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, MapId);
         DetailRecordCriteria = filter;
-        RegisterMainRecordTable(((DatabaseContext)mainForm.a()).a().a(), MapId);
+        RegisterMainRecordTable(((DataSetBase)mainForm.a()).a().a(), MapId);
 
         RequiresDatabaseClone = true;
 
@@ -62,7 +62,7 @@ public class RecordDetailForm2 : RecordFormBase {
 
     protected override void UpdateCaption() {
         string oldCaption = CurrentCaption;
-        string newCaption = _Tabs_General.b() + StringLookup.a("");
+        string newCaption = _Tabs_General.b() + StringDecoder.DecodeString("");
         if (oldCaption != newCaption) Text = newCaption;
         base.UpdateCaption();
     }
@@ -76,7 +76,7 @@ public class RecordDetailForm2 : RecordFormBase {
     }
 
     [CommandId(1503L)]
-    protected void UpdateItemEnabled(CommandState state) {
+    protected void UpdateItemEnabled(ActivityGridPage state) {
         if (state.Tool != null && !state.Handled) {
             state.Handled = true;
             state.Tool.Enabled = Document.kmg(GetRecord());
@@ -137,21 +137,21 @@ public class RecordDetailForm2 : RecordFormBase {
 
     private void InitializeComponent() {
         this.m_components = new System.ComponentModel.Container();
-        Infragistics.Win.UltraWinToolbars.UltraToolbar UltraToolbar1 = new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringLookup.a("\u0017;34\u0017?4/"));
-        Infragistics.Win.UltraWinToolbars.PopupMenuTool PopupMenuTool1 = new Infragistics.Win.UltraWinToolbars.PopupMenuTool(StringLookup.a("\u001B9.354)\u0017?4/"));
-        Infragistics.Win.UltraWinToolbars.UltraToolbar UltraToolbar2 = new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringLookup.a("\t.;4>;(>\u000E5568;("));
-        Infragistics.Win.UltraWinToolbars.ButtonTool ButtonTool1 = new Infragistics.Win.UltraWinToolbars.ButtonTool(StringLookup.a("\u001B9.354)\t?.\u0008?9/((?49?"));
-        Infragistics.Win.UltraWinToolbars.ButtonTool ButtonTool2 = new Infragistics.Win.UltraWinToolbars.ButtonTool(StringLookup.a("\n\u0013\t-3.92\u000E5\u001D5;6\u001C5(7"));
-        Infragistics.Win.UltraWinToolbars.UltraToolbar UltraToolbar3 = new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringLookup.a("\u001C5(7;.\u000E5568;("));
-        Infragistics.Win.UltraWinToolbars.PopupMenuTool PopupMenuTool2 = new Infragistics.Win.UltraWinToolbars.PopupMenuTool(StringLookup.a("\u001B9.354)\u0017?4/"));
-        Infragistics.Win.UltraWinToolbars.ButtonTool ButtonTool4 = new Infragistics.Win.UltraWinToolbars.ButtonTool(StringLookup.a("\n\u0013\t-3.92\u000E5\u001D5;6\u001C5(7"));
-        Infragistics.Win.UltraWinToolbars.ButtonTool ButtonTool5 = new Infragistics.Win.UltraWinToolbars.ButtonTool(StringLookup.a("\n(50?9.\u001B9.354)\u000C3?-\u001F7;36"));
-        Infragistics.Win.UltraWinToolbars.ButtonTool ButtonTool6 = new Infragistics.Win.UltraWinToolbars.ButtonTool(StringLookup.a("\u001B9.354)\t?.\u0008?9/((?49?"));
-        Infragistics.Win.UltraWinToolbars.ButtonTool ButtonTool7 = new Infragistics.Win.UltraWinToolbars.ButtonTool(StringLookup.a("\n(50?9.\u001B9.354)\u000C3?-\u001F7;36"));
-        Infragistics.Win.UltraWinToolbars.ButtonTool ButtonTool8 = new Infragistics.Win.UltraWinToolbars.ButtonTool(StringLookup.a("\u001B9.354)\t?.\u0008?9/((?49?"));
+        Infragistics.Win.UltraWinToolbars.UltraToolbar UltraToolbar1 = new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringDecoder.DecodeString("\u0017;34\u0017?4/"));
+        Infragistics.Win.UltraWinToolbars.PopupMenuTool PopupMenuTool1 = new Infragistics.Win.UltraWinToolbars.PopupMenuTool(StringDecoder.DecodeString("\u001B9.354)\u0017?4/"));
+        Infragistics.Win.UltraWinToolbars.UltraToolbar UltraToolbar2 = new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringDecoder.DecodeString("\t.;4>;(>\u000E5568;("));
+        Infragistics.Win.UltraWinToolbars.ButtonTool ButtonTool1 = new Infragistics.Win.UltraWinToolbars.ButtonTool(StringDecoder.DecodeString("\u001B9.354)\t?.\u0008?9/((?49?"));
+        Infragistics.Win.UltraWinToolbars.ButtonTool ButtonTool2 = new Infragistics.Win.UltraWinToolbars.ButtonTool(StringDecoder.DecodeString("\n\u0013\t-3.92\u000E5\u001D5;6\u001C5(7"));
+        Infragistics.Win.UltraWinToolbars.UltraToolbar UltraToolbar3 = new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringDecoder.DecodeString("\u001C5(7;.\u000E5568;("));
+        Infragistics.Win.UltraWinToolbars.PopupMenuTool PopupMenuTool2 = new Infragistics.Win.UltraWinToolbars.PopupMenuTool(StringDecoder.DecodeString("\u001B9.354)\u0017?4/"));
+        Infragistics.Win.UltraWinToolbars.ButtonTool ButtonTool4 = new Infragistics.Win.UltraWinToolbars.ButtonTool(StringDecoder.DecodeString("\n\u0013\t-3.92\u000E5\u001D5;6\u001C5(7"));
+        Infragistics.Win.UltraWinToolbars.ButtonTool ButtonTool5 = new Infragistics.Win.UltraWinToolbars.ButtonTool(StringDecoder.DecodeString("\n(50?9.\u001B9.354)\u000C3?-\u001F7;36"));
+        Infragistics.Win.UltraWinToolbars.ButtonTool ButtonTool6 = new Infragistics.Win.UltraWinToolbars.ButtonTool(StringDecoder.DecodeString("\u001B9.354)\t?.\u0008?9/((?49?"));
+        Infragistics.Win.UltraWinToolbars.ButtonTool ButtonTool7 = new Infragistics.Win.UltraWinToolbars.ButtonTool(StringDecoder.DecodeString("\n(50?9.\u001B9.354)\u000C3?-\u001F7;36"));
+        Infragistics.Win.UltraWinToolbars.ButtonTool ButtonTool8 = new Infragistics.Win.UltraWinToolbars.ButtonTool(StringDecoder.DecodeString("\u001B9.354)\t?.\u0008?9/((?49?"));
         Infragistics.Win.Appearance TabStripPage5Appearance = new Infragistics.Win.Appearance();
         System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(RecordDetailForm2));
-        Infragistics.Win.UltraWinToolbars.ButtonTool ButtonTool9 = new Infragistics.Win.UltraWinToolbars.ButtonTool(StringLookup.a("\n\u0013\t-3.92\u000E5\u001D5;6\u001C5(7"));
+        Infragistics.Win.UltraWinToolbars.ButtonTool ButtonTool9 = new Infragistics.Win.UltraWinToolbars.ButtonTool(StringDecoder.DecodeString("\n\u0013\t-3.92\u000E5\u001D5;6\u001C5(7"));
         Infragistics.Win.Appearance TabStripPage1Appearance = new Infragistics.Win.Appearance();
         ActiproSoftware.UIStudio.TabStrip.VisualStudio2005ToolWindowTabStripRenderer WindowsForm_TabStrip_renderer = new ActiproSoftware.UIStudio.TabStrip.VisualStudio2005ToolWindowTabStripRenderer();
         this.m_toolbarsManager = new Infragistics.Win.UltraWinToolbars.UltraToolbarsManager(this.m_components);
@@ -213,44 +213,44 @@ public class RecordDetailForm2 : RecordFormBase {
         UltraToolbar1.NonInheritedTools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
 			PopupMenuTool1
 		});
-        UltraToolbar1.Text = StringLookup.a("\u0017;34\u0017?4/");
+        UltraToolbar1.Text = StringDecoder.DecodeString("\u0017;34\u0017?4/");
         UltraToolbar2.DockedColumn = 0;
         UltraToolbar2.DockedRow = 1;
         UltraToolbar2.NonInheritedTools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
 			ButtonTool1,
 			ButtonTool2
 		});
-        UltraToolbar2.Text = StringLookup.a("\t.;4>;(>z\u000E5568;(");
+        UltraToolbar2.Text = StringDecoder.DecodeString("\t.;4>;(>z\u000E5568;(");
         UltraToolbar3.DockedColumn = 1;
         UltraToolbar3.DockedRow = 1;
-        UltraToolbar3.Text = StringLookup.a("");
+        UltraToolbar3.Text = StringDecoder.DecodeString("");
         this.m_toolbarsManager.Toolbars.AddRange(new Infragistics.Win.UltraWinToolbars.UltraToolbar[] {
 			UltraToolbar1,
 			UltraToolbar2,
 			UltraToolbar3
 		});
-        PopupMenuTool2.SharedProps.Caption = StringLookup.a("|\u001B9.354)");
-        PopupMenuTool2.SharedProps.Category = StringLookup.a("\u001B9.354)");
-        PopupMenuTool2.SharedProps.CustomizerCaption = StringLookup.a("");
+        PopupMenuTool2.SharedProps.Caption = StringDecoder.DecodeString("|\u001B9.354)");
+        PopupMenuTool2.SharedProps.Category = StringDecoder.DecodeString("\u001B9.354)");
+        PopupMenuTool2.SharedProps.CustomizerCaption = StringDecoder.DecodeString("");
         PopupMenuTool2.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
 			ButtonTool4,
 			ButtonTool5,
 			ButtonTool6
 		});
-        ButtonTool7.SharedProps.Caption = StringLookup.a("");
-        ButtonTool7.SharedProps.Category = StringLookup.a("\u001B9.354)");
-        ButtonTool7.SharedProps.CustomizerCaption = StringLookup.a("");
-        TabStripPage5Appearance.Image = ((object)resources.GetObject(StringLookup.a(";**?;(;49?kt\u00137;=?")));
+        ButtonTool7.SharedProps.Caption = StringDecoder.DecodeString("");
+        ButtonTool7.SharedProps.Category = StringDecoder.DecodeString("\u001B9.354)");
+        ButtonTool7.SharedProps.CustomizerCaption = StringDecoder.DecodeString("");
+        TabStripPage5Appearance.Image = ((object)resources.GetObject(StringDecoder.DecodeString(";**?;(;49?kt\u00137;=?")));
         ButtonTool8.SharedProps.AppearancesSmall.Appearance = TabStripPage5Appearance;
-        ButtonTool8.SharedProps.Caption = StringLookup.a("\u0008?9/((?49?ttt");
-        ButtonTool8.SharedProps.Category = StringLookup.a("\u001B9.354)");
-        ButtonTool8.SharedProps.CustomizerCaption = StringLookup.a("\u0008?9/((?49?");
+        ButtonTool8.SharedProps.Caption = StringDecoder.DecodeString("\u0008?9/((?49?ttt");
+        ButtonTool8.SharedProps.Category = StringDecoder.DecodeString("\u001B9.354)");
+        ButtonTool8.SharedProps.CustomizerCaption = StringDecoder.DecodeString("\u0008?9/((?49?");
         ButtonTool8.SharedProps.DisplayStyle = Infragistics.Win.UltraWinToolbars.ToolDisplayStyle.ImageAndText;
-        TabStripPage1Appearance.Image = ((object)resources.GetObject(StringLookup.a(";**?;(;49?ht\u00137;=?")));
+        TabStripPage1Appearance.Image = ((object)resources.GetObject(StringDecoder.DecodeString(";**?;(;49?ht\u00137;=?")));
         ButtonTool9.SharedProps.AppearancesSmall.Appearance = TabStripPage1Appearance;
-        ButtonTool9.SharedProps.Caption = StringLookup.a("");
-        ButtonTool9.SharedProps.Category = StringLookup.a("\u001B9.354)");
-        ButtonTool9.SharedProps.CustomizerCaption = StringLookup.a("");
+        ButtonTool9.SharedProps.Caption = StringDecoder.DecodeString("");
+        ButtonTool9.SharedProps.Category = StringDecoder.DecodeString("\u001B9.354)");
+        ButtonTool9.SharedProps.CustomizerCaption = StringDecoder.DecodeString("");
         ButtonTool9.SharedProps.DisplayStyle = Infragistics.Win.UltraWinToolbars.ToolDisplayStyle.ImageAndText;
         this.m_toolbarsManager.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
 			PopupMenuTool2,
@@ -265,7 +265,7 @@ public class RecordDetailForm2 : RecordFormBase {
         this.m_ClientArea.Cursor = System.Windows.Forms.Cursors.Default;
         this.m_ClientArea.Dock = System.Windows.Forms.DockStyle.Fill;
         this.m_ClientArea.Location = new System.Drawing.Point(0, 46);
-        this.m_ClientArea.Name = StringLookup.a("\n(50?9.\u00134<5(7;.354\u001C5(7\u0005\u001C366\u0005\n;4?6");
+        this.m_ClientArea.Name = StringDecoder.DecodeString("\n(50?9.\u00134<5(7;.354\u001C5(7\u0005\u001C366\u0005\n;4?6");
         this.m_ClientArea.Size = new System.Drawing.Size(856, 534);
         this.m_ClientArea.TabIndex = 0;
         //
@@ -285,7 +285,7 @@ public class RecordDetailForm2 : RecordFormBase {
         this.WindowsForm_TabStrip.Controls.Add(this._Tabs_DetailJ_Page);
         this.WindowsForm_TabStrip.Dock = System.Windows.Forms.DockStyle.Fill;
         this.WindowsForm_TabStrip.Location = new System.Drawing.Point(0, 0);
-        this.WindowsForm_TabStrip.Name = StringLookup.a("7\u000E;8\t.(3*");
+        this.WindowsForm_TabStrip.Name = StringDecoder.DecodeString("7\u000E;8\t.(3*");
         this.WindowsForm_TabStrip.Renderer = WindowsForm_TabStrip_renderer;
         this.WindowsForm_TabStrip.Size = new System.Drawing.Size(856, 534);
         this.WindowsForm_TabStrip.TabIndex = 0;
@@ -294,12 +294,12 @@ public class RecordDetailForm2 : RecordFormBase {
         //
         this._Tabs_General_Page.Anchor = System.Windows.Forms.AnchorStyles.None;
         this._Tabs_General_Page.Controls.Add(this._Tabs_General);
-        this._Tabs_General_Page.Key = StringLookup.a("\u001D?4?(;6\n;=?");
+        this._Tabs_General_Page.Key = StringDecoder.DecodeString("\u001D?4?(;6\n;=?");
         this._Tabs_General_Page.Location = new System.Drawing.Point(0, 22);
-        this._Tabs_General_Page.Name = StringLookup.a("7\u001D?4?(;6\u000E;8\t.(3*\n;=?");
+        this._Tabs_General_Page.Name = StringDecoder.DecodeString("7\u001D?4?(;6\u000E;8\t.(3*\n;=?");
         this._Tabs_General_Page.Size = new System.Drawing.Size(856, 512);
         this._Tabs_General_Page.TabIndex = 0;
-        this._Tabs_General_Page.Text = StringLookup.a("\u001D?4?(;6");
+        this._Tabs_General_Page.Text = StringDecoder.DecodeString("\u001D?4?(;6");
         //
         //_Tabs_General
         //
@@ -307,7 +307,7 @@ public class RecordDetailForm2 : RecordFormBase {
         this._Tabs_General.Dock = System.Windows.Forms.DockStyle.Fill;
         this._Tabs_General.InformationForm = null;
         this._Tabs_General.Location = new System.Drawing.Point(0, 0);
-        this._Tabs_General.Name = StringLookup.a("7\u001D?4?(;6\n;=?");
+        this._Tabs_General.Name = StringDecoder.DecodeString("7\u001D?4?(;6\n;=?");
         this._Tabs_General.Size = new System.Drawing.Size(856, 512);
         this._Tabs_General.TabIndex = 1;
         //
@@ -315,12 +315,12 @@ public class RecordDetailForm2 : RecordFormBase {
         //
         this._Tabs_DetailB_Page.Anchor = System.Windows.Forms.AnchorStyles.None;
         this._Tabs_DetailB_Page.Controls.Add(this._Tabs_DetailB);
-        this._Tabs_DetailB_Page.Key = StringLookup.a("\t.;1?256>?()\n;=?");
+        this._Tabs_DetailB_Page.Key = StringDecoder.DecodeString("\t.;1?256>?()\n;=?");
         this._Tabs_DetailB_Page.Location = new System.Drawing.Point(1654, 649);
-        this._Tabs_DetailB_Page.Name = StringLookup.a("7\t.;1?256>?()\u000E;8\t.(3*\n;=?");
+        this._Tabs_DetailB_Page.Name = StringDecoder.DecodeString("7\t.;1?256>?()\u000E;8\t.(3*\n;=?");
         this._Tabs_DetailB_Page.Size = new System.Drawing.Size(688, 400);
         this._Tabs_DetailB_Page.TabIndex = 1;
-        this._Tabs_DetailB_Page.Text = StringLookup.a("\t.;1?256>?()");
+        this._Tabs_DetailB_Page.Text = StringDecoder.DecodeString("\t.;1?256>?()");
         //
         //_Tabs_DetailB
         //
@@ -328,7 +328,7 @@ public class RecordDetailForm2 : RecordFormBase {
         this._Tabs_DetailB.Dock = System.Windows.Forms.DockStyle.Fill;
         this._Tabs_DetailB.InformationForm = null;
         this._Tabs_DetailB.Location = new System.Drawing.Point(0, 0);
-        this._Tabs_DetailB.Name = StringLookup.a("7\t.;1?256>?()\n;=?");
+        this._Tabs_DetailB.Name = StringDecoder.DecodeString("7\t.;1?256>?()\n;=?");
         this._Tabs_DetailB.Size = new System.Drawing.Size(688, 400);
         this._Tabs_DetailB.TabIndex = 2;
         //
@@ -336,12 +336,12 @@ public class RecordDetailForm2 : RecordFormBase {
         //
         this._Tabs_Detail_Page.Anchor = System.Windows.Forms.AnchorStyles.None;
         this._Tabs_Detail_Page.Controls.Add(this._Tabs_Detail);
-        this._Tabs_Detail_Page.Key = StringLookup.a("\u001580?9.3,?)\n;=?");
+        this._Tabs_Detail_Page.Key = StringDecoder.DecodeString("\u001580?9.3,?)\n;=?");
         this._Tabs_Detail_Page.Location = new System.Drawing.Point(1654, 649);
-        this._Tabs_Detail_Page.Name = StringLookup.a("7\u001580?9.3,?)\u000E;8\t.(3*\n;=?");
+        this._Tabs_Detail_Page.Name = StringDecoder.DecodeString("7\u001580?9.3,?)\u000E;8\t.(3*\n;=?");
         this._Tabs_Detail_Page.Size = new System.Drawing.Size(688, 400);
         this._Tabs_Detail_Page.TabIndex = 2;
-        this._Tabs_Detail_Page.Text = StringLookup.a("\u001580?9.3,?)");
+        this._Tabs_Detail_Page.Text = StringDecoder.DecodeString("\u001580?9.3,?)");
         //
         //_Tabs_Detail
         //
@@ -349,7 +349,7 @@ public class RecordDetailForm2 : RecordFormBase {
         this._Tabs_Detail.Dock = System.Windows.Forms.DockStyle.Fill;
         this._Tabs_Detail.InformationForm = null;
         this._Tabs_Detail.Location = new System.Drawing.Point(0, 0);
-        this._Tabs_Detail.Name = StringLookup.a("7\u001580?9.3,?)\n;=?");
+        this._Tabs_Detail.Name = StringDecoder.DecodeString("7\u001580?9.3,?)\n;=?");
         this._Tabs_Detail.Size = new System.Drawing.Size(688, 400);
         this._Tabs_Detail.TabIndex = 3;
         //
@@ -357,12 +357,12 @@ public class RecordDetailForm2 : RecordFormBase {
         //
         this._Tabs_Vision_Page.Anchor = System.Windows.Forms.AnchorStyles.None;
         this._Tabs_Vision_Page.Controls.Add(this._Tabs_Vision);
-        this._Tabs_Vision_Page.Key = StringLookup.a("\u000C3)354\n;=?");
+        this._Tabs_Vision_Page.Key = StringDecoder.DecodeString("\u000C3)354\n;=?");
         this._Tabs_Vision_Page.Location = new System.Drawing.Point(1654, 649);
-        this._Tabs_Vision_Page.Name = StringLookup.a("7\u000C3)354\u000E;8\t.(3*\n;=?");
+        this._Tabs_Vision_Page.Name = StringDecoder.DecodeString("7\u000C3)354\u000E;8\t.(3*\n;=?");
         this._Tabs_Vision_Page.Size = new System.Drawing.Size(688, 400);
         this._Tabs_Vision_Page.TabIndex = 3;
-        this._Tabs_Vision_Page.Text = StringLookup.a("\u000C3)354");
+        this._Tabs_Vision_Page.Text = StringDecoder.DecodeString("\u000C3)354");
         //
         //_Tabs_Vision
         //
@@ -370,7 +370,7 @@ public class RecordDetailForm2 : RecordFormBase {
         this._Tabs_Vision.Dock = System.Windows.Forms.DockStyle.Fill;
         this._Tabs_Vision.InformationForm = null;
         this._Tabs_Vision.Location = new System.Drawing.Point(0, 0);
-        this._Tabs_Vision.Name = StringLookup.a("7\u000C3)354\n;=?");
+        this._Tabs_Vision.Name = StringDecoder.DecodeString("7\u000C3)354\n;=?");
         this._Tabs_Vision.Size = new System.Drawing.Size(688, 400);
         this._Tabs_Vision.TabIndex = 5;
         //
@@ -378,12 +378,12 @@ public class RecordDetailForm2 : RecordFormBase {
         //
         this._Tabs_DetailC_Page.Anchor = System.Windows.Forms.AnchorStyles.None;
         this._Tabs_DetailC_Page.Controls.Add(this._Tabs_DetailC);
-        this._Tabs_DetailC_Page.Key = StringLookup.a("\u00083)1)\n;=?");
+        this._Tabs_DetailC_Page.Key = StringDecoder.DecodeString("\u00083)1)\n;=?");
         this._Tabs_DetailC_Page.Location = new System.Drawing.Point(1654, 649);
-        this._Tabs_DetailC_Page.Name = StringLookup.a("7\u00083)1)\u000E;8\t.(3*\n;=?");
+        this._Tabs_DetailC_Page.Name = StringDecoder.DecodeString("7\u00083)1)\u000E;8\t.(3*\n;=?");
         this._Tabs_DetailC_Page.Size = new System.Drawing.Size(688, 400);
         this._Tabs_DetailC_Page.TabIndex = 4;
-        this._Tabs_DetailC_Page.Text = StringLookup.a("\u00083)1)");
+        this._Tabs_DetailC_Page.Text = StringDecoder.DecodeString("\u00083)1)");
         //
         //_Tabs_DetailC
         //
@@ -391,7 +391,7 @@ public class RecordDetailForm2 : RecordFormBase {
         this._Tabs_DetailC.Dock = System.Windows.Forms.DockStyle.Fill;
         this._Tabs_DetailC.InformationForm = null;
         this._Tabs_DetailC.Location = new System.Drawing.Point(0, 0);
-        this._Tabs_DetailC.Name = StringLookup.a("7\u00083)1)\n;=?");
+        this._Tabs_DetailC.Name = StringDecoder.DecodeString("7\u00083)1)\n;=?");
         this._Tabs_DetailC.Size = new System.Drawing.Size(688, 400);
         this._Tabs_DetailC.TabIndex = 6;
         //
@@ -399,12 +399,12 @@ public class RecordDetailForm2 : RecordFormBase {
         //
         this._Tabs_DetailE_Page.Anchor = System.Windows.Forms.AnchorStyles.None;
         this._Tabs_DetailE_Page.Controls.Add(this._Tabs_DetailE);
-        this._Tabs_DetailE_Page.Key = StringLookup.a("\t.(;.?=#\n;=?");
+        this._Tabs_DetailE_Page.Key = StringDecoder.DecodeString("\t.(;.?=#\n;=?");
         this._Tabs_DetailE_Page.Location = new System.Drawing.Point(1654, 649);
-        this._Tabs_DetailE_Page.Name = StringLookup.a("7\t.(;.?=#\u000E;8\t.(3*\n;=?");
+        this._Tabs_DetailE_Page.Name = StringDecoder.DecodeString("7\t.(;.?=#\u000E;8\t.(3*\n;=?");
         this._Tabs_DetailE_Page.Size = new System.Drawing.Size(688, 400);
         this._Tabs_DetailE_Page.TabIndex = 5;
-        this._Tabs_DetailE_Page.Text = StringLookup.a("\t.(;.?=#");
+        this._Tabs_DetailE_Page.Text = StringDecoder.DecodeString("\t.(;.?=#");
         //
         //_Tabs_DetailE
         //
@@ -412,7 +412,7 @@ public class RecordDetailForm2 : RecordFormBase {
         this._Tabs_DetailE.Dock = System.Windows.Forms.DockStyle.Fill;
         this._Tabs_DetailE.InformationForm = null;
         this._Tabs_DetailE.Location = new System.Drawing.Point(0, 0);
-        this._Tabs_DetailE.Name = StringLookup.a("7\t.(;.?=#\n;=?");
+        this._Tabs_DetailE.Name = StringDecoder.DecodeString("7\t.(;.?=#\n;=?");
         this._Tabs_DetailE.Size = new System.Drawing.Size(688, 400);
         this._Tabs_DetailE.TabIndex = 4;
         //
@@ -420,12 +420,12 @@ public class RecordDetailForm2 : RecordFormBase {
         //
         this._Tabs_DetailF_Page.Anchor = System.Windows.Forms.AnchorStyles.None;
         this._Tabs_DetailF_Page.Controls.Add(this._Tabs_DetailF);
-        this._Tabs_DetailF_Page.Key = StringLookup.a("\u000E?;7\n;=?");
+        this._Tabs_DetailF_Page.Key = StringDecoder.DecodeString("\u000E?;7\n;=?");
         this._Tabs_DetailF_Page.Location = new System.Drawing.Point(1654, 649);
-        this._Tabs_DetailF_Page.Name = StringLookup.a("7\u000E?;7\u000E;8\t.(3*\n;=?");
+        this._Tabs_DetailF_Page.Name = StringDecoder.DecodeString("7\u000E?;7\u000E;8\t.(3*\n;=?");
         this._Tabs_DetailF_Page.Size = new System.Drawing.Size(688, 400);
         this._Tabs_DetailF_Page.TabIndex = 6;
-        this._Tabs_DetailF_Page.Text = StringLookup.a("\u000E?;7");
+        this._Tabs_DetailF_Page.Text = StringDecoder.DecodeString("\u000E?;7");
         //
         //_Tabs_DetailF
         //
@@ -433,7 +433,7 @@ public class RecordDetailForm2 : RecordFormBase {
         this._Tabs_DetailF.Dock = System.Windows.Forms.DockStyle.Fill;
         this._Tabs_DetailF.InformationForm = null;
         this._Tabs_DetailF.Location = new System.Drawing.Point(0, 0);
-        this._Tabs_DetailF.Name = StringLookup.a("7\u000E?;7\n;=?");
+        this._Tabs_DetailF.Name = StringDecoder.DecodeString("7\u000E?;7\n;=?");
         this._Tabs_DetailF.Size = new System.Drawing.Size(688, 400);
         this._Tabs_DetailF.TabIndex = 7;
         //
@@ -441,12 +441,12 @@ public class RecordDetailForm2 : RecordFormBase {
         //
         this._Tabs_DetailG_Page.Anchor = System.Windows.Forms.AnchorStyles.None;
         this._Tabs_DetailG_Page.Controls.Add(this._Tabs_DetailG);
-        this._Tabs_DetailG_Page.Key = StringLookup.a("\u001954.;9.)\n;=?");
+        this._Tabs_DetailG_Page.Key = StringDecoder.DecodeString("\u001954.;9.)\n;=?");
         this._Tabs_DetailG_Page.Location = new System.Drawing.Point(1654, 649);
-        this._Tabs_DetailG_Page.Name = StringLookup.a("7\u001954.;9.)\u000E;8\t.(3*\n;=?");
+        this._Tabs_DetailG_Page.Name = StringDecoder.DecodeString("7\u001954.;9.)\u000E;8\t.(3*\n;=?");
         this._Tabs_DetailG_Page.Size = new System.Drawing.Size(688, 400);
         this._Tabs_DetailG_Page.TabIndex = 7;
-        this._Tabs_DetailG_Page.Text = StringLookup.a("\u001954.;9.)");
+        this._Tabs_DetailG_Page.Text = StringDecoder.DecodeString("\u001954.;9.)");
         //
         //_Tabs_DetailG
         //
@@ -454,7 +454,7 @@ public class RecordDetailForm2 : RecordFormBase {
         this._Tabs_DetailG.Dock = System.Windows.Forms.DockStyle.Fill;
         this._Tabs_DetailG.InformationForm = null;
         this._Tabs_DetailG.Location = new System.Drawing.Point(0, 0);
-        this._Tabs_DetailG.Name = StringLookup.a("7\u001954.;9.)\n;=?");
+        this._Tabs_DetailG.Name = StringDecoder.DecodeString("7\u001954.;9.)\n;=?");
         this._Tabs_DetailG.Size = new System.Drawing.Size(688, 400);
         this._Tabs_DetailG.TabIndex = 10;
         //
@@ -462,12 +462,12 @@ public class RecordDetailForm2 : RecordFormBase {
         //
         this._Tabs_DetailH_Page.Anchor = System.Windows.Forms.AnchorStyles.None;
         this._Tabs_DetailH_Page.Controls.Add(this._Tabs_DetailH);
-        this._Tabs_DetailH_Page.Key = StringLookup.a("\u0013))/?)\n;=?");
+        this._Tabs_DetailH_Page.Key = StringDecoder.DecodeString("\u0013))/?)\n;=?");
         this._Tabs_DetailH_Page.Location = new System.Drawing.Point(1654, 649);
-        this._Tabs_DetailH_Page.Name = StringLookup.a("7\u0013))/?)\u000E;8\t.(3*\n;=?");
+        this._Tabs_DetailH_Page.Name = StringDecoder.DecodeString("7\u0013))/?)\u000E;8\t.(3*\n;=?");
         this._Tabs_DetailH_Page.Size = new System.Drawing.Size(688, 400);
         this._Tabs_DetailH_Page.TabIndex = 8;
-        this._Tabs_DetailH_Page.Text = StringLookup.a("\u0013))/?)");
+        this._Tabs_DetailH_Page.Text = StringDecoder.DecodeString("\u0013))/?)");
         //
         //_Tabs_DetailH
         //
@@ -475,7 +475,7 @@ public class RecordDetailForm2 : RecordFormBase {
         this._Tabs_DetailH.Dock = System.Windows.Forms.DockStyle.Fill;
         this._Tabs_DetailH.InformationForm = null;
         this._Tabs_DetailH.Location = new System.Drawing.Point(0, 0);
-        this._Tabs_DetailH.Name = StringLookup.a("7\u0013))/?)\n;=?");
+        this._Tabs_DetailH.Name = StringDecoder.DecodeString("7\u0013))/?)\n;=?");
         this._Tabs_DetailH.Size = new System.Drawing.Size(688, 400);
         this._Tabs_DetailH.TabIndex = 8;
         //
@@ -483,12 +483,12 @@ public class RecordDetailForm2 : RecordFormBase {
         //
         this._Tabs_Attachments_Page.Anchor = System.Windows.Forms.AnchorStyles.None;
         this._Tabs_Attachments_Page.Controls.Add(this._Tabs_Attachments);
-        this._Tabs_Attachments_Page.Key = StringLookup.a("\u001B..;927?4.)\n;=?");
+        this._Tabs_Attachments_Page.Key = StringDecoder.DecodeString("\u001B..;927?4.)\n;=?");
         this._Tabs_Attachments_Page.Location = new System.Drawing.Point(1654, 649);
-        this._Tabs_Attachments_Page.Name = StringLookup.a("7\u001B..;927?4.)\u000E;8\t.(3*\n;=?");
+        this._Tabs_Attachments_Page.Name = StringDecoder.DecodeString("7\u001B..;927?4.)\u000E;8\t.(3*\n;=?");
         this._Tabs_Attachments_Page.Size = new System.Drawing.Size(688, 400);
         this._Tabs_Attachments_Page.TabIndex = 10;
-        this._Tabs_Attachments_Page.Text = StringLookup.a("\u001B..;927?4.)");
+        this._Tabs_Attachments_Page.Text = StringDecoder.DecodeString("\u001B..;927?4.)");
         //
         //_Tabs_Attachments
         //
@@ -496,7 +496,7 @@ public class RecordDetailForm2 : RecordFormBase {
         this._Tabs_Attachments.Dock = System.Windows.Forms.DockStyle.Fill;
         this._Tabs_Attachments.InformationForm = null;
         this._Tabs_Attachments.Location = new System.Drawing.Point(0, 0);
-        this._Tabs_Attachments.Name = StringLookup.a("7\u001B..;927?4.)\n;=?");
+        this._Tabs_Attachments.Name = StringDecoder.DecodeString("7\u001B..;927?4.)\n;=?");
         this._Tabs_Attachments.Size = new System.Drawing.Size(688, 400);
         this._Tabs_Attachments.TabIndex = 0;
         //
@@ -504,12 +504,12 @@ public class RecordDetailForm2 : RecordFormBase {
         //
         this._Tabs_DetailJ_Page.Anchor = System.Windows.Forms.AnchorStyles.None;
         this._Tabs_DetailJ_Page.Controls.Add(this._Tabs_DetailJ);
-        this._Tabs_DetailJ_Page.Key = StringLookup.a("\u001E?.;36)\n;=?");
+        this._Tabs_DetailJ_Page.Key = StringDecoder.DecodeString("\u001E?.;36)\n;=?");
         this._Tabs_DetailJ_Page.Location = new System.Drawing.Point(1654, 649);
-        this._Tabs_DetailJ_Page.Name = StringLookup.a("7\u001E?.;36)\u000E;8\t.(3*\n;=?");
+        this._Tabs_DetailJ_Page.Name = StringDecoder.DecodeString("7\u001E?.;36)\u000E;8\t.(3*\n;=?");
         this._Tabs_DetailJ_Page.Size = new System.Drawing.Size(688, 400);
         this._Tabs_DetailJ_Page.TabIndex = 9;
-        this._Tabs_DetailJ_Page.Text = StringLookup.a("\u001E?.;36)");
+        this._Tabs_DetailJ_Page.Text = StringDecoder.DecodeString("\u001E?.;36)");
         //
         //_Tabs_DetailJ
         //
@@ -517,7 +517,7 @@ public class RecordDetailForm2 : RecordFormBase {
         this._Tabs_DetailJ.Dock = System.Windows.Forms.DockStyle.Fill;
         this._Tabs_DetailJ.InformationForm = null;
         this._Tabs_DetailJ.Location = new System.Drawing.Point(0, 0);
-        this._Tabs_DetailJ.Name = StringLookup.a("7\u001E?.;36)\n;=?");
+        this._Tabs_DetailJ.Name = StringDecoder.DecodeString("7\u001E?.;36)\n;=?");
         this._Tabs_DetailJ.Size = new System.Drawing.Size(688, 400);
         this._Tabs_DetailJ.TabIndex = 9;
         //
@@ -528,7 +528,7 @@ public class RecordDetailForm2 : RecordFormBase {
         this.m_DockWithinForm1.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Left;
         this.m_DockWithinForm1.ForeColor = System.Drawing.SystemColors.ControlText;
         this.m_DockWithinForm1.Location = new System.Drawing.Point(0, 46);
-        this.m_DockWithinForm1.Name = StringLookup.a("\u0005\n(50?9.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u0016?<.");
+        this.m_DockWithinForm1.Name = StringDecoder.DecodeString("\u0005\n(50?9.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u0016?<.");
         this.m_DockWithinForm1.Size = new System.Drawing.Size(0, 534);
         this.m_DockWithinForm1.ToolbarsManager = this.m_toolbarsManager;
         //
@@ -539,7 +539,7 @@ public class RecordDetailForm2 : RecordFormBase {
         this.m_DockWithinForm2.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Right;
         this.m_DockWithinForm2.ForeColor = System.Drawing.SystemColors.ControlText;
         this.m_DockWithinForm2.Location = new System.Drawing.Point(856, 46);
-        this.m_DockWithinForm2.Name = StringLookup.a("\u0005\n(50?9.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
+        this.m_DockWithinForm2.Name = StringDecoder.DecodeString("\u0005\n(50?9.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
         this.m_DockWithinForm2.Size = new System.Drawing.Size(0, 534);
         this.m_DockWithinForm2.ToolbarsManager = this.m_toolbarsManager;
         //
@@ -550,7 +550,7 @@ public class RecordDetailForm2 : RecordFormBase {
         this.m_DockWithinForm3.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Top;
         this.m_DockWithinForm3.ForeColor = System.Drawing.SystemColors.ControlText;
         this.m_DockWithinForm3.Location = new System.Drawing.Point(0, 0);
-        this.m_DockWithinForm3.Name = StringLookup.a("\u0005\n(50?9.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u000E5*");
+        this.m_DockWithinForm3.Name = StringDecoder.DecodeString("\u0005\n(50?9.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u000E5*");
         this.m_DockWithinForm3.Size = new System.Drawing.Size(856, 46);
         this.m_DockWithinForm3.ToolbarsManager = this.m_toolbarsManager;
         //
@@ -561,17 +561,17 @@ public class RecordDetailForm2 : RecordFormBase {
         this.m_DockWithinForm4.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Bottom;
         this.m_DockWithinForm4.ForeColor = System.Drawing.SystemColors.ControlText;
         this.m_DockWithinForm4.Location = new System.Drawing.Point(0, 580);
-        this.m_DockWithinForm4.Name = StringLookup.a("\u0005\n(50?9.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
+        this.m_DockWithinForm4.Name = StringDecoder.DecodeString("\u0005\n(50?9.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
         this.m_DockWithinForm4.Size = new System.Drawing.Size(856, 0);
         this.m_DockWithinForm4.ToolbarsManager = this.m_toolbarsManager;
         //
         //m_StatusBar
         //
         this.m_StatusBar.Location = new System.Drawing.Point(0, 580);
-        this.m_StatusBar.Name = StringLookup.a("7\t.;./)\u0018;(");
+        this.m_StatusBar.Name = StringDecoder.DecodeString("7\t.;./)\u0018;(");
         this.m_StatusBar.Size = new System.Drawing.Size(856, 23);
         this.m_StatusBar.TabIndex = 5;
-        this.m_StatusBar.Text = StringLookup.a("");
+        this.m_StatusBar.Text = StringDecoder.DecodeString("");
         //
         //RecordDetailForm2
         //
@@ -584,8 +584,8 @@ public class RecordDetailForm2 : RecordFormBase {
         this.Controls.Add(this.m_DockWithinForm4);
         this.Controls.Add(this.m_StatusBar);
         this.MinimumSize = new System.Drawing.Size(800, 641);
-        this.Name = StringLookup.a("\n(50?9.\u00134<5(7;.354\u001C5(7");
-        this.Text = StringLookup.a("\n(50?9.\u00134<5(7;.354\u001C5(7");
+        this.Name = StringDecoder.DecodeString("\n(50?9.\u00134<5(7;.354\u001C5(7");
+        this.Text = StringDecoder.DecodeString("\n(50?9.\u00134<5(7;.354\u001C5(7");
         ((System.ComponentModel.ISupportInitialize)(this.m_toolbarsManager)).EndInit();
         this.m_ClientArea.ResumeLayout(false);
         ((System.ComponentModel.ISupportInitialize)(this.WindowsForm_TabStrip)).EndInit();

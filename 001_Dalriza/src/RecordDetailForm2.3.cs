@@ -49,7 +49,7 @@ public class RecordDetailForm2 : DependentInformationForm
 		InitializeComponent();
 
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-		criteria.d(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), recordId);
+		criteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), recordId);
 		DetailRecordCriteria = criteria;
 		RegisterMainRecordTable(((DatabaseContext)context.GetDatabase()).GetMainTable().GetTableName(), recordId);
 		RequiresDatabaseClone = true;
@@ -74,7 +74,7 @@ public class RecordDetailForm2 : DependentInformationForm
 		return 2000;
 	}
 
-	[ContactDiscussion(1503)]
+	[CommandId(1503)]
 	protected void UpdateMenuItemState(ContactDiscussionBase state)
 	{
 		if (state.GetTool() != null && !state.IsDetailsEnabled())

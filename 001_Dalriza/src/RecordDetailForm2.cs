@@ -20,7 +20,7 @@ public class RecordDetailForm2 : RecordInformationForm
 		this.InitializeComponent();
 
 		RecordSelectCriteria new_criteria = new RecordSelectCriteria(true);
-		new_criteria.AddCondition("", RecordFilterOperator.Equal, InitialKeyValues);
+		new_criteria.AddFilter("", RecordFilterOperator.Equal, InitialKeyValues);
 		DetailRecordCriteria = new_criteria;
 
 		RegisterMainRecordTable(((DataSetBase)Team.GetDatabase()).Documents.Read, InitialKeyValues);

@@ -39,7 +39,6 @@ public partial class RecordDetailForm3 : RecordInformationForm {
     private ContactHistoryEntry _notesPage;
     private bool _inHeader;
 
-    public override long GetCommandContextId() { return 3000; }
 
 
     //--------------------------------------------------------------------------------------------------------------
@@ -52,7 +51,7 @@ public partial class RecordDetailForm3 : RecordInformationForm {
 
         Dalriza.Record.RecordSelectCriteria detailCriteria =
                              new Dalriza.Record.RecordSelectCriteria(true);
-        detailCriteria.And(StringDecoder.DecodeString("\u000E;)1\u0013>"), RecordFilterOperator.Equal, recordId);
+        detailCriteria.AddFilter(StringDecoder.DecodeString("\u000E;)1\u0013>"), RecordFilterOperator.Equal, recordId);
 
         DetailRecordCriteria = detailCriteria;
 
@@ -94,27 +93,9 @@ public partial class RecordDetailForm3 : RecordInformationForm {
     }
    
 
-    //--------------------------------------------------------------------------------------------------------------
-    protected override void UpdateCaption() {
-        string s = CurrentCaption;
-        string cap = null;
 
-        cap = _header.GetRecordTypeCode() + StringDecoder.DecodeString("");
-        
-        if (s != cap) {
-            Text = cap;
-        }
-        base.UpdateCaption();
-    }
 
-    protected override void Dispose(bool disposing) {
-        if (disposing && (components != null)) {
-            components.Dispose();
-        }
-        base.Dispose(disposing);
-    }
-
-    [ContactDetailPage(4082)]
+    [CommandId(4082)]
     protected void SetToolAvailability(ActivityGridPage e) {
         if (e.Source != null) {
             if (!e.Working) {
@@ -128,27 +109,15 @@ public partial class RecordDetailForm3 : RecordInformationForm {
 
     public string GetRecordTypeCode() { return _header.GetRecordTypeCode(); }
 
-    protected override UltraToolbarsManager ToolbarsManager {
-        get { return _tbManager; }
-    }
 
-    protected override UltraStatusBar StatusBar {
-        get { return _statusBar; }
-    }
 
-    protected override TabStrip TabStrip {
-        get { return _tabstrip; }
-    }
 
-    protected override Int32 ApplicationFormId {
-        get { return 120; }
-    }
     
     
-    protected Task2 HasMasterForm() {
-        return ((Task2) (Record));
+    protected TaskRecord HasMasterForm() {
+        return ((TaskRecord) (Record));
     }
-    protected void SetRecord(Task2 setrecord) {
+    protected void SetRecord(TaskRecord setrecord) {
       this.Record = setrecord;
     }
 
@@ -446,7 +415,7 @@ public partial class RecordDetailForm3 : RecordInformationForm {
         protected RecordDetailForm3 GetRecordTypeCode() {
             return ((RecordDetailForm3)(InformationForm));
         }
-        protected Task2 GetRecordInformationForm() {
+        protected TaskRecord GetRecordInformationForm() {
             return (this.GetRecordTypeCode().HasMasterForm());
         }
         public RecordDetailFormPanel() {        }

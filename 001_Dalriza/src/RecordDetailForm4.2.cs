@@ -24,7 +24,7 @@ public class RecordDetailForm4 : DependentInformationForm
 		InitializeComponent();
 
 		Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria( true );
-		criteria.AddCriterion( StringLookup.GetString("\u0008?)5/(9?\u0013>"), StringLookup.GetString("g"), recordId );
+		criteria.AddFilter( StringLookup.GetString("\u0008?)5/(9?\u0013>"), StringLookup.GetString("g"), recordId );
 		DetailRecordCriteria = criteria;
 		RegisterMainRecordTable( ((DatabaseContext)context.Database).Tables.Resources, recordId );
 		RequiresDatabaseClone = true;

@@ -19,7 +19,7 @@ public partial class RecordDetailForm4 : RecordInformationForm {
         this.InitializeComponent();
         parent.krc();
         Dalriza.Record.RecordSelectCriteria sl = new Dalriza.Record.RecordSelectCriteria(true);
-        sl.d(StringDecoder.DecodeString("\n(50?9.\u0013>"), Dalriza.Record.RecordFilterOperator.Equals, key);
+        sl.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, key);
         this.DetailRecordCriteria = sl;
         this.RegisterMainRecordTable(((DataSetBase)(parent.a())).HasParentRoot().a(), key);
         this.RequiresDatabaseClone = true;
@@ -63,7 +63,7 @@ public partial class RecordDetailForm4 : RecordInformationForm {
         }
         base.Dispose(disposing);
     }
-    [ContactDetailPage(1503)]
+    [CommandId(1503)]
     protected void RefreshTabEnabled(ActivityGridPage page) {
         if (page.a() != null && !page.a()) {
             page.a(true);

@@ -52,12 +52,12 @@ public partial class ResultAreaBase : RecordBase
         }
     }
 
-    public override RecordEditForm CopyShallow()
+    public override RecordBase CopyShallow()
     {
         return new ResultArea((ResultArea) this);
     }
 
-    public override RecordEditForm CopyDeep(Hashtable copies)
+    public override RecordBase CopyDeep(Hashtable copies)
     {
         if (copies == null)
             copies = new Hashtable();
@@ -121,7 +121,7 @@ public partial class ResultAreaBase : RecordBase
         if (database != null)
         {
             var criteria = new Dalriza.Record.RecordSelectCriteria(true);
-            criteria.e(StringDecoder.DecodeString("\b?)/6.\u001B(?;\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, RecordId);
+            criteria.AddFilter(StringDecoder.DecodeString("\b?)/6.\u001B(?;\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId);
             Task2 referenceCheck;
             foreach (Task2 task in ((DataSetBase)database).a().a().a(criteria))
             {
@@ -136,7 +136,7 @@ public partial class ResultAreaBase : RecordBase
             RootGuidingPrinciple reference;
             {
                 criteria = new Dalriza.Record.RecordSelectCriteria(true);
-                criteria.e(StringDecoder.DecodeString("\n;(?4.\b?)/6.\u001B(?;\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, RecordId);
+                criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\b?)/6.\u001B(?;\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId);
                 foreach (ResultArea child in ((DataSetBase)database).a().a().a(criteria))
                 {
                     childArea = (ResultArea) base.a(child, StringDecoder.DecodeString("\n;(?4.\b?)/6.\u001B(?;\u0013>"), copies);
@@ -144,7 +144,7 @@ public partial class ResultAreaBase : RecordBase
                         childArea.ParentResultArea = instance;
                 }
                 criteria = new Dalriza.Record.RecordSelectCriteria(true);
-                criteria.e(StringDecoder.DecodeString("\b?)/6.\u001B(?;\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, RecordId);
+                criteria.AddFilter(StringDecoder.DecodeString("\b?)/6.\u001B(?;\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId);
                 foreach (ResultAreaWish wish in ((DataSetBase)database).a().a().a(criteria))
                 {
                     foundRecord = (ResultAreaWish) base.a(wish, StringDecoder.DecodeString("\b?)/6.\u001B(?;\u0013>"), copies);
@@ -152,7 +152,7 @@ public partial class ResultAreaBase : RecordBase
                         foundRecord.ResultArea = instance;
                 }
                 criteria = new Dalriza.Record.RecordSelectCriteria(true);
-                criteria.e(StringDecoder.DecodeString("\b?)/6.\u001B(?;\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, RecordId);
+                criteria.AddFilter(StringDecoder.DecodeString("\b?)/6.\u001B(?;\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId);
                 foreach (ImpactSummary summary in ((DataSetBase)database).a().a().a(criteria))
                 {
                     criterion = (ImpactSummary) base.a(summary, StringDecoder.DecodeString("\b?)/6.\u001B(?;\u0013>"), copies);
@@ -160,7 +160,7 @@ public partial class ResultAreaBase : RecordBase
                         criterion.ResultArea = instance;
                 }
                 criteria = new Dalriza.Record.RecordSelectCriteria(true);
-                criteria.e(StringDecoder.DecodeString("\b?)/6.\u001B(?;\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, RecordId);
+                criteria.AddFilter(StringDecoder.DecodeString("\b?)/6.\u001B(?;\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId);
                 foreach (RootGuidingPrinciple principle in ((DataSetBase)database).a().a().a(criteria))
                 {
                     reference = (RootGuidingPrinciple) base.a(principle, StringDecoder.DecodeString("\b?)/6.\u001B(?;\u0013>"), copies);
@@ -190,7 +190,7 @@ public partial class ResultAreaBase : RecordBase
         return IsExpanded;
     }
 
-    public override void PropagateValues(RecordEditForm parent)
+    public override void PropagateValues(RecordBase parent)
     {
         ResultAreaBase parentObject = parent as ResultAreaBase;
         if (parentObject == null) return;
@@ -199,7 +199,7 @@ public partial class ResultAreaBase : RecordBase
             CategoryId = parentObject.CategoryId;
     }
 
-    public override void PropagateRelatedProperties(RecordEditForm on)
+    public override void PropagateRelatedProperties(RecordBase on)
     {
         if (on != null)
             CategoryId = ((ResultAreaBase) on).CategoryId;
@@ -214,7 +214,7 @@ public partial class ResultAreaBase : RecordBase
     {
         if (DatabaseTable != null) {
             Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
-            criteria.e(StringDecoder.DecodeString("\n;(?4.\b?)/6.\u001B(?;\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, ResultAreaId);
+            criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\b?)/6.\u001B(?;\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ResultAreaId);
 
             return DatabaseTable.SelectBase(criteria);
         }
@@ -247,17 +247,17 @@ public partial class ResultAreaBase : RecordBase
     protected virtual Dalriza.Record.RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
     {
         Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
-        criteria.e(StringDecoder.DecodeString("\u0019;.?=5(#\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, CategoryId);
-        criteria.e(StringDecoder.DecodeString("\n;(?4.\b?)/6.\u001B(?;\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, ParentResultAreaId);
+        criteria.AddFilter(StringDecoder.DecodeString("\u0019;.?=5(#\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, CategoryId);
+        criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\b?)/6.\u001B(?;\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ParentResultAreaId);
         return criteria;
     }
 
     protected virtual Dalriza.Record.RecordSelectCriteria GetPrioritizationSelectCriteria(bool reGetAll)
     {
         Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
-        criteria.e(StringDecoder.DecodeString("\u0019;.?=5(#\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, CategoryId);
+        criteria.AddFilter(StringDecoder.DecodeString("\u0019;.?=5(#\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, CategoryId);
         if (reGetAll == false)
-            criteria.e(StringDecoder.DecodeString("\n;(?4.\b?)/6.\u001B(?;\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, ParentResultAreaId);
+            criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\b?)/6.\u001B(?;\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ParentResultAreaId);
         return criteria;
     }
 
@@ -265,7 +265,7 @@ public partial class ResultAreaBase : RecordBase
 
     #region General Public Properties
 
-    [RecordDetailForm2("RecordId")]
+    [RecurringCalendarEvent("RecordId")]
     public override object RecordId {
         get { return ResultAreaId; }
         set { ResultAreaId = (Guid) value; }
@@ -276,7 +276,7 @@ public partial class ResultAreaBase : RecordBase
         set { SetParent(value); }
     }
 
-    public override RecordEditForm ParentRecord {
+    public override RecordBase ParentRecord {
         get { return ParentResultArea; }
     }
 
@@ -447,7 +447,7 @@ public partial class ResultAreaBase : RecordBase
         return new GuidingPrinciplesCollection(this);
     }
 
-    [FeatureListPanel("Name")]
+    [PropertyMapping("Name")]
     public virtual ExpansionCombo NameLevelExpansionCombo {
         get { return new ExpansionCombo(this); }
         set {
@@ -558,16 +558,16 @@ public partial class ResultAreaBase : RecordBase
         public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria()
         {
             Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
-            criteria.e(StringDecoder.DecodeString("\b?)/6.\u001B(?;\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, resultArea.RecordId);
+            criteria.AddFilter(StringDecoder.DecodeString("\b?)/6.\u001B(?;\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, resultArea.RecordId);
             return criteria;
         }
 
-        public override ScheduleView GetTable()
+        public override IRecordTable GetTable()
         {
             return this.a.a().a();
         }
 
-        protected override void AssociateRecord(RecordEditForm record)
+        protected override void AssociateRecord(GridRecord record)
         {
             Project3 project = (Project3) record;
             project.ResultAreaId = resultArea.ResultAreaId;
@@ -589,16 +589,16 @@ public partial class ResultAreaBase : RecordBase
         public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria()
         {
             Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
-            criteria.e(StringDecoder.DecodeString("\b?)/6.\u001B(?;\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, resultArea.RecordId);
+            criteria.AddFilter(StringDecoder.DecodeString("\b?)/6.\u001B(?;\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, resultArea.RecordId);
             return criteria;
         }
 
-        public override ScheduleView GetTable()
+        public override IRecordTable GetTable()
         {
             return this.a.a().a();
         }
 
-        protected override void AssociateRecord(RecordEditForm record)
+        protected override void AssociateRecord(GridRecord record)
         {
             Task2 task = (Task2) record;
             task.ResultAreaId = resultArea.ResultAreaId;
@@ -620,16 +620,16 @@ public partial class ResultAreaBase : RecordBase
         public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria()
         {
             Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
-            criteria.e(StringDecoder.DecodeString("\n;(?4.\b?)/6.\u001B(?;\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, resultArea.RecordId);
+            criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\b?)/6.\u001B(?;\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, resultArea.RecordId);
             return criteria;
         }
 
-        public override ScheduleView GetTable()
+        public override IRecordTable GetTable()
         {
             return this.a.a().a();
         }
 
-        protected override void AssociateRecord(RecordEditForm record)
+        protected override void AssociateRecord(GridRecord record)
         {
             ResultArea child = (ResultArea) record;
             child.ParentResultAreaId = resultArea.ResultAreaId;
@@ -651,16 +651,16 @@ public partial class ResultAreaBase : RecordBase
         public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria()
         {
             Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
-            criteria.e(StringDecoder.DecodeString("\b?)/6.\u001B(?;\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, resultArea.RecordId);
+            criteria.AddFilter(StringDecoder.DecodeString("\b?)/6.\u001B(?;\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, resultArea.RecordId);
             return criteria;
         }
 
-        public override ScheduleView GetTable()
+        public override IRecordTable GetTable()
         {
             return this.a.a().a();
         }
 
-        protected override void AssociateRecord(RecordEditForm record)
+        protected override void AssociateRecord(GridRecord record)
         {
             ResultAreaWish wish = (ResultAreaWish) record;
             wish.ResultAreaId = resultArea.ResultAreaId;
@@ -682,16 +682,16 @@ public partial class ResultAreaBase : RecordBase
         public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria()
         {
             Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
-            criteria.e(StringDecoder.DecodeString("\b?)/6.\u001B(?;\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, resultArea.RecordId);
+            criteria.AddFilter(StringDecoder.DecodeString("\b?)/6.\u001B(?;\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, resultArea.RecordId);
             return criteria;
         }
 
-        public override ScheduleView GetTable()
+        public override IRecordTable GetTable()
         {
             return this.a.a().a();
         }
 
-        protected override void AssociateRecord(RecordEditForm record)
+        protected override void AssociateRecord(GridRecord record)
         {
             DreamGoal dream = (DreamGoal) record;
             dream.ResultAreaId = resultArea.ResultAreaId;
@@ -713,16 +713,16 @@ public partial class ResultAreaBase : RecordBase
         public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria()
         {
             Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
-            criteria.e(StringDecoder.DecodeString("\b?)/6.\u001B(?;\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, resultArea.RecordId);
+            criteria.AddFilter(StringDecoder.DecodeString("\b?)/6.\u001B(?;\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, resultArea.RecordId);
             return criteria;
         }
 
-        public override ScheduleView GetTable()
+        public override IRecordTable GetTable()
         {
             return this.a.a().a();
         }
 
-        protected override void AssociateRecord(RecordEditForm record)
+        protected override void AssociateRecord(GridRecord record)
         {
             RootGuidingPrinciple principle = (RootGuidingPrinciple) record;
             principle.ResultAreaId = resultArea.ResultAreaId;
@@ -734,7 +734,7 @@ public partial class ResultAreaBase : RecordBase
     #endregion
 }
 
-[FormattedLinkForm("Name")]
+[ColumnName("Name")]
 public class ResultArea : ResultAreaBase, IInformationFormHost {
     public ResultArea(PlannerDatabase database) : base(database) {
         InitializeResultArea();
@@ -948,12 +948,12 @@ public class CategoryBase : RecordBase {
         }
     }
 
-    public override RecordEditForm CopyShallow()
+    public override RecordBase CopyShallow()
     {
         return new Category((Category) this);
     }
 
-    public override RecordEditForm CopyDeep(Hashtable copies)
+    public override RecordBase CopyDeep(Hashtable copies)
     {
         if (copies == null)
             copies = new Hashtable();
@@ -1016,7 +1016,7 @@ public class CategoryBase : RecordBase {
 
     #region General Public Properties
 
-    [RecordDetailForm2("RecordId")]
+    [RecurringCalendarEvent("RecordId")]
     public override object RecordId {
         get { return CategoryId; }
         set { CategoryId = (Guid) value; }
@@ -1081,16 +1081,16 @@ public class CategoryBase : RecordBase {
         public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria()
         {
             Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
-            criteria.e(StringDecoder.DecodeString("\u0019;.?=5(#\u0013>"), Dalriza.Record.RecordFilterOperator.EqualTo, category.RecordId);
+            criteria.AddFilter(StringDecoder.DecodeString("\u0019;.?=5(#\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, category.RecordId);
             return criteria;
         }
 
-        public override ScheduleView GetTable()
+        public override IRecordTable GetTable()
         {
             return this.a.a().a();
         }
 
-        protected override void AssociateRecord(RecordEditForm record)
+        protected override void AssociateRecord(GridRecord record)
         {
             ResultArea resultArea = (ResultArea) record;
             resultArea.CategoryId = category.CategoryId;

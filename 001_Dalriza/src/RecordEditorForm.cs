@@ -25,7 +25,7 @@ public class RecordEditorForm : DependentInformationForm
     {
         InitializeComponent();
         RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-        criteria.AddCriterion(StringLookup.Decode(""), StringLookup.Decode("g"), recordId);
+        criteria.AddFilter(StringLookup.Decode(""), StringLookup.Decode("g"), recordId);
         DetailRecordCriteria = criteria;
         RegisterMainRecordTable(((DatabaseContext)context.GetDatabase()).EflTables().NoteItems(), recordId);
         RequiresDatabaseClone = false;

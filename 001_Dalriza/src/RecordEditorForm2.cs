@@ -14,7 +14,7 @@ public partial class RecordEditorForm2 : global::RecordFormBase
     InitializeComponent();
     host.BeginLoad();
     Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-    recordSelectCriteria.AddCondition(StringLookup.Get("\u000E;)1\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, key);
+    recordSelectCriteria.AddFilter(StringLookup.Get("\u000E;)1\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, key);
     DetailRecordCriteria = recordSelectCriteria;
     RegisterMainRecordTable(((DatabaseContext)host.GetDatabase()).GetSchema().GetTable(), key);
     RequiresDatabaseClone = true;

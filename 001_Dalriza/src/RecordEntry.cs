@@ -57,7 +57,7 @@ public partial class RecordEntry : RecordBase {
 	/// Creates a copy of the given record
 	/// </summary>
 	/// <returns></returns>
-	public override RecordEditForm CopyShallow() {
+	public override RecordBase CopyShallow() {
 		RecordEntryItem newRecord = new RecordEntryItem((RecordEntryItem) this);
 		return newRecord;
 	}
@@ -68,7 +68,7 @@ public partial class RecordEntry : RecordBase {
 	/// </summary>
 	/// <param name="copiedObjects"></param>
 	/// <returns></returns>
-	public override RecordEditForm CopyDeep(Hashtable copiedObjects) {
+	public override RecordBase CopyDeep(Hashtable copiedObjects) {
 		if (copiedObjects == null) {
 			copiedObjects = new Hashtable();
 		}
@@ -120,7 +120,7 @@ public partial class RecordEntry : RecordBase {
 		}
 	}
 
-	[RecordDetailForm2("RecordId")]
+	[RecurringCalendarEvent("RecordId")]
 	public override object RecordId {
 		get {
 			return EntryId;

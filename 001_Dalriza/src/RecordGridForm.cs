@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 
-public partial class RecordGridForm : RecordDetailForm2.OwnerFormBase
+public partial class RecordGridForm : RecordDetailForm2.DetailFormHost
 {
 	#region Form Variables
 	private System.ComponentModel.IContainer components;
@@ -89,23 +89,23 @@ public partial class RecordGridForm : RecordDetailForm2.OwnerFormBase
 			| System.Windows.Forms.AnchorStyles.Left)
 			| System.Windows.Forms.AnchorStyles.Right)));
 		this.contactsGrid.DisplayLayout.TabNavigation = Infragistics.Win.UltraWinGrid.TabNavigation.NextControlOnLastCell;
-		this.contactsGrid.SetToolTip(StringLookup.Decode(""));
+		this.contactsGrid.SetToolTip(StringDecoder.DecodeString(""));
 		this.contactsGrid.Location = new System.Drawing.Point(8, 8);
-		this.contactsGrid.Name = StringLookup.Decode("7\u001954.;9.)\u001D(3>");
-		this.contactsGrid.SetCaption(StringLookup.Decode("\u001954.;9.)"));
+		this.contactsGrid.Name = StringDecoder.DecodeString("7\u001954.;9.)\u001D(3>");
+		this.contactsGrid.SetCaption(StringDecoder.DecodeString("\u001954.;9.)"));
 		this.contactsGrid.SetShowCaption(true);
 		this.contactsGrid.ShowRowNumbers = true;
 		this.contactsGrid.Size = new System.Drawing.Size(552, 256);
-		StatusBarHelper.SetStatusBarText(this.contactsGrid, StringLookup.Decode(""));
+		StatusBarHelper.SetStatusBarText(this.contactsGrid, StringDecoder.DecodeString(""));
 		this.contactsGrid.TabIndex = 0;
-		this.contactsGrid.Text = StringLookup.Decode("\u001954.;9.)");
+		this.contactsGrid.Text = StringDecoder.DecodeString("\u001954.;9.)");
 		//
 		// RecordGridForm
 		//
 		this.Controls.Add(this.contactsGrid);
-		this.Name = StringLookup.Decode("\n\u0013\u001954.;9.)\n;=?");
+		this.Name = StringDecoder.DecodeString("\n\u0013\u001954.;9.)\n;=?");
 		this.Size = new System.Drawing.Size(568, 272);
-		StatusBarHelper.SetStatusBarText(this, StringLookup.Decode(""));
+		StatusBarHelper.SetStatusBarText(this, StringDecoder.DecodeString(""));
 		((System.ComponentModel.ISupportInitialize)(this.contactsGrid)).EndInit();
 		this.ResumeLayout(false);
 	}

@@ -3,7 +3,7 @@ using Dalriza.Record ;
 /// <summary>
 /// Adds no members of its own; both arguments pass unchanged to SpringerLayout.
 /// </summary>
-public class RecordSelectFilter : SpringerLayout
+public class RecordSelectFilter : RecordCollectionBase
 {
 	public RecordSelectFilter (
 		AchieveDatabase database ,

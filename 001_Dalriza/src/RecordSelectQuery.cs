@@ -10,7 +10,7 @@ using MiniComm.Configuration;
 /// <summary>
 /// Adds no members of its own; all selection behaviour comes from RecordQueryBase3.
 /// </summary>
-public class RecordSelectQuery : RecordQueryBase3
+public class RecordSelectQuery : RecordCollectionBase
 {
     public RecordSelectQuery(PlannerDatabase database, Dalriza.Record.RecordSelectCriteria criteria) : base(database, criteria) { }
     

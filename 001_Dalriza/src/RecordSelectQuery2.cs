@@ -5,7 +5,7 @@ using Dalriza.Utils;
 /// <summary>
 /// Adds no members; all selection behaviour comes from RecordQueryBase4.
 /// </summary>
-public class RecordSelectQuery2 : RecordQueryBase4 {
+public class RecordSelectQuery2 : RecordCollectionBase {
 	public RecordSelectQuery2(PlannerDatabase database, RecordSelectCriteria criteria) : base(database, criteria) {
 	}
 }

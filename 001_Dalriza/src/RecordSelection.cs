@@ -1,6 +1,6 @@
 using Dalriza.Record;
 
-public class RecordSelection : DreamGoalCollection
+public class RecordSelection : RecordCollectionBase
 {
 
     /// <summary>

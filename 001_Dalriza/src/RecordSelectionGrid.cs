@@ -1,6 +1,6 @@
 using Dalriza.Record;
 
-public class RecordSelectionGrid: ImportanceEditor
+public class RecordSelectionGrid: RecordCollectionBase
 {
     /// <summary>
     /// Only forwards the database and criteria to the ImportanceEditor constructor.

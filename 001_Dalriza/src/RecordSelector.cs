@@ -1,7 +1,7 @@
 /// <summary>
 /// Declares no members of its own; all behavior comes from SelectorBase.
 /// </summary>
-public class RecordSelector : SelectorBase
+public class RecordSelector : RecordCollectionBase
 {
 	public RecordSelector( PlannerDatabase to, Dalriza.Record.RecordSelectCriteria cr ) : base( to, cr ) {}
 }

@@ -1,7 +1,7 @@
 using Dalriza.Record;
 
 
-public class RecordSelector2 : RecordSelectorBase9
+public class RecordSelector2 : RecordCollectionBase
 {
     #region public functions
 

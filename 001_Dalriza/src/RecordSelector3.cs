@@ -1,4 +1,4 @@
-public class RecordSelector3 : RecordSelectorBase8 {
+public class RecordSelector3 : RecordCollectionBase {
     /// <summary>
     /// Hands the database and criteria unchanged to RecordSelectorBase8's constructor.
     /// </summary>

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 /// Read-only counterpart; adds no members and passes the planner database and criteria straight
 /// through to RecordSelectorBaseReadOnly.
 /// </summary>
-public class RecordSelectorReadOnly : RecordSelectorBaseReadOnly {
+public class RecordSelectorReadOnly : RecordCollectionBase {
     // Constructors we have to ReDfine them cause we call them from our base class and it doesnt
     // inherit the constructors.
 

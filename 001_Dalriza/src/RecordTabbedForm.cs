@@ -31,7 +31,7 @@ public class RecordTabbedForm : RecordInformationForm, IRecordForm {
         //a related search
         Dalriza.Record.RecordSelectCriteria detailCriteria =
           new Dalriza.Record.RecordSelectCriteria(true);
-        detailCriteria.AddCondition(StringDecoder.DecodeString(""),
+        detailCriteria.AddFilter(StringDecoder.DecodeString(""),
           Dalriza.Record.RecordFilterOperator.Equal,
           mainRecordId);
 

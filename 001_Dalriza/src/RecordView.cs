@@ -6,7 +6,7 @@ using Dalriza.Record;
 
 #pragma warning disable 1591
 
-public partial class RecordView : RecordDetailsForm
+public partial class RecordView : RecordBase
 {
 	/// <summary>
 	/// Looks up one saved view by its entry id through the given context's provider, not through
@@ -95,8 +95,8 @@ public partial class RecordView : RecordDetailsForm
 
 	#region RecordView Properties (concrete)
 	//RECORDVIEWID
-	[TimeChart("RecordViewId")]
-	[BusyAppointment("RecordViewId")]
+	[FieldMapping("RecordViewId")]
+	[PropertyMapping("RecordViewId")]
 	public virtual long RecordViewId  
 	{
 		get
@@ -116,8 +116,8 @@ public partial class RecordView : RecordDetailsForm
 		}
 	}
 	//ALLOWROWFILTERING
-	[TimeChart("AllowRowFiltering")]
-	[BusyAppointment("AllowRowFiltering")]
+	[FieldMapping("AllowRowFiltering")]
+	[PropertyMapping("AllowRowFiltering")]
 	public virtual bool AllowRowFiltering  
 	{
 		get
@@ -136,8 +136,8 @@ public partial class RecordView : RecordDetailsForm
 		}
 	}
 	//AUTOFITCOLUMNS
-	[TimeChart("AutofitColumns")]
-	[BusyAppointment("AutofitColumns")]
+	[FieldMapping("AutofitColumns")]
+	[PropertyMapping("AutofitColumns")]
 	public virtual bool AutofitColumns  
 	{
 		get
@@ -212,15 +212,15 @@ public partial class RecordView : RecordDetailsForm
 			database = parent.Database;
 			owner = parent;
 			criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			criteria.AddQueryEqualityTest(StringLookup.Get("\u0008?95(>\u000C3?-\u0019/).573 ;.354\u001F4.(#\u0013>"), StringLookup.Get("g"), (object) owner.RecordId);
+			criteria.AddFilter(StringLookup.Get("\u0008?95(>\u000C3?-\u0019/).573 ;.354\u001F4.(#\u0013>"), StringLookup.Get("g"), (object) owner.RecordId);
 		}
 		public VisibleItem[] FindMatching(Dalriza.Record.RecordSelectCriteria filter)
 		{
 			// The caller's filter is combined with the owner filter, so results never include
 			// fields belonging to another view.
 			Dalriza.Record.RecordSelectCriteria combined = new Dalriza.Record.RecordSelectCriteria(true);
-			combined.AppendCriteria(filter);
-			combined.AppendCriteria(criteria);
+			combined.AddCriteria(filter);
+			combined.AddCriteria(criteria);
 			return database.DataProvider.RecordViewFieldTable.Select(combined);
 		}
 		public void RemoveRecord(VisibleItem record)

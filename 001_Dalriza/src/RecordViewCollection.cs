@@ -3,7 +3,7 @@ using Dalriza.Record;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 
-public class RecordViewCollection : EnumBinder
+public class RecordViewCollection : RecordCollectionBase
 {
 	/// <summary>
 	/// Adds nothing of its own; database and criteria pass unchanged to EnumBinder.

@@ -6,7 +6,7 @@ using Dalriza.Record;
 
 #pragma warning disable 1591
 
-public partial class RecordViewField : RecordDetailsForm
+public partial class RecordViewField : RecordBase
 {
 	/// <summary>
 	/// Looks up one field setting by its entry id through the given context's provider.
@@ -89,8 +89,8 @@ public partial class RecordViewField : RecordDetailsForm
 
 	#region RecordViewField Properties (concrete)
 	//RECORDVIEWFIELDID
-	[BusyAppointment("RecordViewFieldId")]
-	[TimeChart("RecordViewFieldId")]
+	[PropertyMapping("RecordViewFieldId")]
+	[FieldMapping("RecordViewFieldId")]
 	public virtual Guid RecordViewFieldId  
 	{
 		get
@@ -118,8 +118,8 @@ public partial class RecordViewField : RecordDetailsForm
 		}
 	}
 	//VISIBLE
-	[BusyAppointment("Visible")]
-	[TimeChart("Visible")]
+	[PropertyMapping("Visible")]
+	[FieldMapping("Visible")]
 	public virtual bool Visible  
 	{
 		get
@@ -138,8 +138,8 @@ public partial class RecordViewField : RecordDetailsForm
 		}
 	}
 	//VISIBLEPOSITION
-	[TimeChart("VisiblePosition")]
-	[BusyAppointment("VisiblePosition")]
+	[FieldMapping("VisiblePosition")]
+	[PropertyMapping("VisiblePosition")]
 	public virtual int VisiblePosition  
 	{
 		get
@@ -158,8 +158,8 @@ public partial class RecordViewField : RecordDetailsForm
 		}
 	}
 	//LABEL
-	[TimeChart("Label")]
-	[BusyAppointment("Label")]
+	[FieldMapping("Label")]
+	[PropertyMapping("Label")]
 	public virtual string Label  
 	{
 		get
@@ -178,8 +178,8 @@ public partial class RecordViewField : RecordDetailsForm
 		}
 	}
 	//DESCRIPTION
-	[TimeChart("Description")]
-	[BusyAppointment("Description")]
+	[FieldMapping("Description")]
+	[PropertyMapping("Description")]
 	public virtual string Description  
 	{
 		get
@@ -197,8 +197,8 @@ public partial class RecordViewField : RecordDetailsForm
 		}
 	}
 	//MAXWIDTH
-	[TimeChart("MaxWidth")]
-	[BusyAppointment("MaxWidth")]
+	[FieldMapping("MaxWidth")]
+	[PropertyMapping("MaxWidth")]
 	public virtual double MaxWidth  
 	{
 		get
@@ -218,8 +218,8 @@ public partial class RecordViewField : RecordDetailsForm
 		}
 	}
 	//MINWIDTH
-	[TimeChart("MinWidth")]
-	[BusyAppointment("MinWidth")]
+	[FieldMapping("MinWidth")]
+	[PropertyMapping("MinWidth")]
 	public virtual double MinWidth  
 	{
 		get
@@ -237,8 +237,8 @@ public partial class RecordViewField : RecordDetailsForm
 		}
 	}
 	//WIDTH
-	[TimeChart("Width")]
-	[BusyAppointment("Width")]
+	[FieldMapping("Width")]
+	[PropertyMapping("Width")]
 	public virtual double Width  
 	{
 		get
@@ -256,8 +256,8 @@ public partial class RecordViewField : RecordDetailsForm
 		}
 	}
 	//ALLOWROWFILTERING
-	[TimeChart("AllowRowFiltering")]
-	[BusyAppointment("AllowRowFiltering")]
+	[FieldMapping("AllowRowFiltering")]
+	[PropertyMapping("AllowRowFiltering")]
 	public virtual bool AllowRowFiltering  
 	{
 		get

@@ -1,7 +1,7 @@
 using Efxstd;
 using Dalriza.Record;
 
-public class RecordViewFieldCollection : RecordRetrievalBase
+public class RecordViewFieldCollection : RecordCollectionBase
 {
 	/// <summary>
 	/// Adds nothing of its own; database and criteria pass unchanged to RecordRetrievalBase.

@@ -3,7 +3,7 @@ using Dalriza.Record ;
 /// <summary>
 /// Adds no members of its own; both arguments pass unchanged to RecordSelectViewBase.
 /// </summary>
-public class RelatedRecordCollection : RecordSelectViewBase
+public class RelatedRecordCollection : RecordCollectionBase
 {
 	public RelatedRecordCollection (
 		AchieveDatabase database ,

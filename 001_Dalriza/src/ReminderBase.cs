@@ -7,7 +7,7 @@ using Dalriza.Achieve.CRM;
 /// <summary>
 /// A contact reminder date record.
 /// </summary>
-public partial class ReminderBase : RecordDetailsForm
+public partial class ReminderBase : RecordBase
 	{
 	
 	private Person2 _ContactComponent;
@@ -79,8 +79,8 @@ public partial class ReminderBase : RecordDetailsForm
 	#region Name field
 	
 
-	[TimeChart( "Name" )]
-	[BusyAppointment( "Name" )]
+	[FieldMapping( "Name" )]
+	[PropertyMapping( "Name" )]
     public virtual string Name
     {
         
@@ -101,7 +101,7 @@ public partial class ReminderBase : RecordDetailsForm
     #endregion //Name field
 	#region HasDate field
 
-    [TimeChart( "HasDate" )]
+    [FieldMapping( "HasDate" )]
     public virtual bool HasDate
     {
         
@@ -117,8 +117,8 @@ public partial class ReminderBase : RecordDetailsForm
 	#region Remind field
 	
 
-	[TimeChart( "Remind" )]
-	[BusyAppointment( "Remind" )]
+	[FieldMapping( "Remind" )]
+	[PropertyMapping( "Remind" )]
     public virtual bool Remind
     {
         
@@ -140,8 +140,8 @@ public partial class ReminderBase : RecordDetailsForm
 	#region RemindValue field
 	
 
-	[TimeChart( "RemindValue" )]
-	[BusyAppointment( "RemindValue" )]
+	[FieldMapping( "RemindValue" )]
+	[PropertyMapping( "RemindValue" )]
     public virtual int RemindValue
     {
         
@@ -163,8 +163,8 @@ public partial class ReminderBase : RecordDetailsForm
 	#region Reminded field
 	
 
-	[TimeChart( "Reminded" )]
-	[BusyAppointment( "Reminded" )]
+	[FieldMapping( "Reminded" )]
+	[PropertyMapping( "Reminded" )]
     public virtual bool Reminded
     {
         
@@ -186,8 +186,8 @@ public partial class ReminderBase : RecordDetailsForm
 	#region NextRemind field
 	
 
-	[TimeChart( "NextRemind" )]
-	[BusyAppointment( "NextRemind" )]
+	[FieldMapping( "NextRemind" )]
+	[PropertyMapping( "NextRemind" )]
     public virtual int NextRemind
     {
         
@@ -209,8 +209,8 @@ public partial class ReminderBase : RecordDetailsForm
 	#region IsRecurring field
 	
 
-	[TimeChart( "IsRecurring" )]
-	[BusyAppointment( "IsRecurring" )]
+	[FieldMapping( "IsRecurring" )]
+	[PropertyMapping( "IsRecurring" )]
     public virtual bool IsRecurring
     {
         
@@ -232,8 +232,8 @@ public partial class ReminderBase : RecordDetailsForm
 	#region Notes field
 	
 
-	[TimeChart( "Notes" )]
-	[BusyAppointment( "Notes" )]
+	[FieldMapping( "Notes" )]
+	[PropertyMapping( "Notes" )]
     public virtual string Notes
     {
         

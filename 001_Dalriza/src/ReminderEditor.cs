@@ -98,7 +98,7 @@ public class ReminderEditor : DetailRecordForm.DetailRecordTab {
 		if(on != null) {
 			txtRepeats.Text = on.GetFormattedString();
 		} else {
-			txtRepeats.Text = TextFormatter.Translate("Metrics/messages:Repeats.Never", "");
+			txtRepeats.Text = TextFormatter.Format("Metrics/messages:Repeats.Never", "");
 		}
 	}
 
@@ -392,7 +392,7 @@ public class ReminderEditor : DetailRecordForm.DetailRecordTab {
 			rule = new RecurrenceRule(DateTime.Today);
 		}
 		using(ReminderDialog editor = new ReminderDialog(rule)) {
-			editor.Text = TextFormatter.Translate(StringDecoder.DecodeString("\u0017\u0013\u001D?4?(;6\n;=?\u0005\u0017?.(39\u0008?9/((?49?"), "");
+			editor.Text = TextFormatter.Format(StringDecoder.DecodeString("\u0017\u0013\u001D?4?(;6\n;=?\u0005\u0017?.(39\u0008?9/((?49?"), "");
 			editor.ShowEditors(true);
 			if(editor.ShowDialog() == DialogResult.OK) {
 				base.GetRecordTypeCode().SetDirty(true);

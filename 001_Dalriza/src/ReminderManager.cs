@@ -36,7 +36,7 @@ using SecurityManagement;
                         ClearRemindersFromManager();
 
                         Dalriza.Record.RecordSelectCriteria rfc = new Dalriza.Record.RecordSelectCriteria(true);
-                        rfc.AddCriteria(StringDecoder.DecodeString("\u0012;)\u0008?734>?("), Dalriza.Record.RecordFilterOperator.Greater, true);
+                        rfc.AddFilter(StringDecoder.DecodeString("\u0012;)\u0008?734>?("), Dalriza.Record.RecordFilterOperator.GT, true);
                         ArrayList new_list = (ArrayList)((DataSetBase)_main.Screen).TableCache.Reminders.GetList(rfc);
                         Hashtable new_table = new Hashtable(_reminderList.Count);
 

@@ -6,7 +6,7 @@ using Dalriza.Record;
 
 #pragma warning disable 1591
 
-public partial class Resource : RecordDetailsForm
+public partial class Resource : RecordBase
 {
 	/// <summary>
 	/// Looks up one resource by its resource id through the given context's provider.
@@ -83,8 +83,8 @@ public partial class Resource : RecordDetailsForm
 
 	#region Resource Properties (concrete)
 	//RESOURCENAME
-	[TimeChart("ResourceName")]
-	[BusyAppointment("ResourceName")]
+	[FieldMapping("ResourceName")]
+	[PropertyMapping("ResourceName")]
 	public virtual string ResourceName  
 	{
 		get
@@ -103,8 +103,8 @@ public partial class Resource : RecordDetailsForm
 		}
 	}
 	//MAXUNITS
-	[TimeChart("MaxUnits")]
-	[BusyAppointment("MaxUnits")]
+	[FieldMapping("MaxUnits")]
+	[PropertyMapping("MaxUnits")]
 	public virtual int MaxUnits  
 	{
 		get
@@ -123,8 +123,8 @@ public partial class Resource : RecordDetailsForm
 		}
 	}
 	//EFFECTIVENESS
-	[TimeChart("Effectiveness")]
-	[BusyAppointment("Effectiveness")]
+	[FieldMapping("Effectiveness")]
+	[PropertyMapping("Effectiveness")]
 	public virtual int Effectiveness  
 	{
 		get
@@ -143,8 +143,8 @@ public partial class Resource : RecordDetailsForm
 		}
 	}
 	//WORKHOURSMONDAY
-	[TimeChart("WorkHoursMonday")]
-	[BusyAppointment("WorkHoursMonday")]
+	[FieldMapping("WorkHoursMonday")]
+	[PropertyMapping("WorkHoursMonday")]
 	public virtual int WorkHoursMonday  
 	{
 		get
@@ -164,8 +164,8 @@ public partial class Resource : RecordDetailsForm
 		}
 	}
 	//WORKHOURSTUESDAY
-	[TimeChart("WorkHoursTuesday")]
-	[BusyAppointment("WorkHoursTuesday")]
+	[FieldMapping("WorkHoursTuesday")]
+	[PropertyMapping("WorkHoursTuesday")]
 	public virtual int WorkHoursTuesday  
 	{
 		get
@@ -184,8 +184,8 @@ public partial class Resource : RecordDetailsForm
 		}
 	}
 	//WORKHOURSWEDNESDAY
-	[TimeChart("WorkHoursWednesday")]
-	[BusyAppointment("WorkHoursWednesday")]
+	[FieldMapping("WorkHoursWednesday")]
+	[PropertyMapping("WorkHoursWednesday")]
 	public virtual int WorkHoursWednesday  
 	{
 		get
@@ -204,8 +204,8 @@ public partial class Resource : RecordDetailsForm
 		}
 	}
 	//WORKHOURSTHURSDAY
-	[TimeChart("WorkHoursThursday")]
-	[BusyAppointment("WorkHoursThursday")]
+	[FieldMapping("WorkHoursThursday")]
+	[PropertyMapping("WorkHoursThursday")]
 	public virtual int WorkHoursThursday  
 	{
 		get
@@ -224,8 +224,8 @@ public partial class Resource : RecordDetailsForm
 		}
 	}
 	//WORKHOURSFRIDAY
-	[TimeChart("WorkHoursFriday")]
-	[BusyAppointment("WorkHoursFriday")]
+	[FieldMapping("WorkHoursFriday")]
+	[PropertyMapping("WorkHoursFriday")]
 	public virtual int WorkHoursFriday  
 	{
 		get
@@ -244,8 +244,8 @@ public partial class Resource : RecordDetailsForm
 		}
 	}
 	//WORKHOURSSATURDAY
-	[BusyAppointment("WorkHoursSaturday")]
-	[TimeChart("WorkHoursSaturday")]
+	[PropertyMapping("WorkHoursSaturday")]
+	[FieldMapping("WorkHoursSaturday")]
 	public virtual int WorkHoursSaturday  
 	{
 		get
@@ -264,8 +264,8 @@ public partial class Resource : RecordDetailsForm
 		}
 	}
 	//WORKHOURSSUNDAY
-	[TimeChart("WorkHoursSunday")]
-	[BusyAppointment("WorkHoursSunday")]
+	[FieldMapping("WorkHoursSunday")]
+	[PropertyMapping("WorkHoursSunday")]
 	public virtual int WorkHoursSunday  
 	{
 		get
@@ -284,8 +284,8 @@ public partial class Resource : RecordDetailsForm
 		}
 	}
 	//DESCRIPTION
-	[TimeChart("Description")]
-	[BusyAppointment("Description")]
+	[FieldMapping("Description")]
+	[PropertyMapping("Description")]
 	public virtual string Description  
 	{
 		get
@@ -503,15 +503,15 @@ public partial class Resource : RecordDetailsForm
 			database = parent.Database;
 			owner = parent;
 			criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			criteria.AddQueryEqualityTest(StringLookup.Get("\r5(1\u0008?)5/(9?\u0013>"), StringLookup.Get("g"), (object) owner.RecordId);
+			criteria.AddFilter(StringLookup.Get("\r5(1\u0008?)5/(9?\u0013>"), StringLookup.Get("g"), (object) owner.RecordId);
 		}
 		public ProjectTeamRole[] FindMatching(Dalriza.Record.RecordSelectCriteria filter)
 		{
 			// The caller's filter is combined with the owner filter, so only roles of this
 			// resource are returned.
 			Dalriza.Record.RecordSelectCriteria combined = new Dalriza.Record.RecordSelectCriteria(true);
-			combined.AppendCriteria(filter);
-			combined.AppendCriteria(criteria);
+			combined.AddCriteria(filter);
+			combined.AddCriteria(criteria);
 			return database.DataProvider.ProjectTeamRoleTable.Select(combined);
 		}
 		public void RemoveRecord(ProjectTeamRole record)
@@ -551,15 +551,15 @@ public partial class Resource : RecordDetailsForm
 			database = parent.Database;
 			owner = parent;
 			criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			criteria.AddQueryEqualityTest(StringLookup.Get("\u0008?)5/(9?\u0013>"), StringLookup.Get("g"), (object) owner.RecordId);
+			criteria.AddFilter(StringLookup.Get("\u0008?)5/(9?\u0013>"), StringLookup.Get("g"), (object) owner.RecordId);
 		}
 		public TaskDataRow[] FindMatching(Dalriza.Record.RecordSelectCriteria filter)
 		{
 			// The caller's filter is combined with the owner filter, so periods of other resources
 			// are excluded.
 			Dalriza.Record.RecordSelectCriteria combined = new Dalriza.Record.RecordSelectCriteria(true);
-			combined.AppendCriteria(filter);
-			combined.AppendCriteria(criteria);
+			combined.AddCriteria(filter);
+			combined.AddCriteria(criteria);
 			return database.DataProvider.ResourceAvailabilityTable.Select(combined);
 		}
 		public void RemoveRecord(TaskDataRow record)
@@ -596,7 +596,7 @@ public partial class Resource : RecordDetailsForm
 			database = parent.Database;
 			owner = parent;
 			criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			criteria.AddQueryEqualityTest(StringLookup.Get("\u0008?)5/(9?\u0013>"), StringLookup.Get("g"), (object) owner.RecordId);
+			criteria.AddFilter(StringLookup.Get("\u0008?)5/(9?\u0013>"), StringLookup.Get("g"), (object) owner.RecordId);
 		}
 		public void RemoveRecord(AssignmentView record)
 		{
@@ -632,15 +632,15 @@ public partial class Resource : RecordDetailsForm
 			database = parent.Database;
 			owner = parent;
 			criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			criteria.AddQueryEqualityTest(StringLookup.Get("\u0008?)5/(9?\u0013>"), StringLookup.Get("g"), (object) owner.RecordId);
+			criteria.AddFilter(StringLookup.Get("\u0008?)5/(9?\u0013>"), StringLookup.Get("g"), (object) owner.RecordId);
 		}
 		public ResourceAssignment2[] FindMatching(Dalriza.Record.RecordSelectCriteria filter)
 		{
 			// The caller's filter is combined with the owner filter, so only this resource's
 			// assignments are returned.
 			Dalriza.Record.RecordSelectCriteria combined = new Dalriza.Record.RecordSelectCriteria(true);
-			combined.AppendCriteria(filter);
-			combined.AppendCriteria(criteria);
+			combined.AddCriteria(filter);
+			combined.AddCriteria(criteria);
 			return database.DataProvider.TaskWorkResourceTable.Select(combined);
 		}
 		public void RemoveRecord(ResourceAssignment2 record)

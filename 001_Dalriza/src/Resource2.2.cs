@@ -19,7 +19,7 @@ public class Resource2 : Resource
     /// <summary>
     /// Constructor for the class.
     /// </summary>
-    public Resource2(AchieveDatabase database) :
+    public Resource2(PlannerDatabase database) :
         base(database)
     { }
 
@@ -51,7 +51,7 @@ public class Resource2 : Resource
 
     public static new string GetColumnValueOrNull(DataRow dr)
     {
-        return dr[StringLookup.GetString("\u0008?)5/(9?\u0014;7?")] as string;
+        return dr[StringDecoder.DecodeString("\u0008?)5/(9?\u0014;7?")] as string;
     }
     #endregion
 
@@ -63,22 +63,22 @@ public class Resource2 : Resource
     /// </summary>
     /// <param name="onDateTime">The Dateime instance containing the day that you want the available effort for.</param>
     /// <returns>The amount of effort that this resource can provided for the day.</returns>
-    public virtual DurationValue GetAvailableEffort(DateTime onDateTime)
+    public virtual Duration GetAvailableEffort(DateTime onDateTime)
     {
         DateTime compareDate = onDateTime;
         if (compareDate >= DateTime.MaxValue.Date)
-            return DurationValue.Zero;
+            return Duration.Zero;
 
-        DurationValue spanForEffortPerUnitOfTimeForJob = this.GetWorkHoursForDay(onDateTime.DayOfWeek);
+        Duration spanForEffortPerUnitOfTimeForJob = this.GetWorkHoursForDay(onDateTime.DayOfWeek);
         Calendar calendarForJob = this.Calendar;
-        DurationValue foo = this.ComputeEffort(onDateTime, calendarForJob, spanForEffortPerUnitOfTimeForJob, this.MaxUnits, this.Effectiveness);
+        Duration foo = this.ComputeEffort(onDateTime, calendarForJob, spanForEffortPerUnitOfTimeForJob, this.MaxUnits, this.Effectiveness);
         return foo;
     }
 
     /// <summary>
     /// Computes the effort for the provided day from the nominal effort, the calendar, the availability edits and the given units.
     /// </summary>
-    public DurationValue ComputeEffort(DateTime onDateTime, Calendar calendar, DurationValue effort, int maxUnits, int effectiveness)
+    public Duration ComputeEffort(DateTime onDateTime, Calendar calendar, Duration effort, int maxUnits, int effectiveness)
     {
         if (calendar != null)
             effort = calendar.ApplyToEffort(onDateTime, effort);
@@ -104,9 +104,9 @@ public class Resource2 : Resource
     /// <summary>
     /// Gets the effort that is available during the seven days beginning on the provided day.
     /// </summary>
-    public virtual DurationValue GetAvailableEffortForWeek(DateTime onDateTime)
+    public virtual Duration GetAvailableEffortForWeek(DateTime onDateTime)
     {
-        DurationValue total = DurationValue.Zero;
+        Duration total = Duration.Zero;
         for (int i = 0; i < 7; i++)
         {
             DateTime day = onDateTime.AddDays(i);
@@ -213,9 +213,9 @@ public class Resource2 : Resource
     /// </summary>
     /// <param name="onDay">The DayOfWeek representing the day you are getting availability for.</param>
     /// <returns>The TimeSpan representing the resources availability.</returns>
-    public DurationValue GetWorkHoursForDay(DayOfWeek onDay)
+    public Duration GetWorkHoursForDay(DayOfWeek onDay)
     {
-        DurationValue capacity = DurationValue.Zero;
+        Duration capacity = Duration.Zero;
 
         switch (onDay)
         {
@@ -253,14 +253,14 @@ public class Resource2 : Resource
         if (this.Database != null && name != null && name.Length > 0)
         {
             RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-            criteria.Add(StringLookup.GetString("\u0008?)5/(9?\u0014;7?"), StringLookup.GetString("g"), name);
+            criteria.AddFilter(StringDecoder.DecodeString("\u0008?)5/(9?\u0014;7?"), StringDecoder.DecodeString("g"), name);
             Resource2[] matches = this.Database.DatabaseBroker.MasterResourceCollection.Select(criteria);
             if (matches.Length > 0)
             {
                 foreach (Resource2 match in matches)
                 {
                     if (!match.ResourceId.Equals(this.ResourceId))
-                        throw new TimeChartArea(string.Format(StringLookup.GetString(""), name));
+                        throw new TimeChartArea(string.Format(StringDecoder.DecodeString(""), name));
                 }
             }
         }
@@ -330,72 +330,72 @@ public class Resource2 : Resource
     }
     #region Work Hours
 
-    public DurationValue GetWorkHoursMonday()
+    public Duration GetWorkHoursMonday()
     {
-        return new DurationValue(this.WorkHoursMonday);
+        return new Duration(this.WorkHoursMonday);
     }
 
-    public void SetWorkHoursMonday(DurationValue value)
+    public void SetWorkHoursMonday(Duration value)
     {
         this.WorkHoursMonday = value.UnitTotal;
     }
 
-    public DurationValue GetWorkHoursTuesday()
+    public Duration GetWorkHoursTuesday()
     {
-        return new DurationValue(this.WorkHoursTuesday);
+        return new Duration(this.WorkHoursTuesday);
     }
 
-    public void SetWorkHoursTuesday(DurationValue value)
+    public void SetWorkHoursTuesday(Duration value)
     {
         this.WorkHoursTuesday = value.UnitTotal;
     }
 
-    public DurationValue GetWorkHoursWednesday()
+    public Duration GetWorkHoursWednesday()
     {
-        return new DurationValue(this.WorkHoursWednesday);
+        return new Duration(this.WorkHoursWednesday);
     }
 
-    public void SetWorkHoursWednesday(DurationValue value)
+    public void SetWorkHoursWednesday(Duration value)
     {
         this.WorkHoursWednesday = value.UnitTotal;
     }
 
-    public DurationValue GetWorkHoursThursday()
+    public Duration GetWorkHoursThursday()
     {
-        return new DurationValue(this.WorkHoursThursday);
+        return new Duration(this.WorkHoursThursday);
     }
 
-    public void SetWorkHoursThursday(DurationValue value)
+    public void SetWorkHoursThursday(Duration value)
     {
         this.WorkHoursThursday = value.UnitTotal;
     }
 
-    public DurationValue GetWorkHoursFriday()
+    public Duration GetWorkHoursFriday()
     {
-        return new DurationValue(this.WorkHoursFriday);
+        return new Duration(this.WorkHoursFriday);
     }
 
-    public void SetWorkHoursFriday(DurationValue value)
+    public void SetWorkHoursFriday(Duration value)
     {
         this.WorkHoursFriday = value.UnitTotal;
     }
 
-    public DurationValue GetWorkHoursSaturday()
+    public Duration GetWorkHoursSaturday()
     {
-        return new DurationValue(this.WorkHoursSaturday);
+        return new Duration(this.WorkHoursSaturday);
     }
 
-    public void SetWorkHoursSaturday(DurationValue value)
+    public void SetWorkHoursSaturday(Duration value)
     {
         this.WorkHoursSaturday = value.UnitTotal;
     }
 
-    public DurationValue GetWorkHoursSunday()
+    public Duration GetWorkHoursSunday()
     {
-        return new DurationValue(this.WorkHoursSunday);
+        return new Duration(this.WorkHoursSunday);
     }
 
-    public void SetWorkHoursSunday(DurationValue value)
+    public void SetWorkHoursSunday(Duration value)
     {
         this.WorkHoursSunday = value.UnitTotal;
     }
@@ -438,7 +438,7 @@ public class Resource2 : Resource
             if (contact != null)
                 return contact.FullNameLastFirst;
 
-            return BenefitRecord.GetLocalizedString(StringLookup.GetString("\u0008?)5/(9?\u001E;.;\u0005\u00145\u001954.;9."), StringLookup.GetString("\u001454?"));
+            return BenefitRecord.GetLocalizedString(StringDecoder.DecodeString("\u0008?)5/(9?\u001E;.;\u0005\u00145\u001954.;9."), StringDecoder.DecodeString("\u001454?"));
         }
     }
 

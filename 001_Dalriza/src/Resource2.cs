@@ -198,14 +198,14 @@ public partial class Resource2 : ResourceRecord {
 		}
 	}
 
-	[RecordDetailForm2("ContactFullName")]
+	[RecurringCalendarEvent("ContactFullName")]
 	public virtual string ContactFullName {
 		get {
 			Contact contact = this.Contact;
 			if(contact != null) {
 				return contact.FullNameLastFirst;
 			}
-			return TextFormatter.Lookup(StringDecoder.DecodeString("\u0008?)5/(9?\u001E;.;\u0005\u00145\u001954.;9."), StringDecoder.DecodeString("\u001454?"));
+			return TextFormatter.Format(StringDecoder.DecodeString("\u0008?)5/(9?\u001E;.;\u0005\u00145\u001954.;9."), StringDecoder.DecodeString("\u001454?"));
 		}
 	}
 

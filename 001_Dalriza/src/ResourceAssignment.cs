@@ -53,7 +53,7 @@ public class ResourceAssignment : NumericParser, IComparable {
 		}
 	}
 
-	[RecordDetailForm2("TIResourceName")]
+	[RecurringCalendarEvent("TIResourceName")]
 	public virtual string TIResourceName {
 		get {
 			Resource2 resource = null;
@@ -72,7 +72,7 @@ public class ResourceAssignment : NumericParser, IComparable {
 		}
 	}
 
-	[RecordDetailForm2("AssignmentText")]
+	[RecurringCalendarEvent("AssignmentText")]
 	public virtual string AssignmentText {
 		get {
 			return FormatNumber(this.Assignment);

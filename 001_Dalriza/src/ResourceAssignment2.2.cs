@@ -14,7 +14,7 @@ public class ResourceAssignment2 : TaskAssignment, IComparable
     /// <summary>
     /// Constructor for the class.
     /// </summary>
-    public ResourceAssignment2(AchieveDatabase database) :
+    public ResourceAssignment2(PlannerDatabase database) :
         base(database)
     {}
 
@@ -44,15 +44,15 @@ public class ResourceAssignment2 : TaskAssignment, IComparable
 
     #region Static Members
 
-    public static bool ExistsAssignment(AchieveDatabase database, object taskId, object masterResourceId)
+    public static bool ExistsAssignment(PlannerDatabase database, object taskId, object masterResourceId)
     {
         RecordSelectCriteria sc = new RecordSelectCriteria(true);
-        sc.Add(StringLookup.GetString("\u000E;)1\u0013>"), StringLookup.GetString("g"), taskId);
-        sc.Add(StringLookup.GetString("\u0008?)5/(9?\u0013>"), StringLookup.GetString("g"), masterResourceId);
+        sc.AddFilter(StringDecoder.DecodeString("\u000E;)1\u0013>"), StringDecoder.DecodeString("g"), taskId);
+        sc.AddFilter(StringDecoder.DecodeString("\u0008?)5/(9?\u0013>"), StringDecoder.DecodeString("g"), masterResourceId);
         return (database.DatabaseBroker.DependencyCollection.Select(sc).Length > 0);
     }
      
-    public static AssignmentDefinition ParseAssignment(string text, AchieveDatabase Database)
+    public static AssignmentDefinition ParseAssignment(string text, PlannerDatabase Database)
     {
         if (text == null || text.Length == 0)
             return null;
@@ -80,12 +80,12 @@ public class ResourceAssignment2 : TaskAssignment, IComparable
         AssignmentDefinition newRes = new AssignmentDefinition();
 
         RecordSelectCriteria sc = new RecordSelectCriteria(true);
-        sc.Add(StringLookup.GetString("\u0008?)5/(9?\u0014;7?"), StringLookup.GetString("g"), MasterResourceName);
+        sc.AddFilter(StringDecoder.DecodeString("\u0008?)5/(9?\u0014;7?"), StringDecoder.DecodeString("g"), MasterResourceName);
 
         Resource2[] matchingResources = Database.DatabaseBroker.MasterResourceCollection.Select(sc);
 
         if (matchingResources.Length == 0)
-            throw new InvalidRecordRow(MasterResourceName, string.Format(StringLookup.GetString(""), MasterResourceName));
+            throw new InvalidRecordRow(MasterResourceName, string.Format(StringDecoder.DecodeString(""), MasterResourceName));
 
         // Set the resource id we first matched.
         newRes.ResourceId = matchingResources[0].ResourceId;
@@ -130,9 +130,9 @@ public class ResourceAssignment2 : TaskAssignment, IComparable
 
             if (this.Assignment >= 0)
             {
-                display.Append(StringLookup.GetString("z\u0001"));
+                display.Append(StringDecoder.DecodeString("z\u0001"));
                 display.Append(AssignmentCodes.ToEffortString(this.Assignment, 0));
-                display.Append(StringLookup.GetString("\u0007"));
+                display.Append(StringDecoder.DecodeString("\u0007"));
             }
 
             return display.ToString();
@@ -144,7 +144,7 @@ public class ResourceAssignment2 : TaskAssignment, IComparable
     public virtual bool VerifyResourceExists()
     {
         Resource2 resource = null;
-        AchieveDatabase database = this.Database;
+        PlannerDatabase database = this.Database;
         if (database.IsEssenceDatabase)
         {
             resource = database.EssenceDatabase.DatabaseBroker.MasterResourceCollection.FindRecordById(this.ResourceId);
@@ -167,7 +167,7 @@ public class ResourceAssignment2 : TaskAssignment, IComparable
     {
         if (assignment < 0)
         {
-            return BenefitRecord.GetLocalizedString(StringLookup.GetString("\u000E;)1\r5(1\u0008?)5/(9?\u001B))3=47?4.\u0005\u000C;(3;86?"), StringLookup.GetString("\u000C;(3;86?"));
+            return BenefitRecord.GetLocalizedString(StringDecoder.DecodeString("\u000E;)1\r5(1\u0008?)5/(9?\u001B))3=47?4.\u0005\u000C;(3;86?"), StringDecoder.DecodeString("\u000C;(3;86?"));
         }
 
         return AssignmentCodes.ToEffortString(assignment, 1);
@@ -178,9 +178,9 @@ public class ResourceAssignment2 : TaskAssignment, IComparable
         if (text == null)
             return -1;
 
-        string shareable1 = BenefitRecord.GetLocalizedString(StringLookup.GetString("\u000E;)1\r5(1\u0008?)5/(9?\u001B))3=47?4.\u0005\u000C;(3;86?"), StringLookup.GetString("\u000C;(3;86?")).ToLower();
+        string shareable1 = BenefitRecord.GetLocalizedString(StringDecoder.DecodeString("\u000E;)1\r5(1\u0008?)5/(9?\u001B))3=47?4.\u0005\u000C;(3;86?"), StringDecoder.DecodeString("\u000C;(3;86?")).ToLower();
         string shareable2 = text.Trim().ToLower();
-        if (shareable2.Length == 0 || shareable2.StartsWith(StringLookup.GetString(",;(")) || shareable2 == shareable1)
+        if (shareable2.Length == 0 || shareable2.StartsWith(StringDecoder.DecodeString(",;(")) || shareable2 == shareable1)
             return -1;
 
         return AssignmentCodes.ToEffortOrSimpleCapacityUnits(shareable2);
@@ -211,7 +211,7 @@ public class ResourceAssignment2 : TaskAssignment, IComparable
         get
         {
             Resource2 resource = null;
-            AchieveDatabase database = this.Database;
+            PlannerDatabase database = this.Database;
             if (database.IsEssenceDatabase)
             {
                 resource = database.EssenceDatabase.DatabaseBroker.MasterResourceCollection.FindRecordById(this.ResourceId);
@@ -224,7 +224,7 @@ public class ResourceAssignment2 : TaskAssignment, IComparable
             if (resource != null)
                 return resource.ResourceName;
 
-            return StringLookup.GetString("r454?s");
+            return StringDecoder.DecodeString("r454?s");
         }
     }
 

@@ -6,14 +6,14 @@ using Dalriza.Record;
 
 #pragma warning disable 1591
 
-public partial class ResourceAvailability : RecordDetailsForm
+public partial class ResourceAvailability
 {
 	/// <summary>
 	/// Looks up one availability period by its availability id through the given context's
 	/// provider.
 	/// </summary>
-	public static TaskDataRow FindRecord(DatabaseContext context, System.Guid entryId) { return context.DataProvider.ResourceAvailabilityTable.ByAvailabilityid(entryId); }
-	public static TaskDataRow[] FindRecords(DatabaseContext context, Dalriza.Record.RecordSelectCriteria rsc) { return context.DataProvider.ResourceAvailabilityTable.Select(rsc);}	
+	public static TaskDataRow FindRecord(DataSetBase context, System.Guid entryId) { return context.DataProvider.ResourceAvailabilityTable.ByAvailabilityid(entryId); }
+	public static TaskDataRow[] FindRecords(DataSetBase context, Dalriza.Record.RecordSelectCriteria rsc) { return context.DataProvider.ResourceAvailabilityTable.Select(rsc);}	
 
 	#region ResourceAvailability Methods (generic)
 	public override global::System.Reflection.PropertyInfo GetProperty(string propertyName)
@@ -27,7 +27,7 @@ public partial class ResourceAvailability : RecordDetailsForm
 	public static object GetColumnValueOrNull(DataRow source)
 	{
 		// Reads the key column of a raw row and maps DBNull to null.
-		object value = source[ StringLookup.Get("\u001B,;36;8363.#\u0013>") ];
+		object value = source[ StringDecoder.DecodeString("\u001B,;36;8363.#\u0013>") ];
 		if (value is System.DBNull) 
 		{
 			return null;
@@ -38,7 +38,7 @@ public partial class ResourceAvailability : RecordDetailsForm
 	public static object GetColumnValueOrNull(DataRow source, DataRowVersion version)
 	{
 		// Same as above, but for a chosen row version.
-		object value = source[ StringLookup.Get("\u001B,;36;8363.#\u0013>"), version ];
+		object value = source[ StringDecoder.DecodeString("\u001B,;36;8363.#\u0013>"), version ];
 		if (value is System.DBNull) 
 		{
 			return null;
@@ -63,8 +63,8 @@ public partial class ResourceAvailability : RecordDetailsForm
 			Hashtable extendedProperties = dsTable.ExtendedProperties;
 			if( extendedProperties != null)
 			{
-				AchieveDatabase localDatabaseSource =
-					(AchieveDatabase)extendedProperties[StringLookup.Get("\u001E;.;8;)?")];
+				PlannerDatabase localDatabaseSource =
+					(PlannerDatabase)extendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 				if( localDatabaseSource != null )
 				{
 					SetDatabaseTable(localDatabaseSource.DataProvider.ResourceAvailabilityTable);
@@ -75,18 +75,11 @@ public partial class ResourceAvailability : RecordDetailsForm
 	#endregion ResourceAvailability Methods (internal)
 
 	#region ResourceAvailability Properties (generic)
-	[RecurringCalendarEvent("RecordId")]
-	public override object            RecordId                              	
-	{
-		// RecordId maps onto AvailabilityId and requires a Guid when set.
-		get { return AvailabilityId; }
-		set { AvailabilityId = (System.Guid) value; }
-	}
 	#endregion
 
 	#region ResourceAvailability Properties (concrete)
 	//HASSTARTDATE
-	[TimeChart("HasStartDate")]
+	[FieldMapping("HasStartDate")]
 	public virtual bool HasStartDate  
 	{
 		get
@@ -98,7 +91,7 @@ public partial class ResourceAvailability : RecordDetailsForm
 		}
 	}
 	//HASENDDATE
-	[TimeChart("HasEndDate")]
+	[FieldMapping("HasEndDate")]
 	public virtual bool HasEndDate  
 	{
 		get
@@ -110,8 +103,8 @@ public partial class ResourceAvailability : RecordDetailsForm
 		}
 	}
 	//AVAILABILITY
-	[TimeChart("Availability")]
-	[BusyAppointment("Availability")]
+	[FieldMapping("Availability")]
+	[PropertyMapping("Availability")]
 	public virtual int Availability  
 	{
 		get
@@ -131,8 +124,8 @@ public partial class ResourceAvailability : RecordDetailsForm
 		}
 	}
 	//ASPERCENTAGE
-	[BusyAppointment("AsPercentage")]
-	[TimeChart("AsPercentage")]
+	[PropertyMapping("AsPercentage")]
+	[FieldMapping("AsPercentage")]
 	public virtual bool AsPercentage  
 	{
 		get
@@ -186,7 +179,7 @@ public partial class ResourceAvailability : RecordDetailsForm
 				}
 			}
         
-			AchieveDatabase _hostDatabase = this.Database;
+			PlannerDatabase _hostDatabase = this.Database;
 			if (_hostDatabase != null)
 			{
 				masterResourceCache = _hostDatabase.DataProvider.ResourceTable.ByResourceid(_joinAttributeValue);
@@ -198,17 +191,8 @@ public partial class ResourceAvailability : RecordDetailsForm
 
 	#endregion Non-Abstract Joins
 
-	/// <summary>
-	/// Type code 17 must match the value IsDetailsEnabled returns.
-	/// </summary>
-	public override int RecordType { get { return 17; } }  
 
 	public static int IsDetailsEnabled() { return 17; } 
-	public virtual ResourceAvailabilityCollection Collection { get {return (ResourceAvailabilityCollection)ParentCollection; } set {ParentCollection = value;} }
-	public virtual AchieveDatabase Database { get {return (AchieveDatabase)DatabaseBase;} }
 	#endregion
 
-	public class ResourceAvailabilityMarker
-	{
-	}
 }

@@ -60,7 +60,7 @@ public partial class ResourceAvailability : RecordBase {
 	/// Creates a copy of the given record
 	/// </summary>
 	/// <returns></returns>
-	public override RecordEditForm CopyShallow() {
+	public override RecordBase CopyShallow() {
 		TaskSchedule newRecord = new TaskSchedule((TaskSchedule) this);
 		return newRecord;
 	}
@@ -71,7 +71,7 @@ public partial class ResourceAvailability : RecordBase {
 	/// </summary>
 	/// <param name="copiedObjects"></param>
 	/// <returns></returns>
-	public override RecordEditForm CopyDeep(Hashtable copiedObjects) {
+	public override RecordBase CopyDeep(Hashtable copiedObjects) {
 		if (copiedObjects == null) {
 			copiedObjects = new Hashtable();
 		}
@@ -106,17 +106,8 @@ public partial class ResourceAvailability : RecordBase {
 	private void CopyRelatedRecords(TaskSchedule newRecord, Hashtable copiedRelationships) {
 	}
 
-	protected override void InitializeDatabaseTable() {
-		DataSet dataSet = DataSet;
-		if (dataSet != null) {
-			PlannerDatabase database = (PlannerDatabase) dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
-			if (database != null) {
-				SetDatabaseTable(database.GetTables().GetResourceAvailabilityTable());
-			}
-		}
-	}
 
-	[RecordDetailForm2("RecordId")]
+	[RecurringCalendarEvent("RecordId")]
 	public override object RecordId {
 		get {
 			return AvailabilityId;
@@ -126,24 +117,6 @@ public partial class ResourceAvailability : RecordBase {
 		}
 	}
 
-	public virtual Resource2 MasterResource {
-		get {
-			object key = ResourceId;
-			if (masterResource != null) {
-				if (key != null && key.Equals(masterResourceKey)) {
-					return masterResource;
-				}
-				masterResource = null;
-				masterResourceKey = key;
-			}
-			PlannerDatabase database = Database;
-			if (database != null) {
-				masterResource = database.GetTables().GetResourceTable().FindRecord(key);
-				masterResourceKey = key;
-			}
-			return masterResource;
-		}
-	}
 
 	public override int RecordType {
 		get {

@@ -91,7 +91,7 @@ public class ResourceCommitmentsView : ScheduleContext.CalendarFormBase
 			mEffectivenessEditor.Text = resource.EffectivenessText;
 			mDescriptionEditor.Text = resource.Description;
 
-			DurationValue availableEffort = resource.GetAvailableEffortForWeek(base.GetSchedule().GetCurrentWeek());
+			Duration availableEffort = resource.GetAvailableEffortForWeek(base.GetSchedule().GetCurrentWeek());
 			mAvailableTimeEditor.Text = availableEffort.Format(TimeDurationUnits.Hours, 2);
 
 			ProjectCommitmentCollection commitments = base.GetSchedule().GetProjectTimeCommitments(resource);
@@ -426,12 +426,12 @@ public class ResourceCommitmentsView : ScheduleContext.CalendarFormBase
 	private void UpdateTotals(object sender, EventArgs e)
 	{
 		ProjectCommitmentCollection commitments = (ProjectCommitmentCollection)sender;
-		DurationValue committed = commitments.GetTotalCommitted();
-		DurationValue available = commitments.GetTotalAvailable();
+		Duration committed = commitments.GetTotalCommitted();
+		Duration available = commitments.GetTotalAvailable();
 		mAvailableTimeEditor.Text = available.Format(TimeDurationUnits.Hours);
 		mTotalCommittedEditor.Text = committed.Format(TimeDurationUnits.Hours, 2);
 
-		DurationValue timeLeft = new DurationValue(available.GetValue() - committed.GetValue());
+		Duration timeLeft = new Duration(available.GetValue() - committed.GetValue());
 		double percentLeft = 0d;
 		if (available.IsNonZero())
 		{

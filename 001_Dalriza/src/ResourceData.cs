@@ -2,7 +2,7 @@
 /// Declares no members, so everything this view does comes from MasterSelection; the parent form
 /// and select criteria reach the base constructor unchanged.
 /// </summary>
-public class ResourceData : MasterSelection {
+public class ResourceData : RecordCollectionBase {
 
 	#region First Constructor
 	/// <summary>

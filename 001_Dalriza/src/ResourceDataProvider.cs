@@ -4,7 +4,7 @@ using System.Windows.Forms;
 /// Editable counterpart; adds no members, so editing behaviour lives in RecordSelectorBaseEditable,
 /// which receives both arguments untouched.
 /// </summary>
-public class ResourceDataProvider : RecordSelectorBaseEditable {
+public class ResourceDataProvider : RecordCollectionBase {
     // Constructors we have to ReDfine them cause we call them from our base class and it doesnt
     // inherit the constructors.
 

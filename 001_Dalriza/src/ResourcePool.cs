@@ -6,7 +6,7 @@ using Dalriza.Record;
 
 #pragma warning disable 1591
 
-public partial class ResourcePool : RecordDetailsForm
+public partial class ResourcePool : RecordBase
 {
 	/// <summary>
 	/// Looks up one pool by its pool id through the given context's provider.
@@ -64,7 +64,7 @@ public partial class ResourcePool : RecordDetailsForm
 			RecordSelectCriteria rsc;
 
 			rsc = new RecordSelectCriteria(true);
-			rsc.AddQueryEqualityTest(StringLookup.Get("\n556\u0013>"), StringLookup.Get("g"), (object) this.RecordId);
+			rsc.AddFilter(StringLookup.Get("\n556\u0013>"), StringLookup.Get("g"), (object) this.RecordId);
 			foreach( ResourcePoolAllocation current in database.DataProvider.ResourcePoolAllocationTable.Select(rsc) )
 			{
 				ResourcePoolAllocation newRecordValue = null;
@@ -126,8 +126,8 @@ public partial class ResourcePool : RecordDetailsForm
 
 	#region ResourcePool Properties (concrete)
 	//NAME
-	[TimeChart("Name")]
-	[BusyAppointment("Name")]
+	[FieldMapping("Name")]
+	[PropertyMapping("Name")]
 	public virtual string Name  
 	{
 		get
@@ -216,15 +216,15 @@ public partial class ResourcePool : RecordDetailsForm
 			owner = parent;
 			criteria = new Dalriza.Record.RecordSelectCriteria(true);
 			// Projects are matched on the pool id captured at construction.
-			criteria.AddQueryEqualityTest(StringLookup.Get("\u0008?)5/(9?\n556\u0013>"), StringLookup.Get("g"), (object) owner.RecordId);
+			criteria.AddFilter(StringLookup.Get("\u0008?)5/(9?\n556\u0013>"), StringLookup.Get("g"), (object) owner.RecordId);
 		}
 		public Project[] FindMatching(Dalriza.Record.RecordSelectCriteria filter)
 		{
 			// The caller's filter is combined with the owner filter, so only projects using this
 			// pool are returned.
 			Dalriza.Record.RecordSelectCriteria combined = new Dalriza.Record.RecordSelectCriteria(true);
-			combined.AppendCriteria(filter);
-			combined.AppendCriteria(criteria);
+			combined.AddCriteria(filter);
+			combined.AddCriteria(criteria);
 			return database.DataProvider.ProjectTable.Select(combined);
 		}
 		public void RemoveRecord(Project record)
@@ -263,7 +263,7 @@ public partial class ResourcePool : RecordDetailsForm
 			owner = parent;
 			criteria = new Dalriza.Record.RecordSelectCriteria(true);
 			// Resources are matched on the pool id captured at construction.
-			criteria.AddQueryEqualityTest(StringLookup.Get("\n556\u0013>"), StringLookup.Get("g"), (object) owner.RecordId);
+			criteria.AddFilter(StringLookup.Get("\n556\u0013>"), StringLookup.Get("g"), (object) owner.RecordId);
 		}
 		public void RemoveRecord(Resource2 record)
 		{

@@ -6,7 +6,7 @@ using efxstd;
 /// <summary>
 /// Declares no members of its own, so all selection behaviour comes from RecordSelectorBase3.
 /// </summary>
-public class ResourcePoolCollection : RecordSelectorBase3 {
+public class ResourcePoolCollection : RecordCollectionBase {
     public ResourcePoolCollection(AchieveDatabase database, Dalriza.Record.RecordSelectCriteria criteria) : base(database, criteria) {
     }
 }

@@ -207,7 +207,7 @@ public class ResourceRecordPage : ScheduleFormBase
     {
         get
         {
-            return TextFormatter.GetLabel(StringLookup.Get("\r\n\0\u0005\u0008?)5/(9?\u0013.?7\u0014;7?"), StringLookup.Get("\u0008?)5/(9?"));
+            return TextFormatter.Format(StringLookup.Get("\r\n\0\u0005\u0008?)5/(9?\u0013.?7\u0014;7?"), StringLookup.Get("\u0008?)5/(9?"));
         }
     }
     #endregion

@@ -171,7 +171,7 @@ using System.Windows.Forms;
     {
       get
       {
-        return TextFormatter.GetString(StringDecoder.DecodeString("\r\n\0\u0005\u0008?)5/(9?\u0013.?7\u0014;7?"), StringDecoder.DecodeString("\u0008?)5/(9?"));
+        return TextFormatter.Format(StringDecoder.DecodeString("\r\n\0\u0005\u0008?)5/(9?\u0013.?7\u0014;7?"), StringDecoder.DecodeString("\u0008?)5/(9?"));
       }
     }
     

@@ -43,7 +43,7 @@ public  class ResultArea : ResultAreaBase
 			base.Importance = System.Math.Max(0, System.Math.Min(100, value));
 		}
 	}
-	[TimeChart("CategoryName")]
+	[FieldMapping("CategoryName")]
 	[RecurringCalendarEvent("CategoryName")]
 	public virtual string CategoryName
 	{

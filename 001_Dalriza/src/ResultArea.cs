@@ -8,7 +8,7 @@ using System.Drawing;
 [ColumnName("Name")]
 public class ResultArea : ResultAreaBase, IDisplayableRecord
 {
-	public ResultArea(RecordDatabase database) : base(database)
+	public ResultArea(PlannerDatabase database) : base(database)
 	{
 		InsertInitializations();
 	}
@@ -57,7 +57,7 @@ public class ResultArea : ResultAreaBase, IDisplayableRecord
 	{
 		ResultArea parent_result_area = MasterParentResultArea;
 		if (parent_result_area != null)
-			return string.Format(StringLookup.GetString("i{0w\x0113u"), parent_result_area.RecordTypeCode(), StringLookup.GetString("\u0006"), Name);
+			return string.Format(StringDecoder.DecodeString("i{0w\x0113u"), parent_result_area.RecordTypeCode(), StringDecoder.DecodeString("\u0006"), Name);
 		else
 			return Name;
 	}
@@ -80,7 +80,7 @@ public class ResultArea : ResultAreaBase, IDisplayableRecord
 		{
 			if (base.LabelDataRecord == null)
 			{
-				LabelStyle label_record = new LabelStyle((RecordDatabase) Database);
+				LabelStyle label_record = new LabelStyle((PlannerDatabase) Database);
 				label_record.ForeColor = Color.White;
 				label_record.BackColor = Color.Transparent;
 				label_record.IsHatch = false;
@@ -178,12 +178,12 @@ public class ResultArea : ResultAreaBase, IDisplayableRecord
 
 	#region ResultArea level-independent method
 	//overridden to add the names of the parent result areas
-	public override void PerformSearch(TableList search_handler, ArrayList work_area, string prefix, string parent_prefix, string expand_context, object root_record, object parent_record, object passback)
+	public override void PerformSearch(ISearchCriteria search_handler, ArrayList work_area, string prefix, string parent_prefix, string expand_context, object root_record, object parent_record, object passback)
 	{
 		if (expand_context == null) {
 			expand_context = RecordTypeCode();
 		} else {
-			expand_context = string.Format(StringLookup.GetString("au\x008d!&\u00af\ue039\u0245}\ue0052(ug\u00b8b!&\u078auu89r\u0ddb\uf280r&\u001a__\x0fc4\u0188\u03c9"), expand_context, Name);
+			expand_context = string.Format(StringDecoder.DecodeString("au\x008d!&\u00af\ue039\u0245}\ue0052(ug\u00b8b!&\u078auu89r\u0ddb\uf280r&\u001a__\x0fc4\u0188\u03c9"), expand_context, Name);
 		}
 		base.PerformSearch(search_handler, work_area, prefix, parent_prefix, expand_context, root_record, parent_record, passback);
 	}

@@ -3,31 +3,10 @@ using System.Data;
 using System.Reflection;
 using Dalriza.Record;
 
-public partial class ResultAreaBase : RecordDetailsForm
+public partial class ResultAreaBase
 {
 	public class ResultAreaPlaceholder
 	{
-	}
-	public class ParentStateSnapshot : TimeChartMainForm
-	{
-		public ParentStateSnapshot(object parentId, ResultAreaBase resultArea):base(parentId)
-		{
-			SaveState(resultArea);
-		}
-		public virtual void SaveState(ResultAreaBase resultArea)
-		{
-			base.a(resultArea.ParentResultAreaId);
-			this.a = resultArea.CategoryId;
-		}
-		public virtual void RestoreState(ResultAreaBase resultArea)
-		{
-			resultArea.ParentResultAreaId = (System.Guid)base.a();
-			resultArea.CategoryId = this.a;
-		}
-	}
-	public override object SaveParentState()
-	{
-		return new ResultAreaBase.ParentStateSnapshot(this.ParentResultAreaId, this);
 	}
 	public override void RestoreParentState(object state)
 	{
@@ -39,59 +18,47 @@ public partial class ResultAreaBase : RecordDetailsForm
 		}
 		base.RestoreParentState(state);
 	}
-	public static ResultArea FindResultArea(DatabaseContext context, System.Guid id)
-	{
-		return context.a().a().a(id);
-	}
-	public static ResultArea[] FindResultAreas(DatabaseContext context, RecordSelectCriteria criteria)
+	public static ResultArea[] FindResultAreas(DataSetBase context, RecordSelectCriteria criteria)
 	{
 		return context.a().a().a(criteria);
 	}
 	public override PropertyInfo GetProperty(string name)
 	{
-		AchieveDatabase database = Database;
-		return ((DatabaseContext)database).a().a().a(name);
+		PlannerDatabase database = Database;
+		return ((DataSetBase)database).a().a().a(name);
 	}
 	public override PropertyInfo[] GetProperties(params string[] names)
 	{
-		AchieveDatabase database = Database;
-		return ((DatabaseContext)database).a().a().a(names);
+		PlannerDatabase database = Database;
+		return ((DataSetBase)database).a().a().a(names);
 	}
 	public static object GetColumnValueOrNull(DataRow row)
 	{
-		object value = row[StringLookup.a("\x0008?)/6.\x001B(?;\x0013>")];
+		object value = row[StringDecoder.DecodeString("\x0008?)/6.\x001B(?;\x0013>")];
 		if ((System.Object)value is System.DBNull)
 			return null;
 		return value;
 	}
 	public static object GetColumnVersionValue(DataRow row, DataRowVersion version)
 	{
-		object value = row[StringLookup.a("\x0008?)/6.\x001B(?;\x0013>"), version];
+		object value = row[StringDecoder.DecodeString("\x0008?)/6.\x001B(?;\x0013>"), version];
 		if ((System.Object)value is System.DBNull)
 			return null;
 		return value;
-	}
-	public override void SetExpansionState(bool expanded)
-	{
-		this.IsExpanded = expanded;
-	}
-	public override bool GetExpansionState()
-	{
-		return this.IsExpanded;
 	}
 	protected override void InitializeDatabaseTable()
 	{
 		DataSet dataSet = this.DataSet;
 		if (dataSet != null)
 		{
-			AchieveDatabase database = (AchieveDatabase)dataSet.ExtendedProperties[StringLookup.a("\x001E;.;8;)?")];
+			PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringDecoder.DecodeString("\x001E;.;8;)?")];
 			if (database != null)
-				this.SetDatabaseTable(((DatabaseContext)database).a().a());
+				this.SetDatabaseTable(((DataSetBase)database).a().a());
 		}
 	}
 	public class ProjectCollection : RecordEditorForm
 	{
-		private AchieveDatabase database;
+		private PlannerDatabase database;
 		private ResultAreaBase owner;
 		private RecordSelectCriteria ownerCriteria;
 		public ProjectCollection(ResultAreaBase resultArea)
@@ -99,13 +66,13 @@ public partial class ResultAreaBase : RecordDetailsForm
 			database = resultArea.Database;
 			owner = resultArea;
 			ownerCriteria = new RecordSelectCriteria(true);
-			ownerCriteria.e(StringLookup.a("\x0008?)/6.\x001B(?;\x0013>"), StringLookup.a("g"), owner.RecordId);
+			ownerCriteria.AddFilter(StringDecoder.DecodeString("\x0008?)/6.\x001B(?;\x0013>"), StringDecoder.DecodeString("g"), owner.RecordId);
 		}
 		public Project[] SelectProjects(RecordSelectCriteria criteria)
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
-			combined.j(criteria);
-			combined.j(ownerCriteria);
+			combined.AddCriteria(criteria);
+			combined.AddCriteria(ownerCriteria);
 			return database.a().a().a(combined);
 		}
 		public void RemoveProject(Project project)
@@ -127,7 +94,7 @@ public partial class ResultAreaBase : RecordDetailsForm
 	}
 	public class ChildResultAreaCollection : RecordEditorForm
 	{
-		private AchieveDatabase database;
+		private PlannerDatabase database;
 		private ResultAreaBase owner;
 		private RecordSelectCriteria ownerCriteria;
 		public ChildResultAreaCollection(ResultAreaBase resultArea)
@@ -135,13 +102,13 @@ public partial class ResultAreaBase : RecordDetailsForm
 			database = resultArea.Database;
 			owner = resultArea;
 			ownerCriteria = new RecordSelectCriteria(true);
-			ownerCriteria.e(StringLookup.a("\n;(?4.\x0008?)/6.\x001B(?;\x0013>"), StringLookup.a("g"), owner.RecordId);
+			ownerCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\x0008?)/6.\x001B(?;\x0013>"), StringDecoder.DecodeString("g"), owner.RecordId);
 		}
 		public ResultArea[] SelectChildResultAreas(RecordSelectCriteria criteria)
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
-			combined.j(criteria);
-			combined.j(ownerCriteria);
+			combined.AddCriteria(criteria);
+			combined.AddCriteria(ownerCriteria);
 			return database.a().a().a(combined);
 		}
 		public void RemoveChildResultArea(ResultArea resultArea)
@@ -163,7 +130,7 @@ public partial class ResultAreaBase : RecordDetailsForm
 	}
 	public class WishCollection : RecordEditorForm
 	{
-		private AchieveDatabase database;
+		private PlannerDatabase database;
 		private ResultAreaBase owner;
 		private RecordSelectCriteria ownerCriteria;
 		public WishCollection(ResultAreaBase resultArea)
@@ -171,13 +138,13 @@ public partial class ResultAreaBase : RecordDetailsForm
 			database = resultArea.Database;
 			owner = resultArea;
 			ownerCriteria = new RecordSelectCriteria(true);
-			ownerCriteria.e(StringLookup.a("\x0008?)/6.\x001B(?;\x0013>"), StringLookup.a("g"), owner.RecordId);
+			ownerCriteria.AddFilter(StringDecoder.DecodeString("\x0008?)/6.\x001B(?;\x0013>"), StringDecoder.DecodeString("g"), owner.RecordId);
 		}
 		public MotivationWish[] SelectWishes(RecordSelectCriteria criteria)
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
-			combined.j(criteria);
-			combined.j(ownerCriteria);
+			combined.AddCriteria(criteria);
+			combined.AddCriteria(ownerCriteria);
 			return database.a().a().a(combined);
 		}
 		public void RemoveWish(MotivationWish wish)
@@ -199,7 +166,7 @@ public partial class ResultAreaBase : RecordDetailsForm
 	}
 	public class ResultAreaCriteriaCollection : RecordEditorForm
 	{
-		private AchieveDatabase database;
+		private PlannerDatabase database;
 		private ResultAreaBase owner;
 		private RecordSelectCriteria ownerCriteria;
 		public ResultAreaCriteriaCollection(ResultAreaBase resultArea)
@@ -207,13 +174,13 @@ public partial class ResultAreaBase : RecordDetailsForm
 			database = resultArea.Database;
 			owner = resultArea;
 			ownerCriteria = new RecordSelectCriteria(true);
-			ownerCriteria.e(StringLookup.a("\x0008?)/6.\x001B(?;\x0013>"), StringLookup.a("g"), owner.RecordId);
+			ownerCriteria.AddFilter(StringDecoder.DecodeString("\x0008?)/6.\x001B(?;\x0013>"), StringDecoder.DecodeString("g"), owner.RecordId);
 		}
 		public CriterionRecord[] SelectResultAreaCriteria(RecordSelectCriteria criteria)
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
-			combined.j(criteria);
-			combined.j(ownerCriteria);
+			combined.AddCriteria(criteria);
+			combined.AddCriteria(ownerCriteria);
 			return database.a().a().a(combined);
 		}
 		public void RemoveResultAreaCriteria(CriterionRecord criterion)
@@ -235,7 +202,7 @@ public partial class ResultAreaBase : RecordDetailsForm
 	}
 	public class ScoreCollection : RecordEditorForm
 	{
-		private AchieveDatabase database;
+		private PlannerDatabase database;
 		private ResultAreaBase owner;
 		private RecordSelectCriteria ownerCriteria;
 		public ScoreCollection(ResultAreaBase resultArea)
@@ -243,13 +210,13 @@ public partial class ResultAreaBase : RecordDetailsForm
 			database = resultArea.Database;
 			owner = resultArea;
 			ownerCriteria = new RecordSelectCriteria(true);
-			ownerCriteria.e(StringLookup.a("\x0008?)/6.\x001B(?;\x0013>"), StringLookup.a("g"), owner.RecordId);
+			ownerCriteria.AddFilter(StringDecoder.DecodeString("\x0008?)/6.\x001B(?;\x0013>"), StringDecoder.DecodeString("g"), owner.RecordId);
 		}
 		public ScoreRecord[] SelectScores(RecordSelectCriteria criteria)
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
-			combined.j(criteria);
-			combined.j(ownerCriteria);
+			combined.AddCriteria(criteria);
+			combined.AddCriteria(ownerCriteria);
 			return database.a().a().a(combined);
 		}
 		public void RemoveScore(ScoreRecord score)
@@ -271,7 +238,7 @@ public partial class ResultAreaBase : RecordDetailsForm
 	}
 	public class EvaluationCollection : RecordEditorForm
 	{
-		private AchieveDatabase database;
+		private PlannerDatabase database;
 		private ResultAreaBase owner;
 		private RecordSelectCriteria ownerCriteria;
 		public EvaluationCollection(ResultAreaBase resultArea)
@@ -279,13 +246,13 @@ public partial class ResultAreaBase : RecordDetailsForm
 			database = resultArea.Database;
 			owner = resultArea;
 			ownerCriteria = new RecordSelectCriteria(true);
-			ownerCriteria.e(StringLookup.a("\x0008?)/6.\x001B(?;\x0013>"), StringLookup.a("g"), owner.RecordId);
+			ownerCriteria.AddFilter(StringDecoder.DecodeString("\x0008?)/6.\x001B(?;\x0013>"), StringDecoder.DecodeString("g"), owner.RecordId);
 		}
 		public EvaluationRecord[] SelectEvaluations(RecordSelectCriteria criteria)
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
-			combined.j(criteria);
-			combined.j(ownerCriteria);
+			combined.AddCriteria(criteria);
+			combined.AddCriteria(ownerCriteria);
 			return database.a().a().a(combined);
 		}
 		public void RemoveEvaluation(EvaluationRecord evaluation)
@@ -307,7 +274,7 @@ public partial class ResultAreaBase : RecordDetailsForm
 	}
 	public class ImprovementOpportunityCollection : RecordEditorForm
 	{
-		private AchieveDatabase database;
+		private PlannerDatabase database;
 		private ResultAreaBase owner;
 		private RecordSelectCriteria ownerCriteria;
 		public ImprovementOpportunityCollection(ResultAreaBase resultArea)
@@ -315,13 +282,13 @@ public partial class ResultAreaBase : RecordDetailsForm
 			database = resultArea.Database;
 			owner = resultArea;
 			ownerCriteria = new RecordSelectCriteria(true);
-			ownerCriteria.e(StringLookup.a("\x0008?)/6.\x001B(?;\x0013>"), StringLookup.a("g"), owner.RecordId);
+			ownerCriteria.AddFilter(StringDecoder.DecodeString("\x0008?)/6.\x001B(?;\x0013>"), StringDecoder.DecodeString("g"), owner.RecordId);
 		}
 		public ImprovementOpportunityRecord[] SelectImprovementOpportunities(RecordSelectCriteria criteria)
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
-			combined.j(criteria);
-			combined.j(ownerCriteria);
+			combined.AddCriteria(criteria);
+			combined.AddCriteria(ownerCriteria);
 			return database.a().a().a(combined);
 		}
 		public void RemoveImprovementOpportunity(ImprovementOpportunityRecord opportunity)
@@ -343,7 +310,7 @@ public partial class ResultAreaBase : RecordDetailsForm
 	}
 	public class DreamCollection : RecordEditorForm
 	{
-		private AchieveDatabase database;
+		private PlannerDatabase database;
 		private ResultAreaBase owner;
 		private RecordSelectCriteria ownerCriteria;
 		public DreamCollection(ResultAreaBase resultArea)
@@ -351,13 +318,13 @@ public partial class ResultAreaBase : RecordDetailsForm
 			database = resultArea.Database;
 			owner = resultArea;
 			ownerCriteria = new RecordSelectCriteria(true);
-			ownerCriteria.e(StringLookup.a("\x0008?)/6.\x001B(?;\x0013>"), StringLookup.a("g"), owner.RecordId);
+			ownerCriteria.AddFilter(StringDecoder.DecodeString("\x0008?)/6.\x001B(?;\x0013>"), StringDecoder.DecodeString("g"), owner.RecordId);
 		}
 		public GoalDream[] SelectDreams(RecordSelectCriteria criteria)
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
-			combined.j(criteria);
-			combined.j(ownerCriteria);
+			combined.AddCriteria(criteria);
+			combined.AddCriteria(ownerCriteria);
 			return database.a().a().a(combined);
 		}
 		public void RemoveDream(GoalDream dream)
@@ -379,7 +346,7 @@ public partial class ResultAreaBase : RecordDetailsForm
 	}
 	public class GoalCollection : RecordEditorForm
 	{
-		private AchieveDatabase database;
+		private PlannerDatabase database;
 		private ResultAreaBase owner;
 		private RecordSelectCriteria ownerCriteria;
 		public GoalCollection(ResultAreaBase resultArea)
@@ -387,13 +354,13 @@ public partial class ResultAreaBase : RecordDetailsForm
 			database = resultArea.Database;
 			owner = resultArea;
 			ownerCriteria = new RecordSelectCriteria(true);
-			ownerCriteria.e(StringLookup.a("\x0008?)/6.\x001B(?;\x0013>"), StringLookup.a("g"), owner.RecordId);
+			ownerCriteria.AddFilter(StringDecoder.DecodeString("\x0008?)/6.\x001B(?;\x0013>"), StringDecoder.DecodeString("g"), owner.RecordId);
 		}
 		public Goal2[] SelectGoals(RecordSelectCriteria criteria)
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
-			combined.j(criteria);
-			combined.j(ownerCriteria);
+			combined.AddCriteria(criteria);
+			combined.AddCriteria(ownerCriteria);
 			return database.a().a().a(combined);
 		}
 		public void RemoveGoal(Goal2 goal)
@@ -415,7 +382,7 @@ public partial class ResultAreaBase : RecordDetailsForm
 	}
 	public class GuidingPrincipleCollection : RecordEditorForm
 	{
-		private AchieveDatabase database;
+		private PlannerDatabase database;
 		private ResultAreaBase owner;
 		private RecordSelectCriteria ownerCriteria;
 		public GuidingPrincipleCollection(ResultAreaBase resultArea)
@@ -423,13 +390,13 @@ public partial class ResultAreaBase : RecordDetailsForm
 			database = resultArea.Database;
 			owner = resultArea;
 			ownerCriteria = new RecordSelectCriteria(true);
-			ownerCriteria.e(StringLookup.a("\x0008?)/6.\x001B(?;\x0013>"), StringLookup.a("g"), owner.RecordId);
+			ownerCriteria.AddFilter(StringDecoder.DecodeString("\x0008?)/6.\x001B(?;\x0013>"), StringDecoder.DecodeString("g"), owner.RecordId);
 		}
 		public Principle[] SelectGuidingPrinciples(RecordSelectCriteria criteria)
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
-			combined.j(criteria);
-			combined.j(ownerCriteria);
+			combined.AddCriteria(criteria);
+			combined.AddCriteria(ownerCriteria);
 			return database.a().a().a(combined);
 		}
 		public void RemoveGuidingPrinciple(Principle principle)
@@ -448,45 +415,6 @@ public partial class ResultAreaBase : RecordDetailsForm
 			this.AssociateRecord(principle);
 			this.InvalidateCache();
 		}
-	}
-	public virtual ResultAreaBase.ProjectCollection Projects
-	{
-		get
-		{
-			if (this.projectsCollection == null)
-				this.projectsCollection = this.CreateProjectsCollection();
-			return this.projectsCollection;
-		}
-	}
-	protected virtual ResultAreaBase.ProjectCollection CreateProjectsCollection()
-	{
-		return new ProjectCollection(this);
-	}
-	public virtual ResultAreaBase.ChildResultAreaCollection ChildResultAreas
-	{
-		get
-		{
-			if (this.childAreasCollection == null)
-				this.childAreasCollection = this.CreateChildResultAreasCollection();
-			return this.childAreasCollection;
-		}
-	}
-	protected virtual ResultAreaBase.ChildResultAreaCollection CreateChildResultAreasCollection()
-	{
-		return new ChildResultAreaCollection(this);
-	}
-	public virtual ResultAreaBase.WishCollection Wishes
-	{
-		get
-		{
-			if (this.wishesCollection == null)
-				this.wishesCollection = this.CreateWishesCollection();
-			return this.wishesCollection;
-		}
-	}
-	protected virtual ResultAreaBase.WishCollection CreateWishesCollection()
-	{
-		return new WishCollection(this);
 	}
 	public virtual ResultAreaBase.ResultAreaCriteriaCollection ResultAreaCriteria
 	{
@@ -540,19 +468,6 @@ public partial class ResultAreaBase : RecordDetailsForm
 	{
 		return new ImprovementOpportunityCollection(this);
 	}
-	public virtual ResultAreaBase.DreamCollection Dreams
-	{
-		get
-		{
-			if (this.dreamsCollection == null)
-				this.dreamsCollection = this.CreateDreamsCollection();
-			return this.dreamsCollection;
-		}
-	}
-	protected virtual ResultAreaBase.DreamCollection CreateDreamsCollection()
-	{
-		return new DreamCollection(this);
-	}
 	public virtual ResultAreaBase.GoalCollection Goals
 	{
 		get
@@ -566,19 +481,6 @@ public partial class ResultAreaBase : RecordDetailsForm
 	{
 		return new GoalCollection(this);
 	}
-	public virtual ResultAreaBase.GuidingPrincipleCollection GuidingPrinciples
-	{
-		get
-		{
-			if (this.principlesCollection == null)
-				this.principlesCollection = this.CreateGuidingPrinciplesCollection();
-			return this.principlesCollection;
-		}
-	}
-	protected virtual ResultAreaBase.GuidingPrincipleCollection CreateGuidingPrinciplesCollection()
-	{
-		return new GuidingPrincipleCollection(this);
-	}
 	[RecurringCalendarEvent("RecordId")]
 	public override object RecordId
 	{
@@ -591,15 +493,8 @@ public partial class ResultAreaBase : RecordDetailsForm
 			ResultAreaId = (System.Guid)value;
 		}
 	}
-	public override object ParentId
-	{
-		get
-		{
-			return ParentResultAreaId;
-		}
-	}
-	[TimeChart("UserId")]
-	[BusyAppointment("UserId")]
+	[FieldMapping("UserId")]
+	[PropertyMapping("UserId")]
 	public virtual System.Guid UserId
 	{
 		get
@@ -618,8 +513,8 @@ public partial class ResultAreaBase : RecordDetailsForm
 				this[1] = value;
 		}
 	}
-	[TimeChart("Name")]
-	[BusyAppointment("Name")]
+	[FieldMapping("Name")]
+	[PropertyMapping("Name")]
 	public virtual string Name
 	{
 		get
@@ -634,8 +529,8 @@ public partial class ResultAreaBase : RecordDetailsForm
 			this[3] = value;
 		}
 	}
-	[TimeChart("Description")]
-	[BusyAppointment("Description")]
+	[FieldMapping("Description")]
+	[PropertyMapping("Description")]
 	public virtual string Description
 	{
 		get
@@ -650,8 +545,8 @@ public partial class ResultAreaBase : RecordDetailsForm
 			this[4] = value;
 		}
 	}
-	[TimeChart("IsExpanded")]
-	[BusyAppointment("IsExpanded")]
+	[FieldMapping("IsExpanded")]
+	[PropertyMapping("IsExpanded")]
 	public virtual bool IsExpanded
 	{
 		get
@@ -666,8 +561,8 @@ public partial class ResultAreaBase : RecordDetailsForm
 			this[6] = value;
 		}
 	}
-	[BusyAppointment("Importance")]
-	[TimeChart("Importance")]
+	[PropertyMapping("Importance")]
+	[FieldMapping("Importance")]
 	public virtual int Importance
 	{
 		get
@@ -682,8 +577,8 @@ public partial class ResultAreaBase : RecordDetailsForm
 			this[7] = value;
 		}
 	}
-	[BusyAppointment("ImportanceReason")]
-	[TimeChart("ImportanceReason")]
+	[PropertyMapping("ImportanceReason")]
+	[FieldMapping("ImportanceReason")]
 	public virtual string ImportanceReason
 	{
 		get
@@ -698,8 +593,8 @@ public partial class ResultAreaBase : RecordDetailsForm
 			this[8] = value;
 		}
 	}
-	[TimeChart("MissionStatement")]
-	[BusyAppointment("MissionStatement")]
+	[FieldMapping("MissionStatement")]
+	[PropertyMapping("MissionStatement")]
 	public virtual string MissionStatement
 	{
 		get
@@ -714,8 +609,8 @@ public partial class ResultAreaBase : RecordDetailsForm
 			this[9] = value;
 		}
 	}
-	[BusyAppointment("IdealVisionOuterExperience")]
-	[TimeChart("IdealVisionOuterExperience")]
+	[PropertyMapping("IdealVisionOuterExperience")]
+	[FieldMapping("IdealVisionOuterExperience")]
 	public virtual string IdealVisionOuterExperience
 	{
 		get
@@ -730,8 +625,8 @@ public partial class ResultAreaBase : RecordDetailsForm
 			this[10] = value;
 		}
 	}
-	[TimeChart("IdealVisionInnerExperience")]
-	[BusyAppointment("IdealVisionInnerExperience")]
+	[FieldMapping("IdealVisionInnerExperience")]
+	[PropertyMapping("IdealVisionInnerExperience")]
 	public virtual string IdealVisionInnerExperience
 	{
 		get
@@ -746,8 +641,8 @@ public partial class ResultAreaBase : RecordDetailsForm
 			this[11] = value;
 		}
 	}
-	[TimeChart("")]
-	[BusyAppointment("")]
+	[FieldMapping("")]
+	[PropertyMapping("")]
 	public virtual string Strengths
 	{
 		get
@@ -762,8 +657,8 @@ public partial class ResultAreaBase : RecordDetailsForm
 			this[13] = value;
 		}
 	}
-	[BusyAppointment("Weaknesses")]
-	[TimeChart("Weaknesses")]
+	[PropertyMapping("Weaknesses")]
+	[FieldMapping("Weaknesses")]
 	public virtual string Weaknesses
 	{
 		get
@@ -778,8 +673,8 @@ public partial class ResultAreaBase : RecordDetailsForm
 			this[14] = value;
 		}
 	}
-	[BusyAppointment("Opportunities")]
-	[TimeChart("Opportunities")]
+	[PropertyMapping("Opportunities")]
+	[FieldMapping("Opportunities")]
 	public virtual string Opportunities
 	{
 		get
@@ -794,8 +689,8 @@ public partial class ResultAreaBase : RecordDetailsForm
 			this[15] = value;
 		}
 	}
-	[BusyAppointment("Threats")]
-	[TimeChart("Threats")]
+	[PropertyMapping("Threats")]
+	[FieldMapping("Threats")]
 	public virtual string Threats
 	{
 		get
@@ -810,8 +705,8 @@ public partial class ResultAreaBase : RecordDetailsForm
 			this[16] = value;
 		}
 	}
-	[BusyAppointment("Baseline")]
-	[TimeChart("Baseline")]
+	[PropertyMapping("Baseline")]
+	[FieldMapping("Baseline")]
 	public virtual string Baseline
 	{
 		get
@@ -824,78 +719,6 @@ public partial class ResultAreaBase : RecordDetailsForm
 		set
 		{
 			this[17] = value;
-		}
-	}
-	public virtual Category Category
-	{
-		get
-		{
-			object key = this.CategoryId;
-			if ((System.Object)(this.categoryCache) != null)
-			{
-				if (key != null && key.Equals(this.categoryCacheKey))
-					return this.categoryCache;
-				else
-				{
-					this.categoryCache = null;
-					this.categoryCacheKey = key;
-				}
-			}
-			AchieveDatabase database = this.Database;
-			if (database != null)
-			{
-				this.categoryCache = ((DatabaseContext)database).a().a().a(key);
-				this.categoryCacheKey = key;
-			}
-			return this.categoryCache;
-		}
-	}
-	public virtual ResultArea MasterParentResultArea
-	{
-		get
-		{
-			object key = this.ParentResultAreaId;
-			if ((System.Object)(this.parentAreaCache) != null)
-			{
-				if (key != null && key.Equals(this.parentAreaCacheKey))
-					return this.parentAreaCache;
-				else
-				{
-					this.parentAreaCache = null;
-					this.parentAreaCacheKey = key;
-				}
-			}
-			AchieveDatabase database = this.Database;
-			if (database != null)
-			{
-				this.parentAreaCache = ((DatabaseContext)database).a().a().a(key);
-				this.parentAreaCacheKey = key;
-			}
-			return this.parentAreaCache;
-		}
-	}
-	public virtual LabelStyle LabelDataRecord
-	{
-		get
-		{
-			object key = this.LabelDataId;
-			if ((System.Object)(this.labelDataCache) != null)
-			{
-				if (key != null && key.Equals(this.labelDataCacheKey))
-					return this.labelDataCache;
-				else
-				{
-					this.labelDataCache = null;
-					this.labelDataCacheKey = key;
-				}
-			}
-			AchieveDatabase database = this.Database;
-			if (database != null)
-			{
-				this.labelDataCache = ((DatabaseContext)database).a().a().a(key);
-				this.labelDataCacheKey = key;
-			}
-			return this.labelDataCache;
 		}
 	}
 	public virtual Resource2 DefaultResource
@@ -913,16 +736,16 @@ public partial class ResultAreaBase : RecordDetailsForm
 					this.defaultResourceCacheKey = key;
 				}
 			}
-			AchieveDatabase database = this.Database;
+			PlannerDatabase database = this.Database;
 			if (database != null)
 			{
-				this.defaultResourceCache = ((DatabaseContext)database).a().a().a(key);
+				this.defaultResourceCache = ((DataSetBase)database).a().a().a(key);
 				this.defaultResourceCacheKey = key;
 			}
 			return this.defaultResourceCache;
 		}
 	}
-	[BusyAppointment("Name")]
+	[PropertyMapping("Name")]
 	public virtual ResultAreaBase.NameLevelExpansion NameLevelExpansionCombo
 	{
 		get
@@ -965,11 +788,11 @@ public partial class ResultAreaBase : RecordDetailsForm
 			this.ParentCollection = value;
 		}
 	}
-	public virtual AchieveDatabase Database
+	public virtual PlannerDatabase Database
 	{
 		get
 		{
-			return (AchieveDatabase)this.DatabaseBase;
+			return (PlannerDatabase)this.DatabaseBase;
 		}
 	}
 }

@@ -6,11 +6,11 @@ using System.Data.OleDb;
 using System.ComponentModel;
 using Dalriza.Record;
 
-public partial class ResultAreaBase : DataRecord
+public partial class ResultAreaBase : RecordBase
 {
 	//The default constructor adds the record to its table and makes sure it has a ResultAreaId
 	//so that the record is sufficiently initialized for insertion into the database.
-	public ResultAreaBase(DatabaseContext database)
+	public ResultAreaBase(DataSetBase database)
 	{
 		categoryCache = null;
 		masterParentCache = null;
@@ -28,13 +28,13 @@ public partial class ResultAreaBase : DataRecord
 		masterParentCache = null;
 		labelDataCache = null;
 		resourceCache = null;
-		RecordDatabase database = (RecordDatabase) result_area.Database;
+		PlannerDatabase database = (PlannerDatabase) result_area.Database;
 		if (database != null) {
 			database.GetTableAccessor().GetResultAreaTable().DuplicateRecord(result_area, this);
 			if (!RecordBase.IsSet(ResultAreaId))
 			ResultAreaId = Guid.NewGuid();
 		} else
-			throw new ArgumentException(StringLookup.GetString("d\x0099t\x03da\xa2cw\u078c\uf8b8ta\x0befcT\xfd"));
+			throw new ArgumentException(StringDecoder.DecodeString("d\x0099t\x03da\xa2cw\u078c\uf8b8ta\x0befcT\xfd"));
 	}
 
 	//The DataRow constructor must accomodate the normal methods of DataSet population.
@@ -63,7 +63,7 @@ public partial class ResultAreaBase : DataRecord
 		return return_value;
 	}
 
-	public override void PerformSearch(TableList search_handler, ArrayList work_area, string prefix, string parent_prefix, string expand_context, object root_record, object parent_record, object passback)
+	public override void PerformSearch(ISearchCriteria search_handler, ArrayList work_area, string prefix, string parent_prefix, string expand_context, object root_record, object parent_record, object passback)
 	{
 		if (prefix == null) {
 			prefix = RecordDisplayName;
@@ -81,14 +81,6 @@ public partial class ResultAreaBase : DataRecord
 		return new ParentStateSnapshot(ParentResultAreaId, this);
 	}
 
-	public override void RestoreParentState(object parent_state)
-	{
-		ParentStateSnapshot state_record = parent_state as ParentStateSnapshot;
-		if (state_record != null)
-			state_record.RestoreState(this);
-		else
-			base.RestoreParentState(parent_state);
-	}
 
 	public class ParentStateSnapshot : ParentStateBase
 	{
@@ -112,19 +104,19 @@ public partial class ResultAreaBase : DataRecord
 		}
 	}
 
-	public static ResultArea FindResultArea(DatabaseContext database, Guid id)
+	public static ResultArea FindResultArea(DataSetBase database, Guid id)
 	{
 		return database.GetTableAccessor().GetResultAreaTable().LoadRecord(id);
 	}
 
-	public static ArrayList SelectResultAreas(DatabaseContext database, RecordSelectCriteria criteria)
+	public static ArrayList SelectResultAreas(DataSetBase database, RecordSelectCriteria criteria)
 	{
 		return database.GetTableAccessor().GetResultAreaTable().Load(criteria);
 	}
 
 	public static object GetColumnValue(DataRow record)
 	{
-		object return_value = record[StringLookup.GetString("\u0008?)/6.\u001B(?;\u0013>")];
+		object return_value = record[StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>")];
 		if (return_value is DBNull)
 			return null;
 		return return_value;
@@ -132,7 +124,7 @@ public partial class ResultAreaBase : DataRecord
 
 	public static object GetVersionedColumnValue(DataRow record, DataRowVersion version)
 	{
-		object return_value = record[StringLookup.GetString("\u0008?)/6.\u001B(?;\u0013>"), version];
+		object return_value = record[StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), version];
 		if (return_value is DBNull)
 			return null;
 		return return_value;
@@ -145,42 +137,42 @@ public partial class ResultAreaBase : DataRecord
 
 	private void FinishCopyDeep(ResultArea new_record, Hashtable duplicate_hash_table)
 	{
-		RecordDatabase database = Database;
+		PlannerDatabase database = Database;
 		if (database != null) {
 			RecordSelectCriteria rsc;
 			//Put original child records in their duplicate record's context.
 			rsc = new RecordSelectCriteria(true);
-			rsc.AddOperatorFilter(StringLookup.GetString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Comparison_Equal, RecordId);
+			rsc.AddFilter(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, RecordId);
 			foreach (TaskRecord task in database.GetTableAccessor().GetTaskTable().Load(rsc)) {
-				TaskRecord related_task = (TaskRecord) FindMatchingResultArea(task, StringLookup.GetString("\u0008?)/6.\u001B(?;\u0013>"), duplicate_hash_table);
+				TaskRecord related_task = (TaskRecord) FindMatchingResultArea(task, StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), duplicate_hash_table);
 				if (related_task != null)
 					related_task.DirectResultArea = new_record;
 			}
 			rsc = new RecordSelectCriteria(true);
-			rsc.AddOperatorFilter(StringLookup.GetString("\n;(?4.\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Comparison_Equal, RecordId);
+			rsc.AddFilter(StringDecoder.DecodeString("\n;(?4.\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, RecordId);
 			foreach (ResultArea child_result_area in database.GetTableAccessor().GetResultAreaTable().Load(rsc)) {
-				ResultArea related_result_area = (ResultArea) FindMatchingResultArea(child_result_area, StringLookup.GetString("\n;(?4.\u0008?)/6.\u001B(?;\u0013>"), duplicate_hash_table);
+				ResultArea related_result_area = (ResultArea) FindMatchingResultArea(child_result_area, StringDecoder.DecodeString("\n;(?4.\u0008?)/6.\u001B(?;\u0013>"), duplicate_hash_table);
 				if (related_result_area != null)
 					related_result_area.MasterParentResultArea = new_record;
 			}
 			rsc = new RecordSelectCriteria(true);
-			rsc.AddOperatorFilter(StringLookup.GetString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Comparison_Equal, RecordId);
+			rsc.AddFilter(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, RecordId);
 			foreach (DreamEditData dream_data in database.GetTableAccessor().GetDreamEditDataTable().Load(rsc)) {
-				DreamEditData related_dream_data = (DreamEditData) FindMatchingResultArea(dream_data, StringLookup.GetString("\u0008?)/6.\u001B(?;\u0013>"), duplicate_hash_table);
+				DreamEditData related_dream_data = (DreamEditData) FindMatchingResultArea(dream_data, StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), duplicate_hash_table);
 				if (related_dream_data != null)
 					related_dream_data.ResultArea = new_record;
 			}
 			rsc = new RecordSelectCriteria(true);
-			rsc.AddOperatorFilter(StringLookup.GetString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Comparison_Equal, RecordId);
+			rsc.AddFilter(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, RecordId);
 			foreach (DreamImpactItem impact_item in database.GetTableAccessor().GetDreamImpactItemTable().Load(rsc)) {
-				DreamImpactItem related_impact_item = (DreamImpactItem) FindMatchingResultArea(impact_item, StringLookup.GetString("\u0008?)/6.\u001B(?;\u0013>"), duplicate_hash_table);
+				DreamImpactItem related_impact_item = (DreamImpactItem) FindMatchingResultArea(impact_item, StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), duplicate_hash_table);
 				if (related_impact_item != null)
 					related_impact_item.ResultArea = new_record;
 			}
 			rsc = new RecordSelectCriteria(true);
-			rsc.AddOperatorFilter(StringLookup.GetString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Comparison_Equal, RecordId);
+			rsc.AddFilter(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, RecordId);
 			foreach (GuidingPrinciple principle in database.GetTableAccessor().GetGuidingPrincipleTable().Load(rsc)) {
-				GuidingPrinciple related_principle = (GuidingPrinciple) FindMatchingResultArea(principle, StringLookup.GetString("\u0008?)/6.\u001B(?;\u0013>"), duplicate_hash_table);
+				GuidingPrinciple related_principle = (GuidingPrinciple) FindMatchingResultArea(principle, StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), duplicate_hash_table);
 				if (related_principle != null)
 					related_principle.ResultArea = new_record;
 			}
@@ -192,33 +184,33 @@ public partial class ResultAreaBase : DataRecord
 		}
 	}
 
-	protected override void DeepSearchHelper(TableList search_handler, string parent_prefix, object root_record, object parent_record)
+	protected override void DeepSearchHelper(ISearchCriteria search_handler, string parent_prefix, object root_record, object parent_record)
 	{
-		RecordDatabase database = Database;
+		PlannerDatabase database = Database;
 		if (database != null) {
 			if (search_handler.ContinueSearch && database.IsNotTopSearchableTable(database.GetTableAccessor().GetTaskTable())) {
 				RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-				criteria.AddOperatorFilter(StringLookup.GetString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Comparison_Equal, RecordId);
+				criteria.AddFilter(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, RecordId);
 				database.GetTableAccessor().GetTaskTable().Search(criteria, search_handler, parent_prefix, this, root_record, parent_record);
 			}
 			if (search_handler.ContinueSearch && database.IsNotTopSearchableTable(database.GetTableAccessor().GetResultAreaTable())) {
 				RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-				criteria.AddOperatorFilter(StringLookup.GetString("\n;(?4.\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Comparison_Equal, RecordId);
+				criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, RecordId);
 				database.GetTableAccessor().GetResultAreaTable().Search(criteria, search_handler, parent_prefix, this, root_record, parent_record);
 			}
 			if (search_handler.ContinueSearch && database.IsNotTopSearchableTable(database.GetTableAccessor().GetDreamEditDataTable())) {
 				RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-				criteria.AddOperatorFilter(StringLookup.GetString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Comparison_Equal, RecordId);
+				criteria.AddFilter(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, RecordId);
 				database.GetTableAccessor().GetDreamEditDataTable().Search(criteria, search_handler, parent_prefix, this, root_record, parent_record);
 			}
 			if (search_handler.ContinueSearch && database.IsNotTopSearchableTable(database.GetTableAccessor().GetDreamImpactItemTable())) {
 				RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-				criteria.AddOperatorFilter(StringLookup.GetString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Comparison_Equal, RecordId);
+				criteria.AddFilter(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, RecordId);
 				database.GetTableAccessor().GetDreamImpactItemTable().Search(criteria, search_handler, parent_prefix, this, root_record, parent_record);
 			}
 			if (search_handler.ContinueSearch && database.IsNotTopSearchableTable(database.GetTableAccessor().GetGuidingPrincipleTable())) {
 				RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-				criteria.AddOperatorFilter(StringLookup.GetString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Comparison_Equal, RecordId);
+				criteria.AddFilter(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, RecordId);
 				database.GetTableAccessor().GetGuidingPrincipleTable().Search(criteria, search_handler, parent_prefix, this, root_record, parent_record);
 			}
 		}
@@ -258,21 +250,12 @@ public partial class ResultAreaBase : DataRecord
 	{
 		if (DatabaseTable != null) {
 			RecordSelectCriteria rsc = new RecordSelectCriteria(true);
-			rsc.AddOperatorFilter(StringLookup.GetString("\n;(?4.\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Comparison_Equal, ResultAreaId);
+			rsc.AddFilter(StringDecoder.DecodeString("\n;(?4.\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, ResultAreaId);
 			return DatabaseTable.SelectBase(rsc);
 		} else
 			return base.GetChildRecords();
 	}
 
-	protected override void InitializeDatabaseTable()
-	{
-		DataSet data_set = DataSet;
-		if (data_set != null) {
-			RecordDatabase database = (RecordDatabase) data_set.ExtendedProperties[StringLookup.GetString("\u001E;.;8;)?")];
-			if (database != null)
-				SetDatabaseTable(database.GetTableAccessor().GetResultAreaTable());
-		}
-	}
 
 	protected override void ParentChanged()
 	{
@@ -287,8 +270,8 @@ public partial class ResultAreaBase : DataRecord
 	protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
 	{
 		RecordSelectCriteria records_select_criteria = new RecordSelectCriteria(true);
-		records_select_criteria.AddOperatorFilter(StringLookup.GetString("\u0019;.?=5(#\u0013>"), RecordFilterOperator.Comparison_Equal, CategoryId);
-		records_select_criteria.AddOperatorFilter(StringLookup.GetString("\n;(?4.\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Comparison_Equal, ParentResultAreaId);
+		records_select_criteria.AddFilter(StringDecoder.DecodeString("\u0019;.?=5(#\u0013>"), RecordFilterOperator.Equal, CategoryId);
+		records_select_criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, ParentResultAreaId);
 		return records_select_criteria;
 	}
 
@@ -296,9 +279,9 @@ public partial class ResultAreaBase : DataRecord
 	protected virtual RecordSelectCriteria GetPrioritizationSelectCriteria(bool parent_based)
 	{
 		RecordSelectCriteria records_select_criteria = new RecordSelectCriteria(true);
-		records_select_criteria.AddOperatorFilter(StringLookup.GetString("\u0019;.?=5(#\u0013>"), RecordFilterOperator.Comparison_Equal, CategoryId);
+		records_select_criteria.AddFilter(StringDecoder.DecodeString("\u0019;.?=5(#\u0013>"), RecordFilterOperator.Equal, CategoryId);
 		if (!parent_based)
-			records_select_criteria.AddOperatorFilter(StringLookup.GetString("\n;(?4.\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Comparison_Equal, ParentResultAreaId);
+			records_select_criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, ParentResultAreaId);
 		return records_select_criteria;
 	}
 
@@ -348,7 +331,7 @@ public partial class ResultAreaBase : DataRecord
 			if (HasPotentialParentInCollection()) {
 				if (Collection != null)
 					return_value = ((RecordCollection2) Collection).GetParentRecord(this);
-				DatabaseContext database = Database;
+				DataSetBase database = Database;
 				if (return_value == null && database != null)
 					return_value = database.GetTableAccessor().GetResultAreaTable().LoadRecord(ParentId);
 			}
@@ -392,7 +375,7 @@ public partial class ResultAreaBase : DataRecord
 					categoryCacheKey = relationship_id;
 				}
 			}
-			RecordDatabase database = Database;
+			PlannerDatabase database = Database;
 			if (database != null) {
 				categoryCache = database.GetTableAccessor().GetCategoryTable().LoadRecord(relationship_id);
 				categoryCacheKey = relationship_id;
@@ -424,7 +407,7 @@ public partial class ResultAreaBase : DataRecord
 					masterParentCacheKey = relationship_id;
 				}
 			}
-			RecordDatabase database = Database;
+			PlannerDatabase database = Database;
 			if (database != null) {
 				masterParentCache = database.GetTableAccessor().GetResultAreaTable().LoadRecord(relationship_id);
 				masterParentCacheKey = relationship_id;
@@ -457,7 +440,7 @@ public partial class ResultAreaBase : DataRecord
 				}
 			}
 
-			RecordDatabase database = Database;
+			PlannerDatabase database = Database;
 			if (database != null) {
 				labelDataCache = database.GetTableAccessor().GetLabelStyleTable().LoadRecord(relationship_id);
 				labelDataCacheKey = relationship_id;
@@ -476,28 +459,6 @@ public partial class ResultAreaBase : DataRecord
 	//DefaultResource identifies the related record Resource using the local DefaultResourceId value
 	private object resourceCacheKey = null;
 	private ProjectResource resourceCache = null;
-	public virtual ProjectResource DefaultResource
-	{
-		get
-		{
-			object relationship_id = DefaultResourceId;
-			if (resourceCache != null) {
-				if (relationship_id != null && relationship_id.Equals(resourceCacheKey))
-					return resourceCache;
-				else {
-					resourceCache = null;
-					resourceCacheKey = relationship_id;
-				}
-			}
-
-			RecordDatabase database = Database;
-			if (database != null) {
-				resourceCache = database.GetTableAccessor().GetProjectResourceTable().LoadRecord(relationship_id);
-				resourceCacheKey = relationship_id;
-			}
-			return resourceCache;
-		}
-	}
 
 	//public and private Projects implement HasMany
 	private ProjectsCollection projectsCollection = null;
@@ -607,52 +568,19 @@ public partial class ResultAreaBase : DataRecord
 		return new GuidingPrinciplesCollection(this);
 	}
 
-	[FormattedLinkView("Name")]
-	public virtual NameExpansionCombo NameLevelExpansionCombo
-	{
-		get
-		{
-			return new NameExpansionCombo(this);
-		}
-		set
-		{
-			if (value != null) {
-				Name = value.Name;
-				IsExpanded = value.IsExpanded;
-			} else {
-				Name = string.Empty;
-				IsExpanded = true;
-			}
-		}
-	}
 
-	public override int RecordType
-	{
-		get {
-			return RecordTypeCode();
-		}
-	}
 
 	[System.Runtime.CompilerServices.SpecialName]
 	public static int RecordTypeCode() {
 		return 28;
 	}
 
-	public virtual ResultAreaCollection Collection
-	{
-		get { return(ResultAreaCollection) ParentCollection; }
-		set { ParentCollection = value; }
-	}
 
-	public virtual RecordDatabase Database
-	{
-		get { return(RecordDatabase) DatabaseBase; }
-	}
 
 	public override string RecordTypeDisplayName
 	{
 		get {
-			return StringLookup.GetString("\u0008?)/6.z\u001B(?;");
+			return StringDecoder.DecodeString("\u0008?)/6.z\u001B(?;");
 		}
 	}
 

@@ -3,7 +3,7 @@ using Dalriza.Record;
 /// <summary>
 /// Adds no members; both arguments pass unchanged to BatchRecordSelectorBase.
 /// </summary>
-public class ResultAreaCollection : BatchRecordSelectorBase 
+public class ResultAreaCollection : RecordCollectionBase 
 {
   /// <summary>
   /// Constructor

@@ -56,31 +56,31 @@ public class ResultAreaForm : InformationFormBase {
     ArrayList commandNames;
 
     commandNames = _firstItemGroup.GetOnlyScored();
-    commandNames.Add(TextFormatter.MakeEntry(StringLookup.Get("\r\u0018\0\u0005\r\u001B\u001E\u0012\u0005\n5).\u000B/?).354k"), ""));
-    commandNames.Add(TextFormatter.MakeEntry(StringLookup.Get("\r\u0018\0\u0005\r\u001B\u001E\u0012\u0005\n5).\u000B/?).354h"), ""));
-    commandNames.Add(TextFormatter.MakeEntry(StringLookup.Get("\r\u0018\0\u0005\r\u001B\u001E\u0012\u0005\n5).\u000B/?).354i"), ""));
-    commandNames.Add(TextFormatter.MakeEntry(StringLookup.Get("\r\u0018\0\u0005\r\u001B\u001E\u0012\u0005\n5).\u000B/?).354n"), ""));
-    commandNames.Add(TextFormatter.MakeEntry(StringLookup.Get("\r\u0018\0\u0005\r\u001B\u001E\u0012\u0005\n5).\u000B/?).354o"), ""));
-    commandNames.Add(TextFormatter.MakeEntry(StringLookup.Get("\r\u0018\0\u0005\r\u001B\u001E\u0012\u0005\n5).\u000B/?).354l"), ""));
+    commandNames.Add(TextFormatter.Format(StringLookup.Get("\r\u0018\0\u0005\r\u001B\u001E\u0012\u0005\n5).\u000B/?).354k"), ""));
+    commandNames.Add(TextFormatter.Format(StringLookup.Get("\r\u0018\0\u0005\r\u001B\u001E\u0012\u0005\n5).\u000B/?).354h"), ""));
+    commandNames.Add(TextFormatter.Format(StringLookup.Get("\r\u0018\0\u0005\r\u001B\u001E\u0012\u0005\n5).\u000B/?).354i"), ""));
+    commandNames.Add(TextFormatter.Format(StringLookup.Get("\r\u0018\0\u0005\r\u001B\u001E\u0012\u0005\n5).\u000B/?).354n"), ""));
+    commandNames.Add(TextFormatter.Format(StringLookup.Get("\r\u0018\0\u0005\r\u001B\u001E\u0012\u0005\n5).\u000B/?).354o"), ""));
+    commandNames.Add(TextFormatter.Format(StringLookup.Get("\r\u0018\0\u0005\r\u001B\u001E\u0012\u0005\n5).\u000B/?).354l"), ""));
 
     commandNames = _firstItemGroup.GetEntries(ResultArea.FirstLevel);
-    commandNames.Add(TextFormatter.MakeEntry(StringLookup.Get(""), ""));
-    commandNames.Add(TextFormatter.MakeEntry(StringLookup.Get(""), ""));
-    commandNames.Add(TextFormatter.MakeEntry(StringLookup.Get(""), ""));
-    commandNames.Add(TextFormatter.MakeEntry(StringLookup.Get(""), ""));
+    commandNames.Add(TextFormatter.Format(StringLookup.Get(""), ""));
+    commandNames.Add(TextFormatter.Format(StringLookup.Get(""), ""));
+    commandNames.Add(TextFormatter.Format(StringLookup.Get(""), ""));
+    commandNames.Add(TextFormatter.Format(StringLookup.Get(""), ""));
 
     commandNames = _firstItemGroup.GetEntries(ResultArea.SecondLevel);
-    commandNames.Add(TextFormatter.MakeEntry(StringLookup.Get(""), ""));
-    commandNames.Add(TextFormatter.MakeEntry(StringLookup.Get(""), ""));
-    commandNames.Add(TextFormatter.MakeEntry(StringLookup.Get(""), ""));
+    commandNames.Add(TextFormatter.Format(StringLookup.Get(""), ""));
+    commandNames.Add(TextFormatter.Format(StringLookup.Get(""), ""));
+    commandNames.Add(TextFormatter.Format(StringLookup.Get(""), ""));
 
     commandNames = _firstItemGroup.GetEntries(ResultArea.ThirdLevel);
-    commandNames.Add(TextFormatter.MakeEntry(StringLookup.Get(""), ""));
+    commandNames.Add(TextFormatter.Format(StringLookup.Get(""), ""));
 
     commandNames = _secondItemGroup.GetOnlyScored();
-    commandNames.Add(TextFormatter.MakeEntry(StringLookup.Get("\r\u0018\0\u0005\u001E\r\u001B\u0012\u0005\n5).\u000B/?).354k"), ""));
-    commandNames.Add(TextFormatter.MakeEntry(StringLookup.Get("\r\u0018\0\u0005\u001E\r\u001B\u0012\u0005\n5).\u000B/?).354h"), ""));
-    commandNames.Add(TextFormatter.MakeEntry(StringLookup.Get("\r\u0018\0\u0005\u001E\r\u001B\u0012\u0005\n5).\u000B/?).354i"), ""));
+    commandNames.Add(TextFormatter.Format(StringLookup.Get("\r\u0018\0\u0005\u001E\r\u001B\u0012\u0005\n5).\u000B/?).354k"), ""));
+    commandNames.Add(TextFormatter.Format(StringLookup.Get("\r\u0018\0\u0005\u001E\r\u001B\u0012\u0005\n5).\u000B/?).354h"), ""));
+    commandNames.Add(TextFormatter.Format(StringLookup.Get("\r\u0018\0\u0005\u001E\r\u001B\u0012\u0005\n5).\u000B/?).354i"), ""));
 
     commandNames = _secondItemGroup.GetEntries(ResultArea.FirstLevel);
 
@@ -89,11 +89,11 @@ public class ResultAreaForm : InformationFormBase {
     commandNames = _secondItemGroup.GetEntries(ResultArea.ThirdLevel);
 
     commandNames = _thirdItemGroup.GetOnlyScored();
-    commandNames.Add(TextFormatter.MakeEntry(StringLookup.Get("\r\u0018\0\u0005\r\u001B\u0012\u0005\n5).\u000B/?).354k"), ""));
-    commandNames.Add(TextFormatter.MakeEntry(StringLookup.Get("\r\u0018\0\u0005\r\u001B\u0012\u0005\n5).\u000B/?).354h"), ""));
-    commandNames.Add(TextFormatter.MakeEntry(StringLookup.Get("\r\u0018\0\u0005\r\u001B\u0012\u0005\n5).\u000B/?).354i"), ""));
-    commandNames.Add(TextFormatter.MakeEntry(StringLookup.Get("\r\u0018\0\u0005\r\u001B\u0012\u0005\n5).\u000B/?).354n"), ""));
-    commandNames.Add(TextFormatter.MakeEntry(StringLookup.Get("\r\u0018\0\u0005\r\u001B\u0012\u0005\n5).\u000B/?).354o"), ""));
+    commandNames.Add(TextFormatter.Format(StringLookup.Get("\r\u0018\0\u0005\r\u001B\u0012\u0005\n5).\u000B/?).354k"), ""));
+    commandNames.Add(TextFormatter.Format(StringLookup.Get("\r\u0018\0\u0005\r\u001B\u0012\u0005\n5).\u000B/?).354h"), ""));
+    commandNames.Add(TextFormatter.Format(StringLookup.Get("\r\u0018\0\u0005\r\u001B\u0012\u0005\n5).\u000B/?).354i"), ""));
+    commandNames.Add(TextFormatter.Format(StringLookup.Get("\r\u0018\0\u0005\r\u001B\u0012\u0005\n5).\u000B/?).354n"), ""));
+    commandNames.Add(TextFormatter.Format(StringLookup.Get("\r\u0018\0\u0005\r\u001B\u0012\u0005\n5).\u000B/?).354o"), ""));
 
     commandNames = _thirdItemGroup.GetEntries(ResultArea.FirstLevel);
 
@@ -102,8 +102,8 @@ public class ResultAreaForm : InformationFormBase {
     commandNames = _thirdItemGroup.GetEntries(ResultArea.ThirdLevel);
 
     commandNames = _fourthItemGroup.GetOnlyScored();
-    commandNames.Add(TextFormatter.MakeEntry(StringLookup.Get(""), ""));
-    commandNames.Add(TextFormatter.MakeEntry(StringLookup.Get(""), ""));
+    commandNames.Add(TextFormatter.Format(StringLookup.Get(""), ""));
+    commandNames.Add(TextFormatter.Format(StringLookup.Get(""), ""));
 
     commandNames = _fourthItemGroup.GetEntries(ResultArea.FirstLevel);
 

@@ -14,7 +14,7 @@ public partial class ResultAreaView : FileItemRecord
 		if (categoryId != null)
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria(StringLookup.a(""), true);
-			criteria.e(StringLookup.a("\x0019;.?=5(#\x0013>"), StringLookup.a("g"), categoryId);
+			criteria.AddFilter(StringLookup.a("\x0019;.?=5(#\x0013>"), StringLookup.a("g"), categoryId);
 			this.AddSelectCriteria(criteria);
 		}
 		this.DefaultCategoryId = categoryId;
@@ -26,7 +26,7 @@ public partial class ResultAreaView : FileItemRecord
 		if (parentResultAreaId != null)
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria(StringLookup.a("\x0005\x0005\x0017;).?(\x0005\n;(?4.\x0008?)/6.\x001B(?;\x0013>"), true);
-			criteria.e(StringLookup.a("\n;(?4.\x0008?)/6.\x001B(?;\x0013>"), StringLookup.a("g"), parentResultAreaId);
+			criteria.AddFilter(StringLookup.a("\n;(?4.\x0008?)/6.\x001B(?;\x0013>"), StringLookup.a("g"), parentResultAreaId);
 			this.AddSelectCriteria(criteria);
 		}
 		this.DefaultParentResultAreaId = parentResultAreaId;
@@ -38,7 +38,7 @@ public partial class ResultAreaView : FileItemRecord
 		if (labelDataId != null)
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria(StringLookup.a(""), true);
-			criteria.e(StringLookup.a(""), StringLookup.a("g"), labelDataId);
+			criteria.AddFilter(StringLookup.a(""), StringLookup.a("g"), labelDataId);
 			this.AddSelectCriteria(criteria);
 		}
 		this.DefaultLabelDataId = labelDataId;
@@ -50,7 +50,7 @@ public partial class ResultAreaView : FileItemRecord
 		if (defaultResourceId != null)
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria(StringLookup.a(""), true);
-			criteria.e(StringLookup.a("\x001E?<;/6.\x0008?)5/(9?\x0013>"), StringLookup.a("g"), defaultResourceId);
+			criteria.AddFilter(StringLookup.a("\x001E?<;/6.\x0008?)5/(9?\x0013>"), StringLookup.a("g"), defaultResourceId);
 			this.AddSelectCriteria(criteria);
 		}
 		this.DefaultDefaultResourceId = defaultResourceId;

@@ -55,7 +55,7 @@ public class ResultAreaWish : Wish
 		}
 	}
 	
-	[RecordDetailForm2("ResultAreaName")]
+	[RecurringCalendarEvent("ResultAreaName")]
 	public virtual string ResultAreaName
 	{
 		get

@@ -22,7 +22,7 @@ public class ResultFilter : ExpandableRecordCollection
 		if (filter)
 		{
 			RecordSelectCriteria filterIt = new RecordSelectCriteria(FilterOnType_Id, true);
-			filterIt.AddFieldCriteria(StringLookup.Get("\u000E#*?"), RecordFilterOperator.EqualTo, (int)type);
+			filterIt.AddFilter(StringLookup.Get("\u000E#*?"), RecordFilterOperator.Equal, (int)type);
 			AddSelectCriteria(filterIt);
 		}
 		m_FilterOnType = filter;

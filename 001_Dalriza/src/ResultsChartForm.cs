@@ -1025,10 +1025,10 @@ public partial class ResultsChartForm : Form
 		RecordSelectCriteria rsc = 
 			new Dalriza.Record.RecordSelectCriteria(true);
 
-		rsc.addFilter(StringDecoder.DecodeString("\n(50?9.\u000E#*?"),Dalriza.Record.RecordFilterOperator.GreaterThan,0);
-		rsc.addFilter(StringDecoder.DecodeString("\u0013)\u001957*6?.?>"),Dalriza.Record.RecordFilterOperator.Equal,false);
+		rsc.AddFilter(StringDecoder.DecodeString("\n(50?9.\u000E#*?"),Dalriza.Record.RecordFilterOperator.GT,0);
+		rsc.AddFilter(StringDecoder.DecodeString("\u0013)\u001957*6?.?>"),Dalriza.Record.RecordFilterOperator.Equal,false);
 
-		rsc.OrderBy (StringDecoder.DecodeString("\n(35(3.#"),true);
+		rsc.AddSort (StringDecoder.DecodeString("\n(35(3.#"),true);
 
 		System.Collections.ArrayList allRecords =
 			wrapper.Database().Database().GetProjectsAsRecords(rsc);
@@ -1055,13 +1055,13 @@ public partial class ResultsChartForm : Form
 
 		RecordSelectCriteria rsc = new RecordSelectCriteria(true);
 
-		rsc.addFilter(StringDecoder.DecodeString("\n(50?9.\u000E#*?"),Dalriza.Record.RecordFilterOperator.GreaterThan,0);
+		rsc.AddFilter(StringDecoder.DecodeString("\n(50?9.\u000E#*?"),Dalriza.Record.RecordFilterOperator.GT,0);
 		if(dr == System.Windows.Forms.DialogResult.No)
 		{
-			rsc.addFilter(StringDecoder.DecodeString("\u0013)\u001957*6?.?>"),Dalriza.Record.RecordFilterOperator.Equal,false);
+			rsc.AddFilter(StringDecoder.DecodeString("\u0013)\u001957*6?.?>"),Dalriza.Record.RecordFilterOperator.Equal,false);
 		}
 
-		rsc.OrderBy (StringDecoder.DecodeString("\n(35(3.#"),true);
+		rsc.AddSort (StringDecoder.DecodeString("\n(35(3.#"),true);
 
 		System.Collections.ArrayList allRecords =
 			wrapper.Database().Database().GetProjectsAsRecords(rsc);

@@ -4,7 +4,7 @@ using Dalriza.Record;
 using Dalriza.Achieve.EFL;
 using Dalriza.Achieve.EFL.Attributes;
 
-[FormattedLinkForm("Title")]
+[ColumnName("Title")]
 public class ReviewItem : FileItem, IInformationFormHost
 {
 	#region Local Class Definitions
@@ -82,7 +82,7 @@ public class ReviewItem : FileItem, IInformationFormHost
 
 	#region Methods
 
-	public override RecordEditForm CopyShallow()
+	public override RecordBase CopyShallow()
 	{
 		RecordEditForm result = base.CopyShallow( );
 

@@ -7,7 +7,7 @@ using Dalriza.Record;
 /// <summary>
 /// A risk of a project. Risks form a tree of parent and child risks.
 /// </summary>
-public partial class Risk : DataRecord
+public partial class Risk : RecordBase
 {
 
     #region Derived Class Update Method
@@ -20,10 +20,10 @@ public partial class Risk : DataRecord
 		masterParentRisk = null;
 
 		// Check to see if where getting a UUID
-		RecordDatabase database = obj.Database;
+		PlannerDatabase database = obj.Database;
 		if(database != null)
 		{
-			((DatabaseContext)database).Risks.GenerateUUID(obj, this);
+			((DataSetBase)database).Risks.GenerateUUID(obj, this);
 
 			// Force a UUID to be generated (if it has not already been done so)
 			if (!RecordBase.IsValidId(RiskId)) 
@@ -34,7 +34,7 @@ public partial class Risk : DataRecord
 		else
 		{
 			// Unexpected condition...
-			throw new ArgumentException (StringLookup.Get(""));
+			throw new ArgumentException (StringDecoder.DecodeString(""));
 		}
     }
 
@@ -43,7 +43,7 @@ public partial class Risk : DataRecord
     /// <summary>
     /// This constructor sets defaults, for UUID fields, etc.
     /// </summary>
-    public Risk(DatabaseContext database)
+    public Risk(DataSetBase database)
     {
 		masterProject = null;
 		masterParentRisk = null;
@@ -121,7 +121,7 @@ public partial class Risk : DataRecord
     /// <summary>
     /// Perform a search on this record (MUST implement for searching to work)
     /// </summary>
-    public override void PerformSearch(TableList state, ArrayList toSearch, string matchDescription,
+    public override void PerformSearch(ISearchCriteria state, ArrayList toSearch, string matchDescription,
 										string detailDescription, string valueType, 
 										object potentialParent, object actualParent, object matchedObject)
     {
@@ -171,19 +171,19 @@ public partial class Risk : DataRecord
         }
     }
 
-    public static RiskEntity FindRiskById(DatabaseContext database, Guid id)
+    public static RiskEntity FindRiskById(DataSetBase database, Guid id)
     {
         return database.Risks.FindById(id);
     }
 
-    public static ArrayList FindRisksByCriteria(DatabaseContext database, RecordSelectCriteria criteria)
+    public static ArrayList FindRisksByCriteria(DataSetBase database, RecordSelectCriteria criteria)
     {
         return database.Risks.Select(criteria);
     }
 
     public static object ReadNullableRiskColumn(DataRow row)
     {
-        object value = row[StringLookup.Get("\u00083)1\u0013>")];
+        object value = row[StringDecoder.DecodeString("\u00083)1\u0013>")];
         if (value is DBNull)
         {
             return null;
@@ -193,7 +193,7 @@ public partial class Risk : DataRecord
 
     public static object ReadNullableRiskColumnVersion(DataRow row, DataRowVersion version)
     {
-        object value = row[StringLookup.Get("\u00083)1\u0013>"), version];
+        object value = row[StringDecoder.DecodeString("\u00083)1\u0013>"), version];
         if (value is DBNull)
         {
             return null;
@@ -211,15 +211,15 @@ public partial class Risk : DataRecord
     /// </summary>
     private void SyncRiskRelationshipWithChildren(RiskEntity copy, Hashtable refTable)
     {
-        RecordDatabase database = Database;
+        PlannerDatabase database = Database;
         if (database != null)
         {
             RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-            criteria.AddCriteria(StringLookup.Get("\n;(?4.\u00083)1\u0013>"), RecordFilterOperator.Equal, RecordId);
+            criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u00083)1\u0013>"), RecordFilterOperator.Equal, RecordId);
             RiskEntity childCopy;
-            foreach (RiskEntity child in ((DatabaseContext)database).Risks.Select(criteria))
+            foreach (RiskEntity child in ((DataSetBase)database).Risks.Select(criteria))
             {
-                childCopy = (RiskEntity)CopyChildDeep(child, StringLookup.Get("\n;(?4.\u00083)1\u0013>"), refTable);
+                childCopy = (RiskEntity)CopyChildDeep(child, StringDecoder.DecodeString("\n;(?4.\u00083)1\u0013>"), refTable);
                 if (childCopy != null)
                 {
                     childCopy.MasterParentRisk = copy;
@@ -228,14 +228,14 @@ public partial class Risk : DataRecord
         }
     }
 
-    protected override void DeepSearchHelper(TableList state, string valueType, object actualParent, object matchedObject)
+    protected override void DeepSearchHelper(ISearchCriteria state, string valueType, object actualParent, object matchedObject)
     {
-        RecordDatabase database = Database;
-        if (database != null && state.ContinueSearch && database.IsNotTopSearchableTable(((DatabaseContext)database).Risks))
+        PlannerDatabase database = Database;
+        if (database != null && state.ContinueSearch && database.IsNotTopSearchableTable(((DataSetBase)database).Risks))
         {
             RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-            criteria.AddCriteria(StringLookup.Get("\n;(?4.\u00083)1\u0013>"), RecordFilterOperator.Equal, RecordId);
-            ((DatabaseContext)database).Risks.Search(criteria, state, valueType, this, actualParent, matchedObject);
+            criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u00083)1\u0013>"), RecordFilterOperator.Equal, RecordId);
+            ((DataSetBase)database).Risks.Search(criteria, state, valueType, this, actualParent, matchedObject);
         }
     }
 
@@ -280,24 +280,12 @@ public partial class Risk : DataRecord
         if (this.DatabaseTable != null)
         {
             RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-            criteria.AddCriteria(StringLookup.Get("\n;(?4.\u00083)1\u0013>"), RecordFilterOperator.Equal, RiskId);
+            criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u00083)1\u0013>"), RecordFilterOperator.Equal, RiskId);
             return this.DatabaseTable.SelectBase(criteria);
         }
         return base.GetChildRecords();
     }
 
-    protected override void InitializeDatabaseTable()
-    {
-        DataSet dataSet = DataSet;
-        if (dataSet != null)
-        {
-            RecordDatabase database = (RecordDatabase)dataSet.ExtendedProperties[StringLookup.Get("\u001E;.;8;)?")];
-            if (database != null)
-            {
-                SetDatabaseTable(((DatabaseContext)database).Risks);
-            }
-        }
-    }
 
     protected override void ParentChanged()
     {
@@ -309,21 +297,14 @@ public partial class Risk : DataRecord
         }
     }
 
-    protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
-    {
-        RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-        criteria.AddCriteria(StringLookup.Get("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ProjectId);
-        criteria.AddCriteria(StringLookup.Get("\n;(?4.\u00083)1\u0013>"), RecordFilterOperator.Equal, ParentRiskId);
-        return criteria;
-    }
 
     protected virtual RecordSelectCriteria GetPrioritizationSelectCriteria(bool allParents)
     {
         RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-        criteria.AddCriteria(StringLookup.Get("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ProjectId);
+        criteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ProjectId);
         if (!allParents)
         {
-            criteria.AddCriteria(StringLookup.Get("\n;(?4.\u00083)1\u0013>"), RecordFilterOperator.Equal, ParentRiskId);
+            criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u00083)1\u0013>"), RecordFilterOperator.Equal, ParentRiskId);
         }
         return criteria;
     }
@@ -339,7 +320,7 @@ public partial class Risk : DataRecord
                 {
                     parent = ((RecordCollection2)Collection).GetParentRecord(this);
                 }
-                DatabaseContext database = (DatabaseContext)Database;
+                DataSetBase database = (DataSetBase)Database;
                 if (parent == null && database != null)
                 {
                     parent = database.Risks.FindById(ParentId);
@@ -369,90 +350,14 @@ public partial class Risk : DataRecord
         }
     }
 
-    public virtual ProjectRecord MasterProject
-    {
-        get
-        {
-            object key = ProjectId;
-            if (masterProject != null)
-            {
-                if (key != null && key.Equals(masterProjectKey))
-                {
-                    return masterProject;
-                }
-                masterProject = null;
-                masterProjectKey = key;
-            }
-            RecordDatabase database = Database;
-            if (database != null)
-            {
-                masterProject = ((DatabaseContext)database).Projects.FindById(key);
-                masterProjectKey = key;
-            }
-            return masterProject;
-        }
-    }
 
-    public virtual RiskEntity MasterParentRisk
-    {
-        get
-        {
-            object key = ParentRiskId;
-            if (masterParentRisk != null)
-            {
-                if (key != null && key.Equals(masterParentRiskKey))
-                {
-                    return masterParentRisk;
-                }
-                masterParentRisk = null;
-                masterParentRiskKey = key;
-            }
-            RecordDatabase database = Database;
-            if (database != null)
-            {
-                masterParentRisk = ((DatabaseContext)database).Risks.FindById(key);
-                masterParentRiskKey = key;
-            }
-            return masterParentRisk;
-        }
-    }
 
-    public virtual RiskChildCollection ChildRisks
-    {
-        get
-        {
-            if (childRisks == null)
-            {
-                childRisks = CreateChildRisksCollection();
-            }
-            return childRisks;
-        }
-    }
 
     protected virtual RiskChildCollection CreateChildRisksCollection()
     {
         return new RiskChildCollection(this);
     }
 
-    [FormattedLinkView("Title")]
-    public virtual RiskExpansionCombo NameLevelExpansionCombo
-    {
-        get
-        {
-            return new RiskExpansionCombo(this);
-        }
-        set
-        {
-            if (value != null)
-            {
-                Title = value.Name;
-                IsExpanded = value.IsExpanded;
-                return;
-            }
-            Title = string.Empty;
-            IsExpanded = true;
-        }
-    }
 
     public override int RecordType
     {
@@ -479,28 +384,20 @@ public partial class Risk : DataRecord
         }
     }
 
-    public virtual RecordDatabase Database
+    public virtual PlannerDatabase Database
     {
         get
         {
-            return (RecordDatabase)DatabaseBase;
+            return (PlannerDatabase)DatabaseBase;
         }
     }
 
-    public override TimeChart RecordPrioritizer
-    {
-        get
-        {
-            RiskPrioritizer prioritizer = new RiskPrioritizer();
-            return prioritizer;
-        }
-    }
 
     public override string RecordTypeDisplayName
     {
         get
         {
-            return StringLookup.Get("");
+            return StringDecoder.DecodeString("");
         }
     }
 
@@ -538,7 +435,7 @@ public partial class Risk : DataRecord
     /// <summary>
     /// Ranks risks that share a project and a parent risk
     /// </summary>
-    protected class RiskPrioritizer : TimeChartArea
+    protected partial class RiskPrioritizer : TimeChartArea
     {
         public override bool AreRelated(RecordBase first, RecordBase second)
         {

@@ -7,54 +7,37 @@ using Dalriza.Record;
 
 #endregion
 
-public partial class Risk : RecordDetailsForm
+public partial class Risk
 {
- public override System.Object SaveParentState()
- {
-  return new RiskParentState(this.ParentRiskId, this);
- }
 
- public override void RestoreParentState(System.Object saveState)
- {
-  RiskParentState saveData = saveState as RiskParentState;
 
-  if (saveData != null)
-  {
-   saveData.RestoreState(this);
-  }
-  else
-  {
-   base.RestoreParentState(saveState);
-  }
- }
-
- public static RiskRecord GetRiskById(DatabaseContext database, System.Guid riskId)
+ public static RiskRecord GetRiskById(DataSetBase database, System.Guid riskId)
  {
   return database.Tables.Risks.SelectForRecordId(riskId);
  }
 
- public static RiskRecord[] GetRisksByCriteria(DatabaseContext database, Dalriza.Record.RecordSelectCriteria selectCriteria)
+ public static RiskRecord[] GetRisksByCriteria(DataSetBase database, Dalriza.Record.RecordSelectCriteria selectCriteria)
  {
   return database.Tables.Risks.SelectForCriteria(selectCriteria);
  }
 
  public override PropertyInfo GetProperty(System.String propertyName)
  {
-  AchieveDatabase database = this.Database;
+  PlannerDatabase database = this.Database;
 
   return database.Tables.Risks.GetProperty(propertyName);
  }
 
  public override PropertyInfo[] GetProperties(params System.String[] propertyNames)
  {
-  AchieveDatabase database = this.Database;
+  PlannerDatabase database = this.Database;
 
   return database.Tables.Risks.GetProperties(propertyNames);
  }
 
  public static System.Object ReadNullableValue(DataRow row)
  {
-  object fieldValue = row[StringLookup.Get("\u00083)1\u0013>")];
+  object fieldValue = row[StringDecoder.DecodeString("\u00083)1\u0013>")];
 
   if (fieldValue is System.DBNull)
   {
@@ -66,7 +49,7 @@ public partial class Risk : RecordDetailsForm
 
  public static System.Object ReadNullableValue(DataRow row, DataRowVersion version)
  {
-  object fieldValue = row[StringLookup.Get("\u00083)1\u0013>"), version];
+  object fieldValue = row[StringDecoder.DecodeString("\u00083)1\u0013>"), version];
 
   if (fieldValue is System.DBNull)
   {
@@ -76,20 +59,8 @@ public partial class Risk : RecordDetailsForm
   return fieldValue;
  }
 
- public override void SetExpansionState(System.Boolean isExpanded)
- {
-  this.IsExpanded = isExpanded;
- }
 
- public override System.Boolean GetExpansionState()
- {
-  return this.IsExpanded;
- }
 
- public override System.Int32 GetPriority()
- {
-  return this.Priority;
- }
 
  protected override void InitializeDatabaseTable()
  {
@@ -97,7 +68,7 @@ public partial class Risk : RecordDetailsForm
 
   if (dataSet != null)
   {
-   AchieveDatabase database = (AchieveDatabase)dataSet.ExtendedProperties[StringLookup.Get("\u001E;.;8;)?")];
+   PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 
    if (database != null)
    {
@@ -110,8 +81,8 @@ public partial class Risk : RecordDetailsForm
  {
   Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
 
-  selectCriteria.And(StringLookup.Get("\n(50?9.\u0013>"), StringLookup.Get("g"), this.ProjectId);
-  selectCriteria.And(StringLookup.Get("\n;(?4.\u00083)1\u0013>"), StringLookup.Get("g"), this.ParentRiskId);
+  selectCriteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), StringDecoder.DecodeString("g"), this.ProjectId);
+  selectCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u00083)1\u0013>"), StringDecoder.DecodeString("g"), this.ParentRiskId);
 
   return selectCriteria;
  }
@@ -124,14 +95,10 @@ public partial class Risk : RecordDetailsForm
   set { this.RiskId  = (System.Guid)value; }
  }
 
- public override object ParentId
- {
-  get { return this.ParentRiskId; }
- }
  
  
- [BusyAppointment("Title")]
- [TimeChart("Title")]
+ [PropertyMapping("Title")]
+ [FieldMapping("Title")]
  public virtual System.String Title
  {
   get
@@ -148,8 +115,8 @@ public partial class Risk : RecordDetailsForm
   set { this[2] = value; }
  }
 
- [BusyAppointment("Description")]
- [TimeChart("Description")]
+ [PropertyMapping("Description")]
+ [FieldMapping("Description")]
  public virtual System.String Description
  {
   get
@@ -166,8 +133,8 @@ public partial class Risk : RecordDetailsForm
   set { this[3] = value; }
  }
 
- [BusyAppointment("Owners")]
- [TimeChart("Owners")]
+ [PropertyMapping("Owners")]
+ [FieldMapping("Owners")]
  public virtual System.String Owners
  {
   get
@@ -184,8 +151,8 @@ public partial class Risk : RecordDetailsForm
   set { this[4] = value; }
  }
 
- [BusyAppointment("Probability")]
- [TimeChart("Probability")]
+ [PropertyMapping("Probability")]
+ [FieldMapping("Probability")]
  public virtual System.Int32 Probability
  {
   get
@@ -202,8 +169,8 @@ public partial class Risk : RecordDetailsForm
   set { this[5] = value; }
  }
 
- [BusyAppointment("Severity")]
- [TimeChart("Severity")]
+ [PropertyMapping("Severity")]
+ [FieldMapping("Severity")]
  public virtual System.Int32 Severity
  {
   get
@@ -220,8 +187,8 @@ public partial class Risk : RecordDetailsForm
   set { this[6] = value; }
  }
 
- [BusyAppointment("Priority")]
- [TimeChart("Priority")]
+ [PropertyMapping("Priority")]
+ [FieldMapping("Priority")]
  public virtual System.Int32 Priority
  {
   get
@@ -239,8 +206,8 @@ public partial class Risk : RecordDetailsForm
  }
 
 
- [BusyAppointment("Detection")]
- [TimeChart("Detection")]
+ [PropertyMapping("Detection")]
+ [FieldMapping("Detection")]
  public virtual System.String Detection
  {
   get
@@ -257,8 +224,8 @@ public partial class Risk : RecordDetailsForm
   set { this[8] = value; }
  }
 
- [TimeChart("Prevention")]
- [BusyAppointment("Prevention")]
+ [FieldMapping("Prevention")]
+ [PropertyMapping("Prevention")]
  public virtual System.String Prevention
  {
   get
@@ -275,8 +242,8 @@ public partial class Risk : RecordDetailsForm
   set { this[9] = value; }
  }
 
- [TimeChart("Mitigation")]
- [BusyAppointment("Mitigation")]
+ [FieldMapping("Mitigation")]
+ [PropertyMapping("Mitigation")]
  public virtual System.String Mitigation
  {
   get
@@ -294,8 +261,8 @@ public partial class Risk : RecordDetailsForm
  }
 
  
- [BusyAppointment("IsExpanded")]
- [TimeChart("IsExpanded")]
+ [PropertyMapping("IsExpanded")]
+ [FieldMapping("IsExpanded")]
  public virtual System.Boolean IsExpanded
  {
   get
@@ -332,7 +299,7 @@ public partial class Risk : RecordDetailsForm
     }
    }
 
-   AchieveDatabase database = (AchieveDatabase)this.Database;
+   PlannerDatabase database = (PlannerDatabase)this.Database;
 
    if (database != null)
    {
@@ -363,7 +330,7 @@ public partial class Risk : RecordDetailsForm
     }
    }
 
-   AchieveDatabase database = (AchieveDatabase)this.Database;
+   PlannerDatabase database = (PlannerDatabase)this.Database;
 
    if (database != null)
    {
@@ -389,13 +356,9 @@ public partial class Risk : RecordDetailsForm
   }
  }
  
- protected virtual ChildRiskCollection CreateChildRisksCollection()
- {
-  return new ChildRiskCollection(this);
- }
 
 
- [BusyAppointment("Title")]
+ [PropertyMapping("Title")]
  public virtual NameLevelExpansion NameLevelExpansionCombo
  {
   get 
@@ -419,23 +382,10 @@ public partial class Risk : RecordDetailsForm
 
 
 
- public override int RecordType
- {
-  get { return 6; }
- }
 
  public new static int IsDetailsEnabled { get { return 6; } }
 
- public virtual RiskCollection Collection
- {
-  get { return (RiskCollection) base.ParentCollection; }
-  set { base.ParentCollection = value; }
- }
  
- public virtual AchieveDatabase Database
- {
-  get { return (AchieveDatabase) base.DatabaseBase; }
- }
 
  #region RecordPrioritizer
 
@@ -450,27 +400,8 @@ public partial class Risk : RecordDetailsForm
  }
  #endregion
 
- public partial class RiskParentState : TimeChartMainForm
- {
-  public RiskParentState(System.Object parentId, Risk risk) : base(parentId)
-  {
-   this.SaveState(risk);
-  }
 
-  public virtual void SaveState(Risk risk)
-  {
-   base.SetParentId(risk.ParentRiskId);
-   this.projectId = risk.ProjectId;
-  }
-
-  public virtual void RestoreState(Risk risk)
-  {
-   risk.ParentRiskId = (System.Guid)base.GetParentId();
-   risk.ProjectId = this.projectId;
-  }
- }
-
- protected class RiskPrioritizer : TimeChartAppointment
+ protected partial class RiskPrioritizer
  {
   public RiskPrioritizer()
   {
@@ -484,15 +415,15 @@ public partial class Risk : RecordDetailsForm
    this.database = parentRisk.Database;
    this.parentRisk = parentRisk;
    this.parentCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-   this.parentCriteria.And(StringLookup.Get("\n;(?4.\u00083)1\u0013>"), StringLookup.Get("g"), this.parentRisk.RecordId);
+   this.parentCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u00083)1\u0013>"), StringDecoder.DecodeString("g"), this.parentRisk.RecordId);
   }
 
   public RiskRecord[] FindRisks(Dalriza.Record.RecordSelectCriteria selectCriteria)
   {
    Dalriza.Record.RecordSelectCriteria combinedCriteria = new Dalriza.Record.RecordSelectCriteria(true);
 
-   combinedCriteria.Merge(selectCriteria);
-   combinedCriteria.Merge(this.parentCriteria);
+   combinedCriteria.AddCriteria(selectCriteria);
+   combinedCriteria.AddCriteria(this.parentCriteria);
 
    return this.database.Tables.Risks.SelectForCriteria(combinedCriteria);
   }
@@ -524,7 +455,7 @@ public partial class Risk : RecordDetailsForm
 
 public partial class RiskList : FileItemRecord
 {
- public RiskList(AchieveDatabase database, Dalriza.Record.RecordSelectCriteria customSelectCriteria)
+ public RiskList(PlannerDatabase database, Dalriza.Record.RecordSelectCriteria customSelectCriteria)
  {
   database.Tables.Risks.AssociateRecords(this, customSelectCriteria);
 
@@ -539,7 +470,7 @@ public partial class RiskList : FileItemRecord
   {
    Dalriza.Record.RecordSelectCriteria riskSelectCriteria = new Dalriza.Record.RecordSelectCriteria("ProjectId", true);
 
-   riskSelectCriteria.And(StringLookup.Get("\n(50?9.\u0013>"), StringLookup.Get("g"), projectId); 
+   riskSelectCriteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), StringDecoder.DecodeString("g"), projectId); 
 
    this.AddSelectCriteria(riskSelectCriteria);
   }
@@ -557,7 +488,7 @@ public partial class RiskList : FileItemRecord
   {
    Dalriza.Record.RecordSelectCriteria riskSelectCriteria = new Dalriza.Record.RecordSelectCriteria("", true);
 
-   riskSelectCriteria.And(StringLookup.Get("\n;(?4.\u00083)1\u0013>"), StringLookup.Get("g"), parentRiskId); 
+   riskSelectCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u00083)1\u0013>"), StringDecoder.DecodeString("g"), parentRiskId); 
 
    this.AddSelectCriteria(riskSelectCriteria);
   }
@@ -569,7 +500,7 @@ public partial class RiskList : FileItemRecord
 
  public override System.String GetNameLevelExpansionColumn()
  {
-  return StringLookup.Get("\u000E3.6?");
+  return StringDecoder.DecodeString("\u000E3.6?");
  }
 
  protected override System.Type GetRecordComponentType()
@@ -599,7 +530,7 @@ public partial class RiskList : FileItemRecord
   set { this.defaultParentRiskId = value; }
  }
 
- public virtual AchieveDatabase Database
+ public virtual PlannerDatabase Database
  {
   get { return this.database; }
   set { this.database = value; }

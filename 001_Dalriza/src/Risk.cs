@@ -48,7 +48,7 @@ public partial class Risk : RecordBase
 	/// Properties
 
 
-	[ RecordDetailForm2( "RecordId" ) ]	
+	[ RecurringCalendarEvent( "RecordId" ) ]	
 	public override object RecordId {
 
 		get {
@@ -67,7 +67,7 @@ public partial class Risk : RecordBase
 	}
 
 
-	public override RecordEditForm ParentRecord {
+	public override RecordBase ParentRecord {
 		get { return ParentProjectRisk; }
 	}
 
@@ -145,7 +145,7 @@ public partial class Risk : RecordBase
 	}
 
 
-	[FeatureListPanel( "Title" )]
+	[PropertyMapping( "Title" )]
 	public virtual RiskExpansionCombo NameLevelExpansionCombo {
 		get { return new RiskExpansionCombo( this ); }
 		set 
@@ -183,14 +183,14 @@ public partial class Risk : RecordBase
 	/// Inherited Methods
 
 
-	public override RecordEditForm CopyShallow() 
+	public override RecordBase CopyShallow() 
 	{
 		ItemRecord copy = new ItemRecord( ( ItemRecord ) this );
 		return copy;
 	}
 
 
-	public override RecordEditForm CopyDeep( System.Collections.Hashtable copiedRecords ) 
+	public override RecordBase CopyDeep( System.Collections.Hashtable copiedRecords ) 
 	{
 		if (copiedRecords == null) {
 			copiedRecords = new System.Collections.Hashtable();
@@ -231,7 +231,7 @@ public partial class Risk : RecordBase
 		if ( database != null ) {
 
 			Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			criteria.AddSelectCriterion( StringDecoder.DecodeString("\n;(?4.\u00083)1\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId );
+			criteria.AddFilter( StringDecoder.DecodeString("\n;(?4.\u00083)1\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId );
 			System.Collections.ArrayList records = database.Microcosms.Risks.Select( criteria );
 			ItemRecord m;
 
@@ -293,7 +293,7 @@ public partial class Risk : RecordBase
 	}
 
 
-	public override void    PropagateValues           ( RecordEditForm rec                 ) 
+	public override void    PropagateValues           ( RecordBase rec                 ) 
 	{
 		Risk or = rec as Risk;
 		if (or != null) {
@@ -301,7 +301,7 @@ public partial class Risk : RecordBase
 				ProjectId = or.ProjectId;
 		}
 	}
-	public override void    PropagateRelatedProperties( RecordEditForm rec )
+	public override void    PropagateRelatedProperties( RecordBase rec )
 	{
 		if( rec != null)
 		{
@@ -319,7 +319,7 @@ public partial class Risk : RecordBase
 	{
 		if ( DatabaseTable != null ) {
 			Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			criteria.AddSelectCriterion( StringDecoder.DecodeString("\n;(?4.\u00083)1\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RiskId );
+			criteria.AddFilter( StringDecoder.DecodeString("\n;(?4.\u00083)1\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RiskId );
 			return DatabaseTable.SelectBase( criteria );
 		} else {
 			return base.GetChildRecords();
@@ -357,17 +357,17 @@ public partial class Risk : RecordBase
 	protected virtual Dalriza.Record.RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
 	{
 		Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
-		criteria.AddSelectCriterion( StringDecoder.DecodeString("\n(50?9.\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ProjectId );
-		criteria.AddSelectCriterion( StringDecoder.DecodeString("\n;(?4.\u00083)1\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ParentRiskId );
+		criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ProjectId );
+		criteria.AddFilter( StringDecoder.DecodeString("\n;(?4.\u00083)1\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ParentRiskId );
 		return criteria;
 	}
 
 	protected virtual Dalriza.Record.RecordSelectCriteria GetPrioritizationSelectCriteria( bool isTopLevel )
 	{
 		Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
-		criteria.AddSelectCriterion( StringDecoder.DecodeString("\n(50?9.\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ProjectId );
+		criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ProjectId );
 		if ( ! isTopLevel)
-			criteria.AddSelectCriterion( StringDecoder.DecodeString("\n;(?4.\u00083)1\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ParentRiskId );
+			criteria.AddFilter( StringDecoder.DecodeString("\n;(?4.\u00083)1\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ParentRiskId );
 		return criteria;
 	}
 

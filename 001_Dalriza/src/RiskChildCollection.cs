@@ -11,16 +11,16 @@ public partial class Risk
 		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria() 
 		{
 			Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			criteria.AddSelectCriterion( StringDecoder.DecodeString("\n;(?4.\u00083)1\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, m_ParentRisk.RecordId );
+			criteria.AddFilter( StringDecoder.DecodeString("\n;(?4.\u00083)1\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, m_ParentRisk.RecordId );
 			return criteria;
 		}
 
-		public override ScheduleView GetTable() 
+		public override IRecordTable GetTable() 
 		{
 			return m_Database.Microcosms.Risks;
 		}
 
-		protected override void AssociateRecord(RecordEditForm record)
+		protected override void AssociateRecord(GridRecord record)
 		{
 			ItemRecord Risk = (ItemRecord) record;
 			Risk.ParentRiskId = m_ParentRisk.RiskId;

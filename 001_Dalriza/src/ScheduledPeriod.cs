@@ -20,9 +20,9 @@ public class ScheduledPeriod : ProjectAssociation, IComparable
         RecordSelectCriteria crit = new RecordSelectCriteria(true);
         // Only a row whose first field equals 0 counts as a match, together with the block and the
         // scheduler.
-        crit.AddCondition(StringDecoder.DecodeString("\u001954).(;34?>"), RecordFilterOperator.Equal, 0);
-        crit.AddCondition(StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, blockId);
-        crit.AddCondition(StringDecoder.DecodeString("\u0008?)5/(9?\u0013>"), RecordFilterOperator.Equal, scheduledBy);
+        crit.AddFilter(StringDecoder.DecodeString("\u001954).(;34?>"), RecordFilterOperator.Equal, 0);
+        crit.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, blockId);
+        crit.AddFilter(StringDecoder.DecodeString("\u0008?)5/(9?\u0013>"), RecordFilterOperator.Equal, scheduledBy);
         return db.Tasks().List.Select(crit).Count > 0;
     }
 
@@ -35,7 +35,7 @@ public class ScheduledPeriod : ProjectAssociation, IComparable
     /// <summary>
     /// Resource Name
     /// </summary>
-    [RecordDetailForm2("ResourceName")]
+    [RecurringCalendarEvent("ResourceName")]
     public virtual string ResourceName
     {
         get

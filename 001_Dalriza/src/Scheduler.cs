@@ -546,7 +546,7 @@ public partial class LabelRecord : RecordBase
 	/// to other cross-referenced records will be lost.
 	/// </summary>
 	/// <returns></returns>
-	public override RecordEditForm CopyShallow()
+	public override RecordBase CopyShallow()
 	{
 		ColoredLabelRecord dest = new ColoredLabelRecord ((ColoredLabelRecord)this);
 		return dest;
@@ -558,7 +558,7 @@ public partial class LabelRecord : RecordBase
 	/// </summary>
 	/// <param name="trackedReferences"></param>
 	/// <returns></returns>
-	public override RecordEditForm CopyDeep (Hashtable trackedReferences)
+	public override RecordBase CopyDeep (Hashtable trackedReferences)
 	{
 		if (trackedReferences == null)
 			trackedReferences = new Hashtable();
@@ -646,7 +646,7 @@ public partial class LabelRecord : RecordBase
 	/// <summary>
 	/// Gets or sets the primary key of this record.
 	/// </summary>
-	[RecordDetailForm2("RecordId")]
+	[RecurringCalendarEvent("RecordId")]
 	public override object RecordId
 	{
 		get {return LabelId;}
@@ -900,7 +900,7 @@ public partial class TimeChartRecord : RecordBase
 	/// to other cross-referenced records will be lost.
 	/// </summary>
 	/// <returns></returns>
-	public override RecordEditForm CopyShallow()
+	public override RecordBase CopyShallow()
 	{
 		TimeChartEntry dest = new TimeChartEntry ((TimeChartEntry)this);
 		return dest;
@@ -912,7 +912,7 @@ public partial class TimeChartRecord : RecordBase
 	/// </summary>
 	/// <param name="trackedReferences"></param>
 	/// <returns></returns>
-	public override RecordEditForm CopyDeep (Hashtable trackedReferences)
+	public override RecordBase CopyDeep (Hashtable trackedReferences)
 	{
 		if (trackedReferences == null)
 			trackedReferences = new Hashtable();
@@ -1013,7 +1013,7 @@ public partial class TimeChartRecord : RecordBase
 	/// <summary>
 	/// Gets or sets the primary key of this record.
 	/// </summary>
-	[RecordDetailForm2("RecordId")]
+	[RecurringCalendarEvent("RecordId")]
 	public override object RecordId
 	{
 		get {return TimeChartId;}
@@ -1131,7 +1131,7 @@ public partial class TimeChartRecord : RecordBase
 		/// Gets the table that holds the areas.
 		/// </summary>
 		/// <returns></returns>
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return ((DataSetBase)Database).RecordInfo.TimeChartAreaTable;
 		}
@@ -1140,7 +1140,7 @@ public partial class TimeChartRecord : RecordBase
 		/// Called to associate a record with the time chart.
 		/// </summary>
 		/// <param name="record"></param>
-		protected override void AssociateRecord (RecordEditForm record)
+		protected override void AssociateRecord (GridRecord record)
 		{
 			TimeChartAreaEntry area = (TimeChartAreaEntry)record;
 			area.TimeChartId = owner.TimeChartId;
@@ -1243,7 +1243,7 @@ public partial class TimeChartAreaRecord : RecordBase
 	/// to other cross-referenced records will be lost.
 	/// </summary>
 	/// <returns></returns>
-	public override RecordEditForm CopyShallow()
+	public override RecordBase CopyShallow()
 	{
 		TimeChartAreaEntry dest = new TimeChartAreaEntry ((TimeChartAreaEntry)this);
 		return dest;
@@ -1255,7 +1255,7 @@ public partial class TimeChartAreaRecord : RecordBase
 	/// </summary>
 	/// <param name="trackedReferences"></param>
 	/// <returns></returns>
-	public override RecordEditForm CopyDeep (Hashtable trackedReferences)
+	public override RecordBase CopyDeep (Hashtable trackedReferences)
 	{
 		if (trackedReferences == null)
 			trackedReferences = new Hashtable();
@@ -1343,7 +1343,7 @@ public partial class TimeChartAreaRecord : RecordBase
 	/// <summary>
 	/// Gets or sets the primary key of this record.
 	/// </summary>
-	[RecordDetailForm2("RecordId")]
+	[RecurringCalendarEvent("RecordId")]
 	public override object RecordId
 	{
 		get {return TimeChartAreaId;}
@@ -1353,7 +1353,7 @@ public partial class TimeChartAreaRecord : RecordBase
 	/// <summary>
 	/// Gets or sets the weekday as a number.
 	/// </summary>
-	[FeatureListPanel("Weekday")]
+	[PropertyMapping("Weekday")]
 	public virtual int WeekdayAsint
 	{
 		get {return (int)Weekday;}

@@ -315,7 +315,7 @@ public partial class SearchResultsForm : System.Windows.Forms.Form, IFindMatchNo
 				this.SelectItem(nextIndex, true);
 
 				if (warning == true)
-					SyncItemRecord.ShowMessage(TextFormatter.GetText("This is the last item selected by the search", "This is the last item selected by the search"), TextFormatter.GetText("Search Notice", StringDecoder.DecodeString("\u001C34>")), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+					SyncItemRecord.ShowMessage(TextFormatter.Format("This is the last item selected by the search", "This is the last item selected by the search"), TextFormatter.Format("Search Notice", StringDecoder.DecodeString("\u001C34>")), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
 
 				return null;
 			}

@@ -26,7 +26,7 @@ using Infragistics.Win.UltraWinChart;
 /// <summary>
 /// Adds no members of its own, so all query behavior comes from SelectQueryBase.
 /// </summary>
-public class SelectQuery : SelectQueryBase
+public class SelectQuery : RecordCollectionBase
 {
 	/// <summary>
 	/// Passes both arguments to the base unchanged; any handling of a null database or criteria

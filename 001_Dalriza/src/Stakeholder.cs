@@ -8,54 +8,37 @@ using Dalriza.Achieve.PTA;
 
 #endregion
 
-public partial class Stakeholder : RecordDetailsForm
+public partial class Stakeholder
 {
- public override System.Object SaveParentState()
- {
-  return new StakeholderParentState(this.ParentStakeholderId, this);
- }
 
- public override void RestoreParentState(System.Object saveState)
- {
-  StakeholderParentState saveData = saveState as StakeholderParentState;
 
-  if (saveData != null)
-  {
-   saveData.RestoreState(this);
-  }
-  else
-  {
-   base.RestoreParentState(saveState);
-  }
- }
-
- public static StakeholderRecord GetStakeholderById(DatabaseContext database, System.Guid stakeholderId)
+ public static StakeholderRecord GetStakeholderById(DataSetBase database, System.Guid stakeholderId)
  {
   return database.Tables.Stakeholders.SelectForRecordId(stakeholderId);
  }
 
- public static StakeholderRecord[] GetStakeholdersByCriteria(DatabaseContext database, Dalriza.Record.RecordSelectCriteria selectCriteria)
+ public static StakeholderRecord[] GetStakeholdersByCriteria(DataSetBase database, Dalriza.Record.RecordSelectCriteria selectCriteria)
  {
   return database.Tables.Stakeholders.SelectForCriteria(selectCriteria);
  }
 
  public override PropertyInfo GetProperty(System.String propertyName)
  {
-  AchieveDatabase database = this.Database;
+  PlannerDatabase database = this.Database;
 
   return database.Tables.Stakeholders.GetProperty(propertyName);
  }
 
  public override PropertyInfo[] GetProperties(params System.String[] propertyNames)
  {
-  AchieveDatabase database = this.Database;
+  PlannerDatabase database = this.Database;
 
   return database.Tables.Stakeholders.GetProperties(propertyNames);
  }
 
  public static System.Object ReadNullableValue(DataRow row)
  {
-  object fieldValue = row[StringLookup.Get("\t.;1?256>?(\u0013>")];
+  object fieldValue = row[StringDecoder.DecodeString("\t.;1?256>?(\u0013>")];
 
   if (fieldValue is System.DBNull)
   {
@@ -67,7 +50,7 @@ public partial class Stakeholder : RecordDetailsForm
 
  public static System.Object ReadNullableValue(DataRow row, DataRowVersion version)
  {
-  object fieldValue = row[StringLookup.Get("\t.;1?256>?(\u0013>"), version];
+  object fieldValue = row[StringDecoder.DecodeString("\t.;1?256>?(\u0013>"), version];
 
   if (fieldValue is System.DBNull)
   {
@@ -77,20 +60,8 @@ public partial class Stakeholder : RecordDetailsForm
   return fieldValue;
  }
 
- public override void SetExpansionState(System.Boolean isExpanded)
- {
-  this.IsExpanded = isExpanded;
- }
 
- public override System.Boolean GetExpansionState()
- {
-  return this.IsExpanded;
- }
 
- public override System.Int32 GetPriority()
- {
-  return this.Priority;
- }
 
  protected override void InitializeDatabaseTable()
  {
@@ -98,7 +69,7 @@ public partial class Stakeholder : RecordDetailsForm
 
   if (dataSet != null)
   {
-   AchieveDatabase database = (AchieveDatabase)dataSet.ExtendedProperties[StringLookup.Get("\u001E;.;8;)?")];
+   PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 
    if (database != null)
    {
@@ -111,8 +82,8 @@ public partial class Stakeholder : RecordDetailsForm
  {
   Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
 
-  selectCriteria.And(StringLookup.Get("\n(50?9.\u0013>"), StringLookup.Get("g"), this.ProjectId);
-  selectCriteria.And(StringLookup.Get("\n;(?4.\t.;1?256>?(\u0013>"), StringLookup.Get("g"), this.ParentStakeholderId);
+  selectCriteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), StringDecoder.DecodeString("g"), this.ProjectId);
+  selectCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\t.;1?256>?(\u0013>"), StringDecoder.DecodeString("g"), this.ParentStakeholderId);
 
   return selectCriteria;
  }
@@ -125,14 +96,10 @@ public partial class Stakeholder : RecordDetailsForm
   set { this.StakeholderId  = (System.Guid)value; }
  }
 
- public override object ParentId
- {
-  get { return this.ParentStakeholderId; }
- }
  
  
- [TimeChart("Title")]
- [BusyAppointment("Title")]
+ [FieldMapping("Title")]
+ [PropertyMapping("Title")]
  public virtual System.String Title
  {
   get
@@ -149,8 +116,8 @@ public partial class Stakeholder : RecordDetailsForm
   set { this[2] = value; }
  }
 
- [BusyAppointment("Description")]
- [TimeChart("Description")]
+ [PropertyMapping("Description")]
+ [FieldMapping("Description")]
  public virtual System.String Description
  {
   get
@@ -167,8 +134,8 @@ public partial class Stakeholder : RecordDetailsForm
   set { this[3] = value; }
  }
 
- [TimeChart("Stake")]
- [BusyAppointment("Stake")]
+ [FieldMapping("Stake")]
+ [PropertyMapping("Stake")]
  public virtual System.String Stake
  {
   get
@@ -185,7 +152,7 @@ public partial class Stakeholder : RecordDetailsForm
   set { this[4] = value; }
  }
  
- [TimeChart("Type")]
+ [FieldMapping("Type")]
  public virtual ProjectStakeholderType Type
  {
   get
@@ -202,12 +169,6 @@ public partial class Stakeholder : RecordDetailsForm
   set { this[5] = (System.Int32)value ; }
  }
  
- [BusyAppointment("Type")]
- public virtual System.Int32 TypeAsint
- {
-  get { return (System.Int32) this.Type; }
-  set { this.Type = (ProjectStakeholderType)value; }
- }
  
  public static System.String GetTypeName(ProjectStakeholderType value)
  {
@@ -219,7 +180,7 @@ public partial class Stakeholder : RecordDetailsForm
   return (ProjectStakeholderType) ResourceAvailability.StringToEnum(typeof(ProjectStakeholderType), value);
  }
  
- [TimeChart("TypeText")]
+ [FieldMapping("TypeText")]
  [RecurringCalendarEvent("TypeText")]
  public virtual System.String TypeText
  {
@@ -227,8 +188,8 @@ public partial class Stakeholder : RecordDetailsForm
   set { this.Type = ParseTypeName(value); }
  }
 
- [BusyAppointment("IsExpanded")]
- [TimeChart("IsExpanded")]
+ [PropertyMapping("IsExpanded")]
+ [FieldMapping("IsExpanded")]
  public virtual System.Boolean IsExpanded
  {
   get
@@ -245,8 +206,8 @@ public partial class Stakeholder : RecordDetailsForm
   set { this[7] = value; }
  }
  
- [BusyAppointment("Priority")]
- [TimeChart("Priority")]
+ [PropertyMapping("Priority")]
+ [FieldMapping("Priority")]
  public virtual System.Int32 Priority
  {
   get
@@ -283,7 +244,7 @@ public partial class Stakeholder : RecordDetailsForm
     }
    }
 
-   AchieveDatabase database = (AchieveDatabase)this.Database;
+   PlannerDatabase database = (PlannerDatabase)this.Database;
 
    if (database != null)
    {
@@ -314,7 +275,7 @@ public partial class Stakeholder : RecordDetailsForm
     }
    }
 
-   AchieveDatabase database = (AchieveDatabase)this.Database;
+   PlannerDatabase database = (PlannerDatabase)this.Database;
 
    if (database != null)
    {
@@ -340,13 +301,9 @@ public partial class Stakeholder : RecordDetailsForm
   }
  }
  
- protected virtual ChildStakeholderCollection CreateChildStakeholdersCollection()
- {
-  return new ChildStakeholderCollection(this);
- }
 
 
- [BusyAppointment("Title")]
+ [PropertyMapping("Title")]
  public virtual NameLevelExpansion NameLevelExpansionCombo
  {
   get 
@@ -370,23 +327,10 @@ public partial class Stakeholder : RecordDetailsForm
 
 
 
- public override int RecordType
- {
-  get { return 8; }
- }
 
  public new static int IsDetailsEnabled { get { return 8; } }
 
- public virtual StakeholderCollection Collection
- {
-  get { return (StakeholderCollection) base.ParentCollection; }
-  set { base.ParentCollection = value; }
- }
  
- public virtual AchieveDatabase Database
- {
-  get { return (AchieveDatabase) base.DatabaseBase; }
- }
 
  #region RecordPrioritizer
 
@@ -401,27 +345,8 @@ public partial class Stakeholder : RecordDetailsForm
  }
  #endregion
 
- public partial class StakeholderParentState : TimeChartMainForm
- {
-  public StakeholderParentState(System.Object parentId, Stakeholder stakeholder) : base(parentId)
-  {
-   this.SaveState(stakeholder);
-  }
 
-  public virtual void SaveState(Stakeholder stakeholder)
-  {
-   base.SetParentId(stakeholder.ParentStakeholderId);
-   this.projectId = stakeholder.ProjectId;
-  }
-
-  public virtual void RestoreState(Stakeholder stakeholder)
-  {
-   stakeholder.ParentStakeholderId = (System.Guid)base.GetParentId();
-   stakeholder.ProjectId = this.projectId;
-  }
- }
-
- protected class StakeholderPrioritizer : TimeChartAppointment
+ protected partial class StakeholderPrioritizer
  {
   public StakeholderPrioritizer()
   {
@@ -435,15 +360,15 @@ public partial class Stakeholder : RecordDetailsForm
    this.database = parentStakeholder.Database;
    this.parentStakeholder = parentStakeholder;
    this.parentCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-   this.parentCriteria.And(StringLookup.Get("\n;(?4.\t.;1?256>?(\u0013>"), StringLookup.Get("g"), this.parentStakeholder.RecordId);
+   this.parentCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\t.;1?256>?(\u0013>"), StringDecoder.DecodeString("g"), this.parentStakeholder.RecordId);
   }
 
   public StakeholderRecord[] FindStakeholders(Dalriza.Record.RecordSelectCriteria selectCriteria)
   {
    Dalriza.Record.RecordSelectCriteria combinedCriteria = new Dalriza.Record.RecordSelectCriteria(true);
 
-   combinedCriteria.Merge(selectCriteria);
-   combinedCriteria.Merge(this.parentCriteria);
+   combinedCriteria.AddCriteria(selectCriteria);
+   combinedCriteria.AddCriteria(this.parentCriteria);
 
    return this.database.Tables.Stakeholders.SelectForCriteria(combinedCriteria);
   }

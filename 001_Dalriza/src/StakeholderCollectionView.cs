@@ -17,7 +17,7 @@ public class StakeholderCollectionView : FileItemRecord {
         this.RemoveSelectCriteria(this.GetFieldReference(PriorityTable.ProjectIdField));
         if (ReferenceEquals(projectId, null) == false) {
             Dalriza.Record.RecordSelectCriteria select = new Dalriza.Record.RecordSelectCriteria(this.GetFieldReference(PriorityTable.ProjectIdField), true);
-            select.e(StringLookup.a("\n(50?9.\u0013>"), StringLookup.a("g"), projectId);
+            select.AddFilter(StringLookup.a("\n(50?9.\u0013>"), StringLookup.a("g"), projectId);
             this.AddSelectCriteria(select);
         }
         this.DefaultProjectId = projectId;
@@ -29,7 +29,7 @@ public class StakeholderCollectionView : FileItemRecord {
         this.RemoveSelectCriteria(StringLookup.a("\u0005\u0005\u0017;).?(\u0005\n;(?4.\t.;1?256>?(\u0013>"));
         if (ReferenceEquals(parentStakeholderId, null) == false) {
             Dalriza.Record.RecordSelectCriteria select = new Dalriza.Record.RecordSelectCriteria(StringLookup.a("\u0005\u0005\u0017;).?(\u0005\n;(?4.\t.;1?256>?(\u0013>"), true);
-            select.e(StringLookup.a("\n;(?4.\t.;1?256>?(\u0013>"), StringLookup.a("g"), parentStakeholderId);
+            select.AddFilter(StringLookup.a("\n;(?4.\t.;1?256>?(\u0013>"), StringLookup.a("g"), parentStakeholderId);
             this.AddSelectCriteria(select);
         }
         this.DefaultParentStakeholderId = parentStakeholderId;

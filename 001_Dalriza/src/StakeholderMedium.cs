@@ -7,7 +7,7 @@ using Dalriza.Record;
 /// <summary>
 /// A stakeholder of a project. Stakeholders form a tree of parent and child stakeholders.
 /// </summary>
-public partial class Stakeholder : DataRecord
+public partial class Stakeholder : RecordBase
 {
 
     #region Derived Class Update Method
@@ -20,10 +20,10 @@ public partial class Stakeholder : DataRecord
 		masterParentStakeholder = null;
 
 		// Check to see if where getting a UUID
-		RecordDatabase database = obj.Database;
+		PlannerDatabase database = obj.Database;
 		if(database != null)
 		{
-			((DatabaseContext)database).ProjectStakeholders.GenerateUUID(obj, this);
+			((DataSetBase)database).ProjectStakeholders.GenerateUUID(obj, this);
 
 			// Force a UUID to be generated (if it has not already been done so)
 			if (!RecordBase.IsValidId(StakeholderId)) 
@@ -34,7 +34,7 @@ public partial class Stakeholder : DataRecord
 		else
 		{
 			// Unexpected condition...
-			throw new ArgumentException (StringLookup.Get(""));
+			throw new ArgumentException (StringDecoder.DecodeString(""));
 		}
     }
 
@@ -43,7 +43,7 @@ public partial class Stakeholder : DataRecord
     /// <summary>
     /// This constructor sets defaults, for UUID fields, etc.
     /// </summary>
-    public Stakeholder(DatabaseContext database)
+    public Stakeholder(DataSetBase database)
     {
 		masterProject = null;
 		masterParentStakeholder = null;
@@ -121,7 +121,7 @@ public partial class Stakeholder : DataRecord
     /// <summary>
     /// Perform a search on this record (MUST implement for searching to work)
     /// </summary>
-    public override void PerformSearch(TableList state, ArrayList toSearch, string matchDescription,
+    public override void PerformSearch(ISearchCriteria state, ArrayList toSearch, string matchDescription,
 										string detailDescription, string valueType, 
 										object potentialParent, object actualParent, object matchedObject)
     {
@@ -171,19 +171,19 @@ public partial class Stakeholder : DataRecord
         }
     }
 
-    public static ProjectItem FindStakeholderById(DatabaseContext database, Guid id)
+    public static ProjectItem FindStakeholderById(DataSetBase database, Guid id)
     {
         return database.ProjectStakeholders.FindById(id);
     }
 
-    public static ArrayList FindStakeholdersByCriteria(DatabaseContext database, RecordSelectCriteria criteria)
+    public static ArrayList FindStakeholdersByCriteria(DataSetBase database, RecordSelectCriteria criteria)
     {
         return database.ProjectStakeholders.Select(criteria);
     }
 
     public static object ReadNullableStakeholderColumn(DataRow row)
     {
-        object value = row[StringLookup.Get("\t.;1?256>?(\u0013>")];
+        object value = row[StringDecoder.DecodeString("\t.;1?256>?(\u0013>")];
         if (value is DBNull)
         {
             return null;
@@ -193,7 +193,7 @@ public partial class Stakeholder : DataRecord
 
     public static object ReadNullableStakeholderColumnVersion(DataRow row, DataRowVersion version)
     {
-        object value = row[StringLookup.Get("\t.;1?256>?(\u0013>"), version];
+        object value = row[StringDecoder.DecodeString("\t.;1?256>?(\u0013>"), version];
         if (value is DBNull)
         {
             return null;
@@ -211,15 +211,15 @@ public partial class Stakeholder : DataRecord
     /// </summary>
     private void SyncProjectStakeholderRelationshipWithChildren(ProjectItem copy, Hashtable refTable)
     {
-        RecordDatabase database = Database;
+        PlannerDatabase database = Database;
         if (database != null)
         {
             RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-            criteria.AddCriteria(StringLookup.Get("\n;(?4.\t.;1?256>?(\u0013>"), RecordFilterOperator.Equal, RecordId);
+            criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\t.;1?256>?(\u0013>"), RecordFilterOperator.Equal, RecordId);
             ProjectItem childCopy;
-            foreach (ProjectItem child in ((DatabaseContext)database).ProjectStakeholders.Select(criteria))
+            foreach (ProjectItem child in ((DataSetBase)database).ProjectStakeholders.Select(criteria))
             {
-                childCopy = (ProjectItem)CopyChildDeep(child, StringLookup.Get("\n;(?4.\t.;1?256>?(\u0013>"), refTable);
+                childCopy = (ProjectItem)CopyChildDeep(child, StringDecoder.DecodeString("\n;(?4.\t.;1?256>?(\u0013>"), refTable);
                 if (childCopy != null)
                 {
                     childCopy.MasterParentStakeholder = copy;
@@ -228,14 +228,14 @@ public partial class Stakeholder : DataRecord
         }
     }
 
-    protected override void DeepSearchHelper(TableList state, string valueType, object actualParent, object matchedObject)
+    protected override void DeepSearchHelper(ISearchCriteria state, string valueType, object actualParent, object matchedObject)
     {
-        RecordDatabase database = Database;
-        if (database != null && state.ContinueSearch && database.IsNotTopSearchableTable(((DatabaseContext)database).ProjectStakeholders))
+        PlannerDatabase database = Database;
+        if (database != null && state.ContinueSearch && database.IsNotTopSearchableTable(((DataSetBase)database).ProjectStakeholders))
         {
             RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-            criteria.AddCriteria(StringLookup.Get("\n;(?4.\t.;1?256>?(\u0013>"), RecordFilterOperator.Equal, RecordId);
-            ((DatabaseContext)database).ProjectStakeholders.Search(criteria, state, valueType, this, actualParent, matchedObject);
+            criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\t.;1?256>?(\u0013>"), RecordFilterOperator.Equal, RecordId);
+            ((DataSetBase)database).ProjectStakeholders.Search(criteria, state, valueType, this, actualParent, matchedObject);
         }
     }
 
@@ -280,24 +280,12 @@ public partial class Stakeholder : DataRecord
         if (this.DatabaseTable != null)
         {
             RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-            criteria.AddCriteria(StringLookup.Get("\n;(?4.\t.;1?256>?(\u0013>"), RecordFilterOperator.Equal, StakeholderId);
+            criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\t.;1?256>?(\u0013>"), RecordFilterOperator.Equal, StakeholderId);
             return this.DatabaseTable.SelectBase(criteria);
         }
         return base.GetChildRecords();
     }
 
-    protected override void InitializeDatabaseTable()
-    {
-        DataSet dataSet = DataSet;
-        if (dataSet != null)
-        {
-            RecordDatabase database = (RecordDatabase)dataSet.ExtendedProperties[StringLookup.Get("\u001E;.;8;)?")];
-            if (database != null)
-            {
-                SetDatabaseTable(((DatabaseContext)database).ProjectStakeholders);
-            }
-        }
-    }
 
     protected override void ParentChanged()
     {
@@ -309,21 +297,14 @@ public partial class Stakeholder : DataRecord
         }
     }
 
-    protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
-    {
-        RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-        criteria.AddCriteria(StringLookup.Get("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ProjectId);
-        criteria.AddCriteria(StringLookup.Get("\n;(?4.\t.;1?256>?(\u0013>"), RecordFilterOperator.Equal, ParentStakeholderId);
-        return criteria;
-    }
 
     protected virtual RecordSelectCriteria GetPrioritizationSelectCriteria(bool allParents)
     {
         RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-        criteria.AddCriteria(StringLookup.Get("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ProjectId);
+        criteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ProjectId);
         if (!allParents)
         {
-            criteria.AddCriteria(StringLookup.Get("\n;(?4.\t.;1?256>?(\u0013>"), RecordFilterOperator.Equal, ParentStakeholderId);
+            criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\t.;1?256>?(\u0013>"), RecordFilterOperator.Equal, ParentStakeholderId);
         }
         return criteria;
     }
@@ -339,7 +320,7 @@ public partial class Stakeholder : DataRecord
                 {
                     parent = ((RecordCollection2)Collection).GetParentRecord(this);
                 }
-                DatabaseContext database = (DatabaseContext)Database;
+                DataSetBase database = (DataSetBase)Database;
                 if (parent == null && database != null)
                 {
                     parent = database.ProjectStakeholders.FindById(ParentId);
@@ -369,7 +350,7 @@ public partial class Stakeholder : DataRecord
         }
     }
 
-    [FormattedLinkView("Type")]
+    [PropertyMapping("Type")]
     public virtual int TypeAsint
     {
         get
@@ -382,90 +363,14 @@ public partial class Stakeholder : DataRecord
         }
     }
 
-    public virtual ProjectRecord MasterProject
-    {
-        get
-        {
-            object key = ProjectId;
-            if (masterProject != null)
-            {
-                if (key != null && key.Equals(masterProjectKey))
-                {
-                    return masterProject;
-                }
-                masterProject = null;
-                masterProjectKey = key;
-            }
-            RecordDatabase database = Database;
-            if (database != null)
-            {
-                masterProject = ((DatabaseContext)database).Projects.FindById(key);
-                masterProjectKey = key;
-            }
-            return masterProject;
-        }
-    }
 
-    public virtual ProjectItem MasterParentStakeholder
-    {
-        get
-        {
-            object key = ParentStakeholderId;
-            if (masterParentStakeholder != null)
-            {
-                if (key != null && key.Equals(masterParentStakeholderKey))
-                {
-                    return masterParentStakeholder;
-                }
-                masterParentStakeholder = null;
-                masterParentStakeholderKey = key;
-            }
-            RecordDatabase database = Database;
-            if (database != null)
-            {
-                masterParentStakeholder = ((DatabaseContext)database).ProjectStakeholders.FindById(key);
-                masterParentStakeholderKey = key;
-            }
-            return masterParentStakeholder;
-        }
-    }
 
-    public virtual StakeholderChildCollection ChildStakeholders
-    {
-        get
-        {
-            if (childStakeholders == null)
-            {
-                childStakeholders = CreateChildStakeholdersCollection();
-            }
-            return childStakeholders;
-        }
-    }
 
     protected virtual StakeholderChildCollection CreateChildStakeholdersCollection()
     {
         return new StakeholderChildCollection(this);
     }
 
-    [FormattedLinkView("Title")]
-    public virtual StakeholderExpansionCombo NameLevelExpansionCombo
-    {
-        get
-        {
-            return new StakeholderExpansionCombo(this);
-        }
-        set
-        {
-            if (value != null)
-            {
-                Title = value.Name;
-                IsExpanded = value.IsExpanded;
-                return;
-            }
-            Title = string.Empty;
-            IsExpanded = true;
-        }
-    }
 
     public override int RecordType
     {
@@ -492,28 +397,20 @@ public partial class Stakeholder : DataRecord
         }
     }
 
-    public virtual RecordDatabase Database
+    public virtual PlannerDatabase Database
     {
         get
         {
-            return (RecordDatabase)DatabaseBase;
+            return (PlannerDatabase)DatabaseBase;
         }
     }
 
-    public override TimeChart RecordPrioritizer
-    {
-        get
-        {
-            StakeholderPrioritizer prioritizer = new StakeholderPrioritizer();
-            return prioritizer;
-        }
-    }
 
     public override string RecordTypeDisplayName
     {
         get
         {
-            return StringLookup.Get("");
+            return StringDecoder.DecodeString("");
         }
     }
 
@@ -551,7 +448,7 @@ public partial class Stakeholder : DataRecord
     /// <summary>
     /// Ranks stakeholders that share a project and a parent stakeholder
     /// </summary>
-    protected class StakeholderPrioritizer : TimeChartArea
+    protected partial class StakeholderPrioritizer : TimeChartArea
     {
         public override bool AreRelated(RecordBase first, RecordBase second)
         {

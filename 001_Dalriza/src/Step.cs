@@ -3,13 +3,13 @@ using System.Data;
 using System.Collections;
 using Dalriza.Record;
 
-public partial class StepRecord : DataRecord
+public partial class StepRecord
 {
-    private static readonly string STEP_ID_COLUMN = StringLookup.Get("\t.?*\u0013>");
-    private static readonly string PARENT_STEP_ID_COLUMN = StringLookup.Get("\n;(?4.\t.?*\u0013>");
-    private static readonly string GOAL_ID_COLUMN = StringLookup.Get("\u001D5;6\u0013>");
-    private static readonly string IS_COMPLETED_COLUMN = StringLookup.Get("\u0013)\u001957*6?.?>");
-    private static readonly string DATABASE_PROPERTY_KEY = StringLookup.Get("\u001E;.;8;)?");
+    private static readonly string STEP_ID_COLUMN = StringDecoder.DecodeString("\t.?*\u0013>");
+    private static readonly string PARENT_STEP_ID_COLUMN = StringDecoder.DecodeString("\n;(?4.\t.?*\u0013>");
+    private static readonly string GOAL_ID_COLUMN = StringDecoder.DecodeString("\u001D5;6\u0013>");
+    private static readonly string IS_COMPLETED_COLUMN = StringDecoder.DecodeString("\u0013)\u001957*6?.?>");
+    private static readonly string DATABASE_PROPERTY_KEY = StringDecoder.DecodeString("\u001E;.;8;)?");
 
     private ProjectGoal cachedGoal;
     private object cachedGoalId;
@@ -22,7 +22,7 @@ public partial class StepRecord : DataRecord
     /// <summary>
     //  Creates a new database step which is related to a particular database
     /// </summary>
-    public StepRecord(DatabaseContext database)
+    public StepRecord(DataSetBase database)
     {
         cachedGoal = null;
         cachedParentStep = null;
@@ -48,7 +48,7 @@ public partial class StepRecord : DataRecord
         cachedParentStep = null;
         cachedProject = null;
 
-        RecordDatabase database = step.Database;
+        PlannerDatabase database = step.Database;
         if (database != null)
         {
             //Register ourselves with the model to cause the creation event to fire.
@@ -112,7 +112,7 @@ public partial class StepRecord : DataRecord
         return (copyOfMe);
     }
 
-    public override void PerformSearch(TableList searchInstance, System.Collections.ArrayList fieldsToSearch,
+    public override void PerformSearch(ISearchCriteria searchInstance, System.Collections.ArrayList fieldsToSearch,
         string recordDisplayName, string recordTypeDisplayName, string screentip, object navigationItem,
         object queryValueProvider, object valueProvider)
     {
@@ -148,12 +148,12 @@ public partial class StepRecord : DataRecord
     /// Returns the step with the given GUID that exists in any database that has been opened. If more than one such instance
     /// exists in the database, this call is undefined with regards to what is returned.
     /// </summary>
-    public static GoalStep FindStepById(DatabaseContext database, Guid id)
+    public static GoalStep FindStepById(DataSetBase database, Guid id)
     {
         return (database.RecordContainer.StepTable.GetNamedElement(id));
     }
 
-    public static ArrayList FindStepsByCriteria(DatabaseContext database, RecordSelectCriteria selectCriteria)
+    public static ArrayList FindStepsByCriteria(DataSetBase database, RecordSelectCriteria selectCriteria)
     {
         return (database.RecordContainer.StepTable.SelectBase(selectCriteria));
     }
@@ -203,14 +203,14 @@ public partial class StepRecord : DataRecord
 
     private void CopyChildRecordsInto(GoalStep copyOfThis, Hashtable allWorkingCopies)
     {
-        RecordDatabase database = this.Database;
+        PlannerDatabase database = this.Database;
 
         if (database != null)
         {
             //
             //  Child records for the 'Step' base record type.
             RecordSelectCriteria databaseStepSelectStatement = new RecordSelectCriteria(true);
-            databaseStepSelectStatement.AddGuidParamAs(PARENT_STEP_ID_COLUMN, RecordFilterOperator.Equal, this.RecordId);
+            databaseStepSelectStatement.AddFilter(PARENT_STEP_ID_COLUMN, RecordFilterOperator.Equal, this.RecordId);
 
             foreach (GoalStep origStep in database.RecordContainer.StepTable.SelectBase(databaseStepSelectStatement))
             {
@@ -229,14 +229,14 @@ public partial class StepRecord : DataRecord
         object navigationItem,
         object queryValueProvider)
     {
-        RecordDatabase database = this.Database;
+        PlannerDatabase database = this.Database;
 
         if (database != null)
         {
             if ((searchInstance.ContinueSearch) && (database.IsNotTopSearchableTable(database.RecordContainer.StepTable)))
             {
                 RecordSelectCriteria databaseStepSelectStatement = new RecordSelectCriteria(true);
-                databaseStepSelectStatement.AddGuidParamAs(PARENT_STEP_ID_COLUMN, RecordFilterOperator.Equal, this.RecordId);
+                databaseStepSelectStatement.AddFilter(PARENT_STEP_ID_COLUMN, RecordFilterOperator.Equal, this.RecordId);
                 database.RecordContainer.StepTable.Search(databaseStepSelectStatement, searchInstance, childRelationshipDescription, this, navigationItem, queryValueProvider);
             }
         }
@@ -286,7 +286,7 @@ public partial class StepRecord : DataRecord
         if (this.DatabaseTable != null)
         {
             RecordSelectCriteria findChildrenSelectCriteria = new RecordSelectCriteria(true);
-            findChildrenSelectCriteria.AddGuidParamAs(PARENT_STEP_ID_COLUMN, RecordFilterOperator.Equal, this.StepId);
+            findChildrenSelectCriteria.AddFilter(PARENT_STEP_ID_COLUMN, RecordFilterOperator.Equal, this.StepId);
 
             ArrayList childrenRecords = this.DatabaseTable.SelectBase(findChildrenSelectCriteria);
             return (childrenRecords);
@@ -303,7 +303,7 @@ public partial class StepRecord : DataRecord
 
         if (dataSet != null)
         {
-            RecordDatabase database = (RecordDatabase)dataSet.ExtendedProperties[DATABASE_PROPERTY_KEY];
+            PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[DATABASE_PROPERTY_KEY];
             if (database != null)
             {
                 this.SetDatabaseTable(database.RecordContainer.StepTable);
@@ -319,8 +319,8 @@ public partial class StepRecord : DataRecord
     protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
     {
         RecordSelectCriteria selectCriteria = new RecordSelectCriteria(true);
-        selectCriteria.AddGuidParamAs(GOAL_ID_COLUMN, RecordFilterOperator.Equal, this.GoalId);
-        selectCriteria.AddGuidParamAs(PARENT_STEP_ID_COLUMN, RecordFilterOperator.Equal, this.ParentStepId);
+        selectCriteria.AddFilter(GOAL_ID_COLUMN, RecordFilterOperator.Equal, this.GoalId);
+        selectCriteria.AddFilter(PARENT_STEP_ID_COLUMN, RecordFilterOperator.Equal, this.ParentStepId);
         return (selectCriteria);
     }
 
@@ -337,12 +337,12 @@ public partial class StepRecord : DataRecord
     protected virtual RecordSelectCriteria GetPrioritizationSelectCriteria(bool onlyIncludeUncompletedRecords)
     {
         RecordSelectCriteria selectCriteria = new RecordSelectCriteria(true);
-        selectCriteria.AddGuidParamAs(GOAL_ID_COLUMN, RecordFilterOperator.Equal, this.GoalId);
+        selectCriteria.AddFilter(GOAL_ID_COLUMN, RecordFilterOperator.Equal, this.GoalId);
         if (!onlyIncludeUncompletedRecords)
         {
-            selectCriteria.AddGuidParamAs(PARENT_STEP_ID_COLUMN, RecordFilterOperator.Equal, this.ParentStepId);
+            selectCriteria.AddFilter(PARENT_STEP_ID_COLUMN, RecordFilterOperator.Equal, this.ParentStepId);
         }
-        selectCriteria.AddBoolParamAs(IS_COMPLETED_COLUMN, RecordFilterOperator.Equal, false);
+        selectCriteria.AddFilter(IS_COMPLETED_COLUMN, RecordFilterOperator.Equal, false);
         return (selectCriteria);
 
     }
@@ -361,7 +361,7 @@ public partial class StepRecord : DataRecord
                 {
                     parent = ((RecordCollection2)this.Collection).GetParentRecord(this);
                 }
-                DatabaseContext database = this.Database;
+                DataSetBase database = this.Database;
                 if ((parent == null) && (database != null))
                 {
                     parent = database.RecordContainer.StepTable.GetNamedElement(this.ParentId);
@@ -405,7 +405,7 @@ public partial class StepRecord : DataRecord
                 this.cachedGoal = null;
                 this.cachedGoalId = goalId;
             }
-            RecordDatabase database = this.Database;
+            PlannerDatabase database = this.Database;
             if (database != null)
             {
                 this.cachedGoal = database.RecordContainer.GoalTable.GetNamedElement(goalId);
@@ -429,7 +429,7 @@ public partial class StepRecord : DataRecord
                 this.cachedParentStep = null;
                 this.cachedParentStepId = parentStepId;
             }
-            RecordDatabase database = this.Database;
+            PlannerDatabase database = this.Database;
             if (database != null)
             {
                 this.cachedParentStep = database.RecordContainer.StepTable.GetNamedElement(parentStepId);
@@ -453,7 +453,7 @@ public partial class StepRecord : DataRecord
                 this.cachedProject = null;
                 this.cachedProjectId = projectId;
             }
-            RecordDatabase database = this.Database;
+            PlannerDatabase database = this.Database;
             if (database != null)
             {
                 this.cachedProject = database.RecordContainer.ProjectTable.GetNamedElement(projectId);
@@ -484,7 +484,7 @@ public partial class StepRecord : DataRecord
 
     #region Record properties
 
-    [FormattedLinkView("Title")]
+    [PropertyMapping("Title")]
     public virtual StepNameExpansion NameLevelExpansionCombo
     {
         get
@@ -524,11 +524,11 @@ public partial class StepRecord : DataRecord
         }
     }
 
-    public virtual RecordDatabase Database
+    public virtual PlannerDatabase Database
     {
         get
         {
-            return ((RecordDatabase)this.DatabaseBase);
+            return ((PlannerDatabase)this.DatabaseBase);
         }
     }
 
@@ -545,7 +545,7 @@ public partial class StepRecord : DataRecord
     {
         get
         {
-            return (StringLookup.Get("\u001D5;6z\t.?*"));
+            return (StringDecoder.DecodeString("\u001D5;6z\t.?*"));
         }
     }
 
@@ -613,7 +613,7 @@ public partial class StepRecord : DataRecord
 
 public class GoalStep : StepRecord
 {
-    public GoalStep(RecordDatabase database)
+    public GoalStep(PlannerDatabase database)
         : base(database)
     {
         this.Initialize();
@@ -642,9 +642,9 @@ public class GoalStep : StepRecord
     }
 }
 
-public class StepList : RecordListBase
+public class StepList : RecordCollectionBase
 {
-    public StepList(RecordDatabase database, RecordSelectCriteria selectCriteria)
+    public StepList(PlannerDatabase database, RecordSelectCriteria selectCriteria)
         : base(database, selectCriteria)
     {
     }

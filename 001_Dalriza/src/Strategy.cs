@@ -7,7 +7,7 @@ using Dalriza.Record;
 /// <summary>
 /// A strategy of a project. Strategies form a tree of parent and child strategies.
 /// </summary>
-public partial class Strategy : DataRecord
+public partial class Strategy : RecordBase
 {
 
     #region Derived Class Update Method
@@ -20,10 +20,10 @@ public partial class Strategy : DataRecord
 		masterParentStrategy = null;
 
 		// Check to see if where getting a UUID
-		RecordDatabase database = obj.Database;
+		PlannerDatabase database = obj.Database;
 		if(database != null)
 		{
-			((DatabaseContext)database).Strategies.GenerateUUID(obj, this);
+			((DataSetBase)database).Strategies.GenerateUUID(obj, this);
 
 			// Force a UUID to be generated (if it has not already been done so)
 			if (!RecordBase.IsValidId(StrategyId)) 
@@ -34,7 +34,7 @@ public partial class Strategy : DataRecord
 		else
 		{
 			// Unexpected condition...
-			throw new ArgumentException (StringLookup.Get(""));
+			throw new ArgumentException (StringDecoder.DecodeString(""));
 		}
     }
 
@@ -43,7 +43,7 @@ public partial class Strategy : DataRecord
     /// <summary>
     /// This constructor sets defaults, for UUID fields, etc.
     /// </summary>
-    public Strategy(DatabaseContext database)
+    public Strategy(DataSetBase database)
     {
 		project = null;
 		masterParentStrategy = null;
@@ -121,7 +121,7 @@ public partial class Strategy : DataRecord
     /// <summary>
     /// Perform a search on this record (MUST implement for searching to work)
     /// </summary>
-    public override void PerformSearch(TableList state, ArrayList toSearch, string matchDescription,
+    public override void PerformSearch(ISearchCriteria state, ArrayList toSearch, string matchDescription,
 										string detailDescription, string valueType, 
 										object potentialParent, object actualParent, object matchedObject)
     {
@@ -171,19 +171,19 @@ public partial class Strategy : DataRecord
         }
     }
 
-    public static StrategyEntity FindStrategyById(DatabaseContext database, Guid id)
+    public static StrategyEntity FindStrategyById(DataSetBase database, Guid id)
     {
         return database.Strategies.FindById(id);
     }
 
-    public static ArrayList FindStrategiesByCriteria(DatabaseContext database, RecordSelectCriteria criteria)
+    public static ArrayList FindStrategiesByCriteria(DataSetBase database, RecordSelectCriteria criteria)
     {
         return database.Strategies.Select(criteria);
     }
 
     public static object ReadNullableStrategyColumn(DataRow row)
     {
-        object value = row[StringLookup.Get("\t.(;.?=#\u0013>")];
+        object value = row[StringDecoder.DecodeString("\t.(;.?=#\u0013>")];
         if (value is DBNull)
         {
             return null;
@@ -193,7 +193,7 @@ public partial class Strategy : DataRecord
 
     public static object ReadNullableStrategyColumnVersion(DataRow row, DataRowVersion version)
     {
-        object value = row[StringLookup.Get("\t.(;.?=#\u0013>"), version];
+        object value = row[StringDecoder.DecodeString("\t.(;.?=#\u0013>"), version];
         if (value is DBNull)
         {
             return null;
@@ -211,15 +211,15 @@ public partial class Strategy : DataRecord
     /// </summary>
     private void SyncStrategyRelationshipWithChildren(StrategyEntity copy, Hashtable refTable)
     {
-        RecordDatabase database = Database;
+        PlannerDatabase database = Database;
         if (database != null)
         {
             RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-            criteria.AddCriteria(StringLookup.Get("\n;(?4.\t.(;.?=#\u0013>"), RecordFilterOperator.Equal, RecordId);
+            criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\t.(;.?=#\u0013>"), RecordFilterOperator.Equal, RecordId);
             StrategyEntity childCopy;
-            foreach (StrategyEntity child in ((DatabaseContext)database).Strategies.Select(criteria))
+            foreach (StrategyEntity child in ((DataSetBase)database).Strategies.Select(criteria))
             {
-                childCopy = (StrategyEntity)CopyChildDeep(child, StringLookup.Get("\n;(?4.\t.(;.?=#\u0013>"), refTable);
+                childCopy = (StrategyEntity)CopyChildDeep(child, StringDecoder.DecodeString("\n;(?4.\t.(;.?=#\u0013>"), refTable);
                 if (childCopy != null)
                 {
                     childCopy.MasterParentStrategy = copy;
@@ -228,14 +228,14 @@ public partial class Strategy : DataRecord
         }
     }
 
-    protected override void DeepSearchHelper(TableList state, string valueType, object actualParent, object matchedObject)
+    protected override void DeepSearchHelper(ISearchCriteria state, string valueType, object actualParent, object matchedObject)
     {
-        RecordDatabase database = Database;
-        if (database != null && state.ContinueSearch && database.IsNotTopSearchableTable(((DatabaseContext)database).Strategies))
+        PlannerDatabase database = Database;
+        if (database != null && state.ContinueSearch && database.IsNotTopSearchableTable(((DataSetBase)database).Strategies))
         {
             RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-            criteria.AddCriteria(StringLookup.Get("\n;(?4.\t.(;.?=#\u0013>"), RecordFilterOperator.Equal, RecordId);
-            ((DatabaseContext)database).Strategies.Search(criteria, state, valueType, this, actualParent, matchedObject);
+            criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\t.(;.?=#\u0013>"), RecordFilterOperator.Equal, RecordId);
+            ((DataSetBase)database).Strategies.Search(criteria, state, valueType, this, actualParent, matchedObject);
         }
     }
 
@@ -280,7 +280,7 @@ public partial class Strategy : DataRecord
         if (this.DatabaseTable != null)
         {
             RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-            criteria.AddCriteria(StringLookup.Get("\n;(?4.\t.(;.?=#\u0013>"), RecordFilterOperator.Equal, StrategyId);
+            criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\t.(;.?=#\u0013>"), RecordFilterOperator.Equal, StrategyId);
             return this.DatabaseTable.SelectBase(criteria);
         }
         return base.GetChildRecords();
@@ -291,10 +291,10 @@ public partial class Strategy : DataRecord
         DataSet dataSet = DataSet;
         if (dataSet != null)
         {
-            RecordDatabase database = (RecordDatabase)dataSet.ExtendedProperties[StringLookup.Get("\u001E;.;8;)?")];
+            PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
             if (database != null)
             {
-                SetDatabaseTable(((DatabaseContext)database).Strategies);
+                SetDatabaseTable(((DataSetBase)database).Strategies);
             }
         }
     }
@@ -312,18 +312,18 @@ public partial class Strategy : DataRecord
     protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
     {
         RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-        criteria.AddCriteria(StringLookup.Get("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ProjectId);
-        criteria.AddCriteria(StringLookup.Get("\n;(?4.\t.(;.?=#\u0013>"), RecordFilterOperator.Equal, ParentStrategyId);
+        criteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ProjectId);
+        criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\t.(;.?=#\u0013>"), RecordFilterOperator.Equal, ParentStrategyId);
         return criteria;
     }
 
     protected virtual RecordSelectCriteria GetPrioritizationSelectCriteria(bool allParents)
     {
         RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-        criteria.AddCriteria(StringLookup.Get("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ProjectId);
+        criteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ProjectId);
         if (!allParents)
         {
-            criteria.AddCriteria(StringLookup.Get("\n;(?4.\t.(;.?=#\u0013>"), RecordFilterOperator.Equal, ParentStrategyId);
+            criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\t.(;.?=#\u0013>"), RecordFilterOperator.Equal, ParentStrategyId);
         }
         return criteria;
     }
@@ -339,7 +339,7 @@ public partial class Strategy : DataRecord
                 {
                     parent = ((RecordCollection2)Collection).GetParentRecord(this);
                 }
-                DatabaseContext database = (DatabaseContext)Database;
+                DataSetBase database = (DataSetBase)Database;
                 if (parent == null && database != null)
                 {
                     parent = database.Strategies.FindById(ParentId);
@@ -383,10 +383,10 @@ public partial class Strategy : DataRecord
                 project = null;
                 projectKey = key;
             }
-            RecordDatabase database = Database;
+            PlannerDatabase database = Database;
             if (database != null)
             {
-                project = ((DatabaseContext)database).Projects.FindById(key);
+                project = ((DataSetBase)database).Projects.FindById(key);
                 projectKey = key;
             }
             return project;
@@ -407,10 +407,10 @@ public partial class Strategy : DataRecord
                 masterParentStrategy = null;
                 masterParentStrategyKey = key;
             }
-            RecordDatabase database = Database;
+            PlannerDatabase database = Database;
             if (database != null)
             {
-                masterParentStrategy = ((DatabaseContext)database).Strategies.FindById(key);
+                masterParentStrategy = ((DataSetBase)database).Strategies.FindById(key);
                 masterParentStrategyKey = key;
             }
             return masterParentStrategy;
@@ -434,7 +434,7 @@ public partial class Strategy : DataRecord
         return new StrategyChildCollection(this);
     }
 
-    [FormattedLinkView("Title")]
+    [PropertyMapping("Title")]
     public virtual StrategyExpansionCombo NameLevelExpansionCombo
     {
         get
@@ -479,11 +479,11 @@ public partial class Strategy : DataRecord
         }
     }
 
-    public virtual RecordDatabase Database
+    public virtual PlannerDatabase Database
     {
         get
         {
-            return (RecordDatabase)DatabaseBase;
+            return (PlannerDatabase)DatabaseBase;
         }
     }
 
@@ -500,7 +500,7 @@ public partial class Strategy : DataRecord
     {
         get
         {
-            return StringLookup.Get("\n(50?9.z\t.(;.?=#");
+            return StringDecoder.DecodeString("\n(50?9.z\t.(;.?=#");
         }
     }
 
@@ -512,33 +512,11 @@ public partial class Strategy : DataRecord
         }
     }
 
-    /// <summary>
-    /// Holds the parent and project of a strategy so they can be restored later
-    /// </summary>
-    public partial class StrategyParentState : ParentStateBase
-    {
-        public StrategyParentState(object parentId, Strategy record) : base(parentId)
-        {
-            SaveState(record);
-        }
-
-        public virtual void SaveState(Strategy record)
-        {
-            SetParentId(record.ParentStrategyId);
-            savedProjectId = record.ProjectId;
-        }
-
-        public virtual void RestoreState(Strategy record)
-        {
-            record.ParentStrategyId = (Guid)GetParentId();
-            record.ProjectId = savedProjectId;
-        }
-    }
 
     /// <summary>
     /// Ranks strategies that share a project and a parent strategy
     /// </summary>
-    protected class StrategyPrioritizer : TimeChartArea
+    protected partial class StrategyPrioritizer : TimeChartArea
     {
         public override bool AreRelated(RecordBase first, RecordBase second)
         {

@@ -17,7 +17,7 @@ public class StrategyCollectionView : FileItemRecord {
         this.RemoveSelectCriteria(this.GetFieldReference(StrategyTable.ProjectIdField));
         if (ReferenceEquals(projectId, null) == false) {
             Dalriza.Record.RecordSelectCriteria select = new Dalriza.Record.RecordSelectCriteria(this.GetFieldReference(StrategyTable.ProjectIdField), true);
-            select.e(StringLookup.a("\n(50?9.\u0013>"), StringLookup.a("g"), projectId);
+            select.AddFilter(StringLookup.a("\n(50?9.\u0013>"), StringLookup.a("g"), projectId);
             this.AddSelectCriteria(select);
         }
         this.DefaultProjectId = projectId;
@@ -29,7 +29,7 @@ public class StrategyCollectionView : FileItemRecord {
         this.RemoveSelectCriteria(StringLookup.a("\u0005\u0005\u0017;).?(\u0005\n;(?4.\t.(;.?=#\u0013>"));
         if (ReferenceEquals(parentStrategyId, null) == false) {
             Dalriza.Record.RecordSelectCriteria select = new Dalriza.Record.RecordSelectCriteria(StringLookup.a("\u0005\u0005\u0017;).?(\u0005\n;(?4.\t.(;.?=#\u0013>"), true);
-            select.e(StringLookup.a("\n;(?4.\t.(;.?=#\u0013>"), StringLookup.a("g"), parentStrategyId);
+            select.AddFilter(StringLookup.a("\n;(?4.\t.(;.?=#\u0013>"), StringLookup.a("g"), parentStrategyId);
             this.AddSelectCriteria(select);
         }
         this.DefaultParentStrategyId = parentStrategyId;

@@ -117,7 +117,7 @@ public partial class SyncForm : System.Windows.Forms.Form
 
 	protected bool TryActivateMainWindow()
 	{
-		DialogResult result = SyncItemRecord.ShowMessage(this, TextFormatter.GetString(StringDecoder.DecodeString("\u001B\u0019\u0012\u001B9.3,?\t#49\n(5,3>?(\t.;(.\u000E?\"."), StringDecoder.DecodeString("")), TextFormatter.GetString(StringDecoder.DecodeString("\u001B\u0019\u0012\u001B9.3,?\t#49\n(5,3>?(\t.;(.\u0019;*.354"), StringDecoder.DecodeString("")), MessageBoxButtons.OKCancel);
+		DialogResult result = SyncItemRecord.ShowMessage(this, TextFormatter.Format(StringDecoder.DecodeString("\u001B\u0019\u0012\u001B9.3,?\t#49\n(5,3>?(\t.;(.\u000E?\"."), StringDecoder.DecodeString("")), TextFormatter.Format(StringDecoder.DecodeString("\u001B\u0019\u0012\u001B9.3,?\t#49\n(5,3>?(\t.;(.\u0019;*.354"), StringDecoder.DecodeString("")), MessageBoxButtons.OKCancel);
 
 		if (result == DialogResult.Cancel)
 		{

@@ -4,7 +4,7 @@ using System.Reflection;
 using Dalriza.Achieve.Sync;
 using Dalriza.Record;
 
-public class SyncItemRecord : RecordDetailsForm
+public class SyncItemRecord : RecordBase
 {
     #region Constant Values
     /// <summary>The Id value of this Record Type used for serialization and identification</summary>
@@ -105,7 +105,7 @@ public class SyncItemRecord : RecordDetailsForm
 
 	#region Field Properties
 	
-	[TimeChart("SyncItemType")]
+	[FieldMapping("SyncItemType")]
 	public virtual Dalriza.Achieve.Sync.SyncItemType SyncItemType
 	{
 		// A DBNull column reads as SyncItemType.None, so None cannot be told apart from an unset
@@ -130,7 +130,7 @@ public class SyncItemRecord : RecordDetailsForm
 	/// <summary>
 	/// Int view of SyncItemType; out-of-range ints are cast without checking and stored as given.
 	/// </summary>
-	[BusyAppointment("SyncItemType")]
+	[PropertyMapping("SyncItemType")]
 	public virtual int SyncItemTypeAsint
 	{
 		get{ return (int) this.SyncItemType; }
@@ -144,7 +144,7 @@ public class SyncItemRecord : RecordDetailsForm
 	/// Text view through ResourceAvailability; setting text parses it back into the enum, and the
 	/// column keeps the int.
 	/// </summary>
-	[TimeChart("SyncItemTypeText")]
+	[FieldMapping("SyncItemTypeText")]
 	[RecurringCalendarEvent("SyncItemTypeText")]
 	public virtual string SyncItemTypeText
 	{
@@ -152,8 +152,8 @@ public class SyncItemRecord : RecordDetailsForm
 		set{ this.SyncItemType = ParseSyncItemType( value ); }
 	}
 	
-	[BusyAppointment("InternalItemId")]
-	[TimeChart("InternalItemId")]
+	[PropertyMapping("InternalItemId")]
+	[FieldMapping("InternalItemId")]
 	public virtual Guid InternalItemId
 	{
 		get
@@ -178,8 +178,8 @@ public class SyncItemRecord : RecordDetailsForm
 	}
 	
 	
-	[TimeChart("InternalItemTableId")]
-	[BusyAppointment("InternalItemTableId")]
+	[FieldMapping("InternalItemTableId")]
+	[PropertyMapping("InternalItemTableId")]
 	public virtual Guid InternalItemTableId
 	{
 		get
@@ -206,8 +206,8 @@ public class SyncItemRecord : RecordDetailsForm
 	/// <summary>
     /// Identifies the Outlook global appointment id, or Exchange Web Services item id.
     /// </summary>
-	[TimeChart("ExternalItemId")]
-	[BusyAppointment("ExternalItemId")]
+	[FieldMapping("ExternalItemId")]
+	[PropertyMapping("ExternalItemId")]
 	public virtual string ExternalItemId
 	{
 		get
@@ -232,8 +232,8 @@ public class SyncItemRecord : RecordDetailsForm
 	/// <summary>
     /// Identifies where the External item is to be located if copied into Outlook.
     /// </summary>
-	[TimeChart("ExternalItemLocation")]
-	[BusyAppointment("ExternalItemLocation")]
+	[FieldMapping("ExternalItemLocation")]
+	[PropertyMapping("ExternalItemLocation")]
 	public virtual int ExternalItemLocation
 	{
 		// DBNull reads as 0, so 0 also stands for an unset location.
@@ -253,7 +253,7 @@ public class SyncItemRecord : RecordDetailsForm
 	}
 	
 	
-	[TimeChart("SyncDirection")]
+	[FieldMapping("SyncDirection")]
 	public virtual Dalriza.Achieve.Sync.SyncDirection SyncDirection
 	{
 		// A DBNull column reads as SyncDirection.None; the setter stores the int value of the
@@ -273,7 +273,7 @@ public class SyncItemRecord : RecordDetailsForm
 
 	}
 	
-	[BusyAppointment("SyncDirection")]
+	[PropertyMapping("SyncDirection")]
 	public virtual int SyncDirectionAsint
 	{
 		get{ return (int) this.SyncDirection; }
@@ -283,7 +283,7 @@ public class SyncItemRecord : RecordDetailsForm
 	public static string SyncDirectionToText( Dalriza.Achieve.Sync.SyncDirection value ) { return ResourceAvailability.a( (Enum) value ); }
 	public static Dalriza.Achieve.Sync.SyncDirection ParseSyncDirection( string value ) { return (Dalriza.Achieve.Sync.SyncDirection) ResourceAvailability.a( typeof( Dalriza.Achieve.Sync.SyncDirection ), value ); }
 	
-	[TimeChart("SyncDirectionText")]
+	[FieldMapping("SyncDirectionText")]
 	[RecurringCalendarEvent("SyncDirectionText")]
 	public virtual string SyncDirectionText
 	{
@@ -295,14 +295,14 @@ public class SyncItemRecord : RecordDetailsForm
 	/// Only reports whether column 7 is non-null; the date value itself is not exposed by this
 	/// record.
 	/// </summary>
-	[TimeChart("HasLastSyncDate")]
+	[FieldMapping("HasLastSyncDate")]
 	public virtual bool HasLastSyncDate
 	{
 		get{ return !( this[ 7 ] is System.DBNull ); }
 	}
 	
-	[TimeChart("ReadyForSyncCleanup")]
-	[BusyAppointment("ReadyForSyncCleanup")]
+	[FieldMapping("ReadyForSyncCleanup")]
+	[PropertyMapping("ReadyForSyncCleanup")]
 	public virtual bool ReadyForSyncCleanup
 	{
 		// DBNull reads as false, so an unset flag behaves like false.
@@ -324,7 +324,7 @@ public class SyncItemRecord : RecordDetailsForm
 	/// <summary>
 	/// Like HasLastSyncDate, this tests column 9 for null without exposing the stored date.
 	/// </summary>
-	[TimeChart("HasLastExternalItemModificationDate")]
+	[FieldMapping("HasLastExternalItemModificationDate")]
 	public virtual bool HasLastExternalItemModificationDate
 	{
 		get{ return !( this[ 9 ] is System.DBNull ); }
@@ -333,8 +333,8 @@ public class SyncItemRecord : RecordDetailsForm
 	/// <summary>
     /// .  Constraints: When true, the items referenced by this record will no longer be included in the synchronization process.
     /// </summary>
-	[TimeChart("SkipSynchronization")]
-	[BusyAppointment("SkipSynchronization")]
+	[FieldMapping("SkipSynchronization")]
+	[PropertyMapping("SkipSynchronization")]
 	public virtual bool SkipSynchronization
 	{
 		// DBNull reads as false, so records whose flag was never set stay in synchronization.

@@ -123,8 +123,8 @@ public partial class SyncProgressForm : Form, ISyncContinuation {
     protected void FinishSync() {
         if (m_checkCompletionReport.Checked)
             SyncItemRecord.ShowMessage(
-                TextFormatter.GetText(StringDecoder.DecodeString("\u001B\u0019\u0012\u0005\u0015/.6551\t#49\u001E3;65=\u001F4)/(?\u0015/.6551\u0008/4434="), string.Empty),
-                TextFormatter.GetText(StringDecoder.DecodeString("\u001B\u0019\u0012\u0005\u0015/.6551\t#49\u001E3;65=\u001F4)/(?\u0015/.6551\u0008/4434=\u000E3.6?"), string.Empty));
+                TextFormatter.Format(StringDecoder.DecodeString("\u001B\u0019\u0012\u0005\u0015/.6551\t#49\u001E3;65=\u001F4)/(?\u0015/.6551\u0008/4434="), string.Empty),
+                TextFormatter.Format(StringDecoder.DecodeString("\u001B\u0019\u0012\u0005\u0015/.6551\t#49\u001E3;65=\u001F4)/(?\u0015/.6551\u0008/4434=\u000E3.6?"), string.Empty));
         if (!PerformSync()) {
             textBoxStatus.Text = StringDecoder.DecodeString("\t#49z\u001B85(.?>ttt");
         }
@@ -139,7 +139,7 @@ public partial class SyncProgressForm : Form, ISyncContinuation {
         Application.DoEvents();
     }
     protected bool ExamineFolders() {
-        SetStatus(TextFormatter.GetText(StringDecoder.DecodeString("\u001B\u0019\u0012\u0005\u0015/.6551\t#49\u0005\t.;./)\u001F\";734?\u001C56>?()"), string.Empty));
+        SetStatus(TextFormatter.Format(StringDecoder.DecodeString("\u001B\u0019\u0012\u0005\u0015/.6551\t#49\u0005\t.;./)\u001F\";734?\u001C56>?()"), string.Empty));
 
         m_syncState = OutlookSyncState.ExamineFolders;
         m_preferences.GetImportEmail();
@@ -178,7 +178,7 @@ public partial class SyncProgressForm : Form, ISyncContinuation {
     protected bool SyncAppointments(
         ref bool bInSugarDeleteAppointment
         ) {
-        SetStatus(TextFormatter.GetText(StringDecoder.DecodeString("\u001B\u0019\u0012\u0005\u0015/.6551\t#49\u0005\t.;./)\t#49\u001B**534.7?4.)"), string.Empty));
+        SetStatus(TextFormatter.Format(StringDecoder.DecodeString("\u001B\u0019\u0012\u0005\u0015/.6551\t#49\u0005\t.;./)\t#49\u001B**534.7?4.)"), string.Empty));
         m_syncState = OutlookSyncState.SyncAppointments;
 
         m_sugar.PrepareForAppointments(m_preferences);
@@ -243,7 +243,7 @@ public partial class SyncProgressForm : Form, ISyncContinuation {
     protected bool SyncTasks(
         ref bool bInSugarDeleteAppointment
         ) {
-        SetStatus(TextFormatter.GetText(StringDecoder.DecodeString("\u001B\u0019\u0012\u0005\u0015/.6551\t#49\u0005\t.;./)\t#49\u000E;)1)"), StringDecoder.DecodeString("\t.?*zizwz\t#4934=z.;)1)")));
+        SetStatus(TextFormatter.Format(StringDecoder.DecodeString("\u001B\u0019\u0012\u0005\u0015/.6551\t#49\u0005\t.;./)\t#49\u000E;)1)"), StringDecoder.DecodeString("\t.?*zizwz\t#4934=z.;)1)")));
 
         m_syncState = OutlookSyncState.SyncTasks;
         m_sugar.PrepareForTasks();
@@ -269,7 +269,7 @@ public partial class SyncProgressForm : Form, ISyncContinuation {
     protected bool SyncContacts(
         ref bool bInSugarDeleteAppointment
         ) {
-        SetStatus(TextFormatter.GetText(StringDecoder.DecodeString("\u001B\u0019\u0012\u0005\u0015/.6551\t#49\u0005\t.;./)\t#49\u001954.;9.)"), string.Empty));
+        SetStatus(TextFormatter.Format(StringDecoder.DecodeString("\u001B\u0019\u0012\u0005\u0015/.6551\t#49\u0005\t.;./)\t#49\u001954.;9.)"), string.Empty));
         m_syncState = OutlookSyncState.SyncContacts;
 
         m_sugar.PrepareForSyncOfContacts();

@@ -1,6 +1,6 @@
 using Dalriza.Record;
 
-public class TableList : TableListBase
+public class TableList : RecordCollectionBase
 {
     public TableList( RecordDatabase database, RecordSelectCriteria where )
         : base( database, where )

@@ -273,18 +273,18 @@ public partial class TaskChooserEntry : RecordEditForm, System.IComparable, Time
     {
         get { return false; }
     }
-    [RecordDetailForm2("ProjectName")]
+    [RecurringCalendarEvent("ProjectName")]
     public virtual string ProjectName
     {
         get { return TextFormatter.Format(StringDecoder.DecodeString(""), StringDecoder.DecodeString("")); }
     }
-    [RecordDetailForm2("EntryScore")]
+    [RecurringCalendarEvent("EntryScore")]
     public virtual double EntryScore
     {
         get { return this.mEntryScore; }
         set { this.mEntryScore = value; }
     }
-    [RecordDetailForm2("DeadlineStatus")]
+    [RecurringCalendarEvent("DeadlineStatus")]
     public virtual string DeadlineStatus
     {
         get
@@ -328,7 +328,7 @@ public partial class TaskChooserEntry : RecordEditForm, System.IComparable, Time
         get { return this.mPriorityMultiplier; }
         set { this.mPriorityMultiplier = value; }
     }
-    [RecordDetailForm2("LowestAncestorPriority")]
+    [RecurringCalendarEvent("LowestAncestorPriority")]
     public virtual string LowestAncestorPriority
     {
         get { return RecordEditForm.FormatPriority(this.mLowestAncestorPriority); }
@@ -338,13 +338,13 @@ public partial class TaskChooserEntry : RecordEditForm, System.IComparable, Time
         get { return string.Empty; }
         set { }
     }
-    [RecordDetailForm2("AbbreviatedState")]
+    [RecurringCalendarEvent("AbbreviatedState")]
     public virtual AbbreviatedStateEnum AbbreviatedState
     {
         get { return AbbreviatedStateEnum.NotStarted; }
         set { }
     }
-    [RecordDetailForm2("Name")]
+    [RecurringCalendarEvent("Name")]
     public virtual TaskChooserEntry.NameLevelExpansion NameLevelExpansionCombo
     {
         get { return new TaskChooserEntry.NameLevelExpansion(this); }
@@ -364,19 +364,19 @@ public partial class TaskChooserEntry : RecordEditForm, System.IComparable, Time
     {
         get { return 100000; }
     }
-    [RecordDetailForm2("PriorityText")]
+    [RecurringCalendarEvent("PriorityText")]
     public virtual string PriorityText
     {
         get { return string.Empty; }
         set { }
     }
-    [RecordDetailForm2("TCPriorityText")]
+    [RecurringCalendarEvent("TCPriorityText")]
     public virtual string TCPriorityText
     {
         get { return string.Empty; }
         set { }
     }
-    [RecordDetailForm2("Focus")]
+    [RecurringCalendarEvent("Focus")]
     public virtual bool Focus
     {
         get { return false; }
@@ -390,19 +390,19 @@ public partial class TaskChooserEntry : RecordEditForm, System.IComparable, Time
     {
         set { }
     }
-    [RecordDetailForm2("EffortLeftText")]
+    [RecurringCalendarEvent("EffortLeftText")]
     public virtual string EffortLeftText
     {
         get { return string.Empty; }
         set { }
     }
-    [RecordDetailForm2("Deadline")]
+    [RecurringCalendarEvent("Deadline")]
     public virtual System.DateTime Deadline
     {
         get { return System.DateTime.MinValue; }
         set { }
     }
-    [RecordDetailForm2("ScheduleStatusText")]
+    [RecurringCalendarEvent("ScheduleStatusText")]
     public virtual string ScheduleStatusText
     {
         get { return string.Empty; }
@@ -412,7 +412,7 @@ public partial class TaskChooserEntry : RecordEditForm, System.IComparable, Time
         get { return GetExpansionState(); }
         set { SetExpansionState(value); }
     }
-    public override RecordEditForm ParentRecord
+    public override RecordBase ParentRecord
     {
         get
         {
@@ -432,7 +432,7 @@ public partial class TaskChooserEntry : RecordEditForm, System.IComparable, Time
     {
         get { return TaskChooserResultAreaCategoryFilter.AllResultAreas; }
     }
-    [RecordDetailForm2("ScoreText")]
+    [RecurringCalendarEvent("ScoreText")]
     public virtual string ScoreText
     {
         get
@@ -452,30 +452,30 @@ public partial class TaskChooserEntry : RecordEditForm, System.IComparable, Time
     {
         get { return Name; }
     }
-    [RecordDetailForm2("Keywords")]
+    [RecurringCalendarEvent("Keywords")]
     public virtual string Keywords
     {
         get { return string.Empty; }
         set { }
     }
-    [RecordDetailForm2("TargetStartDate")]
+    [RecurringCalendarEvent("TargetStartDate")]
     public virtual System.DateTime TargetStartDate
     {
         get { return System.DateTime.MinValue; }
         set { }
     }
-    [RecordDetailForm2("DeferredDate")]
+    [RecurringCalendarEvent("DeferredDate")]
     public virtual System.DateTime DeferredDate
     {
         get { return System.DateTime.MinValue; }
         set { }
     }
-    [RecordDetailForm2("TargetEndDate")]
+    [RecurringCalendarEvent("TargetEndDate")]
     public virtual System.DateTime TargetEndDate
     {
         set { }
     }
-    [RecordDetailForm2("FullProjectName")]
+    [RecurringCalendarEvent("FullProjectName")]
     public virtual string FullProjectName
     {
         get { return TextFormatter.Format(StringDecoder.DecodeString(""), StringDecoder.DecodeString("")); }
@@ -484,7 +484,7 @@ public partial class TaskChooserEntry : RecordEditForm, System.IComparable, Time
     {
         get { return TextFormatter.Format(StringDecoder.DecodeString(""), StringDecoder.DecodeString("")); }
     }
-    [RecordDetailForm2("AssigneeText")]
+    [RecurringCalendarEvent("AssigneeText")]
     public virtual string AssigneeText
     {
         get { return string.Empty; }

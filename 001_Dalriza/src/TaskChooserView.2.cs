@@ -306,7 +306,7 @@ public partial class TaskChooserView : RecordViewBase
     {
         if (this.jbp != null)
         {
-            this.jbj.Text = TextFormatter.a(StringLookup.a("\u000E;)1\u0019255)?(\u001C36.?(\u00195/4."), StringLookup.a(""), new object[] { this.jbp.a(), this.jbp.b() });
+            this.jbj.Text = TextFormatter.Format(StringLookup.a("\u000E;)1\u0019255)?(\u001C36.?(\u00195/4."), StringLookup.a(""), new object[] { this.jbp.a(), this.jbp.b() });
         }
     }
 

@@ -114,10 +114,10 @@ public partial class TaskChooserView : ChildView {
        }
        else
        {
-         Task2 task = ugridrow.EntryRecord as Task2;
+         TaskRecord task = ugridrow.EntryRecord as TaskRecord;
          if (!Object.ReferenceEquals(task, null) && appdata.GetRow().Cells.Exists(StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")) && AllowColorInRowCellAppearance)
          {
-           appdata.GetRow().Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = Task2.GetEntryPhasedForeColor(task.EntryPhase, GetApp());
+           appdata.GetRow().Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = TaskRecord.GetEntryPhasedForeColor(task.EntryPhase, GetApp());
          }
        }
      }
@@ -181,7 +181,7 @@ public partial class TaskChooserView : ChildView {
                   }
                }
             } else {
-               Task2 task = tgridrow.EntryRecord as Task2;
+               TaskRecord task = tgridrow.EntryRecord as TaskRecord;
                if (!Object.ReferenceEquals(task, null)) {
                   MainForm2 main = GetParentView() as MainForm2;
                   if (!Object.ReferenceEquals(main, null)) {
@@ -205,7 +205,7 @@ public partial class TaskChooserView : ChildView {
    {
      if (TCEview is Project3)
        return new RecordDetailForm4(GetApp(), entryRecord, enableLiveSubflows);
-     else if (TCEview is Task2)
+     else if (TCEview is TaskRecord)
        return new RecordDetailForm3(GetApp(), entryRecord, enableLiveSubflows);
      else
        return null;
@@ -267,7 +267,7 @@ public partial class TaskChooserView : ChildView {
       GetApp().GetCueThemeHelper().ApplyHintTextBoxThemes(mCueHolderPanel);
    }
 
-   [ContactDetailPage(4375L)]
+   [CommandId(4375L)]
    protected void UpdateTaskCommandState(ActivityGridPage command) {
       if(command.GetTool() != null && !command.IsHandled()) {
          command.SetHandled(true);
@@ -280,8 +280,8 @@ public partial class TaskChooserView : ChildView {
       }
    }
 
-   [ContactDetailPage(4295047317L)]
-   [ContactDetailPage(4295047305L)]
+   [CommandId(4295047317L)]
+   [CommandId(4295047305L)]
    protected void DisableCommand(ActivityGridPage command) {
       if(command.GetTool() != null && !command.IsHandled()) {
          command.SetHandled(true);
@@ -289,7 +289,7 @@ public partial class TaskChooserView : ChildView {
       }
    }
 
-   [ContactDetailPage(4004L)]
+   [CommandId(4004L)]
    protected void UpdateSelectedRowCommand(ActivityGridPage command) {
       if(command.GetTool() != null && !command.IsHandled()) {
          command.SetHandled(true);
@@ -297,7 +297,7 @@ public partial class TaskChooserView : ChildView {
       }
    }
 
-   [ContactDetailPage(4008L)]
+   [CommandId(4008L)]
    protected void UpdateGridCommand(ActivityGridPage command) {
       if(command.GetTool() != null && !command.IsHandled()) {
          command.SetHandled(true);
@@ -305,7 +305,7 @@ public partial class TaskChooserView : ChildView {
       }
    }
 
-   [ContactDetailPage(4377L)]
+   [CommandId(4377L)]
    protected void UpdateGridCommandAlt(ActivityGridPage command) {
       if(command.GetTool() != null && !command.IsHandled()) {
          command.SetHandled(true);
@@ -313,7 +313,7 @@ public partial class TaskChooserView : ChildView {
       }
    }
 
-   [ContactDetailPage(4082L)]
+   [CommandId(4082L)]
    protected void UpdateHasRelatedCommand(ActivityGridPage command) {
       if(command.GetTool() != null && !command.IsHandled()) {
          command.SetHandled(true);
@@ -339,10 +339,10 @@ public partial class TaskChooserView : ChildView {
       grid.AddCellImage(Project3.goalIconId, main.GetGridCellImage(Dalriza.Achieve.MainForm.GridCellNotificationImages.Goal));
       grid.AddCellImage(Project3.dreamIconId, main.GetGridCellImage(Dalriza.Achieve.MainForm.GridCellNotificationImages.Dream));
       grid.AddCellImage(Project3.deferredIconId, main.GetGridCellImage(Dalriza.Achieve.MainForm.GridCellNotificationImages.Email));
-      grid.AddCellImage(Task2.attachmentIconId, main.GetGridCellImage(Dalriza.Achieve.MainForm.GridCellNotificationImages.Attachment));
-      grid.AddCellImage(Task2.recurrenceIconId, main.GetGridCellImage(Dalriza.Achieve.MainForm.GridCellNotificationImages.Recurrence));
-      grid.AddCellImage(Task2.notesIconId, main.GetGridCellImage(Dalriza.Achieve.MainForm.GridCellNotificationImages.Notes));
-      grid.AddCellImage(Task2.emailIconId, main.GetGridCellImage(Dalriza.Achieve.MainForm.GridCellNotificationImages.Email));
+      grid.AddCellImage(TaskRecord.attachmentIconId, main.GetGridCellImage(Dalriza.Achieve.MainForm.GridCellNotificationImages.Attachment));
+      grid.AddCellImage(TaskRecord.recurrenceIconId, main.GetGridCellImage(Dalriza.Achieve.MainForm.GridCellNotificationImages.Recurrence));
+      grid.AddCellImage(TaskRecord.notesIconId, main.GetGridCellImage(Dalriza.Achieve.MainForm.GridCellNotificationImages.Notes));
+      grid.AddCellImage(TaskRecord.emailIconId, main.GetGridCellImage(Dalriza.Achieve.MainForm.GridCellNotificationImages.Email));
    }
 
    protected override bool ProcessDialogChar(char charCode) {

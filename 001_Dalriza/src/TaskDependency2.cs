@@ -134,7 +134,7 @@ public class TaskDependency2 : TaskDependency
         if (lagText != null && lagText.Length > 0)
         {
             TimeDurationUnits lagUnits;
-            DurationValue lag = DurationValue.Parse(lagValueText, out lagUnits, true, true);
+            Duration lag = Duration.Parse(lagValueText, out lagUnits, true, true);
             if (lagText.StartsWith(StringLookup.GetString("w")))
                 lag.SetUnitTotal(-lag.UnitTotal);
 
@@ -143,7 +143,7 @@ public class TaskDependency2 : TaskDependency
         }
         else
         {
-            info.Lag = DurationValue.Zero;
+            info.Lag = Duration.Zero;
             info.LagUnits = TimeDurationUnits.Minutes;
         }
 
@@ -191,7 +191,7 @@ public class TaskDependency2 : TaskDependency
         set
         {
             TimeDurationUnits units;
-            this.Lag = DurationValue.Parse(value, out units, true, true);
+            this.Lag = Duration.Parse(value, out units, true, true);
             this.LagUnits = units;
         }
     }

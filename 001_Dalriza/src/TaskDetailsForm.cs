@@ -35,7 +35,7 @@ public partial class TaskDetailsForm : RecordDetailForm3.RecordDetailFormPanel {
 	protected override void LoadData(bool fLoadData) {
 		base.LoadData(fLoadData);
 
-		Task2 t = this.GetRecord();
+		TaskRecord t = this.GetRecord();
 		t.PerformConsistencyCheck();
 
 		this.ctlActualStart.SetDate(t.ActualStartDate, t.HasActualStartDate);

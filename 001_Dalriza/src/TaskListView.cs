@@ -469,7 +469,7 @@ public partial class TaskListView : ChildView
 
 	#region Menu
 
-	[ContactDetailPage(1031L)]
+	[CommandId(1031L)]
 	protected void UpdateSelectionCommand(ActivityGridPage command)
 	{
 		if (command.GetTool() != null && !command.IsHandled())
@@ -479,7 +479,7 @@ public partial class TaskListView : ChildView
 		}
 	}
 
-	[ContactDetailPage(1032L)]
+	[CommandId(1032L)]
 	protected void UpdateZoomOutCommand(ActivityGridPage command)
 	{
 		if (command.GetTool() != null && !command.IsHandled())
@@ -489,7 +489,7 @@ public partial class TaskListView : ChildView
 		}
 	}
 
-	[ContactDetailPage(1033L)]
+	[CommandId(1033L)]
 	protected void UpdateZoomInCommand(ActivityGridPage command)
 	{
 		if (command.GetTool() != null && !command.IsHandled())
@@ -499,7 +499,7 @@ public partial class TaskListView : ChildView
 		}
 	}
 
-	[ContactDetailPage(4525L)]
+	[CommandId(4525L)]
 	protected void UpdateCopyCommand(ActivityGridPage command)
 	{
 		if (command.GetTool() != null && !command.IsHandled())
@@ -509,7 +509,7 @@ public partial class TaskListView : ChildView
 		}
 	}
 
-	[ContactDetailPage(4528L)]
+	[CommandId(4528L)]
 	protected void UpdateConvertToTaskCommand(ActivityGridPage command)
 	{
 		if (command.GetTool() != null && !command.IsHandled())
@@ -520,7 +520,7 @@ public partial class TaskListView : ChildView
 		}
 	}
 
-	[ContactDetailPage(4527L)]
+	[CommandId(4527L)]
 	protected void UpdateConvertToProjectCommand(ActivityGridPage command)
 	{
 		if (command.GetTool() != null && !command.IsHandled())
@@ -531,7 +531,7 @@ public partial class TaskListView : ChildView
 		}
 	}
 
-	[ContactDetailPage(4532L)]
+	[CommandId(4532L)]
 	protected void UpdateConvertToGoalCommand(ActivityGridPage command)
 	{
 		if (command.GetTool() != null && !command.IsHandled())
@@ -542,7 +542,7 @@ public partial class TaskListView : ChildView
 		}
 	}
 
-	[ContactDetailPage(4531L)]
+	[CommandId(4531L)]
 	protected void UpdateRecordExpensesCommand(ActivityGridPage command)
 	{
 		if (command.GetTool() != null && !command.IsHandled())
@@ -553,7 +553,7 @@ public partial class TaskListView : ChildView
 		}
 	}
 
-	[ContactDetailPage(4530L)]
+	[CommandId(4530L)]
 	protected void UpdateMoveCommand(ActivityGridPage command)
 	{
 		if (command.GetTool() != null && !command.IsHandled())
@@ -563,7 +563,7 @@ public partial class TaskListView : ChildView
 		}
 	}
 
-	[ContactDetailPage(4529L)]
+	[CommandId(4529L)]
 	protected void UpdateAssignCommand(ActivityGridPage command)
 	{
 		if (command.GetTool() != null && !command.IsHandled())
@@ -582,7 +582,7 @@ public partial class TaskListView : ChildView
 		}
 	}
 
-	[ContactDetailPage(4533L)]
+	[CommandId(4533L)]
 	protected void UpdateIndentCommand(ActivityGridPage command)
 	{
 		if (command.GetTool() != null && !command.IsHandled())
@@ -592,7 +592,7 @@ public partial class TaskListView : ChildView
 		}
 	}
 
-	[ContactDetailPage(4526L)]
+	[CommandId(4526L)]
 	protected void UpdateOutdentCommand(ActivityGridPage command)
 	{
 		if (command.GetTool() != null && !command.IsHandled())
@@ -602,7 +602,7 @@ public partial class TaskListView : ChildView
 		}
 	}
 
-	[ContactDetailPage(4004L)]
+	[CommandId(4004L)]
 	protected void UpdateScheduleBlockCommand(ActivityGridPage command)
 	{
 		if (command.GetTool() != null && !command.IsHandled())
@@ -613,7 +613,7 @@ public partial class TaskListView : ChildView
 		}
 	}
 
-	[ContactDetailPage(4002L)]
+	[CommandId(4002L)]
 	protected void UpdateRecurrenceCommand(ActivityGridPage command)
 	{
 		if (command.GetTool() != null && !command.IsHandled())
@@ -624,7 +624,7 @@ public partial class TaskListView : ChildView
 		}
 	}
 
-	[ContactDetailPage(4003L)]
+	[CommandId(4003L)]
 	protected void UpdateRecurringCommand(ActivityGridPage command)
 	{
 		if (command.GetTool() != null && !command.IsHandled())
@@ -635,7 +635,7 @@ public partial class TaskListView : ChildView
 		}
 	}
 
-	[ContactDetailPage(1035L)]
+	[CommandId(1035L)]
 	protected void UpdateGroupByCommand(ActivityGridPage command)
 	{
 		if (command.GetTool() != null && !command.IsHandled())
@@ -646,7 +646,7 @@ public partial class TaskListView : ChildView
 		}
 	}
 
-	[ContactDetailPage(4008L)]
+	[CommandId(4008L)]
 	protected void UpdateDeleteCommand(ActivityGridPage command)
 	{
 		if (command.GetTool() != null && !command.IsHandled())
@@ -656,7 +656,7 @@ public partial class TaskListView : ChildView
 		}
 	}
 
-	[ContactDetailPage(4541L)]
+	[CommandId(4541L)]
 	protected void UpdatePasteCommand(ActivityGridPage command)
 	{
 		if (command.GetTool() != null && !command.IsHandled())

@@ -397,7 +397,7 @@ public class TaskOutlineRecord : InformationRecord, IKeywordsEditor {
 	}
 
 	protected override bool CheckPerformPromotionForDrop(RecordEditForm parent, RecordEditForm item, bool promote) {
-		DialogResult dr = SyncItemRecord.Show(TextFormatter.Localize(StringDecoder.DecodeString("\u000E;)1\n(5\"#\u0005\n(575.?"), "You are about to suspend the association between this task and its Result Area."), TextFormatter.Localize(StringDecoder.DecodeString("\u000E;)1\n(5\"#\u0005\n(575.?\u000E3.6?"), "You are about to suspend the association between this task and its Result Area. Is that okay?"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+		DialogResult dr = SyncItemRecord.Show(TextFormatter.Format(StringDecoder.DecodeString("\u000E;)1\n(5\"#\u0005\n(575.?"), "You are about to suspend the association between this task and its Result Area."), TextFormatter.Format(StringDecoder.DecodeString("\u000E;)1\n(5\"#\u0005\n(575.?\u000E3.6?"), "You are about to suspend the association between this task and its Result Area. Is that okay?"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
    
 		return (dr == DialogResult.Yes);	
 	}
@@ -619,7 +619,7 @@ public class TaskOutlineRecord : InformationRecord, IKeywordsEditor {
     }
 
 	public override string ZoomRootTitle {
-		get {return TextFormatter.Localize(StringDecoder.DecodeString("\u000E;)1\n(5\"#\u0005\0557\u000855.\u000E3.6?"), "{0}'s Tasks", new object[] { GetTask().Name });}
+		get {return TextFormatter.Format(StringDecoder.DecodeString("\u000E;)1\n(5\"#\u0005\0557\u000855.\u000E3.6?"), "{0}'s Tasks", new object[] { GetTask().Name });}
 	}
 
 	public override string Title {

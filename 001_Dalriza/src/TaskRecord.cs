@@ -9,7 +9,7 @@ using System.ComponentModel;
 /// The Record class for PTA_TASK.  Each record within a PTA_TASK DataSet is an
 /// instance of this class.
 /// </summary>
-public partial class TaskRecord : RecordDetailsForm 
+public partial class TaskRecord : RecordBase 
 {
 		/// <summary>
 		/// Saves the state of the relationship between the current
@@ -59,7 +59,7 @@ public partial class TaskRecord : RecordDetailsForm
 /// record to be found</param>
 /// <returns>A PTA_TASK record, or null if there is no matching
 /// record within the given database managed table</returns>
-public static TaskRecord2 GetTaskById(DatabaseContext recordDatabase, Guid primaryKeyValue) {
+public static TaskRecord GetTaskById(DataSetBase recordDatabase, Guid primaryKeyValue) {
 	return recordDatabase.a().a().a((object)primaryKeyValue);
 }
 
@@ -73,7 +73,7 @@ public static TaskRecord2 GetTaskById(DatabaseContext recordDatabase, Guid prima
 /// records to be found</param>
 /// <returns>An array of one or more PTA_TASK records
 /// objects that match the given select criteria</returns>
-public static TaskRecord2[] GetTasksByCriteria(DatabaseContext recordDatabase, RecordSelectCriteria recordSelectCriteria) {
+public static TaskRecord[] GetTasksByCriteria(DataSetBase recordDatabase, RecordSelectCriteria recordSelectCriteria) {
 	return recordDatabase.a().a().a(recordSelectCriteria);
 }
 #endregion
@@ -83,16 +83,16 @@ public static TaskRecord2[] GetTasksByCriteria(DatabaseContext recordDatabase, R
 /// See <see cref="Dalriza.Record.Record.GetProperty"/>.
 /// </summary>
 public override System.Reflection.PropertyInfo GetProperty(string propertyName) {
-	AchieveDatabase theRecordset = Database;
-	return ((DatabaseContext)theRecordset).a().a().a(propertyName);
+	PlannerDatabase theRecordset = Database;
+	return ((DataSetBase)theRecordset).a().a().a(propertyName);
 }
 
 /// <summary>
 /// See <see cref="Dalriza.Record.Record.GetProperties"/>.
 /// </summary>
 public override System.Reflection.PropertyInfo[] GetProperties(params string[] excludePropertyNames) {
-	AchieveDatabase theRecordset = Database;
-	return ((DatabaseContext)theRecordset).a().a().a(excludePropertyNames);
+	PlannerDatabase theRecordset = Database;
+	return ((DataSetBase)theRecordset).a().a().a(excludePropertyNames);
 }
 #endregion
 #endregion
@@ -110,7 +110,7 @@ public override System.Reflection.PropertyInfo[] GetProperties(params string[] e
 /// <returns>The value of the field, or <c>null</c> if the field
 /// contains <c>System.DBNull.Value</c></returns>
 public static object GetValueOrNull(DataRow dataSourceRow) {
-	object result = dataSourceRow[StringLookup.a("\u000E;)1\u0013>")];
+	object result = dataSourceRow[StringDecoder.DecodeString("\u000E;)1\u0013>")];
 	if (result is DBNull) {
 		return null;
 	}
@@ -129,7 +129,7 @@ public static object GetValueOrNull(DataRow dataSourceRow) {
 /// <returns>The value of the field, or <c>null</c> if the field
 /// contains <c>System.DBNull.Value</c></returns>
 public static object GetVersionedValueOrNull(DataRow dataSourceRow, DataRowVersion versionqualifier) {
-	object result = dataSourceRow[StringLookup.a("\u000E;)1\u0013>"), versionqualifier];
+	object result = dataSourceRow[StringDecoder.DecodeString("\u000E;)1\u0013>"), versionqualifier];
 	if (result is DBNull) {
 		return null;
 	}
@@ -139,46 +139,9 @@ public static object GetVersionedValueOrNull(DataRow dataSourceRow, DataRowVersi
 
 
 #region << Flexible Expansion Methods>>
-/// <summary>
-/// Sets the Expanded field for this record.
-/// </summary>
-/// <param name="expanded">
-/// If set to <c>true</c> then the record is expanded, otherwise collapsed
-/// </param>
-public override void SetExpansionState(bool expanded) {
-	Expanded = expanded;
-}
 
-/// <summary>
-/// Returns the expanded field for this record.
-/// </summary>
-/// <returns>
-/// <c>True</c> if the record is expanded, otherwise <c>false</c>
-/// </returns>
-public override bool GetExpansionState() {
-	return Expanded;
-}
 
-/// <summary>
-/// Returns the priority of this record, used to prioritize sibling records.
-/// </summary>
-/// <returns>
-/// The value of the <see cref="Priority"/> property.
-/// </returns>
-public override int GetPriority() {
-	return Priority;
-}
 
-/// <summary>
-/// Returns the status of the record as a boolean. Used to identify completed
-/// records.
-/// </summary>
-/// <returns>
-/// <c>True</c> if the record is completed, otherwise <c>false</c>
-/// </returns>
-public override bool GetPriorityCompleted() {
-	return IsCompleted;
-}
 #endregion
 
 
@@ -192,10 +155,10 @@ protected override void InitializeDatabaseTable()
 	System.Data.DataSet dataSet = DataSet;
 	if (dataSet != null)
 	{
-		AchieveDatabase Database = (AchieveDatabase)dataSet.ExtendedProperties[StringLookup.a("\u001E;.;8;)?")];
+		PlannerDatabase Database = (PlannerDatabase)dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 		if (Database != null)
 		{
-			SetDatabaseTable(((DatabaseContext)Database).a().a());
+			SetDatabaseTable(((DataSetBase)Database).a().a());
 		}
 	}
 }
@@ -210,8 +173,8 @@ protected override void InitializeDatabaseTable()
 protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
 {
 	RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-	criteria.e(StringLookup.a("\n(50?9.\u0013>"), StringLookup.a("g"), ProjectId);
-	criteria.e(StringLookup.a("\n;(?4.\u000E;)1\u0013>"), StringLookup.a("g"), ParentTaskId);
+	criteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), StringDecoder.DecodeString("g"), ProjectId);
+	criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u000E;)1\u0013>"), StringDecoder.DecodeString("g"), ParentTaskId);
 	return criteria;
 }
 #endregion
@@ -252,8 +215,8 @@ public override object ParentId
 /// <summary>
 /// The value of this PTA_TASK record's Name field
 /// </summary>
-[TimeChart("Name")] 
-[BusyAppointment("Name")] 
+[FieldMapping("Name")] 
+[PropertyMapping("Name")] 
 public virtual string Name
 {
 	get
@@ -277,8 +240,8 @@ public virtual string Name
 /// <remarks>
 ///  Values above 100000 are read as 100000.
 /// </remarks>
-[BusyAppointment("Priority")] 
-[TimeChart("Priority")] 
+[PropertyMapping("Priority")] 
+[FieldMapping("Priority")] 
 public virtual int Priority
 {
 	get
@@ -299,8 +262,8 @@ public virtual int Priority
 /// <summary>
 /// The value of this PTA_TASK record's Description field
 /// </summary>
-[TimeChart("Description")] 
-[BusyAppointment("Description")] 
+[FieldMapping("Description")] 
+[PropertyMapping("Description")] 
 public virtual string Description
 {
 	get
@@ -321,7 +284,7 @@ public virtual string Description
 /// <summary>
 /// True if the ActualStartDate field contains a value, otherwise false
 /// </summary>
-[TimeChart("HasActualStartDate")] 
+[FieldMapping("HasActualStartDate")] 
 public virtual bool HasActualStartDate
 {
 	get
@@ -333,7 +296,7 @@ public virtual bool HasActualStartDate
 /// <summary>
 /// True if the TargetStartDate field contains a value, otherwise false
 /// </summary>
-[TimeChart("HasTargetStartDate")] 
+[FieldMapping("HasTargetStartDate")] 
 public virtual bool HasTargetStartDate
 {
 	get
@@ -345,7 +308,7 @@ public virtual bool HasTargetStartDate
 /// <summary>
 /// True if the TargetEndDate field contains a value, otherwise false
 /// </summary>
-[TimeChart("HasTargetEndDate")] 
+[FieldMapping("HasTargetEndDate")] 
 public virtual bool HasTargetEndDate
 {
 	get
@@ -357,7 +320,7 @@ public virtual bool HasTargetEndDate
 /// <summary>
 /// True if the CompletedDate field contains a value, otherwise false
 /// </summary>
-[TimeChart("HasCompletedDate")] 
+[FieldMapping("HasCompletedDate")] 
 public virtual bool HasCompletedDate
 {
 	get
@@ -369,7 +332,7 @@ public virtual bool HasCompletedDate
 /// <summary>
 /// True if the Deadline field contains a value, otherwise false
 /// </summary>
-[TimeChart("HasDeadline")] 
+[FieldMapping("HasDeadline")] 
 public virtual bool HasDeadline
 {
 	get
@@ -384,8 +347,8 @@ public virtual bool HasDeadline
 /// <remarks>
 ///  Use the DurationText property for human readable text.
 /// </remarks>
-[TimeChart("Duration")] 
-public virtual DurationValue Duration
+[FieldMapping("Duration")] 
+public virtual Duration Duration
 {
 	get
 	{
@@ -395,7 +358,7 @@ public virtual DurationValue Duration
 		{
 			actualValue = (int)oo;
 		}
-		return new DurationValue(actualValue);
+		return new Duration(actualValue);
 	}
 	set
 	{
@@ -410,7 +373,7 @@ public virtual TimeDurationUnits DurationUnits
 {
 	get
 	{
-		object oo = this[StringLookup.a("\u001E/(;.354\u000F43.)")];
+		object oo = this[StringDecoder.DecodeString("\u001E/(;.354\u000F43.)")];
 		if (oo is DBNull)
 		{
 			return TimeDurationUnits.Hours;
@@ -419,7 +382,7 @@ public virtual TimeDurationUnits DurationUnits
 	}
 	set
 	{
-		this[StringLookup.a("\u001E/(;.354\u000F43.)")] = (byte)value;
+		this[StringDecoder.DecodeString("\u001E/(;.354\u000F43.)")] = (byte)value;
 	}
 }
 
@@ -429,7 +392,7 @@ public virtual TimeDurationUnits DurationUnits
 /// readable values are based on the values of the Duration and DurationUnits
 /// properties.
 /// </summary>
-[TimeChart("DurationText")] 
+[FieldMapping("DurationText")] 
 [RecurringCalendarEvent("DurationText")] 
 public virtual string DurationText
 {
@@ -440,7 +403,7 @@ public virtual string DurationText
 	set
 	{
 		TimeDurationUnits actualUnits;
-		DurationValue actualTimeDuration = DurationValue.a(value, out actualUnits);
+		Duration actualTimeDuration = Duration.Parse(value, out actualUnits);
 		DurationUnits = actualUnits;
 		Duration = actualTimeDuration;
 	}
@@ -452,8 +415,8 @@ public virtual string DurationText
 /// <remarks>
 ///  Use the ExpectedEffortLowText property for human readable text.
 /// </remarks>
-[TimeChart("ExpectedEffortLow")] 
-public virtual DurationValue ExpectedEffortLow
+[FieldMapping("ExpectedEffortLow")] 
+public virtual Duration ExpectedEffortLow
 {
 	get
 	{
@@ -463,7 +426,7 @@ public virtual DurationValue ExpectedEffortLow
 		{
 			actualValue = (int)oo;
 		}
-		return new DurationValue(actualValue);
+		return new Duration(actualValue);
 	}
 	set
 	{
@@ -478,7 +441,7 @@ public virtual TimeDurationUnits ExpectedEffortLowUnits
 {
 	get
 	{
-		object oo = this[StringLookup.a("\u001F\"*?9.?>\u001F<<5(.\u00165-\u000F43.)")];
+		object oo = this[StringDecoder.DecodeString("\u001F\"*?9.?>\u001F<<5(.\u00165-\u000F43.)")];
 		if (oo is DBNull)
 		{
 			return TimeDurationUnits.Hours;
@@ -487,7 +450,7 @@ public virtual TimeDurationUnits ExpectedEffortLowUnits
 	}
 	set
 	{
-		this[StringLookup.a("\u001F\"*?9.?>\u001F<<5(.\u00165-\u000F43.)")] = (byte)value;
+		this[StringDecoder.DecodeString("\u001F\"*?9.?>\u001F<<5(.\u00165-\u000F43.)")] = (byte)value;
 	}
 }
 
@@ -496,7 +459,7 @@ public virtual TimeDurationUnits ExpectedEffortLowUnits
 /// with human readable duration text.
 /// </summary>
 [RecurringCalendarEvent("ExpectedEffortLowText")] 
-[TimeChart("ExpectedEffortLowText")] 
+[FieldMapping("ExpectedEffortLowText")] 
 public virtual string ExpectedEffortLowText
 {
 	get
@@ -506,7 +469,7 @@ public virtual string ExpectedEffortLowText
 	set
 	{
 		TimeDurationUnits actualUnits;
-		DurationValue actualTimeDuration = DurationValue.a(value, out actualUnits);
+		Duration actualTimeDuration = Duration.Parse(value, out actualUnits);
 		ExpectedEffortLowUnits = actualUnits;
 		ExpectedEffortLow = actualTimeDuration;
 	}
@@ -518,8 +481,8 @@ public virtual string ExpectedEffortLowText
 /// <remarks>
 ///  Use the ExpectedEffortHighText property for human readable text.
 /// </remarks>
-[TimeChart("ExpectedEffortHigh")] 
-public virtual DurationValue ExpectedEffortHigh
+[FieldMapping("ExpectedEffortHigh")] 
+public virtual Duration ExpectedEffortHigh
 {
 	get
 	{
@@ -529,7 +492,7 @@ public virtual DurationValue ExpectedEffortHigh
 		{
 			actualValue = (int)oo;
 		}
-		return new DurationValue(actualValue);
+		return new Duration(actualValue);
 	}
 	set
 	{
@@ -544,7 +507,7 @@ public virtual TimeDurationUnits ExpectedEffortHighUnits
 {
 	get
 	{
-		object oo = this[StringLookup.a("\u001F\"*?9.?>\u001F<<5(.\u00123=2\u000F43.)")];
+		object oo = this[StringDecoder.DecodeString("\u001F\"*?9.?>\u001F<<5(.\u00123=2\u000F43.)")];
 		if (oo is DBNull)
 		{
 			return TimeDurationUnits.Hours;
@@ -553,7 +516,7 @@ public virtual TimeDurationUnits ExpectedEffortHighUnits
 	}
 	set
 	{
-		this[StringLookup.a("\u001F\"*?9.?>\u001F<<5(.\u00123=2\u000F43.)")] = (byte)value;
+		this[StringDecoder.DecodeString("\u001F\"*?9.?>\u001F<<5(.\u00123=2\u000F43.)")] = (byte)value;
 	}
 }
 
@@ -562,7 +525,7 @@ public virtual TimeDurationUnits ExpectedEffortHighUnits
 /// with human readable duration text.
 /// </summary>
 [RecurringCalendarEvent("ExpectedEffortHighText")] 
-[TimeChart("ExpectedEffortHighText")] 
+[FieldMapping("ExpectedEffortHighText")] 
 public virtual string ExpectedEffortHighText
 {
 	get
@@ -572,7 +535,7 @@ public virtual string ExpectedEffortHighText
 	set
 	{
 		TimeDurationUnits actualUnits;
-		DurationValue actualTimeDuration = DurationValue.a(value, out actualUnits);
+		Duration actualTimeDuration = Duration.Parse(value, out actualUnits);
 		ExpectedEffortHighUnits = actualUnits;
 		ExpectedEffortHigh = actualTimeDuration;
 	}
@@ -584,8 +547,8 @@ public virtual string ExpectedEffortHighText
 /// <remarks>
 ///  Use the ExpectedEffortBestText property for human readable text.
 /// </remarks>
-[TimeChart("ExpectedEffortBest")] 
-public virtual DurationValue ExpectedEffortBest
+[FieldMapping("ExpectedEffortBest")] 
+public virtual Duration ExpectedEffortBest
 {
 	get
 	{
@@ -595,7 +558,7 @@ public virtual DurationValue ExpectedEffortBest
 		{
 			actualValue = (int)oo;
 		}
-		return new DurationValue(actualValue);
+		return new Duration(actualValue);
 	}
 	set
 	{
@@ -610,7 +573,7 @@ public virtual TimeDurationUnits ExpectedEffortBestUnits
 {
 	get
 	{
-		object oo = this[StringLookup.a("\u001F\"*?9.?>\u001F<<5(.\u0018?).\u000F43.)")];
+		object oo = this[StringDecoder.DecodeString("\u001F\"*?9.?>\u001F<<5(.\u0018?).\u000F43.)")];
 		if (oo is DBNull)
 		{
 			return TimeDurationUnits.Hours;
@@ -619,7 +582,7 @@ public virtual TimeDurationUnits ExpectedEffortBestUnits
 	}
 	set
 	{
-		this[StringLookup.a("\u001F\"*?9.?>\u001F<<5(.\u0018?).\u000F43.)")] = (byte)value;
+		this[StringDecoder.DecodeString("\u001F\"*?9.?>\u001F<<5(.\u0018?).\u000F43.)")] = (byte)value;
 	}
 }
 
@@ -628,7 +591,7 @@ public virtual TimeDurationUnits ExpectedEffortBestUnits
 /// with human readable duration text.
 /// </summary>
 [RecurringCalendarEvent("ExpectedEffortBestText")] 
-[TimeChart("ExpectedEffortBestText")] 
+[FieldMapping("ExpectedEffortBestText")] 
 public virtual string ExpectedEffortBestText
 {
 	get
@@ -638,7 +601,7 @@ public virtual string ExpectedEffortBestText
 	set
 	{
 		TimeDurationUnits actualUnits;
-		DurationValue actualTimeDuration = DurationValue.a(value, out actualUnits);
+		Duration actualTimeDuration = Duration.Parse(value, out actualUnits);
 		ExpectedEffortBestUnits = actualUnits;
 		ExpectedEffortBest = actualTimeDuration;
 	}
@@ -650,8 +613,8 @@ public virtual string ExpectedEffortBestText
 /// <remarks>
 ///  Use the ActualEffortText property for human readable text.
 /// </remarks>
-[TimeChart("ActualEffort")] 
-public virtual DurationValue ActualEffort
+[FieldMapping("ActualEffort")] 
+public virtual Duration ActualEffort
 {
 	get
 	{
@@ -661,7 +624,7 @@ public virtual DurationValue ActualEffort
 		{
 			actualValue = (int)oo;
 		}
-		return new DurationValue(actualValue);
+		return new Duration(actualValue);
 	}
 	set
 	{
@@ -676,7 +639,7 @@ public virtual TimeDurationUnits ActualEffortUnits
 {
 	get
 	{
-		object oo = this[StringLookup.a("\u001B9./;6\u001F<<5(.\u000F43.)")];
+		object oo = this[StringDecoder.DecodeString("\u001B9./;6\u001F<<5(.\u000F43.)")];
 		if (oo is DBNull)
 		{
 			return TimeDurationUnits.Hours;
@@ -685,7 +648,7 @@ public virtual TimeDurationUnits ActualEffortUnits
 	}
 	set
 	{
-		this[StringLookup.a("\u001B9./;6\u001F<<5(.\u000F43.)")] = (byte)value;
+		this[StringDecoder.DecodeString("\u001B9./;6\u001F<<5(.\u000F43.)")] = (byte)value;
 	}
 }
 
@@ -694,7 +657,7 @@ public virtual TimeDurationUnits ActualEffortUnits
 /// with human readable duration text.
 /// </summary>
 [RecurringCalendarEvent("ActualEffortText")] 
-[TimeChart("ActualEffortText")] 
+[FieldMapping("ActualEffortText")] 
 public virtual string ActualEffortText
 {
 	get
@@ -704,7 +667,7 @@ public virtual string ActualEffortText
 	set
 	{
 		TimeDurationUnits actualUnits;
-		DurationValue actualTimeDuration = DurationValue.a(value, out actualUnits);
+		Duration actualTimeDuration = Duration.Parse(value, out actualUnits);
 		ActualEffortUnits = actualUnits;
 		ActualEffort = actualTimeDuration;
 	}
@@ -716,8 +679,8 @@ public virtual string ActualEffortText
 /// <remarks>
 ///  Use the EffortLeftText property for human readable text.
 /// </remarks>
-[TimeChart("EffortLeft")] 
-public virtual DurationValue EffortLeft
+[FieldMapping("EffortLeft")] 
+public virtual Duration EffortLeft
 {
 	get
 	{
@@ -727,7 +690,7 @@ public virtual DurationValue EffortLeft
 		{
 			actualValue = (int)oo;
 		}
-		return new DurationValue(actualValue);
+		return new Duration(actualValue);
 	}
 	set
 	{
@@ -742,7 +705,7 @@ public virtual TimeDurationUnits EffortLeftUnits
 {
 	get
 	{
-		object oo = this[StringLookup.a("\u001F<<5(.\u0016?<.\u000F43.)")];
+		object oo = this[StringDecoder.DecodeString("\u001F<<5(.\u0016?<.\u000F43.)")];
 		if (oo is DBNull)
 		{
 			return TimeDurationUnits.Hours;
@@ -751,7 +714,7 @@ public virtual TimeDurationUnits EffortLeftUnits
 	}
 	set
 	{
-		this[StringLookup.a("\u001F<<5(.\u0016?<.\u000F43.)")] = (byte)value;
+		this[StringDecoder.DecodeString("\u001F<<5(.\u0016?<.\u000F43.)")] = (byte)value;
 	}
 }
 
@@ -760,7 +723,7 @@ public virtual TimeDurationUnits EffortLeftUnits
 /// with human readable duration text.
 /// </summary>
 [RecurringCalendarEvent("EffortLeftText")] 
-[TimeChart("EffortLeftText")] 
+[FieldMapping("EffortLeftText")] 
 public virtual string EffortLeftText
 {
 	get
@@ -770,7 +733,7 @@ public virtual string EffortLeftText
 	set
 	{
 		TimeDurationUnits actualUnits;
-		DurationValue actualTimeDuration = DurationValue.a(value, out actualUnits);
+		Duration actualTimeDuration = Duration.Parse(value, out actualUnits);
 		EffortLeftUnits = actualUnits;
 		EffortLeft = actualTimeDuration;
 	}
@@ -780,8 +743,8 @@ public virtual string EffortLeftText
 /// <summary>
 /// The value of this PTA_TASK record's ExpectedCostLow field
 /// </summary>
-[BusyAppointment("ExpectedCostLow")] 
-[TimeChart("ExpectedCostLow")] 
+[PropertyMapping("ExpectedCostLow")] 
+[FieldMapping("ExpectedCostLow")] 
 public virtual decimal ExpectedCostLow
 {
 	get
@@ -802,8 +765,8 @@ public virtual decimal ExpectedCostLow
 /// <summary>
 /// The value of this PTA_TASK record's ExpectedCostHigh field
 /// </summary>
-[TimeChart("ExpectedCostHigh")] 
-[BusyAppointment("ExpectedCostHigh")] 
+[FieldMapping("ExpectedCostHigh")] 
+[PropertyMapping("ExpectedCostHigh")] 
 public virtual decimal ExpectedCostHigh
 {
 	get
@@ -824,8 +787,8 @@ public virtual decimal ExpectedCostHigh
 /// <summary>
 /// The value of this PTA_TASK record's ActualCost field
 /// </summary>
-[BusyAppointment("ActualCost")] 
-[TimeChart("ActualCost")] 
+[PropertyMapping("ActualCost")] 
+[FieldMapping("ActualCost")] 
 public virtual decimal ActualCost
 {
 	get
@@ -846,8 +809,8 @@ public virtual decimal ActualCost
 /// <summary>
 /// The value of this PTA_TASK record's Expanded field
 /// </summary>
-[TimeChart("Expanded")] 
-[BusyAppointment("Expanded")] 
+[FieldMapping("Expanded")] 
+[PropertyMapping("Expanded")] 
 public virtual bool Expanded
 {
 	get
@@ -868,8 +831,8 @@ public virtual bool Expanded
 /// <summary>
 /// The value of this PTA_TASK record's Sensitivity field
 /// </summary>
-[BusyAppointment("Sensitivity")] 
-[TimeChart("Sensitivity")] 
+[PropertyMapping("Sensitivity")] 
+[FieldMapping("Sensitivity")] 
 public virtual int Sensitivity
 {
 	get
@@ -890,8 +853,8 @@ public virtual int Sensitivity
 /// <summary>
 /// The value of this PTA_TASK record's Assigned field
 /// </summary>
-[TimeChart("Assigned")] 
-[BusyAppointment("Assigned")] 
+[FieldMapping("Assigned")] 
+[PropertyMapping("Assigned")] 
 public virtual bool Assigned
 {
 	get
@@ -912,8 +875,8 @@ public virtual bool Assigned
 /// <summary>
 /// The value of this PTA_TASK record's BillingInformation field
 /// </summary>
-[BusyAppointment("BillingInformation")] 
-[TimeChart("BillingInformation")] 
+[PropertyMapping("BillingInformation")] 
+[FieldMapping("BillingInformation")] 
 public virtual string BillingInformation
 {
 	get
@@ -934,8 +897,8 @@ public virtual string BillingInformation
 /// <summary>
 /// The value of this PTA_TASK record's Company field
 /// </summary>
-[TimeChart("Company")] 
-[BusyAppointment("Company")] 
+[FieldMapping("Company")] 
+[PropertyMapping("Company")] 
 public virtual string Company
 {
 	get
@@ -956,8 +919,8 @@ public virtual string Company
 /// <summary>
 /// The value of this PTA_TASK record's Mileage field
 /// </summary>
-[TimeChart("Mileage")] 
-[BusyAppointment("Mileage")] 
+[FieldMapping("Mileage")] 
+[PropertyMapping("Mileage")] 
 public virtual string Mileage
 {
 	get
@@ -978,7 +941,7 @@ public virtual string Mileage
 /// <summary>
 /// The value of this PTA_TASK record's Status field
 /// </summary>
-[TimeChart("Status")] 
+[FieldMapping("Status")] 
 public virtual TaskStatus Status
 {
 	get
@@ -1000,7 +963,7 @@ public virtual TaskStatus Status
 /// property.  This property is intended to be used for setting
 /// and data-binding purposes
 /// </summary>
-[BusyAppointment("Status")] 
+[PropertyMapping("Status")] 
 public virtual int StatusAsint
 {
 	get
@@ -1030,7 +993,7 @@ public virtual int StatusAsint
 /// Unlike the Status property, this property works
 /// with a human readable string instead of an enumeration.
 /// </summary>
-[TimeChart("StatusText")] 
+[FieldMapping("StatusText")] 
 [RecurringCalendarEvent("StatusText")] 
 public virtual string StatusText
 {
@@ -1047,8 +1010,8 @@ public virtual string StatusText
 /// <summary>
 /// The value of this PTA_TASK record's PercentCompleted field
 /// </summary>
-[BusyAppointment("PercentCompleted")] 
-[TimeChart("PercentCompleted")] 
+[PropertyMapping("PercentCompleted")] 
+[FieldMapping("PercentCompleted")] 
 public virtual int PercentCompleted
 {
 	get
@@ -1069,7 +1032,7 @@ public virtual int PercentCompleted
 /// <summary>
 /// True if the DateCreated field contains a value, otherwise false
 /// </summary>
-[TimeChart("HasDateCreated")] 
+[FieldMapping("HasDateCreated")] 
 public virtual bool HasDateCreated
 {
 	get
@@ -1081,7 +1044,7 @@ public virtual bool HasDateCreated
 /// <summary>
 /// True if the DateModified field contains a value, otherwise false
 /// </summary>
-[TimeChart("HasDateModified")] 
+[FieldMapping("HasDateModified")] 
 public virtual bool HasDateModified
 {
 	get
@@ -1093,8 +1056,8 @@ public virtual bool HasDateModified
 /// <summary>
 /// The value of this PTA_TASK record's Notes field
 /// </summary>
-[TimeChart("Notes")] 
-[BusyAppointment("Notes")] 
+[FieldMapping("Notes")] 
+[PropertyMapping("Notes")] 
 public virtual string Notes
 {
 	get
@@ -1115,8 +1078,8 @@ public virtual string Notes
 /// <summary>
 /// The value of this PTA_TASK record's IsMilestone field
 /// </summary>
-[BusyAppointment("IsMilestone")] 
-[TimeChart("IsMilestone")] 
+[PropertyMapping("IsMilestone")] 
+[FieldMapping("IsMilestone")] 
 public virtual bool IsMilestone
 {
 	get
@@ -1137,8 +1100,8 @@ public virtual bool IsMilestone
 /// <summary>
 /// The value of this PTA_TASK record's EffortDriven field
 /// </summary>
-[BusyAppointment("EffortDriven")] 
-[TimeChart("EffortDriven")] 
+[PropertyMapping("EffortDriven")] 
+[FieldMapping("EffortDriven")] 
 public virtual bool EffortDriven
 {
 	get
@@ -1159,7 +1122,7 @@ public virtual bool EffortDriven
 /// <summary>
 /// The value of this PTA_TASK record's ConstraintType field
 /// </summary>
-[TimeChart("ConstraintType")] 
+[FieldMapping("ConstraintType")] 
 public virtual TaskConstraintType ConstraintType
 {
 	get
@@ -1181,7 +1144,7 @@ public virtual TaskConstraintType ConstraintType
 /// property.  This property is intended to be used for setting
 /// and data-binding purposes
 /// </summary>
-[BusyAppointment("ConstraintType")] 
+[PropertyMapping("ConstraintType")] 
 public virtual int ConstraintTypeAsint
 {
 	get
@@ -1211,7 +1174,7 @@ public virtual int ConstraintTypeAsint
 /// Unlike the ConstraintType property, this property works
 /// with a human readable string instead of an enumeration.
 /// </summary>
-[TimeChart("ConstraintTypeText")] 
+[FieldMapping("ConstraintTypeText")] 
 [RecurringCalendarEvent("ConstraintTypeText")] 
 public virtual string ConstraintTypeText
 {
@@ -1228,7 +1191,7 @@ public virtual string ConstraintTypeText
 /// <summary>
 /// True if the ConstraintDate field contains a value, otherwise false
 /// </summary>
-[TimeChart("HasConstraintDate")] 
+[FieldMapping("HasConstraintDate")] 
 public virtual bool HasConstraintDate
 {
 	get
@@ -1240,8 +1203,8 @@ public virtual bool HasConstraintDate
 /// <summary>
 /// The value of this PTA_TASK record's IsForeign field
 /// </summary>
-[BusyAppointment("IsForeign")] 
-[TimeChart("IsForeign")] 
+[PropertyMapping("IsForeign")] 
+[FieldMapping("IsForeign")] 
 public virtual bool IsForeign
 {
 	get
@@ -1262,8 +1225,8 @@ public virtual bool IsForeign
 /// <summary>
 /// The value of this PTA_TASK record's IsCompleted field
 /// </summary>
-[TimeChart("IsCompleted")] 
-[BusyAppointment("IsCompleted")] 
+[FieldMapping("IsCompleted")] 
+[PropertyMapping("IsCompleted")] 
 public virtual bool IsCompleted
 {
 	get
@@ -1284,8 +1247,8 @@ public virtual bool IsCompleted
 /// <summary>
 /// The value of this PTA_TASK record's Keywords field
 /// </summary>
-[BusyAppointment("Keywords")] 
-[TimeChart("Keywords")] 
+[PropertyMapping("Keywords")] 
+[FieldMapping("Keywords")] 
 public virtual string Keywords
 {
 	get
@@ -1306,8 +1269,8 @@ public virtual string Keywords
 /// <summary>
 /// The value of this PTA_TASK record's WBS field
 /// </summary>
-[BusyAppointment("WBS")] 
-[TimeChart("WBS")] 
+[PropertyMapping("WBS")] 
+[FieldMapping("WBS")] 
 public virtual string WBS
 {
 	get
@@ -1328,8 +1291,8 @@ public virtual string WBS
 /// <summary>
 /// The value of this PTA_TASK record's Place field
 /// </summary>
-[TimeChart("Place")] 
-[BusyAppointment("Place")] 
+[FieldMapping("Place")] 
+[PropertyMapping("Place")] 
 public virtual string Place
 {
 	get
@@ -1360,16 +1323,16 @@ public virtual Project Project
 				hht = foreignKeyValue;
 			}
 		}
-		AchieveDatabase theRecordset = Database;
+		PlannerDatabase theRecordset = Database;
 		if (theRecordset != null)
 		{
-			hhs = ((DatabaseContext)theRecordset).a().a().a(foreignKeyValue);
+			hhs = ((DataSetBase)theRecordset).a().a().a(foreignKeyValue);
 			hht = foreignKeyValue;
 		}
 		return hhs;
 	}
 }
-public virtual TaskRecord2 MasterParentTask
+public virtual TaskRecord MasterParentTask
 {
 	get
 	{
@@ -1383,10 +1346,10 @@ public virtual TaskRecord2 MasterParentTask
 				hhv = foreignKeyValue;
 			}
 		}
-		AchieveDatabase theRecordset = Database;
+		PlannerDatabase theRecordset = Database;
 		if (theRecordset != null)
 		{
-			hhu = ((DatabaseContext)theRecordset).a().a().a(foreignKeyValue);
+			hhu = ((DataSetBase)theRecordset).a().a().a(foreignKeyValue);
 			hhv = foreignKeyValue;
 		}
 		return hhu;
@@ -1519,31 +1482,6 @@ protected virtual TaskRecord.TaskContactsCollection CreateTaskContactsCollection
 {
 	return new TaskRecord.TaskContactsCollection(this);
 }
-/// <summary>
-/// Returns an object containing both the
-/// value of the <see cref="Name"/> property of this record, and the
-/// expansion state of this record (i.e. its value for the
-/// <see cref="Expanded"/> property).  Setting this value causes
-/// both the Name and the Expanded properties to be set.
-/// </summary>
-[BusyAppointment("Name")] 
-public virtual ExpansionComboState NameLevelExpansionCombo
-{
-	get
-	{
-		return new ExpansionComboState(this);
-	}
-	set
-	{
-		if (value != null) {
-			Name = value.Name;
-			Expanded = value.IsExpanded;
-		} else {
-			Name = string.Empty;
-			Expanded = true;
-		}
-	}
-}
 
 
 
@@ -1590,11 +1528,11 @@ public virtual ProjectRecordCollection2 Collection
 /// <summary>
 /// The database to which this record belongs.
 /// </summary>
-public virtual AchieveDatabase Database
+public virtual PlannerDatabase Database
 {
 	get
 {
-			return (AchieveDatabase)DatabaseBase;
+			return (PlannerDatabase)DatabaseBase;
 }
 }
 
@@ -1667,7 +1605,7 @@ public virtual AchieveDatabase Database
 			hjx = owner.Database;
 			hjy = owner;
 			hjz = new RecordSelectCriteria(true);
-			hjz.e(StringLookup.a("\n;(?4.\u000E;)1\u0013>"), StringLookup.a("g"), hjy.RecordId);
+			hjz.AddFilter(StringDecoder.DecodeString("\n;(?4.\u000E;)1\u0013>"), StringDecoder.DecodeString("g"), hjy.RecordId);
 		}
 
 		/// <summary>
@@ -1676,9 +1614,9 @@ public virtual AchieveDatabase Database
 		/// <param name="additionalSelectCriteria">Additional criteria to
 		/// be used to determine which child records to return</param>
 		/// <returns>An array of child records</returns>
-		public TaskRecord2[] SelectChildTasks(RecordSelectCriteria additionalSelectCriteria) {
+		public TaskRecord[] SelectChildTasks(RecordSelectCriteria additionalSelectCriteria) {
 			RecordSelectCriteria actualSelectCriteria = new RecordSelectCriteria(true);
-			actualSelectCriteria.j(additionalSelectCriteria);
+			actualSelectCriteria.AddCriteria(additionalSelectCriteria);
 			actualSelectCriteria.j(hjz);
 			return hjx.a().a().a(actualSelectCriteria);
 		}
@@ -1688,7 +1626,7 @@ public virtual AchieveDatabase Database
 		/// its parent.
 		/// </summary>
 		/// <param name="item">The child record whose association is to be removed</param>
-		public void RemoveChildTask(TaskRecord2 item) {
+		public void RemoveChildTask(TaskRecord item) {
 			CheckCache();
 			int itemIndex = jpi(item);
 			if (itemIndex >= 0) {
@@ -1703,7 +1641,7 @@ public virtual AchieveDatabase Database
 		/// <param name="item">The item to be tested</param>
 		/// <returns><c>True</c> if the given record is a member of the
 		/// collection, <c>false</c> otherwise</returns>
-		public bool ContainsChildTask(TaskRecord2 item) {
+		public bool ContainsChildTask(TaskRecord item) {
 			return jpi(item) >= 0;
 		}
 
@@ -1713,7 +1651,7 @@ public virtual AchieveDatabase Database
 		/// will propagate to the data source.
 		/// </summary>
 		/// <param name="item">The record to be associated with the collection</param>
-		public void AddChildTask(TaskRecord2 item) {
+		public void AddChildTask(TaskRecord item) {
 			AssociateRecord(item);
 			InvalidateCache();
 		}
@@ -1734,7 +1672,7 @@ public virtual AchieveDatabase Database
 			hka = owner.Database;
 			hkb = owner;
 			hkc = new RecordSelectCriteria(true);
-			hkc.e(StringLookup.a("\u001E?*?4>?4.\u000E;)1\u0013>"), StringLookup.a("g"), hkb.RecordId);
+			hkc.AddFilter(StringDecoder.DecodeString("\u001E?*?4>?4.\u000E;)1\u0013>"), StringDecoder.DecodeString("g"), hkb.RecordId);
 		}
 
 		/// <summary>
@@ -1745,7 +1683,7 @@ public virtual AchieveDatabase Database
 		/// <returns>An array of child records</returns>
 		public TaskDependency2[] SelectDependentDependencies(RecordSelectCriteria additionalSelectCriteria) {
 			RecordSelectCriteria actualSelectCriteria = new RecordSelectCriteria(true);
-			actualSelectCriteria.j(additionalSelectCriteria);
+			actualSelectCriteria.AddCriteria(additionalSelectCriteria);
 			actualSelectCriteria.j(hkc);
 			return hka.a().a().a(actualSelectCriteria);
 		}
@@ -1801,7 +1739,7 @@ public virtual AchieveDatabase Database
 			hkd = owner.Database;
 			hke = owner;
 			hkf = new RecordSelectCriteria(true);
-			hkf.e(StringLookup.a("\n(5,3>?(\u000E;)1\u0013>"), StringLookup.a("g"), hke.RecordId);
+			hkf.AddFilter(StringDecoder.DecodeString("\n(5,3>?(\u000E;)1\u0013>"), StringDecoder.DecodeString("g"), hke.RecordId);
 		}
 
 		/// <summary>
@@ -1812,7 +1750,7 @@ public virtual AchieveDatabase Database
 		/// <returns>An array of child records</returns>
 		public TaskDependency2[] SelectProviderDependencies(RecordSelectCriteria additionalSelectCriteria) {
 			RecordSelectCriteria actualSelectCriteria = new RecordSelectCriteria(true);
-			actualSelectCriteria.j(additionalSelectCriteria);
+			actualSelectCriteria.AddCriteria(additionalSelectCriteria);
 			actualSelectCriteria.j(hkf);
 			return hkd.a().a().a(actualSelectCriteria);
 		}
@@ -1868,7 +1806,7 @@ public virtual AchieveDatabase Database
 			hkg = owner.Database;
 			hkh = owner;
 			hki = new RecordSelectCriteria(true);
-			hki.e(StringLookup.a("\u000E;)1\u0013>"), StringLookup.a("g"), hkh.RecordId);
+			hki.AddFilter(StringDecoder.DecodeString("\u000E;)1\u0013>"), StringDecoder.DecodeString("g"), hkh.RecordId);
 		}
 
 		/// <summary>
@@ -1879,7 +1817,7 @@ public virtual AchieveDatabase Database
 		/// <returns>An array of child records</returns>
 		public ResourceAssignment2[] SelectTaskWorkResources(RecordSelectCriteria additionalSelectCriteria) {
 			RecordSelectCriteria actualSelectCriteria = new RecordSelectCriteria(true);
-			actualSelectCriteria.j(additionalSelectCriteria);
+			actualSelectCriteria.AddCriteria(additionalSelectCriteria);
 			actualSelectCriteria.j(hki);
 			return hkg.a().a().a(actualSelectCriteria);
 		}
@@ -1935,7 +1873,7 @@ public virtual AchieveDatabase Database
 			hkj = owner.Database;
 			hkk = owner;
 			hkl = new RecordSelectCriteria(true);
-			hkl.e(StringLookup.a("\u000E;)1\u0013>"), StringLookup.a("g"), hkk.RecordId);
+			hkl.AddFilter(StringDecoder.DecodeString("\u000E;)1\u0013>"), StringDecoder.DecodeString("g"), hkk.RecordId);
 		}
 
 		/// <summary>
@@ -1946,7 +1884,7 @@ public virtual AchieveDatabase Database
 		/// <returns>An array of child records</returns>
 		public ContactRow[] SelectTaskContacts(RecordSelectCriteria additionalSelectCriteria) {
 			RecordSelectCriteria actualSelectCriteria = new RecordSelectCriteria(true);
-			actualSelectCriteria.j(additionalSelectCriteria);
+			actualSelectCriteria.AddCriteria(additionalSelectCriteria);
 			actualSelectCriteria.j(hkl);
 			return hkj.a().a().a(actualSelectCriteria);
 		}

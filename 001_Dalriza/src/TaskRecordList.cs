@@ -31,7 +31,7 @@ public partial class TaskRecordList : FileItemRecord
 			if (indicatedValue != null)
 			{
 				RecordSelectCriteria selectCriteria = new RecordSelectCriteria("", true);
-				selectCriteria.e(StringLookup.a("\n(50?9.\u0013>"), StringLookup.a("g"), indicatedValue);
+				selectCriteria.AddFilter(StringLookup.a("\n(50?9.\u0013>"), StringLookup.a("g"), indicatedValue);
 				AddSelectCriteria(selectCriteria);
 			}
 			DefaultProjectId = indicatedValue;
@@ -43,7 +43,7 @@ public partial class TaskRecordList : FileItemRecord
 			if (indicatedValue != null)
 			{
 				RecordSelectCriteria selectCriteria = new RecordSelectCriteria("", true);
-				selectCriteria.e(StringLookup.a("\n;(?4.\u000E;)1\u0013>"), StringLookup.a("g"), indicatedValue);
+				selectCriteria.AddFilter(StringLookup.a("\n;(?4.\u000E;)1\u0013>"), StringLookup.a("g"), indicatedValue);
 				AddSelectCriteria(selectCriteria);
 			}
 			DefaultParentTaskId = indicatedValue;

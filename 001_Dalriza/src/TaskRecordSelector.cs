@@ -1,6 +1,6 @@
 using Dalriza.Record;
 
-public class TaskRecordSelector : RecordSelectorBase10
+public class TaskRecordSelector : RecordCollectionBase
 {
     #region constructors
 

@@ -157,10 +157,10 @@ public partial class TaskSchedulingForm : RecordDetailForm3.FormTabBase
 		try
 		{
 			TimeDurationUnits firstUnits, secondUnits, thirdUnits;
-			DurationValue first = DurationValue.Parse(firstDurationBox.Text, out firstUnits);
-			DurationValue second = DurationValue.Parse(secondDurationBox.Text, out secondUnits);
-			DurationValue third = DurationValue.Parse(thirdDurationBox.Text, out thirdUnits);
-			DurationValue total = TaskRecord2.CombineDurations(first, second, third);
+			Duration first = Duration.Parse(firstDurationBox.Text, out firstUnits);
+			Duration second = Duration.Parse(secondDurationBox.Text, out secondUnits);
+			Duration third = Duration.Parse(thirdDurationBox.Text, out thirdUnits);
+			Duration total = TaskRecord2.CombineDurations(first, second, third);
 			totalDurationBox.Text = total.Format(secondUnits);
 		}
 		finally

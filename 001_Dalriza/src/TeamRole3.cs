@@ -1,7 +1,7 @@
 using System.Data;
 
 /// <summary>A class that represents a single instance of a TeamRole (Portfolio level entry which supports multiple levels and a hierarchy).</summary>
-public partial class TeamRole3 : RecordDetailsForm {
+public partial class TeamRole3 : RecordBase {
     private Project _project;
     private object _projectId;
     private ProjectTeamRole _masterParentRole;
@@ -82,8 +82,8 @@ public partial class TeamRole3 : RecordDetailsForm {
     /// <summary>Gets the record selection criteria that represents records that MAY be affected by prioritization operation that includes this record</summary>
     protected virtual Dalriza.Record.RecordSelectCriteria GetPrioritizationRelatedRecordCriteria() {
         Dalriza.Record.RecordSelectCriteria citeria = new Dalriza.Record.RecordSelectCriteria(true);
-        citeria.e(StringLookup.a("\n(50?9.\u0013>"), StringLookup.a("g"), this.ProjectId);
-        citeria.e(StringLookup.a("\n;(?4.\u000856?\u0013>"), StringLookup.a("g"), this.ParentRoleId);
+        citeria.AddFilter(StringLookup.a("\n(50?9.\u0013>"), StringLookup.a("g"), this.ProjectId);
+        citeria.AddFilter(StringLookup.a("\n;(?4.\u000856?\u0013>"), StringLookup.a("g"), this.ParentRoleId);
         return citeria;
     }
 
@@ -95,8 +95,8 @@ public partial class TeamRole3 : RecordDetailsForm {
     public override object ParentId { get { return this.ParentRoleId; } }
 
     /// <summary>Gets or sets the Priority.</summary>
-    [BusyAppointment("Priority")]
-    [TimeChart("Priority")]
+    [PropertyMapping("Priority")]
+    [FieldMapping("Priority")]
     public virtual int Priority {
         get {
             object value = this[2];
@@ -107,8 +107,8 @@ public partial class TeamRole3 : RecordDetailsForm {
     }
 
     /// <summary>Gets or sets the IsExpanded.</summary>
-    [TimeChart("IsExpanded")]
-    [BusyAppointment("IsExpanded")]
+    [FieldMapping("IsExpanded")]
+    [PropertyMapping("IsExpanded")]
     public virtual bool IsExpanded {
         get {
             object value = this[4];
@@ -119,8 +119,8 @@ public partial class TeamRole3 : RecordDetailsForm {
     }
 
     /// <summary>Gets or sets the Title.</summary>
-    [BusyAppointment("Title")]
-    [TimeChart("Title")]
+    [PropertyMapping("Title")]
+    [FieldMapping("Title")]
     public virtual string Title {
         get {
             object value = this[5];
@@ -131,8 +131,8 @@ public partial class TeamRole3 : RecordDetailsForm {
     }
 
     /// <summary>Gets or sets the Description.</summary>
-    [BusyAppointment("Description")]
-    [TimeChart("Description")]
+    [PropertyMapping("Description")]
+    [FieldMapping("Description")]
     public virtual string Description {
         get {
             object value = this[6];
@@ -143,7 +143,7 @@ public partial class TeamRole3 : RecordDetailsForm {
     }
 
     /// <summary>Gets or sets the Type.</summary>
-    [TimeChart("Type")]
+    [FieldMapping("Type")]
     public virtual Dalriza.Achieve.TeamRoleType Type {
         get {
             object value = this[7];
@@ -154,7 +154,7 @@ public partial class TeamRole3 : RecordDetailsForm {
     }
 
     /// <summary>Gets or sets the Type (getter returns enum as an int).</summary>
-    [BusyAppointment("Type")]
+    [PropertyMapping("Type")]
     public virtual int TypeAsint {
         get { return (int)this.Type; }
         set { this.Type = (Dalriza.Achieve.TeamRoleType)value; }
@@ -171,7 +171,7 @@ public partial class TeamRole3 : RecordDetailsForm {
     }
 
     /// <summary>Gets or sets the 'type text' (Type).</summary>
-    [TimeChart("TypeText")]
+    [FieldMapping("TypeText")]
     [RecurringCalendarEvent("TypeText")]
     public virtual string TypeText {
         get { return TeamRole3.ConvertRoleTypeToText(this.Type); }
@@ -179,8 +179,8 @@ public partial class TeamRole3 : RecordDetailsForm {
     }
 
     /// <summary>Gets or sets the IdealCandidate.</summary>
-    [BusyAppointment("IdealCandidate")]
-    [TimeChart("IdealCandidate")]
+    [PropertyMapping("IdealCandidate")]
+    [FieldMapping("IdealCandidate")]
     public virtual string IdealCandidate {
         get {
             object value = this[8];
@@ -191,8 +191,8 @@ public partial class TeamRole3 : RecordDetailsForm {
     }
 
     /// <summary>Gets or sets the Candidates.</summary>
-    [BusyAppointment("Candidates")]
-    [TimeChart("Candidates")]
+    [PropertyMapping("Candidates")]
+    [FieldMapping("Candidates")]
     public virtual string Candidates {
         get {
             object value = this[9];
@@ -203,8 +203,8 @@ public partial class TeamRole3 : RecordDetailsForm {
     }
 
     /// <summary>Gets or sets the IsFilled.</summary>
-    [BusyAppointment("IsFilled")]
-    [TimeChart("IsFilled")]
+    [PropertyMapping("IsFilled")]
+    [FieldMapping("IsFilled")]
     public virtual bool IsFilled {
         get {
             object value = this[10];
@@ -215,8 +215,8 @@ public partial class TeamRole3 : RecordDetailsForm {
     }
 
     /// <summary>Gets or sets the PersonName.</summary>
-    [TimeChart("PersonName")]
-    [BusyAppointment("PersonName")]
+    [FieldMapping("PersonName")]
+    [PropertyMapping("PersonName")]
     public virtual string PersonName {
         get {
             object value = this[11];
@@ -293,7 +293,7 @@ public partial class TeamRole3 : RecordDetailsForm {
         return new TeamRole3.ChildTeamRoleCollection(this);
     }
 
-    [BusyAppointment("Title")]
+    [PropertyMapping("Title")]
     public virtual TeamRole3.TeamRoleExpansionCombo NameLevelExpansionCombo {
         get { return new TeamRole3.TeamRoleExpansionCombo(this); }
         set {
@@ -363,13 +363,13 @@ public partial class TeamRole3 : RecordDetailsForm {
             this.database = record.Database;
             this.teamRoleRecord = record;
             this._select = new Dalriza.Record.RecordSelectCriteria(true);
-            this._select.e(StringLookup.a("\n;(?4.\u000856?\u0013>"), StringLookup.a("g"), this.teamRoleRecord.RecordId);
+            this._select.AddFilter(StringLookup.a("\n;(?4.\u000856?\u0013>"), StringLookup.a("g"), this.teamRoleRecord.RecordId);
         }
 
         public ProjectTeamRole[] FindChildRoles(Dalriza.Record.RecordSelectCriteria select) {
             Dalriza.Record.RecordSelectCriteria piggyback = new Dalriza.Record.RecordSelectCriteria(true);
-            piggyback.j(select);
-            piggyback.j(this._select);
+            piggyback.AddCriteria(select);
+            piggyback.AddCriteria(this._select);
             return this.database.a().a().a(piggyback);
         }
 

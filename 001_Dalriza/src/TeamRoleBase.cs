@@ -9,7 +9,7 @@ using Infragistics.Shared;
 /// <summary>
 /// Base record for a team role.
 /// </summary>
-public partial class TeamRoleBase : RecordDetailsForm
+public partial class TeamRoleBase : RecordBase
 {
    #region Fields
    private Goal2 goalCache;
@@ -150,8 +150,8 @@ public partial class TeamRoleBase : RecordDetailsForm
    protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
    {
       RecordSelectCriteria oCriteria = new RecordSelectCriteria(true);
-      oCriteria.e(StringLookup.a("\u001D5;6\u0013>"), StringLookup.a("g"), this.GoalId);
-      oCriteria.e(StringLookup.a("\n;(?4.\u000856?\u0013>"), StringLookup.a("g"), this.ParentRoleId);
+      oCriteria.AddFilter(StringLookup.a("\u001D5;6\u0013>"), StringLookup.a("g"), this.GoalId);
+      oCriteria.AddFilter(StringLookup.a("\n;(?4.\u000856?\u0013>"), StringLookup.a("g"), this.ParentRoleId);
       return oCriteria;
    }
    #endregion
@@ -189,8 +189,8 @@ public partial class TeamRoleBase : RecordDetailsForm
    /// <summary>
    /// Gets or sets the manual Title
    /// </summary>
-   [TimeChart("Title")]
-   [BusyAppointment("Title")]
+   [FieldMapping("Title")]
+   [PropertyMapping("Title")]
    public virtual string Title
    {
       get
@@ -214,8 +214,8 @@ public partial class TeamRoleBase : RecordDetailsForm
    /// <summary>
    /// Gets or sets the manual Description
    /// </summary>
-   [BusyAppointment("Description")]
-   [TimeChart("Description")]
+   [PropertyMapping("Description")]
+   [FieldMapping("Description")]
    public virtual string Description
    {
       get
@@ -239,8 +239,8 @@ public partial class TeamRoleBase : RecordDetailsForm
    /// <summary>
    /// Gets or sets the manual Priority.
    /// </summary>
-   [TimeChart("Priority")]
-   [BusyAppointment("Priority")]
+   [FieldMapping("Priority")]
+   [PropertyMapping("Priority")]
    public virtual int Priority
    {
       get
@@ -265,8 +265,8 @@ public partial class TeamRoleBase : RecordDetailsForm
    /// <summary>
    /// Gets or sets the manual IsExpanded
    /// </summary>
-   [BusyAppointment("IsExpanded")]
-   [TimeChart("IsExpanded")]
+   [PropertyMapping("IsExpanded")]
+   [FieldMapping("IsExpanded")]
    public virtual bool IsExpanded
    {
       get
@@ -290,7 +290,7 @@ public partial class TeamRoleBase : RecordDetailsForm
    /// <summary>
    /// Gets or sets the manual Type.
    /// </summary>
-   [TimeChart("Type")]
+   [FieldMapping("Type")]
    public virtual TeamRoleType Type
    {
       get
@@ -314,7 +314,7 @@ public partial class TeamRoleBase : RecordDetailsForm
    /// <summary>
    /// Gets or sets the manual Type value as an int.
    /// </summary>
-   [BusyAppointment("Type")]
+   [PropertyMapping("Type")]
    public virtual int TypeAsint
    {
       get
@@ -348,7 +348,7 @@ public partial class TeamRoleBase : RecordDetailsForm
    /// <summary>
    /// Gets or sets the manual Type text.
    /// </summary>
-   [TimeChart("TypeText")]
+   [FieldMapping("TypeText")]
    [RecurringCalendarEvent("TypeText")]
    public virtual string TypeText
    {
@@ -362,8 +362,8 @@ public partial class TeamRoleBase : RecordDetailsForm
       }
    }
 
-   [TimeChart("IdealCandidate")]
-   [BusyAppointment("IdealCandidate")]
+   [FieldMapping("IdealCandidate")]
+   [PropertyMapping("IdealCandidate")]
    public virtual string IdealCandidate
    {
       get
@@ -387,8 +387,8 @@ public partial class TeamRoleBase : RecordDetailsForm
    /// <summary>
    /// Gets or sets the manual Candidates
    /// </summary>
-   [BusyAppointment("Candidates")]
-   [TimeChart("Candidates")]
+   [PropertyMapping("Candidates")]
+   [FieldMapping("Candidates")]
    public virtual string Candidates
    {
       get
@@ -413,8 +413,8 @@ public partial class TeamRoleBase : RecordDetailsForm
    /// <summary>
    /// Gets or sets the manual IsFilled
    /// </summary>
-   [TimeChart("IsFilled")]
-   [BusyAppointment("IsFilled")]
+   [FieldMapping("IsFilled")]
+   [PropertyMapping("IsFilled")]
    public virtual bool IsFilled
    {
       get
@@ -438,8 +438,8 @@ public partial class TeamRoleBase : RecordDetailsForm
    /// <summary>
    /// Gets or sets the manual PersonName
    /// </summary>
-   [BusyAppointment("PersonName")]
-   [TimeChart("PersonName")]
+   [PropertyMapping("PersonName")]
+   [FieldMapping("PersonName")]
    public virtual string PersonName
    {
       get
@@ -569,7 +569,7 @@ public partial class TeamRoleBase : RecordDetailsForm
    /// Get / Set an object that encapsulates both the Title and IsExpanded properties.  This property
    /// is primarily used to support the ability to edit Title within UltraGrid cells and support the ifrastructure to allow for inherited expansion state.
    /// </summary>
-   [BusyAppointment("Title")]
+   [PropertyMapping("Title")]
    public virtual b NameLevelExpansionCombo
    {
       get
@@ -672,15 +672,15 @@ public partial class TeamRoleBase : RecordDetailsForm
          this.database = oParentTeamRole.Database;
          this.parentRole = oParentTeamRole;
          this.parentCriteria = new RecordSelectCriteria(true);
-         this.parentCriteria.e(StringLookup.a("\n;(?4.\u000856?\u0013>"), StringLookup.a("g"), this.parentRole.RecordId);
+         this.parentCriteria.AddFilter(StringLookup.a("\n;(?4.\u000856?\u0013>"), StringLookup.a("g"), this.parentRole.RecordId);
       }
 
       public TeamRole2[] SelectChildRoles(RecordSelectCriteria oCriteria)
       {
          RecordSelectCriteria oMergedCriteria = new RecordSelectCriteria(true);
 
-         oMergedCriteria.j(oCriteria);
-         oMergedCriteria.j(this.parentCriteria);
+         oMergedCriteria.AddCriteria(oCriteria);
+         oMergedCriteria.AddCriteria(this.parentCriteria);
 
          return this.database.a().a().a(oMergedCriteria);
       }

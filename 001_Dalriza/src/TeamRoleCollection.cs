@@ -37,7 +37,7 @@ public class TeamRoleCollection : FileItemRecord
       if(oParentGoalId != null)
       {
          RecordSelectCriteria oCriteria = new RecordSelectCriteria(StringLookup.a(""), true);
-         oCriteria.e(StringLookup.a("\u001D5;6\u0013>"), StringLookup.a("g"), oParentGoalId);
+         oCriteria.AddFilter(StringLookup.a("\u001D5;6\u0013>"), StringLookup.a("g"), oParentGoalId);
          this.AddSelectCriteria(oCriteria);
       }
 
@@ -58,7 +58,7 @@ public class TeamRoleCollection : FileItemRecord
       if(oParentRoleId != null)
       {
          RecordSelectCriteria oCriteria = new RecordSelectCriteria(StringLookup.a(""), true);
-         oCriteria.e(StringLookup.a("\n;(?4.\u000856?\u0013>"), StringLookup.a("g"), oParentRoleId);
+         oCriteria.AddFilter(StringLookup.a("\n;(?4.\u000856?\u0013>"), StringLookup.a("g"), oParentRoleId);
          this.AddSelectCriteria(oCriteria);
       }
 
@@ -79,7 +79,7 @@ public class TeamRoleCollection : FileItemRecord
       if(oWorkResourceId != null)
       {
          RecordSelectCriteria oCriteria = new RecordSelectCriteria(StringLookup.a(""), true);
-         oCriteria.e(StringLookup.a("\r5(1\u0008?)5/(9?\u0013>"), StringLookup.a("g"), oWorkResourceId);
+         oCriteria.AddFilter(StringLookup.a("\r5(1\u0008?)5/(9?\u0013>"), StringLookup.a("g"), oWorkResourceId);
          this.AddSelectCriteria(oCriteria);
       }
 

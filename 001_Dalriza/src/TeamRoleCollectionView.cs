@@ -18,7 +18,7 @@ public class TeamRoleCollectionView : FileItemRecord {
         this.RemoveSelectCriteria(this.GetFieldReference(TeamRoleTable.ProjectIdField));
         if (ReferenceEquals(projectId, null) == false) {
             Dalriza.Record.RecordSelectCriteria select = new Dalriza.Record.RecordSelectCriteria(this.GetFieldReference(TeamRoleTable.ProjectIdField), true);
-            select.e(StringLookup.a("\n(50?9.\u0013>"), StringLookup.a("g"), projectId);
+            select.AddFilter(StringLookup.a("\n(50?9.\u0013>"), StringLookup.a("g"), projectId);
             this.AddSelectCriteria(select);
         }
         this.DefaultProjectId = projectId;
@@ -30,7 +30,7 @@ public class TeamRoleCollectionView : FileItemRecord {
         this.RemoveSelectCriteria(this.GetFieldReference(TeamRoleTable.ParentRoleIdField));
         if (ReferenceEquals(parentRoleId, null) == false) {
             Dalriza.Record.RecordSelectCriteria select = new Dalriza.Record.RecordSelectCriteria(this.GetFieldReference(TeamRoleTable.ParentRoleIdField), true);
-            select.e(StringLookup.a("\n;(?4.\u000856?\u0013>"), StringLookup.a("g"), parentRoleId);
+            select.AddFilter(StringLookup.a("\n;(?4.\u000856?\u0013>"), StringLookup.a("g"), parentRoleId);
             this.AddSelectCriteria(select);
         }
         this.DefaultParentRoleId = parentRoleId;
@@ -42,7 +42,7 @@ public class TeamRoleCollectionView : FileItemRecord {
         this.RemoveSelectCriteria(this.GetFieldReference(TeamRoleTable.WorkResourceIdField));
         if (ReferenceEquals(workResourceId, null) == false) {
             Dalriza.Record.RecordSelectCriteria select = new Dalriza.Record.RecordSelectCriteria(this.GetFieldReference(TeamRoleTable.WorkResourceIdField), true);
-            select.e(StringLookup.a("\r5(1\u0008?)5/(9?\u0013>"), StringLookup.a("g"), workResourceId);
+            select.AddFilter(StringLookup.a("\r5(1\u0008?)5/(9?\u0013>"), StringLookup.a("g"), workResourceId);
             this.AddSelectCriteria(select);
         }
         this.DefaultWorkResourceId = workResourceId;

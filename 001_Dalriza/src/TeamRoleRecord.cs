@@ -4,10 +4,10 @@ using System.Data;
 using Dalriza.Record;
 using Dalriza.Achieve;
 
-public partial class TeamRoleRecord : DataRecord
+public partial class TeamRoleRecord : RecordBase
 {
     /// <summary>Constructor. Use to create new records.</summary>
-    public TeamRoleRecord(DatabaseContext database)
+    public TeamRoleRecord(DataSetBase database)
     {
         database.AchieveCore.Role.AddRecord(this);
 
@@ -21,7 +21,7 @@ public partial class TeamRoleRecord : DataRecord
     /// <summary>Copy constructor.</summary>
     public TeamRoleRecord(TeamRoleRecord roleRecord) : base()
     {
-        RecordDatabase database = roleRecord.Database;
+        PlannerDatabase database = roleRecord.Database;
 
         if (database != null)
         {
@@ -78,7 +78,7 @@ public partial class TeamRoleRecord : DataRecord
     }
 
     /// <summary>Performs a search for the string passed in in all of the table's columns.</summary>
-    public override void PerformSearch(TableList search, ArrayList resultSet, string recordDisplay,
+    public override void PerformSearch(ISearchCriteria search, ArrayList resultSet, string recordDisplay,
         string tableDisplay, String path, Object record, Object linksFrom, Object curr)
     {
         if (recordDisplay == null)
@@ -104,7 +104,7 @@ public partial class TeamRoleRecord : DataRecord
     /// <summary>
     /// Returns a record matching a given key.
     /// </summary>
-    public static TeamRole2 LoadTeamRoleById(DatabaseContext database, System.Guid key)
+    public static TeamRole2 LoadTeamRoleById(DataSetBase database, System.Guid key)
     {
         return database.AchieveCore.Role.FindBase(key);
     }
@@ -112,7 +112,7 @@ public partial class TeamRoleRecord : DataRecord
     /// <summary>
     /// Returns a set of records matching a search criteria.
     /// </summary>
-    public static ArrayList SelectTeamRoles(DatabaseContext database, RecordSelectCriteria criteria)
+    public static ArrayList SelectTeamRoles(DataSetBase database, RecordSelectCriteria criteria)
     {
         return database.AchieveCore.Role.SelectBase(criteria);
     }
@@ -122,7 +122,7 @@ public partial class TeamRoleRecord : DataRecord
     /// <summary>This function exists to get the value whether the record is new or not.</summary>
     public static object GetRoleIdOrNull(DataRow dr)
     {
-        object retVal = dr[StringLookup.Decode("\u000856?\u0013>")];
+        object retVal = dr[StringDecoder.DecodeString("\u000856?\u0013>")];
         if (retVal is DBNull)
         {
             return null;
@@ -136,7 +136,7 @@ public partial class TeamRoleRecord : DataRecord
     /// <summary>Returns the value of the given row version, or null.</summary>
     public static object GetRoleIdOrNullForVersion(DataRow dr, DataRowVersion version)
     {
-        object retVal = dr[StringLookup.Decode("\u000856?\u0013>"), version];
+        object retVal = dr[StringDecoder.DecodeString("\u000856?\u0013>"), version];
         if (retVal is DBNull)
         {
             return null;
@@ -168,15 +168,15 @@ public partial class TeamRoleRecord : DataRecord
 
     void CopyMasterParentRoleChildren(TeamRole2 newParent, Hashtable replacements)
     {
-        RecordDatabase database = Database;
+        PlannerDatabase database = Database;
         if (database != null)
         {
             RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-            criteria.AddOrTest(StringLookup.Decode("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equals, RecordId);
+            criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equal, RecordId);
             ArrayList children = database.AchieveCore.Role.SelectBase(criteria);
             foreach (TeamRole2 childRecord in children)
             {
-                TeamRole2 copiedChildRecord = (TeamRole2) CopyDeepChild(childRecord, StringLookup.Decode("\n;(?4.\u000856?\u0013>"), replacements);
+                TeamRole2 copiedChildRecord = (TeamRole2) CopyDeepChild(childRecord, StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), replacements);
                 if (copiedChildRecord != null)
                 {
                     copiedChildRecord.MasterParentRole = newParent;
@@ -188,9 +188,9 @@ public partial class TeamRoleRecord : DataRecord
     // --- Helpers.
 
     /// <summary>Helper to propagate deep searches.</summary>
-    protected override void DeepSearchHelper(TableList search, String path, Object linksFrom, Object currentHasLinksTo)
+    protected override void DeepSearchHelper(ISearchCriteria search, String path, Object linksFrom, Object currentHasLinksTo)
     {
-        RecordDatabase database = Database;
+        PlannerDatabase database = Database;
         if (database != null)
         {
             if (search.ContinueSearch)
@@ -198,7 +198,7 @@ public partial class TeamRoleRecord : DataRecord
                 if (database.IsNotTopSearchableTable(database.AchieveCore.Role)) // avoid circular references.
                 {
                     RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-                    criteria.AddOrTest(StringLookup.Decode("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equals, RecordId);
+                    criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equal, RecordId);
                     database.AchieveCore.Role.Search(criteria, search, path, this, linksFrom, currentHasLinksTo);
                 }
             }
@@ -243,7 +243,7 @@ public partial class TeamRoleRecord : DataRecord
         if (DatabaseTable != null)
         {
             RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-            criteria.AddOrTest(StringLookup.Decode("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equals, RoleId);
+            criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equal, RoleId);
             return DatabaseTable.SelectBase(criteria);
         }
         return base.GetChildRecords();
@@ -257,7 +257,7 @@ public partial class TeamRoleRecord : DataRecord
         DataSet dataSet = base.DataSet;
         if (dataSet != null)
         {
-            RecordDatabase database = (RecordDatabase) dataSet.ExtendedProperties[StringLookup.Decode("\u001E;.;8;)?")];
+            PlannerDatabase database = (PlannerDatabase) dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
             if (database != null)
             {
                 SetDatabaseTable(database.AchieveCore.Role);
@@ -269,8 +269,8 @@ public partial class TeamRoleRecord : DataRecord
     protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
     {
         RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-        criteria.AddOrTest(StringLookup.Decode("\u001D5;6\u0013>"), RecordFilterOperator.Equals, GoalId);
-        criteria.AddOrTest(StringLookup.Decode("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equals, ParentRoleId);
+        criteria.AddFilter(StringDecoder.DecodeString("\u001D5;6\u0013>"), RecordFilterOperator.Equal, GoalId);
+        criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equal, ParentRoleId);
         return criteria;
     }
 
@@ -281,10 +281,10 @@ public partial class TeamRoleRecord : DataRecord
     protected virtual RecordSelectCriteria GetPrioritizationSelectCriteria(bool forVisibility)
     {
         RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-        criteria.AddOrTest(StringLookup.Decode("\u001D5;6\u0013>"), RecordFilterOperator.Equals, GoalId);
+        criteria.AddFilter(StringDecoder.DecodeString("\u001D5;6\u0013>"), RecordFilterOperator.Equal, GoalId);
         if (forVisibility == false)
         {
-            criteria.AddOrTest(StringLookup.Decode("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equals, ParentRoleId);
+            criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equal, ParentRoleId);
         }
         return criteria;
     }
@@ -304,7 +304,7 @@ public partial class TeamRoleRecord : DataRecord
                     retVal = this.Collection.GetParentRecord(this);
                 }
 
-                DatabaseContext db = this.Database;
+                DataSetBase db = this.Database;
                 if (retVal == null && db != null)
                 {
                     retVal = db.AchieveCore.Role.FindBase(ParentId);
@@ -333,7 +333,7 @@ public partial class TeamRoleRecord : DataRecord
 
     /// <summary>Gets or sets the enumerated type TypeId by a representative integer.</summary>
     /// <remarks>used for reading record from file.</remarks>
-    [FormattedLinkView("Type")]
+    [PropertyMapping("Type")]
     public virtual int TypeAsint
     {
         get
@@ -362,7 +362,7 @@ public partial class TeamRoleRecord : DataRecord
                 goalChild = null;
                 goalChildKeyUsed = keyVal;
             }
-            RecordDatabase db = Database;
+            PlannerDatabase db = Database;
             if (db != null)
             {
                 goalChild = (ProjectGoal) db.AchieveCore.Goal.FindBase(keyVal);
@@ -389,7 +389,7 @@ public partial class TeamRoleRecord : DataRecord
                 masterParentRoleChild = null;
                 masterParentRoleChildKeyUsed = keyVal;
             }
-            RecordDatabase db = Database;
+            PlannerDatabase db = Database;
             if (db != null)
             {
                 masterParentRoleChild = (TeamRole2) db.AchieveCore.Role.FindBase(keyVal);
@@ -423,7 +423,7 @@ public partial class TeamRoleRecord : DataRecord
                 workResourceChild = null;
                 workResourceChildKeyUsed = keyVal;
             }
-            RecordDatabase db = Database;
+            PlannerDatabase db = Database;
             if (db != null)
             {
                 workResourceChild = (ProjectResource) db.HRPlanningNA.WorkResource.FindBase(keyVal);
@@ -456,7 +456,7 @@ public partial class TeamRoleRecord : DataRecord
     }
 
     /// <summary>Used to set the combines the NameLevelExpansion components.</summary>
-    [FormattedLinkView("Title")]
+    [PropertyMapping("Title")]
     public virtual TeamRoleNameLevelCombo NameLevelExpansionCombo
     {
         get {return new TeamRoleNameLevelCombo(this);}
@@ -497,9 +497,9 @@ public partial class TeamRoleRecord : DataRecord
     }
 
     /// <summary>Gets the table in an strongly type format.</summary>
-    public virtual RecordDatabase Database
+    public virtual PlannerDatabase Database
     {
-        get {return (RecordDatabase) base.DatabaseBase;}
+        get {return (PlannerDatabase) base.DatabaseBase;}
     }
 
     /// <summary>Returns the first parent related prioritizer object.</summary>
@@ -572,7 +572,7 @@ public partial class TeamRoleRecord : DataRecord
 public class TeamRole2 : TeamRoleRecord
 {
     /// <summary>Constructor.</summary>
-    public TeamRole2(RecordDatabase database) : base(database)
+    public TeamRole2(PlannerDatabase database) : base(database)
     {
         Constructor();
     }

@@ -3,7 +3,7 @@ using System.Data;
 using System.Collections;
 using Dalriza.Record;
 
-public partial class TimeChart : DataRecord
+public partial class TimeChart : RecordBase
 {
     private TimeChart.TimeChartAreaCollection _cacheTimeChartAreaCollection;
 
@@ -60,7 +60,7 @@ public partial class TimeChart : DataRecord
         return copy;
     }
 
-    public override void PerformSearch( TableList search, ArrayList list, string recordDisplayName, string recordTypeDisplayName, string searchType, object matchValue, object containerValue, object searchedItemValue )
+    public override void PerformSearch( ISearchCriteria search, ArrayList list, string recordDisplayName, string recordTypeDisplayName, string searchType, object matchValue, object containerValue, object searchedItemValue )
     {
         if ( recordDisplayName == null )
             recordDisplayName = RecordDisplayName;
@@ -119,7 +119,7 @@ public partial class TimeChart : DataRecord
         {
             RecordSelectCriteria where;
             where = new RecordSelectCriteria( true );
-            where.AddTest( "ef_fm_setting_id", RecordFilterOperator.Equals, RecordId );
+            where.AddFilter( "ef_fm_setting_id", RecordFilterOperator.Equal, RecordId );
             TimeChartBar newSub;
             foreach ( TimeChartBar curSub in dr.GetTables().ReadTimeChartArea().GetRecords( where ) )
             {
@@ -135,7 +135,7 @@ public partial class TimeChart : DataRecord
     // General Impl Deep Merge Overrides
     // ===========================================================
 
-    protected override void DeepSearchHelper( TableList search, string searchType, object matchValue, object containerValue )
+    protected override void DeepSearchHelper( ISearchCriteria search, string searchType, object matchValue, object containerValue )
     {
         RecordDatabase dr;
         if ( ( ( dr = this.Database ) != null ) )
@@ -144,7 +144,7 @@ public partial class TimeChart : DataRecord
             {
                 RecordSelectCriteria where = new RecordSelectCriteria( true );
 
-                where.AddTest( StringLookup.Get( "" ), RecordFilterOperator.Equals, RecordId );
+                where.AddFilter( StringLookup.Get( "" ), RecordFilterOperator.Equal, RecordId );
 
                 dr.GetTables().ReadTimeChart().Search( where, search, searchType, this, matchValue, containerValue );
             }

@@ -3,7 +3,7 @@ using System.Data;
 using System.Collections;
 using Dalriza.Record;
 
-public partial class TimeChartArea : DataRecord
+public partial class TimeChartArea : RecordBase
 {
     private TimeChartRecord _cache_time_chart;
     private object _cache_time_chart_last_fk;
@@ -74,7 +74,7 @@ public partial class TimeChartArea : DataRecord
         return copy;
     }
 
-    public override void PerformSearch( TableList search, ArrayList list, string recordDisplayName, string recordTypeDisplayName, string searchType, object matchValue, object containerValue, object searchedItemValue )
+    public override void PerformSearch( ISearchCriteria search, ArrayList list, string recordDisplayName, string recordTypeDisplayName, string searchType, object matchValue, object containerValue, object searchedItemValue )
     {
         if ( recordDisplayName == null )
             recordDisplayName = RecordDisplayName;
@@ -136,7 +136,7 @@ public partial class TimeChartArea : DataRecord
     // General Impl Deep Merge Overrides
     // ===========================================================
 
-    protected override void DeepSearchHelper( TableList search, string searchType, object matchValue, object containerValue )
+    protected override void DeepSearchHelper( ISearchCriteria search, string searchType, object matchValue, object containerValue )
     {
     }
 
@@ -159,7 +159,7 @@ public partial class TimeChartArea : DataRecord
     // Accessors
     // ===========================================================
 
-    [FormattedLinkView( "Weekday" )]
+    [PropertyMapping( "Weekday" )]
     public virtual System.Int32 WeekdayAsint
     {
         get

@@ -1,6 +1,6 @@
 using Dalriza.Record;
 
-public class TimeChartAreaList : TimeChartAreaListBase
+public class TimeChartAreaList : RecordCollectionBase
 {
     public TimeChartAreaList(RecordDatabase database, RecordSelectCriteria where)
         : base(database, where)

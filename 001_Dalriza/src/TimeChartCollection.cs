@@ -2,7 +2,7 @@
 /// Adds nothing to TimeChartCollectionBase. Its only constructor forwards both arguments as given,
 /// so the base decides how the parent form and criteria are used.
 /// </summary>
-public class TimeChartCollection : TimeChartCollectionBase {
+public class TimeChartCollection : RecordCollectionBase {
 
 	#region First Constructor
 	/// <summary>

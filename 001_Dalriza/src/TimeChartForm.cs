@@ -46,7 +46,7 @@ public partial class TimeChartForm : RecordTabbedForm.HostFormAccessor, Customer
     return true;
   }
 
-  [ContactDetailPage(25001L)]
+  [CommandId(25001L)]
   protected virtual void OpenSelectedTimeChartAreasUIH(ActivityGridPage state)
   {
     if (state.Item != null && !state.Handled)
@@ -56,12 +56,12 @@ public partial class TimeChartForm : RecordTabbedForm.HostFormAccessor, Customer
     }
   }
 
-  [ContactDetailPage(20001L)]
-  [ContactDetailPage(20000L)]
-  [ContactDetailPage(20005L)]
-  [ContactDetailPage(20004L)]
-  [ContactDetailPage(20002L)]
-  [ContactDetailPage(20003L)]
+  [CommandId(20001L)]
+  [CommandId(20000L)]
+  [CommandId(20005L)]
+  [CommandId(20004L)]
+  [CommandId(20002L)]
+  [CommandId(20003L)]
   protected virtual void TimeDisplayIncrementUIH(ActivityGridPage state)
   {
     if (state.Item != null && !state.Handled)

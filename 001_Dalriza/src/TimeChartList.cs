@@ -1,6 +1,6 @@
 using Dalriza.Record;
 
-public class TimeChartList : TimeChartListBase
+public class TimeChartList : RecordCollectionBase
 {
     public TimeChartList( RecordDatabase database, RecordSelectCriteria where )
         : base( database, where )

@@ -107,27 +107,27 @@ public partial class TimeChartEditForm : AppointmentCalendarForm {
         //
         // m_ChartView
         //
-        this.m_ChartView.Name = StringLookup.Decode("7\r??1\u000C3?-");
-        StatusBarHelper.SetStatusBarText(this.m_ChartView, StringLookup.Decode(""));
+        this.m_ChartView.Name = StringDecoder.DecodeString("7\r??1\u000C3?-");
+        StatusBarHelper.SetStatusBarText(this.m_ChartView, StringDecoder.DecodeString(""));
         //
         // m_DescriptionLabel
         //
         this.m_DescriptionLabel.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
         this.m_DescriptionLabel.Location = new Point(8, 8);
-        this.m_DescriptionLabel.Name = StringLookup.Decode("");
+        this.m_DescriptionLabel.Name = StringDecoder.DecodeString("");
         this.m_DescriptionLabel.Size = new Size(544, 32);
-        StatusBarHelper.SetStatusBarText(this.m_DescriptionLabel, StringLookup.Decode(""));
+        StatusBarHelper.SetStatusBarText(this.m_DescriptionLabel, StringDecoder.DecodeString(""));
         this.m_DescriptionLabel.TabIndex = 0;
-        this.m_DescriptionLabel.Text = StringLookup.Decode("");
+        this.m_DescriptionLabel.Text = StringDecoder.DecodeString("");
         //
         // m_ChartPanel
         //
         this.m_ChartPanel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
         this.m_ChartPanel.Controls.Add(this.m_HeaderPanel);
         this.m_ChartPanel.Location = new Point(0, 40);
-        this.m_ChartPanel.Name = StringLookup.Decode("7\u0019;6?4>;(\n;4?6");
+        this.m_ChartPanel.Name = StringDecoder.DecodeString("7\u0019;6?4>;(\n;4?6");
         this.m_ChartPanel.Size = new Size(560, 232);
-        StatusBarHelper.SetStatusBarText(this.m_ChartPanel, StringLookup.Decode(""));
+        StatusBarHelper.SetStatusBarText(this.m_ChartPanel, StringDecoder.DecodeString(""));
         this.m_ChartPanel.TabIndex = 1;
         //
         // m_HeaderPanel
@@ -137,46 +137,46 @@ public partial class TimeChartEditForm : AppointmentCalendarForm {
         this.m_HeaderPanel.Controls.Add(this.m_ChartLabel);
         this.m_HeaderPanel.Dock = DockStyle.Top;
         this.m_HeaderPanel.Location = new Point(0, 0);
-        this.m_HeaderPanel.Name = StringLookup.Decode("7\u000E37?\u0018;(\n;4?6");
+        this.m_HeaderPanel.Name = StringDecoder.DecodeString("7\u000E37?\u0018;(\n;4?6");
         this.m_HeaderPanel.Size = new Size(560, 28);
-        StatusBarHelper.SetStatusBarText(this.m_HeaderPanel, StringLookup.Decode(""));
+        StatusBarHelper.SetStatusBarText(this.m_HeaderPanel, StringDecoder.DecodeString(""));
         this.m_HeaderPanel.TabIndex = 0;
         //
         // m_ChartSelector
         //
         this.m_ChartSelector.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
         this.m_ChartSelector.Location = new Point(80, 8);
-        this.m_ChartSelector.Name = StringLookup.Decode("7\u000E37?\u00192;(.\n391?(");
+        this.m_ChartSelector.Name = StringDecoder.DecodeString("7\u000E37?\u00192;(.\n391?(");
         this.m_ChartSelector.Size = new Size(128, 21);
-        StatusBarHelper.SetStatusBarText(this.m_ChartSelector, StringLookup.Decode(""));
+        StatusBarHelper.SetStatusBarText(this.m_ChartSelector, StringDecoder.DecodeString(""));
         this.m_ChartSelector.TabIndex = 1;
         this.m_ChartSelector.SelectionChanged += new EventHandler(this.OnChartSelectorSelectionChanged);
         //
         // m_ChartLabel
         //
-        this.m_ChartLabel.Font = new Font(StringLookup.Decode(""), 8f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
+        this.m_ChartLabel.Font = new Font(StringDecoder.DecodeString(""), 8f, FontStyle.Bold, GraphicsUnit.Point, (byte)0);
         this.m_ChartLabel.ForeColor = Color.White;
         this.m_ChartLabel.Location = new Point(8, 8);
-        this.m_ChartLabel.Name = StringLookup.Decode("7\u000E37?\u00192;(.\u0016;8?6");
+        this.m_ChartLabel.Name = StringDecoder.DecodeString("7\u000E37?\u00192;(.\u0016;8?6");
         this.m_ChartLabel.Size = new Size(80, 20);
-        StatusBarHelper.SetStatusBarText(this.m_ChartLabel, StringLookup.Decode(""));
+        StatusBarHelper.SetStatusBarText(this.m_ChartLabel, StringDecoder.DecodeString(""));
         this.m_ChartLabel.TabIndex = 0;
-        this.m_ChartLabel.Text = StringLookup.Decode("|\u000E37?z\u00192;(.`");
+        this.m_ChartLabel.Text = StringDecoder.DecodeString("|\u000E37?z\u00192;(.`");
         this.m_ChartLabel.TextAlign = ContentAlignment.MiddleLeft;
         //
         // m_ImageList
         //
         this.m_ImageList.ImageSize = new Size(16, 16);
-        StatusBarHelper.SetStatusBarText(this.m_ImageList, StringLookup.Decode(""));
+        StatusBarHelper.SetStatusBarText(this.m_ImageList, StringDecoder.DecodeString(""));
         this.m_ImageList.TransparentColor = Color.Transparent;
         //
         // TimeChartEditForm
         //
         this.Controls.Add(this.m_ChartPanel);
         this.Controls.Add(this.m_DescriptionLabel);
-        this.Name = StringLookup.Decode("\u001E\n\0\u0008?,3?-\t92?>/6?\n;=?");
+        this.Name = StringDecoder.DecodeString("\u001E\n\0\u0008?,3?-\t92?>/6?\n;=?");
         this.Size = new Size(560, 272);
-        StatusBarHelper.SetStatusBarText(this, StringLookup.Decode(""));
+        StatusBarHelper.SetStatusBarText(this, StringDecoder.DecodeString(""));
         this.m_ChartPanel.ResumeLayout(false);
         this.m_HeaderPanel.ResumeLayout(false);
         ((ISupportInitialize)this.m_ChartSelector).EndInit();
@@ -196,6 +196,7 @@ public partial class TimeChartEditForm : AppointmentCalendarForm {
     }
 }
 
+#if DUPLICATE_COPY // left out of the build: TimeChartForm.cs holds the TimeChartForm that RecordTabbedForm creates
 /// <summary>
 /// Record window that shows a time chart on a single tab.
 /// </summary>
@@ -218,10 +219,10 @@ public class TimeChartForm : RecordFormBase {
     /// <summary>
     /// Constructor.
     /// </summary>
-    public TimeChartForm(RecordFormBase parentForm, ControlHost controlHost, RecordDatabase database, object record, bool isReadOnly)
+    public TimeChartForm(RecordFormBase parentForm, ControlHost controlHost, PlannerDatabase database, object record, bool isReadOnly)
         : base(parentForm, controlHost, database, isReadOnly) {
         InitializeComponent();
-        RegisterMainRecordTable(((DatabaseContext)database).GetSchema().GetMainTable(), record);
+        RegisterMainRecordTable(((DataSetBase)database).GetSchema().GetMainTable(), record);
         RequiresDatabaseClone = false;
         CommonInitialization();
     }
@@ -239,11 +240,11 @@ public class TimeChartForm : RecordFormBase {
         if (record != null) {
             MasterForm masterForm = MasterInformationForm as MasterForm;
             if (masterForm != null) {
-                parentCaption = string.Concat(StringLookup.Decode("z\u0001"), masterForm.GetCaption(), StringLookup.Decode("\u0007"));
+                parentCaption = string.Concat(StringDecoder.DecodeString("z\u0001"), masterForm.GetCaption(), StringDecoder.DecodeString("\u0007"));
             }
         }
         string currentCaption = CurrentCaption;
-        string newCaption = string.Concat(m_ChartTabContent.GetRecordForm(), parentCaption, StringLookup.Decode(""));
+        string newCaption = string.Concat(m_ChartTabContent.GetRecordForm(), parentCaption, StringDecoder.DecodeString(""));
         if (currentCaption != newCaption) {
             this.Text = newCaption;
         }
@@ -286,7 +287,7 @@ public class TimeChartForm : RecordFormBase {
 
     private void InitializeComponent() {
         this.components = new System.ComponentModel.Container();
-        Infragistics.Win.UltraWinToolbars.UltraToolbar mainMenuToolbar = new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringLookup.Decode("\u0017;34\u0017?4/"));
+        Infragistics.Win.UltraWinToolbars.UltraToolbar mainMenuToolbar = new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringDecoder.DecodeString("\u0017;34\u0017?4/"));
         ActiproSoftware.UIStudio.TabStrip.VisualStudio2005ToolWindowTabStripRenderer tabStripRenderer = new ActiproSoftware.UIStudio.TabStrip.VisualStudio2005ToolWindowTabStripRenderer();
         this.m_StatusBar = new Infragistics.Win.UltraWinStatusBar.UltraStatusBar();
         this.m_ToolbarsManager = new Infragistics.Win.UltraWinToolbars.UltraToolbarsManager(this.components);
@@ -307,10 +308,10 @@ public class TimeChartForm : RecordFormBase {
         // m_StatusBar
         //
         this.m_StatusBar.Location = new Point(0, 436);
-        this.m_StatusBar.Name = StringLookup.Decode("7\t.;./)\u0018;(");
+        this.m_StatusBar.Name = StringDecoder.DecodeString("7\t.;./)\u0018;(");
         this.m_StatusBar.Size = new Size(640, 23);
         this.m_StatusBar.TabIndex = 0;
-        this.m_StatusBar.Text = StringLookup.Decode("");
+        this.m_StatusBar.Text = StringDecoder.DecodeString("");
         //
         // m_ToolbarsManager
         //
@@ -320,7 +321,7 @@ public class TimeChartForm : RecordFormBase {
         mainMenuToolbar.DockedColumn = 0;
         mainMenuToolbar.DockedRow = 0;
         mainMenuToolbar.IsMainMenuBar = true;
-        mainMenuToolbar.Text = StringLookup.Decode("\u0017;34\u0017?4/");
+        mainMenuToolbar.Text = StringDecoder.DecodeString("\u0017;34\u0017?4/");
         this.m_ToolbarsManager.Toolbars.AddRange(new Infragistics.Win.UltraWinToolbars.UltraToolbar[] { mainMenuToolbar });
         //
         // m_ContentPanel
@@ -328,7 +329,7 @@ public class TimeChartForm : RecordFormBase {
         this.m_ContentPanel.Cursor = Cursors.Default;
         this.m_ContentPanel.Dock = DockStyle.Fill;
         this.m_ContentPanel.Location = new Point(0, 18);
-        this.m_ContentPanel.Name = StringLookup.Decode("\u000E37?\u00192;(.\u001B(?;\u00134<5(7;.354\u001C5(7\u0005\u001C366\u0005\n;4?6");
+        this.m_ContentPanel.Name = StringDecoder.DecodeString("\u000E37?\u00192;(.\u001B(?;\u00134<5(7;.354\u001C5(7\u0005\u001C366\u0005\n;4?6");
         this.m_ContentPanel.Size = new Size(640, 418);
         this.m_ContentPanel.TabIndex = 1;
         //
@@ -338,7 +339,7 @@ public class TimeChartForm : RecordFormBase {
         this.m_ChartTabContent.Dock = DockStyle.Fill;
         this.m_ChartTabContent.InformationForm = null;
         this.m_ChartTabContent.Location = new Point(0, 0);
-        this.m_ChartTabContent.Name = StringLookup.Decode("7\u001D?4?(;6\n;=?");
+        this.m_ChartTabContent.Name = StringDecoder.DecodeString("7\u001D?4?(;6\n;=?");
         this.m_ChartTabContent.Size = new Size(640, 396);
         this.m_ChartTabContent.TabIndex = 1;
         //
@@ -349,7 +350,7 @@ public class TimeChartForm : RecordFormBase {
         this.m_LeftDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Left;
         this.m_LeftDockArea.ForeColor = SystemColors.ControlText;
         this.m_LeftDockArea.Location = new Point(0, 18);
-        this.m_LeftDockArea.Name = StringLookup.Decode("\u0005\u000E37?\u00192;(.\u001B(?;\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u0016?<.");
+        this.m_LeftDockArea.Name = StringDecoder.DecodeString("\u0005\u000E37?\u00192;(.\u001B(?;\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u0016?<.");
         this.m_LeftDockArea.Size = new Size(0, 418);
         this.m_LeftDockArea.ToolbarsManager = this.m_ToolbarsManager;
         //
@@ -360,7 +361,7 @@ public class TimeChartForm : RecordFormBase {
         this.m_RightDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Right;
         this.m_RightDockArea.ForeColor = SystemColors.ControlText;
         this.m_RightDockArea.Location = new Point(640, 18);
-        this.m_RightDockArea.Name = StringLookup.Decode("\u0005\u000E37?\u00192;(.\u001B(?;\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
+        this.m_RightDockArea.Name = StringDecoder.DecodeString("\u0005\u000E37?\u00192;(.\u001B(?;\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
         this.m_RightDockArea.Size = new Size(0, 418);
         this.m_RightDockArea.ToolbarsManager = this.m_ToolbarsManager;
         //
@@ -371,7 +372,7 @@ public class TimeChartForm : RecordFormBase {
         this.m_TopDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Top;
         this.m_TopDockArea.ForeColor = SystemColors.ControlText;
         this.m_TopDockArea.Location = new Point(0, 0);
-        this.m_TopDockArea.Name = StringLookup.Decode("\u0005\u000E37?\u00192;(.\u001B(?;\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u000E5*");
+        this.m_TopDockArea.Name = StringDecoder.DecodeString("\u0005\u000E37?\u00192;(.\u001B(?;\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u000E5*");
         this.m_TopDockArea.Size = new Size(640, 18);
         this.m_TopDockArea.ToolbarsManager = this.m_ToolbarsManager;
         //
@@ -382,7 +383,7 @@ public class TimeChartForm : RecordFormBase {
         this.m_BottomDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Bottom;
         this.m_BottomDockArea.ForeColor = SystemColors.ControlText;
         this.m_BottomDockArea.Location = new Point(0, 436);
-        this.m_BottomDockArea.Name = StringLookup.Decode("\u0005\u000E37?\u00192;(.\u001B(?;\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
+        this.m_BottomDockArea.Name = StringDecoder.DecodeString("\u0005\u000E37?\u00192;(.\u001B(?;\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
         this.m_BottomDockArea.Size = new Size(640, 0);
         this.m_BottomDockArea.ToolbarsManager = this.m_ToolbarsManager;
         //
@@ -392,7 +393,7 @@ public class TimeChartForm : RecordFormBase {
         this.m_TabStrip.Controls.Add(this.m_ChartTabPage);
         this.m_TabStrip.Dock = DockStyle.Fill;
         this.m_TabStrip.Location = new Point(0, 18);
-        this.m_TabStrip.Name = StringLookup.Decode("7\u000E;8\t.(3*");
+        this.m_TabStrip.Name = StringDecoder.DecodeString("7\u000E;8\t.(3*");
         this.m_TabStrip.Renderer = tabStripRenderer;
         this.m_TabStrip.Size = new Size(640, 418);
         this.m_TabStrip.TabIndex = 0;
@@ -401,12 +402,12 @@ public class TimeChartForm : RecordFormBase {
         //
         this.m_ChartTabPage.Anchor = AnchorStyles.None;
         this.m_ChartTabPage.Controls.Add(this.m_ChartTabContent);
-        this.m_ChartTabPage.Key = StringLookup.Decode("\u001D?4?(;6\n;=?");
+        this.m_ChartTabPage.Key = StringDecoder.DecodeString("\u001D?4?(;6\n;=?");
         this.m_ChartTabPage.Location = new Point(0, 22);
-        this.m_ChartTabPage.Name = StringLookup.Decode("7\u001D?4?(;6\u000E;8\t.(3*\n;=?");
+        this.m_ChartTabPage.Name = StringDecoder.DecodeString("7\u001D?4?(;6\u000E;8\t.(3*\n;=?");
         this.m_ChartTabPage.Size = new Size(640, 396);
         this.m_ChartTabPage.TabIndex = 0;
-        this.m_ChartTabPage.Text = StringLookup.Decode("\u001D?4?(;6");
+        this.m_ChartTabPage.Text = StringDecoder.DecodeString("\u001D?4?(;6");
         //
         // TimeChartForm
         //
@@ -420,8 +421,8 @@ public class TimeChartForm : RecordFormBase {
         this.Controls.Add(this.m_BottomDockArea);
         this.Controls.Add(this.m_StatusBar);
         this.MinimumSize = new Size(544, 392);
-        this.Name = StringLookup.Decode("\u000E37?\u00192;(.\u001B(?;\u00134<5(7;.354\u001C5(7");
-        this.Text = StringLookup.Decode("\u000E37?\u00192;(.\u001B(?;\u00134<5(7;.354\u001C5(7");
+        this.Name = StringDecoder.DecodeString("\u000E37?\u00192;(.\u001B(?;\u00134<5(7;.354\u001C5(7");
+        this.Text = StringDecoder.DecodeString("\u000E37?\u00192;(.\u001B(?;\u00134<5(7;.354\u001C5(7");
         ((ISupportInitialize)this.m_ToolbarsManager).EndInit();
         ((ISupportInitialize)this.m_TabStrip).EndInit();
         this.m_TabStrip.ResumeLayout(false);
@@ -446,6 +447,7 @@ public class TimeChartForm : RecordFormBase {
         }
     }
 }
+#endif
 
 /// <summary>
 /// Tab content that shows the time chart record.

@@ -125,7 +125,7 @@ public partial class TimesheetForm : WizardForm2, ICommitmentHost
    protected override void UpdateCaption()
    {
 	   // Set the main forms caption
-	   string caption = string.Format("{0} : {1} to {2}", TextFormatter.a(StringDecoder.DecodeString("\r\n\0\u0005\u0019;*.354"), "Projects"), 
+	   string caption = string.Format("{0} : {1} to {2}", TextFormatter.Format(StringDecoder.DecodeString("\r\n\0\u0005\u0019;*.354"), "Projects"), 
 	      dmr.ToShortDateString(), dmr.AddDays(6).ToShortDateString());
 	   this.Text = caption;
    }

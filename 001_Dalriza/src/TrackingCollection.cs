@@ -6,7 +6,7 @@ using Dalriza.Record;
 /// <summary>
 /// Adds nothing beyond RecordSelectListBase; database and criteria are handed on unchanged.
 /// </summary>
-public class TrackingCollection : RecordSelectListBase
+public class TrackingCollection : RecordCollectionBase
 {
 	/// <summary>
 	/// constructor

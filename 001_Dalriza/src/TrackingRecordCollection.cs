@@ -3,7 +3,7 @@ using Dalriza.Record;
 /// <summary>
 /// Collection helper class for a list of GoalActionTrackings.
 /// </summary>
-public class TrackingRecordCollection : TrackingCollectionBase
+public class TrackingRecordCollection : RecordCollectionBase
 {
 	/// <summary>
 	/// Constructor for DB-based operations.

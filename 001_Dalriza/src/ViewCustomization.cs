@@ -60,7 +60,7 @@ public partial class ViewCustomization : RecordBase {
 	/// Creates a copy of the given record
 	/// </summary>
 	/// <returns></returns>
-	public override RecordEditForm CopyShallow() {
+	public override RecordBase CopyShallow() {
 		ViewCustomizationItem newRecord = new ViewCustomizationItem((ViewCustomizationItem) this);
 		return newRecord;
 	}
@@ -71,7 +71,7 @@ public partial class ViewCustomization : RecordBase {
 	/// </summary>
 	/// <param name="copiedObjects"></param>
 	/// <returns></returns>
-	public override RecordEditForm CopyDeep(Hashtable copiedObjects) {
+	public override RecordBase CopyDeep(Hashtable copiedObjects) {
 		if (copiedObjects == null) {
 			copiedObjects = new Hashtable();
 		}
@@ -122,7 +122,7 @@ public partial class ViewCustomization : RecordBase {
 		if (database != null) {
 			// Create an object to find the related records
 			RecordSelectCriteria fieldCriteria = new RecordSelectCriteria(true);
-			fieldCriteria.e("RecordViewCustomizationEntryId", RecordFilterOperator.Equals, this.RecordId);
+			fieldCriteria.AddFilter("RecordViewCustomizationEntryId", RecordFilterOperator.Equal, this.RecordId);
 			foreach(FieldCustomizationItem obj in database.GetTables().GetFieldCustomizationTable().SelectRecords(fieldCriteria)) {
 				fieldCopy = (FieldCustomizationItem) this.CopyRelatedRecord(obj, "RecordViewCustomizationEntryId", copiedRelationships);
 				if (fieldCopy != null) {
@@ -131,7 +131,7 @@ public partial class ViewCustomization : RecordBase {
 			}
 			ViewFilterItem filterCopy;
 			RecordSelectCriteria filterCriteria = new RecordSelectCriteria(true);
-			filterCriteria.e("RecordViewId", RecordFilterOperator.Equals, this.RecordId);
+			filterCriteria.AddFilter("RecordViewId", RecordFilterOperator.Equal, this.RecordId);
 			foreach(ViewFilterItem filter in database.GetTables().GetViewFilterTable().SelectRecords(filterCriteria)) {
 				filterCopy = (ViewFilterItem) this.CopyRelatedRecord(filter, "RecordViewId", copiedRelationships);
 				if (filterCopy != null) {
@@ -151,7 +151,7 @@ public partial class ViewCustomization : RecordBase {
 		}
 	}
 
-	[RecordDetailForm2("RecordId")]
+	[RecurringCalendarEvent("RecordId")]
 	public override object RecordId {
 		get {
 			return EntryId;
@@ -248,13 +248,13 @@ public partial class ViewCustomization : RecordBase {
 		}
 		public override RecordSelectCriteria GetSelectCriteria() {
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-			criteria.e("RecordViewCustomizationEntryId", RecordFilterOperator.Equals, this.owner.RecordId);
+			criteria.AddFilter("RecordViewCustomizationEntryId", RecordFilterOperator.Equal, this.owner.RecordId);
 			return criteria;
 		}
-		public override ScheduleView GetTable() {
+		public override IRecordTable GetTable() {
 			return this.database.GetTables().GetFieldCustomizationTable();
 		}
-		protected override void AssociateRecord(RecordEditForm newRecord) {
+		protected override void AssociateRecord(GridRecord newRecord) {
 			FieldCustomizationItem relRecord = (FieldCustomizationItem) newRecord;
 			relRecord.RecordViewCustomizationEntryId = owner.EntryId;
 			this.InvalidateCache();
@@ -270,13 +270,13 @@ public partial class ViewCustomization : RecordBase {
 		}
 		public override RecordSelectCriteria GetSelectCriteria() {
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-			criteria.e("RecordViewId", RecordFilterOperator.Equals, this.owner.RecordId);
+			criteria.AddFilter("RecordViewId", RecordFilterOperator.Equal, this.owner.RecordId);
 			return criteria;
 		}
-		public override ScheduleView GetTable() {
+		public override IRecordTable GetTable() {
 			return this.database.GetTables().GetViewFilterTable();
 		}
-		protected override void AssociateRecord(RecordEditForm newRecord) {
+		protected override void AssociateRecord(GridRecord newRecord) {
 			ViewFilterItem relRecord = (ViewFilterItem) newRecord;
 			relRecord.RecordViewId = owner.EntryId;
 			this.InvalidateCache();

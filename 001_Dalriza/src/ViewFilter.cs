@@ -60,7 +60,7 @@ public partial class ViewFilter : RecordBase {
 	/// Creates a copy of the given record
 	/// </summary>
 	/// <returns></returns>
-	public override RecordEditForm CopyShallow() {
+	public override RecordBase CopyShallow() {
 		ViewFilterItem newRecord = new ViewFilterItem((ViewFilterItem) this);
 		return newRecord;
 	}
@@ -71,7 +71,7 @@ public partial class ViewFilter : RecordBase {
 	/// </summary>
 	/// <param name="copiedObjects"></param>
 	/// <returns></returns>
-	public override RecordEditForm CopyDeep(Hashtable copiedObjects) {
+	public override RecordBase CopyDeep(Hashtable copiedObjects) {
 		if (copiedObjects == null) {
 			copiedObjects = new Hashtable();
 		}
@@ -116,7 +116,7 @@ public partial class ViewFilter : RecordBase {
 		}
 	}
 
-	[RecordDetailForm2("RecordId")]
+	[RecurringCalendarEvent("RecordId")]
 	public override object RecordId {
 		get {
 			return FilterId;
@@ -126,7 +126,7 @@ public partial class ViewFilter : RecordBase {
 		}
 	}
 
-	[FeatureListPanel("LogicalOperator")]
+	[PropertyMapping("LogicalOperator")]
 	public virtual int LogicalOperatorAsint {
 		get {
 			return (int) LogicalOperator;

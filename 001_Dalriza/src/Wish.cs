@@ -49,12 +49,12 @@ public partial class Wish : RecordBase
 		}
 	}
 
-	public override RecordEditForm CopyShallow()
+	public override RecordBase CopyShallow()
 	{
         return new ResultAreaWish((ResultAreaWish)this);
 	}
 
-	public override RecordEditForm CopyDeep(Hashtable clonedWish)
+	public override RecordBase CopyDeep(Hashtable clonedWish)
 	{
 		if( clonedWish == null )
 		{
@@ -151,7 +151,7 @@ public partial class Wish : RecordBase
         return IsExpanded;
     }
 
-    public override void PropagateValues(RecordEditForm ParentRecord)
+    public override void PropagateValues(RecordBase ParentRecord)
 	{
 		Wish _pw = ParentRecord as Wish;
 		if (_pw == null)
@@ -161,7 +161,7 @@ public partial class Wish : RecordBase
 			ResultAreaId = _pw.ResultAreaId;
 	}
 
-    public override void PropagateRelatedProperties(RecordEditForm RelatedRecord)
+    public override void PropagateRelatedProperties(RecordBase RelatedRecord)
     { 
         if (RelatedRecord != null)
         {
@@ -233,7 +233,7 @@ public partial class Wish : RecordBase
 		return criteria;
 	}
 
-	[RecordDetailForm2("RecordId")]
+	[RecurringCalendarEvent("RecordId")]
 	public override object RecordId
 	{
 		get
@@ -254,7 +254,7 @@ public partial class Wish : RecordBase
 		}
 	}
 
-	public override RecordEditForm ParentRecord
+	public override RecordBase ParentRecord
 	{
 		get
 		{
@@ -270,7 +270,7 @@ public partial class Wish : RecordBase
 		}
 	}
 
-	[FeatureListPanel("Type")]
+	[PropertyMapping("Type")]
 	public virtual int TypeAsint
 	{
 		get
@@ -348,7 +348,7 @@ public partial class Wish : RecordBase
 		return new ChildWishCollection(this);
 	}
 
-	[FeatureListPanel("Title")]
+	[PropertyMapping("Title")]
 	public virtual NameLevelExpansion NameLevelExpansionCombo
 	{
 		get
@@ -513,12 +513,12 @@ public partial class Wish : RecordBase
 			return selectCriteria;
 		}
 
-		public override ScheduleView GetTable()
+		public override IRecordTable GetTable()
 		{
 			return m_Database.Tables().Wishes();
 		}
 
-        protected override void AssociateRecord(RecordEditForm lto)
+        protected override void AssociateRecord(GridRecord lto)
 		{
 			ResultAreaWish wish = (ResultAreaWish)lto;
 			// set up the parent ID

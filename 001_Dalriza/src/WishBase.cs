@@ -7,7 +7,7 @@ using Dalriza.Achieve.BRANOLIO;
 /// <summary>
 /// Summary description for WishBase.
 /// </summary>
-public partial class WishBase : DataRecord
+public partial class WishBase : RecordBase
 {
 	private ResultArea m_resultArea = null;
 	private object m_resultAreaId;
@@ -69,7 +69,7 @@ public partial class WishBase : DataRecord
 		if (database != null)
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-			criteria.AddKeyCriteria(StringLookup.Get("\n;(?4.\r3)2\u0013>"), RecordFilterOperator.EqualTo, RecordId);
+			criteria.AddFilter(StringLookup.Get("\n;(?4.\r3)2\u0013>"), RecordFilterOperator.Equal, RecordId);
 			DreamEditData childCopy;
 			foreach (DreamEditData child in ((DatabaseContext)database).Model.Wishes.Select(criteria))
 			{
@@ -84,7 +84,7 @@ public partial class WishBase : DataRecord
 
 	#region Searching
 
-	public override void PerformSearch(TableList searchType, ArrayList list, string recordDisplayName, string recordTypeDisplayName, string captionAdd, object matches, object thisObject, object eventHandlerInstance)
+	public override void PerformSearch(ISearchCriteria searchType, ArrayList list, string recordDisplayName, string recordTypeDisplayName, string captionAdd, object matches, object thisObject, object eventHandlerInstance)
 	{
 		if (recordDisplayName == null)
 			recordDisplayName = this.RecordDisplayName;
@@ -97,13 +97,13 @@ public partial class WishBase : DataRecord
 		base.PerformSearch (searchType, list, recordDisplayName, recordTypeDisplayName, captionAdd, matches, thisObject, eventHandlerInstance);
 	}
 
-	protected override void DeepSearchHelper(TableList searchType, string captionAdd, object matches, object eventHandlerInstance)
+	protected override void DeepSearchHelper(ISearchCriteria searchType, string captionAdd, object matches, object eventHandlerInstance)
 	{
 		RecordDatabase database = Database;
 		if (database != null && searchType.ContinueSearch && database.IsNotTopSearchableTable(((DatabaseContext)database).Model.Wishes))
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-			criteria.AddKeyCriteria(StringLookup.Get("\n;(?4.\r3)2\u0013>"), RecordFilterOperator.EqualTo, RecordId);
+			criteria.AddFilter(StringLookup.Get("\n;(?4.\r3)2\u0013>"), RecordFilterOperator.Equal, RecordId);
 			((DatabaseContext)database).Model.Wishes.Search(criteria, searchType, captionAdd, this, matches, eventHandlerInstance);
 		}
 	}
@@ -207,7 +207,7 @@ public partial class WishBase : DataRecord
 		if (this.DatabaseTable != null)
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-			criteria.AddKeyCriteria(StringLookup.Get("\n;(?4.\r3)2\u0013>"), RecordFilterOperator.EqualTo, WishId);
+			criteria.AddFilter(StringLookup.Get("\n;(?4.\r3)2\u0013>"), RecordFilterOperator.Equal, WishId);
 			return this.DatabaseTable.SelectBase(criteria);
 		}
 		return base.GetChildRecords();
@@ -239,17 +239,17 @@ public partial class WishBase : DataRecord
 	protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
 	{
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-		criteria.AddKeyCriteria(StringLookup.Get("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.EqualTo, ResultAreaId);
-		criteria.AddKeyCriteria(StringLookup.Get("\n;(?4.\r3)2\u0013>"), RecordFilterOperator.EqualTo, ParentWishId);
+		criteria.AddFilter(StringLookup.Get("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, ResultAreaId);
+		criteria.AddFilter(StringLookup.Get("\n;(?4.\r3)2\u0013>"), RecordFilterOperator.Equal, ParentWishId);
 		return criteria;
 	}
 
 	protected virtual RecordSelectCriteria GetPrioritizationSelectCriteria(bool resultAreaOnly)
 	{
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-		criteria.AddKeyCriteria(StringLookup.Get("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.EqualTo, ResultAreaId);
+		criteria.AddFilter(StringLookup.Get("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, ResultAreaId);
 		if (!resultAreaOnly)
-			criteria.AddKeyCriteria(StringLookup.Get("\n;(?4.\r3)2\u0013>"), RecordFilterOperator.EqualTo, ParentWishId);
+			criteria.AddFilter(StringLookup.Get("\n;(?4.\r3)2\u0013>"), RecordFilterOperator.Equal, ParentWishId);
 		return criteria;
 	}
 
@@ -294,7 +294,7 @@ public partial class WishBase : DataRecord
 		get { return ParentWishId; }
 	}
 
-	[FormattedLinkView("Type")]
+	[PropertyMapping("Type")]
 	public virtual int TypeAsint
 	{
 		get { return (int)Type; }
@@ -361,7 +361,7 @@ public partial class WishBase : DataRecord
 		return new WishBase.ChildWishCollection(this);
 	}
 
-	[FormattedLinkView("Title")]
+	[PropertyMapping("Title")]
 	public virtual WishBase.NameLevelExpansion NameLevelExpansionCombo
 	{
 		get { return new WishBase.NameLevelExpansion(this); }

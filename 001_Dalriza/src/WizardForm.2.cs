@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using Dalriza.Command;
 using Infragistics.Win.UltraWinToolbars;
 
-public class WizardForm : DependentInformationForm
+public partial class WizardForm
 {
 	private static readonly CommandRouter _commandRouter;
 	private static bool _firstUpdated;
@@ -16,7 +16,7 @@ public class WizardForm : DependentInformationForm
 
 	public WizardForm(DependentInformationForm masterForm, 
 		FormContext queryForm, 
-		AchieveDatabase formData) : 
+		PlannerDatabase formData) : 
 		base(masterForm, queryForm, formData)
 	{
 		base.EnableRecordNavigation(false);
@@ -24,6 +24,7 @@ public class WizardForm : DependentInformationForm
 
 	static WizardForm()
 	{
+		formRegistration = new ContactForm(typeof(WizardForm), null, null);
 		_commandRouter = new CommandRouter(typeof(WizardForm), (CommandOwner)null, (CommandRouter)null);
 		_firstUpdated = false;
 	}
@@ -71,10 +72,10 @@ public class WizardForm : DependentInformationForm
 		AddressBase provider = AddressBase.GetInterface();
 		// Add the appropriate items to the command argument manager.
 		if (first == true) {
-			provider.Add(StringLookup.Decode("\r3 ;(>t\u0014?\".\n;=?"), 9500L, String.Empty);
-			provider.Add(StringLookup.Decode("\r3 ;(>t\n(?,35/)\n;=?"), 9501L, String.Empty);
-			provider.Add(StringLookup.Decode("\r3 ;(>t\u0014?\".\u0013.?7"), 9502L, String.Empty);
-			provider.Add(StringLookup.Decode(""), 9503L, String.Empty);
+			provider.Add(StringDecoder.DecodeString("\r3 ;(>t\u0014?\".\n;=?"), 9500L, String.Empty);
+			provider.Add(StringDecoder.DecodeString("\r3 ;(>t\n(?,35/)\n;=?"), 9501L, String.Empty);
+			provider.Add(StringDecoder.DecodeString("\r3 ;(>t\u0014?\".\u0013.?7"), 9502L, String.Empty);
+			provider.Add(StringDecoder.DecodeString(""), 9503L, String.Empty);
 		}
 		if (provider.Load() == true && provider.Table != null) {
 			provider.Clear(9500L);
@@ -142,19 +143,19 @@ public class WizardForm : DependentInformationForm
 			// Add this menu item now, if possible.
 			if (showItemNavigation == true) {
 				// Check the tool key now.
-				if (manager.Tools.Exists(StringLookup.Decode("\r3 ;(>\u00134<5(7;.354\u0014?\".\n;=?")) == false) {
-					buttonTool = new ButtonTool(StringLookup.Decode("\r3 ;(>\u00134<5(7;.354\u0014?\".\n;=?"));
-					buttonTool.SharedProps.Caption = StringLookup.Decode("");
-					buttonTool.SharedProps.Category = StringLookup.Decode("\r3 ;(>");
-					buttonTool.SharedProps.CustomizerCaption = StringLookup.Decode("");
+				if (manager.Tools.Exists(StringDecoder.DecodeString("\r3 ;(>\u00134<5(7;.354\u0014?\".\n;=?")) == false) {
+					buttonTool = new ButtonTool(StringDecoder.DecodeString("\r3 ;(>\u00134<5(7;.354\u0014?\".\n;=?"));
+					buttonTool.SharedProps.Caption = StringDecoder.DecodeString("");
+					buttonTool.SharedProps.Category = StringDecoder.DecodeString("\r3 ;(>");
+					buttonTool.SharedProps.CustomizerCaption = StringDecoder.DecodeString("");
 					manager.Tools.Add(buttonTool);
 				}
 				// Check the tool key now.
-				if (manager.Tools.Exists(StringLookup.Decode("\r3 ;(>\u00134<5(7;.354\n(?,35/)\n;=?")) == false) {
-					buttonTool = new ButtonTool(StringLookup.Decode("\r3 ;(>\u00134<5(7;.354\n(?,35/)\n;=?"));
-					buttonTool.SharedProps.Caption = StringLookup.Decode("|\n(?,35/)z\t.?*");
-					buttonTool.SharedProps.Category = StringLookup.Decode("\r3 ;(>");
-					buttonTool.SharedProps.CustomizerCaption = StringLookup.Decode("\n(?,35/)z\t.?*");
+				if (manager.Tools.Exists(StringDecoder.DecodeString("\r3 ;(>\u00134<5(7;.354\n(?,35/)\n;=?")) == false) {
+					buttonTool = new ButtonTool(StringDecoder.DecodeString("\r3 ;(>\u00134<5(7;.354\n(?,35/)\n;=?"));
+					buttonTool.SharedProps.Caption = StringDecoder.DecodeString("|\n(?,35/)z\t.?*");
+					buttonTool.SharedProps.Category = StringDecoder.DecodeString("\r3 ;(>");
+					buttonTool.SharedProps.CustomizerCaption = StringDecoder.DecodeString("\n(?,35/)z\t.?*");
 					manager.Tools.Add(buttonTool);
 				}
 			}
@@ -163,55 +164,55 @@ public class WizardForm : DependentInformationForm
 				// Get the subitem name now.
 				string strItemName = ItemName;
 				// Check the tool key now.
-				if (manager.Tools.Exists(StringLookup.Decode("\r3 ;(>\u00134<5(7;.354\u0014?\".\u0013.?7")) == false) {
-					buttonTool = new ButtonTool(StringLookup.Decode("\r3 ;(>\u00134<5(7;.354\u0014?\".\u0013.?7"));
-					buttonTool.SharedProps.Caption = StringLookup.Decode("") + strItemName;
-					buttonTool.SharedProps.Category = StringLookup.Decode("\r3 ;(>");
-					buttonTool.SharedProps.CustomizerCaption = StringLookup.Decode("") + strItemName;
+				if (manager.Tools.Exists(StringDecoder.DecodeString("\r3 ;(>\u00134<5(7;.354\u0014?\".\u0013.?7")) == false) {
+					buttonTool = new ButtonTool(StringDecoder.DecodeString("\r3 ;(>\u00134<5(7;.354\u0014?\".\u0013.?7"));
+					buttonTool.SharedProps.Caption = StringDecoder.DecodeString("") + strItemName;
+					buttonTool.SharedProps.Category = StringDecoder.DecodeString("\r3 ;(>");
+					buttonTool.SharedProps.CustomizerCaption = StringDecoder.DecodeString("") + strItemName;
 					manager.Tools.Add(buttonTool);
 				}
 				// Check the tool key now.
-				if (manager.Tools.Exists(StringLookup.Decode("\r3 ;(>\u00134<5(7;.354\n(?,35/)\u0013.?7")) == false) {
-					buttonTool = new ButtonTool(StringLookup.Decode("\r3 ;(>\u00134<5(7;.354\n(?,35/)\u0013.?7"));
-					buttonTool.SharedProps.Caption = StringLookup.Decode("\n(?|,35/)z") + strItemName;
-					buttonTool.SharedProps.Category = StringLookup.Decode("\r3 ;(>");
-					buttonTool.SharedProps.CustomizerCaption = StringLookup.Decode("\n(?,35/)z") + strItemName;
+				if (manager.Tools.Exists(StringDecoder.DecodeString("\r3 ;(>\u00134<5(7;.354\n(?,35/)\u0013.?7")) == false) {
+					buttonTool = new ButtonTool(StringDecoder.DecodeString("\r3 ;(>\u00134<5(7;.354\n(?,35/)\u0013.?7"));
+					buttonTool.SharedProps.Caption = StringDecoder.DecodeString("\n(?|,35/)z") + strItemName;
+					buttonTool.SharedProps.Category = StringDecoder.DecodeString("\r3 ;(>");
+					buttonTool.SharedProps.CustomizerCaption = StringDecoder.DecodeString("\n(?,35/)z") + strItemName;
 					manager.Tools.Add(buttonTool);
 				}
 			}
 			// Add this menu item now, if possible.
-			if (manager.Tools.Exists(StringLookup.Decode("\r3 ;(>\u0017?4/")) == false) {
-				PopupMenuTool popupMenu = new PopupMenuTool(StringLookup.Decode("\r3 ;(>\u0017?4/"));
+			if (manager.Tools.Exists(StringDecoder.DecodeString("\r3 ;(>\u0017?4/")) == false) {
+				PopupMenuTool popupMenu = new PopupMenuTool(StringDecoder.DecodeString("\r3 ;(>\u0017?4/"));
 				// Define the properties of the popup so they can be seen.
-				popupMenu.SharedProps.Caption = StringLookup.Decode("\r3| ;(>");
+				popupMenu.SharedProps.Caption = StringDecoder.DecodeString("\r3| ;(>");
 				// Define the visual attributes of the popup.
-				popupMenu.SharedProps.Category = StringLookup.Decode("\r3 ;(>");
-				popupMenu.SharedProps.CustomizerCaption = StringLookup.Decode("\r3 ;(>z\u0017?4/");
+				popupMenu.SharedProps.Category = StringDecoder.DecodeString("\r3 ;(>");
+				popupMenu.SharedProps.CustomizerCaption = StringDecoder.DecodeString("\r3 ;(>z\u0017?4/");
 				// Add it to the collection.
 				manager.Tools.Add(popupMenu);
 				// Add all the properties of the tools here.
 				if (showItemNavigation == true) {
-					popupMenu.Tools.AddTool(StringLookup.Decode("\r3 ;(>\u00134<5(7;.354\u0014?\".\n;=?"));
-					popupMenu.Tools.AddTool(StringLookup.Decode("\r3 ;(>\u00134<5(7;.354\n(?,35/)\n;=?"));
+					popupMenu.Tools.AddTool(StringDecoder.DecodeString("\r3 ;(>\u00134<5(7;.354\u0014?\".\n;=?"));
+					popupMenu.Tools.AddTool(StringDecoder.DecodeString("\r3 ;(>\u00134<5(7;.354\n(?,35/)\n;=?"));
 				}
 				// Add all the properties of the tools here.
 				if (showSubItemNavigation == true) {
-					popupMenu.Tools.AddTool(StringLookup.Decode("\r3 ;(>\u00134<5(7;.354\u0014?\".\u0013.?7"));
-					popupMenu.Tools.AddTool(StringLookup.Decode("\r3 ;(>\u00134<5(7;.354\n(?,35/)\u0013.?7"));
-					popupMenu.Tools[StringLookup.Decode("\r3 ;(>\u00134<5(7;.354\u0014?\".\u0013.?7")].InstanceProps.IsFirstInGroup = true;
+					popupMenu.Tools.AddTool(StringDecoder.DecodeString("\r3 ;(>\u00134<5(7;.354\u0014?\".\u0013.?7"));
+					popupMenu.Tools.AddTool(StringDecoder.DecodeString("\r3 ;(>\u00134<5(7;.354\n(?,35/)\u0013.?7"));
+					popupMenu.Tools[StringDecoder.DecodeString("\r3 ;(>\u00134<5(7;.354\u0014?\".\u0013.?7")].InstanceProps.IsFirstInGroup = true;
 				}
 			}
 			// Put this one in the index location.
-			if (manager.Toolbars.Exists(StringLookup.Decode("\u0017;34\u0017?4/"))) {
-				UltraToolbar bar = manager.Toolbars[StringLookup.Decode("\u0017;34\u0017?4/")];
-				if (bar.Tools.Exists(StringLookup.Decode("\r3 ;(>\u0017?4/")) == false) {
-					bar.Tools.InsertTool(itemStart, StringLookup.Decode("\r3 ;(>\u0017?4/"));
+			if (manager.Toolbars.Exists(StringDecoder.DecodeString("\u0017;34\u0017?4/"))) {
+				UltraToolbar bar = manager.Toolbars[StringDecoder.DecodeString("\u0017;34\u0017?4/")];
+				if (bar.Tools.Exists(StringDecoder.DecodeString("\r3 ;(>\u0017?4/")) == false) {
+					bar.Tools.InsertTool(itemStart, StringDecoder.DecodeString("\r3 ;(>\u0017?4/"));
 				}
 			}
 		}
 	}
 
-	[ContactDiscussion(9500L)]
+	[CommandId(9500L)]
 	protected virtual void WizardNextPageUIH(ContactDiscussionBase testParameter)
 	{
 		if (testParameter.CommandItem != null && testParameter.IsDetailsEnabled == false) {
@@ -220,7 +221,7 @@ public class WizardForm : DependentInformationForm
 		}
 	}
 
-	[ContactDiscussion(9501L)]
+	[CommandId(9501L)]
 	protected virtual void WizardPreviousPageUIH(ContactDiscussionBase testParameter)
 	{
 		if (testParameter.CommandItem != null && testParameter.IsDetailsEnabled == false) {
@@ -229,7 +230,7 @@ public class WizardForm : DependentInformationForm
 		}
 	}
 
-	[ContactDiscussion(9502L)]
+	[CommandId(9502L)]
 	protected virtual void WizardNextItemUIH(ContactDiscussionBase testParameter)
 	{
 		if (testParameter.CommandItem != null && testParameter.IsDetailsEnabled == false) {
@@ -238,7 +239,7 @@ public class WizardForm : DependentInformationForm
 		}
 	}
 
-	[ContactDiscussion(9503L)]
+	[CommandId(9503L)]
 	protected virtual void WizardPreviousItemUIH(ContactDiscussionBase testParameter)
 	{
 		if (testParameter.CommandItem != null && testParameter.IsDetailsEnabled == false) {
@@ -295,12 +296,12 @@ public class WizardForm : DependentInformationForm
 
 	protected virtual string ItemName
 	{
-		get { return StringLookup.Decode("\u0013.?7"); }
+		get { return StringDecoder.DecodeString("\u0013.?7"); }
 	}
 
 	protected virtual string SubItemName
 	{
-		get { return StringLookup.Decode("\t/8\u0013.?7"); }
+		get { return StringDecoder.DecodeString("\t/8\u0013.?7"); }
 	}
 
 	public class WizardPage : DetailRecordControl
@@ -400,17 +401,17 @@ public class WizardForm : DependentInformationForm
 			WizardForm form = (WizardForm)(InformationForm);
 			UltraToolbarsManager manager = (form != null ? form.ToolbarsManager : null);
 			if (manager != null) {
-				if (manager.Tools.Exists(StringLookup.Decode("\r3 ;(>\u00134<5(7;.354\u0014?\".\u0013.?7"))) {
-					manager.Tools[StringLookup.Decode("\r3 ;(>\u00134<5(7;.354\u0014?\".\u0013.?7")].SharedProps.Caption = 
-						StringLookup.Decode("") + name;
-					manager.Tools[StringLookup.Decode("\r3 ;(>\u00134<5(7;.354\u0014?\".\u0013.?7")].SharedProps.CustomizerCaption =
-						StringLookup.Decode("") + name;
+				if (manager.Tools.Exists(StringDecoder.DecodeString("\r3 ;(>\u00134<5(7;.354\u0014?\".\u0013.?7"))) {
+					manager.Tools[StringDecoder.DecodeString("\r3 ;(>\u00134<5(7;.354\u0014?\".\u0013.?7")].SharedProps.Caption = 
+						StringDecoder.DecodeString("") + name;
+					manager.Tools[StringDecoder.DecodeString("\r3 ;(>\u00134<5(7;.354\u0014?\".\u0013.?7")].SharedProps.CustomizerCaption =
+						StringDecoder.DecodeString("") + name;
 				}
-				if (manager.Tools.Exists(StringLookup.Decode("\r3 ;(>\u00134<5(7;.354\n(?,35/)\u0013.?7"))) {
-					manager.Tools[StringLookup.Decode("\r3 ;(>\u00134<5(7;.354\n(?,35/)\u0013.?7")].SharedProps.Caption =
-						StringLookup.Decode("\n(?|,35/)z") + name;
-					manager.Tools[StringLookup.Decode("\r3 ;(>\u00134<5(7;.354\n(?,35/)\u0013.?7")].SharedProps.CustomizerCaption =
-						StringLookup.Decode("\n(?,35/)z") + name;
+				if (manager.Tools.Exists(StringDecoder.DecodeString("\r3 ;(>\u00134<5(7;.354\n(?,35/)\u0013.?7"))) {
+					manager.Tools[StringDecoder.DecodeString("\r3 ;(>\u00134<5(7;.354\n(?,35/)\u0013.?7")].SharedProps.Caption =
+						StringDecoder.DecodeString("\n(?|,35/)z") + name;
+					manager.Tools[StringDecoder.DecodeString("\r3 ;(>\u00134<5(7;.354\n(?,35/)\u0013.?7")].SharedProps.CustomizerCaption =
+						StringDecoder.DecodeString("\n(?,35/)z") + name;
 				}
 			}
 		}

@@ -78,7 +78,7 @@ public partial class WizardForm : WizardForm2
 
     protected override void UpdateCaption()
     {
-        string pageTitle = string.Format(StringDecoder.DecodeString("!j'"), TextFormatter.GetStringValue(string.Empty, string.Empty));
+        string pageTitle = string.Format(StringDecoder.DecodeString("!j'"), TextFormatter.Format(string.Empty, string.Empty));
         this.Text = pageTitle;
     }
 
@@ -190,11 +190,11 @@ public partial class WizardForm : WizardForm2
     {
         if (this.CanMoveToNextPage)
         {
-            this.nextButton.Text = TextFormatter.GetStringValue(StringDecoder.DecodeString(string.Empty), StringDecoder.DecodeString("|\u0014?\".zd"));
+            this.nextButton.Text = TextFormatter.Format(StringDecoder.DecodeString(string.Empty), StringDecoder.DecodeString("|\u0014?\".zd"));
         }
         else
         {
-            this.nextButton.Text = TextFormatter.GetStringValue(StringDecoder.DecodeString("\u001D\t\0\u0005\u0014?\".\u0018/..54\u001C343)2?>\u000E?\"."), StringDecoder.DecodeString("\u001C3|43)2"));
+            this.nextButton.Text = TextFormatter.Format(StringDecoder.DecodeString("\u001D\t\0\u0005\u0014?\".\u0018/..54\u001C343)2?>\u000E?\"."), StringDecoder.DecodeString("\u001C3|43)2"));
         }
 
         if (this.CanMoveToPreviousPage)
@@ -207,10 +207,6 @@ public partial class WizardForm : WizardForm2
         }
     }
 
-    static WizardForm()
-    {
-        formRegistration = new ContactForm(typeof(WizardForm), null, null);
-    }
 
     public class WizardFormAccessor : WizardForm2.WizardPage
     {

@@ -135,7 +135,7 @@ public class WizardForm2 : RecordInformationForm
         }
     }
     #region UI Handler
-    [ContactDetailPage(9500)]
+    [CommandId(9500)]
     protected virtual void WizardNextPageUIH(ActivityGridPage args)
     {
         if (((args.FieldToUpdate != null) && (!args.FieldUpdateContext)))
@@ -145,7 +145,7 @@ public class WizardForm2 : RecordInformationForm
         }
     }
     
-    [ContactDetailPage(9501)]
+    [CommandId(9501)]
     protected virtual void WizardPreviousPageUIH(ActivityGridPage args)
     {
         if (((args.FieldToUpdate != null) && (!args.FieldUpdateContext)))
@@ -155,7 +155,7 @@ public class WizardForm2 : RecordInformationForm
         }
     }
     
-    [ContactDetailPage(9502)]
+    [CommandId(9502)]
     protected virtual void WizardNextItemUIH(ActivityGridPage args)
     {
         if (((args.FieldToUpdate != null) && (!args.FieldUpdateContext)))
@@ -165,7 +165,7 @@ public class WizardForm2 : RecordInformationForm
         }
     }
     
-    [ContactDetailPage(9503)]
+    [CommandId(9503)]
     protected virtual void WizardPreviousItemUIH(ActivityGridPage args)
     {
         if (((args.FieldToUpdate != null) && (!args.FieldUpdateContext)))

@@ -1,6 +1,6 @@
 using Dalriza.Record;
 
-public class FieldCustomizationList : RecordSelectorBase12
+public class FieldCustomizationList : RecordCollectionBase
 {
     /// <summary>
     /// Adds no state of its own; both arguments pass unchanged to the base.
@@ -8,7 +8,7 @@ public class FieldCustomizationList : RecordSelectorBase12
     public FieldCustomizationList(PlannerDatabase database, RecordSelectCriteria criteria) : base(database,
         criteria) {}
 }
-public class ViewFilterCollection : RecordFilterBase3
+public class ViewFilterCollection : RecordCollectionBase
 {
     /// <summary>
     /// Same as above: database and criteria pass straight to the base.

@@ -124,7 +124,7 @@ public class RecordMainForm : RecordInformationForm, IRecordForm
 
     var recordCriteria = new RecordSelectCriteria(true);
 
-    recordCriteria.AddCriterion(StringDecoder.DecodeString("\r3)2\u0013>"), RecordFilterOperator.Equal, blockId);
+    recordCriteria.AddFilter(StringDecoder.DecodeString("\r3)2\u0013>"), RecordFilterOperator.Equal, blockId);
 
     DetailRecordCriteria = recordCriteria;
 

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Data;
 using Dalriza.Record;
 
-public partial class Appointment : RecordBase
+public partial class Appointment
 {
     public Appointment(DataSetBase dataSet)
     {
@@ -51,13 +51,13 @@ public partial class Appointment : RecordBase
         }
     }
 
-    public override RecordEditForm CopyShallow()
+    public override RecordBase CopyShallow()
     {
         Appointment2 copy = new Appointment2((Appointment2)this);
         return copy;
     }
 
-    public override RecordEditForm CopyDeep(Hashtable copiedRecords)
+    public override RecordBase CopyDeep(Hashtable copiedRecords)
     {
         if (copiedRecords == null)
         {
@@ -115,7 +115,7 @@ public partial class Appointment : RecordBase
         }
     }
 
-    [RecordDetailForm2("RecordId")]
+    [RecurringCalendarEvent("RecordId")]
     public override object RecordId
     {
         get
@@ -128,7 +128,7 @@ public partial class Appointment : RecordBase
         }
     }
 
-    [FeatureListPanel("ShowTimeAs")]
+    [PropertyMapping("ShowTimeAs")]
     public virtual int ShowTimeAsAsint
     {
         get
@@ -141,7 +141,7 @@ public partial class Appointment : RecordBase
         }
     }
 
-    [FeatureListPanel("CompletionState")]
+    [PropertyMapping("CompletionState")]
     public virtual int CompletionStateAsint
     {
         get
@@ -202,7 +202,7 @@ public partial class Appointment : RecordBase
         }
     }
 
-    public virtual Task2 AssociatedTask
+    public virtual TaskRecord AssociatedTask
     {
         get
         {

@@ -11,7 +11,7 @@ using Dalriza.Record;
 /// </summary>
 public partial class ObstacleListView : FileItemRecord
 {
-	public ObstacleListView(AchieveDatabase database, RecordSelectCriteria selectCriteria)
+	public ObstacleListView(PlannerDatabase database, RecordSelectCriteria selectCriteria)
 	{
 		database.GetTables().GetObstacleTable().InitializeView(this, selectCriteria);
 		Initialize();
@@ -26,7 +26,7 @@ public partial class ObstacleListView : FileItemRecord
 		if (goalId != null)
 		{
 			var selectCriteria = new RecordSelectCriteria("", true);
-			selectCriteria.AddCriterion(StringLookup.Get("\u001D5;6\u0013>"), StringLookup.Get("g"), goalId);
+			selectCriteria.AddFilter(StringDecoder.DecodeString("\u001D5;6\u0013>"), StringDecoder.DecodeString("g"), goalId);
 			AddSelectCriteria(selectCriteria);
 		}
 		DefaultGoalId = goalId;
@@ -38,11 +38,11 @@ public partial class ObstacleListView : FileItemRecord
 	/// </summary>
 	public virtual void FilterOnParentObstacleId(object parentObstacleId)
 	{
-		RemoveSelectCriteria(StringLookup.Get("\u0005\u0005\u0017;).?(\u0005\n;(?4.\u00158).;96?\u0013>"));
+		RemoveSelectCriteria(StringDecoder.DecodeString("\u0005\u0005\u0017;).?(\u0005\n;(?4.\u00158).;96?\u0013>"));
 		if (parentObstacleId != null)
 		{
-			var selectCriteria = new RecordSelectCriteria(StringLookup.Get("\u0005\u0005\u0017;).?(\u0005\n;(?4.\u00158).;96?\u0013>"), true);
-			selectCriteria.AddCriterion(StringLookup.Get("\n;(?4.\u00158).;96?\u0013>"), StringLookup.Get("g"), parentObstacleId);
+			var selectCriteria = new RecordSelectCriteria(StringDecoder.DecodeString("\u0005\u0005\u0017;).?(\u0005\n;(?4.\u00158).;96?\u0013>"), true);
+			selectCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u00158).;96?\u0013>"), StringDecoder.DecodeString("g"), parentObstacleId);
 			AddSelectCriteria(selectCriteria);
 		}
 		DefaultParentObstacleId = parentObstacleId;
@@ -51,7 +51,7 @@ public partial class ObstacleListView : FileItemRecord
 
 	public override string GetNameLevelExpansionColumn()
 	{
-		return StringLookup.Get("\u000E3.6?");
+		return StringDecoder.DecodeString("\u000E3.6?");
 	}
 
 	protected override Type GetRecordComponentType()
@@ -99,7 +99,7 @@ public partial class ObstacleListView : FileItemRecord
 		}
 	}
 
-	public virtual AchieveDatabase Database
+	public virtual PlannerDatabase Database
 	{
 		get
 		{
@@ -133,14 +133,14 @@ public partial class ObstacleListView : FileItemRecord
 /// <summary>
 ///  JournalEntry records each corresponds to a single journal entry of a goal.
 /// </summary>
-public partial class JournalEntry : RecordDetailsForm
+public partial class JournalEntry : RecordBase
 {
-	public static DatedJournalEntry FindJournalEntryById(DatabaseContext database, Guid entryId)
+	public static DatedJournalEntry FindJournalEntryById(DataSetBase database, Guid entryId)
 	{
 		return database.GetTables().GetJournalEntryTable().GetJournalEntryById(entryId);
 	}
 
-	public static DatedJournalEntry[] FindJournalEntriesByCriteria(DatabaseContext database, RecordSelectCriteria selectCriteria)
+	public static DatedJournalEntry[] FindJournalEntriesByCriteria(DataSetBase database, RecordSelectCriteria selectCriteria)
 	{
 		return database.GetTables().GetJournalEntryTable().GetJournalEntriesByCriteria(selectCriteria);
 	}
@@ -150,7 +150,7 @@ public partial class JournalEntry : RecordDetailsForm
 	/// </summary>
 	public override System.Reflection.PropertyInfo GetProperty(string propertyName)
 	{
-		AchieveDatabase database = Database;
+		PlannerDatabase database = Database;
 		return database.GetTables().GetJournalEntryTable().GetProperty(propertyName);
 	}
 
@@ -159,20 +159,20 @@ public partial class JournalEntry : RecordDetailsForm
 	/// </summary>
 	public override System.Reflection.PropertyInfo[] GetProperties(params string[] propertyNames)
 	{
-		AchieveDatabase database = Database;
+		PlannerDatabase database = Database;
 		return database.GetTables().GetJournalEntryTable().GetProperties(propertyNames);
 	}
 
 	public static object ReadEntryKeyOrNull(DataRow record)
 	{
-		object id = record[StringLookup.Get("\u001F4.(#\u0013>")];
+		object id = record[StringDecoder.DecodeString("\u001F4.(#\u0013>")];
 		if (id is DBNull) return null;
 		return id;
 	}
 
 	public static object ReadEntryKeyOrNullForVersion(DataRow record, DataRowVersion recordVersion)
 	{
-		object id = record[StringLookup.Get("\u001F4.(#\u0013>"), recordVersion];
+		object id = record[StringDecoder.DecodeString("\u001F4.(#\u0013>"), recordVersion];
 		if (id is DBNull) return null;
 		return id;
 	}
@@ -186,7 +186,7 @@ public partial class JournalEntry : RecordDetailsForm
 		DataSet dataSet = DataSet;
 		if (dataSet !=null)
 		{
-			var database = (AchieveDatabase) dataSet.ExtendedProperties[StringLookup.Get("\u001E;.;8;)?")];
+			var database = (PlannerDatabase) dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if (database != null)
 			{
 				SetDatabaseTable(database.GetTables().GetJournalEntryTable());
@@ -207,7 +207,7 @@ public partial class JournalEntry : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("HasDate")]
+	[FieldMapping("HasDate")]
 	public virtual bool HasDate
 	{
 		get
@@ -216,8 +216,8 @@ public partial class JournalEntry : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("Text")]
-	[BusyAppointment("Text")]
+	[FieldMapping("Text")]
+	[PropertyMapping("Text")]
 	public virtual string Text
 	{
 		get
@@ -248,7 +248,7 @@ public partial class JournalEntry : RecordDetailsForm
 				_goal = null;
 				_goalId = goalId;
 			}
-			AchieveDatabase database = Database;
+			PlannerDatabase database = Database;
 			if (database != null)
 			{
 				_goal = database.GetTables().GetGoalTable().GetGoalById(goalId);
@@ -283,11 +283,11 @@ public partial class JournalEntry : RecordDetailsForm
 		}
 	}
 
-	public virtual AchieveDatabase Database
+	public virtual PlannerDatabase Database
 	{
 		get
 		{
-			return (AchieveDatabase) DatabaseBase;
+			return (PlannerDatabase) DatabaseBase;
 		}
 	}
 
@@ -303,7 +303,7 @@ public partial class JournalEntry : RecordDetailsForm
 /// </summary>
 public class DatedJournalEntry : JournalEntry
 {
-	public DatedJournalEntry(AchieveDatabase database) : base(database)
+	public DatedJournalEntry(PlannerDatabase database) : base(database)
 	{
 		SetDefaultDate();
 	}
@@ -340,14 +340,14 @@ public class DatedJournalEntry : JournalEntry
 /// <summary>
 ///  GoalResource records each corresponds to a single GoalResource object, and vice versa.
 /// </summary>
-public partial class GoalResource : RecordDetailsForm
+public partial class GoalResource : RecordBase
 {
-	public static GoalResourceRecord FindResourceById(DatabaseContext database, Guid resourceId)
+	public static GoalResourceRecord FindResourceById(DataSetBase database, Guid resourceId)
 	{
 		return database.GetTables().GetGoalResourceTable().GetGoalResourceById(resourceId);
 	}
 
-	public static GoalResourceRecord[] FindResourcesByCriteria(DatabaseContext database, RecordSelectCriteria selectCriteria)
+	public static GoalResourceRecord[] FindResourcesByCriteria(DataSetBase database, RecordSelectCriteria selectCriteria)
 	{
 		return database.GetTables().GetGoalResourceTable().GetGoalResourceByCriteria(selectCriteria);
 	}
@@ -357,7 +357,7 @@ public partial class GoalResource : RecordDetailsForm
 	/// </summary>
 	public override System.Reflection.PropertyInfo GetProperty(string propertyName)
 	{
-		AchieveDatabase database = Database;
+		PlannerDatabase database = Database;
 		return database.GetTables().GetGoalResourceTable().GetProperty(propertyName);
 	}
 
@@ -366,20 +366,20 @@ public partial class GoalResource : RecordDetailsForm
 	/// </summary>
 	public override System.Reflection.PropertyInfo[] GetProperties(params string[] propertyNames)
 	{
-		AchieveDatabase database = Database;
+		PlannerDatabase database = Database;
 		return database.GetTables().GetGoalResourceTable().GetProperties(propertyNames);
 	}
 
 	public static object ReadResourceKeyOrNull(DataRow record)
 	{
-		object id = record[StringLookup.Get("\u0008?)5/(9?\u0013>")];
+		object id = record[StringDecoder.DecodeString("\u0008?)5/(9?\u0013>")];
 		if (id is DBNull) return null;
 		return id;
 	}
 
 	public static object ReadResourceKeyOrNullForVersion(DataRow record, DataRowVersion recordVersion)
 	{
-		object id = record[StringLookup.Get("\u0008?)5/(9?\u0013>"), recordVersion];
+		object id = record[StringDecoder.DecodeString("\u0008?)5/(9?\u0013>"), recordVersion];
 		if (id is DBNull) return null;
 		return id;
 	}
@@ -403,7 +403,7 @@ public partial class GoalResource : RecordDetailsForm
 		DataSet dataSet = DataSet;
 		if (dataSet !=null)
 		{
-			var database = (AchieveDatabase) dataSet.ExtendedProperties[StringLookup.Get("\u001E;.;8;)?")];
+			var database = (PlannerDatabase) dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if (database != null)
 			{
 				SetDatabaseTable(database.GetTables().GetGoalResourceTable());
@@ -423,8 +423,8 @@ public partial class GoalResource : RecordDetailsForm
 			ResourceId = (Guid) value;
 		}
 	}
-	[TimeChart("Title")]
-	[BusyAppointment("Title")]
+	[FieldMapping("Title")]
+	[PropertyMapping("Title")]
 	public virtual string Title
 	{
 		get
@@ -439,8 +439,8 @@ public partial class GoalResource : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("Description")]
-	[BusyAppointment("Description")]
+	[FieldMapping("Description")]
+	[PropertyMapping("Description")]
 	public virtual string Description
 	{
 		get
@@ -455,7 +455,7 @@ public partial class GoalResource : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("Type")]
+	[FieldMapping("Type")]
 	public virtual GoalResourceType Type
 	{
 		get
@@ -470,7 +470,7 @@ public partial class GoalResource : RecordDetailsForm
 		}
 	}
 
-	[BusyAppointment("Type")]
+	[PropertyMapping("Type")]
 	public virtual int TypeAsint
 	{
 		get
@@ -484,7 +484,7 @@ public partial class GoalResource : RecordDetailsForm
 	}
 
 	[RecurringCalendarEvent("TypeText")]
-	[TimeChart("TypeText")]
+	[FieldMapping("TypeText")]
 	public virtual string TypeText
 	{
 		get
@@ -513,7 +513,7 @@ public partial class GoalResource : RecordDetailsForm
 				_goal = null;
 				_goalId = goalId;
 			}
-			AchieveDatabase database = Database;
+			PlannerDatabase database = Database;
 			if (database != null)
 			{
 				_goal = database.GetTables().GetGoalTable().GetGoalById(goalId);
@@ -547,11 +547,11 @@ public partial class GoalResource : RecordDetailsForm
 		}
 	}
 
-	public virtual AchieveDatabase Database
+	public virtual PlannerDatabase Database
 	{
 		get
 		{
-			return (AchieveDatabase) DatabaseBase;
+			return (PlannerDatabase) DatabaseBase;
 		}
 	}
 
@@ -567,7 +567,7 @@ public partial class GoalResource : RecordDetailsForm
 /// </summary>
 public class GoalResourceRecord : GoalResource
 {
-	public GoalResourceRecord(AchieveDatabase database) : base(database)
+	public GoalResourceRecord(PlannerDatabase database) : base(database)
 	{
 		InitializeRecord();
 	}
@@ -600,7 +600,7 @@ public class GoalResourceRecord : GoalResource
 /// <summary>
 ///  Reward records each corresponds to a single Reward object, and vice versa.
 /// </summary>
-public partial class Reward : RecordDetailsForm
+public partial class Reward : RecordBase
 {
 	public override object SaveParentState()
 	{
@@ -618,12 +618,12 @@ public partial class Reward : RecordDetailsForm
 		base.RestoreParentState(parentState);
 	}
 
-	public static RewardRecord FindRewardById(DatabaseContext database, Guid rewardId)
+	public static RewardRecord FindRewardById(DataSetBase database, Guid rewardId)
 	{
 		return database.GetTables().GetRewardTable().GetRewardById(rewardId);
 	}
 
-	public static RewardRecord[] FindRewardsByCriteria(DatabaseContext database, RecordSelectCriteria selectCriteria)
+	public static RewardRecord[] FindRewardsByCriteria(DataSetBase database, RecordSelectCriteria selectCriteria)
 	{
 		return database.GetTables().GetRewardTable().GetRewardByCriteria(selectCriteria);
 	}
@@ -633,7 +633,7 @@ public partial class Reward : RecordDetailsForm
 	/// </summary>
 	public override System.Reflection.PropertyInfo GetProperty(string propertyName)
 	{
-		AchieveDatabase database = Database;
+		PlannerDatabase database = Database;
 		return database.GetTables().GetRewardTable().GetProperty(propertyName);
 	}
 
@@ -642,20 +642,20 @@ public partial class Reward : RecordDetailsForm
 	/// </summary>
 	public override System.Reflection.PropertyInfo[] GetProperties(params string[] propertyNames)
 	{
-		AchieveDatabase database = Database;
+		PlannerDatabase database = Database;
 		return database.GetTables().GetRewardTable().GetProperties(propertyNames);
 	}
 
 	public static object ReadRewardKeyOrNull(DataRow record)
 	{
-		object id = record[StringLookup.Get("\u0008?-;(>\u0013>")];
+		object id = record[StringDecoder.DecodeString("\u0008?-;(>\u0013>")];
 		if (id is DBNull) return null;
 		return id;
 	}
 
 	public static object ReadRewardKeyOrNullForVersion(DataRow record, DataRowVersion recordVersion)
 	{
-		object id = record[StringLookup.Get("\u0008?-;(>\u0013>"), recordVersion];
+		object id = record[StringDecoder.DecodeString("\u0008?-;(>\u0013>"), recordVersion];
 		if (id is DBNull) return null;
 		return id;
 	}
@@ -685,7 +685,7 @@ public partial class Reward : RecordDetailsForm
 		DataSet dataSet = DataSet;
 		if (dataSet !=null)
 		{
-			var database = (AchieveDatabase) dataSet.ExtendedProperties[StringLookup.Get("\u001E;.;8;)?")];
+			var database = (PlannerDatabase) dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if (database != null)
 			{
 				SetDatabaseTable(database.GetTables().GetRewardTable());
@@ -696,8 +696,8 @@ public partial class Reward : RecordDetailsForm
 	protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
 	{
 		var criteria = new RecordSelectCriteria(true);
-		criteria.AddCriterion(StringLookup.Get("\u001D5;6\u0013>"), StringLookup.Get("g"), GoalId);
-		criteria.AddCriterion(StringLookup.Get("\n;(?4.\u0008?-;(>\u0013>"), StringLookup.Get("g"), ParentRewardId);
+		criteria.AddFilter(StringDecoder.DecodeString("\u001D5;6\u0013>"), StringDecoder.DecodeString("g"), GoalId);
+		criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u0008?-;(>\u0013>"), StringDecoder.DecodeString("g"), ParentRewardId);
 		return criteria;
 	}
 
@@ -721,8 +721,8 @@ public partial class Reward : RecordDetailsForm
             return ParentRewardId;
         }
     }
-	[TimeChart("Title")]
-	[BusyAppointment("Title")]
+	[FieldMapping("Title")]
+	[PropertyMapping("Title")]
 	public virtual string Title
 	{
 		get
@@ -737,8 +737,8 @@ public partial class Reward : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("Description")]
-	[BusyAppointment("Description")]
+	[FieldMapping("Description")]
+	[PropertyMapping("Description")]
 	public virtual string Description
 	{
 		get
@@ -753,8 +753,8 @@ public partial class Reward : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("Condition")]
-	[BusyAppointment("Condition")]
+	[FieldMapping("Condition")]
+	[PropertyMapping("Condition")]
 	public virtual string Condition
 	{
 		get
@@ -769,8 +769,8 @@ public partial class Reward : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("Awarded")]
-	[BusyAppointment("Awarded")]
+	[FieldMapping("Awarded")]
+	[PropertyMapping("Awarded")]
 	public virtual bool Awarded
 	{
 		get
@@ -785,8 +785,8 @@ public partial class Reward : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("Priority")]
-	[BusyAppointment("Priority")]
+	[FieldMapping("Priority")]
+	[PropertyMapping("Priority")]
 	public virtual int Priority
 	{
 		get
@@ -801,8 +801,8 @@ public partial class Reward : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("IsExpanded")]
-	[BusyAppointment("IsExpanded")]
+	[FieldMapping("IsExpanded")]
+	[PropertyMapping("IsExpanded")]
 	public virtual bool IsExpanded
 	{
 		get
@@ -817,7 +817,7 @@ public partial class Reward : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("HasDateAwarded")]
+	[FieldMapping("HasDateAwarded")]
 	public virtual bool HasDateAwarded
 	{
 		get
@@ -842,7 +842,7 @@ public partial class Reward : RecordDetailsForm
 				_masterGoal = null;
 				_goalId = goalId;
 			}
-			AchieveDatabase database = Database;
+			PlannerDatabase database = Database;
 			if (database != null)
 			{
 				_masterGoal = database.GetTables().GetGoalTable().GetGoalById(goalId);
@@ -868,7 +868,7 @@ public partial class Reward : RecordDetailsForm
 				_masterParentReward = null;
 				_parentRewardId = parentRewardId;
 			}
-			AchieveDatabase database = Database;
+			PlannerDatabase database = Database;
 			if (database != null)
 			{
 				_masterParentReward = database.GetTables().GetRewardTable().GetRewardById(parentRewardId);
@@ -900,7 +900,7 @@ public partial class Reward : RecordDetailsForm
 	/// <summary>
 	/// Name/Expansion state of Reward
 	/// </summary>
-	[BusyAppointment("Title")]
+	[PropertyMapping("Title")]
 	public virtual RewardNameCombo NameLevelExpansionCombo
 	{
 	get
@@ -948,11 +948,11 @@ public partial class Reward : RecordDetailsForm
 		}
 	}
 
-	public virtual AchieveDatabase Database
+	public virtual PlannerDatabase Database
 	{
 		get
 		{
-			return (AchieveDatabase) DatabaseBase;
+			return (PlannerDatabase) DatabaseBase;
 		}
 	}
 
@@ -1007,7 +1007,7 @@ public partial class Reward : RecordDetailsForm
 			_database = record.Database;
 			_record = record;
 			_additionalSelectCriteria = new RecordSelectCriteria(true);
-			_additionalSelectCriteria.AddCriterion(StringLookup.Get("\n;(?4.\u0008?-;(>\u0013>"), StringLookup.Get("g"), _record.RecordId);
+			_additionalSelectCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u0008?-;(>\u0013>"), StringDecoder.DecodeString("g"), _record.RecordId);
 		}
 	
 	    /// <summary>
@@ -1016,8 +1016,8 @@ public partial class Reward : RecordDetailsForm
 	    public RewardRecord[] FindMatching(RecordSelectCriteria additionalSelectCriteria)
 	    {
 	        RecordSelectCriteria selectCriteria = new RecordSelectCriteria(true);
-	        selectCriteria.AddSubCriteria(additionalSelectCriteria);
-	        selectCriteria.AddSubCriteria(_additionalSelectCriteria);
+	        selectCriteria.AddCriteria(additionalSelectCriteria);
+	        selectCriteria.AddCriteria(_additionalSelectCriteria);
 	        return _database.GetTables().GetRewardTable().GetRewardByCriteria(selectCriteria);
 	    }
 
@@ -1057,7 +1057,7 @@ public partial class Reward : RecordDetailsForm
 /// </summary>
 public class RewardRecord : Reward
 {
-	public RewardRecord(AchieveDatabase database) : base(database)
+	public RewardRecord(PlannerDatabase database) : base(database)
 	{
 		InitializeRecord();
 	}
@@ -1092,7 +1092,7 @@ public class RewardRecord : Reward
 /// </summary>
 public partial class RewardListView : FileItemRecord
 {
-	public RewardListView(AchieveDatabase database, RecordSelectCriteria selectCriteria)
+	public RewardListView(PlannerDatabase database, RecordSelectCriteria selectCriteria)
 	{
 		database.GetTables().GetRewardTable().InitializeView(this, selectCriteria);
 		Initialize();
@@ -1107,7 +1107,7 @@ public partial class RewardListView : FileItemRecord
 		if (goalId != null)
 		{
 			var selectCriteria = new RecordSelectCriteria("", true);
-			selectCriteria.AddCriterion(StringLookup.Get("\u001D5;6\u0013>"), StringLookup.Get("g"), goalId);
+			selectCriteria.AddFilter(StringDecoder.DecodeString("\u001D5;6\u0013>"), StringDecoder.DecodeString("g"), goalId);
 			AddSelectCriteria(selectCriteria);
 		}
 		DefaultGoalId = goalId;
@@ -1123,7 +1123,7 @@ public partial class RewardListView : FileItemRecord
 		if (parentRewardId != null)
 		{
 			var selectCriteria = new RecordSelectCriteria("", true);
-			selectCriteria.AddCriterion(StringLookup.Get("\n;(?4.\u0008?-;(>\u0013>"), StringLookup.Get("g"), parentRewardId);
+			selectCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u0008?-;(>\u0013>"), StringDecoder.DecodeString("g"), parentRewardId);
 			AddSelectCriteria(selectCriteria);
 		}
 		DefaultParentRewardId = parentRewardId;
@@ -1132,7 +1132,7 @@ public partial class RewardListView : FileItemRecord
 
 	public override string GetNameLevelExpansionColumn()
 	{
-		return StringLookup.Get("\u000E3.6?");
+		return StringDecoder.DecodeString("\u000E3.6?");
 	}
 
 	protected override Type GetRecordComponentType()
@@ -1180,7 +1180,7 @@ public partial class RewardListView : FileItemRecord
 		}
 	}
 
-	public virtual AchieveDatabase Database
+	public virtual PlannerDatabase Database
 	{
 		get
 		{
@@ -1214,14 +1214,14 @@ public partial class RewardListView : FileItemRecord
 /// <summary>
 ///  Step records each corresponds to a single Step object, and vice versa.
 /// </summary>
-public partial class Step : RecordDetailsForm
+public partial class Step : RecordBase
 {
-	public static StepRecord FindStepById(DatabaseContext database, Guid stepId)
+	public static StepRecord FindStepById(DataSetBase database, Guid stepId)
 	{
 		return database.GetTables().GetStepTable().GetStepById(stepId);
 	}
 
-	public static StepRecord[] FindStepsByCriteria(DatabaseContext database, RecordSelectCriteria selectCriteria)
+	public static StepRecord[] FindStepsByCriteria(DataSetBase database, RecordSelectCriteria selectCriteria)
 	{
 		return database.GetTables().GetStepTable().GetStepByCriteria(selectCriteria);
 	}
@@ -1231,7 +1231,7 @@ public partial class Step : RecordDetailsForm
 	/// </summary>
 	public override System.Reflection.PropertyInfo GetProperty(string propertyName)
 	{
-		AchieveDatabase database = Database;
+		PlannerDatabase database = Database;
 		return database.GetTables().GetStepTable().GetProperty(propertyName);
 	}
 
@@ -1240,20 +1240,20 @@ public partial class Step : RecordDetailsForm
 	/// </summary>
 	public override System.Reflection.PropertyInfo[] GetProperties(params string[] propertyNames)
 	{
-		AchieveDatabase database = Database;
+		PlannerDatabase database = Database;
 		return database.GetTables().GetStepTable().GetProperties(propertyNames);
 	}
 
 	public static object ReadStepKeyOrNull(DataRow record)
 	{
-		object id = record[StringLookup.Get("\t.?*\u0013>")];
+		object id = record[StringDecoder.DecodeString("\t.?*\u0013>")];
 		if (id is DBNull) return null;
 		return id;
 	}
 
 	public static object ReadStepKeyOrNullForVersion(DataRow record, DataRowVersion recordVersion)
 	{
-		object id = record[StringLookup.Get("\t.?*\u0013>"), recordVersion];
+		object id = record[StringDecoder.DecodeString("\t.?*\u0013>"), recordVersion];
 		if (id is DBNull) return null;
 		return id;
 	}
@@ -1283,7 +1283,7 @@ public partial class Step : RecordDetailsForm
 		DataSet dataSet = DataSet;
 		if (dataSet !=null)
 		{
-			var database = (AchieveDatabase) dataSet.ExtendedProperties[StringLookup.Get("\u001E;.;8;)?")];
+			var database = (PlannerDatabase) dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if (database != null)
 			{
 				SetDatabaseTable(database.GetTables().GetStepTable());
@@ -1294,8 +1294,8 @@ public partial class Step : RecordDetailsForm
 	protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
 	{
 		var criteria = new RecordSelectCriteria(true);
-		criteria.AddCriterion(StringLookup.Get("\u001D5;6\u0013>"), StringLookup.Get("g"), GoalId);
-		criteria.AddCriterion(StringLookup.Get("\n;(?4.\t.?*\u0013>"), StringLookup.Get("g"), ParentStepId);
+		criteria.AddFilter(StringDecoder.DecodeString("\u001D5;6\u0013>"), StringDecoder.DecodeString("g"), GoalId);
+		criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\t.?*\u0013>"), StringDecoder.DecodeString("g"), ParentStepId);
 		return criteria;
 	}
 
@@ -1319,8 +1319,8 @@ public partial class Step : RecordDetailsForm
             return ParentStepId;
         }
     }
-	[TimeChart("Title")]
-	[BusyAppointment("Title")]
+	[FieldMapping("Title")]
+	[PropertyMapping("Title")]
 	public virtual string Title
 	{
 		get
@@ -1335,8 +1335,8 @@ public partial class Step : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("Description")]
-	[BusyAppointment("Description")]
+	[FieldMapping("Description")]
+	[PropertyMapping("Description")]
 	public virtual string Description
 	{
 		get
@@ -1351,8 +1351,8 @@ public partial class Step : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("Priority")]
-	[BusyAppointment("Priority")]
+	[FieldMapping("Priority")]
+	[PropertyMapping("Priority")]
 	public virtual int Priority
 	{
 		get
@@ -1367,8 +1367,8 @@ public partial class Step : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("IsExpanded")]
-	[BusyAppointment("IsExpanded")]
+	[FieldMapping("IsExpanded")]
+	[PropertyMapping("IsExpanded")]
 	public virtual bool IsExpanded
 	{
 		get
@@ -1383,8 +1383,8 @@ public partial class Step : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("IsMilestone")]
-	[BusyAppointment("IsMilestone")]
+	[FieldMapping("IsMilestone")]
+	[PropertyMapping("IsMilestone")]
 	public virtual bool IsMilestone
 	{
 		get
@@ -1399,7 +1399,7 @@ public partial class Step : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("HasDeadline")]
+	[FieldMapping("HasDeadline")]
 	public virtual bool HasDeadline
 	{
 		get
@@ -1408,7 +1408,7 @@ public partial class Step : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("HasDateCompleted")]
+	[FieldMapping("HasDateCompleted")]
 	public virtual bool HasDateCompleted
 	{
 		get
@@ -1417,8 +1417,8 @@ public partial class Step : RecordDetailsForm
 		}
 	}
 
-	[TimeChart("IsCompleted")]
-	[BusyAppointment("IsCompleted")]
+	[FieldMapping("IsCompleted")]
+	[PropertyMapping("IsCompleted")]
 	public virtual bool IsCompleted
 	{
 		get
@@ -1449,7 +1449,7 @@ public partial class Step : RecordDetailsForm
 				_goal = null;
 				_goalId = goalId;
 			}
-			AchieveDatabase database = Database;
+			PlannerDatabase database = Database;
 			if (database != null)
 			{
 				_goal = database.GetTables().GetGoalTable().GetGoalById(goalId);
@@ -1475,7 +1475,7 @@ public partial class Step : RecordDetailsForm
 				_parentStep = null;
 				_parentStepId = parentStepId;
 			}
-			AchieveDatabase database = Database;
+			PlannerDatabase database = Database;
 			if (database != null)
 			{
 				_parentStep = database.GetTables().GetStepTable().GetStepById(parentStepId);
@@ -1501,7 +1501,7 @@ public partial class Step : RecordDetailsForm
 				_project = null;
 				_projectId = projectId;
 			}
-			AchieveDatabase database = Database;
+			PlannerDatabase database = Database;
 			if (database != null)
 			{
 				_project = database.GetTables().GetProjectTable().GetProjectById(projectId);
@@ -1533,7 +1533,7 @@ public partial class Step : RecordDetailsForm
 	/// <summary>
 	/// Name/Expansion state of Step
 	/// </summary>
-	[BusyAppointment("Title")]
+	[PropertyMapping("Title")]
 	public virtual StepNameCombo NameLevelExpansionCombo
 	{
 	get
@@ -1581,11 +1581,11 @@ public partial class Step : RecordDetailsForm
 		}
 	}
 
-	public virtual AchieveDatabase Database
+	public virtual PlannerDatabase Database
 	{
 		get
 		{
-			return (AchieveDatabase) DatabaseBase;
+			return (PlannerDatabase) DatabaseBase;
 		}
 	}
 
@@ -1620,7 +1620,7 @@ public partial class Step : RecordDetailsForm
 			_database = record.Database;
 			_record = record;
 			_additionalSelectCriteria = new RecordSelectCriteria(true);
-			_additionalSelectCriteria.AddCriterion(StringLookup.Get("\n;(?4.\t.?*\u0013>"), StringLookup.Get("g"), _record.RecordId);
+			_additionalSelectCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\t.?*\u0013>"), StringDecoder.DecodeString("g"), _record.RecordId);
 		}
 	
 	    /// <summary>
@@ -1629,8 +1629,8 @@ public partial class Step : RecordDetailsForm
 	    public StepRecord[] FindMatching(RecordSelectCriteria additionalSelectCriteria)
 	    {
 	        RecordSelectCriteria selectCriteria = new RecordSelectCriteria(true);
-	        selectCriteria.AddSubCriteria(additionalSelectCriteria);
-	        selectCriteria.AddSubCriteria(_additionalSelectCriteria);
+	        selectCriteria.AddCriteria(additionalSelectCriteria);
+	        selectCriteria.AddCriteria(_additionalSelectCriteria);
 	        return _database.GetTables().GetStepTable().GetStepByCriteria(selectCriteria);
 	    }
 
@@ -1670,24 +1670,13 @@ public partial class Step : RecordDetailsForm
 /// </summary>
 public partial class StepRecord : Step
 {
-	public StepRecord(AchieveDatabase database) : base(database)
-	{
-		InitializeRecord();
-	}
 
-	public StepRecord(StepRecord record) : base(record)
-	{
-		InitializeRecord();
-	}
 
 	public StepRecord(DataRowView dataView) : base(dataView)
 	{
 		InitializeRecord();
 	}
 
-	public StepRecord(DataRow dataRow) : base(dataRow)
-	{
-	}
 
 	private void InitializeRecord()
 	{
@@ -1717,7 +1706,7 @@ public partial class StepRecord : Step
 		}
 	}
 
-	[TimeChart("ProjectName")]
+	[FieldMapping("ProjectName")]
 	[RecurringCalendarEvent("ProjectName")]
 	public virtual string ProjectName
 	{
@@ -1728,7 +1717,7 @@ public partial class StepRecord : Step
 			{
 				return project.Name;
 			}
-			return BenefitRecord.GetString(StringLookup.Get("\u001D5;6\t.?*\u0005\n(50?9.\u0014;7?\u001454?"), StringLookup.Get("\u001454?"));
+			return BenefitRecord.GetString(StringDecoder.DecodeString("\u001D5;6\t.?*\u0005\n(50?9.\u0014;7?\u001454?"), StringDecoder.DecodeString("\u001454?"));
 		}
 	}
 
@@ -1752,7 +1741,7 @@ public partial class StepRecord : Step
 /// </summary>
 public partial class StepListView : FileItemRecord
 {
-	public StepListView(AchieveDatabase database, RecordSelectCriteria selectCriteria)
+	public StepListView(PlannerDatabase database, RecordSelectCriteria selectCriteria)
 	{
 		database.GetTables().GetStepTable().InitializeView(this, selectCriteria);
 		Initialize();
@@ -1767,7 +1756,7 @@ public partial class StepListView : FileItemRecord
 		if (goalId != null)
 		{
 			var selectCriteria = new RecordSelectCriteria("", true);
-			selectCriteria.AddCriterion(StringLookup.Get("\u001D5;6\u0013>"), StringLookup.Get("g"), goalId);
+			selectCriteria.AddFilter(StringDecoder.DecodeString("\u001D5;6\u0013>"), StringDecoder.DecodeString("g"), goalId);
 			AddSelectCriteria(selectCriteria);
 		}
 		DefaultGoalId = goalId;
@@ -1779,11 +1768,11 @@ public partial class StepListView : FileItemRecord
 	/// </summary>
 	public virtual void FilterOnParentStepId(object parentStepId)
 	{
-		RemoveSelectCriteria(StringLookup.Get("\u0005\u0005\u0017;).?(\u0005\n;(?4.\t.?*\u0013>"));
+		RemoveSelectCriteria(StringDecoder.DecodeString("\u0005\u0005\u0017;).?(\u0005\n;(?4.\t.?*\u0013>"));
 		if (parentStepId != null)
 		{
-			var selectCriteria = new RecordSelectCriteria(StringLookup.Get("\u0005\u0005\u0017;).?(\u0005\n;(?4.\t.?*\u0013>"), true);
-			selectCriteria.AddCriterion(StringLookup.Get("\n;(?4.\t.?*\u0013>"), StringLookup.Get("g"), parentStepId);
+			var selectCriteria = new RecordSelectCriteria(StringDecoder.DecodeString("\u0005\u0005\u0017;).?(\u0005\n;(?4.\t.?*\u0013>"), true);
+			selectCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\t.?*\u0013>"), StringDecoder.DecodeString("g"), parentStepId);
 			AddSelectCriteria(selectCriteria);
 		}
 		DefaultParentStepId = parentStepId;
@@ -1799,7 +1788,7 @@ public partial class StepListView : FileItemRecord
 		if (projectId != null)
 		{
 			var selectCriteria = new RecordSelectCriteria("", true);
-			selectCriteria.AddCriterion(StringLookup.Get("\n(50?9.\u0013>"), StringLookup.Get("g"), projectId);
+			selectCriteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), StringDecoder.DecodeString("g"), projectId);
 			AddSelectCriteria(selectCriteria);
 		}
 		DefaultProjectId = projectId;
@@ -1808,7 +1797,7 @@ public partial class StepListView : FileItemRecord
 
 	public override string GetNameLevelExpansionColumn()
 	{
-		return StringLookup.Get("\u000E3.6?");
+		return StringDecoder.DecodeString("\u000E3.6?");
 	}
 
 	protected override Type GetRecordComponentType()
@@ -1868,7 +1857,7 @@ public partial class StepListView : FileItemRecord
 		}
 	}
 
-	public virtual AchieveDatabase Database
+	public virtual PlannerDatabase Database
 	{
 		get
 		{

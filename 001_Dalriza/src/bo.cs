@@ -16,7 +16,7 @@ public class MissionStatementForm : RecordDetailForm.ParentFormAccessor
     private System.Windows.Forms.Panel Panel_MissionStatement;
     private System.Windows.Forms.Panel Panel_MissionText;
     private System.Windows.Forms.Panel Panel_Notes;
-    private NoteItemView ResponseTable;
+    private ReviewItemWorkspace ResponseTable;
     protected ContactHistoryCollection ContainerForMissionStatement;
     #endregion windows generated stuff
     public MissionStatementForm() : base()
@@ -46,9 +46,9 @@ public class MissionStatementForm : RecordDetailForm.ParentFormAccessor
 
         if(on)
         {
-            ((DatabaseContext)GetDatabase()).GetTables().GetGuidingPrinciples().Union(((DatabaseContext)GetSession().GetDatabase()).GetTables().GetGuidingPrinciples(), GetOwnerId());
+            ((DataSetBase)GetDatabase()).GetTables().GetGuidingPrinciples().Union(((DataSetBase)GetSession().GetDatabase()).GetTables().GetGuidingPrinciples(), GetOwnerId());
 
-            RegisterRecordTable(((DatabaseContext)GetDatabase()).GetTables().GetGuidingPrinciples());
+            RegisterRecordTable(((DataSetBase)GetDatabase()).GetTables().GetGuidingPrinciples());
 
             policy = new GuidingPrincipleCollection(GetDatabase(), GetOwnerId());
             policy.FilterOnResultAreaId(GetResultAreaId());
@@ -91,7 +91,7 @@ public class MissionStatementForm : RecordDetailForm.ParentFormAccessor
         this.ContainerForMissionStatement = new ContactHistoryCollection();
         this.Panel_MissionStatement = new System.Windows.Forms.Panel();
         this.Panel_Notes = new System.Windows.Forms.Panel();
-        this.ResponseTable = new NoteItemView();
+        this.ResponseTable = new ReviewItemWorkspace();
         this.Label_Notes = new System.Windows.Forms.Label();
         this.Panel_MissionText = new System.Windows.Forms.Panel();
         this.Panel_MissionStatement.SuspendLayout();
@@ -107,7 +107,7 @@ public class MissionStatementForm : RecordDetailForm.ParentFormAccessor
         this.Label_MissionStatement.Size = new System.Drawing.Size(48, 23);
         StatusBarHelper.SetStatusBarText(this.Label_MissionStatement, "");
         this.Label_MissionStatement.TabIndex = 0;
-        this.Label_MissionStatement.Text = StringLookup.Decode("|\u00173))354`");
+        this.Label_MissionStatement.Text = StringDecoder.DecodeString("|\u00173))354`");
         this.Label_MissionStatement.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
         // 
         // ContainerForMissionStatement
@@ -119,9 +119,9 @@ public class MissionStatementForm : RecordDetailForm.ParentFormAccessor
         this.ContainerForMissionStatement.AutoWordSelection = true;
         this.ContainerForMissionStatement.AutoWordWrap = true;
         this.ContainerForMissionStatement.BorderStyle = TXTextControl.BorderStyle.FixedSingle;
-        this.ContainerForMissionStatement.Font = new System.Drawing.Font(StringLookup.Decode("\u001B(3;6"), 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.ContainerForMissionStatement.Font = new System.Drawing.Font(StringDecoder.DecodeString("\u001B(3;6"), 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.ContainerForMissionStatement.Location = new System.Drawing.Point(2, 2);
-        this.ContainerForMissionStatement.Name = StringLookup.Decode("7\u00173))354\u001F>3.5(");
+        this.ContainerForMissionStatement.Name = StringDecoder.DecodeString("7\u00173))354\u001F>3.5(");
         this.ContainerForMissionStatement.Size = new System.Drawing.Size(437, 85);
         StatusBarHelper.SetStatusBarText(this.ContainerForMissionStatement, "");
         this.ContainerForMissionStatement.TabIndex = 1;
@@ -131,7 +131,7 @@ public class MissionStatementForm : RecordDetailForm.ParentFormAccessor
         this.Panel_MissionStatement.Controls.Add(this.Panel_MissionText);
         this.Panel_MissionStatement.Controls.Add(this.Label_MissionStatement);
         this.Panel_MissionStatement.Location = new System.Drawing.Point(0, 0);
-        this.Panel_MissionStatement.Name = StringLookup.Decode("7\u00173))354\n;4?6");
+        this.Panel_MissionStatement.Name = StringDecoder.DecodeString("7\u00173))354\n;4?6");
         this.Panel_MissionStatement.Size = new System.Drawing.Size(456, 128);
         StatusBarHelper.SetStatusBarText(this.Panel_MissionStatement, "");
         this.Panel_MissionStatement.TabIndex = 0;
@@ -141,7 +141,7 @@ public class MissionStatementForm : RecordDetailForm.ParentFormAccessor
         this.Panel_Notes.Controls.Add(this.ResponseTable);
         this.Panel_Notes.Controls.Add(this.Label_Notes);
         this.Panel_Notes.Location = new System.Drawing.Point(0, 144);
-        this.Panel_Notes.Name = StringLookup.Decode("7\u001D/3>34=\n(3493*6?)\n;4?6");
+        this.Panel_Notes.Name = StringDecoder.DecodeString("7\u001D/3>34=\n(3493*6?)\n;4?6");
         this.Panel_Notes.Size = new System.Drawing.Size(456, 136);
         StatusBarHelper.SetStatusBarText(this.Panel_Notes, "");
         this.Panel_Notes.TabIndex = 1;
@@ -155,7 +155,7 @@ public class MissionStatementForm : RecordDetailForm.ParentFormAccessor
         this.ResponseTable.DisplayLayout.TabNavigation = Infragistics.Win.UltraWinGrid.TabNavigation.NextControlOnLastCell;
         this.ResponseTable.GridCaption = "";
         this.ResponseTable.Location = new System.Drawing.Point(8, 24);
-        this.ResponseTable.Name = StringLookup.Decode("7\u001D/3>34=\n(3493*6?)\u001D(3>");
+        this.ResponseTable.Name = StringDecoder.DecodeString("7\u001D/3>34=\n(3493*6?)\u001D(3>");
         this.ResponseTable.NoDataText = "";
         this.ResponseTable.PreserveSelectionsWithMenu = true;
         this.ResponseTable.PrintPreviewMenuEnabled = true;
@@ -182,7 +182,7 @@ public class MissionStatementForm : RecordDetailForm.ParentFormAccessor
         this.Panel_MissionText.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
         this.Panel_MissionText.Controls.Add(this.ContainerForMissionStatement);
         this.Panel_MissionText.Location = new System.Drawing.Point(8, 32);
-        this.Panel_MissionText.Name = StringLookup.Decode("7\u00145.?\u001F>3.5(\n;4?6");
+        this.Panel_MissionText.Name = StringDecoder.DecodeString("7\u00145.?\u001F>3.5(\n;4?6");
         this.Panel_MissionText.Size = new System.Drawing.Size(440, 88);
         StatusBarHelper.SetStatusBarText(this.Panel_MissionText, "");
         this.Panel_MissionText.TabIndex = 1;
@@ -191,7 +191,7 @@ public class MissionStatementForm : RecordDetailForm.ParentFormAccessor
         // 
         this.Controls.Add(this.Panel_MissionStatement);
         this.Controls.Add(this.Panel_Notes);
-        this.Name = StringLookup.Decode("\u0008\u001B\u0013\u00173))354\n;=?");
+        this.Name = StringDecoder.DecodeString("\u0008\u001B\u0013\u00173))354\n;=?");
         this.Size = new System.Drawing.Size(456, 384);
         StatusBarHelper.SetStatusBarText(this, "");
         this.Panel_MissionStatement.ResumeLayout(false);
@@ -261,9 +261,9 @@ public class NotesForm : RecordDetailForm.ParentFormAccessor
         this.ContainerForNotes.AutoWordSelection = true;
         this.ContainerForNotes.AutoWordWrap = true;
         this.ContainerForNotes.BorderStyle = TXTextControl.BorderStyle.FixedSingle;
-        this.ContainerForNotes.Font = new System.Drawing.Font(StringLookup.Decode("\u001B(3;6"), 10F);
+        this.ContainerForNotes.Font = new System.Drawing.Font(StringDecoder.DecodeString("\u001B(3;6"), 10F);
         this.ContainerForNotes.Location = new System.Drawing.Point(2, 2);
-        this.ContainerForNotes.Name = StringLookup.Decode("7\u00145.?)\u001F>3.5(");
+        this.ContainerForNotes.Name = StringDecoder.DecodeString("7\u00145.?)\u001F>3.5(");
         this.ContainerForNotes.Size = new System.Drawing.Size(374, 260);
         StatusBarHelper.SetStatusBarText(this.ContainerForNotes, "");
         this.ContainerForNotes.TabIndex = 0;
@@ -277,7 +277,7 @@ public class NotesForm : RecordDetailForm.ParentFormAccessor
         this.Panel_Notes.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
         this.Panel_Notes.Controls.Add(this.ContainerForNotes);
         this.Panel_Notes.Location = new System.Drawing.Point(4, 4);
-        this.Panel_Notes.Name = StringLookup.Decode("7\u00145.?)\n;4?6");
+        this.Panel_Notes.Name = StringDecoder.DecodeString("7\u00145.?)\n;4?6");
         this.Panel_Notes.Size = new System.Drawing.Size(376, 262);
         StatusBarHelper.SetStatusBarText(this.Panel_Notes, "");
         this.Panel_Notes.TabIndex = 1;

@@ -1,9 +1,9 @@
 /// <summary>
 /// Adds nothing to RecordTable; db and rsc pass through unchanged.
 /// </summary>
-public class IRecordPrioritizer: RecordTable
+public class AppointmentListBase: RecordTable
 {
-    public IRecordPrioritizer(AchieveDatabase db, Dalriza.Record.RecordSelectCriteria rsc) : base(db, rsc)
+    public AppointmentListBase(PlannerDatabase db, Dalriza.Record.RecordSelectCriteria rsc) : base(db, rsc)
     {
 
     }
@@ -11,9 +11,9 @@ public class IRecordPrioritizer: RecordTable
 /// <summary>
 /// Likewise forwards both arguments unchanged to its base.
 /// </summary>
-public class DeletionCollectionBase: SecondaryRecordSelectorBase
+public class DeletionCollectionBase: RecordCollectionBase
 {
-    public DeletionCollectionBase(AchieveDatabase db, Dalriza.Record.RecordSelectCriteria rsc) : base(db, rsc)
+    public DeletionCollectionBase(PlannerDatabase db, Dalriza.Record.RecordSelectCriteria rsc) : base(db, rsc)
     {
 
     }

@@ -1467,7 +1467,7 @@ public class RecordSortComparer : OutlineSorter, IComparer
         {
             foreach (RecordSelectSort sort in select.GetSorts())
             {
-                FieldDefinition field = dataSet.ColumnAt(sort.GetFieldHandle());
+                FieldDefinition field = dataSet.FindColumn(sort.GetFieldHandle());
                 if (field != null)
                 {
                     SortKey crit = new SortKey(field, sort);
@@ -1476,9 +1476,9 @@ public class RecordSortComparer : OutlineSorter, IComparer
             }
         }
 
-        if (select.GetCriteriaCount() > 0)
+        if (select.CriteriaCount > 0)
         {
-            foreach (RecordSelectCriteria crit in select.GetCriterias())
+            foreach (RecordSelectCriteria crit in select.Criteria)
                 BuildSortKeys(dataSet, crit, criterias);
         }
     }
@@ -1504,9 +1504,9 @@ public class RecordSortComparer : OutlineSorter, IComparer
             }
         }
 
-        if (select.GetCriteriaCount() > 0)
+        if (select.CriteriaCount > 0)
         {
-            foreach (RecordSelectCriteria crit in select.GetCriterias())
+            foreach (RecordSelectCriteria crit in select.Criteria)
             {
                 if (!MatchesSortKeys(crit, ref index))
                     return false;

@@ -8,7 +8,7 @@ using Dalriza.Record;
 /// </summary>
 public class
 CriteriaRecordSelector :
-   RecordSelectorBase3
+   RecordCollectionBase
 {
    public
    CriteriaRecordSelector (

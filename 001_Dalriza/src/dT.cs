@@ -9,7 +9,7 @@ using System.Xml.Schema;
 /// </summary>
 public class
 AlternateCriteriaRecordSelector :
-	FormDataSource
+	RecordCollectionBase
 {
 	public
 	AlternateCriteriaRecordSelector (

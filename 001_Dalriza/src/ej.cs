@@ -71,7 +71,7 @@ public partial class ProjectAppointment : AppointmentBase
   }
 }
 
-public partial class TaskRecord : RecordEditForm
+public partial class TaskRecord
 {
   public override bool HasPotentialParentInCollection()
   {
@@ -242,21 +242,7 @@ public partial class TaskRecord : RecordEditForm
     }
   }
   
-  public override object RecordId
-  {
-    get
-    {
-      return this.GetRecordInformationForm();
-    }
-  }
-  public override object ParentId
-  {
-    get
-    {
-      return parentProjectId;
-    }
-  }
-  public override RecordEditForm ParentRecord
+  public override RecordBase ParentRecord
   {
     get
     {
@@ -267,13 +253,6 @@ public partial class TaskRecord : RecordEditForm
     set
     {
       ((RecordEditForm)this).SetParent(value);
-    }
-  }
-  public override int RecordType
-  {
-    get
-    {
-      return 0;
     }
   }
   
@@ -348,7 +327,7 @@ public partial class TaskRecord : RecordEditForm
     }
   }
 
-  [RecordDetailForm2("ProjectName")]
+  [RecurringCalendarEvent("ProjectName")]
   public virtual NameExpansionCombo NameLevelExpansionCombo
   {
     get
@@ -370,7 +349,7 @@ public partial class TaskRecord : RecordEditForm
     }
   }
 
-  [RecordDetailForm2("PriorityText")]
+  [RecurringCalendarEvent("PriorityText")]
   public virtual string PriorityText
   {
     get
@@ -387,7 +366,7 @@ public partial class TaskRecord : RecordEditForm
     }
   }
   
-  [RecordDetailForm2("LAPPriorityText")]
+  [RecurringCalendarEvent("LAPPriorityText")]
   public virtual string LAPPriorityText
   {
     get
@@ -422,16 +401,8 @@ public partial class TaskRecord : RecordEditForm
       return resourceRecord.ResourceName;
   }
 
-  [RecordDetailForm2("EffortLeftText")]
-  public virtual string EffortLeftText
-  {
-    get
-    {
-      return effortFormatter.a(this.effortValue);
-    }
-  }
 
-  [RecordDetailForm2("ResultAreaName")]
+  [RecurringCalendarEvent("ResultAreaName")]
   public virtual string ResultAreaName
   {
     get
@@ -451,7 +422,7 @@ public partial class TaskRecord : RecordEditForm
     }
   }
 
-  [RecordDetailForm2("TimeCommitmentText")]
+  [RecurringCalendarEvent("TimeCommitmentText")]
   public virtual string TimeCommitmentText
   {
     get
@@ -466,7 +437,7 @@ public partial class TaskRecord : RecordEditForm
     }
   }
 
-  [RecordDetailForm2("ScheduleStatus")]
+  [RecurringCalendarEvent("ScheduleStatus")]
   public virtual string ScheduleStatus
   {
     get
@@ -477,7 +448,7 @@ public partial class TaskRecord : RecordEditForm
     }
   }
 
-  [RecordDetailForm2("Deadline")]
+  [RecurringCalendarEvent("Deadline")]
   public virtual DateTime Deadline
   {
     set
@@ -518,7 +489,7 @@ public partial class TaskRecord : RecordEditForm
     isExpanded = status;
   }
   
-  [RecordDetailForm2("IsMVP")]
+  [RecurringCalendarEvent("IsMVP")]
   public virtual bool IsMVP
   {
     get
@@ -536,24 +507,7 @@ public partial class TaskRecord : RecordEditForm
     }
   }
 
-  [RecordDetailForm2("Status")]
-  public virtual int Status
-  {
-    get
-    {
-      if (projectRecord == null || !(projectRecord.IsValid))
-        return 0;
-      return projectRecord.StatusAsint;
-    }
-    set
-    {
-      if (projectRecord != null && projectRecord.IsValid)
-      {
-        projectRecord.StatusAsint = value;
-      }
-    }
-  }
-  [RecordDetailForm2("AbbreviatedStatusText")]
+  [RecurringCalendarEvent("AbbreviatedStatusText")]
   public virtual string AbbreviatedStatusText
   {
     get
@@ -570,7 +524,7 @@ public partial class TaskRecord : RecordEditForm
       }
     }
   }
-  [RecordDetailForm2("TaskCountText")]
+  [RecurringCalendarEvent("TaskCountText")]
   public virtual string TaskCountText
   {
     get
@@ -581,7 +535,7 @@ public partial class TaskRecord : RecordEditForm
     }
   }
 
-  [RecordDetailForm2("ResultAreaCategory")]
+  [RecurringCalendarEvent("ResultAreaCategory")]
   public virtual string ResultAreaCategory
   {
     get

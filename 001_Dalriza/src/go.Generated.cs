@@ -50,7 +50,7 @@ public partial class ImageRecord : RecordBase {
 	//
 	// CopyShallow
 	//
-	public override RecordEditForm CopyShallow() {
+	public override RecordBase CopyShallow() {
 		ComboBinder newRecord = new ComboBinder((ComboBinder)this);
 		return newRecord;
 	}
@@ -58,7 +58,7 @@ public partial class ImageRecord : RecordBase {
 	//
 	// CopyDeep
 	//
-	public override RecordEditForm CopyDeep(Hashtable refMap) {
+	public override RecordBase CopyDeep(Hashtable refMap) {
 		if(refMap == null) { // [TRN:8]
 			refMap = new Hashtable();
 		}
@@ -123,7 +123,7 @@ public partial class ImageRecord : RecordBase {
 	//
 	// Persistent Record Identifiers
 
-	[RecordDetailForm2("RecordId")] // [TRN:11]
+	[RecurringCalendarEvent("RecordId")] // [TRN:11]
 	public override Object RecordId { // [TRN:12]
 		get { // [TRN:13]
 			return ImageId; // [TRN:14]
@@ -219,7 +219,7 @@ public partial class CustomRecordView : RecordBase {
 	//
 	// CopyShallow
 	//
-	public override RecordEditForm CopyShallow() {
+	public override RecordBase CopyShallow() {
 		CustomRecordViewEntry newRecord = new CustomRecordViewEntry((CustomRecordViewEntry)this);
 		return newRecord;
 	}
@@ -227,7 +227,7 @@ public partial class CustomRecordView : RecordBase {
 	//
 	// CopyDeep
 	//
-	public override RecordEditForm CopyDeep(Hashtable refMap) {
+	public override RecordBase CopyDeep(Hashtable refMap) {
 		if(refMap == null) { // [TRN:35]
 			refMap = new Hashtable();
 		}
@@ -292,7 +292,7 @@ public partial class CustomRecordView : RecordBase {
 	//
 	// Persistent Record Identifiers
 
-	[RecordDetailForm2("RecordId")] // [TRN:38]
+	[RecurringCalendarEvent("RecordId")] // [TRN:38]
 	public override Object RecordId { // [TRN:39]
 		get { // [TRN:40]
 			return CustomRecordViewEntryId; // [TRN:41]
@@ -307,7 +307,7 @@ public partial class CustomRecordView : RecordBase {
 	//
 	// Browseable Attributes
 
-	[FeatureListPanel("ViewType")] // [TRN:44]
+	[PropertyMapping("ViewType")] // [TRN:44]
 	public virtual Int32 ViewTypeAsint { // [TRN:46]
 		get { // [TRN:47]
 			return (Int32)ViewType; // [TRN:48]
@@ -404,7 +404,7 @@ public partial class Layout : RecordBase {
 	//
 	// CopyShallow
 	//
-	public override RecordEditForm CopyShallow() {
+	public override RecordBase CopyShallow() {
 		LayoutEntry newRecord = new LayoutEntry((LayoutEntry)this);
 		return newRecord;
 	}
@@ -412,7 +412,7 @@ public partial class Layout : RecordBase {
 	//
 	// CopyDeep
 	//
-	public override RecordEditForm CopyDeep(Hashtable refMap) {
+	public override RecordBase CopyDeep(Hashtable refMap) {
 		if(refMap == null) { // [TRN:69]
 			refMap = new Hashtable();
 		}
@@ -477,7 +477,7 @@ public partial class Layout : RecordBase {
 	//
 	// Persistent Record Identifiers
 
-	[RecordDetailForm2("RecordId")] // [TRN:72]
+	[RecurringCalendarEvent("RecordId")] // [TRN:72]
 	public override Object RecordId { // [TRN:73]
 		get { // [TRN:74]
 			return LayoutId; // [TRN:75]
@@ -573,7 +573,7 @@ public partial class LabelData : RecordBase {
 	//
 	// CopyShallow
 	//
-	public override RecordEditForm CopyShallow() {
+	public override RecordBase CopyShallow() {
 		ColorStyle newRecord = new ColorStyle((ColorStyle)this);
 		return newRecord;
 	}
@@ -581,7 +581,7 @@ public partial class LabelData : RecordBase {
 	//
 	// CopyDeep
 	//
-	public override RecordEditForm CopyDeep(Hashtable refMap) {
+	public override RecordBase CopyDeep(Hashtable refMap) {
 		if(refMap == null) { // [TRN:96]
 			refMap = new Hashtable();
 		}
@@ -645,7 +645,7 @@ public partial class LabelData : RecordBase {
 	//
 	// Persistent Record Identifiers
 
-	[RecordDetailForm2("RecordId")] // [TRN:99]
+	[RecurringCalendarEvent("RecordId")] // [TRN:99]
 	public override Object RecordId { // [TRN:100]
 		get { // [TRN:101]
 			return LabelDataId; // [TRN:102]
@@ -741,7 +741,7 @@ public partial class Keyword : RecordBase {
 	//
 	// CopyShallow
 	//
-	public override RecordEditForm CopyShallow() {
+	public override RecordBase CopyShallow() {
 		KeywordEntry newRecord = new KeywordEntry((KeywordEntry)this);
 		return newRecord;
 	}
@@ -749,7 +749,7 @@ public partial class Keyword : RecordBase {
 	//
 	// CopyDeep
 	//
-	public override RecordEditForm CopyDeep(Hashtable refMap) {
+	public override RecordBase CopyDeep(Hashtable refMap) {
 		if(refMap == null) { // [TRN:123]
 			refMap = new Hashtable();
 		}
@@ -814,7 +814,7 @@ public partial class Keyword : RecordBase {
 	//
 	// Persistent Record Identifiers
 
-	[RecordDetailForm2("RecordId")] // [TRN:126]
+	[RecurringCalendarEvent("RecordId")] // [TRN:126]
 	public override Object RecordId { // [TRN:127]
 		get { // [TRN:128]
 			return KeywordId; // [TRN:129]
@@ -913,7 +913,7 @@ public partial class Attachment2 : RecordBase {
 	//
 	// CopyShallow
 	//
-	public override RecordEditForm CopyShallow() {
+	public override RecordBase CopyShallow() {
 		Attachment3 newRecord = new Attachment3((Attachment3)this);
 		return newRecord;
 	}
@@ -921,7 +921,7 @@ public partial class Attachment2 : RecordBase {
 	//
 	// CopyDeep
 	//
-	public override RecordEditForm CopyDeep(Hashtable refMap) {
+	public override RecordBase CopyDeep(Hashtable refMap) {
 		if(refMap == null) { // [TRN:153]
 			refMap = new Hashtable();
 		}
@@ -967,7 +967,7 @@ public partial class Attachment2 : RecordBase {
 	private void DuplicateRelatedRecords(Attachment3 id, Hashtable refMap) {
 	}
 
-	public override void PropagateRelatedProperties(RecordEditForm record) {
+	public override void PropagateRelatedProperties(RecordBase record) {
 		if (record != null) {
 			ProjectId = ((Attachment2) record).ProjectId;
 		}
@@ -991,7 +991,7 @@ public partial class Attachment2 : RecordBase {
 
 	protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria() {
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-		criteria.OrPredicate(StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ProjectId);
+		criteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ProjectId);
 
 		return criteria;
 	}
@@ -999,14 +999,14 @@ public partial class Attachment2 : RecordBase {
 	protected virtual RecordSelectCriteria GetPrioritizationSelectCriteria(bool isSystemDefined) {
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
 
-		criteria.OrPredicate(StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ProjectId);
+		criteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ProjectId);
 		return criteria;
 	}
 			
 	//
 	// Persistent Record Identifiers
 
-	[RecordDetailForm2("RecordId")]
+	[RecurringCalendarEvent("RecordId")]
 
 	public override Object RecordId {
 		get {

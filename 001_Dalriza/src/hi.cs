@@ -4,7 +4,7 @@ using System.Windows.Forms;
 /// <summary>
 /// Adds no members; its behaviour is inherited from RecordSelectorBase11.
 /// </summary>
-public class RecordEntryCollection : RecordSelectorBase11
+public class RecordEntryCollection : RecordCollectionBase
 {
     public RecordEntryCollection(PlannerDatabase database, RecordSelectCriteria criteria) : base(database, criteria) { }
 }
@@ -12,7 +12,7 @@ public class RecordEntryCollection : RecordSelectorBase11
 /// <summary>
 /// Likewise adds nothing beyond RecordFilterBase2.
 /// </summary>
-public class ViewCustomizationCollection : RecordFilterBase2
+public class ViewCustomizationCollection : RecordCollectionBase
 {
     public ViewCustomizationCollection(PlannerDatabase database, RecordSelectCriteria criteria) : base(database, criteria) { }
 }

@@ -73,7 +73,7 @@ public partial class CategoryRecord : fB
         }
     }
 
-    [eZ("RecordId")]
+    [RecurringCalendarEvent("RecordId")]
     public override object RecordId
     {
         get
@@ -86,8 +86,8 @@ public partial class CategoryRecord : fB
         }
     }
 
-    [fi("Text")]
-    [fw("Text")]
+    [PropertyMapping("Text")]
+    [FieldMapping("Text")]
     public virtual string Text
     {
         get
@@ -178,7 +178,7 @@ public partial class ProjectList : fD
         if (resultAreaId != null)
         {
             Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(@"ResultAreaId",true);
-            recordSelectCriteria.e(StringLookup.a("\u0008?)/6.\u001B(?;\u0013>"), StringLookup.a("g"),resultAreaId);
+            recordSelectCriteria.AddFilter(StringLookup.a("\u0008?)/6.\u001B(?;\u0013>"), StringLookup.a("g"),resultAreaId);
             this.AddSelectCriteria(recordSelectCriteria);
         }
         DefaultResultAreaId = resultAreaId;
@@ -191,7 +191,7 @@ public partial class ProjectList : fD
         if (parentProjectId != null)
         {
             Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(StringLookup.a("\u0005\u0005\u0017;).?(\u0005\n;(?4.\n(50?9.\u0013>"),true);
-            recordSelectCriteria.e(StringLookup.a("\n;(?4.\n(50?9.\u0013>"), StringLookup.a("g"),parentProjectId);
+            recordSelectCriteria.AddFilter(StringLookup.a("\n;(?4.\n(50?9.\u0013>"), StringLookup.a("g"),parentProjectId);
             this.AddSelectCriteria(recordSelectCriteria);
         }
         DefaultParentProjectId = parentProjectId;
@@ -204,7 +204,7 @@ public partial class ProjectList : fD
         if (defaultResourceId != null)
         {
             Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(@"DefaultResourceId",true);
-            recordSelectCriteria.e(StringLookup.a("\u001E?<;/6.\u0008?)5/(9?\u0013>"), StringLookup.a("g"),defaultResourceId);
+            recordSelectCriteria.AddFilter(StringLookup.a("\u001E?<;/6.\u0008?)5/(9?\u0013>"), StringLookup.a("g"),defaultResourceId);
             this.AddSelectCriteria(recordSelectCriteria);
         }
         DefaultDefaultResourceId = defaultResourceId;
@@ -217,7 +217,7 @@ public partial class ProjectList : fD
         if (resourcePoolId != null)
         {
             Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(@"ResourcePoolId",true);
-            recordSelectCriteria.e(StringLookup.a("\u0008?)5/(9?\n556\u0013>"), StringLookup.a("g"),resourcePoolId);
+            recordSelectCriteria.AddFilter(StringLookup.a("\u0008?)5/(9?\n556\u0013>"), StringLookup.a("g"),resourcePoolId);
             this.AddSelectCriteria(recordSelectCriteria);
         }
         DefaultResourcePoolId = resourcePoolId;
@@ -230,7 +230,7 @@ public partial class ProjectList : fD
         if (labelDataId != null)
         {
             Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(@"LabelDataId",true);
-            recordSelectCriteria.e(@"LabelDataId", StringLookup.a("g"),labelDataId);
+            recordSelectCriteria.AddFilter(@"LabelDataId", StringLookup.a("g"),labelDataId);
             this.AddSelectCriteria(recordSelectCriteria);
         }
         DefaultLabelDataId = labelDataId;

@@ -5,7 +5,7 @@ using Dalriza.Record;
 
 #pragma warning disable 1591
 
-public partial class ProjectContact : fB
+public partial class ProjectContact
 {
     public class ProjectContactMarker
     {
@@ -14,42 +14,23 @@ public partial class ProjectContact : fB
         }
     }
 
-    public partial class ProjectContactParentState : ft
-    {
-        public ProjectContactParentState(object parentId, ProjectContact record) : base(parentId)
-        {
-            this.SaveState(record);
-        }
-        public virtual void SaveState(ProjectContact record)
-        {
-            base.a(record.ParentProjectContactId); 
-            this.a = record.ProjectId;
-
-        }
-        public virtual void RestoreState(ProjectContact record)
-        {
-            record.ParentProjectContactId = (System.Guid)(base.a());
-            record.ProjectId = this.a;
-
-        }
-    }
 
     [DefaultMemberAttribute("Item")]
-    public partial class ChildProjectContactCollection : fA
+    public partial class ChildProjectContactCollection : RecordCollectionBase
     {
         public ChildProjectContactCollection(ProjectContact hierarchicalRecord)
         {
             gxt = hierarchicalRecord.Database;
             gxu = hierarchicalRecord;
             gxv = new Dalriza.Record.RecordSelectCriteria(true);
-            gxv.e(StringLookup.a("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), StringLookup.a("g"), gxu.RecordId);
+            gxv.AddFilter(StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), StringDecoder.DecodeString("g"), gxu.RecordId);
         }
 
         public jn[] SelectMatching(Dalriza.Record.RecordSelectCriteria recordSelectCriteria)
         {
             Dalriza.Record.RecordSelectCriteria localRecordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-            localRecordSelectCriteria.j(recordSelectCriteria);
-            localRecordSelectCriteria.j(gxv);
+            localRecordSelectCriteria.AddCriteria(recordSelectCriteria);
+            localRecordSelectCriteria.AddCriteria(gxv);
             return gxt.a().a().a(localRecordSelectCriteria);
         }
 
@@ -75,45 +56,31 @@ public partial class ProjectContact : fB
         }
     }
 
-    public override object SaveParentState()
-    {
-        return new ProjectContactParentState(this.ParentProjectContactId, this);
-    }
 
-    public override void RestoreParentState(object associatedParentState)
-    {
-        ProjectContactParentState state = associatedParentState as ProjectContactParentState;
-        if (state != null)
-        {
-            state.RestoreState(this);
-            return;
-        }
-        base.RestoreParentState(associatedParentState);
-    }
 
-    public static jn FindRecord(DatabaseContext database, System.Guid AssociationId)
+    public static jn FindRecord(DataSetBase database, System.Guid AssociationId)
     {
         return database.a().a().a(AssociationId);
     }
 
-    public static jn[] FindRecord(DatabaseContext database, RecordSelectCriteria recordSelectCriteria)
+    public static jn[] FindRecord(DataSetBase database, RecordSelectCriteria recordSelectCriteria)
     {
         return database.a().a().a(recordSelectCriteria);
     }
 
     public override System.Reflection.PropertyInfo GetProperty(string serializationName)
     {
-        return ((DatabaseContext)(Database)).a().a().a(serializationName);
+        return ((DataSetBase)(Database)).a().a().a(serializationName);
     }
 
     public override System.Reflection.PropertyInfo[] GetProperties(params string[] serializationNames)
     {
-        return ((DatabaseContext)(Database)).a().a().a(serializationNames);
+        return ((DataSetBase)(Database)).a().a().a(serializationNames);
     }
 
     public static object GetColumnValue(System.Data.DataRow row)
     {
-        object value = row[StringLookup.a("\u001B))593;.354\u0013>")];
+        object value = row[StringDecoder.DecodeString("\u001B))593;.354\u0013>")];
         if (value is System.DBNull)
         {
             return null;
@@ -126,7 +93,7 @@ public partial class ProjectContact : fB
 
     public static object GetColumnValue(System.Data.DataRow row, System.Data.DataRowVersion version)
     {
-        object value = row[StringLookup.a("\u001B))593;.354\u0013>"), version];
+        object value = row[StringDecoder.DecodeString("\u001B))593;.354\u0013>"), version];
         if (value is System.DBNull)
         {
             return null;
@@ -137,30 +104,22 @@ public partial class ProjectContact : fB
         }
     }
 
-    public override void SetExpansionState(bool setExpanded)
-    {
-        this.IsExpanded = setExpanded;
-    }
 
-    public override bool GetExpansionState()
-    {
-        return this.IsExpanded;
-    }
 
     protected override void InitializeDatabaseTable()
     {
         System.Data.DataSet dataSet = this.DataSet;
         if (dataSet != null)
         {
-            AchieveDatabase database = (AchieveDatabase)(dataSet.ExtendedProperties[StringLookup.a("\u001E;.;8;)?")]);
+            PlannerDatabase database = (PlannerDatabase)(dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")]);
             if (database != null)
             {
-                SetDatabaseTable(((DatabaseContext)database).a().a());
+                SetDatabaseTable(((DataSetBase)database).a().a());
             }
         }
     }
 
-    [eZ("RecordId")]
+    [RecurringCalendarEvent("RecordId")]
     public override object RecordId
     {
         get
@@ -181,8 +140,8 @@ public partial class ProjectContact : fB
         }
     }
 
-    [fi("IsExpanded")]
-    [fw("IsExpanded")]
+    [PropertyMapping("IsExpanded")]
+    [FieldMapping("IsExpanded")]
     public virtual bool IsExpanded
     {
         get
@@ -204,8 +163,8 @@ public partial class ProjectContact : fB
         }
     }
 
-    [fw("Name")]
-    [fi("Name")]
+    [FieldMapping("Name")]
+    [PropertyMapping("Name")]
     public virtual string Name
     {
         get
@@ -227,8 +186,8 @@ public partial class ProjectContact : fB
         }
     }
 
-    [fi("Association")]
-    [fw("Association")]
+    [PropertyMapping("Association")]
+    [FieldMapping("Association")]
     public virtual string Association
     {
         get
@@ -264,10 +223,10 @@ public partial class ProjectContact : fB
                 gxg = null;
                 gxh = key;
             }
-            AchieveDatabase Database = this.Database;
+            PlannerDatabase Database = this.Database;
             if (Database != null)
             {
-                gxg = ((DatabaseContext)Database).a().a().a(key);
+                gxg = ((DataSetBase)Database).a().a().a(key);
                 gxh = key;
             }
             return gxg;
@@ -288,10 +247,10 @@ public partial class ProjectContact : fB
                 gxi = null;
                 gxj = key;
             }
-            AchieveDatabase Database = this.Database;
+            PlannerDatabase Database = this.Database;
             if (Database != null)
             {
-                gxi = ((DatabaseContext)Database).a().a().a(key);
+                gxi = ((DataSetBase)Database).a().a().a(key);
                 gxj = key;
             }
             return gxi;
@@ -312,35 +271,19 @@ public partial class ProjectContact : fB
                 gxk = null;
                 gxl = key;
             }
-            AchieveDatabase Database = this.Database;
+            PlannerDatabase Database = this.Database;
             if (Database != null)
             {
-                gxk = ((DatabaseContext)Database).a().a().a(key);
+                gxk = ((DataSetBase)Database).a().a().a(key);
                 gxl = key;
             }
             return gxk;
         }
     }
 
-    public virtual ChildProjectContactCollection ChildProjectContacts 
-    {
-        get 
-        {
-            if ( gxm == null )
-            {
-                gxm = CreateChildProjectContactsCollection();
-            }
-            return gxm;
-        }
 
-    }
 
-    protected virtual ChildProjectContactCollection CreateChildProjectContactsCollection()
-    {  
-        return new ChildProjectContactCollection(this);
-    }
-
-    [fw("Name")]
+    [FieldMapping("Name")]
     public virtual c NameLevelExpansionCombo
     {
         get
@@ -382,11 +325,11 @@ public partial class ProjectContact : fB
         }
     }
 
-    public virtual AchieveDatabase Database 
+    public virtual PlannerDatabase Database 
     {
         get 
         {
-            return (AchieveDatabase)(this.DatabaseBase);
+            return (PlannerDatabase)(this.DatabaseBase);
         }
     }
 }
@@ -394,10 +337,10 @@ public partial class ProjectContact : fB
 public partial class ProjectContactList : fD 
 {
 
-    public ProjectContactList(AchieveDatabase database, RecordSelectCriteria recordSelectCriteria)
+    public ProjectContactList(PlannerDatabase database, RecordSelectCriteria recordSelectCriteria)
         : base()
     {
-        ((DatabaseContext)database).a().a().a(this, recordSelectCriteria);
+        ((DataSetBase)database).a().a().a(this, recordSelectCriteria);
         this.Initialize();
     }
 
@@ -407,7 +350,7 @@ public partial class ProjectContactList : fD
         if (projectId != null)
         {
             Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(@"ProjectId",true);
-            recordSelectCriteria.e(StringLookup.a("\n(50?9.\u0013>"), StringLookup.a("g"),projectId);
+            recordSelectCriteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), StringDecoder.DecodeString("g"),projectId);
             this.AddSelectCriteria(recordSelectCriteria);
         }
         DefaultProjectId = projectId;
@@ -420,7 +363,7 @@ public partial class ProjectContactList : fD
         if (contactId != null)
         {
             Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(@"ContactId",true);
-            recordSelectCriteria.e(StringLookup.a("\u001954.;9.\u0013>"), StringLookup.a("g"),contactId);
+            recordSelectCriteria.AddFilter(StringDecoder.DecodeString("\u001954.;9.\u0013>"), StringDecoder.DecodeString("g"),contactId);
             this.AddSelectCriteria(recordSelectCriteria);
         }
         DefaultContactId = contactId;
@@ -429,11 +372,11 @@ public partial class ProjectContactList : fD
 
     public virtual void FilterOnParentProjectContactId(object parentProjectContactId)
     {
-        this.RemoveSelectCriteria(StringLookup.a("\u0005\u0005\u0017;).?(\u0005\n;(?4.\n(50?9.\u001954.;9.\u0013>"));
+        this.RemoveSelectCriteria(StringDecoder.DecodeString("\u0005\u0005\u0017;).?(\u0005\n;(?4.\n(50?9.\u001954.;9.\u0013>"));
         if (parentProjectContactId != null)
         {
-            Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(StringLookup.a("\u0005\u0005\u0017;).?(\u0005\n;(?4.\n(50?9.\u001954.;9.\u0013>"),true);
-            recordSelectCriteria.e(StringLookup.a("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), StringLookup.a("g"),parentProjectContactId);
+            Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(StringDecoder.DecodeString("\u0005\u0005\u0017;).?(\u0005\n;(?4.\n(50?9.\u001954.;9.\u0013>"),true);
+            recordSelectCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), StringDecoder.DecodeString("g"),parentProjectContactId);
             this.AddSelectCriteria(recordSelectCriteria);
         }
         DefaultParentProjectContactId = parentProjectContactId;
@@ -442,7 +385,7 @@ public partial class ProjectContactList : fD
 
     public override string GetNameLevelExpansionColumn()
     {
-        return StringLookup.a("\u0014;7?");
+        return StringDecoder.DecodeString("\u0014;7?");
     }
 
     protected override System.Type GetRecordComponentType()
@@ -502,7 +445,7 @@ public partial class ProjectContactList : fD
         }
     }
 
-    public virtual AchieveDatabase Database
+    public virtual PlannerDatabase Database
     {
         get
         {
@@ -526,7 +469,7 @@ public partial class ProjectContactList : fD
     {
         get
         {
-            return ((DatabaseContext)(gxw)).a().a();
+            return ((DataSetBase)(gxw)).a().a();
         }
     }
 }

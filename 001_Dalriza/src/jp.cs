@@ -40,21 +40,21 @@ public partial class Issue : fB
     }
 
     [DefaultMemberAttribute("Item")]
-    public partial class ChildIssueCollection : fA
+    public partial class ChildIssueCollection : RecordCollectionBase
     {
         public ChildIssueCollection(Issue hierarchicalRecord)
         {
             gym = hierarchicalRecord.Database;
             gyn = hierarchicalRecord;
             gyo = new Dalriza.Record.RecordSelectCriteria(true);
-            gyo.e(StringLookup.a("\n;(?4.\u0013))/?\u0013>"), StringLookup.a("g"), gyn.RecordId);
+            gyo.AddFilter(StringLookup.a("\n;(?4.\u0013))/?\u0013>"), StringLookup.a("g"), gyn.RecordId);
         }
 
         public jp[] SelectMatching(Dalriza.Record.RecordSelectCriteria recordSelectCriteria)
         {
             Dalriza.Record.RecordSelectCriteria localRecordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-            localRecordSelectCriteria.j(recordSelectCriteria);
-            localRecordSelectCriteria.j(gyo);
+            localRecordSelectCriteria.AddCriteria(recordSelectCriteria);
+            localRecordSelectCriteria.AddCriteria(gyo);
             return gym.a().a().a(localRecordSelectCriteria);
         }
 
@@ -178,12 +178,12 @@ public partial class Issue : fB
     protected virtual Dalriza.Record.RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
     {
         Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-        recordSelectCriteria.e(StringLookup.a("\n(50?9.\u0013>"), StringLookup.a("g"), ProjectId);
-        recordSelectCriteria.e(StringLookup.a("\n;(?4.\u0013))/?\u0013>"), StringLookup.a("g"), ParentIssueId);
+        recordSelectCriteria.AddFilter(StringLookup.a("\n(50?9.\u0013>"), StringLookup.a("g"), ProjectId);
+        recordSelectCriteria.AddFilter(StringLookup.a("\n;(?4.\u0013))/?\u0013>"), StringLookup.a("g"), ParentIssueId);
         return recordSelectCriteria;
     }
 
-    [eZ("RecordId")]
+    [RecurringCalendarEvent("RecordId")]
     public override object RecordId
     {
         get
@@ -204,8 +204,8 @@ public partial class Issue : fB
         }
     }
 
-    [fw("Summary")]
-    [fi("Summary")]
+    [FieldMapping("Summary")]
+    [PropertyMapping("Summary")]
     public virtual string Summary
     {
         get
@@ -227,8 +227,8 @@ public partial class Issue : fB
         }
     }
 
-    [fi("Description")]
-    [fw("Description")]
+    [PropertyMapping("Description")]
+    [FieldMapping("Description")]
     public virtual string Description
     {
         get
@@ -250,8 +250,8 @@ public partial class Issue : fB
         }
     }
 
-    [fi("Resolved")]
-    [fw("Resolved")]
+    [PropertyMapping("Resolved")]
+    [FieldMapping("Resolved")]
     public virtual bool Resolved
     {
         get
@@ -273,8 +273,8 @@ public partial class Issue : fB
         }
     }
 
-    [fi("Priority")]
-    [fw("Priority")]
+    [PropertyMapping("Priority")]
+    [FieldMapping("Priority")]
     public virtual int Priority
     {
         get
@@ -296,8 +296,8 @@ public partial class Issue : fB
         }
     }
 
-    [fw("Resolution")]
-    [fi("Resolution")]
+    [FieldMapping("Resolution")]
+    [PropertyMapping("Resolution")]
     public virtual string Resolution
     {
         get
@@ -319,8 +319,8 @@ public partial class Issue : fB
         }
     }
 
-    [fi("IsExpanded")]
-    [fw("IsExpanded")]
+    [PropertyMapping("IsExpanded")]
+    [FieldMapping("IsExpanded")]
     public virtual bool IsExpanded
     {
         get
@@ -407,7 +407,7 @@ public partial class Issue : fB
         return new ChildIssueCollection(this);
     }
 
-    [fw("Summary")]
+    [FieldMapping("Summary")]
     public virtual c NameLevelExpansionCombo
     {
         get
@@ -483,7 +483,7 @@ public partial class IssueList : fD
         if (projectId != null)
         {
             Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(StringLookup.a(""),true);
-            recordSelectCriteria.e(StringLookup.a("\n(50?9.\u0013>"), StringLookup.a("g"),projectId);
+            recordSelectCriteria.AddFilter(StringLookup.a("\n(50?9.\u0013>"), StringLookup.a("g"),projectId);
             this.AddSelectCriteria(recordSelectCriteria);
         }
         DefaultProjectId = projectId;
@@ -496,7 +496,7 @@ public partial class IssueList : fD
         if (parentIssueId != null)
         {
             Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(StringLookup.a(""),true);
-            recordSelectCriteria.e(StringLookup.a("\n;(?4.\u0013))/?\u0013>"), StringLookup.a("g"),parentIssueId);
+            recordSelectCriteria.AddFilter(StringLookup.a("\n;(?4.\u0013))/?\u0013>"), StringLookup.a("g"),parentIssueId);
             this.AddSelectCriteria(recordSelectCriteria);
         }
         DefaultParentIssueId = parentIssueId;

@@ -20,7 +20,7 @@ public class ContactDetailForm : DependentInformationForm {
     public ContactDetailForm(FormContext context, Object recordId) : base(context) {
         InitializeComponent();
         RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-        criteria.d(StringLookup.a("\u001954.;9.\u0013>"), StringLookup.a("g"), recordId);
+        criteria.AddFilter(StringLookup.a("\u001954.;9.\u0013>"), StringLookup.a("g"), recordId);
         this.DetailRecordCriteria = criteria;
         this.RegisterMainRecordTable(((DatabaseContext)context.a()).a().a(), recordId);
         this.RequiresDatabaseClone = true;

@@ -10,7 +10,7 @@ using System.Net.Mail;
 using Microsoft.Office.Interop.Outlook;
 
 //------------------------------------------------------------------------
-public class GoalLinkRecords:RecordSelectorBase4
+public class GoalLinkRecords:RecordCollectionBase
 {
 	/// <summary>
 	/// Hands database and criteria unchanged to the base; this class adds nothing else.

@@ -13,7 +13,7 @@ using Infragistics.Win;
 using RALTAVEL.General;
 
 //------------------------------------------------------------------------
-public class GoalItemRecords:RecordFilterBase
+public class GoalItemRecords:RecordCollectionBase
 {
 	/// <summary>
 	/// Forwards both arguments unchanged to RecordFilterBase, so any handling of null arguments is

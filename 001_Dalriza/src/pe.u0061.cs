@@ -10,7 +10,7 @@ using RALTAVEL.Data;
 using Dalriza.EffexCase;
 
 //------------------------------------------------------------------------
-public class RecordLookup:RecordLookupBase
+public class RecordLookup:RecordCollectionBase
 {
 	/// <summary>
 	/// Only forwards database and criteria to RecordLookupBase; lookup behaviour lives entirely

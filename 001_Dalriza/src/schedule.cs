@@ -61,7 +61,7 @@ public class AppointmentCollection : AppointmentListBase
     }
 }
 
-public class DeletionCollection : RecordListBase
+public class DeletionCollection : RecordCollectionBase
 {
     public DeletionCollection(PlannerDatabase recordSet, RecordSelectCriteria recordSelectCriteria)
         : base(recordSet, recordSelectCriteria)
@@ -69,7 +69,7 @@ public class DeletionCollection : RecordListBase
     }
 }
 
-public class RecurrenceCollection : RecordListBaseAlt
+public class RecurrenceCollection : RecordCollectionBase
 {
     public RecurrenceCollection(PlannerDatabase recordSet, RecordSelectCriteria recordSelectCriteria)
         : base(recordSet, recordSelectCriteria)

@@ -302,8 +302,6 @@ public interface IItemClickListener
     void ItemDoubleClicked(IControllerItem item, System.Drawing.Point point, bool rightButton);
 }
 
-public delegate void ItemEventHandler(object sender, ItemClickArgs e);
-
 public delegate void ItemChangeHandler(object sender, ItemChangeArgs e);
 
 public interface IItemMouseHandler

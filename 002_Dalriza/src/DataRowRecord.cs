@@ -598,7 +598,7 @@ public abstract class DataRowRecord : GridRecord
 		return null;
 	}
 
-	protected internal override void ParentChanged()
+	protected override void ParentChanged()
 	{
 		base.ParentChanged();
 	}

@@ -66,7 +66,7 @@ public abstract class DataViewRecordList : RecordCollection
 
 	public virtual void AddSort(string fieldName, bool ascending)
 	{
-		userCriteria.Add(new Dalriza.Record.RecordSelectSort(fieldName, ascending));
+		userCriteria.AddSort(new Dalriza.Record.RecordSelectSort(fieldName, ascending));
 	}
 
 	public virtual void RemoveSort(string fieldName)
@@ -76,7 +76,7 @@ public abstract class DataViewRecordList : RecordCollection
 
 	public virtual void AddSelectCriteria(Dalriza.Record.RecordSelectCriteria criteria)
 	{
-		userCriteria.Add(criteria);
+		userCriteria.AddCriteria(criteria);
 	}
 
 	public virtual void RemoveSelectCriteria(string name)
@@ -90,7 +90,7 @@ public abstract class DataViewRecordList : RecordCollection
 
 	public virtual Dalriza.Record.RecordSelectCriteria GetSelectCriteria(string name)
 	{			
-		foreach(Dalriza.Record.RecordSelectCriteria c in userCriteria.SelectList())
+		foreach(Dalriza.Record.RecordSelectCriteria c in userCriteria.Criteria)
 		{
 			if (c.Name == name)
 				return c;

@@ -773,4 +773,56 @@ public struct Duration {
 		}
 		return at;
 	}
+
+	/// <summary>Parses a duration text; the same as Parse.</summary>
+	public static Duration ConvertFromString(string timeDurationString, out TimeDurationUnits tdu) {
+		return Parse(timeDurationString, out tdu);
+	}
+
+	/// <summary>The unit a duration of effort is best shown in.</summary>
+	public static TimeDurationUnits GetCurrentUnitOfEffort(Duration t) {
+		return GetDurationUnits(t);
+	}
+
+	/// <summary>The duration as an amount of the given unit.</summary>
+	public double GetTimeValue(TimeDurationUnits tdu) {
+		return ConvertToUnits(d, tdu);
+	}
+
+	/// <summary>The duration in minutes.</summary>
+	public int GetValue() {
+		return d;
+	}
+
+	public bool IsNonZero() {
+		return d != 0;
+	}
+
+	public bool IsZero {
+		get {
+			return d == 0;
+		}
+	}
+
+	/// <summary>Scales the duration by a ratio (1.0 keeps it).</summary>
+	public void ScaleByPercentage(double percentage) {
+		ApplyMultiplier(percentage);
+	}
+
+	public int Seconds {
+		get {
+			return d * 60;
+		}
+	}
+
+	/// <summary>The duration in minutes.</summary>
+	public int UnitTotal {
+		get {
+			return d;
+		}
+	}
+
+	public void SetUnitTotal(int absoluteMinutes) {
+		d = absoluteMinutes;
+	}
 }

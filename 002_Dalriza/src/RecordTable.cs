@@ -168,7 +168,7 @@ public class RecordTable : IRecordTable
 			foreach (IRecordIndex tableIndex in this.indexes) 
 				tableIndex.EditCancelled(record);
 					
-			record.ParentChanged();
+			record.RaiseParentChanged();
 
 			this.OnParentChildChanged(EventArgs.Empty);
 		}
@@ -644,6 +644,12 @@ public class RecordTable : IRecordTable
 				this.parentColumn = this.table.Columns[this.parentColumnName];
 		}
 
+		/// <summary>The column that holds a record's parent id; null when the table has none.</summary>
+		public DataColumn ParentColumn
+		{
+			get { return this.parentColumn; }
+		}
+
 	#endregion
 
 	#region Properties
@@ -706,7 +712,7 @@ public class RecordTable : IRecordTable
 			{
 				GridRecord record = GetBaseRecord(e.Row, false);
 				if (record != null)
-					record.ParentChanged();
+					record.RaiseParentChanged();
 				NotifyParentChanged(record);
 			}
 		}
@@ -952,9 +958,9 @@ public class ColumnValueIndex : IRecordIndex
 
 			if (criteria.HasSingleFilter)
 			{
-				RecordSelectFilter filter = (RecordSelectFilter)criteria.Filters[0];
-				if (filter.DataField == keyColumnName &&
-					filter.Operator == RecordOperator.EqualTo)
+				Dalriza.Record.RecordSelectFilter filter = (Dalriza.Record.RecordSelectFilter)criteria.Filters[0];
+				if (filter.FieldName == keyColumnName &&
+					filter.Operator == RecordFilterOperator.Equal)
 				{
 					return true;
 				}

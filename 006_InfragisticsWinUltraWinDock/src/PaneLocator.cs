@@ -7,7 +7,6 @@ using System.Windows.Forms.Design;
 using Infragistics.Win;
 using Infragistics.Shared;
 using Infragistics.Win.UltraWinDock;
-using Infragistics.Win.Design;
 
 namespace Infragistics.Win.UltraWinDock
 {

@@ -15,7 +15,6 @@ using Infragistics.Win.UltraWinDock.Design;
 using Infragistics.Win.UltraWinDock.Serialization;
 using Infragistics.Shared.Serialization;
 using Infragistics.Win.AppStyling;
-using Infragistics.Win.AppStyling.Runtime;
 
 using System.Security;
 using System.Runtime.InteropServices;

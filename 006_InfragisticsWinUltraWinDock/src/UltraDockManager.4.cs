@@ -17,10 +17,7 @@ using System.Runtime.Serialization.Formatters;
 using System.Runtime.Serialization.Formatters.Binary;
 using Infragistics.Shared;
 using Infragistics.Shared.Serialization;
-using Infragistics.Win.Design;
 using Infragistics.Win.UltraWinTabs;
-using Infragistics.Win.UltraWinTabFolder;
-using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Win.UltraWinDock.Design;
 
 namespace Infragistics.Win.UltraWinDock

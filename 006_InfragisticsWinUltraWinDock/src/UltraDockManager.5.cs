@@ -654,8 +654,6 @@ namespace Infragistics.Win.UltraWinDock
 
 		#region ResumeLayout
 
-		private bool isResuming;
-
 		/// <summary>
 		/// Resumes layout suspended by a previous call to SuspendLayout.
 		/// </summary>

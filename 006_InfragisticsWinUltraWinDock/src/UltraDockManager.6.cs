@@ -16,8 +16,6 @@ namespace Infragistics.Win.UltraWinDock
     using Infragistics.Win;
     using Infragistics.Win.UltraWinDock.Design;
     using System.Windows.Forms.Design;
-    using Infragistics.Win.Design;
-    using Infragistics.Win.Layout;
     using System.Windows.Forms;
     #endregion // Using directives
 

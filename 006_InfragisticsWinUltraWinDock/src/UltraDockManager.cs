@@ -620,10 +620,6 @@ namespace Infragistics.Win.UltraWinDock
 		//
 		private bool isResuming = false;
 
-		// element from point
-		//
-		private UIElement elementFromPoint = null;
-
 		// whether we are unhooking
 		//
 		private bool isUnhooking = false;

@@ -28,7 +28,7 @@ using Dalriza.Record;
 
 namespace Achieve
 {
-	public class ContactRecordCollection : Achieve.HistoryEntryList
+	public class ContactRecordCollection : RecordCollectionBase
 	{
 	    /// <summary>
 	    /// Passes the database and criteria unchanged to the base constructor and adds no state, so
@@ -41,7 +41,7 @@ namespace Achieve
 	/// <summary>
 	/// Adds no members of its own; every behaviour is inherited from Q.
 	/// </summary>
-	public class ContactRecordCollection2 : Achieve.Q
+	public class ContactRecordCollection2 : RecordCollectionBase
 	{
 	    public ContactRecordCollection2(Achieve.AchieveDatabase _hw,Dalriza.Record.RecordSelectCriteria crit) : base(_hw,crit)
 	    {
@@ -50,7 +50,7 @@ namespace Achieve
 	/// <summary>
 	/// Also adds nothing to its base; only the type name tells it apart.
 	/// </summary>
-	public class ContactRecordCollection3 : Achieve.NotesEditor
+	public class ContactRecordCollection3 : RecordCollectionBase
 	{
 	    public ContactRecordCollection3(Achieve.AchieveDatabase _hw,Dalriza.Record.RecordSelectCriteria crit) : base(_hw,crit)
 	    {

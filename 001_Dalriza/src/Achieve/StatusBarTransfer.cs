@@ -3,7 +3,7 @@ using Dalriza.Logging;
 
 namespace Achieve
 {
-	public class StatusBarTransfer : SelectableRecordCollection
+	public class StatusBarTransfer : RecordCollectionBase
 	{
 		/// <summary>
 		/// Both arguments pass unchanged to SelectableRecordCollection; no checks happen here.

@@ -2,7 +2,7 @@ namespace evdatia{
 	/// <summary>
 	/// Adds nothing of its own; both arguments go unchanged to FilterBase.
 	/// </summary>
-	public class AssignmentCollection : FilterBase
+	public class AssignmentCollection : RecordCollectionBase
 	{
 		public AssignmentCollection( AchieveDatabase database , Dalriza.Record.RecordSelectCriteria RecordSelectCriteria ) : base( database , RecordSelectCriteria ) {}
 	}

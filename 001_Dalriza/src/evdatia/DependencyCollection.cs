@@ -2,7 +2,7 @@ namespace evdatia{
 	/// <summary>
 	/// Adds nothing of its own; both arguments go unchanged to SelectorBase.
 	/// </summary>
-	public class DependencyCollection : SelectorBase
+	public class DependencyCollection : RecordCollectionBase
 	{
 		public DependencyCollection( AchieveDatabase database , Dalriza.Record.RecordSelectCriteria RecordSelectCriteria ) : base( database , RecordSelectCriteria ) {}
 		

@@ -3,7 +3,6 @@ using System;
 using System.Drawing;
 using System.Collections;
 using Infragistics.UltraChart.Core.Primitives;
-using Infragistics.UltraChart.Core.Layout;
 using Infragistics.UltraChart.Shared.Styles;
 using Infragistics.UltraChart.Resources;
 using System.Drawing.Drawing2D;
@@ -242,7 +241,7 @@ namespace Infragistics.UltraChart.Core
                             return matchingPrim;
                     }
 
-                    if (((Primitive)primitives[i]).HitTest(point) && ((Caps.HitTest & ((Primitive)primitives[i]).Caps) != 0))
+                    if (((Primitive)primitives[i]).HitTest(point) && ((PCaps.HitTest & ((Primitive)primitives[i]).Caps) != 0))
                         return (Primitive)primitives[i];
                 }
             }

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Web.UI;
 
-using Infragistics.UltraChart.Util;
 using Infragistics.UltraChart.Resources.Editor;
 using Infragistics.UltraChart.Resources;
 using Infragistics.UltraChart.Resources.Appearance;

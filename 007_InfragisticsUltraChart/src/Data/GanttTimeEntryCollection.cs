@@ -1,6 +1,8 @@
 using System;
 
 
+using Infragistics.UltraChart.Data.Series;
+using Infragistics.UltraChart.Resources;
 using Infragistics.UltraChart.Core;
 using Infragistics.UltraChart.Resources.Appearance;
 

@@ -145,7 +145,7 @@ namespace Infragistics.UltraChart.Render
 
 			if(this.component != null)
 			{
-				Infragistics.UltraChart.Resources.IAppearance appear = this.component.GetChartAppearance(Infragistics.UltraChart.Resources.Appearance.ChartAppearanceTypes.Effects);
+				ChartAppearance appear = this.component.GetChartAppearance(Infragistics.UltraChart.Resources.Appearance.ChartAppearanceTypes.Effects);
 				EffectsAppearance effectsAppear = appear as EffectsAppearance;
 
 				//if we are applying any effects...

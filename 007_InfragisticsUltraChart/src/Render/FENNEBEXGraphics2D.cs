@@ -8,7 +8,6 @@ using System.Windows.Forms;
 
 
 // Contains all structures and draw routines that may depend on WinForms
-using Infragistics.UltraChart.Util;
 using Infragistics.UltraChart.Core.Primitives;
 using Infragistics.UltraChart.Core.Util;
 using Infragistics.UltraChart.Data;

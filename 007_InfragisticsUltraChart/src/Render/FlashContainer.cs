@@ -182,7 +182,7 @@ namespace Infragistics.UltraChart.Render
 			{
 				// Only primitives that accept click or mouse tracking get a script link and an
 				// opened button.
-				if((primitive.Caps & (Caps.Click | Caps.MouseTrack)) > 0)
+				if((primitive.Caps & (PCaps.Click | PCaps.MouseTrack)) > 0)
 				{
 					try
 					{

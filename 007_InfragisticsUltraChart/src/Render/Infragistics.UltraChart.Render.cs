@@ -6,8 +6,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using Infragistics.UltraChart.Shared.Types;
-using Infragistics.UltraChart.Shared.Util;
 using Infragistics.UltraChart.Render.Flash;
 
 #endregion Using directives

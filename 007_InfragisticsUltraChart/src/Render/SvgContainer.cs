@@ -14,7 +14,6 @@ using Infragistics.UltraChart.Core;
 using Infragistics.UltraChart.Core.Primitives;
 using Infragistics.UltraChart.Core.Util;
 using Infragistics.UltraChart.Core.Layers;
-using Infragistics.UltraChart.Core.Data;
 using Infragistics.UltraChart.Shared.Events;
 using Infragistics.UltraChart.Shared.Styles;
 using Infragistics.Win.UltraWinChart;
@@ -22,6 +21,7 @@ using Infragistics.Win.UltraWinChart;
 
 namespace Infragistics.UltraChart.Render
 {
+	using UltraChart = Infragistics.Win.UltraWinChart.UltraChart;
 	/// <summary>
 	/// Writes one chart as an SVG document. Call CreateFile first, then pair each OpenSection with
 	/// CloseSection, and finish with CloseFile, which also writes the tooltip group and script.
@@ -101,7 +101,7 @@ namespace Infragistics.UltraChart.Render
 		{
 			// Only primitives with the SendDataInfo capability get event arguments. All others
 			// clear Args and Primitive, and so get no link and an empty tooltip.
-			if ((primitive.Caps & PrimitiveCaps.SendDataInfo) > 0)
+			if ((primitive.Caps & PCaps.SendDataInfo) > 0)
 			{
 				Args = this.chartControl.ChartCore.GetChartInfoFromPrimitive(primitive);
 				Primitive = primitive;

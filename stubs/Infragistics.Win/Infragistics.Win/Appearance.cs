@@ -31,6 +31,8 @@ namespace Infragistics.Win
 		/// <summary>An <see cref="System.Drawing.Image"/> or an index into the owner's image list.</summary>
 		public object Image { get { return image; } set { image = value; Mark(AppearancePropFlags.Image, value != null); } }
 
+		public Alpha ImageAlpha { get; set; }
+
 		public HAlign TextHAlign { get { return textHAlign; } set { textHAlign = value; Mark(AppearancePropFlags.TextHAlign, value != HAlign.Default); } }
 		public VAlign TextVAlign { get { return textVAlign; } set { textVAlign = value; Mark(AppearancePropFlags.TextVAlign, value != VAlign.Default); } }
 		public HAlign ImageHAlign { get { return imageHAlign; } set { imageHAlign = value; Mark(AppearancePropFlags.ImageHAlign, value != HAlign.Default); } }

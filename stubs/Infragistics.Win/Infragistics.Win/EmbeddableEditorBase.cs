@@ -50,6 +50,19 @@ namespace Infragistics.Win
 
 		public virtual void ApplyValueAppearance(ref AppearanceData appearance, ref AppearancePropFlags requestedProps, object valueObject, EmbeddableEditorOwnerBase owner, object ownerContext) { }
 
+		/// <summary>Leaves edit mode, keeping or dropping the edited value; false when a handler cancels.</summary>
+		public virtual bool ExitEditMode(bool forceExit, bool applyChanges)
+		{
+			if (elementBeingEdited == null)
+				return true;
+			bool cancel = false;
+			OnBeforeExitEditMode(ref cancel, !applyChanges, !applyChanges);
+			if (cancel && !forceExit)
+				return false;
+			elementBeingEdited = null;
+			return true;
+		}
+
 		protected virtual Size GetSize(ref EditorSizeInfo sizeInfo)
 		{
 			object v = sizeInfo.Owner == null ? Value : sizeInfo.Owner.GetValue(sizeInfo.OwnerContext);

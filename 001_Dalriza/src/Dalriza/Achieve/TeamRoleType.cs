@@ -9,17 +9,17 @@ namespace Dalriza.Achieve
 		/// Each ViewFilter string is the label that goes with its member. Values are implicit, from
 		/// Mentor = 0 to Other = 5.
 		/// </summary>
-		[ViewFilter("Mentor")]
+		[LocalizedDescription("Mentor")]
 		Mentor,
-		[ViewFilter("Worker")]
+		[LocalizedDescription("Worker")]
 		Worker,
-		[ViewFilter("Talent")]
+		[LocalizedDescription("Talent")]
 		Talent,
-		[ViewFilter("Support")]
+		[LocalizedDescription("Support")]
 		Support,
-		[ViewFilter("Partner")]
+		[LocalizedDescription("Partner")]
 		Partner,
-		[ViewFilter("Other")]
+		[LocalizedDescription("Other")]
 		Other
 	}
 }

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using System.ComponentModel;
 using System.ComponentModel.Design;
-using Infragistics.Win.Design;
 
 namespace Infragistics.Win.UltraWinDock.Menus.Design
 {

@@ -11,7 +11,6 @@ using Infragistics.UltraChart.Data;
 using Infragistics.UltraChart.Shared.Styles;
 using Infragistics.UltraChart.Core.Primitives;
 using Infragistics.UltraChart.Core.Util;
-using Infragistics.UltraChart.Core.Renderer;
 
 namespace Infragistics.UltraChart.Core.Layers
 {

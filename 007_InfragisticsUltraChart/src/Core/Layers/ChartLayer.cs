@@ -1,16 +1,13 @@
 using System;
 using System.Collections;
 using System.Drawing;
-using Infragistics.UltraChart.Core.ColorModel;
 using Infragistics.UltraChart.Core.Primitives;
 using Infragistics.UltraChart.Resources;
 using Infragistics.UltraChart.Resources.Appearance;
 using Infragistics.UltraChart.Shared.Events;
 using Infragistics.UltraChart.Shared.Styles;
 using Infragistics.UltraChart.Data;
-using Infragistics.UltraChart.Resources.ComponentModel;
 using Infragistics.UltraChart.Data.Series;
-using Infragistics.UltraChart.Data.SeriesType3D;
 
 namespace Infragistics.UltraChart.Core.Layers {
 	/// <summary>

@@ -1,12 +1,10 @@
 #region Using directives
 
 using System;
-using Infragistics.UltraChart.Core.Events;
 using Infragistics.UltraChart.Core.Primitives;
 using Infragistics.UltraChart.Core.Util;
 using Infragistics.UltraChart.Data;
 using Infragistics.UltraChart.Data.Series;
-using Infragistics.UltraChart.Data.Util;
 using Infragistics.UltraChart.Resources;
 using Infragistics.UltraChart.Resources.Appearance;
 using Infragistics.UltraChart.Shared.Events;

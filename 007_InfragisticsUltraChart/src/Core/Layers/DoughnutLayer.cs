@@ -1,7 +1,6 @@
 using System.Text;
 using Infragistics.UltraChart.Core.Primitives;
 using Infragistics.UltraChart.Resources.Appearance;
-using Infragistics.UltraChart.Core.Layout;
 using Infragistics.UltraChart.Data;
 using Infragistics.UltraChart.Data.Series;
 using Infragistics.UltraChart.Resources;

@@ -1,5 +1,4 @@
 using System.Drawing;
-using Infragistics.UltraChart.Core.Layout;
 using Infragistics.UltraChart.Core.Primitives;
 using Infragistics.UltraChart.Data.Series;
 using Infragistics.UltraChart.Resources;

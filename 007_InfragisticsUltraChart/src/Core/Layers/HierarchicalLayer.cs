@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Drawing;
-using Infragistics.UltraChart.Core.Layout;
 using Infragistics.UltraChart.Core.Primitives;
 using Infragistics.UltraChart.Core.Util;
 using Infragistics.UltraChart.Data.Series;

@@ -11,12 +11,8 @@ namespace Infragistics.UltraChart.Core.Layers
 	using Infragistics.UltraChart.Shared.Events;
 	using Infragistics.UltraChart.Data;
 	using Infragistics.UltraChart.Data.Series;
-	using Infragistics.UltraChart.Data.Grid;
-	using Infragistics.UltraChart.Core.Scales;
 	using Infragistics.UltraChart.Core.Primitives;
-	using Infragistics.UltraChart.Core.Renderers;
 	using Infragistics.UltraChart.Core.Util;
-	using Infragistics.UltraChart.Core.ColorModel;
 
 	#endregion
 

@@ -7,15 +7,12 @@ namespace Infragistics.UltraChart.Core.Layers
 	using System.Collections;
 	using Infragistics.UltraChart.Resources;
 	using Infragistics.UltraChart.Resources.Appearance;
-	using Infragistics.UltraChart.Core.ColorModel;
-	using Infragistics.UltraChart.Core.Renderers;
 	using Infragistics.UltraChart.Core.Primitives;
 	using Infragistics.UltraChart.Shared.Events;
 	using Infragistics.UltraChart.Shared.Styles;
 	using Infragistics.UltraChart.Data;
 	using Infragistics.UltraChart.Data.Series;
 	using Infragistics.UltraChart.Core.Util;
-	using Infragistics.UltraChart.Data.Grid;
 
 	/// <summary>
 	/// Summary description for Pie3DLayer.

@@ -1,4 +1,3 @@
-using Infragistics.UltraChart.Core.Layout;
 using Infragistics.UltraChart.Core.Layers;
 using Infragistics.UltraChart.Resources.Appearance;
 using Infragistics.UltraChart.Shared.Styles;

@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using Infragistics.UltraChart.Shared.Styles;
+using Infragistics.UltraChart.Resources.Appearance;
 using Brush = System.Drawing.Brush;
 
 namespace Infragistics.UltraChart.Core.Primitives

@@ -7,9 +7,6 @@ using Infragistics.UltraChart.Shared.Styles;
 using Infragistics.UltraChart.Core.Layers;
 using Infragistics.UltraChart.Resources.Appearance;
 using System.Collections;
-using Infragistics.UltraChart.Layout.Graphics;
-using Infragistics.UltraChart.Core.Graphics;
-using Infragistics.UltraChart.Resources.Appearance.Specialized;
 
 #endregion
 

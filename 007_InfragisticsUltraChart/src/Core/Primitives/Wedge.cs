@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using Infragistics.UltraChart.Core.Layout;
 using Infragistics.UltraChart.Core.Util;
 using Infragistics.UltraChart.Shared.Styles;
 using Infragistics.UltraChart.Core.Primitives;

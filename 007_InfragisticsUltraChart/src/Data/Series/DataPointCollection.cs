@@ -3,7 +3,6 @@ using System.Collections;
 using System.ComponentModel;
 
 using Infragistics.UltraChart.Data;
-using Infragistics.UltraChart.Util;
 using Infragistics.UltraChart.Resources;
 using Infragistics.UltraChart.Resources.Appearance;
 

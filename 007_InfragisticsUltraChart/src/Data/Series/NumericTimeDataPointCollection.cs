@@ -1,6 +1,7 @@
 using System;
 
 
+using Infragistics.UltraChart.Resources;
 using Infragistics.UltraChart.Core;
 using  Infragistics.UltraChart.Resources.Appearance;
 

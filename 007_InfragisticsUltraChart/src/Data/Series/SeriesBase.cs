@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Web.UI;
 
 using Infragistics.UltraChart.Data;
-using Infragistics.UltraChart.Util;
 using Infragistics.UltraChart.Resources;
 using Infragistics.UltraChart.Resources.Appearance;
 using Infragistics.UltraChart.Resources.Editor;

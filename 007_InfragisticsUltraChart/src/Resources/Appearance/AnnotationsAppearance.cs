@@ -2,12 +2,9 @@ using System;
 using System.ComponentModel;
 using Infragistics.UltraChart.Core.Primitives;
 using System.Web.UI;
-using Infragistics.Shared;
 using Infragistics.UltraChart.Shared.Styles;
 
 using Infragistics.UltraChart.Core;
-using Infragistics.UltraChart.Core.Events;
-using Infragistics.UltraChart.Core.Common;
 using Infragistics.UltraChart.Core.Layers;
 using System.Drawing.Design;
 using Infragistics.UltraChart.Resources.Appearance;

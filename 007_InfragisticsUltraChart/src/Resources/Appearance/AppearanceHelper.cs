@@ -1,6 +1,4 @@
 using System;
-using Infragistics.Shared;
-using Infragistics.UltraChart.Core.Common;
 using Infragistics.UltraChart.Core.Layers;
 using Infragistics.UltraChart.Core.Primitives;
 using Infragistics.UltraChart.Resources.Appearance;

@@ -2,14 +2,10 @@ using System;
 using System.ComponentModel;
 using Infragistics.UltraChart.Core.Primitives;
 using System.Web.UI;
-using Infragistics.Shared;
 using Infragistics.UltraChart.Core;
-using Infragistics.UltraChart.Core.Common;
 using Infragistics.UltraChart.Core.Layers;
-using Infragistics.UltraChart.Core.Serializers;
 using Infragistics.UltraChart.Resources.Appearance;
 using Infragistics.UltraChart.Shared.Styles;
-using Infragistics.UltraChart.Shared.Serializations;
 
 namespace Infragistics.UltraChart.Resources.Appearance
 {

@@ -6,8 +6,6 @@ using System.Web.UI;
 
 using Infragistics.UltraChart.Shared.Styles;
 using Infragistics.UltraChart.Core.Layers;
-using Infragistics.UltraChart.Shared.Serialization;
-using Infragistics.Shared;
 
 
 namespace Infragistics.UltraChart.Resources.Appearance

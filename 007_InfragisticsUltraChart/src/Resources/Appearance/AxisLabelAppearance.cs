@@ -7,7 +7,6 @@ using System.Drawing.Text;
 using System.Web.UI;
 using System.ComponentModel;
 using System.Xml.Serialization;
-using Infragistics.UltraChart.Shared.Styles.Text;
 
 
 namespace Infragistics.UltraChart.Resources.Appearance

@@ -387,7 +387,24 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		/// <param name="labels">The all the labels that should be drawn for the axes.</param>
 		/// <param name="boundsUsed">If the behavior was able to apply succeed, this rectangle can be used to specify the bounds the labels actually need. This should be passed back to be used during the second phase.</param>
 		/// <returns>True if the labels will not collide.</returns>
-		public abstract bool Apply(Rectangle bounds, IAdvanceAxis axis, AxisAppearance axisApp, AxisLabelInfoCollection labels, out Rectangle boundsUsed );
+		public virtual bool Apply(Rectangle bounds, IAdvanceAxis axis, AxisAppearance axisApp, AxisLabelInfoCollection labels, out Rectangle boundsUsed )
+		{
+			// Each label gets its slot along the axis (GetIdealLabelSize, GetLabelBounds); the
+			// layout succeeds when no two labels then collide.
+			Rectangle box = this.GetBoundingRectangle( bounds, axis );
+			Axis axisLayer = axis as Axis;
+			bool vertical = axisLayer != null && ( axisLayer.drawingStyle & Axis.DrawingStyle.HorizontalText ) > 0;
+			Size ideal = this.GetIdealLabelSize( vertical, axisLayer, labels, box );
+			for ( int i = 0; i < labels.Count; i++ )
+			{
+				if ( labels[i].TextPrimitive == null )
+					continue;
+				int mid = (int)Math.Round( axis.Map( labels[i].ValueToMap ) );
+				labels[i].TextPrimitive.bounds = this.GetLabelBounds( mid, vertical, box, ideal.Width, ideal.Height );
+			}
+			boundsUsed = bounds;
+			return !labels.FindCollisions();
+		}
 	
 		#endregion //Apply	
    

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Web.UI;
 using System.ComponentModel;
 using System.Xml.Serialization;
-using Infragistics.UltraChart.Shared.Styles.Text;
 
 
 namespace Infragistics.UltraChart.Resources.Appearance

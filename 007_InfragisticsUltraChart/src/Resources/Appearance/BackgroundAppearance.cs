@@ -2,7 +2,6 @@ using Infragistics.UltraChart.Shared.Styles;
 using System.Drawing;
 using System.ComponentModel;
 using System.Xml.Serialization;
-using Infragistics.UltraChart.Shared.Styles.Text;
 
 namespace Infragistics.UltraChart.Resources.Appearance
 {

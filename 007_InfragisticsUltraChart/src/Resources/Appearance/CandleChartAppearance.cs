@@ -9,7 +9,6 @@ using System.Windows.Forms;
 
 using Infragistics.UltraChart.Resources;
 
-using Infragistics.Shared;
 
 #endregion Using directives
 

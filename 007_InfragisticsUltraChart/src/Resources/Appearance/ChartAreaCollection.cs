@@ -10,7 +10,6 @@ using Infragistics.UltraChart.Core;
 using Infragistics.UltraChart.Core.Util;
 using Infragistics.UltraChart.Shared;
 using Infragistics.UltraChart.Shared.Styles;
-using Infragistics.UltraChart.Shared.Serializers;
 using Infragistics.UltraChart.Resources.Appearance;
 using Infragistics.UltraChart.Shared.Events;
 

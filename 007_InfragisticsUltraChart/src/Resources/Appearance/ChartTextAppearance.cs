@@ -5,7 +5,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.ComponentModel.Design.Serialization;
 
-using Infragistics.UltraChart.Shared.Properties;
 using Infragistics.UltraChart.Shared.Styles;
 
 #endregion

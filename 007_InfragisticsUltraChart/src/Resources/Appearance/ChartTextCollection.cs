@@ -5,7 +5,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 
-using Infragistics.UltraChart.Shared.Properties;
 using Infragistics.UltraChart.Shared.Styles;
 
 #endregion

@@ -7,7 +7,6 @@ using System.Reflection.Emit;
 using System.Web;
 using System.Web.UI;
 
-using Infragistics.Shared;
 using Infragistics.UltraChart.Core.Layers;
 using Infragistics.UltraChart.Core.Primitives;
 

@@ -2,7 +2,6 @@
 
 using System.ComponentModel;
 
-using Infragistics.UltraChart.Shared.Properties;
 using Infragistics.UltraChart.Shared.Styles;
 
 #endregion

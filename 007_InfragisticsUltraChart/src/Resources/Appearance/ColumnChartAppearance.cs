@@ -3,7 +3,6 @@
 using System.ComponentModel;
 using System.Web.UI;
 
-using Infragistics.UltraChart.Shared.Properties;
 using Infragistics.UltraChart.Shared.Styles;
 
 #endregion

@@ -6,7 +6,6 @@ using System.Web.UI;
 using Infragistics.UltraChart.Core;
 using Infragistics.UltraChart.Core.Layers;
 using Infragistics.UltraChart.Data.Series;
-using RectangleF = Infragistics.UltraChart.Shared.Primitives.RectangleF;
 
 namespace Infragistics.UltraChart.Resources.Appearance
 {

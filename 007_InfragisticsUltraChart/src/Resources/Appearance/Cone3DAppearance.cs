@@ -7,11 +7,7 @@ using Infragistics.UltraChart.Shared.Styles;
 using Infragistics.UltraChart.Resources.Appearance;
 using Infragistics.UltraChart.Core.Primitives;
 using Infragistics.UltraChart.Core.Util;
-using Infragistics.UltraChart.Shared.Serialization;
 using Infragistics.UltraChart.Shared;
-using Infragistics.UltraChart.Core.Buffer;
-using Infragistics.UltraChart.Data.Processing;
-using Infragistics.UltraChart.Core.Graphics;
 
 #endregion Using directives
 namespace Infragistics.UltraChart.Resources.Appearance

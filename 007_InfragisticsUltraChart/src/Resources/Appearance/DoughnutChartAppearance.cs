@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using Infragistics.UltraChart.Shared.Serializers;
 using Infragistics.UltraChart.Shared.Styles;
 using System.Web.UI;
 using System.Resources;

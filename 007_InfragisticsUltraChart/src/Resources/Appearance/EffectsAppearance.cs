@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using Infragistics.UltraChart.Shared.Serializers;
 using System.Web.UI;
 using System.Resources;
 using Infragistics.UltraChart.Resources.Effects;

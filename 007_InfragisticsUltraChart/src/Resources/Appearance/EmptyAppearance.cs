@@ -4,13 +4,9 @@ using System;
 using System.ComponentModel;
 using System.Web.UI;
 using System.Drawing;
-using Infragistics.UltraChart.Shared.Serialization;
-using Infragistics.UltraChart.Core.Layout;
 using Infragistics.UltraChart.Core.Primitives;
 using Infragistics.UltraChart.Shared.Styles;
-using Infragistics.UltraChart.Shared.Styles.ColorModels;
 using ISCore = Infragistics.UltraChart.Shared.Styles.ColorModels;
-using Infragistics.UltraChart.Core.Buffer;
 
 #endregion Using directives
 namespace Infragistics.UltraChart.Resources.Appearance

@@ -3,10 +3,8 @@ using System.ComponentModel;
 using Infragistics.UltraChart.Core;
 using Infragistics.UltraChart.Resources.Appearance;
 using Infragistics.UltraChart.Shared.Styles;
-using Infragistics.UltraChart.Core.Page;
 using Infragistics.UltraChart.Shared;
 using Infragistics.UltraChart.Resources;
-using Infragistics.UltraChart.Shared.Serializers;
 using System.Runtime.CompilerServices;
 using System.Web.UI;
 

@@ -12,8 +12,6 @@ using Infragistics.UltraChart.Core.Layers;
 using Infragistics.UltraChart.Core.Util;
 using Infragistics.UltraChart.Core.Primitives;
 using Infragistics.UltraChart.Shared.Styles;
-using Infragistics.UltraChart.Shared.Serialization;
-using Infragistics.UltraChart.Shared.Util;
 using Infragistics.UltraChart.Resources.Appearance;
 #endregion //Using Directives
 

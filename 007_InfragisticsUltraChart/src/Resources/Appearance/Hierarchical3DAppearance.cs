@@ -7,13 +7,8 @@ using System.Drawing.Design;
 using Infragistics.UltraChart.Shared.Styles;
 using Infragistics.UltraChart.Shared;
 using Infragistics.UltraChart.Core.Primitives;
-using Infragistics.UltraChart.Core.Layout;
 using Infragistics.UltraChart.Core.Util;
-using Infragistics.UltraChart.Shared.Serialization;
-using Infragistics.UltraChart.Core.Graphics;
 using Infragistics.UltraChart.Core.Annotations;
-using Infragistics.UltraChart.Data.Processing;
-using Infragistics.UltraChart.Core.Buffer;
 
 #endregion Using directives
 namespace Infragistics.UltraChart.Resources.Appearance

@@ -3,7 +3,6 @@ using Infragistics.UltraChart.Shared.Styles;
 using System.Drawing;
 using System.Drawing.Design;
 using Infragistics.UltraChart.Core.Primitives;
-using Infragistics.UltraChart.Shared.Serializers;
 
 namespace Infragistics.UltraChart.Resources.Appearance
 {

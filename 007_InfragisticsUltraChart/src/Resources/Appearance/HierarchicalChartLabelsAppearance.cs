@@ -4,7 +4,6 @@ using System.Web.UI;
 using Infragistics.UltraChart.Shared.Styles;
 using Infragistics.UltraChart.Core.Primitives;
 using Infragistics.UltraChart.Resources;
-using Infragistics.UltraChart.Resources.Serializers;
 
 namespace Infragistics.UltraChart.Resources.Appearance
 {

@@ -7,7 +7,6 @@ namespace Infragistics.UltraChart.Resources.Appearance
 	using System.Web.UI;
 	using Infragistics.UltraChart.Resources.Editor;
 	using Infragistics.UltraChart.Resources.Appearance;
-	using Infragistics.UltraChart.Shared.Serializers;
 	using Infragistics.UltraChart.Shared.Styles;
 
 

@@ -7,7 +7,6 @@ using System.Security.Permissions;
 using Infragistics;
 using Infragistics.UltraChart.Core;
 using Infragistics.UltraChart.Core.Primitives;
-using Infragistics.UltraChart.Core.Layout;
 using Infragistics.UltraChart.Shared.Styles;
 using Infragistics.UltraChart.Resources;
 using Infragistics.UltraChart.Resources.Appearance;

@@ -11,7 +11,6 @@ namespace Infragistics.UltraChart.Resources.Appearance
 	using System.Windows.Forms;
 	using System.Web.UI;
 	using Infragistics.UltraChart.Resources.Editor;
-	using Infragistics.UltraChart.Shared.Serializers;
 	using Infragistics.UltraChart.Shared.Styles;
 
 

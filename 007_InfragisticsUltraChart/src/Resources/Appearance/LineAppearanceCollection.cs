@@ -5,7 +5,6 @@ namespace Infragistics.UltraChart.Resources.Appearance
 	using System.Windows.Forms;
 	using System.Web.UI;
 	using Infragistics.UltraChart.Resources.Editor;
-	using Infragistics.UltraChart.Shared.Serializers;
 
 
 	/// <summary>

@@ -9,10 +9,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using Infragistics.UltraChart.Resources.Appearance;
-	using Infragistics.UltraChart.Shared.Serializers;
 	using Infragistics.UltraChart.Shared.Styles;
-	using Infragistics.UltraChart.Shared.Styles.Serializers;
-	using Infragistics.UltraChart.Resources.Serializers;
 	using System.Web.UI;
 	using Infragistics.UltraChart.Core.Primitives;
 	using Infragistics.UltraChart.Resources.Editor;

@@ -14,20 +14,13 @@ using System.Text;
 using System.Security.Permissions;
 
 using Infragistics.UltraChart.Core;
-using Infragistics.UltraChart.Core.Layout;
 using Infragistics.UltraChart.Shared;
 using Infragistics.UltraChart.Shared.Styles;
 using Infragistics.UltraChart.Core.Util;
 using Infragistics.UltraChart.Core.Primitives;
-using Infragistics.UltraChart.Shared.Serializers;
-using Infragistics.UltraChart.Shared.Serializers.DataView;
-using Infragistics.UltraChart.Core.Renderers;
-using Infragistics.UltraChart.Data.Services;
-using Infragistics.Licensing;
 using Infragistics.UltraChart.Resources;
 using Infragistics.UltraChart.Resources.Editor;
 using Infragistics.UltraChart.Shared.Events;
-using ShapeType = Infragistics.UltraChart.Shared.Styles.ShapeType;
 
 #endregion // Using directives
 

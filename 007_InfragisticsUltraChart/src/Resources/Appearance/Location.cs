@@ -11,10 +11,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 	using System.Windows.Forms;
 
 	using Infragistics.UltraChart.Resources.Appearance;
-	using Infragistics.UltraChart.Shared.Serializers;
 	using Infragistics.UltraChart.Shared.Styles;
-	using Infragistics.UltraChart.Resources.Serializers;
-	using Infragistics.UltraChart.Shared.Styles.Serializers;
 	using System.Web.UI;
 	using Infragistics.UltraChart.Resources.Editor;
 

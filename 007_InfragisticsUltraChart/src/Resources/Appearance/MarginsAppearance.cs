@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using Infragistics.Shared;
 using Infragistics.UltraChart.Shared.Styles;
 using System.Runtime.Serialization.Formatters.Binary;
 using Infragistics.UltraChart.Core.Util;

@@ -10,7 +10,6 @@ using Infragistics.UltraChart.Core.Util;
 using Infragistics.UltraChart.Core.Primitives;
 using Infragistics.UltraChart.Shared.Events;
 using Infragistics.UltraChart.Shared.Styles;
-using Infragistics.UltraChart.Shared.Serialization;
 
 using Infragistics.UltraChart.Resources;
 using Infragistics.UltraChart.Resources.Editor;

@@ -8,7 +8,6 @@ namespace Infragistics.UltraChart.Resources.Appearance
 	using System.Xml;
 
 	using Infragistics.UltraChart.Resources.Editor;
-	using Infragistics.UltraChart.Resources.Textures;
 	using Infragistics.UltraChart.Shared.Styles;
 
 	/// <summary>

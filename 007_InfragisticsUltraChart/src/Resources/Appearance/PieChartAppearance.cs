@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using Infragistics.UltraChart.Shared.Styles;
 using System.Collections;
-using Infragistics.UltraChart.Shared.Serializers;
 using System.Web.UI;
 using System.Resources;
 using Infragistics.UltraChart.Resources.Appearance;

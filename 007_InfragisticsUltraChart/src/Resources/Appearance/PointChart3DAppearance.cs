@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Security.Permissions;
 using Infragistics.UltraChart.Resources;
 using Infragistics.UltraChart.Shared.Styles;
-using Infragistics.UltraChart.Core.Layout;
 
 namespace Infragistics.UltraChart.Resources.Appearance
 {

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Design;
-using Infragistics.UltraChart.Core.Layout;
 using Infragistics.UltraChart.Resources;
 using Infragistics.UltraChart.Shared.Styles;
 

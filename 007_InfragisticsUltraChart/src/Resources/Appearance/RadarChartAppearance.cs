@@ -6,9 +6,8 @@ using System.Web.UI;
 using Infragistics.UltraChart.Resources.Appearance;
 using Infragistics.UltraChart.Resources.Editor;
 using Infragistics.UltraChart.Shared.Styles;
-using Infragistics.UltraChart.Shared.Serializers;
 
-using dcd = Infragistics.UltraChart.Resources.Appearance.DefaultConstants;
+using dcd = Infragistics.UltraChart.Resources.DefaultConstants;
 
 namespace Infragistics.UltraChart.Resources.Appearance
 {

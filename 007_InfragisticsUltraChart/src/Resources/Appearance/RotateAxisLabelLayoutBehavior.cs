@@ -8,10 +8,8 @@ using Infragistics.UltraChart.Core;
 using Infragistics.UltraChart.Core.Primitives;
 
 using Infragistics.UltraChart.Core.Layers;
-using Infragistics.Shared;
 using Infragistics.UltraChart.Shared.Styles;
 using Infragistics.UltraChart.Resources.Appearance;
-using Infragistics.UltraChart.Shared.Serializations;
 using Infragistics.UltraChart.Core.Util;
 
 namespace Infragistics.UltraChart.Resources.Appearance

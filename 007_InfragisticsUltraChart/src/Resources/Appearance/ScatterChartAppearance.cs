@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
-using Infragistics.UltraChart.Core.Layout;
 using Infragistics.UltraChart.Resources;
 using Infragistics.UltraChart.Shared.Styles;
 

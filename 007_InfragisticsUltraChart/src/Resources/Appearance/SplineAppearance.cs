@@ -1,6 +1,5 @@
 using System.ComponentModel;
 
-using Infragistics.UltraChart.Resources.Serializer.TypeConverters;
 using Infragistics.UltraChart.Shared.Styles;
 using Infragistics.UltraChart.Resources.Editor;
 

@@ -3,7 +3,6 @@ using System.Web.UI;
 
 using Infragistics.UltraChart.Resources.Appearance;
 using Infragistics.UltraChart.Resources.Editor;
-using Infragistics.UltraChart.Shared.Serializers;
 using Infragistics.UltraChart.Shared.Styles;
 
 namespace Infragistics.UltraChart.Resources.Appearance

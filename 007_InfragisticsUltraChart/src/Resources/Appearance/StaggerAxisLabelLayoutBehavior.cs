@@ -6,10 +6,8 @@ using Infragistics.Win;
 using Infragistics.UltraChart.Core.Primitives;
 
 using Infragistics.UltraChart.Core.Layers;
-using Infragistics.Shared;
 using Infragistics.UltraChart.Shared.Styles;
 using Infragistics.UltraChart.Resources.Appearance;
-using Infragistics.UltraChart.Shared.Serializations;
 using Infragistics.UltraChart.Core.Util;
 using Infragistics.UltraChart.Resources;
 

@@ -10,12 +10,10 @@ using Infragistics.UltraChart.Core.Util;
 using Infragistics.UltraChart.Core.Primitives;
 using Infragistics.UltraChart.Shared.Events;
 using Infragistics.UltraChart.Shared.Styles;
-using Infragistics.UltraChart.Shared.Serialization;
 
 using Infragistics.UltraChart.Resources;
 using Infragistics.UltraChart.Resources.Editor;
 using Infragistics.UltraChart.Resources.Appearance;
-using Infragistics.UltraChart.Resources.Textures;
 
 namespace Infragistics.UltraChart.Resources.Appearance
 {

@@ -7,8 +7,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
 
-using Infragistics.Shared.Serialization;
-using Infragistics.Shared;
 using Infragistics.UltraChart.Shared.Styles;
 using System.ComponentModel.Design.Serialization;
 using Infragistics.UltraChart.Shared.Events;

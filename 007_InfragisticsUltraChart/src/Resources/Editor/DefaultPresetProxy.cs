@@ -1,6 +1,7 @@
 using Infragistics.Win.UltraWinChart;
 namespace Infragistics.UltraChart.Resources.Editor
 {
+	using UltraChart = Infragistics.Win.UltraWinChart.UltraChart;
 	/// <summary>
 	/// This class is a reflection consumer or proxy class for the DefaultPreset class within the UltraChart.Design assembly.
 	/// </summary>

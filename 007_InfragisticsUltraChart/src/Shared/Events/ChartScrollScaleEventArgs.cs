@@ -6,7 +6,6 @@ using Infragistics.UltraChart.Core.Util;
 using Infragistics.UltraChart.Core.Primitives;
 using Infragistics.UltraChart.Shared.Events;
 using Infragistics.UltraChart.Shared.Styles;
-using Infragistics.UltraChart.Shared.Serialization;
 
 namespace Infragistics.UltraChart.Shared.Events
 {

@@ -17,7 +17,7 @@ namespace Infragistics.UltraChart.Shared.Styles
 	/// and other possible areas of the chart.
 	/// </summary>
 	[TypeConverter(typeof(ExpandableObjectConverter))]
-	public class LineStyle : AppearanceHelper, ICloneable
+	public partial class LineStyle : AppearanceHelper, ICloneable
 	{
 		private LineCapStyle startStyle = LineCapStyle.NoAnchor;
 		private LineCapStyle endStyle = LineCapStyle.NoAnchor;

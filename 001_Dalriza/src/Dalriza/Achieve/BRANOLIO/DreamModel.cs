@@ -40,17 +40,17 @@ namespace Dalriza.Achieve.BRANOLIO
 		/// <summary>
 		/// Values are implicit, from New = 0 to Cancelled = 5.
 		/// </summary>
-		[ViewFilter("New")]
+		[LocalizedDescription("New")]
 		New,
-		[ViewFilter("Pending")]
+		[LocalizedDescription("Pending")]
 		Pending,
-		[ViewFilter("Active")]
+		[LocalizedDescription("Active")]
 		Active,
-		[ViewFilter("Postponed")]
+		[LocalizedDescription("Postponed")]
 		Postponed,
-		[ViewFilter("Completed")]
+		[LocalizedDescription("Completed")]
 		Completed,
-		[ViewFilter("Cancelled")]
+		[LocalizedDescription("Cancelled")]
 		Cancelled
 	}
 
@@ -67,15 +67,15 @@ namespace Dalriza.Achieve.BRANOLIO
 		/// Named values run 0–3, and Other is pinned to 100 so that values added later stay below
 		/// it.
 		/// </summary>
-		[ViewFilter("Skill Development")]
+		[LocalizedDescription("Skill Development")]
 		SkillDevelopment,
-		[ViewFilter("Trait Development")]
+		[LocalizedDescription("Trait Development")]
 		TraitDevelopment,
-		[ViewFilter("Habit Development")]
+		[LocalizedDescription("Habit Development")]
 		HabitDevelopment,
-		[ViewFilter("Habit Change")]
+		[LocalizedDescription("Habit Change")]
 		HabitChange,
-		[ViewFilter("Other")]
+		[LocalizedDescription("Other")]
 		Other = 100
 	}
 
@@ -91,13 +91,13 @@ namespace Dalriza.Achieve.BRANOLIO
 		/// <summary>
 		/// Values are implicit, from Performed = 0 to InstanceContribution = 3.
 		/// </summary>
-		[ViewFilter("Performed")]
+		[LocalizedDescription("Performed")]
 		Performed,
-		[ViewFilter("Cumulative Contribution")]
+		[LocalizedDescription("Cumulative Contribution")]
 		CumulativeContribution,
-		[ViewFilter("Total Contribution")]
+		[LocalizedDescription("Total Contribution")]
 		TotalContribution,
-		[ViewFilter("Instance Contribution")]
+		[LocalizedDescription("Instance Contribution")]
 		InstanceContribution
 	}
 
@@ -113,17 +113,17 @@ namespace Dalriza.Achieve.BRANOLIO
 		/// <summary>
 		/// Values are implicit; Number is 0.
 		/// </summary>
-		[ViewFilter("Number")]
+		[LocalizedDescription("Number")]
 		Number,
-		[ViewFilter("Currency")]
+		[LocalizedDescription("Currency")]
 		Currency,
-		[ViewFilter("Weight")]
+		[LocalizedDescription("Weight")]
 		Weight,
-		[ViewFilter("Days")]
+		[LocalizedDescription("Days")]
 		Days,
-		[ViewFilter("Hours")]
+		[LocalizedDescription("Hours")]
 		Hours,
-		[ViewFilter("Minutes")]
+		[LocalizedDescription("Minutes")]
 		Minutes
 	}
 
@@ -141,27 +141,27 @@ namespace Dalriza.Achieve.BRANOLIO
 		/// External = 8, WeakArea = 6, BadHabit = 7 (following WeakArea), LimitingBelief = 10 and
 		/// Other = 100. No member has 9.
 		/// </summary>
-		[ViewFilter("Lack of Money")]
+		[LocalizedDescription("Lack of Money")]
 		LackOfMoney,
-		[ViewFilter("Lack of Time")]
+		[LocalizedDescription("Lack of Time")]
 		LackOfTime,
-		[ViewFilter("Lack of Knowledge")]
+		[LocalizedDescription("Lack of Knowledge")]
 		LackOfKnowledge,
-		[ViewFilter("Lack of Skill")]
+		[LocalizedDescription("Lack of Skill")]
 		LackOfSkill,
-		[ViewFilter("Lack of Talent")]
+		[LocalizedDescription("Lack of Talent")]
 		LackOfTalent,
-		[ViewFilter("Lack of Trait")]
+		[LocalizedDescription("Lack of Trait")]
 		LackOfTrait,
-		[ViewFilter("External")]
+		[LocalizedDescription("External")]
 		External = 8,
-		[ViewFilter("Weak Area")]
+		[LocalizedDescription("Weak Area")]
 		WeakArea = 6,
-		[ViewFilter("Bad Habit")]
+		[LocalizedDescription("Bad Habit")]
 		BadHabit,
-		[ViewFilter("Limiting Belief")]
+		[LocalizedDescription("Limiting Belief")]
 		LimitingBelief = 10,
-		[ViewFilter("Other")]
+		[LocalizedDescription("Other")]
 		Other = 100
 	}
 
@@ -178,27 +178,27 @@ namespace Dalriza.Achieve.BRANOLIO
 		/// The first five members share names and values (0–4) with TeamRoleType. The others run
 		/// 5–9, and Other is 100.
 		/// </summary>
-		[ViewFilter("Mentor")]
+		[LocalizedDescription("Mentor")]
 		Mentor,
-		[ViewFilter("Worker")]
+		[LocalizedDescription("Worker")]
 		Worker,
-		[ViewFilter("Talent")]
+		[LocalizedDescription("Talent")]
 		Talent,
-		[ViewFilter("Support")]
+		[LocalizedDescription("Support")]
 		Support,
-		[ViewFilter("Partner")]
+		[LocalizedDescription("Partner")]
 		Partner,
-		[ViewFilter("Strong Area")]
+		[LocalizedDescription("Strong Area")]
 		StrongArea,
-		[ViewFilter("Skill")]
+		[LocalizedDescription("Skill")]
 		Skill,
-		[ViewFilter("Trait")]
+		[LocalizedDescription("Trait")]
 		Trait,
-		[ViewFilter("Habit")]
+		[LocalizedDescription("Habit")]
 		Habit,
-		[ViewFilter("Knowledge")]
+		[LocalizedDescription("Knowledge")]
 		Knowledge,
-		[ViewFilter("Other")]
+		[LocalizedDescription("Other")]
 		Other = 100
 	}
 
@@ -214,13 +214,13 @@ namespace Dalriza.Achieve.BRANOLIO
 		/// <summary>
 		/// The label "GoalCompletion" has no space, unlike the other labels.
 		/// </summary>
-		[ViewFilter("Step Completion")]
+		[LocalizedDescription("Step Completion")]
 		StepCompletion,
-		[ViewFilter("Action")]
+		[LocalizedDescription("Action")]
 		Action,
-		[ViewFilter("Bonus")]
+		[LocalizedDescription("Bonus")]
 		Bonus,
-		[ViewFilter("GoalCompletion")]
+		[LocalizedDescription("GoalCompletion")]
 		GoalCompletion
 	}
 
@@ -236,11 +236,11 @@ namespace Dalriza.Achieve.BRANOLIO
 		/// <summary>
 		/// Normal is 0 and is the default.
 		/// </summary>
-		[ViewFilter("Normal")]
+		[LocalizedDescription("Normal")]
 		Normal,
-		[ViewFilter("Frequent")]
+		[LocalizedDescription("Frequent")]
 		Frequent,
-		[ViewFilter("Infrequent")]
+		[LocalizedDescription("Infrequent")]
 		Infrequent
 	}
 
@@ -256,11 +256,11 @@ namespace Dalriza.Achieve.BRANOLIO
 		/// <summary>
 		/// NotStarted is 0 and is the default.
 		/// </summary>
-		[ViewFilter("Not Started")]
+		[LocalizedDescription("Not Started")]
 		NotStarted,
-		[ViewFilter("Ongoing")]
+		[LocalizedDescription("Ongoing")]
 		Ongoing,
-		[ViewFilter("Completed")]
+		[LocalizedDescription("Completed")]
 		Completed
 	}
 
@@ -278,7 +278,7 @@ namespace Dalriza.Achieve.BRANOLIO
 		/// Instance = 2, the same positions as MetricType.
 		/// </summary>
 		Cumulative,
-		[ViewFilter("New Total")]
+		[LocalizedDescription("New Total")]
 		NewTotal,
 		Instance
 	}
@@ -332,9 +332,9 @@ namespace Dalriza.Achieve.BRANOLIO
 		/// <summary>
 		/// OnSchedule is 0 and is the default.
 		/// </summary>
-		[ViewFilter("On Schedule")]
+		[LocalizedDescription("On Schedule")]
 		OnSchedule,
-		[ViewFilter("Overdue")]
+		[LocalizedDescription("Overdue")]
 		Overdue
 	}
 
@@ -352,7 +352,7 @@ namespace Dalriza.Achieve.BRANOLIO
 		/// </summary>
 		None,
 		Default,
-		[ViewFilter("By Weekday")]
+		[LocalizedDescription("By Weekday")]
 		ByWeekday,
 		Automatic
 	}
@@ -386,9 +386,9 @@ namespace Dalriza.Achieve.BRANOLIO
 		/// <summary>
 		/// LastContributionTarget is 0 and is the default.
 		/// </summary>
-		[ViewFilter("Last Contribution Target")]
+		[LocalizedDescription("Last Contribution Target")]
 		LastContributionTarget,
-		[ViewFilter("Last Actual Contribution")]
+		[LocalizedDescription("Last Actual Contribution")]
 		LastActualContribution
 	}
 
@@ -404,13 +404,13 @@ namespace Dalriza.Achieve.BRANOLIO
 		/// <summary>
 		/// Values are implicit, from WantAndDontHave = 0 to DontWantAndDontHave = 3.
 		/// </summary>
-		[ViewFilter("Want and Don't Have")]
+		[LocalizedDescription("Want and Don't Have")]
 		WantAndDontHave,
-		[ViewFilter("Don't Want and Have")]
+		[LocalizedDescription("Don't Want and Have")]
 		DontWantAndHave,
-		[ViewFilter("Want and Have")]
+		[LocalizedDescription("Want and Have")]
 		WantAndHave,
-		[ViewFilter("Don't Want and Don't Have")]
+		[LocalizedDescription("Don't Want and Don't Have")]
 		DontWantAndDontHave
 	}
 

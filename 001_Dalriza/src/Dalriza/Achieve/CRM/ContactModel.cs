@@ -14,11 +14,11 @@ namespace Dalriza.Achieve.CRM
 	/// </summary>
 	public enum ContactType
 	{
-		[ViewFilter("Person")]
+		[LocalizedDescription("Person")]
 		Person,
-		[ViewFilter("Business")]
+		[LocalizedDescription("Business")]
 		Business,
-		[ViewFilter("Other")]
+		[LocalizedDescription("Other")]
 		Other
 	}
 
@@ -27,13 +27,13 @@ namespace Dalriza.Achieve.CRM
 	/// </summary>
 	public enum AddressType
 	{
-		[ViewFilter("Business")]
+		[LocalizedDescription("Business")]
 		Business,
-		[ViewFilter("Home")]
+		[LocalizedDescription("Home")]
 		Home,
-		[ViewFilter("Other")]
+		[LocalizedDescription("Other")]
 		Other,
-		[ViewFilter("Mailing")]
+		[LocalizedDescription("Mailing")]
 		Mailing
 	}
 
@@ -42,15 +42,15 @@ namespace Dalriza.Achieve.CRM
 	/// </summary>
 	public enum EmailType
 	{
-		[ViewFilter("Business")]
+		[LocalizedDescription("Business")]
 		Business,
-		[ViewFilter("Home")]
+		[LocalizedDescription("Home")]
 		Home,
-		[ViewFilter("Personal")]
+		[LocalizedDescription("Personal")]
 		Personal,
-		[ViewFilter("Other")]
+		[LocalizedDescription("Other")]
 		Other,
-		[ViewFilter("Instant Messaging")]
+		[LocalizedDescription("Instant Messaging")]
 		InstantMessaging
 	}
 
@@ -60,45 +60,45 @@ namespace Dalriza.Achieve.CRM
 	/// </summary>
 	public enum PhoneType
 	{
-		[ViewFilter("Office")]
+		[LocalizedDescription("Office")]
 		Office,
-		[ViewFilter("Home")]
+		[LocalizedDescription("Home")]
 		Home,
-		[ViewFilter("Business")]
+		[LocalizedDescription("Business")]
 		Business,
-		[ViewFilter("Assistant")]
+		[LocalizedDescription("Assistant")]
 		Assistant,
-		[ViewFilter("Business Fax")]
+		[LocalizedDescription("Business Fax")]
 		BusinessFax,
-		[ViewFilter("Callback")]
+		[LocalizedDescription("Callback")]
 		Callback,
-		[ViewFilter("Company")]
+		[LocalizedDescription("Company")]
 		Company,
-		[ViewFilter("Home Fax")]
+		[LocalizedDescription("Home Fax")]
 		HomeFax,
-		[ViewFilter("Car")]
+		[LocalizedDescription("Car")]
 		Car,
-		[ViewFilter("Mobile")]
+		[LocalizedDescription("Mobile")]
 		Mobile,
-		[ViewFilter("ISDN")]
+		[LocalizedDescription("ISDN")]
 		ISDN,
-		[ViewFilter("Other")]
+		[LocalizedDescription("Other")]
 		Other,
-		[ViewFilter("Other Fax")]
+		[LocalizedDescription("Other Fax")]
 		OtherFax,
-		[ViewFilter("Pager")]
+		[LocalizedDescription("Pager")]
 		Pager,
-		[ViewFilter("Primary")]
+		[LocalizedDescription("Primary")]
 		Primary,
-		[ViewFilter("Radio")]
+		[LocalizedDescription("Radio")]
 		Radio,
-		[ViewFilter("Telex")]
+		[LocalizedDescription("Telex")]
 		Telex,
-		[ViewFilter("TTY/TDD")]
+		[LocalizedDescription("TTY/TDD")]
 		TTY_TDD,
-		[ViewFilter("Business2")]
+		[LocalizedDescription("Business2")]
 		Business2,
-		[ViewFilter("Home2")]
+		[LocalizedDescription("Home2")]
 		Home2
 	}
 
@@ -107,11 +107,11 @@ namespace Dalriza.Achieve.CRM
 	/// </summary>
 	public enum SpecialDateType
 	{
-		[ViewFilter("Non-Default Hours")]
+		[LocalizedDescription("Non-Default Hours")]
 		NonDefault,
-		[ViewFilter("Holiday")]
+		[LocalizedDescription("Holiday")]
 		Holiday,
-		[ViewFilter("Vacation")]
+		[LocalizedDescription("Vacation")]
 		Vacation
 	}
 
@@ -120,49 +120,49 @@ namespace Dalriza.Achieve.CRM
 	/// </summary>
 	public enum ContactDiscussType
 	{
-		[ViewFilter("Other")]
+		[LocalizedDescription("Other")]
 		Other,
-		[ViewFilter("Ask for Input")]
+		[LocalizedDescription("Ask for Input")]
 		AskForInput,
-		[ViewFilter("Return Call")]
+		[LocalizedDescription("Return Call")]
 		ReturnCall,
-		[ViewFilter("Follow-Up Call")]
+		[LocalizedDescription("Follow-Up Call")]
 		FollowUpCall,
-		[ViewFilter("Interview")]
+		[LocalizedDescription("Interview")]
 		Interview,
-		[ViewFilter("Update Status")]
+		[LocalizedDescription("Update Status")]
 		UpdateStatus,
-		[ViewFilter("Review Details")]
+		[LocalizedDescription("Review Details")]
 		ReviewDetails,
-		[ViewFilter("Give Suggestions")]
+		[LocalizedDescription("Give Suggestions")]
 		GiveSuggestions,
-		[ViewFilter("Planning")]
+		[LocalizedDescription("Planning")]
 		Planning,
-		[ViewFilter("Negotiation")]
+		[LocalizedDescription("Negotiation")]
 		Negotiation,
-		[ViewFilter("Support")]
+		[LocalizedDescription("Support")]
 		Support,
-		[ViewFilter("Encouragement")]
+		[LocalizedDescription("Encouragement")]
 		Encouragement,
-		[ViewFilter("Give Reward")]
+		[LocalizedDescription("Give Reward")]
 		GiveReward,
-		[ViewFilter("Social Call")]
+		[LocalizedDescription("Social Call")]
 		SocialCall,
-		[ViewFilter("Invite")]
+		[LocalizedDescription("Invite")]
 		Invite,
-		[ViewFilter("Notify")]
+		[LocalizedDescription("Notify")]
 		Notify,
-		[ViewFilter("Answer Questions")]
+		[LocalizedDescription("Answer Questions")]
 		AnswerQuestions,
-		[ViewFilter("Discuss Options")]
+		[LocalizedDescription("Discuss Options")]
 		DiscussOptions,
-		[ViewFilter("Presentation")]
+		[LocalizedDescription("Presentation")]
 		Presentation,
-		[ViewFilter("Get Suggestions")]
+		[LocalizedDescription("Get Suggestions")]
 		GetSuggestions,
-		[ViewFilter("Get Information")]
+		[LocalizedDescription("Get Information")]
 		GetInformation,
-		[ViewFilter("Get Clarification")]
+		[LocalizedDescription("Get Clarification")]
 		GetClarification
 	}
 
@@ -172,27 +172,27 @@ namespace Dalriza.Achieve.CRM
 	/// </summary>
 	public enum ContactDiscussContext
 	{
-		[ViewFilter("Any")]
+		[LocalizedDescription("Any")]
 		Any,
-		[ViewFilter("Their Office")]
+		[LocalizedDescription("Their Office")]
 		TheirOffice,
-		[ViewFilter("Your Office")]
+		[LocalizedDescription("Your Office")]
 		YourOffice,
-		[ViewFilter("Meeting")]
+		[LocalizedDescription("Meeting")]
 		Meeting,
-		[ViewFilter("Phone")]
+		[LocalizedDescription("Phone")]
 		Phone,
-		[ViewFilter("Home")]
+		[LocalizedDescription("Home")]
 		Home,
-		[ViewFilter("Email")]
+		[LocalizedDescription("Email")]
 		Email,
-		[ViewFilter("Memo")]
+		[LocalizedDescription("Memo")]
 		Memo,
-		[ViewFilter("Mail")]
+		[LocalizedDescription("Mail")]
 		Mail,
-		[ViewFilter("Other")]
+		[LocalizedDescription("Other")]
 		Other,
-		[ViewFilter("In Person")]
+		[LocalizedDescription("In Person")]
 		InPerson
 	}
 
@@ -202,49 +202,49 @@ namespace Dalriza.Achieve.CRM
 	/// </summary>
 	public enum ContactHistoryType
 	{
-		[ViewFilter("Other")]
+		[LocalizedDescription("Other")]
 		Other,
-		[ViewFilter("Ask for Input")]
+		[LocalizedDescription("Ask for Input")]
 		AskForInput,
-		[ViewFilter("Return Call")]
+		[LocalizedDescription("Return Call")]
 		ReturnCall,
-		[ViewFilter("Follow-Up Call")]
+		[LocalizedDescription("Follow-Up Call")]
 		FollowUpCall,
-		[ViewFilter("Interview")]
+		[LocalizedDescription("Interview")]
 		Interview,
-		[ViewFilter("Update Status")]
+		[LocalizedDescription("Update Status")]
 		UpdateStatus,
-		[ViewFilter("Review Details")]
+		[LocalizedDescription("Review Details")]
 		ReviewDetails,
-		[ViewFilter("Give Suggestions")]
+		[LocalizedDescription("Give Suggestions")]
 		GiveSuggestions,
-		[ViewFilter("Planning")]
+		[LocalizedDescription("Planning")]
 		Planning,
-		[ViewFilter("Negotiation")]
+		[LocalizedDescription("Negotiation")]
 		Negotiation,
-		[ViewFilter("Support")]
+		[LocalizedDescription("Support")]
 		Support,
-		[ViewFilter("Encouragement")]
+		[LocalizedDescription("Encouragement")]
 		Encouragement,
-		[ViewFilter("Give Reward")]
+		[LocalizedDescription("Give Reward")]
 		GiveReward,
-		[ViewFilter("Social Call")]
+		[LocalizedDescription("Social Call")]
 		SocialCall,
-		[ViewFilter("Invite")]
+		[LocalizedDescription("Invite")]
 		Invite,
-		[ViewFilter("Notify")]
+		[LocalizedDescription("Notify")]
 		Notify,
-		[ViewFilter("Answer Questions")]
+		[LocalizedDescription("Answer Questions")]
 		AnswerQuestions,
-		[ViewFilter("Discuss Options")]
+		[LocalizedDescription("Discuss Options")]
 		DiscussOptions,
-		[ViewFilter("Presentation")]
+		[LocalizedDescription("Presentation")]
 		Presentation,
-		[ViewFilter("Get Suggestions")]
+		[LocalizedDescription("Get Suggestions")]
 		GetSuggestions,
-		[ViewFilter("Get Information")]
+		[LocalizedDescription("Get Information")]
 		GetInformation,
-		[ViewFilter("Get Clarification")]
+		[LocalizedDescription("Get Clarification")]
 		GetClarification
 	}
 
@@ -253,25 +253,25 @@ namespace Dalriza.Achieve.CRM
 	/// </summary>
 	public enum ContactHistoryContext
 	{
-		[ViewFilter("Other")]
+		[LocalizedDescription("Other")]
 		Other,
-		[ViewFilter("Their Office")]
+		[LocalizedDescription("Their Office")]
 		TheirOffice,
-		[ViewFilter("Your Office")]
+		[LocalizedDescription("Your Office")]
 		YourOffice,
-		[ViewFilter("Meeting")]
+		[LocalizedDescription("Meeting")]
 		Meeting,
-		[ViewFilter("Phone")]
+		[LocalizedDescription("Phone")]
 		Phone,
-		[ViewFilter("Home")]
+		[LocalizedDescription("Home")]
 		Home,
-		[ViewFilter("Email")]
+		[LocalizedDescription("Email")]
 		Email,
-		[ViewFilter("Memo")]
+		[LocalizedDescription("Memo")]
 		Memo,
-		[ViewFilter("Mail")]
+		[LocalizedDescription("Mail")]
 		Mail,
-		[ViewFilter("In Person")]
+		[LocalizedDescription("In Person")]
 		InPerson
 	}
 }

@@ -36,11 +36,11 @@ namespace Dalriza.Achieve.DWP
 		/// The values are explicit, and AppointmentCompletionUnspecified through
 		/// AppointmentNotCompleted in Commands follow the same order.
 		/// </summary>
-		[ViewFilter("Unspecified")]
+		[LocalizedDescription("Unspecified")]
 		Unspecified = 0,
-		[ViewFilter("Completed")]
+		[LocalizedDescription("Completed")]
 		Completed = 1,
-		[ViewFilter("Not Completed")]
+		[LocalizedDescription("Not Completed")]
 		NotCompleted = 2
 	}
 

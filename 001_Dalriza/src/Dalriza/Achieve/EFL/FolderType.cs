@@ -16,13 +16,13 @@ namespace Dalriza.Achieve.EFL
 		/// <summary>
 		/// Values are implicit; ActiveProjects is 0.
 		/// </summary>
-		[ViewFilter("Active Projects")]
+		[LocalizedDescription("Active Projects")]
 		ActiveProjects,
-		[ViewFilter("Frequently Used")]
+		[LocalizedDescription("Frequently Used")]
 		FrequentlyUsed,
-		[ViewFilter("Records")]
+		[LocalizedDescription("Records")]
 		Records,
-		[ViewFilter("Reference")]
+		[LocalizedDescription("Reference")]
 		Reference
 	}
 

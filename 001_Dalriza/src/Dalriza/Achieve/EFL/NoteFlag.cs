@@ -16,23 +16,23 @@ namespace Dalriza.Achieve.EFL
 		/// <summary>
 		/// None is 0, meaning no flag. The colour flags start at Red = 2, after Done = 1.
 		/// </summary>
-		[ViewFilter("None")]
+		[LocalizedDescription("None")]
 		None,
-		[ViewFilter("Done")]
+		[LocalizedDescription("Done")]
 		Done,
-		[ViewFilter("Red")]
+		[LocalizedDescription("Red")]
 		Red,
-		[ViewFilter("Green")]
+		[LocalizedDescription("Green")]
 		Green,
-		[ViewFilter("Yellow")]
+		[LocalizedDescription("Yellow")]
 		Yellow,
-		[ViewFilter("Cyan")]
+		[LocalizedDescription("Cyan")]
 		Cyan,
-		[ViewFilter("Purple")]
+		[LocalizedDescription("Purple")]
 		Purple,
-		[ViewFilter("Blue")]
+		[LocalizedDescription("Blue")]
 		Blue,
-		[ViewFilter("Orange")]
+		[LocalizedDescription("Orange")]
 		Orange
 	}
 

@@ -6,10 +6,10 @@ namespace Dalriza.Achieve.Outlook
 
 	public enum OutlookSyncConflictResolution
 	{
-		[ViewFilter("Use Achieve Planner Data")]		UseAchievePlannerData,
-		[ViewFilter("Use Outlook Data")]				UseOutlookData,
-		[ViewFilter("Flag and Ignore")]					FlagAndIgnore,
-		[ViewFilter("Manual")]							Manual
+		[LocalizedDescription("Use Achieve Planner Data")]		UseAchievePlannerData,
+		[LocalizedDescription("Use Outlook Data")]				UseOutlookData,
+		[LocalizedDescription("Flag and Ignore")]					FlagAndIgnore,
+		[LocalizedDescription("Manual")]							Manual
 	}
 
 	#endregion
@@ -18,20 +18,20 @@ namespace Dalriza.Achieve.Outlook
 
 	public enum ProjectNameEncodingType
 	{
-		[ViewFilter("Don't Add")]						NoEncoding = 0,
-		[ViewFilter("<Project> Task")]					BeforeAngle = 1,
-		[ViewFilter("Task <Project>")]					AfterAngle = 2,
-		[ViewFilter("[Project] Task")]					BeforeBracket = 3,
-		[ViewFilter("Task [Project]")]					AfterBracket = 4
+		[LocalizedDescription("Don't Add")]						NoEncoding = 0,
+		[LocalizedDescription("<Project> Task")]					BeforeAngle = 1,
+		[LocalizedDescription("Task <Project>")]					AfterAngle = 2,
+		[LocalizedDescription("[Project] Task")]					BeforeBracket = 3,
+		[LocalizedDescription("Task [Project]")]					AfterBracket = 4
 	}
 
 	public enum PriorityNameEncodingType
 	{
-		[ViewFilter("Don't Add")]						NoEncoding = 0,
-		[ViewFilter("(A1) Task")]						BeforeParen = 1,
-		[ViewFilter("Task (A1)")]						AfterParen = 2,
-		[ViewFilter("A1 - Task")]						BeforeDash = 3,
-		[ViewFilter("Task - A1")]						AfterDash = 4
+		[LocalizedDescription("Don't Add")]						NoEncoding = 0,
+		[LocalizedDescription("(A1) Task")]						BeforeParen = 1,
+		[LocalizedDescription("Task (A1)")]						AfterParen = 2,
+		[LocalizedDescription("A1 - Task")]						BeforeDash = 3,
+		[LocalizedDescription("Task - A1")]						AfterDash = 4
 	}
 
 	#endregion
@@ -57,10 +57,10 @@ namespace Dalriza.Achieve.Outlook
 
 	public enum TaskExportPriorityFilter
 	{
-		[ViewFilter("All Priorities")]					AllTasks = 0,
-		[ViewFilter("Only A's")]						OnlyAs = 1,
-		[ViewFilter("Only A's & B's")]					OnlyABs = 2,
-		[ViewFilter("")]								OnlyABCs = 3
+		[LocalizedDescription("All Priorities")]					AllTasks = 0,
+		[LocalizedDescription("Only A's")]						OnlyAs = 1,
+		[LocalizedDescription("Only A's & B's")]					OnlyABs = 2,
+		[LocalizedDescription("")]								OnlyABCs = 3
 	}
 
 	#endregion

@@ -18,20 +18,20 @@ namespace Dalriza.Achieve.PTA
 
 	public enum ProjectScheduleStatus					
 	{
-		[ViewFilter("On Schedule")]	OnSchedule,
-		[ViewFilter("Close to Deadline")]	CloseToDeadline,
-		[ViewFilter("Behind Schedule")]	BehindSchedule,
-		[ViewFilter("Ongoing")]	Ongoing,
-		[ViewFilter("Completed")]	Completed,
-		[ViewFilter("Need to Start")]	NeedToStart,
-		[ViewFilter("Postponed")]	Postponed,
-		[ViewFilter("Waiting")]	Waiting,
-		[ViewFilter("Due Soon")]	DueSoon,
-		[ViewFilter("Not Scheduled")]	NotScheduled,
-		[ViewFilter("Overdue")]	Overdue,
-		[ViewFilter("No Slack")]	NoSlack,
-		[ViewFilter("Due Today")]	DueToday,
-		[ViewFilter("Due Tomorrow")]	DueTomorrow,
+		[LocalizedDescription("On Schedule")]	OnSchedule,
+		[LocalizedDescription("Close to Deadline")]	CloseToDeadline,
+		[LocalizedDescription("Behind Schedule")]	BehindSchedule,
+		[LocalizedDescription("Ongoing")]	Ongoing,
+		[LocalizedDescription("Completed")]	Completed,
+		[LocalizedDescription("Need to Start")]	NeedToStart,
+		[LocalizedDescription("Postponed")]	Postponed,
+		[LocalizedDescription("Waiting")]	Waiting,
+		[LocalizedDescription("Due Soon")]	DueSoon,
+		[LocalizedDescription("Not Scheduled")]	NotScheduled,
+		[LocalizedDescription("Overdue")]	Overdue,
+		[LocalizedDescription("No Slack")]	NoSlack,
+		[LocalizedDescription("Due Today")]	DueToday,
+		[LocalizedDescription("Due Tomorrow")]	DueTomorrow,
 	}
 
 	#endregion
@@ -40,20 +40,20 @@ namespace Dalriza.Achieve.PTA
 
 	public enum TaskScheduleStatus					
 	{
-		[ViewFilter("On Schedule")]	OnSchedule,
-		[ViewFilter("Close to Deadline")]	CloseToDeadline,
-		[ViewFilter("Behind Schedule")]	BehindSchedule,
-		[ViewFilter("Ongoing")]	Ongoing,
-		[ViewFilter("Completed")]	Completed,
-		[ViewFilter("Need to Start")]	NeedToStart,
-		[ViewFilter("Postponed")]	Postponed,
-		[ViewFilter("Waiting")]	Waiting,
-		[ViewFilter("Due Soon")]	DueSoon,
-		[ViewFilter("Not Scheduled")]	NotScheduled,
-		[ViewFilter("Overdue")]	Overdue,
-		[ViewFilter("No Slack")]	NoSlack,
-		[ViewFilter("Due Today")]	DueToday,
-		[ViewFilter("Due Tomorrow")]	DueTomorrow,
+		[LocalizedDescription("On Schedule")]	OnSchedule,
+		[LocalizedDescription("Close to Deadline")]	CloseToDeadline,
+		[LocalizedDescription("Behind Schedule")]	BehindSchedule,
+		[LocalizedDescription("Ongoing")]	Ongoing,
+		[LocalizedDescription("Completed")]	Completed,
+		[LocalizedDescription("Need to Start")]	NeedToStart,
+		[LocalizedDescription("Postponed")]	Postponed,
+		[LocalizedDescription("Waiting")]	Waiting,
+		[LocalizedDescription("Due Soon")]	DueSoon,
+		[LocalizedDescription("Not Scheduled")]	NotScheduled,
+		[LocalizedDescription("Overdue")]	Overdue,
+		[LocalizedDescription("No Slack")]	NoSlack,
+		[LocalizedDescription("Due Today")]	DueToday,
+		[LocalizedDescription("Due Tomorrow")]	DueTomorrow,
 	}
 
 	#endregion
@@ -62,10 +62,10 @@ namespace Dalriza.Achieve.PTA
 
 	public enum ProjectSensitivity						
 	{
-		[ViewFilter("Private")]	Private,
-		[ViewFilter("Personal")]	Personal,
-		[ViewFilter("Normal")]	Normal,
-		[ViewFilter("Confidential")]	Confidentail
+		[LocalizedDescription("Private")]	Private,
+		[LocalizedDescription("Personal")]	Personal,
+		[LocalizedDescription("Normal")]	Normal,
+		[LocalizedDescription("Confidential")]	Confidentail
 	}
 
 	#endregion
@@ -74,10 +74,10 @@ namespace Dalriza.Achieve.PTA
 
 	public enum TaskSensitivity						
 	{
-		[ViewFilter("Private")]	Private,
-		[ViewFilter("Personal")]	Personal,
-		[ViewFilter("Normal")]	Normal,
-		[ViewFilter("Confidential")]	Confidentail
+		[LocalizedDescription("Private")]	Private,
+		[LocalizedDescription("Personal")]	Personal,
+		[LocalizedDescription("Normal")]	Normal,
+		[LocalizedDescription("Confidential")]	Confidentail
 	}
 
 	#endregion
@@ -86,9 +86,9 @@ namespace Dalriza.Achieve.PTA
 
 	public enum ProjectGoalType						
 	{
-		[ViewFilter("Project")]	Project,
-		[ViewFilter("Goal")]	Goal,
-		[ViewFilter("Dream")]	Dream
+		[LocalizedDescription("Project")]	Project,
+		[LocalizedDescription("Goal")]	Goal,
+		[LocalizedDescription("Dream")]	Dream
 	}
 
 	#endregion
@@ -97,14 +97,14 @@ namespace Dalriza.Achieve.PTA
 
 	public enum ProjectConstraintType					
 	{
-		[ViewFilter("As Soon as Possible")]	AsSoonAsPossible,
-		[ViewFilter("As Late as Possible")]	AsLateAsPossible,
-		[ViewFilter("Finish No Earlier Than")]	FinishNoEarlierThan,
-		[ViewFilter("Finish No Later Than")]	FinishNoLaterThan,
-		[ViewFilter("Start No Earlier Than")]	StartNoEarlierThan,
-		[ViewFilter("Start No Later Than")]	StartNoLaterThan,
-		[ViewFilter("Must Start On")]	MustStartOn,
-		[ViewFilter("Must End On")]	MustEndOn
+		[LocalizedDescription("As Soon as Possible")]	AsSoonAsPossible,
+		[LocalizedDescription("As Late as Possible")]	AsLateAsPossible,
+		[LocalizedDescription("Finish No Earlier Than")]	FinishNoEarlierThan,
+		[LocalizedDescription("Finish No Later Than")]	FinishNoLaterThan,
+		[LocalizedDescription("Start No Earlier Than")]	StartNoEarlierThan,
+		[LocalizedDescription("Start No Later Than")]	StartNoLaterThan,
+		[LocalizedDescription("Must Start On")]	MustStartOn,
+		[LocalizedDescription("Must End On")]	MustEndOn
 	}
 
 	#endregion
@@ -113,14 +113,14 @@ namespace Dalriza.Achieve.PTA
 
 	public enum TaskConstraintType					
 	{
-		[ViewFilter("As Soon as Possible")]	AsSoonAsPossible,
-		[ViewFilter("As Late as Possible")]	AsLateAsPossible,
-		[ViewFilter("Finish No Earlier")]	FinishNoEarlier,
-		[ViewFilter("Finish No Later")]		FinishNoLater,
-		[ViewFilter("Start No Earlier")]	StartNoEarlier,
-		[ViewFilter("Start No Later")]		StartNoLater,
-		[ViewFilter("Must Start On")]	MustStartOn,
-		[ViewFilter("Must End On")]	MustEndOn
+		[LocalizedDescription("As Soon as Possible")]	AsSoonAsPossible,
+		[LocalizedDescription("As Late as Possible")]	AsLateAsPossible,
+		[LocalizedDescription("Finish No Earlier")]	FinishNoEarlier,
+		[LocalizedDescription("Finish No Later")]		FinishNoLater,
+		[LocalizedDescription("Start No Earlier")]	StartNoEarlier,
+		[LocalizedDescription("Start No Later")]		StartNoLater,
+		[LocalizedDescription("Must Start On")]	MustStartOn,
+		[LocalizedDescription("Must End On")]	MustEndOn
 	}
 
 	#endregion
@@ -129,13 +129,13 @@ namespace Dalriza.Achieve.PTA
 
 	public enum ProjectStakeholderType					
 	{
-		[ViewFilter("Other")]	Other,
-		[ViewFilter("Owner")]	Owner,
-		[ViewFilter("Sponsor")]	Sponsor,
-		[ViewFilter("Customer")]	Customer,
-		[ViewFilter("Supplier")]	Supplier,
-		[ViewFilter("Indirect")]	Indirect,
-		[ViewFilter("Investor")]	Investor
+		[LocalizedDescription("Other")]	Other,
+		[LocalizedDescription("Owner")]	Owner,
+		[LocalizedDescription("Sponsor")]	Sponsor,
+		[LocalizedDescription("Customer")]	Customer,
+		[LocalizedDescription("Supplier")]	Supplier,
+		[LocalizedDescription("Indirect")]	Indirect,
+		[LocalizedDescription("Investor")]	Investor
 	}
 
 	#endregion
@@ -145,8 +145,8 @@ namespace Dalriza.Achieve.PTA
     public enum DeadlineLeadTimeSource
     {
 		None						= 0,
-        [ViewFilter("From Project")]FromProject					= 1,
-        [ViewFilter("From Parent")]FromParent						= 2
+        [LocalizedDescription("From Project")]FromProject					= 1,
+        [LocalizedDescription("From Parent")]FromParent						= 2
     }
 
 	#endregion
@@ -155,15 +155,15 @@ namespace Dalriza.Achieve.PTA
 
 	public enum ProjectStatus
 	{
-		[ViewFilter("Not Started")]		NotStarted,
-		[ViewFilter("In Progress")]		InProgress,
-		[ViewFilter("Waiting")]			Waiting,
-		[ViewFilter("Completed")]		Completed,
-		[ViewFilter("Postponed")]		Postponed,
-		[ViewFilter("Delegated")]		Delegated,
-		[ViewFilter("Should Delegate")]	ShouldDelegate,
-		[ViewFilter("Cancelled")]		Cancelled,
-		[ViewFilter("Proposed")]		Proposed,
+		[LocalizedDescription("Not Started")]		NotStarted,
+		[LocalizedDescription("In Progress")]		InProgress,
+		[LocalizedDescription("Waiting")]			Waiting,
+		[LocalizedDescription("Completed")]		Completed,
+		[LocalizedDescription("Postponed")]		Postponed,
+		[LocalizedDescription("Delegated")]		Delegated,
+		[LocalizedDescription("Should Delegate")]	ShouldDelegate,
+		[LocalizedDescription("Cancelled")]		Cancelled,
+		[LocalizedDescription("Proposed")]		Proposed,
 	}
 
 	#endregion
@@ -172,15 +172,15 @@ namespace Dalriza.Achieve.PTA
 
 	public enum TaskStatus
 	{
-		[ViewFilter("Not Started")]		NotStarted,
-		[ViewFilter("In Progress")]		InProgress,
-		[ViewFilter("Waiting")]			Waiting,
-		[ViewFilter("Completed")]		Completed,
-		[ViewFilter("Postponed")]		Postponed,
-		[ViewFilter("Delegated")]		Delegated,
-		[ViewFilter("ShouldDelegate")]	ShouldDelegate,
-		[ViewFilter("Cancelled")]		Cancelled,
-		[ViewFilter("Proposed")]		Proposed
+		[LocalizedDescription("Not Started")]		NotStarted,
+		[LocalizedDescription("In Progress")]		InProgress,
+		[LocalizedDescription("Waiting")]			Waiting,
+		[LocalizedDescription("Completed")]		Completed,
+		[LocalizedDescription("Postponed")]		Postponed,
+		[LocalizedDescription("Delegated")]		Delegated,
+		[LocalizedDescription("ShouldDelegate")]	ShouldDelegate,
+		[LocalizedDescription("Cancelled")]		Cancelled,
+		[LocalizedDescription("Proposed")]		Proposed
 	}
 
 	#endregion
@@ -189,15 +189,15 @@ namespace Dalriza.Achieve.PTA
 
 	public enum TaskChooserDateFilterType
 	{
-		[ViewFilter("None")]					None,
-		[ViewFilter("Group By Deadline")]		GroupByDeadline = 8,
-		[ViewFilter("Current")]					Current = 1,
-		[ViewFilter("Overdue")]					Overdue,
-		[ViewFilter("Behind Schedule")]			BehindSchedule,
-		[ViewFilter("Due Soon")]				DueSoon,
-		[ViewFilter("Next Seven Days")]			NextSevenDays,
-		[ViewFilter("Next 14 Days")]			Next14Days,
-		[ViewFilter("Next 30 Days")]			Next30Days
+		[LocalizedDescription("None")]					None,
+		[LocalizedDescription("Group By Deadline")]		GroupByDeadline = 8,
+		[LocalizedDescription("Current")]					Current = 1,
+		[LocalizedDescription("Overdue")]					Overdue,
+		[LocalizedDescription("Behind Schedule")]			BehindSchedule,
+		[LocalizedDescription("Due Soon")]				DueSoon,
+		[LocalizedDescription("Next Seven Days")]			NextSevenDays,
+		[LocalizedDescription("Next 14 Days")]			Next14Days,
+		[LocalizedDescription("Next 30 Days")]			Next30Days
 	}
 
 	#endregion
@@ -217,15 +217,15 @@ namespace Dalriza.Achieve.PTA
 
 	public enum GoalRange
 	{
-		[ViewFilter("Week")]					Week,
-		[ViewFilter("Month")]					Month,
-		[ViewFilter("Quarter")]					Quarter,
-		[ViewFilter("Six Months")]				SixMonths,
-		[ViewFilter("1-Year")]					Year1,
-		[ViewFilter("3-Years")]					Year3,
-		[ViewFilter("5-Years")]					Year5,
-		[ViewFilter("10-Years")]				Year10,
-		[ViewFilter("Lifetime")]				Lifetime
+		[LocalizedDescription("Week")]					Week,
+		[LocalizedDescription("Month")]					Month,
+		[LocalizedDescription("Quarter")]					Quarter,
+		[LocalizedDescription("Six Months")]				SixMonths,
+		[LocalizedDescription("1-Year")]					Year1,
+		[LocalizedDescription("3-Years")]					Year3,
+		[LocalizedDescription("5-Years")]					Year5,
+		[LocalizedDescription("10-Years")]				Year10,
+		[LocalizedDescription("Lifetime")]				Lifetime
 	}
 
 	#endregion

@@ -26,9 +26,9 @@ namespace Dalriza.Achieve.Sync
 
 	public enum SyncDirection
 	{
-		[ViewFilter("None")]		None,
-        [ViewFilter("Import")]		Import,
-        [ViewFilter("Export")]		Export
+		[LocalizedDescription("None")]		None,
+        [LocalizedDescription("Import")]		Import,
+        [LocalizedDescription("Export")]		Export
 	}
 
 	#endregion
@@ -37,11 +37,11 @@ namespace Dalriza.Achieve.Sync
 
 	public enum SyncItemType
 	{
-		[ViewFilter("None")]			None					= 0,
-        [ViewFilter("Email")]			Email					= 1,
-        [ViewFilter("Task")]			Task					= 2,
-        [ViewFilter("Appointment")]		Appointment				= 4,
-        [ViewFilter("Contact")]			Contact					= 5
+		[LocalizedDescription("None")]			None					= 0,
+        [LocalizedDescription("Email")]			Email					= 1,
+        [LocalizedDescription("Task")]			Task					= 2,
+        [LocalizedDescription("Appointment")]		Appointment				= 4,
+        [LocalizedDescription("Contact")]			Contact					= 5
 	}
 
 	#endregion
@@ -51,9 +51,9 @@ namespace Dalriza.Achieve.Sync
 
 	public enum SyncMailItemType
 	{
-        [ViewFilter("Todo")]	Todo,
-        [ViewFilter("WaitingFor")]	WaitingFor,
-        [ViewFilter("Postponed")]	Postponed
+        [LocalizedDescription("Todo")]	Todo,
+        [LocalizedDescription("WaitingFor")]	WaitingFor,
+        [LocalizedDescription("Postponed")]	Postponed
 	}
 
 	#endregion

@@ -10,9 +10,7 @@ namespace Infragistics.Win.UltraWinChart
 	using Infragistics.UltraChart.Core;
 	using Infragistics.UltraChart.Core.Primitives;
 	using Infragistics.UltraChart.Shared.Styles;
-	using Infragistics.UltraChart.Layout.JS2DPrimitives;
 	using Infragistics.UltraChart.Resources.Appearance;
-	using Infragistics.UltraChart.Core.Layout;
 	
 	#endregion
 

@@ -7,30 +7,16 @@ using System.Drawing.Printing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Web.UI;
-using Infragistics.Shared;
 using Infragistics.UltraChart.Resources;
-using Infragistics.UltraChart.Shared.Providers;
-using Infragistics.UltraChart.Shared.Settings;
 using Infragistics.UltraChart.Shared.Styles;
 using Infragistics.UltraChart.Shared.Events;
-using Infragistics.UltraChart.Shared.Serialization;
 using Infragistics.UltraChart.Shared;
-using Infragistics.UltraChart.Core.Serialization;
 using Infragistics.UltraChart.Resources.Appearance;
 using Infragistics.UltraChart.Core.Layers;
 using Infragistics.UltraChart.Core.Primitives;
-using Infragistics.UltraChart.Core.Primitives.DialGauge;
 using Infragistics.UltraChart.Core;
-using Infragistics.UltraChart.Core.Style;
-using Infragistics.UltraChart.Core.Graphing;
 using Infragistics.UltraChart.Render;
 using Infragistics.UltraChart.Data;
-using Infragistics.UltraChart.Data.Clients;
-using Infragistics.UltraChart.Data.Processor;
-using Infragistics.UltraChart.Data.JFreeChart;
-using Infragistics.UltraChart.Data.Services;
-using Infragistics.UltraChart.Skins;
-using Infragistics.UltraChart.Shared.Annotations;
 
 namespace Infragistics.Win.UltraWinChart
 {

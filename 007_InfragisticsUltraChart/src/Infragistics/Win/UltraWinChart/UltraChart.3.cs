@@ -11,14 +11,11 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using System.Windows.Forms.Layout;
 
-using Infragistics.UltraChart.Core.Data;
 using Infragistics.UltraChart.Core.Layers;
 using Infragistics.UltraChart.Resources;
 using Infragistics.UltraChart.Resources.Appearance;
 using Infragistics.UltraChart.Shared.Events;
 using Infragistics.UltraChart.Shared.Styles;
-using Infragistics.UltraChart.Shared.Styles.Grad;
-using Infragistics.UltraChart.Shared.Styles.Grad.Texture;
 
 namespace Infragistics.Win.UltraWinChart
 {

@@ -9,8 +9,6 @@ namespace Infragistics.Win.UltraWinChart {
 	using System.Windows.Forms;
 	using System.ComponentModel;
 	
-	using Infragistics.Shared.Lookup;
-	using Infragistics.Shared.Serialization;
 	
 	using Infragistics.UltraChart.Core.Primitives;
 	using Infragistics.UltraChart.Core.Layers;
@@ -18,9 +16,7 @@ namespace Infragistics.Win.UltraWinChart {
 	
 	using Infragistics.UltraChart.Resources.Appearance;
 	using Infragistics.UltraChart.Shared.Styles;
-	using Infragistics.UltraChart.Shared.Settings;
 	
-	using Infragistics.Shared;
 
 	using Infragistics.UltraChart.Shared.Events;
 
@@ -30,15 +26,9 @@ namespace Infragistics.Win.UltraWinChart {
 	using Infragistics.UltraChart.Core;
 
 	using System.ComponentModel.Design.Serialization;
-	using Infragistics.UltraChart.Core.Events;
 	using Infragistics.UltraChart.Core.Util;
-	using Infragistics.UltraChart.Core.GridEngine.Axis;
-	using Infragistics.UltraChart.Core.NullHandling;
 
 	using System.Reflection;
-	using Infragistics.UltraChart.Routines;
-    using Infragistics.UltraChart.Core.Graphics;
-    using UDataAccess = Infragistics.UltraChart.Resources.UltraChartCultureInfo.DataAccessLABELS;
 	using System.Diagnostics;
 	using System.Runtime.CompilerServices;
 	#endregion Using Directives

@@ -11,9 +11,6 @@ using System.Web.UI;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
-using Infragistics.Shared;
-using Infragistics.Shared.Serialization;
-using Infragistics.Shared.Tooltip;
 
 using Infragistics.UltraChart.Core;
 using Infragistics.UltraChart.Core.Layers;
@@ -21,26 +18,20 @@ using Infragistics.UltraChart.Core.Primitives;
 using Infragistics.UltraChart.Core.Util;
 
 using Infragistics.UltraChart.Data;
-using Infragistics.UltraChart.Data.Import;
 
 using Infragistics.UltraChart.Data.Series;
-using Infragistics.UltraChart.Data.Categories;
-using Infragistics.UltraChart.Data.EditorData;
 
 using Infragistics.UltraChart.Shared;
 using Infragistics.UltraChart.Shared.Styles;
 using Infragistics.UltraChart.Shared.Events;
-using Infragistics.UltraChart.Shared.Events.Interfaces;
 
 using Infragistics.UltraChart.Resources;
 using Infragistics.UltraChart.Resources.Appearance;
 
 using Infragistics.UltraChart.Render;
-using Infragistics.UltraChart.LabelStyles;
 
 using Infragistics.Win.UltraWinChart.WinChartHelper;
 using Infragistics.Win.UltraWinChart.WinChartHelper.Shared;
-using Infragistics.Win.UltraWinChart.WinChartHelper.Serialization;
 
 namespace Infragistics.Win.UltraWinChart
 {

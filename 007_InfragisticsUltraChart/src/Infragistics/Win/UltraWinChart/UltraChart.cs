@@ -17,7 +17,6 @@ using Infragistics.UltraChart.Shared.Events;
 using Infragistics.UltraChart.Resources;
 using Infragistics.UltraChart.Resources.Appearance;
 using Infragistics.UltraChart.Core;
-using Infragistics.UltraChart.Core.Shapes;
 using Infragistics.UltraChart.Render;
 using Infragistics.UltraChart.Core.Layers;
 using Infragistics.UltraChart.Core.Primitives;

@@ -4,10 +4,10 @@ namespace Dalriza.Achieve.PTA.TaskChooser
 
 	public enum TaskChooserContextFilterStyle
 	{
-		[ViewFilter("Exact Match Any")]				ExactMatchAny,
-		[ViewFilter("Exact Match All")]				ExactMatchAll,
-		[ViewFilter("Matches")]						Matches,
-		[ViewFilter("Not Matches")]					NotMatches,
+		[LocalizedDescription("Exact Match Any")]				ExactMatchAny,
+		[LocalizedDescription("Exact Match All")]				ExactMatchAll,
+		[LocalizedDescription("Matches")]						Matches,
+		[LocalizedDescription("Not Matches")]					NotMatches,
 	}
 
 	#endregion
@@ -16,15 +16,15 @@ namespace Dalriza.Achieve.PTA.TaskChooser
 
 	public enum TaskChooserSortSource
 	{
-		[ViewFilter("None")]						None,
-		[ViewFilter("Score")]						Score,
-		[ViewFilter("Task Chooser Priority")]		TCPriority,
-		[ViewFilter("Priority Multiplier")]			PriorityMultiplier,
-		[ViewFilter("Deadline")]					Deadline,
-		[ViewFilter("Deferred Date")]				DeferredDate,
-		[ViewFilter("Context")]						Context,
-		[ViewFilter("Target Start Date")]			TargetStartDate,
-		[ViewFilter("Item Priority")]					ItemPriority
+		[LocalizedDescription("None")]						None,
+		[LocalizedDescription("Score")]						Score,
+		[LocalizedDescription("Task Chooser Priority")]		TCPriority,
+		[LocalizedDescription("Priority Multiplier")]			PriorityMultiplier,
+		[LocalizedDescription("Deadline")]					Deadline,
+		[LocalizedDescription("Deferred Date")]				DeferredDate,
+		[LocalizedDescription("Context")]						Context,
+		[LocalizedDescription("Target Start Date")]			TargetStartDate,
+		[LocalizedDescription("Item Priority")]					ItemPriority
 	}
 	#endregion
 	
@@ -32,9 +32,9 @@ namespace Dalriza.Achieve.PTA.TaskChooser
 
 	public enum TaskChooserResultAreaCategoryFilter
 	{
-		[ViewFilter("All Result Areas")]			AllResultAreas,
-		[ViewFilter("Work")]						WorkResultAreas,
-		[ViewFilter("Personal")]					PersonalResultAreas,
+		[LocalizedDescription("All Result Areas")]			AllResultAreas,
+		[LocalizedDescription("Work")]						WorkResultAreas,
+		[LocalizedDescription("Personal")]					PersonalResultAreas,
 	}
 
 	#endregion
@@ -43,15 +43,15 @@ namespace Dalriza.Achieve.PTA.TaskChooser
 	
 	public enum AbbreviatedStateEnum
 	{
-		[ViewFilter("C")]		Cancelled,
-		[ViewFilter("Cn")]		Completed,
-		[ViewFilter("D")]		Delegated,
-		[ViewFilter("IP")]		InProgress,
-		[ViewFilter("NS")]		NotStarted,
-		[ViewFilter("P")]		Postponed,
-		[ViewFilter("PR")]		Proposed,
-		[ViewFilter("SD")]		ShouldDelegate,
-		[ViewFilter("W")]		Waiting
+		[LocalizedDescription("C")]		Cancelled,
+		[LocalizedDescription("Cn")]		Completed,
+		[LocalizedDescription("D")]		Delegated,
+		[LocalizedDescription("IP")]		InProgress,
+		[LocalizedDescription("NS")]		NotStarted,
+		[LocalizedDescription("P")]		Postponed,
+		[LocalizedDescription("PR")]		Proposed,
+		[LocalizedDescription("SD")]		ShouldDelegate,
+		[LocalizedDescription("W")]		Waiting
 	}
 
 	#endregion

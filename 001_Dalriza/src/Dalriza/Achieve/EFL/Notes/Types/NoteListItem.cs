@@ -5,8 +5,8 @@ using System.Windows.Forms;
 using Dalriza.Achieve.EFL;
 namespace Dalriza.Achieve.EFL.Notes.Types
 {
-	[FormattedLinkForm("Title")]
-    [FormattedLinkForm("Notes")]
+	[ColumnName("Title")]
+    [ColumnName("Notes")]
     public class NoteListItem
 		: Note, IInformationFormHost
 	{
@@ -99,7 +99,7 @@ namespace Dalriza.Achieve.EFL.Notes.Types
                 base.Keywords = KeywordFilter.LowerCaseUniqueSortedLines(value);
             }
         }
-		[RecordDetailForm2("AbbreviatedFlagText")]
+		[RecurringCalendarEvent("AbbreviatedFlagText")]
         public virtual string AbbreviatedFlagText
 		{
 			get

@@ -1,0 +1,294 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Reflection;
+
+/// <summary>
+/// The base of the program's records: a DataRowRecord whose fields live in a row of a record
+/// table. Setting a field writes the row and marks the record dirty; the id is the row's
+/// primary key and the parent id lives in the table's parent column.
+/// </summary>
+public abstract class RecordBase : DataRowRecord
+{
+	private bool expanded;
+
+	protected RecordBase()
+	{
+	}
+
+	protected RecordBase(DataRow row) : base(row)
+	{
+	}
+
+	protected RecordBase(DataRowView rowView) : base(rowView.Row)
+	{
+	}
+
+	#region Identity
+
+	/// <summary>The value of the row's primary key.</summary>
+	public override object RecordId
+	{
+		get
+		{
+			DataColumn key = PrimaryKeyColumn;
+			if (key == null)
+				return base.RecordId;
+			object id = this[key.ColumnName];
+			return id is DBNull ? InvalidPrimaryKey : id;
+		}
+		set
+		{
+			DataColumn key = PrimaryKeyColumn;
+			if (key == null)
+				base.RecordId = value;
+			else
+				this[key.ColumnName] = value ?? DBNull.Value;
+		}
+	}
+
+	/// <summary>The value of the table's parent column; TopLevelId when it has none.</summary>
+	public override object ParentId
+	{
+		get
+		{
+			DataColumn parent = ParentColumn;
+			if (parent == null)
+				return TopLevelId;
+			return this[parent.ColumnName];
+		}
+	}
+
+	public new virtual RecordBase ParentRecord
+	{
+		get { return base.ResolveParentRecord() as RecordBase; }
+	}
+
+	protected override GridRecord ResolveParentRecord()
+	{
+		return ParentRecord;
+	}
+
+	/// <summary>The number that tells record types apart.</summary>
+	public virtual int RecordType
+	{
+		get { return 0; }
+	}
+
+	public virtual string RecordTypeDisplayName
+	{
+		get { return GetType().Name; }
+	}
+
+	public virtual string RecordDisplayName
+	{
+		get { return Convert.ToString(RecordId); }
+	}
+
+	private DataColumn PrimaryKeyColumn
+	{
+		get
+		{
+			DataRow row = DataRow;
+			if (row == null || row.Table.PrimaryKey.Length != 1)
+				return null;
+			return row.Table.PrimaryKey[0];
+		}
+	}
+
+	private DataColumn ParentColumn
+	{
+		get
+		{
+			RecordTable table = DatabaseTable as RecordTable;
+			return table != null ? table.ParentColumn : null;
+		}
+	}
+
+	#endregion
+
+	#region Fields
+
+	/// <summary>Reads or writes a field of the record's row; a write that changes the value marks the record dirty.</summary>
+	public override object this[string columnName]
+	{
+		get { return base[columnName]; }
+		set
+		{
+			object old = base[columnName];
+			base[columnName] = value;
+			if (!Equals(old, base[columnName]))
+				MarkDirty();
+		}
+	}
+
+	public override void SetParentId(object parentId)
+	{
+		DataColumn parent = ParentColumn;
+		if (parent != null)
+			this[parent.ColumnName] = parentId ?? DBNull.Value;
+		base.SetParentId(parentId);
+	}
+
+	public virtual PropertyInfo GetProperty(string propertyName)
+	{
+		return GetType().GetProperty(propertyName, BindingFlags.Public | BindingFlags.Instance);
+	}
+
+	public virtual PropertyInfo[] GetProperties(params string[] propertyNames)
+	{
+		PropertyInfo[] properties = new PropertyInfo[propertyNames.Length];
+		for (int i = 0; i < propertyNames.Length; i++)
+			properties[i] = GetProperty(propertyNames[i]);
+		return properties;
+	}
+
+	public virtual Type GetRecordComponentType()
+	{
+		return GetType();
+	}
+
+	#endregion
+
+	#region Parent and children
+
+	/// <summary>The records whose parent this record is; none unless a record type says otherwise.</summary>
+	public virtual ArrayList GetChildRecords()
+	{
+		return new ArrayList();
+	}
+
+	public virtual bool SupportsParentChildRelationships
+	{
+		get { return ParentColumn != null; }
+	}
+
+	public virtual bool HasPotentialParentInCollection()
+	{
+		return false;
+	}
+
+	/// <summary>Keeps what RestoreParentState needs to put the record back under its parent.</summary>
+	public virtual object SaveParentState()
+	{
+		return ParentId;
+	}
+
+	public virtual void RestoreParentState(object state)
+	{
+		SetParentId(state);
+	}
+
+	public virtual bool GetPriorityCompleted()
+	{
+		return false;
+	}
+
+	public virtual int GetPriority()
+	{
+		return 0;
+	}
+
+	public override bool GetExpansionState()
+	{
+		return expanded;
+	}
+
+	public override void SetExpansionState(bool state)
+	{
+		expanded = state;
+	}
+
+	public virtual bool HasNameLevelExpansionColumn
+	{
+		get { return false; }
+	}
+
+	public virtual string GetNameLevelExpansionColumn()
+	{
+		return null;
+	}
+
+	public virtual void PropagateValues(RecordBase record)
+	{
+	}
+
+	public virtual void PropagateRelatedProperties(RecordBase record)
+	{
+	}
+
+	protected override void OnPropagateRelatedProperties(GridRecord record)
+	{
+		RecordBase other = record as RecordBase;
+		if (other != null)
+			PropagateRelatedProperties(other);
+	}
+
+	public virtual void PerformMergeConsistencyCheck()
+	{
+	}
+
+	public virtual void PerformConsistencyCheck()
+	{
+	}
+
+	#endregion
+
+	#region Copies
+
+	/// <summary>A new record of the same type over a copy of the row, added to the same table under a new id.</summary>
+	public virtual RecordBase CopyShallow()
+	{
+		DataRow row = DataRow;
+		if (row == null)
+			return null;
+		DataRow copy = row.Table.NewRow();
+		copy.ItemArray = row.ItemArray;
+		DataColumn key = PrimaryKeyColumn;
+		if (key != null && key.DataType == typeof(Guid))
+			copy[key] = Guid.NewGuid();
+		else if (key != null && key.AutoIncrement)
+			copy[key] = DBNull.Value;
+		row.Table.Rows.Add(copy);
+		RecordBase record = (RecordBase)Activator.CreateInstance(GetType(), BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { copy }, null);
+		record.SetDatabaseTable(DatabaseTable);
+		return record;
+	}
+
+	/// <summary>A shallow copy of the record and copies of its children; copiedRecords maps each original id to its copy.</summary>
+	public virtual RecordBase CopyDeep(Hashtable copiedRecords)
+	{
+		object id = RecordId;
+		if (copiedRecords != null && IsRecordIdCandidate(id) && copiedRecords.ContainsKey(id))
+			return (RecordBase)copiedRecords[id];
+		RecordBase copy = CopyShallow();
+		if (copy != null && copiedRecords != null && IsRecordIdCandidate(id))
+			copiedRecords[id] = copy;
+		return copy;
+	}
+
+	/// <summary>Copies a child record deeply and hangs the copy under this record through parentField.</summary>
+	public RecordBase CopyDeep(RecordBase child, string parentField, Hashtable copiedRecords)
+	{
+		RecordBase copy = child.CopyDeep(copiedRecords);
+		if (copy != null)
+			copy[parentField] = RecordId;
+		return copy;
+	}
+
+	#endregion
+
+	#region Static helpers
+
+	public static bool IsValidId(object id)
+	{
+		return IsValidRecordId(id);
+	}
+
+	public static bool IsGuidValue(object value)
+	{
+		return value is Guid && (Guid)value != Guid.Empty;
+	}
+
+	#endregion
+}

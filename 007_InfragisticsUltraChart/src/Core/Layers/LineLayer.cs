@@ -1,0 +1,256 @@
+using System;
+using System.Collections;
+using System.Drawing;
+using Infragistics.UltraChart.Core.Primitives;
+using Infragistics.UltraChart.Resources;
+using Infragistics.UltraChart.Resources.Appearance;
+using Infragistics.UltraChart.Shared.Styles;
+
+namespace Infragistics.UltraChart.Core.Layers
+{
+	/// <summary>
+	/// The line chart: one polyline per data row (series) through the points of its columns,
+	/// placed by the X axis (item) and the Y axis (value).
+	/// </summary>
+	public class LineLayer : ChartLayer
+	{
+		public LineLayer(IChartComponent component, ChartCore core) : base(component, core)
+		{
+		}
+
+		public override ChartAppearance GetAppearance()
+		{
+			return this.component.GetChartAppearance(ChartAppearanceTypes.Line);
+		}
+
+		/// <summary>The lines' appearance; null when the chart has none for this layer.</summary>
+		protected LineChartAppearance LineAppearance
+		{
+			get { return this.GetAppearance() as LineChartAppearance; }
+		}
+
+		public override void FillSceneGraph(SceneGraph scene)
+		{
+			base.FillSceneGraph(scene);
+			if (!this.dataIsValid)
+				return;
+			IAdvanceAxis x = this.Grid["X"] as IAdvanceAxis;
+			IAdvanceAxis y = this.Grid["Y"] as IAdvanceAxis;
+			if (x == null || y == null)
+				return;
+
+			LineChartAppearance appearance = this.LineAppearance;
+			NullHandling nullHandling = appearance != null ? appearance.NullHandling : NullHandling.Zero;
+			int thickness = appearance != null ? appearance.Thickness : 2;
+			int rows = this.data.GetRowCount();
+			int columns = this.data.GetColumnCount();
+			double[] stack = new double[columns];
+
+			for (int row = 0; row < rows; row++)
+			{
+				this.core.Environment["SERIES_LABEL"] = this.data.GetRowLabel(row);
+				ArrayList points = new ArrayList();
+				for (int column = 0; column < columns; column++)
+				{
+					object raw = this.data.GetObjectValue(row, column);
+					if (raw == null && nullHandling == NullHandling.DontPlot)
+						continue;
+					double value = raw == null ? 0 : this.data.GetValue(row, column);
+					if (this.Stacked)
+					{
+						stack[column] += value;
+						value = stack[column];
+					}
+					if (!x.ItemVisible(column))
+						continue;
+					Point p = new Point((int)Math.Round(x.Map(column)), (int)Math.Round(y.Map(value)));
+					DataPoint point = new DataPoint(p);
+					point.Row = row;
+					point.Column = column;
+					point.Value = value;
+					point.Layer = this;
+					point.Chart = this.core.ChartType;
+					point.Caps = PCaps.HitTest | PCaps.Tooltip | PCaps.Data;
+					point.Path = this.Path;
+					points.Add(point);
+				}
+				if (points.Count == 0)
+					continue;
+
+				LineStyle style = new LineStyle();
+				if (appearance != null)
+				{
+					style.DrawStyle = appearance.DrawStyle;
+					style.StartStyle = appearance.StartStyle;
+					style.EndStyle = appearance.EndStyle;
+					style.MidPointAnchors = appearance.MidPointAnchors;
+				}
+				Polyline line = this.CreateLine((DataPoint[])points.ToArray(typeof(DataPoint)), style);
+				line.Row = row;
+				line.Column = -1;
+				line.Layer = this;
+				line.Chart = this.core.ChartType;
+				line.Path = this.Path;
+				line.Caps = PCaps.HitTest | PCaps.Tooltip | PCaps.Skin | PCaps.Data;
+				Color color = this.colorModel != null ? this.colorModel.getFillColor(0, row, 0) : Color.Black;
+				line.PE = new PaintElement(color);
+				line.PE.Stroke = color;
+				line.PE.StrokeWidth = thickness;
+				scene.Add(line);
+			}
+		}
+
+		/// <summary>The line through the points; the spline and step layers draw theirs otherwise.</summary>
+		protected virtual Polyline CreateLine(DataPoint[] points, LineStyle style)
+		{
+			return new Polyline(points, style);
+		}
+	}
+
+	/// <summary>The spline chart: the line chart drawn as a smooth curve.</summary>
+	public class SplineLayer : LineLayer
+	{
+		public SplineLayer(IChartComponent component, ChartCore core) : base(component, core)
+		{
+		}
+
+		public override ChartAppearance GetAppearance()
+		{
+			return this.component.GetChartAppearance(ChartAppearanceTypes.Spline);
+		}
+
+		protected override Polyline CreateLine(DataPoint[] points, LineStyle style)
+		{
+			Polyline line = base.CreateLine(points, style);
+			line.splineTension = 0.5f;
+			return line;
+		}
+	}
+
+	/// <summary>The step line chart: each value held until the next item.</summary>
+	public class StepLineLayer : LineLayer
+	{
+		public StepLineLayer(IChartComponent component, ChartCore core) : base(component, core)
+		{
+		}
+
+		public StepLineLayer(IChartComponent component, ChartCore core, bool area) : base(component, core)
+		{
+		}
+
+		protected override Polyline CreateLine(DataPoint[] points, LineStyle style)
+		{
+			ArrayList steps = new ArrayList();
+			for (int i = 0; i < points.Length; i++)
+			{
+				if (i > 0)
+				{
+					DataPoint corner = new DataPoint(new Point(points[i].point.X, points[i - 1].point.Y));
+					corner.Row = points[i].Row;
+					corner.Column = points[i].Column;
+					steps.Add(corner);
+				}
+				steps.Add(points[i]);
+			}
+			return base.CreateLine((DataPoint[])steps.ToArray(typeof(DataPoint)), style);
+		}
+	}
+
+	/// <summary>Base of the charts that plot x and y values.</summary>
+	public abstract class XYChartLayer : ChartLayer
+	{
+		protected XYChartLayer(IChartComponent component, ChartCore core) : base(component, core)
+		{
+		}
+
+		/// <summary>The paint element of a point: the colour model's colour for its row and column.</summary>
+		protected PaintElement GetPE(int row, int column, double value, byte alpha, bool outline)
+		{
+			Color color = this.colorModel == null ? Color.Black
+				: outline ? this.colorModel.getOutlineColor(column, row, value) : this.colorModel.getFillColor(column, row, value);
+			PaintElement pe = new PaintElement(Color.FromArgb(alpha, color));
+			pe.Stroke = color;
+			return pe;
+		}
+	}
+
+	/// <summary>The area chart (drawn by the chart types the program uses only as needed to compile).</summary>
+	public class AreaLayer : ChartLayer
+	{
+		public AreaLayer(IChartComponent component, ChartCore core) : base(component, core) { }
+
+		public override ChartAppearance GetAppearance() { return this.component.GetChartAppearance(ChartAppearanceTypes.Area); }
+	}
+
+	public class SplineAreaLayer : ChartLayer
+	{
+		public SplineAreaLayer(IChartComponent component, ChartCore core) : base(component, core) { }
+
+		public override ChartAppearance GetAppearance() { return this.component.GetChartAppearance(ChartAppearanceTypes.SplineArea); }
+	}
+
+	public class ParetoLayer : ChartLayer
+	{
+		public ParetoLayer(IChartComponent component, ChartCore core) : base(component, core) { }
+
+		public override ChartAppearance GetAppearance() { return this.component.GetChartAppearance(ChartAppearanceTypes.Pareto); }
+	}
+
+	public class PieLayer : ChartLayer
+	{
+		protected double innerRadius;
+
+		public PieLayer(IChartComponent component, ChartCore core) : base(component, core) { }
+
+		public override ChartAppearance GetAppearance() { return this.component.GetChartAppearance(ChartAppearanceTypes.Pie); }
+	}
+
+	public class PolarLayer : ChartLayer
+	{
+		public PolarLayer(IChartComponent component, ChartCore core) : base(component, core) { }
+
+		public override ChartAppearance GetAppearance() { return this.component.GetChartAppearance(ChartAppearanceTypes.Polar); }
+	}
+
+	public class RadarLayer : ChartLayer
+	{
+		public RadarLayer(IChartComponent component, ChartCore core) : base(component, core) { }
+
+		public override ChartAppearance GetAppearance() { return this.component.GetChartAppearance(ChartAppearanceTypes.Radar); }
+	}
+
+	public class ScatterLayer : ChartLayer
+	{
+		public ScatterLayer(IChartComponent component, ChartCore core) : base(component, core) { }
+
+		public override ChartAppearance GetAppearance() { return this.component.GetChartAppearance(ChartAppearanceTypes.Scatter); }
+	}
+
+	public class ProbabilityLayer : ChartLayer
+	{
+		public ProbabilityLayer(IChartComponent component, ChartCore core) : base(component, core) { }
+
+		public override ChartAppearance GetAppearance() { return this.component.GetChartAppearance(ChartAppearanceTypes.Probability); }
+	}
+
+	public class GanttLayer : ChartLayer
+	{
+		public GanttLayer(IChartComponent component, ChartCore core) : base(component, core) { }
+
+		public override ChartAppearance GetAppearance() { return this.component.GetChartAppearance(ChartAppearanceTypes.Gantt); }
+	}
+
+	public class HeatMapLayer : ChartLayer
+	{
+		public HeatMapLayer(IChartComponent component, ChartCore core) : base(component, core) { }
+
+		public override ChartAppearance GetAppearance() { return this.component.GetChartAppearance(ChartAppearanceTypes.HeatMap); }
+	}
+
+	public class BoxChartLayer : ChartLayer
+	{
+		public BoxChartLayer(IChartComponent component, ChartCore core) : base(component, core) { }
+
+		public override ChartAppearance GetAppearance() { return this.component.GetChartAppearance(ChartAppearanceTypes.BoxChart); }
+	}
+}

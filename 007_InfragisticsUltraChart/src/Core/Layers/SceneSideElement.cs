@@ -1,0 +1,12 @@
+namespace Infragistics.UltraChart.Core.Layers
+{
+	public enum SceneSideElement
+	{
+		Left,
+		Bottom,
+		Back,
+		GridLine,
+		TickMark,
+		StripLine,
+	}
+}

@@ -1,0 +1,520 @@
+namespace Infragistics.UltraChart.Shared.Styles
+{
+	public enum AngleUnit
+	{
+		Degrees,
+	}
+
+	public enum Axis3DNew
+	{
+		X,
+		Z,
+		Y,
+	}
+
+	public enum AxisDataType
+	{
+		Numeric,
+		String,
+		Time,
+	}
+
+	public enum AxisIntervalType
+	{
+		NotSet,
+		Months,
+		Weeks,
+		Years,
+		Days,
+		Hours,
+		Minutes,
+		Seconds,
+	}
+
+	public enum AxisItemLabelFormat
+	{
+		None,
+		DataValue,
+		ItemLabel,
+		Custom,
+		Label_and_Data,
+	}
+
+	public enum AxisLabelLayoutBehaviors
+	{
+		None,
+		Auto,
+	}
+
+	public enum AxisNumber
+	{
+		X_Axis,
+		Y_Axis,
+		Y2_Axis,
+		X2_Axis,
+		Z_Axis,
+		Z2_Axis,
+	}
+
+	public enum AxisRangeType
+	{
+		Custom,
+		Automatic,
+	}
+
+	public enum AxisSeriesLabelFormat
+	{
+		None,
+		SeriesLabel,
+		Custom,
+	}
+
+	public enum AxisTickStyle
+	{
+		Percentage,
+		Smart,
+		DataInterval,
+		Interval,
+	}
+
+	public enum BubbleShape
+	{
+		Circle,
+		InvertedTriangle,
+		Triangle,
+		Square,
+	}
+
+	public enum CacheLevel
+	{
+		None,
+		LayerLevelCache,
+		SceneGraphLevelCache,
+		AdornmentLayerCache,
+		ImageLevelCache,
+	}
+
+	public enum ChartIcon
+	{
+		None,
+	}
+
+	public enum ChartSortType
+	{
+		None,
+		Ascending,
+		Descending,
+	}
+
+	public enum ChartType
+	{
+		ColumnChart = 0,
+		BarChart = 1,
+		AreaChart = 2,
+		LineChart = 3,
+		PieChart = 4,
+		BubbleChart = 5,
+		ScatterChart = 6,
+		HeatMapChart = 7,
+		BarChart3D = 8,
+		ColumnChart3D = 9,
+		Composite = 10,
+		StackColumnChart = 11,
+		StepLineChart = 12,
+		StackAreaChart = 13,
+		CandleChart = 14,
+		StackLineChart = 15,
+		StackSplineAreaChart = 16,
+		StackSplineChart = 17,
+		StackBarChart = 18,
+		RadarChart = 19,
+		DoughnutChart = 20,
+		SplineChart = 21,
+		SplineAreaChart = 22,
+		ColumnLineChart = 23,
+		ScatterLineChart = 24,
+		StepAreaChart = 25,
+		Stack3DBarChart = 26,
+		GanttChart = 27,
+		PolarChart = 28,
+		ParetoChart = 29,
+		BoxChart = 30,
+		FunnelChart = 31,
+		Stack3DColumnChart = 32,
+		DoughnutChart3D = 33,
+		PieChart3D = 34,
+		PyramidChart = 35,
+		ScatterLineSplineArea3DChart = 36,
+		FastLineChart = 37,
+		LineChart3D = 38,
+		ColumnLine3DChart = 39,
+		ScatterLine3DChart = 40,
+		ProbabilityChart = 41,
+		ScatterLineAreaChart = 42,
+		ScatterLineSplineChart = 43,
+		ScatterLineSplineAreaChart = 44,
+		BoxPlotChart = 45,
+		Point3DChart = 46,
+		Funnel3DChart = 47,
+		Pyramid3DChart = 48,
+		Cone3DChart = 49,
+		ScatterLineSpline3DChart = 50,
+		SplineChart3D = 51,
+		SplineAreaChart3D = 52,
+		HeatMapChart3D = 53,
+		FunnelChart3D = 54,
+		CylinderStackBarChart3D = 55,
+		CylinderBarChart3D = 56,
+		HeatMap = HeatMapChart,
+		FinanceChart = CandleChart,
+	}
+
+	public enum ChartTypeData
+	{
+		DefaultData,
+	}
+
+	public enum ColorModels
+	{
+		PureRandom,
+		CustomLinear,
+		LinearRange,
+	}
+
+	public enum ColorScaling
+	{
+		None,
+	}
+
+	public enum DataDimension
+	{
+		ZValues,
+		XValues,
+		YValues,
+	}
+
+	[System.Flags]
+	public enum DrawingStyleFlags
+	{
+		SHOW_AXIS = 1,
+		SHOW_DATA_INTERVAL_TICKMARKS = 2,
+		SHOW_PERCENTAGE_TICKMARKS = 4,
+		SHOW_SPAN_TICKMARKS = 8,
+		SHOW_MAJOR_GRIDLINES = 16,
+		SHOW_MINOR_GRIDLINES = 32,
+		SHOW_ITEM_LABELS = 64,
+		SHOW_SERIES_LABELS = 128,
+	}
+
+	public enum EffectApplicationMode
+	{
+		Background,
+		ChartImage,
+		Skin,
+	}
+
+	public enum FillHatchStyle
+	{
+		None,
+	}
+
+	public enum FunnelLabelLocation
+	{
+		Right,
+		Left,
+	}
+
+	public enum GradientColoringStyle
+	{
+		Darken,
+		Lighten,
+	}
+
+	public enum GradientStyle
+	{
+		None,
+		ForwardDiagonal,
+		Raise,
+		Horizontal,
+		Vertical,
+		BackwardDiagonal,
+		HorizontalBump,
+		VerticalBump,
+		Default,
+		Circular,
+		Rectangular,
+		Elliptical,
+	}
+
+	public enum HeatMapRenderQuality
+	{
+		LowQuality,
+	}
+
+	public enum HierarchicalChartAxis
+	{
+		HeightWithSlopeConstant,
+		HeightAndRadius,
+		HeightWithRadiusIncrementConstant,
+		Radius,
+	}
+
+	public enum HingeColumnType
+	{
+		Close,
+	}
+
+	public enum ImageFitStyle
+	{
+		StretchedFit,
+		Centered,
+		Tiled,
+	}
+
+	[System.Flags]
+	public enum InteractionEvent
+	{
+		MouseOver = 32,
+		MouseLeave = 64,
+		MouseDown = 128,
+		MouseDrag = 256,
+		MouseWheel = 512,
+		MouseClick = 1024,
+	}
+
+	public enum LegendEmptyDisplayType
+	{
+		PE,
+	}
+
+	public enum LegendItemType
+	{
+		Auto,
+	}
+
+	public enum LegendLocation
+	{
+		Right,
+		Bottom,
+		Top,
+		Left,
+	}
+
+	public enum LineCapStyle
+	{
+		NoAnchor,
+		DiamondAnchor,
+		ArrowAnchor,
+		RoundAnchor,
+		Flat,
+		Square,
+		SquareAnchor,
+		Triangle,
+		Round,
+	}
+
+	public enum LineDrawStyle
+	{
+		Solid,
+		Dash,
+		DashDot,
+		DashDotDot,
+		Dot,
+	}
+
+	public enum LinearAxisType
+	{
+		NumericData,
+		ItemRowLabeling,
+		ItemColumnLabeling,
+	}
+
+	public enum LocationOffsetMode
+	{
+		Automatic,
+		Manual,
+	}
+
+	public enum LocationType
+	{
+		Percentage,
+		RowColumn,
+		DataValues,
+		Pixels,
+	}
+
+	public enum MeasureType
+	{
+		Pixels,
+	}
+
+	public enum NullHandling
+	{
+		Zero,
+		InterpolateSimple,
+		InterpolateCustom,
+		DontPlot,
+	}
+
+	public enum NumericAxisType
+	{
+		Logarithmic,
+		Linear,
+	}
+
+	public enum PaintElementType
+	{
+		None,
+		SolidFill,
+		Image,
+		CustomBrush,
+		Gradient,
+		Texture,
+		Hatch,
+	}
+
+	public enum PieLabelFormat
+	{
+		None,
+		Custom,
+		ItemLabel,
+		DataValue,
+		PercentValue,
+		Label_and_Percent,
+	}
+
+	public enum PieType
+	{
+		ConcentricDoughnut,
+		ConcentricPie,
+		Pie,
+		Doughnut,
+	}
+
+	public enum RenderingType
+	{
+		Flash,
+		Svg,
+		Image,
+	}
+
+	public enum RulerGenre
+	{
+		Continuous,
+	}
+
+	public enum ScrollScaleEventType
+	{
+		Scrolling,
+		Scaling,
+	}
+
+	public enum SetLabelAxisType
+	{
+		ContinuousData,
+		GroupBySeries,
+		DateData,
+	}
+
+	public enum SkinTile
+	{
+		Stretched,
+		TileY,
+		TileX,
+	}
+
+	public enum SortStyle
+	{
+		None,
+		Ascending,
+		Descending,
+	}
+
+	public enum StackStyle
+	{
+		Normal,
+		Complete,
+		Stacked,
+	}
+
+	public enum SupportedImageType
+	{
+		Png,
+	}
+
+	public enum SymbolIcon
+	{
+		None,
+		Random,
+		X,
+		Character,
+		UserCharacter,
+	}
+
+	public enum SymbolIcon3D
+	{
+		Sphere,
+	}
+
+	public enum SymbolIconSize
+	{
+		Auto,
+		Medium,
+	}
+
+	public enum SymbolStyle
+	{
+		Character,
+	}
+
+	public enum TextOrientation
+	{
+		Horizontal,
+		VerticalLeftFacing,
+		VerticalRightFacing,
+		Custom,
+	}
+
+	public enum TextureApplicationStyle
+	{
+		Normal,
+		Inverted,
+	}
+
+	public enum TexturePresets
+	{
+		LightGrain,
+		CustomImage,
+	}
+
+	public enum TitleLocation
+	{
+		Top = 0,
+		Bottom = 1,
+		Left = 2,
+		Right = 3,
+	}
+
+	public enum TooltipDisplay
+	{
+		MouseMove,
+		MouseClick,
+		Never,
+	}
+
+	public enum TooltipOverflow
+	{
+		None,
+		ChartArea,
+		ClientArea,
+	}
+
+	public enum TooltipStyle
+	{
+		None,
+		DataValue,
+		Custom,
+		LabelPlusDataValue,
+		RowColumnPlusDataValue,
+	}
+}

@@ -1,0 +1,27 @@
+// Stand-in for Infragistics.Win.Misc.UltraGroupBox and UltraLabel (vendor control library, not in the tree) over GroupBox
+// and Label: only the members this tree calls.
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.Misc
+{
+    public class UltraGroupBox : GroupBox
+    {
+        public Color BackColorInternal
+        {
+            get { return BackColor; }
+            set { BackColor = value; }
+        }
+
+        /// <summary>Whether the box is drawn in the system's theme; otherwise it is drawn plainly.</summary>
+        public bool SupportThemes
+        {
+            get { return FlatStyle == FlatStyle.System; }
+            set { FlatStyle = value ? FlatStyle.System : FlatStyle.Standard; }
+        }
+    }
+
+    public class UltraLabel : Label
+    {
+    }
+}

@@ -1,0 +1,67 @@
+// Stand-in for Infragistics.Win.UltraWinEditors.UltraDateTimeEditor (vendor control library, not in the tree) over
+// DateTimePicker: the value may be null, shown as the null text.
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinEditors
+{
+    public class UltraDateTimeEditor : DateTimePicker, ISupportInitialize
+    {
+        private bool isNull;
+        private string nullText = string.Empty;
+
+        public UltraDateTimeEditor()
+        {
+            ShowCheckBox = true;
+            Format = DateTimePickerFormat.Short;
+        }
+
+        /// <summary>The date, or null when none is given (the box is unchecked).</summary>
+        public new object Value
+        {
+            get { return isNull ? null : (object)base.Value; }
+            set
+            {
+                isNull = value == null || value is DBNull;
+                if (!isNull) base.Value = Convert.ToDateTime(value);
+                Checked = !isNull;
+                ShowNull();
+            }
+        }
+
+        /// <summary>The date shown (the current date value even while null is shown).</summary>
+        public DateTime DateTime { get { return base.Value; } }
+
+        /// <summary>Text shown while the value is null.</summary>
+        public string NullText
+        {
+            get { return nullText; }
+            set { nullText = value ?? string.Empty; ShowNull(); }
+        }
+
+        public void BeginInit() { }
+
+        public void EndInit() { ShowNull(); }
+
+        protected override void OnValueChanged(EventArgs eventargs)
+        {
+            isNull = ShowCheckBox && !Checked;
+            ShowNull();
+            base.OnValueChanged(eventargs);
+        }
+
+        private void ShowNull()
+        {
+            if (isNull)
+            {
+                Format = DateTimePickerFormat.Custom;
+                CustomFormat = "'" + nullText.Replace("'", "''") + "'";
+            }
+            else
+            {
+                Format = DateTimePickerFormat.Short;
+            }
+        }
+    }
+}

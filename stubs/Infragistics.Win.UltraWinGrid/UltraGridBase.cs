@@ -1,0 +1,297 @@
+// Stand-in for Infragistics.Win.UltraWinGrid.UltraGridBase (vendor grid library, not in the tree): only the members this tree calls.
+// The grid is a DataGridView bound to the data source: band 0 holds a column per data field and a row per item.
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Infragistics.Win;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+	/// <summary>Base of the grid and the drop-down grid: binding, layout, rows and their setup events.</summary>
+	public class UltraGridBase : DataGridView
+	{
+		private readonly UltraGridLayout displayLayout;
+		private readonly RowsCollection rows = new RowsCollection();
+		private readonly Hashtable rowsByItem = new Hashtable();
+		private bool rowsDirty = true, layoutInitialized, inInitializeLayout, rebuilding;
+
+		public UltraGridBase()
+		{
+			displayLayout = new UltraGridLayout(this);
+			AllowUserToAddRows = false;
+			AllowUserToResizeRows = false;
+		}
+
+		public event InitializeLayoutEventHandler InitializeLayout;
+		public event InitializeRowEventHandler InitializeRow;
+
+		public UltraGridLayout DisplayLayout { get { return displayLayout; } }
+
+		/// <summary>The rows of band 0, in display order.</summary>
+		public new RowsCollection Rows
+		{
+			get
+			{
+				if (rowsDirty && !rebuilding)
+					RebuildRows();
+				return rows;
+			}
+		}
+
+		/// <summary>True while the InitializeLayout event runs.</summary>
+		public bool InInitializeLayout { get { return inInitializeLayout; } }
+
+		/// <summary>Ends editing and writes pending changes to the data source.</summary>
+		public void UpdateData()
+		{
+			if (IsCurrentCellInEditMode)
+				EndEdit();
+			if (DataSource != null && BindingContext != null)
+			{
+				try { BindingContext[DataSource, DataMember].EndCurrentEdit(); }
+				catch (Exception) { }
+			}
+			foreach (UltraGridRow row in rows)
+				row.DataChanged = false;
+		}
+
+		protected virtual void OnInitializeLayout(InitializeLayoutEventArgs e)
+		{
+			InitializeLayoutEventHandler handler = InitializeLayout;
+			if (handler != null)
+				handler(this, e);
+		}
+
+		protected virtual void OnInitializeRow(InitializeRowEventArgs e)
+		{
+			InitializeRowEventHandler handler = InitializeRow;
+			if (handler != null)
+				handler(this, e);
+		}
+
+		protected override void OnDataSourceChanged(EventArgs e)
+		{
+			layoutInitialized = false;
+			base.OnDataSourceChanged(e);
+		}
+
+		protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
+		{
+			base.OnDataBindingComplete(e);
+			SyncColumns();
+			if (!layoutInitialized && DataSource != null)
+			{
+				layoutInitialized = true;
+				inInitializeLayout = true;
+				try { OnInitializeLayout(new InitializeLayoutEventArgs(displayLayout)); }
+				finally { inInitializeLayout = false; }
+				OnLayoutChanged();
+			}
+			RebuildRows();
+		}
+
+		protected override void OnRowsAdded(DataGridViewRowsAddedEventArgs e)
+		{
+			base.OnRowsAdded(e);
+			rowsDirty = true;
+		}
+
+		protected override void OnRowsRemoved(DataGridViewRowsRemovedEventArgs e)
+		{
+			base.OnRowsRemoved(e);
+			rowsDirty = true;
+		}
+
+		protected override void OnSorted(EventArgs e)
+		{
+			base.OnSorted(e);
+			RebuildRows();
+		}
+
+		protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
+		{
+			base.OnColumnAdded(e);
+			SyncColumns();
+		}
+
+		/// <summary>Shows a value list's text for a column's values, and the row and cell appearances.</summary>
+		protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+		{
+			base.OnCellFormatting(e);
+			if (e.RowIndex < 0 || e.ColumnIndex < 0)
+				return;
+			UltraGridColumn column = ColumnFromGridColumn(BaseColumns[e.ColumnIndex]);
+			if (column != null && column.ValueList != null && e.Value != null)
+			{
+				string text = column.ValueList.GetText(e.Value);
+				if (text != null)
+				{
+					e.Value = text;
+					e.FormattingApplied = true;
+				}
+			}
+			UltraGridRow row = RowFromGridRow(BaseRows[e.RowIndex]);
+			UltraGridOverride o = displayLayout.Override;
+			ApplyAppearance(e.CellStyle, o.RowAppearance);
+			if (o.HasRowAlternateAppearance && e.RowIndex % 2 == 1)
+				ApplyAppearance(e.CellStyle, o.RowAlternateAppearance);
+			if (row != null)
+			{
+				ApplyAppearance(e.CellStyle, row.AppearanceIfSet);
+				ApplyAppearance(e.CellStyle, row.CellAppearanceIfSet);
+				if (column != null)
+					ApplyAppearance(e.CellStyle, row.Cells[column].AppearanceIfSet);
+			}
+		}
+
+		/// <summary>Colours and font of an appearance put on a cell style.</summary>
+		internal void ApplyAppearance(DataGridViewCellStyle style, Appearance appearance)
+		{
+			if (appearance == null)
+				return;
+			if (appearance.HasPropertyBeenSet(AppearancePropFlags.BackColor)) style.BackColor = appearance.BackColor;
+			if (appearance.HasPropertyBeenSet(AppearancePropFlags.ForeColor)) style.ForeColor = appearance.ForeColor;
+			if (appearance.FontData.NonDefaultSettings != 0)
+			{
+				Font font = appearance.FontData.CreateFont(style.Font ?? Font);
+				if (font != null) style.Font = font;
+			}
+		}
+
+		/// <summary>Applies layout settings that map to the grid control.</summary>
+		internal void OnLayoutChanged()
+		{
+			AutoSizeColumnsMode = displayLayout.AutoFitStyle == AutoFitStyle.ResizeAllColumns ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+			if (displayLayout.Appearance.FontData.NonDefaultSettings != 0)
+			{
+				Font font = displayLayout.Appearance.FontData.CreateFont(Font);
+				if (font != null) DefaultCellStyle.Font = font;
+			}
+			if (displayLayout.Override.RowSelectorWidth > 3)
+				RowHeadersWidth = displayLayout.Override.RowSelectorWidth;
+		}
+
+		/// <summary>Raises InitializeRow for a row.</summary>
+		internal void RaiseInitializeRow(UltraGridRow row, bool reInitialize)
+		{
+			OnInitializeRow(new InitializeRowEventArgs(row, reInitialize));
+		}
+
+		/// <summary>Sorts the rows by a column.</summary>
+		internal void SortBy(UltraGridColumn column, bool descending)
+		{
+			if (column.GridColumn == null || column.GridColumn.DataGridView != this)
+				return;
+			try { Sort(column.GridColumn, descending ? ListSortDirection.Descending : ListSortDirection.Ascending); }
+			catch (InvalidOperationException) { }
+		}
+
+		/// <summary>Tests every row against the column filters of band 0.</summary>
+		internal virtual void ApplyFilters(UltraGridColumn changedColumn)
+		{
+			ColumnFiltersCollection filters = displayLayout.Bands[0].ColumnFilters;
+			foreach (UltraGridRow row in Rows)
+				row.SetFilteredOut(!filters.Matches(row));
+		}
+
+		private GridCellEditor cellEditor;
+
+		/// <summary>The text editor of cells whose column has no editor of its own.</summary>
+		internal EmbeddableEditorBase CellEditor { get { return cellEditor ?? (cellEditor = new GridCellEditor(this)); } }
+
+		/// <summary>Edits cells in the grid's own edit control.</summary>
+		private class GridCellEditor : EditorWithText
+		{
+			private readonly UltraGridBase grid;
+			public GridCellEditor(UltraGridBase grid) { this.grid = grid; }
+
+			public override bool ExitEditMode(bool forceExit, bool applyChanges)
+			{
+				if (!grid.IsCurrentCellInEditMode)
+					return true;
+				return applyChanges ? grid.EndEdit() || forceExit && grid.CancelEdit() : grid.CancelEdit();
+			}
+		}
+
+		internal DataGridViewRowCollection BaseRows { get { return base.Rows; } }
+		internal DataGridViewColumnCollection BaseColumns { get { return base.Columns; } }
+
+		internal UltraGridRow RowFromGridRow(DataGridViewRow gridRow)
+		{
+			if (gridRow == null)
+				return null;
+			if (rowsDirty && !rebuilding)
+				RebuildRows();
+			object item = gridRow.DataBoundItem ?? gridRow;
+			return (UltraGridRow)rowsByItem[item];
+		}
+
+		internal UltraGridColumn ColumnFromGridColumn(DataGridViewColumn gridColumn)
+		{
+			foreach (UltraGridColumn c in displayLayout.Bands[0].Columns)
+				if (c.GridColumn == gridColumn)
+					return c;
+			return null;
+		}
+
+		/// <summary>Matches band 0's columns to the grid's columns (pre-set ones by key).</summary>
+		private void SyncColumns()
+		{
+			UltraGridBand band = displayLayout.Bands[0];
+			foreach (DataGridViewColumn gc in base.Columns)
+			{
+				string key = string.IsNullOrEmpty(gc.DataPropertyName) ? gc.Name : gc.DataPropertyName;
+				UltraGridColumn column = band.Columns.Find(key);
+				if (column == null)
+				{
+					column = new UltraGridColumn(key);
+					band.Columns.Add(column);
+				}
+				if (column.GridColumn != gc)
+					column.GridColumn = gc;
+			}
+		}
+
+		/// <summary>Makes the rows list again from the grid's rows, keeping the row objects of items still there.</summary>
+		private void RebuildRows()
+		{
+			rebuilding = true;
+			try
+			{
+				rowsDirty = false;
+				Hashtable old = (Hashtable)rowsByItem.Clone();
+				rowsByItem.Clear();
+				rows.Clear();
+				ArrayList added = new ArrayList();
+				foreach (DataGridViewRow gridRow in base.Rows)
+				{
+					if (gridRow.IsNewRow)
+						continue;
+					object item = gridRow.DataBoundItem ?? gridRow;
+					UltraGridRow row = (UltraGridRow)old[item];
+					if (row != null)
+						old.Remove(item);
+					else
+					{
+						row = new UltraGridRow(this, gridRow);
+						added.Add(row);
+					}
+					row.GridRow = gridRow;
+					rowsByItem[item] = row;
+					rows.Add(row);
+				}
+				foreach (UltraGridRow gone in old.Values)
+					gone.Dispose();
+				foreach (UltraGridRow row in added)
+					RaiseInitializeRow(row, false);
+			}
+			finally
+			{
+				rebuilding = false;
+			}
+			ApplyFilters(null);
+		}
+	}
+}
