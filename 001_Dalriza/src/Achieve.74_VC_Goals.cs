@@ -40,7 +40,7 @@ public class GoalSelectionPage : FormContext.ProjectPageBase
 
         if (loadRecord)
         {
-            RegisterRecordTable(((DatabaseContext)GetSession()).GetData().GetProjects());
+            RegisterRecordTable(((DataSetBase)GetSession()).GetData().GetProjects());
             m_goalSource = new GoalActionCollection(GetSession(), null);
             m_wingGoalGrid.SetDataBinding(m_goalSource);
             m_wingGoalGrid.SetSortOrder(GetApplication().GetSetting(520L));
@@ -64,7 +64,7 @@ public class GoalSelectionPage : FormContext.ProjectPageBase
             selection.AddFilter(StringLookup.Get("\u0013)\u001957*6?.?>"), RecordFilterOperator.Equal, false);
             selection.AddSort(StringLookup.Get("\n(35(3.#"), true);
         
-            ArrayList goalList = ((DatabaseContext)GetSession()).GetData().GetProjects().LoadProjects(selection);        
+            ArrayList goalList = ((DataSetBase)GetSession()).GetData().GetProjects().LoadProjects(selection);        
             m_goalList = new ArrayList(goalList.Count);
      
             foreach(ProjectRecord goal in goalList)
@@ -169,7 +169,7 @@ public class GoalSelectionPage : FormContext.ProjectPageBase
         this.m_labelNotes = new System.Windows.Forms.Label();
         this.m_textNotes = new TrackingRecord();
         this.m_buttonGoToRelatedGoal = new Infragistics.Win.Misc.UltraButton();
-        this.m_wingGoalGrid = new NoteItemView();
+        this.m_wingGoalGrid = new ReviewItemWorkspace();
         this.m_labelAddReplaceInstructions = new System.Windows.Forms.Label();
         this.m_labelGoalType = new System.Windows.Forms.Label();
         this.m_textGoalType = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
@@ -484,7 +484,7 @@ as a step to the VC task.";
     protected TrackingRecord m_textNotes;
     private Infragistics.Win.Misc.UltraButton m_buttonGoToRelatedGoal;
     private System.Windows.Forms.Label m_labelAddReplaceInstructions;
-    private NoteItemView m_wingGoalGrid;
+    private ReviewItemWorkspace m_wingGoalGrid;
     private System.Collections.ArrayList m_goalList;
     private GoalActionCollection m_goalSource;
     private System.Windows.Forms.Label m_labelGoalType;

@@ -25,7 +25,7 @@ using Infragistics.Win.UltraWinToolbars;
 using Timer=Dalriza.Record.DWT.Timer;
 
 public class ScheduleItem:TimeChartArea {
-	public ScheduleItem(AchieveDatabase @this):base((DatabaseContext) @this) {
+	public ScheduleItem(PlannerDatabase @this):base((DataSetBase) @this) {
 		InitializeInstance();
 	}
 

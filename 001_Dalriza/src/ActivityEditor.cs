@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Dalriza.Record;
 using Dalriza.Windows.Forms;
-using MiniComm;
 
 public class ActivityEditor : ContactHistoryForm.EditorControlBase
 {

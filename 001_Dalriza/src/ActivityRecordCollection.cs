@@ -6,5 +6,5 @@ public class ActivityRecordCollection : RecordCollectionBase
 	/// <summary>
 	/// Adds no members; database and criteria reach ContactDiscussionList unaltered.
 	/// </summary>
-	public ActivityRecordCollection( AchieveDatabase oDatabase, RecordSelectCriteria oRecordSelectCriteria ) : base( oDatabase, oRecordSelectCriteria ) {}
+	public ActivityRecordCollection( PlannerDatabase oDatabase, RecordSelectCriteria oRecordSelectCriteria ) : base( oDatabase, oRecordSelectCriteria ) {}
 }

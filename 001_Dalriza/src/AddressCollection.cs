@@ -2,7 +2,7 @@ using Dalriza.Record;
 
 public class AddressCollection : SelectableRecordSet
 {
-	public AddressCollection( RecordDatabase database, RecordSelectCriteria selectCriteria )
+	public AddressCollection( PlannerDatabase database, RecordSelectCriteria selectCriteria )
 		: base( database, selectCriteria )
 	{
 	}

@@ -8,7 +8,7 @@ public partial class AddressRecord : RecordBase
 {
 	#region Contructors
 
-	public AddressRecord( DatabaseContext database )
+	public AddressRecord( DataSetBase database )
 	{
 		cachedContact = null;
 		database.Tables.ContactAddress.InvokeDefaultsFor( this );
@@ -21,7 +21,7 @@ public partial class AddressRecord : RecordBase
 	public AddressRecord( AddressRecord source )
 	{
 		cachedContact = null;
-		RecordDatabase sourceDatabase = source.Database;
+		PlannerDatabase sourceDatabase = source.Database;
 		if( sourceDatabase == null )
 		{
 			throw new ArgumentException( "A record must be attached to a table before copies can be made." );
@@ -91,12 +91,12 @@ public partial class AddressRecord : RecordBase
 
 	#region Instance Methods (Public)
 
-	static public PostalAddress GetAddressById( DatabaseContext database, Guid recordId )
+	static public PostalAddress GetAddressById( DataSetBase database, Guid recordId )
 	{
 		return database.Tables.ContactAddress.SelectByPrimaryKey( recordId );
 	}
 
-	static public ArrayList SelectAddresses( DatabaseContext database, RecordSelectCriteria selectCriteria )
+	static public ArrayList SelectAddresses( DataSetBase database, RecordSelectCriteria selectCriteria )
 	{
 		return database.Tables.ContactAddress.SelectBase( selectCriteria );
 	}
@@ -130,7 +130,7 @@ public partial class AddressRecord : RecordBase
 		DataSet dataSet = DataSet;
 		if (dataSet != null) 
 		{
-			RecordDatabase database = (RecordDatabase)(dataSet.ExtendedProperties[ (Object)StringLookup.Get("\u001E;.;8;)?") ]);
+			PlannerDatabase database = (PlannerDatabase)(dataSet.ExtendedProperties[ (Object)StringLookup.Get("\u001E;.;8;)?") ]);
 			if (database != null) 
 			{
 				SetDatabaseTable( database.Tables.ContactAddress );
@@ -174,7 +174,7 @@ public partial class AddressRecord : RecordBase
 					cachedContactId = desiredRecordId;
 				}
 			}
-			RecordDatabase database = Database;
+			PlannerDatabase database = Database;
 			if (database != null)
 			{
 				cachedContact = database.Tables.Contact.SelectByPrimaryKey( desiredRecordId );
@@ -197,9 +197,9 @@ public partial class AddressRecord : RecordBase
 		set {ParentCollection = value; }
 	}
 
-	public virtual RecordDatabase Database
+	public virtual PlannerDatabase Database
 	{ 
-		get { return (RecordDatabase) DatabaseBase; }
+		get { return (PlannerDatabase) DatabaseBase; }
 	}
 
 	public static Int32 GetRecordTypeCode() { return 48; }

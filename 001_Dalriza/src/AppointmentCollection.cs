@@ -8,5 +8,5 @@ using Dalriza.Record;
 /// Adds no members of its own; all behaviour comes from PrincipleList.
 /// </summary>
 public class AppointmentCollection : PrincipleList {
-    public AppointmentCollection(AchieveDatabase database, Dalriza.Record.RecordSelectCriteria criteria) : base(database, criteria) { }
+    public AppointmentCollection(PlannerDatabase database, Dalriza.Record.RecordSelectCriteria criteria) : base(database, criteria) { }
 }

@@ -42,7 +42,7 @@ public partial class AppointmentDetailsPanel : AppointmentForm2.AppointmentFormA
 		labelCombo.Items.Clear();
 		labelCombo.AddLabel(StringLookup.Decode("f\u001454?d"), System.Guid.Empty, System.Drawing.Color.White);
 		reminderCombo.SelectMatchingItem(15, 0);
-		StyledLabel[] labels = ((DatabaseContext)((DetailRecordControl)this).GetMainDatabase()).MainDataSet.LabelTable.GetRecords(null);
+		StyledLabel[] labels = ((DataSetBase)((DetailRecordControl)this).GetMainDatabase()).MainDataSet.LabelTable.GetRecords(null);
          
 		foreach (StyledLabel label in labels)
 		{
@@ -116,7 +116,7 @@ public partial class AppointmentDetailsPanel : AppointmentForm2.AppointmentFormA
 		priorityTextBox.Text = evEvent.PriorityText;
 
 		projectId = evEvent.ProjectId;
-		Project project = ((DatabaseContext)((DetailRecordControl)this).GetMainDatabase()).MainDataSet.ProjectTable.GetRecord(projectId);
+		Project project = ((DataSetBase)((DetailRecordControl)this).GetMainDatabase()).MainDataSet.ProjectTable.GetRecord(projectId);
 		if (project != null)
 		{
 			projectTextBox.Text = project.Name;

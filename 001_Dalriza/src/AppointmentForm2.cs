@@ -72,7 +72,7 @@ public class AppointmentForm2 : DependentInformationForm, ContactDetailCollectio
 		criteria.AddFilter(StringLookup.Decode("\u001B**534.7?4.\u0013>"), StringLookup.Decode("g"), appointment.AppointmentId);
 		DetailRecordCriteria = criteria;
 
-		RegisterMainRecordTable(((DatabaseContext)parent.AppContext).MainDataSet.AppointmentTable, appointment.AppointmentId);
+		RegisterMainRecordTable(((DataSetBase)parent.AppContext).MainDataSet.AppointmentTable, appointment.AppointmentId);
          
 		this.appointment = appointment;
 		occurrenceStart = dt1;

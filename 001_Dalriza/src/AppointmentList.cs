@@ -2,7 +2,7 @@ using Dalriza.Record;
 
 public class AppointmentList : RecordCollectionBase
 {
-    public AppointmentList(RecordDatabase database, RecordSelectCriteria where)
+    public AppointmentList(PlannerDatabase database, RecordSelectCriteria where)
         : base(database, where)
     {
     }

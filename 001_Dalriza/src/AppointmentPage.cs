@@ -187,7 +187,7 @@ public partial class AppointmentPage : AppointmentForm.AppointmentFormBase
 
 	protected void GetRecordTypeCode()
 	{
-		Task2 task;
+		TaskRecord task;
 		Project3 project;
 
 		if (RecordEditForm.IsSpecified(taskId))

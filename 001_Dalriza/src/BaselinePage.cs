@@ -14,7 +14,7 @@ public class BaselinePage : ProjectForm.RecordPageBase
 	private TrackingRecord baselineEditor;
 	private System.Windows.Forms.Label baselineLabel;
 	private System.Windows.Forms.Panel obstaclesPanel;
-	private NoteItemView obstaclesGrid;
+	private ReviewItemWorkspace obstaclesGrid;
 	private SpringLayout springLayout;
 	private GoalObstacleCollection obstacles;
 
@@ -45,8 +45,8 @@ public class BaselinePage : ProjectForm.RecordPageBase
 		this.limitingFactorEditor.Text = goal.LimitingFactor;
 		if (on)
 		{
-			((DatabaseContext)base.g()).a().a().a(((DatabaseContext)base.h().a()).a().a(), base.e());
-			this.RegisterRecordTable(((DatabaseContext)base.g()).a().a());
+			((DataSetBase)base.g()).a().a().a(((DataSetBase)base.h().a()).a().a(), base.e());
+			this.RegisterRecordTable(((DataSetBase)base.g()).a().a());
 			this.obstacles = new GoalObstacleCollection(base.g(), base.e());
 			this.obstacles.FilterOnGoalId(base.c());
 			this.obstaclesGrid.a(this.obstacles);
@@ -88,7 +88,7 @@ public class BaselinePage : ProjectForm.RecordPageBase
 		this.baselineEditor = new TrackingRecord();
 		this.baselineLabel = new System.Windows.Forms.Label();
 		this.obstaclesPanel = new System.Windows.Forms.Panel();
-		this.obstaclesGrid = new NoteItemView();
+		this.obstaclesGrid = new ReviewItemWorkspace();
 		this.containerPanel.SuspendLayout();
 		this.limitingFactorPanel.SuspendLayout();
 		((ISupportInitialize)this.limitingFactorEditor).BeginInit();

@@ -2,6 +2,6 @@
 /// Adds no members; every list behaviour comes from ObstacleListView unchanged.
 /// </summary>
 public class BaselineRecordCollection : ObstacleListView {
-    public BaselineRecordCollection(AchieveDatabase Link, Dalriza.Record.RecordSelectCriteria SelectCriteria) : base(Link, SelectCriteria) {
+    public BaselineRecordCollection(PlannerDatabase Link, Dalriza.Record.RecordSelectCriteria SelectCriteria) : base(Link, SelectCriteria) {
     }
 }

@@ -382,7 +382,7 @@ public partial class Belief : RecordBase
 		}
 	}
 
-	public override TimeChartEntry RecordPrioritizer
+	public override IRecordPrioritizer RecordPrioritizer
 	{
 		get
 		{
@@ -437,14 +437,14 @@ public partial class Belief : RecordBase
 	}
 #endregion
 
-	protected class BeliefPrioritizer : TimeChartAreaEntry
+	protected class BeliefPrioritizer : RecordPrioritizerBase
 	{
 		public BeliefPrioritizer ()
 			: base()
 		{
 		}
 
-		public override bool AreRelated( RecordEditForm record1 , RecordEditForm record2 )
+		public override bool AreRelated( RecordBase record1 , RecordBase record2 )
 		{
 			Belief converted1 = record1 as Belief;
 			Belief converted2 = record2 as Belief;
@@ -461,12 +461,12 @@ public partial class Belief : RecordBase
 			return true;
 		}
 
-		protected override RecordSelectCriteria GetRelatedRecordCriteria( RecordEditForm record )
+		protected override RecordSelectCriteria GetRelatedRecordCriteria( RecordBase record )
 		{
 			return ((Belief) record ).GetPrioritizationRelatedRecordCriteria();
 		}
 
-		public override RecordSelectCriteria GetPrioritizationSelectCriteria( RecordEditForm record , bool criteriaForInsert )
+		public override RecordSelectCriteria GetPrioritizationSelectCriteria( RecordBase record , bool criteriaForInsert )
 		{
 			return ((Belief) record ).GetPrioritizationSelectCriteria( criteriaForInsert );
 		}

@@ -6,18 +6,18 @@ using Dalriza;
 using Dalriza.Record;
 
 public partial class BeliefRecord : RecordBase
-   { public BeliefRecord( DatabaseContext S )
+   { public BeliefRecord( DataSetBase S )
      { S.a().a().a( this );
        if( !RecordBase.a( BeliefId ) )
          BeliefId = Guid.NewGuid();
      }
      
      public BeliefRecord( BeliefRecord T )
-     {   RecordDatabase Db = T.Database;
+     {   PlannerDatabase Db = T.Database;
          if( Db == null )
            throw new ArgumentException( StringLookup.a(@"") );
 
-         ((DatabaseContext)Db).a().a().a( T, this );
+         ((DataSetBase)Db).a().a().a( T, this );
 
          if( !RecordBase.a( BeliefId ) )
             BeliefId = Guid.NewGuid();
@@ -77,12 +77,12 @@ public partial class BeliefRecord : RecordBase
          base.RestoreParentState( C );
      }
      
-     public static new BeliefView FindBeliefById( DatabaseContext S, Guid Key )
+     public static new BeliefView FindBeliefById( DataSetBase S, Guid Key )
      {
         return S.a().a().a( (object)Key );
      }
 
-     public static new System.Collections.ArrayList FindBeliefs( DatabaseContext S, RecordSelectCriteria Criteria )
+     public static new System.Collections.ArrayList FindBeliefs( DataSetBase S, RecordSelectCriteria Criteria )
      {
         return S.a().a().a( Criteria );
      }
@@ -113,13 +113,13 @@ public partial class BeliefRecord : RecordBase
     
     private void CopyDeepHelper( BeliefView To, Hashtable H)
     {
-       RecordDatabase Db = this.Database;
+       PlannerDatabase Db = this.Database;
        if( Db != null )
        {
           RecordSelectCriteria Criteria = new RecordSelectCriteria( true );
           Criteria.AddFilter( StringLookup.a("\n;(?4.\u0018?63?<\u0013>"), RecordFilterOperator.Equal, this.RecordId );
 
-          foreach( BeliefView C in ((DatabaseContext)Db).a().a().a( Criteria ) )
+          foreach( BeliefView C in ((DataSetBase)Db).a().a().a( Criteria ) )
           {  BeliefView To2 = (BeliefView)base.a( C, StringLookup.a("\n;(?4.\u0018?63?<\u0013>"), H);
              if( To2 != null )
                 To2.MasterParentBelief = To;
@@ -129,12 +129,12 @@ public partial class BeliefRecord : RecordBase
      
      protected override void DeepSearchHelper( ISearchCriteria m, string Caption, object FirstLoad, object PreviousLoad )
      {    
-       RecordDatabase Db = this.Database;
-       if( Db != null && m.ContinueSearch && Db.IsNotTopSearchableTable( ((DatabaseContext)Db).a().a() ) )
+       PlannerDatabase Db = this.Database;
+       if( Db != null && m.ContinueSearch && Db.IsNotTopSearchableTable( ((DataSetBase)Db).a().a() ) )
        {
           RecordSelectCriteria Criteria = new RecordSelectCriteria( true );
           Criteria.AddFilter( StringLookup.a("\n;(?4.\u0018?63?<\u0013>"), RecordFilterOperator.Equal, this.RecordId );
-          ((DatabaseContext)Db).a().a().Search( Criteria, m, Caption, this, FirstLoad, PreviousLoad );
+          ((DataSetBase)Db).a().a().Search( Criteria, m, Caption, this, FirstLoad, PreviousLoad );
        }
      }
 
@@ -185,9 +185,9 @@ public partial class BeliefRecord : RecordBase
      { DataSet S = this.DataSet;
 
        if( S != null)
-       { RecordDatabase E = (RecordDatabase)S.ExtendedProperties[ StringLookup.a("\u001E;.;8;)?") ];
+       { PlannerDatabase E = (PlannerDatabase)S.ExtendedProperties[ StringLookup.a("\u001E;.;8;)?") ];
          if( E != null)
-            this.SetDatabaseTable( ((DatabaseContext)E).a().a() );
+            this.SetDatabaseTable( ((DataSetBase)E).a().a() );
        }
      }
 
@@ -222,7 +222,7 @@ public partial class BeliefRecord : RecordBase
             if( Collection != null )
                T = Collection.GetParentRecord( this );
 
-            DatabaseContext D = this.Database;
+            DataSetBase D = this.Database;
             if( T == null && D != null )
                T = D.a().a().a( this.ParentId );
          }
@@ -251,9 +251,9 @@ public partial class BeliefRecord : RecordBase
             cachedParentGoal = null;
             cachedParentGoalKey = N;
          }
-         RecordDatabase D = this.Database;
+         PlannerDatabase D = this.Database;
          if( D != null )
-         {  cachedParentGoal = ((DatabaseContext)D).a().a().a( N );
+         {  cachedParentGoal = ((DataSetBase)D).a().a().a( N );
             cachedParentGoalKey = N;
          }   
          return cachedParentGoal;
@@ -270,9 +270,9 @@ public partial class BeliefRecord : RecordBase
             cachedMasterParentBelief = null;
             cachedMasterParentBeliefKey = N;
          }
-         RecordDatabase D = this.Database;
+         PlannerDatabase D = this.Database;
          if( D != null)
-         {  cachedMasterParentBelief = ((DatabaseContext)D).a().a().a( N );
+         {  cachedMasterParentBelief = ((DataSetBase)D).a().a().a( N );
             cachedMasterParentBeliefKey = N;
          }
          return cachedMasterParentBelief;
@@ -330,12 +330,12 @@ public partial class BeliefRecord : RecordBase
       }
     }
 
-    public virtual RecordDatabase Database
+    public virtual PlannerDatabase Database
     { get 
-      { return (RecordDatabase)this.DatabaseBase; }
+      { return (PlannerDatabase)this.DatabaseBase; }
     }
 
-    public override TimeChart RecordPrioritizer
+    public override IRecordPrioritizer RecordPrioritizer
      { get
        { BeliefRecord.BeliefPrioritizer P= new BeliefRecord.BeliefPrioritizer();
          return P;
@@ -379,7 +379,7 @@ public partial class BeliefRecord : RecordBase
        }
     }
 
-     protected class BeliefPrioritizer : TimeChartArea
+     protected class BeliefPrioritizer : RecordPrioritizerBase
      {
        public BeliefPrioritizer(){}
 

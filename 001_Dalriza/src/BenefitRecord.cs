@@ -341,7 +341,7 @@ public partial class BenefitRecord
       { return (PlannerDatabase)this.DatabaseBase; }
     }
 
-    public override TimeChart RecordPrioritizer
+    public override IRecordPrioritizer RecordPrioritizer
      { get
        { BenefitRecord.BenefitPrioritizer P= new BenefitRecord.BenefitPrioritizer();
          return P;
@@ -385,7 +385,7 @@ public partial class BenefitRecord
        }
     }
 
-     protected class BenefitPrioritizer : TimeChartArea
+     protected class BenefitPrioritizer : RecordPrioritizerBase
      {
        public BenefitPrioritizer(){}
 

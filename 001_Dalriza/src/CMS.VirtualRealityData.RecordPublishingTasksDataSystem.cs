@@ -1,4 +1,3 @@
-using Efx.Std;
 using Dalriza.Record;
 using Dalriza.Data.Device;
 using Dalriza.Resource;
@@ -10,7 +9,7 @@ using Dalriza.Data;
 public class FilteredRecordCollection : RecordCollectionBase
 {
 
-    public FilteredRecordCollection( AchieveDatabase database, Dalriza.Record.RecordSelectCriteria criteria ) : base( database, criteria )
+    public FilteredRecordCollection( PlannerDatabase database, Dalriza.Record.RecordSelectCriteria criteria ) : base( database, criteria )
     {
     }
 }

@@ -12,7 +12,7 @@ public  class Category : CategoryBase
 	{
 		return DefaultResourceId;
 	}
-	public Category(AchieveDatabase database): base(database)
+	public Category(PlannerDatabase database): base(database)
 	{
 		this.InitializeDefaults();
 	}

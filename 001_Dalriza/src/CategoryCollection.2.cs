@@ -3,6 +3,6 @@ using Dalriza.Record;
 
 public class CategoryCollection : CategoryCollectionBase
 {
-	public CategoryCollection(RecordDatabase database, RecordSelectCriteria select_criteria) : base(database, select_criteria)
+	public CategoryCollection(PlannerDatabase database, RecordSelectCriteria select_criteria) : base(database, select_criteria)
 	{}
 }

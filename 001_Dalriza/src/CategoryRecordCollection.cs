@@ -2,6 +2,6 @@ public class CategoryRecordCollection : RecordCollectionBase {
   /// <summary>
   /// Passes database and criteria unchanged; any selection and loading comes from QueryBase.
   /// </summary>
-  public CategoryRecordCollection(AchieveDatabase database, Dalriza.Record.RecordSelectCriteria criteria) : base(database, criteria) {
+  public CategoryRecordCollection(PlannerDatabase database, Dalriza.Record.RecordSelectCriteria criteria) : base(database, criteria) {
   }
 }

@@ -8,7 +8,7 @@ public class ColoredLabelRecord : LabelRecord
     // Constructors and Destructors
     // ===========================================================
 
-    public ColoredLabelRecord(RecordDatabase database) 
+    public ColoredLabelRecord(PlannerDatabase database) 
         : base(database)
     {
         InitLocal();

@@ -6,5 +6,5 @@ using Dalriza.Record;
 public class CommandRouter : RecordCollectionBase
 {
 
-	public CommandRouter( AchieveDatabase oDatabase, RecordSelectCriteria oRecordSelectCriteria ) : base( oDatabase, oRecordSelectCriteria ) {}
+	public CommandRouter( PlannerDatabase oDatabase, RecordSelectCriteria oRecordSelectCriteria ) : base( oDatabase, oRecordSelectCriteria ) {}
 }

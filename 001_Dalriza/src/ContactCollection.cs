@@ -2,7 +2,7 @@ using Dalriza.Record;
 
 public class ContactCollection : RecordCollectionBase
 {
-	public ContactCollection( RecordDatabase database, RecordSelectCriteria selectCriteria )
+	public ContactCollection( PlannerDatabase database, RecordSelectCriteria selectCriteria )
 		: base( database, selectCriteria )
 	{
 	}

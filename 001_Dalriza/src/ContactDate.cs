@@ -22,7 +22,7 @@ public partial class DateRecord : RecordBase
 	private PersonContact contactLazyLoad = null;
 	private object currentContactKey;
 
-	public DateRecord( DatabaseContext database )
+	public DateRecord( DataSetBase database )
 	{
 		database.RecordOperations.ContactDate.InitializeBase( this );
 		if( !RecordBase.IsKeyValueValid( DateId ) )
@@ -33,7 +33,7 @@ public partial class DateRecord : RecordBase
 
 	public DateRecord( DateRecord source )
 	{
-		RecordDatabase database = (RecordDatabase)source.Database;
+		PlannerDatabase database = (PlannerDatabase)source.Database;
 		if( database == null )
 		{
 			throw new System.ArgumentException( Dalriza.Achieve.Framework.EncodingLookup.LookupText( Dalriza.Achieve.Framework.IdEncoding.Class_Called_On_Deleted_Record));
@@ -97,7 +97,7 @@ public partial class DateRecord : RecordBase
 	/// <param name="database">The database the element is read from.</param>
 	/// <param name="myId">The id of the element.</param>
 	/// <returns>The manufactured element</returns>
-	public static DateRecordItem FindDateRecordById( DatabaseContext database, System.Guid myId)
+	public static DateRecordItem FindDateRecordById( DataSetBase database, System.Guid myId)
 	{
 		return database.RecordOperations.ContactDate.SelectOneRecordFromDatabase( myId);
 	}
@@ -108,7 +108,7 @@ public partial class DateRecord : RecordBase
 	/// </para>
 	/// </summary>
 	/// <returns>An array list of the manufactured DateRecord data elements</returns>
-	public static System.Collections.ArrayList SelectDateRecords( DatabaseContext database, RecordSelectCriteria queryFilter)
+	public static System.Collections.ArrayList SelectDateRecords( DataSetBase database, RecordSelectCriteria queryFilter)
 	{
 		return database.RecordOperations.ContactDate.SelectRecordsFromDatabase( queryFilter);
 	}
@@ -142,7 +142,7 @@ public partial class DateRecord : RecordBase
 		DataSet dataSet = DataSet;
 		if( dataSet != null)
 		{
-			RecordDatabase temp = (RecordDatabase)dataSet.ExtendedProperties[Partition.DatabaseTag];
+			PlannerDatabase temp = (PlannerDatabase)dataSet.ExtendedProperties[Partition.DatabaseTag];
 			if ( temp != null )
 			{
 				SetDatabaseTable( temp.ContactDateTableData);
@@ -171,7 +171,7 @@ public partial class DateRecord : RecordBase
 					currentContactKey = keyValue;
 				}
 			}
-			RecordDatabase myDatabase = (RecordDatabase)Database;
+			PlannerDatabase myDatabase = (PlannerDatabase)Database;
 			if( myDatabase != null)
 			{
 				contactLazyLoad = myDatabase.RecordOperations.Contact.SelectOneRecordFromDatabase( keyValue);
@@ -220,11 +220,11 @@ public partial class DateRecord : RecordBase
 	/// <summary>
 	///  Get the type specific database for this record.
 	/// </summary>
-	public virtual RecordDatabase Database
+	public virtual PlannerDatabase Database
 	{
 		get
 		{
-			return (RecordDatabase)DatabaseBase;
+			return (PlannerDatabase)DatabaseBase;
 		}
 	}
 
@@ -260,7 +260,7 @@ public partial class DateRecord : RecordBase
 public class DateRecordItem : DateRecord
 {
 
-	public DateRecordItem( RecordDatabase database ) : 
+	public DateRecordItem( PlannerDatabase database ) : 
 			base( database ) 
 	{
 		InitializeSpecific();

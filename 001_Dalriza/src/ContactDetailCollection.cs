@@ -6,5 +6,5 @@ public class ContactDetailCollection : RecordCollectionBase
 	/// <summary>
 	/// Adds no members; database and criteria reach RecordSearchBase unaltered.
 	/// </summary>
-	public ContactDetailCollection( AchieveDatabase oDatabase, RecordSelectCriteria oRecordSelectCriteria ) : base( oDatabase, oRecordSelectCriteria ) {}
+	public ContactDetailCollection( PlannerDatabase oDatabase, RecordSelectCriteria oRecordSelectCriteria ) : base( oDatabase, oRecordSelectCriteria ) {}
 }

@@ -25,7 +25,7 @@ public partial class ContactDiscussion : RecordBase
 	private object currentTopLevelKey;
 	private ContactDiscussionChildren cachedSiblings;
 
-	public ContactDiscussion( DatabaseContext database )
+	public ContactDiscussion( DataSetBase database )
 	{
 		database.RecordOperations.ContactDiscussion.InitializeBase( this );
 		if( !RecordBase.IsKeyValueValid( DiscussionId ) )
@@ -36,7 +36,7 @@ public partial class ContactDiscussion : RecordBase
 
 	public ContactDiscussion( ContactDiscussion source )
 	{
-		RecordDatabase database = (RecordDatabase)source.Database;
+		PlannerDatabase database = (PlannerDatabase)source.Database;
 		if( database == null )
 		{
 			throw new System.ArgumentException( Dalriza.Achieve.Framework.EncodingLookup.LookupText( Dalriza.Achieve.Framework.IdEncoding.Class_Called_On_Deleted_Record));
@@ -124,7 +124,7 @@ public partial class ContactDiscussion : RecordBase
 	/// <param name="database">The database the element is read from.</param>
 	/// <param name="myId">The id of the element.</param>
 	/// <returns>The manufactured element</returns>
-	public static ContactDiscussionRecord FindContactDiscussionById( DatabaseContext database, System.Guid myId)
+	public static ContactDiscussionRecord FindContactDiscussionById( DataSetBase database, System.Guid myId)
 	{
 		return database.RecordOperations.ContactDiscussion.SelectOneRecordFromDatabase( myId);
 	}
@@ -135,7 +135,7 @@ public partial class ContactDiscussion : RecordBase
 	/// </para>
 	/// </summary>
 	/// <returns>An array list of the manufactured ContactDiscussion data elements</returns>
-	public static System.Collections.ArrayList SelectContactDiscussions( DatabaseContext database, RecordSelectCriteria queryFilter)
+	public static System.Collections.ArrayList SelectContactDiscussions( DataSetBase database, RecordSelectCriteria queryFilter)
 	{
 		return database.RecordOperations.ContactDiscussion.SelectRecordsFromDatabase( queryFilter);
 	}
@@ -171,7 +171,7 @@ public partial class ContactDiscussion : RecordBase
 	/// <param name="propagationDictionary">The records already copied.</param>
 	private void HierarchyFix( ContactDiscussionRecord newParent, System.Collections.Hashtable propagationDictionary)
 	{
-		RecordDatabase myDatabase = (RecordDatabase)Database;
+		PlannerDatabase myDatabase = (PlannerDatabase)Database;
 		if( myDatabase != null)
 		{	
 			Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria( true);
@@ -189,7 +189,7 @@ public partial class ContactDiscussion : RecordBase
 
 	protected override void DeepSearchHelper( ISearchCriteria searchProperty, string searchId, object returnedRecord, object parentRecord)
 	{
-		RecordDatabase database = (RecordDatabase)Database;
+		PlannerDatabase database = (PlannerDatabase)Database;
 		if ( database != null)
 		{
 			if ( searchProperty.ContinueSearch && database.IsNotTopSearchableTable( database.ContactDiscussionTableData))
@@ -264,7 +264,7 @@ public partial class ContactDiscussion : RecordBase
 		DataSet dataSet = DataSet;
 		if( dataSet != null)
 		{
-			RecordDatabase temp = (RecordDatabase)dataSet.ExtendedProperties[Partition.DatabaseTag];
+			PlannerDatabase temp = (PlannerDatabase)dataSet.ExtendedProperties[Partition.DatabaseTag];
 			if ( temp != null )
 			{
 				SetDatabaseTable( temp.ContactDiscussionTableData);
@@ -321,7 +321,7 @@ public partial class ContactDiscussion : RecordBase
 					parent = Collection.GetParentRecord( this);
 				}
 
-				DatabaseContext myDatabase = Database;
+				DataSetBase myDatabase = Database;
 				if ( parent == null && myDatabase != null)
 				{
 					parent = myDatabase.RecordOperations.ContactDiscussion.SelectOneRecordFromDatabase( ParentId);
@@ -403,7 +403,7 @@ public partial class ContactDiscussion : RecordBase
 					currentContactKey = keyValue;
 				}
 			}
-			RecordDatabase myDatabase = (RecordDatabase)Database;
+			PlannerDatabase myDatabase = (PlannerDatabase)Database;
 			if( myDatabase != null)
 			{
 				contactLazyLoad = myDatabase.RecordOperations.Contact.SelectOneRecordFromDatabase( keyValue);
@@ -431,7 +431,7 @@ public partial class ContactDiscussion : RecordBase
 					currentTopLevelKey = keyValue;
 				}
 			}
-			RecordDatabase myDatabase = (RecordDatabase)Database;
+			PlannerDatabase myDatabase = (PlannerDatabase)Database;
 			if( myDatabase != null)
 			{
 				topLevel = myDatabase.RecordOperations.ContactDiscussion.SelectOneRecordFromDatabase( keyValue);
@@ -519,15 +519,15 @@ public partial class ContactDiscussion : RecordBase
 	/// <summary>
 	///  Get the type specific database for this record.
 	/// </summary>
-	public virtual RecordDatabase Database
+	public virtual PlannerDatabase Database
 	{
 		get
 		{
-			return (RecordDatabase)DatabaseBase;
+			return (PlannerDatabase)DatabaseBase;
 		}
 	}
 
-	public override TimeChart RecordPrioritizer
+	public override IRecordPrioritizer RecordPrioritizer
 	{
 		get 
 		{
@@ -587,7 +587,7 @@ public partial class ContactDiscussion : RecordBase
 	/// <summary>
 	///  Relates discussions of the same contact and parent for prioritization.
 	/// </summary>
-	protected class ContactDiscussionPrioritizer : TimeChartArea
+	protected class ContactDiscussionPrioritizer : RecordPrioritizerBase
 	{
 		public override bool AreRelated( RecordBase left, RecordBase right)
 		{
@@ -633,7 +633,7 @@ public partial class ContactDiscussion : RecordBase
 public class ContactDiscussionRecord : ContactDiscussion
 {
 
-	public ContactDiscussionRecord( RecordDatabase database ) : 
+	public ContactDiscussionRecord( PlannerDatabase database ) : 
 			base( database ) 
 	{
 		InitializeSpecific();

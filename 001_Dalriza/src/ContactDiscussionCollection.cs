@@ -11,7 +11,7 @@ public class ContactDiscussionCollection : RecordCollectionBase
 	/// <summary>
 	///  Initializes a new instance of the ContactDiscussionCollection class
 	/// </summary>
-	public ContactDiscussionCollection(RecordDatabase database, RecordSelectCriteria criteria) : base( database, criteria)
+	public ContactDiscussionCollection(PlannerDatabase database, RecordSelectCriteria criteria) : base( database, criteria)
 	{
 	}
 }// End Class ContactDiscussionCollection

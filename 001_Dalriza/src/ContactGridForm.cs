@@ -44,9 +44,9 @@ public class ContactGridForm : ContactDetailForm.ContactTabBase
 		if (on)
 		{
 			// Copy the contact records into the cloned database...
-			((DatabaseContext)GetClonedDatabase()).Tables.ContactRecords.CopyRecords(((DatabaseContext)GetDocument().Database).Tables.ContactRecords, GetDetailRecordCriteria());
+			((DataSetBase)GetClonedDatabase()).Tables.ContactRecords.CopyRecords(((DataSetBase)GetDocument().Database).Tables.ContactRecords, GetDetailRecordCriteria());
 			// Register primary table...
-			RegisterRecordTable(((DatabaseContext)GetClonedDatabase()).Tables.ContactRecords);
+			RegisterRecordTable(((DataSetBase)GetClonedDatabase()).Tables.ContactRecords);
 		
 			// Setup Data Source...
 			m_DataSource = new ContactRecordCollection(GetClonedDatabase(), GetDetailRecordCriteria());

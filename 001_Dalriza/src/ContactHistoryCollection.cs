@@ -11,7 +11,7 @@ public class ContactHistoryCollection : RecordCollectionBase
 	/// <summary>
 	///  Initializes a new instance of the ContactHistoryCollection class
 	/// </summary>
-	public ContactHistoryCollection(RecordDatabase database, RecordSelectCriteria criteria) : base( database, criteria)
+	public ContactHistoryCollection(PlannerDatabase database, RecordSelectCriteria criteria) : base( database, criteria)
 	{
 	}
 }// End Class ContactHistoryCollection

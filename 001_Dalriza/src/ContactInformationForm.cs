@@ -4,7 +4,6 @@ using Dalriza.Record;
 using Dalriza.Windows.Forms;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinStatusBar;
-using MiniComm;
 
 public class ContactInformationForm : RecordFormBase
 {
@@ -35,7 +34,7 @@ public class ContactInformationForm : RecordFormBase
 		RecordSelectCriteria criteria = new RecordSelectCriteria( true );
 		criteria.AddFilter( StringLookup.Get( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, contactId );
 		DetailRecordCriteria = criteria;
-		RegisterMainRecordTable( ((DatabaseContext) host.GetDatabase()).GetTables().GetContactTable(), contactId );
+		RegisterMainRecordTable( ((DataSetBase) host.GetDatabase()).GetTables().GetContactTable(), contactId );
 		RequiresDatabaseClone = true;
 		CommonInitialization();
 	}

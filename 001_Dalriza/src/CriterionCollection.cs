@@ -3,7 +3,7 @@
 /// </summary>
 public class CriterionCollection : RecordCollectionBase
 {
-	public CriterionCollection(AchieveDatabase db, Dalriza.Record.RecordSelectCriteria criteria) : base(db, criteria)
+	public CriterionCollection(PlannerDatabase db, Dalriza.Record.RecordSelectCriteria criteria) : base(db, criteria)
 	{
 	}
 }

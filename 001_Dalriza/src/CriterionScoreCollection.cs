@@ -4,7 +4,7 @@
 /// </summary>
 public class CriterionScoreCollection : RecordCollectionBase
 {
-	public CriterionScoreCollection(AchieveDatabase db, Dalriza.Record.RecordSelectCriteria criteria) : base(db, criteria)
+	public CriterionScoreCollection(PlannerDatabase db, Dalriza.Record.RecordSelectCriteria criteria) : base(db, criteria)
 	{
 	}
 }

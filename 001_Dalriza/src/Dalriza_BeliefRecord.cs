@@ -5,7 +5,7 @@ using Dalriza.Record;
 
     public class BeliefView : BeliefRecord
     {
-        public BeliefView( RecordDatabase Db ) : base( Db )
+        public BeliefView( PlannerDatabase Db ) : base( Db )
         { this.Initialize();
         }
         
@@ -26,7 +26,7 @@ using Dalriza.Record;
     }
 
     public class BeliefCollection : RecordCollectionBase
-    { public BeliefCollection( RecordDatabase Db, RecordSelectCriteria SC)
+    { public BeliefCollection( PlannerDatabase Db, RecordSelectCriteria SC)
         : base( Db, SC )
       {}
     }

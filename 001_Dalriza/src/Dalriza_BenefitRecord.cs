@@ -5,7 +5,7 @@ using Dalriza.Record;
 
     public class BenefitView : BenefitRecord
     {
-        public BenefitView( RecordDatabase Db ) : base( Db )
+        public BenefitView( PlannerDatabase Db ) : base( Db )
         { this.Initialize();
         }
         
@@ -26,14 +26,14 @@ using Dalriza.Record;
     }
 
     public class BenefitTable : RecordCollectionBase
-    { public BenefitTable( RecordDatabase Db, RecordSelectCriteria SC)
+    { public BenefitTable( PlannerDatabase Db, RecordSelectCriteria SC)
         : base( Db, SC )
       {}
     }
 
     public class BenefitSelectionTable : RecordCollectionBase
     {
-       public BenefitSelectionTable( RecordDatabase  Db, RecordSelectCriteria Criteria)
+       public BenefitSelectionTable( PlannerDatabase  Db, RecordSelectCriteria Criteria)
           : base( Db, Criteria )
        {
        }

@@ -5,7 +5,7 @@ using Dalriza.Record;
 
     public class EnvironmentView : EnvironmentRecord
     {
-        public EnvironmentView( RecordDatabase Db ) : base( Db )
+        public EnvironmentView( PlannerDatabase Db ) : base( Db )
         { this.Initialize();
         }
         
@@ -26,7 +26,7 @@ using Dalriza.Record;
     }
 
     public class EnvironmentCollection : RecordCollectionBase
-    { public EnvironmentCollection( RecordDatabase Db, RecordSelectCriteria SC)
+    { public EnvironmentCollection( PlannerDatabase Db, RecordSelectCriteria SC)
         : base( Db, SC )
       {}
     }

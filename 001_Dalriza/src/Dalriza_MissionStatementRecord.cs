@@ -5,7 +5,7 @@ using Dalriza.Record;
 
     public class GoalView : GoalRecord
     {
-        public GoalView( RecordDatabase Db ) : base( Db )
+        public GoalView( PlannerDatabase Db ) : base( Db )
         { this.Initialize();
         }
         
@@ -26,7 +26,7 @@ using Dalriza.Record;
     }
 
     public class GoalCollection : TextFormatter
-    { public GoalCollection( RecordDatabase Db, RecordSelectCriteria SC)
+    { public GoalCollection( PlannerDatabase Db, RecordSelectCriteria SC)
         : base( Db, SC )
       {}
     }

@@ -1,7 +1,7 @@
-using System;
-
 /// <summary>
-/// One handler per table of the database, in RecordType order (handler N is RecordType N-1).
+/// One handler per table of the database, in RecordType order (handler N is RecordType N-1): the
+/// table name its builder gives it and, where its records read fields by number (this[n]), the
+/// column name of each number as the records' field attributes give it.
 /// </summary>
 public abstract partial class DataSetBase
 {

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Data;
 using System.Security.Cryptography;
 using System.Text;
+using Dalriza.Record;
 
 public abstract partial class DataSetBase
 {
@@ -104,6 +105,68 @@ public abstract partial class DataSetBase
 			{
 				this.InitializeIdIndex(newTable);
 			}
+		}
+
+		/// <summary>
+		/// The records of the table that meet the criteria (all of them for null).
+		/// </summary>
+		public ArrayList Select(RecordSelectCriteria criteria)
+		{
+			return this.SelectBase(criteria);
+		}
+
+		/// <summary>
+		/// The record with the id, or null.
+		/// </summary>
+		public GridRecord this[object id]
+		{
+			get { return this.GetBaseRecordWithId(id); }
+		}
+
+		public bool HasId(object id)
+		{
+			return this.Table != null && id != null && this.FindRowByPrimaryKey(this.Table, id) != null;
+		}
+
+		public DataTable DataTable
+		{
+			get { return this.Table; }
+		}
+
+		/// <summary>
+		/// Gives a new record its row: the key values the record sets in InitializeRowPk, a new id
+		/// for a single Guid key it leaves empty, and the columns' defaults.
+		/// </summary>
+		public void InitializeRecord(DataRowRecord record)
+		{
+			DataRow row = this.Table.NewRow();
+			record.InitializeRowPk(row);
+			if (this.Table.PrimaryKey.Length == 1)
+			{
+				DataColumn key = this.Table.PrimaryKey[0];
+				if (key.DataType == typeof(Guid) && row[key] is DBNull)
+				{
+					row[key] = Guid.NewGuid();
+				}
+			}
+			this.Table.Rows.Add(row);
+			record.AssociateRow(row);
+		}
+
+		/// <summary>
+		/// Gives a copy of a record its own row: the source row's values under a new id (for a
+		/// single Guid key).
+		/// </summary>
+		public void DuplicateRecord(DataRowRecord source, DataRowRecord copy)
+		{
+			DataRow row = this.Table.NewRow();
+			CopyValues(source.DataRow, row);
+			if (this.Table.PrimaryKey.Length == 1 && this.Table.PrimaryKey[0].DataType == typeof(Guid))
+			{
+				row[this.Table.PrimaryKey[0]] = Guid.NewGuid();
+			}
+			this.Table.Rows.Add(row);
+			copy.AssociateRow(row);
 		}
 
 		public virtual void HookMasterTables()

@@ -231,7 +231,7 @@ public abstract partial class DataSetBase : BaseDataStore
         this.AddTable07();
     }
 
-    public void OnTablesCreated()
+    public virtual void OnTablesCreated()
     {
     }
 

@@ -240,6 +240,8 @@ public partial class PoolResourceAssociation : RecordBase
 {
 	private object						m_poolId;
 	private object						m_resourceId;
+	private ResourceRecord2				masterPool;
+	private Resource2					masterResource;
 	private System.Collections.Hashtable	m_primaryKeyValues;
 
 	/// <summary>
@@ -252,7 +254,7 @@ public partial class PoolResourceAssociation : RecordBase
 		m_primaryKeyValues[uniqueFieldName] = uniqueFieldValue;
 		m_primaryKeyValues[foreignKeyFieldName] = foreignKeyFieldValue;
 
-		database.Manager.Initialize( this );
+		((DataSetBase.DataTableHandler) database.Data.GetHandler( this.RecordType )).InitializeRecord( this );
 	}
 	
 	/// <summary>
@@ -324,12 +326,12 @@ public partial class PoolResourceAssociation : RecordBase
 
 			if ( recordTables != null )
 			{
-				this.SetDatabaseTable( recordTables.Manager[ this.TableId ] );
+				this.SetDatabaseTable( (IRecordTable) recordTables.Data.GetHandler( this.RecordType ) );
 			}
 		}
 	}
 
-	public override bool IsAssociative { get { return true; } }
+	public virtual bool IsAssociative { get { return true; } }
 
 	/// <summary>
 	/// The id is the composite primary key as an object array. Assignments are ignored.
@@ -380,7 +382,7 @@ public partial class PoolResourceAssociation : RecordBase
 			
 			if ( tables != null )
 			{
-				masterPool = tables.MasterResourcePools[ poolId ];
+				masterPool = (ResourceRecord2) tables.MasterResourcePools[ poolId ];
 				m_poolId = poolId;
 			}
 	
@@ -412,7 +414,7 @@ public partial class PoolResourceAssociation : RecordBase
 			
 			if ( tables != null )
 			{
-				masterResource = tables.MasterResources[ resourceId ];
+				masterResource = (Resource2) tables.MasterResources[ resourceId ];
 				m_resourceId = resourceId;
 			}
 		
@@ -423,6 +425,16 @@ public partial class PoolResourceAssociation : RecordBase
 	public override int RecordType
 	{
 		get { return (int) DataSetBase.RecordType.ResourcePoolAndResourceIdAssociationTable; }
+	}
+
+	public virtual object PoolId
+	{
+		get { return this[ StringDecoder.DecodeString( "\n556\u0013>" ) ]; }
+	}
+
+	public virtual object ResourceId
+	{
+		get { return this[ StringDecoder.DecodeString( "\u0008?)5/(9?\u0013>" ) ]; }
 	}
 
 	public virtual PlannerDatabase Database
@@ -455,11 +467,13 @@ public partial class PlannerDatabase : DataSetBase
 	{
 		RegisterRecordClass(RecordType.ResultAreaCategoriesTable, typeof(Category));
 		RegisterRecordClass(RecordType.ResultAreasTable, typeof(ResultArea));
-		RegisterRecordClass(RecordType.TasksTable, typeof(Task2));
+		RegisterRecordClass(RecordType.TasksTable, typeof(TaskRecord));
 		RegisterRecordClass(RecordType.TaskDependenciesTable, typeof(TaskDependency));
 		RegisterRecordClass(RecordType.ProjectsTable, typeof(Project3));
 		RegisterRecordClass(RecordType.ContactsTable, typeof(Contact));
 		RegisterRecordClass(RecordType.ResourcePoolAndResourceIdAssociationTable, typeof(PoolResourceAssociation));
+		RegisterRecordClass(RecordType.ResourcePoolsTable, typeof(ResourceRecord2));
+		RegisterRecordClass(RecordType.WorkResourcesTable, typeof(Resource2));
 	}
 
 	/// <summary>
@@ -575,7 +589,7 @@ public partial class PlannerDatabase : DataSetBase
 	{
 		ArrayList projectLabels = MasterTasks.Select(null);
 	
-		foreach (Task2 projectLabel in projectLabels)
+		foreach (TaskRecord projectLabel in projectLabels)
 		{
 			string projectNotes = projectLabel.Notes;
 			if (ContainsMasterKeywords(projectNotes)) return true;
@@ -675,7 +689,7 @@ public partial class PlannerDatabase : DataSetBase
 	/// </summary>
 	protected void MigrateCategories( bool convertCustomCategories )
 	{
-		ArrayList resourcePoolList = MasterResourcePools.Select(null);
+		ArrayList resourcePoolList = MasterCategories.Select(null);
 
 		foreach (Category resourcePool in resourcePoolList)
 		{
@@ -732,7 +746,7 @@ public partial class PlannerDatabase : DataSetBase
 		}
 		// Committing here leaves the additions and deletions made by migration as unchanged rows,
 		// not pending edits.
-		MasterResourcePools.DataTable.AcceptChanges();
+		MasterCategories.DataTable.AcceptChanges();
 	}
 
 	#endregion
@@ -752,7 +766,7 @@ public partial class PlannerDatabase : DataSetBase
 		// a consistency check before any migration runs.
 		if ( currentVersion != fileVersion || currentMinimumVersion != fileMinimumVersion )
 		{
-			ConsistencyManager.PerformConsistencyCheck();
+			PerformConsistencyCheck();
 		}
 
 		// These record what the file declared, not the running schema, so callers can see which
@@ -803,6 +817,16 @@ public partial class PlannerDatabase : DataSetBase
 	#region RecordTable Change Propagation
 
 	/// <summary>
+	/// Task and project changes reach DataChanged through these handlers, hooked to the tables each
+	/// time they are built.
+	/// </summary>
+	public override void OnTablesCreated()
+	{
+		MasterTasks.RecordChanged += new RecordChangedHandler( MasterTasks_OnDataRowChanged );
+		MasterProjects.RecordChanged += new RecordChangedHandler( MasterProjects_OnDataRowChanged );
+	}
+
+	/// <summary>
 	/// Only Add and Rollback on a valid task request rescheduling. Any action still invalidates the
 	/// owning project's caches. The event is raised even when the record is not a task.
 	/// </summary>
@@ -813,7 +837,7 @@ public partial class PlannerDatabase : DataSetBase
 			return;
 		}
 
-		Task2 task = e.Record as Task2;
+		TaskRecord task = e.Record as TaskRecord;
 		if (task != null)
 		{
 			if ((e.Action == System.Data.DataRowAction.Add) || (e.Action == System.Data.DataRowAction.Rollback))
@@ -892,7 +916,7 @@ public partial class PlannerDatabase : DataSetBase
 		get
 		{
 			Category firstResourcePool = null;
-			foreach ( Category resourcePool in MasterResourcePools.Select(null) )
+			foreach ( Category resourcePool in MasterCategories.Select(null) )
 			{
 				if ( firstResourcePool == null )
 				{
@@ -918,7 +942,7 @@ public partial class PlannerDatabase : DataSetBase
 		get
 		{
 			Category firstResourcePool = null;
-			foreach ( Category resourcePool in MasterResourcePools.Select(null) )
+			foreach ( Category resourcePool in MasterCategories.Select(null) )
 			{
 				if ( firstResourcePool == null )
 				{

@@ -18,7 +18,7 @@ public partial class FileItemRecord : LinksAndFilesBase
     /// <param name="database">Database</param>
     /// <param name="primary_id">Primary ID</param>
     /// <returns>Requested record, or null if no results</returns>
-    public static FileItem FindRecordById (DatabaseContext database, Guid primary_id)
+    public static FileItem FindRecordById (DataSetBase database, Guid primary_id)
     {
         return database.EflTables().FileItems().GetRecord(primary_id);
     }
@@ -28,7 +28,7 @@ public partial class FileItemRecord : LinksAndFilesBase
     /// <param name="database">Database</param>
     /// <param name="selection">Record selection, may be null</param>
     /// <returns>Requested records, or null if no results</returns>
-    public static FileItem[] FindRecords (DatabaseContext database, RecordSelectCriteria selection)
+    public static FileItem[] FindRecords (DataSetBase database, RecordSelectCriteria selection)
     {
         return database.EflTables().FileItems().GetRecords(selection);
     }
@@ -37,12 +37,12 @@ public partial class FileItemRecord : LinksAndFilesBase
 
     public override PropertyInfo GetProperty (string name)
     {
-        AchieveDatabase database = this.Database;
+        PlannerDatabase database = this.Database;
         return database.EflTables().FileItems().GetProperty (name);
     }
     public override PropertyInfo[] GetProperties (params string[] names)
     {
-        AchieveDatabase database = this.Database;
+        PlannerDatabase database = this.Database;
         return database.EflTables().FileItems().GetProperties (names);
     }
 
@@ -78,7 +78,7 @@ public partial class FileItemRecord : LinksAndFilesBase
         if (DataSet != null)
         {
             Hashtable ht = (Hashtable) DataSet.ExtendedProperties;
-            AchieveDatabase my_database = (AchieveDatabase) ht[StringLookup.Decode("\u001E;.;8;)?")];
+            PlannerDatabase my_database = (PlannerDatabase) ht[StringLookup.Decode("\u001E;.;8;)?")];
             if (my_database != null) // good, we're in a database table set
                 SetDatabaseTable ((RecordTable) my_database.EflTables().FileItems());
         }
@@ -206,9 +206,9 @@ public partial class FileItemRecord : LinksAndFilesBase
         get { return (LayoutInfo) this.ParentCollection; }
         set { this.ParentCollection = value; }
     }
-    public virtual AchieveDatabase Database
+    public virtual PlannerDatabase Database
     {
-        get { return (AchieveDatabase) this.DatabaseBase; }
+        get { return (PlannerDatabase) this.DatabaseBase; }
     }
 
     public class FileItemSchema
@@ -225,7 +225,7 @@ public partial class FileItemRecord : LinksAndFilesBase
 public class FileItem : FileItemRecord
 {
     // ** Construction, initialization, and such
-    public FileItem (AchieveDatabase database) : base ((DatabaseContext) database)
+    public FileItem (PlannerDatabase database) : base ((DataSetBase) database)
     {
         SharedInitialization ();
     }

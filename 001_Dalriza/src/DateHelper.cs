@@ -161,7 +161,7 @@ public partial class DateHelper : IDisposable
     /// false otherwise.</returns>
     public static bool IsValidDate(DateTime date)
     {
-        return (RecordEditForm.IsValid(date) && date < MinimumDate);
+        return (RecordBase.IsValidDate(date) && date < MinimumDate);
     }
 
     /// <summary>

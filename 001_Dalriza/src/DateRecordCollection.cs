@@ -11,7 +11,7 @@ public class DateRecordCollection : RecordCollectionBase
 	/// <summary>
 	///  Initializes a new instance of the DateRecordCollection class
 	/// </summary>
-	public DateRecordCollection(RecordDatabase database, RecordSelectCriteria criteria) : base( database, criteria)
+	public DateRecordCollection(PlannerDatabase database, RecordSelectCriteria criteria) : base( database, criteria)
 	{
 	}
 }// End Class DateRecordCollection

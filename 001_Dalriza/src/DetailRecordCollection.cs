@@ -2,6 +2,6 @@
 /// Adds nothing over RewardListView beyond this forwarding constructor.
 /// </summary>
 public class DetailRecordCollection : RewardListView {
-    public DetailRecordCollection(AchieveDatabase Link, Dalriza.Record.RecordSelectCriteria SelectCriteria) : base(Link, SelectCriteria) {
+    public DetailRecordCollection(PlannerDatabase Link, Dalriza.Record.RecordSelectCriteria SelectCriteria) : base(Link, SelectCriteria) {
     }
 }

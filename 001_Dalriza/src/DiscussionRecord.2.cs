@@ -4,14 +4,14 @@ using Dalriza.Record;
 
 public partial class DiscussionRecord
 {
-    protected class DiscussionPrioritizer : TimeChartAreaEntry
+    protected class DiscussionPrioritizer : RecordPrioritizerBase
     {
         public DiscussionPrioritizer()
             : base()
         {
         }
 
-        public override bool AreRelated(RecordEditForm record1, RecordEditForm record2)
+        public override bool AreRelated(RecordBase record1, RecordBase record2)
         {
             DiscussionRecord discussion1 = record1 as DiscussionRecord;
             DiscussionRecord discussion2 = record2 as DiscussionRecord;
@@ -33,12 +33,12 @@ public partial class DiscussionRecord
             return true;
         }
 
-        protected override RecordSelectCriteria GetRelatedRecordCriteria(RecordEditForm record)
+        protected override RecordSelectCriteria GetRelatedRecordCriteria(RecordBase record)
         {
             return ((DiscussionRecord)record).GetPrioritizationRelatedRecordCriteria();
         }
 
-        public override RecordSelectCriteria GetPrioritizationSelectCriteria(RecordEditForm parentRecord, bool includeParentCondition)
+        public override RecordSelectCriteria GetPrioritizationSelectCriteria(RecordBase parentRecord, bool includeParentCondition)
         {
             return ((DiscussionRecord)parentRecord).GetPrioritizationSelectCriteria(includeParentCondition);
         }

@@ -223,7 +223,7 @@ public partial class DiscussionRecord : RecordBase
         }
     }
 
-    public override TimeChartEntry RecordPrioritizer
+    public override IRecordPrioritizer RecordPrioritizer
     {
         get
         {

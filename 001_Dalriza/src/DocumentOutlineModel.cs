@@ -78,7 +78,7 @@ public partial class DocumentOutlineModel : OutlineModel, IDisposable
 				record = new Project3(this.document_.DataStore);
 				break;
 			case 2:
-				record = new Task2(this.document_.DataStore);
+				record = new TaskRecord(this.document_.DataStore);
 				break;
 			case 4:
 				if (RecordCollectionBase.Features.AllowsGoals())
@@ -268,7 +268,7 @@ public partial class DocumentOutlineModel : OutlineModel, IDisposable
 		TaskOutlineRecord taskRecord = node.Record as TaskOutlineRecord;
 		if (taskRecord != null)
 		{
-			Task2 task = taskRecord.GetTask();
+			TaskRecord task = taskRecord.GetTask();
 			if (task.IsCompleted())
 			{
 				visible = false;
@@ -288,10 +288,10 @@ public partial class DocumentOutlineModel : OutlineModel, IDisposable
 			{
 				// Only the highest priority task below each parent stays visible
 				Guid ownerId = task.ParentTaskId;
-				if (!RecordEditForm.IsValidId(ownerId))
+				if (!RecordBase.IsValidId(ownerId))
 				{
 					ownerId = task.ProjectId;
-					if (!RecordEditForm.IsValidId(ownerId))
+					if (!RecordBase.IsValidId(ownerId))
 					{
 						ownerId = task.ResultAreaId;
 					}
@@ -474,7 +474,7 @@ public partial class DocumentOutlineModel : OutlineModel, IDisposable
 				if (showNode)
 				{
 					node = this.GetOrCreateProjectNode(project, reuseNodes);
-					if (RecordEditForm.IsValidId(resultAreaId))
+					if (RecordBase.IsValidId(resultAreaId))
 					{
 						parentNode = this.FindFirstNodeForRecord(resultAreaId);
 						if (parentNode != null)
@@ -508,7 +508,7 @@ public partial class DocumentOutlineModel : OutlineModel, IDisposable
 		if (node == null)
 		{
 			Guid resultAreaId = project.ResultAreaId;
-			if (RecordEditForm.IsValidId(resultAreaId))
+			if (RecordBase.IsValidId(resultAreaId))
 			{
 				node = this.FindFirstNodeForRecord(resultAreaId);
 			}
@@ -550,7 +550,7 @@ public partial class DocumentOutlineModel : OutlineModel, IDisposable
 	protected void BuildProjectTasks(Project3 project, RecordNode node, bool reuseNodes)
 	{
 		RecordNode taskNode;
-		foreach (Task2 task in project.Tasks)
+		foreach (TaskRecord task in project.Tasks)
 		{
 			if (task.IsTopLevelInProject())
 			{
@@ -586,14 +586,14 @@ public partial class DocumentOutlineModel : OutlineModel, IDisposable
 		RecordNode node;
 		Guid resultAreaId;
 		RecordNode parentNode;
-		foreach (Task2 task in tasks)
+		foreach (TaskRecord task in tasks)
 		{
 			// Only standalone tasks; project tasks are built by BuildProjectTasks.
-			if (!RecordEditForm.IsValidId(task.ProjectId) && !task.HasPotentialParentInCollection())
+			if (!RecordBase.IsValidId(task.ProjectId) && !task.HasPotentialParentInCollection())
 			{
 				node = this.GetOrCreateTaskNode(task, reuseNodes);
 				resultAreaId = task.ResultAreaId;
-				if (RecordEditForm.IsValidId(resultAreaId))
+				if (RecordBase.IsValidId(resultAreaId))
 				{
 					parentNode = this.FindFirstNodeForRecord(resultAreaId);
 					if (parentNode != null)
@@ -615,11 +615,11 @@ public partial class DocumentOutlineModel : OutlineModel, IDisposable
 	}
 
 
-	protected void BuildChildTasks(Task2 task, RecordNode node, bool reuseNodes)
+	protected void BuildChildTasks(TaskRecord task, RecordNode node, bool reuseNodes)
 	{
 		node.DetachChildren();
 		RecordNode childNode;
-		foreach (Task2 child in task.ChildTasks)
+		foreach (TaskRecord child in task.ChildTasks)
 		{
 			childNode = this.GetOrCreateTaskNode(child, reuseNodes);
 			node.GetChildNodeCollection().Add(childNode, this.Sorter);
@@ -628,7 +628,7 @@ public partial class DocumentOutlineModel : OutlineModel, IDisposable
 	}
 
 
-	protected RecordNode GetOrCreateTaskNode(Task2 task, bool reuseNodes)
+	protected RecordNode GetOrCreateTaskNode(TaskRecord task, bool reuseNodes)
 	{
 		RecordNode node = null;
 		if (reuseNodes)
@@ -664,9 +664,9 @@ public partial class DocumentOutlineModel : OutlineModel, IDisposable
 				nodes.Add(node);
 			}
 		}
-		else if (record is Task2)
+		else if (record is TaskRecord)
 		{
-			RecordNode node = this.GetOrCreateTaskNode((Task2)record, reuseNodes);
+			RecordNode node = this.GetOrCreateTaskNode((TaskRecord)record, reuseNodes);
 			if (node != null)
 			{
 				nodes.Add(node);

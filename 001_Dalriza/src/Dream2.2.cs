@@ -17,7 +17,7 @@ public partial class Dream2 : RecordBase
 	#region 'Construction
 
 	// New record constructor.
-	public Dream2(DatabaseContext db)
+	public Dream2(DataSetBase db)
 	{
 		cachedResultArea = null;
 		cachedMasterParentDream = null;
@@ -31,7 +31,7 @@ public partial class Dream2 : RecordBase
 	{
 		cachedResultArea = null;
 		cachedMasterParentDream = null;
-		DatabaseContext db = (DatabaseContext)source.Database;
+		DataSetBase db = (DataSetBase)source.Database;
 		if (db != null) {
 			db.Tables.Dream.CopyRecord(source, this);
 			if (!RecordBase.IsValidId(DreamId)) {
@@ -70,7 +70,7 @@ public partial class Dream2 : RecordBase
 	}
 
 	public override void PerformSearch(
-		TableList context, ArrayList results, 
+		ISearchCriteria context, ArrayList results, 
 		string type, string typeName, string location, 
 		object parentObject, object execObject, object execArgObject)
 	{
@@ -137,11 +137,11 @@ public partial class Dream2 : RecordBase
 
 	#region 'Static Methods
 
-    public static GoalDream GetDreamById(DatabaseContext db, Guid dreamId)
+    public static GoalDream GetDreamById(DataSetBase db, Guid dreamId)
 	{
 		return db.Tables.Dream.SelectByPrimaryKey(dreamId);
 	}
-    public static ArrayList SelectDreams(DatabaseContext db, Dalriza.Record.RecordSelectCriteria criteria)
+    public static ArrayList SelectDreams(DataSetBase db, Dalriza.Record.RecordSelectCriteria criteria)
 	{
 		return db.Tables.Dream.Select(criteria);
 	}
@@ -167,7 +167,7 @@ public partial class Dream2 : RecordBase
 	// Called by copy/clone helpers.
 	private void DeepCopyingHelper(GoalDream clone, Hashtable map)
 	{
-		DatabaseContext db = (DatabaseContext)this.Database;
+		DataSetBase db = (DataSetBase)this.Database;
 		if (db != null) {
 
 			// Select the related records and point their parent pointers at the clone.
@@ -196,10 +196,10 @@ public partial class Dream2 : RecordBase
 	// Method is overriden to provide the extra foriegn key search keys so that
 	// one can search all tables that may be related to this table
 	protected override void DeepSearchHelper(
-		TableList context, string method, 
+		ISearchCriteria context, string method, 
 		object parentObject, object execObject)
 	{
-		DatabaseContext db = (DatabaseContext)this.Database;
+		DataSetBase db = (DataSetBase)this.Database;
 		if (db != null)
 		{
 			// Search another specific table
@@ -294,9 +294,9 @@ public partial class Dream2 : RecordBase
         DataSet ds = this.DataSet;
 		if (ds != null) 
 		{
-			RecordDatabase db = (RecordDatabase)ds.ExtendedProperties[StringLookup.Get("\u001E;.;8;)?")];
+			PlannerDatabase db = (PlannerDatabase)ds.ExtendedProperties[StringLookup.Get("\u001E;.;8;)?")];
 			if (db != null) {
-				this.SetDatabaseTable(((DatabaseContext)db).Tables.Dream);
+				this.SetDatabaseTable(((DataSetBase)db).Tables.Dream);
 			}
 		}
 	}
@@ -347,7 +347,7 @@ public partial class Dream2 : RecordBase
 				if (Collection != null) {
 					parent = Collection.GetParentRecord(this);
 				}
-				DatabaseContext db = (DatabaseContext)Database;
+				DataSetBase db = (DataSetBase)Database;
 				if (parent == null && db != null) {
 					parent = db.Tables.Dream.SelectByPrimaryKey(ParentId);
 				}
@@ -383,7 +383,7 @@ public partial class Dream2 : RecordBase
 				}
 			}
 			if (Database != null) {
-				cachedResultArea = ((DatabaseContext)Database).Tables.ResultArea.SelectByPrimaryKey        (current);
+				cachedResultArea = ((DataSetBase)Database).Tables.ResultArea.SelectByPrimaryKey        (current);
 				cachedResultAreaId = current;
 			}
 			return cachedResultArea;
@@ -402,7 +402,7 @@ public partial class Dream2 : RecordBase
 				}
 			}
 			if (Database != null) {
-				cachedMasterParentDream = ((DatabaseContext)Database).Tables.Dream.SelectByPrimaryKey(current);
+				cachedMasterParentDream = ((DataSetBase)Database).Tables.Dream.SelectByPrimaryKey(current);
 				cachedMasterParentDreamId = current;
 			}
 			return cachedMasterParentDream;
@@ -489,9 +489,9 @@ public partial class Dream2 : RecordBase
 		set { this.ParentCollection = value; }
 	}
 
-	public virtual RecordDatabase Database
+	public virtual PlannerDatabase Database
 	{
-		get { return (RecordDatabase)DatabaseBase; }
+		get { return (PlannerDatabase)DatabaseBase; }
 	}
 
 	public override string RecordTypeDisplayName
@@ -508,7 +508,7 @@ public partial class Dream2 : RecordBase
 	#region 'Prioritization 
     // A derived class should override this and return a class designed to prioritize
     // the derived class instantiations.
-    public override TimeChart RecordPrioritizer { 
+    public override IRecordPrioritizer RecordPrioritizer { 
 		get 
 		{
 			DreamPrioritizer prioritizer = new DreamPrioritizer();
@@ -518,7 +518,7 @@ public partial class Dream2 : RecordBase
 
 	// Helper class returned by RecordPrioritizer property.
 	// The prioritizer for dreams.
-	protected class DreamPrioritizer : TimeChartArea 
+	protected class DreamPrioritizer : RecordPrioritizerBase 
 	{
 
 		public DreamPrioritizer() {}

@@ -167,7 +167,7 @@ public partial class Dream2 : RecordBase
 	/// This class provides miscellaneious functionality to expedite
 	/// the process of relating record objects.
 	/// </summary>
-	protected class DreamPrioritizer : TimeChartAreaEntry
+	protected class DreamPrioritizer : RecordPrioritizerBase
 	{
 		/// <summary></summary>
 		public DreamPrioritizer()
@@ -176,7 +176,7 @@ public partial class Dream2 : RecordBase
 		}
 
 		/// <summary></summary>
-		public override bool AreRelated(RecordEditForm itemOne, RecordEditForm itemTwo)
+		public override bool AreRelated(RecordBase itemOne, RecordBase itemTwo)
 		{
 			Dream2 one = itemOne as Dream2;
 			Dream2 two = itemTwo as Dream2;
@@ -197,12 +197,12 @@ public partial class Dream2 : RecordBase
 			return true;
 		}
 
-		protected override RecordSelectCriteria GetRelatedRecordCriteria(RecordEditForm dataObjectA)
+		protected override RecordSelectCriteria GetRelatedRecordCriteria(RecordBase dataObjectA)
 		{
 			return ((Dream2) dataObjectA).GetPrioritizationRelatedRecordCriteria();
 		}
 
-		public override Dalriza.Record.RecordSelectCriteria GetPrioritizationSelectCriteria(RecordEditForm dataObject, bool isMonotonous)
+		public override Dalriza.Record.RecordSelectCriteria GetPrioritizationSelectCriteria(RecordBase dataObject, bool isMonotonous)
 		{
 			return ((Dream2) dataObject).GetPrioritizationSelectCriteria(isMonotonous);
 		}
@@ -703,7 +703,7 @@ public partial class Dream2 : RecordBase
 	}
 
 	/// <summary></summary>
-	public override TimeChartEntry RecordPrioritizer
+	public override IRecordPrioritizer RecordPrioritizer
 	{
 		get
 		{

@@ -10,7 +10,7 @@ public class DreamEditData : WishBase
 {
 	#region Constructors
 
-	public DreamEditData(RecordDatabase database) : base(database)
+	public DreamEditData(PlannerDatabase database) : base(database)
 	{
 		InitializeGeneratedSection();
 	}

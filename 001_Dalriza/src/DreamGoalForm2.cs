@@ -44,7 +44,7 @@ public class DreamGoalForm2 : MainForm3.ParentFormAccessor
 
 		if(on)
 		{
-			RegisterRecordTable((RecordTable)((DatabaseContext)GetMainDatabase()).GetGoalData().GetTable());
+			RegisterRecordTable((RecordTable)((DataSetBase)GetMainDatabase()).GetGoalData().GetTable());
 			goalCollection = new GoalRecordCollection(GetMainDatabase(), null);
 			goalGrid.SetRecordCollection(goalCollection);
 			goalGrid.SetRecordView(GetDocument().GetRecordView(520L));

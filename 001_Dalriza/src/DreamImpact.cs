@@ -13,7 +13,7 @@ public class DreamImpact : RecordBase
 	#region 'Construction
 
 	// New record constructor.
-	public DreamImpact(DatabaseContext db)
+	public DreamImpact(DataSetBase db)
 	{
 		cachedMasterDream = null;
 		cachedResultArea = null;
@@ -27,7 +27,7 @@ public class DreamImpact : RecordBase
 	{
 		cachedMasterDream = null;
 		cachedResultArea = null;
-		DatabaseContext db = (DatabaseContext)source.Database;
+		DataSetBase db = (DataSetBase)source.Database;
 		if (db != null) {
 			db.Tables.DreamImpact.CopyRecord(source, this);
 			if (!RecordBase.IsValidId(ImpactId)) {
@@ -66,7 +66,7 @@ public class DreamImpact : RecordBase
 	}
 
 	public override void PerformSearch(
-		TableList context, ArrayList results, 
+		ISearchCriteria context, ArrayList results, 
 		string type, string typeName, string location, 
 		object parentObject, object execObject, object execArgObject)
 	{
@@ -82,11 +82,11 @@ public class DreamImpact : RecordBase
 
 	#region 'Static Methods
 
-    public static DreamImpactItem GetImpactById(DatabaseContext db, Guid impactId)
+    public static DreamImpactItem GetImpactById(DataSetBase db, Guid impactId)
 	{
 		return db.Tables.DreamImpact.SelectByPrimaryKey(impactId);
 	}
-    public static ArrayList SelectImpacts(DatabaseContext db, Dalriza.Record.RecordSelectCriteria criteria)
+    public static ArrayList SelectImpacts(DataSetBase db, Dalriza.Record.RecordSelectCriteria criteria)
 	{
 		return db.Tables.DreamImpact.Select(criteria);
 	}
@@ -117,9 +117,9 @@ public class DreamImpact : RecordBase
         DataSet ds = this.DataSet;
 		if (ds != null) 
 		{
-			RecordDatabase db = (RecordDatabase)ds.ExtendedProperties[StringLookup.Get("\u001E;.;8;)?")];
+			PlannerDatabase db = (PlannerDatabase)ds.ExtendedProperties[StringLookup.Get("\u001E;.;8;)?")];
 			if (db != null) {
-				this.SetDatabaseTable(((DatabaseContext)db).Tables.DreamImpact);
+				this.SetDatabaseTable(((DataSetBase)db).Tables.DreamImpact);
 			}
 		}
 	}
@@ -141,7 +141,7 @@ public class DreamImpact : RecordBase
 				}
 			}
 			if (Database != null) {
-				cachedMasterDream = ((DatabaseContext)Database).Tables.Dream.SelectByPrimaryKey(current);
+				cachedMasterDream = ((DataSetBase)Database).Tables.Dream.SelectByPrimaryKey(current);
 				cachedMasterDreamId = current;
 			}
 			return cachedMasterDream;
@@ -163,7 +163,7 @@ public class DreamImpact : RecordBase
 				}
 			}
 			if (Database != null) {
-				cachedResultArea = ((DatabaseContext)Database).Tables.ResultArea.SelectByPrimaryKey        (current);
+				cachedResultArea = ((DataSetBase)Database).Tables.ResultArea.SelectByPrimaryKey        (current);
 				cachedResultAreaId = current;
 			}
 			return cachedResultArea;
@@ -192,9 +192,9 @@ public class DreamImpact : RecordBase
 		set { this.ParentCollection = value; }
 	}
 
-	public virtual RecordDatabase Database
+	public virtual PlannerDatabase Database
 	{
-		get { return (RecordDatabase)DatabaseBase; }
+		get { return (PlannerDatabase)DatabaseBase; }
 	}
 
 	public override string RecordTypeDisplayName

@@ -5,7 +5,7 @@ public class DreamImpactItem : DreamImpact
 	#region 'Construction
 
 	// New instantiation constructor.
-	public DreamImpactItem(RecordDatabase database) : base((DatabaseContext)database)
+	public DreamImpactItem(PlannerDatabase database) : base((DataSetBase)database)
 	{		Init();	}
 	
 	// ClonePrep constructor.

@@ -423,7 +423,7 @@ public partial class DreamTeamRole: RecordBase {
         }
     }
     
-    public override TimeChartEntry RecordPrioritizer {
+    public override IRecordPrioritizer RecordPrioritizer {
         get {
             RolePrioritizer it = new RolePrioritizer();
             return it;
@@ -450,12 +450,12 @@ public partial class DreamTeamRole: RecordBase {
     
     public class RoleBase {
     }
-    protected class RolePrioritizer : TimeChartAreaEntry {
+    protected class RolePrioritizer : RecordPrioritizerBase {
 
         /// <summary>
         /// Determines whether the two records are in the same sub-group.
         /// </summary>
-        public override bool AreRelated(RecordEditForm record1, RecordEditForm record2) {
+        public override bool AreRelated(RecordBase record1, RecordBase record2) {
 
             DreamTeamRole record1SubClass = record1 as DreamTeamRole;
             DreamTeamRole record2SubClass = record2 as DreamTeamRole;
@@ -467,11 +467,11 @@ public partial class DreamTeamRole: RecordBase {
             return true;
         }
 
-        protected override RecordSelectCriteria GetRelatedRecordCriteria(RecordEditForm aRecord) {
+        protected override RecordSelectCriteria GetRelatedRecordCriteria(RecordBase aRecord) {
             return ((DreamTeamRole) (aRecord)).GetPrioritizationRelatedRecordCriteria();
         }
 
-        public override RecordSelectCriteria GetPrioritizationSelectCriteria(RecordEditForm aRecord, bool isParent) {
+        public override RecordSelectCriteria GetPrioritizationSelectCriteria(RecordBase aRecord, bool isParent) {
             return ((DreamTeamRole) (aRecord)).GetPrioritizationSelectCriteria(isParent);
         }
     }

@@ -11,7 +11,7 @@ public class EmailCollection : RecordCollectionBase
 	/// <summary>
 	///  Initializes a new instance of the EmailCollection class
 	/// </summary>
-	public EmailCollection(RecordDatabase database, RecordSelectCriteria criteria) : base( database, criteria)
+	public EmailCollection(PlannerDatabase database, RecordSelectCriteria criteria) : base( database, criteria)
 	{
 	}
 }// End Class EmailCollection

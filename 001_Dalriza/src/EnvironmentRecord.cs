@@ -6,18 +6,18 @@ using Dalriza;
 using Dalriza.Record;
 
 public partial class EnvironmentRecord : RecordBase
-   { public EnvironmentRecord( DatabaseContext S )
+   { public EnvironmentRecord( DataSetBase S )
      { S.a().a().a( this );
        if( !RecordBase.a( EnvironmentId ) )
          EnvironmentId = Guid.NewGuid();
      }
      
      public EnvironmentRecord( EnvironmentRecord T )
-     {   RecordDatabase Db = T.Database;
+     {   PlannerDatabase Db = T.Database;
          if( Db == null )
            throw new ArgumentException( StringLookup.a(@"") );
 
-         ((DatabaseContext)Db).a().a().a( T, this );
+         ((DataSetBase)Db).a().a().a( T, this );
 
          if( !RecordBase.a( EnvironmentId ) )
             EnvironmentId = Guid.NewGuid();
@@ -64,12 +64,12 @@ public partial class EnvironmentRecord : RecordBase
        base.PerformSearch( m, Title, FieldPrompt, TableName, KeyField, C, Prev, Printer);
      }
      
-     public static new EnvironmentView FindEnvironmentById( DatabaseContext S, Guid Key )
+     public static new EnvironmentView FindEnvironmentById( DataSetBase S, Guid Key )
      {
         return S.a().a().a( (object)Key );
      }
 
-     public static new System.Collections.ArrayList FindEnvironments( DatabaseContext S, RecordSelectCriteria Criteria )
+     public static new System.Collections.ArrayList FindEnvironments( DataSetBase S, RecordSelectCriteria Criteria )
      {
         return S.a().a().a( Criteria );
      }
@@ -101,9 +101,9 @@ public partial class EnvironmentRecord : RecordBase
      { DataSet S = this.DataSet;
 
        if( S != null)
-       { RecordDatabase E = (RecordDatabase)S.ExtendedProperties[ StringLookup.a("\u001E;.;8;)?") ];
+       { PlannerDatabase E = (PlannerDatabase)S.ExtendedProperties[ StringLookup.a("\u001E;.;8;)?") ];
          if( E != null)
-            this.SetDatabaseTable( ((DatabaseContext)E).a().a() );
+            this.SetDatabaseTable( ((DataSetBase)E).a().a() );
        }
      }
      
@@ -116,9 +116,9 @@ public partial class EnvironmentRecord : RecordBase
             cachedGoal = null;
             cachedGoalKey = N;
          }
-         RecordDatabase D = this.Database;
+         PlannerDatabase D = this.Database;
          if( D != null )
-         {  cachedGoal = ((DatabaseContext)D).a().a().a( N );
+         {  cachedGoal = ((DataSetBase)D).a().a().a( N );
             cachedGoalKey = N;
          }   
          return cachedGoal;
@@ -148,9 +148,9 @@ public partial class EnvironmentRecord : RecordBase
       }
     }
 
-    public virtual RecordDatabase Database
+    public virtual PlannerDatabase Database
     { get 
-      { return (RecordDatabase)this.DatabaseBase; }
+      { return (PlannerDatabase)this.DatabaseBase; }
     }
 
      public override string RecordTypeDisplayName

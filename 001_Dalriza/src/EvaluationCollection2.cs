@@ -3,7 +3,7 @@
 /// </summary>
 public class EvaluationCollection2 : RecordCollectionBase
 {
-	public EvaluationCollection2(AchieveDatabase db, Dalriza.Record.RecordSelectCriteria criteria) : base(db, criteria)
+	public EvaluationCollection2(PlannerDatabase db, Dalriza.Record.RecordSelectCriteria criteria) : base(db, criteria)
 	{
 	}
 }

@@ -207,7 +207,7 @@ public partial class ProjectGridView : RecordViewBase
         base.OnViewContainerDataLoaded(fWasAlreadyOpen);
     }
 
-    protected override void InitializeGridIconImages(NoteItemView recordGrid)
+    protected override void InitializeGridIconImages(ReviewItemWorkspace recordGrid)
     {
         Appointment2 requestor = this.ViewContainer as Appointment2;
         if (requestor == null)
@@ -327,7 +327,7 @@ public partial class ProjectGridView : RecordViewBase
         this.popupContainer = new Infragistics.Win.Misc.UltraPopupControlContainer(this.componentContainer);
         this.projectTree = new Infragistics.Win.UltraWinTree.UltraTree();
         this.captionLabel = new System.Windows.Forms.Label();
-        this.notificationGrid = new NoteItemView();
+        this.notificationGrid = new ReviewItemWorkspace();
         this.headerPanel.SuspendLayout();
         ((System.ComponentModel.ISupportInitialize)(this.viewSelectorCombo)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.projectTree)).BeginInit();
@@ -456,7 +456,7 @@ public partial class ProjectGridView : RecordViewBase
 
     private System.ComponentModel.Container componentContainer;
     private System.Windows.Forms.Panel headerPanel;
-    private NoteItemView notificationGrid;
+    private ReviewItemWorkspace notificationGrid;
     private ResultAreaForm popupButton;
     private Infragistics.Win.Misc.UltraPopupControlContainer popupContainer;
     private Infragistics.Win.UltraWinTree.UltraTree projectTree;

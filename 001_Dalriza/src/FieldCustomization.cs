@@ -15,7 +15,7 @@ public partial class FieldCustomization : RecordBase {
 	/// <param name="database"></param>
 	public FieldCustomization(DataSetBase database) : base() {
 		database.GetTables().GetFieldCustomizationTable().AddRecord(this);
-		if (!RecordEditForm.IsValidId(EntryId)) {
+		if (!RecordBase.IsValidId(EntryId)) {
 			
 			EntryId = Guid.NewGuid();
 
@@ -31,7 +31,7 @@ public partial class FieldCustomization : RecordBase {
 		PlannerDatabase database = sourceRecord.Database;
 		if (database != null) {
 			database.GetTables().GetFieldCustomizationTable().CopyRecord(sourceRecord, this);
-			if (!RecordEditForm.IsValidId(EntryId)) {
+			if (!RecordBase.IsValidId(EntryId)) {
 				
 				EntryId = Guid.NewGuid();
 
@@ -49,7 +49,7 @@ public partial class FieldCustomization : RecordBase {
 	/// </remarks>
 	/// <param name="dataRow"></param>
 	public FieldCustomization(DataRow dataRow) : base(dataRow) {
-		if (!RecordEditForm.IsValidId(EntryId)) {
+		if (!RecordBase.IsValidId(EntryId)) {
 			
 			EntryId = Guid.NewGuid();
 

@@ -1,4 +1,3 @@
-using Efxstd;
 
 using Dalriza.Record;
 using Infragistics.Win.UltraWinGrid;
@@ -9,6 +8,6 @@ public class FormLayoutCollection : RecordCollectionBase
 	/// <summary>
 	/// Adds nothing of its own; database and criteria pass unchanged to RecordQueryBase2.
 	/// </summary>
-	public FormLayoutCollection(AchieveDatabase database, RecordSelectCriteria selectCriteria): base (database, selectCriteria)
+	public FormLayoutCollection(PlannerDatabase database, RecordSelectCriteria selectCriteria): base (database, selectCriteria)
 	{}
 }

@@ -15,7 +15,7 @@ public partial class FormLayoutRecord : RecordBase {
 	/// <param name="database">The Achieve database object.</param>
 	/// <param name="layoutId">A globally unique identifier (16-byte GUID) that identifies the record. (primary key)</param>		
 	/// <returns>The Layout with the specified primary key, if it exists</returns>
-	public static TaskResourceCollection FindById(DatabaseContext database, Guid layoutId) {
+	public static TaskResourceCollection FindById(DataSetBase database, Guid layoutId) {
 		return (TaskResourceCollection)database.InternalHandler.LayoutHandler.GetByPrimaryKey(layoutId);
 	}
 	
@@ -25,7 +25,7 @@ public partial class FormLayoutRecord : RecordBase {
 	/// <param name="database">The Achieve database object.</param>
 	/// <param name="selectCriteria">The object containing the record selection criteria.</param>		
 	/// <returns>An array of Layout objects.</returns>
-	public static TaskResourceCollection[] SelectByCriteria(DatabaseContext database, RecordSelectCriteria selectCriteria) {
+	public static TaskResourceCollection[] SelectByCriteria(DataSetBase database, RecordSelectCriteria selectCriteria) {
 		RecordTable dbTable = database.InternalHandler.LayoutHandler;
 		return (TaskResourceCollection[]) dbTable.Select(selectCriteria);
 	}
@@ -36,7 +36,7 @@ public partial class FormLayoutRecord : RecordBase {
 	/// <param name="propertyName">The property name to retrieve the PropertyInfo for.</param>
 	/// <returns>The PropertyInfo.</returns>
 	public override PropertyInfo GetProperty(string propertyName) {
-		AchieveDatabase database = this.Database;
+		PlannerDatabase database = this.Database;
 		return database.InternalHandler.LayoutHandler.GetProperty(propertyName);
 	}
 	
@@ -46,7 +46,7 @@ public partial class FormLayoutRecord : RecordBase {
 	/// <param name="propertyName">The property names to retrieve the PropertyInfo for.</param>
 	/// <returns>The PropertyInfo.</returns>
 	public override PropertyInfo[] GetProperties(params string[] propertyName) {
-		AchieveDatabase database = this.Database;
+		PlannerDatabase database = this.Database;
 		return database.InternalHandler.LayoutHandler.GetProperties(propertyName);
 	}
 
@@ -87,7 +87,7 @@ public partial class FormLayoutRecord : RecordBase {
 	protected override void InitializeDatabaseTable() {
 		DataSet dataSet = DataSet;
 		if (dataSet != null) {
-			AchieveDatabase database = (AchieveDatabase)dataSet.ExtendedProperties[StringLookup.Decode("\u001E;.;8;)?")];
+			PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringLookup.Decode("\u001E;.;8;)?")];
 			if (database != null) {
 				SetDatabaseTable(database.InternalHandler.LayoutHandler);
 			}
@@ -162,8 +162,8 @@ public partial class FormLayoutRecord : RecordBase {
 	/// <summary>
 	/// The Database that contains this object
 	/// </summary>
-	public virtual AchieveDatabase Database {
-		get{ return (AchieveDatabase)DatabaseBase; }
+	public virtual PlannerDatabase Database {
+		get{ return (PlannerDatabase)DatabaseBase; }
 	}
 	
 }

@@ -6,8 +6,9 @@ using Infragistics.Win.UltraWinTabbedMdi;
 using Infragistics.Win.UltraWinToolbars;
 using Dalriza.Record;
 using Dalriza.Achieve;
+using Dalriza.Common.Win32;
 
-public partial class MainForm2 : Assessment, CustomerDetailsTab, GoalBaselineSource, GoalAction, IRecordForm, IReminderTaskDisplay, IFindObjectSelector { // [TRN:1]
+public partial class MainForm2 : Assessment, IReminderTaskDisplay, IFindObjectSelector { // [TRN:1]
 
 	public ImageList GetImageList() { // [TRN:2]
 		return imageList; // [TRN:4]
@@ -60,7 +61,7 @@ public partial class MainForm2 : Assessment, CustomerDetailsTab, GoalBaselineSou
 
 	private void CloseMatchingChildren(Object sender, EventArgs e) { // [TRN:16]
 		if (m_userInterfaceLayout.AllowConfigure) { // [TRN:17]
-			RecordCollectionBase criteria = RecordCollectionBase.GetUserSpecificDatabaseCriteria(); // [TRN:18]
+			InterfaceMode criteria = InterfaceMode.GetUserSpecificDatabaseCriteria(); // [TRN:18]
 
 			base.SetViewFilters(criteria.GetSelectCriteria()); // [TRN:20]
 
@@ -150,7 +151,7 @@ public partial class MainForm2 : Assessment, CustomerDetailsTab, GoalBaselineSou
 	}
 	
 	private void UpdateCommandStates() { // [TRN:40]
-		RecordCollectionBase criteria = RecordCollectionBase.GetUserSpecificDatabaseCriteria(); // [TRN:41]
+		InterfaceMode criteria = InterfaceMode.GetUserSpecificDatabaseCriteria(); // [TRN:41]
 		bool show = criteria.GetTask();
 		
 		EnableCommand(Commands.ViewGotoProjects, show); // [TRN:42]
@@ -250,10 +251,10 @@ public partial class MainForm2 : Assessment, CustomerDetailsTab, GoalBaselineSou
 					}
 				} else {
 					if (primaryHotKey == null) { // [TRN:88]
-						primaryHotKey = new SwotControl(primaryHotKeyId++, (Keys)keyValue, (SwotControl.HotKeyModifiers)model.SummonNoteHotKeyModifiers);
+						primaryHotKey = new HotKey(primaryHotKeyId++, (Keys)keyValue, (HotKey.HotKeyModifiers)model.SummonNoteHotKeyModifiers);
 					} else {
 						primaryHotKey.Key = (Keys)keyValue;
-						primaryHotKey.KeyModifiers = (SwotControl.HotKeyModifiers)model.SummonNoteHotKeyModifiers;
+						primaryHotKey.KeyModifiers = (HotKey.HotKeyModifiers)model.SummonNoteHotKeyModifiers;
 					}
 					primaryHotKey.Register(this);
 				}
@@ -277,10 +278,10 @@ public partial class MainForm2 : Assessment, CustomerDetailsTab, GoalBaselineSou
 
 				} else {
 					if (secondaryHotKey == null) { // [TRN:94]
-						secondaryHotKey = new SwotControl(secondaryHotKeyId++, (Keys)keyValue, (SwotControl.HotKeyModifiers)model.ConvertToTaskHotKey.SummonNoteHotKeyModifiers);
+						secondaryHotKey = new HotKey(secondaryHotKeyId++, (Keys)keyValue, (HotKey.HotKeyModifiers)model.ConvertToTaskHotKey.SummonNoteHotKeyModifiers);
 					} else {
 						secondaryHotKey.Key = (Keys)keyValue;
-						secondaryHotKey.KeyModifiers = (SwotControl.HotKeyModifiers)model.ConvertToTaskHotKey.SummonNoteHotKeyModifiers;
+						secondaryHotKey.KeyModifiers = (HotKey.HotKeyModifiers)model.ConvertToTaskHotKey.SummonNoteHotKeyModifiers;
 					}
 					secondaryHotKey.Register(this);
 				}
@@ -299,7 +300,7 @@ public partial class MainForm2 : Assessment, CustomerDetailsTab, GoalBaselineSou
 	}
 
 	static MainForm2() {
-		modelTypeRegistry = new Email2(typeof(MainForm2), null, null);
+		modelTypeRegistry = new AttributeCommandHandler(typeof(MainForm2), null, null);
 		primaryHotKeyId = 1047;
 		secondaryHotKeyId = 51047;
 		openChildren = new ArrayList();

@@ -10,7 +10,7 @@ public class GoalActionCollection : ActionCollectionBase
 	/// </summary>
 	public GoalActionCollection
     (
-        RecordDatabase database,
+        PlannerDatabase database,
         RecordSelectCriteria criteria
        )
         : base(database, criteria)

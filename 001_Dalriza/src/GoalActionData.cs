@@ -260,7 +260,7 @@ public partial class GoalAction : global::RecordBase
 	/// </summary>
 	protected override void DeepSearchHelper
     (
-        TableList context,
+        ISearchCriteria context,
         string containmentRole,
         object recordPath,
         object resultSource
@@ -730,7 +730,7 @@ public partial class GoalAction : global::RecordBase
 	/// <summary>
 	/// Helper property used for prioritization.
 	/// </summary>
-	public override TimeChart RecordPrioritizer
+	public override IRecordPrioritizer RecordPrioritizer
     {
 		get {
 			GoalActionPrioritizer prioritizer = new GoalActionPrioritizer();
@@ -816,7 +816,7 @@ public partial class GoalAction : global::RecordBase
 	/// <summary>
 	/// Implements prioritization for GoalAction.
 	/// </summary>
-	protected class GoalActionPrioritizer : TimeChartArea
+	protected class GoalActionPrioritizer : RecordPrioritizerBase
 	{
 		public GoalActionPrioritizer()
 		{

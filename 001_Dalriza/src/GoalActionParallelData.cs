@@ -12,9 +12,9 @@ public class NestedGoalAction : GoalAction
 	/// </summary>
 	public NestedGoalAction
     (
-        RecordDatabase database
+        PlannerDatabase database
        )
-        : base((DatabaseContext) database)
+        : base((DataSetBase) database)
 	{
 		this.Init_GoalActionParallel();
 	}

@@ -7,7 +7,7 @@ public partial class GoalActionRecord:
 	GoalAction
 {
 	/* ----------------------------- Constructors ----------------------------- */
-	public GoalActionRecord(AchieveDatabase database):
+	public GoalActionRecord(PlannerDatabase database):
 		base(database)
 	{
 		InitializeComponent();

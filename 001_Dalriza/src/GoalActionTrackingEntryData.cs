@@ -12,9 +12,9 @@ public class TrackingEntry : TrackingRecord
 	/// </summary>
 	public TrackingEntry
     (
-        RecordDatabase database
+        PlannerDatabase database
        )
-        : base((DatabaseContext) database)
+        : base((DataSetBase) database)
 	{
 		this.Init_TrackingEntry();
 	}

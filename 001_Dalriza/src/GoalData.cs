@@ -15,9 +15,9 @@ public class ProjectGoal : DreamGoal
 	/// </summary>
 	protected ProjectGoal
     (
-        RecordDatabase database
+        PlannerDatabase database
        )
-        : base((DatabaseContext) database)
+        : base((DataSetBase) database)
 	{
 		useBaseValues = false;
 		Init_GoalData();
@@ -229,7 +229,7 @@ public class ProjectGoal : DreamGoal
     {
 		get
         {
-			return RecordBase.DateIsValid(Deadline);
+			return RecordBase.IsValidDate(Deadline);
 		}
 	}
 
@@ -261,7 +261,7 @@ public class ProjectGoal : DreamGoal
     {
 		get
         {
-			return RecordBase.DateIsValid(TargetStartDate);
+			return RecordBase.IsValidDate(TargetStartDate);
 		}
 	}
 
@@ -293,7 +293,7 @@ public class ProjectGoal : DreamGoal
     {
 		get
         {
-			return RecordBase.DateIsValid(ActualStartDate);
+			return RecordBase.IsValidDate(ActualStartDate);
 		}
 	}
 
@@ -394,7 +394,7 @@ public class ProjectGoal : DreamGoal
     {
 		get
         {
-			return RecordBase.DateIsValid(DateCompleted);
+			return RecordBase.IsValidDate(DateCompleted);
 		}
 	}
 

@@ -46,8 +46,8 @@ public class GoalDetailsPage : RecordDetailFormBase, ICommandRouter
             actualStartEditor.Value = record.ActualStartDate;
         }
         if (firstLoad) {
-            ((DatabaseContext)GetClonedDatabase()).a().a().a(((DatabaseContext)GetDocument().a()).a().a(), GetDetailRecordCriteria());
-            RegisterRecordTable((RecordTable)((DatabaseContext)GetClonedDatabase()).a().a());
+            ((DataSetBase)GetClonedDatabase()).a().a().a(((DataSetBase)GetDocument().a()).a().a(), GetDetailRecordCriteria());
+            RegisterRecordTable((RecordTable)((DataSetBase)GetClonedDatabase()).a().a());
             recordCollection = new ProjectRecordCollection(GetClonedDatabase(), GetDetailRecordCriteria());
             recordCollection.FilterOnGoalId(GetRecordId());
             recordGrid.SetRecordCollection(recordCollection);

@@ -9,7 +9,7 @@ public class GoalDream : Dream2
 {
 	#region 'Construction
 	// New record constructor.
-	public GoalDream(RecordDatabase db) : base((DatabaseContext)db)
+	public GoalDream(PlannerDatabase db) : base((DataSetBase)db)
 	{
 		Init();
 	}

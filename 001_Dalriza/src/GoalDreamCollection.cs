@@ -6,7 +6,7 @@ using Dalriza.Record;
 public class GoalDreamCollection : RecordCollectionBase 
 {
 	#region ' Construction
-	public GoalDreamCollection(RecordDatabase db, RecordSelectCriteria selectSpec) :
+	public GoalDreamCollection(PlannerDatabase db, RecordSelectCriteria selectSpec) :
 		base(db, selectSpec)
 	{
 	}	

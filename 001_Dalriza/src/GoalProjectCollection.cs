@@ -6,7 +6,7 @@ using Dalriza.Query;
 /// </summary>
 public class GoalProjectCollection:TeamRoleCollection
 {
-    public GoalProjectCollection(AchieveDatabase w, RecordSelectCriteria c) : base (w, c)
+    public GoalProjectCollection(PlannerDatabase w, RecordSelectCriteria c) : base (w, c)
     {
             
     }

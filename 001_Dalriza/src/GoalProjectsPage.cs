@@ -20,8 +20,8 @@ public partial class GoalProjectsPage : RecordDetailFormBase
     protected override void LoadData(bool firstLoad) {
         base.LoadData(firstLoad);
         if (firstLoad) {
-            ((DatabaseContext)GetClonedDatabase()).a().a().a(((DatabaseContext)GetDocument().a()).a().a(), GetDetailRecordCriteria());
-            RegisterRecordTable((RecordTable)((DatabaseContext)GetClonedDatabase()).a().a());
+            ((DataSetBase)GetClonedDatabase()).a().a().a(((DataSetBase)GetDocument().a()).a().a(), GetDetailRecordCriteria());
+            RegisterRecordTable((RecordTable)((DataSetBase)GetClonedDatabase()).a().a());
             projectCollection = new GoalProjectCollection(GetClonedDatabase(), GetDetailRecordCriteria());
             projectCollection.FilterOnGoalId(GetRecordId());
             projectGrid.SetRecordCollection(projectCollection);

@@ -6,18 +6,18 @@ using Dalriza;
 using Dalriza.Record;
 
   public partial class GoalRecord : RecordBase
-   { public GoalRecord( DatabaseContext S )
+   { public GoalRecord( DataSetBase S )
      { S.a().a().a( this );
        if( !RecordBase.a( BeliefId ) )
          BeliefId = Guid.NewGuid();
      }
      
      public GoalRecord( GoalRecord T )
-     {   RecordDatabase Db = T.Database;
+     {   PlannerDatabase Db = T.Database;
          if( Db == null )
            throw new ArgumentException( StringLookup.a(@"") );
 
-         ((DatabaseContext)Db).a().a().a( T, this );
+         ((DataSetBase)Db).a().a().a( T, this );
 
          if( !RecordBase.a( BeliefId ) )
             BeliefId = Guid.NewGuid();
@@ -64,12 +64,12 @@ using Dalriza.Record;
        base.PerformSearch( m, Title, FieldPrompt, TableName, KeyField, C, Prev, Printer);
      }
      
-     public static new GoalView FindGoalById( DatabaseContext S, Guid Key )
+     public static new GoalView FindGoalById( DataSetBase S, Guid Key )
      {
         return S.a().a().a( (object)Key );
      }
 
-     public static new System.Collections.ArrayList FindGoals( DatabaseContext S, RecordSelectCriteria Criteria )
+     public static new System.Collections.ArrayList FindGoals( DataSetBase S, RecordSelectCriteria Criteria )
      {
         return S.a().a().a( Criteria );
      }
@@ -101,9 +101,9 @@ using Dalriza.Record;
      { DataSet S = this.DataSet;
 
        if( S != null)
-       { RecordDatabase E = (RecordDatabase)S.ExtendedProperties[ StringLookup.a("\u001E;.;8;)?") ];
+       { PlannerDatabase E = (PlannerDatabase)S.ExtendedProperties[ StringLookup.a("\u001E;.;8;)?") ];
          if( E != null)
-            this.SetDatabaseTable( ((DatabaseContext)E).a().a() );
+            this.SetDatabaseTable( ((DataSetBase)E).a().a() );
        }
      }
      
@@ -116,9 +116,9 @@ using Dalriza.Record;
             cachedParentGoal = null;
             cachedParentGoalKey = N;
          }
-         RecordDatabase D = this.Database;
+         PlannerDatabase D = this.Database;
          if( D != null )
-         {  cachedParentGoal = ((DatabaseContext)D).a().a().a( N );
+         {  cachedParentGoal = ((DataSetBase)D).a().a().a( N );
             cachedParentGoalKey = N;
          }   
          return cachedParentGoal;
@@ -148,9 +148,9 @@ using Dalriza.Record;
       }
     }
 
-    public virtual RecordDatabase Database
+    public virtual PlannerDatabase Database
     { get 
-      { return (RecordDatabase)this.DatabaseBase; }
+      { return (PlannerDatabase)this.DatabaseBase; }
     }
 
      public override string RecordTypeDisplayName

@@ -6,7 +6,7 @@ using Dalriza.Record;
 public class GuidingPrincipleCollection : RecordCollectionBase
 {
     /// <summary>Create a record colleciton.</summary>
-    public GuidingPrincipleCollection(RecordDatabase database, RecordSelectCriteria criteria) : base(database, criteria)
+    public GuidingPrincipleCollection(PlannerDatabase database, RecordSelectCriteria criteria) : base(database, criteria)
     {
     }
 }

@@ -15,7 +15,7 @@ public partial class HatchFillRecord : RecordBase {
 	/// <param name="database">The Achieve database object.</param>
 	/// <param name="labelDataId">A globally unique identifier (16-byte GUID) that identifies the record. (primary key)</param>		
 	/// <returns>The LabelData with the specified primary key, if it exists</returns>
-	public static LabelStyle FindById(DatabaseContext database, Guid labelDataId) {
+	public static LabelStyle FindById(DataSetBase database, Guid labelDataId) {
 		return (LabelStyle)database.InternalHandler.LabelDataHandler.GetByPrimaryKey(labelDataId);
 	}
 	
@@ -25,7 +25,7 @@ public partial class HatchFillRecord : RecordBase {
 	/// <param name="database">The Achieve database object.</param>
 	/// <param name="selectCriteria">The object containing the record selection criteria.</param>		
 	/// <returns>An array of LabelData objects.</returns>
-	public static LabelStyle[] SelectByCriteria(DatabaseContext database, RecordSelectCriteria selectCriteria) {
+	public static LabelStyle[] SelectByCriteria(DataSetBase database, RecordSelectCriteria selectCriteria) {
 		RecordTable dbTable = database.InternalHandler.LabelDataHandler;
 		return (LabelStyle[]) dbTable.Select(selectCriteria);
 	}
@@ -36,7 +36,7 @@ public partial class HatchFillRecord : RecordBase {
 	/// <param name="propertyName">The property name to retrieve the PropertyInfo for.</param>
 	/// <returns>The PropertyInfo.</returns>
 	public override PropertyInfo GetProperty(string propertyName) {
-		AchieveDatabase database = this.Database;
+		PlannerDatabase database = this.Database;
 		return database.InternalHandler.LabelDataHandler.GetProperty(propertyName);
 	}
 	
@@ -46,7 +46,7 @@ public partial class HatchFillRecord : RecordBase {
 	/// <param name="propertyName">The property names to retrieve the PropertyInfo for.</param>
 	/// <returns>The PropertyInfo.</returns>
 	public override PropertyInfo[] GetProperties(params string[] propertyName) {
-		AchieveDatabase database = this.Database;
+		PlannerDatabase database = this.Database;
 		return database.InternalHandler.LabelDataHandler.GetProperties(propertyName);
 	}
 
@@ -87,7 +87,7 @@ public partial class HatchFillRecord : RecordBase {
 	protected override void InitializeDatabaseTable() {
 		DataSet dataSet = DataSet;
 		if (dataSet != null) {
-			AchieveDatabase database = (AchieveDatabase)dataSet.ExtendedProperties[StringLookup.Decode("\u001E;.;8;)?")];
+			PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringLookup.Decode("\u001E;.;8;)?")];
 			if (database != null) {
 				SetDatabaseTable(database.InternalHandler.LabelDataHandler);
 			}
@@ -194,8 +194,8 @@ public partial class HatchFillRecord : RecordBase {
 	/// <summary>
 	/// The Database that contains this object
 	/// </summary>
-	public virtual AchieveDatabase Database {
-		get{ return (AchieveDatabase)DatabaseBase; }
+	public virtual PlannerDatabase Database {
+		get{ return (PlannerDatabase)DatabaseBase; }
 	}
 	
 }

@@ -8,7 +8,7 @@ using Dalriza.Achieve.CRM;
 public class HistoryEntry : HistoryEntryBase
 {
 	#region -- constructors --
-	public HistoryEntry( AchieveDatabase database ) : 
+	public HistoryEntry( PlannerDatabase database ) : 
 			base( database ) { InitializeComponent(); /* User defined */ }
 	
 	public HistoryEntry( HistoryEntry original ) : 

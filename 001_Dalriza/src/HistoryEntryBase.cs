@@ -62,12 +62,12 @@ public partial class HistoryEntryBase : RecordBase
 	
 	#region Instance factory methods
 	
-	public static HistoryEntry FetchHistoryEntry( DatabaseContext database, System.Guid key )
+	public static HistoryEntry FetchHistoryEntry( DataSetBase database, System.Guid key )
 	{
 		return database.ContactHistory.GetComponentFromKey( key );
 	}
 	
-	public static HistoryEntry[] FetchHistoryEntries( DatabaseContext database, RecordSelectCriteria criteria )
+	public static HistoryEntry[] FetchHistoryEntries( DataSetBase database, RecordSelectCriteria criteria )
 	{
 		return database.ContactHistory.GetComponentsFromCriteria( criteria );
 	}
@@ -78,13 +78,13 @@ public partial class HistoryEntryBase : RecordBase
 
 	public override System.Reflection.PropertyInfo GetProperty( string name )
 	{
-		AchieveDatabase db = Database;
+		PlannerDatabase db = Database;
 		return db.ContactHistory.GetProperty( name );
 	}
 
 	public override System.Reflection.PropertyInfo[] GetProperties( params string[] names )
 	{
-		AchieveDatabase db = Database;
+		PlannerDatabase db = Database;
 		return db.ContactHistory.GetProperties( names );
 	}
 
@@ -399,7 +399,7 @@ public partial class HistoryEntryBase : RecordBase
 				_ContactComponentKey = keyValue;
 			}
 
-            AchieveDatabase db = this.Database;
+            PlannerDatabase db = this.Database;
             if ( db != null )
             {
                 _ContactComponent = db.Contacts.GetComponentFromKey( keyValue );
@@ -428,7 +428,7 @@ public partial class HistoryEntryBase : RecordBase
 				_MasterParentEntryComponentKey = keyValue;
 			}
 
-            AchieveDatabase db = this.Database;
+            PlannerDatabase db = this.Database;
             if ( db != null )
             {
                 _MasterParentEntryComponent = db.ContactHistory.GetComponentFromKey( keyValue );
@@ -494,7 +494,7 @@ public partial class HistoryEntryBase : RecordBase
         System.Data.DataSet dataSet = base.DataSet;
         if ( dataSet != null )
         {
-            AchieveDatabase db = ( AchieveDatabase )dataSet.ExtendedProperties[ StringLookup.Get( "\u001E;.;8;)?" ) ];
+            PlannerDatabase db = ( PlannerDatabase )dataSet.ExtendedProperties[ StringLookup.Get( "\u001E;.;8;)?" ) ];
             if ( db != null )
                 SetDatabaseTable( db.TableManager.ContactHistoryEntries );
         }
@@ -528,16 +528,16 @@ public partial class HistoryEntryBase : RecordBase
     }
     
     
-    public virtual AchieveDatabase Database
+    public virtual PlannerDatabase Database
     {
-        get	{ return (AchieveDatabase)this.DatabaseBase; }
+        get	{ return (PlannerDatabase)this.DatabaseBase; }
     }
 
 	#region -- HistoryEntryChildren --
 
 	public class HistoryEntryChildren : RecordEditorForm
 	{
-		private AchieveDatabase database;
+		private PlannerDatabase database;
 		private HistoryEntryBase owner;
 		private RecordSelectCriteria parentCriteria;
 

@@ -8,11 +8,11 @@ using Dalriza.Achieve.CRM;
 /// <summary>
 /// A record collection of history entries.
 /// </summary>
-public class HistoryEntryList : FileItemRecord
+public class HistoryEntryList : DataViewRecordList
 {
 	#region -- constructor --
 
-	public HistoryEntryList( AchieveDatabase database, RecordSelectCriteria criteria )
+	public HistoryEntryList( PlannerDatabase database, RecordSelectCriteria criteria )
 	{
 		//
 		// Create the collection.
@@ -125,8 +125,8 @@ public class HistoryEntryList : FileItemRecord
     #endregion -- Soft Tracking Values --
         
 		
-	private AchieveDatabase m_Database = null;
-	public virtual AchieveDatabase Database
+	private PlannerDatabase m_Database = null;
+	public virtual PlannerDatabase Database
 	{
 		get
 		{

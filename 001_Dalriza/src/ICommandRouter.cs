@@ -6,5 +6,5 @@ public class ICommandRouter : RecordCollectionBase
 	/// <summary>
 	/// Adds no members; database and criteria reach AddressList unaltered.
 	/// </summary>
-	public ICommandRouter( AchieveDatabase oDatabase, RecordSelectCriteria oRecordSelectCriteria ) : base( oDatabase, oRecordSelectCriteria ) {}
+	public ICommandRouter( PlannerDatabase oDatabase, RecordSelectCriteria oRecordSelectCriteria ) : base( oDatabase, oRecordSelectCriteria ) {}
 }

@@ -3,7 +3,7 @@
 /// </summary>
 public class ITaskContactCollection : RecordCollectionBase
 {
-	public ITaskContactCollection(AchieveDatabase database, Dalriza.Record.RecordSelectCriteria selectCriteria)
+	public ITaskContactCollection(PlannerDatabase database, Dalriza.Record.RecordSelectCriteria selectCriteria)
 		: base(database, selectCriteria)
 	{
 	}

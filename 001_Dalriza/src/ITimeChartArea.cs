@@ -7,11 +7,11 @@ using Dalriza.Record;
 /// <summary>
 ///This Component manages a database that holds a "Notes" table.
 /// </summary>
-public partial class ITimeChartArea : FileItemRecord
+public partial class ITimeChartArea : DataViewRecordList
 {
-	public ITimeChartArea(AchieveDatabase parentDatabase, RecordSelectCriteria selectCriteria)
+	public ITimeChartArea(PlannerDatabase parentDatabase, RecordSelectCriteria selectCriteria)
 	{
-		((DatabaseContext)parentDatabase).GetData().GetNotesRepository().Initialize(this, selectCriteria);
+		((DataSetBase)parentDatabase).GetData().GetNotesRepository().Initialize(this, selectCriteria);
 		this.Initialize();
 	}
 
@@ -58,7 +58,7 @@ public partial class ITimeChartArea : FileItemRecord
 		}
 	}
 
-	public virtual AchieveDatabase Database {
+	public virtual PlannerDatabase Database {
 		get {
 			return database;
 		}
@@ -75,7 +75,7 @@ public partial class ITimeChartArea : FileItemRecord
 	
 	public override RecordTable DatabaseTable {
 		get {
-			return ((DatabaseContext)database).GetData().GetNotesRepository();
+			return ((DataSetBase)database).GetData().GetNotesRepository();
 		}
 	}
 }

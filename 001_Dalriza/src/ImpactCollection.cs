@@ -2,7 +2,7 @@ using Dalriza.Record;
 
 public class ImpactCollection : RecordCollectionBase 
 {
-	public ImpactCollection(RecordDatabase db, RecordSelectCriteria selectSpec) :
+	public ImpactCollection(PlannerDatabase db, RecordSelectCriteria selectSpec) :
 		base(db, selectSpec)
 	{}	
 }

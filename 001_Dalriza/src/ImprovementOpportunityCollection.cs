@@ -3,7 +3,7 @@
 /// </summary>
 public class ImprovementOpportunityCollection : RecordCollectionBase
 {
-	public ImprovementOpportunityCollection(AchieveDatabase db, Dalriza.Record.RecordSelectCriteria criteria) : base(db, criteria)
+	public ImprovementOpportunityCollection(PlannerDatabase db, Dalriza.Record.RecordSelectCriteria criteria) : base(db, criteria)
 	{
 	}
 }

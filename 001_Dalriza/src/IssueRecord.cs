@@ -1,7 +1,7 @@
 #pragma warning disable 109
 
 public partial class IssueRecord : RecordBase {
-    public IssueRecord(DatabaseContext database) {
+    public IssueRecord(DataSetBase database) {
         masterProjectField = null;
         masterParentIssueField = null;
         database.TableRegistry.RegisterRecord(this);
@@ -14,7 +14,7 @@ public partial class IssueRecord : RecordBase {
     public IssueRecord(IssueRecord copyRecord) {
         masterProjectField = null;
         masterParentIssueField = null;
-        RecordDatabase database = copyRecord.Database;
+        PlannerDatabase database = copyRecord.Database;
         if (database != null) {
             database.TableRegistry.RegisterRecord(copyRecord, this);
 
@@ -81,12 +81,12 @@ public partial class IssueRecord : RecordBase {
             base.RestoreParentState(state);            
     }
     
-    public static IProjectIssue FindIssueById(DatabaseContext database, System.Guid recordId) {
+    public static IProjectIssue FindIssueById(DataSetBase database, System.Guid recordId) {
         
         return (IProjectIssue)database.RecordFinder.Find(recordId);
     }
     
-    public static System.Collections.ArrayList SelectIssues(DatabaseContext database, Dalriza.Record.RecordSelectCriteria criteria) {
+    public static System.Collections.ArrayList SelectIssues(DataSetBase database, Dalriza.Record.RecordSelectCriteria criteria) {
         
         return database.RecordFinder.SelectRecordList(criteria);
     }
@@ -119,7 +119,7 @@ public partial class IssueRecord : RecordBase {
     
     void CreateDeepCopyChildren(IProjectIssue copyRecord, System.Collections.Hashtable referenceMap) {
         
-        RecordDatabase copyDatabase = Database;
+        PlannerDatabase copyDatabase = Database;
         if (copyDatabase != null) {
             
         Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
@@ -137,7 +137,7 @@ public partial class IssueRecord : RecordBase {
     
     protected override void DeepSearchHelper(ISearchCriteria searchControl, string pathName, object referenceMap, object searchCriteria) {
         
-        RecordDatabase searchDatabase = Database;
+        PlannerDatabase searchDatabase = Database;
         
         if ((searchDatabase != null && searchControl.ContinueSearch && searchDatabase.IsNotTopSearchableTable(searchDatabase.TableRegistry.GetTable<IssueRecord>()))) {
             
@@ -201,7 +201,7 @@ public partial class IssueRecord : RecordBase {
         
         System.Data.DataSet ds = DataSet;
         if (ds != null) {
-            RecordDatabase db = (RecordDatabase)ds.ExtendedProperties[StringLookup.Decode("\u001E;.;8;)?")];
+            PlannerDatabase db = (PlannerDatabase)ds.ExtendedProperties[StringLookup.Decode("\u001E;.;8;)?")];
             if (db != null) {
                 SetDatabaseTable(db.TableRegistry.GetTable<IssueRecord>());
             }
@@ -246,7 +246,7 @@ public partial class IssueRecord : RecordBase {
                     parentRecord = Collection.GetParentRecord(this);
                 }
                 
-                RecordDatabase db = Database;
+                PlannerDatabase db = Database;
                 if (parentRecord == null && db != null) {
                     parentRecord = db.RecordFinder.Find(ParentId);
                 }
@@ -284,7 +284,7 @@ public partial class IssueRecord : RecordBase {
                     masterProjectIdField = id;
                 }
             }
-            RecordDatabase database = Database;
+            PlannerDatabase database = Database;
             if (database != null) {
                 masterProjectField = (ProjectRecord) (database.RecordFinder.Find(id));
                 masterProjectIdField = id;
@@ -305,7 +305,7 @@ public partial class IssueRecord : RecordBase {
                     masterParentIssueIdField = id;
                 }
             }
-            RecordDatabase database = Database;
+            PlannerDatabase database = Database;
             if (database != null) {
                 masterParentIssueField = (IProjectIssue) (database.RecordFinder.Find(id));
                 masterParentIssueIdField = id;
@@ -369,13 +369,13 @@ public partial class IssueRecord : RecordBase {
         }
     }
     
-    public virtual RecordDatabase Database {
+    public virtual PlannerDatabase Database {
         get {
-            return ((RecordDatabase)(DatabaseBase));
+            return ((PlannerDatabase)(DatabaseBase));
         }
     }
     
-    public override TimeChart RecordPrioritizer {
+    public override IRecordPrioritizer RecordPrioritizer {
         get {
             IssuePrioritizer prioritizer = new IssuePrioritizer();
             return prioritizer;
@@ -418,7 +418,7 @@ public partial class IssueRecord : RecordBase {
         }                
     }
 
-    protected class IssuePrioritizer : TimeChartArea {
+    protected class IssuePrioritizer : RecordPrioritizerBase {
         
         public IssuePrioritizer() {
 

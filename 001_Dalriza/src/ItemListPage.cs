@@ -8,7 +8,7 @@ public class ItemListPage : ProjectForm.RecordPageBase
 	private IContainer components;
 	private System.Windows.Forms.Panel containerPanel;
 	private System.Windows.Forms.Panel beliefsPanel;
-	private NoteItemView beliefsGrid;
+	private ReviewItemWorkspace beliefsGrid;
 	private SpringLayout springLayout;
 	private BeliefCollection beliefs;
 
@@ -33,8 +33,8 @@ public class ItemListPage : ProjectForm.RecordPageBase
 		base.LoadData(on);
 		if (on)
 		{
-			((DatabaseContext)base.g()).a().a().a(((DatabaseContext)base.h().a()).a().a(), base.e());
-			this.RegisterRecordTable(((DatabaseContext)base.g()).a().a());
+			((DataSetBase)base.g()).a().a().a(((DataSetBase)base.h().a()).a().a(), base.e());
+			this.RegisterRecordTable(((DataSetBase)base.g()).a().a());
 			this.beliefs = new BeliefCollection(base.g(), base.e());
 			this.beliefs.FilterOnGoalId(base.c());
 			this.beliefsGrid.a(this.beliefs);
@@ -67,7 +67,7 @@ public class ItemListPage : ProjectForm.RecordPageBase
 	{
 		this.containerPanel = new System.Windows.Forms.Panel();
 		this.beliefsPanel = new System.Windows.Forms.Panel();
-		this.beliefsGrid = new NoteItemView();
+		this.beliefsGrid = new ReviewItemWorkspace();
 		this.containerPanel.SuspendLayout();
 		this.beliefsPanel.SuspendLayout();
 		((ISupportInitialize)this.beliefsGrid).BeginInit();

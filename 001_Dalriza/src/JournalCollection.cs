@@ -2,6 +2,6 @@ public class JournalCollection : RecordCollectionBase {
     /// <summary>
     /// Passes Link and SelectCriteria straight to the base, without checking either.
     /// </summary>
-    public JournalCollection(AchieveDatabase Link, Dalriza.Record.RecordSelectCriteria SelectCriteria) : base(Link, SelectCriteria) {
+    public JournalCollection(PlannerDatabase Link, Dalriza.Record.RecordSelectCriteria SelectCriteria) : base(Link, SelectCriteria) {
     }
 }

@@ -1,4 +1,3 @@
-using Efxstd;
 using Dalriza.Record;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
@@ -8,6 +7,6 @@ public class KeywordCollection : RecordCollectionBase
 	/// <summary>
 	/// Adds nothing of its own; database and criteria pass unchanged to RecordCriteriaBase.
 	/// </summary>
-	public KeywordCollection(AchieveDatabase database, RecordSelectCriteria selectCriteria): base (database, selectCriteria)
+	public KeywordCollection(PlannerDatabase database, RecordSelectCriteria selectCriteria): base (database, selectCriteria)
 	{}
 }

@@ -15,7 +15,7 @@ public partial class KeywordRecord : RecordBase {
 	/// <param name="database">The Achieve database object.</param>
 	/// <param name="keywordId">A globally unique identifier (16-byte GUID) that identifies the record. (primary key)</param>		
 	/// <returns>The Keyword with the specified primary key, if it exists</returns>
-	public static ResourceCollection FindById(DatabaseContext database, Guid keywordId) {
+	public static ResourceCollection FindById(DataSetBase database, Guid keywordId) {
 		return (ResourceCollection)database.InternalHandler.KeywordHandler.GetByPrimaryKey(keywordId);
 	}
 	
@@ -25,7 +25,7 @@ public partial class KeywordRecord : RecordBase {
 	/// <param name="database">The Achieve database object.</param>
 	/// <param name="selectCriteria">The object containing the record selection criteria.</param>		
 	/// <returns>An array of Keyword objects.</returns>
-	public static ResourceCollection[] SelectByCriteria(DatabaseContext database, RecordSelectCriteria selectCriteria) {
+	public static ResourceCollection[] SelectByCriteria(DataSetBase database, RecordSelectCriteria selectCriteria) {
 		RecordTable dbTable = database.InternalHandler.KeywordHandler;
 		return (ResourceCollection[]) dbTable.Select(selectCriteria);
 	}
@@ -36,7 +36,7 @@ public partial class KeywordRecord : RecordBase {
 	/// <param name="propertyName">The property name to retrieve the PropertyInfo for.</param>
 	/// <returns>The PropertyInfo.</returns>
 	public override PropertyInfo GetProperty(string propertyName) {
-		AchieveDatabase database = this.Database;
+		PlannerDatabase database = this.Database;
 		return database.InternalHandler.KeywordHandler.GetProperty(propertyName);
 	}
 	
@@ -46,7 +46,7 @@ public partial class KeywordRecord : RecordBase {
 	/// <param name="propertyName">The property names to retrieve the PropertyInfo for.</param>
 	/// <returns>The PropertyInfo.</returns>
 	public override PropertyInfo[] GetProperties(params string[] propertyName) {
-		AchieveDatabase database = this.Database;
+		PlannerDatabase database = this.Database;
 		return database.InternalHandler.KeywordHandler.GetProperties(propertyName);
 	}
 
@@ -87,7 +87,7 @@ public partial class KeywordRecord : RecordBase {
 	protected override void InitializeDatabaseTable() {
 		DataSet dataSet = DataSet;
 		if (dataSet != null) {
-			AchieveDatabase database = (AchieveDatabase)dataSet.ExtendedProperties[StringLookup.Decode("\u001E;.;8;)?")];
+			PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringLookup.Decode("\u001E;.;8;)?")];
 			if (database != null) {
 				SetDatabaseTable(database.InternalHandler.KeywordHandler);
 			}
@@ -146,8 +146,8 @@ public partial class KeywordRecord : RecordBase {
 	/// <summary>
 	/// The Database that contains this object
 	/// </summary>
-	public virtual AchieveDatabase Database {
-		get{ return (AchieveDatabase)DatabaseBase; }
+	public virtual PlannerDatabase Database {
+		get{ return (PlannerDatabase)DatabaseBase; }
 	}
 	
 }

@@ -8,6 +8,6 @@ using Infragistics.Win.UltraWinToolbars;
 /// Labels; the database and criteria pass unchanged to RecordListBase2, adding no filtering.
 /// </summary>
 public class LabelCollection : RecordCollectionBase {
-	public LabelCollection(AchieveDatabase database, Dalriza.Record.RecordSelectCriteria criteria) : base(database, criteria) {
+	public LabelCollection(PlannerDatabase database, Dalriza.Record.RecordSelectCriteria criteria) : base(database, criteria) {
 	}
 }

@@ -12,7 +12,7 @@ public partial class LabelRecord : RecordBase
     // Constructors and Destructors
     // ===========================================================
 
-    public LabelRecord( DatabaseContext database )
+    public LabelRecord( DataSetBase database )
     {
         _labelData = null;
         database.GetTables().ReadLabel().InitializeRecord( this );
@@ -23,7 +23,7 @@ public partial class LabelRecord : RecordBase
     public LabelRecord( LabelRecord record )
     {
         _labelData = null;
-        RecordDatabase dr = record.Database;
+        PlannerDatabase dr = record.Database;
         if ( dr != null )
         {
             dr.GetTables().ReadLabel().CopyRecord( record, this );
@@ -83,12 +83,12 @@ public partial class LabelRecord : RecordBase
     // General Impl Methods
     // ===========================================================
 
-    public static ColoredLabelRecord GetLabel( DatabaseContext db, Guid recordId )
+    public static ColoredLabelRecord GetLabel( DataSetBase db, Guid recordId )
     {
         return db.GetTables().ReadLabel().GetRecord( (System.Object)recordId );
     }
 
-    public static ArrayList SearchLabels( DatabaseContext db, RecordSelectCriteria where )
+    public static ArrayList SearchLabels( DataSetBase db, RecordSelectCriteria where )
     {
         return db.GetTables().ReadLabel().GetRecords( where );
     }
@@ -113,7 +113,7 @@ public partial class LabelRecord : RecordBase
 
     private void CopyDependencies( ColoredLabelRecord newLabelRecord, Hashtable dupMap )
     {
-        RecordDatabase dr = this.Database;
+        PlannerDatabase dr = this.Database;
         if ( dr != null && RecordBase.IsValidId( LabelDataId ) )
         {
             RecordBase record = LabelDataRecord;
@@ -139,7 +139,7 @@ public partial class LabelRecord : RecordBase
         DataSet dsx = DataSet;
         if ( dsx != null )
         {
-            RecordDatabase dr = (RecordDatabase)( (System.Collections.Hashtable)( dsx.ExtendedProperties ) )[StringLookup.Get( "\u001E;.;8;)?" )];
+            PlannerDatabase dr = (PlannerDatabase)( (System.Collections.Hashtable)( dsx.ExtendedProperties ) )[StringLookup.Get( "\u001E;.;8;)?" )];
             if ( dr != null )
                 SetDatabaseTable( dr.GetTables().ReadLabel() );
         }
@@ -162,7 +162,7 @@ public partial class LabelRecord : RecordBase
                     _labelData = null;
                 _labelDataLastFk = rid;
             }
-            RecordDatabase dr = Database;
+            PlannerDatabase dr = Database;
             if ( ( dr != null ) )
             {
                 _labelData = dr.GetTables().ReadLabelStyle().GetRecord( rid );
@@ -198,9 +198,9 @@ public partial class LabelRecord : RecordBase
         set { ParentCollection = value; }
     }
 
-    public virtual RecordDatabase Database
+    public virtual PlannerDatabase Database
     {
-        get { return (RecordDatabase)DatabaseBase; }
+        get { return (PlannerDatabase)DatabaseBase; }
     }
 
     public override string RecordTypeDisplayName

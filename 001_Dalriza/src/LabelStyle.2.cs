@@ -5,7 +5,7 @@ using System.Drawing.Drawing2D;
 
 public class LabelStyle : HatchFillRecord
 {
-    public LabelStyle(AchieveDatabase on) : base(on)
+    public LabelStyle(PlannerDatabase on) : base(on)
     {
         this.Initialize();
     }

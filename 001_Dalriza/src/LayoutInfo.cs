@@ -4,7 +4,7 @@ using Dalriza.Record;
 /// Adds no members of its own; all selection behaviour is inherited from RecordSelectionBase2.
 /// </summary>
 public class LayoutInfo : RecordCollectionBase {
-	public LayoutInfo(AchieveDatabase ch, RecordSelectCriteria sc) : base(ch,
+	public LayoutInfo(PlannerDatabase ch, RecordSelectCriteria sc) : base(ch,
 		sc) {
 	}
 }

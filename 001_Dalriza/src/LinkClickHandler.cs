@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinDock;
-using efxstd;
 using Microsoft.Office.Interop.Outlook;
 using Exception = System.Exception;
 

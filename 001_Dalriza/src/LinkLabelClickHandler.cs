@@ -4,7 +4,6 @@ using Infragistics.Shared;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinListView;
 using Infragistics.Win.UltraWinTree;
-using MiniComm;
 
 public partial class LinkLabelClickHandler : WizardForm.WizardFormAccessor {
 	public LinkLabelClickHandler() {

@@ -72,7 +72,7 @@ public class MainForm : DependentInformationForm
 		RecordSelectCriteria criteria = new RecordSelectCriteria (true);
 		criteria.Add (StringLookup.Get ("\u001E(?;7\u0013>"), StringLookup.Get ("g"), StartingRecord);
 		DetailRecordCriteria = criteria;
-		RegisterMainRecordTable (((DatabaseContext) FormParent.Database).RecordTable.Table, StartingRecord);
+		RegisterMainRecordTable (((DataSetBase) FormParent.Database).RecordTable.Table, StartingRecord);
 		RequiresDatabaseClone = true;
 		CommonInitialization ();
 		}

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using Dalriza.Common.Win32;
 using Commands = Dalriza.Achieve.Commands;
 using DocumentViewContainerId = Dalriza.Achieve.Model.DocumentViewContainerId;
 using GridCellNotificationImages = Dalriza.Achieve.MainForm.GridCellNotificationImages;
@@ -10,7 +11,7 @@ using GridCellNotificationImages = Dalriza.Achieve.MainForm.GridCellNotification
 /// <summary>
 /// This class is the main interface window. It is a MDI parent.
 /// </summary>
-public partial class MainForm2 : Assessment, CustomerDetailsTab, GoalBaselineSource, GoalAction, IRecordForm, IReminderTaskDisplay, IFindObjectSelector
+public partial class MainForm2 : Assessment, IReminderTaskDisplay, IFindObjectSelector
 {
 	#region Construction & Destruction
 
@@ -109,7 +110,7 @@ public partial class MainForm2 : Assessment, CustomerDetailsTab, GoalBaselineSou
 	/// <param name="id"></param>
 	public void ShowItemById ( Guid id )
 	{
-		if ( RecordEditForm.IsValidId( id ) )
+		if ( RecordBase.IsValidId( id ) )
 		{
 			Project3 project = ((DataSetBase) GetModel().GetDataStore()).GetRoot().GetProjects().Find( (object) id );
 			ShowItem( project );
@@ -166,7 +167,7 @@ public partial class MainForm2 : Assessment, CustomerDetailsTab, GoalBaselineSou
 	/// Shows the task in the week schedule window.
 	/// </summary>
 	/// <param name="task"></param>
-	public void ShowWeekScheduleTask ( Task2 task )
+	public void ShowWeekScheduleTask ( TaskRecord task )
 	{
 		WeekScheduleView view = DisplayViewContainer( (int) DocumentViewContainerId.WeekSchedule ) as WeekScheduleView;
 		if ( view != null )
@@ -179,7 +180,7 @@ public partial class MainForm2 : Assessment, CustomerDetailsTab, GoalBaselineSou
 	/// <param name="id"></param>
 	public virtual void DisplayReminderTasks ( object id )
 	{
-		if ( RecordEditForm.IsValidId ( id ) )
+		if ( RecordBase.IsValidId ( id ) )
 		{
 			Project3 project = ((DataSetBase) model.GetDataStore()).GetRoot().GetProjects().Find( id );
 			if ( project != null )
@@ -256,7 +257,7 @@ public partial class MainForm2 : Assessment, CustomerDetailsTab, GoalBaselineSou
 		{
 			Visible = true;
 			Activate();
-			MotivationQuadrantScreen.SetForegroundWindow( this.Handle );
+			User32.SetForegroundWindow( this.Handle );
 			if ( WindowState == FormWindowState.Minimized )
 				WindowState = lastWindowState;
 		}
@@ -275,7 +276,7 @@ public partial class MainForm2 : Assessment, CustomerDetailsTab, GoalBaselineSou
 			{
 				OptionsForm2 of = new OptionsForm2 ( this, GetModel() );
 				of.Show();
-				MotivationQuadrantScreen.SetForegroundWindow( of.Handle );
+				User32.SetForegroundWindow( of.Handle );
 				if ( primaryHotKey != null )
 					primaryHotKey.Register( this );
 			}
@@ -319,7 +320,7 @@ public partial class MainForm2 : Assessment, CustomerDetailsTab, GoalBaselineSou
 			{
 				ok = ivc.ShowFindObject ( annotation );
 			}
-			Task2 task = (object) annotation as Task2;
+			TaskRecord task = (object) annotation as TaskRecord;
 			if ( ok == false && task != null )
 			{
 				ShowTaskItemById ( task.TaskId );
@@ -391,7 +392,7 @@ public partial class MainForm2 : Assessment, CustomerDetailsTab, GoalBaselineSou
 				if ( GetModel().IsPlanOfTheDayActive() == false )
 					GetModel().PlanOfTheDaySet ( ActiveMdiChild );
 			}
-			if ( RecordCollectionBase.GetInstance().ShowQuotesOnStartup() )
+			if ( InterfaceMode.GetInstance().ShowQuotesOnStartup() )
 			{
 				QuoteViewerForm qs = new QuoteViewerForm();
 				qs.Show();
@@ -509,7 +510,7 @@ public partial class MainForm2 : Assessment, CustomerDetailsTab, GoalBaselineSou
 			}
 		}
 		bool pre, post, adv;
-		RecordCollectionBase msm = RecordCollectionBase.GetInstance();
+		InterfaceMode msm = InterfaceMode.GetInstance();
 		pre = msm.ShowPreAffirmations();
 		post = msm.ShowPostAffirmations();
 		adv = msm.IsAdvancedMode();
@@ -540,13 +541,13 @@ public partial class MainForm2 : Assessment, CustomerDetailsTab, GoalBaselineSou
 					if ( adv )
 						frm = new ToolbarHostView( model, allowCreate );
 					else
-						RecordCollectionBase.ShowNoAdvancedModeError();
+						InterfaceMode.ShowNoAdvancedModeError();
 					break;
 				case DocumentViewContainerId.Goals:
 					if ( adv )
 						frm = new ProjectContainerForm( GetModel(), allowCreate );
 					else
-						RecordCollectionBase.ShowNoAdvancedModeError();
+						InterfaceMode.ShowNoAdvancedModeError();
 					break;
 				case DocumentViewContainerId.Contacts:
 					if ( post )
@@ -572,7 +573,7 @@ public partial class MainForm2 : Assessment, CustomerDetailsTab, GoalBaselineSou
 					if ( adv )
 						frm = new ToolbarHostForm( GetModel(), allowCreate );
 					else
-						RecordCollectionBase.ShowNoAdvancedModeError();
+						InterfaceMode.ShowNoAdvancedModeError();
 					break;
 				case DocumentViewContainerId.TaskChooser:
 					if ( post )
@@ -586,7 +587,7 @@ public partial class MainForm2 : Assessment, CustomerDetailsTab, GoalBaselineSou
 					if ( adv )
 						frm = new ToolbarDocumentForm( GetModel(), allowCreate );
 					else
-						RecordCollectionBase.ShowNoAdvancedModeError();
+						InterfaceMode.ShowNoAdvancedModeError();
 					break;
 				case DocumentViewContainerId.HomeOverview:
 					frm = new GenericViewContainer( GetModel(), this );
@@ -677,7 +678,7 @@ public partial class MainForm2 : Assessment, CustomerDetailsTab, GoalBaselineSou
 	protected void GetClonedDatabase()
 	{
 		if ( stateManager.ShowStatusBar() )
-			this.StatusBarUpdate( StringDecoder.DecodeString( "z\u0001" ) + RecordCollectionBase.GetInstance().GetStatusText() + StringDecoder.DecodeString( "\u0007" ) );
+			this.StatusBarUpdate( StringDecoder.DecodeString( "z\u0001" ) + InterfaceMode.GetInstance().GetStatusText() + StringDecoder.DecodeString( "\u0007" ) );
 	}
 
 	/// <summary>
@@ -750,10 +751,10 @@ public partial class MainForm2 : Assessment, CustomerDetailsTab, GoalBaselineSou
 			{
 				if ( primaryHotKey == null )
 				{
-					primaryHotKey = new SwotControl(
+					primaryHotKey = new HotKey(
 						primaryHotKeyId,
 						(Keys) augthotkey,
-						(SwotControl.HotKeyModifiers) model.GetHotKeyModifiers() );
+						(HotKey.HotKeyModifiers) model.GetHotKeyModifiers() );
 					primaryHotKeyId++;
 				}
 				primaryHotKey.Register( this );
@@ -763,10 +764,10 @@ public partial class MainForm2 : Assessment, CustomerDetailsTab, GoalBaselineSou
 			{
 				if ( secondaryHotKey == null )
 				{
-					secondaryHotKey = new SwotControl(
+					secondaryHotKey = new HotKey(
 						secondaryHotKeyId,
 						(Keys) augclockKey,
-						(SwotControl.HotKeyModifiers) model.GetDataStore().GetClockKeyModifiers() );
+						(HotKey.HotKeyModifiers) model.GetDataStore().GetClockKeyModifiers() );
 					secondaryHotKeyId++;
 				}
 				secondaryHotKey.Register ( this );
@@ -783,12 +784,12 @@ public partial class MainForm2 : Assessment, CustomerDetailsTab, GoalBaselineSou
 	/// </summary>
 	/// <param name="index"></param>
 	[CommandId(3253L)]
-	protected void CheckLayoutSingle ( ActivityGridPage index )
+	protected void CheckLayoutSingle ( CommandEventArgs index )
 	{
-		if ( index.Item != null && !index.Handled )
+		if ( index.ValueControl != null && !index.Handled )
 		{
 			index.Handled = true;
-			index.Item.Checked = (this.layoutOffset == 0);
+			index.ValueControl.Checked = (this.layoutOffset == 0);
 		}
 	}
 
@@ -797,12 +798,12 @@ public partial class MainForm2 : Assessment, CustomerDetailsTab, GoalBaselineSou
 	/// </summary>
 	/// <param name="index"></param>
 	[CommandId(3254L)]
-	protected void CheckLayoutDouble ( ActivityGridPage index )
+	protected void CheckLayoutDouble ( CommandEventArgs index )
 	{
-		if ( index.Item != null && !index.Handled )
+		if ( index.ValueControl != null && !index.Handled )
 		{
 			index.Handled = true;
-			index.Item.Checked = ( this.layoutOffset == 1 );
+			index.ValueControl.Checked = ( this.layoutOffset == 1 );
 		}
 	}
 
@@ -811,12 +812,12 @@ public partial class MainForm2 : Assessment, CustomerDetailsTab, GoalBaselineSou
 	/// </summary>
 	/// <param name="index"></param>
 	[CommandId(3255L)]
-	protected void CheckLayoutTriple ( ActivityGridPage index )
+	protected void CheckLayoutTriple ( CommandEventArgs index )
 	{
-		if ( index.Item != null && !index.Handled )
+		if ( index.ValueControl != null && !index.Handled )
 		{
 			index.Handled = true;
-			index.Item.Checked = ( this.layoutOffset == 2 );
+			index.ValueControl.Checked = ( this.layoutOffset == 2 );
 		}
 	}
 
@@ -825,12 +826,12 @@ public partial class MainForm2 : Assessment, CustomerDetailsTab, GoalBaselineSou
 	/// </summary>
 	/// <param name="index"></param>
 	[CommandId(3256L)]
-	protected void CheckLayoutQuad ( ActivityGridPage index )
+	protected void CheckLayoutQuad ( CommandEventArgs index )
 	{
-		if ( index.Item != null && !index.Handled )
+		if ( index.ValueControl != null && !index.Handled )
 		{
 			index.Handled = true;
-			index.Item.Checked = ( this.layoutOffset == 3 );
+			index.ValueControl.Checked = ( this.layoutOffset == 3 );
 		}
 	}
 
@@ -839,13 +840,13 @@ public partial class MainForm2 : Assessment, CustomerDetailsTab, GoalBaselineSou
 	/// </summary>
 	/// <param name="index"></param>
 	[CommandId(3257L)]
-	protected void CheckTabbedMaximized ( ActivityGridPage index )
+	protected void CheckTabbedMaximized ( CommandEventArgs index )
 	{
-		if ( index.Item != null && !index.Handled )
+		if ( index.ValueControl != null && !index.Handled )
 		{
 			index.Handled = true;
-			index.Item.Enabled = true;
-			index.Item.Checked = TabbedMdiManager != null ? TabbedMdiManager.IsActiveTabGroupMaximized : false;
+			index.ValueControl.Enabled = true;
+			index.ValueControl.Checked = TabbedMdiManager != null ? TabbedMdiManager.IsActiveTabGroupMaximized : false;
 		}
 	}
 	#endregion

@@ -11,7 +11,7 @@ using Dalriza.Achieve.BRANOLIO;
 public partial class Metric : MetricRecordBase {
 	#region Free-Format Code Sections
 
-	public Metric(RecordDatabase db) : base(((DatabaseContext) (db))) {
+	public Metric(PlannerDatabase db) : base(((DataSetBase) (db))) {
 		this.cachedDate = System.DateTime.MinValue;
 		this.cachedIndex = (- 2147483648);
 		InitFreeformCodeSections();
@@ -153,8 +153,8 @@ public partial class Metric : MetricRecordBase {
 		}
 	}
 
-	public static string GetOwnerName(RecordDatabase db, Guid ownerId, MetricOwnerType ownerType) {
-		ProjectRecord owner = ((DatabaseContext) (db)).GetTables().GetProjectRecordTable().GetByKey((object)ownerId);
+	public static string GetOwnerName(PlannerDatabase db, Guid ownerId, MetricOwnerType ownerType) {
+		ProjectRecord owner = ((DataSetBase) (db)).GetTables().GetProjectRecordTable().GetByKey((object)ownerId);
 		if ((owner != null)) {
 			return owner.Name;
 		}

@@ -17,13 +17,13 @@ public partial class MetricBase : RecordBase
 	#region Static Select Operations
 
 	/// <summary>Returns the record whose primary key values are given.</summary>
-	public static RecurringMetric FindMetric(DatabaseContext pDatabase, System.Guid pMetricId)
+	public static RecurringMetric FindMetric(DataSetBase pDatabase, System.Guid pMetricId)
 	{
 		return pDatabase.a().a().a(pMetricId);
 	}
 
 	/// <summary>Returns the records matching the given criteria.</summary>
-	public static RecurringMetric[] FindMetrics(DatabaseContext pDatabase, RecordSelectCriteria pSelectCriteria)
+	public static RecurringMetric[] FindMetrics(DataSetBase pDatabase, RecordSelectCriteria pSelectCriteria)
 	{
 		return pDatabase.a().a().a(pSelectCriteria);
 	}
@@ -34,14 +34,14 @@ public partial class MetricBase : RecordBase
 
 	public override PropertyInfo GetProperty(string pPropertyName)
 	{
-		AchieveDatabase database = Database;
-		return ((DatabaseContext) database).a().a().a(pPropertyName);
+		PlannerDatabase database = Database;
+		return ((DataSetBase) database).a().a().a(pPropertyName);
 	}
 	
 	public override PropertyInfo[] GetProperties(params string[] pPropertyNames)
 	{
-		AchieveDatabase database = Database;
-		return ((DatabaseContext) database).a().a().a(pPropertyNames);
+		PlannerDatabase database = Database;
+		return ((DataSetBase) database).a().a().a(pPropertyNames);
 	}
 	
 	#endregion
@@ -81,11 +81,11 @@ public partial class MetricBase : RecordBase
 
 		if (dataSet != null)
 		{
-			AchieveDatabase database = (AchieveDatabase) dataSet.ExtendedProperties[StringLookup.a("\u001E;.;8;)?")];
+			PlannerDatabase database = (PlannerDatabase) dataSet.ExtendedProperties[StringLookup.a("\u001E;.;8;)?")];
 
 			if (database != null)
 			{
-				SetDatabaseTable((RecordTable) ((DatabaseContext) database).a().a());
+				SetDatabaseTable((RecordTable) ((DataSetBase) database).a().a());
 			}
 		}
 	}
@@ -1099,9 +1099,9 @@ public partial class MetricBase : RecordBase
 	/// <summary>
 	/// The DataRecordDatabase for this DataRecord
 	/// </summary>
-	public new virtual AchieveDatabase Database
+	public new virtual PlannerDatabase Database
 	{
-		get { return (AchieveDatabase) DatabaseBase; }
+		get { return (PlannerDatabase) DatabaseBase; }
 	}
 
 	#endregion

@@ -58,8 +58,8 @@ public partial class MetricDetailForm : MetricEditorBase
         RefreshContributionFields();
         if (loadRecords)
         {
-            ((DatabaseContext)GetClonedDatabase()).GetTables().GetTrackingEntries().Fill(((DatabaseContext)GetDocument().GetDatabase()).GetTables().GetTrackingEntries(), GetDetailRecordCriteria());
-            RegisterRecordTable((RecordTable)((DatabaseContext)GetClonedDatabase()).GetTables().GetTrackingEntries());
+            ((DataSetBase)GetClonedDatabase()).GetTables().GetTrackingEntries().Fill(((DataSetBase)GetDocument().GetDatabase()).GetTables().GetTrackingEntries(), GetDetailRecordCriteria());
+            RegisterRecordTable((RecordTable)((DataSetBase)GetClonedDatabase()).GetTables().GetTrackingEntries());
             trackingEntries = new MetricRecordCollection(GetClonedDatabase(), GetDetailRecordCriteria());
             trackingEntries.FilterOnMetricId(GetRecordId());
             trackingEntries.AddListChangedHandler(new ListChangedEventHandler(OnTrackingEntriesListChanged));

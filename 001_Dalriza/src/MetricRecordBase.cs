@@ -12,7 +12,7 @@ public partial class MetricRecordBase : RecordBase {
 
 	#region Free-Format Code Sections
 
-	public MetricRecordBase(DatabaseContext db) {
+	public MetricRecordBase(DataSetBase db) {
 		db.GetTables().GetMetricTable().Initialize(this);
 		if (!global::RecordBase.IsValidGuid(MetricId)) {
 			MetricId = System.Guid.NewGuid();
@@ -20,9 +20,9 @@ public partial class MetricRecordBase : RecordBase {
 	}
 
 	public MetricRecordBase(MetricRecordBase obj) {
-		RecordDatabase db = obj.Database;
+		PlannerDatabase db = obj.Database;
 		if (db != null) {
-			((DatabaseContext) db).GetTables().GetMetricTable().Initialize(obj, this);
+			((DataSetBase) db).GetTables().GetMetricTable().Initialize(obj, this);
 			if (!global::RecordBase.IsValidGuid(MetricId)) {
 				MetricId = System.Guid.NewGuid();
 			}
@@ -67,11 +67,11 @@ public partial class MetricRecordBase : RecordBase {
 		base.PerformSearch(search, alreadySearched, fieldName, tableName, fieldDisplayName, focusPath, originalRecord, originalTableDisplayName);
 	}
 
-	public static Metric GetTimeChartArea(DatabaseContext db, System.Guid metricId) {
+	public static Metric GetTimeChartArea(DataSetBase db, System.Guid metricId) {
 		return db.GetTables().GetMetricTable().GetByKey((object)metricId);
 	}
 
-	public static System.Collections.ArrayList SearchTimeChartAreas(DatabaseContext db, Dalriza.Record.RecordSelectCriteria criteria) {
+	public static System.Collections.ArrayList SearchTimeChartAreas(DataSetBase db, Dalriza.Record.RecordSelectCriteria criteria) {
 		return db.GetTables().GetMetricTable().GetByCriteria(criteria);
 	}
 
@@ -89,11 +89,11 @@ public partial class MetricRecordBase : RecordBase {
 	}
 
 	private void CopyDeepRelatives(Metric cpy, System.Collections.Hashtable originals) {
-		RecordDatabase db = this.Database;
+		PlannerDatabase db = this.Database;
 		if (db != null) {
 			Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
 			criteria.AddFilter(StringLookup.Get("\u0017?.(39\u0013>"),  Dalriza.Record.RecordFilterOperator.Equal, (object)RecordId);
-			foreach (MetricTrackingEntry obj in ((DatabaseContext)db).GetTables().GetMetricTrackingEntryTable().GetByCriteria(criteria)) {
+			foreach (MetricTrackingEntry obj in ((DataSetBase)db).GetTables().GetMetricTrackingEntryTable().GetByCriteria(criteria)) {
 				MetricTrackingEntry cpyrel = (MetricTrackingEntry)base.Lookup(obj, StringLookup.Get("\u0017?.(39\u0013>"), originals);
 				if (cpyrel != null) {
 					cpyrel.Metric = cpy; // At foreign end, MetricTrackingEntry.Metric
@@ -103,11 +103,11 @@ public partial class MetricRecordBase : RecordBase {
 	}
 
 	protected override void DeepSearchHelper(ISearchCriteria search, string focusPath, object originalRecord, object originalTableDisplayName) {
-		RecordDatabase db = this.Database;
-		if (db != null && search.ContinueSearch && db.IsNotTopSearchableTable(((DatabaseContext)db).GetTables().GetMetricTable())) {
+		PlannerDatabase db = this.Database;
+		if (db != null && search.ContinueSearch && db.IsNotTopSearchableTable(((DataSetBase)db).GetTables().GetMetricTable())) {
 			Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
 			criteria.AddFilter(StringLookup.Get("\u0017?.(39\u0013>"),  Dalriza.Record.RecordFilterOperator.Equal, (object)RecordId);
-			((DatabaseContext)db).GetTables().GetMetricTrackingEntryTable().Search(criteria, search, focusPath, this, originalRecord, originalTableDisplayName);
+			((DataSetBase)db).GetTables().GetMetricTrackingEntryTable().Search(criteria, search, focusPath, this, originalRecord, originalTableDisplayName);
 		}
 	}
 
@@ -119,9 +119,9 @@ public partial class MetricRecordBase : RecordBase {
 
 		System.Data.DataSet db = DataSet;
 		if (db != null) {
-			RecordDatabase database = (RecordDatabase)db.ExtendedProperties[StringLookup.Get("\u001E;.;8;)?")];
+			PlannerDatabase database = (PlannerDatabase)db.ExtendedProperties[StringLookup.Get("\u001E;.;8;)?")];
 			if (database != null) {
-				SetDatabaseTable(((DatabaseContext)database).GetTables().GetMetricTable());
+				SetDatabaseTable(((DataSetBase)database).GetTables().GetMetricTable());
 			}
 		}
 	}
@@ -133,7 +133,7 @@ public partial class MetricRecordBase : RecordBase {
 	}
 
 	#region Prioritizer Class
-	protected class RecordBase : TimeChartArea {
+	protected class RecordBase : RecordPrioritizerBase {
 		public RecordBase() {
 		}
 		public override bool AreRelated(global::RecordBase record1, global::RecordBase record2) {
@@ -309,11 +309,11 @@ public partial class MetricRecordBase : RecordBase {
 	/// <summary>
 	/// Gets the database the record belongs to.
 	/// </summary>
-	public virtual RecordDatabase Database
+	public virtual PlannerDatabase Database
 	{
 		get
 		{
-			return ((RecordDatabase)(DatabaseBase));
+			return ((PlannerDatabase)(DatabaseBase));
 		}
 	}
 	/// <summary>
@@ -322,7 +322,7 @@ public partial class MetricRecordBase : RecordBase {
 	/// <remarks>
 	/// This is used by the database for record prioritization.
 	/// </remarks>
-	public override TimeChart RecordPrioritizer
+	public override IRecordPrioritizer RecordPrioritizer
 	{
 		get
 		{

@@ -6,7 +6,7 @@ public class MetricRecordCollection : RecordCollectionBase
     /// <summary>
     /// Passes the database and criteria unchanged to the base constructor.
     /// </summary>
-    public MetricRecordCollection ( AchieveDatabase database , RecordSelectCriteria criteria ) : base ( database , criteria )
+    public MetricRecordCollection ( PlannerDatabase database , RecordSelectCriteria criteria ) : base ( database , criteria )
     {
 
 

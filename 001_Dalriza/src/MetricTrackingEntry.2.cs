@@ -6,7 +6,7 @@ using Dalriza.Record;
 
 public class MetricTrackingEntry : MetricTrackingEntryBase
 {
-	public MetricTrackingEntry(RecordDatabase database) : base((DatabaseContext) database)
+	public MetricTrackingEntry(PlannerDatabase database) : base((DataSetBase) database)
 	{
 		InitializeThis();
 	}

@@ -15,7 +15,7 @@ public partial class MetricTrackingRecord:RecordBase
 	public MetricTrackingRecord(DataSetBase database)
 	{
 		database.Tables.MetricTrackingTable.Add(this);
-		if(!RecordEditForm.IsValidId(TrackingId))
+		if(!RecordBase.IsValidId(TrackingId))
 		{
 			TrackingId=Guid.NewGuid();
 		}
@@ -26,7 +26,7 @@ public partial class MetricTrackingRecord:RecordBase
 		if(null!=database)
 		{
 			database.Tables.MetricTrackingTable.Copy(source, this);
-			if(!RecordEditForm.IsValidId(TrackingId))
+			if(!RecordBase.IsValidId(TrackingId))
 			{
 				TrackingId=Guid.NewGuid();
 			}
@@ -38,7 +38,7 @@ public partial class MetricTrackingRecord:RecordBase
 	}
 	public MetricTrackingRecord(System.Data.DataRow dr):base(dr)
 	{
-		if(!RecordEditForm.IsValidId(TrackingId))
+		if(!RecordBase.IsValidId(TrackingId))
 		{
 			TrackingId=Guid.NewGuid();
 		}

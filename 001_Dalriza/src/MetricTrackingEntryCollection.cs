@@ -3,6 +3,6 @@ using Dalriza.Record;
 
 public class MetricTrackingEntryCollection : RecordCollectionBase
 {
-	public MetricTrackingEntryCollection(RecordDatabase database, RecordSelectCriteria select_criteria) : base(database, select_criteria)
+	public MetricTrackingEntryCollection(PlannerDatabase database, RecordSelectCriteria select_criteria) : base(database, select_criteria)
 	{}
 }

@@ -84,7 +84,7 @@ public partial class MotivationForm : RecordViewBase
 
 	private void InitializeComponent()
 	{
-		m_ugData = new NoteItemView();
+		m_ugData = new ReviewItemWorkspace();
 		m_pnlFilters = new System.Windows.Forms.Panel();
 		m_cboxCategories = new ChartSelectorCombo();
 		m_labFilters = new System.Windows.Forms.Label();
@@ -145,7 +145,7 @@ public partial class MotivationForm : RecordViewBase
 		((System.ComponentModel.ISupportInitialize)(m_cboxCategories)).EndInit();
 		this.ResumeLayout(false);
 	}
-	private NoteItemView m_ugData;
+	private ReviewItemWorkspace m_ugData;
 	private System.Windows.Forms.Panel m_pnlFilters;
 	private System.Windows.Forms.Label m_labFilters;
 	private ChartSelectorCombo m_cboxCategories;

@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using efxstd;
 using Dalriza.Common.Layout;
 using Dalriza.Achieve.BRANOLIO;
 

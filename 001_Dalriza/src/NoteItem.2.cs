@@ -18,8 +18,8 @@ public class NoteItem : NoteRecord
         }
     }
     
-    public NoteItem(AchieveDatabase parentDatabase)
-        : base((DatabaseContext)parentDatabase)
+    public NoteItem(PlannerDatabase parentDatabase)
+        : base((DataSetBase)parentDatabase)
     {
         this.InitializeNote();
     }

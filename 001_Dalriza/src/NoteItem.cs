@@ -19,7 +19,7 @@ public partial class Note : RecordBase
         _parentNoteItem = null;
 
         // Associate the Database with the record
-        epoingDatabaseBase.AchieveDatabase.NoteDatabase.AssociateRecord(this);
+        epoingDatabaseBase.PlannerDatabase.NoteDatabase.AssociateRecord(this);
 
         // Create a new unique Key?
         if (!RecordEditForm.IsSet(NoteItemId))
@@ -34,7 +34,7 @@ public partial class Note : RecordBase
         if (tempdbDatabase != null)
         {
             // Associate the Database with the record
-            tempdbDatabase.AchieveDatabase.NoteDatabase.AssociateRecord(paoriginal, this);
+            tempdbDatabase.PlannerDatabase.NoteDatabase.AssociateRecord(paoriginal, this);
 
             // Create a new unique Key?
             if (!RecordEditForm.IsSet(NoteItemId))
@@ -77,12 +77,12 @@ public partial class Note : RecordBase
 
     public static NoteListItem GetNoteById(DataSetBase pafwDatabase, Guid paid)
     {
-        return pafwDatabase.AchieveDatabase.NoteDatabase.GetById(paid);
+        return pafwDatabase.PlannerDatabase.NoteDatabase.GetById(paid);
     }
 
     public static ArrayList GetNotes(DataSetBase pafwDatabase, RecordSelectCriteria pacmd)
     {
-        return pafwDatabase.AchieveDatabase.NoteDatabase.SelectAdaptedRecords(pacmd);
+        return pafwDatabase.PlannerDatabase.NoteDatabase.SelectAdaptedRecords(pacmd);
     }
 
     public static object GetValueOrNull(DataRow poingDataRow)
@@ -114,7 +114,7 @@ public partial class Note : RecordBase
             // Update parent relationships based on copied data
             RecordSelectCriteria tempparaCmd = new RecordSelectCriteria(true);
             tempparaCmd.AddFilter(StringDecoder.DecodeString("\n;(?4.\u00145.?\u0013>"), RecordFilterOperator.Equal, RecordId);
-            foreach (NoteListItem paRow in db.AchieveDatabase.NoteDatabase.SelectAdaptedRecords(tempparaCmd))
+            foreach (NoteListItem paRow in db.PlannerDatabase.NoteDatabase.SelectAdaptedRecords(tempparaCmd))
             {
                 NoteListItem paFind = (NoteListItem)GetMatchingRecordInHashtable(paRow, StringDecoder.DecodeString("\n;(?4.\u00145.?\u0013>"), paCopied);
                 if (paFind != null)
@@ -177,7 +177,7 @@ public partial class Note : RecordBase
         {
             PlannerDatabase tempafwDatabase = (PlannerDatabase)tempoingDataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
             if (tempafwDatabase != null)
-                SetDatabaseTable(tempafwDatabase.AchieveDatabase.NoteDatabase);
+                SetDatabaseTable(tempafwDatabase.PlannerDatabase.NoteDatabase);
         }
     }
 
@@ -209,11 +209,11 @@ public partial class Note : RecordBase
         return acmdCriteria;
     }
 
-    protected class NotePrioritizer : TimeChartAreaEntry
+    protected class NotePrioritizer : RecordPrioritizerBase
     {
         #region Methods
 
-        public override bool AreRelated(RecordEditForm fvModified, RecordEditForm fvReference)
+        public override bool AreRelated(RecordBase fvModified, RecordBase fvReference)
         {
             Note NoteMod = fvModified as Note;
             Note NoteRef = fvReference as Note;
@@ -228,12 +228,12 @@ public partial class Note : RecordBase
         }
 
         // Selects related records directly
-        override protected RecordSelectCriteria GetRelatedRecordCriteria(RecordEditForm fvRecord)
+        override protected RecordSelectCriteria GetRelatedRecordCriteria(RecordBase fvRecord)
         {
             return ((Note)fvRecord).GetPrioritizationRelatedRecordCriteria();
         }
 
-        public override RecordSelectCriteria GetPrioritizationSelectCriteria(RecordEditForm fvRecord, bool pbinFront)
+        public override RecordSelectCriteria GetPrioritizationSelectCriteria(RecordBase fvRecord, bool pbinFront)
         {
             return ((Note)fvRecord).GetPrioritizationSelectCriteria(pbinFront);
         }
@@ -317,7 +317,7 @@ public partial class Note : RecordBase
             PlannerDatabase pafwDatabase = Database;
             if (pafwDatabase != null)
             {
-                _parentNoteItem = pafwDatabase.AchieveDatabase.NoteDatabase.FindParentById(poingParentNoteId);
+                _parentNoteItem = pafwDatabase.PlannerDatabase.NoteDatabase.FindParentById(poingParentNoteId);
                 _lastParentNoteId = poingParentNoteId;
             }
 
@@ -380,7 +380,7 @@ public partial class Note : RecordBase
         }
     }
 
-    public override TimeChartEntry RecordPrioritizer
+    public override IRecordPrioritizer RecordPrioritizer
     {
         get
         {
@@ -456,7 +456,7 @@ public partial class Note : RecordBase
 
         public override IRecordTable GetTable( )
         {
-            return this.atdatabase.AchieveDatabase.NoteDatabase;
+            return this.atdatabase.PlannerDatabase.NoteDatabase;
         }
 
         protected override void AssociateRecord( GridRecord fvChildRecord )

@@ -48,7 +48,7 @@ public class NotesReviewForm : Form
     {
         ArrayList allTasks = ((DataSetBase) this.viewContext.a()).a().a().a((RecordSelectCriteria) null);
         this.tasks.Clear();
-        foreach (Task2 task in allTasks)
+        foreach (TaskRecord task in allTasks)
         {
             string notes = task.Notes;
             if (this.viewContext.a().lat(notes))
@@ -97,7 +97,7 @@ public class NotesReviewForm : Form
         int total = (taskCount + projectCount) + contactCount;
         if (this.currentIndex < taskCount)
         {
-            Task2 task = (Task2) this.tasks[this.currentIndex];
+            TaskRecord task = (TaskRecord) this.tasks[this.currentIndex];
             this.textObject.Text = string.Format("Outdated Object {0} of {1}: Account {2}", (this.currentIndex + 1), total, task.Name);
             this.ShowNotes(task.Notes);
             return true;
@@ -134,7 +134,7 @@ public class NotesReviewForm : Form
         int contactCount = this.contacts.Count;
         if (this.currentIndex < taskCount)
         {
-            Task2 task = (Task2) this.tasks[this.currentIndex];
+            TaskRecord task = (TaskRecord) this.tasks[this.currentIndex];
             task.Notes = AppearanceStyles.GetLocalizedText(this.sanitizedNotes);
         }
         else if (this.currentIndex < (taskCount + projectCount))

@@ -402,7 +402,7 @@ public partial class Objective
  }
 }
 
-public partial class ObjectiveList : FileItemRecord
+public partial class ObjectiveList : DataViewRecordList
 {
  public ObjectiveList(PlannerDatabase database, Dalriza.Record.RecordSelectCriteria customSelectCriteria)
  {

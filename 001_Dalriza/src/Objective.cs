@@ -245,9 +245,9 @@ public partial class Objective : RecordBase
 		}
 	}
 
-	protected partial class ObjectivePrioritizer : TimeChartAreaEntry
+	protected partial class ObjectivePrioritizer : RecordPrioritizerBase
 	{
-		public override bool AreRelated( RecordEditForm recordA, RecordEditForm recordB ) 
+		public override bool AreRelated( RecordBase recordA, RecordBase recordB ) 
 		{
 			Objective objA = recordA as Objective;
 			Objective objB = recordB as Objective;
@@ -264,13 +264,13 @@ public partial class Objective : RecordBase
 			return true;
 		}
 
-		protected override Dalriza.Record.RecordSelectCriteria GetRelatedRecordCriteria( RecordEditForm record )
+		protected override Dalriza.Record.RecordSelectCriteria GetRelatedRecordCriteria( RecordBase record )
 		{
 			Objective baseRecord = record as Objective;
 			return baseRecord.GetPrioritizationRelatedRecordCriteria();
 		}
 
-		public override Dalriza.Record.RecordSelectCriteria GetPrioritizationSelectCriteria( RecordEditForm record, bool isTopLevel )
+		public override Dalriza.Record.RecordSelectCriteria GetPrioritizationSelectCriteria( RecordBase record, bool isTopLevel )
 		{
 			Objective baseRecord = record as Objective;
 			return baseRecord.GetPrioritizationSelectCriteria(isTopLevel);

@@ -1,7 +1,7 @@
 #pragma warning disable 109
 
 public partial class ObjectiveRecord : RecordBase {
-    public ObjectiveRecord(DatabaseContext database) {
+    public ObjectiveRecord(DataSetBase database) {
         masterProjectField = null;
         masterParentObjectiveField = null;
         database.TableRegistry.RegisterRecord(this);
@@ -14,7 +14,7 @@ public partial class ObjectiveRecord : RecordBase {
     public ObjectiveRecord(ObjectiveRecord copyRecord) {
         masterProjectField = null;
         masterParentObjectiveField = null;
-        RecordDatabase database = copyRecord.Database;
+        PlannerDatabase database = copyRecord.Database;
         if (database != null) {
             database.TableRegistry.RegisterRecord(copyRecord, this);
 
@@ -81,12 +81,12 @@ public partial class ObjectiveRecord : RecordBase {
             base.RestoreParentState(state);            
     }
     
-    public static IProjectObjective FindObjectiveById(DatabaseContext database, System.Guid recordId) {
+    public static IProjectObjective FindObjectiveById(DataSetBase database, System.Guid recordId) {
         
         return (IProjectObjective)database.RecordFinder.Find(recordId);
     }
     
-    public static System.Collections.ArrayList SelectObjectives(DatabaseContext database, Dalriza.Record.RecordSelectCriteria criteria) {
+    public static System.Collections.ArrayList SelectObjectives(DataSetBase database, Dalriza.Record.RecordSelectCriteria criteria) {
         
         return database.RecordFinder.SelectRecordList(criteria);
     }
@@ -119,7 +119,7 @@ public partial class ObjectiveRecord : RecordBase {
     
     void CreateDeepCopyChildren(IProjectObjective copyRecord, System.Collections.Hashtable referenceMap) {
         
-        RecordDatabase copyDatabase = Database;
+        PlannerDatabase copyDatabase = Database;
         if (copyDatabase != null) {
             
         Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
@@ -137,7 +137,7 @@ public partial class ObjectiveRecord : RecordBase {
     
     protected override void DeepSearchHelper(ISearchCriteria searchControl, string pathName, object referenceMap, object searchCriteria) {
         
-        RecordDatabase searchDatabase = Database;
+        PlannerDatabase searchDatabase = Database;
         
         if ((searchDatabase != null && searchControl.ContinueSearch && searchDatabase.IsNotTopSearchableTable(searchDatabase.TableRegistry.GetTable<ObjectiveRecord>()))) {
             
@@ -196,7 +196,7 @@ public partial class ObjectiveRecord : RecordBase {
         
         System.Data.DataSet ds = DataSet;
         if (ds != null) {
-            RecordDatabase db = (RecordDatabase)ds.ExtendedProperties[StringLookup.Decode("\u001E;.;8;)?")];
+            PlannerDatabase db = (PlannerDatabase)ds.ExtendedProperties[StringLookup.Decode("\u001E;.;8;)?")];
             if (db != null) {
                 SetDatabaseTable(db.TableRegistry.GetTable<ObjectiveRecord>());
             }
@@ -239,7 +239,7 @@ public partial class ObjectiveRecord : RecordBase {
                     parentRecord = Collection.GetParentRecord(this);
                 }
                 
-                RecordDatabase db = Database;
+                PlannerDatabase db = Database;
                 if (parentRecord == null && db != null) {
                     parentRecord = db.RecordFinder.Find(ParentId);
                 }
@@ -277,7 +277,7 @@ public partial class ObjectiveRecord : RecordBase {
                     masterProjectIdField = id;
                 }
             }
-            RecordDatabase database = Database;
+            PlannerDatabase database = Database;
             if (database != null) {
                 masterProjectField = (ProjectRecord) (database.RecordFinder.Find(id));
                 masterProjectIdField = id;
@@ -298,7 +298,7 @@ public partial class ObjectiveRecord : RecordBase {
                     masterParentObjectiveIdField = id;
                 }
             }
-            RecordDatabase database = Database;
+            PlannerDatabase database = Database;
             if (database != null) {
                 masterParentObjectiveField = (IProjectObjective) (database.RecordFinder.Find(id));
                 masterParentObjectiveIdField = id;
@@ -362,13 +362,13 @@ public partial class ObjectiveRecord : RecordBase {
         }
     }
     
-    public virtual RecordDatabase Database {
+    public virtual PlannerDatabase Database {
         get {
-            return ((RecordDatabase)(DatabaseBase));
+            return ((PlannerDatabase)(DatabaseBase));
         }
     }
     
-    public override TimeChart RecordPrioritizer {
+    public override IRecordPrioritizer RecordPrioritizer {
         get {
             ObjectivePrioritizer prioritizer = new ObjectivePrioritizer();
             return prioritizer;
@@ -411,7 +411,7 @@ public partial class ObjectiveRecord : RecordBase {
         }                
     }
 
-    protected class ObjectivePrioritizer : TimeChartArea {
+    protected class ObjectivePrioritizer : RecordPrioritizerBase {
         
         public ObjectivePrioritizer() {
 

@@ -373,7 +373,7 @@ public partial class Obstacle : RecordBase
 		}
 	}
 
-	public override TimeChartEntry RecordPrioritizer
+	public override IRecordPrioritizer RecordPrioritizer
 	{
 		get
 		{
@@ -405,14 +405,14 @@ public partial class Obstacle : RecordBase
 		}
 	}
 
-	protected class ObstaclePrioritizer : TimeChartAreaEntry
+	protected class ObstaclePrioritizer : RecordPrioritizerBase
 	{
 		public ObstaclePrioritizer ()
 			: base()
 		{
 		}
 
-		public override bool AreRelated( RecordEditForm record1 , RecordEditForm record2 )
+		public override bool AreRelated( RecordBase record1 , RecordBase record2 )
 		{
 			Obstacle converted1 = record1 as Obstacle;
 			Obstacle converted2 = record2 as Obstacle;
@@ -429,12 +429,12 @@ public partial class Obstacle : RecordBase
 			return true;
 		}
 
-		protected override RecordSelectCriteria GetRelatedRecordCriteria( RecordEditForm record )
+		protected override RecordSelectCriteria GetRelatedRecordCriteria( RecordBase record )
 		{
 			return ((Obstacle) record ).GetPrioritizationRelatedRecordCriteria();
 		}
 
-		public override RecordSelectCriteria GetPrioritizationSelectCriteria( RecordEditForm record , bool criteriaForInsert )
+		public override RecordSelectCriteria GetPrioritizationSelectCriteria( RecordBase record , bool criteriaForInsert )
 		{
 			return ((Obstacle) record ).GetPrioritizationSelectCriteria( criteriaForInsert );
 		}

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using efxstd;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTabControl;

@@ -236,7 +236,7 @@ public class OutlineModel
 			#endregion
 
 			// An invalid id cannot be in the tree, so the rescan is skipped and null returned.
-			if (RecordEditForm.IsValidId(id) == false)
+			if (RecordBase.IsValidId(id) == false)
 			{
 				break;
 			}
@@ -285,7 +285,7 @@ public class OutlineModel
 
 			#endregion
 
-			if (RecordEditForm.IsValidId(id) == false)
+			if (RecordBase.IsValidId(id) == false)
 			{
 				break;
 			}

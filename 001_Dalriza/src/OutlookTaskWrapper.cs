@@ -58,7 +58,7 @@ public partial class OutlookTaskWrapper : System.IDisposable
 
     #region Synchronization specifics
 
-    public void SyncWithPlannerTask(Task2 aIssue, OutlookPreferences preferences)
+    public void SyncWithPlannerTask(TaskRecord aIssue, OutlookPreferences preferences)
     {
         this.UpdateAchieveRecord(aIssue, this.mTask, preferences);
         this.mTask.Save();
@@ -76,7 +76,7 @@ public partial class OutlookTaskWrapper : System.IDisposable
         this.mTask.Save();
     }
 
-    public void SyncTaskReportingChange(Task2 aIssue, OutlookPreferences preferences, ref bool onOutlookDateHistory)
+    public void SyncTaskReportingChange(TaskRecord aIssue, OutlookPreferences preferences, ref bool onOutlookDateHistory)
     {
         this.UpdateOutlookRecord(aIssue, this.mTask, preferences, ref onOutlookDateHistory);
     }
@@ -85,16 +85,16 @@ public partial class OutlookTaskWrapper : System.IDisposable
     public void SyncWithConflictResolution(ViewContext context, RecordEditForm record, SyncSchedule schedule,
         OutlookPreferences appOptions, ref bool onOutlookDateHistory)
     {
-        Task2 remoteIssue = null;
+        TaskRecord remoteIssue = null;
         Project3 remoteAction = null;
 
         bool useRemoteData, useLocalData;
 
         OutlookSyncConflictResolution resolveWith;
 
-        if (record is Task2)
+        if (record is TaskRecord)
         {
-            remoteIssue = record as Task2;
+            remoteIssue = record as TaskRecord;
 
             this.DetectTaskConflicts(schedule, remoteIssue, out useRemoteData, out useLocalData);
 
@@ -168,15 +168,15 @@ public partial class OutlookTaskWrapper : System.IDisposable
     public void SyncWithConflictLog(ViewContext context, RecordEditForm record, SyncSchedule schedule,
         OutlookPreferences appOptions, ref bool onOutlookDateHistory)
     {
-        Task2 remoteIssue = null;
+        TaskRecord remoteIssue = null;
         Project3 remoteAction = null;
         bool useRemoteData, useLocalData;
 
         OutlookSyncConflictResolution resolveWith;
 
-        if (record is Task2)
+        if (record is TaskRecord)
         {
-            remoteIssue = record as Task2;
+            remoteIssue = record as TaskRecord;
 
             this.DetectTaskConflicts(schedule, remoteIssue, out useRemoteData, out useLocalData);
 
@@ -259,7 +259,7 @@ public partial class OutlookTaskWrapper : System.IDisposable
     }
 
     // Synchronization helper
-    protected void DetectTaskConflicts(SyncSchedule schedule, Task2 remote, out bool useRemoteData, out bool useLocalData)
+    protected void DetectTaskConflicts(SyncSchedule schedule, TaskRecord remote, out bool useRemoteData, out bool useLocalData)
     {
         DateTime olModifyDate = DateTime.MinValue;
 
@@ -348,7 +348,7 @@ public partial class OutlookTaskWrapper : System.IDisposable
     }
 
     protected OutlookSyncConflictResolution PromptTaskConflict(
-        ViewContext context, Task2 remoteIssue, SyncSchedule schedule,
+        ViewContext context, TaskRecord remoteIssue, SyncSchedule schedule,
         OutlookPreferences appOptions)
     {
         string msg;
@@ -399,7 +399,7 @@ public partial class OutlookTaskWrapper : System.IDisposable
 
 
     // return the task name with project and priority encoded
-    protected string BuildTaskName(Task2 clue, OutlookPreferences preferences)
+    protected string BuildTaskName(TaskRecord clue, OutlookPreferences preferences)
     {
         StringBuilder name = new StringBuilder();
 
@@ -541,7 +541,7 @@ public partial class OutlookTaskWrapper : System.IDisposable
                             }
                             else
                             {
-                                if (value is DateTime && !RecordEditForm.IsValidDate((DateTime)value))
+                                if (value is DateTime && !RecordBase.IsValidDate((DateTime)value))
                                     value = DateHelper.DefaultEndDate;
 
                                 property.Value = value;

@@ -11,7 +11,7 @@ public class Person2 : Contact
 {
 
 	#region - Constructors -
-	public Person2(AchieveDatabase database)
+	public Person2(PlannerDatabase database)
 		: base(database)
 	{
 		InitializeContact();

@@ -13,7 +13,7 @@ public class PersonContact : Contact, IDisplayableRecord
 {
 	#region Constructors
 
-	public PersonContact( RecordDatabase database )
+	public PersonContact( PlannerDatabase database )
 		: base( database )
 	{
 		initializeContactDerived( );

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 public class PersonRecord : UserAccount
 {
-    public PersonRecord(AchieveDatabase on) : base(on)
+    public PersonRecord(PlannerDatabase on) : base(on)
     {
         Initialize();
     }

@@ -7,7 +7,7 @@ using Dalriza.Achieve.CRM;
 public class Phone : PhoneBase
 {
 	#region -- constructors --
-	public Phone( AchieveDatabase database ) : 
+	public Phone( PlannerDatabase database ) : 
 			base( database ) { InitializeComponent(); /* User defined */ }
 	
 	public Phone( Phone original ) : 

@@ -15,12 +15,12 @@ public partial class PhoneBase : RecordBase
 	
 	#region Instance factory methods
 	
-	public static Phone FetchPhone( DatabaseContext database, System.Guid key )
+	public static Phone FetchPhone( DataSetBase database, System.Guid key )
 	{
 		return database.ContactPhones.GetComponentFromKey( key );
 	}
 	
-	public static Phone[] FetchPhones( DatabaseContext database, RecordSelectCriteria criteria )
+	public static Phone[] FetchPhones( DataSetBase database, RecordSelectCriteria criteria )
 	{
 		return database.ContactPhones.GetComponentsFromCriteria( criteria );
 	}
@@ -31,13 +31,13 @@ public partial class PhoneBase : RecordBase
 
 	public override System.Reflection.PropertyInfo GetProperty( string name )
 	{
-		AchieveDatabase db = Database;
+		PlannerDatabase db = Database;
 		return db.ContactPhones.GetProperty( name );
 	}
 
 	public override System.Reflection.PropertyInfo[] GetProperties( params string[] names )
 	{
-		AchieveDatabase db = Database;
+		PlannerDatabase db = Database;
 		return db.ContactPhones.GetProperties( names );
 	}
 
@@ -226,7 +226,7 @@ public partial class PhoneBase : RecordBase
                 _ContactComponentKey = keyValue;
             }
 
-            AchieveDatabase db = this.Database;
+            PlannerDatabase db = this.Database;
             if ( db != null )
             {
                 _ContactComponent = db.Contacts.GetComponentFromKey( keyValue );
@@ -248,7 +248,7 @@ public partial class PhoneBase : RecordBase
 	    System.Data.DataSet dataSet = base.DataSet;
 	    if ( dataSet != null )
 	    {
-				AchieveDatabase db = ( AchieveDatabase )dataSet.ExtendedProperties[ StringLookup.Get( "\u001E;.;8;)?" ) ];
+				PlannerDatabase db = ( PlannerDatabase )dataSet.ExtendedProperties[ StringLookup.Get( "\u001E;.;8;)?" ) ];
 				if ( db != null )
 				SetDatabaseTable( db.TableManager.ContactPhones );
 	    }
@@ -280,9 +280,9 @@ public partial class PhoneBase : RecordBase
 	}
 	
 	
-	public virtual AchieveDatabase Database
+	public virtual PlannerDatabase Database
 	{
-		get { return (AchieveDatabase)this.DatabaseBase; }
+		get { return (PlannerDatabase)this.DatabaseBase; }
 	}
 	
 }

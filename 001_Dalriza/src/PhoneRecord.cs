@@ -22,7 +22,7 @@ public partial class PhoneRecord : RecordBase
 	private PersonContact contactLazyLoad = null;
 	private object currentContactKey;
 
-	public PhoneRecord( DatabaseContext database )
+	public PhoneRecord( DataSetBase database )
 	{
 		database.RecordOperations.ContactPhone.InitializeBase( this );
 		if( !RecordBase.IsKeyValueValid( PhoneId ) )
@@ -33,7 +33,7 @@ public partial class PhoneRecord : RecordBase
 
 	public PhoneRecord( PhoneRecord source )
 	{
-		RecordDatabase database = (RecordDatabase)source.Database;
+		PlannerDatabase database = (PlannerDatabase)source.Database;
 		if( database == null )
 		{
 			throw new System.ArgumentException( Dalriza.Achieve.Framework.EncodingLookup.LookupText( Dalriza.Achieve.Framework.IdEncoding.Class_Called_On_Deleted_Record));
@@ -97,7 +97,7 @@ public partial class PhoneRecord : RecordBase
 	/// <param name="database">The database the element is read from.</param>
 	/// <param name="myId">The id of the element.</param>
 	/// <returns>The manufactured element</returns>
-	public static PhoneNumber FindPhoneRecordById( DatabaseContext database, System.Guid myId)
+	public static PhoneNumber FindPhoneRecordById( DataSetBase database, System.Guid myId)
 	{
 		return database.RecordOperations.ContactPhone.SelectOneRecordFromDatabase( myId);
 	}
@@ -108,7 +108,7 @@ public partial class PhoneRecord : RecordBase
 	/// </para>
 	/// </summary>
 	/// <returns>An array list of the manufactured PhoneRecord data elements</returns>
-	public static System.Collections.ArrayList SelectPhoneRecords( DatabaseContext database, RecordSelectCriteria queryFilter)
+	public static System.Collections.ArrayList SelectPhoneRecords( DataSetBase database, RecordSelectCriteria queryFilter)
 	{
 		return database.RecordOperations.ContactPhone.SelectRecordsFromDatabase( queryFilter);
 	}
@@ -142,7 +142,7 @@ public partial class PhoneRecord : RecordBase
 		DataSet dataSet = DataSet;
 		if( dataSet != null)
 		{
-			RecordDatabase temp = (RecordDatabase)dataSet.ExtendedProperties[Partition.DatabaseTag];
+			PlannerDatabase temp = (PlannerDatabase)dataSet.ExtendedProperties[Partition.DatabaseTag];
 			if ( temp != null )
 			{
 				SetDatabaseTable( temp.ContactPhoneHistoryTableData);
@@ -185,7 +185,7 @@ public partial class PhoneRecord : RecordBase
 					currentContactKey = keyValue;
 				}
 			}
-			RecordDatabase myDatabase = (RecordDatabase)Database;
+			PlannerDatabase myDatabase = (PlannerDatabase)Database;
 			if( myDatabase != null)
 			{
 				contactLazyLoad = myDatabase.RecordOperations.Contact.SelectOneRecordFromDatabase( keyValue);
@@ -234,11 +234,11 @@ public partial class PhoneRecord : RecordBase
 	/// <summary>
 	///  Get the type specific database for this record.
 	/// </summary>
-	public virtual RecordDatabase Database
+	public virtual PlannerDatabase Database
 	{
 		get
 		{
-			return (RecordDatabase)DatabaseBase;
+			return (PlannerDatabase)DatabaseBase;
 		}
 	}
 

@@ -5,7 +5,7 @@ public class PostalAddress : AddressRecord
 {
 	#region Constructors
 
-	public PostalAddress( RecordDatabase database )
+	public PostalAddress( PlannerDatabase database )
 		: base( database )
 	{
 		initializeContactAddressDerived( );

@@ -6,7 +6,7 @@ using Dalriza.Record;
 
 public class Principle : PrincipleBase
 {
-	public Principle(AchieveDatabase pDatabase) : base(pDatabase)
+	public Principle(PlannerDatabase pDatabase) : base(pDatabase)
 	{
 		Initialize(); 
 	}

@@ -27,26 +27,26 @@ public partial class PrincipleBase : RecordBase
 		base.RestoreParentState(parentState);
 	}
 
-	public static Principle FindPrinciple(DatabaseContext pDatabase, System.Guid pPrincipleId)
+	public static Principle FindPrinciple(DataSetBase pDatabase, System.Guid pPrincipleId)
 	{
 		return pDatabase.a().a().a(pPrincipleId);
 	}
 
-	public static Principle[] FindPrinciples(DatabaseContext pDatabase, RecordSelectCriteria pSelectCriteria)
+	public static Principle[] FindPrinciples(DataSetBase pDatabase, RecordSelectCriteria pSelectCriteria)
 	{
 		return pDatabase.a().a().a(pSelectCriteria);
 	}
 
 	public override PropertyInfo GetProperty(string pPropertyName)
 	{
-		AchieveDatabase database = Database;
-		return ((DatabaseContext) database).a().a().a(pPropertyName);
+		PlannerDatabase database = Database;
+		return ((DataSetBase) database).a().a().a(pPropertyName);
 	}
 	
 	public override PropertyInfo[] GetProperties(params string[] pPropertyNames)
 	{
-		AchieveDatabase database = Database;
-		return ((DatabaseContext) database).a().a().a(pPropertyNames);
+		PlannerDatabase database = Database;
+		return ((DataSetBase) database).a().a().a(pPropertyNames);
 	}
 	
 	public static System.Object GetNullableValue(DataRow pDataRow)
@@ -90,11 +90,11 @@ public partial class PrincipleBase : RecordBase
 
 		if (dataSet != null)
 		{
-			AchieveDatabase database = (AchieveDatabase) dataSet.ExtendedProperties[StringLookup.a("\u001E;.;8;)?")];
+			PlannerDatabase database = (PlannerDatabase) dataSet.ExtendedProperties[StringLookup.a("\u001E;.;8;)?")];
 
 			if (database != null)
 			{
-				SetDatabaseTable((RecordTable) ((DatabaseContext) database).a().a());
+				SetDatabaseTable((RecordTable) ((DataSetBase) database).a().a());
 			}
 		}
 	}
@@ -235,11 +235,11 @@ public partial class PrincipleBase : RecordBase
 				}
 			}
 
-			AchieveDatabase _database = Database;
+			PlannerDatabase _database = Database;
 
 			if (_database != null)
 			{
-				_MasterReferedResultArea = ((DatabaseContext) _database).a().a().a(_primaryKey);
+				_MasterReferedResultArea = ((DataSetBase) _database).a().a().a(_primaryKey);
 				_MasterReferedResultAreaKey = _primaryKey;
 			}
 
@@ -267,11 +267,11 @@ public partial class PrincipleBase : RecordBase
 				}
 			}
 
-			AchieveDatabase _database = Database;
+			PlannerDatabase _database = Database;
 
 			if (_database != null)
 			{
-				_MasterReferedParentPrinciple = ((DatabaseContext) _database).a().a().a(_primaryKey);
+				_MasterReferedParentPrinciple = ((DataSetBase) _database).a().a().a(_primaryKey);
 				_MasterReferedParentPrincipleKey = _primaryKey;
 			}
 
@@ -338,9 +338,9 @@ public partial class PrincipleBase : RecordBase
 	/// <summary>
 	/// The DataRecordDatabase for this DataRecord
 	/// </summary>
-	public new virtual AchieveDatabase Database
+	public new virtual PlannerDatabase Database
 	{
-		get { return (AchieveDatabase) DatabaseBase; }
+		get { return (PlannerDatabase) DatabaseBase; }
 	}
 
 	#endregion
@@ -380,7 +380,7 @@ public partial class PrincipleBase : RecordBase
 			pPrinciple.ResultAreaId = this.a;
 		}
 	}
-	protected class PrincipleRecordPrioritizer : TimeChartAppointment {
+	protected class PrincipleRecordPrioritizer : RecordPrioritizerBase {
 		public PrincipleRecordPrioritizer() {}
 	}
 	public partial class ChildPrincipleCollection : RecordEditorForm {

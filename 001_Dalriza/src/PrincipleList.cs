@@ -7,13 +7,13 @@ using Dalriza.Record;
 /// <summary>
 /// Implements the record set assigned to the Principles table of a database.
 /// </summary>
-public partial class PrincipleList : FileItemRecord 
+public partial class PrincipleList : DataViewRecordList 
 {
 	#region Custom Constructors
 
-	public PrincipleList(AchieveDatabase pDatabase, RecordSelectCriteria pRecordSelectCriteria)
+	public PrincipleList(PlannerDatabase pDatabase, RecordSelectCriteria pRecordSelectCriteria)
 	{
-		((DatabaseContext) pDatabase).a().a().a(this, pRecordSelectCriteria);
+		((DataSetBase) pDatabase).a().a().a(this, pRecordSelectCriteria);
 		Initialize(); 
 	}
 
@@ -76,7 +76,7 @@ public partial class PrincipleList : FileItemRecord
 		set { _DefaultParentPrincipleId = value; }
 	}
 
-	public virtual AchieveDatabase Database
+	public virtual PlannerDatabase Database
 	{
 		get { return _Database; }
 		set { _Database = value; }
@@ -91,7 +91,7 @@ public partial class PrincipleList : FileItemRecord
 
 	public override RecordTable DatabaseTable
 	{
-		get { return ((DatabaseContext) _Database).a().a(); }
+		get { return ((DataSetBase) _Database).a().a(); }
 	}
 
 	#endregion

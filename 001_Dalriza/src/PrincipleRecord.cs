@@ -6,7 +6,7 @@ using Dalriza.Record;
 public partial class PrincipleRecord : RecordBase
 {
     /// <summary>Constructor. Use to create new records.</summary>
-    public PrincipleRecord(DatabaseContext database)
+    public PrincipleRecord(DataSetBase database)
     {
         database.AchieveCore.GuidingPrinciple.AddRecord(this);
 
@@ -20,7 +20,7 @@ public partial class PrincipleRecord : RecordBase
     /// <summary>Copy constructor.</summary>
     public PrincipleRecord(PrincipleRecord guidingPrincipleRecord): base()
     {
-        RecordDatabase database = guidingPrincipleRecord.Database;
+        PlannerDatabase database = guidingPrincipleRecord.Database;
 
         if (database != null)
         {
@@ -103,7 +103,7 @@ public partial class PrincipleRecord : RecordBase
     /// <summary>
     /// Returns a record matching a given key.
     /// </summary>
-    public static GuidingPrinciple LoadPrincipleById(DatabaseContext database, System.Guid key)
+    public static GuidingPrinciple LoadPrincipleById(DataSetBase database, System.Guid key)
     {
         return database.AchieveCore.GuidingPrinciple.FindBase(key);
     }
@@ -111,7 +111,7 @@ public partial class PrincipleRecord : RecordBase
     /// <summary>
     /// Returns a set of records matching a search criteria.
     /// </summary>
-    public static ArrayList SelectPrinciples(DatabaseContext database, RecordSelectCriteria criteria)
+    public static ArrayList SelectPrinciples(DataSetBase database, RecordSelectCriteria criteria)
     {
         return database.AchieveCore.GuidingPrinciple.SelectBase(criteria);
     }
@@ -167,7 +167,7 @@ public partial class PrincipleRecord : RecordBase
 
     void CopyMasterParentPrincipleChildren(GuidingPrinciple newParent, Hashtable replacements)
     {
-        RecordDatabase database = Database;
+        PlannerDatabase database = Database;
         if (database != null)
         {
             RecordSelectCriteria criteria = new RecordSelectCriteria(true);
@@ -211,7 +211,7 @@ public partial class PrincipleRecord : RecordBase
     /// <summary>Helper to propagate deep searches.</summary>
     protected override void DeepSearchHelper(ISearchCriteria search, String path, Object linksFrom, Object currentHasLinksTo)
     {
-        RecordDatabase database = Database;
+        PlannerDatabase database = Database;
         if (database != null)
         {
             if (search.ContinueSearch)
@@ -287,7 +287,7 @@ public partial class PrincipleRecord : RecordBase
         DataSet dataSet = base.DataSet;
         if (dataSet != null)
         {
-            RecordDatabase database = (RecordDatabase) dataSet.ExtendedProperties[StringLookup.Decode("\u001E;.;8;)?")];
+            PlannerDatabase database = (PlannerDatabase) dataSet.ExtendedProperties[StringLookup.Decode("\u001E;.;8;)?")];
             if (database != null)
             {
                 SetDatabaseTable(database.AchieveCore.GuidingPrinciple);
@@ -347,7 +347,7 @@ public partial class PrincipleRecord : RecordBase
                     retVal = this.Collection.GetParentRecord(this);
                 }
 
-                DatabaseContext db = this.Database;
+                DataSetBase db = this.Database;
                 if (retVal == null && db != null)
                 {
                     retVal = db.AchieveCore.GuidingPrinciple.FindBase(ParentId);
@@ -389,7 +389,7 @@ public partial class PrincipleRecord : RecordBase
                 resultAreaChild = null;
                 resultAreaChildKeyUsed = keyVal;
             }
-            RecordDatabase db = Database;
+            PlannerDatabase db = Database;
             if (db != null)
             {
                 resultAreaChild = db.AchieveCore.ResultArea.FindBase(keyVal);
@@ -416,7 +416,7 @@ public partial class PrincipleRecord : RecordBase
                 masterParentPrincipleChild = null;
                 masterParentPrincipleChildKeyUsed = keyVal;
             }
-            RecordDatabase db = Database;
+            PlannerDatabase db = Database;
             if (db != null)
             {
                 masterParentPrincipleChild = (GuidingPrinciple) db.AchieveCore.GuidingPrinciple.FindBase(keyVal);
@@ -497,13 +497,13 @@ public partial class PrincipleRecord : RecordBase
     }
 
     /// <summary>Gets the table in an strongly type format.</summary>
-    public virtual RecordDatabase Database
+    public virtual PlannerDatabase Database
     {
-        get {return (RecordDatabase) base.DatabaseBase;}
+        get {return (PlannerDatabase) base.DatabaseBase;}
     }
 
     /// <summary>Returns the first parent related prioritizer object.</summary>
-    public override TimeChart RecordPrioritizer
+    public override IRecordPrioritizer RecordPrioritizer
     {
         get {return new PrinciplePrioritizer();}
     }
@@ -552,7 +552,7 @@ public partial class PrincipleRecord : RecordBase
     }
 
     /// <summary>Inner prioritizing record scheme.</summary>
-    protected class PrinciplePrioritizer : TimeChartArea
+    protected class PrinciplePrioritizer : RecordPrioritizerBase
     {
         /// <summary>Constructor.</summary>
         public PrinciplePrioritizer()
@@ -598,7 +598,7 @@ public partial class PrincipleRecord : RecordBase
 public class GuidingPrinciple : PrincipleRecord
 {
     /// <summary>Constructor.</summary>
-    public GuidingPrinciple(RecordDatabase database) : base(database)
+    public GuidingPrinciple(PlannerDatabase database) : base(database)
     {
         Constructor();
     }

@@ -9,26 +9,26 @@ using Dalriza.Record;
 
 public partial class PriorityLevel : RecordBase
 {
- public static PriorityLevelRecord GetPriorityLevelById(DatabaseContext database, System.Guid priorityId)
+ public static PriorityLevelRecord GetPriorityLevelById(DataSetBase database, System.Guid priorityId)
  {
   return database.Tables.Priorities.SelectForRecordId(priorityId);
  }
 
- public static PriorityLevelRecord[] GetPriorityLevelsByCriteria(DatabaseContext database, Dalriza.Record.RecordSelectCriteria selectCriteria)
+ public static PriorityLevelRecord[] GetPriorityLevelsByCriteria(DataSetBase database, Dalriza.Record.RecordSelectCriteria selectCriteria)
  {
   return database.Tables.Priorities.SelectForCriteria(selectCriteria);
  }
 
  public override PropertyInfo GetProperty(System.String propertyName)
  {
-  AchieveDatabase database = this.Database;
+  PlannerDatabase database = this.Database;
 
   return database.Tables.Priorities.GetProperty(propertyName);
  }
 
  public override PropertyInfo[] GetProperties(params System.String[] propertyNames)
  {
-  AchieveDatabase database = this.Database;
+  PlannerDatabase database = this.Database;
 
   return database.Tables.Priorities.GetProperties(propertyNames);
  }
@@ -63,7 +63,7 @@ public partial class PriorityLevel : RecordBase
 
   if (dataSet != null)
   {
-   AchieveDatabase database = (AchieveDatabase)dataSet.ExtendedProperties[StringLookup.Get("\u001E;.;8;)?")];
+   PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringLookup.Get("\u001E;.;8;)?")];
 
    if (database != null)
    {
@@ -155,7 +155,7 @@ public partial class PriorityLevel : RecordBase
     }
    }
 
-   AchieveDatabase database = (AchieveDatabase)this.Database;
+   PlannerDatabase database = (PlannerDatabase)this.Database;
 
    if (database != null)
    {
@@ -181,8 +181,8 @@ public partial class PriorityLevel : RecordBase
   set { base.ParentCollection = value; }
  }
  
- public virtual AchieveDatabase Database
+ public virtual PlannerDatabase Database
  {
-  get { return (AchieveDatabase) base.DatabaseBase; }
+  get { return (PlannerDatabase) base.DatabaseBase; }
  }
 }

@@ -334,10 +334,10 @@ public partial class Project2 : RecordBase
 			// Tasks
 			RecordSelectCriteria teamRoleCriteriaInAnyProject = new RecordSelectCriteria(true);
 			teamRoleCriteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
-			foreach( Task2 originalRecord in ((DataSetBase) database).GetTables().GetTasks().Select( teamRoleCriteriaInAnyProject ) )
+			foreach( TaskRecord originalRecord in ((DataSetBase) database).GetTables().GetTasks().Select( teamRoleCriteriaInAnyProject ) )
 			{
 				// Syncs and returns the duplicated instance
-				Task2 duplicatedRecord = (Task2) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
+				TaskRecord duplicatedRecord = (TaskRecord) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
 				if( duplicatedRecord != null )
 				{
 					duplicatedRecord.Project = duplicatedProject;
@@ -501,13 +501,13 @@ public partial class Project2 : RecordBase
 	/// <summary>
 	/// Provides prioritization logic for projects.
 	/// </summary>
-	protected class ProjectPrioritizer : TimeChartAreaEntry
+	protected class ProjectPrioritizer : RecordPrioritizerBase
 	{
 		/// <summary>
 		/// Determines whether two projects fall in the same priority group.
 		/// </summary>
 		/// <returns>True if records fall in same priority group.</returns>
-		public override bool AreRelated(RecordEditForm object1, RecordEditForm object2)
+		public override bool AreRelated(RecordBase object1, RecordBase object2)
 		{
 			Project2 project1 = object1 as Project2;
 			Project2	project2 = object2 as Project2;
@@ -536,7 +536,7 @@ public partial class Project2 : RecordBase
 		/// </summary>
 		/// <param name="object1">The object for which to retrieve related records.</param>
 		/// <returns>A criteria holding the query to retrieve records related to the specified record.</returns>
-		protected override RecordSelectCriteria GetRelatedRecordCriteria(RecordEditForm object1)
+		protected override RecordSelectCriteria GetRelatedRecordCriteria(RecordBase object1)
 		{
 			return ((Project2) object1).GetPrioritizationRelatedRecordCriteria();
 		}
@@ -547,7 +547,7 @@ public partial class Project2 : RecordBase
 		/// <param name="object1">The record to prioritize.</param>
 		/// <param name="sort">Passed on to the project's selection criteria.</param>
 		/// <returns>The selection criteria.</returns>
-		public override RecordSelectCriteria GetPrioritizationSelectCriteria(RecordEditForm object1, bool sort)
+		public override RecordSelectCriteria GetPrioritizationSelectCriteria(RecordBase object1, bool sort)
 		{
 			return ((Project2) object1).GetPrioritizationSelectCriteria(sort);
 		}
@@ -1180,7 +1180,7 @@ public partial class Project2 : RecordBase
 		#region Specialization
 		protected override void AssociateRecord(GridRecord record)
 		{
-			Task2 concreteRecord = (Task2) record;
+			TaskRecord concreteRecord = (TaskRecord) record;
 
 			// Attach to parent
 			concreteRecord.ProjectId = m_master_0.ProjectId;
@@ -1975,7 +1975,7 @@ public partial class Project2 : RecordBase
 			return (PlannerDatabase) DatabaseBase;
 		}
 	}
-	public override TimeChartEntry RecordPrioritizer
+	public override IRecordPrioritizer RecordPrioritizer
 	{
 		get
 		{

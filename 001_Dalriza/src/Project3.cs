@@ -15,7 +15,7 @@ using Dalriza.Achieve.Sync;
 using Dalriza.Record;
 
 [ColumnName("Name")]
-public partial class Project3 : Project2, TimeChartRecord, IKeywordsEditor, IInformationFormHost
+public partial class Project3 : Project2, IRecordGridNotifications, IKeywordsEditor, IInformationFormHost
 { // BEGIN public partial class Project3
 
   // Constructors
@@ -476,7 +476,7 @@ public partial class Project3 : Project2, TimeChartRecord, IKeywordsEditor, IInf
 	} // END public void ImportMailItem
 
 
-	public void CopyFromTask(Task2 task)
+	public void CopyFromTask(TaskRecord task)
 	{ // BEGIN public void CopyFromTask
     BeginEdit();
     BeginRecordDataUpdate();
@@ -721,7 +721,7 @@ public partial class Project3 : Project2, TimeChartRecord, IKeywordsEditor, IInf
 	public void CollectWithTasks(ArrayList projects_flattened)
 	{ // BEGIN public void CollectWithTasks
 	  projects_flattened.Add(this);
-		foreach (Task2 task in Tasks)
+		foreach (TaskRecord task in Tasks)
 			projects_flattened.Add(task);
 
 		foreach (Project3 child_proj in ChildProjects)
@@ -867,7 +867,7 @@ public partial class Project3 : Project2, TimeChartRecord, IKeywordsEditor, IInf
 
 		if (include_tasks)
 		{ // BEGIN if
-			foreach (Task2 task in Tasks)
+			foreach (TaskRecord task in Tasks)
 			{ // BEGIN foreach
 				if (task.IsScheduled && (!task.IsCompletedOrCancelled))
 					num++;
@@ -927,7 +927,7 @@ public partial class Project3 : Project2, TimeChartRecord, IKeywordsEditor, IInf
 
 	public void SetTaskDates(DateTime the_date)
 	{ // BEGIN public void SetTaskDates
-		foreach (Task2 task in Tasks.GetAllTasks())
+		foreach (TaskRecord task in Tasks.GetAllTasks())
 			if (task.IsScheduled)
 				task.SetBusyForDate(the_date, the_date);
 	} // END public void SetTaskDates
@@ -1086,7 +1086,7 @@ public partial class Project3 : Project2, TimeChartRecord, IKeywordsEditor, IInf
   	} // END protected override object GetSharedRecordData
 
 	
-	protected bool ExistsChildTask(Task2 task)
+	protected bool ExistsChildTask(TaskRecord task)
 	{ // BEGIN protected bool ExistsChildTask
 		if (task.ProjectId.Equals(ProjectId))
 		  return true;
@@ -1164,7 +1164,7 @@ public partial class Project3 : Project2, TimeChartRecord, IKeywordsEditor, IInf
   		TaskScheduleStatus more_important_status = TaskScheduleStatus.OnSchedule;
   		TaskScheduleStatus next_status;
 	    	
-	    foreach (Task2 child_task in Tasks)
+	    foreach (TaskRecord child_task in Tasks)
 		{ // BEGIN foreach
 			if (!child_task.IsScheduled)
 				continue;
@@ -1307,7 +1307,7 @@ public partial class Project3 : Project2, TimeChartRecord, IKeywordsEditor, IInf
 			  child_project.PropagateScheduleUpdates(ref do_subsequent_tasks, add_date_modified, projects_to_modify);
 		} // END foreach
 
-		foreach (Task2 child_task in Tasks)
+		foreach (TaskRecord child_task in Tasks)
 		{ // BEGIN foreach
 			if (child_task.IsScheduled)
 			{ // BEGIN if
@@ -1553,7 +1553,7 @@ public partial class Project3 : Project2, TimeChartRecord, IKeywordsEditor, IInf
 		{ // BEGIN get
 			bool all_complete = true;
 
-			foreach (Task2 task in Tasks)
+			foreach (TaskRecord task in Tasks)
 			{ // BEGIN foreach
 				if (!task.IsCompletedOrCancelled)
 				{ // BEGIN if
@@ -1696,7 +1696,7 @@ public partial class Project3 : Project2, TimeChartRecord, IKeywordsEditor, IInf
 			{ // BEGIN if
 	   		 	tc = 0;
 
-			   	foreach (Task2 task in tasks.CachedRecords)
+			   	foreach (TaskRecord task in tasks.CachedRecords)
 			   	{ // BEGIN foreach
 			    	if (!task.IsCompletedOrCancelled)
 			       		if (!task.IsSummary)
@@ -1964,7 +1964,7 @@ public partial class Project3 : Project2, TimeChartRecord, IKeywordsEditor, IInf
 					
 				DateTime cur_reminder = ReminderDateTime;
 				if (reminder_set || IsValidDate (cur_reminder))
-				  ReminderDateTime = Task2.CalcNewReminderDT(value, old_deadline, cur_reminder, sb);
+				  ReminderDateTime = TaskRecord.CalcNewReminderDT(value, old_deadline, cur_reminder, sb);
 			} // END if
 			
 			base.Deadline = value;

@@ -15,7 +15,7 @@ public partial class ProjectAssociation : RecordBase {
 	/// <param name="database"></param>
 	public ProjectAssociation(DataSetBase database) : base() {
 		database.GetTables().GetProjectAssociationTable().AddRecord(this);
-		if (!RecordEditForm.IsValidId(AssociationId)) {
+		if (!RecordBase.IsValidId(AssociationId)) {
 			
 			AssociationId = Guid.NewGuid();
 
@@ -31,7 +31,7 @@ public partial class ProjectAssociation : RecordBase {
 		PlannerDatabase database = sourceRecord.Database;
 		if (database != null) {
 			database.GetTables().GetProjectAssociationTable().CopyRecord(sourceRecord, this);
-			if (!RecordEditForm.IsValidId(AssociationId)) {
+			if (!RecordBase.IsValidId(AssociationId)) {
 				
 				AssociationId = Guid.NewGuid();
 
@@ -49,7 +49,7 @@ public partial class ProjectAssociation : RecordBase {
 	/// </remarks>
 	/// <param name="dataRow"></param>
 	public ProjectAssociation(DataRow dataRow) : base(dataRow) {
-		if (!RecordEditForm.IsValidId(AssociationId)) {
+		if (!RecordBase.IsValidId(AssociationId)) {
 			
 			AssociationId = Guid.NewGuid();
 

@@ -1,7 +1,7 @@
 #pragma warning disable 109
 
 public partial class ProjectContactRecord : RecordBase {
-    public ProjectContactRecord(DatabaseContext database) {
+    public ProjectContactRecord(DataSetBase database) {
         projectField = null;
         contactField = null;
         masterParentProjectContactField = null;
@@ -16,7 +16,7 @@ public partial class ProjectContactRecord : RecordBase {
         projectField = null;
         contactField = null;
         masterParentProjectContactField = null;
-        RecordDatabase database = copyRecord.Database;
+        PlannerDatabase database = copyRecord.Database;
         if (database != null) {
             database.TableRegistry.RegisterRecord(copyRecord, this);
 
@@ -84,12 +84,12 @@ public partial class ProjectContactRecord : RecordBase {
             base.RestoreParentState(state);            
     }
     
-    public static TaskContact FindProjectContactById(DatabaseContext database, System.Guid recordId) {
+    public static TaskContact FindProjectContactById(DataSetBase database, System.Guid recordId) {
         
         return (TaskContact)database.RecordFinder.Find(recordId);
     }
     
-    public static System.Collections.ArrayList SelectProjectContacts(DatabaseContext database, Dalriza.Record.RecordSelectCriteria criteria) {
+    public static System.Collections.ArrayList SelectProjectContacts(DataSetBase database, Dalriza.Record.RecordSelectCriteria criteria) {
         
         return database.RecordFinder.SelectRecordList(criteria);
     }
@@ -122,7 +122,7 @@ public partial class ProjectContactRecord : RecordBase {
     
     void CreateDeepCopyChildren(TaskContact copyRecord, System.Collections.Hashtable referenceMap) {
         
-        RecordDatabase copyDatabase = Database;
+        PlannerDatabase copyDatabase = Database;
         if (copyDatabase != null) {
             
         Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
@@ -140,7 +140,7 @@ public partial class ProjectContactRecord : RecordBase {
     
     protected override void DeepSearchHelper(ISearchCriteria searchControl, string pathName, object referenceMap, object searchCriteria) {
         
-        RecordDatabase searchDatabase = Database;
+        PlannerDatabase searchDatabase = Database;
         
         if ((searchDatabase != null && searchControl.ContinueSearch && searchDatabase.IsNotTopSearchableTable(searchDatabase.TableRegistry.GetTable<ProjectContactRecord>()))) {
             
@@ -187,7 +187,7 @@ public partial class ProjectContactRecord : RecordBase {
         
         System.Data.DataSet ds = DataSet;
         if (ds != null) {
-            RecordDatabase db = (RecordDatabase)ds.ExtendedProperties[StringLookup.Decode("\u001E;.;8;)?")];
+            PlannerDatabase db = (PlannerDatabase)ds.ExtendedProperties[StringLookup.Decode("\u001E;.;8;)?")];
             if (db != null) {
                 SetDatabaseTable(db.TableRegistry.GetTable<ProjectContactRecord>());
             }
@@ -209,7 +209,7 @@ public partial class ProjectContactRecord : RecordBase {
                     parentRecord = Collection.GetParentRecord(this);
                 }
                 
-                RecordDatabase db = Database;
+                PlannerDatabase db = Database;
                 if (parentRecord == null && db != null) {
                     parentRecord = db.RecordFinder.Find(ParentId);
                 }
@@ -247,7 +247,7 @@ public partial class ProjectContactRecord : RecordBase {
                     projectIdField = id;
                 }
             }
-            RecordDatabase database = Database;
+            PlannerDatabase database = Database;
             if (database != null) {
                 projectField = (ProjectRecord) (database.RecordFinder.Find(id));
                 projectIdField = id;
@@ -268,7 +268,7 @@ public partial class ProjectContactRecord : RecordBase {
                     contactIdField = id;
                 }
             }
-            RecordDatabase database = Database;
+            PlannerDatabase database = Database;
             if (database != null) {
                 contactField = (PersonContact) (database.RecordFinder.Find(id));
                 contactIdField = id;
@@ -289,7 +289,7 @@ public partial class ProjectContactRecord : RecordBase {
                     masterParentProjectContactIdField = id;
                 }
             }
-            RecordDatabase database = Database;
+            PlannerDatabase database = Database;
             if (database != null) {
                 masterParentProjectContactField = (TaskContact) (database.RecordFinder.Find(id));
                 masterParentProjectContactIdField = id;
@@ -353,9 +353,9 @@ public partial class ProjectContactRecord : RecordBase {
         }
     }
     
-    public virtual RecordDatabase Database {
+    public virtual PlannerDatabase Database {
         get {
-            return ((RecordDatabase)(DatabaseBase));
+            return ((PlannerDatabase)(DatabaseBase));
         }
     }
     

@@ -132,7 +132,7 @@ public class PurposeGridPage : RecordDetailForm4.ParentFormTab
     {
         components = null;
         InitializeComponent();
-        m_oLeftPanel = new SpringLayoutManager(components);
+        m_oLeftPanel = new SpringerLayout(components);
         m_oLeftPanel.AttachControl(this);
         m_oLeftPanel.SetSplitterLocation(SpringerOrientation.Left);
         m_oLeftPanel.AddControl(m_leftPanel,1);
@@ -308,7 +308,7 @@ public class PurposeGridPage : RecordDetailForm4.ParentFormTab
     private System.Windows.Forms.Panel       m_rightPanel;
     private ReviewItemWorkspace       m_otaskMilestoneGrid;
     private IContainer       components;
-    private SpringLayoutManager       m_oLeftPanel;
+    private SpringerLayout       m_oLeftPanel;
     private ObjectiveCollection       m_oTaskMilestoneView;
 
     #endregion Private Fields 
@@ -560,7 +560,7 @@ public class StrategyPage2 : RecordDetailForm4.ParentFormTab
     {
         components = null;
         InitializeComponent();
-        m_oLeftPanel = new SpringLayoutManager(components);
+        m_oLeftPanel = new SpringerLayout(components);
         m_oLeftPanel.AttachControl(this);
         m_oLeftPanel.SetSplitterLocation(SpringerOrientation.Left);
         m_oLeftPanel.AddControl(m_topPanel, 1);
@@ -801,7 +801,7 @@ public class StrategyPage2 : RecordDetailForm4.ParentFormTab
     private System.Windows.Forms.Panel m_panelStatus;
     private System.Windows.Forms.Panel m_rightPanel;
     private System.Windows.Forms.Panel m_topPanel;
-    private SpringLayoutManager       m_oLeftPanel;
+    private SpringerLayout       m_oLeftPanel;
 
     #endregion Private Fields 
 }

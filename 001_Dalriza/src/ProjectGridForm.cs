@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Dalriza.Dataset;
 using Dalriza.Record;
-using DataControls.Infragistics.Win;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTree;

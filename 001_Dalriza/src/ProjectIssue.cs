@@ -327,7 +327,7 @@ public virtual PlannerDatabase Database {
 	get { return (PlannerDatabase)DatabaseBase; }
 }
 
-public override TimeChartEntry RecordPrioritizer {
+public override IRecordPrioritizer RecordPrioritizer {
 	get { return new IssuePrioritizer (); }
 }
 
@@ -361,11 +361,11 @@ public virtual void RestoreState (ProjectIssue record)
 
 }
 
-protected class IssuePrioritizer : TimeChartAreaEntry {
+protected class IssuePrioritizer : RecordPrioritizerBase {
 public IssuePrioritizer () {
 }
 
-public override bool AreRelated (RecordEditForm one, RecordEditForm two)
+public override bool AreRelated (RecordBase one, RecordBase two)
 {
     ProjectIssue recordOne = (one as ProjectIssue);
     ProjectIssue recordTwo = (two as ProjectIssue);
@@ -384,12 +384,12 @@ public override bool AreRelated (RecordEditForm one, RecordEditForm two)
     return true;
 }
 
-protected override RecordSelectCriteria GetRelatedRecordCriteria (RecordEditForm record)
+protected override RecordSelectCriteria GetRelatedRecordCriteria (RecordBase record)
 {
     return ((ProjectIssue)record).GetPrioritizationRelatedRecordCriteria ();
 }
 
-public override RecordSelectCriteria GetPrioritizationSelectCriteria (RecordEditForm record, bool anchored)
+public override RecordSelectCriteria GetPrioritizationSelectCriteria (RecordBase record, bool anchored)
 {
     return ((ProjectIssue)record).GetPrioritizationSelectCriteria (anchored);
 }

@@ -3,7 +3,7 @@ using System.Data;
 public class ProjectLink :
 	LinkBase
 {
-    public ProjectLink(RecordDatabase database) : base((DatabaseContext) database)
+    public ProjectLink(PlannerDatabase database) : base((DataSetBase) database)
 	{
 		InitPTALinks();
 	}

@@ -152,10 +152,10 @@ public partial class ProjectMigrator
 		}
 	}
 
-	protected static void ImportStep(PlannerDatabase db, GoalStep step, Project3 parentProject, Task2 parentTaskItem, bool completed)
+	protected static void ImportStep(PlannerDatabase db, GoalStep step, Project3 parentProject, TaskRecord parentTaskItem, bool completed)
 	{
 		Project3 loaProject = null;
-		Task2 loaTaskItem = null;
+		TaskRecord loaTaskItem = null;
 
 		if (parentProject != null)
 		{
@@ -176,13 +176,13 @@ public partial class ProjectMigrator
 			}
 			else 
 			{
-				loaTaskItem = Task2.CreateNewStep(db, step, completed);
+				loaTaskItem = TaskRecord.CreateNewStep(db, step, completed);
 				loaTaskItem.Project = parentProject;
 			}
 		}
 		else if (parentTaskItem != null)
 		{
-			loaTaskItem = Task2.CreateNewStep(db, step, completed);
+			loaTaskItem = TaskRecord.CreateNewStep(db, step, completed);
 			loaTaskItem.ParentTask = parentTaskItem;
 		}
 
@@ -265,7 +265,7 @@ public partial class ProjectMigrator
 
 		ArrayList arrListGoalTeam = db.RecordManager.GoalTeamRoles.ExecuteReader(selectCriteriaGoalTeam);
 		
-		foreach (GoalTeamRole goalTeam in arrListGoalTeam)
+		foreach (TeamRoleRecord goalTeam in arrListGoalTeam)
 		{
 			if (!RecordEditForm.HasValue(goalTeam.ParentId))
 			{
@@ -274,7 +274,7 @@ public partial class ProjectMigrator
 		}
 	}
 
-	protected static void ImportTeam(PlannerDatabase db, GoalTeamRole goalTeam, Project3 loaProject, TeamRole2 parentProjectTeamRole)
+	protected static void ImportTeam(PlannerDatabase db, TeamRoleRecord goalTeam, Project3 loaProject, TeamRole2 parentProjectTeamRole)
 	{
 		TeamRole2 loProjectTeamRole = TeamRole2.ImportFrom(db, goalTeam);
 
@@ -287,7 +287,7 @@ public partial class ProjectMigrator
 			loProjectTeamRole.Project = loaProject;
 		}
 
-		foreach (GoalTeamRole childGoalTeam in goalTeam.ChildRoles)
+		foreach (TeamRoleRecord childGoalTeam in goalTeam.ChildRoles)
 		{
 			ImportTeam(db, childGoalTeam, loaProject, loProjectTeamRole);
 		}

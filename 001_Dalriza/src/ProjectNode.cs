@@ -48,7 +48,7 @@ public class ProjectNode: InformationRecord, IKeywordsEditor
 					{
 						// try finding parent result area
 						Guid resultAreaId = this.GetProjectRecord().ResultAreaId;
-						if ( RecordEditForm.IsValidId( resultAreaId ) )
+						if ( RecordBase.IsValidId( resultAreaId ) )
 							parentNode = model.FindFirstNodeForRecord( resultAreaId );
 					}
 				}
@@ -58,7 +58,7 @@ public class ProjectNode: InformationRecord, IKeywordsEditor
 		else
 		{
 			Guid resultAreaId = this.GetProjectRecord().ResultAreaId;
-			if ( RecordEditForm.IsValidId( resultAreaId ) )
+			if ( RecordBase.IsValidId( resultAreaId ) )
 			{
 				RecordNode parentNode = model.FindFirstNodeForRecord( resultAreaId );
 				if ( parentNode == null )
@@ -365,7 +365,7 @@ public class ProjectNode: InformationRecord, IKeywordsEditor
 		}
 	}
 
-	protected override bool CanMakeParentForDrop( RecordEditForm oItem, RecordEditForm otherParent, bool moveOnly )
+	protected override bool CanMakeParentForDrop( RecordBase oItem, RecordBase otherParent, bool moveOnly )
 	{
 		if ( !( oItem is ProjectNode ) && !( oItem is ResultAreaNode ) && !( oItem is TaskOutlineRecord ) )
 			return false;
@@ -377,12 +377,12 @@ public class ProjectNode: InformationRecord, IKeywordsEditor
 		return true;
 	}
 
-	protected override bool CanMakeParentForOutdent( RecordEditForm oItem )
+	protected override bool CanMakeParentForOutdent( RecordBase oItem )
 	{
 		return ( ( oItem is ProjectNode ) || ( oItem is ResultAreaNode ) );
 	}
 
-	protected override bool RequiresPromotion( RecordEditForm oItem, RecordEditForm otherParent, bool moveOnly )
+	protected override bool RequiresPromotion( RecordBase oItem, RecordBase otherParent, bool moveOnly )
 	{
 		if ( oItem is TaskOutlineRecord || ( moveOnly && otherParent is TaskOutlineRecord ) )
 			return true;
@@ -393,7 +393,7 @@ public class ProjectNode: InformationRecord, IKeywordsEditor
 
 	#region Private methods
 
-	protected override bool CheckPerformPromotionForDrop( RecordEditForm item, RecordEditForm otherParent, bool moveOnly )
+	protected override bool CheckPerformPromotionForDrop( RecordBase item, RecordBase otherParent, bool moveOnly )
 	{
 		DialogResult result = SyncItemRecord.ShowMessageBox(
 			TextFormatter.Format( StringDecoder.DecodeString( "\n(50?9.\n(5\"#\u0005\n(575.?" ),

@@ -4,6 +4,7 @@ using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 
+using Dalriza;
 using Dalriza.Record;
 using Dalriza.Achieve.PTA;
 
@@ -60,13 +61,13 @@ public partial class ProjectRecord : RecordBase
     }
 
 
-    public static Project GetRecordById(DatabaseContext database, System.Guid id)
+    public static ProjectRecord GetRecordById(DataSetBase database, System.Guid id)
     {
         return database.Database.Projects.Get(id);
     }
 
 
-    public static Project[] GetRecordsByCriteria(DatabaseContext database, Dalriza.Record.RecordSelectCriteria criteria)
+    public static ProjectRecord[] GetRecordsByCriteria(DataSetBase database, Dalriza.Record.RecordSelectCriteria criteria)
     {
         return database.Database.Projects.Get(criteria);
     }
@@ -74,14 +75,14 @@ public partial class ProjectRecord : RecordBase
 
     public override System.Reflection.PropertyInfo GetProperty(string name)
     {
-        AchieveDatabase database = this.Database;
-        return ((DatabaseContext) database).Database.Projects.GetProperty(name);
+        PlannerDatabase database = this.Database;
+        return ((DataSetBase) database).Database.Projects.GetProperty(name);
     }
 
     public override System.Reflection.PropertyInfo[] GetProperties(params string[] names)
     {
-        AchieveDatabase database = this.Database;
-        return ((DatabaseContext) database).Database.Projects.GetProperties(names);
+        PlannerDatabase database = this.Database;
+        return ((DataSetBase) database).Database.Projects.GetProperties(names);
     }
 
 
@@ -140,9 +141,9 @@ public partial class ProjectRecord : RecordBase
     {
         System.Data.DataSet dataSet = this.DataSet;
         if (dataSet != null) {
-            AchieveDatabase achieveDatabase = (AchieveDatabase) dataSet.ExtendedProperties[StringLookup.Decode("\u001E;.;8;)?")];
+            PlannerDatabase achieveDatabase = (PlannerDatabase) dataSet.ExtendedProperties[StringLookup.Decode("\u001E;.;8;)?")];
             if (achieveDatabase != null) {
-                this.SetDatabaseTable((RecordTable) ((DatabaseContext) achieveDatabase).Database.Projects);
+                this.SetDatabaseTable((RecordTable) ((DataSetBase) achieveDatabase).Database.Projects);
             }
         }
     }
@@ -847,9 +848,9 @@ public partial class ProjectRecord : RecordBase
 			}
 			// With no database there is nothing to load. The result stays null whenever nothing
 			// was cached or the cache was just dropped.
-			AchieveDatabase db = this.Database;
+			PlannerDatabase db = this.Database;
 			if (db != null) {
-				m_resultArea = ((DatabaseContext) db).Database.ResultAreas.Get(currentId);
+				m_resultArea = ((DataSetBase) db).Database.ResultAreas.Get(currentId);
 				m_resultAreaReferenceId = currentId;
 			}
 
@@ -858,13 +859,13 @@ public partial class ProjectRecord : RecordBase
 	}
 
 
-	private Project m_parentProject;
+	private ProjectRecord m_parentProject;
 	private object m_parentProjectReferenceId;
 
 	/// <summary>
 	/// Uses the same id-keyed caching rule as ResultArea, keyed on ParentProjectId.
 	/// </summary>
-	public virtual Project MasterParentProject
+	public virtual ProjectRecord MasterParentProject
 	{
 		get {
 			object currentId = this.ParentProjectId;
@@ -875,9 +876,9 @@ public partial class ProjectRecord : RecordBase
 				m_parentProject = null;
 				m_parentProjectReferenceId = currentId;
 			}
-			AchieveDatabase db = this.Database;
+			PlannerDatabase db = this.Database;
 			if (db != null) {
-				m_parentProject = ((DatabaseContext) db).Database.Projects.Get(currentId);
+				m_parentProject = ((DataSetBase) db).Database.Projects.Get(currentId);
 				m_parentProjectReferenceId = currentId;
 			}
 
@@ -904,9 +905,9 @@ public partial class ProjectRecord : RecordBase
 				m_defaultResource = null;
 				m_defaultResourceRefId = currentId;
 			}
-			AchieveDatabase db = this.Database;
+			PlannerDatabase db = this.Database;
 			if (db != null) {
-				m_defaultResource = ((DatabaseContext) db).Database.ResourceMasters.Get(currentId);
+				m_defaultResource = ((DataSetBase) db).Database.ResourceMasters.Get(currentId);
 				m_defaultResourceRefId = currentId;
 			}
 
@@ -930,9 +931,9 @@ public partial class ProjectRecord : RecordBase
 				m_resourcePool = null;
 				m_resourcePoolReferenceId = currentId;
 			}
-			AchieveDatabase db = this.Database;
+			PlannerDatabase db = this.Database;
 			if (db != null) {
-				m_resourcePool = ((DatabaseContext) db).Database.ResourcePools.Get(currentId);
+				m_resourcePool = ((DataSetBase) db).Database.ResourcePools.Get(currentId);
 				m_resourcePoolReferenceId = currentId;
 			}
 
@@ -956,9 +957,9 @@ public partial class ProjectRecord : RecordBase
 				m_labelDataRecord = null;
 				m_labelDataReferenceId = currentId;
 			}
-			AchieveDatabase db = this.Database;
+			PlannerDatabase db = this.Database;
 			if (db != null) {
-				m_labelDataRecord = ((DatabaseContext) db).Database.LabelDatas.Get(currentId);
+				m_labelDataRecord = ((DataSetBase) db).Database.LabelDatas.Get(currentId);
 				m_labelDataReferenceId = currentId;
 			}
 
@@ -1149,7 +1150,7 @@ public partial class ProjectRecord : RecordBase
 
 	public partial class ChildProjectCollection : RecordEditorForm
 	{
-		private AchieveDatabase database;
+		private PlannerDatabase database;
 		private ProjectRecord m_parentProject;
 		private Dalriza.Record.RecordSelectCriteria criteria;
 
@@ -1168,7 +1169,7 @@ public partial class ProjectRecord : RecordBase
         /// The caller's criteria come first and this list's parent filter is appended after.
         /// Results are therefore always limited to this project's children.
         /// </summary>
-        public Project[] SelectChildProjects(Dalriza.Record.RecordSelectCriteria criteria) {
+        public ProjectRecord[] SelectChildProjects(Dalriza.Record.RecordSelectCriteria criteria) {
             Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
             compositeCriteria.AddCriteria(criteria);
             compositeCriteria.AddCriteria(this.criteria);
@@ -1179,7 +1180,7 @@ public partial class ProjectRecord : RecordBase
 		/// The cache is refreshed before searching, so an item added since the last read can be
 		/// found. Removing an item that is not present does nothing.
 		/// </summary>
-		public void RemoveChildProject(Project project) {
+		public void RemoveChildProject(ProjectRecord project) {
 			this.CheckCache();
 			int index = this.IndexOf(project);
 
@@ -1190,7 +1191,7 @@ public partial class ProjectRecord : RecordBase
 		/// <summary>
 		/// This does not refresh the cache first, unlike RemoveChildProject.
 		/// </summary>
-		public bool ContainsChildProject(Project value) {
+		public bool ContainsChildProject(ProjectRecord value) {
 			return this.IndexOf(value) >= 0;
 		}
 
@@ -1198,7 +1199,7 @@ public partial class ProjectRecord : RecordBase
 		/// The cache is invalidated after associating so the next read reloads and includes the new
 		/// record.
 		/// </summary>
-		public void AddChildProject(Project project) {
+		public void AddChildProject(ProjectRecord project) {
 			base.AssociateRecord(project);
 			this.InvalidateCache();
 		}
@@ -1206,7 +1207,7 @@ public partial class ProjectRecord : RecordBase
 
 	public partial class ProjectObjectiveCollection : RecordEditorForm
 	{
-		private AchieveDatabase database;
+		private PlannerDatabase database;
 		private ProjectRecord m_parentProject;
 		private Dalriza.Record.RecordSelectCriteria criteria;
 
@@ -1222,14 +1223,14 @@ public partial class ProjectRecord : RecordBase
 			this.criteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
 		}
 
-		public ProjectObjective[] SelectProjectObjectives(Dalriza.Record.RecordSelectCriteria criteria) {
+		public Objective[] SelectProjectObjectives(Dalriza.Record.RecordSelectCriteria criteria) {
 			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
 			compositeCriteria.AddCriteria(criteria);
 			compositeCriteria.AddCriteria(this.criteria);
 			return this.database.Database.ProjectObjectives.Get(compositeCriteria);
 		}
 
-		public void RemoveProjectObjective(ProjectObjective projectObjective) {
+		public void RemoveProjectObjective(Objective projectObjective) {
 			this.CheckCache();
 			int index = this.IndexOf(projectObjective);
 			
@@ -1237,18 +1238,18 @@ public partial class ProjectRecord : RecordBase
 				base.RemoveAt(index);
 		}
 
-		public bool ContainsProjectObjective(ProjectObjective value) {
+		public bool ContainsProjectObjective(Objective value) {
 			return this.IndexOf(value) >= 0;
 		}
 
-		public void AddProjectObjective(ProjectObjective projectObjective) {
+		public void AddProjectObjective(Objective projectObjective) {
 			base.AssociateRecord(projectObjective);
 			this.InvalidateCache();
 		}
 	}
 	public partial class ProjectPriorityCollection : RecordEditorForm
 	{
-		private AchieveDatabase database;
+		private PlannerDatabase database;
 		private ProjectRecord m_parentProject;
 		private Dalriza.Record.RecordSelectCriteria criteria;
 
@@ -1259,14 +1260,14 @@ public partial class ProjectRecord : RecordBase
 			this.criteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
 		}
 
-		public ProjectPriority[] SelectProjectPriorities(Dalriza.Record.RecordSelectCriteria criteria) {
+		public Priority2[] SelectProjectPriorities(Dalriza.Record.RecordSelectCriteria criteria) {
 			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
 			compositeCriteria.AddCriteria(criteria);
 			compositeCriteria.AddCriteria(this.criteria);
 			return this.database.Database.ProjectPriorities.Get(compositeCriteria);
 		}
 
-		public void RemoveProjectPriority(ProjectPriority projectPriority) {
+		public void RemoveProjectPriority(Priority2 projectPriority) {
 			this.CheckCache();
 			int index = this.IndexOf(projectPriority);
 			
@@ -1274,18 +1275,18 @@ public partial class ProjectRecord : RecordBase
 				base.RemoveAt(index);
 		}
 
-		public bool ContainsProjectPriority(ProjectPriority value) {
+		public bool ContainsProjectPriority(Priority2 value) {
 			return this.IndexOf(value) >= 0;
 		}
 
-		public void AddProjectPriority(ProjectPriority projectPriority) {
+		public void AddProjectPriority(Priority2 projectPriority) {
 			base.AssociateRecord(projectPriority);
 			this.InvalidateCache();
 		}
 	}
 	public partial class ProjectRiskCollection : RecordEditorForm
 	{
-		private AchieveDatabase database;
+		private PlannerDatabase database;
 		private ProjectRecord m_parentProject;
 		private Dalriza.Record.RecordSelectCriteria criteria;
 
@@ -1296,14 +1297,14 @@ public partial class ProjectRecord : RecordBase
 			this.criteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
 		}
 
-		public ProjectRisk[] SelectProjectRisks(Dalriza.Record.RecordSelectCriteria criteria) {
+		public Risk[] SelectProjectRisks(Dalriza.Record.RecordSelectCriteria criteria) {
 			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
 			compositeCriteria.AddCriteria(criteria);
 			compositeCriteria.AddCriteria(this.criteria);
 			return this.database.Database.ProjectRisks.Get(compositeCriteria);
 		}
 
-		public void RemoveProjectRisk(ProjectRisk projectRisk) {
+		public void RemoveProjectRisk(Risk projectRisk) {
 			this.CheckCache();
 			int index = this.IndexOf(projectRisk);
 			
@@ -1311,18 +1312,18 @@ public partial class ProjectRecord : RecordBase
 				base.RemoveAt(index);
 		}
 
-		public bool ContainsProjectRisk(ProjectRisk value) {
+		public bool ContainsProjectRisk(Risk value) {
 			return this.IndexOf(value) >= 0;
 		}
 
-		public void AddProjectRisk(ProjectRisk projectRisk) {
+		public void AddProjectRisk(Risk projectRisk) {
 			base.AssociateRecord(projectRisk);
 			this.InvalidateCache();
 		}
 	}
 	public partial class ProjectResourceCollection : RecordEditorForm
 	{
-		private AchieveDatabase database;
+		private PlannerDatabase database;
 		private ProjectRecord m_parentProject;
 		private Dalriza.Record.RecordSelectCriteria criteria;
 
@@ -1359,7 +1360,7 @@ public partial class ProjectRecord : RecordBase
 	}
 	public partial class ProjectStakeholderCollection : RecordEditorForm
 	{
-		private AchieveDatabase database;
+		private PlannerDatabase database;
 		private ProjectRecord m_parentProject;
 		private Dalriza.Record.RecordSelectCriteria criteria;
 
@@ -1370,14 +1371,14 @@ public partial class ProjectRecord : RecordBase
 			this.criteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
 		}
 
-		public StakeholderRecord[] SelectProjectStakeholders(Dalriza.Record.RecordSelectCriteria criteria) {
+		public ProjectStakeholder[] SelectProjectStakeholders(Dalriza.Record.RecordSelectCriteria criteria) {
 			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
 			compositeCriteria.AddCriteria(criteria);
 			compositeCriteria.AddCriteria(this.criteria);
 			return this.database.Database.ProjectStakeholders.Get(compositeCriteria);
 		}
 
-		public void RemoveProjectStakeholder(StakeholderRecord projectStakeholder) {
+		public void RemoveProjectStakeholder(ProjectStakeholder projectStakeholder) {
 			this.CheckCache();
 			int index = this.IndexOf(projectStakeholder);
 			
@@ -1385,18 +1386,18 @@ public partial class ProjectRecord : RecordBase
 				base.RemoveAt(index);
 		}
 
-		public bool ContainsProjectStakeholder(StakeholderRecord value) {
+		public bool ContainsProjectStakeholder(ProjectStakeholder value) {
 			return this.IndexOf(value) >= 0;
 		}
 
-		public void AddProjectStakeholder(StakeholderRecord projectStakeholder) {
+		public void AddProjectStakeholder(ProjectStakeholder projectStakeholder) {
 			base.AssociateRecord(projectStakeholder);
 			this.InvalidateCache();
 		}
 	}
 	public partial class ProjectIssueCollection : RecordEditorForm
 	{
-		private AchieveDatabase database;
+		private PlannerDatabase database;
 		private ProjectRecord m_parentProject;
 		private Dalriza.Record.RecordSelectCriteria criteria;
 
@@ -1433,7 +1434,7 @@ public partial class ProjectRecord : RecordBase
 	}
 	public partial class ProjectCategoryCollection : RecordEditorForm
 	{
-		private AchieveDatabase database;
+		private PlannerDatabase database;
 		private ProjectRecord m_parentProject;
 		private Dalriza.Record.RecordSelectCriteria criteria;
 
@@ -1470,7 +1471,7 @@ public partial class ProjectRecord : RecordBase
 	}
 	public partial class ProjectStrategyCollection : RecordEditorForm
 	{
-		private AchieveDatabase database;
+		private PlannerDatabase database;
 		private ProjectRecord m_parentProject;
 		private Dalriza.Record.RecordSelectCriteria criteria;
 
@@ -1481,14 +1482,14 @@ public partial class ProjectRecord : RecordBase
 			this.criteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
 		}
 
-		public StrategyRecord[] SelectProjectStrategies(Dalriza.Record.RecordSelectCriteria criteria) {
+		public ProjectStrategy[] SelectProjectStrategies(Dalriza.Record.RecordSelectCriteria criteria) {
 			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
 			compositeCriteria.AddCriteria(criteria);
 			compositeCriteria.AddCriteria(this.criteria);
 			return this.database.Database.Strategies.Get(compositeCriteria);
 		}
 
-		public void RemoveProjectStrategy(StrategyRecord strategy) {
+		public void RemoveProjectStrategy(ProjectStrategy strategy) {
 			this.CheckCache();
 			int index = this.IndexOf(strategy);
 			
@@ -1496,18 +1497,18 @@ public partial class ProjectRecord : RecordBase
 				base.RemoveAt(index);
 		}
 
-		public bool ContainsProjectStrategy(StrategyRecord value) {
+		public bool ContainsProjectStrategy(ProjectStrategy value) {
 			return this.IndexOf(value) >= 0;
 		}
 
-		public void AddProjectStrategy(StrategyRecord strategy) {
+		public void AddProjectStrategy(ProjectStrategy strategy) {
 			base.AssociateRecord(strategy);
 			this.InvalidateCache();
 		}
 	}
 	public partial class ProjectTeamRoleCollection : RecordEditorForm
 	{
-		private AchieveDatabase database;
+		private PlannerDatabase database;
 		private ProjectRecord m_parentProject;
 		private Dalriza.Record.RecordSelectCriteria criteria;
 
@@ -1544,7 +1545,7 @@ public partial class ProjectRecord : RecordBase
 	}
 	public partial class ProjectContactCollection : RecordEditorForm
 	{
-		private AchieveDatabase database;
+		private PlannerDatabase database;
 		private ProjectRecord m_parentProject;
 		private Dalriza.Record.RecordSelectCriteria criteria;
 
@@ -1555,14 +1556,14 @@ public partial class ProjectRecord : RecordBase
 			this.criteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
 		}
 
-		public ContactRecord[] SelectProjectContacts(Dalriza.Record.RecordSelectCriteria criteria) {
+		public ProjectContact[] SelectProjectContacts(Dalriza.Record.RecordSelectCriteria criteria) {
 			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
 			compositeCriteria.AddCriteria(criteria);
 			compositeCriteria.AddCriteria(this.criteria);
 			return this.database.Database.Contacts.Get(compositeCriteria);
 		}
 
-		public void RemoveProjectContact(ContactRecord contact) {
+		public void RemoveProjectContact(ProjectContact contact) {
 			this.CheckCache();
 			int index = this.IndexOf(contact);
 			
@@ -1570,18 +1571,18 @@ public partial class ProjectRecord : RecordBase
 				base.RemoveAt(index);
 		}
 
-		public bool ContainsProjectContact(ContactRecord value) {
+		public bool ContainsProjectContact(ProjectContact value) {
 			return this.IndexOf(value) >= 0;
 		}
 
-		public void AddProjectContact(ContactRecord contact) {
+		public void AddProjectContact(ProjectContact contact) {
 			base.AssociateRecord(contact);
 			this.InvalidateCache();
 		}
 	}
 	public partial class ProjectTaskCollection : RecordEditorForm
 	{
-		private AchieveDatabase database;
+		private PlannerDatabase database;
 		private ProjectRecord m_parentProject;
 		private Dalriza.Record.RecordSelectCriteria criteria;
 
@@ -1592,14 +1593,14 @@ public partial class ProjectRecord : RecordBase
 			this.criteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
 		}
 
-		public TaskRecord2[] SelectProjectTasks(Dalriza.Record.RecordSelectCriteria criteria) {
+		public TaskRecord[] SelectProjectTasks(Dalriza.Record.RecordSelectCriteria criteria) {
 			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
 			compositeCriteria.AddCriteria(criteria);
 			compositeCriteria.AddCriteria(this.criteria);
 			return this.database.Database.Tasks.Get(compositeCriteria);
 		}
 
-		public void RemoveProjectTask(TaskRecord2 task) {
+		public void RemoveProjectTask(TaskRecord task) {
 			this.CheckCache();
 			int index = this.IndexOf(task);
 			
@@ -1607,11 +1608,11 @@ public partial class ProjectRecord : RecordBase
 				base.RemoveAt(index);
 		}
 
-		public bool ContainsProjectTask(TaskRecord2 value) {
+		public bool ContainsProjectTask(TaskRecord value) {
 			return this.IndexOf(value) >= 0;
 		}
 
-		public void AddProjectTask(TaskRecord2 task) {
+		public void AddProjectTask(TaskRecord task) {
 			base.AssociateRecord(task);
 			this.InvalidateCache();
 		}
@@ -1663,12 +1664,12 @@ public partial class ProjectRecord : RecordBase
 	}
 
 
-	public virtual AchieveDatabase Database
+	public virtual PlannerDatabase Database
 	{
-		get { return (AchieveDatabase) this.DatabaseBase; }
+		get { return (PlannerDatabase) this.DatabaseBase; }
 	}
 
-	protected class ProjectPrioritizer : TimeChartAppointment
+	protected class ProjectPrioritizer : RecordPrioritizerBase
 	{
 		public ProjectPrioritizer()
 		{

@@ -2,6 +2,6 @@
 /// Both arguments reach StepListView unchanged; this class keeps no state.
 /// </summary>
 public class ProjectRecordCollection : StepListView {
-    public ProjectRecordCollection(AchieveDatabase Link, Dalriza.Record.RecordSelectCriteria SelectCriteria) : base(Link, SelectCriteria) {
+    public ProjectRecordCollection(PlannerDatabase Link, Dalriza.Record.RecordSelectCriteria SelectCriteria) : base(Link, SelectCriteria) {
     }
 }

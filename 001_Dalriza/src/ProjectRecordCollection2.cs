@@ -3,7 +3,7 @@
 /// </summary>
 public class ProjectRecordCollection2 : TaskRecordList
 {
-	public ProjectRecordCollection2(AchieveDatabase database, Dalriza.Record.RecordSelectCriteria selectCriteria)
+	public ProjectRecordCollection2(PlannerDatabase database, Dalriza.Record.RecordSelectCriteria selectCriteria)
 		: base(database, selectCriteria)
 	{
 	}

@@ -5,7 +5,7 @@ using System.Collections;
 /// <summary>
 /// A list of project records ordered so that each record is followed by its children.
 /// </summary>
-public class ProjectRecordList : FileItem
+public class ProjectRecordList : DataViewRecordList
 {
 	#region Private variables
 

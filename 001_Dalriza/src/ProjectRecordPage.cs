@@ -6,7 +6,7 @@ using System.Windows.Forms;
 public class ProjectRecordPage : ProjectForm.RecordPageBase
 {
 	private IContainer components;
-	private NoteItemView metricsGrid;
+	private ReviewItemWorkspace metricsGrid;
 	private MetricCollection metrics;
 
 	public ProjectRecordPage()
@@ -23,9 +23,9 @@ public class ProjectRecordPage : ProjectForm.RecordPageBase
 			ProjectRecord project = base.b();
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
 			criteria.AddFilter(StringLookup.a("\u0015-4?(\u0013>"), RecordFilterOperator.Equal, project.ProjectId);
-			((DatabaseContext)base.g()).a().a().a(((DatabaseContext)base.h().a()).a().a(), criteria);
-			this.RegisterRecordTable(((DatabaseContext)base.g()).a().a());
-			this.RegisterDetailRecordType(64, ((DatabaseContext)base.g()).a().a());
+			((DataSetBase)base.g()).a().a().a(((DataSetBase)base.h().a()).a().a(), criteria);
+			this.RegisterRecordTable(((DataSetBase)base.g()).a().a());
+			this.RegisterDetailRecordType(64, ((DataSetBase)base.g()).a().a());
 			this.metrics = new MetricCollection(base.g(), criteria);
 			this.metrics.ApplyOwnerFilter(project.ProjectId);
 			this.metricsGrid.a(this.metrics);
@@ -45,7 +45,7 @@ public class ProjectRecordPage : ProjectForm.RecordPageBase
 		return  (!base.ValidateData())? false : true;
 	}
 
-	protected override void OnGridRowOpen(NoteItemView grid, Infragistics.Win.UltraWinGrid.UltraGridRow row)
+	protected override void OnGridRowOpen(ReviewItemWorkspace grid, Infragistics.Win.UltraWinGrid.UltraGridRow row)
 	{
 		if (grid == this.metricsGrid)
 		{
@@ -67,7 +67,7 @@ public class ProjectRecordPage : ProjectForm.RecordPageBase
 
 	private void InitializeComponent()
 	{
-		this.metricsGrid = new NoteItemView();
+		this.metricsGrid = new ReviewItemWorkspace();
 		((ISupportInitialize)this.metricsGrid).BeginInit();
 		base.SuspendLayout();
 		this.metricsGrid.Anchor = AnchorStyles.Bottom | AnchorStyles.Right | AnchorStyles.Left | AnchorStyles.Top;

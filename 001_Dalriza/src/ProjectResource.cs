@@ -4,7 +4,7 @@ using System.Data;
 public class ProjectResource :
 	ResourceDetail
 {
-	public ProjectResource(RecordDatabase database) : base((DatabaseContext) database)
+	public ProjectResource(PlannerDatabase database) : base((DataSetBase) database)
 	{
 	}
 
@@ -134,7 +134,7 @@ public class ProjectResource :
         
         // Collect resources
 		System.Collections.ArrayList resources = 
-			((DatabaseContext) host.GetDatabase()).GetTables().GetResourceTable().Select((Dalriza.Record.RecordSelectCriteria)null);
+			((DataSetBase) host.GetDatabase()).GetTables().GetResourceTable().Select((Dalriza.Record.RecordSelectCriteria)null);
 
         // Loop through all resources, adding names to the list
 		foreach (ProjectResource resource in resources)

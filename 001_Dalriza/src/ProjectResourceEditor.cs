@@ -54,8 +54,8 @@ public partial class ProjectResourceEditor : OwnerFormBase
 		if (init)
 		{
 			// Team roles
-			((DatabaseContext)GetClonedDatabase()).GetTeamRoles().GetTable().LoadFrom(((DatabaseContext)GetDocument().GetDatabase()).GetTeamRoles().GetTable(), GetDetailRecordCriteria());
-			RegisterRecordTable((RecordTable)((DatabaseContext)GetClonedDatabase()).GetTeamRoles().GetTable());
+			((DataSetBase)GetClonedDatabase()).GetTeamRoles().GetTable().LoadFrom(((DataSetBase)GetDocument().GetDatabase()).GetTeamRoles().GetTable(), GetDetailRecordCriteria());
+			RegisterRecordTable((RecordTable)((DataSetBase)GetClonedDatabase()).GetTeamRoles().GetTable());
 			teamRoles = new TeamRoleRecordCollection(GetClonedDatabase(), GetDetailRecordCriteria());
 			teamRoles.FilterOnProjectId(GetRecordId());
 			this.opsFishbowlGrid.SetRecordCollection(teamRoles);
@@ -64,8 +64,8 @@ public partial class ProjectResourceEditor : OwnerFormBase
 			opsFishbowlGrid.SetRecordView(view);
 
 			// Resource assignments
-			((DatabaseContext)GetClonedDatabase()).GetResourceAssignments().GetTable().LoadFrom(((DatabaseContext)GetDocument().GetDatabase()).GetResourceAssignments().GetTable(), GetDetailRecordCriteria());
-			RegisterRecordTable((RecordTable)((DatabaseContext)GetClonedDatabase()).GetResourceAssignments().GetTable());
+			((DataSetBase)GetClonedDatabase()).GetResourceAssignments().GetTable().LoadFrom(((DataSetBase)GetDocument().GetDatabase()).GetResourceAssignments().GetTable(), GetDetailRecordCriteria());
+			RegisterRecordTable((RecordTable)((DataSetBase)GetClonedDatabase()).GetResourceAssignments().GetTable());
 			resourceAssignments = new ResourceAssignmentList(GetClonedDatabase(), GetDetailRecordCriteria());
 			resourceAssignments.FilterOnProjectId(GetRecordId());
 			this.opsFishbowlFieldGrid.SetRecordCollection(resourceAssignments);
@@ -83,7 +83,7 @@ public partial class ProjectResourceEditor : OwnerFormBase
 		object pool = poOpsFishbowl.GetValue();
 		poOpsFishbowl.Items.Clear();
 		poOpsFishbowl.Items.Add(Guid.Empty,StringLookup.Get("f\u001454?d"));
-		EnumBinder.LoadEditor(poOpsFishbowl,(Array)((DatabaseContext)GetMainDatabase()).GetResourcePools().GetTable().Select((RecordSelectCriteria)null),StringLookup.Get("\u0014;7?"));
+		EnumBinder.LoadEditor(poOpsFishbowl,(Array)((DataSetBase)GetMainDatabase()).GetResourcePools().GetTable().Select((RecordSelectCriteria)null),StringLookup.Get("\u0014;7?"));
 
 		if (pool != null) 
 			poOpsFishbowl.SelectMatchingItem(pool, 0);

@@ -488,7 +488,7 @@ public partial class ProjectStakeholder : RecordBase
   }
 
   /// <summary>A read-only property returning an instance of a class defining the record's prioritization property and method.</summary>
-  public override TimeChartEntry RecordPrioritizer
+  public override IRecordPrioritizer RecordPrioritizer
   {
     get
     {
@@ -554,7 +554,7 @@ public partial class ProjectStakeholder : RecordBase
   }
 
   /// <summary>A nested class providing support for controlling record prioritization.</summary>
-  protected class StakeholderPrioritizer : TimeChartAreaEntry
+  protected class StakeholderPrioritizer : RecordPrioritizerBase
   {
     /// <summary>A constructor of the nested prioritizer class.</summary>
     public StakeholderPrioritizer()
@@ -565,7 +565,7 @@ public partial class ProjectStakeholder : RecordBase
     /// <param name="lhs">The first record.</param>
     /// <param name="rhs">The second record.</param>
     /// <returns>True if related, and false if not.</returns>
-    public override bool AreRelated(RecordEditForm lhs, RecordEditForm rhs)
+    public override bool AreRelated(RecordBase lhs, RecordBase rhs)
     {
       ProjectStakeholder prioritizable1 = lhs as ProjectStakeholder;
       ProjectStakeholder prioritizable2 = rhs as ProjectStakeholder;
@@ -587,7 +587,7 @@ public partial class ProjectStakeholder : RecordBase
     /// <summary>A virtual function to get selection criteria for loading related records.</summary>
     /// <param name="item">The record for which related records are to be found.</param>
     /// <returns>The selection criteria object to be used to find the related records in the database.</returns>
-    protected override RecordSelectCriteria GetRelatedRecordCriteria(RecordEditForm item)
+    protected override RecordSelectCriteria GetRelatedRecordCriteria(RecordBase item)
     {
       return ((ProjectStakeholder)item).GetPrioritizationRelatedRecordCriteria();
     }
@@ -595,7 +595,7 @@ public partial class ProjectStakeholder : RecordBase
     /// <summary>An overriden method to get selection criteria for queries performed by prioritization methods.</summary>
     /// <param name="record">The record for which the criteria are obtained.</param>
     /// <param name="relatedOnly">A flag indicating whether the parent condition is left out.</param>
-    public override RecordSelectCriteria GetPrioritizationSelectCriteria(RecordEditForm record, bool relatedOnly)
+    public override RecordSelectCriteria GetPrioritizationSelectCriteria(RecordBase record, bool relatedOnly)
     {
       return ((ProjectStakeholder)record).GetPrioritizationSelectCriteria(relatedOnly);
     }

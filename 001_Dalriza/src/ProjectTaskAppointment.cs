@@ -18,7 +18,7 @@ using Dalriza.Achieve.PTA;
 public class ProjectTaskAppointment : AppointmentBase
 {
 	private Project3 m_project;
-	private Task2 m_task;
+	private TaskRecord m_task;
 
 	public ProjectTaskAppointment(ProjectTaskAppointment Source) : base(Source)
 	{
@@ -81,7 +81,7 @@ public class ProjectTaskAppointment : AppointmentBase
 
 	public Project3 Project { get { return (m_project != null && m_project.IsValid) ? m_project : null; } set { m_project = value; } }
 
-	public Task2 Task { get { return (m_task != null && m_task.IsValid) ? m_task : null; } set { m_task = value; } }
+	public TaskRecord Task { get { return (m_task != null && m_task.IsValid) ? m_task : null; } set { m_task = value; } }
 
 	public override Dalriza.WeekView.CompletionState CompletionState
 	{

@@ -65,10 +65,10 @@ public partial class ProjectTasksForm : TimesheetForm.WeekPage {
             if (theProject != null && theHelper.Row.Cells.Exists(StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")))
                 theHelper.Row.Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = Project3.GetScheduleColor(theProject.GetScheduleStatus(), GetDocument());
         } else if (theGrid == m_gridTasks) {
-            Task2 theTask = (Task2)theHelper.Record;
+            TaskRecord theTask = (TaskRecord)theHelper.Record;
 
             if (theTask != null && theHelper.Row.Cells.Exists(StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")))
-                theHelper.Row.Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = Task2.GetScheduleColor(theTask.GetScheduleStatus(), GetDocument());
+                theHelper.Row.Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = TaskRecord.GetScheduleColor(theTask.GetScheduleStatus(), GetDocument());
         }
     }
 

@@ -519,7 +519,7 @@ public partial class ProjectTeamRole : RecordBase
   }
 
   /// <summary>A read-only property returning an instance of a class defining the record's prioritization property and method.</summary>
-  public override TimeChartEntry RecordPrioritizer
+  public override IRecordPrioritizer RecordPrioritizer
   {
     get
     {
@@ -585,7 +585,7 @@ public partial class ProjectTeamRole : RecordBase
   }
 
   /// <summary>A nested class providing support for controlling record prioritization.</summary>
-  protected class RolePrioritizer : TimeChartAreaEntry
+  protected class RolePrioritizer : RecordPrioritizerBase
   {
     /// <summary>A constructor of the nested prioritizer class.</summary>
     public RolePrioritizer()
@@ -596,7 +596,7 @@ public partial class ProjectTeamRole : RecordBase
     /// <param name="lhs">The first record.</param>
     /// <param name="rhs">The second record.</param>
     /// <returns>True if related, and false if not.</returns>
-    public override bool AreRelated(RecordEditForm lhs, RecordEditForm rhs)
+    public override bool AreRelated(RecordBase lhs, RecordBase rhs)
     {
       ProjectTeamRole prioritizable1 = lhs as ProjectTeamRole;
       ProjectTeamRole prioritizable2 = rhs as ProjectTeamRole;
@@ -618,7 +618,7 @@ public partial class ProjectTeamRole : RecordBase
     /// <summary>A virtual function to get selection criteria for loading related records.</summary>
     /// <param name="item">The record for which related records are to be found.</param>
     /// <returns>The selection criteria object to be used to find the related records in the database.</returns>
-    protected override RecordSelectCriteria GetRelatedRecordCriteria(RecordEditForm item)
+    protected override RecordSelectCriteria GetRelatedRecordCriteria(RecordBase item)
     {
       return ((ProjectTeamRole)item).GetPrioritizationRelatedRecordCriteria();
     }
@@ -626,7 +626,7 @@ public partial class ProjectTeamRole : RecordBase
     /// <summary>An overriden method to get selection criteria for queries performed by prioritization methods.</summary>
     /// <param name="record">The record for which the criteria are obtained.</param>
     /// <param name="relatedOnly">A flag indicating whether the parent condition is left out.</param>
-    public override RecordSelectCriteria GetPrioritizationSelectCriteria(RecordEditForm record, bool relatedOnly)
+    public override RecordSelectCriteria GetPrioritizationSelectCriteria(RecordBase record, bool relatedOnly)
     {
       return ((ProjectTeamRole)record).GetPrioritizationSelectCriteria(relatedOnly);
     }

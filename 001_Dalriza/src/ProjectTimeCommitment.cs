@@ -18,7 +18,7 @@ public partial class ProjectTimeCommitment : RecordBase {
 	/// <param name="database"></param>
 	public ProjectTimeCommitment(DataSetBase database) : base() {
 		database.GetTables().GetProjectTimeCommitmentTable().AddRecord(this);
-		if (!RecordEditForm.IsValidId(ProjectTimeCommitmentId)) {
+		if (!RecordBase.IsValidId(ProjectTimeCommitmentId)) {
 			
 			ProjectTimeCommitmentId = Guid.NewGuid();
 
@@ -34,7 +34,7 @@ public partial class ProjectTimeCommitment : RecordBase {
 		PlannerDatabase database = sourceRecord.Database;
 		if (database != null) {
 			database.GetTables().GetProjectTimeCommitmentTable().CopyRecord(sourceRecord, this);
-			if (!RecordEditForm.IsValidId(ProjectTimeCommitmentId)) {
+			if (!RecordBase.IsValidId(ProjectTimeCommitmentId)) {
 				
 				ProjectTimeCommitmentId = Guid.NewGuid();
 
@@ -52,7 +52,7 @@ public partial class ProjectTimeCommitment : RecordBase {
 	/// </remarks>
 	/// <param name="dataRow"></param>
 	public ProjectTimeCommitment(DataRow dataRow) : base(dataRow) {
-		if (!RecordEditForm.IsValidId(ProjectTimeCommitmentId)) {
+		if (!RecordBase.IsValidId(ProjectTimeCommitmentId)) {
 			
 			ProjectTimeCommitmentId = Guid.NewGuid();
 

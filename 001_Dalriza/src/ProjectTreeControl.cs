@@ -64,7 +64,7 @@ public class ProjectTreeControl : System.Windows.Forms.UserControl
 			}
 			else
 			{
-				Task2 gp = mayLookAtThis.EntryRecord as Task2;
+				TaskRecord gp = mayLookAtThis.EntryRecord as TaskRecord;
 				if(gp != null)
 					parentResArea = gp.DirectResultArea;
 			}

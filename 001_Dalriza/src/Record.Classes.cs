@@ -46,7 +46,7 @@ public partial class Task : RecordBase {
 	}
 	
 	public override RecordBase CopyShallow() {
-		return new Task2( (Task2) this );
+		return new TaskRecord( (TaskRecord) this );
 	}
 
 	public override RecordBase CopyDeep( System.Collections.Hashtable recordStateTracker) {
@@ -57,7 +57,7 @@ public partial class Task : RecordBase {
 		
 		RecordEditForm copy = CopyShallow();
 		
-		PropagateChildren( (Task2) copy, recordStateTracker );
+		PropagateChildren( (TaskRecord) copy, recordStateTracker );
 		
 		return copy;
 	}
@@ -107,7 +107,7 @@ public partial class Task : RecordBase {
 	public class TaskTypeMarker {
 	}
 	
-	public static Task2 LoadTask( DataSetBase ds, System.Guid key ) {
+	public static TaskRecord LoadTask( DataSetBase ds, System.Guid key ) {
 		return ds.PublicDbTableAdapters.TaskTableAdapter.Find( key );
 	}
 	
@@ -135,15 +135,15 @@ public partial class Task : RecordBase {
 		return RecordEditForm.IsRecordId( ParentTaskId );
 	}
 	
-	private void PropagateChildren( Task2 copy, System.Collections.Hashtable recordStateTracker ) {
+	private void PropagateChildren( TaskRecord copy, System.Collections.Hashtable recordStateTracker ) {
 		
 		PlannerDatabase ds = Database;
 		if ( ds != null ) {
 			// Propagate ChildTask
 			Dalriza.Record.RecordSelectCriteria ChildTaskFilter = new Dalriza.Record.RecordSelectCriteria( true );
 			ChildTaskFilter.AddFilter( StringDecoder.DecodeString( "\n;(?4.\u000E;)1\u0013>" ), Dalriza.Record.RecordFilterOperator.Equal, RecordId );
-			foreach ( Task2 childTask in ds.PublicDbTableAdapters.TaskTableAdapter.Select( ChildTaskFilter ) ) {
-				Task2 ChildTask = (Task2) PropagateRecord( childTask, StringDecoder.DecodeString( "\n;(?4.\u000E;)1\u0013>" ), recordStateTracker );
+			foreach ( TaskRecord childTask in ds.PublicDbTableAdapters.TaskTableAdapter.Select( ChildTaskFilter ) ) {
+				TaskRecord ChildTask = (TaskRecord) PropagateRecord( childTask, StringDecoder.DecodeString( "\n;(?4.\u000E;)1\u0013>" ), recordStateTracker );
 				if ( ChildTask != null ) {
 					ChildTask.MasterParentTask = copy;
 				}
@@ -232,16 +232,16 @@ public partial class Task : RecordBase {
 		}
 	}
 
-	protected class TaskPrioritizer : TimeChartAreaEntry {
-		protected override Dalriza.Record.RecordSelectCriteria GetRelatedRecordCriteria( RecordEditForm record ) {
+	protected class TaskPrioritizer : RecordPrioritizerBase {
+		protected override Dalriza.Record.RecordSelectCriteria GetRelatedRecordCriteria( RecordBase record ) {
 		 	return ((Task)record).GetPrioritizationRelatedRecordCriteria();
 		}
 		
-		public override Dalriza.Record.RecordSelectCriteria GetPrioritizationSelectCriteria( RecordEditForm record, bool priorityCompleted ) {
+		public override Dalriza.Record.RecordSelectCriteria GetPrioritizationSelectCriteria( RecordBase record, bool priorityCompleted ) {
 			return ((Task)record).GetPrioritizationSelectCriteria(priorityCompleted);
 		}
 
-		public override bool AreRelated( RecordEditForm value, RecordEditForm candidate ) {
+		public override bool AreRelated( RecordBase value, RecordBase candidate ) {
 
 			Task valueT = value as Task;
 			Task candidateT = candidate as Task;
@@ -278,7 +278,7 @@ public partial class Task : RecordBase {
 		}
 
 		protected override void AssociateRecord( GridRecord record ) {
-			Task2 childTask = (Task2) record;
+			TaskRecord childTask = (TaskRecord) record;
 			childTask.ParentTaskId = owner.TaskId;
 			InvalidateCache();
 		}
@@ -478,7 +478,7 @@ public partial class Task : RecordBase {
 		}
 	}
 
-	public virtual Task2 ParentTask {
+	public virtual TaskRecord ParentTask {
 		set {
 			SetParent(value);
 		}
@@ -680,7 +680,7 @@ public partial class Task : RecordBase {
 		}
 	}
 
-	public virtual Task2 MasterParentTask {
+	public virtual TaskRecord MasterParentTask {
 	
 		get {
 			object key = ParentTaskId;
@@ -827,7 +827,7 @@ public partial class Task : RecordBase {
 		}
 	}
 
-	public override TimeChartEntry RecordPrioritizer {
+	public override IRecordPrioritizer RecordPrioritizer {
 		get {
 			TaskPrioritizer updater = new TaskPrioritizer();
 			return updater;
@@ -1103,7 +1103,7 @@ public partial class TaskContactRecord : RecordBase {
 		}
 	}
 
-	public virtual Task2 Task {
+	public virtual TaskRecord Task {
 	
 		get {
 			object key = TaskId;

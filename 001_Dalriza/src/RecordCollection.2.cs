@@ -10,8 +10,6 @@ using Infragistics.Win.UltraWinTree;
 using Infragistics.UltraChart.Core;
 using Infragistics.UltraChart.Resources;
 using Infragistics.UltraChart.Resources.Appearance;
-using efxstd;
-using EfxRuleExecuter;
 
 using Dalriza;
 using Dalriza.Record;
@@ -26,7 +24,7 @@ public class RecordCollection : RecordSetBase {
     /// <summary>
     /// Both arguments pass unchanged to the base constructor; nothing is checked here.
     /// </summary>
-    public RecordCollection(AchieveDatabase database, Dalriza.Record.RecordSelectCriteria criteria)
+    public RecordCollection(PlannerDatabase database, Dalriza.Record.RecordSelectCriteria criteria)
         : base(database, criteria) {
     }
 }

@@ -67,7 +67,7 @@ public class RecordDetailForm : DependentInformationForm
 		RecordSelectCriteria lCriteria = new RecordSelectCriteria(true);
 		lCriteria.AddFilter(StringLookup.a("\u0008?)/6.\u001B(?;\u0013>"), StringLookup.a("g"), aCID);
 		this.DetailRecordCriteria = lCriteria;
-		this.RegisterMainRecordTable(((DatabaseContext)aParent.a()).a().a(), aCID);
+		this.RegisterMainRecordTable(((DataSetBase)aParent.a()).a().a(), aCID);
 		this.RequiresDatabaseClone = true;
 		this.CommonInitialization();
 	}

@@ -51,7 +51,7 @@ public class RecordDetailForm2 : DependentInformationForm
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
 		criteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), recordId);
 		DetailRecordCriteria = criteria;
-		RegisterMainRecordTable(((DatabaseContext)context.GetDatabase()).GetMainTable().GetTableName(), recordId);
+		RegisterMainRecordTable(((DataSetBase)context.GetDatabase()).GetMainTable().GetTableName(), recordId);
 		RequiresDatabaseClone = true;
 		CommonInitialization();
 	}

@@ -2,8 +2,6 @@ using System;
 
 using System.Windows.Forms;
 using System.Drawing;
-using MiniComm;
-using efxstd;
 using Dalriza.Record;
 
 

@@ -26,7 +26,7 @@ public class RecordDetailForm4 : DependentInformationForm
 		Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria( true );
 		criteria.AddFilter( StringLookup.GetString("\u0008?)5/(9?\u0013>"), StringLookup.GetString("g"), recordId );
 		DetailRecordCriteria = criteria;
-		RegisterMainRecordTable( ((DatabaseContext)context.Database).Tables.Resources, recordId );
+		RegisterMainRecordTable( ((DataSetBase)context.Database).Tables.Resources, recordId );
 		RequiresDatabaseClone = true;
 		CommonInitialization();
 	}

@@ -38,7 +38,7 @@ public partial class RecordDetailsForm : RecordEditorForm.EditorFormBase
         base.LoadData (initial);
 
         Hashtable ht = new Hashtable ();
-        NoteItem[] affected_records = ((DatabaseContext)GetMainDatabase()).EflTables().NoteItems().GetRecords(null);
+        NoteItem[] affected_records = ((DataSetBase)GetMainDatabase()).EflTables().NoteItems().GetRecords(null);
         subjectCombo.Items.Clear ();
         foreach (NoteItem a in affected_records)
         {

@@ -122,10 +122,10 @@ public partial class ResultAreaBase : RecordBase
         {
             var criteria = new Dalriza.Record.RecordSelectCriteria(true);
             criteria.AddFilter(StringDecoder.DecodeString("\b?)/6.\u001B(?;\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId);
-            Task2 referenceCheck;
-            foreach (Task2 task in ((DataSetBase)database).a().a().a(criteria))
+            TaskRecord referenceCheck;
+            foreach (TaskRecord task in ((DataSetBase)database).a().a().a(criteria))
             {
-                referenceCheck = (Task2) base.a(task, StringDecoder.DecodeString("\b?)/6.\u001B(?;\u0013>"), copies);
+                referenceCheck = (TaskRecord) base.a(task, StringDecoder.DecodeString("\b?)/6.\u001B(?;\u0013>"), copies);
                 if (referenceCheck != null)
                     referenceCheck.DirectResultArea = instance;
             }
@@ -479,7 +479,7 @@ public partial class ResultAreaBase : RecordBase
         get { return (PlannerDatabase) DatabaseBase; }
     }
 
-    public override TimeChartEntry RecordPrioritizer {
+    public override IRecordPrioritizer RecordPrioritizer {
         get { return new ResultAreaPrioritizer(); }
     }
 
@@ -519,9 +519,9 @@ public partial class ResultAreaBase : RecordBase
         }
     }
 
-    protected class ResultAreaPrioritizer : TimeChartAreaEntry
+    protected class ResultAreaPrioritizer : RecordPrioritizerBase
     {
-        public override bool AreRelated(RecordEditForm first, RecordEditForm second)
+        public override bool AreRelated(RecordBase first, RecordBase second)
         {
             ResultAreaBase firstArea = first as ResultAreaBase;
             ResultAreaBase secondArea = second as ResultAreaBase;
@@ -534,12 +534,12 @@ public partial class ResultAreaBase : RecordBase
             return true;
         }
 
-        protected override Dalriza.Record.RecordSelectCriteria GetRelatedRecordCriteria(RecordEditForm record)
+        protected override Dalriza.Record.RecordSelectCriteria GetRelatedRecordCriteria(RecordBase record)
         {
             return ((ResultAreaBase) record).GetPrioritizationRelatedRecordCriteria();
         }
 
-        public override Dalriza.Record.RecordSelectCriteria GetPrioritizationSelectCriteria(RecordEditForm record, bool reGetAll)
+        public override Dalriza.Record.RecordSelectCriteria GetPrioritizationSelectCriteria(RecordBase record, bool reGetAll)
         {
             return ((ResultAreaBase) record).GetPrioritizationSelectCriteria(reGetAll);
         }
@@ -600,7 +600,7 @@ public partial class ResultAreaBase : RecordBase
 
         protected override void AssociateRecord(GridRecord record)
         {
-            Task2 task = (Task2) record;
+            TaskRecord task = (TaskRecord) record;
             task.ResultAreaId = resultArea.ResultAreaId;
 
             InvalidateCache();
@@ -788,7 +788,7 @@ public class ResultArea : ResultAreaBase, IInformationFormHost {
                 child.CollectWithTasks(on);
         }
 
-        foreach (Task2 task in Tasks) {
+        foreach (TaskRecord task in Tasks) {
             if (RecordEditForm.a(task.ProjectId) == false)
                 on.Add(task);
         }

@@ -27,7 +27,7 @@ public class RecordEditorForm : DependentInformationForm
         RecordSelectCriteria criteria = new RecordSelectCriteria(true);
         criteria.AddFilter(StringLookup.Decode(""), StringLookup.Decode("g"), recordId);
         DetailRecordCriteria = criteria;
-        RegisterMainRecordTable(((DatabaseContext)context.GetDatabase()).EflTables().NoteItems(), recordId);
+        RegisterMainRecordTable(((DataSetBase)context.GetDatabase()).EflTables().NoteItems(), recordId);
         RequiresDatabaseClone = false;
         CommonInitialization();
     }

@@ -16,7 +16,7 @@ public partial class RecordEditorForm2 : global::RecordFormBase
     Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
     recordSelectCriteria.AddFilter(StringLookup.Get("\u000E;)1\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, key);
     DetailRecordCriteria = recordSelectCriteria;
-    RegisterMainRecordTable(((DatabaseContext)host.GetDatabase()).GetSchema().GetTable(), key);
+    RegisterMainRecordTable(((DataSetBase)host.GetDatabase()).GetSchema().GetTable(), key);
     RequiresDatabaseClone = true;
     CommonInitialization();
     initialState = GetRecord().GetState();

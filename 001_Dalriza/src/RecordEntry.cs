@@ -12,7 +12,7 @@ public partial class RecordEntry : RecordBase {
 	/// <param name="database"></param>
 	public RecordEntry(DataSetBase database) : base() {
 		database.GetTables().GetRecordEntryTable().AddRecord(this);
-		if (!RecordEditForm.IsValidId(EntryId)) {
+		if (!RecordBase.IsValidId(EntryId)) {
 			
 			EntryId = Guid.NewGuid();
 
@@ -28,7 +28,7 @@ public partial class RecordEntry : RecordBase {
 		PlannerDatabase database = sourceRecord.Database;
 		if (database != null) {
 			database.GetTables().GetRecordEntryTable().CopyRecord(sourceRecord, this);
-			if (!RecordEditForm.IsValidId(EntryId)) {
+			if (!RecordBase.IsValidId(EntryId)) {
 				
 				EntryId = Guid.NewGuid();
 
@@ -46,7 +46,7 @@ public partial class RecordEntry : RecordBase {
 	/// </remarks>
 	/// <param name="dataRow"></param>
 	public RecordEntry(DataRow dataRow) : base(dataRow) {
-		if (!RecordEditForm.IsValidId(EntryId)) {
+		if (!RecordBase.IsValidId(EntryId)) {
 			
 			EntryId = Guid.NewGuid();
 

@@ -22,7 +22,7 @@ public class RecordGridEditor: BaseRecordEditor
 		base.LoadData(on);
 		InitBase();
 		if (on) {
-			RegisterRecordTable(((DatabaseContext)Master).Database().ProjectTable);
+			RegisterRecordTable(((DataSetBase)Master).Database().ProjectTable);
 			m_itemsDataSource = new ProjectRecordSource(Master, null);
 			m_itemsDataSource.FilterOnProjectId(Project.ProjectId);
 			m_gridManager.SetDataSource(m_itemsDataSource);

@@ -58,11 +58,11 @@ public class RecordMasterForm : DependentInformationForm
 	/// <summary>
 	/// Constructs an instance of the <d>RecordMasterForm</d> class.
 	/// </summary>
-	public RecordMasterForm(DependentInformationForm owner, FormContext host, AchieveDatabase factory, object p_boundControl) : base(owner, host, factory)
+	public RecordMasterForm(DependentInformationForm owner, FormContext host, PlannerDatabase factory, object p_boundControl) : base(owner, host, factory)
 	{
 		InitializeComponent();
 
-		RegisterMainRecordTable(((DatabaseContext)factory).DocTable.TableName, p_boundControl);
+		RegisterMainRecordTable(((DataSetBase)factory).DocTable.TableName, p_boundControl);
 		this.RequiresDatabaseClone = false;
 
 		CommonInitialization();

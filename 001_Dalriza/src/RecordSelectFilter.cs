@@ -6,7 +6,7 @@ using Dalriza.Record ;
 public class RecordSelectFilter : RecordCollectionBase
 {
 	public RecordSelectFilter (
-		AchieveDatabase database ,
+		PlannerDatabase database ,
 		RecordSelectCriteria standardSelectCriteria
 	) : base ( database , standardSelectCriteria )
 	{

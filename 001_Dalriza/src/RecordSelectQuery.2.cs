@@ -6,7 +6,7 @@ using Dalriza.Record ;
 public class RecordSelectQuery : RecordSelectQueryBase
 {
 	public RecordSelectQuery (
-		AchieveDatabase database ,
+		PlannerDatabase database ,
 		RecordSelectCriteria standardSelectCriteria
 	) : base ( database , standardSelectCriteria )
 	{

@@ -1,11 +1,6 @@
 using Dalriza.Record;
 using Dalriza.Data;
 using Dalriza.WinForms.Task;
-using MiniComm;
-using MiniComm.Data;
-using MiniComm.GUI;
-using MiniComm.working;
-using MiniComm.Configuration;
 
 /// <summary>
 /// Adds no members of its own; all selection behaviour comes from RecordQueryBase3.

@@ -6,7 +6,7 @@ public class RecordSelection : RecordCollectionBase
     /// <summary>
     /// Adds no behaviour; the database and criteria go unchanged to the base constructor.
     /// </summary>
-    public RecordSelection(AchieveDatabase our, RecordSelectCriteria cri) : base(our,cri)
+    public RecordSelection(PlannerDatabase our, RecordSelectCriteria cri) : base(our,cri)
     {
         
     }

@@ -5,7 +5,7 @@ public class RecordSelectionGrid: RecordCollectionBase
     /// <summary>
     /// Only forwards the database and criteria to the ImportanceEditor constructor.
     /// </summary>
-    public RecordSelectionGrid(AchieveDatabase aFieldRecord, RecordSelectCriteria cri)
+    public RecordSelectionGrid(PlannerDatabase aFieldRecord, RecordSelectCriteria cri)
         : base(aFieldRecord, cri)
     {
         

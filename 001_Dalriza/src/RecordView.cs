@@ -12,8 +12,8 @@ public partial class RecordView : RecordBase
 	/// Looks up one saved view by its entry id through the given context's provider, not through
 	/// this record's own database.
 	/// </summary>
-	public static HierarchicalList FindRecord(DatabaseContext context, System.Guid entryId) { return context.DataProvider.RecordViewTable.ByEntryid(entryId); }
-	public static HierarchicalList[] FindRecords(DatabaseContext context, Dalriza.Record.RecordSelectCriteria rsc) { return context.DataProvider.RecordViewTable.Select(rsc);}	
+	public static HierarchicalList FindRecord(DataSetBase context, System.Guid entryId) { return context.DataProvider.RecordViewTable.ByEntryid(entryId); }
+	public static HierarchicalList[] FindRecords(DataSetBase context, Dalriza.Record.RecordSelectCriteria rsc) { return context.DataProvider.RecordViewTable.Select(rsc);}	
 
 	#region RecordView Methods (generic)
 	public override global::System.Reflection.PropertyInfo GetProperty(string propertyName)
@@ -71,8 +71,8 @@ public partial class RecordView : RecordBase
 			Hashtable extendedProperties = dsTable.ExtendedProperties;
 			if( extendedProperties != null)
 			{
-				AchieveDatabase localDatabaseSource =
-					(AchieveDatabase)extendedProperties[StringLookup.Get("\u001E;.;8;)?")];
+				PlannerDatabase localDatabaseSource =
+					(PlannerDatabase)extendedProperties[StringLookup.Get("\u001E;.;8;)?")];
 				if( localDatabaseSource != null )
 				{
 					SetDatabaseTable(localDatabaseSource.DataProvider.RecordViewTable);
@@ -189,7 +189,7 @@ public partial class RecordView : RecordBase
 
 	public static int IsDetailsEnabled() { return 70; } 
 	public virtual RecordViewCollection Collection { get {return (RecordViewCollection)ParentCollection; } set {ParentCollection = value;} }
-	public virtual AchieveDatabase Database { get {return (AchieveDatabase)DatabaseBase;} }
+	public virtual PlannerDatabase Database { get {return (PlannerDatabase)DatabaseBase;} }
 	
 	#endregion
 
@@ -199,7 +199,7 @@ public partial class RecordView : RecordBase
 
 	public partial class FieldCustomizationCollection : RecordEditorForm
 	{
-		private AchieveDatabase database;
+		private PlannerDatabase database;
 		private RecordView owner;
 		private Dalriza.Record.RecordSelectCriteria criteria;
 

@@ -1,4 +1,3 @@
-using Efxstd;
 using Dalriza.Record;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
@@ -8,6 +7,6 @@ public class RecordViewCollection : RecordCollectionBase
 	/// <summary>
 	/// Adds nothing of its own; database and criteria pass unchanged to EnumBinder.
 	/// </summary>
-	public RecordViewCollection(AchieveDatabase database, RecordSelectCriteria selectCriteria): base (database, selectCriteria)
+	public RecordViewCollection(PlannerDatabase database, RecordSelectCriteria selectCriteria): base (database, selectCriteria)
 	{}
 }

@@ -11,8 +11,8 @@ public partial class RecordViewField : RecordBase
 	/// <summary>
 	/// Looks up one field setting by its entry id through the given context's provider.
 	/// </summary>
-	public static VisibleItem FindRecord(DatabaseContext context, System.Guid entryId) { return context.DataProvider.RecordViewFieldTable.ByEntryid(entryId); }
-	public static VisibleItem[] FindRecords(DatabaseContext context, Dalriza.Record.RecordSelectCriteria rsc) { return context.DataProvider.RecordViewFieldTable.Select(rsc);}	
+	public static VisibleItem FindRecord(DataSetBase context, System.Guid entryId) { return context.DataProvider.RecordViewFieldTable.ByEntryid(entryId); }
+	public static VisibleItem[] FindRecords(DataSetBase context, Dalriza.Record.RecordSelectCriteria rsc) { return context.DataProvider.RecordViewFieldTable.Select(rsc);}	
 
 	#region RecordViewField Methods (generic)
 	public override global::System.Reflection.PropertyInfo GetProperty(string propertyName)
@@ -66,8 +66,8 @@ public partial class RecordViewField : RecordBase
 			Hashtable extendedProperties = dsTable.ExtendedProperties;
 			if( extendedProperties != null)
 			{
-				AchieveDatabase localDatabaseSource =
-					(AchieveDatabase)extendedProperties[StringLookup.Get("\u001E;.;8;)?")];
+				PlannerDatabase localDatabaseSource =
+					(PlannerDatabase)extendedProperties[StringLookup.Get("\u001E;.;8;)?")];
 				if( localDatabaseSource != null )
 				{
 					SetDatabaseTable(localDatabaseSource.DataProvider.RecordViewFieldTable);
@@ -312,7 +312,7 @@ public partial class RecordViewField : RecordBase
 				}
 			}
         
-			AchieveDatabase _hostDatabase = this.Database;
+			PlannerDatabase _hostDatabase = this.Database;
 			if (_hostDatabase != null)
 			{
 				recordViewCustomizationCache = _hostDatabase.DataProvider.RecordViewTable.ByEntryid(_joinAttributeValue);
@@ -331,7 +331,7 @@ public partial class RecordViewField : RecordBase
 
 	public static int IsDetailsEnabled() { return 71; } 
 	public virtual RecordViewFieldCollection Collection { get {return (RecordViewFieldCollection)ParentCollection; } set {ParentCollection = value;} }
-	public virtual AchieveDatabase Database { get {return (AchieveDatabase)DatabaseBase;} }
+	public virtual PlannerDatabase Database { get {return (PlannerDatabase)DatabaseBase;} }
 	#endregion
 
 	public class RecordViewFieldMarker

@@ -1,4 +1,3 @@
-using Efxstd;
 using Dalriza.Record;
 
 public class RecordViewFieldCollection : RecordCollectionBase
@@ -6,6 +5,6 @@ public class RecordViewFieldCollection : RecordCollectionBase
 	/// <summary>
 	/// Adds nothing of its own; database and criteria pass unchanged to RecordRetrievalBase.
 	/// </summary>
-	public RecordViewFieldCollection(AchieveDatabase database, RecordSelectCriteria selectCriteria): base (database, selectCriteria)
+	public RecordViewFieldCollection(PlannerDatabase database, RecordSelectCriteria selectCriteria): base (database, selectCriteria)
 	{}
 }

@@ -8,6 +8,6 @@ using Infragistics.Win.UltraWinGrid;
 /// filtering.
 /// </summary>
 public class RecurrenceCollection : RecordQueryBase {
-	public RecurrenceCollection(AchieveDatabase database, Dalriza.Record.RecordSelectCriteria criteria) : base(database, criteria) {
+	public RecurrenceCollection(PlannerDatabase database, Dalriza.Record.RecordSelectCriteria criteria) : base(database, criteria) {
 	}
 }

@@ -9,7 +9,7 @@ public class RecurringAppointment : RecurrenceBase
     // Constructors and Destructors
     // ===========================================================
 
-    public RecurringAppointment( RecordDatabase database )
+    public RecurringAppointment( PlannerDatabase database )
         : base( database )
     {
     }

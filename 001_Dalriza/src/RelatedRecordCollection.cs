@@ -6,7 +6,7 @@ using Dalriza.Record ;
 public class RelatedRecordCollection : RecordCollectionBase
 {
 	public RelatedRecordCollection (
-		AchieveDatabase database ,
+		PlannerDatabase database ,
 		RecordSelectCriteria standardSelectCriteria
 	) : base ( database , standardSelectCriteria )
 	{

@@ -4,6 +4,6 @@ public class AppointmentBase : ITimeChartArea {
 	/// <summary>
 	/// The body is empty, so all setup from database and criteria happens in the base constructor.
 	/// </summary>
-	public AppointmentBase(AchieveDatabase database, Dalriza.Record.RecordSelectCriteria criteria) : base(database, criteria) {
+	public AppointmentBase(PlannerDatabase database, Dalriza.Record.RecordSelectCriteria criteria) : base(database, criteria) {
 	}
 }

@@ -7,7 +7,7 @@ using Dalriza.Achieve.CRM;
 public class Reminder : ReminderBase
 {
 	#region -- constructors --
-	public Reminder( AchieveDatabase database ) : 
+	public Reminder( PlannerDatabase database ) : 
 			base( database ) { InitializeComponent(); /* User defined */ }
 	
 	public Reminder( Reminder original ) : 

@@ -15,12 +15,12 @@ public partial class ReminderBase : RecordBase
 
 	#region Instance factory methods
 	
-	public static Reminder FetchReminder( DatabaseContext database, System.Guid key )
+	public static Reminder FetchReminder( DataSetBase database, System.Guid key )
 	{
 		return database.ContactDates.GetComponentFromKey( key );
 	}
 	
-	public static Reminder[] FetchReminders( DatabaseContext database, RecordSelectCriteria criteria )
+	public static Reminder[] FetchReminders( DataSetBase database, RecordSelectCriteria criteria )
 	{
 		return database.ContactDates.GetComponentsFromCriteria( criteria );
 	}
@@ -31,13 +31,13 @@ public partial class ReminderBase : RecordBase
 
 	public override System.Reflection.PropertyInfo GetProperty( string name )
 	{
-		AchieveDatabase db = Database;
+		PlannerDatabase db = Database;
 		return db.ContactDates.GetProperty( name );
 	}
 
 	public override System.Reflection.PropertyInfo[] GetProperties( params string[] names )
 	{
-		AchieveDatabase db = Database;
+		PlannerDatabase db = Database;
 		return db.ContactDates.GetProperties( names );
 	}
 
@@ -271,7 +271,7 @@ public partial class ReminderBase : RecordBase
                 _ContactComponentKey = keyValue;
             }
 
-            AchieveDatabase db = this.Database;
+            PlannerDatabase db = this.Database;
             if ( db != null )
             {
                 _ContactComponent = db.Contacts.GetComponentFromKey( keyValue );
@@ -293,7 +293,7 @@ public partial class ReminderBase : RecordBase
 	    System.Data.DataSet dataSet = base.DataSet;
 	    if ( dataSet != null )
 	    {
-				AchieveDatabase db = ( AchieveDatabase )dataSet.ExtendedProperties[ StringLookup.Get( "\u001E;.;8;)?" ) ];
+				PlannerDatabase db = ( PlannerDatabase )dataSet.ExtendedProperties[ StringLookup.Get( "\u001E;.;8;)?" ) ];
 				if ( db != null )
 				SetDatabaseTable( db.TableManager.ContactDates );
 	    }
@@ -325,8 +325,8 @@ public partial class ReminderBase : RecordBase
 	}
 	
 	
-	public virtual AchieveDatabase Database
+	public virtual PlannerDatabase Database
 	{
-		get { return (AchieveDatabase)this.DatabaseBase; }
+		get { return (PlannerDatabase)this.DatabaseBase; }
 	}
 }

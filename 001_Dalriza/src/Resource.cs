@@ -11,8 +11,8 @@ public partial class Resource : RecordBase
 	/// <summary>
 	/// Looks up one resource by its resource id through the given context's provider.
 	/// </summary>
-	public static Resource2 FindRecord(DatabaseContext context, System.Guid entryId) { return context.DataProvider.ResourceTable.ByResourceid(entryId); }
-	public static Resource2[] FindRecords(DatabaseContext context, Dalriza.Record.RecordSelectCriteria rsc) { return context.DataProvider.ResourceTable.Select(rsc);}	
+	public static Resource2 FindRecord(DataSetBase context, System.Guid entryId) { return context.DataProvider.ResourceTable.ByResourceid(entryId); }
+	public static Resource2[] FindRecords(DataSetBase context, Dalriza.Record.RecordSelectCriteria rsc) { return context.DataProvider.ResourceTable.Select(rsc);}	
 
 	#region Resource Methods (generic)
 	public override global::System.Reflection.PropertyInfo GetProperty(string propertyName)
@@ -60,8 +60,8 @@ public partial class Resource : RecordBase
 			Hashtable extendedProperties = dsTable.ExtendedProperties;
 			if( extendedProperties != null)
 			{
-				AchieveDatabase localDatabaseSource =
-					(AchieveDatabase)extendedProperties[StringLookup.Get("\u001E;.;8;)?")];
+				PlannerDatabase localDatabaseSource =
+					(PlannerDatabase)extendedProperties[StringLookup.Get("\u001E;.;8;)?")];
 				if( localDatabaseSource != null )
 				{
 					SetDatabaseTable(localDatabaseSource.DataProvider.ResourceTable);
@@ -427,7 +427,7 @@ public partial class Resource : RecordBase
 				}
 			}
         
-			AchieveDatabase _hostDatabase = this.Database;
+			PlannerDatabase _hostDatabase = this.Database;
 			if (_hostDatabase != null)
 			{
 				contactCache = _hostDatabase.DataProvider.ContactTable.ByContactid(_joinAttributeValue);
@@ -463,7 +463,7 @@ public partial class Resource : RecordBase
 				}
 			}
         
-			AchieveDatabase _hostDatabase = this.Database;
+			PlannerDatabase _hostDatabase = this.Database;
 			if (_hostDatabase != null)
 			{
 				calendarCache = _hostDatabase.DataProvider.CalendarTable.ByCalendarid(_joinAttributeValue);
@@ -482,7 +482,7 @@ public partial class Resource : RecordBase
 
 	public static int IsDetailsEnabled() { return 16; } 
 	public virtual ResourceCollection2 Collection { get {return (ResourceCollection2)ParentCollection; } set {ParentCollection = value;} }
-	public virtual AchieveDatabase Database { get {return (AchieveDatabase)DatabaseBase;} }
+	public virtual PlannerDatabase Database { get {return (PlannerDatabase)DatabaseBase;} }
 	#endregion
 
 	public class ResourceMarker
@@ -491,7 +491,7 @@ public partial class Resource : RecordBase
 
 	public partial class ProjectTeamRoleCollection : RecordEditorForm
 	{
-		private AchieveDatabase database;
+		private PlannerDatabase database;
 		private Resource owner;
 		private Dalriza.Record.RecordSelectCriteria criteria;
 
@@ -539,7 +539,7 @@ public partial class Resource : RecordBase
 
 	public partial class ResourceAvailabilityCollection : RecordEditorForm
 	{
-		private AchieveDatabase database;
+		private PlannerDatabase database;
 		private Resource owner;
 		private Dalriza.Record.RecordSelectCriteria criteria;
 
@@ -584,7 +584,7 @@ public partial class Resource : RecordBase
 
 	public partial class ResourcePoolCollection : RecordEditorForm
 	{
-		private AchieveDatabase database;
+		private PlannerDatabase database;
 		private Resource owner;
 		private Dalriza.Record.RecordSelectCriteria criteria;
 
@@ -620,7 +620,7 @@ public partial class Resource : RecordBase
 
 	public partial class TaskWorkResourceCollection : RecordEditorForm
 	{
-		private AchieveDatabase database;
+		private PlannerDatabase database;
 		private Resource owner;
 		private Dalriza.Record.RecordSelectCriteria criteria;
 

@@ -6,25 +6,25 @@ public partial class ResourceAssociation : RecordBase {
     private object _masterProjectId;
 
     /// <summary>Returns the resource assignment with the specified id.</summary>
-    public static ResourceAssignment GetResourceAssociationById(DatabaseContext context, System.Guid id) {
+    public static ResourceAssignment GetResourceAssociationById(DataSetBase context, System.Guid id) {
         return context.a().a().a((object)id);
     }
 
     /// <summary>Returns the resource assignments that match the specified criteria.</summary>
-    public static ResourceAssignment[] GetResourceAssociations(DatabaseContext context, Dalriza.Record.RecordSelectCriteria select) {
+    public static ResourceAssignment[] GetResourceAssociations(DataSetBase context, Dalriza.Record.RecordSelectCriteria select) {
         return context.a().a().a(select);
     }
 
     /// <summary>Gets information about the specified property.</summary>
     public override System.Reflection.PropertyInfo GetProperty(string propertyName) {
-        AchieveDatabase database = this.Database;
-        return ((DatabaseContext)database).a().a().a(propertyName);
+        PlannerDatabase database = this.Database;
+        return ((DataSetBase)database).a().a().a(propertyName);
     }
 
     /// <summary>Gets information about the specified properties.</summary>
     public override System.Reflection.PropertyInfo[] GetProperties(params string[] propertyNames) {
-        AchieveDatabase database = this.Database;
-        return ((DatabaseContext)database).a().a().a(propertyNames);
+        PlannerDatabase database = this.Database;
+        return ((DataSetBase)database).a().a().a(propertyNames);
     }
 
     /// <summary>Gets the id value for the specified data row.</summary>
@@ -45,9 +45,9 @@ public partial class ResourceAssociation : RecordBase {
     protected override void InitializeDatabaseTable() {
         DataSet dataSet = this.DataSet;
         if (ReferenceEquals(dataSet, null) == false) {
-            AchieveDatabase database = (AchieveDatabase)dataSet.ExtendedProperties[StringLookup.a("\u001E;.;8;)?")];
+            PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringLookup.a("\u001E;.;8;)?")];
             if (ReferenceEquals(database, null) == false) {
-                base.SetDatabaseTable(((DatabaseContext)database).a().a());
+                base.SetDatabaseTable(((DataSetBase)database).a().a());
             }
         }
     }
@@ -128,9 +128,9 @@ public partial class ResourceAssociation : RecordBase {
                 this._masterProject = null;
                 this._masterProjectId = projectId;
             }
-            AchieveDatabase database = this.Database;
+            PlannerDatabase database = this.Database;
             if (ReferenceEquals(database, null) == false) {
-                this._masterProject = ((DatabaseContext)database).a().a().a(projectId);
+                this._masterProject = ((DataSetBase)database).a().a().a(projectId);
                 this._masterProjectId = projectId;
             }
             return this._masterProject;
@@ -150,5 +150,5 @@ public partial class ResourceAssociation : RecordBase {
     }
 
     /// <summary>Gets the database.</summary>
-    public virtual AchieveDatabase Database { get { return (AchieveDatabase)this.DatabaseBase; } }
+    public virtual PlannerDatabase Database { get { return (PlannerDatabase)this.DatabaseBase; } }
 }

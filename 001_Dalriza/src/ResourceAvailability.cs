@@ -15,7 +15,7 @@ public partial class ResourceAvailability : RecordBase {
 	/// <param name="database"></param>
 	public ResourceAvailability(DataSetBase database) : base() {
 		database.GetTables().GetResourceAvailabilityTable().AddRecord(this);
-		if (!RecordEditForm.IsValidId(AvailabilityId)) {
+		if (!RecordBase.IsValidId(AvailabilityId)) {
 			
 			AvailabilityId = Guid.NewGuid();
 
@@ -31,7 +31,7 @@ public partial class ResourceAvailability : RecordBase {
 		PlannerDatabase database = sourceRecord.Database;
 		if (database != null) {
 			database.GetTables().GetResourceAvailabilityTable().CopyRecord(sourceRecord, this);
-			if (!RecordEditForm.IsValidId(AvailabilityId)) {
+			if (!RecordBase.IsValidId(AvailabilityId)) {
 				
 				AvailabilityId = Guid.NewGuid();
 
@@ -49,7 +49,7 @@ public partial class ResourceAvailability : RecordBase {
 	/// </remarks>
 	/// <param name="dataRow"></param>
 	public ResourceAvailability(DataRow dataRow) : base(dataRow) {
-		if (!RecordEditForm.IsValidId(AvailabilityId)) {
+		if (!RecordBase.IsValidId(AvailabilityId)) {
 			
 			AvailabilityId = Guid.NewGuid();
 

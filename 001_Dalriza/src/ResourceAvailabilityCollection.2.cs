@@ -4,7 +4,7 @@ public class ResourceAvailabilityCollection : RecordSelectorBase2
 	/// <summary>
 	/// Only passes database and criteria on; the base class does all selection.
 	/// </summary>
-	public ResourceAvailabilityCollection(AchieveDatabase database, Dalriza.Record.RecordSelectCriteria criteria) : base(database, criteria)
+	public ResourceAvailabilityCollection(PlannerDatabase database, Dalriza.Record.RecordSelectCriteria criteria) : base(database, criteria)
 	{
 	}
 }

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Selvonex.SelvonexFormats;
 using Dalriza.Record;
 /// <summary>
 /// Adds no behaviour of its own; selection happens in the base class.

@@ -8,7 +8,7 @@ public class ResourceCollection2 : ResourceCollectionBase
 {
 	private IResourceInitializer initializer;
 
-	public ResourceCollection2(AchieveDatabase database,RecordSelectCriteria criteria) :
+	public ResourceCollection2(PlannerDatabase database,RecordSelectCriteria criteria) :
 		base(database,criteria)
 	{
 		this.initializer = null;

@@ -17,7 +17,7 @@ public class ResourceData : RecordCollectionBase {
 	/// <param name="selectCriteria">
 	/// The select criteria for loading in data. This can contain bookmarks and set selections.
 	/// </param>
-	public ResourceData( AchieveDatabase formParent, Dalriza.Record.RecordSelectCriteria selectCriteria ) : base( formParent, selectCriteria ) {
+	public ResourceData( PlannerDatabase formParent, Dalriza.Record.RecordSelectCriteria selectCriteria ) : base( formParent, selectCriteria ) {
 		
 	} // end constructor 
 	#endregion

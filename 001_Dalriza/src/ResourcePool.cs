@@ -11,8 +11,8 @@ public partial class ResourcePool : RecordBase
 	/// <summary>
 	/// Looks up one pool by its pool id through the given context's provider.
 	/// </summary>
-	public static AssignmentView FindRecord(DatabaseContext context, System.Guid entryId) { return context.DataProvider.ResourcePoolTable.ByPoolid(entryId); }
-	public static AssignmentView[] FindRecords(DatabaseContext context, Dalriza.Record.RecordSelectCriteria rsc) { return context.DataProvider.ResourcePoolTable.Select(rsc);}	
+	public static AssignmentView FindRecord(DataSetBase context, System.Guid entryId) { return context.DataProvider.ResourcePoolTable.ByPoolid(entryId); }
+	public static AssignmentView[] FindRecords(DataSetBase context, Dalriza.Record.RecordSelectCriteria rsc) { return context.DataProvider.ResourcePoolTable.Select(rsc);}	
 
 	#region ResourcePool Methods (generic)
 	public override global::System.Reflection.PropertyInfo GetProperty(string propertyName)
@@ -58,7 +58,7 @@ public partial class ResourcePool : RecordBase
 	/// </summary>
 	private void PerformMergeTranslations(AssignmentView newRecord, System.Collections.Hashtable registry)
 	{
-		AchieveDatabase database = Database;
+		PlannerDatabase database = Database;
 		if( database != null )
 		{
 			RecordSelectCriteria rsc;
@@ -103,8 +103,8 @@ public partial class ResourcePool : RecordBase
 			Hashtable extendedProperties = dsTable.ExtendedProperties;
 			if( extendedProperties != null)
 			{
-				AchieveDatabase localDatabaseSource =
-					(AchieveDatabase)extendedProperties[StringLookup.Get("\u001E;.;8;)?")];
+				PlannerDatabase localDatabaseSource =
+					(PlannerDatabase)extendedProperties[StringLookup.Get("\u001E;.;8;)?")];
 				if( localDatabaseSource != null )
 				{
 					SetDatabaseTable(localDatabaseSource.DataProvider.ResourcePoolTable);
@@ -197,7 +197,7 @@ public partial class ResourcePool : RecordBase
 
 	public static int IsDetailsEnabled() { return 14; } 
 	public virtual ResourcePoolCollection Collection { get {return (ResourcePoolCollection)ParentCollection; } set {ParentCollection = value;} }
-	public virtual AchieveDatabase Database { get {return (AchieveDatabase)DatabaseBase;} }
+	public virtual PlannerDatabase Database { get {return (PlannerDatabase)DatabaseBase;} }
 	#endregion
 
 	public class ResourcePoolMarker
@@ -206,7 +206,7 @@ public partial class ResourcePool : RecordBase
 
 	public partial class ProjectsUsingPoolCollection : RecordEditorForm
 	{
-		private AchieveDatabase database;
+		private PlannerDatabase database;
 		private ResourcePool owner;
 		private Dalriza.Record.RecordSelectCriteria criteria;
 
@@ -253,7 +253,7 @@ public partial class ResourcePool : RecordBase
 
 	public partial class PoolResourceCollection : RecordEditorForm
 	{
-		private AchieveDatabase database;
+		private PlannerDatabase database;
 		private ResourcePool owner;
 		private Dalriza.Record.RecordSelectCriteria criteria;
 

@@ -18,7 +18,7 @@ public class ResourceRecordPage : ScheduleFormBase
     private System.Windows.Forms.TextBox idBox;
     private System.Windows.Forms.Label descriptionLabel;
     private TrackingRecord descriptionBox;
-    private NoteItemView resourceGrid;
+    private ReviewItemWorkspace resourceGrid;
     private System.Windows.Forms.Label targetDateLabel;
     private System.Windows.Forms.Label endDateLabel;
     private System.Windows.Forms.Label targetLabel;
@@ -188,7 +188,7 @@ public class ResourceRecordPage : ScheduleFormBase
         base.Dispose(i_Disposing);
     }
 
-    protected override void UpdateRowCellAppearance(NoteItemView list, NoteItemView.CellAppearanceArgs appHolder)
+    protected override void UpdateRowCellAppearance(ReviewItemWorkspace list, ReviewItemWorkspace.CellAppearanceArgs appHolder)
     {
         base.UpdateRowCellAppearance(list, appHolder);
         if (list == this.resourceGrid)
@@ -221,7 +221,7 @@ public class ResourceRecordPage : ScheduleFormBase
         this.idBox = new System.Windows.Forms.TextBox();
         this.descriptionLabel = new System.Windows.Forms.Label();
         this.descriptionBox = new TrackingRecord();
-        this.resourceGrid = new NoteItemView();
+        this.resourceGrid = new ReviewItemWorkspace();
         this.targetDateLabel = new System.Windows.Forms.Label();
         this.endDateLabel = new System.Windows.Forms.Label();
         this.targetLabel = new System.Windows.Forms.Label();

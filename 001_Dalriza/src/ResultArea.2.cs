@@ -14,7 +14,7 @@ public  class ResultArea : ResultAreaBase
 			return LabelDataRecord.CreateBrush();
 		return (Brush)Brushes.Transparent.Clone();
 	}
-	public ResultArea(AchieveDatabase database): base(database)
+	public ResultArea(PlannerDatabase database): base(database)
 	{
 		this.InitializeDefaults();
 	}

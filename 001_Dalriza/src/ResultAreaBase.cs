@@ -285,7 +285,7 @@ public partial class ResultAreaBase : RecordBase
 		return records_select_criteria;
 	}
 
-	public override TimeChart RecordPrioritizer
+	public override IRecordPrioritizer RecordPrioritizer
 	{
 		get
 		{
@@ -294,7 +294,7 @@ public partial class ResultAreaBase : RecordBase
 		}
 	}
 
-	protected class ResultAreaPrioritizer : TimeChartArea
+	protected class ResultAreaPrioritizer : RecordPrioritizerBase
 	{
 		public ResultAreaPrioritizer()
 		{}

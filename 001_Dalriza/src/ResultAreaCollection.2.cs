@@ -3,6 +3,6 @@ using Dalriza.Record;
 
 public class ResultAreaCollection : ResultAreaCollectionBase
 {
-	public ResultAreaCollection(RecordDatabase database, RecordSelectCriteria select_criteria) : base(database, select_criteria)
+	public ResultAreaCollection(PlannerDatabase database, RecordSelectCriteria select_criteria) : base(database, select_criteria)
 	{}
 }

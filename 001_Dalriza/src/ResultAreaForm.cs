@@ -37,7 +37,7 @@ public class ResultAreaForm : InformationFormBase {
     _resultAreaId = resultAreaId;
 
     if (RecordBase.IsValidId(resultAreaId)) {
-      _resultArea = ((DatabaseContext) MainDatabase).GetSchema().GetResultAreas().FindById(resultAreaId);
+      _resultArea = ((DataSetBase) MainDatabase).GetSchema().GetResultAreas().FindById(resultAreaId);
     } else {
       _resultArea = null;
     }

@@ -16,7 +16,7 @@ public class ResultAreaNode : InformationRecord
 		return null;
 	}
 
-	public override void SetParent( RecordEditForm value )
+	public override void SetParent( RecordBase value )
 	{
 		ResultAreaNode parent = value as ResultAreaNode;
 		if ( parent != null )
@@ -98,7 +98,7 @@ public class ResultAreaNode : InformationRecord
 		}
 	}
 
-	protected override bool CanMakeParentForDrop( RecordEditForm oItem, RecordEditForm otherParent, bool moveOnly )
+	protected override bool CanMakeParentForDrop( RecordBase oItem, RecordBase otherParent, bool moveOnly )
 	{
 		Type t = this.GetType();
 

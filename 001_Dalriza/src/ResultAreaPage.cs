@@ -41,7 +41,7 @@ public partial class ResultAreaPage : ScheduleFormBase
         this.CheckForRecordContext();
         if (pForceLoad)
         {
-            this.RegisterRecordTable(((DatabaseContext)this.Database).ResultAreas.Table);
+            this.RegisterRecordTable(((DataSetBase)this.Database).ResultAreas.Table);
             resultAreaSource = new GuidingPrincipleCollection(this.Database, null);
             resultAreaGrid.SetDataSource(resultAreaSource);
             this.resultAreaGrid.ApplyLayout(this.Session.GetLayout(210L));
@@ -98,7 +98,7 @@ public partial class ResultAreaPage : ScheduleFormBase
         SelectedResultAreaChanged();
     }
 
-    protected override void UpdateRowCellAppearance(NoteItemView list, NoteItemView.CellAppearanceArgs appHolder)
+    protected override void UpdateRowCellAppearance(ReviewItemWorkspace list, ReviewItemWorkspace.CellAppearanceArgs appHolder)
     {
         base.UpdateRowCellAppearance(list, appHolder);
 

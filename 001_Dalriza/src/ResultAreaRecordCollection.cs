@@ -2,6 +2,6 @@ public class ResultAreaRecordCollection : ResultAreaView {
   /// <summary>
   /// Adds nothing to ResultAreaView; database and criteria pass through unchanged.
   /// </summary>
-  public ResultAreaRecordCollection(AchieveDatabase database, Dalriza.Record.RecordSelectCriteria criteria) : base(database, criteria) {
+  public ResultAreaRecordCollection(PlannerDatabase database, Dalriza.Record.RecordSelectCriteria criteria) : base(database, criteria) {
   }  
 }

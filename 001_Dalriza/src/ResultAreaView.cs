@@ -1,11 +1,11 @@
 using System;
 using Dalriza.Record;
 
-public partial class ResultAreaView : FileItemRecord
+public partial class ResultAreaView : DataViewRecordList
 {
-	public ResultAreaView(AchieveDatabase database, RecordSelectCriteria criteria)
+	public ResultAreaView(PlannerDatabase database, RecordSelectCriteria criteria)
 	{
-		((DatabaseContext)database).a().a().a(this, criteria);
+		((DataSetBase)database).a().a().a(this, criteria);
 		this.Initialize();
 	}
 	public virtual void FilterOnCategoryId(object categoryId)
@@ -122,7 +122,7 @@ public partial class ResultAreaView : FileItemRecord
 			this.defaultResourceValue = value;
 		}
 	}
-	public virtual AchieveDatabase Database
+	public virtual PlannerDatabase Database
 	{
 		get
 		{
@@ -144,7 +144,7 @@ public partial class ResultAreaView : FileItemRecord
 	{
 		get
 		{
-			return ((DatabaseContext)this.databaseInstance).a().a();
+			return ((DataSetBase)this.databaseInstance).a().a();
 		}
 	}
 }

@@ -10,7 +10,7 @@ public class ResultFilter : ExpandableRecordCollection
 	private bool m_FilterOnType;
 	private MotivationType m_FilteredType;
 
-	public ResultFilter(RecordDatabase idb, RecordSelectCriteria criteria) : base(idb, criteria)
+	public ResultFilter(PlannerDatabase idb, RecordSelectCriteria criteria) : base(idb, criteria)
 	{
 		m_FilterOnType = false;
 		m_FilteredType = MotivationType.WantAndDontHave;

@@ -435,7 +435,7 @@ public partial class Risk : RecordBase
     /// <summary>
     /// Ranks risks that share a project and a parent risk
     /// </summary>
-    protected partial class RiskPrioritizer : TimeChartArea
+    protected partial class RiskPrioritizer : RecordPrioritizerBase
     {
         public override bool AreRelated(RecordBase first, RecordBase second)
         {

@@ -453,7 +453,7 @@ public partial class Risk
  }
 }
 
-public partial class RiskList : FileItemRecord
+public partial class RiskList : DataViewRecordList
 {
  public RiskList(PlannerDatabase database, Dalriza.Record.RecordSelectCriteria customSelectCriteria)
  {

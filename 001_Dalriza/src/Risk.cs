@@ -371,9 +371,9 @@ public partial class Risk : RecordBase
 		return criteria;
 	}
 
-	protected class RiskPrioritizer : TimeChartAreaEntry
+	protected class RiskPrioritizer : RecordPrioritizerBase
 	{
-		public override bool AreRelated( RecordEditForm recordA, RecordEditForm recordB ) 
+		public override bool AreRelated( RecordBase recordA, RecordBase recordB ) 
 		{
 			Risk elemA = recordA as Risk;
 			Risk elemB = recordB as Risk;
@@ -390,20 +390,20 @@ public partial class Risk : RecordBase
 			return true;
 		}
 
-		protected override Dalriza.Record.RecordSelectCriteria GetRelatedRecordCriteria( RecordEditForm record )
+		protected override Dalriza.Record.RecordSelectCriteria GetRelatedRecordCriteria( RecordBase record )
 		{
 			Risk baseRecord = record as Risk;
 			return baseRecord.GetPrioritizationRelatedRecordCriteria();
 		}
 
-		public override Dalriza.Record.RecordSelectCriteria GetPrioritizationSelectCriteria( RecordEditForm record, bool isTopLevel )
+		public override Dalriza.Record.RecordSelectCriteria GetPrioritizationSelectCriteria( RecordBase record, bool isTopLevel )
 		{
 			Risk baseRecord = record as Risk;
 			return baseRecord.GetPrioritizationSelectCriteria(isTopLevel);
 		}
 	}
 
-	public override TimeChartEntry RecordPrioritizer {
+	public override IRecordPrioritizer RecordPrioritizer {
 		get { return new RiskPrioritizer(); }
 	}
 

@@ -28,7 +28,7 @@ public class RiskEditForm: SyncSettingsForm
   private System.Windows.Forms.Panel pnMitigation;
   private ActionTrackingBase tbMitigation;
   private System.Windows.Forms.Label lbMitigation;
-  private SpringLayoutManager panelHelper;
+  private SpringerLayout panelHelper;
   /// <summary>
   /// Required designer variable.
   /// </summary>
@@ -41,7 +41,7 @@ public class RiskEditForm: SyncSettingsForm
     //
     InitializeComponent();
 
-    panelHelper = new SpringLayoutManager(this.components);
+    panelHelper = new SpringerLayout(this.components);
     panelHelper.SetOrientation(SpringerOrientation.Vertical);
     panelHelper.SetHeaderPanel(Panel3);
     panelHelper.AddControl(pnDescription, 1.0);

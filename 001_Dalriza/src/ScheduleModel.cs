@@ -490,7 +490,7 @@ public partial class ScheduleModel
 	/// <summary>
 	/// Ensures one item exists within the model.
 	/// </summary>
-	protected TaskChooserEntry GetTaskEntry( Task2 item, int levels )
+	protected TaskChooserEntry GetTaskEntry( TaskRecord item, int levels )
 	{
 		if ( item.IsValid )
 		{

@@ -3,7 +3,7 @@
 /// </summary>
 public class ScoreCollection : RecordCollectionBase
 {
-	public ScoreCollection(AchieveDatabase db, Dalriza.Record.RecordSelectCriteria criteria) : base(db, criteria)
+	public ScoreCollection(PlannerDatabase db, Dalriza.Record.RecordSelectCriteria criteria) : base(db, criteria)
 	{
 	}
 }

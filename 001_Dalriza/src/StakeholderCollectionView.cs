@@ -1,14 +1,14 @@
 /// <summary>
 /// This is a record collection that supports <c cref="StakeholderRecord">StakeholderRecords</c>.
 /// </summary>
-public class StakeholderCollectionView : FileItemRecord {
-    private AchieveDatabase _database;
+public class StakeholderCollectionView : DataViewRecordList {
+    private PlannerDatabase _database;
     private object _defaultProjectId;
     private object _defaultParentStakeholderId;
 
     /// <summary>Initializes an instance of this class.</summary>
-    public StakeholderCollectionView(AchieveDatabase database, Dalriza.Record.RecordSelectCriteria select) {
-        ((DatabaseContext)database).a().a().a(this, select);
+    public StakeholderCollectionView(PlannerDatabase database, Dalriza.Record.RecordSelectCriteria select) {
+        ((DataSetBase)database).a().a().a(this, select);
         this.Initialize();
     }
 
@@ -69,11 +69,11 @@ public class StakeholderCollectionView : FileItemRecord {
     }
 
     /// <summary>Gets the database associated with this collection.</summary>
-    public virtual AchieveDatabase Database { get { return this._database; } set { this._database = value; } }
+    public virtual PlannerDatabase Database { get { return this._database; } set { this._database = value; } }
 
     /// <summary>Gets the database as its base type.</summary>
     public override Appointment DatabaseBase { get { return this._database; } }
 
     /// <summary>Gets the database table.</summary>
-    public override RecordTable DatabaseTable { get { return ((DatabaseContext)this._database).a().a(); } }
+    public override RecordTable DatabaseTable { get { return ((DataSetBase)this._database).a().a(); } }
 }

@@ -448,7 +448,7 @@ public partial class Stakeholder : RecordBase
     /// <summary>
     /// Ranks stakeholders that share a project and a parent stakeholder
     /// </summary>
-    protected partial class StakeholderPrioritizer : TimeChartArea
+    protected partial class StakeholderPrioritizer : RecordPrioritizerBase
     {
         public override bool AreRelated(RecordBase first, RecordBase second)
         {

@@ -224,7 +224,7 @@ public partial class StepRecord
     }
 
     protected override void DeepSearchHelper(
-        TableList searchInstance,
+        ISearchCriteria searchInstance,
         string childRelationshipDescription,
         object navigationItem,
         object queryValueProvider)
@@ -532,7 +532,7 @@ public partial class StepRecord
         }
     }
 
-    public override TimeChart RecordPrioritizer
+    public override IRecordPrioritizer RecordPrioritizer
     {
         get
         {
@@ -571,7 +571,7 @@ public partial class StepRecord
     /// <summary>
     /// This class implements the record prioritizer for the step objects.
     /// </summary>
-    protected class StepPrioritizer : TimeChartArea
+    protected class StepPrioritizer : RecordPrioritizerBase
     {
 
         public override bool AreRelated(RecordBase firstRecord, RecordBase secondRecord)

@@ -487,7 +487,7 @@ public partial class Strategy : RecordBase
         }
     }
 
-    public override TimeChart RecordPrioritizer
+    public override IRecordPrioritizer RecordPrioritizer
     {
         get
         {
@@ -516,7 +516,7 @@ public partial class Strategy : RecordBase
     /// <summary>
     /// Ranks strategies that share a project and a parent strategy
     /// </summary>
-    protected partial class StrategyPrioritizer : TimeChartArea
+    protected partial class StrategyPrioritizer : RecordPrioritizerBase
     {
         public override bool AreRelated(RecordBase first, RecordBase second)
         {

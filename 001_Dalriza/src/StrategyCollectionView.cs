@@ -1,14 +1,14 @@
 /// <summary>
 /// This is a record collection that supports <c cref="StrategyRecord">StrategyRecords</c>.
 /// </summary>
-public class StrategyCollectionView : FileItemRecord {
-    private AchieveDatabase _database;
+public class StrategyCollectionView : DataViewRecordList {
+    private PlannerDatabase _database;
     private object _defaultProjectId;
     private object _defaultParentStrategyId;
 
     /// <summary>Initializes an instance of this class.</summary>
-    public StrategyCollectionView(AchieveDatabase database, Dalriza.Record.RecordSelectCriteria select) {
-        ((DatabaseContext)database).a().a().a(this, select);
+    public StrategyCollectionView(PlannerDatabase database, Dalriza.Record.RecordSelectCriteria select) {
+        ((DataSetBase)database).a().a().a(this, select);
         this.Initialize();
     }
 
@@ -69,11 +69,11 @@ public class StrategyCollectionView : FileItemRecord {
     }
 
     /// <summary>Gets the database associated with this collection.</summary>
-    public virtual AchieveDatabase Database { get { return this._database; } set { this._database = value; } }
+    public virtual PlannerDatabase Database { get { return this._database; } set { this._database = value; } }
 
     /// <summary>Gets the database as its base type.</summary>
     public override Appointment DatabaseBase { get { return this._database; } }
 
     /// <summary>Gets the database table.</summary>
-    public override RecordTable DatabaseTable { get { return ((DatabaseContext)this._database).a().a(); } }
+    public override RecordTable DatabaseTable { get { return ((DataSetBase)this._database).a().a(); } }
 }

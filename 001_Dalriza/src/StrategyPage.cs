@@ -5,7 +5,7 @@ using System.Windows.Forms;
 public class StrategyPage : ProjectForm.RecordPageBase
 {
 	private IContainer components;
-	private NoteItemView actionsGrid;
+	private ReviewItemWorkspace actionsGrid;
 	private System.Windows.Forms.Label strategyLabel;
 	private TrackingRecord strategyEditor;
 	private GoalActionCollection actions;
@@ -29,8 +29,8 @@ public class StrategyPage : ProjectForm.RecordPageBase
 		this.strategyEditor.Text = project.Strategy;
 		if (on)
 		{
-			((DatabaseContext)base.g()).a().a().a(((DatabaseContext)base.h().a()).a().a(), base.e());
-			this.RegisterRecordTable(((DatabaseContext)base.g()).a().a());
+			((DataSetBase)base.g()).a().a().a(((DataSetBase)base.h().a()).a().a(), base.e());
+			this.RegisterRecordTable(((DataSetBase)base.g()).a().a());
 			this.actions = new GoalActionCollection(base.g(), base.e());
 			this.actions.FilterOnGoalId(base.c());
 			this.actionsGrid.a(this.actions);
@@ -63,7 +63,7 @@ public class StrategyPage : ProjectForm.RecordPageBase
 
 	private void InitializeComponent()
 	{
-		this.actionsGrid = new NoteItemView();
+		this.actionsGrid = new ReviewItemWorkspace();
 		this.strategyLabel = new System.Windows.Forms.Label();
 		this.strategyEditor = new TrackingRecord();
 		((ISupportInitialize)this.actionsGrid).BeginInit();

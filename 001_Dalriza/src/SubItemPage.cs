@@ -5,7 +5,7 @@ using System.Windows.Forms;
 public class SubItemPage : ProjectForm.RecordPageBase
 {
 	private IContainer components;
-	private NoteItemView benefitsGrid;
+	private ReviewItemWorkspace benefitsGrid;
 	private BenefitTable benefits;
 
 	public SubItemPage()
@@ -25,8 +25,8 @@ public class SubItemPage : ProjectForm.RecordPageBase
 		base.LoadData(on);
 		if (on)
 		{
-			((DatabaseContext)base.g()).a().a().a(((DatabaseContext)base.h().a()).a().a(), base.e());
-			this.RegisterRecordTable(((DatabaseContext)base.g()).a().a());
+			((DataSetBase)base.g()).a().a().a(((DataSetBase)base.h().a()).a().a(), base.e());
+			this.RegisterRecordTable(((DataSetBase)base.g()).a().a());
 			this.benefits = new BenefitTable(base.g(), base.e());
 			this.benefits.FilterOnGoalId(base.c());
 			this.benefitsGrid.a(this.benefits);
@@ -57,7 +57,7 @@ public class SubItemPage : ProjectForm.RecordPageBase
 
 	private void InitializeComponent()
 	{
-		this.benefitsGrid = new NoteItemView();
+		this.benefitsGrid = new ReviewItemWorkspace();
 		((ISupportInitialize)this.benefitsGrid).BeginInit();
 		base.SuspendLayout();
 		this.benefitsGrid.Anchor = AnchorStyles.Bottom | AnchorStyles.Right | AnchorStyles.Left | AnchorStyles.Top;

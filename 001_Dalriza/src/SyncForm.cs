@@ -194,11 +194,11 @@ public partial class SyncForm : System.Windows.Forms.Form
 		bool isProject;
 		Guid recordId = ActiveSyncHelper.GetRecordIdForSyncId(m_context, syncId, out isProject);
 
-		if (RecordEditForm.IsValidId(recordId))
+		if (RecordBase.IsValidId(recordId))
 		{
 			if (m_chkDeleteRecords.Checked)
 			{
-				Task2 task = ((DataSetBase)m_context.GetDatabase()).GetCache().GetTasks().Find(recordId);
+				TaskRecord task = ((DataSetBase)m_context.GetDatabase()).GetCache().GetTasks().Find(recordId);
 
 				if (task != null)
 				{
@@ -251,7 +251,7 @@ public partial class SyncForm : System.Windows.Forms.Form
 		}
 		else
 		{
-			Task2 task = new Task2(m_context.GetDatabase());
+			TaskRecord task = new TaskRecord(m_context.GetDatabase());
 			task.BeginEdit();
 			task.SetModifiedDate(now);
 			task.DateModified = now;
@@ -273,9 +273,9 @@ public partial class SyncForm : System.Windows.Forms.Form
 
 		SetStatus(string.Concat(StringDecoder.DecodeString("\t?..34=z>;.;z<5(z"), recordId.ToString()));
 
-		if (RecordEditForm.IsValidId(recordId) && !ActiveSyncHelper.RootId.Equals(recordId))
+		if (RecordBase.IsValidId(recordId) && !ActiveSyncHelper.RootId.Equals(recordId))
 		{
-			Task2 task = ((DataSetBase)m_context.GetDatabase()).GetCache().GetTasks().Find(recordId);
+			TaskRecord task = ((DataSetBase)m_context.GetDatabase()).GetCache().GetTasks().Find(recordId);
 
 			if (task != null)
 			{

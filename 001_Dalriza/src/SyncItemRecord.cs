@@ -14,26 +14,26 @@ public class SyncItemRecord : RecordBase
 
     #region Lookup methods
 
-    public static Record2 FindByGuid( DatabaseContext database, Guid id )
+    public static Record2 FindByGuid( DataSetBase database, Guid id )
     {
         return database.a().a().a( (object) id );
     }
 
-    public static Record2[] FindByCriteria( DatabaseContext database, RecordSelectCriteria criteria )
+    public static Record2[] FindByCriteria( DataSetBase database, RecordSelectCriteria criteria )
     {
         return database.a().a().a( criteria );
     }
 
     public override PropertyInfo GetProperty( string name )
     {
-        AchieveDatabase database = this.Database;
-        return ((DatabaseContext) database).a().a().a( name );
+        PlannerDatabase database = this.Database;
+        return ((DataSetBase) database).a().a().a( name );
     }
 
     public override PropertyInfo[] GetProperties( params string[] names )
     {
-        AchieveDatabase database = this.Database;
-        return ((DatabaseContext) database).a().a().a( names );
+        PlannerDatabase database = this.Database;
+        return ((DataSetBase) database).a().a().a( names );
     }
 
     /// <summary>
@@ -79,9 +79,9 @@ public class SyncItemRecord : RecordBase
         DataSet dataSet = this.DataSet;
         if( dataSet != null )
         {
-            AchieveDatabase activeDatabase = (AchieveDatabase) dataSet.ExtendedProperties[ StringLookup.a( "\u001E;.;8;)?" ) ];
+            PlannerDatabase activeDatabase = (PlannerDatabase) dataSet.ExtendedProperties[ StringLookup.a( "\u001E;.;8;)?" ) ];
             if( activeDatabase != null )
-                this.SetDatabaseTable( (RecordTable) ((DatabaseContext) activeDatabase).a().a() );
+                this.SetDatabaseTable( (RecordTable) ((DataSetBase) activeDatabase).a().a() );
         }
 	}
 
@@ -385,14 +385,71 @@ public class SyncItemRecord : RecordBase
     /// <summary>
     /// Returns the database that owns this record.
     /// </summary>
-    public virtual AchieveDatabase Database
+    public virtual PlannerDatabase Database
     {
         get
         {
-            return (AchieveDatabase) this.DatabaseBase;
+            return (PlannerDatabase) this.DatabaseBase;
         }
     }
     
+    #endregion
+
+    #region Program helpers
+
+    private static bool initialized;
+
+    /// <summary>
+    /// Registers this class as the record class of the sync items table, once, before any data is
+    /// read.
+    /// </summary>
+    public static void Initialize()
+    {
+        if (initialized)
+            return;
+        initialized = true;
+        DataSetBase.RegisterRecordClass(DataSetBase.RecordType.SyncItemsTable, typeof(SyncItemRecord));
+    }
+
+    /// <summary>
+    /// The record type of the sync items.
+    /// </summary>
+    public static int RecordTypeId()
+    {
+        return (int) DataSetBase.RecordType.SyncItemsTable;
+    }
+
+    /// <summary>
+    /// Raised by RefreshTools with the record type whose tools are to be brought up to date.
+    /// </summary>
+    public static event EventHandler ToolsRefreshed;
+
+    public static void RefreshTools(int recordTypeId)
+    {
+        if (ToolsRefreshed != null)
+            ToolsRefreshed(recordTypeId, EventArgs.Empty);
+    }
+
+    public static System.Windows.Forms.DialogResult ShowMessage(string text)
+    {
+        return System.Windows.Forms.MessageBox.Show(text);
+    }
+
+    public static System.Windows.Forms.DialogResult ShowMessage(string text, string caption, System.Windows.Forms.MessageBoxButtons buttons, System.Windows.Forms.MessageBoxIcon icon)
+    {
+        return System.Windows.Forms.MessageBox.Show(text, caption, buttons, icon);
+    }
+
+    public static System.Windows.Forms.DialogResult ShowMessage(string text, string caption, System.Windows.Forms.MessageBoxButtons buttons, System.Windows.Forms.MessageBoxIcon icon, System.Windows.Forms.MessageBoxDefaultButton defaultButton)
+    {
+        return System.Windows.Forms.MessageBox.Show(text, caption, buttons, icon, defaultButton);
+    }
+
+    public static System.Windows.Forms.DialogResult ShowMessage(System.Windows.Forms.IWin32Window owner, string text, string caption, System.Windows.Forms.MessageBoxButtons buttons)
+    {
+        return System.Windows.Forms.MessageBox.Show(owner, text, caption, buttons);
+    }
+
     #endregion
 
     public class SyncItemPlaceholder

@@ -47,7 +47,7 @@ using Dalriza.Achieve.Sync;
             get
             {
                 DateTime dtLastSyncDate = LastSyncDate;
-                if (RecordEditForm.isValidDate(dtLastSyncDate) && (DateTime.Now - dtLastSyncDate).Days > 180)
+                if (RecordBase.IsValidDate(dtLastSyncDate) && (DateTime.Now - dtLastSyncDate).Days > 180)
                     return true;
                 return false;
             }

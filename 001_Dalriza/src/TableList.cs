@@ -2,7 +2,7 @@ using Dalriza.Record;
 
 public class TableList : RecordCollectionBase
 {
-    public TableList( RecordDatabase database, RecordSelectCriteria where )
+    public TableList( PlannerDatabase database, RecordSelectCriteria where )
         : base( database, where )
     {
     }

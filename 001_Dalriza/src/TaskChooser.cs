@@ -93,7 +93,7 @@ public partial class TaskChooserPage : CloneDatabaseForm.ParentFormAccessor
         base.Dispose(disposing);
     }
 }
-public partial class TaskChooserEntry : RecordEditForm, System.IComparable, TimeChartRecord, IKeywordsEditor
+public partial class TaskChooserEntry : RecordEditForm, System.IComparable, IRecordGridNotifications, IKeywordsEditor
 {
     public TaskChooserEntry(ScheduleModel recordCollection)
     {
@@ -220,7 +220,7 @@ public partial class TaskChooserEntry : RecordEditForm, System.IComparable, Time
         text = text.Replace(StringDecoder.DecodeString(""), StringDecoder.DecodeString(""));
         return text.Replace(StringDecoder.DecodeString(""), StringDecoder.DecodeString(""));
     }
-    protected static bool MatchesBranch(Task2 task, System.Collections.ArrayList branch, System.Collections.Hashtable projects)
+    protected static bool MatchesBranch(TaskRecord task, System.Collections.ArrayList branch, System.Collections.Hashtable projects)
     {
         if (task == null)
         {

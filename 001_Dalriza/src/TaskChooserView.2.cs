@@ -159,7 +159,7 @@ public partial class TaskChooserView : RecordViewBase
         }
     }
 
-    protected override void RowCellAppearanceHandler(object sender, NoteItemView.CellAppearanceArgs e)
+    protected override void RowCellAppearanceHandler(object sender, ReviewItemWorkspace.CellAppearanceArgs e)
     {
         base.RowCellAppearanceHandler(sender, e);
         ChooserEntry entry = (ChooserEntry) e.a();
@@ -229,10 +229,10 @@ public partial class TaskChooserView : RecordViewBase
         }
     }
 
-    protected override void OpenRecordRow(UltraGridRow row, NoteItemView.d.RowOpenAction rowOpenAction)
+    protected override void OpenRecordRow(UltraGridRow row, ReviewItemWorkspace.d.RowOpenAction rowOpenAction)
     {
         ChooserEntry entry = this.jay.a(row) as ChooserEntry;
-        if (rowOpenAction != NoteItemView.d.RowOpenAction.Expand)
+        if (rowOpenAction != ReviewItemWorkspace.d.RowOpenAction.Expand)
         {
             if (entry != null)
             {
@@ -395,7 +395,7 @@ public partial class TaskChooserView : RecordViewBase
         }
     }
 
-    protected override void InitializeGridIconImages(NoteItemView grid)
+    protected override void InitializeGridIconImages(ReviewItemWorkspace grid)
     {
         Appointment2 container = this.p() as Appointment2;
         if (container != null)
@@ -473,7 +473,7 @@ public partial class TaskChooserView : RecordViewBase
     {
         Infragistics.Win.Appearance appearance = new Infragistics.Win.Appearance();
         Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();
-        this.jay = new NoteItemView();
+        this.jay = new ReviewItemWorkspace();
         this.jaz = new Panel();
         this.jat = new AutoCompleteComboBox();
         this.jas = new ChartSelectorCombo();

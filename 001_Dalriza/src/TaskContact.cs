@@ -4,7 +4,7 @@ using System.Data;
 public class TaskContact : 
 	ProjectContactRecord
 {
-	public TaskContact(RecordDatabase database) : base((DatabaseContext) database)
+	public TaskContact(PlannerDatabase database) : base((DataSetBase) database)
 	{
 		InitPTALinks();
 	}
@@ -29,7 +29,7 @@ public class TaskContact :
 		ContactId = source.ContactId;
 		Name = source.Name;
 
-		RecordDatabase database = Database;
+		PlannerDatabase database = Database;
 		foreach (ContactSource childSource in source.ChildTaskContacts)
 		{
 			TaskContact child = new TaskContact(database);
@@ -60,9 +60,9 @@ public class TaskContact :
 			}
 
 			PersonContact contact = Contact;
-			if (contact == null && ((DatabaseContext)Database).HasParentDatabase())
+			if (contact == null && ((DataSetBase)Database).HasParentDatabase())
 			{
-				contact = ((DatabaseContext)((DatabaseContext)Database).GetParentDatabase()).GetTables().GetContactTable().Find((object)ContactId);
+				contact = ((DataSetBase)((DataSetBase)Database).GetParentDatabase()).GetTables().GetContactTable().Find((object)ContactId);
 			}
             
             // Now show who the contact is, if we have one

@@ -26,7 +26,7 @@ public class TaskDependency : TaskDependencyRecord {
 	}
 
 	public virtual bool VerifyDependency() {
-		if(!RecordEditForm.IsValidId(this.DependentTaskId) || !RecordEditForm.IsValidId(this.ProviderTaskId)) {
+		if(!RecordBase.IsValidId(this.DependentTaskId) || !RecordBase.IsValidId(this.ProviderTaskId)) {
 			return false;
 		}
 		if(this.DependentTask == null || this.ProviderTask == null) {
@@ -38,7 +38,7 @@ public class TaskDependency : TaskDependencyRecord {
 	public string FormatDependencyText(int index) {
 		StringBuilder text = new StringBuilder();
 		if(index >= 0) {
-			index = Task2.ToDisplayNumber(index);
+			index = TaskRecord.ToDisplayNumber(index);
 			text.Append(index.ToString());
 		}
 		else {

@@ -15,7 +15,7 @@ public class TaskDependency2 : TaskDependency
     /// <summary>
     /// Constructor for the class.
     /// </summary>
-    public TaskDependency2(AchieveDatabase database) :
+    public TaskDependency2(PlannerDatabase database) :
         base(database)
     {}
 

@@ -147,7 +147,7 @@ public partial class TaskDetailsForm : RecordDetailForm3.RecordDetailFormPanel {
 			frm.LoadResourceData(this.GetMainDatabase(), null, resourcePoolId);
 			frm.PageNumber = -1;
 
-			if(frm.ShowDialog() != DialogResult.OK || !RecordEditForm.IsValidId(frm.PageNumber)) {
+			if(frm.ShowDialog() != DialogResult.OK || !RecordBase.IsValidId(frm.PageNumber)) {
 				return;
 			}
 

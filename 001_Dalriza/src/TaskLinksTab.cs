@@ -18,8 +18,8 @@ public partial class TaskLinksTab : RecordEditorForm2.RecordFormBase
     base.LoadData(loading);
     if (loading)
     {
-      ((DatabaseContext)GetDatabase()).GetSchema().GetTable().AddTableCriteria(((DatabaseContext)GetHost().GetDatabase()).GetSchema().GetTable(), GetCriteria());
-      RegisterRecordTable(((DatabaseContext)GetDatabase()).GetSchema().GetTable());
+      ((DataSetBase)GetDatabase()).GetSchema().GetTable().AddTableCriteria(((DataSetBase)GetHost().GetDatabase()).GetSchema().GetTable(), GetCriteria());
+      RegisterRecordTable(((DataSetBase)GetDatabase()).GetSchema().GetTable());
       attachments = new AttachmentCollection(GetDatabase(), GetCriteria());
       attachments.FilterOnTaskId(GetTaskId());
       attachmentsGrid.SetDataSource(attachments);
@@ -44,7 +44,7 @@ public partial class TaskLinksTab : RecordEditorForm2.RecordFormBase
     return true;
   }
 
-  protected override void OnGridRowOpen(NoteItemView grid, UltraGridRow row)
+  protected override void OnGridRowOpen(ReviewItemWorkspace grid, UltraGridRow row)
   {
     if (grid == attachmentsGrid)
     {
@@ -81,7 +81,7 @@ public partial class TaskLinksTab : RecordEditorForm2.RecordFormBase
 
   private void InitializeComponent()
   {
-    attachmentsGrid = new NoteItemView();
+    attachmentsGrid = new ReviewItemWorkspace();
     showButton = new UltraButton();
     openButton = new UltraButton();
     captionLabel = new Label();
@@ -171,7 +171,7 @@ public partial class TaskLinksTab : RecordEditorForm2.RecordFormBase
         cell.EditorResolved.ExitEditMode(true, true);
       }
 
-      NoteItemView grid = sender as NoteItemView;
+      ReviewItemWorkspace grid = sender as ReviewItemWorkspace;
       if (grid != null)
       {
         AttachmentRecord attachment = grid.GetRowItem(e.Cell.Row) as AttachmentRecord;

@@ -67,10 +67,10 @@ public partial class TaskListView
         grid.SetImageValue(Project3.notesIconId, mf.GetGridCellImage(Dalriza.Achieve.MainForm.GridCellNotificationImages.Notes));
         grid.SetImageValue(Project3.deferredIconId, mf.GetGridCellImage(Dalriza.Achieve.MainForm.GridCellNotificationImages.Email));
 
-        grid.SetImageValue(Task2.attachmentIconId, mf.GetGridCellImage(Dalriza.Achieve.MainForm.GridCellNotificationImages.Attachment));
-        grid.SetImageValue(Task2.recurrenceIconId, mf.GetGridCellImage(Dalriza.Achieve.MainForm.GridCellNotificationImages.Recurrence));
-        grid.SetImageValue(Task2.notesIconId, mf.GetGridCellImage(Dalriza.Achieve.MainForm.GridCellNotificationImages.Notes));
-        grid.SetImageValue(Task2.emailIconId, mf.GetGridCellImage(Dalriza.Achieve.MainForm.GridCellNotificationImages.Email));
+        grid.SetImageValue(TaskRecord.attachmentIconId, mf.GetGridCellImage(Dalriza.Achieve.MainForm.GridCellNotificationImages.Attachment));
+        grid.SetImageValue(TaskRecord.recurrenceIconId, mf.GetGridCellImage(Dalriza.Achieve.MainForm.GridCellNotificationImages.Recurrence));
+        grid.SetImageValue(TaskRecord.notesIconId, mf.GetGridCellImage(Dalriza.Achieve.MainForm.GridCellNotificationImages.Notes));
+        grid.SetImageValue(TaskRecord.emailIconId, mf.GetGridCellImage(Dalriza.Achieve.MainForm.GridCellNotificationImages.Email));
     }
 
 	#endregion

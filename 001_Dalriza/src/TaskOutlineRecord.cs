@@ -55,7 +55,7 @@ public class TaskOutlineRecord : InformationRecord, IKeywordsEditor {
 	}
 
 	public override object GetOutlineFieldValue(FieldDefinition field) {
-	    Task2 task;
+	    TaskRecord task;
 
 		switch (field.Id) {
 			case 1000:
@@ -245,7 +245,7 @@ public class TaskOutlineRecord : InformationRecord, IKeywordsEditor {
 	}
 
 	protected override void SetOutlineFieldValueImp(FieldDefinition field, Object value){
-	    Task2 task;
+	    TaskRecord task;
 	    OutlineNode nameBox;
 	    
 		switch (field.Id) {
@@ -371,7 +371,7 @@ public class TaskOutlineRecord : InformationRecord, IKeywordsEditor {
 		}
 	}
 
-	protected override bool CanMakeParentForDrop(RecordEditForm parent, RecordEditForm item, bool promote)	{
+	protected override bool CanMakeParentForDrop(RecordBase parent, RecordBase item, bool promote)	{
 	    // can project, area or another job be a parent
 	    if (!(parent is TaskOutlineRecord || parent is ResultAreaNode || parent is ProjectNode)) {
 	        return false;
@@ -388,15 +388,15 @@ public class TaskOutlineRecord : InformationRecord, IKeywordsEditor {
 		return true;
 	}
 
-	protected override bool CanMakeParentForOutdent(RecordEditForm parent) {
+	protected override bool CanMakeParentForOutdent(RecordBase parent) {
 	    return parent is TaskOutlineRecord|| parent is ProjectNode || parent is ResultAreaNode;
 	}
 
-	protected override bool RequiresPromotion(RecordEditForm parent, RecordEditForm item, bool promote) {
+	protected override bool RequiresPromotion(RecordBase parent, RecordBase item, bool promote) {
 		return promote && item is ProjectNode;
 	}
 
-	protected override bool CheckPerformPromotionForDrop(RecordEditForm parent, RecordEditForm item, bool promote) {
+	protected override bool CheckPerformPromotionForDrop(RecordBase parent, RecordBase item, bool promote) {
 		DialogResult dr = SyncItemRecord.Show(TextFormatter.Format(StringDecoder.DecodeString("\u000E;)1\n(5\"#\u0005\n(575.?"), "You are about to suspend the association between this task and its Result Area."), TextFormatter.Format(StringDecoder.DecodeString("\u000E;)1\n(5\"#\u0005\n(575.?\u000E3.6?"), "You are about to suspend the association between this task and its Result Area. Is that okay?"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
    
 		return (dr == DialogResult.Yes);	
@@ -440,7 +440,7 @@ public class TaskOutlineRecord : InformationRecord, IKeywordsEditor {
     }
 
     // This will return the index in the parent collection if the record is present.
-    protected int GetTaskIndex(Task2 task) {
+    protected int GetTaskIndex(TaskRecord task) {
        if (((OutlineItem)this).Node == null || ((OutlineItem)this).Node.Collection == null || task == null) {
             return -1;
         }
@@ -485,7 +485,7 @@ public class TaskOutlineRecord : InformationRecord, IKeywordsEditor {
 					taskKx.SetProvider(provider);
 				
 					// the provider must reference an existing task
-					if (!RecordEditForm.IsValidId(taskKx.ProviderTaskId)) {
+					if (!RecordBase.IsValidId(taskKx.ProviderTaskId)) {
 						throw new ReviewItemListView(string.Format("\"{0}\" does not reference an existing task.", taskKx.ProviderTaskId));
 					}
 
@@ -573,7 +573,7 @@ public class TaskOutlineRecord : InformationRecord, IKeywordsEditor {
         
         try {
             int pos = int.Parse(dependentId);
-            pos = Task2.TreeIndexToTaskIndex(pos);
+            pos = TaskRecord.TreeIndexToTaskIndex(pos);
             
 			if (ParentCollection == null || pos < 0 || pos >= ParentCollection.Count) {
 				throw new ReviewItemListView(string.Format("\"{0}\" is not a valid task.", dependentId));
@@ -596,8 +596,8 @@ public class TaskOutlineRecord : InformationRecord, IKeywordsEditor {
         }
     }
 
-	public Task2 GetTask() {
-		return (Task2)((OutlineItem)this).Record;
+	public TaskRecord GetTask() {
+		return (TaskRecord)((OutlineItem)this).Record;
 	}
 
 	public override int OutlineRecordTypeSortValue {

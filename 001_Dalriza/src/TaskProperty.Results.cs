@@ -9,7 +9,7 @@ using Infragistics.Win.UltraWinGrid;
 public class DetailTabH : RecordDetailForm2.DetailFormHost	
 {
 	private System.ComponentModel.Container components = null;
-	private NoteItemView grid;
+	private ReviewItemWorkspace grid;
 	private IssueCollection taskOutcomesView;
 
 	public DetailTabH() : base()
@@ -30,8 +30,8 @@ public class DetailTabH : RecordDetailForm2.DetailFormHost
 
 		if(on)
 		{
-			((DatabaseContext)this.GetStore()).Reporting().Issues().LoadData(((DatabaseContext)this.GetHost().GetDatabase()).Reporting().Issues(),this.GetSession());
-			RegisterRecordTable(((DatabaseContext)this.GetStore()).Reporting().Issues());
+			((DataSetBase)this.GetStore()).Reporting().Issues().LoadData(((DataSetBase)this.GetHost().GetDatabase()).Reporting().Issues(),this.GetSession());
+			RegisterRecordTable(((DataSetBase)this.GetStore()).Reporting().Issues());
 
 			taskOutcomesView=new IssueCollection(this.GetStore(),this.GetSession());
 
@@ -79,7 +79,7 @@ public class DetailTabH : RecordDetailForm2.DetailFormHost
 
 	private void InitializeComponent()
 	{
-		this.grid = new NoteItemView();
+		this.grid = new ReviewItemWorkspace();
 		((System.ComponentModel.ISupportInitialize)(this.grid)).BeginInit();
 		this.SuspendLayout();
 		// 

@@ -42,7 +42,7 @@ public partial class TaskRecord : RecordBase
 	/// <summary>
 	/// The Record Prioritizer class for PTA_TASK records.
 	/// </summary>
-	protected class TaskPrioritizer : TimeChartAppointment 
+	protected class TaskPrioritizer : RecordPrioritizerBase 
 	{
 	}
 	
@@ -1309,7 +1309,7 @@ public virtual string Place
 		this[39] = value;
 	}
 }
-public virtual Project Project
+public virtual Project3 Project
 {
 	get
 	{

@@ -6,22 +6,22 @@ using Dalriza.Achieve.PTA;
 /// <summary>
 /// Provides CRUD access to PTA_TASK records
 /// </summary>
-public partial class TaskRecordList : FileItemRecord 
+public partial class TaskRecordList : DataViewRecordList 
 {
 	/// <summary>
 	/// Initializes a new instance of the <see cref="TaskRecordList"/> class
 	/// with a given set of conditions relating to the records that
 	/// should be managed by this instance and a
-	/// <see cref="AchieveDatabase"/>.
+	/// <see cref="PlannerDatabase"/>.
 	/// </summary>
 	/// <param name="Database">The database which contains the
 	/// PTA_TASK records that this instance should manage</param>
 	/// <param name="initialSelectCriteria">A set of conditions that
 	/// should be used to determine which records should be managed
 	/// by this instance</param>
-	public TaskRecordList(AchieveDatabase Database, RecordSelectCriteria initialSelectCriteria) 
+	public TaskRecordList(PlannerDatabase Database, RecordSelectCriteria initialSelectCriteria) 
 	{
-		((DatabaseContext)Database).a().a().a(this, initialSelectCriteria);
+		((DataSetBase)Database).a().a().a(this, initialSelectCriteria);
 		Initialize();
 	}
 		
@@ -119,7 +119,7 @@ public partial class TaskRecordList : FileItemRecord
 	/// <summary>
 	/// This RecordCollection's database handler
 	/// </summary>
-	public virtual AchieveDatabase Database
+	public virtual PlannerDatabase Database
 	{
 		get
 		{
@@ -149,7 +149,7 @@ public partial class TaskRecordList : FileItemRecord
 	{
 		get
 		{
-			return ((DatabaseContext)hkm).a().a();
+			return ((DataSetBase)hkm).a().a();
 		}
 	}
 }

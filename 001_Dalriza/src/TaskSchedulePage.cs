@@ -98,9 +98,9 @@ public partial class TaskSchedulePage :
 		if (initialLoad)
 		{
 			// Load new data
-			((DatabaseContext)GetDatabase()).GetTables().GetTaskResourceTable().CopyFrom(
-				((DatabaseContext)GetSession().GetDatabase()).GetTables().GetTaskResourceTable(), GetStyle());
-			RegisterRecordTable(((DatabaseContext)GetDatabase()).GetTables().GetTaskResourceTable());
+			((DataSetBase)GetDatabase()).GetTables().GetTaskResourceTable().CopyFrom(
+				((DataSetBase)GetSession().GetDatabase()).GetTables().GetTaskResourceTable(), GetStyle());
+			RegisterRecordTable(((DataSetBase)GetDatabase()).GetTables().GetTaskResourceTable());
 			taskFilter =
 				new TaskFilter(GetDatabase(), GetStyle());
 

@@ -160,7 +160,7 @@ public partial class TaskSchedulingForm : RecordDetailForm3.FormTabBase
 			Duration first = Duration.Parse(firstDurationBox.Text, out firstUnits);
 			Duration second = Duration.Parse(secondDurationBox.Text, out secondUnits);
 			Duration third = Duration.Parse(thirdDurationBox.Text, out thirdUnits);
-			Duration total = TaskRecord2.CombineDurations(first, second, third);
+			Duration total = TaskRecord.CombineDurations(first, second, third);
 			totalDurationBox.Text = total.Format(secondUnits);
 		}
 		finally

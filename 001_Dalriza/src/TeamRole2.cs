@@ -9,7 +9,7 @@ public class TeamRole2 : TeamRoleBase
 {
    #region Constructors
 
-   public TeamRole2(AchieveDatabase oDb) : base(oDb)
+   public TeamRole2(PlannerDatabase oDb) : base(oDb)
    {
       Initialize();
    }

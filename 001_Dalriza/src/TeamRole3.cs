@@ -21,25 +21,25 @@ public partial class TeamRole3 : RecordBase {
     }
 
     /// <summary>Returns the team role record with the specified id.</summary>
-    public static ProjectTeamRole GetTeamRoleById(DatabaseContext context, System.Guid id) {
+    public static ProjectTeamRole GetTeamRoleById(DataSetBase context, System.Guid id) {
         return context.a().a().a((object)id);
     }
 
     /// <summary>Returns the team role records that match the specified criteria.</summary>
-    public static ProjectTeamRole[] GetTeamRoles(DatabaseContext context, Dalriza.Record.RecordSelectCriteria select) {
+    public static ProjectTeamRole[] GetTeamRoles(DataSetBase context, Dalriza.Record.RecordSelectCriteria select) {
         return context.a().a().a(select);
     }
 
     /// <summary>Gets information about the specified property.</summary>
     public override System.Reflection.PropertyInfo GetProperty(string propertyName) {
-        AchieveDatabase database = this.Database;
-        return ((DatabaseContext)database).a().a().a(propertyName);
+        PlannerDatabase database = this.Database;
+        return ((DataSetBase)database).a().a().a(propertyName);
     }
 
     /// <summary>Gets information about the specified properties.</summary>
     public override System.Reflection.PropertyInfo[] GetProperties(params string[] propertyNames) {
-        AchieveDatabase database = this.Database;
-        return ((DatabaseContext)database).a().a().a(propertyNames);
+        PlannerDatabase database = this.Database;
+        return ((DataSetBase)database).a().a().a(propertyNames);
     }
 
     /// <summary>Gets the id value for the specified data row.</summary>
@@ -72,9 +72,9 @@ public partial class TeamRole3 : RecordBase {
     protected override void InitializeDatabaseTable() {
         DataSet dataSet = this.DataSet;
         if (ReferenceEquals(dataSet, null) == false) {
-            AchieveDatabase database = (AchieveDatabase)dataSet.ExtendedProperties[StringLookup.a("\u001E;.;8;)?")];
+            PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringLookup.a("\u001E;.;8;)?")];
             if (ReferenceEquals(database, null) == false) {
-                base.SetDatabaseTable(((DatabaseContext)database).a().a());
+                base.SetDatabaseTable(((DataSetBase)database).a().a());
             }
         }
     }
@@ -235,9 +235,9 @@ public partial class TeamRole3 : RecordBase {
                 this._project = null;
                 this._projectId = projectId;
             }
-            AchieveDatabase database = this.Database;
+            PlannerDatabase database = this.Database;
             if (ReferenceEquals(database, null) == false) {
-                this._project = ((DatabaseContext)database).a().a().a(projectId);
+                this._project = ((DataSetBase)database).a().a().a(projectId);
                 this._projectId = projectId;
             }
             return this._project;
@@ -253,9 +253,9 @@ public partial class TeamRole3 : RecordBase {
                 this._masterParentRole = null;
                 this._masterParentRoleId = parentRoleId;
             }
-            AchieveDatabase database = this.Database;
+            PlannerDatabase database = this.Database;
             if (ReferenceEquals(database, null) == false) {
-                this._masterParentRole = ((DatabaseContext)database).a().a().a(parentRoleId);
+                this._masterParentRole = ((DataSetBase)database).a().a().a(parentRoleId);
                 this._masterParentRoleId = parentRoleId;
             }
             return this._masterParentRole;
@@ -271,9 +271,9 @@ public partial class TeamRole3 : RecordBase {
                 this._workResource = null;
                 this._workResourceId = workResourceId;
             }
-            AchieveDatabase database = this.Database;
+            PlannerDatabase database = this.Database;
             if (ReferenceEquals(database, null) == false) {
-                this._workResource = ((DatabaseContext)database).a().a().a(workResourceId);
+                this._workResource = ((DataSetBase)database).a().a().a(workResourceId);
                 this._workResourceId = workResourceId;
             }
             return this._workResource;
@@ -321,7 +321,7 @@ public partial class TeamRole3 : RecordBase {
     }
 
     /// <summary>Gets the database.</summary>
-    public virtual AchieveDatabase Database { get { return (AchieveDatabase)this.DatabaseBase; } }
+    public virtual PlannerDatabase Database { get { return (PlannerDatabase)this.DatabaseBase; } }
 
     /// <summary>Gets the database record prioritizer.</summary>
     public override IRecordPrioritizer RecordPrioritizer {
@@ -349,13 +349,13 @@ public partial class TeamRole3 : RecordBase {
     }
 
     /// <summary>A prioritizer that prioritizes records stored in a database.</summary>
-    protected class TeamRolePrioritizer : TimeChartAppointment {
+    protected class TeamRolePrioritizer : RecordPrioritizerBase {
         public TeamRolePrioritizer() { }
     }
 
     [System.Reflection.DefaultMemberAttribute("Item")]
     public class ChildTeamRoleCollection : RecordEditorForm {
-        private AchieveDatabase database;
+        private PlannerDatabase database;
         private TeamRole3 teamRoleRecord;
         private Dalriza.Record.RecordSelectCriteria _select;
 

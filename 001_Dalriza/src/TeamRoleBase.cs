@@ -31,7 +31,7 @@ public partial class TeamRoleBase : RecordBase
    /// <returns>The TeamRole in the database with a RecordId of
    /// oRecordId or null if there is no TeamRole with the given RecordId.
    /// </returns>
-   public static TeamRole2 GetRoleById(DatabaseContext oDatabase, Guid oRecordId)
+   public static TeamRole2 GetRoleById(DataSetBase oDatabase, Guid oRecordId)
    {
       return oDatabase.a().a().a(oRecordId);
    }
@@ -42,7 +42,7 @@ public partial class TeamRoleBase : RecordBase
    /// <param name="oDb"></param>
    /// <param name="oCriteria"></param>
    /// <returns>The TeamRoles that match the criteria passed in.</returns>
-   public static TeamRole2[] SelectRoles(DatabaseContext oDb, Dalriza.Record.RecordSelectCriteria oCriteria)
+   public static TeamRole2[] SelectRoles(DataSetBase oDb, Dalriza.Record.RecordSelectCriteria oCriteria)
    {
       return oDb.a().a().a(oCriteria);
    }
@@ -56,7 +56,7 @@ public partial class TeamRoleBase : RecordBase
    /// </summary>
    public override PropertyInfo GetProperty(string strName)
    {
-      AchieveDatabase oDatabase = Database;
+      PlannerDatabase oDatabase = Database;
       return oDatabase.a().a().a(strName);
 
    }
@@ -67,7 +67,7 @@ public partial class TeamRoleBase : RecordBase
    /// </summary>
    public override PropertyInfo[] GetProperties(params string[] astrPropertyNames)
    {
-      AchieveDatabase oDatabase = Database;
+      PlannerDatabase oDatabase = Database;
       return oDatabase.a().a().a(astrPropertyNames);
    }
    #endregion
@@ -138,7 +138,7 @@ public partial class TeamRoleBase : RecordBase
       System.Data.DataSet oDataSet = this.DataSet;
       if(oDataSet != null)
       {
-         AchieveDatabase oDb = (AchieveDatabase)oDataSet.ExtendedProperties[StringLookup.a("\u001E;.;8;)?")];
+         PlannerDatabase oDb = (PlannerDatabase)oDataSet.ExtendedProperties[StringLookup.a("\u001E;.;8;)?")];
          if(oDb != null)
          {
             this.SetDatabaseTable(oDb.a().a());
@@ -479,7 +479,7 @@ public partial class TeamRoleBase : RecordBase
             }
          }
          Goal2 oRet = null;
-         AchieveDatabase oDb = this.Database;
+         PlannerDatabase oDb = this.Database;
          if(oDb != null)
          {
             oRet = oDb.a().a().a(oMemberId);
@@ -508,7 +508,7 @@ public partial class TeamRoleBase : RecordBase
             }
          }
          TeamRole2 oRet = null;
-         AchieveDatabase oDb = this.Database;
+         PlannerDatabase oDb = this.Database;
          if(oDb != null)
          {
             oRet = oDb.a().a().a(oMemberId);
@@ -537,7 +537,7 @@ public partial class TeamRoleBase : RecordBase
             }
          }
          Resource2 oRet = null;
-         AchieveDatabase oDb = this.Database;
+         PlannerDatabase oDb = this.Database;
          if(oDb != null)
          {
             oRet = oDb.a().a().a(oMemberId);
@@ -621,11 +621,11 @@ public partial class TeamRoleBase : RecordBase
          this.ParentCollection = value;
       }
    }
-   public virtual AchieveDatabase Database
+   public virtual PlannerDatabase Database
    {
       get
       {
-         return (AchieveDatabase)this.DatabaseBase;
+         return (PlannerDatabase)this.DatabaseBase;
       }
    }
    /// <summary>
@@ -655,7 +655,7 @@ public partial class TeamRoleBase : RecordBase
    /// Extendable class to provide consumer the opportunity to specialize prioritization
    /// of team roles.
    /// </summary>
-   protected class TeamRolePrioritizer : TimeChartAppointment
+   protected class TeamRolePrioritizer : RecordPrioritizerBase
    {
    }
    #endregion
@@ -663,7 +663,7 @@ public partial class TeamRoleBase : RecordBase
    [System.Reflection.DefaultMemberAttribute("Item")]
    public class ChildRoleCollection : RecordEditorForm
    {
-      private AchieveDatabase database;
+      private PlannerDatabase database;
       private TeamRoleBase parentRole;
       private RecordSelectCriteria parentCriteria;
 

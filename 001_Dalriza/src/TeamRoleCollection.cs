@@ -5,10 +5,10 @@ using Infragistics.Shared;
 /// <summary>
 /// A collection of team roles.
 /// </summary>
-public class TeamRoleCollection : FileItemRecord
+public class TeamRoleCollection : DataViewRecordList
 {
    #region Fields
-   private AchieveDatabase database;
+   private PlannerDatabase database;
    private object defaultGoalId;
    private object defaultParentRoleId;
    private object defaultWorkResourceId;
@@ -16,7 +16,7 @@ public class TeamRoleCollection : FileItemRecord
 
    #region Constructors
 
-   public TeamRoleCollection(AchieveDatabase oDataset, RecordSelectCriteria oCriteria)
+   public TeamRoleCollection(PlannerDatabase oDataset, RecordSelectCriteria oCriteria)
    {
       oDataset.a().a().a(this, oCriteria);
 
@@ -132,7 +132,7 @@ public class TeamRoleCollection : FileItemRecord
       }
    }
 
-   public virtual AchieveDatabase Database
+   public virtual PlannerDatabase Database
    {
       set
       {

@@ -6,7 +6,7 @@ using Dalriza.Record;
 public class TeamRoleCollection2 : RecordCollectionBase
 {
     /// <summary>Create a record colleciton.</summary>
-    public TeamRoleCollection2(RecordDatabase database, RecordSelectCriteria criteria) : base(database, criteria)
+    public TeamRoleCollection2(PlannerDatabase database, RecordSelectCriteria criteria) : base(database, criteria)
     {
     }
 }

@@ -1,15 +1,15 @@
 /// <summary>
 /// This is a record collection that supports <c cref="ProjectTeamRole">ProjectTeamRoles</c>.
 /// </summary>
-public class TeamRoleCollectionView : FileItemRecord {
-    private AchieveDatabase _database;
+public class TeamRoleCollectionView : DataViewRecordList {
+    private PlannerDatabase _database;
     private object _defaultProjectId;
     private object _defaultParentRoleId;
     private object _defaultWorkResourceId;
 
     /// <summary>Initializes an instance of this class.</summary>
-    public TeamRoleCollectionView(AchieveDatabase database, Dalriza.Record.RecordSelectCriteria select) {
-        ((DatabaseContext)database).a().a().a(this, select);
+    public TeamRoleCollectionView(PlannerDatabase database, Dalriza.Record.RecordSelectCriteria select) {
+        ((DataSetBase)database).a().a().a(this, select);
         this.Initialize();
     }
 
@@ -88,11 +88,11 @@ public class TeamRoleCollectionView : FileItemRecord {
     }
 
     /// <summary>Gets the database associated with this collection.</summary>
-    public virtual AchieveDatabase Database { get { return this._database; } set { this._database = value; } }
+    public virtual PlannerDatabase Database { get { return this._database; } set { this._database = value; } }
 
     /// <summary>Gets the database as its base type.</summary>
     public override Appointment DatabaseBase { get { return this._database; } }
 
     /// <summary>Gets the database table.</summary>
-    public override RecordTable DatabaseTable { get { return ((DatabaseContext)this._database).a().a(); } }
+    public override RecordTable DatabaseTable { get { return ((DataSetBase)this._database).a().a(); } }
 }

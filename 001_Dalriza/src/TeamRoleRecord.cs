@@ -503,7 +503,7 @@ public partial class TeamRoleRecord : RecordBase
     }
 
     /// <summary>Returns the first parent related prioritizer object.</summary>
-    public override TimeChart RecordPrioritizer
+    public override IRecordPrioritizer RecordPrioritizer
     {
         get {return new TeamRolePrioritizer();}
     }
@@ -526,7 +526,7 @@ public partial class TeamRoleRecord : RecordBase
     }
 
     /// <summary>Inner prioritizing record scheme.</summary>
-    protected class TeamRolePrioritizer : TimeChartArea
+    protected class TeamRolePrioritizer : RecordPrioritizerBase
     {
         /// <summary>Constructor.</summary>
         public TeamRolePrioritizer()

@@ -11,7 +11,7 @@ public partial class TimeChart : RecordBase
     // Constructors and Destructors
     // ===========================================================
 
-    public TimeChart( DatabaseContext database )
+    public TimeChart( DataSetBase database )
     {
         database.GetTables().ReadTimeChart().InitializeRecord( this );
         if ( !RecordBase.IsValidId( TimeChartId ) )
@@ -20,7 +20,7 @@ public partial class TimeChart : RecordBase
 
     public TimeChart( TimeChart record )
     {
-        RecordDatabase dr = record.Database;
+        PlannerDatabase dr = record.Database;
         if ( dr != null )
         {
             dr.GetTables().ReadTimeChart().CopyRecord( record, this );
@@ -79,12 +79,12 @@ public partial class TimeChart : RecordBase
     // General Impl Methods
     // ===========================================================
 
-    public static TimeChartRecord GetTimeChart( DatabaseContext db, Guid recordId )
+    public static TimeChartRecord GetTimeChart( DataSetBase db, Guid recordId )
     {
         return db.GetTables().ReadTimeChart().GetRecord( (System.Object)recordId );
     }
 
-    public static ArrayList SearchTimeCharts( DatabaseContext db, RecordSelectCriteria where )
+    public static ArrayList SearchTimeCharts( DataSetBase db, RecordSelectCriteria where )
     {
         return db.GetTables().ReadTimeChart().GetRecords( where );
     }
@@ -114,7 +114,7 @@ public partial class TimeChart : RecordBase
 
     private void CopyDependencies( TimeChartRecord newTimeChartRecord, Hashtable dupMap )
     {
-        RecordDatabase dr;
+        PlannerDatabase dr;
         if ( ( ( dr = this.Database ) != null ) )
         {
             RecordSelectCriteria where;
@@ -137,7 +137,7 @@ public partial class TimeChart : RecordBase
 
     protected override void DeepSearchHelper( ISearchCriteria search, string searchType, object matchValue, object containerValue )
     {
-        RecordDatabase dr;
+        PlannerDatabase dr;
         if ( ( ( dr = this.Database ) != null ) )
         {
             if ( search.ContinueSearch && dr.IsNotTopSearchableTable( dr.GetTables().ReadTimeChart() ) )
@@ -160,7 +160,7 @@ public partial class TimeChart : RecordBase
         DataSet dsx = DataSet;
         if ( dsx != null )
         {
-            RecordDatabase dr = (RecordDatabase)( (System.Collections.Hashtable)( dsx.ExtendedProperties ) )[StringLookup.Get( "\u001E;.;8;)?" )];
+            PlannerDatabase dr = (PlannerDatabase)( (System.Collections.Hashtable)( dsx.ExtendedProperties ) )[StringLookup.Get( "\u001E;.;8;)?" )];
             if ( dr != null )
                 SetDatabaseTable( dr.GetTables().ReadTimeChart() );
         }
@@ -205,9 +205,9 @@ public partial class TimeChart : RecordBase
         set { ParentCollection = value; }
     }
 
-    public virtual RecordDatabase Database
+    public virtual PlannerDatabase Database
     {
-        get { return (RecordDatabase)DatabaseBase; }
+        get { return (PlannerDatabase)DatabaseBase; }
     }
 
     public override string RecordTypeDisplayName

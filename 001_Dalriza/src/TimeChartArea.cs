@@ -16,7 +16,7 @@ public partial class TimeChartArea : RecordBase
     // Constructors and Destructors
     // ===========================================================
 
-    public TimeChartArea( DatabaseContext database )
+    public TimeChartArea( DataSetBase database )
     {
         _cache_time_chart = null;
         _cache_result_area = null;
@@ -31,7 +31,7 @@ public partial class TimeChartArea : RecordBase
         _cache_time_chart = null;
         _cache_result_area = null;
         _labelData = null;
-        RecordDatabase dr = record.Database;
+        PlannerDatabase dr = record.Database;
         if ( dr != null )
         {
             dr.GetTables().ReadTimeChartArea().CopyRecord( record, this );
@@ -93,12 +93,12 @@ public partial class TimeChartArea : RecordBase
     // General Impl Methods
     // ===========================================================
 
-    public static TimeChartBar GetTimeChartArea( DatabaseContext db, Guid recordId )
+    public static TimeChartBar GetTimeChartArea( DataSetBase db, Guid recordId )
     {
         return db.GetTables().ReadTimeChartArea().GetRecord( (System.Object)recordId );
     }
 
-    public static ArrayList SearchTimeChartAreas( DatabaseContext db, RecordSelectCriteria where )
+    public static ArrayList SearchTimeChartAreas( DataSetBase db, RecordSelectCriteria where )
     {
         return db.GetTables().ReadTimeChartArea().GetRecords( where );
     }
@@ -123,7 +123,7 @@ public partial class TimeChartArea : RecordBase
 
     private void CopyDependencies( TimeChartBar newTimeChartArea, Hashtable dupMap )
     {
-        RecordDatabase dr = this.Database;
+        PlannerDatabase dr = this.Database;
         if ( dr != null && RecordBase.IsValidId( LabelDataId ) )
         {
             RecordBase record = LabelDataRecord;
@@ -149,7 +149,7 @@ public partial class TimeChartArea : RecordBase
         DataSet dsx = DataSet;
         if ( dsx != null )
         {
-            RecordDatabase dr = (RecordDatabase)( (System.Collections.Hashtable)( dsx.ExtendedProperties ) )[StringLookup.Get( "\u001E;.;8;)?" )];
+            PlannerDatabase dr = (PlannerDatabase)( (System.Collections.Hashtable)( dsx.ExtendedProperties ) )[StringLookup.Get( "\u001E;.;8;)?" )];
             if ( dr != null )
                 SetDatabaseTable( dr.GetTables().ReadTimeChartArea() );
         }
@@ -181,7 +181,7 @@ public partial class TimeChartArea : RecordBase
                     _cache_time_chart = null;
                 _cache_time_chart_last_fk = rid;
             }
-            RecordDatabase dr = Database;
+            PlannerDatabase dr = Database;
             if ( ( dr != null ) )
             {
                 _cache_time_chart = dr.GetTables().ReadTimeChart().GetRecord( rid );
@@ -213,7 +213,7 @@ public partial class TimeChartArea : RecordBase
                     _cache_result_area = null;
                 _cache_result_area_last_fk = rid;
             }
-            RecordDatabase dr = Database;
+            PlannerDatabase dr = Database;
             if ( ( dr != null ) )
             {
                 _cache_result_area = dr.GetTables().ReadResultArea().GetRecord( rid );
@@ -237,7 +237,7 @@ public partial class TimeChartArea : RecordBase
                     _labelData = null;
                 _labelDataLastFk = rid;
             }
-            RecordDatabase dr = Database;
+            PlannerDatabase dr = Database;
             if ( ( dr != null ) )
             {
                 _labelData = dr.GetTables().ReadLabelStyle().GetRecord( rid );
@@ -273,9 +273,9 @@ public partial class TimeChartArea : RecordBase
         set { ParentCollection = value; }
     }
 
-    public virtual RecordDatabase Database
+    public virtual PlannerDatabase Database
     {
-        get { return (RecordDatabase)DatabaseBase; }
+        get { return (PlannerDatabase)DatabaseBase; }
     }
 
     public override string RecordTypeDisplayName

@@ -2,7 +2,7 @@ using Dalriza.Record;
 
 public class TimeChartAreaList : RecordCollectionBase
 {
-    public TimeChartAreaList(RecordDatabase database, RecordSelectCriteria where)
+    public TimeChartAreaList(PlannerDatabase database, RecordSelectCriteria where)
         : base(database, where)
     {
     }

@@ -8,7 +8,7 @@ public class TimeChartBar : TimeChartArea
     // Constructors and Destructors
     // ===========================================================
 
-    public TimeChartBar(RecordDatabase database)
+    public TimeChartBar(PlannerDatabase database)
         : base(database)
     {
         InitLocal();

@@ -16,7 +16,7 @@ public class TimeChartCollection : RecordCollectionBase {
 	/// <param name="selectCriteria">
 	/// The select criteria for loading in data. This can contain bookmarks and set selections.
 	/// </param>
-	public TimeChartCollection( AchieveDatabase formParent, Dalriza.Record.RecordSelectCriteria selectCriteria ) : base( formParent, selectCriteria ) {
+	public TimeChartCollection( PlannerDatabase formParent, Dalriza.Record.RecordSelectCriteria selectCriteria ) : base( formParent, selectCriteria ) {
 	} 
 	#endregion
 	

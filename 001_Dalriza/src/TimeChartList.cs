@@ -2,7 +2,7 @@ using Dalriza.Record;
 
 public class TimeChartList : RecordCollectionBase
 {
-    public TimeChartList( RecordDatabase database, RecordSelectCriteria where )
+    public TimeChartList( PlannerDatabase database, RecordSelectCriteria where )
         : base( database, where )
     {
     }

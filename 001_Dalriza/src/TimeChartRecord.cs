@@ -6,7 +6,7 @@ public partial class TimeChartRecord : TimeChart
     // Constructors and Destructors
     // ===========================================================
 
-    public TimeChartRecord( RecordDatabase database )
+    public TimeChartRecord( PlannerDatabase database )
         : base( database )
     {
         InitLocal();

@@ -10,7 +10,7 @@ public class TrackingRecordCollection : RecordCollectionBase
 	/// </summary>
 	public TrackingRecordCollection
     (
-        RecordDatabase database,
+        PlannerDatabase database,
         RecordSelectCriteria criteria
        )
         : base(database, criteria)

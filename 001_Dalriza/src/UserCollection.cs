@@ -2,6 +2,6 @@
 /// Adds no members; all selection behaviour comes from RecordSelectionBase3.
 /// </summary>
 public class UserCollection : RecordCollectionBase {
-    public UserCollection(AchieveDatabase database, Dalriza.Record.RecordSelectCriteria criteria) : base(database, criteria) {
+    public UserCollection(PlannerDatabase database, Dalriza.Record.RecordSelectCriteria criteria) : base(database, criteria) {
     }
 }

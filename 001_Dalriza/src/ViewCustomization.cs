@@ -15,7 +15,7 @@ public partial class ViewCustomization : RecordBase {
 	/// <param name="database"></param>
 	public ViewCustomization(DataSetBase database) : base() {
 		database.GetTables().GetViewCustomizationTable().AddRecord(this);
-		if (!RecordEditForm.IsValidId(EntryId)) {
+		if (!RecordBase.IsValidId(EntryId)) {
 			
 			EntryId = Guid.NewGuid();
 
@@ -31,7 +31,7 @@ public partial class ViewCustomization : RecordBase {
 		PlannerDatabase database = sourceRecord.Database;
 		if (database != null) {
 			database.GetTables().GetViewCustomizationTable().CopyRecord(sourceRecord, this);
-			if (!RecordEditForm.IsValidId(EntryId)) {
+			if (!RecordBase.IsValidId(EntryId)) {
 				
 				EntryId = Guid.NewGuid();
 
@@ -49,7 +49,7 @@ public partial class ViewCustomization : RecordBase {
 	/// </remarks>
 	/// <param name="dataRow"></param>
 	public ViewCustomization(DataRow dataRow) : base(dataRow) {
-		if (!RecordEditForm.IsValidId(EntryId)) {
+		if (!RecordBase.IsValidId(EntryId)) {
 			
 			EntryId = Guid.NewGuid();
 

@@ -15,7 +15,7 @@ public partial class ViewFilter : RecordBase {
 	/// <param name="database"></param>
 	public ViewFilter(DataSetBase database) : base() {
 		database.GetTables().GetViewFilterTable().AddRecord(this);
-		if (!RecordEditForm.IsValidId(FilterId)) {
+		if (!RecordBase.IsValidId(FilterId)) {
 			
 			FilterId = Guid.NewGuid();
 
@@ -31,7 +31,7 @@ public partial class ViewFilter : RecordBase {
 		PlannerDatabase database = sourceRecord.Database;
 		if (database != null) {
 			database.GetTables().GetViewFilterTable().CopyRecord(sourceRecord, this);
-			if (!RecordEditForm.IsValidId(FilterId)) {
+			if (!RecordBase.IsValidId(FilterId)) {
 				
 				FilterId = Guid.NewGuid();
 
@@ -49,7 +49,7 @@ public partial class ViewFilter : RecordBase {
 	/// </remarks>
 	/// <param name="dataRow"></param>
 	public ViewFilter(DataRow dataRow) : base(dataRow) {
-		if (!RecordEditForm.IsValidId(FilterId)) {
+		if (!RecordBase.IsValidId(FilterId)) {
 			
 			FilterId = Guid.NewGuid();
 

@@ -401,7 +401,7 @@ public partial class Wish : RecordBase
 		}
 	}
 
-	public override TimeChartEntry RecordPrioritizer
+	public override IRecordPrioritizer RecordPrioritizer
 	{
 		get
 		{
@@ -457,13 +457,13 @@ public partial class Wish : RecordBase
 
 	#region record prioritizer accessor class
 
-	protected class WishPrioritizer : TimeChartAreaEntry
+	protected class WishPrioritizer : RecordPrioritizerBase
 	{
         public WishPrioritizer()
         {
         }
 
-        public override bool AreRelated(RecordEditForm sampleForm, RecordEditForm sampleTo)
+        public override bool AreRelated(RecordBase sampleForm, RecordBase sampleTo)
         {
             Wish _Form = sampleForm as Wish;
             Wish _To = sampleTo as Wish;
@@ -481,12 +481,12 @@ public partial class Wish : RecordBase
             return true;
         }
 
-        protected override RecordSelectCriteria GetRelatedRecordCriteria(RecordEditForm form)
+        protected override RecordSelectCriteria GetRelatedRecordCriteria(RecordBase form)
         {
             return ((Wish)form).GetPrioritizationRelatedRecordCriteria();
         }
 
-        public override RecordSelectCriteria GetPrioritizationSelectCriteria(RecordEditForm form, bool includeParent)
+        public override RecordSelectCriteria GetPrioritizationSelectCriteria(RecordBase form, bool includeParent)
         {
             return ((Wish)form).GetPrioritizationSelectCriteria(includeParent);
         }

@@ -17,7 +17,7 @@ public partial class WishBase : RecordBase
 
 	#region Constructors
 
-	public WishBase(DatabaseContext database)
+	public WishBase(DataSetBase database)
 	{
 		database.Model.Transaction.Register(this);
 		if (!RecordBase.IsValidId(WishId))
@@ -26,10 +26,10 @@ public partial class WishBase : RecordBase
 
 	public WishBase(WishBase copyFrom)
 	{
-		RecordDatabase database = copyFrom.Database;
+		PlannerDatabase database = copyFrom.Database;
 		if (database != null)
 		{
-			((DatabaseContext)database).Model.Transaction.Register(copyFrom, this);
+			((DataSetBase)database).Model.Transaction.Register(copyFrom, this);
 			if (!RecordBase.IsValidId(WishId))
 				WishId = Guid.NewGuid();
 		}
@@ -65,13 +65,13 @@ public partial class WishBase : RecordBase
 
 	private void CopyDeepHelper(DreamEditData copy, Hashtable htbl)
 	{
-		RecordDatabase database = Database;
+		PlannerDatabase database = Database;
 		if (database != null)
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
 			criteria.AddFilter(StringLookup.Get("\n;(?4.\r3)2\u0013>"), RecordFilterOperator.Equal, RecordId);
 			DreamEditData childCopy;
-			foreach (DreamEditData child in ((DatabaseContext)database).Model.Wishes.Select(criteria))
+			foreach (DreamEditData child in ((DataSetBase)database).Model.Wishes.Select(criteria))
 			{
 				childCopy = (DreamEditData)base.CopyChildRecord(child, StringLookup.Get("\n;(?4.\r3)2\u0013>"), htbl);
 				if (childCopy != null)
@@ -99,12 +99,12 @@ public partial class WishBase : RecordBase
 
 	protected override void DeepSearchHelper(ISearchCriteria searchType, string captionAdd, object matches, object eventHandlerInstance)
 	{
-		RecordDatabase database = Database;
-		if (database != null && searchType.ContinueSearch && database.IsNotTopSearchableTable(((DatabaseContext)database).Model.Wishes))
+		PlannerDatabase database = Database;
+		if (database != null && searchType.ContinueSearch && database.IsNotTopSearchableTable(((DataSetBase)database).Model.Wishes))
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
 			criteria.AddFilter(StringLookup.Get("\n;(?4.\r3)2\u0013>"), RecordFilterOperator.Equal, RecordId);
-			((DatabaseContext)database).Model.Wishes.Search(criteria, searchType, captionAdd, this, matches, eventHandlerInstance);
+			((DataSetBase)database).Model.Wishes.Search(criteria, searchType, captionAdd, this, matches, eventHandlerInstance);
 		}
 	}
 
@@ -132,12 +132,12 @@ public partial class WishBase : RecordBase
 
 	#region Static Lookups
 
-	public static DreamEditData FindWish(DatabaseContext database, Guid id)
+	public static DreamEditData FindWish(DataSetBase database, Guid id)
 	{
 		return database.Model.Wishes.Find(id);
 	}
 
-	public static ArrayList SelectWishes(DatabaseContext database, RecordSelectCriteria criteria)
+	public static ArrayList SelectWishes(DataSetBase database, RecordSelectCriteria criteria)
 	{
 		return database.Model.Wishes.Select(criteria);
 	}
@@ -218,9 +218,9 @@ public partial class WishBase : RecordBase
 		DataSet dataSet = DataSet;
 		if (dataSet != null)
 		{
-			RecordDatabase database = (RecordDatabase)dataSet.ExtendedProperties[StringLookup.Get("\u001E;.;8;)?")];
+			PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringLookup.Get("\u001E;.;8;)?")];
 			if (database != null)
-				SetDatabaseTable(((DatabaseContext)database).Model.Wishes);
+				SetDatabaseTable(((DataSetBase)database).Model.Wishes);
 		}
 	}
 
@@ -253,7 +253,7 @@ public partial class WishBase : RecordBase
 		return criteria;
 	}
 
-	public override TimeChart RecordPrioritizer
+	public override IRecordPrioritizer RecordPrioritizer
 	{
 		get
 		{
@@ -275,7 +275,7 @@ public partial class WishBase : RecordBase
 			{
 				if (Collection != null)
 					parent = ((RecordCollection2)Collection).GetParentRecord(this);
-				DatabaseContext database = Database;
+				DataSetBase database = Database;
 				if (parent == null && database != null)
 					parent = database.Model.Wishes.Find(ParentId);
 			}
@@ -313,10 +313,10 @@ public partial class WishBase : RecordBase
 				m_resultArea = null;
 				m_resultAreaId = id;
 			}
-			RecordDatabase database = Database;
+			PlannerDatabase database = Database;
 			if (database != null)
 			{
-				m_resultArea = ((DatabaseContext)database).Model.ResultAreas.Find(id);
+				m_resultArea = ((DataSetBase)database).Model.ResultAreas.Find(id);
 				m_resultAreaId = id;
 			}
 			return m_resultArea;
@@ -335,10 +335,10 @@ public partial class WishBase : RecordBase
 				m_masterParentWish = null;
 				m_masterParentWishId = id;
 			}
-			RecordDatabase database = Database;
+			PlannerDatabase database = Database;
 			if (database != null)
 			{
-				m_masterParentWish = ((DatabaseContext)database).Model.Wishes.Find(id);
+				m_masterParentWish = ((DataSetBase)database).Model.Wishes.Find(id);
 				m_masterParentWishId = id;
 			}
 			return m_masterParentWish;
@@ -389,9 +389,9 @@ public partial class WishBase : RecordBase
 		set { this.ParentCollection = value; }
 	}
 
-	public virtual RecordDatabase Database
+	public virtual PlannerDatabase Database
 	{
-		get { return (RecordDatabase)DatabaseBase; }
+		get { return (PlannerDatabase)DatabaseBase; }
 	}
 
 	public override string RecordTypeDisplayName
@@ -430,7 +430,7 @@ public partial class WishBase : RecordBase
 		}
 	}
 
-	protected class RecordPrioritizationEngine : TimeChartArea
+	protected class RecordPrioritizationEngine : RecordPrioritizerBase
 	{
 		public override bool AreRelated(RecordBase first, RecordBase second)
 		{

@@ -12,7 +12,7 @@ public partial class Appointment
         m_associatedTask = null;
         m_recurrence = null;
         dataSet.RecordTables.Appointments.InitializeRecord(this);
-        if (!RecordEditForm.IsValidId(AppointmentId))
+        if (!RecordBase.IsValidId(AppointmentId))
         {
             AppointmentId = Guid.NewGuid();
         }
@@ -28,7 +28,7 @@ public partial class Appointment
         if (database != null)
         {
             database.RecordTables.Appointments.CopyRecord(source, this);
-            if (!RecordEditForm.IsValidId(AppointmentId))
+            if (!RecordBase.IsValidId(AppointmentId))
             {
                 AppointmentId = Guid.NewGuid();
             }
@@ -45,7 +45,7 @@ public partial class Appointment
         m_masterProject = null;
         m_associatedTask = null;
         m_recurrence = null;
-        if (!RecordEditForm.IsValidId(AppointmentId))
+        if (!RecordBase.IsValidId(AppointmentId))
         {
             AppointmentId = Guid.NewGuid();
         }

@@ -9,7 +9,7 @@ using Dalriza.Record;
 /// <summary>
 /// An Obstacle list view is a collection of Obstacle records.
 /// </summary>
-public partial class ObstacleListView : FileItemRecord
+public partial class ObstacleListView : DataViewRecordList
 {
 	public ObstacleListView(PlannerDatabase database, RecordSelectCriteria selectCriteria)
 	{
@@ -989,7 +989,7 @@ public partial class Reward : RecordBase
 		}
 	}
 
-	protected class RewardPrioritizer : TimeChartAppointment
+	protected class RewardPrioritizer : RecordPrioritizerBase
 	{
 	}
 
@@ -1090,7 +1090,7 @@ public class RewardRecord : Reward
 /// <summary>
 /// A Reward list view is a collection of Reward records.
 /// </summary>
-public partial class RewardListView : FileItemRecord
+public partial class RewardListView : DataViewRecordList
 {
 	public RewardListView(PlannerDatabase database, RecordSelectCriteria selectCriteria)
 	{
@@ -1602,7 +1602,7 @@ public partial class Step : RecordBase
 	{
 	}
 
-	protected class StepPrioritizer : TimeChartAppointment
+	protected class StepPrioritizer : RecordPrioritizerBase
 	{
 	}
 
@@ -1739,7 +1739,7 @@ public partial class StepRecord : Step
 /// <summary>
 /// A Step list view is a collection of Step records.
 /// </summary>
-public partial class StepListView : FileItemRecord
+public partial class StepListView : DataViewRecordList
 {
 	public StepListView(PlannerDatabase database, RecordSelectCriteria selectCriteria)
 	{

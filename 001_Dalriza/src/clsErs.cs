@@ -7,13 +7,13 @@ using Dalriza.Record;
 
 #region OutlineNode
 // ============================================================
-public class OutlineNode : RecordEditForm.RecordExpansionBase
+public class OutlineNode : GridRecord.ExpansionValue
 // ============================================================
 {
     #region Accessors
 
     //------------------------------------------------------------
-    public OutlineNode(bool isExpanded, string title, RecordEditForm parent) :
+    public OutlineNode(bool isExpanded, string title, RecordBase parent) :
         base(isExpanded, title, parent)
     //------------------------------------------------------------
     {
@@ -25,7 +25,7 @@ public class OutlineNode : RecordEditForm.RecordExpansionBase
     {
         Name = title;
         IsExpanded = isExpanded;
-        HasChildren = GetParentRecord().HasChildren();
+        HasChildren = ((RecordBase)GetRecord()).GetChildRecords().Count > 0;
     }
 
     //------------------------------------------------------------
@@ -34,7 +34,7 @@ public class OutlineNode : RecordEditForm.RecordExpansionBase
     {
         get
         {
-            return GetParentRecord().GetOutlineLevel(true);
+            return GetRecord().GetOutlineLevel(true);
         }
 
         set
@@ -1016,7 +1016,7 @@ public class RelatedRecordFinder : TimeChartAreaEntry
     //============================================================
 
     //------------------------------------------------------------
-    public override bool AreRelated(RecordEditForm item1, RecordEditForm item2)
+    public override bool AreRelated(RecordBase item1, RecordBase item2)
     //------------------------------------------------------------
     {
         OutlineItem record1 = item1 as OutlineItem;

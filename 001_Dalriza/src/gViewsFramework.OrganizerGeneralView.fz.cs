@@ -38,7 +38,7 @@ public partial class RecordDetailPanel:RecordEditForm.RecordEditFormPart  {
 		Hashtable pfolders=new Hashtable();
 		Hashtable ptypes=new Hashtable();
 
-		FileItem[] porganizers=((DatabaseContext) GetMainDatabase()).Tables.Organizers.SearchAll((Dalriza.Record.RecordSelectCriteria) null);
+		FileItem[] porganizers=((DataSetBase) GetMainDatabase()).Tables.Organizers.SearchAll((Dalriza.Record.RecordSelectCriteria) null);
 
 		locationitemComboBox.Items.Clear();
 		folderComboBox.Items.Clear();

@@ -16,7 +16,7 @@ public partial class ImageRecord : RecordBase {
 	public ImageRecord(DataSetBase database) { // [TRN:1]
 		database.Fountain.GetImageRecordTable().Add(this);
 
-		if(!RecordEditForm.IsValidId(ImageId)) { // [TRN:2]
+		if(!RecordBase.IsValidId(ImageId)) { // [TRN:2]
 			ImageId = Guid.NewGuid();
 		}
 	}
@@ -32,7 +32,7 @@ public partial class ImageRecord : RecordBase {
 		if (database != null) { // [TRN:4]
 			database.Fountain.GetImageRecordTable().DuplicateRecord(container, this);
 
-			if(!RecordEditForm.IsValidId(ImageId)) { // [TRN:5]
+			if(!RecordBase.IsValidId(ImageId)) { // [TRN:5]
 				ImageId = Guid.NewGuid();
 			}
 		} else {
@@ -42,7 +42,7 @@ public partial class ImageRecord : RecordBase {
 
 	// [TRNCONSTR:3]
 	public ImageRecord(DataRow row) : base(row) { // [TRN:6]
-		if(!RecordEditForm.IsValidId(ImageId)) { // [TRN:7]
+		if(!RecordBase.IsValidId(ImageId)) { // [TRN:7]
 			ImageId = Guid.NewGuid();
 		}
 	}
@@ -185,7 +185,7 @@ public partial class CustomRecordView : RecordBase {
 	public CustomRecordView(DataSetBase database) { // [TRN:28]
 		database.Fountain.GetCustomRecordViewTable().Add(this);
 
-		if(!RecordEditForm.IsValidId(CustomRecordViewEntryId)) { // [TRN:29]
+		if(!RecordBase.IsValidId(CustomRecordViewEntryId)) { // [TRN:29]
 			CustomRecordViewEntryId = Guid.NewGuid();
 		}
 	}
@@ -201,7 +201,7 @@ public partial class CustomRecordView : RecordBase {
 		if (database != null) { // [TRN:31]
 			database.Fountain.GetCustomRecordViewTable().DuplicateRecord(container, this);
 
-			if(!RecordEditForm.IsValidId(CustomRecordViewEntryId)) { // [TRN:32]
+			if(!RecordBase.IsValidId(CustomRecordViewEntryId)) { // [TRN:32]
 				CustomRecordViewEntryId = Guid.NewGuid();
 			}
 		} else {
@@ -211,7 +211,7 @@ public partial class CustomRecordView : RecordBase {
 
 	// [TRNCONSTR:6]
 	public CustomRecordView(DataRow row) : base(row) { // [TRN:33]
-		if(!RecordEditForm.IsValidId(CustomRecordViewEntryId)) { // [TRN:34]
+		if(!RecordBase.IsValidId(CustomRecordViewEntryId)) { // [TRN:34]
 			CustomRecordViewEntryId = Guid.NewGuid();
 		}
 	}
@@ -370,7 +370,7 @@ public partial class Layout : RecordBase {
 	public Layout(DataSetBase database) { // [TRN:62]
 		database.Fountain.GetLayoutTable().Add(this);
 
-		if(!RecordEditForm.IsValidId(LayoutId)) { // [TRN:63]
+		if(!RecordBase.IsValidId(LayoutId)) { // [TRN:63]
 			LayoutId = Guid.NewGuid();
 		}
 	}
@@ -386,7 +386,7 @@ public partial class Layout : RecordBase {
 		if (database != null) { // [TRN:65]
 			database.Fountain.GetLayoutTable().DuplicateRecord(container, this);
 
-			if(!RecordEditForm.IsValidId(LayoutId)) { // [TRN:66]
+			if(!RecordBase.IsValidId(LayoutId)) { // [TRN:66]
 				LayoutId = Guid.NewGuid();
 			}
 		} else {
@@ -396,7 +396,7 @@ public partial class Layout : RecordBase {
 
 	// [TRNCONSTR:9]
 	public Layout(DataRow row) : base(row) { // [TRN:67]
-		if(!RecordEditForm.IsValidId(LayoutId)) { // [TRN:68]
+		if(!RecordBase.IsValidId(LayoutId)) { // [TRN:68]
 			LayoutId = Guid.NewGuid();
 		}
 	}
@@ -539,7 +539,7 @@ public partial class LabelData : RecordBase {
 	public LabelData(DataSetBase database) { // [TRN:89]
 		database.Fountain.GetLabelDataTable().Add(this);
 
-		if(!RecordEditForm.IsValidId(LabelDataId)) { // [TRN:90]
+		if(!RecordBase.IsValidId(LabelDataId)) { // [TRN:90]
 			LabelDataId = Guid.NewGuid();
 		}
 	}
@@ -555,7 +555,7 @@ public partial class LabelData : RecordBase {
 		if (database != null) { // [TRN:92]
 			database.Fountain.GetLabelDataTable().DuplicateRecord(container, this);
 
-			if(!RecordEditForm.IsValidId(LabelDataId)) { // [TRN:93]
+			if(!RecordBase.IsValidId(LabelDataId)) { // [TRN:93]
 				LabelDataId = Guid.NewGuid();
 			}
 		} else {
@@ -565,7 +565,7 @@ public partial class LabelData : RecordBase {
 
 	// [TRNCONSTR:12]
 	public LabelData(DataRow row) : base(row) { // [TRN:94]
-		if(!RecordEditForm.IsValidId(LabelDataId)) { // [TRN:95]
+		if(!RecordBase.IsValidId(LabelDataId)) { // [TRN:95]
 			LabelDataId = Guid.NewGuid();
 		}
 	}
@@ -707,7 +707,7 @@ public partial class Keyword : RecordBase {
 	public Keyword(DataSetBase database) { // [TRN:116]
 		database.Fountain.GetKeywordTable().Add(this);
 
-		if(!RecordEditForm.IsValidId(KeywordId)) { // [TRN:117]
+		if(!RecordBase.IsValidId(KeywordId)) { // [TRN:117]
 			KeywordId = Guid.NewGuid();
 		}
 	}
@@ -723,7 +723,7 @@ public partial class Keyword : RecordBase {
 		if (database != null) { // [TRN:119]
 			database.Fountain.GetKeywordTable().DuplicateRecord(container, this);
 
-			if(!RecordEditForm.IsValidId(KeywordId)) { // [TRN:120]
+			if(!RecordBase.IsValidId(KeywordId)) { // [TRN:120]
 				KeywordId = Guid.NewGuid();
 			}
 		} else {
@@ -733,7 +733,7 @@ public partial class Keyword : RecordBase {
 
 	// [TRNCONSTR:15]
 	public Keyword(DataRow row) : base(row) { // [TRN:121]
-		if(!RecordEditForm.IsValidId(KeywordId)) { // [TRN:122]
+		if(!RecordBase.IsValidId(KeywordId)) { // [TRN:122]
 			KeywordId = Guid.NewGuid();
 		}
 	}
@@ -877,7 +877,7 @@ public partial class Attachment2 : RecordBase {
 		cachedProject = null; // [TRN:144]
 		database.Fountain.GetAttachmentTable().Add(this);
 
-		if(!RecordEditForm.IsValidId(AttachmentId)) { // [TRN:145]
+		if(!RecordBase.IsValidId(AttachmentId)) { // [TRN:145]
 			AttachmentId = Guid.NewGuid();
 		}
 	}
@@ -894,7 +894,7 @@ public partial class Attachment2 : RecordBase {
 		if (database != null) { // [TRN:148]
 			database.Fountain.GetAttachmentTable().DuplicateRecord(container, this);
 
-			if(!RecordEditForm.IsValidId(AttachmentId)) { // [TRN:149]
+			if(!RecordBase.IsValidId(AttachmentId)) { // [TRN:149]
 				AttachmentId = Guid.NewGuid();
 			}
 		} else {
@@ -905,7 +905,7 @@ public partial class Attachment2 : RecordBase {
 	// [TRNCONSTR:18]
 	public Attachment2(DataRow row) : base(row) { // [TRN:150]
 		cachedProject = null; // [TRN:151]
-		if(!RecordEditForm.IsValidId(AttachmentId)) { // [TRN:152]
+		if(!RecordBase.IsValidId(AttachmentId)) { // [TRN:152]
 			AttachmentId = Guid.NewGuid();
 		}
 	}
@@ -1063,7 +1063,7 @@ public partial class Attachment2 : RecordBase {
 		}
 	}
 
-	public override TimeChartEntry RecordPrioritizer { // [TRN:154]
+	public override IRecordPrioritizer RecordPrioritizer { // [TRN:154]
 		get { // [TRN:155]
 			return new AttachmentPrioritizer(); // [TRN:156]
 		}
@@ -1084,8 +1084,8 @@ public partial class Attachment2 : RecordBase {
 	public class AttachmentSentinel {
 	}
 
-	protected class AttachmentPrioritizer : TimeChartAreaEntry {
-		public override bool AreRelated(RecordEditForm x, RecordEditForm y) {
+	protected class AttachmentPrioritizer : RecordPrioritizerBase {
+		public override bool AreRelated(RecordBase x, RecordBase y) {
 			Attachment2 left = x as Attachment2;
 			Attachment2 right = y as Attachment2;
 
@@ -1099,10 +1099,10 @@ public partial class Attachment2 : RecordBase {
 			
 			return true;
 		}
-		protected override RecordSelectCriteria GetRelatedRecordCriteria(RecordEditForm record) {
+		protected override RecordSelectCriteria GetRelatedRecordCriteria(RecordBase record) {
 			return ((Attachment2)record).GetPrioritizationRelatedRecordCriteria();
 		}
-		public override RecordSelectCriteria GetPrioritizationSelectCriteria(RecordEditForm record, bool isSystemDefined) {
+		public override RecordSelectCriteria GetPrioritizationSelectCriteria(RecordBase record, bool isSystemDefined) {
 			return ((Attachment2)record).GetPrioritizationSelectCriteria(isSystemDefined);
 		}
 	}

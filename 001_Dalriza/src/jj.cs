@@ -14,24 +14,24 @@ public partial class CategoryRecord : fB
         }
     }
 
-    public static jj FindRecord(DatabaseContext database, System.Guid categoryId)
+    public static jj FindRecord(DataSetBase database, System.Guid categoryId)
     {
         return database.a().a().a(categoryId);
     }
 
-    public static jj[] FindRecord(DatabaseContext database, RecordSelectCriteria recordSelectCriteria)
+    public static jj[] FindRecord(DataSetBase database, RecordSelectCriteria recordSelectCriteria)
     {
         return database.a().a().a(recordSelectCriteria);
     }
 
     public override System.Reflection.PropertyInfo GetProperty(string serializationName)
     {
-        return ((DatabaseContext)(Database)).a().a().a(serializationName);
+        return ((DataSetBase)(Database)).a().a().a(serializationName);
     }
 
     public override System.Reflection.PropertyInfo[] GetProperties(params string[] serializationNames)
     {
-        return ((DatabaseContext)(Database)).a().a().a(serializationNames);
+        return ((DataSetBase)(Database)).a().a().a(serializationNames);
     }
 
     public static object GetColumnValue(System.Data.DataRow row)
@@ -65,10 +65,10 @@ public partial class CategoryRecord : fB
         System.Data.DataSet dataSet = this.DataSet;
         if (dataSet != null)
         {
-            AchieveDatabase database = (AchieveDatabase)(dataSet.ExtendedProperties[StringLookup.a("\u001E;.;8;)?")]);
+            PlannerDatabase database = (PlannerDatabase)(dataSet.ExtendedProperties[StringLookup.a("\u001E;.;8;)?")]);
             if (database != null)
             {
-                SetDatabaseTable(((DatabaseContext)database).a().a());
+                SetDatabaseTable(((DataSetBase)database).a().a());
             }
         }
     }
@@ -123,10 +123,10 @@ public partial class CategoryRecord : fB
                 gwy = null;
                 gwz = key;
             }
-            AchieveDatabase Database = this.Database;
+            PlannerDatabase Database = this.Database;
             if (Database != null)
             {
-                gwy = ((DatabaseContext)Database).a().a().a(key);
+                gwy = ((DataSetBase)Database).a().a().a(key);
                 gwz = key;
             }
             return gwy;
@@ -153,11 +153,11 @@ public partial class CategoryRecord : fB
         }
     }
 
-    public virtual AchieveDatabase Database 
+    public virtual PlannerDatabase Database 
     {
         get 
         {
-            return (AchieveDatabase)(this.DatabaseBase);
+            return (PlannerDatabase)(this.DatabaseBase);
         }
     }
 }
@@ -165,10 +165,10 @@ public partial class CategoryRecord : fB
 public partial class ProjectList : fD 
 {
 
-    public ProjectList(AchieveDatabase database, RecordSelectCriteria recordSelectCriteria)
+    public ProjectList(PlannerDatabase database, RecordSelectCriteria recordSelectCriteria)
         : base()
     {
-        ((DatabaseContext)database).a().a().a(this, recordSelectCriteria);
+        ((DataSetBase)database).a().a().a(this, recordSelectCriteria);
         this.Initialize();
     }
 
@@ -323,7 +323,7 @@ public partial class ProjectList : fD
         }
     }
 
-    public virtual AchieveDatabase Database
+    public virtual PlannerDatabase Database
     {
         get
         {
@@ -347,7 +347,7 @@ public partial class ProjectList : fD
     {
         get
         {
-            return ((DatabaseContext)(gxe)).a().a();
+            return ((DataSetBase)(gxe)).a().a();
         }
     }
 }

@@ -96,24 +96,24 @@ public partial class Issue : fB
         base.RestoreParentState(associatedParentState);
     }
 
-    public static jp FindRecord(DatabaseContext database, System.Guid issueId)
+    public static jp FindRecord(DataSetBase database, System.Guid issueId)
     {
         return database.a().a().a(issueId);
     }
 
-    public static jp[] FindRecord(DatabaseContext database, RecordSelectCriteria recordSelectCriteria)
+    public static jp[] FindRecord(DataSetBase database, RecordSelectCriteria recordSelectCriteria)
     {
         return database.a().a().a(recordSelectCriteria);
     }
 
     public override System.Reflection.PropertyInfo GetProperty(string serializationName)
     {
-        return ((DatabaseContext)(Database)).a().a().a(serializationName);
+        return ((DataSetBase)(Database)).a().a().a(serializationName);
     }
 
     public override System.Reflection.PropertyInfo[] GetProperties(params string[] serializationNames)
     {
-        return ((DatabaseContext)(Database)).a().a().a(serializationNames);
+        return ((DataSetBase)(Database)).a().a().a(serializationNames);
     }
 
     public static object GetColumnValue(System.Data.DataRow row)
@@ -167,10 +167,10 @@ public partial class Issue : fB
         System.Data.DataSet dataSet = this.DataSet;
         if (dataSet != null)
         {
-            AchieveDatabase database = (AchieveDatabase)(dataSet.ExtendedProperties[StringLookup.a("\u001E;.;8;)?")]);
+            PlannerDatabase database = (PlannerDatabase)(dataSet.ExtendedProperties[StringLookup.a("\u001E;.;8;)?")]);
             if (database != null)
             {
-                SetDatabaseTable(((DatabaseContext)database).a().a());
+                SetDatabaseTable(((DataSetBase)database).a().a());
             }
         }
     }
@@ -356,10 +356,10 @@ public partial class Issue : fB
                 gxy = null;
                 gxz = key;
             }
-            AchieveDatabase Database = this.Database;
+            PlannerDatabase Database = this.Database;
             if (Database != null)
             {
-                gxy = ((DatabaseContext)Database).a().a().a(key);
+                gxy = ((DataSetBase)Database).a().a().a(key);
                 gxz = key;
             }
             return gxy;
@@ -380,10 +380,10 @@ public partial class Issue : fB
                 gya = null;
                 gyb = key;
             }
-            AchieveDatabase Database = this.Database;
+            PlannerDatabase Database = this.Database;
             if (Database != null)
             {
-                gya = ((DatabaseContext)Database).a().a().a(key);
+                gya = ((DataSetBase)Database).a().a().a(key);
                 gyb = key;
             }
             return gya;
@@ -449,11 +449,11 @@ public partial class Issue : fB
         }
     }
 
-    public virtual AchieveDatabase Database
+    public virtual PlannerDatabase Database
     {
         get
         {
-            return (AchieveDatabase)(this.DatabaseBase);
+            return (PlannerDatabase)(this.DatabaseBase);
         }
     }
 
@@ -470,10 +470,10 @@ public partial class Issue : fB
 public partial class IssueList : fD
 {
 
-    public IssueList(AchieveDatabase database, RecordSelectCriteria recordSelectCriteria)
+    public IssueList(PlannerDatabase database, RecordSelectCriteria recordSelectCriteria)
         : base()
     {
-        ((DatabaseContext)database).a().a().a(this, recordSelectCriteria);
+        ((DataSetBase)database).a().a().a(this, recordSelectCriteria);
         this.Initialize();
     }
 
@@ -553,7 +553,7 @@ public partial class IssueList : fD
         }
     }
 
-    public virtual AchieveDatabase Database
+    public virtual PlannerDatabase Database
     {
         get
         {
@@ -577,7 +577,7 @@ public partial class IssueList : fD
     {
         get
         {
-            return ((DatabaseContext)(gyp)).a().a();
+            return ((DataSetBase)(gyp)).a().a();
         }
     }
 }

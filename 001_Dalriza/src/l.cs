@@ -22,7 +22,7 @@ public class ContactDetailForm : DependentInformationForm {
         RecordSelectCriteria criteria = new RecordSelectCriteria(true);
         criteria.AddFilter(StringLookup.a("\u001954.;9.\u0013>"), StringLookup.a("g"), recordId);
         this.DetailRecordCriteria = criteria;
-        this.RegisterMainRecordTable(((DatabaseContext)context.a()).a().a(), recordId);
+        this.RegisterMainRecordTable(((DataSetBase)context.a()).a().a(), recordId);
         this.RequiresDatabaseClone = true;
         CommonInitialization();
     }
@@ -399,14 +399,14 @@ public class RelatedRecordsTab : ContactDetailForm.ContactTabBase {
         base.LoadData(reload);
         this.GetInformationForm();
         if(reload) {
-            ((DatabaseContext)GetClonedDatabase()).a().a().a(((DatabaseContext)this.GetDocument().a()).a().a(), this.GetDetailRecordCriteria());
-            this.RegisterRecordTable((RecordTable)((DatabaseContext)GetClonedDatabase()).a().a());
+            ((DataSetBase)GetClonedDatabase()).a().a().a(((DataSetBase)this.GetDocument().a()).a().a(), this.GetDetailRecordCriteria());
+            this.RegisterRecordTable((RecordTable)((DataSetBase)GetClonedDatabase()).a().a());
             this.contactRecordCollection = new CommandRouter(GetClonedDatabase(), this.GetDetailRecordCriteria());
             this.contactRecordCollection.FilterOnContactId(this.GetRecordId());
             this.upperGrid.SetRecordCollection(this.contactRecordCollection);
             this.upperGrid.SetRecordView(this.GetDocument().a(4020L));
-            ((DatabaseContext)GetClonedDatabase()).a().a().a(((DatabaseContext)this.GetDocument().a()).a().a(), this.GetDetailRecordCriteria());
-            this.RegisterRecordTable((RecordTable)((DatabaseContext)GetClonedDatabase()).a().a());
+            ((DataSetBase)GetClonedDatabase()).a().a().a(((DataSetBase)this.GetDocument().a()).a().a(), this.GetDetailRecordCriteria());
+            this.RegisterRecordTable((RecordTable)((DataSetBase)GetClonedDatabase()).a().a());
             this.relatedRecordCollection = new RelatedRecordCollection(GetClonedDatabase(), this.GetDetailRecordCriteria());
             this.relatedRecordCollection.FilterOnContactId(this.GetRecordId());
             this.lowerGrid.SetRecordCollection(this.relatedRecordCollection);

@@ -6,11 +6,9 @@ using Dalriza.Gui;
 using Dalriza.System;
 using Dalriza.Collections;
 using Dalriza.SvnService;
-using RALTAVEL.Reports.Show.Rentebex.VirtualItems;
 using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win;
-using RALTAVEL.General;
 
 //------------------------------------------------------------------------
 public class GoalItemRecords:RecordCollectionBase

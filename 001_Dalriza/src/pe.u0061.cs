@@ -6,7 +6,6 @@ using Dalriza.Gui;
 using Dalriza.System;
 using Dalriza.Collections;
 using Dalriza.SvnService;
-using RALTAVEL.Data;
 using Dalriza.EffexCase;
 
 //------------------------------------------------------------------------

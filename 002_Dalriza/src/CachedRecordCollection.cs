@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 
-using EPR;
 using Dalriza.Record;
 
 /// <summary>

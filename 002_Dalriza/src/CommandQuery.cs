@@ -9,7 +9,7 @@ using Dalriza.Command;
 /// When a command is handled it will look in the dispatching table by id
 /// and invoke the methods associated with the id.
 /// </summary>
-public class AttributeCommandHandler
+public class AttributeCommandHandler : IDisposable
 {
 	protected Type	ownerType;
 	protected Hashtable	handlers;
@@ -34,6 +34,11 @@ public class AttributeCommandHandler
 			handled = next.Handle(target,args,code,data);
 		}
 		return handled;
+	}
+
+	// Drop the dispatching table; the next Handle builds it again.
+	public void Dispose() {
+		handlers = null;
 	}
 
 	// Use reflection to add the command attributes to

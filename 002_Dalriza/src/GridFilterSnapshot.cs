@@ -3,7 +3,6 @@ using System.Collections;
 using System.IO;
 using Infragistics.Win.UltraWinGrid;
 
-using EPR;
 using Dalriza.Record.RecordGridFilters;
 
 public class GridFilterSnapshot

@@ -436,11 +436,24 @@ public abstract class GridRecord
 	{
 		private GridRecord record;
 		private string name;
+		private bool expanded;
+		private bool? hasChildren;
+		private int outlineLevel = -1;
 
 		public ExpansionValue(GridRecord record, string name)
 		{
 			this.record = record;
 			this.name = name;
+		}
+
+		/// <summary>A value that starts with the given expansion state (kept also when it has no record).</summary>
+		public ExpansionValue(bool isExpanded, string name, GridRecord record) : this(record, name)
+		{
+			this.expanded = isExpanded;
+		}
+
+		public ExpansionValue(string name, bool isExpanded, GridRecord record) : this(isExpanded, name, record)
+		{
 		}
 
 		public GridRecord GetRecord()
@@ -456,9 +469,10 @@ public abstract class GridRecord
 
 		public bool IsExpanded
 		{
-			get { return record != null && record.GetExpansionState(); }
+			get { return record != null ? record.GetExpansionState() : expanded; }
 			set
 			{
+				expanded = value;
 				if (record != null)
 					record.SetExpansionState(value);
 			}
@@ -468,14 +482,24 @@ public abstract class GridRecord
 		{
 			get
 			{
+				if (hasChildren.HasValue)
+					return hasChildren.Value;
 				RecordBase children = record as RecordBase;
 				return children != null && children.GetChildRecords().Count > 0;
 			}
+			set { hasChildren = value; }
 		}
 
-		public int OutlineLevel
+		/// <summary>The record's level in the outline, unless a level was set.</summary>
+		public virtual int OutlineLevel
 		{
-			get { return record != null ? record.GetOutlineLevel(true) : 0; }
+			get
+			{
+				if (outlineLevel >= 0)
+					return outlineLevel;
+				return record != null ? record.GetOutlineLevel(true) : 0;
+			}
+			set { outlineLevel = value; }
 		}
 
 		public override string ToString()

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 
 using Dalriza;
-using EPR.Common;
 
 /// <summary>
 /// Tool tip like control that paints a list of text lines over its parent.

@@ -62,6 +62,7 @@ public abstract class RecordBase : DataRowRecord
 	public new virtual RecordBase ParentRecord
 	{
 		get { return base.ResolveParentRecord() as RecordBase; }
+		set { SetParent(value); }
 	}
 
 	protected override GridRecord ResolveParentRecord()
@@ -179,6 +180,12 @@ public abstract class RecordBase : DataRowRecord
 		SetParentId(state);
 	}
 
+	/// <summary>True once the record is done; a record type with a completion state says so.</summary>
+	public virtual bool IsCompleted
+	{
+		get { return false; }
+	}
+
 	public virtual bool GetPriorityCompleted()
 	{
 		return false;
@@ -222,6 +229,11 @@ public abstract class RecordBase : DataRowRecord
 		RecordBase other = record as RecordBase;
 		if (other != null)
 			PropagateRelatedProperties(other);
+	}
+
+	/// <summary>Searches the records below this one; a record type with children overrides it.</summary>
+	protected virtual void DeepSearchHelper(ISearchCriteria search, string path, object referenceMap, object searchCriteria)
+	{
 	}
 
 	public virtual void PerformMergeConsistencyCheck()

@@ -851,7 +851,7 @@ namespace Infragistics.Win.UltraWinDock
 			{
 				if (tabArea != null)
 				{
-					string key = string.Format("UnpinnedTabInfo{0}", this.DockStyleToDockedSide(tabArea.Dock));
+					string key = string.Format("UnpinnedTabInfo{0}", DockStyleToDockedSide(tabArea.Dock));
 					info.AddValue(key, new UnpinnedTabAreaInfo(tabArea));
 				}
 			}

@@ -7,8 +7,12 @@ using ActiproSoftware.Drawing;
 
 namespace ActiproSoftware.UIStudio.TabStrip
 {
-    public class TabStrip : TabControl
+    public class TabStrip : TabControl, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+
+        public void EndInit() { }
+
         private object renderer;
 
         /// <summary>Moves the focus into a page when its tab is clicked.</summary>

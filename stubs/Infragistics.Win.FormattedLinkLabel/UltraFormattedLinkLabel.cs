@@ -34,8 +34,6 @@ namespace Infragistics.Win.FormattedLinkLabel
             {
                 this.value = value == null ? null : value.ToString();
                 StringBuilder text = new StringBuilder();
-                LinkArea none = new LinkArea(0, 0);
-                Links.Clear();
                 System.Collections.Generic.List<LinkLabel.Link> links = new System.Collections.Generic.List<LinkLabel.Link>();
                 foreach (Match m in Token.Matches(this.value ?? string.Empty))
                 {
@@ -56,7 +54,6 @@ namespace Infragistics.Win.FormattedLinkLabel
                     }
                 }
                 Text = text.ToString();
-                LinkArea = none;
                 Links.Clear();
                 foreach (LinkLabel.Link link in links) Links.Add(link);
             }

@@ -5,8 +5,12 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.Misc
 {
-    public class UltraGroupBox : GroupBox
+    public class UltraGroupBox : GroupBox, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+
+        public void EndInit() { }
+
         public Color BackColorInternal
         {
             get { return BackColor; }

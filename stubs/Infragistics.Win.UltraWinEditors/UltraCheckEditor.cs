@@ -7,8 +7,12 @@ using Infragistics.Win;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-    public class UltraCheckEditor : CheckBox
+    public class UltraCheckEditor : CheckBox, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+
+        public void EndInit() { }
+
         private Appearance appearance, checkedAppearance, normalAppearance;
         private UIElementButtonStyle buttonStyle;
 

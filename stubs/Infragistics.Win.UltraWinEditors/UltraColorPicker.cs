@@ -6,8 +6,12 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-    public class UltraColorPicker : ComboBox
+    public class UltraColorPicker : ComboBox, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+
+        public void EndInit() { }
+
         private Color color = Color.Empty;
 
         public UltraColorPicker()

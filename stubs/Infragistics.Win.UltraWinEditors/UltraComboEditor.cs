@@ -8,8 +8,12 @@ namespace Infragistics.Win.UltraWinEditors
 {
     public enum ViewStyleEditor { Default, ComboBox }
 
-    public class UltraComboEditor : ComboBox
+    public class UltraComboEditor : ComboBox, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+
+        public void EndInit() { }
+
         private readonly ValueList list = new ValueList();
         private DropDownStyle dropDownStyle;
 
@@ -27,6 +31,12 @@ namespace Infragistics.Win.UltraWinEditors
         }
 
         public ViewStyleEditor ViewStyleEditor { get; set; }
+
+        /// <summary>Raised when another item is selected (called on the program's combo classes built on this one).</summary>
+        public event EventHandler SelectionChanged;
+
+        /// <summary>When set, choosing an item moves the focus to the next control.</summary>
+        public bool AutoAdvanceFocus { get; set; }
 
         /// <summary>When set, the value can be seen but not changed.</summary>
         public bool ReadOnly { get; set; }
@@ -65,6 +75,18 @@ namespace Infragistics.Win.UltraWinEditors
                 if (Equals(Items[i].DataValue, value)) Items.RemoveAt(i);
             }
             Sync();
+        }
+
+        protected override void OnSelectionChangeCommitted(EventArgs e)
+        {
+            base.OnSelectionChangeCommitted(e);
+            if (AutoAdvanceFocus && Parent != null) Parent.SelectNextControl(this, true, true, true, true);
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            if (SelectionChanged != null) SelectionChanged(this, e);
         }
 
         protected override void OnDropDown(EventArgs e)

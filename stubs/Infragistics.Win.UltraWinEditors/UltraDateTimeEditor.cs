@@ -24,8 +24,9 @@ namespace Infragistics.Win.UltraWinEditors
             set
             {
                 isNull = value == null || value is DBNull;
-                if (!isNull) base.Value = Convert.ToDateTime(value);
                 Checked = !isNull;
+                if (!isNull) base.Value = Convert.ToDateTime(value);
+                isNull = !Checked;
                 ShowNull();
             }
         }

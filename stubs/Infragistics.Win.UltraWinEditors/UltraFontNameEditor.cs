@@ -5,8 +5,12 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-    public class UltraFontNameEditor : ComboBox
+    public class UltraFontNameEditor : ComboBox, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+
+        public void EndInit() { }
+
         public UltraFontNameEditor()
         {
             AutoCompleteMode = AutoCompleteMode.SuggestAppend;

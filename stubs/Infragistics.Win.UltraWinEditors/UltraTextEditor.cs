@@ -5,8 +5,12 @@ using Infragistics.Win;
 
 namespace Infragistics.Win.UltraWinEditors
 {
-    public class UltraTextEditor : TextBox
+    public class UltraTextEditor : TextBox, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+
+        public void EndInit() { }
+
         private Appearance appearance;
 
         /// <summary>The editor's appearance; its colours and font show on the box.</summary>

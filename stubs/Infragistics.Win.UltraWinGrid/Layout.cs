@@ -25,7 +25,7 @@ namespace Infragistics.Win.UltraWinGrid
 			bands = new BandsCollection(this);
 		}
 
-		public UltraGridBase Grid { get { return grid; } }
+		internal UltraGridBase Grid { get { return grid; } }
 		public BandsCollection Bands { get { return bands; } }
 		/// <summary>The same bands; designer code adds its pre-set bands here.</summary>
 		public BandsCollection BandsSerializer { get { return bands; } }
@@ -68,7 +68,7 @@ namespace Infragistics.Win.UltraWinGrid
 	/// <summary>Default settings for the rows, cells and headers of all bands.</summary>
 	public class UltraGridOverride
 	{
-		private Appearance rowAppearance, rowAlternateAppearance, rowSelectorAppearance, filterRowAppearance, cellAppearance;
+		private Appearance rowAppearance, rowAlternateAppearance, rowSelectorAppearance, filterRowAppearance;
 		private int rowSelectorWidth;
 
 		public Appearance RowAppearance { get { return rowAppearance ?? (rowAppearance = new Appearance()); } set { rowAppearance = value; } }
@@ -76,7 +76,6 @@ namespace Infragistics.Win.UltraWinGrid
 		public bool HasRowAlternateAppearance { get { return rowAlternateAppearance != null; } }
 		public Appearance RowSelectorAppearance { get { return rowSelectorAppearance ?? (rowSelectorAppearance = new Appearance()); } set { rowSelectorAppearance = value; } }
 		public Appearance FilterRowAppearance { get { return filterRowAppearance ?? (filterRowAppearance = new Appearance()); } set { filterRowAppearance = value; } }
-		public Appearance CellAppearance { get { return cellAppearance ?? (cellAppearance = new Appearance()); } set { cellAppearance = value; } }
 
 		/// <summary>Width of the row selectors; 0 lets the grid choose.</summary>
 		public int RowSelectorWidth { get { return rowSelectorWidth; } set { rowSelectorWidth = value; } }

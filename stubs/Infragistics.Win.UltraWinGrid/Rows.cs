@@ -65,20 +65,11 @@ namespace Infragistics.Win.UltraWinGrid
 			Invalidate();
 		}
 
-		public void Refresh() { Refresh(RefreshRow.RefreshDisplay); }
-
 		/// <summary>Sizes the row to its contents.</summary>
 		public void PerformAutoSize()
 		{
 			if (gridRow != null && gridRow.Index >= 0)
 				grid.AutoResizeRow(gridRow.Index);
-		}
-
-		/// <summary>Writes the row's changes to the data source.</summary>
-		public bool Update()
-		{
-			grid.UpdateData();
-			return true;
 		}
 
 		internal DataGridViewRow GridRow { get { return gridRow; } set { gridRow = value; disposed = false; UpdateVisible(); } }
@@ -110,6 +101,19 @@ namespace Infragistics.Win.UltraWinGrid
 				return;
 			if (!visible && grid.CurrentCell != null && grid.CurrentCell.RowIndex == gridRow.Index)
 				grid.CurrentCell = null;
+			// the row at the binding's position cannot be hidden: the position moves to another shown row first
+			CurrencyManager manager = grid.DataSource != null && grid.BindingContext != null ? grid.BindingContext[grid.DataSource, grid.DataMember] as CurrencyManager : null;
+			if (!visible && manager != null && manager.Position == gridRow.Index)
+			{
+				foreach (UltraGridRow other in grid.Rows)
+					if (other != this && !other.HiddenResolved && other.gridRow != null && other.gridRow.Index >= 0)
+					{
+						manager.Position = other.gridRow.Index;
+						break;
+					}
+				if (manager.Position == gridRow.Index)
+					return;
+			}
 			gridRow.Visible = visible;
 		}
 

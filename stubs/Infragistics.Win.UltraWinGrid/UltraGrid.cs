@@ -33,8 +33,6 @@ namespace Infragistics.Win.UltraWinGrid
 		public event EventHandler AfterCellActivate;
 		public event AfterSelectChangeEventHandler AfterSelectChange;
 		public event CellEventHandler ClickCellButton;
-		public event CellEventHandler AfterCellUpdate;
-		public event RowEventHandler AfterRowUpdate;
 
 		/// <summary>Builds the children of elements (row selectors) before they are drawn.</summary>
 		public IUIElementCreationFilter CreationFilter { get; set; }
@@ -196,19 +194,11 @@ namespace Infragistics.Win.UltraWinGrid
 
 		protected virtual void OnCellChange(CellEventArgs e) { }
 
-		protected virtual void OnAfterCellUpdate(CellEventArgs e)
-		{
-			CellEventHandler handler = AfterCellUpdate;
-			if (handler != null) handler(this, e);
-		}
+		protected virtual void OnAfterCellUpdate(CellEventArgs e) { }
 
 		protected virtual void OnBeforeRowUpdate(CancelableRowEventArgs e) { }
 
-		protected virtual void OnAfterRowUpdate(RowEventArgs e)
-		{
-			RowEventHandler handler = AfterRowUpdate;
-			if (handler != null) handler(this, e);
-		}
+		protected virtual void OnAfterRowUpdate(RowEventArgs e) { }
 
 		protected virtual void OnAfterRowCancelUpdate(RowEventArgs e) { }
 
@@ -426,7 +416,7 @@ namespace Infragistics.Win.UltraWinGrid
 					dragItem = null;
 				return;
 			}
-			MouseMessageInfo info = new MouseMessageInfo(e.X, e.Y, e.Button);
+			MouseMessageInfo info = new MouseMessageInfo(e.X, e.Y);
 			manager.OnDragMove(ref info);
 		}
 

@@ -15,7 +15,8 @@ namespace Infragistics.Win.UltraWinGrid
 		private readonly UltraGridLayout displayLayout;
 		private readonly RowsCollection rows = new RowsCollection();
 		private readonly Hashtable rowsByItem = new Hashtable();
-		private bool rowsDirty = true, layoutInitialized, inInitializeLayout, rebuilding;
+		private bool rowsDirty = true, inInitializeLayout, rebuilding;
+		private object layoutSource;
 
 		public UltraGridBase()
 		{
@@ -71,19 +72,14 @@ namespace Infragistics.Win.UltraWinGrid
 				handler(this, e);
 		}
 
-		protected override void OnDataSourceChanged(EventArgs e)
-		{
-			layoutInitialized = false;
-			base.OnDataSourceChanged(e);
-		}
-
 		protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
 		{
 			base.OnDataBindingComplete(e);
 			SyncColumns();
-			if (!layoutInitialized && DataSource != null)
+			object source = DataSource == null ? null : new DictionaryEntry(DataSource, DataMember);
+			if (source != null && !source.Equals(layoutSource))
 			{
-				layoutInitialized = true;
+				layoutSource = source;
 				inInitializeLayout = true;
 				try { OnInitializeLayout(new InitializeLayoutEventArgs(displayLayout)); }
 				finally { inInitializeLayout = false; }
@@ -249,8 +245,7 @@ namespace Infragistics.Win.UltraWinGrid
 					column = new UltraGridColumn(key);
 					band.Columns.Add(column);
 				}
-				if (column.GridColumn != gc)
-					column.GridColumn = gc;
+				column.GridColumn = gc;
 			}
 		}
 

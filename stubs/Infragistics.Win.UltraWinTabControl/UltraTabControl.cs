@@ -84,8 +84,12 @@ namespace Infragistics.Win.UltraWinTabControl
         public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
     }
 
-    public class UltraTabControl : TabControl
+    public class UltraTabControl : TabControl, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+
+        public void EndInit() { }
+
         private Appearance appearance;
         private TabLayoutStyle tabLayoutStyle;
         private UltraTabSharedControlsPage sharedControlsPage;

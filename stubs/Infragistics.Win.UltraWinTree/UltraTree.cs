@@ -89,8 +89,12 @@ namespace Infragistics.Win.UltraWinTree
         }
     }
 
-    public class UltraTree : TreeView
+    public class UltraTree : TreeView, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+
+        public void EndInit() { }
+
         private Override settings = new Override();
         private readonly TreeElement element;
 
@@ -127,6 +131,7 @@ namespace Infragistics.Win.UltraWinTree
             get
             {
                 element.DirtyChildElements();
+                element.VerifyChildElements();
                 return element;
             }
         }

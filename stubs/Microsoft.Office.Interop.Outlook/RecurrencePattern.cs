@@ -40,7 +40,7 @@ namespace Microsoft.Office.Interop.Outlook
         /// <summary>True while the pattern has no end date.</summary>
         public bool NoEndDate { get { return PatternEndDate == DateTime.MaxValue.Date; } }
 
-        public DateTime PatternEndDate { get; internal set; } = DateTime.MaxValue.Date;
+        public DateTime PatternEndDate { get; private set; } = DateTime.MaxValue.Date;
 
         public Exceptions Exceptions { get; private set; }
     }

@@ -57,6 +57,15 @@ namespace TXTextControl
             set { base.BorderStyle = value == BorderStyle.None ? System.Windows.Forms.BorderStyle.None : value == BorderStyle.FixedSingle ? System.Windows.Forms.BorderStyle.FixedSingle : System.Windows.Forms.BorderStyle.Fixed3D; }
         }
 
+        /// <summary>True when text is selected.</summary>
+        public bool CanCopy { get { return SelectionLength > 0; } }
+
+        /// <summary>True when the clipboard holds text or rich text.</summary>
+        public new bool CanPaste
+        {
+            get { return base.CanPaste(DataFormats.GetFormat(DataFormats.Text)) || base.CanPaste(DataFormats.GetFormat(DataFormats.Rtf)); }
+        }
+
         /// <summary>Finds text from a position (below 0 means the start), selects it and returns its position, or -1.</summary>
         public int Find(string text, int start, FindOptions options)
         {

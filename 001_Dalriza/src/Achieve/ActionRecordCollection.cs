@@ -9,6 +9,6 @@ namespace Achieve
 		/// <summary>
 		/// Adds no members; database and criteria reach BenefitCollection unchanged.
 		/// </summary>
-		public ActionRecordCollection(AchieveDatabase database, Dalriza.Record.RecordSelectCriteria criteria) : base(database, criteria) { }
+		public ActionRecordCollection(PlannerDatabase database, Dalriza.Record.RecordSelectCriteria criteria) : base(database, criteria) { }
 	}
 }

@@ -8,6 +8,6 @@ namespace Achieve
 	/// </summary>
 	public class GoalRecordCollection : GoalActionCollection
 	{
-		public GoalRecordCollection(AchieveDatabase database, Dalriza.Record.RecordSelectCriteria criteria) : base(database, criteria) { }
+		public GoalRecordCollection(PlannerDatabase database, Dalriza.Record.RecordSelectCriteria criteria) : base(database, criteria) { }
 	}
 }

@@ -8,6 +8,6 @@ namespace Achieve
 		/// <summary>
 		/// Both arguments pass unchanged to SelectableRecordCollection; no checks happen here.
 		/// </summary>
-		public StatusBarTransfer(AchieveDatabase database, Dalriza.Record.RecordSelectCriteria criteria) : base(database, criteria) { }
+		public StatusBarTransfer(PlannerDatabase database, Dalriza.Record.RecordSelectCriteria criteria) : base(database, criteria) { }
 	}
 }

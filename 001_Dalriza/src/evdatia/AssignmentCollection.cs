@@ -4,6 +4,6 @@ namespace evdatia{
 	/// </summary>
 	public class AssignmentCollection : RecordCollectionBase
 	{
-		public AssignmentCollection( AchieveDatabase database , Dalriza.Record.RecordSelectCriteria RecordSelectCriteria ) : base( database , RecordSelectCriteria ) {}
+		public AssignmentCollection( PlannerDatabase database , Dalriza.Record.RecordSelectCriteria RecordSelectCriteria ) : base( database , RecordSelectCriteria ) {}
 	}
 }

@@ -4,7 +4,7 @@ namespace evdatia{
 	/// </summary>
 	public class DependencyCollection : RecordCollectionBase
 	{
-		public DependencyCollection( AchieveDatabase database , Dalriza.Record.RecordSelectCriteria RecordSelectCriteria ) : base( database , RecordSelectCriteria ) {}
+		public DependencyCollection( PlannerDatabase database , Dalriza.Record.RecordSelectCriteria RecordSelectCriteria ) : base( database , RecordSelectCriteria ) {}
 		
 	}
 }

@@ -146,6 +146,19 @@ namespace Infragistics.Win.UltraWinDock
 			this.container.DirtyElements();
 		}
 
+		/// <summary>The number of control panes that show in the area.</summary>
+		internal int GetVisibleControlPaneCount()
+		{
+			int count = 0;
+			this.FindControlPane( true, p =>
+			{
+				if ( p.IsVisible && !p.IsUnpinned && !p.IsMdiChild )
+					count++;
+				return false;
+			} );
+			return count;
+		}
+
 		/// <summary>Keeps the selected tab of each tab group on a pane that shows.</summary>
 		internal void VerifyTabInfoCollection()
 		{

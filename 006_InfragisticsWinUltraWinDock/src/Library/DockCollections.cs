@@ -11,9 +11,27 @@ namespace Infragistics.Win.UltraWinDock
 {
 	/// <summary>The base of the dock collections: a list of sub-objects whose changes are passed on.</summary>
 	[Serializable]
-	public abstract class DockCollectionBase : DisposableObjectCollectionBase
+	public abstract class DockCollectionBase : DisposableObjectCollectionBase, IDisposable
 	{
 		[NonSerialized] private SubObjectPropChangeEventHandler itemChangeHandler;
+		[NonSerialized] private bool disposed;
+
+		public bool Disposed { get { return this.disposed; } }
+
+		/// <summary>Lets go of the items (and disposes them).</summary>
+		public void Dispose()
+		{
+			if ( this.disposed )
+				return;
+			this.disposed = true;
+			foreach ( SubObjectBase item in new ArrayList( this.List ) )
+			{
+				item.SubObjectPropChanged -= this.ItemChangeHandler;
+				item.Dispose();
+			}
+			this.List.Clear();
+			this.SubObjectPropChanged = null;
+		}
 
 		/// <summary>Raised when an item is added or removed, or a property of an item changes.</summary>
 		public event SubObjectPropChangeEventHandler SubObjectPropChanged;
@@ -79,7 +97,7 @@ namespace Infragistics.Win.UltraWinDock
 
 	/// <summary>The panes of a group.</summary>
 	[Serializable]
-	public class DockablePanesCollection : DockCollectionBase, IEnumerable
+	public class DockablePanesCollection : DockCollectionBase
 	{
 		[NonSerialized] private DockableGroupPane owner;
 
@@ -147,6 +165,8 @@ namespace Infragistics.Win.UltraWinDock
 
 			UltraDockManager m = this.owner.Manager;
 			pane.InitControl( m );
+			if ( m != null )
+				m.IncrementPanesCollectionVersion();
 			this.NotifyPropChange( PropertyIds.ControlPanes, null );
 
 			if ( m != null && this.owner.DockAreaPane != null && m.DockAreas.Contains( this.owner.DockAreaPane ) && !this.owner.IsBeingRepositioned )
@@ -162,6 +182,8 @@ namespace Infragistics.Win.UltraWinDock
 
 			this.RemoveItem( pane );
 			pane.SetParent( null );
+			if ( m != null )
+				m.IncrementPanesCollectionVersion();
 			this.NotifyPropChange( PropertyIds.ControlPaneRemoved, null );
 
 			if ( attached && !this.owner.IsBeingRepositioned )
@@ -179,9 +201,10 @@ namespace Infragistics.Win.UltraWinDock
 				this.Remove( this[ i ] );
 		}
 
+		/// <summary>Walks a snapshot of the panes, so the group may change while it is walked.</summary>
 		public IEnumerator GetEnumerator()
 		{
-			return ( (ArrayList)ArrayList.ReadOnly( new ArrayList( this.List ) ) ).GetEnumerator();
+			return new ArrayList( this.List ).GetEnumerator();
 		}
 
 		public DockablePaneBase[] ToArray()
@@ -194,7 +217,7 @@ namespace Infragistics.Win.UltraWinDock
 
 	/// <summary>The control panes of a manager (every pane that shows a control, wherever it is docked).</summary>
 	[Serializable]
-	public class DockableControlPanesCollection : DockCollectionBase, IEnumerable
+	public class DockableControlPanesCollection : DockCollectionBase
 	{
 		[NonSerialized] private UltraDockManager manager;
 
@@ -320,18 +343,13 @@ namespace Infragistics.Win.UltraWinDock
 
 		public DockableControlPaneEnumerator GetEnumerator()
 		{
-			return new DockableControlPaneEnumerator( this );
-		}
-
-		IEnumerator IEnumerable.GetEnumerator()
-		{
-			return this.GetEnumerator();
+			return new DockableControlPaneEnumerator( new ArrayList( this.List ) );
 		}
 	}
 
 	/// <summary>The dock areas of a manager.</summary>
 	[Serializable]
-	public class DockAreasCollection : DockCollectionBase, IEnumerable
+	public class DockAreasCollection : DockCollectionBase
 	{
 		[NonSerialized] private UltraDockManager manager;
 
@@ -376,6 +394,7 @@ namespace Infragistics.Win.UltraWinDock
 			this.NotifyPropChange( PropertyIds.DockAreas, null );
 			if ( this.manager != null )
 			{
+				this.manager.IncrementPanesCollectionVersion();
 				area.InitControl( this.manager );
 				this.manager.PaneAdded( area );
 			}
@@ -388,7 +407,10 @@ namespace Infragistics.Win.UltraWinDock
 			this.RemoveItem( area );
 			this.NotifyPropChange( PropertyIds.DockAreas, null );
 			if ( this.manager != null )
+			{
+				this.manager.IncrementPanesCollectionVersion();
 				this.manager.PaneRemoved( area );
+			}
 		}
 
 		public void Clear()
@@ -399,32 +421,45 @@ namespace Infragistics.Win.UltraWinDock
 
 		public DockAreaPaneEnumerator GetEnumerator()
 		{
-			return new DockAreaPaneEnumerator( this );
-		}
-
-		IEnumerator IEnumerable.GetEnumerator()
-		{
-			return this.GetEnumerator();
+			return new DockAreaPaneEnumerator( new ArrayList( this.List ) );
 		}
 	}
 
-	/// <summary>Walks the control panes of a manager.</summary>
-	public class DockableControlPaneEnumerator : DisposableObjectEnumeratorBase
+	/// <summary>Walks a snapshot of the control panes of a manager.</summary>
+	public class DockableControlPaneEnumerator : IEnumerator
 	{
-		public DockableControlPaneEnumerator( DockableControlPanesCollection collection ) : base( collection )
+		private readonly IEnumerator inner;
+
+		internal DockableControlPaneEnumerator( ArrayList snapshot )
 		{
+			this.inner = snapshot.GetEnumerator();
 		}
 
-		public DockableControlPane Current { get { return (DockableControlPane)( (IEnumerator)this ).Current; } }
+		public DockableControlPane Current { get { return (DockableControlPane)this.inner.Current; } }
+
+		object IEnumerator.Current { get { return this.inner.Current; } }
+
+		public bool MoveNext() { return this.inner.MoveNext(); }
+
+		public void Reset() { this.inner.Reset(); }
 	}
 
-	/// <summary>Walks the dock areas of a manager.</summary>
-	public class DockAreaPaneEnumerator : DisposableObjectEnumeratorBase
+	/// <summary>Walks a snapshot of the dock areas of a manager.</summary>
+	public class DockAreaPaneEnumerator : IEnumerator
 	{
-		public DockAreaPaneEnumerator( DockAreasCollection collection ) : base( collection )
+		private readonly IEnumerator inner;
+
+		internal DockAreaPaneEnumerator( ArrayList snapshot )
 		{
+			this.inner = snapshot.GetEnumerator();
 		}
 
-		public DockAreaPane Current { get { return (DockAreaPane)( (IEnumerator)this ).Current; } }
+		public DockAreaPane Current { get { return (DockAreaPane)this.inner.Current; } }
+
+		object IEnumerator.Current { get { return this.inner.Current; } }
+
+		public bool MoveNext() { return this.inner.MoveNext(); }
+
+		public void Reset() { this.inner.Reset(); }
 	}
 }

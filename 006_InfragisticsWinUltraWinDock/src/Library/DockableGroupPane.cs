@@ -14,6 +14,8 @@ namespace Infragistics.Win.UltraWinDock
 		private ChildPaneStyle childPaneStyle = ChildPaneStyle.HorizontalSplit;
 		[NonSerialized] private DockablePaneBase selectedTabPane;
 		[NonSerialized] private int layoutSuspendCount;
+		[NonSerialized] private TabManagerBase tabInfo;
+		[NonSerialized] private TabManagerBase temporaryUnpinnedTabInfo;
 
 		public DockableGroupPane()
 		{
@@ -82,6 +84,26 @@ namespace Infragistics.Win.UltraWinDock
 				this.selectedTabPane = value;
 				this.RefreshLayout();
 			}
+		}
+
+		/// <summary>The tabs of the group when it shows its children as tabs (null otherwise).</summary>
+		internal TabManagerBase TabInfo
+		{
+			get
+			{
+				if ( this.childPaneStyle != ChildPaneStyle.TabGroup && this.childPaneStyle != ChildPaneStyle.SlidingGroup )
+					return null;
+				if ( this.tabInfo == null )
+					this.tabInfo = new GroupTabManager( this );
+				return this.tabInfo;
+			}
+		}
+
+		/// <summary>The unpinned tab group the group's panes use while the group is being unpinned.</summary>
+		internal TabManagerBase TemporaryUnpinnedTabInfo
+		{
+			get { return this.temporaryUnpinnedTabInfo; }
+			set { this.temporaryUnpinnedTabInfo = value; }
 		}
 
 		#region Searching the tree

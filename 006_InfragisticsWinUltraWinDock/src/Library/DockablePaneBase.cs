@@ -405,6 +405,9 @@ namespace Infragistics.Win.UltraWinDock
 			if ( this.isBeingRepositioned || this.isPromotingToParentGroup )
 				return;
 			this.StoreCurrentIndexes();
+			UltraDockManager m = group.Manager;
+			if ( m != null && !m.IsInitializing && group.DockAreaPane != null && m.DockAreas.Contains( group.DockAreaPane ) )
+				m.FireEvent( DockManagerEventIds.DockChange, new PaneEventArgs( this ) );
 		}
 
 		#endregion

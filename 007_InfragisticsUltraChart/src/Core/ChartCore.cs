@@ -37,12 +37,14 @@ namespace Infragistics.UltraChart.Core
 		private int height;
 		private bool dirty = true;
 		private string dataBindNotCalledMessage = "";
-		private Image skinImage;
+		private Bitmap skinImage;
 		private IChartData boundData;
+		private ChartType chartType;
 
 		public ChartCore(IChartComponent component)
 		{
 			this.component = component;
+			this.chartType = component.ChartType;
 			this.borderLayer = new BorderLayer(component, this);
 			this.titleLayer = new TitleLayer(component, this);
 			this.adornmentLayer = new AdornmentLayer(component, this);
@@ -91,15 +93,21 @@ namespace Infragistics.UltraChart.Core
 			set { this.dataBindNotCalledMessage = value; }
 		}
 
-		public Image SkinImage
+		public Bitmap SkinImage
 		{
 			get { return this.skinImage; }
 			set { this.skinImage = value; }
 		}
 
+		/// <summary>The chart's type; setting it makes the next drawing build the layer of the type.</summary>
 		public ChartType ChartType
 		{
-			get { return this.component.ChartType; }
+			get { return this.chartType; }
+			set
+			{
+				this.chartType = value;
+				this.dirty = true;
+			}
 		}
 
 		public bool Is3D
@@ -292,6 +300,7 @@ namespace Infragistics.UltraChart.Core
 		public void DrawChart()
 		{
 			this.dirty = false;
+			this.sceneGraph.Clear();
 			Rectangle bounds = new Rectangle(0, 0, Math.Max(this.width, 1), Math.Max(this.height, 1));
 
 			this.borderLayer.SetBounds(bounds);

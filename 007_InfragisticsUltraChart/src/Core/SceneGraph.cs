@@ -188,7 +188,7 @@ namespace Infragistics.UltraChart.Core
                         if (matchingPrim != null)
                             return matchingPrim;
                     }
-                    if ((Caps.HitTest & primitive.Caps) != 0 && primitive.Row == row && primitive.Column == column)
+                    if ((PCaps.HitTest & primitive.Caps) != 0 && primitive.Row == row && primitive.Column == column)
                     {
                         return primitive;
                     }

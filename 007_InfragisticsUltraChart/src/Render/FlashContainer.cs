@@ -161,7 +161,7 @@ namespace Infragistics.UltraChart.Render
 		/// <returns></returns>
 		internal static string SetSwfExtension(string fileName)
 		{
-			return Path.ChangeExtension(fileName, "swf");
+			return System.IO.Path.ChangeExtension(fileName, "swf");
 		}
 
 		/// <summary>

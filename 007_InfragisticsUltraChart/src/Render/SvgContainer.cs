@@ -176,7 +176,7 @@ namespace Infragistics.UltraChart.Render
 
 		internal static string SetSvgExtension(string fileName)
 		{
-			return Path.ChangeExtension(fileName, "svg");
+			return System.IO.Path.ChangeExtension(fileName, "svg");
 		}
 
 		/// <summary>

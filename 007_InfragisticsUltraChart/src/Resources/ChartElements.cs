@@ -92,5 +92,11 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		public AxisCollection(IChartComponent component) : base(component)
 		{
 		}
+
+		/// <summary>A copy of the collection holding copies of the axes.</summary>
+		public new AxisCollection Clone()
+		{
+			return (AxisCollection)base.Clone();
+		}
 	}
 }

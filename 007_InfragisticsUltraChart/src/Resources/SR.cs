@@ -12,10 +12,18 @@ namespace Infragistics.UltraChart.Resources
 	/// </summary>
 	internal static class SR
 	{
-		private static readonly ResourceManager strings = new ResourceManager("Infragistics.UltraChart.strings", typeof(SR).Assembly);
+		private const string StringsName = "Infragistics.UltraChart.strings";
+
+		// Null when the assembly carries no string resources.
+		private static readonly ResourceManager strings =
+			Array.IndexOf(typeof(SR).Assembly.GetManifestResourceNames(), StringsName + ".resources") >= 0
+				? new ResourceManager(StringsName, typeof(SR).Assembly)
+				: null;
 
 		public static string GetString(string name)
 		{
+			if (strings == null || name == null)
+				return name;
 			try
 			{
 				return strings.GetString(name) ?? name;

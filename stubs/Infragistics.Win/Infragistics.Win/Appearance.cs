@@ -51,6 +51,8 @@ namespace Infragistics.Win
 		}
 
 		public void ResetBackColor() { BackColor = Color.Empty; }
+		public void ResetForeColor() { ForeColor = Color.Empty; }
+		public void ResetFontData() { fontData.Reset(); }
 
 		/// <summary>Copies the properties set here that are still requested into the data, and takes them off the request.</summary>
 		public override void MergeData(ref AppearanceData data, ref AppearancePropFlags requestedProps)

@@ -12,7 +12,6 @@ namespace Infragistics.Win
 	/// <summary>How clicks and drags select items.</summary>
 	public interface ISelectionStrategy
 	{
-		ISelectionManager SelectionManager { get; }
 	}
 
 	/// <summary>Picks the selection strategy for a clicked item (null for the default one).</summary>
@@ -27,25 +26,20 @@ namespace Infragistics.Win
 		private readonly ISelectionManager manager;
 
 		public SelectionStrategyExtendedAutoDrag(ISelectionManager manager) { this.manager = manager; }
-
-		public ISelectionManager SelectionManager { get { return manager; } }
 	}
 
 	/// <summary>A mouse message: the pointer position in client coordinates and the buttons.</summary>
 	public struct MouseMessageInfo
 	{
 		private readonly int x, y;
-		private readonly MouseButtons buttons;
 
-		public MouseMessageInfo(int x, int y, MouseButtons buttons)
+		public MouseMessageInfo(int x, int y)
 		{
 			this.x = x;
 			this.y = y;
-			this.buttons = buttons;
 		}
 
 		public int X { get { return x; } }
 		public int Y { get { return y; } }
-		public MouseButtons Buttons { get { return buttons; } }
 	}
 }

@@ -1,8 +1,6 @@
 using System.Resources;
 using System.Windows.Forms;
 using System.Xml;
-using EfxStd;
-using EfxStd.Errors;
 using Dalriza.Achieve;
 
 namespace Dalriza.Achieve

@@ -100,6 +100,22 @@ namespace Infragistics.UltraChart.Core.Layers
 			return this.appearance;
 		}
 
+		/// <summary>The chart's appearance of the axis.</summary>
+		internal static AxisAppearance AppearanceOf(IChartComponent component, AxisNumber axisNumber)
+		{
+			if (component == null)
+				return null;
+			switch (axisNumber)
+			{
+				case AxisNumber.X_Axis: return component.GetChartAppearance(ChartAppearanceTypes.AxisX) as AxisAppearance;
+				case AxisNumber.Y_Axis: return component.GetChartAppearance(ChartAppearanceTypes.AxisY) as AxisAppearance;
+				case AxisNumber.X2_Axis: return component.GetChartAppearance(ChartAppearanceTypes.AxisX2) as AxisAppearance;
+				case AxisNumber.Y2_Axis: return component.GetChartAppearance(ChartAppearanceTypes.AxisY2) as AxisAppearance;
+				case AxisNumber.Z_Axis: return component.GetChartAppearance(ChartAppearanceTypes.AxisZ) as AxisAppearance;
+				default: return component.GetChartAppearance(ChartAppearanceTypes.AxisZ2) as AxisAppearance;
+			}
+		}
+
 		#region Range
 
 		/// <summary>
@@ -570,8 +586,8 @@ namespace Infragistics.UltraChart.Core.Layers
 	/// <summary>An axis of numbers.</summary>
 	public class NumericAxis : Axis
 	{
-		public NumericAxis(IChartComponent component, ChartCore core, AxisNumber axisNumber, AxisAppearance appearance, LinearAxisType axisType)
-			: base(component, core, axisNumber, appearance)
+		public NumericAxis(IChartComponent component, ChartCore core, AxisNumber axisNumber, LinearAxisType axisType)
+			: base(component, core, axisNumber, AppearanceOf(component, axisNumber))
 		{
 			this.AxisType = axisType;
 		}

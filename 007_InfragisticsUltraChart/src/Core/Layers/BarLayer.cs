@@ -407,7 +407,7 @@ namespace Infragistics.UltraChart.Core.Layers
 
 								PointSet ps;
 								DataPoint dp = new DataPoint(x, (b.rect.Top + ((b.rect.Height) / 2)));
-								if (emptyAppearance.PointStyle.Icon == SymbolStyle.Character)
+								if (emptyAppearance.PointStyle.Icon == SymbolIcon.Character)
 								{
 									ps = new PointSet(new DataPoint[] { dp }, emptyAppearance.PointStyle.CharacterFont, emptyAppearance.PointStyle.Character);
 								}
@@ -772,7 +772,7 @@ namespace Infragistics.UltraChart.Core.Layers
 
 							PointSet pointSet;
 							DataPoint dp = new DataPoint(x, (b.rect.Top + ((b.rect.Height) / 2)));
-							if (emptyAppearance.PointStyle.Icon == SymbolStyle.Character)
+							if (emptyAppearance.PointStyle.Icon == SymbolIcon.Character)
 							{
 								pointSet = new PointSet(new DataPoint[] { dp }, emptyAppearance.PointStyle.CharacterFont, emptyAppearance.PointStyle.Character);
 							}

@@ -601,7 +601,7 @@ namespace Infragistics.UltraChart.Core.Layers
 							
 							DataPoint cnterLocation = new DataPoint( box.rect.X + box.rect.Width / 2, top );
 							PointSet pointSet;
-							if ( ChartIcon.None == nullHandlingAppearance.PointStyle.Icon )
+							if ( SymbolIcon.None == nullHandlingAppearance.PointStyle.Icon )
 								pointSet = new PointSet( 
 									new DataPoint[] { cnterLocation }, nullHandlingAppearance.PointStyle.CharacterFont, nullHandlingAppearance.PointStyle.Character );
 							else
@@ -939,7 +939,7 @@ namespace Infragistics.UltraChart.Core.Layers
 							int top = collapsedPositively ? box.rect.Bottom : box.rect.Top;
 							DataPoint cnterLocation = new DataPoint( box.rect.X + box.rect.Width / 2, top );
 							PointSet pointSet;
-							if ( ChartIcon.None == nullHandlingAppearance.PointStyle.Icon )
+							if ( SymbolIcon.None == nullHandlingAppearance.PointStyle.Icon )
 								pointSet = new PointSet( 
 									new DataPoint[] { cnterLocation }, nullHandlingAppearance.PointStyle.CharacterFont, nullHandlingAppearance.PointStyle.Character );
 							else

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Drawing;
 using Infragistics.UltraChart.Core.Primitives;
+using Infragistics.UltraChart.Data.Series;
 using Infragistics.UltraChart.Resources;
 using Infragistics.UltraChart.Resources.Appearance;
 using Infragistics.UltraChart.Shared.Styles;
@@ -163,14 +164,53 @@ namespace Infragistics.UltraChart.Core.Layers
 		{
 		}
 
-		/// <summary>The paint element of a point: the colour model's colour for its row and column.</summary>
-		protected PaintElement GetPE(int row, int column, double value, byte alpha, bool outline)
+		/// <summary>
+		/// The paint element of a point: its own, else its series' first, else the colour model's
+		/// colour for its row (or, by column, for its column).
+		/// </summary>
+		protected PaintElement GetPE(Primitive prim, IDataPoint point, ISeries series, bool swapRowsAndColumns, bool byColumn)
 		{
-			Color color = this.colorModel == null ? Color.Black
-				: outline ? this.colorModel.getOutlineColor(column, row, value) : this.colorModel.getFillColor(column, row, value);
-			PaintElement pe = new PaintElement(Color.FromArgb(alpha, color));
-			pe.Stroke = color;
+			if (point != null && point.PE != null)
+				return point.PE;
+			if (series != null && series.PEs != null && series.PEs.Count > 0)
+				return series.PEs[0];
+			int row = swapRowsAndColumns ? prim.Column : prim.Row;
+			int column = swapRowsAndColumns ? prim.Row : prim.Column;
+			if (this.colorModel == null)
+				return new PaintElement(Color.Gray);
+			PaintElement pe = new PaintElement(this.colorModel.getFillColor(column, byColumn ? column : row, 0));
+			pe.Stroke = this.colorModel.getOutlineColor(column, byColumn ? column : row, 0);
 			return pe;
+		}
+
+		/// <summary>Makes the shape a bubble of the radius around the center: a circle, square or (inverted) triangle.</summary>
+		internal static void FixShape(PrimitiveShape primitive, BubbleShape shape, int radius, Point center)
+		{
+			Ellipse ellipse = primitive as Ellipse;
+			if (ellipse != null)
+			{
+				ellipse.p1 = new Point(center.X - radius, center.Y - radius);
+				ellipse.p2 = new Point(radius * 2, radius * 2);
+				return;
+			}
+			Box box = primitive as Box;
+			if (box != null)
+			{
+				box.rect = new Rectangle(center.X - radius, center.Y - radius, radius * 2, radius * 2);
+				return;
+			}
+			Polygon polygon = primitive as Polygon;
+			if (polygon != null)
+			{
+				int sign = shape == BubbleShape.InvertedTriangle ? -1 : 1;
+				polygon.DataPoints = null;
+				polygon.Points = new Point[]
+				{
+					new Point(center.X, center.Y - sign * radius),
+					new Point(center.X + radius, center.Y + sign * radius),
+					new Point(center.X - radius, center.Y + sign * radius),
+				};
+			}
 		}
 	}
 
@@ -193,6 +233,9 @@ namespace Infragistics.UltraChart.Core.Layers
 	{
 		public ParetoLayer(IChartComponent component, ChartCore core) : base(component, core) { }
 
+		/// <summary>Prepares the columns after the data is set; this layer draws no columns of its own.</summary>
+		public void InitializeColumns() { }
+
 		public override ChartAppearance GetAppearance() { return this.component.GetChartAppearance(ChartAppearanceTypes.Pareto); }
 	}
 
@@ -208,6 +251,18 @@ namespace Infragistics.UltraChart.Core.Layers
 	public class PolarLayer : ChartLayer
 	{
 		public PolarLayer(IChartComponent component, ChartCore core) : base(component, core) { }
+
+		/// <summary>The centre of the plot.</summary>
+		public Point CenterResolved
+		{
+			get { return new Point(this.outerBounds.X + this.outerBounds.Width / 2, this.outerBounds.Y + this.outerBounds.Height / 2); }
+		}
+
+		/// <summary>The radius of the plot: half the smaller side.</summary>
+		public int RadiusResolved
+		{
+			get { return Math.Min(this.outerBounds.Width, this.outerBounds.Height) / 2; }
+		}
 
 		public override ChartAppearance GetAppearance() { return this.component.GetChartAppearance(ChartAppearanceTypes.Polar); }
 	}

@@ -9,7 +9,7 @@ namespace Infragistics.UltraChart.Core.Primitives
 	/// <summary>
 	/// Summary description for Box.
 	/// </summary>
-	public class Box : PrimitiveShape
+	public partial class Box : PrimitiveShape
 	{
         /// <summary>
         /// Kept only as a value here; nothing in this class reads it.

@@ -57,7 +57,7 @@ namespace Infragistics.UltraChart.Core.Primitives
 		{
 			// The square spans point ± hitTestRadius; with radius 4 at (10,10) it covers
 			// (6,6)-(14,14), and x=6 is excluded.
-			if ( ( this.Caps & PCaps.HitTest ) > 0 && DataPoint.InsideRectangle(new Rectangle( this.point.X - hitTestRadius, this.point.Y - hitTestRadius, hitTestRadius + hitTestRadius, hitTestRadius + hitTestRadius ), point ) && IsMyChartAreaVisibleAt( point ) )
+			if ( ( this.Caps & PCaps.HitTest ) > 0 && InsideRectangle(new Rectangle( this.point.X - hitTestRadius, this.point.Y - hitTestRadius, hitTestRadius + hitTestRadius, hitTestRadius + hitTestRadius ), point ) && IsMyChartAreaVisibleAt( point ) )
 				return true;
 			else
 				return false;

@@ -6,7 +6,7 @@ namespace Infragistics.UltraChart.Core.Primitives
 	/// <summary>
 	/// Encapsulates and Ellipse, a round or oval shape.
 	/// </summary>
-	public class Ellipse : PrimitiveShape
+	public partial class Ellipse : PrimitiveShape
 	{
 		/// <summary>
 		///Upper left bounding point for this ellipse.

@@ -7,7 +7,7 @@ namespace Infragistics.UltraChart.Core.Primitives
 	/// <summary>
 	/// Represents a symbol marker.
 	/// </summary>
-	public class Symbol : Primitive
+	public partial class Symbol : Primitive
 	{
 		/// <summary>
 		/// Center point of the symbol.

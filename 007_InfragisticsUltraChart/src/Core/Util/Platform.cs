@@ -107,9 +107,49 @@ namespace Infragistics.UltraChart.Core.Util
 			return point.X >= rect.Left && point.X <= rect.Right && point.Y >= rect.Top && point.Y <= rect.Bottom;
 		}
 
-		public static bool RectanglesCollide(Rectangle a, Rectangle b)
+		/// <summary>True when any two of the rectangles, each turned by the angle (degrees) about its centre, overlap.</summary>
+		public static bool RectanglesCollide(float angle, RectangleF[] rectangles)
 		{
-			return a.IntersectsWith(b);
+			PointF[][] corners = new PointF[rectangles.Length][];
+			for (int i = 0; i < rectangles.Length; i++)
+				corners[i] = Corners(rectangles[i], angle);
+			for (int i = 0; i < corners.Length; i++)
+				for (int j = i + 1; j < corners.Length; j++)
+					if (ConvexOverlap(corners[i], corners[j]))
+						return true;
+			return false;
+		}
+
+		private static PointF[] Corners(RectangleF r, float angle)
+		{
+			double a = DegreeToRadian(angle), cos = Math.Cos(a), sin = Math.Sin(a);
+			float cx = r.X + r.Width / 2, cy = r.Y + r.Height / 2;
+			PointF[] points = { new PointF(r.Left, r.Top), new PointF(r.Right, r.Top), new PointF(r.Right, r.Bottom), new PointF(r.Left, r.Bottom) };
+			for (int i = 0; i < points.Length; i++)
+			{
+				double dx = points[i].X - cx, dy = points[i].Y - cy;
+				points[i] = new PointF((float)(cx + dx * cos - dy * sin), (float)(cy + dx * sin + dy * cos));
+			}
+			return points;
+		}
+
+		// Separating-axis test of two convex polygons; touching edges do not count as overlap.
+		private static bool ConvexOverlap(PointF[] a, PointF[] b)
+		{
+			foreach (PointF[] polygon in new[] { a, b })
+			{
+				for (int i = 0; i < polygon.Length; i++)
+				{
+					PointF p1 = polygon[i], p2 = polygon[(i + 1) % polygon.Length];
+					double nx = p2.Y - p1.Y, ny = p1.X - p2.X;
+					double minA = double.MaxValue, maxA = double.MinValue, minB = double.MaxValue, maxB = double.MinValue;
+					foreach (PointF p in a) { double d = p.X * nx + p.Y * ny; minA = Math.Min(minA, d); maxA = Math.Max(maxA, d); }
+					foreach (PointF p in b) { double d = p.X * nx + p.Y * ny; minB = Math.Min(minB, d); maxB = Math.Max(maxB, d); }
+					if (maxA <= minB + 1e-6 || maxB <= minA + 1e-6)
+						return false;
+				}
+			}
+			return true;
 		}
 
 		/// <summary>The point at the angle (degrees) and radius from the center.</summary>
@@ -167,6 +207,34 @@ namespace Infragistics.UltraChart.Core.Util
 				this.m[1, j] *= y;
 				this.m[2, j] *= z;
 			}
+		}
+	}
+}
+
+namespace Infragistics.UltraChart.Core.Util
+{
+	using System;
+	using System.Drawing;
+
+	/// <summary>Colour helpers of the renderer.</summary>
+	public static class MiscFunctions
+	{
+		/// <summary>The colour with each channel raised by the amount (kept within 0..255).</summary>
+		public static Color BrightenColor(Color color, int amount)
+		{
+			return Color.FromArgb(color.A, Clamp(color.R + amount), Clamp(color.G + amount), Clamp(color.B + amount));
+		}
+
+		/// <summary>The colour moved the percentage of the way towards white.</summary>
+		public static Color LightenColor(Color color, double percent)
+		{
+			double f = Math.Min(Math.Max(percent, 0), 100) / 100.0;
+			return Color.FromArgb(color.A, Clamp((int)Math.Round(color.R + (255 - color.R) * f)), Clamp((int)Math.Round(color.G + (255 - color.G) * f)), Clamp((int)Math.Round(color.B + (255 - color.B) * f)));
+		}
+
+		private static int Clamp(int value)
+		{
+			return Math.Min(Math.Max(value, 0), 255);
 		}
 	}
 }

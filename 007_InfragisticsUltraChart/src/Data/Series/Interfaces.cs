@@ -4,7 +4,7 @@ using Infragistics.UltraChart.Resources.Appearance;
 namespace Infragistics.UltraChart.Data.Series
 {
 	/// <summary>A series of data points with its label, key and paint elements.</summary>
-	public interface ISeries
+	public interface ISeries : System.ICloneable
 	{
 		IProvideDataPoints GetPoints();
 		PaintElementCollection PEs { get; }

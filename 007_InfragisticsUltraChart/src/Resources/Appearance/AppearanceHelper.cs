@@ -2,6 +2,7 @@ using System;
 using Infragistics.UltraChart.Core.Layers;
 using Infragistics.UltraChart.Core.Primitives;
 using Infragistics.UltraChart.Resources.Appearance;
+using Infragistics.UltraChart.Shared.Styles;
 
 namespace Infragistics.UltraChart.Resources.Appearance
 {

@@ -6,6 +6,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 	using System.ComponentModel;
 	using System.Collections.Generic;
 	using Infragistics.UltraChart.Resources.Editor;
+	using Infragistics.UltraChart.Shared.Styles;
 
 	#endregion //Using directives
 

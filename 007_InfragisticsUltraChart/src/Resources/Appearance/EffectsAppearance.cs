@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Web.UI;
 using System.Resources;
 using Infragistics.UltraChart.Resources.Effects;
+using Infragistics.UltraChart.Shared.Styles;
 
 namespace Infragistics.UltraChart.Resources.Appearance
 {

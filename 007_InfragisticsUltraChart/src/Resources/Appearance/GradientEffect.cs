@@ -160,7 +160,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
             foreach (Primitive p in scene)
 			{
 				// Only primitives that carry a paint element are changed.
-				if ( (p.Caps & PrimitiveCaps.Elementable ) > 0 )
+				if ( (p.Caps & PCaps.Elementable ) > 0 )
 				{
 					// Scroll bar parts are detected by their path text and left unshaded.
 					if (p.Path == null || p.Path.IndexOf("ScrollBar") < 0)

@@ -738,7 +738,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		/// Field initializer. It runs before either constructor body, so the cApp assignment in the
 		/// constructors always finds a collection.
 		/// </summary>
-		private ChartTextCollection chartTextAppearance = new Infragistics.UltraChart.Shared.Styles.ChartTextCollection();
+		private ChartTextCollection chartTextAppearance = new ChartTextCollection();
 
 		#region ShouldSerialize
 

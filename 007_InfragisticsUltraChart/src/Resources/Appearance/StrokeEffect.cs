@@ -158,7 +158,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 			foreach (Primitive p in scene)
 			{
 				// Only primitives that carry a paint element get the stroke.
-				if ((p.Caps & PrimitiveCaps.Elementable) > 0)
+				if ((p.Caps & PCaps.Elementable) > 0)
 				{
 					// Scroll bar parts are excluded by matching their path text.
 					if (p.Path == null || p.Path.IndexOf("ScrollBar") < 0)

@@ -94,11 +94,6 @@ namespace Infragistics.UltraChart.Shared.Styles
 		ImageLevelCache,
 	}
 
-	public enum ChartIcon
-	{
-		None,
-	}
-
 	public enum ChartSortType
 	{
 		None,
@@ -456,15 +451,11 @@ namespace Infragistics.UltraChart.Shared.Styles
 		Sphere,
 	}
 
+	/// <summary>Icon sizes; each value is the size in pixels.</summary>
 	public enum SymbolIconSize
 	{
-		Auto,
-		Medium,
-	}
-
-	public enum SymbolStyle
-	{
-		Character,
+		Auto = 8,
+		Medium = 10,
 	}
 
 	public enum TextOrientation

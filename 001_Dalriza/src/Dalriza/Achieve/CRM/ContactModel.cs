@@ -1,8 +1,6 @@
 using System.Data;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinDataSource;
-using EfxStd;
-using EfxStd.Errors;
 using Dalriza.Achieve.Model;
 using Dalriza.Achieve.DWP;
 using Dalriza.Achieve.BRANOLIO;

@@ -3,8 +3,6 @@ using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Shared;
 using Dalriza.Achieve.BRANOLIO;
 using Dalriza.Achieve.PWP;
-using EfxStd;
-using EfxStd.Errors;
 using Dalriza.Achieve.Model;
 
 namespace Dalriza.Achieve.DWP

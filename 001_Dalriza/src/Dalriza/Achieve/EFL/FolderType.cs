@@ -1,7 +1,5 @@
 using Infragistics.Win;
 using Infragistics.Win.UltraWinDataSource;
-using EfxStd;
-using EfxStd.Errors;
 using Dalriza.Achieve.Model;
 
 namespace Dalriza.Achieve.EFL

@@ -2,8 +2,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinTree;
 using Dalriza.Achieve.Model;
-using EfxStd;
-using EfxStd.Errors;
 using Dalriza.Achieve.EFL;
 using Dalriza.Achieve.Guidance;
 using Dalriza.Achieve.BRANOLIO;

@@ -6,8 +6,6 @@ using System.Security;
 using System.Security.Cryptography;
 using Dalriza.Achieve.Mint;
 using Collections = System.Collections;
-using EfxStd;
-using EfxStd.Errors;
 
 namespace Dalriza.Achieve.Model
 {

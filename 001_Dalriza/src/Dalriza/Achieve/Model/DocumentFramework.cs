@@ -1,5 +1,3 @@
-using EfxStd;
-using EfxStd.Errors;
 using Dalriza.Achieve.DHP;
 using Dalriza.Achieve.BRANOLIO;
 using Dalriza.Achieve.DWP;

@@ -1,0 +1,23 @@
+using System;
+using System.Windows.Forms;
+
+/// <summary>
+/// The main program's start: the program's model over a new data file, and its main window.
+/// </summary>
+public static class Program
+{
+	[STAThread]
+	public static void Main()
+	{
+		Application.EnableVisualStyles();
+		Application.Run(CreateMainForm());
+	}
+
+	/// <summary>
+	/// The main window over the program's own model (a new data file).
+	/// </summary>
+	public static MainForm2 CreateMainForm()
+	{
+		return new MainForm2(new ViewContext());
+	}
+}
