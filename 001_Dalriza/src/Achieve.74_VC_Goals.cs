@@ -462,7 +462,7 @@ as a step to the VC task.";
         {
             ProjectRecord goal = (ProjectRecord) m_goalList[CurrentItemNumber];
 
-            DialogLauncher.Launch(GetApplication(), 80, goal.ProjectId, typeof(ProjectForm), false);
+            DialogLauncher.Launch(GetApplication(), 80, goal.ProjectId, typeof(GoalDetailForm), false);
         }
     }
 

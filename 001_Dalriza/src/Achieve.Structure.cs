@@ -615,7 +615,7 @@ public partial class AppointmentRecord : RecordBase {
     /// Gets the label record that this appointment uses. This member is a lazy initialized member.
     /// </summary>
     /// <value>The label.</value>
-    public virtual StyledLabel Label {
+    public virtual ColoredLabelRecord Label {
         get {
             object dbParentId = LabelId;
             if (_label != null) {
@@ -653,7 +653,7 @@ public partial class AppointmentRecord : RecordBase {
         }
     }
 
-    public virtual RecurrenceRule RecurrenceRecord {
+    public virtual RecurringAppointment RecurrenceRecord {
         get {
             object dbParentId = RecurrenceId;
             if (_recurrenceAppointment != null) {
@@ -730,7 +730,7 @@ public partial class Appointment : AppointmentRecord {
         return new NoteEditorView(AppointmentId);
     }
 
-    public RecurrenceRule GetRecurrence() {
+    public RecurringAppointment GetRecurrence() {
         return RecurrenceRecord;
     }
 
@@ -749,7 +749,7 @@ public partial class Appointment : AppointmentRecord {
     /// Creates a background brush for the appointment for placing into a grid cell or calendar appointment.
     /// </summary>
     public virtual System.Drawing.Brush CreateBackgroundBrush() {
-        StyledLabel label = Label;
+        ColoredLabelRecord label = Label;
         if (label != null) {
             return label.CreateBrush();
         }
@@ -828,7 +828,7 @@ public partial class Appointment : AppointmentRecord {
     public virtual System.DateTime GetReminderDueTime() {
         System.DateTime startTime = StartDateTime;
         if (IsRecurring) {
-            RecurrenceRule pattern = RecurrenceRecord;
+            RecurringAppointment pattern = RecurrenceRecord;
             if (pattern != null) {
                 if (!HasLastExpiredReminder) {
                     LastExpiredReminder = System.DateTime.Today.AddDays(-1);
@@ -948,7 +948,7 @@ public partial class Appointment : AppointmentRecord {
     public virtual bool HasNextReminderDate {
         get {
             if (IsRecurring) {
-                RecurrenceRule pattern = RecurrenceRecord;
+                RecurringAppointment pattern = RecurrenceRecord;
                 if (pattern != null) {
                     System.DateTime date = LastExpiredReminder.Date;
                     if (pattern.GetNextReminderDate(HasLastExpiredReminder, ref date)) {
@@ -965,7 +965,7 @@ public partial class Appointment : AppointmentRecord {
         set {
             base.DateModified = value;
             if (BreaksRecurrence) {
-                RecurrenceRule pattern = RecurrenceRecord;
+                RecurringAppointment pattern = RecurrenceRecord;
                 if (pattern != null) {
                     pattern.DateModified = value;
                 }
@@ -1198,7 +1198,7 @@ public partial class DeletionRecord : RecordBase {
     /// Gets the recurrence record that with the recurrence id. This member is a lazy initialized member.
     /// </summary>
     /// <value>The recurrence record.</value>
-    public virtual RecurrenceRule RecurrenceRecord {
+    public virtual RecurringAppointment RecurrenceRecord {
         get {
             object dbParentId = RecurrenceId;
             if (_recurrence != null) {

@@ -4,24 +4,13 @@ using System.Drawing;
 using System.Windows.Forms;
 using ActiproSoftware.UIStudio.TabStrip;
 using Dalriza;
-using Dalriza.ClassFramework;
-using Dalriza.ClassFramework.EFL;
-using Dalriza.ClassFramework.Exceptions;
-using Dalriza.ClassFramework.Interfaces;
 using Dalriza.Command;
-using Dalriza.DistributedXmlSchema;
-using Dalriza.EFL;
-using Dalriza.gViewsFramework;
-using Dalriza.Infragistics;
 using Dalriza.Record;
-using Dalriza.Record.DWP;
-using Dalriza.WinForm;
 using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinUtil;
 using Infragistics.Win.UltraWinToolbars;
 
 public partial class TimeChartInfoForm:ViewBase {

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Text;
 using Infragistics.Win.UltraWinDataSource;
-using Infragistics.Win.UltraWinSchedule;
 
 public partial class ScheduleAppointment:AppointmentBase,ITimeChartArea,NoteItem,IComparable {
 	public ScheduleAppointment(NoteEditorView parea,ScheduleItem rappointment,DateTime padjustmentDate,DateTime pbeginningWeekday) : base(parea) {

@@ -1,15 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Dalriza.Achieve.ClassFramework.EFL;
 using Dalriza.Achieve.EFL;
-using Dalriza.ClassFramework.Data;
-using Dalriza.ClassFramework.EFL;
-using Dalriza.ClassFramework.Exceptions;
-using Dalriza.ClassFramework.Interfaces;
-using Dalriza.Classification;
-using Dalriza.EFL;
-using Dalriza.Infragistics;
 using Dalriza.Record;
 
 public partial class BusyAppointment:Appointment2 {

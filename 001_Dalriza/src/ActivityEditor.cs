@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Dalriza.Record;
-using Dalriza.Windows.Forms;
 
 public class ActivityEditor : ContactHistoryForm.EditorControlBase
 {

@@ -7,7 +7,7 @@ using Dalriza.Achieve.DWP;
 /// <summary>
 /// Calendar form that shows appointments and events.
 /// </summary>
-public partial class AppointmentCalendarForm : DateRangeForm.InformationFormHost, CustomerDetailsTab
+public partial class AppointmentCalendarForm : DateRangeForm.InformationFormHost
 {
 	private static ContactForm commandHandler;
 
@@ -37,7 +37,7 @@ public partial class AppointmentCalendarForm : DateRangeForm.InformationFormHost
 	/// </summary>
 	/// <param name="idWrapper"></param>
 	/// <param name="modifyMode"></param>
-	protected virtual void OpenAppointment( AppointmentItem idWrapper, bool modifyMode )
+	protected virtual void OpenAppointment( TimeChartAppointment idWrapper, bool modifyMode )
 	{
 		ShowAppointmentInformationForm( idWrapper.GetAppointmentId(), idWrapper.GetAppointment(),
 			idWrapper.GetStartDateTime(), idWrapper.GetEndDateTime(), modifyMode );
@@ -58,8 +58,8 @@ public partial class AppointmentCalendarForm : DateRangeForm.InformationFormHost
 	/// <summary>
 	/// Sets the enable state of the cut and copy commands.
 	/// </summary>
-	[CommandId( ( long )Commands.Cut )]
-	[CommandId( ( long )Commands.Copy )]
+	[CommandId( ( long )Commands.EditCut )]
+	[CommandId( ( long )Commands.EditCopy )]
 	protected virtual void EditCutCopyUIH( ActivityGridPage args )
 	{
 		if( args.Item != null )
@@ -75,8 +75,8 @@ public partial class AppointmentCalendarForm : DateRangeForm.InformationFormHost
 	/// <summary>
 	/// Enables/Disables the dropdown based on the amount of selected appoinments.
 	/// </summary>
-	[CommandId( ( long )Commands.Delete )]
-	[CommandId( ( long )Commands.File_Open )]
+	[CommandId( ( long )Commands.EditDelete )]
+	[CommandId( ( long )Commands.FileOpen )]
 	protected virtual void EditDeleteUIH( ActivityGridPage args )
 	{
 		if( args.Item != null )
@@ -92,7 +92,7 @@ public partial class AppointmentCalendarForm : DateRangeForm.InformationFormHost
 	/// <summary>
 	/// Enables the open command when appointments are selected.
 	/// </summary>
-	[CommandId( ( long )Commands.File_OpenSelectedItem )]
+	[CommandId( ( long )Commands.FileOpenSelectedItems )]
 	protected virtual void FileOpenSelectedItemUIH( ActivityGridPage args )
 	{
 		if( args.Item != null )
@@ -131,12 +131,12 @@ public partial class AppointmentCalendarForm : DateRangeForm.InformationFormHost
 	/// <summary>
 	/// Allows the radio buttons on the dropdowns to work correctly.
 	/// </summary>
-	[CommandId( ( long )Commands.TimeDisplayIncrement_10 )]
-	[CommandId( ( long )Commands.TimeDisplayIncrement_15 )]
-	[CommandId( ( long )Commands.TimeDisplayIncrement_30 ) ]
-	[CommandId( ( long )Commands.TimeDisplayIncrement_5 ) ]
-	[CommandId( ( long )Commands.TimeDisplayIncrement_6 ) ]
-	[CommandId( ( long )Commands.TimeDisplayIncrement_60 ) ]
+	[CommandId( ( long )Commands.WVTimeScale10Min )]
+	[CommandId( ( long )Commands.WVTimeScale15Min )]
+	[CommandId( ( long )Commands.WVTimeScale30Min ) ]
+	[CommandId( ( long )Commands.WVTimeScale5Min ) ]
+	[CommandId( ( long )Commands.WVTimeScale6Min ) ]
+	[CommandId( ( long )Commands.WVTimeScale60Min ) ]
 	protected virtual void TimeDisplayIncrementUIH( ActivityGridPage args )
 	{
 		if( args.Item != null && args.Cancel == false )
@@ -145,27 +145,27 @@ public partial class AppointmentCalendarForm : DateRangeForm.InformationFormHost
 			args.Item.Enabled = true;
 			switch( ( Commands ) args.Item.CommandId )
 			{
-				case Commands.TimeDisplayIncrement_5:
+				case Commands.WVTimeScale5Min:
 					args.Item.Checked = ( calendarView.GetTimeScale() == 5 );
 					break;
 
-				case Commands.TimeDisplayIncrement_6:
+				case Commands.WVTimeScale6Min:
 					args.Item.Checked = ( calendarView.GetTimeScale() == 6 );
 					break;
 
-				case Commands.TimeDisplayIncrement_10:
+				case Commands.WVTimeScale10Min:
 					args.Item.Checked = ( calendarView.GetTimeScale() == 10 );
 					break;
 
-				case Commands.TimeDisplayIncrement_15:
+				case Commands.WVTimeScale15Min:
 					args.Item.Checked = ( calendarView.GetTimeScale() == 15 );
 					break;
 
-				case Commands.TimeDisplayIncrement_30:
+				case Commands.WVTimeScale30Min:
 					args.Item.Checked = ( calendarView.GetTimeScale() == 30 );
 					break;
 
-				case Commands.TimeDisplayIncrement_60:
+				case Commands.WVTimeScale60Min:
 					args.Item.Checked = ( calendarView.GetTimeScale() == 60 );
 					break;
 			}
@@ -175,10 +175,10 @@ public partial class AppointmentCalendarForm : DateRangeForm.InformationFormHost
 	/// <summary>
 	/// Handles the radio button behavior for the dropdown and the show time as choices.
 	/// </summary>
-	[CommandId( ( long )Commands.ShowTimeAs_Busy )]
-	[CommandId( ( long )Commands.ShowTimeAs_Free )]
-	[CommandId( ( long )Commands.ShowTimeAs_OutOfOffice )]
-	[CommandId( ( long )Commands.ShowTimeAs_Tentative ) ]
+	[CommandId( ( long )Commands.AppointmentShowTimeAsBusy )]
+	[CommandId( ( long )Commands.AppointmentShowTimeAsFree )]
+	[CommandId( ( long )Commands.AppointmentShowTimeAsOutOfOffice )]
+	[CommandId( ( long )Commands.AppointmentShowTimeAsTentative ) ]
 	protected virtual void ShowTimeAsUIH( ActivityGridPage args )
 	{
 		if( args.Item != null && args.Cancel == false )
@@ -193,19 +193,19 @@ public partial class AppointmentCalendarForm : DateRangeForm.InformationFormHost
 				args.Item.Enabled = true;
 				switch((Commands)args.Item.CommandId)
 				{
-					case Commands.ShowTimeAs_Busy:
+					case Commands.AppointmentShowTimeAsBusy:
 						args.Item.Checked = (appt.ShowTimeAs == ShowTimeAs.Busy);
 						break;
 
-					case Commands.ShowTimeAs_Free:
+					case Commands.AppointmentShowTimeAsFree:
 						args.Item.Checked = (appt.ShowTimeAs == ShowTimeAs.Free);
 						break;
 
-					case Commands.ShowTimeAs_OutOfOffice:
+					case Commands.AppointmentShowTimeAsOutOfOffice:
 						args.Item.Checked = (appt.ShowTimeAs == ShowTimeAs.OutOfOffice);
 						break;
 
-					case Commands.ShowTimeAs_Tentative:
+					case Commands.AppointmentShowTimeAsTentative:
 						args.Item.Checked = (appt.ShowTimeAs == ShowTimeAs.Tentative);
 						break;
 				}

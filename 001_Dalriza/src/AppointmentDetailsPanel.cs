@@ -7,7 +7,7 @@ using Dalriza.Achieve.DWP;
 
 public partial class AppointmentDetailsPanel : AppointmentForm2.AppointmentFormAccessor
 {
-	public virtual void DisplayRecurrence(RecurrenceDescriptor rsThis)
+	public virtual void DisplayRecurrence(RecurrenceRule rsThis)
 	{
 		if (rsThis != null)
 		{
@@ -90,10 +90,10 @@ public partial class AppointmentDetailsPanel : AppointmentForm2.AppointmentFormA
 
 		if (evEvent.IsRecurring)
 		{
-			RecurrenceRule erEvent = evEvent.GetRecurrence();
+			RecurringAppointment erEvent = evEvent.GetRecurrence();
 			if (erEvent != null)
 			{
-				RecurrenceDescriptor slice = erEvent.MainSlice;
+				RecurrenceRule slice = erEvent.MainSlice;
 				DisplayRecurrence(slice);
 				recurrenceTextBox.Text = slice.Format();
 			}

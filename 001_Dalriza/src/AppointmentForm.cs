@@ -3,17 +3,12 @@ using System.Drawing;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using Dalriza.Record;
-using Dalriza.Record.Database;
-using Dalriza.Record.Persistent;
-using Dalriza.Record.Journal;
-using Dalriza.Record.Design;
-using Dalriza.Displayware;
 using Dalriza.Achieve.DWP;
 
 /// <summary>
 /// Design view code for the AppointmentForm.
 /// </summary>
-public partial class AppointmentForm : RecordInformationForm, IRecordForm
+public partial class AppointmentForm : RecordInformationForm
 {
 	static AppointmentForm()
 	{

@@ -9,7 +9,7 @@ using Infragistics.Win.UltraWinStatusBar;
 
 #region Form Class
 
-public class AppointmentForm2 : DependentInformationForm, ContactDetailCollection
+public class AppointmentForm2 : DependentInformationForm
 {
 	private static CommandRouter commandRouter;
 
@@ -29,7 +29,7 @@ public class AppointmentForm2 : DependentInformationForm, ContactDetailCollectio
 	private Appointment appointment;
 	private bool isOccurrence;
 	private bool recurrenceModified;
-	private RecurrenceDescriptor recurrenceRecord;
+	private RecurrenceRule recurrenceRecord;
 	private bool recurrenceFlag;
 	private DateTime occurrenceStart;
 	private DateTime occurrenceEnd;
@@ -183,7 +183,7 @@ public class AppointmentForm2 : DependentInformationForm, ContactDetailCollectio
 		base.MergeDatabaseChanges();
 
 		Appointment evCurr = appointment;
-		RecurrenceRule erEvent = null;
+		RecurringAppointment erEvent = null;
 
 		if (evCurr.IsRecurring)
 		{
@@ -214,9 +214,9 @@ public class AppointmentForm2 : DependentInformationForm, ContactDetailCollectio
 		}
 	}
 
-	protected RecurrenceRule CreateRecurrenceRecord(Appointment evCurr)
+	protected RecurringAppointment CreateRecurrenceRecord(Appointment evCurr)
 	{
-		RecurrenceRule erEvent = new RecurrenceRule(Document.DocumentStore);
+		RecurringAppointment erEvent = new RecurringAppointment(Document.DocumentStore);
 
 		if (evCurr.BreaksRecurrence)  // this appointment depends on a sample appointment
 		{
@@ -445,7 +445,7 @@ public class AppointmentForm2 : DependentInformationForm, ContactDetailCollectio
 			return IsDetailsEnabled().recurrenceModified;
 		}
 
-		protected new RecurrenceDescriptor GetMainDatabase()
+		protected new RecurrenceRule GetMainDatabase()
 		{
 			return IsDetailsEnabled().recurrenceRecord;
 		}

@@ -240,7 +240,7 @@ public class Assessment : Form
 			{
 				BaseForm baseForm = child as BaseForm;
 				if (baseForm != null && baseForm.ModelViewContainerId != null)
-					ids.Add(baseForm.ModelViewContainerId);
+					ids.Add(Convert.ToInt32(baseForm.ModelViewContainerId));
 			}
 			model.SetLayout(LayoutFormId, ids);
 		}
@@ -248,6 +248,7 @@ public class Assessment : Form
 			child.Close();
 		SetLayout(layout);
 		CreateChildLayout();
+		UpdateToolStates();
 	}
 
 	protected override void OnLoad(EventArgs e)
@@ -260,6 +261,7 @@ public class Assessment : Form
 			childLayoutCreated = true;
 			CreateChildLayout();
 		}
+		UpdateToolStates();
 	}
 
 	#endregion
@@ -317,6 +319,69 @@ public class Assessment : Form
 		long id;
 		if (translator.TranslateToolHandler(e.Tool, out id))
 			RouteCommand(new CommandArgs(id), CommandHandleCode.Execute, null);
+		UpdateToolStates();
+	}
+
+	/// <summary>
+	/// Lets the update handlers of the commands set their tools' state (checked, enabled).
+	/// </summary>
+	public void UpdateToolStates()
+	{
+		UltraToolbarsManager toolbars = ToolbarsManager;
+		if (toolbars == null)
+			return;
+		foreach (ToolBase tool in toolbars.Tools)
+		{
+			if (!Enum.IsDefined(typeof(Commands), tool.Key))
+				continue;
+			long id = (long) EnumNames.GetValue(typeof(Commands), tool.Key);
+			RouteCommand(new CommandArgs(id), CommandHandleCode.UpdateUI, new ToolValueControl(tool));
+		}
+	}
+
+	/// <summary>
+	/// A tool as the value control an update handler sets.
+	/// </summary>
+	private class ToolValueControl : IValueControl
+	{
+		private ToolBase tool;
+
+		public ToolValueControl(ToolBase tool)
+		{
+			this.tool = tool;
+		}
+
+		public bool Enabled
+		{
+			get { return tool.SharedProps.Enabled; }
+			set { tool.SharedProps.Enabled = value; }
+		}
+
+		public bool Checked
+		{
+			get { StateButtonTool state = tool as StateButtonTool; return state != null && state.Checked; }
+			set { StateButtonTool state = tool as StateButtonTool; if (state != null) state.Checked = value; }
+		}
+
+		public string Text
+		{
+			get { return tool.SharedProps.Caption; }
+			set { tool.SharedProps.Caption = value; }
+		}
+
+		public void SelectIndex(int index)
+		{
+		}
+
+		public bool SelectValue(object value)
+		{
+			return false;
+		}
+
+		public void SetValue(object value)
+		{
+			Text = Convert.ToString(value);
+		}
 	}
 
 	#endregion

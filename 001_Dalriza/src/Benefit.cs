@@ -10,7 +10,7 @@ public partial class Benefit:
 	RecordBase
 {
 	/* ----------------------------- Fields ----------------------------- */
-	private Goal2 masterGoal;
+	private ProjectGoal masterGoal;
 	private object masterGoalKey;
 	private BenefitRecord masterParentBenefit;
 	private object masterParentBenefitKey;
@@ -190,7 +190,7 @@ public partial class Benefit:
 		get { return !(this[8] is DBNull); }
 	}
 
-	public virtual Goal2 MasterGoal {
+	public virtual ProjectGoal MasterGoal {
 		get {
 			object key = GoalId;
 			if (masterGoal!=null) {

@@ -1,7 +1,4 @@
 using Dalriza.Record;
-using Dalriza.Data.Device;
-using Dalriza.Resource;
-using Dalriza.Data;
 
 /// <summary>
 /// Adds no members of its own; all behaviour is inherited from TeamRoleFilter.

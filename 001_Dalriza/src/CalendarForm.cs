@@ -5,7 +5,7 @@ using Dalriza.Achieve;
 using Dalriza.Achieve.DWP;
 using Dalriza.Command;
 
-public partial class CalendarForm : MainForm3.ParentFormAccessor, ICommandRouter
+public partial class CalendarForm : MainForm3.ParentFormAccessor
 {
     private static CommandRouter commandRouter;
 
@@ -41,7 +41,7 @@ public partial class CalendarForm : MainForm3.ParentFormAccessor, ICommandRouter
         ShowAppointmentInformationForm(appointment.GetAppointmentId(), appointment.GetAppointment(), appointment.GetStartDateTime(), appointment.GetEndDateTime());
     }
 
-    protected virtual void OpenEvent(RecurringCalendarEvent calendarEvent)
+    protected virtual void OpenEvent(AppointmentEvent calendarEvent)
     {
         ShowAppointmentInformationForm(calendarEvent.GetEventId(), calendarEvent.Appointment, calendarEvent.GetStartDate(), calendarEvent.GetEndDate());
     }
@@ -156,22 +156,22 @@ public partial class CalendarForm : MainForm3.ParentFormAccessor, ICommandRouter
 
                 switch( (Commands)item.PropertySet.Id)
                 {
-                case Commands.TimeDisplayIncrement5min:
+                case Commands.WVTimeScale5Min:
                     item.PropertySet.Checked = dayView.Increment == 5;
                     break;
-                case Commands.TimeDisplayIncrement6min:
+                case Commands.WVTimeScale6Min:
                     item.PropertySet.Checked = dayView.Increment == 6;
                     break;
-                case Commands.TimeDisplayIncrement10min:
+                case Commands.WVTimeScale10Min:
                     item.PropertySet.Checked = dayView.Increment == 10;
                     break;
-                case Commands.TimeDisplayIncrement15min:
+                case Commands.WVTimeScale15Min:
                     item.PropertySet.Checked = dayView.Increment == 15;
                     break;
-                case Commands.TimeDisplayIncrement30min:
+                case Commands.WVTimeScale30Min:
                     item.PropertySet.Checked = dayView.Increment == 30;
                     break;
-                case Commands.TimeDisplayIncrement60min:
+                case Commands.WVTimeScale60Min:
                     item.PropertySet.Checked = dayView.Increment == 60;
                     break;
                 default:
@@ -203,16 +203,16 @@ public partial class CalendarForm : MainForm3.ParentFormAccessor, ICommandRouter
 
                     switch( (Commands)item.PropertySet.Id)
                     {
-                    case Commands.ShowTimeAsFree:
+                    case Commands.AppointmentShowTimeAsFree:
                         item.PropertySet.Checked = appointment.ShowTimeAs == ShowTimeAs.Free;
                         break;
-                    case Commands.ShowTimeAsBusy:
+                    case Commands.AppointmentShowTimeAsBusy:
                         item.PropertySet.Checked = appointment.ShowTimeAs == ShowTimeAs.Busy;
                         break;
-                    case Commands.ShowTimeAsTentative:
+                    case Commands.AppointmentShowTimeAsTentative:
                         item.PropertySet.Checked = appointment.ShowTimeAs == ShowTimeAs.Tentative;
                         break;
-                    case Commands.ShowTimeAsOutOfOffice:
+                    case Commands.AppointmentShowTimeAsOutOfOffice:
                         item.PropertySet.Checked = appointment.ShowTimeAs == ShowTimeAs.OutOfOffice;
                         break;
                     }

@@ -1,4 +1,3 @@
-using Dalriza.Common.Collections;
 
 /// <summary>
 /// Declares no members of its own; all behavior comes from FilterBase.

@@ -1,16 +1,27 @@
 using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Text;
 using System.Windows.Forms;
 using Dalriza.Command;
+using Dalriza.Achieve.Model;
 
 /// <summary>
 /// The view a ToolbarViewBase window hosts: it works on the model, runs the commands of the
-/// window's toolbars with the methods that carry their ids, and knows its window and the main
-/// window.
+/// window's toolbars with the methods that carry their ids (its own, then its base classes'), opens
+/// the information forms of its records, and knows its window and the main window.
 /// </summary>
 public class ChildView : UserControl
 {
+	/// <summary>
+	/// The command handler of the methods ChildView itself declares: the fallback of the views'
+	/// handlers.
+	/// </summary>
+	public static readonly AttributeCommandHandler BaseRegistration = new AttributeCommandHandler(typeof(ChildView), null, null);
+
+	private static Hashtable commandHandlers = new Hashtable();
+
 	private ViewContext context;
-	private AttributeCommandHandler commandHandler;
 
 	public ChildView()
 	{
@@ -56,15 +67,38 @@ public class ChildView : UserControl
 		return GetMainForm();
 	}
 
+	#region Commands
+
 	/// <summary>
 	/// Runs (or updates, or asks about) the command with the view's methods that carry its id.
 	/// </summary>
 	public virtual bool RouteCommand(CommandArgs args, CommandHandleCode code, object data)
 	{
-		if (commandHandler == null)
-			commandHandler = new AttributeCommandHandler(GetType(), null, null);
-		return commandHandler.Handle(this, args, code, data);
+		return GetCommandHandler(GetType()).Handle(this, args, code, data);
 	}
+
+	/// <summary>
+	/// The handler of the methods the type declares, falling back on its base type's.
+	/// </summary>
+	private static AttributeCommandHandler GetCommandHandler(Type type)
+	{
+		if (type == typeof(ChildView))
+			return BaseRegistration;
+		lock (commandHandlers)
+		{
+			AttributeCommandHandler handler = commandHandlers[type] as AttributeCommandHandler;
+			if (handler == null)
+			{
+				handler = new AttributeCommandHandler(type, null, GetCommandHandler(type.BaseType));
+				commandHandlers[type] = handler;
+			}
+			return handler;
+		}
+	}
+
+	#endregion
+
+	#region Window events
 
 	public virtual void OnViewContainerDataLoaded(bool afterFirstShow)
 	{
@@ -78,10 +112,155 @@ public class ChildView : UserControl
 	{
 	}
 
+	#endregion
+
+	#region Records
+
 	/// <summary>
 	/// Creates a new item of the view's kind.
 	/// </summary>
 	public virtual void NewItem()
 	{
 	}
+
+	/// <summary>
+	/// The id of the information forms of the view's records.
+	/// </summary>
+	protected virtual int InformationFormId
+	{
+		get { return 0; }
+	}
+
+	/// <summary>
+	/// Creates the information form of the record (null: the view has none).
+	/// </summary>
+	protected virtual DreamTeamRole CreateInformationForm(object recordId, RecordBase record, bool newMode)
+	{
+		return null;
+	}
+
+	/// <summary>
+	/// The id the record's information form is opened with.
+	/// </summary>
+	protected virtual object GetIFRecordId(RecordBase record)
+	{
+		return record != null ? record.RecordId : null;
+	}
+
+	/// <summary>
+	/// Opens the record's information form, or brings the open one to the front.
+	/// </summary>
+	public virtual DreamTeamRole OpenRecordForm(RecordBase record, bool newMode)
+	{
+		object recordId = GetIFRecordId(record);
+		DreamTeamRole form = context != null && recordId != null ? context.FindOpenForm(InformationFormId, recordId) : null;
+		if (form == null)
+		{
+			form = CreateInformationForm(recordId, record, newMode);
+			if (form != null && context != null && recordId != null)
+				context.RegisterOpenForm(InformationFormId, recordId, form);
+		}
+		Form window = (object) form as Form;
+		if (window != null)
+		{
+			window.Show();
+			window.Activate();
+		}
+		return form;
+	}
+
+	/// <summary>
+	/// Selects the record with the id in the view; false when the view does not show it.
+	/// </summary>
+	public virtual bool SelectById(object id)
+	{
+		return false;
+	}
+
+	/// <summary>
+	/// Selects the record in the view; false when the view does not show it.
+	/// </summary>
+	public virtual bool ShowRecord(RecordBase record)
+	{
+		return SelectById(GetIFRecordId(record));
+	}
+
+	/// <summary>
+	/// Whether deleting the record deletes records under it too (the base knows of none).
+	/// </summary>
+	protected virtual bool IsDeletingRecordWithChildren(RecordBase record)
+	{
+		return false;
+	}
+
+	/// <summary>
+	/// Whether the view's records can be shown in the master outline.
+	/// </summary>
+	protected virtual bool CanViewInOutline
+	{
+		get { return false; }
+	}
+
+	#endregion
+
+	#region Hooks of the derived views
+
+	protected virtual void UpdateVisualStyles()
+	{
+	}
+
+	protected virtual void RefreshFilters()
+	{
+	}
+
+	protected virtual void ApplyDefaultRecordViewFilter()
+	{
+	}
+
+	protected virtual void ChangeGridView()
+	{
+	}
+
+	protected virtual void ShowGridHelpTips()
+	{
+	}
+
+	protected virtual void OnCurrentViewCustomized()
+	{
+	}
+
+	protected virtual void InitializeCustomAutoCompleteValues()
+	{
+	}
+
+	protected virtual void ModelUpdated(DocumentChangeLevel level)
+	{
+	}
+
+	protected virtual void RecordInsertingHandler(object sender, CancelEventArgs e)
+	{
+	}
+
+	protected virtual void InitializeGridIconImages(ReviewItemWorkspace grid)
+	{
+	}
+
+	/// <summary>
+	/// Writes the header of the printed pages.
+	/// </summary>
+	protected virtual void GetPrintPageHeader(StringBuilder header)
+	{
+		Form form = FindForm();
+		if (form != null)
+			header.Append(form.Text);
+	}
+
+	/// <summary>
+	/// Sets the appearance priority of the record's row; the base leaves the values as they are.
+	/// </summary>
+	protected virtual void GetRecordCellAppearancePriorityInfo(bool isActive, RecordBase record, long id, ref int appearancePriority, ref bool checkInUseState, ref bool checkInReviewState, ref bool checkInAuditState, ref bool checkItemState)
+	{
+	}
+
+	#endregion
 }

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 /// <summary>
 /// Screen for the wishes of a result area.
 /// </summary>
-public partial class WishesEditorBase : ScreenBase
+public partial class WishesEditorBase : ResultAreaForm.ResultAreaPage
 {
 	/// <summary>
 	/// Creates a new WishesEditorBase;
@@ -101,7 +101,7 @@ public partial class WishesEditorBase : ScreenBase
 	/// <summary>
 	/// Question manager of this screen.
 	/// </summary>
-	protected virtual Reason QuestionManager
+	protected virtual GoalReviewSource QuestionManager
 	{
 		get
 		{
@@ -116,7 +116,7 @@ public partial class WishesEditorBase : ScreenBase
 	/// <summary>
 	/// Returns the Wish collection; none by default.
 	/// </summary>
-	protected virtual WishTypeCollection WishCollection
+	protected virtual WishCollection WishCollection
 	{
 		get
 		{
@@ -332,7 +332,7 @@ public class WishesEditorPrimary : WishesEditorBase
 	/// <summary>
 	/// Overridden to return Wish collection.
 	/// </summary>
-	protected override WishTypeCollection WishCollection
+	protected override WishCollection WishCollection
 	{
 		get
 		{
@@ -369,7 +369,7 @@ public class WishesEditorSecondary : WishesEditorBase
 	/// <summary>
 	/// Overridden to return Wish collection.
 	/// </summary>
-	protected override WishTypeCollection WishCollection
+	protected override WishCollection WishCollection
 	{
 		get
 		{

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 /// <summary>
 /// Screen that launches the wizard or saves and closes.
 /// </summary>
-public partial class SaveOrBackDialog : ScreenBase
+public partial class SaveOrBackDialog : ResultAreaForm.ResultAreaPage
 {
 	/// <summary>
 	/// Creates a new SaveOrBackDialog.
@@ -99,7 +99,7 @@ public partial class SaveOrBackDialog : ScreenBase
 /// <summary>
 /// Screen with a record grid for the selected result area.
 /// </summary>
-public partial class ResultsEditorBase : ScreenBase
+public partial class ResultsEditorBase : ResultAreaForm.ResultAreaPage
 {
 	/// <summary>
 	/// Creates a new ResultsEditorBase;
@@ -329,7 +329,7 @@ public partial class ResultsEditorBase : ScreenBase
 /// <summary>
 /// Wider screen with a read-only-insert record grid for the selected result area.
 /// </summary>
-public partial class WideResultsEditor : ScreenBase
+public partial class WideResultsEditor : ResultAreaForm.ResultAreaPage
 {
 	/// <summary>
 	/// Creates a new WideResultsEditor;
@@ -582,7 +582,7 @@ public class WishesEditorTertiary : WishesEditorBase
 	/// <summary>
 	/// Overridden to return Wish collection.
 	/// </summary>
-	protected override WishTypeCollection WishCollection
+	protected override WishCollection WishCollection
 	{
 		get
 		{
@@ -619,7 +619,7 @@ public class WishesEditorQuaternary : WishesEditorBase
 	/// <summary>
 	/// Overridden to return Wish collection.
 	/// </summary>
-	protected override WishTypeCollection WishCollection
+	protected override WishCollection WishCollection
 	{
 		get
 		{

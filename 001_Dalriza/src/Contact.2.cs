@@ -154,9 +154,9 @@ public partial class Contact
 			// ContactAddress.Contact Foreign Key Resolution
 			selector = new RecordSelectCriteria( true );
 			selector.AddFilter( StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
-			foreach( PostalAddress currentContactAddress in masterDatabase.Tables.ContactAddress.SelectBase( selector ) )
+			foreach( Address currentContactAddress in masterDatabase.Tables.ContactAddress.SelectBase( selector ) )
 			{
-				PostalAddress Copy_currentContactAddress = (PostalAddress) SelectByPrimaryKey_Existing( currentContactAddress, StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), equivalences );
+				Address Copy_currentContactAddress = (Address) SelectByPrimaryKey_Existing( currentContactAddress, StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), equivalences );
 				if( null != Copy_currentContactAddress )
 				{
 					Copy_currentContactAddress.Contact = copy;
@@ -178,9 +178,9 @@ public partial class Contact
 			// ContactPhone.Contact Foreign Key Resolution
 			selector = new RecordSelectCriteria( true );
 			selector.AddFilter( StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
-			foreach( PhoneNumber currentContactPhone in masterDatabase.Tables.ContactPhone.SelectBase( selector ) )
+			foreach( Phone currentContactPhone in masterDatabase.Tables.ContactPhone.SelectBase( selector ) )
 			{
-				PhoneNumber Copy_currentContactPhone = (PhoneNumber) SelectByPrimaryKey_Existing( currentContactPhone, StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), equivalences );
+				Phone Copy_currentContactPhone = (Phone) SelectByPrimaryKey_Existing( currentContactPhone, StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), equivalences );
 				if( null != Copy_currentContactPhone )
 				{
 					Copy_currentContactPhone.Contact = copy;

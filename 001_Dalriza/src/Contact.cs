@@ -71,20 +71,20 @@ public partial class Contact : ContactBase, IInformationFormHost
 		System.Collections.ArrayList array = this.PhoneNumbers.Select(recordSelectCriteria);
 		if (array.Count > 0)
 		{
-			return ((PhoneNumber)array[0]).Text;
+			return ((Phone)array[0]).Text;
 		}
 		return System.String.Empty;
 	}
 
 
-	public PhoneNumber GetPhoneNumber(Dalriza.Achieve.CRM.PhoneType state)
+	public Phone GetPhoneNumber(Dalriza.Achieve.CRM.PhoneType state)
 	{
 		Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
 		recordSelectCriteria.AddFilter(PhoneNumberProperties.p1_0_0_0_0.a0, Dalriza.Record.RecordFilterOperator.Equal, (int)state);
 		System.Collections.ArrayList array = this.PhoneNumbers.Select(recordSelectCriteria);
 		if (array.Count > 0)
 		{
-			return (PhoneNumber)array[0];
+			return (Phone)array[0];
 		}
 		return null;
 	}
@@ -116,14 +116,14 @@ public partial class Contact : ContactBase, IInformationFormHost
 	}
 
 
-	public Email2 GetEmailAddress(Dalriza.Achieve.CRM.EmailType state)
+	public EmailRecord GetEmailAddress(Dalriza.Achieve.CRM.EmailType state)
 	{
 		Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
 		recordSelectCriteria.AddFilter(EmailAddressProperties.p1_0_0_0_0.a0, Dalriza.Record.RecordFilterOperator.Equal, (int)state);
 		System.Collections.ArrayList array = this.EmailAddresses.Select(recordSelectCriteria);
 		if (array.Count > 0)
 		{
-			return (Email2)array[0];
+			return (EmailRecord)array[0];
 		}
 		else
 		{
@@ -132,13 +132,13 @@ public partial class Contact : ContactBase, IInformationFormHost
 	}
 
 
-	public void SetPrimaryEmailAddress(Email2 address)
+	public void SetPrimaryEmailAddress(EmailRecord address)
 	{
 		if (!address.IsPrimary)
 		{
 			address.IsPrimary = true;
 		}
-		foreach (Email2 eam in this.EmailAddresses)
+		foreach (EmailRecord eam in this.EmailAddresses)
 		{
 			if (!eam.EqualId(address))
 			{

@@ -204,9 +204,9 @@ public partial class ContactBase : RecordBase
 
 			crit = new Dalriza.Record.RecordSelectCriteria(true);
 			crit.AddFilter(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
-			foreach (PhoneNumber record in idb.Tables.PhoneNumber.Select(crit))
+			foreach (Phone record in idb.Tables.PhoneNumber.Select(crit))
 			{
-				PhoneNumber rc = (PhoneNumber)base.GetDuplicateObject(record, ContactProperties.kContactId, duplicateHash);
+				Phone rc = (Phone)base.GetDuplicateObject(record, ContactProperties.kContactId, duplicateHash);
 				if (rc != null)
 				{
 					rc.Contact = c;
@@ -954,7 +954,7 @@ public partial class ContactBase : RecordBase
 
 		protected override void AssociateRecord(GridRecord record)
 		{
-			PhoneNumber stdPhoneNumber = (PhoneNumber)record;
+			Phone stdPhoneNumber = (Phone)record;
 			stdPhoneNumber.ContactId = parentContactItem.ContactId;
 			InvalidateCache();
 		}

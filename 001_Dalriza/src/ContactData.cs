@@ -5,9 +5,7 @@ using System.ComponentModel;
 using System.Xml.Serialization;
 using System.Reflection;
 using Dalriza.Achieve.CRM;
-using Dalriza.Database;
 using Dalriza.Record;
-using Dalriza.Utility;
 
 public partial class Contact
 {
@@ -1235,7 +1233,7 @@ public partial class Contact
 		/// The caller's criteria and the owner filter are merged into a new criteria object, so
 		/// neither input is changed and results always stay limited to this contact.
 		/// </summary>
-		public ContactRecord[] GetItems(RecordSelectCriteria criteria)
+		public ProjectContactRecord[] GetItems(RecordSelectCriteria criteria)
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
 			combined.AddCriteria(criteria);
@@ -1243,7 +1241,7 @@ public partial class Contact
 			return _database.GetProcedures().ProjectContactProcedures.SelectData(combined);
 		}
 
-		public void RemoveItem(ContactRecord record)
+		public void RemoveItem(ProjectContactRecord record)
 		{
 			// The cache is refreshed before the index lookup so the index matches current items; a
 			// record that is not found is ignored.
@@ -1253,12 +1251,12 @@ public partial class Contact
 				RemoveAt(index);
 		}
 
-		public bool ContainsItem(ContactRecord record)
+		public bool ContainsItem(ProjectContactRecord record)
 		{
 			return IndexOfItem(record) >= 0;
 		}
 
-		public void AddItem(ContactRecord record)
+		public void AddItem(ProjectContactRecord record)
 		{
 			// The cache is invalidated after association so the next read picks up the new record.
 			AssociateRecord(record);
@@ -1314,7 +1312,7 @@ public partial class Contact
 			_criteria.AddFilter(StringDecoder.DecodeString("\u001954.;9.\u0013>"), StringDecoder.DecodeString("g"), _contact.RecordId);
 		}
 
-		public ContactRow[] GetItems(RecordSelectCriteria criteria)
+		public TaskContactRecord[] GetItems(RecordSelectCriteria criteria)
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
 			combined.AddCriteria(criteria);
@@ -1322,7 +1320,7 @@ public partial class Contact
 			return _database.GetProcedures().TaskContactProcedures.SelectData(combined);
 		}
 
-		public void RemoveItem(ContactRow record)
+		public void RemoveItem(TaskContactRecord record)
 		{
 			CheckCache();
 			int index = IndexOfItem(record);
@@ -1330,12 +1328,12 @@ public partial class Contact
 				RemoveAt(index);
 		}
 
-		public bool ContainsItem(ContactRow record)
+		public bool ContainsItem(TaskContactRecord record)
 		{
 			return IndexOfItem(record) >= 0;
 		}
 
-		public void AddItem(ContactRow record)
+		public void AddItem(TaskContactRecord record)
 		{
 			AssociateRecord(record);
 			InvalidateCache();

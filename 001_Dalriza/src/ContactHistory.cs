@@ -541,7 +541,7 @@ public partial class ContactHistory : RecordBase
 ///		and the way it is opened in the UI.
 ///	</para>
 /// </summary>
-public class ContactHistoryEntry : ContactHistory, IDisplayableRecord
+public class ContactHistoryEntry : ContactHistory, IInformationFormHost
 {
 
 	public ContactHistoryEntry( PlannerDatabase database ) : 

@@ -25,7 +25,7 @@ public class ContactHistoryForm : DependentInformationForm
 		_commandRouter = new CommandRouter(typeof(ContactHistoryForm), (CommandOwner)null, (CommandRouter)null);
 	}
 
-	protected override bool RouteFormCommand(CustomerProfilePage command, 
+	protected override bool RouteFormCommand(CommandArgs command, 
 		CommandHandleCode code, 
 		object parameter)
 	{
@@ -41,7 +41,7 @@ public class ContactHistoryForm : DependentInformationForm
 	#region Constructor and Event Handlers
 	public ContactHistoryForm(
 		DependentInformationForm masterForm, 
-		FormContext queryForm, 
+		ViewContext queryForm, 
 		PlannerDatabase formData,
 		object record) : base(masterForm, queryForm, formData)
 	{

@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
 using Dalriza.Record;
-using Dalriza.Windows.Forms;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinStatusBar;
 
@@ -27,7 +26,7 @@ public class ContactInformationForm : RecordFormBase
 	private ContactHistoryEntry contactsPage;
 	private ContactHistoryEntry attachmentsPage;
 
-	public ContactInformationForm( ControlHost host, object contactId, bool add )
+	public ContactInformationForm( ViewContext host, object contactId, bool add )
 		: base( host, add )
 	{
 		InitializeComponent();

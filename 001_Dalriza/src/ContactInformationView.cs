@@ -14,7 +14,7 @@ public class ContactInformationView : ViewBase
 
 	public override bool RouteCommand
 	(
-		CustomerProfilePage viewHost,
+		CommandArgs viewHost,
 		Dalriza.Command.CommandHandleCode code,
 		object parameter
 	)

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Dalriza.Data;
 using Dalriza.Record;
 using System.Runtime.CompilerServices;
 using System.Collections;

@@ -68,7 +68,7 @@ public partial class DocumentOutlineModel : OutlineModel, IDisposable
 	/// </summary>
 	public new OutlineItem ColumnAt(int kind)
 	{
-		RecordEditForm record = null;
+		RecordBase record = null;
 		switch (kind)
 		{
 			case 0:
@@ -253,7 +253,7 @@ public partial class DocumentOutlineModel : OutlineModel, IDisposable
 		// Recordless nodes such as the root are always visible and only pass filtering down.
 		if (node.Record == null)
 		{
-			foreach (RecordNode child in node.GetChildNodes())
+			foreach (RecordNode child in node.Children)
 			{
 				this.FilterNode(child, isVisible, parentOnly, childOnly);
 			}
@@ -273,7 +273,7 @@ public partial class DocumentOutlineModel : OutlineModel, IDisposable
 			{
 				visible = false;
 			}
-			else if (this.document_.Settings.Outline.HideLowPriorityTasks && RecordEditForm.GetPriorityRange(task.Priority) == PriorityRange.Low)
+			else if (this.document_.Settings.Outline.HideLowPriorityTasks && RecordBase.GetPriorityRange(task.Priority) == PriorityRange.Low)
 			{
 				visible = false;
 			}
@@ -309,7 +309,7 @@ public partial class DocumentOutlineModel : OutlineModel, IDisposable
 		if (visible)
 		{
 			bool anyChildVisible = false;
-			foreach (RecordNode child in node.GetChildNodes())
+			foreach (RecordNode child in node.Children)
 			{
 				if (this.FilterNode(child, isVisible, parentOnly, childOnly))
 				{
@@ -337,7 +337,7 @@ public partial class DocumentOutlineModel : OutlineModel, IDisposable
 				}
 			}
 
-			if (this.document_.Settings.Outline.HideLowPriorityTasks && RecordEditForm.GetPriorityRange(((RecordEditForm)node.Record).GetPriority()) == PriorityRange.Low)
+			if (this.document_.Settings.Outline.HideLowPriorityTasks && RecordBase.GetPriorityRange(((RecordBase)node.Record).GetPriority()) == PriorityRange.Low)
 			{
 				visible = false;
 			}
@@ -346,7 +346,7 @@ public partial class DocumentOutlineModel : OutlineModel, IDisposable
 		{
 			// A hidden node still filters its children when allowed, so their results are
 			// recorded.
-			foreach (RecordNode child in node.GetChildNodes())
+			foreach (RecordNode child in node.Children)
 			{
 				this.FilterNode(child, isVisible, parentOnly, childOnly);
 			}
@@ -431,7 +431,7 @@ public partial class DocumentOutlineModel : OutlineModel, IDisposable
 		foreach (ResultArea child in resultArea.ChildResultAreas)
 		{
 			childNode = this.GetOrCreateResultAreaNode(child, reuseNodes);
-			node.GetChildNodeCollection().Add(childNode, this.Sorter);
+			node.Children.InsertNode(childNode, this.Sorter);
 			this.BuildChildResultAreas(child, childNode, reuseNodes);
 		}
 	}
@@ -479,7 +479,7 @@ public partial class DocumentOutlineModel : OutlineModel, IDisposable
 						parentNode = this.FindFirstNodeForRecord(resultAreaId);
 						if (parentNode != null)
 						{
-							parentNode.GetChildNodeCollection().Add(node, this.Sorter);
+							parentNode.Children.InsertNode(node, this.Sorter);
 						}
 						else
 						{
@@ -525,7 +525,7 @@ public partial class DocumentOutlineModel : OutlineModel, IDisposable
 				childNode = this.GetOrCreateProjectNode(child, reuseNodes);
 				if (node != null)
 				{
-					node.GetChildNodeCollection().Add(childNode, this.Sorter);
+					node.Children.InsertNode(childNode, this.Sorter);
 				}
 				else
 				{
@@ -555,7 +555,7 @@ public partial class DocumentOutlineModel : OutlineModel, IDisposable
 			if (task.IsTopLevelInProject())
 			{
 				taskNode = this.GetOrCreateTaskNode(task, reuseNodes);
-				node.GetChildNodeCollection().Add(taskNode, this.Sorter);
+				node.Children.InsertNode(taskNode, this.Sorter);
 				this.BuildChildTasks(task, taskNode, reuseNodes);
 			}
 		}
@@ -598,7 +598,7 @@ public partial class DocumentOutlineModel : OutlineModel, IDisposable
 					parentNode = this.FindFirstNodeForRecord(resultAreaId);
 					if (parentNode != null)
 					{
-						parentNode.GetChildNodeCollection().Add(node, this.Sorter);
+						parentNode.Children.InsertNode(node, this.Sorter);
 					}
 					else
 					{
@@ -622,7 +622,7 @@ public partial class DocumentOutlineModel : OutlineModel, IDisposable
 		foreach (TaskRecord child in task.ChildTasks)
 		{
 			childNode = this.GetOrCreateTaskNode(child, reuseNodes);
-			node.GetChildNodeCollection().Add(childNode, this.Sorter);
+			node.Children.InsertNode(childNode, this.Sorter);
 			this.BuildChildTasks(child, childNode, reuseNodes);
 		}
 	}
@@ -645,7 +645,7 @@ public partial class DocumentOutlineModel : OutlineModel, IDisposable
 	#endregion
 
 
-	protected override ArrayList CreateRecordAddNodes(RecordEditForm record, bool reuseNodes)
+	protected override ArrayList CreateRecordAddNodes(GridRecord record, bool reuseNodes)
 	{
 		ArrayList nodes = new ArrayList(1);
 		if (record is ResultArea)
@@ -717,17 +717,17 @@ public partial class DocumentOutlineModel : OutlineModel, IDisposable
 
 
 	#region record change handlers
-	private void OnResultAreaChanged(object sender, NoteEditPanel e)
+	private void OnResultAreaChanged(object sender, RecordChangedArgs e)
 	{
 		this.HandleRecordChange(e);
 	}
 
-	private void OnProjectChanged(object sender, NoteEditPanel e)
+	private void OnProjectChanged(object sender, RecordChangedArgs e)
 	{
 		this.HandleRecordChange(e);
 	}
 
-	private void OnTaskChanged(object sender, NoteEditPanel e)
+	private void OnTaskChanged(object sender, RecordChangedArgs e)
 	{
 		this.HandleRecordChange(e);
 	}

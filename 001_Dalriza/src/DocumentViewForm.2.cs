@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinToolbars;
 
-public class DocumentViewForm : ControlDockManager, IModelViewContainer
+public class DocumentViewForm : ToolbarDocumentForm, IModelViewContainer
 {
     private System.ComponentModel.Container components;
     private UltraToolbarsManager ultraToolbarsManager;
@@ -15,7 +15,7 @@ public class DocumentViewForm : ControlDockManager, IModelViewContainer
     private DocumentView documentView;
 
     /// <summary>Constructor.</summary>
-    public DocumentViewForm(ControlHost document, bool enableContextMenus)
+    public DocumentViewForm(ViewContext document, bool enableContextMenus)
     {
         this.InitializeComponent();
         SetDocument(document);
@@ -31,7 +31,7 @@ public class DocumentViewForm : ControlDockManager, IModelViewContainer
     }
 
     /// <summary>Will create the actual widgets.</summary>
-    protected DocumentView CreateDocumentView(ControlHost document)
+    protected DocumentView CreateDocumentView(ViewContext document)
     {
         // Widgets:
         documentView = new DocumentView(document);

@@ -1,6 +1,5 @@
 using Dalriza.Record;
 
-using Dalriza.Sys;
 
 public class DreamCollection : RecordCollectionBase
 {

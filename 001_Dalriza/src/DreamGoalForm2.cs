@@ -255,7 +255,7 @@ public class DreamGoalForm2 : MainForm3.ParentFormAccessor
 	{
 		if(CurrentItemNumber >= 0 && CurrentItemNumber < goals.Count)
 		{
-			Goal2 goal = (Goal2)goals[CurrentItemNumber];
+			ProjectGoal goal = (ProjectGoal)goals[CurrentItemNumber];
 			AssignmentCodes.OpenItemForm(GetDocument(), 80, goal.GoalId, typeof(GoalForm));
 		}
 	}

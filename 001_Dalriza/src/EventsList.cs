@@ -5,16 +5,16 @@ using System.Drawing;
 using System.Windows.Forms;
 using Dalriza.Achieve.MainForm;
 
-public class ProjectViewContainer : ContainerViewBase
+public class ProjectViewContainer : ToolbarViewBase
 {
 
-    public ProjectViewContainer(ControlHost application, bool isFloater) : base(application, isFloater)
+    public ProjectViewContainer(ViewContext application, bool isFloater) : base(application, isFloater)
     {
         this.InitializeComponent();
         this.RegisterToolbarsManager(this.toolbarsManager);
     }
 
-    protected override RecordViewBase CreateChildView(ControlHost application)
+    protected override ChildView CreateChildView(ViewContext application)
     {
         this.childView = new ProjectGridView(application);
         this.childView.Parent = this;
@@ -125,16 +125,16 @@ public class ProjectViewContainer : ContainerViewBase
 
 }
 
-public partial class ProjectGridView : RecordViewBase
+public partial class ProjectGridView : ChildView
 {
     private static ContactInformationForm classRegistration;
 
     static ProjectGridView()
     {
-        classRegistration = new ContactInformationForm(typeof(ProjectGridView), (ActivityEditor)null, RecordViewBase.InitialPromotionLevel);
+        classRegistration = new ContactInformationForm(typeof(ProjectGridView), (ActivityEditor)null, ChildView.InitialPromotionLevel);
     }
 
-    public ProjectGridView(ControlHost view) : base(view)
+    public ProjectGridView(ViewContext view) : base(view)
     {
         this.InitializeComponent();
     }
@@ -251,7 +251,7 @@ public partial class ProjectGridView : RecordViewBase
 
     protected override TeamRole CreateInformationForm(object recordId, RecordBase startItem, bool modified)
     {
-        return (new ProjectForm(this.ClientApplication, (Guid)recordId, modified));
+        return (new GoalDetailForm(this.ClientApplication, (Guid)recordId, modified));
     }
 
     protected void ApplyGroupByLayout()

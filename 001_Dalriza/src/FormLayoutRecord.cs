@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Reflection;
 using System.Data.OleDb;
-using Dalriza.Data;
 using Dalriza.Record;
 
 /// <summary>

@@ -4,11 +4,7 @@ using System.Drawing;
 using Dalriza;
 using Dalriza.Achieve;
 using Dalriza.Achieve.DWP;
-using Dalriza.Achieve.gViewsFramework;
-using Dalriza.ClassFramework.Exceptions;
 using Dalriza.Command;
-using Dalriza.EFL;
-using Dalriza.gViewsFramework;
 using Dalriza.Record;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinStatusBar;
@@ -16,7 +12,7 @@ using Infragistics.Win.UltraWinToolbars;
 using ActiproSoftware.UIStudio.TabStrip;
 
 public partial class RecordEditForm:DependentInformationForm {
-	protected override bool RouteFormCommand(CustomerProfilePage command,CommandHandleCode how,Object with) {
+	protected override bool RouteFormCommand(CommandArgs command,CommandHandleCode how,Object with) {
 		bool result=routeECHO.RouteCommand(this,command,how,with);
 
 		if (!result) {
@@ -26,7 +22,7 @@ public partial class RecordEditForm:DependentInformationForm {
 		return result;
 	}
 
-	public RecordEditForm(FormContext @this,Object recordId) : base(@this) {
+	public RecordEditForm(ViewContext @this,Object recordId) : base(@this) {
 		InitializeComponent();
 
 		Dalriza.Record.RecordSelectCriteria selectCriteria=new Dalriza.Record.RecordSelectCriteria(true);

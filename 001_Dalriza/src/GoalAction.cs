@@ -10,7 +10,7 @@ using eflib = Dalriza;
 public partial class GoalAction
 {
 	/* ----------------------------- Fields ----------------------------- */
-	private Goal2 goal;
+	private ProjectGoal goal;
 	private object goalKey;
 	private GoalActionRecord parentAction;
 	private object parentActionKey;

@@ -8,7 +8,7 @@ using Infragistics.Win;
 using Dalriza.Command;
 using Infragistics.Win.UltraWinGrid;
 
-public class GoalDetailsPage : RecordDetailFormBase, ICommandRouter
+public class GoalDetailsPage : GoalDetailForm.RecordPageBase, ICommandRouter
 {
     public bool RouteCommand(CustomerProfilePage sender, CommandHandleCode mode, object arg) {
         bool result = descriptor.a(this, sender, mode, arg);
@@ -31,7 +31,7 @@ public class GoalDetailsPage : RecordDetailFormBase, ICommandRouter
 
     protected override void LoadData(bool firstLoad) {
         base.LoadData(firstLoad);
-        Goal2 record = this.b();
+        ProjectGoal record = this.b();
         strategyText.Text = record.Strategy;
         deadlineEditor.Value = null;
         if (record.HasDeadline) {
@@ -58,7 +58,7 @@ public class GoalDetailsPage : RecordDetailFormBase, ICommandRouter
     }
     protected override void SaveData() {
         base.SaveData();
-        Goal2 record = this.b();
+        ProjectGoal record = this.b();
         record.Strategy = strategyText.Text;
         if (deadlineEditor.Value != null) {
             record.Deadline = deadlineEditor.DateTime;

@@ -1,5 +1,4 @@
 using Dalriza.Record;
-using Dalriza.Query;
 
 /// <summary>
 /// Adds no behaviour of its own; all loading comes from TeamRoleCollection.

@@ -4,7 +4,7 @@ using Dalriza.Common;
 using Dalriza.Common.Layout;
 using Infragistics.Win.UltraWinGrid;
 
-public partial class GoalProjectsPage : RecordDetailFormBase
+public partial class GoalProjectsPage : GoalDetailForm.RecordPageBase
 {
 	public GoalProjectsPage() {
 		ownedResource = null;

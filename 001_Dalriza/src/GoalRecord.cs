@@ -5,7 +5,6 @@ using System.Text;
 
 using Dalriza.Record;
 using Dalriza.Achieve.BRANOLIO;
-using Dalriza.Text.Xml;
 
 
 

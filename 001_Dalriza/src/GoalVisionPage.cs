@@ -5,7 +5,7 @@ using Dalriza.Common;
 using Dalriza.Common.Layout;
 using Infragistics.Win.UltraWinGrid;
 
-public class GoalVisionPage : RecordDetailFormBase
+public class GoalVisionPage : GoalDetailForm.RecordPageBase
 {
     public GoalVisionPage() {
 		components = null;
@@ -24,14 +24,14 @@ public class GoalVisionPage : RecordDetailFormBase
 
     protected override void LoadData(bool firstLoad) {
         base.LoadData(firstLoad);
-        Goal2 record = this.b();
+        ProjectGoal record = this.b();
         visionText.Text = record.Vision;
         kindText.Text = record.KindOfPerson;
         changesText.Text = record.ChangesRequired;
     }
     protected override void SaveData() {
         base.SaveData();
-        Goal2 record = this.b();
+        ProjectGoal record = this.b();
         record.Vision = visionText.Text;
         record.KindOfPerson = kindText.Text;
         record.ChangesRequired = changesText.Text;

@@ -1,11 +1,8 @@
 using System;
 using System.Windows.Forms;
 using Dalriza.Common;
-using Dalriza.Common.GUI;
 using Dalriza.Common.Layout;
-using Dalriza.Common.Security;
 using Dalriza.Record;
-using Dalriza.Relationship;
 
 public class IdealVisionControl: RecordDetailForm.RecordDetailPanel
 {

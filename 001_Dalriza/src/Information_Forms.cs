@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinEditors;
-using ActiproSoftware.UIStudio.Dock;
 using ActiproSoftware.UIStudio.TabStrip;
 using Dalriza;
 using Dalriza.Common;

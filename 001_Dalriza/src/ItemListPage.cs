@@ -3,7 +3,7 @@ using Dalriza.Record;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-public class ItemListPage : ProjectForm.RecordPageBase
+public class ItemListPage : GoalDetailForm.RecordPageBase
 {
 	private IContainer components;
 	private System.Windows.Forms.Panel containerPanel;

@@ -125,11 +125,11 @@ public partial class MainForm2
 		AddCommand(viewMenu, Commands.ViewGotoTaskChooser, "Task Choose&r");
 		AddCommand(viewMenu, Commands.ViewGotoLifePlan, "&Life Plan");
 		PopupMenuTool windowMenu = AddMenu("WindowMenu", "&Window");
-		AddCommand(windowMenu, Commands.WindowLayout1, "Layout &1");
-		AddCommand(windowMenu, Commands.WindowLayout2, "Layout &2");
-		AddCommand(windowMenu, Commands.WindowLayout3, "Layout &3");
-		AddCommand(windowMenu, Commands.WindowLayout4, "Layout &4");
-		AddCommand(windowMenu, Commands.WindowToggleMaximize, "&Maximize");
+		AddStateCommand(windowMenu, Commands.WindowLayout1, "Layout &1");
+		AddStateCommand(windowMenu, Commands.WindowLayout2, "Layout &2");
+		AddStateCommand(windowMenu, Commands.WindowLayout3, "Layout &3");
+		AddStateCommand(windowMenu, Commands.WindowLayout4, "Layout &4");
+		AddStateCommand(windowMenu, Commands.WindowToggleMaximize, "&Maximize");
 		menuBar.Tools.AddRange(new ToolBase[] { fileMenu, viewMenu, windowMenu });
 		toolbarsManager.Toolbars.AddRange(new UltraToolbar[] { menuBar });
 		toolbarsManager.DockWithinContainer = this;
@@ -182,6 +182,18 @@ public partial class MainForm2
 	private void AddCommand(PopupMenuTool menu, Commands id, string caption)
 	{
 		ButtonTool tool = new ButtonTool(id.ToString());
+		tool.SharedProps.Caption = caption;
+		toolbarsManager.Tools.Add(tool);
+		menu.Tools.AddTool(tool.Key);
+	}
+
+	/// <summary>
+	/// A checked-or-not tool of the command (its update handler sets the state).
+	/// </summary>
+	private void AddStateCommand(PopupMenuTool menu, Commands id, string caption)
+	{
+		StateButtonTool tool = new StateButtonTool(id.ToString(), "");
+		tool.MenuDisplayStyle = StateButtonMenuDisplayStyle.DisplayCheckmark;
 		tool.SharedProps.Caption = caption;
 		toolbarsManager.Tools.Add(tool);
 		menu.Tools.AddTool(tool.Key);

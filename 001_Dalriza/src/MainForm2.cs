@@ -220,7 +220,7 @@ public partial class MainForm2 : Assessment, IReminderTaskDisplay, IFindObjectSe
 	/// Shows the record in the master outline window.
 	/// </summary>
 	/// <param name="record"></param>
-	public void ShowMasterOutlineObject ( RecordEditForm record )
+	public void ShowMasterOutlineObject ( RecordBase record )
 	{
 		ObjectFinderContainer container = DisplayViewContainer( (int) DocumentViewContainerId.MasterOutline ) as ObjectFinderContainer;
 		if ( container != null )
@@ -545,13 +545,13 @@ public partial class MainForm2 : Assessment, IReminderTaskDisplay, IFindObjectSe
 					break;
 				case DocumentViewContainerId.Goals:
 					if ( adv )
-						frm = new ProjectContainerForm( GetModel(), allowCreate );
+						frm = new ProjectViewContainer( GetModel(), allowCreate );
 					else
 						InterfaceMode.ShowNoAdvancedModeError();
 					break;
 				case DocumentViewContainerId.Contacts:
 					if ( post )
-						frm = new SpringLayoutManager( GetModel(), allowCreate );
+						frm = new ContactsView( GetModel(), allowCreate );
 					break;
 				case DocumentViewContainerId.Resources:
 					if ( post )
@@ -585,7 +585,7 @@ public partial class MainForm2 : Assessment, IReminderTaskDisplay, IFindObjectSe
 					break;
 				case DocumentViewContainerId.LifePlan:
 					if ( adv )
-						frm = new ToolbarDocumentForm( GetModel(), allowCreate );
+						frm = new DocumentViewForm( GetModel(), allowCreate );
 					else
 						InterfaceMode.ShowNoAdvancedModeError();
 					break;

@@ -5,7 +5,7 @@ using System.Reflection;
 
 using Dalriza;
 using Dalriza.Achieve;
-using Dalriza.Achieve.Common.Recurrence;
+using Dalriza.Common.Recurrence;
 using Dalriza.Achieve.BRANOLIO;
 using Dalriza.Record;
 
@@ -17,13 +17,13 @@ public partial class MetricBase : RecordBase
 	#region Static Select Operations
 
 	/// <summary>Returns the record whose primary key values are given.</summary>
-	public static RecurringMetric FindMetric(DataSetBase pDatabase, System.Guid pMetricId)
+	public static MetricTask FindMetric(DataSetBase pDatabase, System.Guid pMetricId)
 	{
 		return pDatabase.a().a().a(pMetricId);
 	}
 
 	/// <summary>Returns the records matching the given criteria.</summary>
-	public static RecurringMetric[] FindMetrics(DataSetBase pDatabase, RecordSelectCriteria pSelectCriteria)
+	public static MetricTask[] FindMetrics(DataSetBase pDatabase, RecordSelectCriteria pSelectCriteria)
 	{
 		return pDatabase.a().a().a(pSelectCriteria);
 	}
@@ -881,7 +881,7 @@ public partial class MetricBase : RecordBase
 			object _value = this[33];
 
 			if (_value is System.DBNull)
-				return Dalriza.Achieve.Common.Recurrence.RecurrencePattern.Weekly;
+				return Dalriza.Common.Recurrence.RecurrencePattern.Weekly;
 
 			return (RecurrencePattern) ((System.Int32) _value);
 		}
@@ -908,7 +908,7 @@ public partial class MetricBase : RecordBase
 
 	public static System.String RecurrencePatternToText(RecurrencePattern pRecurrencePattern)
 	{ return ResourceAvailability.a(pRecurrencePattern); }
-	public static Dalriza.Achieve.Common.Recurrence.RecurrencePattern RecurrencePatternFromText(System.String pRecurrencePattern) { return (RecurrencePattern) ResourceAvailability.a(typeof(RecurrencePattern), pRecurrencePattern); }
+	public static Dalriza.Common.Recurrence.RecurrencePattern RecurrencePatternFromText(System.String pRecurrencePattern) { return (RecurrencePattern) ResourceAvailability.a(typeof(RecurrencePattern), pRecurrencePattern); }
 
 	[RecurringCalendarEvent("RecurrencePatternText")]
 	[FieldMapping("RecurrencePatternText")]
@@ -987,7 +987,7 @@ public partial class MetricBase : RecordBase
 			object _value = this[37];
 
 			if (_value is System.DBNull)
-				return Dalriza.Achieve.Common.Recurrence.RecurrenceRange.NoEnd;
+				return Dalriza.Common.Recurrence.RecurrenceRange.NoEnd;
 
 			return (RecurrenceRange) ((System.Int32) _value);
 		}
@@ -1014,7 +1014,7 @@ public partial class MetricBase : RecordBase
 
 	public static System.String RecurrenceRangeToText(RecurrenceRange pRecurrenceRange)
 	{ return ResourceAvailability.a(pRecurrenceRange); }
-	public static Dalriza.Achieve.Common.Recurrence.RecurrenceRange RecurrenceRangeFromText(System.String pRecurrenceRange) { return (RecurrenceRange) ResourceAvailability.a(typeof(RecurrenceRange), pRecurrenceRange); }
+	public static Dalriza.Common.Recurrence.RecurrenceRange RecurrenceRangeFromText(System.String pRecurrenceRange) { return (RecurrenceRange) ResourceAvailability.a(typeof(RecurrenceRange), pRecurrenceRange); }
 
 	[FieldMapping("RecurrenceRangeTypeText")]
 	[RecurringCalendarEvent("RecurrenceRangeTypeText")]
@@ -1090,9 +1090,9 @@ public partial class MetricBase : RecordBase
 	/// <summary>
 	/// The RecordSetCollection to which this DataRecord belongs
 	/// </summary>
-	public new virtual MetricOwnerFilter Collection
+	public new virtual MetricCollection Collection
 	{
-		get { return (MetricOwnerFilter) ParentCollection; }
+		get { return (MetricCollection) ParentCollection; }
 		set { ParentCollection = value; }
 	}
 

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Dalriza.Achieve.BRANOLIO;
 
-public partial class MetricDetailForm : MetricEditorBase
+public partial class MetricDetailForm : DetailRecordForm.DetailRecordTab
 {
     private IContainer components = null;
     private MetricRecordCollection trackingEntries;
@@ -34,27 +34,27 @@ public partial class MetricDetailForm : MetricEditorBase
     protected override void LoadData(bool loadRecords)
     {
         base.LoadData(loadRecords);
-        RecurringMetric metric = GetMetric();
+        MetricTask metric = GetMetric();
         activeCheckBox.Checked = metric.Active;
         questionTextBox.Text = metric.Question;
         unitsTextBox.Text = metric.Units;
         typeComboEditor.SelectMatchingItem(metric.Type, 0);
         hasObjectiveTargetCheckBox.Checked = metric.HasObjectiveTarget;
-        objectiveTargetTextBox.Text = RecurringMetric.ToDisplayString(metric.ObjectiveTarget);
+        objectiveTargetTextBox.Text = MetricTask.ToDisplayString(metric.ObjectiveTarget);
         contributionTargetTypeComboEditor.SelectMatchingItem(metric.ContributionTargetType, 0);
-        defaultContributionTargetTextBox.Text = RecurringMetric.ToDisplayString(metric.DefaultContributionTarget);
-        mondayTargetTextBox.Text = RecurringMetric.ToDisplayString(metric.DefaultCTMonday);
-        tuesdayTargetTextBox.Text = RecurringMetric.ToDisplayString(metric.DefaultCTTuesday);
-        wednesdayTargetTextBox.Text = RecurringMetric.ToDisplayString(metric.DefaultCTWednesday);
-        thursdayTargetTextBox.Text = RecurringMetric.ToDisplayString(metric.DefaultCTThursday);
-        fridayTargetTextBox.Text = RecurringMetric.ToDisplayString(metric.DefaultCTFriday);
-        saturdayTargetTextBox.Text = RecurringMetric.ToDisplayString(metric.DefaultCTSaturday);
-        sundayTargetTextBox.Text = RecurringMetric.ToDisplayString(metric.DefaultCTSunday);
+        defaultContributionTargetTextBox.Text = MetricTask.ToDisplayString(metric.DefaultContributionTarget);
+        mondayTargetTextBox.Text = MetricTask.ToDisplayString(metric.DefaultCTMonday);
+        tuesdayTargetTextBox.Text = MetricTask.ToDisplayString(metric.DefaultCTTuesday);
+        wednesdayTargetTextBox.Text = MetricTask.ToDisplayString(metric.DefaultCTWednesday);
+        thursdayTargetTextBox.Text = MetricTask.ToDisplayString(metric.DefaultCTThursday);
+        fridayTargetTextBox.Text = MetricTask.ToDisplayString(metric.DefaultCTFriday);
+        saturdayTargetTextBox.Text = MetricTask.ToDisplayString(metric.DefaultCTSaturday);
+        sundayTargetTextBox.Text = MetricTask.ToDisplayString(metric.DefaultCTSunday);
         autoIncreaseTypeComboEditor.SelectMatchingItem(metric.AutoCTIncreaseType, 0);
-        autoIncreaseAmountTextBox.Text = RecurringMetric.ToDisplayString(metric.AutoCTIncreaseAmount);
+        autoIncreaseAmountTextBox.Text = MetricTask.ToDisplayString(metric.AutoCTIncreaseAmount);
         autoIncreaseFromComboEditor.SelectMatchingItem(metric.AutoCTIncreaseFrom, 0);
-        autoIncreaseMaxTextBox.Text = RecurringMetric.ToDisplayString(metric.AutoCTIncreaseMax);
-        autoIncreaseMinTextBox.Text = RecurringMetric.ToDisplayString(metric.AutoCTIncreaseMin);
+        autoIncreaseMaxTextBox.Text = MetricTask.ToDisplayString(metric.AutoCTIncreaseMax);
+        autoIncreaseMinTextBox.Text = MetricTask.ToDisplayString(metric.AutoCTIncreaseMin);
         RefreshContributionFields();
         if (loadRecords)
         {
@@ -72,7 +72,7 @@ public partial class MetricDetailForm : MetricEditorBase
     protected override void SaveData()
     {
         base.SaveData();
-        RecurringMetric metric = GetMetric();
+        MetricTask metric = GetMetric();
         metric.Active = activeCheckBox.Checked;
         metric.Question = questionTextBox.Text;
         metric.Units = unitsTextBox.Text;
@@ -81,30 +81,30 @@ public partial class MetricDetailForm : MetricEditorBase
             metric.Type = (MetricType)typeComboEditor.GetSelectedValue();
         }
         metric.HasObjectiveTarget = hasObjectiveTargetCheckBox.Checked;
-        metric.ObjectiveTarget = RecurringMetric.ParseNumber(objectiveTargetTextBox.Text);
+        metric.ObjectiveTarget = MetricTask.ParseNumber(objectiveTargetTextBox.Text);
         if (contributionTargetTypeComboEditor.HasSelectedItem())
         {
             metric.ContributionTargetType = (MetricContributionTargetType)contributionTargetTypeComboEditor.GetSelectedValue();
         }
-        metric.DefaultContributionTarget = RecurringMetric.ParseNumber(defaultContributionTargetTextBox.Text);
-        metric.DefaultCTMonday = RecurringMetric.ParseNumber(mondayTargetTextBox.Text);
-        metric.DefaultCTTuesday = RecurringMetric.ParseNumber(tuesdayTargetTextBox.Text);
-        metric.DefaultCTWednesday = RecurringMetric.ParseNumber(wednesdayTargetTextBox.Text);
-        metric.DefaultCTThursday = RecurringMetric.ParseNumber(thursdayTargetTextBox.Text);
-        metric.DefaultCTFriday = RecurringMetric.ParseNumber(fridayTargetTextBox.Text);
-        metric.DefaultCTSaturday = RecurringMetric.ParseNumber(saturdayTargetTextBox.Text);
-        metric.DefaultCTSunday = RecurringMetric.ParseNumber(sundayTargetTextBox.Text);
+        metric.DefaultContributionTarget = MetricTask.ParseNumber(defaultContributionTargetTextBox.Text);
+        metric.DefaultCTMonday = MetricTask.ParseNumber(mondayTargetTextBox.Text);
+        metric.DefaultCTTuesday = MetricTask.ParseNumber(tuesdayTargetTextBox.Text);
+        metric.DefaultCTWednesday = MetricTask.ParseNumber(wednesdayTargetTextBox.Text);
+        metric.DefaultCTThursday = MetricTask.ParseNumber(thursdayTargetTextBox.Text);
+        metric.DefaultCTFriday = MetricTask.ParseNumber(fridayTargetTextBox.Text);
+        metric.DefaultCTSaturday = MetricTask.ParseNumber(saturdayTargetTextBox.Text);
+        metric.DefaultCTSunday = MetricTask.ParseNumber(sundayTargetTextBox.Text);
         if (autoIncreaseTypeComboEditor.HasSelectedItem())
         {
             metric.AutoCTIncreaseType = (MetricContributionTargetAutoIncreaseType)autoIncreaseTypeComboEditor.GetSelectedValue();
         }
-        metric.AutoCTIncreaseAmount = RecurringMetric.ParseNumber(autoIncreaseAmountTextBox.Text);
+        metric.AutoCTIncreaseAmount = MetricTask.ParseNumber(autoIncreaseAmountTextBox.Text);
         if (autoIncreaseFromComboEditor.HasSelectedItem())
         {
             metric.AutoCTIncreaseFrom = (AutoContributionTargetIncreaseFrom)autoIncreaseFromComboEditor.GetSelectedValue();
         }
-        metric.AutoCTIncreaseMin = RecurringMetric.ParseNumber(autoIncreaseMinTextBox.Text);
-        metric.AutoCTIncreaseMax = RecurringMetric.ParseNumber(autoIncreaseMaxTextBox.Text);
+        metric.AutoCTIncreaseMin = MetricTask.ParseNumber(autoIncreaseMinTextBox.Text);
+        metric.AutoCTIncreaseMax = MetricTask.ParseNumber(autoIncreaseMaxTextBox.Text);
         trackingGrid.UpdateData();
     }
 
@@ -130,7 +130,7 @@ public partial class MetricDetailForm : MetricEditorBase
         {
             return false;
         }
-        if (RecurringMetric.ParseNumber(autoIncreaseMinTextBox.Text) > RecurringMetric.ParseNumber(autoIncreaseMaxTextBox.Text))
+        if (MetricTask.ParseNumber(autoIncreaseMinTextBox.Text) > MetricTask.ParseNumber(autoIncreaseMaxTextBox.Text))
         {
             DialogService.ShowMessage(StringLookup.Get(""), StringLookup.Get("\u001F((5("), MessageBoxButtons.OK, MessageBoxIcon.Error);
             autoIncreaseMaxTextBox.Focus();
@@ -142,7 +142,7 @@ public partial class MetricDetailForm : MetricEditorBase
 
     private bool ValidateNumericField(TextBoxBase textBox, string message)
     {
-        if (RecurringMetric.IsNumeric(textBox.Text))
+        if (MetricTask.IsNumeric(textBox.Text))
         {
             return true;
         }
@@ -195,7 +195,7 @@ public partial class MetricDetailForm : MetricEditorBase
         {
             type = (MetricType)typeComboEditor.GetSelectedValue();
         }
-        currentValueLabel.Text = RecurringMetric.GetCurrentValue(type, GetMetric(), trackingEntries).ToString();
+        currentValueLabel.Text = MetricTask.GetCurrentValue(type, GetMetric(), trackingEntries).ToString();
     }
 
     protected override void Dispose(bool disposing)
@@ -241,33 +241,33 @@ public partial class MetricDetailForm : MetricEditorBase
             {
                 type = (MetricType)typeComboEditor.GetSelectedValue();
             }
-            double objectiveTarget = RecurringMetric.ParseNumber(objectiveTargetTextBox.Text);
+            double objectiveTarget = MetricTask.ParseNumber(objectiveTargetTextBox.Text);
             MetricContributionTargetType contributionTargetType = MetricContributionTargetType.None;
             if (contributionTargetTypeComboEditor.HasSelectedItem())
             {
                 contributionTargetType = (MetricContributionTargetType)contributionTargetTypeComboEditor.GetSelectedValue();
             }
-            double defaultTarget = RecurringMetric.ParseNumber(defaultContributionTargetTextBox.Text);
-            double mondayTarget = RecurringMetric.ParseNumber(mondayTargetTextBox.Text);
-            double tuesdayTarget = RecurringMetric.ParseNumber(tuesdayTargetTextBox.Text);
-            double wednesdayTarget = RecurringMetric.ParseNumber(wednesdayTargetTextBox.Text);
-            double thursdayTarget = RecurringMetric.ParseNumber(thursdayTargetTextBox.Text);
-            double fridayTarget = RecurringMetric.ParseNumber(fridayTargetTextBox.Text);
-            double saturdayTarget = RecurringMetric.ParseNumber(saturdayTargetTextBox.Text);
-            double sundayTarget = RecurringMetric.ParseNumber(sundayTargetTextBox.Text);
+            double defaultTarget = MetricTask.ParseNumber(defaultContributionTargetTextBox.Text);
+            double mondayTarget = MetricTask.ParseNumber(mondayTargetTextBox.Text);
+            double tuesdayTarget = MetricTask.ParseNumber(tuesdayTargetTextBox.Text);
+            double wednesdayTarget = MetricTask.ParseNumber(wednesdayTargetTextBox.Text);
+            double thursdayTarget = MetricTask.ParseNumber(thursdayTargetTextBox.Text);
+            double fridayTarget = MetricTask.ParseNumber(fridayTargetTextBox.Text);
+            double saturdayTarget = MetricTask.ParseNumber(saturdayTargetTextBox.Text);
+            double sundayTarget = MetricTask.ParseNumber(sundayTargetTextBox.Text);
             MetricContributionTargetAutoIncreaseType autoIncreaseType = MetricContributionTargetAutoIncreaseType.None;
             if (autoIncreaseTypeComboEditor.HasSelectedItem())
             {
                 autoIncreaseType = (MetricContributionTargetAutoIncreaseType)autoIncreaseTypeComboEditor.GetSelectedValue();
             }
-            double autoIncreaseAmount = RecurringMetric.ParseNumber(autoIncreaseAmountTextBox.Text);
+            double autoIncreaseAmount = MetricTask.ParseNumber(autoIncreaseAmountTextBox.Text);
             AutoContributionTargetIncreaseFrom autoIncreaseFrom = AutoContributionTargetIncreaseFrom.LastContributionTarget;
             if (autoIncreaseFromComboEditor.HasSelectedItem())
             {
                 autoIncreaseFrom = (AutoContributionTargetIncreaseFrom)autoIncreaseFromComboEditor.GetSelectedValue();
             }
-            double autoIncreaseMin = RecurringMetric.ParseNumber(autoIncreaseMinTextBox.Text);
-            double autoIncreaseMax = RecurringMetric.ParseNumber(autoIncreaseMaxTextBox.Text);
+            double autoIncreaseMin = MetricTask.ParseNumber(autoIncreaseMinTextBox.Text);
+            double autoIncreaseMax = MetricTask.ParseNumber(autoIncreaseMaxTextBox.Text);
             using (MetricEntryDialog dialog = new MetricEntryDialog())
             {
                 dialog.Initialize(GetParentEditor().GetDatabase(), GetMetric().MetricId, DateTime.Now, type, questionTextBox.Text, hasObjectiveTargetCheckBox.Checked, objectiveTarget, contributionTargetType, defaultTarget, mondayTarget, tuesdayTarget, wednesdayTarget, thursdayTarget, fridayTarget, saturdayTarget, sundayTarget, autoIncreaseType, autoIncreaseAmount, autoIncreaseFrom, autoIncreaseMin, autoIncreaseMax, trackingEntries.Snapshot());

@@ -1,12 +1,6 @@
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using Dalriza.ExceptionManagement;
 using Dalriza.Record;
-using Dalriza.Shared;
-using Dalriza.SecurityUtilities;
-using Dalriza.Win.Components.Misc;
-using Dalriza.Db.MetaData;
-using Dalriza.UI;
 
 /// <summary>
 /// All behaviour is inherited from RecordSelectorBase7.

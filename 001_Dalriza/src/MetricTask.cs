@@ -12,7 +12,7 @@ using Dalriza.Record;
 
 [ColumnName("Title")]
 public partial class MetricTask:
-    MetricRecord
+    MetricBase
 {
     public MetricTask(PlannerDatabase database) : base(database)
     {
@@ -270,7 +270,7 @@ public partial class MetricTask:
         return this.cqb;
     }
 
-    public class MetricTaskStub: MetricRecord.MetricBase
+    public class MetricTaskStub: MetricBase.MetricMarker
     {
         public MetricTaskStub()
         {

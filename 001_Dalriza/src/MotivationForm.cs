@@ -5,14 +5,14 @@ using System.Windows.Forms;
 /// <summary>
 /// MotivationForm
 /// </summary>
-public partial class MotivationForm : RecordViewBase
+public partial class MotivationForm : ChildView
 {
 
 	private static ContactInformationForm sm_FormTypeState = null;
 
 	static MotivationForm()
 	{
-		sm_FormTypeState = new ContactInformationForm(typeof(MotivationForm), null, RecordViewBase.sm_FormTypeState);
+		sm_FormTypeState = new ContactInformationForm(typeof(MotivationForm), null, ChildView.sm_FormTypeState);
 	}
 
 	public MotivationForm()

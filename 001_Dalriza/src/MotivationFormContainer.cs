@@ -4,10 +4,10 @@ using Infragistics.Win.UltraWinToolbars;
 /// <summary>
 /// Container view that hosts a MotivationForm together with its toolbars.
 /// </summary>
-public class MotivationFormContainer : ContainerViewBase
+public class MotivationFormContainer : ToolbarViewBase
 {
 
-	public MotivationFormContainer(ControlHost host, bool isEmbedded) : base(host, isEmbedded)
+	public MotivationFormContainer(ViewContext host, bool isEmbedded) : base(host, isEmbedded)
 	{
 		InitializeComponent();
 		RegisterToolbarsManager(m_toolbars);
@@ -15,7 +15,7 @@ public class MotivationFormContainer : ContainerViewBase
 
 	#region Protected Methods
 
-	protected override RecordViewBase CreateChildView(ControlHost host)
+	protected override ChildView CreateChildView(ViewContext host)
 	{
 		m_childView = new MotivationForm(host);
 		m_childView.Parent = this;

@@ -5,14 +5,14 @@ using System.Windows.Forms;
 /// <summary>
 /// MotivationModelView
 /// </summary>
-public class MotivationModelView : RecordViewBase
+public class MotivationModelView : ChildView
 {
 
 	private static ContactInformationForm sm_FormTypeState;
 
 	static MotivationModelView()
 	{
-		sm_FormTypeState = new ContactInformationForm(typeof(MotivationModelView), null, RecordViewBase.sm_FormTypeState);
+		sm_FormTypeState = new ContactInformationForm(typeof(MotivationModelView), null, ChildView.sm_FormTypeState);
 	}
 
 	public override long GetCommandContextId ()

@@ -57,7 +57,7 @@ public partial class NoteEditorView : ViewBase
 	#endregion
 	#region Methods
 
-	public override bool RouteCommand(CustomerProfilePage cmd, CommandHandleCode mode, object param)
+	public override bool RouteCommand(CommandArgs cmd, CommandHandleCode mode, object param)
 	{
 		return commandRouter.a(this, cmd, mode, param);
 	}
@@ -512,7 +512,7 @@ public partial class NoteEditorView : ViewBase
 	}
 
 	[CommandRange(4294997296L, 4294997326L)]
-	protected void ApplyNoteStyle(CustomerProfilePage cmd)
+	protected void ApplyNoteStyle(CommandArgs cmd)
 	{
 		if (lastDocumentUpdated != null)
 		{
@@ -521,7 +521,7 @@ public partial class NoteEditorView : ViewBase
 	}
 
 	[CommandRange(4294997296L, 4294997326L)]
-	protected void ApplyTextAction(ContactDiscussionBase cmd)
+	protected void ApplyTextAction(CommandEventArgs cmd)
 	{
 		if (cmd.a() != null && !(cmd.IsDetailsEnabled()))
 		{
@@ -540,7 +540,7 @@ public partial class NoteEditorView : ViewBase
 	[CommandId(4294997312L)]
 	[CommandId(4294997311L)]
 	[CommandId(4294997308L)]
-	protected void ApplyTextFormat(DetailRecordControl cmd)
+	protected void ApplyTextFormat(CommandEventArgs cmd)
 	{
 		if (!(cmd.IsDetailsEnabled()))
 		{

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Data;
 using Dalriza.Record;
 using Dalriza.Achieve.EFL;
-using Dalriza.Achieve.EFL.Attributes;
 
 public partial class Note : RecordBase
 {

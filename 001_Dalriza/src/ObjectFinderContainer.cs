@@ -37,8 +37,8 @@ public class ObjectFinderContainer : ToolbarViewBase, IFindObjectDisplay
 
     public bool ShowFindObject(object target)
     {
-        RecordEditForm record;
-        return (record = (target as RecordEditForm)) != null && this.finderView.SelectRecordRow(record);
+        RecordBase record;
+        return (record = (target as RecordBase)) != null && this.finderView.SelectRecordRow(record);
     }
 
     public void ShowDockedPane()

@@ -67,6 +67,23 @@ public partial class OptionsForm2 : Form
 
 	private Guid thirdId;
 
+	private MainForm2 kce;
+
+	/// <summary>
+	/// Quick task entry over the model, for the main window (which it closes with).
+	/// </summary>
+	public OptionsForm2(MainForm2 owner, ViewContext context)
+	{
+		InitializeComponent();
+		this.viewContext = context;
+		this.kce = owner;
+		if (owner != null)
+		{
+			owner.Closed += OnOwnerClosed;
+			owner.Closing += OnOwnerClosing;
+		}
+	}
+
 	protected override void OnClosed(EventArgs e)
 	{
 		hasSavedBounds = layoutState.a();
@@ -83,7 +100,7 @@ public partial class OptionsForm2 : Form
 		base.OnClosing(e);
 		if (thirdCheckBox.Checked && !e.Cancel && this.kce != null && !this.kce.IsDisposed)
 		{
-			MotivationQuadrantScreen.a(this.kce.Handle);
+			Dalriza.Common.Win32.User32.SetForegroundWindow(this.kce.Handle);
 		}
 	}
 

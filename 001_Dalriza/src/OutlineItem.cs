@@ -66,6 +66,11 @@ public abstract class OutlineItem : RecordBase, IRecordGridNotifications
 		return ParentItem;
 	}
 
+	public override RecordBase ParentRecord
+	{
+		get { return ParentItem; }
+	}
+
 	private OutlineItem ParentItem
 	{
 		get { return node != null && node.Parent != null ? node.Parent.Record : null; }
@@ -258,19 +263,20 @@ public abstract class OutlineItem : RecordBase, IRecordGridNotifications
 	}
 
 	/// <summary>Makes the record of parent the parent of this row's record when both are of one kind.</summary>
-	public virtual void SetParent(RecordBase parent)
+	public override void SetParent(RecordBase parent)
 	{
 		if (record == null)
 			return;
 		OutlineItem parentItem = parent as OutlineItem;
 		RecordBase parentRecord = parentItem != null ? parentItem.Record : parent;
 		if (parentRecord == null)
-			record.SetParent((GridRecord)null);
+			record.SetParent((RecordBase)null);
 		else if (parentRecord.GetType() == record.GetType())
 			record.SetParent(parentRecord);
 	}
 
-	public virtual void SetParentRecordId(object parentId)
+	/// <summary>The parent the row hangs under is the tree's; the records keep their own links.</summary>
+	public override void SetParentRecordId(object parentId)
 	{
 	}
 
@@ -430,7 +436,7 @@ public abstract class OutlineItem : RecordBase, IRecordGridNotifications
 	{
 	}
 
-	public virtual DreamTeamRole CreateInformationForm(ViewContext context, Guid recordId, bool editMode)
+	public virtual RecordInformationForm CreateInformationForm(ViewContext context, Guid recordId, bool editMode)
 	{
 		return null;
 	}

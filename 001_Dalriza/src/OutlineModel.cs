@@ -80,7 +80,7 @@ public class OutlineModel
 		}
 		else 
 		{
-			foreach (RecordNode node in m_root.GetChildNodes())
+			foreach (RecordNode node in m_root.Children)
 			{
 				node.CollectVisible(0, outlineRecords, true, isVisible, parentOnly, childOnly);
 			}
@@ -145,7 +145,7 @@ public class OutlineModel
 
 	public void AddNode(RecordNode child)
 	{
-		m_root.GetChildNodeCollection().Add(child, m_sorter);
+		m_root.Children.InsertNode(child, m_sorter);
 	}
 
 
@@ -153,7 +153,7 @@ public class OutlineModel
 
 	public void AddNode(RecordNode child, OutlineSorter sorter)
 	{
-		m_root.GetChildNodeCollection().Add(child, sorter);
+		m_root.Children.InsertNode(child, sorter);
 	}
 
 
@@ -315,7 +315,7 @@ public class OutlineModel
 
 		// The node is added to from's child collection, not to to; to is used only to reject a
 		// move onto the same node.
-		from.GetChildNodeCollection().Add(node, m_sorter);
+		from.Children.InsertNode(node, m_sorter);
 
 		return true;
 	}
@@ -609,7 +609,7 @@ public class OutlineModel
 		{
 			// Visibility is applied from each top-level child; the invisible root itself is never
 			// filtered.
-			foreach (RecordNode node in m_root.GetChildNodes())
+			foreach (RecordNode node in m_root.Children)
 			{
 				node.ApplyVisibility(m_filter, true);
 			}
@@ -636,7 +636,7 @@ public class OutlineModel
 
 
 
-	protected void HandleRecordChange(NoteEditPanel change)
+	protected void HandleRecordChange(RecordChangedArgs change)
 	{
 		switch (change.Action)
 		{
@@ -659,7 +659,7 @@ public class OutlineModel
 
 
 
-	protected void HandleRecordAdded(RecordEditForm record)
+	protected void HandleRecordAdded(GridRecord record)
 	{
 		ArrayList nodes = CreateRecordAddNodes(record, false);
 		if (nodes != null)
@@ -673,7 +673,7 @@ public class OutlineModel
 					parentNode = node.FindNodeMatchingParentRecord(this);
 					if (parentNode != null)
 					{
-						parentNode.GetChildNodeCollection().Add(node, m_sorter);
+						parentNode.Children.InsertNode(node, m_sorter);
 					}
 					else 
 					{
@@ -697,7 +697,7 @@ public class OutlineModel
 
 
 
-	protected void HandleRecordInserted(RecordEditForm record)
+	protected void HandleRecordInserted(GridRecord record)
 	{
 		ArrayList nodes = CreateRecordAddNodes(record, true);
 		if (nodes != null)
@@ -715,7 +715,7 @@ public class OutlineModel
 						// would move or duplicate it.
 						if (node.Parent != parentNode)
 						{
-							parentNode.GetChildNodeCollection().Add(node, m_sorter);
+							parentNode.Children.InsertNode(node, m_sorter);
 						}
 					}
 					else if (node.Parent != m_root)
@@ -736,7 +736,7 @@ public class OutlineModel
 
 
 
-	protected virtual ArrayList CreateRecordAddNodes(RecordEditForm record, bool reuseNodes)
+	protected virtual ArrayList CreateRecordAddNodes(GridRecord record, bool reuseNodes)
 	{
 		return null;
 	}
@@ -744,7 +744,7 @@ public class OutlineModel
 
 
 
-	protected void HandleRecordUpdated(RecordEditForm record)
+	protected void HandleRecordUpdated(GridRecord record)
 	{
 		ArrayList nodes = FindNodesForRecord((Guid)record.RecordId);
 		if (nodes != null)
@@ -769,7 +769,7 @@ public class OutlineModel
 
 
 
-	protected void HandleRecordDeleted(RecordEditForm record)
+	protected void HandleRecordDeleted(GridRecord record)
 	{
 		ArrayList nodes = FindNodesForRecord((Guid)record.RecordId);
 		if (nodes != null)
@@ -806,7 +806,7 @@ public class OutlineModel
 		bool found = false;
 		if (node == null)
 		{
-			foreach (RecordNode child in m_root.GetChildNodes())
+			foreach (RecordNode child in m_root.Children)
 			{
 				if (RefreshRecordNodes(id, child))
 				{
@@ -821,7 +821,7 @@ public class OutlineModel
 				RegisterNodeForRecord(node, node.Record);
 				found = true;
 			}
-			foreach (RecordNode child in node.GetChildNodes())
+			foreach (RecordNode child in node.Children)
 			{
 				if (RefreshRecordNodes(id, child))
 				{

@@ -1,11 +1,9 @@
 using System;
 using System.Text;
 using System.ComponentModel;
-using Activities;
 using Dalriza.Achieve;
 using Dalriza.Achieve.CRM;
 using Dalriza.Record;
-using Dalriza.Utility;
 
 public class Person2 : Contact
 {

@@ -9,7 +9,7 @@ using System.Data;
 [ColumnName("FirstName")]
 [ColumnName("MiddleName")]
 [ColumnName("LastName")]
-public class PersonContact : Contact, IDisplayableRecord
+public class PersonContact : Contact, IInformationFormHost
 {
 	#region Constructors
 
@@ -73,7 +73,7 @@ public class PersonContact : Contact, IDisplayableRecord
 
 		if (phoneNumbers.Count > 0)
 		{
-			return (phoneNumbers[0] as PhoneNumber).Text;
+			return (phoneNumbers[0] as Phone).Text;
 		}
 		else
 		{
@@ -81,7 +81,7 @@ public class PersonContact : Contact, IDisplayableRecord
 		}
 	}
 
-	public PhoneNumber FindPhoneNumber(PhoneType number)
+	public Phone FindPhoneNumber(PhoneType number)
 	{
 		RecordSelectCriteria pSelector = new RecordSelectCriteria(true);
 		pSelector.AddFilter(StringLookup.Get("\u000E#*?"), RecordFilterOperator.Equal, (int)number);
@@ -90,7 +90,7 @@ public class PersonContact : Contact, IDisplayableRecord
 
 		if (phoneNumbers.Count > 0)
 		{
-			return phoneNumbers[0] as PhoneNumber;
+			return phoneNumbers[0] as Phone;
 		}
 		else
 		{
@@ -107,7 +107,7 @@ public class PersonContact : Contact, IDisplayableRecord
 
 		if (addresses.Count > 0)
 		{
-			return (addresses[0] as PostalAddress).ShortAddress;
+			return (addresses[0] as Address).ShortAddress;
 		}
 		else
 		{

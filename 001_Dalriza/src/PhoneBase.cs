@@ -273,9 +273,9 @@ public partial class PhoneBase : RecordBase
 	#endregion -- RecordTypeID --
 
 
-	public virtual ContactRecordCollection3 Collection
+	public virtual ContactBase.PhoneNumberCollection Collection
 	{
-		get { return (ContactRecordCollection3)this.ParentCollection; }
+		get { return (ContactBase.PhoneNumberCollection)this.ParentCollection; }
 		set { this.ParentCollection = value; }
 	}
 	

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using Dalriza.Record;
-using Dalriza.Data;
 
 #region PlannerItem class
 

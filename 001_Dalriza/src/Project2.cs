@@ -9,7 +9,7 @@ using Dalriza.Record;
 /// <summary>
 /// Represents the Project record in the database and contains information specific to handling Project records. 
 /// </summary>
-public partial class Project2 : RecordBase 
+public partial class Project2 : ProjectRecord
 {
 	#region IConstructable Members
 	
@@ -1260,6 +1260,10 @@ public partial class Project2 : RecordBase
 	/// </summary>
 	public virtual Project3 ParentProject
 	{
+		get
+		{
+			return MasterParentProject;
+		}
 		set
 		{
 			SetParent(value);
@@ -1626,6 +1630,12 @@ public partial class Project2 : RecordBase
 
 			return this.m_labelDataId_0;
 		}
+		set
+		{
+			LabelDataId = value != null && value.RecordId is Guid ? (Guid) value.RecordId : Guid.Empty;
+			this.m_labelDataId_0 = value;
+			this.m_labelDataId_id_0 = LabelDataId;
+		}
 	}
 	#endregion Record Properties
 
@@ -1906,11 +1916,11 @@ public partial class Project2 : RecordBase
 	/// Provides a view of the 'Name' field combined with the expansion state of the project.
 	/// </summary>
 	[PropertyMapping("Name")]
-	public virtual Project2.c NameLevelExpansionCombo
+	public virtual ProjectRecord.NameLevelExpansion NameLevelExpansionCombo
 	{
 		get
 		{
-			return new Project2.c(this);
+			return new ProjectRecord.NameLevelExpansion(this);
 		}
 		set
 		{
@@ -1953,11 +1963,11 @@ public partial class Project2 : RecordBase
 	#endregion		
 
 	#region Accessors
-	public virtual ProjectCollection2 Collection
+	public virtual DeletionCollection Collection
 	{
 		get
 		{
-			return (ProjectCollection2) ParentCollection;
+			return (DeletionCollection) ParentCollection;
 		}
 		set
 		{

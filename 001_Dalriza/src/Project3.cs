@@ -1344,11 +1344,11 @@ public partial class Project3 : Project2, IRecordGridNotifications, IKeywordsEdi
 	} // END public bool IsGoalForm
 
 
-	public override RecordEditForm ImmediateAncestorRecord
+	public override RecordBase ImmediateAncestorRecord
 	{ // BEGIN 
 		get
 		{ // BEGIN get
-			RecordEditForm ancestor = ParentProject;
+			RecordBase ancestor = ParentProject;
 			if (ancestor == null)
 				ancestor = ResultArea;
 
@@ -1711,7 +1711,7 @@ public partial class Project3 : Project2, IRecordGridNotifications, IKeywordsEdi
 	} // END 
 
 
-	public override ResourcePoolRecord EffortLeft
+	public override Duration EffortLeft
 	{ // BEGIN 
 		get
 		{ // BEGIN get
@@ -1736,7 +1736,7 @@ public partial class Project3 : Project2, IRecordGridNotifications, IKeywordsEdi
 		} // END set
 	} // END 
 
-	public override ResourcePoolRecord ActualEffort
+	public override Duration ActualEffort
 	{ // BEGIN 
 		get
 		{ // BEGIN get
@@ -1761,7 +1761,7 @@ public partial class Project3 : Project2, IRecordGridNotifications, IKeywordsEdi
 		} // END set
 	} // END 
 
-	public override ResourcePoolRecord ExpectedEffort
+	public override Duration ExpectedEffort
 	{ // BEGIN 
 		get
 		{ // BEGIN get

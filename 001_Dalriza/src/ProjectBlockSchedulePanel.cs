@@ -2,9 +2,8 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using System.Data;
-using ActiproSoftware.UIStudio.Dock;
 
-public partial class ProjectBlockSchedulePanel : AppointmentViewBase, CustomerDetailsTab
+public partial class ProjectBlockSchedulePanel : TimesheetForm.WeekPage
 {
 	public override bool NextItem()
 	{
@@ -255,7 +254,7 @@ public partial class ProjectBlockSchedulePanel : AppointmentViewBase, CustomerDe
 		}
 	}
 
-	protected virtual void SavePTCAppointmentData(TaskRecord commitment, AppointmentItem appt)
+	protected virtual void SavePTCAppointmentData(TaskRecord commitment, TimeChartAppointment appt)
 	{
 		Guid tmpTag = commitment.SaveToDatabase();
 

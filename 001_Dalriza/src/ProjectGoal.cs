@@ -4,7 +4,6 @@ using System.Data;
 using System.Text;
 
 using Dalriza.Record;
-using Dalriza.Text.Xml;
 using Dalriza.Achieve;
 using Dalriza.Achieve.BRANOLIO;
 

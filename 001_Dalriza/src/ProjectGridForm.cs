@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Dalriza.Dataset;
 using Dalriza.Record;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;

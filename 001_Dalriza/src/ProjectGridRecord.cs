@@ -1,12 +1,9 @@
 using System;
 using System.Collections;
 
-using Dalriza.Utilities;
 using Dalriza.Record;
 using Dalriza.Achieve.PTA;
-using Dalriza.Achieve.PTA.Discoveries.Scores;
 
-using Dalriza.Utilities.Strings;
 using Dalriza.Achieve.PTA.TaskChooser;
 
 // Here we extend the basic data structure to include
@@ -15,11 +12,11 @@ using Dalriza.Achieve.PTA.TaskChooser;
 
 #region ProjectGridRecord
 
-public class ProjectGridRecord : ChooserEntry
+public class ProjectGridRecord : TaskChooserEntry
 {
 	private ProjectRecord ProjectTableEntry;
 
-	public ProjectGridRecord(FilterController on, ProjectRecord @nc): base(on)
+	public ProjectGridRecord(ScheduleModel on, ProjectRecord @nc): base(on)
 	{
 		ProjectTableEntry = @nc;
 	}
@@ -47,7 +44,7 @@ public class ProjectGridRecord : ChooserEntry
 	/// any other type needs IsMyTask. A project whose priority is about to change is never
 	/// selectable. Open child projects or open tasks can also block it.
 	/// </summary>
-	public override bool IsSelectable(RecordSelectionContext on)
+	public override bool IsSelectable(FilterSettings on, ViewContext chooserSet)
 	{
 		if (on.ProjectOrTask || on.IsMyTask) {
 			// check according to the settings
@@ -106,7 +103,7 @@ public class ProjectGridRecord : ChooserEntry
 	/// <summary>
 	/// Projects are never offered as child entries.
 	/// </summary>
-	public override bool IsSelectableAsChildEntry(RecordSelectionContext on)
+	public override bool IsSelectableAsChildEntry(FilterSettings on, ViewContext chooserSet)
 	{
 		return false;
 	}
@@ -235,7 +232,7 @@ public class ProjectGridRecord : ChooserEntry
 	}
 	public override bool IsInBranch(ArrayList on, Hashtable c)
 	{
-		return ProjectTableEntry.IsValid && ChooserEntry.IsInBranch(ProjectTableEntry, on, c);
+		return ProjectTableEntry.IsValid && TaskChooserEntry.IsInBranch(ProjectTableEntry, on, c);
 	}
 
 	public override RecordBase EntryRecord {

@@ -4,6 +4,10 @@ using Dalriza.Achieve.PTA;
 
 public class ProjectNode: InformationRecord, IKeywordsEditor
 {
+	public ProjectNode( RecordNode node, Project3 project ) : base( node, project )
+	{
+	}
+
 	#region Public methods
 
 	#region IKeywordsEditor Members
@@ -32,7 +36,7 @@ public class ProjectNode: InformationRecord, IKeywordsEditor
 				failedToFindNeededParent = true;
 
 				DocumentOutlineModel documentModel = model as DocumentOutlineModel;
-				if ( documentModel != null && !documentModel.InvalidateAllNodes() )
+				if ( documentModel != null && !documentModel.ShowGoals )
 				{
 					Project3 parentProject = this.GetProjectRecord().ParentProject;
 					if ( parentProject != null && parentProject.ProjectType != ProjectGoalType.Project )
@@ -122,7 +126,7 @@ public class ProjectNode: InformationRecord, IKeywordsEditor
 			case FieldDefinition.ColumnType.TreePath:
 				return DBNull.Value;
 			case FieldDefinition.ColumnType.EffectivePriority:
-				return RecordEditForm.PriorityToCellValue( GetProjectRecord().GetEffectivePriority( false, false ) );
+				return RecordBase.PriorityToCellValue( GetProjectRecord().GetEffectivePriority( false, false ) );
 			case FieldDefinition.ColumnType.EffortDriven:
 				return GetProjectRecord().EffortDriven;
 			case FieldDefinition.ColumnType.LeadTime:
@@ -152,7 +156,7 @@ public class ProjectNode: InformationRecord, IKeywordsEditor
 			case FieldDefinition.ColumnType.FreeDate1:
 				return GetProjectRecord().UserDate1;
 			case FieldDefinition.ColumnType.AppearancePriorityVal:
-				return RecordEditForm.PriorityToCellValue( this.CalculatedAppearancePriority );
+				return RecordBase.PriorityToCellValue( this.CalculatedAppearancePriority );
 		}
 		return DBNull.Value;
 	}
@@ -209,7 +213,7 @@ public class ProjectNode: InformationRecord, IKeywordsEditor
 		view.ShowWeekScheduleItem( this.GetProjectRecord() );
 	}
 
-	public override DreamTeamRole CreateInformationForm( ViewContext model, Guid nId, bool allowDelete)
+	public override RecordInformationForm CreateInformationForm( ViewContext model, Guid nId, bool allowDelete)
 	{
 		if ( this.GetProjectRecord() != null )
 		{

@@ -915,12 +915,12 @@ public partial class ProjectRecord : RecordBase
 		}
 	}
 
-	private AssignmentView m_resourcePool;
+	private ResourceRecord2 m_resourcePool;
 	private object m_resourcePoolReferenceId;
 	/// <summary>
 	/// Uses the same id-keyed caching rule as ResultArea, keyed on ResourcePoolId.
 	/// </summary>
-	public virtual AssignmentView ResourcePool
+	public virtual ResourceRecord2 ResourcePool
 	{
 		get {
 			object currentId = this.ResourcePoolId;

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Dalriza.Achieve.Resources;
 using Dalriza.Achieve.PTA;
 using Dalriza.Common;
 using Dalriza.Common.Layout;

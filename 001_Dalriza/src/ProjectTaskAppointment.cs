@@ -8,7 +8,6 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Win.Misc;
-using Infragistics.Win.UltraWinSchedule;
 using Infragistics.Win.UltraWinDock;
 using Infragistics.Win.UltraWinEditors;
 using Dalriza.Record;

@@ -12,4 +12,9 @@ public class RecordCollection : RecordQueryBase
     public RecordCollection(PlannerDatabase database, RecordSelectCriteria criteria) : base(database, criteria)
     {
     }
+
+    /// <summary>For lists that fill themselves (DataViewRecordList).</summary>
+    protected RecordCollection()
+    {
+    }
 }

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Dalriza;
-using Dalriza.Win;
 using Dalriza.Record;
 
 /// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ActiproSoftware.UIStudio.Dock;
 
 using Infragistics.Win;
 using Infragistics.Win.Misc;

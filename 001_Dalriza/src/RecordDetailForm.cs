@@ -116,9 +116,9 @@ public class RecordDetailForm : RecordFormBase
         this.ultraToolbarsManager1 = new Infragistics.Win.UltraWinToolbars.UltraToolbarsManager(this.components);
         this.pnlDummy = new System.Windows.Forms.Panel();
         this.info_Info = new SettingsForm();
-        this.info_Att = new SwotPage();
-        this.info_Eval = new FourthTab();
-        this.info_Profic = new IdealVisionPage();
+        this.info_Att = new SwotControl();
+        this.info_Eval = new MotivationQuadrantScreen();
+        this.info_Profic = new IdealVisionControl();
         this.info_Descr = new MissionStatementForm();
         this.dockableWindowControl_L = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
         this.dockableWindowControl_R = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
@@ -416,9 +416,9 @@ public class RecordDetailForm : RecordFormBase
     private System.Windows.Forms.Panel pnlDummy;
     private SettingsForm          info_Info;
     private NotesForm             info_links;
-    private SwotPage              info_Att;
-    private FourthTab             info_Eval;
-    private IdealVisionPage       info_Profic;
+    private SwotControl           info_Att;
+    private MotivationQuadrantScreen info_Eval;
+    private IdealVisionControl    info_Profic;
     private MissionStatementForm  info_Descr;
     private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea dockableWindowControl_L;
     private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea dockableWindowControl_R;
@@ -442,6 +442,15 @@ public class RecordDetailForm : RecordFormBase
     //-------------------
     // ParentFormAccessor
     //-------------------
+
+    public class RecordDetailPanel : ChildFormBase
+    {
+        protected ResultArea GetRecordInformationForm() { return (ResultArea)((RecordDetailForm)base.InformationForm).Record; }
+        protected ResultArea GetResultArea() { return GetRecordInformationForm(); }
+    }
+    //------------------
+    // RecordDetailPanel
+    //------------------
 }
 //-----------------
 // RecordDetailForm

@@ -16,7 +16,7 @@ public class RecordDetailForm2 : RecordFormBase {
         s_informationForm = new ContactInformationForm(typeof(RecordDetailForm2), (ActivityEditor)null, (ContactInformationForm)null);
     }
 
-    public RecordDetailForm2(ControlHost mainForm, object MapId, bool bAdding) :base(mainForm, bAdding) {
+    public RecordDetailForm2(ViewContext mainForm, object MapId, bool bAdding) :base(mainForm, bAdding) {
         m_initialized = false;
         InitializeComponent();
 

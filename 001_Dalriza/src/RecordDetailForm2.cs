@@ -8,9 +8,7 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Win.UltraWinToolbars;
-using Infragistics.Win.UltraWinGrid.ExcelExport;
 using ActiproSoftware.UIStudio.TabStrip;
-using ActiproSoftware.UIStudio.Dock;
 using Dalriza.Record;
 
 public class RecordDetailForm2 : RecordInformationForm

@@ -21,7 +21,7 @@ public class RecordEditorForm : DependentInformationForm
         CommandRouter = new CommandRouter(typeof(RecordEditorForm), (CommandOwner)null, (CommandRouter)null);
     }
 
-    public RecordEditorForm(FormContext context, object recordId) : base(context)
+    public RecordEditorForm(ViewContext context, object recordId) : base(context)
     {
         InitializeComponent();
         RecordSelectCriteria criteria = new RecordSelectCriteria(true);
@@ -58,7 +58,7 @@ public class RecordEditorForm : DependentInformationForm
 
     // ** Command routing
 
-    protected override bool RouteFormCommand(CustomerProfilePage command, CommandHandleCode code, object parameter)
+    protected override bool RouteFormCommand(CommandArgs command, CommandHandleCode code, object parameter)
     {
         bool handled = CommandRouter.RouteCommand(this, command, code, parameter);
         if (!handled)

@@ -1,9 +1,5 @@
-using Dalriza.Utilities;
-using Dalriza.Utilities.QueryEvents;
 using Dalriza.Record;
 using Dalriza.Achieve.PTA;
-using Dalriza.Achieve.PTA.DerivedRecords;
-using Dalriza.Achieve.PTA.Discoveries.Scores;
 using Dalriza.Achieve.PTA.TaskChooser;
 
 public class RecordGridEditor: BaseRecordEditor

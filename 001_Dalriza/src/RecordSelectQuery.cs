@@ -1,6 +1,4 @@
 using Dalriza.Record;
-using Dalriza.Data;
-using Dalriza.WinForms.Task;
 
 /// <summary>
 /// Adds no members of its own; all selection behaviour comes from RecordQueryBase3.

@@ -1,6 +1,5 @@
 using System.Data.SqlClient;
 using Dalriza.Record;
-using Dalriza.Utils;
 
 /// <summary>
 /// Adds no members; all selection behaviour comes from RecordQueryBase4.

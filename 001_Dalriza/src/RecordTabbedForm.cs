@@ -1,4 +1,4 @@
-public class RecordTabbedForm : RecordInformationForm, IRecordForm {
+public class RecordTabbedForm : RecordInformationForm {
     private static ContactForm s_typeDescriptor;
 
     private System.ComponentModel.Container container;

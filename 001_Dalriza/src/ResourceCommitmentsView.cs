@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Dalriza.Achieve.Resources;
 using Dalriza.Achieve.PTA;
 using Dalriza.Common;
 using Infragistics.Win.UltraWinGrid;

@@ -16,4 +16,13 @@ public class ResourceDataProvider : RecordCollectionBase {
     public ResourceDataProvider(PlannerDatabase records, Dalriza.Record.RecordSelectCriteria criteria)
         : base(records, criteria) {
     }
+
+    /// <summary>
+    /// Keeps only the areas of the time chart with the given id.
+    /// </summary>
+    public void FilterOnTimeChartId(object timeChartId) {
+        criteria = new Dalriza.Record.RecordSelectCriteria(true);
+        criteria.AddFilter("TimeChartId", Dalriza.Record.RecordFilterOperator.Equal, timeChartId);
+        InvalidateCache();
+    }
 }

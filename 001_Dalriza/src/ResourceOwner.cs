@@ -1,5 +1,4 @@
 using Infragistics.Win.UltraWinDock;
-using Forms2;
 
 public partial class ResourceOwner : Forms2.DisposableBase
 {

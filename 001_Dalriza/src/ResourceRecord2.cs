@@ -1,6 +1,4 @@
 using Dalriza.Record;
-using Dalriza.Data.Fields;
-using Dalriza.Base;
 
 /// <summary>
 /// A resource pool record whose constructors all run Initialize after the base constructor.

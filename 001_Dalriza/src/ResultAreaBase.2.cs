@@ -356,25 +356,25 @@ public partial class ResultAreaBase
 			ownerCriteria = new RecordSelectCriteria(true);
 			ownerCriteria.AddFilter(StringDecoder.DecodeString("\x0008?)/6.\x001B(?;\x0013>"), StringDecoder.DecodeString("g"), owner.RecordId);
 		}
-		public Goal2[] SelectGoals(RecordSelectCriteria criteria)
+		public ProjectGoal[] SelectGoals(RecordSelectCriteria criteria)
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
 			combined.AddCriteria(criteria);
 			combined.AddCriteria(ownerCriteria);
 			return database.a().a().a(combined);
 		}
-		public void RemoveGoal(Goal2 goal)
+		public void RemoveGoal(ProjectGoal goal)
 		{
 			this.CheckCache();
 			int index = jgp(goal);
 			if (index >= 0)
 				this.RemoveAt(index);
 		}
-		public bool ContainsGoal(Goal2 goal)
+		public bool ContainsGoal(ProjectGoal goal)
 		{
 			return jgp(goal) >= 0;
 		}
-		public void AssociateGoal(Goal2 goal)
+		public void AssociateGoal(ProjectGoal goal)
 		{
 			this.AssociateRecord(goal);
 			this.InvalidateCache();

@@ -11,7 +11,7 @@ using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTabControl;
 
-public class ResultAreaForm : InformationFormBase {
+public class ResultAreaForm : WizardForm2 {
   public ResultAreaForm(ControlHost com) : base(com, false) {
     _firstItemGroup = new GoalEntryCollection();
     _secondItemGroup = new GoalEntryCollection();
@@ -209,13 +209,13 @@ public class ResultAreaForm : InformationFormBase {
   private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea rightDockArea;
   private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea topDockArea;
   private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea bottomDockArea;
-  private DateTimeInput step1Page;
-  private HistoryPage step2Page;
-  private ActionsPage step3Page;
-  private AutoCompleteComboBox step4Page;
-  private AuditPage step5Page;
-  private ReviewPage step6Page;
-  private ResultDetailsPage step7Page;
+  private WishesPrimaryForm step1Page;
+  private WishesSecondaryForm step2Page;
+  private WishesTertiaryForm step3Page;
+  private WishesQuaternaryForm step4Page;
+  private ResultGridForm step5Page;
+  private ResultGridSecondaryForm step6Page;
+  private ReturnOrSaveDialog step7Page;
   private ActiproSoftware.UIStudio.TabStrip.TabStrip tabStrip;
   private ContactHistoryEntry step1Tab;
   private ContactHistoryEntry step2Tab;
@@ -251,13 +251,13 @@ public class ResultAreaForm : InformationFormBase {
     this.rightDockArea = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
     this.topDockArea = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
     this.bottomDockArea = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
-    this.step1Page = new DateTimeInput();
-    this.step7Page = new ResultDetailsPage();
-    this.step6Page = new ReviewPage();
-    this.step5Page = new AuditPage();
-    this.step3Page = new ActionsPage();
-    this.step4Page = new AutoCompleteComboBox();
-    this.step2Page = new HistoryPage();
+    this.step1Page = new WishesPrimaryForm();
+    this.step7Page = new ReturnOrSaveDialog();
+    this.step6Page = new ResultGridSecondaryForm();
+    this.step5Page = new ResultGridForm();
+    this.step3Page = new WishesTertiaryForm();
+    this.step4Page = new WishesQuaternaryForm();
+    this.step2Page = new WishesSecondaryForm();
     this.tabStrip = new ActiproSoftware.UIStudio.TabStrip.TabStrip();
     this.step1Tab = new ContactHistoryEntry();
     this.step2Tab = new ContactHistoryEntry();
@@ -558,7 +558,7 @@ public class ResultAreaForm : InformationFormBase {
   }   
   
   public class ResultAreaSubscriber:
-  InformationFormBase.FormHost{
+  WizardForm2.WizardPage{
     protected override void InitializeControls() {
       GetResultAreaForm()._selectedResultAreaChanged += new EventHandler(InformationForm_SelectedResultAreaChanged);
 
@@ -574,6 +574,12 @@ public class ResultAreaForm : InformationFormBase {
     
     private void InformationForm_SelectedResultAreaChanged(object sender, EventArgs e) {
       SelectedResultAreaChanged();
+    }
+  }
+  /// <summary>A step page of the wizard: its form is the result area form.</summary>
+  public class ResultAreaPage : ResultAreaSubscriber {
+    protected ResultAreaForm GetRecordTypeCode() {
+      return GetResultAreaForm();
     }
   }
 }

@@ -2,6 +2,10 @@ using System;
 
 public class ResultAreaNode : InformationRecord
 {
+	public ResultAreaNode( RecordNode node, ResultArea resultArea ) : base( node, resultArea )
+	{
+	}
+
 	#region Public methods
 	public override RecordNode FindNodeMatchingParentRecord( OutlineModel model, out bool failedToFindNeededParent )
 	{
@@ -20,9 +24,9 @@ public class ResultAreaNode : InformationRecord
 	{
 		ResultAreaNode parent = value as ResultAreaNode;
 		if ( parent != null )
-			(( RecordEditForm ) this.GetResultArea()).SetParent( parent.GetResultArea() );
+			(( RecordBase ) this.GetResultArea()).SetParent( parent.GetResultArea() );
 		else if ( value == null )
-			(( RecordEditForm ) this.GetResultArea()).SetParent( ( RecordEditForm ) null );
+			(( RecordBase ) this.GetResultArea()).SetParent( ( RecordBase ) null );
 	}
 
 	public override void SetParentRecordId( object nId )
@@ -57,7 +61,7 @@ public class ResultAreaNode : InformationRecord
 		view.ShowResultAreaItem( this.GetResultArea().ResultAreaId );
 	}
 
-	public override DreamTeamRole CreateInformationForm( ViewContext model, Guid nId, bool allowDelete)
+	public override RecordInformationForm CreateInformationForm( ViewContext model, Guid nId, bool allowDelete)
 	{
 		return new RecordDetailForm( model, nId, allowDelete );
 	}

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using Dalriza.Record;
 using Dalriza.Achieve.EFL;
-using Dalriza.Achieve.EFL.Attributes;
 
 [ColumnName("Title")]
 public class ReviewItem : FileItem, IInformationFormHost

@@ -9,7 +9,6 @@ using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinEditors;
 using Dalriza.Achieve.EFL;
 using Dalriza.Record;
-using Dalriza.Utility;
 
 public partial class ReviewItemListView : ChildView
 {

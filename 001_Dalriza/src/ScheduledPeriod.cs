@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Dalriza.Record;
-using Dalriza.Data.Fields;
-using Dalriza.Base;
 using System.Windows.Forms;
-using Dalriza.Location;
 
 /// <summary>
 /// A period tied to a resource within a project. Periods sort by start date and then by end date.

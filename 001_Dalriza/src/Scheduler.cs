@@ -107,7 +107,7 @@ public partial class ScheduleView : IAppointmentBinding
 	/// <param name="startDateTime"></param>
 	/// <param name="endDateTime"></param>
 	/// <returns></returns>
-	public override LabelData CreateNewEvent (DateTime startDateTime, DateTime endDateTime)
+	public override ICalendarEvent CreateNewEvent (DateTime startDateTime, DateTime endDateTime)
 	{
 		if (eventManager != null)
 		{
@@ -277,6 +277,18 @@ public class AppointmentEvent : CalendarEventInstance
 	}
 
 	/// <summary>
+	/// Creates the occurrence of an appointment at the given times.
+	/// </summary>
+	public AppointmentEvent (EventId eventId, Appointment2 appointment, DateTime start, DateTime end) : base (eventId)
+	{
+		this.appointment = appointment;
+		isRecurring = appointment.IsRecurring && !appointment.BreaksRecurrence;
+		SetStartDate (start, false);
+		SetEndDate (end, false);
+		SetText (appointment.Subject);
+	}
+
+	/// <summary>
 	/// Called to test an object's equality to this object.
 	/// </summary>
 	/// <param name="obj"></param>
@@ -314,7 +326,7 @@ public class AppointmentEvent : CalendarEventInstance
 	/// </summary>
 	/// <param name="calEvent"></param>
 	/// <returns></returns>
-	public override int Compare (LabelData calEvent)
+	public override int Compare (ICalendarEvent calEvent)
 	{
 		if (GetStartDate() < calEvent.GetStartDate())
 			return -1;
@@ -335,7 +347,7 @@ public class AppointmentEvent : CalendarEventInstance
 	/// Clones the instance.
 	/// </summary>
 	/// <returns></returns>
-	public override LabelData CloneCalendarEvent()
+	public override ICalendarEvent CloneCalendarEvent()
 	{
 		CalendarEventInstance newEvent = new AppointmentEvent (this);
 		return newEvent;
@@ -373,7 +385,7 @@ public class AppointmentEvent : CalendarEventInstance
 	/// </summary>
 	/// <param name="dest"></param>
 	/// <param name="copyTime"></param>
-	public override void CopyContent(LabelData dest, bool copyTime)
+	public override void CopyContent(ICalendarEvent dest, bool copyTime)
 	{
 		base.CopyContent (dest, copyTime);
 
@@ -703,9 +715,9 @@ public partial class LabelRecord : RecordBase
 	/// <summary>
 	/// Gets or sets the collection that holds this record.
 	/// </summary>
-	public virtual LabelRecordCollection Collection
+	public virtual LabelCollection Collection
 	{
-		get {return (LabelRecordCollection)this.ParentCollection;}
+		get {return (LabelCollection)this.ParentCollection;}
 		set {this.ParentCollection = value;}
 	}
 
@@ -1062,9 +1074,9 @@ public partial class TimeChartRecord : RecordBase
 	/// <summary>
 	/// Gets or sets the collection that holds this record.
 	/// </summary>
-	public virtual TimeChartRecordCollection Collection
+	public virtual TimeChartCollection Collection
 	{
-		get {return (TimeChartRecordCollection)this.ParentCollection;}
+		get {return (TimeChartCollection)this.ParentCollection;}
 		set {this.ParentCollection = value;}
 	}
 

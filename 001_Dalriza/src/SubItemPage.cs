@@ -2,7 +2,7 @@ using Dalriza.Record;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-public class SubItemPage : ProjectForm.RecordPageBase
+public class SubItemPage : GoalDetailForm.RecordPageBase
 {
 	private IContainer components;
 	private ReviewItemWorkspace benefitsGrid;

@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using Dalriza.Common;
-using Dalriza.Common.GUI;
 using Dalriza.Common.Layout;
-using Dalriza.Common.Security;
 using Dalriza.Record;
 
 public class SwotControl: RecordDetailForm.RecordDetailPanel

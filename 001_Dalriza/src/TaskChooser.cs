@@ -93,7 +93,7 @@ public partial class TaskChooserPage : CloneDatabaseForm.ParentFormAccessor
         base.Dispose(disposing);
     }
 }
-public partial class TaskChooserEntry : RecordEditForm, System.IComparable, IRecordGridNotifications, IKeywordsEditor
+public partial class TaskChooserEntry : RecordBase, System.IComparable, IRecordGridNotifications, IKeywordsEditor
 {
     public TaskChooserEntry(ScheduleModel recordCollection)
     {
@@ -172,9 +172,9 @@ public partial class TaskChooserEntry : RecordEditForm, System.IComparable, IRec
     }
     public override bool HasPotentialParentInCollection()
     {
-        return RecordEditForm.AssignedValue(ParentId);
+        return RecordBase.AssignedValue(ParentId);
     }
-    public override void SetParent(RecordEditForm rec)
+    public override void SetParent(RecordBase rec)
     {
     }
     public override void SetParentRecordId(System.Object recId)
@@ -240,9 +240,17 @@ public partial class TaskChooserEntry : RecordEditForm, System.IComparable, IRec
     {
         this.mLowestAncestorPriority = priority;
     }
-    public virtual RecordEditForm EntryRecord
+    public virtual RecordBase EntryRecord
     {
         get { return null; }
+    }
+    /// <summary>The id of the entry's record; empty for an entry without one.</summary>
+    public virtual System.Guid Id
+    {
+        get { return System.Guid.Empty; }
+    }
+    protected override void InitializeDatabaseTable()
+    {
     }
     public override object RecordId
     {
@@ -292,7 +300,7 @@ public partial class TaskChooserEntry : RecordEditForm, System.IComparable, IRec
             System.DateTime deadline = EarliestDeadline;
             System.DateTime today = System.DateTime.Today;
             System.TimeSpan remaining = deadline - today;
-            if (RecordEditForm.AssignedValue(deadline))
+            if (RecordBase.AssignedValue(deadline))
             {
                 if (deadline < today)
                 {
@@ -331,7 +339,7 @@ public partial class TaskChooserEntry : RecordEditForm, System.IComparable, IRec
     [RecurringCalendarEvent("LowestAncestorPriority")]
     public virtual string LowestAncestorPriority
     {
-        get { return RecordEditForm.FormatPriority(this.mLowestAncestorPriority); }
+        get { return RecordBase.FormatPriority(this.mLowestAncestorPriority); }
     }
     public virtual string Name
     {
@@ -386,7 +394,7 @@ public partial class TaskChooserEntry : RecordEditForm, System.IComparable, IRec
     {
         get { return 100000; }
     }
-    public virtual ResourcePoolRecord EffortLeft
+    public virtual Duration EffortLeft
     {
         set { }
     }
@@ -419,7 +427,7 @@ public partial class TaskChooserEntry : RecordEditForm, System.IComparable, IRec
             if (ParentCollection != null)
             {
                 object pId = ParentId;
-                if (RecordEditForm.AssignedValue(pId))
+                if (RecordBase.AssignedValue(pId))
                 {
                     return ParentCollection.FindRecordMatchingId(pId);
                 }
@@ -438,7 +446,7 @@ public partial class TaskChooserEntry : RecordEditForm, System.IComparable, IRec
         get
         {
             return string.Format(StringDecoder.DecodeString(""),
-                                 RecordEditForm.FormatPriority(this.mLowestAncestorPriority),
+                                 RecordBase.FormatPriority(this.mLowestAncestorPriority),
                                  this.mEntryScore.ToString(StringDecoder.DecodeString("")),
                                  this.mPriorityMultiplier.ToString(StringDecoder.DecodeString("")));
         }
@@ -513,7 +521,7 @@ public partial class TaskChooserEntry : RecordEditForm, System.IComparable, IRec
         set { this.mNotes = value; }
     }
 
-    public class NameLevelExpansion : RecordEditForm.RecordExpansionBase
+    public class NameLevelExpansion : GridRecord.ExpansionValue
     {
         public NameLevelExpansion(TaskChooserEntry entry)
             : base(entry.IsExpanded, entry.Name, entry)
@@ -585,8 +593,8 @@ public partial class TaskChooserEntry : RecordEditForm, System.IComparable, IRec
         }
         public int CompareDates(System.DateTime xDate, System.DateTime yDate, bool dir)
         {
-            if (RecordEditForm.AssignedValue(xDate) &&
-                RecordEditForm.AssignedValue(yDate))
+            if (RecordBase.AssignedValue(xDate) &&
+                RecordBase.AssignedValue(yDate))
             {
                 if (dir)
                 {
@@ -594,7 +602,7 @@ public partial class TaskChooserEntry : RecordEditForm, System.IComparable, IRec
                 }
                 return yDate.CompareTo(xDate);
             }
-            else if (RecordEditForm.AssignedValue(xDate))
+            else if (RecordBase.AssignedValue(xDate))
             {
                 if (dir)
                 {
@@ -602,7 +610,7 @@ public partial class TaskChooserEntry : RecordEditForm, System.IComparable, IRec
                 }
                 return 1;
             }
-            else if (RecordEditForm.AssignedValue(yDate))
+            else if (RecordBase.AssignedValue(yDate))
             {
                 if (dir)
                 {

@@ -123,7 +123,7 @@ public partial class TaskChooserView : ChildView {
      }
    }
 
-   protected override void GetRecordCellAppearancePriorityInfo(bool isInstanceColumn, RecordEditForm teceview, long rowId, ref int defaultPriority, ref bool priorityHit, ref bool tcPriorityHit, ref bool sugPriorityHit, ref bool semPriorityHit)
+   protected override void GetRecordCellAppearancePriorityInfo(bool isInstanceColumn, RecordBase teceview, long rowId, ref int defaultPriority, ref bool priorityHit, ref bool tcPriorityHit, ref bool sugPriorityHit, ref bool semPriorityHit)
    {
       if(mDateFilter != null && mDateFilter.Options != null && mDateFilter.Options.IsRecurrenceInstanceFilterActive()) {
          TaskChooserEntry wtask = teceview as TaskChooserEntry;
@@ -201,7 +201,7 @@ public partial class TaskChooserView : ChildView {
       }
    }
 
-   protected override DreamTeamRole CreateInformationForm(object entryRecord, RecordEditForm TCEview, bool enableLiveSubflows)
+   protected override DreamTeamRole CreateInformationForm(object entryRecord, RecordBase TCEview, bool enableLiveSubflows)
    {
      if (TCEview is Project3)
        return new RecordDetailForm4(GetApp(), entryRecord, enableLiveSubflows);
@@ -784,7 +784,7 @@ public partial class TaskChooserView : ChildView {
             try {
                mDateFilter.Options.SetCategoryToGroupBy(mModeCombo.Text);
                TaskChooserEntry.ValidateCategory(mDateFilter.Options);
-            } catch(ReviewItemListView ex) {
+            } catch(UserMessageException ex) {
                SyncItemRecord.ShowMsg(ex.GetMessageText(), StringDecoder.DecodeString(""), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                mDateFilter.Options.SetCategoryToGroupBy(previous);
                mModeCombo.Focus();

@@ -8,7 +8,7 @@ using PTA = Dalriza.Achieve.PTA;
 /// Chooser entry that wraps one task record; almost every member falls back to a fixed default when
 /// the record is no longer valid.
 /// </summary>
-public class TaskEntry : ChooserEntry
+public class TaskEntry : TaskChooserEntry
 {
     public override bool HasRecordGridCellNotifications
     {
@@ -239,7 +239,7 @@ public class TaskEntry : ChooserEntry
     /// flag is set, the priority range is not c0, or the task is overdue, so an overdue task is
     /// never hidden by the range check alone.
     /// </summary>
-    public override bool IsSelectable(RecordSelectionContext filterOptions)
+    public override bool IsSelectable(FilterSettings filterOptions, ViewContext chooserSet)
     {
         return jci != null &&
             jci.IsValid &&
@@ -250,7 +250,7 @@ public class TaskEntry : ChooserEntry
     /// <summary>
     /// Same as IsSelectable but skips the record filter jci.a(filterOptions).
     /// </summary>
-    public override bool IsSelectableAsChildEntry(RecordSelectionContext filterOptions)
+    public override bool IsSelectableAsChildEntry(FilterSettings filterOptions, ViewContext chooserSet)
     {
         return jci != null &&
             jci.IsValid &&
@@ -284,7 +284,7 @@ public class TaskEntry : ChooserEntry
         return false;
     }
 
-    public override bool ShouldReplaceSameProjectEntry(ChooserEntry other)
+    public override bool ShouldReplaceSameProjectEntry(TaskChooserEntry other)
     {
         TaskEntry task = other as TaskEntry;
         // Replaces the other entry only when this inherited deadline is strictly earlier; equal
@@ -326,7 +326,7 @@ public class TaskEntry : ChooserEntry
 
     public override bool IsInBranch(ArrayList acceptableParentIds, Hashtable alreadyTraversed)
     {
-        return jci.IsValid && ChooserEntry.a(jci, acceptableParentIds, alreadyTraversed);
+        return jci.IsValid && TaskChooserEntry.a(jci, acceptableParentIds, alreadyTraversed);
     }
 
     public override RecordBase EntryRecord

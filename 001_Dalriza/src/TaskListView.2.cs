@@ -396,7 +396,7 @@ public partial class TaskListView
 		{
 			this.LinkPredecessor(successor, predecessor);
 		}
-		catch (ReviewItemListView ex)
+		catch(UserMessageException ex)
 		{
 			SyncItemRecord.ShowMessage(ex.GetUserMessage(), StringDecoder.DecodeString(""), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 		}

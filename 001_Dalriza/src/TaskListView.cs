@@ -42,10 +42,10 @@ public partial class TaskListView : ChildView
 			else
 				this.expandStateCheck.Checked = true;
 
-			if (this.Outline.GetShowResultAreas() != this.expandStateCheck.Checked)
+			if (this.Outline.ShowResultAreas != this.expandStateCheck.Checked)
 			{
 				rebuild = true;
-				this.Outline.SetShowResultAreas(this.expandStateCheck.Checked);
+				this.Outline.ShowResultAreas = this.expandStateCheck.Checked;
 			}
 
 			if (settings.HasProperty(StringDecoder.DecodeString("")))
@@ -69,23 +69,23 @@ public partial class TaskListView : ChildView
 			if (settings.HasProperty(StringDecoder.DecodeString("")))
 			{
 				bool filtering = settings.GetBoolProperty(StringDecoder.DecodeString(""));
-				this.Outline.SetIsFiltering(filtering);
+				this.Outline.IsFiltering = filtering;
 				if (filtering != this.completedFilterCheck.Checked)
 					this.completedFilterCheck.Checked = filtering;
 				if (filtering)
 					rebuild = true;
 			}
 
-			if (this.Outline.GetShowTasks() != this.sortStateCheck.Checked)
+			if (this.Outline.ShowTasks != this.sortStateCheck.Checked)
 			{
 				rebuild = true;
-				this.Outline.SetShowTasks(this.sortStateCheck.Checked);
+				this.Outline.ShowTasks = this.sortStateCheck.Checked;
 			}
 
-			if (((OutlineModel)this.Outline).GetShowNodes() != this.pinStateCheck.Checked)
+			if (((OutlineModel)this.Outline).ShowNodes != this.pinStateCheck.Checked)
 			{
 				rebuild = true;
-				((OutlineModel)this.Outline).SetShowNodes(this.pinStateCheck.Checked);
+				((OutlineModel)this.Outline).ShowNodes = this.pinStateCheck.Checked;
 			}
 
 			if (settings.HasProperty(StringDecoder.DecodeString("")))
@@ -97,10 +97,10 @@ public partial class TaskListView : ChildView
 			else
 				this.filterStateCheck.Checked = true;
 
-			if (this.Outline.GetShowGoals() != this.filterStateCheck.Checked)
+			if (this.Outline.ShowGoals != this.filterStateCheck.Checked)
 			{
 				rebuild = true;
-				this.Outline.SetShowGoals(this.filterStateCheck.Checked);
+				this.Outline.ShowGoals = this.filterStateCheck.Checked;
 			}
 		}
 
@@ -114,7 +114,7 @@ public partial class TaskListView : ChildView
 
 	#region Utility Methods
 
-	public override DreamTeamRole OpenRecordForm(RecordEditForm record, bool newMode)
+	public override DreamTeamRole OpenRecordForm(RecordBase record, bool newMode)
 	{
 		InformationRecord info = record as InformationRecord;
 		if (info != null)
@@ -125,14 +125,14 @@ public partial class TaskListView : ChildView
 		return null;
 	}
 
-	public bool SelectRecordRow(RecordEditForm record)
+	public bool SelectRecordRow(RecordBase record)
 	{
 		object recordId = record.RecordId;
 		if (!(record is OutlineItem))
 		{
 			RecordNode node = this.Outline.FindFirstNodeForRecord((Guid)recordId);
-			if (node != null && node.GetRecord() != null)
-				recordId = node.GetRecord().RecordId;
+			if (node != null && node.Record != null)
+				recordId = node.Record.RecordId;
 		}
 
 		UltraGridRow row = this.Grid.FindRow(recordId, this.Grid.Rows, true);
@@ -163,7 +163,7 @@ public partial class TaskListView : ChildView
 		this.toolTip.Active = this.GetAchieveForm().GetToolTipsEnabled();
 	}
 
-	protected override object GetIFRecordId(RecordEditForm record)
+	protected override object GetIFRecordId(RecordBase record)
 	{
 		InformationRecord info = record as InformationRecord;
 		if (info != null)
@@ -286,7 +286,7 @@ public partial class TaskListView : ChildView
 	/// <param name="isCancelled">Indicates whether the record is cancelled.</param>
 	protected override void GetRecordCellAppearancePriorityInfo(
 		bool isWin,
-		RecordEditForm record,
+		RecordBase record,
 		long scheduledPriorityId,
 		ref int appearancePriority,
 		ref bool isCompleted,
@@ -308,9 +308,9 @@ public partial class TaskListView : ChildView
 
 	protected void SetExpandState(bool on)
 	{
-		if (this.Outline.GetShowResultAreas() != !on)
+		if (this.Outline.ShowResultAreas != !on)
 		{
-			this.Outline.SetShowResultAreas(!on);
+			this.Outline.ShowResultAreas = !on;
 			this.Outline.Rebuild();
 
 			ChildObstacle settings = this.GetViewSettings();
@@ -321,9 +321,9 @@ public partial class TaskListView : ChildView
 
 	protected void SetSortState(bool on)
 	{
-		if (this.Outline.GetShowTasks() != !on)
+		if (this.Outline.ShowTasks != !on)
 		{
-			this.Outline.SetShowTasks(!on);
+			this.Outline.ShowTasks = !on;
 			this.Outline.Rebuild();
 
 			ChildObstacle settings = this.GetViewSettings();
@@ -334,9 +334,9 @@ public partial class TaskListView : ChildView
 
 	protected void SetPinState(bool on)
 	{
-		if (((OutlineModel)this.Outline).GetShowNodes() != !on)
+		if (((OutlineModel)this.Outline).ShowNodes != !on)
 		{
-			((OutlineModel)this.Outline).SetShowNodes(!on);
+			((OutlineModel)this.Outline).ShowNodes = !on;
 			this.Outline.Rebuild();
 
 			ChildObstacle settings = this.GetViewSettings();
@@ -347,9 +347,9 @@ public partial class TaskListView : ChildView
 
 	protected void SetFilterState(bool on)
 	{
-		if (this.Outline.GetShowGoals() != !on)
+		if (this.Outline.ShowGoals != !on)
 		{
-			this.Outline.SetShowGoals(!on);
+			this.Outline.ShowGoals = !on;
 			this.Outline.Rebuild();
 
 			ChildObstacle settings = this.GetViewSettings();
@@ -360,10 +360,10 @@ public partial class TaskListView : ChildView
 
 	protected void SetCompletedFilter(bool on)
 	{
-		if (this.Outline.GetIsFiltering() == on)
+		if (this.Outline.IsFiltering == on)
 			return;
 
-		this.Outline.SetIsFiltering(on);
+		this.Outline.IsFiltering = on;
 		this.Outline.Rebuild();
 
 		ChildObstacle settings = this.GetViewSettings();
@@ -439,7 +439,7 @@ public partial class TaskListView : ChildView
 
 	#endregion
 
-	protected override DreamTeamRole CreateInformationForm(object recordId, RecordEditForm record, bool newMode)
+	protected override DreamTeamRole CreateInformationForm(object recordId, RecordBase record, bool newMode)
 	{
 		InformationRecord ifr = record as InformationRecord;
 		if (ifr != null)
@@ -642,7 +642,7 @@ public partial class TaskListView : ChildView
 		{
 			command.SetHandled(true);
 			command.GetTool().Enabled = true;
-			command.GetTool().Checked = this.Outline.GetIsFiltering();
+			command.GetTool().Checked = this.Outline.IsFiltering;
 		}
 	}
 

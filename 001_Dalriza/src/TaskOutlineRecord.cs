@@ -6,6 +6,9 @@ using System.Windows.Forms;
 using Dalriza.Achieve.PTA.TaskScheduling;
 
 public class TaskOutlineRecord : InformationRecord, IKeywordsEditor {
+	public TaskOutlineRecord(RecordNode node, TaskRecord task) : base(node, task) {
+	}
+
 	public virtual string GetKeywords() {
 		return GetTask().GetKeywords();
 	}
@@ -113,7 +116,7 @@ public class TaskOutlineRecord : InformationRecord, IKeywordsEditor {
 
 			case 1170: {
 				Project3 project = GetTask().Project;
-				return project != null ? RecordEditForm.ToDisplayValue(project.GetEffectivePriority(false, false)) : string.Empty;
+				return project != null ? RecordBase.ToDisplayValue(project.GetEffectivePriority(false, false)) : string.Empty;
 			}
 
 			case 1180:
@@ -162,7 +165,7 @@ public class TaskOutlineRecord : InformationRecord, IKeywordsEditor {
 				return GetTask().UserDate1;
 
 			case 1330:
-				return RecordEditForm.ToDisplayValue(GetTaskNumber());
+				return RecordBase.ToDisplayValue(GetTaskNumber());
 		}
 		return DBNull.Value;
 	}
@@ -187,7 +190,7 @@ public class TaskOutlineRecord : InformationRecord, IKeywordsEditor {
 		context.ShowWeekScheduleTask(GetTask());
 	}
 
-	public override DreamTeamRole CreateInformationForm(ViewContext nodeContext, Guid recordId, bool editMode) {
+	public override RecordInformationForm CreateInformationForm(ViewContext nodeContext, Guid recordId, bool editMode) {
 		return new RecordDetailForm3(nodeContext, recordId, editMode);
 	}
 
@@ -222,12 +225,12 @@ public class TaskOutlineRecord : InformationRecord, IKeywordsEditor {
 	public override void AddPredecessor(InformationRecord predecessor) {
 		TaskOutlineRecord pred = predecessor as TaskOutlineRecord;
 		if (pred == null) {
-			throw new ReviewItemListView("");
+			throw new UserMessageException("");
 		}
 	
 		TaskDependencyLink newDep = new TaskDependencyLink();
 		newDep.SetProvider(pred.GetTask().TaskId);
-		newDep.SetLeadTime(new ResourcePoolRecord(0));
+		newDep.SetLeadTime(new Duration(0));
 		newDep.DependencyType = TaskDependencyType.FinishToStart;
 			
 		ArrayList newList = new ArrayList();
@@ -441,16 +444,16 @@ public class TaskOutlineRecord : InformationRecord, IKeywordsEditor {
 
     // This will return the index in the parent collection if the record is present.
     protected int GetTaskIndex(TaskRecord task) {
-       if (((OutlineItem)this).Node == null || ((OutlineItem)this).Node.Collection == null || task == null) {
+       if (((OutlineItem)this).Node == null || ((OutlineItem)this).Node.Model == null || task == null) {
             return -1;
         }
         
         // Find its node in the run time hierarchy
-        RecordNode taskNode = ((OutlineItem)this).Node.Collection.FindFirstNodeForRecord(task.TaskId);
+        RecordNode taskNode = ((OutlineItem)this).Node.Model.FindFirstNodeForRecord(task.TaskId);
         if (taskNode != null && taskNode.Record != null) {
             OutlineItem taskRecord = taskNode.Record;
             if (ParentCollection != null) {
-                return ParentCollection.IndexOf((RecordEditForm)taskRecord);
+                return ParentCollection.IndexOf((RecordBase)taskRecord);
             }
         }  
           
@@ -486,13 +489,13 @@ public class TaskOutlineRecord : InformationRecord, IKeywordsEditor {
 				
 					// the provider must reference an existing task
 					if (!RecordBase.IsValidId(taskKx.ProviderTaskId)) {
-						throw new ReviewItemListView(string.Format("\"{0}\" does not reference an existing task.", taskKx.ProviderTaskId));
+						throw new UserMessageException(string.Format("\"{0}\" does not reference an existing task.", taskKx.ProviderTaskId));
 					}
 
 					// no self references (currently)!
 					taskId = GetTask().TaskId;
 					if (taskId.Equals(taskKx.ProviderTaskId)) {
-						throw new ReviewItemListView("You can't add a dependency to yourself.");
+						throw new UserMessageException("You can't add a dependency to yourself.");
 					}
 				
 					// Add provider to our list of dependencies
@@ -576,7 +579,7 @@ public class TaskOutlineRecord : InformationRecord, IKeywordsEditor {
             pos = TaskRecord.TreeIndexToTaskIndex(pos);
             
 			if (ParentCollection == null || pos < 0 || pos >= ParentCollection.Count) {
-				throw new ReviewItemListView(string.Format("\"{0}\" is not a valid task.", dependentId));
+				throw new UserMessageException(string.Format("\"{0}\" is not a valid task.", dependentId));
 			}
 
             OutlineItem item = ParentCollection[pos] as OutlineItem;
@@ -586,13 +589,13 @@ public class TaskOutlineRecord : InformationRecord, IKeywordsEditor {
 			}
 
 			if (item == null) {  // task not yet resolved?
-				throw new ReviewItemListView("Task specified not yet available.");
+				throw new UserMessageException("Task specified not yet available.");
 			}
 
-			throw new ReviewItemListView(string.Format("Task {0} is not a task.", dependentId));
+			throw new UserMessageException(string.Format("Task {0} is not a task.", dependentId));
         }
         catch (FormatException) {
-			throw new ReviewItemListView(string.Format("\"{0}\" is not a valid task.", dependentId));
+			throw new UserMessageException(string.Format("\"{0}\" is not a valid task.", dependentId));
         }
     }
 

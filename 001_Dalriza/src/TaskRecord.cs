@@ -1,4 +1,5 @@
 using System;
+using Dalriza;
 using Dalriza.Record;
 using Dalriza.Achieve.PTA;
 using System.Data;
@@ -1882,7 +1883,7 @@ public virtual PlannerDatabase Database
 		/// <param name="additionalSelectCriteria">Additional criteria to
 		/// be used to determine which child records to return</param>
 		/// <returns>An array of child records</returns>
-		public ContactRow[] SelectTaskContacts(RecordSelectCriteria additionalSelectCriteria) {
+		public TaskContactRecord[] SelectTaskContacts(RecordSelectCriteria additionalSelectCriteria) {
 			RecordSelectCriteria actualSelectCriteria = new RecordSelectCriteria(true);
 			actualSelectCriteria.AddCriteria(additionalSelectCriteria);
 			actualSelectCriteria.j(hkl);
@@ -1894,7 +1895,7 @@ public virtual PlannerDatabase Database
 		/// its parent.
 		/// </summary>
 		/// <param name="item">The child record whose association is to be removed</param>
-		public void RemoveTaskContact(ContactRow item) {
+		public void RemoveTaskContact(TaskContactRecord item) {
 			CheckCache();
 			int itemIndex = jpq(item);
 			if (itemIndex >= 0) {
@@ -1909,7 +1910,7 @@ public virtual PlannerDatabase Database
 		/// <param name="item">The item to be tested</param>
 		/// <returns><c>True</c> if the given record is a member of the
 		/// collection, <c>false</c> otherwise</returns>
-		public bool ContainsTaskContact(ContactRow item) {
+		public bool ContainsTaskContact(TaskContactRecord item) {
 			return jpq(item) >= 0;
 		}
 
@@ -1919,7 +1920,7 @@ public virtual PlannerDatabase Database
 		/// will propagate to the data source.
 		/// </summary>
 		/// <param name="item">The record to be associated with the collection</param>
-		public void AddTaskContact(ContactRow item) {
+		public void AddTaskContact(TaskContactRecord item) {
 			AssociateRecord(item);
 			InvalidateCache();
 		}

@@ -12,7 +12,7 @@ using Infragistics.Shared;
 public partial class TeamRoleBase : RecordBase
 {
    #region Fields
-   private Goal2 goalCache;
+   private ProjectGoal goalCache;
    private object goalCacheKey;
    private TeamRole2 masterParentRoleCache;
    private object masterParentRoleKey;
@@ -461,7 +461,7 @@ public partial class TeamRoleBase : RecordBase
    }
    #endregion
    #region Relationship strategies
-   public virtual Goal2 Goal
+   public virtual ProjectGoal Goal
    {
       get
       {
@@ -478,7 +478,7 @@ public partial class TeamRoleBase : RecordBase
                this.goalCacheKey = oMemberId;
             }
          }
-         Goal2 oRet = null;
+         ProjectGoal oRet = null;
          PlannerDatabase oDb = this.Database;
          if(oDb != null)
          {

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTree;
 
-public partial class TimeChartForm : RecordTabbedForm.HostFormAccessor, CustomerDetailsTab
+public partial class TimeChartForm : RecordTabbedForm.HostFormAccessor
 {
   static TimeChartForm()
   {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Win.UltraWinToolbars;
 using ActiproSoftware.UIStudio.TabStrip;
-using ActiproSoftware.UIStudio.Dock;
 
 
 public partial class TimesheetForm : WizardForm2, ICommitmentHost

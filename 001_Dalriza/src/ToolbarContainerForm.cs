@@ -6,7 +6,6 @@ using Infragistics.Win.UltraWinChart;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinStatusBar;
-using Infragistics.Win.UltraWinSchedule;
 using Infragistics.Win;
 using System.ComponentModel;
 using Dalriza.WeekView;

@@ -21,7 +21,6 @@ public class ViewContext
 	private EventHandler settingsChanged;
 	private Hashtable openForms = new Hashtable();
 	private Hashtable layouts = new Hashtable();
-	private Hashtable viewContainerData = new Hashtable();
 	private HotKeySetting convertToTaskHotKey;
 	private bool sessionLocked;
 	private string sessionPassword;
@@ -76,6 +75,35 @@ public class ViewContext
 	public PlannerDatabase Database
 	{
 		get { return dataStore; }
+	}
+
+	public PlannerDatabase GetDataSet()
+	{
+		return dataStore;
+	}
+
+	public PlannerDatabase MainDatabase
+	{
+		get { return dataStore; }
+	}
+
+	public PlannerDatabase ParentDatabase
+	{
+		get { return dataStore; }
+	}
+
+	/// <summary>
+	/// The table of the data file that holds the records of the type (null: none).
+	/// </summary>
+	public System.Data.DataTable GetDataTable(DataSetBase.RecordType recordType)
+	{
+		for (int i = 0; i < dataStore.TableCount; i++)
+		{
+			DataSetBase.DataTableHandler handler = dataStore.GetTable(i) as DataSetBase.DataTableHandler;
+			if (handler != null && handler.RecordType == (int) recordType)
+				return handler.DataTable;
+		}
+		return null;
 	}
 
 	/// <summary>

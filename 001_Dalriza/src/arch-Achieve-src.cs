@@ -234,7 +234,7 @@ public partial class JournalEntry : RecordBase
 	/// <summary>
 	/// Gets the Goal for this record.
 	/// </summary>
-	public virtual Goal2 Goal
+	public virtual ProjectGoal Goal
 	{
 		get
 		{
@@ -499,7 +499,7 @@ public partial class GoalResource : RecordBase
 	/// <summary>
 	/// Gets the Goal for this record.
 	/// </summary>
-	public virtual Goal2 Goal
+	public virtual ProjectGoal Goal
 	{
 		get
 		{
@@ -828,7 +828,7 @@ public partial class Reward : RecordBase
 	/// <summary>
 	/// Gets the MasterGoal for this record.
 	/// </summary>
-	public virtual Goal2 MasterGoal
+	public virtual ProjectGoal MasterGoal
 	{
 		get
 		{
@@ -1435,7 +1435,7 @@ public partial class Step : RecordBase
 	/// <summary>
 	/// Gets the Goal for this record.
 	/// </summary>
-	public virtual Goal2 Goal
+	public virtual ProjectGoal Goal
 	{
 		get
 		{

@@ -78,7 +78,7 @@ public partial class RecordNode
         this.controller = controller;
         id = Guid.NewGuid();
 
-        UpdateVisibilityState(controller.Options, false);
+        UpdateVisibilityState(controller.Filter, false);
     }
 
     //------------------------------------------------------------
@@ -249,7 +249,7 @@ public partial class RecordNode
     //------------------------------------------------------------
     {
         outlineRec.ResetOrdinalIndexCache(null);
-        bool prevVisible = UpdateVisibilityState(controller.Options, true);
+        bool prevVisible = UpdateVisibilityState(controller.Filter, true);
 
         bool resolutionOptimized = false;
         if (linkOrphans)
@@ -1082,7 +1082,7 @@ public class RelatedRecordFinder : TimeChartAreaEntry
 
 #region FieldDefinition
 // ============================================================
-public class FieldDefinition
+public partial class FieldDefinition
 // ============================================================
 {
     private string name;
@@ -1280,14 +1280,14 @@ public class FieldPropertyDescriptor : PropertyDescriptor
     public override bool IsReadOnly
     //------------------------------------------------------------
     {
-        get { return field.IsReadOnly; }
+        get { return this.field.IsReadOnly; }
     }
 
     //------------------------------------------------------------
     public override System.Type PropertyType
     //------------------------------------------------------------
     {
-        get { return field.Type; }
+        get { return this.field.Type; }
     }
 
     //------------------------------------------------------------

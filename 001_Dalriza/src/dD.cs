@@ -1,4 +1,3 @@
-using Dalriza.MiniComm;
 using System.Windows.Forms;
 using Dalriza.Record;
 

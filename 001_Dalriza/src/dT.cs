@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Dalriza.MiniComm;
 using Dalriza.Record;
 using System.Xml.Serialization;
 using System.Xml.Schema;

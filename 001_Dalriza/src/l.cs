@@ -9,7 +9,7 @@ using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Win.UltraWinToolbars;
 
 public class ContactDetailForm : DependentInformationForm {
-    protected override bool RouteFormCommand(CustomerProfilePage command, CommandHandleCode handleCode, Object parameter) {
+    protected override bool RouteFormCommand(CommandArgs command, CommandHandleCode handleCode, Object parameter) {
         bool handled = commandRouter.a(this, command, handleCode, parameter);
         if(!handled) {
             handled = base.RouteFormCommand(command, handleCode, parameter);
@@ -17,7 +17,7 @@ public class ContactDetailForm : DependentInformationForm {
 
         return handled;
     }
-    public ContactDetailForm(FormContext context, Object recordId) : base(context) {
+    public ContactDetailForm(ViewContext context, Object recordId) : base(context) {
         InitializeComponent();
         RecordSelectCriteria criteria = new RecordSelectCriteria(true);
         criteria.AddFilter(StringLookup.a("\u001954.;9.\u0013>"), StringLookup.a("g"), recordId);

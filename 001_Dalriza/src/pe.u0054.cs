@@ -1,11 +1,6 @@
 using System.Windows.Forms;
 using Dalriza;
-using Dalriza.Data;
 using Dalriza.Record;
-using Dalriza.Gui;
-using Dalriza.System;
-using Dalriza.Collections;
-using Dalriza.SvnService;
 using System.Net.Mail;
 using Microsoft.Office.Interop.Outlook;
 

@@ -1,12 +1,6 @@
 using System.Windows.Forms;
 using Dalriza;
-using Dalriza.Data;
 using Dalriza.Record;
-using Dalriza.Gui;
-using Dalriza.System;
-using Dalriza.Collections;
-using Dalriza.SvnService;
-using Dalriza.EffexCase;
 
 //------------------------------------------------------------------------
 public class RecordLookup:RecordCollectionBase

@@ -599,12 +599,12 @@ public class AutoLinkTextControl : TextControl
 		string target = string.Empty;
 		using ( LinkDialog dialog = new LinkDialog() )
 		{
-			dialog.a( text );
-			dialog.b( target );
-			if ( DialogHelper.a( dialog, null ) == DialogResult.OK )
+			dialog.LinkText = text;
+			dialog.LinkTarget = target;
+			if ( DialogHelper.ShowDialog( dialog, null ) == DialogResult.OK )
 			{
-				text = dialog.a();
-				target = dialog.b();
+				text = dialog.LinkText;
+				target = dialog.LinkTarget;
 				if ( StringUtil.IsNullOrWhiteSpace( text ) )
 					text = target;
 

@@ -61,11 +61,11 @@ public class FeedbackForm : System.Windows.Forms.Form
         {
             report.Append(StringDecoder.a("\u0015.2?("));
         }
-        report.Append(DialogHelper.cgv);
-        report.AppendFormat(StringDecoder.a("\u001A\t/80?9.`z!j'!k'"), this.subjectTextBox.Text, DialogHelper.cgv);
-        report.AppendFormat(StringDecoder.a("\u001A\u0019577?4.)`z!j'!k'"), this.descriptionTextBox.Text, DialogHelper.cgv);
-        report.AppendFormat(StringDecoder.a("\u001A\u0017;#z/)?z.?).37543;6`z!j'!k'"), (this.sendCopyCheckBox.Checked ? StringDecoder.a("\u0003?)") : StringDecoder.a("\u00145")), DialogHelper.cgv);
-        report.AppendFormat(StringDecoder.a("\u001A\u001F7;36`!j'!k'"), this.emailTextBox.Text, DialogHelper.cgv);
+        report.Append(DialogHelper.EscapeSequence);
+        report.AppendFormat(StringDecoder.a("\u001A\t/80?9.`z!j'!k'"), this.subjectTextBox.Text, DialogHelper.EscapeSequence);
+        report.AppendFormat(StringDecoder.a("\u001A\u0019577?4.)`z!j'!k'"), this.descriptionTextBox.Text, DialogHelper.EscapeSequence);
+        report.AppendFormat(StringDecoder.a("\u001A\u0017;#z/)?z.?).37543;6`z!j'!k'"), (this.sendCopyCheckBox.Checked ? StringDecoder.a("\u0003?)") : StringDecoder.a("\u00145")), DialogHelper.EscapeSequence);
+        report.AppendFormat(StringDecoder.a("\u001A\u001F7;36`!j'!k'"), this.emailTextBox.Text, DialogHelper.EscapeSequence);
         return report.ToString();
     }
     /// <summary>
@@ -306,7 +306,7 @@ public class FeedbackForm : System.Windows.Forms.Form
         System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
         try
         {
-            ErrorHandler.a().cvs(this.GetFeedbackReport());
+            ErrorHandler.GetInstance().SendFeedback(this.GetFeedbackReport());
         }
         finally
         {

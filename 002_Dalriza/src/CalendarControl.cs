@@ -438,9 +438,9 @@ public partial class CalendarControl : XControl, ICalendarEventRenderer, IContro
 		if (dragHandler != null) {
 			dragHandler.DragEnd(clientPt, makeCopies, draggedToContextMenu);
 			if (dragHandler.EventInfoHasChanged) {
-				string szAction = ActionTextFactory.GetText(StringDecoder.Decode(""), StringDecoder.Decode("\u00175,?"));
+				string szAction = TextFormatter.Format(StringDecoder.Decode(""), StringDecoder.Decode("\u00175,?"));
 				if (dragHandler.PerformingCopy) {
-					szAction = ActionTextFactory.GetText(StringDecoder.Decode(""), StringDecoder.Decode("\u00195*#"));
+					szAction = TextFormatter.Format(StringDecoder.Decode(""), StringDecoder.Decode("\u00195*#"));
 				}
 				eventStore.BeginCompoundAction(szAction);
 				try {
@@ -542,7 +542,7 @@ public partial class CalendarControl : XControl, ICalendarEventRenderer, IContro
 
 	public bool ShouldEditItem(IControllerItem item, Dalriza.Controller.EnterEditModeReason reason) {
 		ControllerItem info = item as ControllerItem;
-		return info != null && ((reason != Dalriza.Controller.EnterEditModeReason.Tap) ||
+		return info != null && ((reason != Dalriza.Controller.EnterEditModeReason.Mouse) ||
 								(info.HitResult == CalendarEventUI.HitTestResult.Text));
 	}
 
@@ -684,7 +684,7 @@ public partial class CalendarControl : XControl, ICalendarEventRenderer, IContro
 
 	public bool IsCalendarEventVisible(ICalendarEvent evt) {
 		foreach (DayColumn vo in dayColumns) {
-			if (evt.IsInContainer(vo.GetDate(), vo.GetDate())) {
+			if (evt.IsInContainer(vo.GetDate(), 1)) {
 				return true;
 			}
 		}
@@ -991,9 +991,9 @@ public partial class CalendarControl : XControl, ICalendarEventRenderer, IContro
 		in_PasteFrom.PrepareForPaste();
 		DateTime originalSelDateTimeRange = GetBaseDateForNewEvents();
 		DateTime selDateRange = originalSelDateTimeRange.Date;
-		string szAction = ActionTextFactory.GetText(StringDecoder.Decode(""), StringDecoder.Decode("\u00175,?"));
+		string szAction = TextFormatter.Format(StringDecoder.Decode(""), StringDecoder.Decode("\u00175,?"));
 		if(in_PasteFrom.CreatesCopies)
-			szAction = ActionTextFactory.GetText(StringDecoder.Decode(""), StringDecoder.Decode("\u00195*#"));
+			szAction = TextFormatter.Format(StringDecoder.Decode(""), StringDecoder.Decode("\u00195*#"));
 		eventStore.BeginCompoundAction(szAction);
 		try {
 			foreach (ICalendarEvent evt in in_PasteFrom.Events) {

@@ -466,6 +466,17 @@ public abstract class DataRowRecord : GridRecord
         this.mOrdinal = -1000;
 	}
 
+	/// <summary>False once ClearDataRowViewIndex marked the record and no reload from its row view followed.</summary>
+	public bool StillLoaded
+	{
+		get { return this.mOrdinal != -1000; }
+	}
+
+	/// <summary>Checks the record's values against each other after it was added; a record type with such rules overrides it.</summary>
+	public virtual void PerformConsistencyCheck()
+	{
+	}
+
 	protected object GetValue( string aColumnName )
 	{
 		if ( mDataRow != null )

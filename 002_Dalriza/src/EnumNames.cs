@@ -14,4 +14,10 @@ public class EnumNames
 		object member = Enum.Parse(enumType, name);
 		return Convert.ChangeType(member, Enum.GetUnderlyingType(enumType));
 	}
+
+	/// <summary>The member's name, the same in every culture.</summary>
+	public static string ToString(Enum value)
+	{
+		return value.ToString();
+	}
 }

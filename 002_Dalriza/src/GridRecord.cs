@@ -40,6 +40,7 @@ public abstract class GridRecord
 	public virtual object ParentId
 	{
 		get { return TopLevelId; }
+		set { SetParentId(value); }
 	}
 
 	public GridRecord ParentRecord

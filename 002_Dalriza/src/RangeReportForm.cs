@@ -314,11 +314,11 @@ public class RangeReportForm : System.Windows.Forms.Form
 			}
 			catch (InvalidPrinterException exc)
 			{
-				DialogHelper.ShowMessage(ActionTextFactory.GetText(StringDecoder.Decode("\r??1\u000C3?-\u0005\n(34.\n(?,3?-\u00134,;63>\n(34.?(\u001F((5("), StringDecoder.Decode(""), exc.Message), ActionTextFactory.GetText(StringDecoder.Decode("\r??1\u000C3?-\u0005\n(34.\n(?,3?-\u001F((5(\u0019;*.354"),StringDecoder.Decode("\n(34.z\u001F((5(")));
+				DialogHelper.ShowMessage(TextFormatter.Format(StringDecoder.Decode("\r??1\u000C3?-\u0005\n(34.\n(?,3?-\u00134,;63>\n(34.?(\u001F((5("), StringDecoder.Decode(""), exc.Message), TextFormatter.Format(StringDecoder.Decode("\r??1\u000C3?-\u0005\n(34.\n(?,3?-\u001F((5(\u0019;*.354"),StringDecoder.Decode("\n(34.z\u001F((5(")));
 			}
 			catch(Exception exc)
 			{
-				DialogHelper.ShowMessage(exc.Message, ActionTextFactory.GetText(StringDecoder.Decode("\r??1\u000C3?-\u0005\n(34.\n(?,3?-\u001F((5(\u0019;*.354"),StringDecoder.Decode("\n(34.z\u001F((5(")));
+				DialogHelper.ShowMessage(exc.Message, TextFormatter.Format(StringDecoder.Decode("\r??1\u000C3?-\u0005\n(34.\n(?,3?-\u001F((5(\u0019;*.354"),StringDecoder.Decode("\n(34.z\u001F((5(")));
 			}
 			finally
 			{
@@ -363,11 +363,11 @@ public class RangeReportForm : System.Windows.Forms.Form
 			}
 			catch (InvalidPrinterException exc)
 			{
-				DialogHelper.ShowMessage(ActionTextFactory.GetText(StringDecoder.Decode("\r??1\u000C3?-\u0005\n(34.\n(?,3?-\u00134,;63>\n(34.?(\u001F((5("), StringDecoder.Decode(""), exc.Message), ActionTextFactory.GetText(StringDecoder.Decode("\r??1\u000C3?-\u0005\n(34.\n(?,3?-\u001F((5(\u0019;*.354"),StringDecoder.Decode("\n(34.z\u001F((5(")));
+				DialogHelper.ShowMessage(TextFormatter.Format(StringDecoder.Decode("\r??1\u000C3?-\u0005\n(34.\n(?,3?-\u00134,;63>\n(34.?(\u001F((5("), StringDecoder.Decode(""), exc.Message), TextFormatter.Format(StringDecoder.Decode("\r??1\u000C3?-\u0005\n(34.\n(?,3?-\u001F((5(\u0019;*.354"),StringDecoder.Decode("\n(34.z\u001F((5(")));
 			}
 			catch(Exception exc)
 			{
-				DialogHelper.ShowMessage(exc.Message, ActionTextFactory.GetText(StringDecoder.Decode("\r??1\u000C3?-\u0005\n(34.\n(?,3?-\u001F((5(\u0019;*.354"),StringDecoder.Decode("\n(34.z\u001F((5(")));
+				DialogHelper.ShowMessage(exc.Message, TextFormatter.Format(StringDecoder.Decode("\r??1\u000C3?-\u0005\n(34.\n(?,3?-\u001F((5(\u0019;*.354"),StringDecoder.Decode("\n(34.z\u001F((5(")));
 			}
 			finally
 			{

@@ -131,6 +131,18 @@ public abstract class RecordBase : DataRowRecord
 		base.SetParentId(parentId);
 	}
 
+	/// <summary>Makes parent the record's parent (null: top level); a record kind that links its parent otherwise overrides it.</summary>
+	public virtual void SetParent(RecordBase parent)
+	{
+		SetParentId(parent != null ? parent.RecordId : TopLevelId);
+	}
+
+	/// <summary>Stores the id of the record's parent; a record kind that keeps it elsewhere overrides it.</summary>
+	public virtual void SetParentRecordId(object parentId)
+	{
+		SetParentId(parentId);
+	}
+
 	public virtual PropertyInfo GetProperty(string propertyName)
 	{
 		return GetType().GetProperty(propertyName, BindingFlags.Public | BindingFlags.Instance);
@@ -240,7 +252,7 @@ public abstract class RecordBase : DataRowRecord
 	{
 	}
 
-	public virtual void PerformConsistencyCheck()
+	public override void PerformConsistencyCheck()
 	{
 	}
 

@@ -587,10 +587,10 @@ public partial class RecordGrid : UltraGrid
             PerformAction(UltraGridAction.ExitEditMode);
           }
 
-          if (e.GetAction() != null)
+          if (e.GetRow() != null)
           {
-            UpdateRowState(e.GetAction(), false);
-            GridRecord record = GetRecord(e.GetAction());
+            UpdateRowState(e.GetRow(), false);
+            GridRecord record = GetRecord(e.GetRow());
 
             if (record != null)
             {

@@ -69,7 +69,7 @@ public partial class RecordGrid:
   {
     // Only record mode inserts anything, and both records must be non-null. In every other case
     // the method returns null and changes nothing.
-    if(IsRecordMode && ((fromRecord != null) && (toNewRecord != null)))
+    if(IsRecordMode() && ((fromRecord != null) && (toNewRecord != null)))
     {
       if(insertMode == RecordGridInsertMode.InsertBefore)
       {
@@ -100,7 +100,7 @@ public partial class RecordGrid:
         finally{RaiseRowActivated(EventArgs.Empty);}
         return iri;
       }
-      else if(insertMode ==RecordGridInsertMode.Append)
+      else if(insertMode ==RecordGridInsertMode.InsertAtEnd)
       {
         // Append gives the record the next ordinal after the largest one, then raises the stored
         // maximum to match. For example, with a largest ordinal of 7 the record gets 8 and the
@@ -331,7 +331,7 @@ public partial class RecordGrid:
     // that exists on a row for which c() is false.
     while ( row != null )
     {
-      if ( ! this.c(row) )
+      if ( ! this.IsGroupByRow(row) )
       {
         // First find the field
         foreach ( string colKey in colKeys )
@@ -473,7 +473,7 @@ public partial class RecordGrid:
     // level.
     foreach (UltraGridRow row in rows)
     {
-      if (this.c ( row ) )
+      if (this.IsGroupByRow ( row ) )
       {
         hasGroupRows = true;
         break;
@@ -505,7 +505,7 @@ public partial class RecordGrid:
 
       foreach (UltraGridRow row in rows)
       {
-        GridRecord record = this.a(row);
+        GridRecord record = this.GetRecord(row);
         if ( null != record )
         {
           hidden[record.RecordId]=row;
@@ -525,7 +525,7 @@ public partial class RecordGrid:
   }
   protected void ShowParentRows(UltraGridRow row, Hashtable hiddenRows, Hashtable recoveredRows)
   {
-    GridRecord record = this.a(row);
+    GridRecord record = this.GetRecord(row);
 
     if ( record != null )
     {
@@ -533,7 +533,7 @@ public partial class RecordGrid:
 
       // recoveredRows stops a parent from being handled twice. It also ends cycles in the ParentId
       // chain.
-      if ( GridRecord.a ( parentId ) && recoveredRows.ContainsKey(parentId) == false )
+      if ( GridRecord.IsValidRecordId ( parentId ) && recoveredRows.ContainsKey(parentId) == false )
       {
         recoveredRows[parentId] = true;
 
@@ -572,7 +572,7 @@ public partial class RecordGrid:
       ColumnInfo imgSet = e.Cell.Column.Tag as ColumnInfo;
       // Only columns whose tag is a ColumnInfo with j() true get their list rebuilt from
       // autoEditColumns before it drops down.
-      if ( imgSet != null && imgSet.j() )
+      if ( imgSet != null && imgSet.HasDropDownList() )
       {
         this.PopulateValueList(e.Cell.Column, autoEditColumns);
       }
@@ -1088,23 +1088,22 @@ public partial class RecordGrid:
   {
     get {return compactMode;}
   }
-  public bool IsFiltered
+  public bool IsFiltered()
   {
-    get {return filterActive;}
-    set
-    {
+    return filterActive;
+  }
+  public void IsFiltered(bool value)
+  {
       filterActive = value;
       // Changing the flag reapplies the row appearance right away.
       ApplyRowsAppearance ( Rows );
-    }
   }
   public RecordGridInsertMode InsertMode
   {
     get {return insertMode;}
   }
-  public bool HasActiveCell
+  public bool HasActiveCell()
   {
-    get
     {
       // ActiveCell can refer to a disposed cell. VerifyNotDisposed throws in that case, which is
       // turned into false.
@@ -1127,26 +1126,25 @@ public partial class RecordGrid:
       return false;
     }
   }
-  public RecordCollection Store
+  public RecordCollection Store()
   {
-    get {return dataManager;}
+    return dataManager;
   }
-  public ISelectionManager SelectionManager
+  public ISelectionManager SelectionManager()
   {
-    get {return selectionManager;}
+    return selectionManager;
   }
   public bool IsSuspended
   {
     // Suspension nests. The grid counts as suspended while the depth is above zero.
     get {return suspendDepth>0;}
   }
-  public string FocusedCaption
+  public string FocusedCaption()
   {
-    get
-    {
       return focusedCaptionText;
-    }
-    set
+  }
+  public void FocusedCaption(string value)
+  {
     {
       focusedCaptionText = value;
 
@@ -1155,39 +1153,38 @@ public partial class RecordGrid:
       UpdateCaption(false, false);
     }
   }
-  public string UnfocusedCaption
+  public string UnfocusedCaption()
   {
-    get
-    {
       return savedFooter;
-    }
-    set
+  }
+  public void UnfocusedCaption(string value)
+  {
     {
       savedFooter =value;
 
       UpdateCaption(false, false);
     }
   }
-  public bool AllowAdd
+  public bool AllowAdd()
   {
-    get {return addEnabled;}
-    set {addEnabled=value;}
+    return addEnabled;
+  }
+  public void AllowAdd(bool value)
+  {
+    addEnabled=value;
   }
   public bool AllowDelete
   {
     get {return deleteEnabled;}
     set {deleteEnabled=value;}
   }
-  public bool IsRecordMode
+  public bool IsRecordMode()
   {
-    get
-    {
       return this.recordModeOn;
-    }
-    set
-    {
+  }
+  public void IsRecordMode(bool value)
+  {
       recordModeOn = value;
-    }
   }
 
   #endregion

@@ -442,7 +442,7 @@ public partial class RecordGrid : UltraGrid
 		/// </summary>
 		public bool IsFirstOrAfter()
 		{
-			return (placement == RecordDropPlacement.Into || placement == RecordDropPlacement.After);
+			return (placement == RecordDropPlacement.Child || placement == RecordDropPlacement.After);
 		} 
 	}
 	/// <summary>

@@ -32,6 +32,9 @@ namespace Infragistics.Win.UltraWinEditors
 
         public ViewStyleEditor ViewStyleEditor { get; set; }
 
+        /// <summary>The order of the items by their display text.</summary>
+        public ValueListSortStyle SortStyle { get { return list.SortStyle; } set { list.SortStyle = value; } }
+
         /// <summary>Raised when another item is selected (called on the program's combo classes built on this one).</summary>
         public event EventHandler SelectionChanged;
 

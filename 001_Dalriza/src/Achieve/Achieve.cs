@@ -1,28 +1,20 @@
 using System.Windows.Forms;
 
-using Infragistics.Excel;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinChart;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinTree;
-using Infragistics.Win.UltraWinSchedule;
 using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Win.UltraWinTabbedMdi;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinDock;
 using Infragistics.UltraChart.Resources;
-using Infragistics.Win.UltraWinPrintPreviewDialog;
 
 using Microsoft.Office.Interop.Outlook;
 
-using ActiproSoftware.Shared;
-using ActiproSoftware.Shared.UI;
 using ActiproSoftware.UIStudio;
-using ActiproSoftware.UIStudio.Bars;
-using ActiproSoftware.UIStudio.Dock;
 
 using Dalriza.Record;
 

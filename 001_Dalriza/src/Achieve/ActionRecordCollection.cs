@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Dalriza.Logging;
 using Infragistics.Win.UltraWinGrid;
 
 namespace Achieve

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Dalriza.Logging;
 
 namespace Achieve
 {

@@ -48,22 +48,25 @@ namespace Infragistics.Win.UltraWinDock
 			{
 				if ( this.dockedLocation == value )
 					return;
-				this.SetLocation( value );
 				UltraDockManager m = this.Manager;
 				if ( m != null && m.DockAreas.Contains( this ) )
 				{
-					// The area's panes go to a new area at the new place.
 					if ( value == DockedLocation.Floating )
 					{
-						this.dockedLocation = DockedLocation.DockedLeft;
-						m.FloatPane( this, false, new Rectangle( this.FloatingLocation == FloatingLocationDefault ? Cursor.Position : this.FloatingLocation, this.Size ) );
+						// The area's panes go to a new floating area; this area is then removed.
+						Point location = this.floatingLocation == FloatingLocationDefault ? Cursor.Position : this.floatingLocation;
+						m.FloatPane( this, false, new Rectangle( location, this.Size ) );
+						return;
 					}
-					else if ( this.container != null && this.container.Parent == m.HostControl )
+					this.SetLocation( value );
+					if ( this.container != null && this.container.Parent == m.HostControl )
 					{
 						this.container.Dock = DockedLocationToDockStyle( value );
 						m.VerifyFillPane( false );
 					}
+					return;
 				}
+				this.SetLocation( value );
 			}
 		}
 

@@ -110,19 +110,6 @@ namespace Infragistics.Win.UltraWinDock
 
 		public DockablePaneBase this[ int index ] { get { return (DockablePaneBase)this.GetItem( index ); } }
 
-		public DockablePaneBase this[ string key ]
-		{
-			get
-			{
-				foreach ( DockablePaneBase pane in this.List )
-				{
-					if ( pane.Key == key )
-						return pane;
-				}
-				return null;
-			}
-		}
-
 		internal DockableGroupPane Owner { get { return this.owner; } }
 
 		internal void RelinkOwner( DockableGroupPane group )
@@ -207,12 +194,6 @@ namespace Infragistics.Win.UltraWinDock
 			return new ArrayList( this.List ).GetEnumerator();
 		}
 
-		public DockablePaneBase[] ToArray()
-		{
-			DockablePaneBase[] array = new DockablePaneBase[ this.Count ];
-			this.CopyTo( array, 0 );
-			return array;
-		}
 	}
 
 	/// <summary>The control panes of a manager (every pane that shows a control, wherever it is docked).</summary>
@@ -288,12 +269,6 @@ namespace Infragistics.Win.UltraWinDock
 				this.NotifyPropChange( PropertyIds.ControlPanes, null );
 			}
 			return this.IndexOf( pane );
-		}
-
-		public void AddRange( DockableControlPane[] panes )
-		{
-			foreach ( DockableControlPane pane in panes )
-				this.Add( pane );
 		}
 
 		public void Remove( DockableControlPane pane )

@@ -244,8 +244,9 @@ namespace Infragistics.Win.UltraWinDock
 			{
 				if ( cp.Container != null && cp.Container.Parent == this )
 				{
-					cp.Container.Bounds = rect;
-					if ( front )
+					if ( cp.Container.Bounds != rect )
+						cp.Container.Bounds = rect;
+					if ( front && this.Controls.GetChildIndex( cp.Container ) != 0 )
 						cp.Container.BringToFront();
 				}
 			}
@@ -349,7 +350,9 @@ namespace Infragistics.Win.UltraWinDock
 			{
 				int caption = this.CaptionHeight;
 				Rectangle r = this.ClientRectangle;
-				control.Bounds = new Rectangle( r.Left, r.Top + caption, r.Width, Math.Max( 0, r.Height - caption ) );
+				Rectangle bounds = new Rectangle( r.Left, r.Top + caption, r.Width, Math.Max( 0, r.Height - caption ) );
+				if ( control.Bounds != bounds )
+					control.Bounds = bounds;
 			}
 			base.OnLayout( e );
 		}

@@ -20,7 +20,6 @@ namespace Infragistics.Win.UltraWinDock
 		private Size size = new Size( 100, 100 );
 		private bool closed;
 		private PaneSettings settings;
-		private bool isSelectedTab;
 		private bool minimized;
 		private bool maximized;
 
@@ -147,7 +146,6 @@ namespace Infragistics.Win.UltraWinDock
 			{
 				if ( value && this.parent != null )
 					this.parent.SelectedTabPane = this;
-				this.isSelectedTab = value;
 			}
 		}
 
@@ -316,12 +314,7 @@ namespace Infragistics.Win.UltraWinDock
 			m.FloatPane( this, true, bounds );
 		}
 
-		/// <summary>Docks the pane back to its last docked place, or to the left side when it has none.</summary>
-		public void Dock()
-		{
-			this.Dock( true );
-		}
-
+		/// <summary>Docks the pane back to its last docked place (toggleState), or to the left side.</summary>
 		public void Dock( bool toggleState )
 		{
 			UltraDockManager m = this.Manager;
@@ -330,18 +323,17 @@ namespace Infragistics.Win.UltraWinDock
 			m.DockPane( this, toggleState, DockedSide.Left, this.Size );
 		}
 
-		/// <summary>Docks the pane at a side of the host control.</summary>
-		public void Dock( DockedSide side )
-		{
-			UltraDockManager m = this.Manager;
-			if ( m == null )
-				return;
-			m.DockPane( this, false, side, this.Size );
-		}
-
 		/// <summary>The group the pane goes back to when docked again.</summary>
 		[Browsable( false )]
-		public DockableGroupPane ParentDocked { get { return this.parentDocked; } }
+		public DockableGroupPane ParentDocked
+		{
+			get
+			{
+				if ( this.parentDocked == null )
+					this.parentDocked = this.FindStoredGroup( this.parentDockedId );
+				return this.parentDocked;
+			}
+		}
 
 		internal Guid ParentDockedId { get { return this.parentDockedId; } }
 
@@ -349,7 +341,24 @@ namespace Infragistics.Win.UltraWinDock
 
 		/// <summary>The group the pane goes back to when floated again.</summary>
 		[Browsable( false )]
-		public DockableGroupPane ParentFloating { get { return this.parentFloating; } }
+		public DockableGroupPane ParentFloating
+		{
+			get
+			{
+				if ( this.parentFloating == null )
+					this.parentFloating = this.FindStoredGroup( this.parentFloatingId );
+				return this.parentFloating;
+			}
+		}
+
+		/// <summary>The group of a stored id (a place written by the designer or a saved layout), once the manager knows it.</summary>
+		private DockableGroupPane FindStoredGroup( Guid id )
+		{
+			UltraDockManager m = this.Manager;
+			if ( id == Guid.Empty || m == null )
+				return null;
+			return m.PaneFromId( id ) as DockableGroupPane;
+		}
 
 		internal Guid ParentFloatingId { get { return this.parentFloatingId; } }
 
@@ -461,7 +470,7 @@ namespace Infragistics.Win.UltraWinDock
 			get { return this.maximized && this.SettingsResolved.AllowMaximize != DefaultableBoolean.False; }
 		}
 
-		/// <summary>Whether the caption runs along the side (a pane of a horizontally split group).</summary>
+		/// <summary>Whether the caption runs along the side; the pane windows here always draw their caption across the top.</summary>
 		internal bool HasVerticalCaption
 		{
 			get { return false; }

@@ -262,7 +262,7 @@ namespace Infragistics.Win.UltraWinDock
 		/// <summary>Raises PaneDisplayed/PaneHidden for the control panes whose being in view changed.</summary>
 		internal void VerifyIsInViewState()
 		{
-			if ( this.AreIsInViewEventsSuspended || this.IsInitializing || this.controlPanes == null )
+			if ( this.AreIsInViewEventsSuspended || this.controlPanes == null )
 				return;
 			foreach ( DockableControlPane pane in this.ControlPanes )
 				pane.VerifyIsInViewState();
@@ -444,14 +444,10 @@ namespace Infragistics.Win.UltraWinDock
 
 		#region Drag and drop
 
-		/// <summary>Whether the host form lets its controls take drops (the form's AllowDrop is on).</summary>
+		/// <summary>Whether controls can be registered as drop targets: drag and drop needs a single-threaded apartment.</summary>
 		internal bool CanSetAllowDrop
 		{
-			get
-			{
-				Form form = this.HostControl as Form ?? ( this.HostControl != null ? this.HostControl.FindForm() : null );
-				return form != null && form.AllowDrop;
-			}
+			get { return System.Threading.Thread.CurrentThread.GetApartmentState() == System.Threading.ApartmentState.STA; }
 		}
 
 		/// <summary>Sets AllowDrop on every control of the manager.</summary>

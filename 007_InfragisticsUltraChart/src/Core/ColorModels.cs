@@ -63,15 +63,22 @@ namespace Infragistics.UltraChart.Core
 	{
 		private readonly Color begin;
 		private readonly Color end;
-		private readonly int count;
 		private readonly byte alpha;
+		private int count;
 
 		public LinearColorModel(Color begin, Color end, int count, byte alpha)
 		{
 			this.begin = begin;
 			this.end = end;
-			this.count = Math.Max(count, 1);
+			this.ItemCount = count;
 			this.alpha = alpha;
+		}
+
+		/// <summary>The number of rows the colours spread over.</summary>
+		public int ItemCount
+		{
+			get { return this.count; }
+			set { this.count = Math.Max(value, 1); }
 		}
 
 		public Color getFillColor(int column, int row, double value)

@@ -4,9 +4,4 @@ namespace Infragistics.UltraChart.Render
 	internal class StringFormatParser
 	{
 	}
-
-	/// <summary>A drawing surface of the renderer (image, SVG or Flash).</summary>
-	internal interface IGraphics
-	{
-	}
 }

@@ -1,6 +1,6 @@
 // Stand-in for the string resource accessor SR of the vendor libraries (not in the tree): only the members this tree calls.
-// The vendor's resource tables are not in the tree, so a lookup yields the resource name itself
-// (with any arguments appended), never a made-up text.
+// The vendor's resource tables are not in the tree, so a lookup yields the resource name itself,
+// never a made-up text.
 using System;
 
 namespace Infragistics.Shared
@@ -10,13 +10,6 @@ namespace Infragistics.Shared
 		public static string GetString( string name )
 		{
 			return name;
-		}
-
-		public static string GetString( string name, params object[] args )
-		{
-			if ( args == null || args.Length == 0 )
-				return name;
-			return name + " (" + string.Join( ", ", Array.ConvertAll( args, a => Convert.ToString( a ) ) ) + ")";
 		}
 	}
 }

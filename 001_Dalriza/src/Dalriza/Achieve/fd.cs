@@ -4,22 +4,17 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 
-using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinSchedule;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinToolbars;
-using Infragistics.Excel;
 using Infragistics.Win.Printing;
-using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Infragistics.Win.Misc;
 
 using Dalriza.Achieve;
 using Dalriza.Achieve.Outlook;
 using Dalriza.Achieve.Sync;
 using Dalriza.Record;
-using Dalriza.UI;
 using Infragistics.Win.UltraWinEditors;
 
 public partial class AppearanceStyles
@@ -456,7 +451,7 @@ public class EmptyPlaceholder
 /// Strings in this file are stored with each character XOR 0x5A and turned back into text when
 /// used.
 /// </summary>
-internal static class StringDecoder
+internal static partial class StringDecoder
 {
     internal static string DecodeString(string s)
     {

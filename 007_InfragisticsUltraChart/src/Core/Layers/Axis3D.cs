@@ -12,7 +12,7 @@ namespace Infragistics.UltraChart.Core.Layers
 	/// Summary description for Axis3D.
 	/// </summary>
 	[Serializable()]
-	public abstract class Axis3D : ChartLayer3D, IAdvanceAxis, IOperate, IComparer, IScrollScaleWindow, IMapWindow, IMapLog, IRangeType
+	public abstract partial class Axis3D : ChartLayer3D, IAdvanceAxis, IOperate, IComparer, IScrollScaleWindow, IMapWindow, IMapLog, IRangeType
 	{
 		#region Abstract Members
 

@@ -246,6 +246,18 @@ namespace Infragistics.UltraChart.Core.Layers
 		public PieLayer(IChartComponent component, ChartCore core) : base(component, core) { }
 
 		public override ChartAppearance GetAppearance() { return this.component.GetChartAppearance(ChartAppearanceTypes.Pie); }
+
+		/// <summary>The data column a pie shows: the one asked for when it exists, else the first numeric column (0 when none).</summary>
+		internal static int GetPieColumnIndex(IChartData data, int columnIndex)
+		{
+			int columns = data != null ? data.GetColumnCount() : 0;
+			if (columnIndex >= 0 && columnIndex < columns)
+				return columnIndex;
+			for (int c = 0; c < columns; c++)
+				if (data.IsColumnNumeric(c))
+					return c;
+			return 0;
+		}
 	}
 
 	public class PolarLayer : ChartLayer

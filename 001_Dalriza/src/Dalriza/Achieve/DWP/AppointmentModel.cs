@@ -2,7 +2,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Shared;
 using Dalriza.Achieve.BRANOLIO;
-using Dalriza.Achieve.PWP;
 using Dalriza.Achieve.Model;
 
 namespace Dalriza.Achieve.DWP

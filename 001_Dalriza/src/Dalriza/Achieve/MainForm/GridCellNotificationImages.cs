@@ -3,11 +3,9 @@ using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinTree;
 using Dalriza.Achieve.Model;
 using Dalriza.Achieve.EFL;
-using Dalriza.Achieve.Guidance;
 using Dalriza.Achieve.BRANOLIO;
 using Dalriza.Achieve.DWP;
 using Dalriza.Achieve.CRM;
-using Dalriza.Achieve.DHP;
 
 namespace Dalriza.Achieve.MainForm
 {

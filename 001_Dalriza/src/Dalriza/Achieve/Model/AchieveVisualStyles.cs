@@ -1,10 +1,8 @@
 using System.Runtime.Remoting;
 using Infragistics.Win;
-using Infragistics.Win.Shared;
 using Infragistics.Win.UltraWinDataSource;
 using System.Security;
 using System.Security.Cryptography;
-using Dalriza.Achieve.Mint;
 using Collections = System.Collections;
 
 namespace Dalriza.Achieve.Model

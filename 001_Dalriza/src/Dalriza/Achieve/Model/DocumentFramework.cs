@@ -1,4 +1,3 @@
-using Dalriza.Achieve.DHP;
 using Dalriza.Achieve.BRANOLIO;
 using Dalriza.Achieve.DWP;
 using Dalriza.Achieve.Model;

@@ -1,5 +1,4 @@
 using Dalriza.Record;
-using Dalriza.Data;
 
 namespace Dalriza.Achieve.Model
 {

@@ -4,10 +4,6 @@ namespace Dalriza.Achieve.Outlook
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
     using Dalriza.Model.Persistence;
-    using Dalriza.Persistence;
-    using Dalriza.Utility;
-    using Dalriza.Log;
-    using Dalriza.WinControls;
 
     [Serializable]
     [ClassAlias("{36A64F6B-6340-4929-BCD7-AD20834D1D0C}")]

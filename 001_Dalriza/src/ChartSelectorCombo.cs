@@ -1,0 +1,63 @@
+using System.Windows.Forms;
+using Infragistics.Win;
+using Infragistics.Win.UltraWinEditors;
+
+/// <summary>
+/// The program's drop-down list of values (types, categories, result areas, views): items are
+/// data values with display texts; the screens read the chosen item's data value.
+/// </summary>
+public class ChartSelectorCombo : UltraComboEditor
+{
+	private bool trackChanges = true;
+
+	/// <summary>Whether a change of the selection counts as a change of the record shown.</summary>
+	public bool TrackChanges
+	{
+		get { return trackChanges; }
+		set { trackChanges = value; }
+	}
+
+	/// <summary>A selector (of a view, say) chooses what is shown and changes no record.</summary>
+	public void SetSelectorMode(bool selector)
+	{
+		TrackChanges = !selector;
+	}
+
+	/// <summary>Typing completes from the items.</summary>
+	public bool AutoCompleteList
+	{
+		get { return AutoCompleteMode != AutoCompleteMode.None; }
+		set
+		{
+			AutoCompleteMode = value ? AutoCompleteMode.SuggestAppend : AutoCompleteMode.None;
+			AutoCompleteSource = value ? AutoCompleteSource.ListItems : AutoCompleteSource.None;
+		}
+	}
+
+	public bool AutoCompleteEnabled
+	{
+		get { return AutoCompleteList; }
+		set { AutoCompleteList = value; }
+	}
+
+	/// <summary>The data value of the chosen item; null when none is chosen.</summary>
+	public object GetSelectedValue()
+	{
+		ValueListItem item = SelectedItem as ValueListItem;
+		return item != null ? item.DataValue : null;
+	}
+
+	/// <summary>After the items were refilled: chooses the item whose display text the box shows.</summary>
+	public void RefreshValueFromDisplayCache()
+	{
+		string text = Text;
+		for (int i = 0; i < Items.Count; i++)
+		{
+			if (Items[i].ToString() == text)
+			{
+				SelectMatchingItem(Items[i].DataValue, i);
+				return;
+			}
+		}
+	}
+}

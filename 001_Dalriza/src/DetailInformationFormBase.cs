@@ -1,0 +1,175 @@
+using System.Collections;
+using System.Windows.Forms;
+using Dalriza.Record;
+using Infragistics.Win.UltraWinGrid;
+
+/// <summary>
+/// A tab of a RecordInformationForm: it shows and edits part of the form's record. The form calls
+/// InitializeControls once, LoadData (true the first time), ValidateData before SaveData.
+/// </summary>
+public class DetailInformationFormBase : UserControl, IDataEditor
+{
+	private RecordInformationForm informationForm;
+	private ArrayList recordGrids = new ArrayList();
+	private ArrayList recordTables = new ArrayList();
+	private int updateDepth;
+
+	public RecordInformationForm InformationForm
+	{
+		get { return informationForm; }
+		set { informationForm = value; }
+	}
+
+	InformationDialog IDataEditor.InformationForm
+	{
+		get { return informationForm; }
+		set { informationForm = (RecordInformationForm)value; }
+	}
+
+	#region Parts the derived tabs override
+
+	protected virtual void InitializeControls()
+	{
+	}
+
+	protected virtual void LoadData(bool initialLoad)
+	{
+	}
+
+	protected virtual void SaveData()
+	{
+	}
+
+	protected virtual bool ValidateData()
+	{
+		return true;
+	}
+
+	protected virtual void UndoRedoPerformed()
+	{
+	}
+
+	/// <summary>A row of one of the tab's grids was opened (double click or Enter).</summary>
+	protected virtual void OnGridRowOpen(RecordGrid grid, UltraGridRow row)
+	{
+	}
+
+	#endregion
+
+	#region Called by the form
+
+	internal void InitializeTab()
+	{
+		InitializeControls();
+	}
+
+	internal void LoadTab(bool initialLoad)
+	{
+		LoadData(initialLoad);
+	}
+
+	internal bool ValidateTab()
+	{
+		return ValidateData();
+	}
+
+	internal void SaveTab()
+	{
+		SaveData();
+	}
+
+	void IDataEditor.InitializeControls() { InitializeControls(); }
+	void IDataEditor.LoadData(bool initialLoad) { LoadData(initialLoad); }
+	void IDataEditor.SaveData() { SaveData(); }
+	bool IDataEditor.ValidateData() { return ValidateData(); }
+	void IDataEditor.UndoRedoPerformed() { UndoRedoPerformed(); }
+
+	public virtual bool ShowHelp()
+	{
+		return false;
+	}
+
+	public void BeginDataUpdate()
+	{
+		updateDepth++;
+	}
+
+	public void EndDataUpdate()
+	{
+		if (updateDepth > 0)
+			updateDepth--;
+	}
+
+	public bool IsUpdatingData
+	{
+		get { return updateDepth > 0; }
+	}
+
+	#endregion
+
+	#region Helpers of the derived tabs
+
+	public ViewContext GetDocument()
+	{
+		return informationForm != null ? informationForm.GetViewContext() : null;
+	}
+
+	public PlannerDatabase GetMainDatabase()
+	{
+		return informationForm != null ? informationForm.GetMainDatabase() : null;
+	}
+
+	public PlannerDatabase GetClonedDatabase()
+	{
+		return informationForm != null ? informationForm.GetClonedDatabase() : null;
+	}
+
+	public RecordSelectCriteria GetDetailRecordCriteria()
+	{
+		return informationForm != null ? informationForm.DetailRecordCriteria : null;
+	}
+
+	public object GetRecordId()
+	{
+		return informationForm != null ? informationForm.RecordId : null;
+	}
+
+	/// <summary>Registers a grid of the tab: opening one of its rows calls OnGridRowOpen.</summary>
+	protected void RegisterRecordGrid(RecordGrid grid)
+	{
+		RegisterRecordGrid(grid, false);
+	}
+
+	protected void RegisterRecordGrid(RecordGrid grid, bool readOnly)
+	{
+		if (grid != null && readOnly)
+			grid.ReadOnly = true;
+		if (grid == null || recordGrids.Contains(grid))
+			return;
+		recordGrids.Add(grid);
+		grid.DoubleClick += delegate
+		{
+			if (grid.ActiveRow != null)
+				OnGridRowOpen(grid, grid.ActiveRow);
+		};
+	}
+
+	/// <summary>Registers a table whose records the tab edits.</summary>
+	protected void RegisterRecordTable(RecordTable table)
+	{
+		if (table != null && !recordTables.Contains(table))
+			recordTables.Add(table);
+	}
+
+	#endregion
+}
+
+/// <summary>A tab of a DependentInformationForm.</summary>
+public class DetailRecordControl : DetailInformationFormBase
+{
+}
+
+/// <summary>A tab of a RecordFormBase form.</summary>
+public class ChildFormBase : DetailInformationFormBase
+{
+}

@@ -1,0 +1,91 @@
+using System;
+using System.Collections;
+using System.Drawing;
+
+// The small types of the calendar interfaces (CalendarInterfaces.cs) and the calendar control.
+
+/// <summary>Carries the calendar event an activation, edit or context menu request is about (null for none).</summary>
+public class CalendarEventArgs : EventArgs
+{
+	private readonly ICalendarEvent calendarEvent;
+
+	public CalendarEventArgs(ICalendarEvent calendarEvent)
+	{
+		this.calendarEvent = calendarEvent;
+	}
+
+	public ICalendarEvent Event
+	{
+		get { return calendarEvent; }
+	}
+}
+
+/// <summary>The icons drawn on an appointment or calendar event.</summary>
+public class CalendarIconList : ArrayList
+{
+}
+
+/// <summary>Identifies a calendar event across copies of it.</summary>
+public class EventId
+{
+	private readonly object id;
+
+	public EventId(object id)
+	{
+		this.id = id;
+	}
+
+	public override bool Equals(object obj)
+	{
+		EventId other = obj as EventId;
+		return other != null && Equals(id, other.id);
+	}
+
+	public override int GetHashCode()
+	{
+		return id == null ? 0 : id.GetHashCode();
+	}
+}
+
+/// <summary>What the header of a calendar day column shows: its text, bold or not.</summary>
+public class ColumnHeaderDisplay
+{
+	private readonly string text;
+	private readonly bool bold;
+
+	public ColumnHeaderDisplay(string text, bool bold)
+	{
+		this.text = text;
+		this.bold = bold;
+	}
+
+	public bool Bold
+	{
+		get { return bold; }
+	}
+
+	/// <summary>Draws the text centred in the header rectangle.</summary>
+	public void DrawHeader(Graphics g, Font font, Rectangle bounds)
+	{
+		using (StringFormat format = new StringFormat())
+		{
+			format.Alignment = StringAlignment.Center;
+			format.LineAlignment = StringAlignment.Center;
+			format.Trimming = StringTrimming.EllipsisCharacter;
+			format.FormatFlags = StringFormatFlags.NoWrap;
+			g.DrawString(text, font, Brushes.Black, bounds, format);
+		}
+	}
+}
+
+/// <summary>
+/// The mouse and keyboard state a controller host hands to its controllers: where the mouse is,
+/// which button and keys are down, and the item under the mouse once hit-tested.
+/// </summary>
+public interface IInputState
+{
+	Point Location { get; }
+	System.Windows.Forms.MouseButtons Button { get; }
+	System.Windows.Forms.Keys Modifiers { get; }
+	IControllerItem HitItem { get; set; }
+}

@@ -1,0 +1,165 @@
+using System;
+using System.ComponentModel;
+using System.Reflection;
+using System.Windows.Forms;
+using Dalriza.Command;
+using Infragistics.Win.UltraWinDock;
+using Infragistics.Win.UltraWinToolbars;
+using Xunit;
+using Commands = Dalriza.Achieve.Commands;
+using DocumentViewContainerId = Dalriza.Achieve.Model.DocumentViewContainerId;
+
+namespace Dalriza.Tests
+{
+    // The main program's start and its main window: the default windows, the toolbar's commands,
+    // the window layouts, the tray and the session lock.
+    [Collection("LicenseManager.CurrentContext")]
+    public class MainWindowTests
+    {
+        // A licence context of the test's own that holds a saved key for the dock manager.
+        class KeyedContext : LicenseContext
+        {
+            public override string GetSavedLicenseKey(Type type, Assembly resourceAssembly)
+            {
+                return type == typeof(UltraDockManager) ? "test-key" : null;
+            }
+        }
+
+        static MainForm2 Show(MainForm2 form)
+        {
+            form.WindowState = FormWindowState.Normal;
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        static bool IsOpen(MainForm2 form, DocumentViewContainerId id)
+        {
+            return form.FindViewContainer((int) id) != null;
+        }
+
+        [Fact]
+        public void StartOpensTheDefaultWindowsOverANewDataFile()
+        {
+            LicenseContext old = LicenseManager.CurrentContext;
+            LicenseManager.CurrentContext = new KeyedContext();
+            try
+            {
+                using (MainForm2 form = Show(Program.CreateMainForm()))
+                {
+                    Assert.True(form.IsMdiContainer);
+                    Assert.True(IsOpen(form, DocumentViewContainerId.HomeOverview));
+                    Assert.True(IsOpen(form, DocumentViewContainerId.MasterOutline));
+                    Assert.True(IsOpen(form, DocumentViewContainerId.Projects));
+                    Assert.True(IsOpen(form, DocumentViewContainerId.Tasks));
+                    Assert.True(IsOpen(form, DocumentViewContainerId.WeekSchedule));
+                    form.Close(true);
+                }
+            }
+            finally
+            {
+                LicenseManager.CurrentContext = old;
+            }
+        }
+
+        [Fact]
+        public void WithoutALicenceKeyTheDockWindowDoesNotOpen()
+        {
+            using (MainForm2 form = Show(new MainForm2(new ViewContext())))
+            {
+                Assert.False(IsOpen(form, DocumentViewContainerId.MasterOutline));
+                Assert.True(IsOpen(form, DocumentViewContainerId.HomeOverview));
+                form.Close(true);
+            }
+        }
+
+        [Fact]
+        public void AToolOfTheMenuRunsItsCommand()
+        {
+            using (MainForm2 form = Show(new MainForm2(new ViewContext())))
+            {
+                ToolStripMenuItem item = FindItem(form, "R&esources");
+                item.PerformClick();
+                Assert.True(IsOpen(form, DocumentViewContainerId.Resources));
+                form.Close(true);
+            }
+        }
+
+        static ToolStripMenuItem FindItem(Control parent, string text)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                ToolStrip strip = control as ToolStrip;
+                ToolStripMenuItem found = strip != null ? FindItem(strip.Items, text) : FindItem(control, text);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        static ToolStripMenuItem FindItem(ToolStripItemCollection items, string text)
+        {
+            foreach (ToolStripItem item in items)
+            {
+                ToolStripMenuItem menuItem = item as ToolStripMenuItem;
+                if (menuItem == null)
+                    continue;
+                if (menuItem.Text == text)
+                    return menuItem;
+                ToolStripMenuItem found = FindItem(menuItem.DropDownItems, text);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        [Fact]
+        public void EachLayoutKeepsItsOwnWindows()
+        {
+            using (MainForm2 form = Show(new MainForm2(new ViewContext())))
+            {
+                form.RouteCommand(new CommandArgs((long) Commands.ViewGotoResources), CommandHandleCode.Execute, null);
+                form.RouteCommand(new CommandArgs((long) Commands.WindowLayout2), CommandHandleCode.Execute, null);
+                Assert.Equal(1, form.GetLayout());
+                Assert.False(IsOpen(form, DocumentViewContainerId.Resources));
+                form.RouteCommand(new CommandArgs((long) Commands.WindowLayout1), CommandHandleCode.Execute, null);
+                Assert.True(IsOpen(form, DocumentViewContainerId.Resources));
+                form.Close(true);
+            }
+        }
+
+        [Fact]
+        public void ADisabledCommandDoesNotRun()
+        {
+            InterfaceMode.GetInstance().SetShownRecords(false, true, true);
+            try
+            {
+                ViewContext context = new ViewContext();
+                using (MainForm2 form = Show(new MainForm2(context)))
+                {
+                    Assert.False(form.RouteCommand(new CommandArgs((long) Commands.ViewGotoTimeCharts), CommandHandleCode.Execute, null));
+                    Assert.False(IsOpen(form, DocumentViewContainerId.TimeCharts));
+                    form.Close(true);
+                }
+            }
+            finally
+            {
+                InterfaceMode.GetInstance().SetShownRecords(true, true, true);
+            }
+        }
+
+        [Fact]
+        public void ClosingHidesToTheTrayWhereTheOptionSaysSo()
+        {
+            ViewContext context = new ViewContext();
+            context.GetSettings().Store.SetValue("MinimizeToTrayOnClose", true, true);
+            using (MainForm2 form = Show(new MainForm2(context)))
+            {
+                form.Close();
+                Assert.False(form.IsDisposed);
+                Assert.False(form.Visible);
+                form.Close(true);
+            }
+        }
+    }
+}
