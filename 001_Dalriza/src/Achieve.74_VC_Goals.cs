@@ -8,7 +8,7 @@ using Infragistics.Win.UltraWinGrid;
 using Dalriza.Achieve.PTA;
 using Dalriza.Record;
 
-public class GoalSelectionPage : FormContext.ProjectPageBase
+public class GoalSelectionPage : DateRangeForm.InformationFormHost
 {
     public GoalSelectionPage()
     {

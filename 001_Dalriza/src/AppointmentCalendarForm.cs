@@ -7,7 +7,7 @@ using Dalriza.Achieve.DWP;
 /// <summary>
 /// Calendar form that shows appointments and events.
 /// </summary>
-public partial class AppointmentCalendarForm : DateRangeForm.InformationFormHost
+public partial class AppointmentCalendarForm : TimesheetForm.WeekPage
 {
 	private static ContactForm commandHandler;
 

@@ -16,7 +16,7 @@ public class BaselinePage : GoalDetailForm.RecordPageBase
 	private System.Windows.Forms.Panel obstaclesPanel;
 	private ReviewItemWorkspace obstaclesGrid;
 	private SpringLayout springLayout;
-	private GoalObstacleCollection obstacles;
+	private ObstacleListView obstacles;
 
 	public BaselinePage()
 	{
@@ -47,7 +47,7 @@ public class BaselinePage : GoalDetailForm.RecordPageBase
 		{
 			((DataSetBase)base.g()).a().a().a(((DataSetBase)base.h().a()).a().a(), base.e());
 			this.RegisterRecordTable(((DataSetBase)base.g()).a().a());
-			this.obstacles = new GoalObstacleCollection(base.g(), base.e());
+			this.obstacles = new ObstacleListView(base.g(), base.e());
 			this.obstacles.FilterOnGoalId(base.c());
 			this.obstaclesGrid.a(this.obstacles);
 			this.obstaclesGrid.a(base.h().a(500L));

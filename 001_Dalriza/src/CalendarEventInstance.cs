@@ -124,7 +124,11 @@ public abstract class CalendarEventInstance : ICalendarEvent
 		get { return text; }
 	}
 
-	public abstract ICalendarEvent CloneCalendarEvent();
+	/// <summary>A copy of the occurrence (sharing what it shows).</summary>
+	public virtual ICalendarEvent CloneCalendarEvent()
+	{
+		return (ICalendarEvent)MemberwiseClone();
+	}
 
 	public virtual ExpansionBatch CreateAction()
 	{

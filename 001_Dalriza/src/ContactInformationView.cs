@@ -8,7 +8,7 @@ using Dalriza.Command;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 
-public class ContactInformationView : ViewBase
+public class ContactInformationView : ChildView
 {
 	#region -- InformationForm View Controller --
 

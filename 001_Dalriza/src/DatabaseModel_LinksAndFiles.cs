@@ -9,7 +9,7 @@ using Dalriza.Achieve.EFL;
 /// <summary>
 /// Links and files record
 /// </summary>
-public partial class FileItemRecord : LinksAndFilesBase
+public partial class FileItemRecord : RecordBase
 {
     // ** Static methods
     /// <summary>

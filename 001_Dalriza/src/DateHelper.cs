@@ -230,9 +230,9 @@ public partial class DateHelper : IDisposable
     /// <param name="inboxRelative">Indicates whether the name is relative
     /// to the inbox.</param>
     /// <returns>A list of mail items.</returns>
-    public Dream2 GetMailItems(string folderName, bool inboxRelative)
+    public OutlookItemList GetMailItems(string folderName, bool inboxRelative)
     {
-        Dream2 mailItems = new Dream2(new ArrayList());
+        OutlookItemList mailItems = new OutlookItemList(new ArrayList());
 
         using (SyncBatch folder = FindFolder(folderName, inboxRelative))
         {
@@ -302,7 +302,7 @@ public partial class DateHelper : IDisposable
                                 switch (emailProcessor.ProcessImportEmail(outlookEmail,
                                     outlookPreferences, ref begin))
                                 {
-                                    case SyncItemResultStatus.Success:
+                                    case SyncItemResultStatus.New:
                                         {
                                             ++count;
                                         }
@@ -453,9 +453,9 @@ public partial class DateHelper : IDisposable
     /// <param name="filterDate">The earliest date from which appointment 
     /// items are retrieved.</param>
     /// <returns>A listing of all current appointments.</returns>
-    public Dream2 GetAppointments(DateTime filterDate)
+    public OutlookItemList GetAppointments(DateTime filterDate)
     {
-        Dream2 appointments = new Dream2(
+        OutlookItemList appointments = new OutlookItemList(
             new ArrayList());
 
         if (!IsValidDate(filterDate))
@@ -668,9 +668,9 @@ public partial class DateHelper : IDisposable
     /// <param name="filterDate">The start date of the period from which all
     /// appointments recurring in or after the start date are returned.</param>
     /// <returns>A listing of all recurring appointments.</returns>
-    public Dream2 GetRecurringAppointments(DateTime filterDate)
+    public OutlookItemList GetRecurringAppointments(DateTime filterDate)
     {
-        Dream2 appointments = new Dream2(
+        OutlookItemList appointments = new OutlookItemList(
             new ArrayList());
 
         if (!IsValidDate(filterDate))
@@ -1208,9 +1208,9 @@ public partial class DateHelper : IDisposable
     /// Retrieves all of the current outlook contacts.
     /// </summary>
     /// <returns>A listing of all the current outlook contacts.</returns>
-    public Dream2 GetContacts()
+    public OutlookItemList GetContacts()
     {
-        Dream2 contacts = new Dream2(new ArrayList());
+        OutlookItemList contacts = new OutlookItemList(new ArrayList());
 
         using (SyncBatch contactsFolder = GetContactsFolder)
         {

@@ -81,7 +81,7 @@ public partial class DocumentOutlineModel : OutlineModel, IDisposable
 				record = new TaskRecord(this.document_.DataStore);
 				break;
 			case 4:
-				if (RecordCollectionBase.Features.AllowsGoals())
+				if (EditionManager.Features.AllowsGoals())
 				{
 					Project3 dream = new Project3(this.document_.DataStore);
 					dream.SetDreamType(false);
@@ -89,11 +89,11 @@ public partial class DocumentOutlineModel : OutlineModel, IDisposable
 				}
 				else
 				{
-					RecordCollectionBase.ShowFeatureUnavailable();
+					EditionManager.ShowFeatureUnavailable();
 				}
 				break;
 			case 3:
-				if (RecordCollectionBase.Features.AllowsGoals())
+				if (EditionManager.Features.AllowsGoals())
 				{
 					Project3 goal = new Project3(this.document_.DataStore);
 					goal.SetGoalType(false);
@@ -101,7 +101,7 @@ public partial class DocumentOutlineModel : OutlineModel, IDisposable
 				}
 				else
 				{
-					RecordCollectionBase.ShowFeatureUnavailable();
+					EditionManager.ShowFeatureUnavailable();
 				}
 				break;
 		}
@@ -269,11 +269,11 @@ public partial class DocumentOutlineModel : OutlineModel, IDisposable
 		if (taskRecord != null)
 		{
 			TaskRecord task = taskRecord.GetTask();
-			if (task.IsCompleted())
+			if (task.IsCompleted)
 			{
 				visible = false;
 			}
-			else if (this.document_.Settings.Outline.HideLowPriorityTasks && RecordBase.GetPriorityRange(task.Priority) == PriorityRange.Low)
+			else if (this.document_.Settings.Outline.HideLowPriorityTasks && RecordBase.GetPriorityRange(task.Priority) == PriorityRange.Ds)
 			{
 				visible = false;
 			}
@@ -331,13 +331,13 @@ public partial class DocumentOutlineModel : OutlineModel, IDisposable
 				{
 					visible = anyChildVisible;
 				}
-				if (taskRecord.GetTask().IsCompleted())
+				if (taskRecord.GetTask().IsCompleted)
 				{
 					visible = false;
 				}
 			}
 
-			if (this.document_.Settings.Outline.HideLowPriorityTasks && RecordBase.GetPriorityRange(((RecordBase)node.Record).GetPriority()) == PriorityRange.Low)
+			if (this.document_.Settings.Outline.HideLowPriorityTasks && RecordBase.GetPriorityRange(((RecordBase)node.Record).GetPriority()) == PriorityRange.Ds)
 			{
 				visible = false;
 			}

@@ -4,8 +4,9 @@ using System.Windows.Forms;
 using System.Drawing;
 using Dalriza.Achieve.BRANOLIO;
 using Dalriza.Record;
+using Achieve;
 
-public class DreamGoalForm2 : MainForm3.ParentFormAccessor
+public class DreamGoalForm2 : DateRangeForm.InformationFormHost
 {
 	public DreamGoalForm2()
 	{

@@ -405,9 +405,9 @@ public partial class DreamTeamRole: RecordBase {
     /// <summary>
     /// Type-cast override for the ParentCollection property.
     /// </summary>
-    public virtual bP Collection {
+    public virtual TeamRoleCollection2 Collection {
         get {
-            return ((bP) (ParentCollection));
+            return ((TeamRoleCollection2) (ParentCollection));
         }
         set {
             ParentCollection = value;

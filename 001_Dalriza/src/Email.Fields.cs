@@ -2,57 +2,70 @@ using System;
 using Dalriza.Achieve.CRM;
 
 /// <summary>
-/// The fields of an e-mail address record, by their place in the contact e-mail table: id,
-/// contact id, type, name, address text, display name, notes, primary flag.
+/// The fields of an e-mail address record, by the columns of the contact e-mail table: id, contact
+/// id, type, name, address text, display name, notes, primary flag.
 /// </summary>
 public partial class Email
 {
+	/// <summary>The column names of the contact e-mail table.</summary>
+	public static class Columns
+	{
+		public static readonly string EmailId = StringDecoder.DecodeString("\u001F7;36\u0013>");
+		public static readonly string ContactId = StringDecoder.DecodeString("\u001954.;9.\u0013>");
+		public static readonly string Type = StringDecoder.DecodeString("\u000E#*?");
+		public static readonly string Name = StringDecoder.DecodeString("\u0014;7?");
+		public static readonly string Text = StringDecoder.DecodeString("\u000E?\".");
+		public static readonly string DisplayAs = StringDecoder.DecodeString("\u001E3)*6;#\u001B)");
+		public static readonly string Notes = StringDecoder.DecodeString("\u00145.?)");
+		public static readonly string IsPrimary = StringDecoder.DecodeString("\u0013)\n(37;(#");
+	}
+
 	public virtual Guid EmailId
 	{
-		get { return this[0] is Guid ? (Guid)this[0] : Guid.Empty; }
-		set { this[0] = value; }
+		get { return this[Columns.EmailId] is Guid ? (Guid)this[Columns.EmailId] : Guid.Empty; }
+		set { this[Columns.EmailId] = value; }
 	}
 
 	public virtual Guid ContactId
 	{
-		get { return this[1] is Guid ? (Guid)this[1] : Guid.Empty; }
-		set { this[1] = value; }
+		get { return this[Columns.ContactId] is Guid ? (Guid)this[Columns.ContactId] : Guid.Empty; }
+		set { this[Columns.ContactId] = value; }
 	}
 
 	public virtual EmailType Type
 	{
-		get { return this[2] is int ? (EmailType)(int)this[2] : EmailType.Business; }
-		set { this[2] = (int)value; }
+		get { return this[Columns.Type] is int ? (EmailType)(int)this[Columns.Type] : EmailType.Business; }
+		set { this[Columns.Type] = (int)value; }
 	}
 
 	public virtual string Name
 	{
-		get { return this[3] as string; }
-		set { this[3] = value; }
+		get { return this[Columns.Name] as string; }
+		set { this[Columns.Name] = value; }
 	}
 
 	public virtual string Text
 	{
-		get { return this[4] as string; }
-		set { this[4] = value; }
+		get { return this[Columns.Text] as string; }
+		set { this[Columns.Text] = value; }
 	}
 
 	public virtual string DisplayAs
 	{
-		get { return this[5] as string; }
-		set { this[5] = value; }
+		get { return this[Columns.DisplayAs] as string; }
+		set { this[Columns.DisplayAs] = value; }
 	}
 
 	public virtual string Notes
 	{
-		get { return this[6] as string; }
-		set { this[6] = value; }
+		get { return this[Columns.Notes] as string; }
+		set { this[Columns.Notes] = value; }
 	}
 
 	public virtual bool IsPrimary
 	{
-		get { return this[7] is bool && (bool)this[7]; }
-		set { this[7] = value; }
+		get { return this[Columns.IsPrimary] is bool && (bool)this[Columns.IsPrimary]; }
+		set { this[Columns.IsPrimary] = value; }
 	}
 
 	public override object RecordId

@@ -58,11 +58,11 @@ public class RecordGridView : ChildView
         RefreshData();
         OpenRecordForm(objNewEntity, true);
     }
-    protected override DreamTeamRole CreateInformationForm(object key, RecordEditForm dataRecord, bool isAdd)
+    protected override DreamTeamRole CreateInformationForm(object key, RecordBase dataRecord, bool isAdd)
     {
         return new RecordMainForm(GetViewContext(), (Guid)key, isAdd);
     }
-    protected override void GetRecordCellAppearancePriorityInfo(bool isActive, RecordEditForm dataRecord, long idPoint, ref int appearancePriority, ref bool bCheckInUseState, ref bool bCheckInReviewState, ref bool bCheckInAuditState, ref bool bCheckItemState)
+    protected override void GetRecordCellAppearancePriorityInfo(bool isActive, RecordBase dataRecord, long idPoint, ref int appearancePriority, ref bool bCheckInUseState, ref bool bCheckInReviewState, ref bool bCheckInAuditState, ref bool bCheckItemState)
     {
         ResultAreaWish objEntity = dataRecord as ResultAreaWish;
 

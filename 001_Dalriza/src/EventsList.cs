@@ -175,7 +175,7 @@ public partial class ProjectGridView : ChildView
 
     #region Record Properties
 
-    public override void ModelUpdateEventHandler(object sender, ResultAreaPage updateEvent)
+    public override void ModelUpdateEventHandler(object sender, ModelUpdateArgs updateEvent)
     {
         base.ModelUpdateEventHandler(sender, updateEvent);
     }
@@ -249,7 +249,7 @@ public partial class ProjectGridView : ChildView
         }
     }
 
-    protected override TeamRole CreateInformationForm(object recordId, RecordBase startItem, bool modified)
+    protected override DreamTeamRole CreateInformationForm(object recordId, RecordBase startItem, bool modified)
     {
         return (new GoalDetailForm(this.ClientApplication, (Guid)recordId, modified));
     }

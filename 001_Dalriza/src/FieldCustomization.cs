@@ -6,7 +6,7 @@ using Dalriza.Record;
 
 public partial class FieldCustomization : RecordBase {
 
-	private ViewCustomizationItem recordViewCustomization = null;
+	private ViewCustomization recordViewCustomization = null;
 	private object recordViewCustomizationKey;
 
 	/// <summary>
@@ -61,7 +61,7 @@ public partial class FieldCustomization : RecordBase {
 	/// </summary>
 	/// <returns></returns>
 	public override RecordBase CopyShallow() {
-		FieldCustomizationItem newRecord = new FieldCustomizationItem((FieldCustomizationItem) this);
+		FieldCustomization newRecord = new FieldCustomization((FieldCustomization) this);
 		return newRecord;
 	}
 	
@@ -76,12 +76,12 @@ public partial class FieldCustomization : RecordBase {
 			copiedObjects = new Hashtable();
 		}
 		RecordEditForm newRecord  = this.CopyShallow();
-		this.CopyRelatedRecords((FieldCustomizationItem) newRecord, copiedObjects);
+		this.CopyRelatedRecords((FieldCustomization) newRecord, copiedObjects);
 		return newRecord;
 	}
 
-	public static FieldCustomizationItem LoadById(DataSetBase database, Guid recordId) {
-		return (FieldCustomizationItem) database.GetTables().GetFieldCustomizationTable().FindRecord(recordId);
+	public static FieldCustomization LoadById(DataSetBase database, Guid recordId) {
+		return (FieldCustomization) database.GetTables().GetFieldCustomizationTable().FindRecord(recordId);
 	}
 	public static ArrayList SelectRecords(DataSetBase database, RecordSelectCriteria selectCriteria) {
 		return database.GetTables().GetFieldCustomizationTable().SelectRecords(selectCriteria);
@@ -103,7 +103,7 @@ public partial class FieldCustomization : RecordBase {
 		return value;
 	}
 
-	private void CopyRelatedRecords(FieldCustomizationItem newRecord, Hashtable copiedRelationships) {
+	private void CopyRelatedRecords(FieldCustomization newRecord, Hashtable copiedRelationships) {
 	}
 
 	protected override void InitializeDatabaseTable() {
@@ -126,7 +126,7 @@ public partial class FieldCustomization : RecordBase {
 		}
 	}
 
-	public virtual ViewCustomizationItem RecordViewCustomization {
+	public virtual ViewCustomization RecordViewCustomization {
 		get {
 			object key = RecordViewCustomizationEntryId;
 			if (recordViewCustomization != null) {

@@ -6,7 +6,7 @@ using eflib = Dalriza;
 /// that match a specified criteria, but does not provide editing capabilities.
 /// </summary>
 public class GoalActionCollection:
-	FileItemRecord
+	DataViewRecordList
 {
 	/* ----------------------------- Fields ----------------------------- */
 	private PlannerDatabase database;

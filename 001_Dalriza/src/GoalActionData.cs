@@ -15,8 +15,8 @@ public partial class GoalAction : global::RecordBase
 	private object cachedGoalId;
 	private NestedGoalAction cachedParentAction = null;
 	private object cachedParentActionId;
-	private ChildActionCollection childActionsCollection;
-	private ActionTrackingRecords trackingRecordsCollection;
+	private GoalActionChildren childActionsCollection;
+	private GoalActionTrackingRecords trackingRecordsCollection;
 
 	/// <summary>
 	/// Database consructor.
@@ -618,7 +618,7 @@ public partial class GoalAction : global::RecordBase
 	/// <summary>
 	/// The child GoalAction records.
 	/// </summary>
-	public virtual ChildActionCollection ChildActions
+	public virtual GoalActionChildren ChildActions
     {
 		get {
 			if ( childActionsCollection == null )
@@ -633,15 +633,15 @@ public partial class GoalAction : global::RecordBase
 	/// <summary>
 	/// Connects GoalActions with their child GoalActions.
 	/// </summary>
-	protected virtual ChildActionCollection CreateChildActionsCollection()
+	protected virtual GoalActionChildren CreateChildActionsCollection()
 	{
-		return new ChildActionCollection(this);
+		return new GoalActionChildren(this);
 	}
 
 	/// <summary>
 	/// The child tracking records.
 	/// </summary>
-	public virtual ActionTrackingRecords TrackingRecords
+	public virtual GoalActionTrackingRecords TrackingRecords
     {
 		get {
 			if ( trackingRecordsCollection == null )
@@ -656,9 +656,9 @@ public partial class GoalAction : global::RecordBase
 	/// <summary>
 	/// Connects GoalActions with GoalActionTracking records.
 	/// </summary>
-	protected virtual ActionTrackingRecords CreateTrackingRecordsCollection()
+	protected virtual GoalActionTrackingRecords CreateTrackingRecordsCollection()
 	{
-		return new ActionTrackingRecords(this);
+		return new GoalActionTrackingRecords(this);
 	}
 
 	/// <summary>

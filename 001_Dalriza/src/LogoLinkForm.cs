@@ -6,7 +6,7 @@ using Dalriza.Achieve;
 using Dalriza.Achieve.Model;
 
 
-public class LogoLinkForm : SetupWizardForm.OwnerPage
+public class LogoLinkForm : WizardForm.WizardFormAccessor
 {
     private LinkLabel infoLinkLabel;
 	private Phone m_gp;

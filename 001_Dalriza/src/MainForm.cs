@@ -64,7 +64,7 @@ public class MainForm : DependentInformationForm
 	#endregion
 	#region Constructors
 
-	public MainForm (FormContext FormParent,
+	public MainForm (ViewContext FormParent,
 	                 object StartingRecord)
 		: base (FormParent)
 		{

@@ -234,7 +234,7 @@ public partial class Metric : MetricRecordBase {
 		}
 	}
 
-	public static System.Drawing.Color GetScheduleStatusColor(MetricScheduleStatus status, ControlHost host) {
+	public static System.Drawing.Color GetScheduleStatusColor(MetricScheduleStatus status, ViewContext host) {
 		switch (status) {
 			case MetricScheduleStatus.OnSchedule: return System.Drawing.Color.Green;
 			case MetricScheduleStatus.Overdue: return System.Drawing.Color.Red;

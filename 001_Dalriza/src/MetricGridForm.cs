@@ -112,7 +112,7 @@ public partial class MetricGridForm:
         this.avr.Focus();
     }
 
-    protected override DreamTeamRole CreateInformationForm(object id, RecordEditForm form, bool isNew)
+    protected override DreamTeamRole CreateInformationForm(object id, RecordBase form, bool isNew)
     {
         return new DetailRecordForm(this.n(), (Guid)id, isNew);
     }

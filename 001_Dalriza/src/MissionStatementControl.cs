@@ -15,7 +15,7 @@ public class MissionStatementControl : RecordDetailForm.RecordDetailPanel
 	private Panel editorPanel;
 	private IContainer components;
 	private SpringLayoutManager springLayout;
-	private ParentCollection2 principles;
+	private PrincipleList principles;
 
 	public MissionStatementControl()
 	{
@@ -43,7 +43,7 @@ public class MissionStatementControl : RecordDetailForm.RecordDetailPanel
 		{
 			((DataSetBase)GetClonedDatabase()).GetGuidingPrinciples().GetTable().Merge(((DataSetBase)GetDocument().GetDatabase()).GetGuidingPrinciples().GetTable(), GetDetailRecordCriteria());
 			RegisterRecordTable(((DataSetBase)GetClonedDatabase()).GetGuidingPrinciples().GetTable());
-			principles = new ParentCollection2(GetClonedDatabase(), GetDetailRecordCriteria());
+			principles = new PrincipleList(GetClonedDatabase(), GetDetailRecordCriteria());
 			principles.FilterOnResultAreaId(GetRecordId());
 			principlesGrid.SetDataSource(principles);
 			principlesGrid.SetFieldCustomizations(GetDocument().GetFieldCustomizations(210L));

@@ -53,7 +53,7 @@ public partial class MotivationForm : ChildView
 
 	#region Protected Methods
 
-	protected override TeamRole CreateInformationForm(object identifier, RecordBase sender, bool isNew)
+	protected override DreamTeamRole CreateInformationForm(object identifier, RecordBase sender, bool isNew)
 	{
 		return new RecordDetailForm(ModelView, (Guid)identifier, isNew);
 	}

@@ -59,7 +59,7 @@ public class MotivationModelView : ChildView
 
 	#region Protected Methods
 
-	protected override TeamRole CreateInformationForm(object identifier, RecordBase sender, bool isNew)
+	protected override DreamTeamRole CreateInformationForm(object identifier, RecordBase sender, bool isNew)
 	{
 		return new WishInformationForm(ModelView, (Guid)identifier, isNew);
 	}

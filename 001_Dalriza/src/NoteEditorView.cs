@@ -11,7 +11,7 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 
-public partial class NoteEditorView : ViewBase
+public partial class NoteEditorView : ChildView
 {	
 	#region Construction
 	private static CommandRouter commandRouter;
@@ -31,7 +31,7 @@ public partial class NoteEditorView : ViewBase
 	private ScheduleItem grid;
 	private Panel gridPanel;
 	private Panel notePanel;
-	private NotesEditor noteText;
+	private AutoLinkTextControl noteText;
 	private Splitter splitter;
 	private Infragistics.Win.UltraWinDataSource.UltraDataSource ultraDataSource1;
 	private Infragistics.Win.UltraWinGrid.UltraDropDown noteTypeDropDown;
@@ -51,6 +51,11 @@ public partial class NoteEditorView : ViewBase
 	public NoteEditorView()
 	{
 		// This call is required by the Windows.Forms Designer.
+		InitializeComponent();
+	}
+
+	public NoteEditorView(ViewContext context) : base(context)
+	{
 		InitializeComponent();
 	}
 	
@@ -597,7 +602,7 @@ public partial class NoteEditorView : ViewBase
 		this.grid = new ScheduleItem();
 		this.gridPanel = new System.Windows.Forms.Panel();
 		this.notePanel = new System.Windows.Forms.Panel();
-		this.noteText = new NotesEditor();
+		this.noteText = new AutoLinkTextControl();
 		this.splitter = new System.Windows.Forms.Splitter();
 		this.filterPanel.SuspendLayout();
 		this.filterControlPanel.SuspendLayout();

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Dalriza.Achieve;
 using Dalriza.Achieve.Model;
 
-public class OneLinkForm : SetupWizardForm.OwnerPage
+public class OneLinkForm : WizardForm.WizardFormAccessor
 {
     private LinkLabel infoLinkLabel;
 	private Phone m_gp;

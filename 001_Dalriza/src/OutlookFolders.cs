@@ -62,6 +62,14 @@ public class OutlookFolders : IDisposable
         return null;
     }
     #endregion
+
+    #region GetFolderByName
+    /// The sub-folder of that name; throws when there is none, as the Folders collection does.
+    public SyncBatch GetFolderByName(string name)
+    {
+        return this[name];
+    }
+    #endregion
     #endregion
 
     #region Private Methods

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Data;
 
-public partial class ProjectBlockSchedulePanel : TimesheetForm.WeekPage
+public partial class ProjectBlockSchedulePanel : AppointmentCalendarForm
 {
 	public override bool NextItem()
 	{

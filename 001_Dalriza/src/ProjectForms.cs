@@ -32,7 +32,7 @@ public class RecordGridPage2 : RecordDetailForm4.ParentFormTab
         {
             ((DataSetBase)GetClonedDatabase()).Issues.Table.CopyRows(((DataSetBase)GetDocument().Database).Issues.Table, GetDetailRecordCriteria());
             RegisterRecordTable(((DataSetBase)GetClonedDatabase()).Issues.Table);
-            m_oTaskMilestoneView = new IssueCollection(GetClonedDatabase(), GetDetailRecordCriteria());
+            m_oTaskMilestoneView = new IssueList(GetClonedDatabase(), GetDetailRecordCriteria());
             m_oTaskMilestoneView.FilterOnProjectId(GetRecordId());
             this.m_otaskMilestoneGrid.LoadDataView(m_oTaskMilestoneView);
             FormattedLinkLabelPanel oPopupMenu = GetDocument().GetContextMenu(3080L);
@@ -53,7 +53,7 @@ public class RecordGridPage2 : RecordDetailForm4.ParentFormTab
 		return true;
 	}
 
-    protected override void OnGridRowOpen(ReviewItemWorkspace oGrid, UltraGridRow oRow)
+    protected override void OnGridRowOpen(RecordGrid oGrid, UltraGridRow oRow)
     {
         if (oGrid == this.m_otaskMilestoneGrid)
         {
@@ -85,7 +85,7 @@ public class RecordGridPage2 : RecordDetailForm4.ParentFormTab
 
     private void InitializeComponent()
     {
-        this.m_otaskMilestoneGrid = new ReviewItemWorkspace();
+        this.m_otaskMilestoneGrid = new RecordGrid();
         this.m_otaskMilestoneGrid.BeginInit();
         this.SuspendLayout();
         // 
@@ -117,8 +117,8 @@ public class RecordGridPage2 : RecordDetailForm4.ParentFormTab
 
     #region Private Fields
 
-    private ReviewItemWorkspace       m_otaskMilestoneGrid;
-    private IssueCollection m_oTaskMilestoneView;
+    private RecordGrid       m_otaskMilestoneGrid;
+    private IssueList m_oTaskMilestoneView;
     private IContainer       components;
 
     #endregion Private Fields 
@@ -159,7 +159,7 @@ public class PurposeGridPage : RecordDetailForm4.ParentFormTab
         {
             ((DataSetBase)GetClonedDatabase()).Objectives.Table.CopyRows(((DataSetBase)GetDocument().Database).Objectives.Table, GetDetailRecordCriteria());
             RegisterRecordTable(((DataSetBase)GetClonedDatabase()).Objectives.Table);
-            m_oTaskMilestoneView = new ObjectiveCollection(GetClonedDatabase(), GetDetailRecordCriteria());
+            m_oTaskMilestoneView = new ObjectiveList(GetClonedDatabase(), GetDetailRecordCriteria());
             m_oTaskMilestoneView.FilterOnProjectId(this.GetRecordId());
             m_otaskMilestoneGrid.LoadDataView(m_oTaskMilestoneView);
             m_otaskMilestoneGrid.SetContextMenu(GetDocument().GetContextMenu(3010L));
@@ -181,7 +181,7 @@ public class PurposeGridPage : RecordDetailForm4.ParentFormTab
 		return true;
 	}
 
-    protected override void OnGridRowOpen(ReviewItemWorkspace oGrid, UltraGridRow oRow)
+    protected override void OnGridRowOpen(RecordGrid oGrid, UltraGridRow oRow)
     {
         if (oGrid == this.m_otaskMilestoneGrid)
         {
@@ -217,7 +217,7 @@ public class PurposeGridPage : RecordDetailForm4.ParentFormTab
         this.m_otextPurpose = new ActionTrackingBase();
         this.m_leftPanel = new System.Windows.Forms.Panel();
         this.m_rightPanel = new System.Windows.Forms.Panel();
-        this.m_otaskMilestoneGrid = new ReviewItemWorkspace();
+        this.m_otaskMilestoneGrid = new RecordGrid();
         this.m_otextPurpose.BeginInit();
         this.m_leftPanel.SuspendLayout();
         this.m_rightPanel.SuspendLayout();
@@ -306,10 +306,10 @@ public class PurposeGridPage : RecordDetailForm4.ParentFormTab
     private ActionTrackingBase          m_otextPurpose;
     private System.Windows.Forms.Panel       m_leftPanel;
     private System.Windows.Forms.Panel       m_rightPanel;
-    private ReviewItemWorkspace       m_otaskMilestoneGrid;
+    private RecordGrid       m_otaskMilestoneGrid;
     private IContainer       components;
     private SpringerLayout       m_oLeftPanel;
-    private ObjectiveCollection       m_oTaskMilestoneView;
+    private ObjectiveList       m_oTaskMilestoneView;
 
     #endregion Private Fields 
 }
@@ -341,7 +341,7 @@ public class ItemGridPage : RecordDetailForm4.ParentFormTab
         {
             ((DataSetBase)GetClonedDatabase()).Items.Table.CopyRows(((DataSetBase)GetDocument().Database).Items.Table, GetDetailRecordCriteria());
             RegisterRecordTable(((DataSetBase)GetClonedDatabase()).Items.Table);
-            m_oItemView = new ItemRecordSource(GetClonedDatabase(), GetDetailRecordCriteria());
+            m_oItemView = new RiskList(GetClonedDatabase(), GetDetailRecordCriteria());
             m_oItemView.FilterOnProjectId(GetRecordId());
             this.m_oitemGrid.LoadDataView(m_oItemView);
             FormattedLinkLabelPanel oPopupMenu = GetDocument().GetContextMenu(3020L);
@@ -362,11 +362,11 @@ public class ItemGridPage : RecordDetailForm4.ParentFormTab
 		return true;
 	}
 
-    protected override void OnGridRowOpen(ReviewItemWorkspace oGrid, UltraGridRow oRow)
+    protected override void OnGridRowOpen(RecordGrid oGrid, UltraGridRow oRow)
     {
         if (oGrid == this.m_oitemGrid)
         {
-            ItemRecord oRecord = (ItemRecord)this.m_oitemGrid.GetRecord(oRow);
+            Risk oRecord = (Risk)this.m_oitemGrid.GetRecord(oRow);
             if (oRecord != null)
             {
                 using (RiskEditForm dlg = new RiskEditForm())
@@ -394,7 +394,7 @@ public class ItemGridPage : RecordDetailForm4.ParentFormTab
 
     private void InitializeComponent()
     {
-        this.m_oitemGrid = new ReviewItemWorkspace();
+        this.m_oitemGrid = new RecordGrid();
         this.m_oitemGrid.BeginInit();
         this.SuspendLayout();
         // 
@@ -426,8 +426,8 @@ public class ItemGridPage : RecordDetailForm4.ParentFormTab
 
     #region Private Fields
 
-    private ReviewItemWorkspace       m_oitemGrid;
-    private ItemRecordSource m_oItemView;
+    private RecordGrid       m_oitemGrid;
+    private RiskList m_oItemView;
     private IContainer       components;
 
     #endregion Private Fields 
@@ -481,7 +481,7 @@ public class HeaderGridPage : RecordDetailForm4.ParentFormTab
 		return true;
 	}
 
-    protected override void OnGridRowOpen(ReviewItemWorkspace oGrid, UltraGridRow oRow)
+    protected override void OnGridRowOpen(RecordGrid oGrid, UltraGridRow oRow)
     {
         if (oGrid == this.m_oheaderGrid)
         {
@@ -513,7 +513,7 @@ public class HeaderGridPage : RecordDetailForm4.ParentFormTab
 
     private void InitializeComponent()
     {
-        this.m_oheaderGrid = new ReviewItemWorkspace();
+        this.m_oheaderGrid = new RecordGrid();
         this.m_oheaderGrid.BeginInit();
         this.SuspendLayout();
         // 
@@ -545,7 +545,7 @@ public class HeaderGridPage : RecordDetailForm4.ParentFormTab
 
     #region Private Fields
 
-    private ReviewItemWorkspace       m_oheaderGrid;
+    private RecordGrid       m_oheaderGrid;
     private HeaderRecordSource m_oHeaderView;
     private IContainer       components;
 
@@ -588,7 +588,7 @@ public class StrategyPage2 : RecordDetailForm4.ParentFormTab
         {
             ((DataSetBase)GetClonedDatabase()).Strategies.Table.CopyRows(((DataSetBase)GetDocument().Database).Strategies.Table, GetDetailRecordCriteria());
             RegisterRecordTable(((DataSetBase)GetClonedDatabase()).Strategies.Table);
-            m_oSubprojectView = new StrategyCollection(GetClonedDatabase(), GetDetailRecordCriteria());
+            m_oSubprojectView = new StrategyCollectionView(GetClonedDatabase(), GetDetailRecordCriteria());
             m_oSubprojectView.FilterOnProjectId(GetRecordId());
             m_osubprojectGrid.LoadDataView(m_oSubprojectView);
             m_osubprojectGrid.SetContextMenu(GetDocument().GetContextMenu(3040L));
@@ -618,7 +618,7 @@ public class StrategyPage2 : RecordDetailForm4.ParentFormTab
 		return true;
 	}
 
-    protected override void OnGridRowOpen(ReviewItemWorkspace oGrid, UltraGridRow oRow)
+    protected override void OnGridRowOpen(RecordGrid oGrid, UltraGridRow oRow)
     {
         if (oGrid == this.m_otaskGrid)
         {
@@ -670,9 +670,9 @@ public class StrategyPage2 : RecordDetailForm4.ParentFormTab
         this.m_otextStrategy = new ActionTrackingBase();
         this.m_panelStatus = new System.Windows.Forms.Panel();
         this.m_rightPanel = new System.Windows.Forms.Panel();
-        this.m_osubprojectGrid = new ReviewItemWorkspace();
+        this.m_osubprojectGrid = new RecordGrid();
         this.m_topPanel = new System.Windows.Forms.Panel();
-        this.m_otaskGrid = new ReviewItemWorkspace();
+        this.m_otaskGrid = new RecordGrid();
         this.m_otextStrategy.BeginInit();
         this.m_panelStatus.SuspendLayout();
         this.m_rightPanel.SuspendLayout();
@@ -792,9 +792,9 @@ public class StrategyPage2 : RecordDetailForm4.ParentFormTab
     #region Private Fields
 
     private IContainer components;
-    private ReviewItemWorkspace m_osubprojectGrid;
-    private ReviewItemWorkspace m_otaskGrid;
-    private StrategyCollection m_oSubprojectView;
+    private RecordGrid m_osubprojectGrid;
+    private RecordGrid m_otaskGrid;
+    private StrategyCollectionView m_oSubprojectView;
     private PriorityCollection m_oTaskView;
     private System.Windows.Forms.Label m_olabel1;
     private ActionTrackingBase m_otextStrategy;

@@ -223,11 +223,11 @@ public class ProjectNode: InformationRecord, IKeywordsEditor
 					return new RecordDetailForm4( model, nId, allowDelete );
 				case ProjectGoalType.Goal:
 				case ProjectGoalType.Dream:
-					RecordCollectionBase pm = RecordCollectionBase.Get();
+					EditionManager pm = EditionManager.Get();
 					if ( pm.IsStandardEdition() )
 						return new GoalDetailForm( model, nId, allowDelete );
 					else
-						RecordCollectionBase.ReleaseReference();
+						EditionManager.ReleaseReference();
 					break;
 			}
 		}

@@ -9,29 +9,29 @@ public partial class ProjectRecord
 	[FieldMapping("ProjectId")]
 	public virtual Guid ProjectId
 	{
-		get { return GetGuid(this[0]); }
+		get { return RecordFieldValues.GetGuid(this[0]); }
 		set { this[0] = value; }
 	}
 
 	[FieldMapping("ParentProjectId")]
 	public virtual Guid ParentProjectId
 	{
-		get { return GetGuid(this[1]); }
-		set { this[1] = SetGuid(value); }
+		get { return RecordFieldValues.GetGuid(this[1]); }
+		set { this[1] = RecordFieldValues.SetGuid(value); }
 	}
 
 	[FieldMapping("ActualStartDate")]
 	public virtual DateTime ActualStartDate
 	{
-		get { return GetDate(this[7]); }
-		set { this[7] = SetDate(value); }
+		get { return RecordFieldValues.GetDate(this[7]); }
+		set { this[7] = RecordFieldValues.SetDate(value); }
 	}
 
 	[FieldMapping("PlannedStartDate")]
 	public virtual DateTime PlannedStartDate
 	{
-		get { return GetDate(this[8]); }
-		set { this[8] = SetDate(value); }
+		get { return RecordFieldValues.GetDate(this[8]); }
+		set { this[8] = RecordFieldValues.SetDate(value); }
 	}
 
 	/// <summary>The start the project is planned for (the planned start date).</summary>
@@ -44,78 +44,78 @@ public partial class ProjectRecord
 	[FieldMapping("ScheduledStartDate")]
 	public virtual DateTime ScheduledStartDate
 	{
-		get { return GetDate(this[9]); }
-		set { this[9] = SetDate(value); }
+		get { return RecordFieldValues.GetDate(this[9]); }
+		set { this[9] = RecordFieldValues.SetDate(value); }
 	}
 
 	[FieldMapping("TargetEndDate")]
 	public virtual DateTime TargetEndDate
 	{
-		get { return GetDate(this[10]); }
-		set { this[10] = SetDate(value); }
+		get { return RecordFieldValues.GetDate(this[10]); }
+		set { this[10] = RecordFieldValues.SetDate(value); }
 	}
 
 	[FieldMapping("CompletedDate")]
 	public virtual DateTime CompletedDate
 	{
-		get { return GetDate(this[11]); }
-		set { this[11] = SetDate(value); }
+		get { return RecordFieldValues.GetDate(this[11]); }
+		set { this[11] = RecordFieldValues.SetDate(value); }
 	}
 
 	[FieldMapping("Deadline")]
 	public virtual DateTime Deadline
 	{
-		get { return GetDate(this[12]); }
-		set { this[12] = SetDate(value); }
+		get { return RecordFieldValues.GetDate(this[12]); }
+		set { this[12] = RecordFieldValues.SetDate(value); }
 	}
 
 	[FieldMapping("DateCreated")]
 	public virtual DateTime DateCreated
 	{
-		get { return GetDate(this[31]); }
-		set { this[31] = SetDate(value); }
+		get { return RecordFieldValues.GetDate(this[31]); }
+		set { this[31] = RecordFieldValues.SetDate(value); }
 	}
 
 	[FieldMapping("DateModified")]
 	public virtual DateTime DateModified
 	{
-		get { return GetDate(this[32]); }
-		set { this[32] = SetDate(value); }
+		get { return RecordFieldValues.GetDate(this[32]); }
+		set { this[32] = RecordFieldValues.SetDate(value); }
 	}
 
 	[FieldMapping("ConstraintDate")]
 	public virtual DateTime ConstraintDate
 	{
-		get { return GetDate(this[36]); }
-		set { this[36] = SetDate(value); }
+		get { return RecordFieldValues.GetDate(this[36]); }
+		set { this[36] = RecordFieldValues.SetDate(value); }
 	}
 
 	[FieldMapping("ResultAreaId")]
 	public virtual Guid ResultAreaId
 	{
-		get { return GetGuid(this["ResultAreaId"]); }
-		set { this["ResultAreaId"] = SetGuid(value); }
+		get { return RecordFieldValues.GetGuid(this["ResultAreaId"]); }
+		set { this["ResultAreaId"] = RecordFieldValues.SetGuid(value); }
 	}
 
 	[FieldMapping("DefaultResourceId")]
 	public virtual Guid DefaultResourceId
 	{
-		get { return GetGuid(this["DefaultResourceId"]); }
-		set { this["DefaultResourceId"] = SetGuid(value); }
+		get { return RecordFieldValues.GetGuid(this["DefaultResourceId"]); }
+		set { this["DefaultResourceId"] = RecordFieldValues.SetGuid(value); }
 	}
 
 	[FieldMapping("ResourcePoolId")]
 	public virtual Guid ResourcePoolId
 	{
-		get { return GetGuid(this["ResourcePoolId"]); }
-		set { this["ResourcePoolId"] = SetGuid(value); }
+		get { return RecordFieldValues.GetGuid(this["ResourcePoolId"]); }
+		set { this["ResourcePoolId"] = RecordFieldValues.SetGuid(value); }
 	}
 
 	[FieldMapping("LabelDataId")]
 	public virtual Guid LabelDataId
 	{
-		get { return GetGuid(this["LabelDataId"]); }
-		set { this["LabelDataId"] = SetGuid(value); }
+		get { return RecordFieldValues.GetGuid(this["LabelDataId"]); }
+		set { this["LabelDataId"] = RecordFieldValues.SetGuid(value); }
 	}
 
 	/// <summary>Project, goal or dream; a missing value reads as a project.</summary>
@@ -155,7 +155,7 @@ public partial class ProjectRecord
 	[FieldMapping("IsRecurring")]
 	public virtual bool IsRecurring
 	{
-		get { return GetBool(this["IsRecurring"]); }
+		get { return RecordFieldValues.GetBool(this["IsRecurring"]); }
 		set { this["IsRecurring"] = value; }
 	}
 
@@ -173,15 +173,15 @@ public partial class ProjectRecord
 	[FieldMapping("ReminderSet")]
 	public virtual bool ReminderSet
 	{
-		get { return GetBool(this["ReminderSet"]); }
+		get { return RecordFieldValues.GetBool(this["ReminderSet"]); }
 		set { this["ReminderSet"] = value; }
 	}
 
 	[FieldMapping("ReminderDateTime")]
 	public virtual DateTime ReminderDateTime
 	{
-		get { return GetDate(this["ReminderDateTime"]); }
-		set { this["ReminderDateTime"] = SetDate(value); }
+		get { return RecordFieldValues.GetDate(this["ReminderDateTime"]); }
+		set { this["ReminderDateTime"] = RecordFieldValues.SetDate(value); }
 	}
 
 	/// <summary>The record the project hangs under: its parent project (the base: the parent record).</summary>
@@ -212,30 +212,60 @@ public partial class ProjectRecord
 	{
 	}
 
-	/// <summary>A missing date reads as DateTime.MinValue; writing it clears the field.</summary>
-	protected static DateTime GetDate(object o)
+	// The user-defined fields and the focus flag, kept in the fields of the same names.
+	[FieldMapping("UserText1")]
+	public virtual string UserText1
 	{
-		return o is DateTime ? (DateTime)o : DateTime.MinValue;
+		get { object o = this["UserText1"]; return o as string ?? string.Empty; }
+		set { this["UserText1"] = value; }
 	}
 
-	protected static object SetDate(DateTime value)
+	[FieldMapping("UserText2")]
+	public virtual string UserText2
 	{
-		return value == DateTime.MinValue ? (object)DBNull.Value : value;
+		get { object o = this["UserText2"]; return o as string ?? string.Empty; }
+		set { this["UserText2"] = value; }
 	}
 
-	/// <summary>A missing id reads as Guid.Empty; writing Guid.Empty clears the field.</summary>
-	protected static Guid GetGuid(object o)
+	[FieldMapping("UserText3")]
+	public virtual string UserText3
 	{
-		return o is Guid ? (Guid)o : Guid.Empty;
+		get { object o = this["UserText3"]; return o as string ?? string.Empty; }
+		set { this["UserText3"] = value; }
 	}
 
-	protected static object SetGuid(Guid value)
+	[FieldMapping("UserNum1")]
+	public virtual int UserNum1
 	{
-		return value == Guid.Empty ? (object)DBNull.Value : value;
+		get { object o = this["UserNum1"]; return o is int ? (int)o : 0; }
+		set { this["UserNum1"] = value; }
 	}
 
-	protected static bool GetBool(object o)
+	[FieldMapping("UserNum2")]
+	public virtual double UserNum2
 	{
-		return o is bool && (bool)o;
+		get { object o = this["UserNum2"]; return o is double ? (double)o : 0d; }
+		set { this["UserNum2"] = value; }
+	}
+
+	[FieldMapping("UserBool1")]
+	public virtual bool UserBool1
+	{
+		get { return RecordFieldValues.GetBool(this["UserBool1"]); }
+		set { this["UserBool1"] = value; }
+	}
+
+	[FieldMapping("UserDate1")]
+	public virtual DateTime UserDate1
+	{
+		get { return RecordFieldValues.GetDate(this["UserDate1"]); }
+		set { this["UserDate1"] = RecordFieldValues.SetDate(value); }
+	}
+
+	[FieldMapping("Focus")]
+	public virtual bool Focus
+	{
+		get { return RecordFieldValues.GetBool(this["Focus"]); }
+		set { this["Focus"] = value; }
 	}
 }

@@ -8,19 +8,19 @@ using Dalriza.Record;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 
-public partial class ProjectResourceEditor : OwnerFormBase
+public partial class ProjectResourceEditor : RecordDetailForm2.DetailFormHost
 {
 	private System.ComponentModel.IContainer components;
 	private SpringerLayout springer;
-	private TeamRoleRecordCollection teamRoles;
+	private TeamRoleCollectionView teamRoles;
 	private ResourceAssignmentList resourceAssignments;
 
-	private ScheduleItem opsFishbowlGrid;
+	private RecordGrid opsFishbowlGrid;
 	private System.Windows.Forms.Panel gridPanel;
 	private System.Windows.Forms.Panel resourcePanel;
 	private Infragistics.Win.Misc.UltraButton editResourceButton;
 	private System.Windows.Forms.Button poolsButton;
-	private ScheduleItem opsFishbowlFieldGrid;
+	private RecordGrid opsFishbowlFieldGrid;
 	private MetricDetailForm poOpsFishbowlResource;
 	private System.Windows.Forms.Label resourceLabel;
 	private MetricDetailForm poOpsFishbowl;
@@ -56,7 +56,7 @@ public partial class ProjectResourceEditor : OwnerFormBase
 			// Team roles
 			((DataSetBase)GetClonedDatabase()).GetTeamRoles().GetTable().LoadFrom(((DataSetBase)GetDocument().GetDatabase()).GetTeamRoles().GetTable(), GetDetailRecordCriteria());
 			RegisterRecordTable((RecordTable)((DataSetBase)GetClonedDatabase()).GetTeamRoles().GetTable());
-			teamRoles = new TeamRoleRecordCollection(GetClonedDatabase(), GetDetailRecordCriteria());
+			teamRoles = new TeamRoleCollectionView(GetClonedDatabase(), GetDetailRecordCriteria());
 			teamRoles.FilterOnProjectId(GetRecordId());
 			this.opsFishbowlGrid.SetRecordCollection(teamRoles);
 
@@ -120,12 +120,12 @@ public partial class ProjectResourceEditor : OwnerFormBase
 
 	private void InitializeComponent()
 	{
-		this.opsFishbowlGrid = new ScheduleItem();
+		this.opsFishbowlGrid = new RecordGrid();
 		this.gridPanel = new System.Windows.Forms.Panel();
 		this.resourcePanel = new System.Windows.Forms.Panel();
 		this.editResourceButton = new Infragistics.Win.Misc.UltraButton();
 		this.poolsButton = new System.Windows.Forms.Button();
-		this.opsFishbowlFieldGrid = new ScheduleItem();
+		this.opsFishbowlFieldGrid = new RecordGrid();
 		this.poOpsFishbowlResource = new MetricDetailForm();
 		this.resourceLabel = new System.Windows.Forms.Label();
 		this.poOpsFishbowl = new MetricDetailForm();

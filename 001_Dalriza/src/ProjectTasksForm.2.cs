@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using Dalriza.Common.Layout;
 
-public partial class ProjectTasksForm : MainForm3.ParentFormAccessor
+public partial class ProjectTasksForm : TimesheetForm.WeekPage
 {
 	public ProjectTasksForm()
 	{

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 
-public partial class Task : RecordBase {
+public partial class Task : TaskRecord {
 	
 	public Task( DataSetBase ds ) {
 		
@@ -46,7 +46,7 @@ public partial class Task : RecordBase {
 	}
 	
 	public override RecordBase CopyShallow() {
-		return new TaskRecord( (TaskRecord) this );
+		return new Task( (Task) this );
 	}
 
 	public override RecordBase CopyDeep( System.Collections.Hashtable recordStateTracker) {
@@ -57,7 +57,7 @@ public partial class Task : RecordBase {
 		
 		RecordEditForm copy = CopyShallow();
 		
-		PropagateChildren( (TaskRecord) copy, recordStateTracker );
+		PropagateChildren( (Task) copy, recordStateTracker );
 		
 		return copy;
 	}
@@ -107,7 +107,7 @@ public partial class Task : RecordBase {
 	public class TaskTypeMarker {
 	}
 	
-	public static TaskRecord LoadTask( DataSetBase ds, System.Guid key ) {
+	public static Task LoadTask( DataSetBase ds, System.Guid key ) {
 		return ds.PublicDbTableAdapters.TaskTableAdapter.Find( key );
 	}
 	
@@ -135,15 +135,15 @@ public partial class Task : RecordBase {
 		return RecordEditForm.IsRecordId( ParentTaskId );
 	}
 	
-	private void PropagateChildren( TaskRecord copy, System.Collections.Hashtable recordStateTracker ) {
+	private void PropagateChildren( Task copy, System.Collections.Hashtable recordStateTracker ) {
 		
 		PlannerDatabase ds = Database;
 		if ( ds != null ) {
 			// Propagate ChildTask
 			Dalriza.Record.RecordSelectCriteria ChildTaskFilter = new Dalriza.Record.RecordSelectCriteria( true );
 			ChildTaskFilter.AddFilter( StringDecoder.DecodeString( "\n;(?4.\u000E;)1\u0013>" ), Dalriza.Record.RecordFilterOperator.Equal, RecordId );
-			foreach ( TaskRecord childTask in ds.PublicDbTableAdapters.TaskTableAdapter.Select( ChildTaskFilter ) ) {
-				TaskRecord ChildTask = (TaskRecord) PropagateRecord( childTask, StringDecoder.DecodeString( "\n;(?4.\u000E;)1\u0013>" ), recordStateTracker );
+			foreach ( Task childTask in ds.PublicDbTableAdapters.TaskTableAdapter.Select( ChildTaskFilter ) ) {
+				Task ChildTask = (Task) PropagateRecord( childTask, StringDecoder.DecodeString( "\n;(?4.\u000E;)1\u0013>" ), recordStateTracker );
 				if ( ChildTask != null ) {
 					ChildTask.MasterParentTask = copy;
 				}
@@ -278,7 +278,7 @@ public partial class Task : RecordBase {
 		}
 
 		protected override void AssociateRecord( GridRecord record ) {
-			TaskRecord childTask = (TaskRecord) record;
+			Task childTask = (Task) record;
 			childTask.ParentTaskId = owner.TaskId;
 			InvalidateCache();
 		}
@@ -478,7 +478,7 @@ public partial class Task : RecordBase {
 		}
 	}
 
-	public virtual TaskRecord ParentTask {
+	public virtual Task ParentTask {
 		set {
 			SetParent(value);
 		}
@@ -680,7 +680,7 @@ public partial class Task : RecordBase {
 		}
 	}
 
-	public virtual TaskRecord MasterParentTask {
+	public virtual Task MasterParentTask {
 	
 		get {
 			object key = ParentTaskId;
@@ -1103,7 +1103,7 @@ public partial class TaskContactRecord : RecordBase {
 		}
 	}
 
-	public virtual TaskRecord Task {
+	public virtual Task Task {
 	
 		get {
 			object key = TaskId;

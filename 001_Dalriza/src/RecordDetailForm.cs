@@ -10,7 +10,7 @@ public class RecordDetailForm : RecordFormBase
     // GetCommandContextId
     //--------------------
 
-    public RecordDetailForm(ControlHost o_, System.Guid gCHOICE_, bool bAdd_)
+    public RecordDetailForm(ViewContext o_, System.Guid gCHOICE_, bool bAdd_)
         : base(o_, bAdd_)
     {
         InitializeComponent();

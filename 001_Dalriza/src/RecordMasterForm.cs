@@ -58,7 +58,7 @@ public class RecordMasterForm : DependentInformationForm
 	/// <summary>
 	/// Constructs an instance of the <d>RecordMasterForm</d> class.
 	/// </summary>
-	public RecordMasterForm(DependentInformationForm owner, FormContext host, PlannerDatabase factory, object p_boundControl) : base(owner, host, factory)
+	public RecordMasterForm(DependentInformationForm owner, ViewContext host, PlannerDatabase factory, object p_boundControl) : base(owner, host, factory)
 	{
 		InitializeComponent();
 

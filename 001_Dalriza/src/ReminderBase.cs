@@ -318,9 +318,9 @@ public partial class ReminderBase : RecordBase
 	#endregion -- RecordTypeID --
 
 
-	public virtual ContactRecordCollection2 Collection
+	public virtual Achieve.ContactRecordCollection2 Collection
 	{
-		get { return (ContactRecordCollection2)this.ParentCollection; }
+		get { return (Achieve.ContactRecordCollection2)this.ParentCollection; }
 		set { this.ParentCollection = value; }
 	}
 	

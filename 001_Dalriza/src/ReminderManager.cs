@@ -6,7 +6,7 @@ using System.Windows.Forms;
         public partial class ReminderManager: IDisposable {
 
                 private ViewContext _main;
-                private GoalItemForm _reminderManager;
+                private ReminderScheduler _reminderManager;
                 private Hashtable _reminderList;
                 private bool _refreshSuspended;
                 private bool _refreshDeferred;

@@ -598,7 +598,7 @@ public partial class Resource : RecordBase
 			criteria = new Dalriza.Record.RecordSelectCriteria(true);
 			criteria.AddFilter(StringLookup.Get("\u0008?)5/(9?\u0013>"), StringLookup.Get("g"), (object) owner.RecordId);
 		}
-		public void RemoveRecord(AssignmentView record)
+		public void RemoveRecord(ResourceRecord2 record)
 		{
 			CheckCache();
 			int index = IndexOfRecord(record);
@@ -607,11 +607,11 @@ public partial class Resource : RecordBase
 				RemoveAt(index);
 			}
 		}
-		public bool ContainsRecord(AssignmentView record)
+		public bool ContainsRecord(ResourceRecord2 record)
 		{
 			return IndexOfRecord(record) >= 0;
 		}
-		public void AddRecord(AssignmentView record)
+		public void AddRecord(ResourceRecord2 record)
 		{
 			AssociateRecord(record);
 			InvalidateCache();

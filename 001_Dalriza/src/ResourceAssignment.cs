@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using Dalriza.Record;
 
-public class ResourceAssignment : NumericParser, IComparable {
+public class ResourceAssignment : TaskAssignment, IComparable {
 	public ResourceAssignment(PlannerDatabase database) : base(database) {
 	}
 
@@ -82,7 +82,7 @@ public class ResourceAssignment : NumericParser, IComparable {
 		}
 	}
 
-	public class AssignmentRecords : NumericParser.RecordCollection {
+	public class AssignmentRecords : TaskAssignment.TaskAssignmentDefaults {
 		public AssignmentRecords() {
 		}
 	}

@@ -2,7 +2,7 @@ using System.Data;
 
 /// <summary>A class that represents the association of a resource with a project.</summary>
 public partial class ResourceAssociation : RecordBase {
-    private Project _masterProject;
+    private Project3 _masterProject;
     private object _masterProjectId;
 
     /// <summary>Returns the resource assignment with the specified id.</summary>
@@ -120,7 +120,7 @@ public partial class ResourceAssociation : RecordBase {
     }
 
     /// <summary>Gets the parent Project.</summary>
-    public virtual Project MasterProject {
+    public virtual Project3 MasterProject {
         get {
             object projectId = this.ProjectId;
             if (ReferenceEquals(this._masterProject, null) == false) {

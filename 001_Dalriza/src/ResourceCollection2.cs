@@ -4,7 +4,7 @@ using Dalriza.Record;
 /// <summary>
 /// A collection of resource records.
 /// </summary>
-public class ResourceCollection2 : ResourceCollectionBase
+public class ResourceCollection2 : RecordCollectionBase
 {
 	private IResourceInitializer initializer;
 

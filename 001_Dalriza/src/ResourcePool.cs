@@ -11,8 +11,8 @@ public partial class ResourcePool : RecordBase
 	/// <summary>
 	/// Looks up one pool by its pool id through the given context's provider.
 	/// </summary>
-	public static AssignmentView FindRecord(DataSetBase context, System.Guid entryId) { return context.DataProvider.ResourcePoolTable.ByPoolid(entryId); }
-	public static AssignmentView[] FindRecords(DataSetBase context, Dalriza.Record.RecordSelectCriteria rsc) { return context.DataProvider.ResourcePoolTable.Select(rsc);}	
+	public static ResourceRecord2 FindRecord(DataSetBase context, System.Guid entryId) { return context.DataProvider.ResourcePoolTable.ByPoolid(entryId); }
+	public static ResourceRecord2[] FindRecords(DataSetBase context, Dalriza.Record.RecordSelectCriteria rsc) { return context.DataProvider.ResourcePoolTable.Select(rsc);}	
 
 	#region ResourcePool Methods (generic)
 	public override global::System.Reflection.PropertyInfo GetProperty(string propertyName)
@@ -56,7 +56,7 @@ public partial class ResourcePool : RecordBase
 	/// original RecordId to its copy, so an allocation met twice is copied only once and both
 	/// references share one copy.
 	/// </summary>
-	private void PerformMergeTranslations(AssignmentView newRecord, System.Collections.Hashtable registry)
+	private void PerformMergeTranslations(ResourceRecord2 newRecord, System.Collections.Hashtable registry)
 	{
 		PlannerDatabase database = Database;
 		if( database != null )
@@ -218,7 +218,7 @@ public partial class ResourcePool : RecordBase
 			// Projects are matched on the pool id captured at construction.
 			criteria.AddFilter(StringLookup.Get("\u0008?)5/(9?\n556\u0013>"), StringLookup.Get("g"), (object) owner.RecordId);
 		}
-		public Project[] FindMatching(Dalriza.Record.RecordSelectCriteria filter)
+		public Project3[] FindMatching(Dalriza.Record.RecordSelectCriteria filter)
 		{
 			// The caller's filter is combined with the owner filter, so only projects using this
 			// pool are returned.
@@ -227,7 +227,7 @@ public partial class ResourcePool : RecordBase
 			combined.AddCriteria(criteria);
 			return database.DataProvider.ProjectTable.Select(combined);
 		}
-		public void RemoveRecord(Project record)
+		public void RemoveRecord(Project3 record)
 		{
 			// The cache is refreshed before the index lookup. A record that is not in the list is
 			// ignored.
@@ -238,11 +238,11 @@ public partial class ResourcePool : RecordBase
 				RemoveAt(index);
 			}
 		}
-		public bool ContainsRecord(Project record)
+		public bool ContainsRecord(Project3 record)
 		{
 			return IndexOfRecord(record) >= 0;
 		}
-		public void AddRecord(Project record)
+		public void AddRecord(Project3 record)
 		{
 			// The cache is invalidated after associating so the next read includes the added
 			// project.

@@ -3,7 +3,7 @@ using Dalriza.Record;
 /// <summary>
 /// A resource pool record whose constructors all run Initialize after the base constructor.
 /// </summary>
-public class ResourceRecord2 : ResourcePoolRecord 
+public class ResourceRecord2 : ResourcePool 
 { 
     public ResourceRecord2(PlannerDatabase con) : base(con) { this.Initialize(); } 
     public ResourceRecord2(ResourceRecord2 copyData) : base(copyData) { this.Initialize(); }    
@@ -14,7 +14,7 @@ public class ResourceRecord2 : ResourcePoolRecord
     /// </summary>
     private void Initialize() { }
 
-    public class Metadata : ResourcePoolRecord.PoolRecordMarker
+    public class Metadata : ResourcePool.ResourcePoolMarker
     {
         public Metadata() : base() { }
     }

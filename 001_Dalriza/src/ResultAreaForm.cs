@@ -12,7 +12,7 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinTabControl;
 
 public class ResultAreaForm : WizardForm2 {
-  public ResultAreaForm(ControlHost com) : base(com, false) {
+  public ResultAreaForm(ViewContext com) : base(com, false) {
     _firstItemGroup = new GoalEntryCollection();
     _secondItemGroup = new GoalEntryCollection();
     _thirdItemGroup = new GoalEntryCollection();

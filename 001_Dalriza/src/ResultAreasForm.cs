@@ -7,7 +7,7 @@ using Dalriza.Achieve;
 using Dalriza.Achieve.Model;
 
 
-public class ResultAreasForm : SetupWizardForm.OwnerPage
+public class ResultAreasForm : WizardForm.WizardFormAccessor
 {
 	private Phone m_gp;
     private System.Windows.Forms.LinkLabel infoLinkLabel;

@@ -8,7 +8,7 @@ public class ReviewItem : FileItem, IInformationFormHost
 {
 	#region Local Class Definitions
 
-	public class ReviewItemDescriptor : FileItem.FileItemTag
+	public class ReviewItemDescriptor : FileItem.ExtendedItemSchema
 	{
 	}
 

@@ -77,10 +77,10 @@ public partial class ReviewItemListView : ChildView
 
 	protected override DreamTeamRole CreateInformationForm(
 		object parecordId,
-		RecordEditForm fvRecord,
+		RecordBase fvRecord,
 		bool parbOpenExisting)
 	{
-		return new RecordDetailForm2( GetViewContext(), parecordId, parbOpenExisting );
+		return new RecordEditForm( GetViewContext(), parecordId );
 	}
 
 	protected override void LoadLayoutData( ChildObstacle acmd )

@@ -50,7 +50,7 @@ public class RiskEditForm: SyncSettingsForm
     panelHelper.AddControl(pnMitigation, 1.0);
   }
   
-  public void LoadRisk(ItemRecord rec)
+  public void LoadRisk(Risk rec)
   {
     tbTitle.Text = rec.Title;
     tbPriority.Text = rec.PriorityText;
@@ -63,7 +63,7 @@ public class RiskEditForm: SyncSettingsForm
 
   }
 
-  public void SaveRisk(ItemRecord rec)
+  public void SaveRisk(Risk rec)
   {    
     rec.Title = tbTitle.Text;
     rec.PriorityText = tbPriority.Text;

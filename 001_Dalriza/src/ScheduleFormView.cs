@@ -33,7 +33,7 @@ public class ScheduleFormView : ChildView
 	/// <param name="record"></param>
 	/// <param name="bNew"></param>
 	/// <returns></returns>
-	protected override DreamTeamRole CreateInformationForm(object objectId, RecordEditForm record, bool bNew)
+	protected override DreamTeamRole CreateInformationForm(object objectId, RecordBase record, bool bNew)
 	{
 		return new RecordTabbedForm (Database, (Guid)objectId, bNew);
 	}

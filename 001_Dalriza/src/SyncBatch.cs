@@ -154,6 +154,32 @@ public class SyncBatch : IDisposable
     }
     #endregion
 
+    #region Folder, GetFolders, GetItems, StoreId
+    /// The wrapped folder (MAPIFolderInstance).
+    public MAPIFolder Folder
+    {
+        get { return this.mapiFolder; }
+    }
+
+    /// The sub-folders, in a new wrapper that the caller disposes (Folders).
+    public OutlookFolders GetFolders()
+    {
+        return this.Folders;
+    }
+
+    /// The items, in a new wrapper that the caller disposes (Items).
+    public OutlookItems GetItems()
+    {
+        return this.Items;
+    }
+
+    /// The id of the folder's store (StoreID).
+    public string StoreId
+    {
+        get { return this.StoreID; }
+    }
+    #endregion
+
     #endregion
 
 }

@@ -4,7 +4,7 @@ using System.Reflection;
 using Dalriza.Achieve.Sync;
 using Dalriza.Record;
 
-public class SyncItemRecord : RecordBase
+public partial class SyncItemRecord : RecordBase
 {
     #region Constant Values
     /// <summary>The Id value of this Record Type used for serialization and identification</summary>
@@ -14,12 +14,12 @@ public class SyncItemRecord : RecordBase
 
     #region Lookup methods
 
-    public static Record2 FindByGuid( DataSetBase database, Guid id )
+    public static SyncItemRecord FindByGuid( DataSetBase database, Guid id )
     {
         return database.a().a().a( (object) id );
     }
 
-    public static Record2[] FindByCriteria( DataSetBase database, RecordSelectCriteria criteria )
+    public static SyncItemRecord[] FindByCriteria( DataSetBase database, RecordSelectCriteria criteria )
     {
         return database.a().a().a( criteria );
     }

@@ -202,7 +202,7 @@ public partial class SyncProgressForm : Form, ISyncContinuation {
                 return false;
             }
             m_preferences.GetLogger().WriteEntry(string.Empty);
-            m_handler.ImportAppointmentChanges(
+            m_handler.ImportRecurringAppointments(
                 m_preferences.GetAppointmentSyncStartDate(),
                 (IImportAppointmentProcessor)m_sugar,
                 m_preferences,

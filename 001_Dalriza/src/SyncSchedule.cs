@@ -53,7 +53,7 @@ using Dalriza.Achieve.Sync;
             }
         }
 
-        public class SyncScheduleDefaults : SyncItemRecord.SyncItemRecordMarker
+        public class SyncScheduleDefaults : SyncItemRecord.SyncItemPlaceholder
         {
             public SyncScheduleDefaults()
             {

@@ -104,7 +104,7 @@ public partial class TaskDetailsForm : RecordDetailForm3.RecordDetailFormPanel {
 	private void txtBaselineHours_TextChanged(object sender, System.EventArgs e) {
 	}
 
-	private void assignmentsGrid_DoubleClickCell(object sender, ReviewItemWorkspace.GridClickEventArgs e) {
+	private void assignmentsGrid_DoubleClickCell(object sender, Dalriza.Windows.Forms.GridClickEventArgs e) {
 		ResourceAssignment ta = this.assignmentsGrid.GetItem(e.RowIndex) as ResourceAssignment;
 		if(ta != null) {
 			object resourcePoolId = null;

@@ -44,7 +44,7 @@ public partial class TaskLinksTab : RecordEditorForm2.RecordFormBase
     return true;
   }
 
-  protected override void OnGridRowOpen(ReviewItemWorkspace grid, UltraGridRow row)
+  protected override void OnGridRowOpen(RecordGrid grid, UltraGridRow row)
   {
     if (grid == attachmentsGrid)
     {
@@ -81,7 +81,7 @@ public partial class TaskLinksTab : RecordEditorForm2.RecordFormBase
 
   private void InitializeComponent()
   {
-    attachmentsGrid = new ReviewItemWorkspace();
+    attachmentsGrid = new RecordGrid();
     showButton = new UltraButton();
     openButton = new UltraButton();
     captionLabel = new Label();
@@ -171,7 +171,7 @@ public partial class TaskLinksTab : RecordEditorForm2.RecordFormBase
         cell.EditorResolved.ExitEditMode(true, true);
       }
 
-      ReviewItemWorkspace grid = sender as ReviewItemWorkspace;
+      RecordGrid grid = sender as RecordGrid;
       if (grid != null)
       {
         AttachmentRecord attachment = grid.GetRowItem(e.Cell.Row) as AttachmentRecord;

@@ -34,7 +34,7 @@ public class TaskOutlineRecord : InformationRecord, IKeywordsEditor {
 
             // Check for a project...
             System.Guid projectId = GetTask().ProjectId;
-            if (projectId.IsNotEmpty()) {
+            if (RecordBase.IsValidId(projectId)) {
                 parentNode = taskTree.FindFirstNodeForRecord(projectId);
                 if (parentNode == null) {
                     hadPotentialParent = true;
@@ -43,7 +43,7 @@ public class TaskOutlineRecord : InformationRecord, IKeywordsEditor {
 
             // otherwise and always check for a result area
             System.Guid resultAreaId = GetTask().ResultAreaId;
-            if (resultAreaId.IsNotEmpty()) {
+            if (RecordBase.IsValidId(resultAreaId)) {
                 parentNode = taskTree.FindFirstNodeForRecord(resultAreaId);
                 if (parentNode == null) {
                     hadPotentialParent = true;

@@ -31,7 +31,7 @@ public partial class GeneralTab : RecordDetailForm2.DetailFormHost
 		return cboViewElement.Text;
 	}
 
-	private void OnRecordChanged(object sender, RecordChangedEventArgs e)
+	private void OnRecordChanged(object sender, RecordChangedArgs e)
 	{
 		LoadResultAreas();
 	}

@@ -9,8 +9,8 @@ using Infragistics.Win.UltraWinGrid;
 public class DetailTabH : RecordDetailForm2.DetailFormHost	
 {
 	private System.ComponentModel.Container components = null;
-	private ReviewItemWorkspace grid;
-	private IssueCollection taskOutcomesView;
+	private RecordGrid grid;
+	private IssueList taskOutcomesView;
 
 	public DetailTabH() : base()
 	{
@@ -33,7 +33,7 @@ public class DetailTabH : RecordDetailForm2.DetailFormHost
 			((DataSetBase)this.GetStore()).Reporting().Issues().LoadData(((DataSetBase)this.GetHost().GetDatabase()).Reporting().Issues(),this.GetSession());
 			RegisterRecordTable(((DataSetBase)this.GetStore()).Reporting().Issues());
 
-			taskOutcomesView=new IssueCollection(this.GetStore(),this.GetSession());
+			taskOutcomesView=new IssueList(this.GetStore(),this.GetSession());
 
 			taskOutcomesView.FilterOnProjectId(this.GetTargetProjectId());
 
@@ -79,7 +79,7 @@ public class DetailTabH : RecordDetailForm2.DetailFormHost
 
 	private void InitializeComponent()
 	{
-		this.grid = new ReviewItemWorkspace();
+		this.grid = new RecordGrid();
 		((System.ComponentModel.ISupportInitialize)(this.grid)).BeginInit();
 		this.SuspendLayout();
 		// 

@@ -25,7 +25,7 @@ public class TeamRoleContainerView : CompositeViewContainer
    /// Creates a TeamRoleContainerView object.
    /// </summary>
    /// <param name="oResource">Must not be null.</param>
-   public TeamRoleContainerView(FormContext oResource) : base(oResource)
+   public TeamRoleContainerView(ViewContext oResource) : base(oResource)
    {
       InitializeComponent();
 
@@ -34,7 +34,7 @@ public class TeamRoleContainerView : CompositeViewContainer
    #endregion
    #region In charge
 
-   protected override ViewBase CreateChildView(FormContext oResource)
+   protected override ViewBase CreateChildView(ViewContext oResource)
    {
       childView = new TeamRoleListView(oResource);
       childView.Parent = this;

@@ -11,7 +11,7 @@ public class ToolbarContainerView : ToolbarViewBase, IFindObjectDisplay
     private UltraToolbarsDockArea rightDockArea;
     private UltraToolbarsDockArea topDockArea;
     private UltraToolbarsDockArea bottomDockArea;
-    private NoteDocumentView noteView;
+    private NoteEditorView noteView;
 
     public ToolbarContainerView(ViewContext context, bool option) : base(context, option)
     {
@@ -25,7 +25,7 @@ public class ToolbarContainerView : ToolbarViewBase, IFindObjectDisplay
         NoteListItem item = findObject as NoteListItem;
         if (item != null)
         {
-            noteView.SelectNote(item.NoteItemId);
+            noteView.SelectById(item.NoteItemId);
             return true;
         }
         return false;
@@ -33,7 +33,7 @@ public class ToolbarContainerView : ToolbarViewBase, IFindObjectDisplay
 
     protected override ChildView CreateChildView(ViewContext context)
     {
-        noteView = new NoteDocumentView(context);
+        noteView = new NoteEditorView(context);
         noteView.Parent = this;
         noteView.Dock = DockStyle.Fill;
         return noteView;

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Dalriza.Achieve;
 using Dalriza.Achieve.Model;
 
-public class TwoLinksForm : SetupWizardForm.OwnerPage
+public class TwoLinksForm : WizardForm.WizardFormAccessor
 {
 	private Phone m_gp;
     private LinkLabel infoLinkLabel;

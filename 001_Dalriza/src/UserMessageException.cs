@@ -24,7 +24,7 @@ public class UserMessageException : ApplicationException
 	{
 		if (string.IsNullOrEmpty(detail))
 			return Message;
-		return Message + Environment.NewLine + Environment.NewLine + detail;
+		return Message + System.Environment.NewLine + System.Environment.NewLine + detail;
 	}
 
 	public string GetUserMessage()

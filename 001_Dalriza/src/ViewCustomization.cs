@@ -61,7 +61,7 @@ public partial class ViewCustomization : RecordBase {
 	/// </summary>
 	/// <returns></returns>
 	public override RecordBase CopyShallow() {
-		ViewCustomizationItem newRecord = new ViewCustomizationItem((ViewCustomizationItem) this);
+		ViewCustomization newRecord = new ViewCustomization((ViewCustomization) this);
 		return newRecord;
 	}
 	
@@ -76,12 +76,12 @@ public partial class ViewCustomization : RecordBase {
 			copiedObjects = new Hashtable();
 		}
 		RecordEditForm newRecord  = this.CopyShallow();
-		this.CopyRelatedRecords((ViewCustomizationItem) newRecord, copiedObjects);
+		this.CopyRelatedRecords((ViewCustomization) newRecord, copiedObjects);
 		return newRecord;
 	}
 
-	public static ViewCustomizationItem LoadById(DataSetBase database, Guid recordId) {
-		return (ViewCustomizationItem) database.GetTables().GetViewCustomizationTable().FindRecord(recordId);
+	public static ViewCustomization LoadById(DataSetBase database, Guid recordId) {
+		return (ViewCustomization) database.GetTables().GetViewCustomizationTable().FindRecord(recordId);
 	}
 	public static ArrayList SelectRecords(DataSetBase database, RecordSelectCriteria selectCriteria) {
 		return database.GetTables().GetViewCustomizationTable().SelectRecords(selectCriteria);
@@ -116,15 +116,15 @@ public partial class ViewCustomization : RecordBase {
 	/// </summary>
 	/// <param name="newItem"></param>
 	/// <param name="copiedRelationships"></param>
-	private void CopyRelatedRecords(ViewCustomizationItem newItem, Hashtable copiedRelationships) {
+	private void CopyRelatedRecords(ViewCustomization newItem, Hashtable copiedRelationships) {
 		PlannerDatabase database = this.Database;
-		FieldCustomizationItem fieldCopy;
+		FieldCustomization fieldCopy;
 		if (database != null) {
 			// Create an object to find the related records
 			RecordSelectCriteria fieldCriteria = new RecordSelectCriteria(true);
 			fieldCriteria.AddFilter("RecordViewCustomizationEntryId", RecordFilterOperator.Equal, this.RecordId);
-			foreach(FieldCustomizationItem obj in database.GetTables().GetFieldCustomizationTable().SelectRecords(fieldCriteria)) {
-				fieldCopy = (FieldCustomizationItem) this.CopyRelatedRecord(obj, "RecordViewCustomizationEntryId", copiedRelationships);
+			foreach(FieldCustomization obj in database.GetTables().GetFieldCustomizationTable().SelectRecords(fieldCriteria)) {
+				fieldCopy = (FieldCustomization) this.CopyRelatedRecord(obj, "RecordViewCustomizationEntryId", copiedRelationships);
 				if (fieldCopy != null) {
 					fieldCopy.RecordViewCustomization = newItem;
 				}
@@ -255,7 +255,7 @@ public partial class ViewCustomization : RecordBase {
 			return this.database.GetTables().GetFieldCustomizationTable();
 		}
 		protected override void AssociateRecord(GridRecord newRecord) {
-			FieldCustomizationItem relRecord = (FieldCustomizationItem) newRecord;
+			FieldCustomization relRecord = (FieldCustomization) newRecord;
 			relRecord.RecordViewCustomizationEntryId = owner.EntryId;
 			this.InvalidateCache();
 		}

@@ -6,7 +6,7 @@ using Dalriza.Record;
 
 public partial class ViewFilter : RecordBase {
 
-	private ViewCustomizationItem recordView = null;
+	private ViewCustomization recordView = null;
 	private object recordViewKey;
 
 	/// <summary>
@@ -136,7 +136,7 @@ public partial class ViewFilter : RecordBase {
 		}
 	}
 
-	public virtual ViewCustomizationItem RecordView {
+	public virtual ViewCustomization RecordView {
 		get {
 			object key = RecordViewId;
 			if (recordView != null) {

@@ -7,7 +7,7 @@ using Infragistics.Win.Misc;
 
 
 
-public class VisionStatementEditor : OwnerFormBase
+public class VisionStatementEditor : RecordDetailForm2.DetailFormHost
 {
 	private System.ComponentModel.IContainer components;
 	private SpringerLayout springer;

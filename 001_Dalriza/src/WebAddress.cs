@@ -10,6 +10,16 @@ public class WebAddress : RecordBase
 {
 	private Contact cachedContact;
 
+	/// <summary>The column names of the contact web table.</summary>
+	public static class Columns
+	{
+		public static readonly string WebId = StringDecoder.DecodeString("\r?8\u0013>");
+		public static readonly string ContactId = StringDecoder.DecodeString("\u001954.;9.\u0013>");
+		public static readonly string Name = StringDecoder.DecodeString("\u0014;7?");
+		public static readonly string Address = StringDecoder.DecodeString("\u001B>>(?))");
+		public static readonly string Notes = StringDecoder.DecodeString("\u00145.?)");
+	}
+
 	public WebAddress(DataSetBase database)
 	{
 		((PlannerDatabase)database).TableOf(DataSetBase.RecordType.ContactWebTable).InitializeRecord(this);
@@ -43,36 +53,36 @@ public class WebAddress : RecordBase
 
 	public Guid WebId
 	{
-		get { return GuidOf(this[0]); }
-		set { this[0] = value; }
+		get { return GuidOf(this[Columns.WebId]); }
+		set { this[Columns.WebId] = value; }
 	}
 
 	public Guid ContactId
 	{
-		get { return GuidOf(this[1]); }
+		get { return GuidOf(this[Columns.ContactId]); }
 		set
 		{
-			this[1] = value;
+			this[Columns.ContactId] = value;
 			cachedContact = null;
 		}
 	}
 
 	public string Name
 	{
-		get { return this[2] as string; }
-		set { this[2] = value; }
+		get { return this[Columns.Name] as string; }
+		set { this[Columns.Name] = value; }
 	}
 
 	public string Address
 	{
-		get { return this[3] as string; }
-		set { this[3] = value; }
+		get { return this[Columns.Address] as string; }
+		set { this[Columns.Address] = value; }
 	}
 
 	public string Notes
 	{
-		get { return this[4] as string; }
-		set { this[4] = value; }
+		get { return this[Columns.Notes] as string; }
+		set { this[Columns.Notes] = value; }
 	}
 
 	/// <summary>The contact the address belongs to; setting it moves the address to that contact.</summary>

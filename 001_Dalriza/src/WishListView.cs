@@ -54,7 +54,7 @@ public class WishListView : ChildView
         OpenRecordForm(newrec, true);
     }
 
-    protected override DreamTeamRole CreateInformationForm(object recordId, RecordEditForm formregEntry, bool newRecord)
+    protected override DreamTeamRole CreateInformationForm(object recordId, RecordBase formregEntry, bool newRecord)
     {
         return new RecordDetailForm(GetViewContext(), (Guid)recordId, newRecord);
     }

@@ -166,7 +166,7 @@ public partial class RecordGridTab : RecordDetailForm3.FormTabBase {
     /// the contents of this method with the code editor.
     /// </summary>
     private void InitializeComponent() {
-		this.recordGrid = new ScheduleItem();
+		this.recordGrid = new RecordGrid();
 		((System.ComponentModel.ISupportInitialize)(this.recordGrid)).BeginInit();
 		this.SuspendLayout();
 		// 

@@ -33,17 +33,17 @@ public class AutoLinkTextControl : TextControl
 		// Place words you want to recognize as hyperlinks 
 		// in the collection: Keywords
 
-		Keywords.Add( StringDecoder.a("2..*`u")); 
-		Keywords.Add( StringDecoder.a("<36?`u")); 
-		Keywords.Add( StringDecoder.a("7;36.5`")); 
-		Keywords.Add( StringDecoder.a("2..*)`u")); 
-		Keywords.Add( StringDecoder.a("4?-)`")); 
-		Keywords.Add( StringDecoder.a("")); 
-		Keywords.Add( StringDecoder.a("*254?`")); 
-		Keywords.Add( StringDecoder.a(".?64?.`")); 
-		Keywords.Add( StringDecoder.a("=5*2?(`")); 
-		Keywords.Add( StringDecoder.a("2..*``")); 
-		Keywords.Add( StringDecoder.a("---t"));
+		Keywords.Add( StringDecoder.DecodeString("2..*`u")); 
+		Keywords.Add( StringDecoder.DecodeString("<36?`u")); 
+		Keywords.Add( StringDecoder.DecodeString("7;36.5`")); 
+		Keywords.Add( StringDecoder.DecodeString("2..*)`u")); 
+		Keywords.Add( StringDecoder.DecodeString("4?-)`")); 
+		Keywords.Add( StringDecoder.DecodeString("")); 
+		Keywords.Add( StringDecoder.DecodeString("*254?`")); 
+		Keywords.Add( StringDecoder.DecodeString(".?64?.`")); 
+		Keywords.Add( StringDecoder.DecodeString("=5*2?(`")); 
+		Keywords.Add( StringDecoder.DecodeString("2..*``")); 
+		Keywords.Add( StringDecoder.DecodeString("---t"));
 
 		HideSelection = false;
 
@@ -235,7 +235,7 @@ public class AutoLinkTextControl : TextControl
 						this.Selection.ForeColor = Color.Blue;
 						this.Selection.Underline = FontUnderlineStyle.Single;
 						replacedRanges.Add( new LinkRange( linkStart, findpos - linkStart ) );
-						HypertextLink link = this.CreateLink( this.Selection.Text, StringDecoder.a("\u000F)?\u000E?\".") );
+						HypertextLink link = this.CreateLink( this.Selection.Text, StringDecoder.DecodeString("\u000F)?\u000E?\".") );
 						this.Selection.Text = string.Empty;
 						this.HypertextLinks.Add( link );
 						modified = true;
@@ -425,7 +425,7 @@ public class AutoLinkTextControl : TextControl
 		if ( this.LinkOpensBrowser )
 		{
 			string target = e.HypertextLink.Target;
-			if ( StringDecoder.a("\u000F)?\u000E?\".") == target )
+			if ( StringDecoder.DecodeString("\u000F)?\u000E?\".") == target )
 				target = e.HypertextLink.Text;
 			try
 			{
@@ -513,19 +513,19 @@ public class AutoLinkTextControl : TextControl
 		if ( linkContextMenu == null )
 		{
 			linkContextMenu = new ContextMenu();
-			linkContextMenu.MenuItems.Add( StringDecoder.a("|\u000F4>5"), new EventHandler( this.OnUndoClick ) );
-			linkContextMenu.MenuItems.Add( StringDecoder.a("w") );
-			linkContextMenu.MenuItems.Add( StringDecoder.a("\u0019/|."), new EventHandler( this.OnCutClick ) );
-			linkContextMenu.MenuItems.Add( StringDecoder.a("|\u00195*#"), new EventHandler( this.OnCopyClick ) );
-			linkContextMenu.MenuItems.Add( StringDecoder.a("|\n;).?"), new EventHandler( this.OnPasteClick ) );
-			linkContextMenu.MenuItems.Add( StringDecoder.a("|\u001E?6?.?"), new EventHandler( this.OnDeleteClick ) );
-			linkContextMenu.MenuItems.Add( StringDecoder.a("\n;).?z\n6;34z\u000E?|\"."), new EventHandler( this.OnPasteTextClick ) );
-			linkContextMenu.MenuItems.Add( StringDecoder.a("w") );
-			linkContextMenu.MenuItems.Add( StringDecoder.a(""), new EventHandler( this.OnSelectAllClick ) );
-			linkContextMenu.MenuItems.Add( StringDecoder.a("w") );
-			linkContextMenu.MenuItems.Add( StringDecoder.a("\u00134)?(.z|\u0016341"), new EventHandler( this.OnInsertLinkClick ) );
-			linkContextMenu.MenuItems.Add( StringDecoder.a("|\u00134)?(.z\u001E;.?"), new EventHandler( this.OnInsertDateClick ) );
-			linkContextMenu.MenuItems.Add( StringDecoder.a(""), new EventHandler( this.OnInsertDateTimeClick ) );
+			linkContextMenu.MenuItems.Add( StringDecoder.DecodeString("|\u000F4>5"), new EventHandler( this.OnUndoClick ) );
+			linkContextMenu.MenuItems.Add( StringDecoder.DecodeString("w") );
+			linkContextMenu.MenuItems.Add( StringDecoder.DecodeString("\u0019/|."), new EventHandler( this.OnCutClick ) );
+			linkContextMenu.MenuItems.Add( StringDecoder.DecodeString("|\u00195*#"), new EventHandler( this.OnCopyClick ) );
+			linkContextMenu.MenuItems.Add( StringDecoder.DecodeString("|\n;).?"), new EventHandler( this.OnPasteClick ) );
+			linkContextMenu.MenuItems.Add( StringDecoder.DecodeString("|\u001E?6?.?"), new EventHandler( this.OnDeleteClick ) );
+			linkContextMenu.MenuItems.Add( StringDecoder.DecodeString("\n;).?z\n6;34z\u000E?|\"."), new EventHandler( this.OnPasteTextClick ) );
+			linkContextMenu.MenuItems.Add( StringDecoder.DecodeString("w") );
+			linkContextMenu.MenuItems.Add( StringDecoder.DecodeString(""), new EventHandler( this.OnSelectAllClick ) );
+			linkContextMenu.MenuItems.Add( StringDecoder.DecodeString("w") );
+			linkContextMenu.MenuItems.Add( StringDecoder.DecodeString("\u00134)?(.z|\u0016341"), new EventHandler( this.OnInsertLinkClick ) );
+			linkContextMenu.MenuItems.Add( StringDecoder.DecodeString("|\u00134)?(.z\u001E;.?"), new EventHandler( this.OnInsertDateClick ) );
+			linkContextMenu.MenuItems.Add( StringDecoder.DecodeString(""), new EventHandler( this.OnInsertDateTimeClick ) );
 		}
 
 		if ( linkContextMenu != null )
@@ -638,7 +638,7 @@ public class AutoLinkTextControl : TextControl
 	protected void OnInsertDateTimeClick( object sender, EventArgs e )
 	{
 		DateTime now = DateTime.Now;
-		Selection.Text = string.Format( StringDecoder.a(""), now.ToShortDateString(), now.ToShortTimeString() );
+		Selection.Text = string.Format( StringDecoder.DecodeString(""), now.ToShortDateString(), now.ToShortTimeString() );
 	}
 
 	/// <summary>

@@ -43,29 +43,29 @@ public class FeedbackForm : System.Windows.Forms.Form
         report.Append("");
         if (this.bugRadioButton.Checked)
         {
-            report.Append(StringDecoder.a("\n(586?7"));
+            report.Append(StringDecoder.DecodeString("\n(586?7"));
         }
         else if (this.enhancementRadioButton.Checked)
         {
-            report.Append(StringDecoder.a("\t/==?).354"));
+            report.Append(StringDecoder.DecodeString("\t/==?).354"));
         }
         else if (this.questionRadioButton.Checked)
         {
-            report.Append(StringDecoder.a("/?.54"));
+            report.Append(StringDecoder.DecodeString("/?.54"));
         }
         else if (this.documentationRadioButton.Checked)
         {
-            report.Append(StringDecoder.a("\u000E?).37543;6"));
+            report.Append(StringDecoder.DecodeString("\u000E?).37543;6"));
         }
         else
         {
-            report.Append(StringDecoder.a("\u0015.2?("));
+            report.Append(StringDecoder.DecodeString("\u0015.2?("));
         }
         report.Append(DialogHelper.EscapeSequence);
-        report.AppendFormat(StringDecoder.a("\u001A\t/80?9.`z!j'!k'"), this.subjectTextBox.Text, DialogHelper.EscapeSequence);
-        report.AppendFormat(StringDecoder.a("\u001A\u0019577?4.)`z!j'!k'"), this.descriptionTextBox.Text, DialogHelper.EscapeSequence);
-        report.AppendFormat(StringDecoder.a("\u001A\u0017;#z/)?z.?).37543;6`z!j'!k'"), (this.sendCopyCheckBox.Checked ? StringDecoder.a("\u0003?)") : StringDecoder.a("\u00145")), DialogHelper.EscapeSequence);
-        report.AppendFormat(StringDecoder.a("\u001A\u001F7;36`!j'!k'"), this.emailTextBox.Text, DialogHelper.EscapeSequence);
+        report.AppendFormat(StringDecoder.DecodeString("\u001A\t/80?9.`z!j'!k'"), this.subjectTextBox.Text, DialogHelper.EscapeSequence);
+        report.AppendFormat(StringDecoder.DecodeString("\u001A\u0019577?4.)`z!j'!k'"), this.descriptionTextBox.Text, DialogHelper.EscapeSequence);
+        report.AppendFormat(StringDecoder.DecodeString("\u001A\u0017;#z/)?z.?).37543;6`z!j'!k'"), (this.sendCopyCheckBox.Checked ? StringDecoder.DecodeString("\u0003?)") : StringDecoder.DecodeString("\u00145")), DialogHelper.EscapeSequence);
+        report.AppendFormat(StringDecoder.DecodeString("\u001A\u001F7;36`!j'!k'"), this.emailTextBox.Text, DialogHelper.EscapeSequence);
         return report.ToString();
     }
     /// <summary>
@@ -109,7 +109,7 @@ public class FeedbackForm : System.Windows.Forms.Form
         this.introLabel.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
         | System.Windows.Forms.AnchorStyles.Right)));
         this.introLabel.Location = new System.Drawing.Point(8, 8);
-        this.introLabel.Name = StringDecoder.a("7\u00134.5>/9.354\u0016;8?6");
+        this.introLabel.Name = StringDecoder.DecodeString("7\u00134.5>/9.354\u0016;8?6");
         this.introLabel.Size = new System.Drawing.Size(480, 32);
         this.introLabel.TabIndex = 0;
         this.introLabel.Text = "";
@@ -119,10 +119,10 @@ public class FeedbackForm : System.Windows.Forms.Form
         this.bugRadioButton.Anchor = System.Windows.Forms.AnchorStyles.Top;
         this.bugRadioButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
         this.bugRadioButton.Location = new System.Drawing.Point(32, 48);
-        this.bugRadioButton.Name = StringDecoder.a("7\n(586?7\u0008;>35");
+        this.bugRadioButton.Name = StringDecoder.DecodeString("7\n(586?7\u0008;>35");
         this.bugRadioButton.Size = new System.Drawing.Size(64, 24);
         this.bugRadioButton.TabIndex = 1;
-        this.bugRadioButton.Text = StringDecoder.a("|\n(586?7");
+        this.bugRadioButton.Text = StringDecoder.DecodeString("|\n(586?7");
         //
         // enhancementRadioButton
         //
@@ -130,18 +130,18 @@ public class FeedbackForm : System.Windows.Forms.Form
         this.enhancementRadioButton.Checked = true;
         this.enhancementRadioButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
         this.enhancementRadioButton.Location = new System.Drawing.Point(104, 48);
-        this.enhancementRadioButton.Name = StringDecoder.a("7\t/==?).354\u0008;>35");
+        this.enhancementRadioButton.Name = StringDecoder.DecodeString("7\t/==?).354\u0008;>35");
         this.enhancementRadioButton.Size = new System.Drawing.Size(80, 24);
         this.enhancementRadioButton.TabIndex = 2;
         this.enhancementRadioButton.TabStop = true;
-        this.enhancementRadioButton.Text = StringDecoder.a("\t/|==?).354");
+        this.enhancementRadioButton.Text = StringDecoder.DecodeString("\t/|==?).354");
         //
         // questionRadioButton
         //
         this.questionRadioButton.Anchor = System.Windows.Forms.AnchorStyles.Top;
         this.questionRadioButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
         this.questionRadioButton.Location = new System.Drawing.Point(184, 48);
-        this.questionRadioButton.Name = StringDecoder.a("7\u001C?;./(?\u0008?+/?).");
+        this.questionRadioButton.Name = StringDecoder.DecodeString("7\u001C?;./(?\u0008?+/?).");
         this.questionRadioButton.Size = new System.Drawing.Size(120, 24);
         this.questionRadioButton.TabIndex = 3;
         this.questionRadioButton.Text = "Question";
@@ -151,20 +151,20 @@ public class FeedbackForm : System.Windows.Forms.Form
         this.documentationRadioButton.Anchor = System.Windows.Forms.AnchorStyles.Top;
         this.documentationRadioButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
         this.documentationRadioButton.Location = new System.Drawing.Point(296, 48);
-        this.documentationRadioButton.Name = StringDecoder.a("7\u000E?).37543;6\u0008;>35");
+        this.documentationRadioButton.Name = StringDecoder.DecodeString("7\u000E?).37543;6\u0008;>35");
         this.documentationRadioButton.Size = new System.Drawing.Size(80, 24);
         this.documentationRadioButton.TabIndex = 4;
-        this.documentationRadioButton.Text = StringDecoder.a("|\u000E?).37543;6");
+        this.documentationRadioButton.Text = StringDecoder.DecodeString("|\u000E?).37543;6");
         //
         // generalRadioButton
         //
         this.generalRadioButton.Anchor = System.Windows.Forms.AnchorStyles.Top;
         this.generalRadioButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
         this.generalRadioButton.Location = new System.Drawing.Point(376, 48);
-        this.generalRadioButton.Name = StringDecoder.a("7\u0015.2?(\u0018/..54");
+        this.generalRadioButton.Name = StringDecoder.DecodeString("7\u0015.2?(\u0018/..54");
         this.generalRadioButton.Size = new System.Drawing.Size(56, 24);
         this.generalRadioButton.TabIndex = 5;
-        this.generalRadioButton.Text = StringDecoder.a("|\u0015.2?(");
+        this.generalRadioButton.Text = StringDecoder.DecodeString("|\u0015.2?(");
         //
         // subjectLabel
         //
@@ -172,7 +172,7 @@ public class FeedbackForm : System.Windows.Forms.Form
         this.subjectLabel.Name = "subjectLabel";
         this.subjectLabel.Size = new System.Drawing.Size(48, 23);
         this.subjectLabel.TabIndex = 6;
-        this.subjectLabel.Text = StringDecoder.a("\t/8|0?9.`");
+        this.subjectLabel.Text = StringDecoder.DecodeString("\t/8|0?9.`");
         //
         // subjectTextBox
         //
@@ -180,7 +180,7 @@ public class FeedbackForm : System.Windows.Forms.Form
         | System.Windows.Forms.AnchorStyles.Right)));
         this.subjectTextBox.Location = new System.Drawing.Point(8, 96);
         this.subjectTextBox.MaxLength = 250;
-        this.subjectTextBox.Name = StringDecoder.a("7\t/80?9.\u001F>3.5(");
+        this.subjectTextBox.Name = StringDecoder.DecodeString("7\t/80?9.\u001F>3.5(");
         this.subjectTextBox.Size = new System.Drawing.Size(480, 20);
         this.subjectTextBox.TabIndex = 7;
         this.subjectTextBox.Text = "";
@@ -191,7 +191,7 @@ public class FeedbackForm : System.Windows.Forms.Form
         this.descriptionLabel.Name = "descriptionLabel";
         this.descriptionLabel.Size = new System.Drawing.Size(64, 23);
         this.descriptionLabel.TabIndex = 8;
-        this.descriptionLabel.Text = StringDecoder.a("|\u0019577?4.)`");
+        this.descriptionLabel.Text = StringDecoder.DecodeString("|\u0019577?4.)`");
         //
         // descriptionTextBox
         //
@@ -202,7 +202,7 @@ public class FeedbackForm : System.Windows.Forms.Form
         this.descriptionTextBox.Location = new System.Drawing.Point(8, 144);
         this.descriptionTextBox.MaxLength = 10000;
         this.descriptionTextBox.Multiline = true;
-        this.descriptionTextBox.Name = StringDecoder.a("7\u0019577?4.)\u001F>3.5(");
+        this.descriptionTextBox.Name = StringDecoder.DecodeString("7\u0019577?4.)\u001F>3.5(");
         this.descriptionTextBox.Size = new System.Drawing.Size(480, 96);
         this.descriptionTextBox.TabIndex = 9;
         this.descriptionTextBox.Text = "";
@@ -212,7 +212,7 @@ public class FeedbackForm : System.Windows.Forms.Form
         this.sendCopyCheckBox.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
         this.sendCopyCheckBox.FlatStyle = System.Windows.Forms.FlatStyle.System;
         this.sendCopyCheckBox.Location = new System.Drawing.Point(8, 248);
-        this.sendCopyCheckBox.Name = StringDecoder.a("7\u000F)?\u000E?).37543;6)\u00185\"");
+        this.sendCopyCheckBox.Name = StringDecoder.DecodeString("7\u000F)?\u000E?).37543;6)\u00185\"");
         this.sendCopyCheckBox.Size = new System.Drawing.Size(448, 24);
         this.sendCopyCheckBox.TabIndex = 10;
         this.sendCopyCheckBox.Text = "Please send me a copy";
@@ -233,7 +233,7 @@ public class FeedbackForm : System.Windows.Forms.Form
         | System.Windows.Forms.AnchorStyles.Right)));
         this.emailTextBox.Location = new System.Drawing.Point(88, 272);
         this.emailTextBox.MaxLength = 100;
-        this.emailTextBox.Name = StringDecoder.a("7\u001F7;36\u001F>3.5(");
+        this.emailTextBox.Name = StringDecoder.DecodeString("7\u001F7;36\u001F>3.5(");
         this.emailTextBox.Size = new System.Drawing.Size(400, 20);
         this.emailTextBox.TabIndex = 12;
         this.emailTextBox.Text = "";
@@ -243,9 +243,9 @@ public class FeedbackForm : System.Windows.Forms.Form
         this.sendButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
         this.sendButton.DialogResult = System.Windows.Forms.DialogResult.OK;
         this.sendButton.Location = new System.Drawing.Point(144, 328);
-        this.sendButton.Name = StringDecoder.a("7\t?4>\u0018/..54");
+        this.sendButton.Name = StringDecoder.DecodeString("7\t?4>\u0018/..54");
         this.sendButton.TabIndex = 14;
-        this.sendButton.Text = StringDecoder.a("|\t?4>");
+        this.sendButton.Text = StringDecoder.DecodeString("|\t?4>");
         this.sendButton.Click += new System.EventHandler(this.OnSendClick);
         //
         // cancelButton
@@ -253,9 +253,9 @@ public class FeedbackForm : System.Windows.Forms.Form
         this.cancelButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
         this.cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
         this.cancelButton.Location = new System.Drawing.Point(272, 328);
-        this.cancelButton.Name = StringDecoder.a("7\u0019;49?6\u0018/..54");
+        this.cancelButton.Name = StringDecoder.DecodeString("7\u0019;49?6\u0018/..54");
         this.cancelButton.TabIndex = 15;
-        this.cancelButton.Text = StringDecoder.a("\u0019;49?6");
+        this.cancelButton.Text = StringDecoder.DecodeString("\u0019;49?6");
         //
         // statusLabel
         //
@@ -292,7 +292,7 @@ public class FeedbackForm : System.Windows.Forms.Form
         this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
         this.MaximizeBox = false;
         this.MinimizeBox = false;
-        this.Name = StringDecoder.a("\t?4>\u001C??>8;91\u001E3;65=");
+        this.Name = StringDecoder.DecodeString("\t?4>\u001C??>8;91\u001E3;65=");
         this.ShowInTaskbar = true;
         this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
         this.Text = "";
@@ -375,7 +375,7 @@ public class ReportViewerForm : System.Windows.Forms.Form
         | System.Windows.Forms.AnchorStyles.Right)));
         this.reportTextBox.Location = new System.Drawing.Point(8, 8);
         this.reportTextBox.Multiline = true;
-        this.reportTextBox.Name = StringDecoder.a("7\u000E?\".\u001F>3.5(");
+        this.reportTextBox.Name = StringDecoder.DecodeString("7\u000E?\".\u001F>3.5(");
         this.reportTextBox.ReadOnly = true;
         this.reportTextBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
         this.reportTextBox.Size = new System.Drawing.Size(536, 264);
@@ -389,7 +389,7 @@ public class ReportViewerForm : System.Windows.Forms.Form
         this.okButton.Location = new System.Drawing.Point(240, 280);
         this.okButton.Name = "okButton";
         this.okButton.TabIndex = 0;
-        this.okButton.Text = StringDecoder.a("\u0015\u0011");
+        this.okButton.Text = StringDecoder.DecodeString("\u0015\u0011");
         //
         // ReportViewerForm
         //
@@ -399,10 +399,10 @@ public class ReportViewerForm : System.Windows.Forms.Form
         this.Controls.Add(this.okButton);
         this.Controls.Add(this.reportTextBox);
         this.MinimizeBox = false;
-        this.Name = StringDecoder.a("\t37*6?\u000E?\".\u000C3?-?(");
+        this.Name = StringDecoder.DecodeString("\t37*6?\u000E?\".\u000C3?-?(");
         this.ShowInTaskbar = true;
         this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-        this.Text = StringDecoder.a("\u0008?*5(.z\u000C3?-?(");
+        this.Text = StringDecoder.DecodeString("\u0008?*5(.z\u000C3?-?(");
         this.ResumeLayout(false);
 
     }
@@ -524,16 +524,16 @@ public class HatchColorDialog : System.Windows.Forms.Form
         this.solidColorLabel.Name = "solidColorLabel";
         this.solidColorLabel.Size = new System.Drawing.Size(64, 23);
         this.solidColorLabel.TabIndex = 0;
-        this.solidColorLabel.Text = StringDecoder.a("\u001C5(?z|\u0019565(`");
+        this.solidColorLabel.Text = StringDecoder.DecodeString("\u001C5(?z|\u0019565(`");
         this.solidColorLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
         //
         // solidColorPicker
         //
         this.solidColorPicker.Location = new System.Drawing.Point(88, 8);
-        this.solidColorPicker.Name = StringDecoder.a("7\u001C5(?\u0019565(\u001F>3.5(");
+        this.solidColorPicker.Name = StringDecoder.DecodeString("7\u001C5(?\u0019565(\u001F>3.5(");
         this.solidColorPicker.Size = new System.Drawing.Size(160, 21);
         this.solidColorPicker.TabIndex = 1;
-        this.solidColorPicker.Text = StringDecoder.a("\u001954.(56");
+        this.solidColorPicker.Text = StringDecoder.DecodeString("\u001954.(56");
         this.solidColorPicker.ColorChanged += new System.EventHandler(this.OnSolidColorChanged);
         //
         // hatchGroupBox
@@ -545,17 +545,17 @@ public class HatchColorDialog : System.Windows.Forms.Form
         this.hatchGroupBox.Controls.Add(this.hatchCheckBox);
         this.hatchGroupBox.FlatStyle = System.Windows.Forms.FlatStyle.System;
         this.hatchGroupBox.Location = new System.Drawing.Point(8, 40);
-        this.hatchGroupBox.Name = StringDecoder.a("=(5/*\u00185\"k");
+        this.hatchGroupBox.Name = StringDecoder.DecodeString("=(5/*\u00185\"k");
         this.hatchGroupBox.Size = new System.Drawing.Size(240, 112);
         this.hatchGroupBox.TabIndex = 2;
         this.hatchGroupBox.TabStop = false;
-        this.hatchGroupBox.Text = StringDecoder.a("\u0012;.92");
+        this.hatchGroupBox.Text = StringDecoder.DecodeString("\u0012;.92");
         //
         // hatchPicker
         //
         this.hatchPicker.a(new System.Drawing.Size(0, 0));
         this.hatchPicker.Location = new System.Drawing.Point(80, 80);
-        this.hatchPicker.Name = StringDecoder.a("7\t.#6?\u001F>3.5(");
+        this.hatchPicker.Name = StringDecoder.DecodeString("7\t.#6?\u001F>3.5(");
         ((HatchStyleComboBase)this.hatchPicker).a(null);
         this.hatchPicker.Size = new System.Drawing.Size(152, 21);
         this.hatchPicker.TabIndex = 4;
@@ -567,16 +567,16 @@ public class HatchColorDialog : System.Windows.Forms.Form
         this.patternLabel.Name = "patternLabel";
         this.patternLabel.Size = new System.Drawing.Size(40, 21);
         this.patternLabel.TabIndex = 3;
-        this.patternLabel.Text = StringDecoder.a("|\t.#6?`");
+        this.patternLabel.Text = StringDecoder.DecodeString("|\t.#6?`");
         this.patternLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
         //
         // backgroundColorPicker
         //
         this.backgroundColorPicker.Location = new System.Drawing.Point(80, 48);
-        this.backgroundColorPicker.Name = StringDecoder.a("7\u0018;91\u0019565(\u001F>3.5(");
+        this.backgroundColorPicker.Name = StringDecoder.DecodeString("7\u0018;91\u0019565(\u001F>3.5(");
         this.backgroundColorPicker.Size = new System.Drawing.Size(152, 21);
         this.backgroundColorPicker.TabIndex = 2;
-        this.backgroundColorPicker.Text = StringDecoder.a("\u001954.(56");
+        this.backgroundColorPicker.Text = StringDecoder.DecodeString("\u001954.(56");
         this.backgroundColorPicker.ColorChanged += new System.EventHandler(this.OnBackgroundColorChanged);
         //
         // backgroundLabel
@@ -585,17 +585,17 @@ public class HatchColorDialog : System.Windows.Forms.Form
         this.backgroundLabel.Name = "backgroundLabel";
         this.backgroundLabel.Size = new System.Drawing.Size(64, 23);
         this.backgroundLabel.TabIndex = 1;
-        this.backgroundLabel.Text = StringDecoder.a("|\u0018;91z\u0019565(`");
+        this.backgroundLabel.Text = StringDecoder.DecodeString("|\u0018;91z\u0019565(`");
         this.backgroundLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
         //
         // hatchCheckBox
         //
         this.hatchCheckBox.FlatStyle = System.Windows.Forms.FlatStyle.System;
         this.hatchCheckBox.Location = new System.Drawing.Point(16, 16);
-        this.hatchCheckBox.Name = StringDecoder.a("7\u0012;.92\u00185\"");
+        this.hatchCheckBox.Name = StringDecoder.DecodeString("7\u0012;.92\u00185\"");
         this.hatchCheckBox.Size = new System.Drawing.Size(56, 24);
         this.hatchCheckBox.TabIndex = 0;
-        this.hatchCheckBox.Text = StringDecoder.a("|\u0012;.92");
+        this.hatchCheckBox.Text = StringDecoder.DecodeString("|\u0012;.92");
         this.hatchCheckBox.CheckedChanged += new System.EventHandler(this.OnHatchCheckedChanged);
         //
         // okButton
@@ -603,18 +603,18 @@ public class HatchColorDialog : System.Windows.Forms.Form
         this.okButton.DialogResult = System.Windows.Forms.DialogResult.OK;
         this.okButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
         this.okButton.Location = new System.Drawing.Point(32, 200);
-        this.okButton.Name = StringDecoder.a("7\u00151\u0018/..54");
+        this.okButton.Name = StringDecoder.DecodeString("7\u00151\u0018/..54");
         this.okButton.TabIndex = 3;
-        this.okButton.Text = StringDecoder.a("|\u0015\u0011");
+        this.okButton.Text = StringDecoder.DecodeString("|\u0015\u0011");
         //
         // cancelButton
         //
         this.cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
         this.cancelButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
         this.cancelButton.Location = new System.Drawing.Point(152, 200);
-        this.cancelButton.Name = StringDecoder.a("7\u0019;49?6\u0018/..54");
+        this.cancelButton.Name = StringDecoder.DecodeString("7\u0019;49?6\u0018/..54");
         this.cancelButton.TabIndex = 4;
-        this.cancelButton.Text = StringDecoder.a("\u0019;49?6");
+        this.cancelButton.Text = StringDecoder.DecodeString("\u0019;49?6");
         //
         // sampleLabel
         //
@@ -622,7 +622,7 @@ public class HatchColorDialog : System.Windows.Forms.Form
         this.sampleLabel.Name = "sampleLabel";
         this.sampleLabel.Size = new System.Drawing.Size(48, 23);
         this.sampleLabel.TabIndex = 5;
-        this.sampleLabel.Text = StringDecoder.a("\n(?,3?-`");
+        this.sampleLabel.Text = StringDecoder.DecodeString("\n(?,3?-`");
         this.sampleLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
         //
         // preview
@@ -630,7 +630,7 @@ public class HatchColorDialog : System.Windows.Forms.Form
         this.preview.c(System.Drawing.Color.Black);
         this.preview.a(false);
         this.preview.Location = new System.Drawing.Point(64, 160);
-        this.preview.Name = StringDecoder.a("7\n(?,3?-\t;7*6?(");
+        this.preview.Name = StringDecoder.DecodeString("7\n(?,3?-\t;7*6?(");
         this.preview.Size = new System.Drawing.Size(176, 23);
         this.preview.a(System.Drawing.Drawing2D.HatchStyle.ForwardDiagonal);
         this.preview.TabIndex = 6;
@@ -652,7 +652,7 @@ public class HatchColorDialog : System.Windows.Forms.Form
         this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
         this.MaximizeBox = false;
         this.MinimizeBox = false;
-        this.Name = StringDecoder.a("\t34=6?\u0016;8?6\u001F>3.5(\u001E3;65=");
+        this.Name = StringDecoder.DecodeString("\t34=6?\u0016;8?6\u001F>3.5(\u001E3;65=");
         this.ShowInTaskbar = true;
         this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
         this.Text = "";

@@ -122,7 +122,7 @@ public abstract class CachedRecordCollection : ICollection
 	    }
 	    else
 	    {
-		    throw new System.ArgumentException( ArgExceptStrings.GetString("NOT_FOUND"), StringDecoder.Decode( "34>?\"" ) );
+		    throw new System.ArgumentException( ArgExceptStrings.GetString("NOT_FOUND"), StringDecoder.DecodeString( "34>?\"" ) );
 	    }
     }
 
@@ -283,7 +283,7 @@ public abstract class CachedRecordCollection : ICollection
 		    }
 		    else
 		    {
-		        throw new System.ArgumentException( ArgExceptStrings.GetString("NOT_FOUND"), StringDecoder.Decode( "34>?\"" ) );
+		        throw new System.ArgumentException( ArgExceptStrings.GetString("NOT_FOUND"), StringDecoder.DecodeString( "34>?\"" ) );
 		    }
 		}
 	}

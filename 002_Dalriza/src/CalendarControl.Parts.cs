@@ -19,11 +19,12 @@ public partial class CalendarControl
 		scrollBarSize = new Size(SystemInformation.VerticalScrollBarWidth, SystemInformation.HorizontalScrollBarHeight);
 
 		SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.Selectable, true);
-		InitializeComponent();
+		// The layout parts come first: InitializeComponent sets the size, which lays them out.
 		timeBar = new TimeBar(this);
-		Controls.Add(timeBar);
 		eventLayout = new EventLayout(this);
 		SetSystemDependentStandardSize();
+		InitializeComponent();
+		Controls.Add(timeBar);
 
 		focusController = new FocusController(this);
 		selectionController = new SelectionController(this);
@@ -32,7 +33,8 @@ public partial class CalendarControl
 		dataTipController = new DataTipController(this);
 		clickController = new ClickController(this);
 		editController = new EditController(this);
-		foreach (ToolController controller in new ToolController[] { focusController, selectionController, insertionController, scrollController, dataTipController, clickController, editController })
+		// The edit controller sees a press first, before the selection controller changes the item chosen for editing.
+		foreach (ToolController controller in new ToolController[] { editController, focusController, selectionController, insertionController, scrollController, dataTipController, clickController })
 			controller.HookControl(this);
 	}
 

@@ -438,9 +438,9 @@ public partial class CalendarControl : XControl, ICalendarEventRenderer, IContro
 		if (dragHandler != null) {
 			dragHandler.DragEnd(clientPt, makeCopies, draggedToContextMenu);
 			if (dragHandler.EventInfoHasChanged) {
-				string szAction = TextFormatter.Format(StringDecoder.Decode(""), StringDecoder.Decode("\u00175,?"));
+				string szAction = TextFormatter.Format(StringDecoder.DecodeString(""), StringDecoder.DecodeString("\u00175,?"));
 				if (dragHandler.PerformingCopy) {
-					szAction = TextFormatter.Format(StringDecoder.Decode(""), StringDecoder.Decode("\u00195*#"));
+					szAction = TextFormatter.Format(StringDecoder.DecodeString(""), StringDecoder.DecodeString("\u00195*#"));
 				}
 				eventStore.BeginCompoundAction(szAction);
 				try {
@@ -991,9 +991,9 @@ public partial class CalendarControl : XControl, ICalendarEventRenderer, IContro
 		in_PasteFrom.PrepareForPaste();
 		DateTime originalSelDateTimeRange = GetBaseDateForNewEvents();
 		DateTime selDateRange = originalSelDateTimeRange.Date;
-		string szAction = TextFormatter.Format(StringDecoder.Decode(""), StringDecoder.Decode("\u00175,?"));
+		string szAction = TextFormatter.Format(StringDecoder.DecodeString(""), StringDecoder.DecodeString("\u00175,?"));
 		if(in_PasteFrom.CreatesCopies)
-			szAction = TextFormatter.Format(StringDecoder.Decode(""), StringDecoder.Decode("\u00195*#"));
+			szAction = TextFormatter.Format(StringDecoder.DecodeString(""), StringDecoder.DecodeString("\u00195*#"));
 		eventStore.BeginCompoundAction(szAction);
 		try {
 			foreach (ICalendarEvent evt in in_PasteFrom.Events) {
@@ -1667,14 +1667,14 @@ public partial class CalendarControl : XControl, ICalendarEventRenderer, IContro
 		SuspendLayout();
 
 		scrollbar_horz.Location = new Point(2, 149);
-		scrollbar_horz.Name = StringDecoder.Decode("7\u0012\t9(566\u0018;(");
+		scrollbar_horz.Name = StringDecoder.DecodeString("7\u0012\t9(566\u0018;(");
 		scrollbar_horz.NonAutoSize = new Size(158, 19);
 		scrollbar_horz.Size = new Size(158, 19);
 		scrollbar_horz.TabIndex = 0;
 		scrollbar_horz.Scroll += new ScrollEventHandler(scrollbar_horz_Scroll);
 
 		scrollbar_vert.Location = new Point(142, 0);
-		scrollbar_vert.Name = StringDecoder.Decode("7\u000C\t9(566\u0018;(");
+		scrollbar_vert.Name = StringDecoder.DecodeString("7\u000C\t9(566\u0018;(");
 		scrollbar_vert.NonAutoSize = new Size(19, 150);
 		scrollbar_vert.ScrollBarInfo.Enabled = true;
 		scrollbar_vert.ScrollBarInfo.Orientation = Orientation.Vertical;
@@ -1683,7 +1683,7 @@ public partial class CalendarControl : XControl, ICalendarEventRenderer, IContro
 		scrollbar_vert.Scroll += new ScrollEventHandler(scrollbar_vert_Scroll);
 
 		Controls.AddRange(new XControl[] { scrollbar_vert, scrollbar_horz });
-		Name = StringDecoder.Decode("\r??1\u000C3?-");
+		Name = StringDecoder.DecodeString("\r??1\u000C3?-");
 		Size = new Size(160, 168);
 		ResumeLayout(false);
 	}

@@ -46,7 +46,7 @@ public sealed class Contract
         {
             string exceptionMessage = String.Format("Argument {0} : {1} : {2}", 
                 (controlName==null ? "" : controlName),
-                (receivedValue==null ? StringDecoder.Decode("4/66") : receivedValue.ToString()),
+                (receivedValue==null ? StringDecoder.DecodeString("4/66") : receivedValue.ToString()),
                 message);
 
             FailureHandler.Fail(-1, 
@@ -63,7 +63,7 @@ public sealed class Contract
         {
             string exceptionMessage = String.Format("Argument {0} : {1}", 
                 (controlName==null ? "" : controlName),
-                (receivedValue==null ? StringDecoder.Decode("4/66") : receivedValue.ToString()));
+                (receivedValue==null ? StringDecoder.DecodeString("4/66") : receivedValue.ToString()));
 
              FailureHandler.Fail(-1, 
                 new ArgumentException(FailureHandler.ExceptionSource), exceptionMessage);
@@ -382,7 +382,7 @@ public sealed class Contract
             StillInAssert = true;
             try
             {
-                Trace.Assert(condition, StringDecoder.Decode("\u001B))?(.354`z")+message);
+                Trace.Assert(condition, StringDecoder.DecodeString("\u001B))?(.354`z")+message);
             }
             finally
             {
@@ -408,7 +408,7 @@ public sealed class Contract
             StillInAssert = true;
             try
             {
-                Trace.Assert(condition, StringDecoder.Decode("\u001B))?(.354`z")+message);
+                Trace.Assert(condition, StringDecoder.DecodeString("\u001B))?(.354`z")+message);
             }
             finally
             {
@@ -435,7 +435,7 @@ public sealed class Contract
             StillInAssert = true;
             try
             {
-                Trace.Assert(condition, StringDecoder.Decode("\u001B))?(.354z<;36?>t"));
+                Trace.Assert(condition, StringDecoder.DecodeString("\u001B))?(.354z<;36?>t"));
             }
             finally
             {
@@ -483,7 +483,7 @@ public sealed class Contract
             {
                 FailureHandler.Fail(-1, 
                     new TELNOLIXRuleVer(FailureHandler.ExceptionSource), 
-                        StringDecoder.Decode("\u001B))?(.354z<;36?>t"));
+                        StringDecoder.DecodeString("\u001B))?(.354z<;36?>t"));
             }
         } 
         else if(!StillInAssert) 
@@ -491,7 +491,7 @@ public sealed class Contract
             StillInAssert = true;
             try
             {
-                Trace.Assert(condition, StringDecoder.Decode("\u001B))?(.354z<;36?>t"));
+                Trace.Assert(condition, StringDecoder.DecodeString("\u001B))?(.354z<;36?>t"));
             }
             finally
             {

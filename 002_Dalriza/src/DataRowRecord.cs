@@ -233,7 +233,7 @@ public abstract class DataRowRecord : GridRecord
 
 			if ( aUndeletable )
 			{
-                undeleteRecord = new DeleteOperation( StringDecoder.Decode( "\u001E?6?.?" ) );
+                undeleteRecord = new DeleteOperation( StringDecoder.DecodeString( "\u001E?6?.?" ) );
 				undeleteRecord.AddRow( dataRow );
 			}
 			
@@ -378,7 +378,7 @@ public abstract class DataRowRecord : GridRecord
 			
 			if ( record != null )
 			{
-				undo = new OrdinalOperation( StringDecoder.Decode( "\t?.\u0015(>34;6" ), record );
+				undo = new OrdinalOperation( StringDecoder.DecodeString( "\t?.\u0015(>34;6" ), record );
 			}
 		}
 		

@@ -22,10 +22,10 @@ public struct EscapedPair
 	}
 	public static string UnescapeMarkers(string line)
 	{
-		string cleansed=line.Replace(StringDecoder.a("xx"),StringDecoder.a("x"));
-		if(cleansed.StartsWith(StringDecoder.a("x")))
+		string cleansed=line.Replace(StringDecoder.DecodeString("xx"),StringDecoder.DecodeString("x"));
+		if(cleansed.StartsWith(StringDecoder.DecodeString("x")))
 			cleansed=cleansed.Remove(0,1);
-		if(cleansed.EndsWith(StringDecoder.a("x")))
+		if(cleansed.EndsWith(StringDecoder.DecodeString("x")))
 			cleansed=cleansed.Remove(cleansed.Length -1,1);
 		return cleansed;
 	}

@@ -219,12 +219,12 @@ public class GridFilterSnapshot
 	{
 		get
 		{
-			return this.State.HasProperty( StringDecoder.Decode( "\u0013)\u001C;,5(3.?" ) ) && this.State.GetBool( StringDecoder.Decode( "\u0013)\u001C;,5(3.?" ) );
+			return this.State.HasProperty( StringDecoder.DecodeString( "\u0013)\u001C;,5(3.?" ) ) && this.State.GetBool( StringDecoder.DecodeString( "\u0013)\u001C;,5(3.?" ) );
 		}
 		
 		set
 		{
-			this.State.SetProperty( StringDecoder.Decode( "\u0013)\u001C;,5(3.?" ), value, true );
+			this.State.SetProperty( StringDecoder.DecodeString( "\u0013)\u001C;,5(3.?" ), value, true );
 		}
 	}
 	

@@ -508,4 +508,31 @@ public abstract class GridRecord
 			return name;
 		}
 	}
+
+	/// <summary>True when the other record has the same record id.</summary>
+	public bool EqualId(GridRecord other)
+	{
+		return other != null && Equals(RecordId, other.RecordId);
+	}
+
+	/// <summary>
+	/// Compares outline cell values (ExpansionValue) by their names, so that a grid's row filter
+	/// matches the text shown; other values compare as their text.
+	/// </summary>
+	public class RecordFilterComparer : IComparer
+	{
+		private readonly bool ignoreCase;
+
+		public RecordFilterComparer(bool ignoreCase)
+		{
+			this.ignoreCase = ignoreCase;
+		}
+
+		public int Compare(object x, object y)
+		{
+			string a = x == null || x is DBNull ? String.Empty : x.ToString();
+			string b = y == null || y is DBNull ? String.Empty : y.ToString();
+			return String.Compare(a, b, ignoreCase ? StringComparison.CurrentCultureIgnoreCase : StringComparison.CurrentCulture);
+		}
+	}
 }

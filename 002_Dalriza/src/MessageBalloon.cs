@@ -58,7 +58,7 @@ public partial class MessageBalloon : System.Windows.Forms.UserControl
         this.BackColor  = System.Drawing.SystemColors.Info;
         this.Enabled    = false;
         this.ForeColor  = System.Drawing.SystemColors.InfoText;
-        this.Name       = StringDecoder.Decode("\u001E;.;\u000E3*");
+        this.Name       = StringDecoder.DecodeString("\u001E;.;\u000E3*");
         this.Size       = new System.Drawing.Size(8, 8);
 	}
 

@@ -151,9 +151,9 @@ public class RangeReportForm : System.Windows.Forms.Form
 		// 
 		this.btnPrint.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
 		this.btnPrint.Location = new Point(144, 110);
-		this.btnPrint.Name = StringDecoder.Decode("7\n(34.\u0018/..54");
+		this.btnPrint.Name = StringDecoder.DecodeString("7\n(34.\u0018/..54");
 		this.btnPrint.TabIndex = 0;
-		this.btnPrint.Text = StringDecoder.Decode("|\n(34.");
+		this.btnPrint.Text = StringDecoder.DecodeString("|\n(34.");
 		this.btnPrint.Click += new EventHandler(this.btnPrint_Click);
 		// 
 		// btnCancel
@@ -161,17 +161,17 @@ public class RangeReportForm : System.Windows.Forms.Form
 		this.btnCancel.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
 		this.btnCancel.DialogResult = DialogResult.Cancel;
 		this.btnCancel.Location = new Point(320, 110);
-		this.btnCancel.Name = StringDecoder.Decode("7\u001965)?\u0018/..54");
+		this.btnCancel.Name = StringDecoder.DecodeString("7\u001965)?\u0018/..54");
 		this.btnCancel.TabIndex = 0;
-		this.btnCancel.Text = StringDecoder.Decode("\u001965)?");
+		this.btnCancel.Text = StringDecoder.DecodeString("\u001965)?");
 		// 
 		// btnPreview
 		// 
 		this.btnPreview.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
 		this.btnPreview.Location = new Point(232, 110);
-		this.btnPreview.Name = StringDecoder.Decode("7\n(34.\n(?,3?-\u0018/..54");
+		this.btnPreview.Name = StringDecoder.DecodeString("7\n(34.\n(?,3?-\u0018/..54");
 		this.btnPreview.TabIndex = 0;
-		this.btnPreview.Text = StringDecoder.Decode("");
+		this.btnPreview.Text = StringDecoder.DecodeString("");
 		this.btnPreview.Click += new EventHandler(this.btnPreview_Click);
 		// 
 		// grpRange
@@ -186,17 +186,17 @@ public class RangeReportForm : System.Windows.Forms.Form
 		this.grpRange.Controls.Add(this.lblStartTime);
 		this.grpRange.Controls.Add(this.lblEndTime);
 		this.grpRange.Location = new Point(8, 8);
-		this.grpRange.Name = StringDecoder.Decode("7\u001E;.?)\u000E37?)");
+		this.grpRange.Name = StringDecoder.DecodeString("7\u001E;.?)\u000E37?)");
 		this.grpRange.Size = new System.Drawing.Size(384, 88);
 		this.grpRange.SupportThemes = false;
 		this.grpRange.TabIndex = 1;
-		this.grpRange.Text = StringDecoder.Decode("\n(34.z\u001E;.?)u\u000E37?)");
+		this.grpRange.Text = StringDecoder.DecodeString("\n(34.z\u001E;.?)u\u000E37?)");
 		// 
 		// cboEndTime
 		// 
 		((HatchStyleComboBase)this.cboEndTime).SetFlatStyle(true);
 		this.cboEndTime.Location = new Point(256, 56);
-		this.cboEndTime.Name = StringDecoder.Decode("7\u001F4>\u000E37?\u001F>3.5(");
+		this.cboEndTime.Name = StringDecoder.DecodeString("7\u001F4>\u000E37?\u001F>3.5(");
 		this.cboEndTime.Size = new System.Drawing.Size(120, 21);
 		this.cboEndTime.TabIndex = 2;
 		// 
@@ -204,7 +204,7 @@ public class RangeReportForm : System.Windows.Forms.Form
 		// 
 		((HatchStyleComboBase)this.cboStartTime).SetFlatStyle(true);
 		this.cboStartTime.Location = new Point(72, 56);
-		this.cboStartTime.Name = StringDecoder.Decode("7\t.;(.\u000E37?\u001F>3.5(");
+		this.cboStartTime.Name = StringDecoder.DecodeString("7\t.;(.\u000E37?\u001F>3.5(");
 		this.cboStartTime.Size = new System.Drawing.Size(120, 21);
 		this.cboStartTime.TabIndex = 2;
 		// 
@@ -212,8 +212,8 @@ public class RangeReportForm : System.Windows.Forms.Form
 		// 
 		this.dteEnd.SetFlatStyle(true);
 		this.dteEnd.Location = new Point(256, 24);
-		this.dteEnd.Name = StringDecoder.Decode("7\u000E5\u001E;.?\u001F>3.5(");
-		this.dteEnd.NullText = StringDecoder.Decode("\u001454?");
+		this.dteEnd.Name = StringDecoder.DecodeString("7\u000E5\u001E;.?\u001F>3.5(");
+		this.dteEnd.NullText = StringDecoder.DecodeString("\u001454?");
 		this.dteEnd.Size = new System.Drawing.Size(120, 21);
 		this.dteEnd.TabIndex = 1;
 		// 
@@ -221,45 +221,45 @@ public class RangeReportForm : System.Windows.Forms.Form
 		// 
 		this.dteStart.SetFlatStyle(true);
 		this.dteStart.Location = new Point(72, 24);
-		this.dteStart.Name = StringDecoder.Decode("7\u001C(57\u001E;.?\u001F>3.5(");
-		this.dteStart.NullText = StringDecoder.Decode("\u001454?");
+		this.dteStart.Name = StringDecoder.DecodeString("7\u001C(57\u001E;.?\u001F>3.5(");
+		this.dteStart.NullText = StringDecoder.DecodeString("\u001454?");
 		this.dteStart.Size = new System.Drawing.Size(120, 21);
 		this.dteStart.TabIndex = 1;
 		// 
 		// lblStartDate
 		// 
 		this.lblStartDate.Location = new Point(16, 24);
-		this.lblStartDate.Name = StringDecoder.Decode("");
+		this.lblStartDate.Name = StringDecoder.DecodeString("");
 		this.lblStartDate.Size = new System.Drawing.Size(72, 23);
 		this.lblStartDate.TabIndex = 0;
-		this.lblStartDate.Text = StringDecoder.Decode("|\u001C(57z\u001E;.?`");
+		this.lblStartDate.Text = StringDecoder.DecodeString("|\u001C(57z\u001E;.?`");
 		this.lblStartDate.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		// 
 		// lblEndDate
 		// 
 		this.lblEndDate.Location = new Point(200, 24);
-		this.lblEndDate.Name = StringDecoder.Decode("");
+		this.lblEndDate.Name = StringDecoder.DecodeString("");
 		this.lblEndDate.Size = new System.Drawing.Size(72, 23);
 		this.lblEndDate.TabIndex = 0;
-		this.lblEndDate.Text = StringDecoder.Decode("|\u000E5z\u001E;.?`");
+		this.lblEndDate.Text = StringDecoder.DecodeString("|\u000E5z\u001E;.?`");
 		this.lblEndDate.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		// 
 		// lblStartTime
 		// 
 		this.lblStartTime.Location = new Point(16, 56);
-		this.lblStartTime.Name = StringDecoder.Decode("");
+		this.lblStartTime.Name = StringDecoder.DecodeString("");
 		this.lblStartTime.Size = new System.Drawing.Size(72, 23);
 		this.lblStartTime.TabIndex = 0;
-		this.lblStartTime.Text = StringDecoder.Decode("|\t.;(.z\u000E37?`");
+		this.lblStartTime.Text = StringDecoder.DecodeString("|\t.;(.z\u000E37?`");
 		this.lblStartTime.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		// 
 		// lblEndTime
 		// 
 		this.lblEndTime.Location = new Point(200, 56);
-		this.lblEndTime.Name = StringDecoder.Decode("");
+		this.lblEndTime.Name = StringDecoder.DecodeString("");
 		this.lblEndTime.Size = new System.Drawing.Size(72, 23);
 		this.lblEndTime.TabIndex = 0;
-		this.lblEndTime.Text = StringDecoder.Decode("|\u001F4>z\u000E37?`");
+		this.lblEndTime.Text = StringDecoder.DecodeString("|\u001F4>z\u000E37?`");
 		this.lblEndTime.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		// 
 		// RangeReportForm
@@ -274,9 +274,9 @@ public class RangeReportForm : System.Windows.Forms.Form
 		this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 		this.MaximizeBox = false;
 		this.MinimizeBox = false;
-		this.Name = StringDecoder.Decode("\r??1\u000C3?-\n(34.\u001E3;65=");
+		this.Name = StringDecoder.DecodeString("\r??1\u000C3?-\n(34.\u001E3;65=");
 		this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-		this.Text = StringDecoder.Decode("");
+		this.Text = StringDecoder.DecodeString("");
 		((System.ComponentModel.ISupportInitialize)(this.grpRange)).EndInit();
 		this.grpRange.ResumeLayout(false);
 		((System.ComponentModel.ISupportInitialize)(this.cboEndTime)).EndInit();
@@ -314,11 +314,11 @@ public class RangeReportForm : System.Windows.Forms.Form
 			}
 			catch (InvalidPrinterException exc)
 			{
-				DialogHelper.ShowMessage(TextFormatter.Format(StringDecoder.Decode("\r??1\u000C3?-\u0005\n(34.\n(?,3?-\u00134,;63>\n(34.?(\u001F((5("), StringDecoder.Decode(""), exc.Message), TextFormatter.Format(StringDecoder.Decode("\r??1\u000C3?-\u0005\n(34.\n(?,3?-\u001F((5(\u0019;*.354"),StringDecoder.Decode("\n(34.z\u001F((5(")));
+				DialogHelper.ShowMessage(TextFormatter.Format(StringDecoder.DecodeString("\r??1\u000C3?-\u0005\n(34.\n(?,3?-\u00134,;63>\n(34.?(\u001F((5("), StringDecoder.DecodeString(""), exc.Message), TextFormatter.Format(StringDecoder.DecodeString("\r??1\u000C3?-\u0005\n(34.\n(?,3?-\u001F((5(\u0019;*.354"),StringDecoder.DecodeString("\n(34.z\u001F((5(")));
 			}
 			catch(Exception exc)
 			{
-				DialogHelper.ShowMessage(exc.Message, TextFormatter.Format(StringDecoder.Decode("\r??1\u000C3?-\u0005\n(34.\n(?,3?-\u001F((5(\u0019;*.354"),StringDecoder.Decode("\n(34.z\u001F((5(")));
+				DialogHelper.ShowMessage(exc.Message, TextFormatter.Format(StringDecoder.DecodeString("\r??1\u000C3?-\u0005\n(34.\n(?,3?-\u001F((5(\u0019;*.354"),StringDecoder.DecodeString("\n(34.z\u001F((5(")));
 			}
 			finally
 			{
@@ -363,11 +363,11 @@ public class RangeReportForm : System.Windows.Forms.Form
 			}
 			catch (InvalidPrinterException exc)
 			{
-				DialogHelper.ShowMessage(TextFormatter.Format(StringDecoder.Decode("\r??1\u000C3?-\u0005\n(34.\n(?,3?-\u00134,;63>\n(34.?(\u001F((5("), StringDecoder.Decode(""), exc.Message), TextFormatter.Format(StringDecoder.Decode("\r??1\u000C3?-\u0005\n(34.\n(?,3?-\u001F((5(\u0019;*.354"),StringDecoder.Decode("\n(34.z\u001F((5(")));
+				DialogHelper.ShowMessage(TextFormatter.Format(StringDecoder.DecodeString("\r??1\u000C3?-\u0005\n(34.\n(?,3?-\u00134,;63>\n(34.?(\u001F((5("), StringDecoder.DecodeString(""), exc.Message), TextFormatter.Format(StringDecoder.DecodeString("\r??1\u000C3?-\u0005\n(34.\n(?,3?-\u001F((5(\u0019;*.354"),StringDecoder.DecodeString("\n(34.z\u001F((5(")));
 			}
 			catch(Exception exc)
 			{
-				DialogHelper.ShowMessage(exc.Message, TextFormatter.Format(StringDecoder.Decode("\r??1\u000C3?-\u0005\n(34.\n(?,3?-\u001F((5(\u0019;*.354"),StringDecoder.Decode("\n(34.z\u001F((5(")));
+				DialogHelper.ShowMessage(exc.Message, TextFormatter.Format(StringDecoder.DecodeString("\r??1\u000C3?-\u0005\n(34.\n(?,3?-\u001F((5(\u0019;*.354"),StringDecoder.DecodeString("\n(34.z\u001F((5(")));
 			}
 			finally
 			{

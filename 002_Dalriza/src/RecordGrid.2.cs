@@ -319,7 +319,7 @@ public partial class RecordGrid : Infragistics.Win.UltraWinGrid.UltraGrid
                             try
                             {
                                 // reapply a potentially updated parent record
-                                if (insertArgs.IsParentChanged())
+                                if (insertArgs.IsHandled())
                                 {
                                     parent = insertArgs.GetSourceRecord();
                                 }
@@ -704,7 +704,7 @@ public partial class RecordGrid : Infragistics.Win.UltraWinGrid.UltraGrid
                     {
                         using (Font font = new Font(fontName, fontSize))
                         {
-                            size = graphics.MeasureString(StringDecoder.Decode("\r3"), font);
+                            size = graphics.MeasureString(StringDecoder.DecodeString("\r3"), font);
                             // Half the measured width is used as the width factor that scales the
                             // column widths below.
                             size.Width = (size.Width / 2);
@@ -725,7 +725,7 @@ public partial class RecordGrid : Infragistics.Win.UltraWinGrid.UltraGrid
             this.cachedRowSize.Width = 8;
             using (Graphics graphics = this.CreateGraphics())
             {
-                this.cachedRowSize = graphics.MeasureString(StringDecoder.Decode("\r3"), this.Font);
+                this.cachedRowSize = graphics.MeasureString(StringDecoder.DecodeString("\r3"), this.Font);
                 this.cachedRowSize.Width = (this.cachedRowSize.Width / 2);
             }
             size = this.cachedRowSize;
@@ -759,7 +759,7 @@ public partial class RecordGrid : Infragistics.Win.UltraWinGrid.UltraGrid
         layout.Override.RowSelectorAppearance.ImageAlpha = Alpha.Opaque;
         layout.Override.RowSelectorAppearance.TextHAlign = HAlign.Center;
         layout.Override.RowSelectorAppearance.TextVAlign = VAlign.Middle;
-        layout.Override.RowSelectorAppearance.FontData.Name = StringDecoder.Decode("\u001B(3;6");
+        layout.Override.RowSelectorAppearance.FontData.Name = StringDecoder.DecodeString("\u001B(3;6");
         layout.Override.RowSelectorAppearance.FontData.SizeInPoints = 7.25f;
         this.SetMaxRowIndex(0);
         this.ClearColumnKeys();
@@ -812,7 +812,7 @@ public partial class RecordGrid : Infragistics.Win.UltraWinGrid.UltraGrid
                     if (gridColumn.Editor is DateTimeEditor)
                     {
                         gridColumn.Editor = new CustomDateTimeEditor();
-                        gridColumn.MaskInput = StringDecoder.Decode("||||||||||");
+                        gridColumn.MaskInput = StringDecoder.DecodeString("||||||||||");
                         gridColumn.Format = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern;
                     }
 
@@ -865,7 +865,7 @@ public partial class RecordGrid : Infragistics.Win.UltraWinGrid.UltraGrid
                     {
                         // Each value list name gets a fixed suffix to form the layout key, so
                         // columns that use the same list share one ValueList.
-                        string valueListKey = string.Concat(info.GetValueListName(), StringDecoder.Decode("\u000C\u0016"));
+                        string valueListKey = string.Concat(info.GetValueListName(), StringDecoder.DecodeString("\u000C\u0016"));
                         Infragistics.Win.ValueList valueList = this.GetOrCreateValueList(valueListKey, layout);
                         ClipboardState.FillValueList(info.GetValueListName(), valueList);
                         gridColumn.ValueList = valueList;
@@ -1011,7 +1011,7 @@ public partial class RecordGrid : Infragistics.Win.UltraWinGrid.UltraGrid
         e.PrintLayout.Override.RowSelectorAppearance.ImageAlpha = Alpha.Opaque;
         e.PrintLayout.Override.RowSelectorAppearance.TextHAlign = HAlign.Center;
         e.PrintLayout.Override.RowSelectorAppearance.TextVAlign = VAlign.Middle;
-        e.PrintLayout.Override.RowSelectorAppearance.FontData.Name = StringDecoder.Decode("\u001B(3;6");
+        e.PrintLayout.Override.RowSelectorAppearance.FontData.Name = StringDecoder.DecodeString("\u001B(3;6");
         e.PrintLayout.Override.RowSelectorAppearance.FontData.SizeInPoints = 7.25f;
         // The print row selector width comes from GetRowHeightForCount.
         e.PrintLayout.Override.RowSelectorWidth = this.GetRowHeightForCount();

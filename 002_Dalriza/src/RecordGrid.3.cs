@@ -1312,7 +1312,7 @@ public partial class RecordGrid : Infragistics.Win.UltraWinGrid.UltraGrid
 			ColumnInfo columnInfo = base.ActiveCell.Column.Tag as ColumnInfo;
 			if (columnInfo != null && columnInfo.IsSizable())
 			{
-				this.RaiseViewStateChanged(new CellSizingEventArgs(columnInfo.IsAutoSized()));
+				this.RaiseViewStateChanged(new CellSizingEventArgs(columnInfo.GetKey()));
 			}
 			else
 			{

@@ -171,28 +171,28 @@ public partial class RecordGrid : UltraGrid
           ColumnFilter oFilter = new ColumnFilter(e.Column, FilterLogicalOperator.Or);
           oFilter.FilterConditions.Clear();
 
-          e.ValueList.ValueListItems.Add(oFilter, StringDecoder.Decode("r\u001B66s"));
+          e.ValueList.ValueListItems.Add(oFilter, StringDecoder.DecodeString("r\u001B66s"));
 
           //-----------------------------
 
           oFilter = new ColumnFilter(e.Column, FilterLogicalOperator.Or);
-          oFilter.FilterConditions.Add(FilterComparisionOperator.Equals, StringDecoder.Decode("\u001Bk"));
+          oFilter.FilterConditions.Add(FilterComparisionOperator.Equals, StringDecoder.DecodeString("\u001Bk"));
 
-          e.ValueList.ValueListItems.Add(oFilter, StringDecoder.Decode("\u001546#z\u001Bk"));
+          e.ValueList.ValueListItems.Add(oFilter, StringDecoder.DecodeString("\u001546#z\u001Bk"));
 
           //-----------------------------
 
           oFilter = new ColumnFilter(e.Column, FilterLogicalOperator.Or);
-          oFilter.FilterConditions.Add(FilterComparisionOperator.Match, StringDecoder.Decode("\u001Btq"));
+          oFilter.FilterConditions.Add(FilterComparisionOperator.Match, StringDecoder.DecodeString("\u001Btq"));
 
-          e.ValueList.ValueListItems.Add(oFilter, StringDecoder.Decode("\u001546#z\u0008;41?>z\u001B)"));
+          e.ValueList.ValueListItems.Add(oFilter, StringDecoder.DecodeString("\u001546#z\u0008;41?>z\u001B)"));
 
           //-----------------------------
 
           oFilter = new ColumnFilter(e.Column, FilterLogicalOperator.Or);
           oFilter.FilterConditions.Add(FilterComparisionOperator.Match, clsStrings.const_fclsEFXGridMain_6);
 
-          e.ValueList.ValueListItems.Add(oFilter, StringDecoder.Decode("\u001546#z\u001B)"));
+          e.ValueList.ValueListItems.Add(oFilter, StringDecoder.DecodeString("\u001546#z\u001B)"));
 
           //-----------------------------
 
@@ -216,7 +216,7 @@ public partial class RecordGrid : UltraGrid
           oFilter = new ColumnFilter(e.Column, FilterLogicalOperator.Or);
           oFilter.FilterConditions.Add(FilterComparisionOperator.Match, clsStrings.const_fclsEFXGridMain_4);
 
-          e.ValueList.ValueListItems.Add(oFilter, StringDecoder.Decode("\u001546#z\u0018)"));
+          e.ValueList.ValueListItems.Add(oFilter, StringDecoder.DecodeString("\u001546#z\u0018)"));
 
           //-----------------------------
 
@@ -231,42 +231,42 @@ public partial class RecordGrid : UltraGrid
           oFilter = new ColumnFilter(e.Column, FilterLogicalOperator.Or);
           oFilter.FilterConditions.Add(FilterComparisionOperator.Match, clsStrings.const_fclsEFXGridMain_9);
 
-          e.ValueList.ValueListItems.Add(oFilter, StringDecoder.Decode("\u001546#z\u0019)"));
+          e.ValueList.ValueListItems.Add(oFilter, StringDecoder.DecodeString("\u001546#z\u0019)"));
 
           //-----------------------------
 
           oFilter = new ColumnFilter(e.Column, FilterLogicalOperator.Or);
-          oFilter.FilterConditions.Add(FilterComparisionOperator.Match, StringDecoder.Decode("\u001Ertsp"));
+          oFilter.FilterConditions.Add(FilterComparisionOperator.Match, StringDecoder.DecodeString("\u001Ertsp"));
 
-          e.ValueList.ValueListItems.Add(oFilter, StringDecoder.Decode("\u001546#z\u001E)"));
-
-          //-----------------------------
-
-          oFilter = new ColumnFilter(e.Column, FilterLogicalOperator.Or);
-          oFilter.FilterConditions.Add(FilterComparisionOperator.Match, clsStrings.const_fclsEFXGridMain_4);
-
-          e.ValueList.ValueListItems.Add(oFilter, StringDecoder.Decode("\u0008;41?>"));
+          e.ValueList.ValueListItems.Add(oFilter, StringDecoder.DecodeString("\u001546#z\u001E)"));
 
           //-----------------------------
 
           oFilter = new ColumnFilter(e.Column, FilterLogicalOperator.Or);
           oFilter.FilterConditions.Add(FilterComparisionOperator.Match, clsStrings.const_fclsEFXGridMain_4);
 
-          e.ValueList.ValueListItems.Add(oFilter, StringDecoder.Decode("\u000F4(;41?>"));
+          e.ValueList.ValueListItems.Add(oFilter, StringDecoder.DecodeString("\u0008;41?>"));
 
           //-----------------------------
 
           oFilter = new ColumnFilter(e.Column, FilterLogicalOperator.Or);
-          oFilter.FilterConditions.Add(FilterComparisionOperator.Match, StringDecoder.Decode("tq"));
+          oFilter.FilterConditions.Add(FilterComparisionOperator.Match, clsStrings.const_fclsEFXGridMain_4);
 
-          e.ValueList.ValueListItems.Add(oFilter, StringDecoder.Decode("\n(35(3.3 ?>"));
+          e.ValueList.ValueListItems.Add(oFilter, StringDecoder.DecodeString("\u000F4(;41?>"));
+
+          //-----------------------------
+
+          oFilter = new ColumnFilter(e.Column, FilterLogicalOperator.Or);
+          oFilter.FilterConditions.Add(FilterComparisionOperator.Match, StringDecoder.DecodeString("tq"));
+
+          e.ValueList.ValueListItems.Add(oFilter, StringDecoder.DecodeString("\n(35(3.3 ?>"));
 
           //-----------------------------
 
           oFilter = new ColumnFilter(e.Column, FilterLogicalOperator.Or);
           oFilter.FilterConditions.Add(FilterComparisionOperator.Equals, string.Empty);
 
-          e.ValueList.ValueListItems.Add(oFilter, StringDecoder.Decode("\u000F4*(35(3.3 ?>"));
+          e.ValueList.ValueListItems.Add(oFilter, StringDecoder.DecodeString("\u000F4*(35(3.3 ?>"));
 
           e.ValueList.MaxDropDownItems = 14;
         }
@@ -292,7 +292,7 @@ public partial class RecordGrid : UltraGrid
             ColumnFilter oFilter = new ColumnFilter(e.Column, FilterLogicalOperator.And);
             oFilter.FilterConditions.Add(FilterComparisionOperator.LessThanOrEqualTo, GridRecord.MaximumDate.AddDays(1));
 
-            e.ValueList.ValueListItems.Insert(i_Pos++, oFilter, StringDecoder.Decode("r\u001454?s"));
+            e.ValueList.ValueListItems.Insert(i_Pos++, oFilter, StringDecoder.DecodeString("r\u001454?s"));
             //-----------------------------
 
             oFilter = new ColumnFilter(e.Column, FilterLogicalOperator.And);
@@ -313,7 +313,7 @@ public partial class RecordGrid : UltraGrid
             oFilter.FilterConditions.Add(FilterComparisionOperator.GreaterThanOrEqualTo, dt_Now.AddDays(-7));
             oFilter.FilterConditions.Add(FilterComparisionOperator.LessThanOrEqualTo, DateUtil.EndOfDay(dt_Now));
 
-            e.ValueList.ValueListItems.Insert(i_Pos++, oFilter, StringDecoder.Decode("r\u0016;).zmz\u001E;#)s"));
+            e.ValueList.ValueListItems.Insert(i_Pos++, oFilter, StringDecoder.DecodeString("r\u0016;).zmz\u001E;#)s"));
 
             //-----------------------------
 
@@ -352,7 +352,7 @@ public partial class RecordGrid : UltraGrid
             oFilter.FilterConditions.Add(FilterComparisionOperator.LessThanOrEqualTo, DateUtil.EndOfDay(dt_Now));
             oFilter.FilterConditions.Add(FilterComparisionOperator.GreaterThan, GridRecord.MaximumDate.AddDays(1));
 
-            e.ValueList.ValueListItems.Insert(i_Pos++, oFilter, StringDecoder.Decode(""));
+            e.ValueList.ValueListItems.Insert(i_Pos++, oFilter, StringDecoder.DecodeString(""));
 
             //-----------------------------
 
@@ -360,7 +360,7 @@ public partial class RecordGrid : UltraGrid
             oFilter.FilterConditions.Add(FilterComparisionOperator.GreaterThanOrEqualTo, dt_Now);
             oFilter.FilterConditions.Add(FilterComparisionOperator.LessThan, DateUtil.EndOfDay(dt_Now));
 
-            e.ValueList.ValueListItems.Insert(i_Pos++, oFilter, StringDecoder.Decode(""));
+            e.ValueList.ValueListItems.Insert(i_Pos++, oFilter, StringDecoder.DecodeString(""));
 
             //-----------------------------
 
@@ -369,7 +369,7 @@ public partial class RecordGrid : UltraGrid
             oFilter.FilterConditions.Add(FilterComparisionOperator.GreaterThanOrEqualTo, dt_Tomorrow);
             oFilter.FilterConditions.Add(FilterComparisionOperator.LessThan, DateUtil.EndOfDay(dt_Tomorrow));
 
-            e.ValueList.ValueListItems.Insert(i_Pos++, oFilter, StringDecoder.Decode("r\u000E575((5-s"));
+            e.ValueList.ValueListItems.Insert(i_Pos++, oFilter, StringDecoder.DecodeString("r\u000E575((5-s"));
 
             //-----------------------------
 
@@ -377,7 +377,7 @@ public partial class RecordGrid : UltraGrid
             oFilter.FilterConditions.Add(FilterComparisionOperator.GreaterThanOrEqualTo, dt_Now);
             oFilter.FilterConditions.Add(FilterComparisionOperator.LessThanOrEqualTo, DateUtil.EndOfDay(dt_Now.AddDays(6)));
 
-            e.ValueList.ValueListItems.Insert(i_Pos++, oFilter, StringDecoder.Decode("r\u0014?\".zmz\u001E;#)s"));
+            e.ValueList.ValueListItems.Insert(i_Pos++, oFilter, StringDecoder.DecodeString("r\u0014?\".zmz\u001E;#)s"));
 
             //-----------------------------
 
@@ -385,7 +385,7 @@ public partial class RecordGrid : UltraGrid
             oFilter.FilterConditions.Add(FilterComparisionOperator.GreaterThanOrEqualTo, dt_Now);
             oFilter.FilterConditions.Add(FilterComparisionOperator.LessThanOrEqualTo, DateUtil.EndOfDay(dt_Now.AddDays(14)));
 
-            e.ValueList.ValueListItems.Insert(i_Pos++, oFilter, StringDecoder.Decode("r\u0014?\".zknz\u001E;#)s"));
+            e.ValueList.ValueListItems.Insert(i_Pos++, oFilter, StringDecoder.DecodeString("r\u0014?\".zknz\u001E;#)s"));
 
             //-----------------------------
 
@@ -393,14 +393,14 @@ public partial class RecordGrid : UltraGrid
             oFilter.FilterConditions.Add(FilterComparisionOperator.GreaterThanOrEqualTo, dt_Now);
             oFilter.FilterConditions.Add(FilterComparisionOperator.LessThanOrEqualTo, DateUtil.EndOfDay(dt_Now.AddDays(31)));
 
-            e.ValueList.ValueListItems.Insert(i_Pos++, oFilter, StringDecoder.Decode("r\u0014?\".z\u001754.2s"));
+            e.ValueList.ValueListItems.Insert(i_Pos++, oFilter, StringDecoder.DecodeString("r\u0014?\".z\u001754.2s"));
 
             //-----------------------------
 
             oFilter = new ColumnFilter(e.Column, FilterLogicalOperator.And);
             oFilter.FilterConditions.Add(FilterComparisionOperator.GreaterThanOrEqualTo, dt_Now);
 
-            e.ValueList.ValueListItems.Insert(i_Pos++, oFilter, StringDecoder.Decode(""));
+            e.ValueList.ValueListItems.Insert(i_Pos++, oFilter, StringDecoder.DecodeString(""));
 
             //-----------------------------
 
@@ -408,7 +408,7 @@ public partial class RecordGrid : UltraGrid
             oFilter.FilterConditions.Add(FilterComparisionOperator.GreaterThanOrEqualTo, dt_Now);
             oFilter.FilterConditions.Add(FilterComparisionOperator.Equals, DBNull.Value);
 
-            e.ValueList.ValueListItems.Insert(i_Pos++, oFilter, StringDecoder.Decode(""));
+            e.ValueList.ValueListItems.Insert(i_Pos++, oFilter, StringDecoder.DecodeString(""));
 
             e.ValueList.MaxDropDownItems = Math.Max(e.ValueList.MaxDropDownItems, 19);
 
@@ -423,7 +423,7 @@ public partial class RecordGrid : UltraGrid
           oFilter.FilterConditions.Add(FilterComparisionOperator.Equals, string.Empty);
 
 
-          e.ValueList.ValueListItems.Insert(2, oFilter, StringDecoder.Decode("r\u00186;41)s"));
+          e.ValueList.ValueListItems.Insert(2, oFilter, StringDecoder.DecodeString("r\u00186;41)s"));
 
           oFilter = new ColumnFilter(e.Column, FilterLogicalOperator.And);
           oFilter.FilterConditions.Add(FilterComparisionOperator.NotEquals, string.Empty);
@@ -794,7 +794,7 @@ public partial class RecordGrid : UltraGrid
           // otherwise, show the exception through the message box as usual
           else
           {
-            DialogHelper.ShowErrorMsg(e.ErrorText, StringDecoder.Decode("\u001E;.;z\u001F((5("), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            DialogHelper.ShowErrorMsg(e.ErrorText, StringDecoder.DecodeString("\u001E;.;z\u001F((5("), MessageBoxButtons.OK, MessageBoxIcon.Error);
             e.Cancel = true;
           }
         }
@@ -810,7 +810,7 @@ public partial class RecordGrid : UltraGrid
 
       if (e.GetContinueProcessing())
       {
-        DialogHelper.ShowErrorMsg(efExp.GetDetail(), StringDecoder.Decode("\u001E;.;z\u001F((5("), MessageBoxButtons.OK, MessageBoxIcon.Error);
+        DialogHelper.ShowErrorMsg(efExp.GetDetail(), StringDecoder.DecodeString("\u001E;.;z\u001F((5("), MessageBoxButtons.OK, MessageBoxIcon.Error);
       }
       if (e.GetLogged())
       {

@@ -429,8 +429,8 @@ public partial class RecordGrid:
   {
     // Only the first band is looked at. An index is -1 when its column does not exist.
     UltraGridBand band=base.DisplayLayout.Bands[0];
-    if(band.Columns.Exists(StringDecoder.a("\u0008?95(>")))
-      keyColumnIndex=band.Columns[StringDecoder.a("\u0008?95(>")].Index;
+    if(band.Columns.Exists(StringDecoder.DecodeString("\u0008?95(>")))
+      keyColumnIndex=band.Columns[StringDecoder.DecodeString("\u0008?95(>")].Index;
     else
       keyColumnIndex=-1;
     // The expansion column index is -1 when there is no data manager, no expansion column, or the

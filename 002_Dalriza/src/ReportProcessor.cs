@@ -83,7 +83,7 @@ public class ReportProcessor
 			{
 				return dtDate.ToString( GetDateFormat() );
 			}
-			return StringDecoder.Decode( "\u001454?" );
+			return StringDecoder.DecodeString( "\u001454?" );
 		}
 		else if ( value == null )
 		{
@@ -263,7 +263,7 @@ public class ReportProcessor
 				foreach ( int count in xSubReportCounts )
 				{
 					stringBuilder.Append( count.ToString() );
-					stringBuilder.Append( StringDecoder.Decode( "t" ) );
+					stringBuilder.Append( StringDecoder.DecodeString( "t" ) );
 				}
 
 				stringBuilder.Remove( stringBuilder.Length - 1, 1 );

@@ -101,10 +101,10 @@ public class TextControlReport : Report2
 
 	protected override ReportField FindNextField( ref int start )
 	{
-		int fieldStart = xTextControl.Find( StringDecoder.Decode( "\u0001{" ), start, FindOptions.NoMessageBox );
+		int fieldStart = xTextControl.Find( StringDecoder.DecodeString( "\u0001{" ), start, FindOptions.NoMessageBox );
 		if ( fieldStart >= 0 )
 		{
-			int fieldEnd = xTextControl.Find( StringDecoder.Decode( "{\u0007" ), fieldStart, FindOptions.NoMessageBox );
+			int fieldEnd = xTextControl.Find( StringDecoder.DecodeString( "{\u0007" ), fieldStart, FindOptions.NoMessageBox );
 			if ( fieldEnd >= 0 )
 			{
 				fieldEnd = fieldEnd + 2;

@@ -485,8 +485,8 @@ public class DataTipController : ToolController
 }
 
 /// <summary>
-/// Edits items in place (IItemEditor): a click on the item chosen for editing (SetEditItem), or
-/// F2, starts the editor the host gives; Enter or leaving the editor ends the edit, Escape
+/// Edits items in place (IItemEditor): a click on the item already chosen for editing
+/// (SetEditItem), or F2, starts the editor the host gives; Enter or leaving the editor ends the edit, Escape
 /// cancels it.
 /// </summary>
 public class EditController : ToolController
@@ -494,6 +494,7 @@ public class EditController : ToolController
 	private IControllerItem editItem;
 	private IControllerItem editingItem;
 	private Control editor;
+	private bool armed;
 
 	public EditController(IControllerHost host) : base(host)
 	{
@@ -554,11 +555,20 @@ public class EditController : ToolController
 			Editor.ClearEdit(editingItem, control);
 	}
 
+	/// <summary>Notes whether the press is on the item already chosen for editing (before the other controllers change the choice).</summary>
+	public override bool OnMouseDown(ref IInputState state)
+	{
+		armed = state.Button == MouseButtons.Left && editItem != null && state.HitItem != null && editItem.Matches(state.HitItem);
+		return false;
+	}
+
+	/// <summary>A click on the item that was already chosen for editing edits it.</summary>
 	public override void OnMouseUp(ref IInputState state)
 	{
 		IControllerItem item = state.HitItem;
-		if (state.Button == MouseButtons.Left && item != null && item.IsEditable && editItem != null && editItem.Matches(item))
+		if (armed && item != null && item.IsEditable && editItem != null && editItem.Matches(item))
 			EnterEditMode(item, EnterEditModeReason.Mouse);
+		armed = false;
 	}
 
 	public override bool OnKeyDown(KeyEventArgs e)

@@ -53,8 +53,8 @@ public class ValueConverter
                     return Dalriza.TELNOLIXTypeCode.Internal;
                 else 
                     throw new System.ArgumentException(String.Format(
-                        StringDecoder.Decode("\u001580?9.z5<z.#*?z}!j'}z9;445.z8?z*?()3).?>z-3.2z*(?<?(?49?)"),
-                            inObject.GetType().Name), StringDecoder.Decode("580"));
+                        StringDecoder.DecodeString("\u001580?9.z5<z.#*?z}!j'}z9;445.z8?z*?()3).?>z-3.2z*(?<?(?49?)"),
+                            inObject.GetType().Name), StringDecoder.DecodeString("580"));
             default: 
                 return Dalriza.TELNOLIXTypeCode.Empty;
         }
@@ -96,7 +96,7 @@ public class ValueConverter
             return XmlConvert.ToString((double)serializedObject);
 
             case Dalriza.TELNOLIXTypeCode.Empty:    
-            return StringDecoder.Decode("4/66");
+            return StringDecoder.DecodeString("4/66");
 
             case Dalriza.TELNOLIXTypeCode.Guid:    
             return XmlConvert.ToString((Guid)serializedObject);

@@ -38,7 +38,7 @@ namespace Microsoft.Office.Interop.Outlook
             defaults[OlDefaultFolders.olFolderInbox] = root.Folders.Add("Inbox", OlDefaultFolders.olFolderInbox);
             defaults[OlDefaultFolders.olFolderCalendar] = root.Folders.Add("Calendar", OlDefaultFolders.olFolderCalendar);
             defaults[OlDefaultFolders.olFolderContacts] = root.Folders.Add("Contacts", OlDefaultFolders.olFolderContacts);
-            root.Folders.Add("Tasks", OlItemType.olTaskItem);
+            defaults[OlDefaultFolders.olFolderTasks] = root.Folders.Add("Tasks", OlItemType.olTaskItem);
         }
 
         /// <summary>The top folders of the stores (one store here).</summary>

@@ -3,7 +3,7 @@ namespace Microsoft.Office.Interop.Outlook
 {
     public enum OlBusyStatus { olFree, olTentative, olBusy, olOutOfOffice }
 
-    public enum OlDefaultFolders { olFolderInbox, olFolderCalendar, olFolderContacts }
+    public enum OlDefaultFolders { olFolderInbox, olFolderCalendar, olFolderContacts, olFolderTasks }
 
     public enum OlItemType { olMailItem, olAppointmentItem, olContactItem, olTaskItem }
 

@@ -5,8 +5,10 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using Infragistics.UltraChart.Core;
 using Infragistics.UltraChart.Core.Primitives;
+using Infragistics.UltraChart.Shared.Events;
 using Infragistics.UltraChart.Shared.Styles;
 using Infragistics.Win.UltraWinChart;
 using Xunit;
@@ -111,14 +113,25 @@ namespace Dalriza.Tests
         }
 
         [Fact]
-        public void AxesTakeTheItemLabelsAndAValueRangeInWholeStepsAroundTheData()
+        public void AxesShowTheDatesInTheItemPatternAndAValueRangeInWholeStepsAroundTheData()
         {
-            UltraChart chart = LineChart(Table(new[] { 12.0, 37.0 }, new[] { 3.0, 20.0 }));
+            // As the results window binds it: dates in the label column, shown in a short date
+            // pattern given as the X axis' item format.
+            DataTable table = new DataTable();
+            table.Columns.Add("Date", typeof(DateTime));
+            table.Columns.Add("A", typeof(double));
+            table.Columns.Add("B", typeof(double));
+            table.Rows.Add(new DateTime(2026, 3, 2), 12.0, 3.0);
+            table.Rows.Add(new DateTime(2026, 3, 9), 37.0, 20.0);
+            UltraChart chart = LineChart(table);
+            chart.Axis.X.Labels.ItemFormatString = "dd.MM";
 
             List<Primitive> drawn = Drawn(chart);
 
-            Assert.Equal(new[] { "w1", "w2" }, Labels(drawn, "X_Axis"));
-            Assert.Equal(new[] { "0", "10", "20", "30", "40" }, Labels(drawn, "Y_Axis"));
+            Assert.Equal(new[] { "02.03", "09.03" }, Labels(drawn, "X_Axis"));
+            // 0 to 40 in whole steps of ten around the data, ticked every 10% (the default tick
+            // style) in the line chart's default value format, <DATA_VALUE:00.##>.
+            Assert.Equal(new[] { "00", "04", "08", "12", "16", "20", "24", "28", "32", "36", "40" }, Labels(drawn, "Y_Axis"));
         }
 
         [Fact]
@@ -132,6 +145,27 @@ namespace Dalriza.Tests
 
             Assert.Equal(new[] { 3.0, 4.0, 5.0 }, drawn.OfType<Polyline>().Single().points.Select(p => (double)p.Value));
             Assert.Equal(new[] { "w3", "w4", "w5" }, Labels(drawn, "X_Axis"));
+        }
+
+        [Fact]
+        public void PressingTheScaleButtonOfTheScrollBarRaisesScalingAndZoomsIn()
+        {
+            UltraChart chart = LineChart(Table(new[] { 1.0, 2.0, 3.0, 4.0 }));
+            chart.Axis.X.ScrollScale.Visible = true;
+            Box plus = Drawn(chart).OfType<Box>().Single(b => b.Path != null && b.Path.EndsWith("ScrollBar.Scale.Plus"));
+            ChartScrollScaleEventArgs raised = null;
+            chart.Scaling += (sender, e) => raised = e;
+
+            Point center = new Point(plus.rect.X + plus.rect.Width / 2, plus.rect.Y + plus.rect.Height / 2);
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.Left, 1, center.X, center.Y, 0) });
+
+            Assert.NotNull(raised);
+            Assert.Equal(ScrollScaleEventType.Scaling, raised.EventType);
+            Assert.Equal(AxisNumber.X_Axis, raised.AxisNumber);
+            Assert.Equal(1.0, raised.OldValue);
+            Assert.Equal(0.95, raised.NewValue, 6);
+            Assert.Equal(0.95, chart.Axis.X.ScrollScale.Scale, 6);
         }
 
         [Fact]

@@ -137,4 +137,110 @@ public class FrameworkTests
 		Assert.Equal(1, moved.GetOrdinal());
 		Assert.Equal(0, above.GetOrdinal());
 	}
+
+	private class OutlineRecord : GridRecord
+	{
+		private readonly GridRecord parent;
+
+		public OutlineRecord(GridRecord parent)
+		{
+			this.parent = parent;
+		}
+
+		protected override GridRecord ResolveParentRecord()
+		{
+			return parent;
+		}
+
+		public override object this[string columnName] { get { return null; } set { } }
+		public override object this[int index] { get { return null; } set { } }
+	}
+
+	private class OutlineList : RecordQueryBase
+	{
+	}
+
+	[Fact]
+	public void RecordListShowsARecordOnlyWhenAllItsParentsAreExpanded()
+	{
+		OutlineRecord top = new OutlineRecord(null);
+		OutlineRecord middle = new OutlineRecord(top);
+		OutlineRecord leaf = new OutlineRecord(middle);
+		top.SetExpansionState(true);
+		OutlineList list = new OutlineList();
+
+		Assert.False(list.IsRecordVisible(leaf));
+		middle.SetExpansionState(true);
+		list.UpdateDescendentsVisibility();
+		Assert.True(list.IsRecordVisible(leaf));
+	}
+
+	[Fact]
+	public void GridColumnsTakeTheGridsPositionsAndUnplacedOnesFollowInTheirOrder()
+	{
+		DropTarget target = new DropTarget();
+		foreach (string key in new string[] { "a", "b", "c", "d" })
+			target.AddColumn(new ColumnInfo(key));
+		Hashtable positions = new Hashtable();
+		positions["c"] = 0;
+		positions["a"] = 1;
+
+		target.SetColumnPositions(positions);
+
+		string order = "";
+		foreach (ColumnInfo column in target.GetColumns())
+			order += column.GetKey();
+		Assert.Equal("cabd", order);
+	}
+
+	[Fact]
+	public void TypedDatesReadDayOffsetsEmptyAsNoDateAndRefuseOtherText()
+	{
+		bool success = false;
+		Assert.Equal(DateTime.Today.AddDays(2), CustomDateTimeEditor.DateInputFilter.ParseDateValue("+2", ref success));
+		Assert.True(success);
+		Assert.Equal(DBNull.Value, CustomDateTimeEditor.DateInputFilter.ParseDateValue(" ", ref success));
+		Assert.Null(CustomDateTimeEditor.DateInputFilter.ParseDateValue("soon", ref success));
+		Assert.False(success);
+	}
+
+	private class ViewRecord : DataRowRecord
+	{
+		public ViewRecord(DataRowView row, DataViewRecordList list) : base(row, list)
+		{
+		}
+
+		protected override void InitializeDatabaseTable()
+		{
+		}
+	}
+
+	private class ViewList : DataViewRecordList
+	{
+		protected override GridRecord CreateRecord(DataRowView row)
+		{
+			return new ViewRecord(row, this);
+		}
+	}
+
+	[Fact]
+	public void DataViewListKeepsItsSortAndFollowsRowsAddedAndDeleted()
+	{
+		DataTable table = MakeTable();
+		new DataSet().Tables.Add(table);
+		ViewList list = new ViewList();
+		list.AddSort("Name", true);
+		list.SetDataView(new DataView(table));
+		int changes = 0;
+		((System.ComponentModel.IBindingList)list).ListChanged += delegate { changes++; };
+
+		Assert.Equal(4, list.Count);
+		Assert.Equal("a", list[0]["Name"]);
+		table.Rows.Add(Guid.NewGuid(), "aa", 1, 1, 4);
+		Assert.Equal(5, list.Count);
+		Assert.Equal("aa", list[1]["Name"]);
+		Assert.True(changes > 0);
+		table.Rows[0].Delete();
+		Assert.Equal(4, list.Count);
+	}
 }

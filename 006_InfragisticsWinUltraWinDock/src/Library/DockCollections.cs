@@ -34,6 +34,7 @@ namespace Infragistics.Win.UltraWinDock
 		}
 
 		/// <summary>Raised when an item is added or removed, or a property of an item changes.</summary>
+		[field: NonSerialized]
 		public event SubObjectPropChangeEventHandler SubObjectPropChanged;
 
 		private SubObjectPropChangeEventHandler ItemChangeHandler
@@ -250,6 +251,7 @@ namespace Infragistics.Win.UltraWinDock
 		internal void InitControl( UltraDockManager manager )
 		{
 			this.manager = manager;
+			this.RelinkItems();
 			foreach ( DockableControlPane pane in this.List )
 			{
 				if ( pane.DockAreaPane == null )
@@ -340,6 +342,7 @@ namespace Infragistics.Win.UltraWinDock
 		internal void InitControl( UltraDockManager manager )
 		{
 			this.manager = manager;
+			this.RelinkItems();
 			foreach ( DockAreaPane area in this.List )
 				area.InitControl( manager );
 		}

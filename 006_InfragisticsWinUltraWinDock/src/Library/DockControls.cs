@@ -2,6 +2,7 @@
 // side, or filling a floating window) and a DockableWindow per control pane (holding the pane's control
 // under a caption), with the UI elements that draw them.
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -190,10 +191,17 @@ namespace Infragistics.Win.UltraWinDock
 			}
 		}
 
+		private readonly List<KeyValuePair<DockableGroupPane, Rectangle>> tabStrips = new List<KeyValuePair<DockableGroupPane, Rectangle>>();
+
+		/// <summary>The tab strips of the area's tab groups, from the last layout.</summary>
+		internal List<KeyValuePair<DockableGroupPane, Rectangle>> TabStrips { get { return this.tabStrips; } }
+
 		protected override void OnLayout( LayoutEventArgs e )
 		{
+			this.tabStrips.Clear();
 			if ( this.dockAreaPane != null )
 				this.LayoutGroup( this.dockAreaPane, this.PaneArea );
+			this.DirtyElements();
 			base.OnLayout( e );
 		}
 
@@ -211,6 +219,14 @@ namespace Infragistics.Win.UltraWinDock
 
 			if ( group.ChildPaneStyle == ChildPaneStyle.TabGroup || group.ChildPaneStyle == ChildPaneStyle.SlidingGroup )
 			{
+				// the children share the rectangle above a strip with a tab for each of them
+				if ( shown.Count > 1 )
+				{
+					int strip = this.Font.Height + 6;
+					Rectangle stripRect = new Rectangle( rect.Left, rect.Bottom - strip, rect.Width, strip );
+					this.tabStrips.Add( new KeyValuePair<DockableGroupPane, Rectangle>( group, stripRect ) );
+					rect.Height -= strip;
+				}
 				DockablePaneBase selected = group.SelectedTabPane;
 				foreach ( DockablePaneBase child in shown )
 					this.Place( child, rect, child == selected );
@@ -391,6 +407,15 @@ namespace Infragistics.Win.UltraWinDock
 				paneElement.ChildElements.Add( captionElement );
 			}
 			WindowDockingArea area = this.dockControl as WindowDockingArea;
+			if ( area != null )
+			{
+				foreach ( KeyValuePair<DockableGroupPane, Rectangle> strip in area.TabStrips )
+				{
+					PaneTabStripUIElement tabs = new PaneTabStripUIElement( paneElement, strip.Key );
+					tabs.Rect = strip.Value;
+					paneElement.ChildElements.Add( tabs );
+				}
+			}
 			if ( area != null && !area.SplitterRect.IsEmpty )
 			{
 				PaneSplitterUIElementBase splitter = new PaneSplitterUIElementBase( paneElement, area.DockAreaPane );
@@ -418,6 +443,69 @@ namespace Infragistics.Win.UltraWinDock
 		}
 
 		public DockablePaneBase Pane { get { return (DockablePaneBase)this.PrimaryContext; } }
+	}
+
+	/// <summary>The tabs of a tab group: clicking a tab shows (and activates) its pane.</summary>
+	internal class PaneTabStripUIElement : UIElement
+	{
+		private readonly DockableGroupPane group;
+
+		public PaneTabStripUIElement( UIElement parent, DockableGroupPane group ) : base( parent )
+		{
+			this.group = group;
+			this.PrimaryContext = group;
+		}
+
+		private List<KeyValuePair<DockablePaneBase, Rectangle>> Tabs()
+		{
+			List<KeyValuePair<DockablePaneBase, Rectangle>> tabs = new List<KeyValuePair<DockablePaneBase, Rectangle>>();
+			List<DockablePaneBase> shown = new List<DockablePaneBase>();
+			foreach ( DockablePaneBase child in this.group.Panes )
+			{
+				if ( child.IsVisible && !child.IsUnpinned )
+					shown.Add( child );
+			}
+			if ( shown.Count == 0 )
+				return tabs;
+			int width = this.Rect.Width / shown.Count;
+			for ( int i = 0; i < shown.Count; i++ )
+				tabs.Add( new KeyValuePair<DockablePaneBase, Rectangle>( shown[ i ], new Rectangle( this.Rect.Left + i * width, this.Rect.Top, width, this.Rect.Height ) ) );
+			return tabs;
+		}
+
+		protected override void DrawElement( ref UIElementDrawParams drawParams )
+		{
+			Graphics g = drawParams.Graphics;
+			if ( g == null )
+				return;
+			g.FillRectangle( SystemBrushes.ControlDark, this.Rect );
+			Control c = this.Control;
+			Font font = c != null ? c.Font : SystemFonts.DefaultFont;
+			DockablePaneBase selected = this.group.SelectedTabPane;
+			foreach ( KeyValuePair<DockablePaneBase, Rectangle> tab in this.Tabs() )
+			{
+				Rectangle r = tab.Value;
+				if ( tab.Key == selected )
+					g.FillRectangle( SystemBrushes.Control, r );
+				g.DrawRectangle( SystemPens.ControlDarkDark, r.Left, r.Top, r.Width - 1, r.Height - 1 );
+				TextRenderer.DrawText( g, tab.Key.Text, font, r, SystemColors.ControlText,
+					TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.EndEllipsis );
+			}
+		}
+
+		protected override bool OnMouseDown( MouseEventArgs e, bool adjustableArea, ref UIElement captureMouseForElement )
+		{
+			foreach ( KeyValuePair<DockablePaneBase, Rectangle> tab in this.Tabs() )
+			{
+				if ( tab.Value.Contains( e.Location ) )
+				{
+					this.group.SelectedTabPane = tab.Key;
+					tab.Key.Activate();
+					return true;
+				}
+			}
+			return false;
+		}
 	}
 
 	/// <summary>The splitter bar between a dock area and the rest of the host.</summary>

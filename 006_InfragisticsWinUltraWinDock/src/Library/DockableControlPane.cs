@@ -13,6 +13,7 @@ namespace Infragistics.Win.UltraWinDock
 	{
 		[NonSerialized] private Control control;
 		[NonSerialized] private DockableWindow container;
+		private string controlName;
 		private Rectangle originalControlBounds;
 		private bool unpinned;
 		private bool isMdiChild;
@@ -171,11 +172,10 @@ namespace Infragistics.Win.UltraWinDock
 			{
 				if ( this.isMdiChild == value )
 					return;
+				this.isMdiChild = value;
 				UltraDockManager m = this.Manager;
 				if ( m != null && this.container != null && !m.IsInitializing )
 					this.isMdiChild = m.ToggleMdiChildState( this, value ) && value;
-				else
-					this.isMdiChild = value;
 			}
 		}
 
@@ -259,9 +259,29 @@ namespace Infragistics.Win.UltraWinDock
 
 		#endregion
 
+		/// <summary>Keeps the control's name with a saved layout (the control itself is not saved).</summary>
+		[System.Runtime.Serialization.OnSerializing]
+		private void OnSerializing( System.Runtime.Serialization.StreamingContext context )
+		{
+			if ( this.control != null )
+				this.controlName = this.control.Name;
+		}
+
+		/// <summary>Binds the pane to a manager; a pane read back from a saved layout finds its control again by name in the host.</summary>
 		internal override void InitControl( UltraDockManager manager )
 		{
 			base.InitControl( manager );
+			if ( this.control == null && !string.IsNullOrEmpty( this.controlName ) && manager != null && manager.HostControl != null )
+			{
+				foreach ( Control found in manager.HostControl.Controls.Find( this.controlName, true ) )
+				{
+					if ( !( found is DockControlBase ) )
+					{
+						this.control = found;
+						break;
+					}
+				}
+			}
 		}
 
 		protected override DockablePaneBase ClonePane()

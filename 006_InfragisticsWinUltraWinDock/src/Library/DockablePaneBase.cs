@@ -127,7 +127,11 @@ namespace Infragistics.Win.UltraWinDock
 		{
 			this.manager = manager;
 			if ( this.settings != null )
+			{
 				this.settings.InitControl( manager );
+				this.settings.SubObjectPropChanged -= this.SubObjectPropChangeHandler;
+				this.settings.SubObjectPropChanged += this.SubObjectPropChangeHandler;
+			}
 		}
 
 		/// <summary>The style of the group the pane is in.</summary>
@@ -303,13 +307,15 @@ namespace Infragistics.Win.UltraWinDock
 
 		public abstract void Unpin();
 
-		/// <summary>Floats the pane, back to its last floating place when it has one.</summary>
+		/// <summary>Floats the pane: back to its last floating window when it has one, else in a new one.</summary>
 		public void Float()
 		{
 			UltraDockManager m = this.Manager;
 			if ( m == null )
 				return;
-			Point location = Cursor.Position;
+			// a new floating window opens where the pane shows now (at the mouse when it does not show)
+			Control shown = this.ContainingControl;
+			Point location = shown != null && shown.IsHandleCreated && shown.Visible ? shown.PointToScreen( Point.Empty ) : Cursor.Position;
 			Rectangle bounds = new Rectangle( location, this.Size );
 			m.FloatPane( this, true, bounds );
 		}

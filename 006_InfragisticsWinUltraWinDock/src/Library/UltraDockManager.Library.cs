@@ -187,6 +187,19 @@ namespace Infragistics.Win.UltraWinDock
 				handler( this, e );
 		}
 
+		/// <summary>Raises BeforeShowFlyout; false when a handler cancelled the flyout.</summary>
+		internal bool RaiseBeforeShowFlyout( DockableControlPane pane )
+		{
+			CancelableControlPaneEventArgs e = new CancelableControlPaneEventArgs( pane );
+			this.OnBeforeShowFlyout( e );
+			return !e.Cancel;
+		}
+
+		internal void RaiseAfterHideFlyout( DockableControlPane pane )
+		{
+			this.OnAfterHideFlyout( new ControlPaneEventArgs( pane ) );
+		}
+
 		/// <summary>Raises the event of an id, unless it is switched off in the event manager.</summary>
 		internal void FireEvent( DockManagerEventIds id, EventArgs e )
 		{

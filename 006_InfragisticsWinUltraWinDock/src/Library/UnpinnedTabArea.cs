@@ -351,11 +351,36 @@ namespace Infragistics.Win.UltraWinDock
 	{
 		private UltraDockManager owner;
 		private DockableControlPane flyoutPane;
+		private UnpinnedTabArea flyoutTabArea;
 		private DockStyle flyoutSide = DockStyle.Left;
+		private Timer autoHideTimer;
 
 		public AutoHideControl()
 		{
 			this.Visible = false;
+		}
+
+		/// <summary>Slides the pane back in once neither the mouse nor the focus has been on it (or its tab area) for the delay.</summary>
+		private void OnAutoHideTimerTick( object sender, EventArgs e )
+		{
+			if ( this.flyoutPane == null || this.IsDisposed || this.ContainsFocus )
+				return;
+			Point mouse = Cursor.Position;
+			if ( this.RectangleToScreen( this.ClientRectangle ).Contains( mouse ) )
+				return;
+			if ( this.flyoutTabArea != null && !this.flyoutTabArea.IsDisposed && this.flyoutTabArea.RectangleToScreen( this.flyoutTabArea.ClientRectangle ).Contains( mouse ) )
+				return;
+			this.HideFlyoutPane( false );
+		}
+
+		protected override void Dispose( bool disposing )
+		{
+			if ( disposing && this.autoHideTimer != null )
+			{
+				this.autoHideTimer.Dispose();
+				this.autoHideTimer = null;
+			}
+			base.Dispose( disposing );
 		}
 
 		[Browsable( false )]
@@ -387,11 +412,14 @@ namespace Infragistics.Win.UltraWinDock
 				return;
 			if ( this.flyoutPane != null && this.flyoutPane != pane )
 				this.HideFlyoutPane( false );
+			if ( this.flyoutPane != pane && this.owner != null && !this.owner.RaiseBeforeShowFlyout( pane ) )
+				return;
 
 			this.flyoutPane = pane;
 			Control host = this.Parent;
 			DockStyle side = tabArea != null ? tabArea.Dock : DockStyle.Left;
 			this.flyoutSide = side;
+			this.flyoutTabArea = tabArea;
 			if ( host != null )
 			{
 				Rectangle client = host.ClientRectangle;
@@ -432,6 +460,13 @@ namespace Infragistics.Win.UltraWinDock
 			this.BringToFront();
 			if ( tabArea != null )
 				tabArea.VerifyPaneIsSelected( pane );
+			if ( this.autoHideTimer == null )
+			{
+				this.autoHideTimer = new Timer();
+				this.autoHideTimer.Tick += this.OnAutoHideTimerTick;
+			}
+			this.autoHideTimer.Interval = Math.Max( 1, this.owner != null ? this.owner.AutoHideDelay : 500 );
+			this.autoHideTimer.Start();
 			if ( this.owner != null )
 				this.owner.VerifyIsInViewState();
 		}
@@ -446,11 +481,17 @@ namespace Infragistics.Win.UltraWinDock
 		{
 			DockableControlPane pane = this.flyoutPane;
 			this.flyoutPane = null;
+			this.flyoutTabArea = null;
+			if ( this.autoHideTimer != null )
+				this.autoHideTimer.Stop();
 			if ( pane != null && pane.Container != null && !pane.Container.IsDisposed && pane.Container.Parent == this )
 				pane.Container.Visible = false;
 			this.Visible = false;
 			if ( pane != null && this.owner != null )
+			{
 				this.owner.VerifyIsInViewState();
+				this.owner.RaiseAfterHideFlyout( pane );
+			}
 		}
 
 		/// <summary>Keeps the flyout at its pane's size.</summary>
@@ -480,6 +521,9 @@ namespace Infragistics.Win.UltraWinDock
 		internal void Reset()
 		{
 			this.flyoutPane = null;
+			this.flyoutTabArea = null;
+			if ( this.autoHideTimer != null )
+				this.autoHideTimer.Stop();
 			this.Visible = false;
 		}
 	}

@@ -107,7 +107,20 @@ namespace Infragistics.UltraChart.Core
 			{
 				this.chartType = value;
 				this.dirty = true;
+				this.ResetAxisLabelFormats();
 			}
+		}
+
+		// Gives the axes' item labels the default formats of the chart type; settings made after
+		// the chart type is chosen stay.
+		private void ResetAxisLabelFormats()
+		{
+			ChartGridAppearance grid = this.component.GetChartAppearance(ChartAppearanceTypes.Axis) as ChartGridAppearance;
+			if (grid == null)
+				return;
+			foreach (AxisAppearance axis in new AxisAppearance[] { grid.X, grid.Y, grid.Z, grid.X2, grid.Y2, grid.Z2 })
+				if (axis != null)
+					axis.Labels.ResetItemFormatString();
 		}
 
 		public bool Is3D
@@ -257,12 +270,15 @@ namespace Infragistics.UltraChart.Core
 		}
 
 		// The data the chart draws: the bound data source through the data appearance's
-		// filter, or the sample data.
+		// filter, else the chart's series, else the sample data.
 		private IChartData GetChartData()
 		{
 			DataAppearance dataAppearance = this.component.GetChartAppearance(ChartAppearanceTypes.Data) as DataAppearance;
 			if (dataAppearance == null || dataAppearance.DataSource == null)
-				return this.boundData;
+			{
+				SeriesCollection series = this.component.Series;
+				return series != null && series.Count > 0 ? series : this.boundData;
+			}
 			IChartData source = ChartDataAdapter.CreateAdapter(dataAppearance.DataSource, dataAppearance.DataMember, null, null);
 			if (source == null)
 				return null;

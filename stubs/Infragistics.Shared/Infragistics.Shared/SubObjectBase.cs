@@ -14,6 +14,7 @@ namespace Infragistics.Shared
 		private SubObjectPropChangeEventHandler subObjectPropChangeHandler;
 
 		/// <summary>Raised when a property of this object (or of one of its sub-objects) changes.</summary>
+		[field: NonSerialized]
 		public event SubObjectPropChangeEventHandler SubObjectPropChanged;
 
 		public object Tag

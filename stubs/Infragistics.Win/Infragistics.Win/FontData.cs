@@ -4,6 +4,7 @@ using System;
 namespace Infragistics.Win
 {
 	/// <summary>Font settings of an appearance; unset values fall back to the control's font.</summary>
+	[Serializable]
 	public class FontData
 	{
 		private string name;

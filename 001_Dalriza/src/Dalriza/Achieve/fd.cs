@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.IO;
 
 using Infragistics.Win;
+using Appearance = Infragistics.Win.Appearance;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinToolbars;
@@ -561,7 +562,7 @@ public interface IImportAppointmentProcessor
     /// <summary>
     /// The handler can set shouldCommit to tell the caller whether to commit after this item.
     /// </summary>
-    SyncItemResultStatus ProcessImportAppointment(AppointmentSyncItem processingData, OutlookPreferences preferences, ref bool shouldCommit);
+    SyncItemResultStatus ProcessImportAppointment(AppointmentWrapper processingData, OutlookPreferences preferences, ref bool shouldCommit);
 }
 
 public interface IImportEmailProcessor
@@ -571,7 +572,7 @@ public interface IImportEmailProcessor
 
 public interface IImportContactProcessor
 {
-    SyncItemResultStatus ProcessImportContact(ContactSyncItem processingData, OutlookPreferences preferences, ref bool shouldCommit);
+    SyncItemResultStatus ProcessImportContact(ContactWrapper processingData, OutlookPreferences preferences, ref bool shouldCommit);
 }
 
 public interface IImportTaskProcessor
@@ -580,7 +581,7 @@ public interface IImportTaskProcessor
     /// Unlike the other import handlers, this one returns no status; only shouldCommit reports
     /// back.
     /// </summary>
-    void ProcessImportTask(TaskSyncItem processingData, OutlookPreferences preferences, ref bool shouldCommit);
+    void ProcessImportTask(OutlookTaskWrapper processingData, OutlookPreferences preferences, ref bool shouldCommit);
 }
 
 public interface IFindMatchNotifier

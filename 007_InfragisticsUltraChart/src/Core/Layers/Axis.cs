@@ -33,7 +33,7 @@ namespace Infragistics.UltraChart.Core.Layers
 		private double minimum;
 		private double maximum = 1;
 		private double tickInterval;
-		private string[] itemLabels = new string[0];
+		private object[] itemLabels = new object[0];
 		private double mapMinimum;
 		private double mapMaximum = 1;
 		private AxisRangeType rangeType;
@@ -120,7 +120,9 @@ namespace Infragistics.UltraChart.Core.Layers
 
 		/// <summary>
 		/// Takes the range from the data: the items (columns) for an item axis; for a numeric axis
-		/// the data's extremes, or the custom range, widened to whole tick steps.
+		/// the data's extremes with zero, or the custom range, widened to whole steps of 1, 2 or 5
+		/// times a power of ten. The tick marks then follow the tick style: every given percentage
+		/// of the range (the default, 10%), every given interval, or about five steps (smart).
 		/// </summary>
 		internal void Setup(AxisKind kind, IChartData data)
 		{
@@ -128,14 +130,12 @@ namespace Infragistics.UltraChart.Core.Layers
 			if (kind == AxisKind.Items)
 			{
 				int count = data.GetColumnCount();
-				this.itemLabels = new string[count];
+				this.itemLabels = new object[count];
 				for (int c = 0; c < count; c++)
-					this.itemLabels[c] = Convert.ToString(data.GetColumnLabel(c), CultureInfo.CurrentCulture);
+					this.itemLabels[c] = data.GetColumnLabel(c);
 				this.minimum = 0;
 				this.maximum = Math.Max(count - 1, 0);
-				this.tickInterval = 1;
-				if (this.appearance != null && this.appearance.TickmarkStyle == AxisTickStyle.DataInterval && this.appearance.TickmarkInterval >= 1)
-					this.tickInterval = Math.Floor(this.appearance.TickmarkInterval);
+				this.tickInterval = Math.Max(1, Math.Ceiling(this.TickStep(this.maximum - this.minimum, 1)));
 				return;
 			}
 
@@ -150,24 +150,41 @@ namespace Infragistics.UltraChart.Core.Layers
 				this.rangeType = AxisRangeType.Custom;
 				min = this.appearance.RangeMin;
 				max = this.appearance.RangeMax;
-				this.rangeMin = min;
-				this.rangeMax = max;
-				this.minimum = min;
-				this.maximum = max;
-				this.tickInterval = NiceStep((max - min) / 5);
-				return;
 			}
-			if (min > 0)
-				min = 0;
-			if (max < 0)
-				max = 0;
-			if (max == min)
-				max = min + 1;
-			this.tickInterval = NiceStep((max - min) / 5);
-			this.minimum = Math.Floor(min / this.tickInterval) * this.tickInterval;
-			this.maximum = Math.Ceiling(max / this.tickInterval) * this.tickInterval;
-			this.rangeMin = this.minimum;
-			this.rangeMax = this.maximum;
+			else
+			{
+				if (min > 0)
+					min = 0;
+				if (max < 0)
+					max = 0;
+				if (max == min)
+					max = min + 1;
+				double nice = NiceStep((max - min) / 5);
+				min = Math.Floor(min / nice) * nice;
+				max = Math.Ceiling(max / nice) * nice;
+			}
+			this.minimum = min;
+			this.maximum = max;
+			this.rangeMin = min;
+			this.rangeMax = max;
+			this.tickInterval = this.TickStep(max - min, NiceStep((max - min) / 5));
+		}
+
+		// The step between tick marks over the range, by the tick style.
+		private double TickStep(double range, double smart)
+		{
+			if (this.appearance == null || range <= 0)
+				return smart;
+			switch (this.appearance.TickmarkStyle)
+			{
+				case AxisTickStyle.Percentage:
+					return this.appearance.TickmarkPercentage > 0 ? range * this.appearance.TickmarkPercentage / 100 : smart;
+				case AxisTickStyle.DataInterval:
+				case AxisTickStyle.Interval:
+					return this.appearance.TickmarkInterval > 0 ? this.appearance.TickmarkInterval : smart;
+				default:
+					return smart;
+			}
 		}
 
 		/// <summary>The step of 1, 2 or 5 times a power of ten nearest above the raw step.</summary>
@@ -430,27 +447,33 @@ namespace Infragistics.UltraChart.Core.Layers
 			return values;
 		}
 
-		/// <summary>The label of the value: the item's label on an item axis, else the formatted number.</summary>
+		/// <summary>
+		/// The label of the value, by the axis' item format: its keywords (&lt;ITEM_LABEL&gt;,
+		/// &lt;DATA_VALUE:format&gt;, ...) filled in; a format without keywords (such as a date
+		/// pattern) applied to the item label or value; no format, no label.
+		/// </summary>
 		internal string LabelText(double value)
 		{
-			string text;
+			object item;
 			if (this.kind == AxisKind.Items)
 			{
 				int i = (int)Math.Round(value);
-				text = i >= 0 && i < this.itemLabels.Length ? this.itemLabels[i] : "";
-				this.core.Environment["ITEM_LABEL"] = text;
+				item = i >= 0 && i < this.itemLabels.Length ? this.itemLabels[i] : null;
+				this.core.Environment["ITEM_LABEL"] = item;
 			}
 			else
 			{
-				text = value.ToString("0.##", CultureInfo.CurrentCulture);
-				this.core.Environment["DATA_VALUE"] = value;
+				item = value;
+				this.core.Environment["ITEM_LABEL"] = value;
 			}
-			if (this.appearance == null)
-				return text;
-			AxisLabelAppearance labels = this.appearance.Labels;
-			if (labels.ItemFormat == AxisItemLabelFormat.Custom && !string.IsNullOrEmpty(labels.ItemFormatString))
-				return LabelFormatter.replaceKeywords(this.core.Environment, labels.ItemFormatString);
-			return text;
+			this.core.Environment["DATA_VALUE"] = value;
+			string format = this.appearance != null ? this.appearance.Labels.ItemFormatString : "<ITEM_LABEL>";
+			if (string.IsNullOrEmpty(format))
+				return "";
+			if (format.IndexOf('<') >= 0)
+				return LabelFormatter.replaceKeywords(this.core.Environment, format);
+			IFormattable formattable = item as IFormattable;
+			return formattable != null ? formattable.ToString(format, CultureInfo.CurrentCulture) : format;
 		}
 
 		#endregion
@@ -483,8 +506,9 @@ namespace Infragistics.UltraChart.Core.Layers
 				tick.PE.StrokeWidth = thickness;
 				tick.Path = this.Path + ".Tick";
 				scene.Add(tick);
-				if (this.LabelsVisible)
-					scene.Add(this.MakeLabel(value, p));
+				Text label = this.LabelsVisible ? this.MakeLabel(value, p) : null;
+				if (label != null)
+					scene.Add(label);
 			}
 
 			Line axisLine = this.Horizontal ? new Line(new Point(this.plot.Left, this.plot.Bottom), new Point(this.plot.Right, this.plot.Bottom)) : new Line(new Point(this.plot.Left, this.plot.Bottom), new Point(this.plot.Left, this.plot.Top));
@@ -500,6 +524,8 @@ namespace Infragistics.UltraChart.Core.Layers
 		private Text MakeLabel(double value, int p)
 		{
 			string text = this.LabelText(value);
+			if (text.Length == 0)
+				return null;
 			LabelStyle style = new LabelStyle();
 			style.Font = this.LabelFont;
 			if (this.appearance != null)

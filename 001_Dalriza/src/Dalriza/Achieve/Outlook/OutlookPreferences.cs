@@ -8,7 +8,7 @@ namespace Dalriza.Achieve.Outlook
     [Serializable]
     [ClassAlias("{36A64F6B-6340-4929-BCD7-AD20834D1D0C}")]
     [FormAlias("{36A64F6B-6340-4929-BCD7-AD20834D1D0C}", StoreStructureLayout.TwoLevel)]
-    public class OutlookPreferences : ActivityRecordTable
+    public partial class OutlookPreferences
     {
         public static readonly DateTime cDefaultSyncDateTime;
 
@@ -188,7 +188,7 @@ namespace Dalriza.Achieve.Outlook
         {
             if (GetConfirmOutlookDataDeletion())
             {
-                DialogResult lAnswer = AchieveForm.ShowMessageBox(String.Format(OutlookTaskSynchronizationFormStrings.OutlookDataDeletionMessageFormat, aProblem, aSuggestedFix), StringDecoder.DecodeString("\u001E?6?.?z\u0015/.6551z\u001E;.;"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+                DialogResult lAnswer = SyncItemRecord.ShowMessage(String.Format(OutlookTaskSynchronizationFormStrings.OutlookDataDeletionMessageFormat, aProblem, aSuggestedFix), StringDecoder.DecodeString("\u001E?6?.?z\u0015/.6551z\u001E;.;"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
                 return lAnswer == DialogResult.Yes;
             }
             else

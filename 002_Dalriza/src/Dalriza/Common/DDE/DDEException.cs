@@ -68,8 +68,8 @@ namespace Dalriza.Common.DDE
 		/// <param name="context">Контекст сериализации</param>
 		protected DDEException(SerializationInfo info, StreamingContext context) : base(info, context)
 		{
-			this.mApplication = info.GetString(StringDecoder.a(";**639;.354"));
-			this.mTopic = info.GetString(StringDecoder.a(".5*39"));
+			this.mApplication = info.GetString(StringDecoder.DecodeString(";**639;.354"));
+			this.mTopic = info.GetString(StringDecoder.DecodeString(".5*39"));
 		}
 
 		/// <summary>
@@ -80,8 +80,8 @@ namespace Dalriza.Common.DDE
 		public override void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
 		{		
 			base.GetObjectData(info, context);
-			info.AddValue(StringDecoder.a(";**639;.354"), this.mApplication);
-			info.AddValue(StringDecoder.a(".5*39"), this.mTopic);
+			info.AddValue(StringDecoder.DecodeString(";**639;.354"), this.mApplication);
+			info.AddValue(StringDecoder.DecodeString(".5*39"), this.mTopic);
 		}
 
 		/// <summary>
