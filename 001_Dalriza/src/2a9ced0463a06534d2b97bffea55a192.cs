@@ -62,7 +62,7 @@ public partial class WishesFormBase : ResultAreaForm.ResultAreaPage
 
     try
     {
-      resultList.SelectMatchingItem(GetRecordTypeCode().GetSelectedResultAreaId(), 0);
+      resultList.SelectMatchingItem(GetRecordTypeCode().GetResultAreaId(), 0);
     }
     finally
     {
@@ -136,7 +136,7 @@ public class WishesPrimaryForm : WishesFormBase
 
   protected override void InitializeControls()
   {
-    QuestionManager = GetRecordTypeCode().GetQuaternaryItemGroup();
+    QuestionManager = GetRecordTypeCode().GetFourthItemGroup();
 
     WishesGridTitle = TextFormatter.Format("Reason", "Wishes");
 
@@ -160,7 +160,7 @@ public class WishesSecondaryForm : WishesFormBase
 
   protected override void InitializeControls()
   {
-    QuestionManager = GetRecordTypeCode().GetSecondaryItemGroup();
+    QuestionManager = GetRecordTypeCode().GetSecondItemGroup();
 
     WishesGridTitle = TextFormatter.Format("Outcome", "Wishes");
 
@@ -240,7 +240,7 @@ public partial class ResultGridForm : ResultAreaForm.ResultAreaPage
 
     try
     {
-      resultList.SelectMatchingItem(GetRecordTypeCode().GetSelectedResultAreaId(), 0);
+      resultList.SelectMatchingItem(GetRecordTypeCode().GetResultAreaId(), 0);
     }
     finally
     {
@@ -336,7 +336,7 @@ public partial class ResultGridSecondaryForm : ResultAreaForm.ResultAreaPage
 
     try
     {
-      resultList.SelectMatchingItem(GetRecordTypeCode().GetSelectedResultAreaId(), 0);
+      resultList.SelectMatchingItem(GetRecordTypeCode().GetResultAreaId(), 0);
     }
     finally
     {
@@ -376,7 +376,7 @@ public class WishesTertiaryForm : WishesFormBase
 
   protected override void InitializeControls()
   {
-    QuestionManager = GetRecordTypeCode().GetPrimaryItemGroup();
+    QuestionManager = GetRecordTypeCode().GetFirstItemGroup();
 
     WishesGridTitle = TextFormatter.Format("Next Action", "Wishes");
 
@@ -400,7 +400,7 @@ public class WishesQuaternaryForm : WishesFormBase
 
   protected override void InitializeControls()
   {
-    QuestionManager = GetRecordTypeCode().GetTertiaryItemGroup();
+    QuestionManager = GetRecordTypeCode().GetThirdItemGroup();
 
     WishesGridTitle = TextFormatter.Format("Accomplished", StringDecoder.DecodeString("\r;4.z;4>z\u0012;,?"));
 

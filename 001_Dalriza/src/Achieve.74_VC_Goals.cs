@@ -169,7 +169,7 @@ public class GoalSelectionPage : DateRangeForm.InformationFormHost
         this.m_labelNotes = new System.Windows.Forms.Label();
         this.m_textNotes = new TrackingRecord();
         this.m_buttonGoToRelatedGoal = new Infragistics.Win.Misc.UltraButton();
-        this.m_wingGoalGrid = new ReviewItemWorkspace();
+        this.m_wingGoalGrid = new NoteItemView();
         this.m_labelAddReplaceInstructions = new System.Windows.Forms.Label();
         this.m_labelGoalType = new System.Windows.Forms.Label();
         this.m_textGoalType = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
@@ -484,7 +484,7 @@ as a step to the VC task.";
     protected TrackingRecord m_textNotes;
     private Infragistics.Win.Misc.UltraButton m_buttonGoToRelatedGoal;
     private System.Windows.Forms.Label m_labelAddReplaceInstructions;
-    private ReviewItemWorkspace m_wingGoalGrid;
+    private NoteItemView m_wingGoalGrid;
     private System.Collections.ArrayList m_goalList;
     private GoalActionCollection m_goalSource;
     private System.Windows.Forms.Label m_labelGoalType;

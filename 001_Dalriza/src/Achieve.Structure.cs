@@ -90,13 +90,13 @@ public partial class AppointmentForm {
         SelectedResultAreaChanged();
     }
 
-    protected override void UpdateRowCellAppearance(ScheduleItem grid, ScheduleItem.GridRow row) {
+    protected override void UpdateRowCellAppearance(NoteItemView grid, NoteItemView.GridRow row) {
         base.UpdateRowCellAppearance(grid, row);
 
         if (grid == m_ResultsGrid) {
-            Project project = (Project) row.GetListObject();
+            Project3 project = (Project3) row.GetListObject();
             if (project != null && row.GetGridRow().Cells.Exists(StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\"."))) {
-                row.GetGridRow().Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = Project.GetStateColor(project.GetState(), this.GetDocument());
+                row.GetGridRow().Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = Project3.GetStateColor(project.GetState(), this.GetDocument());
             }
         }
     }
@@ -124,7 +124,7 @@ public partial class AppointmentForm {
     }
 
     private void m_ResultsGrid_RecolorRow(object sender, TimeChartRecord e) {
-        Project project = e.IsDetailsEnabled() as Project;
+        Project3 project = e.IsDetailsEnabled() as Project3;
         if (project != null) {
             ProjectGridForm.ApplyEffort(this.GetDocument(), project);
         }
@@ -634,7 +634,7 @@ public partial class AppointmentRecord : RecordBase {
         }
     }
 
-    public virtual Project MasterProject {
+    public virtual Project3 MasterProject {
         get {
             object dbParentId = ProjectId;
             if (_projectAppointment != null) {
@@ -720,14 +720,14 @@ public partial class Appointment : AppointmentRecord {
 
 
 
-    public static new NoteEditorView GetRowValue(System.Data.DataRow row) {
+    public static new EventId GetRowValue(System.Data.DataRow row) {
         PlannerDatabase db = DataSetBase.GetDatabase(row.Table.DataSet);
         Appointment appointment = db.GetTables().GetAppointmentTable().GetRecord(row);
-        return new NoteEditorView(appointment.AppointmentId);
+        return new EventId(appointment.AppointmentId);
     }
 
-    public NoteEditorView GetAppointmentId() {
-        return new NoteEditorView(AppointmentId);
+    public EventId GetAppointmentId() {
+        return new EventId(AppointmentId);
     }
 
     public RecurringAppointment GetRecurrence() {
@@ -753,7 +753,7 @@ public partial class Appointment : AppointmentRecord {
         if (label != null) {
             return label.CreateBrush();
         }
-        Project project = MasterProject;
+        Project3 project = MasterProject;
         if (project != null && project.HasLabel) {
             return project.CreateLabelBrush();
         }
@@ -895,7 +895,7 @@ public partial class Appointment : AppointmentRecord {
     public virtual string DisplayText {
         get {
             System.Text.StringBuilder display = new System.Text.StringBuilder();
-            Project project = MasterProject;
+            Project3 project = MasterProject;
             if (Subject.Length > 0) {
                 display.Append(Subject);
                 if (project != null) {
@@ -919,7 +919,7 @@ public partial class Appointment : AppointmentRecord {
     public new string IsDetailsEnabled {
         get {
             System.Text.StringBuilder text = new System.Text.StringBuilder();
-            Project project = MasterProject;
+            Project3 project = MasterProject;
             if (Subject.Length > 0) {
                 text.Append(Subject);
                 if (project != null) {
@@ -986,8 +986,8 @@ public partial class Appointment : AppointmentRecord {
     }
 }
 
-public partial class TimeChartAppointment : Appointment2 {
-    public TimeChartAppointment(NoteEditorView appointmentId, Appointment source): base(appointmentId) {
+public partial class TimeChartAppointment : CalendarAppointment {
+    public TimeChartAppointment(EventId appointmentId, Appointment source): base(appointmentId) {
         _isRecurring = false;
         _source = source;
         _isRecurring = _source.IsRecurring;
@@ -1000,13 +1000,13 @@ public partial class TimeChartAppointment : Appointment2 {
         _isRecurring = _source.IsRecurring;
     }
 
-    public override NoteItem CloneAppointment() {
+    public override CalendarAppointment CloneAppointment() {
         TimeChartAppointment clone = new TimeChartAppointment(this);
         return clone;
     }
 
-    public override ITimeChartArea CloneTimeChartArea() {
-        ITimeChartArea clone = new TimeChartAppointment(this);
+    public override CalendarAppointment CloneTimeChartArea() {
+        CalendarAppointment clone = new TimeChartAppointment(this);
         return clone;
     }
 
@@ -1018,7 +1018,7 @@ public partial class TimeChartAppointment : Appointment2 {
             SetEndDateTime(_source.EndDateTime, true);
         }
         if (IsRecurring) {
-            AdjustInstanceDate(GetAppointmentId().RefreshEditorState());
+            AdjustInstanceDate(GetAppointmentId().InstanceStartDate);
         }
         SetText(_source.Subject);
     }
@@ -1039,7 +1039,7 @@ public partial class TimeChartAppointment : Appointment2 {
 
     /// <param name="source"></param>
     /// <param name="copyTime"></param>
-    public override void CopyContent(NoteItem source, bool copyTime) {
+    public override void CopyContent(CalendarAppointment source, bool copyTime) {
         base.CopyContent(source, copyTime);
         TimeChartAppointment sourceAppointment = source as TimeChartAppointment;
         if (sourceAppointment != null) {
@@ -1100,7 +1100,7 @@ public partial class TimeChartAppointment : Appointment2 {
                 display.Append(StringDecoder.DecodeString("z\u001Az"));
                 display.Append(_source.Location);
             }
-            Project project = _source.MasterProject;
+            Project3 project = _source.MasterProject;
             if (project != null && project.Name != GetText()) {
                 display.Append(StringDecoder.DecodeString("zr"));
                 display.Append(project.Name);

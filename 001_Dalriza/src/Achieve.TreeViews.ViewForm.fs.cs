@@ -13,8 +13,8 @@ using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 
-public partial class TimeChartInfoForm:ViewBase {
-	public override bool RouteCommand(CustomerProfilePage command,CommandHandleCode how,Object with) {
+public partial class TimeChartInfoForm:ChildView {
+	public override bool RouteCommand(CommandArgs command,CommandHandleCode how,Object with) {
 		return routeECHO.RouteCommand(this,command,how,with);
 	}
 
@@ -32,7 +32,7 @@ public partial class TimeChartInfoForm:ViewBase {
 		this.iactivityCriteria=new System.Windows.Forms.Panel();
 		this.monthComboEditor=new MetricDetailForm();
 		this.monthLabel=new System.Windows.Forms.Label();
-		this.forEveryDropDown=new ScheduleItem();
+		this.forEveryDropDown=new NoteItemView();
 		((System.Windows.Forms.Control) (this.iactivityCriteria)).SuspendLayout();
 		((System.ComponentModel.ISupportInitialize) (this.monthComboEditor)).BeginInit();
 		((System.ComponentModel.ISupportInitialize) (this.forEveryDropDown)).BeginInit();
@@ -95,17 +95,17 @@ public partial class TimeChartInfoForm:ViewBase {
 	}
 
 	static TimeChartInfoForm() {
-		routeECHO=new CommandRouter(typeof(TimeChartInfoForm),(CommandOwner) null,ViewBase.ABSTRACT__ECHO_HANDLE_LIST);
+		routeECHO=new CommandRouter(typeof(TimeChartInfoForm),(CommandOwner) null,ChildView.BaseRegistration);
 	}
 }
 
 public partial class TimeChartMainForm:CompositeViewContainer {
-	public TimeChartMainForm(FormContext @this):base(@this) {
+	public TimeChartMainForm(ViewContext @this):base(@this) {
 		InitializeComponent();
 		RegisterToolbarsManager(ToolbarsManager);
 	}
 
-	protected override ViewBase CreateChildView(FormContext @this) {
+	protected override ChildView CreateChildView(ViewContext @this) {
 		view=new TimeChartInfoForm(@this);
 		view.Parent=this;
 		view.Dock=DockStyle.Fill;

@@ -4,8 +4,8 @@ using System.Runtime.CompilerServices;
 using System.Text;
 using Infragistics.Win.UltraWinDataSource;
 
-public partial class ScheduleAppointment:AppointmentBase,ITimeChartArea,NoteItem,IComparable {
-	public ScheduleAppointment(NoteEditorView parea,ScheduleItem rappointment,DateTime padjustmentDate,DateTime pbeginningWeekday) : base(parea) {
+public partial class ScheduleAppointment:CalendarAppointment,IComparable {
+	public ScheduleAppointment(EventId parea,ScheduleItem rappointment,DateTime padjustmentDate,DateTime pbeginningWeekday) : base(parea) {
 		offset = 0;
 		cappointment = rappointment;
 		mbeginningWeekday = padjustmentDate.Date;
@@ -18,12 +18,12 @@ public partial class ScheduleAppointment:AppointmentBase,ITimeChartArea,NoteItem
 		Update();
 	}
 
-	public override NoteItem CloneAppointment() {
+	public override CalendarAppointment CloneAppointment() {
 		ScheduleAppointment result=new ScheduleAppointment(this);
 		return result;
 	}
 
-	public override ITimeChartArea CloneTimeChartArea() {
+	public override CalendarAppointment CloneTimeChartArea() {
 		ScheduleAppointment result=new ScheduleAppointment(this);
 		return result;
 	}

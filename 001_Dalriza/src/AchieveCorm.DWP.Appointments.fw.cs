@@ -4,21 +4,21 @@ using System.Windows.Forms;
 using Dalriza.Achieve.EFL;
 using Dalriza.Record;
 
-public partial class BusyAppointment:Appointment2 {
-	public BusyAppointment(NoteEditorView parea,Project project) : base(parea) {
+public partial class BusyAppointment:CalendarAppointment {
+	public BusyAppointment(EventId parea,Project3 project) : base(parea) {
 		this.project=project;
 	}
 
-	public BusyAppointment(BusyAppointment @this) : base((Appointment2) @this) {
+	public BusyAppointment(BusyAppointment @this) : base((CalendarAppointment) @this) {
 		project=@this.project;
 	}
 
-	public override NoteItem CloneAppointment() {
+	public override CalendarAppointment CloneAppointment() {
 		BusyAppointment result=new BusyAppointment(this);
 		return result;
 	}
 
-	public override ITimeChartArea CloneTimeChartArea() {
+	public override CalendarAppointment CloneTimeChartArea() {
 		return new BusyAppointment(this);
 	}
 
@@ -57,11 +57,11 @@ public partial class BusyAppointment:Appointment2 {
 		}
 	}
 
-	public Project GetSource() {
+	public Project3 GetSource() {
 		return project;
 	}
 
-	public void SetSource(Project @this) {
+	public void SetSource(Project3 @this) {
 		project=@this;
 	}
 }

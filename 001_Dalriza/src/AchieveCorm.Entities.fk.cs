@@ -10,7 +10,6 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinToolbars;
-using Timer=Dalriza.Record.DWT.Timer;
 
 public class ScheduleItem:TimeChartArea {
 	public ScheduleItem(PlannerDatabase @this):base((DataSetBase) @this) {
@@ -32,8 +31,8 @@ public class ScheduleItem:TimeChartArea {
 	private void InitializeInstance() {
 	}
 
-	public NoteEditorView CreateTimeChartDay(DateTime @this) {
-		return new NoteEditorView(TimeChartAreaId, @this);
+	public EventId CreateTimeChartDay(DateTime @this) {
+		return new EventId(TimeChartAreaId, @this);
 	}
 
 	public virtual void SetDuration(DateTime ptimeCurrentDate,DateTime presultTime) {

@@ -169,7 +169,7 @@ public partial class AddressRecord : RecordBase
             copiedRecords = new Hashtable();
         }
 
-        RecordEditForm copy = CopyShallow();
+        RecordBase copy = CopyShallow();
         CopyMembers((Address)copy, copiedRecords);
         return copy;
     }

@@ -188,7 +188,7 @@ public partial class AppointmentCalendarForm : TimesheetForm.WeekPage
 			ArrayList selection = appointmentView.GetSelectedAppointments();
 			if (selection.Count == 1)
 			{
-				AppointmentBase appt = (AppointmentBase)selection[0];
+				CalendarAppointment appt = (CalendarAppointment)selection[0];
 
 				args.Item.Enabled = true;
 				switch((Commands)args.Item.CommandId)

@@ -116,7 +116,7 @@ public partial class AppointmentDetailsPanel : AppointmentForm2.AppointmentFormA
 		priorityTextBox.Text = evEvent.PriorityText;
 
 		projectId = evEvent.ProjectId;
-		Project project = ((DataSetBase)((DetailRecordControl)this).GetMainDatabase()).MainDataSet.ProjectTable.GetRecord(projectId);
+		Project3 project = ((DataSetBase)((DetailRecordControl)this).GetMainDatabase()).MainDataSet.ProjectTable.GetRecord(projectId);
 		if (project != null)
 		{
 			projectTextBox.Text = project.Name;

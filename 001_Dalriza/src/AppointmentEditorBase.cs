@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Drawing.Printing;
 using Infragistics.Win;
 
-public partial class AppointmentEditorBase : ScheduleFormBase, FourthInfoTab {
+public partial class AppointmentEditorBase : TimesheetForm.WeekPage, FourthInfoTab {
 	private static ContactInformationForm typeRegistration;
 
 	static AppointmentEditorBase() {
@@ -15,7 +15,7 @@ public partial class AppointmentEditorBase : ScheduleFormBase, FourthInfoTab {
 
 	[CommandId(4294977299L)]
 	[CommandId(4294977298L)]
-	protected virtual void EditCutCopyUIH( CommandState eventParams) {
+	protected virtual void EditCutCopyUIH( CommandEventArgs eventParams) {
 		if (eventParams.a() != null) {
 			eventParams.a(true);
 			eventParams.a().Enabled = timeChart.K() || timeChart.L();
@@ -24,7 +24,7 @@ public partial class AppointmentEditorBase : ScheduleFormBase, FourthInfoTab {
 	
 	[CommandId(4294977302L)]
 	[CommandId(15006L)]
-	protected virtual void EditDeleteUIH( CommandState eventParams) {
+	protected virtual void EditDeleteUIH( CommandEventArgs eventParams) {
 		if (eventParams.a() != null) {
 			eventParams.a(true);
 			if (scheduleView.HasSelection) {
@@ -36,7 +36,7 @@ public partial class AppointmentEditorBase : ScheduleFormBase, FourthInfoTab {
 	}
 	
 	[CommandId(1L)]
-	protected virtual void FileOpenSelectedItemUIH( CommandState eventParams) {
+	protected virtual void FileOpenSelectedItemUIH( CommandEventArgs eventParams) {
 		if (eventParams.a() != null) {
 			eventParams.a(true);
 			if (scheduleView.HasSelection) {
@@ -48,7 +48,7 @@ public partial class AppointmentEditorBase : ScheduleFormBase, FourthInfoTab {
 	}
 
 	[CommandId(15001L)]
-	protected virtual void AppointmentIsMVPUIH( CommandState eventParams) {
+	protected virtual void AppointmentIsMVPUIH( CommandEventArgs eventParams) {
 		if (eventParams.a() != null) {
 			eventParams.a(true);
 			if (scheduleView.HasSelection) {
@@ -67,7 +67,7 @@ public partial class AppointmentEditorBase : ScheduleFormBase, FourthInfoTab {
 	[CommandId(20002L)]
 	[CommandId(20003L)]
 	[CommandId(20004L)]
-	protected virtual void TimeDisplayIncrementUIH( CommandState eventParams) {
+	protected virtual void TimeDisplayIncrementUIH( CommandEventArgs eventParams) {
 		if (eventParams.a() != null && (!eventParams.a())) {
 			eventParams.a(true);
 			eventParams.a().Enabled = true;
@@ -103,7 +103,7 @@ public partial class AppointmentEditorBase : ScheduleFormBase, FourthInfoTab {
 	[CommandId(15003L)]
 	[CommandId(15004L)]
 	[CommandId(15002L)]
-	protected virtual void ShowTimeAsUIH( CommandState eventParams) {
+	protected virtual void ShowTimeAsUIH( CommandEventArgs eventParams) {
 		if (eventParams.a() != null && (!eventParams.a())) {
 			eventParams.a(true);
 			ArrayList mySelected = scheduleView.GetSelectedAppointments();

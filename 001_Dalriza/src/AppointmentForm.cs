@@ -77,8 +77,8 @@ public partial class AppointmentForm : RecordInformationForm
 		base.MergeDatabaseChanges();
 
 		// now find the recurrence edit record, if there is one
-		Appointment2 appt = appointment;
-		Recurrence2 re = null;
+		Appointment appt = appointment;
+		RecurringAppointment re = null;
 
 		if(appt.IsRecurring)
 		{
@@ -113,9 +113,9 @@ public partial class AppointmentForm : RecordInformationForm
 	}
 
 	// create the recurrence info for the appointment
-	protected Recurrence2 CreateRecurrence(Appointment2 appt)
+	protected RecurringAppointment CreateRecurrence(Appointment appt)
 	{
-		Recurrence2 re = new Recurrence2(Document.CreateDocumentId());
+		RecurringAppointment re = new RecurringAppointment(Document.CreateDocumentId());
 		if(appt.BreaksRecurrence)
 		{
 			appt.SeparateFromRecurrence();
@@ -125,7 +125,7 @@ public partial class AppointmentForm : RecordInformationForm
 		return re;
 	}
 
-	protected void RemoveRecurrence(Appointment2 appt)
+	protected void RemoveRecurrence(Appointment appt)
 	{
 		appt.RemoveRecurrence(false, false);
 	}
@@ -351,7 +351,7 @@ public partial class AppointmentForm : RecordInformationForm
 			return (AppointmentForm)(object)InformationForm;
 		}
 
-		protected new Appointment2 GetRecordId()
+		protected new Appointment GetRecordId()
 		{
 			return GetRecordTypeCode().appointment;
 		}

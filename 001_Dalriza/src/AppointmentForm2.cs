@@ -25,7 +25,7 @@ public class AppointmentForm2 : DependentInformationForm
 	private PhoneBase formTab;
 	private IContainer components;
 
-	private NoteEditorView context;
+	private EventId context;
 	private Appointment appointment;
 	private bool isOccurrence;
 	private bool recurrenceModified;
@@ -40,7 +40,7 @@ public class AppointmentForm2 : DependentInformationForm
 		commandRouter = new CommandRouter(typeof(AppointmentForm2), (CommandOwner)null, (CommandRouter)null);
 	}
 
-	protected override bool RouteFormCommand(CustomerProfilePage commandId, CommandHandleCode handleCode, object parameter)
+	protected override bool RouteFormCommand(CommandArgs commandId, CommandHandleCode handleCode, object parameter)
 	{
 		bool handled = commandRouter.RouteCommand(this, commandId, handleCode, parameter);
       
@@ -57,7 +57,7 @@ public class AppointmentForm2 : DependentInformationForm
 		return 1000L;
 	}
       
-	public AppointmentForm2(FormContext parent, NoteEditorView context, Appointment appointment, DateTime dt1, DateTime dt2, bool isOccurrence) : base(parent)
+	public AppointmentForm2(ViewContext parent, EventId context, Appointment appointment, DateTime dt1, DateTime dt2, bool isOccurrence) : base(parent)
 	{
 		#region C# Initialization
 		recurrenceModified = false;
@@ -80,7 +80,7 @@ public class AppointmentForm2 : DependentInformationForm
 
 		if (appointment.IsRecurring)
 		{
-			occurrenceOriginal = context.RefreshEditorState();
+			occurrenceOriginal = context.InstanceStartDate;
 		}
 
 		this.isOccurrence = isOccurrence;
@@ -425,7 +425,7 @@ public class AppointmentForm2 : DependentInformationForm
 			return (AppointmentForm2)base.InformationForm;
 		}
 
-		protected new NoteEditorView GetInformationForm()
+		protected new EventId GetInformationForm()
 		{
 			return IsDetailsEnabled().context;
 		}

@@ -46,10 +46,10 @@ public partial class AppointmentPage : AppointmentForm.AppointmentFormBase
 		startDateList.RefreshListValues();
 		endDateList.RefreshListValues();
 		reminderComboBox.SelectMatchingItem(15, 0);
-		showTimeAsComboBox.AddLabel(StringDecoder.DecodeString("\u001C(??"), ShowTimeAs.Free, Appointment2.FreeColor);
-		showTimeAsComboBox.AddLabel(StringDecoder.DecodeString("\u0018/)#"), ShowTimeAs.Busy, Appointment2.BusyColor);
-		showTimeAsComboBox.AddLabel(StringDecoder.DecodeString("\u000E?4.;.3,?"), ShowTimeAs.Tentative, Appointment2.TentativeForeColor, Appointment2.TentativeBackColor, Appointment2.TentativeHatchStyle);
-		showTimeAsComboBox.AddLabel("", ShowTimeAs.OutOfOffice, Appointment2.OutOfOfficeColor);
+		showTimeAsComboBox.AddLabel(StringDecoder.DecodeString("\u001C(??"), ShowTimeAs.Free, Appointment.FreeColor);
+		showTimeAsComboBox.AddLabel(StringDecoder.DecodeString("\u0018/)#"), ShowTimeAs.Busy, Appointment.BusyColor);
+		showTimeAsComboBox.AddLabel(StringDecoder.DecodeString("\u000E?4.;.3,?"), ShowTimeAs.Tentative, Appointment.TentativeForeColor, Appointment.TentativeBackColor, Appointment.TentativeHatchStyle);
+		showTimeAsComboBox.AddLabel("", ShowTimeAs.OutOfOffice, Appointment.OutOfOfficeColor);
 		reminderComboBox.SelectMatchingItem(15, 0);
 		SetAppearanceEnabled(false);
 	}
@@ -86,7 +86,7 @@ public partial class AppointmentPage : AppointmentForm.AppointmentFormBase
 	protected override void LoadData(bool reload)
 	{
 		base.LoadData(reload);
-		Appointment2 appt = base.GetRecordId();
+		Appointment appt = base.GetRecordId();
 		subjectBox.Text = appt.Subject;
 		locationBox.Text = appt.Location;
 
@@ -144,7 +144,7 @@ public partial class AppointmentPage : AppointmentForm.AppointmentFormBase
 
 		if (appt.IsRecurring)
 		{
-			Recurrence2 recurrence = appt.GetRecurrenceRecord();
+			RecurringAppointment recurrence = appt.GetRecurrenceRecord();
 			if (recurrence != null)
 			{
 				RecurrenceRule rule = recurrence.RecurrenceRecordType();

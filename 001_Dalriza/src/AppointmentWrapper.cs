@@ -35,9 +35,9 @@ public partial class AppointmentWrapper : IDisposable
         return _appointmentItem.Start >= value;
     }
 
-	public Appointment2 CreateRecord( OutlookPreferences prefs, PlannerDatabase database, ref bool deletedGroups )
+	public Appointment CreateRecord( OutlookPreferences prefs, PlannerDatabase database, ref bool deletedGroups )
 	{
-		Appointment2 record = new Appointment2( database );
+		Appointment record = new Appointment( database );
 
 		record.BeginEdit();
 		SetUserProperty( _appointmentItem, StringDecoder.DecodeString( "\u001B\n\u0008?95(>\u0013>\u000E?\"." ), record.AppointmentId.ToString() );
@@ -55,7 +55,7 @@ public partial class AppointmentWrapper : IDisposable
 					RecurrenceRule info = new RecurrenceRule( pattern.Value.PatternStartDate );
 					OutlookRecurrenceMapper.ReadOutlookPattern( pattern.Value, info );
 
-					Recurrence2 recurrenceRecord = new Recurrence2( database );
+					RecurringAppointment recurrenceRecord = new RecurringAppointment( database );
 					recurrenceRecord.ApplyPattern( info );
 
 					record.IsRecurring = true;
@@ -77,7 +77,7 @@ public partial class AppointmentWrapper : IDisposable
 									}
 									else
 									{
-										Appointment2 exception = record.CreateRecurrenceExceptionRecord( item.OriginalDate, item.AppointmentItem.Start );
+										Appointment exception = record.CreateRecurrenceExceptionRecord( item.OriginalDate, item.AppointmentItem.Start );
 										this.CopyAppointmentToRecord( prefs, exception, item.AppointmentItem, ref deletedGroups );
 									}
 								}
@@ -128,7 +128,7 @@ public partial class AppointmentWrapper : IDisposable
 	public void SyncFromAppointment( OutlookPreferences prefs, SyncSchedule mapping, PlannerDatabase database, ref bool deletedGroups )
 	{
 
-		Appointment2 record = (Appointment2)( prefs.Database.GetRecord( mapping.InternalItemId ) );
+		Appointment record = (Appointment)( prefs.Database.GetRecord( mapping.InternalItemId ) );
 
 		DateTime existingLastExternalItemModificationDate = mapping.LastExternalItemModificationDate;
 		DateTime existingLastSyncDate = mapping.LastSyncDate;
@@ -316,7 +316,7 @@ public partial class AppointmentWrapper : IDisposable
         return false;
 	}
 
-	public void UpdateRecordFromAppointment( OutlookPreferences prefs, Appointment2 record )
+	public void UpdateRecordFromAppointment( OutlookPreferences prefs, Appointment record )
 	{
 		SetUserProperty( _appointmentItem, StringDecoder.DecodeString( "\u001B\n\u0008?95(>\u0013>\u000E?\"." ), record.AppointmentId.ToString() );
 
@@ -339,7 +339,7 @@ public partial class AppointmentWrapper : IDisposable
 		else
 		{
 			criteria.AddFilter( StringDecoder.DecodeString( "\t.;(.\u001E;.?\u000E37?" ), RecordFilterOperator.Equal, _appointmentItem.Start );
-			criteria.AddFilter( Appointment2.FIELD_END_DATE_TIME, RecordFilterOperator.Equal, _appointmentItem.End );
+			criteria.AddFilter( global::Appointment.FIELD_END_DATE_TIME, RecordFilterOperator.Equal, _appointmentItem.End );
 			criteria.AddFilter( StringDecoder.DecodeString( "\u0013)\u001B66\u001E;#\u001F,?4." ), RecordFilterOperator.Equal, false );
 		}
 
@@ -353,7 +353,7 @@ public partial class AppointmentWrapper : IDisposable
 		}
 
 		ArrayList records = prefs.Database.GetRecords( criteria );
-		foreach ( Appointment2 existingRecord in records )
+		foreach ( Appointment existingRecord in records )
 		{
 			if ( MatchesRecord( existingRecord ) == true )
 			{
@@ -413,7 +413,7 @@ public partial class AppointmentWrapper : IDisposable
 		return appointmentId;
 	}
 
-	protected bool MatchesRecord( Appointment2 record )
+	protected bool MatchesRecord( Appointment record )
 	{
 		if ( record.IsAllDayEvent == true )
 		{
@@ -437,7 +437,7 @@ public partial class AppointmentWrapper : IDisposable
 		return _appointmentItem.Start == record.StartDateTime && _appointmentItem.End == record.EndDateTime && _appointmentItem.Subject == record.Subject;
 	}
 
-	protected void CopyAppointmentToRecord( OutlookPreferences prefs, Appointment2 record, Outlook.AppointmentItem appointmentItem, ref bool deletedGroups )
+	protected void CopyAppointmentToRecord( OutlookPreferences prefs, Appointment record, Outlook.AppointmentItem appointmentItem, ref bool deletedGroups )
 	{
 		record.BeginEdit();
 		record.BeginRecordDataUpdate();
@@ -519,7 +519,7 @@ public partial class AppointmentWrapper : IDisposable
 		}
 	}
 
-	protected void SyncRecurrenceExceptions( OutlookPreferences prefs, Appointment2 record, Outlook.AppointmentItem appointmentItem, ref bool deletedGroups )
+	protected void SyncRecurrenceExceptions( OutlookPreferences prefs, Appointment record, Outlook.AppointmentItem appointmentItem, ref bool deletedGroups )
 	{
 
 		record.BeginEdit();
@@ -532,7 +532,7 @@ public partial class AppointmentWrapper : IDisposable
                     RecurrenceRule info = new RecurrenceRule(pattern.Value.PatternStartDate);
                     OutlookRecurrenceMapper.ReadOutlookPattern(pattern.Value, info);
 
-                    Recurrence2 recurrenceRecord = null;
+                    RecurringAppointment recurrenceRecord = null;
                     if (record.IsRecurring == true)
                     {
                         recurrenceRecord = record.RecurrenceRecord;
@@ -540,7 +540,7 @@ public partial class AppointmentWrapper : IDisposable
 
                     if (recurrenceRecord == null)
                     {
-                        recurrenceRecord = new Recurrence2(record.Database);
+                        recurrenceRecord = new RecurringAppointment(record.Database);
                         record.RecurrenceRecord = recurrenceRecord;
                         record.IsRecurring = true;
                     }
@@ -567,7 +567,7 @@ public partial class AppointmentWrapper : IDisposable
                                 }
                                 else
                                 {
-                                    Appointment2 exceptionRecord = record.CreateRecurrenceExceptionRecord(exception.OriginalDate, exception.AppointmentItem.Start);
+                                    Appointment exceptionRecord = record.CreateRecurrenceExceptionRecord(exception.OriginalDate, exception.AppointmentItem.Start);
                                     CopyAppointmentToRecord(prefs, exceptionRecord, exception.AppointmentItem, ref deletedGroups);
                                     exceptionAppointmentsFound[exception.OriginalDate] = true;
                                 }
@@ -583,7 +583,7 @@ public partial class AppointmentWrapper : IDisposable
                         ArrayList objectsToDelete = new ArrayList();
 
                         // remove any additions or changes that no longer exist:
-                        foreach (Appointment2 item in recurrenceRecord.Appointments)
+                        foreach (Appointment item in recurrenceRecord.Appointments)
                         {
                             if (item.BreaksRecurrence)
                             {
@@ -594,7 +594,7 @@ public partial class AppointmentWrapper : IDisposable
                             }
                         }
 
-                        foreach (RecordEditForm obj in objectsToDelete)
+                        foreach (RecordBase obj in objectsToDelete)
                         {
                             obj.DeleteRecord(false, true);
                         }
@@ -610,7 +610,7 @@ public partial class AppointmentWrapper : IDisposable
                             }
                         }
 
-                        foreach (RecordEditForm obj in objectsToDelete)
+                        foreach (RecordBase obj in objectsToDelete)
                         {
                             obj.DeleteRecord(false, true);
                         }
@@ -635,7 +635,7 @@ public partial class AppointmentWrapper : IDisposable
 		}
 	}
 
-	protected void CopyRecordToAppointment( OutlookPreferences prefs, Appointment2 record, Outlook.AppointmentItem appointmentItem, bool ignoreRecurringSetting )
+	protected void CopyRecordToAppointment( OutlookPreferences prefs, Appointment record, Outlook.AppointmentItem appointmentItem, bool ignoreRecurringSetting )
 	{
 		try
 		{
@@ -770,7 +770,7 @@ public partial class AppointmentWrapper : IDisposable
 						else
 						{
 							// can't store as a nullable
-							if ( value is DateTime && ( ( DateTime )value ).IsNull() )
+							if ( value is DateTime && !RecordBase.IsValidDate( ( DateTime )value ) )
 								value = DateHelper.DefaultEndDate;
 
 							prop.Value = value;

@@ -14,7 +14,7 @@ public class BaselinePage : GoalDetailForm.RecordPageBase
 	private TrackingRecord baselineEditor;
 	private System.Windows.Forms.Label baselineLabel;
 	private System.Windows.Forms.Panel obstaclesPanel;
-	private ReviewItemWorkspace obstaclesGrid;
+	private NoteItemView obstaclesGrid;
 	private SpringLayout springLayout;
 	private ObstacleListView obstacles;
 
@@ -88,7 +88,7 @@ public class BaselinePage : GoalDetailForm.RecordPageBase
 		this.baselineEditor = new TrackingRecord();
 		this.baselineLabel = new System.Windows.Forms.Label();
 		this.obstaclesPanel = new System.Windows.Forms.Panel();
-		this.obstaclesGrid = new ReviewItemWorkspace();
+		this.obstaclesGrid = new NoteItemView();
 		this.containerPanel.SuspendLayout();
 		this.limitingFactorPanel.SuspendLayout();
 		((ISupportInitialize)this.limitingFactorEditor).BeginInit();

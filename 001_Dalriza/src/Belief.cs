@@ -414,7 +414,7 @@ public partial class Belief : RecordBase
 		}
 	}
 
-	public class ParentStateSnapshot : ToolbarContainerView
+	public class ParentStateSnapshot : ParentStateBase
 	{
 		private Guid fieldGoalId;
 

@@ -113,11 +113,11 @@ public class BenefitCollection:
 		set { database = value; }
 	}
 
-	public override Appointment DatabaseBase {
+	public override IRecordDatabase DatabaseBase {
 		get { return database; }
 	}
 
-	public override RecordTable DatabaseTable {
+	public override IRecordTable DatabaseTable {
 		get { return database.GetBranolioTables().GetBenefitTable(); }
 	}
 }

@@ -27,7 +27,7 @@ public partial class BillingDetailsPage :
 		DateTime created = task.DateCreated;
 		if (RecordBase.IsValid(created))
 		{	// Created date is valid - we just show it
-			createdTextBox.Text = created.ToString(StringLookup.Get("="));
+			createdTextBox.Text = created.ToString(StringDecoder.DecodeString("="));
 		}
 		else
 		{
@@ -36,7 +36,7 @@ public partial class BillingDetailsPage :
 		DateTime completed = task.GetDateCompleted();
 		if (RecordBase.IsValid(completed))
 		{	// Date is valid - we just show it
-			completedTextBox.Text = completed.ToString(StringLookup.Get("="));
+			completedTextBox.Text = completed.ToString(StringDecoder.DecodeString("="));
 		}
 		else
 		{
@@ -110,7 +110,7 @@ public partial class BillingDetailsPage :
 		this.billingInformationTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
 			| System.Windows.Forms.AnchorStyles.Right)));
 		this.billingInformationTextBox.Location = new System.Drawing.Point(104, 8);
-		this.billingInformationTextBox.Name = StringLookup.Get("7\u001836634=\u00134<5(7;.354\u001F>3.5(");
+		this.billingInformationTextBox.Name = StringDecoder.DecodeString("7\u001836634=\u00134<5(7;.354\u001F>3.5(");
 		this.billingInformationTextBox.Size = new System.Drawing.Size(472, 20);
 		StatusBarHelper.SetStatusBarText(this.billingInformationTextBox, "");
         this.billingInformationTextBox.TabIndex = 1;
@@ -123,7 +123,7 @@ public partial class BillingDetailsPage :
         this.companyLabel.Size = new System.Drawing.Size(56, 23);
 		StatusBarHelper.SetStatusBarText(this.companyLabel, "");
 		this.companyLabel.TabIndex = 2;
-		this.companyLabel.Text = StringLookup.Get("|\u001957*;4#`");
+		this.companyLabel.Text = StringDecoder.DecodeString("|\u001957*;4#`");
 		this.companyLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		// 
 		// companyTextBox
@@ -131,7 +131,7 @@ public partial class BillingDetailsPage :
 		this.companyTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
 			| System.Windows.Forms.AnchorStyles.Right)));
 		this.companyTextBox.Location = new System.Drawing.Point(104, 40);
-		this.companyTextBox.Name = StringLookup.Get("7\u001957*;4#\u001F>3.5(");
+		this.companyTextBox.Name = StringDecoder.DecodeString("7\u001957*;4#\u001F>3.5(");
 		this.companyTextBox.Size = new System.Drawing.Size(472, 20);
 		StatusBarHelper.SetStatusBarText(this.companyTextBox, "");
         this.companyTextBox.TabIndex = 3;
@@ -144,7 +144,7 @@ public partial class BillingDetailsPage :
         this.mileageLabel.Size = new System.Drawing.Size(48, 23);
 		StatusBarHelper.SetStatusBarText(this.mileageLabel, "");
 		this.mileageLabel.TabIndex = 4;
-		this.mileageLabel.Text = StringLookup.Get("|\u001736?;=?`");
+		this.mileageLabel.Text = StringDecoder.DecodeString("|\u001736?;=?`");
 		this.mileageLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		// 
 		// mileageTextBox
@@ -152,7 +152,7 @@ public partial class BillingDetailsPage :
 		this.mileageTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
 			| System.Windows.Forms.AnchorStyles.Right)));
 		this.mileageTextBox.Location = new System.Drawing.Point(104, 72);
-		this.mileageTextBox.Name = StringLookup.Get("7\u001736?;=?\u001F>3.5(");
+		this.mileageTextBox.Name = StringDecoder.DecodeString("7\u001736?;=?\u001F>3.5(");
 		this.mileageTextBox.Size = new System.Drawing.Size(472, 20);
 		StatusBarHelper.SetStatusBarText(this.mileageTextBox, "");
         this.mileageTextBox.TabIndex = 5;
@@ -165,7 +165,7 @@ public partial class BillingDetailsPage :
         this.descriptionLabel.Size = new System.Drawing.Size(64, 23);
 		StatusBarHelper.SetStatusBarText(this.descriptionLabel, "");
 		this.descriptionLabel.TabIndex = 6;
-		this.descriptionLabel.Text = StringLookup.Get("|\u001E?)9(3*.354`");
+		this.descriptionLabel.Text = StringDecoder.DecodeString("|\u001E?)9(3*.354`");
 		this.descriptionLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		// 
 		// descriptionEditor
@@ -177,7 +177,7 @@ public partial class BillingDetailsPage :
 			| System.Windows.Forms.AnchorStyles.Right)));
 		this.descriptionEditor.Location = new System.Drawing.Point(8, 128);
 		this.descriptionEditor.Multiline = true;
-		this.descriptionEditor.Name = StringLookup.Get("7\u001E?)9(3*.354\u001F>3.5(");
+		this.descriptionEditor.Name = StringDecoder.DecodeString("7\u001E?)9(3*.354\u001F>3.5(");
 		this.descriptionEditor.Scrollbars = System.Windows.Forms.ScrollBars.Vertical;
 		this.descriptionEditor.NotifyPropertyChanged(System.Windows.Forms.ScrollBars.Vertical);
 		this.descriptionEditor.Size = new System.Drawing.Size(568, 120);
@@ -192,14 +192,14 @@ public partial class BillingDetailsPage :
 		this.createdLabel.Size = new System.Drawing.Size(48, 23);
 		StatusBarHelper.SetStatusBarText(this.createdLabel, "");
 		this.createdLabel.TabIndex = 8;
-		this.createdLabel.Text = StringLookup.Get("\u0019(?;.?>`");
+		this.createdLabel.Text = StringDecoder.DecodeString("\u0019(?;.?>`");
 		this.createdLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		// 
 		// createdTextBox
 		// 
 		this.createdTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
 		this.createdTextBox.Location = new System.Drawing.Point(56, 256);
-		this.createdTextBox.Name = StringLookup.Get("7\u0019(?;.?>\u001F>3.5(");
+		this.createdTextBox.Name = StringDecoder.DecodeString("7\u0019(?;.?>\u001F>3.5(");
 		this.createdTextBox.ReadOnly = true;
 		this.createdTextBox.Size = new System.Drawing.Size(168, 20);
 		StatusBarHelper.SetStatusBarText(this.createdTextBox, "");
@@ -215,14 +215,14 @@ public partial class BillingDetailsPage :
 		this.completedLabel.Size = new System.Drawing.Size(56, 23);
 		StatusBarHelper.SetStatusBarText(this.completedLabel, "");
 		this.completedLabel.TabIndex = 8;
-		this.completedLabel.Text = StringLookup.Get("\u00175>3<3?>`");
+		this.completedLabel.Text = StringDecoder.DecodeString("\u00175>3<3?>`");
 		this.completedLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		// 
 		// completedTextBox
 		// 
 		this.completedTextBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
 		this.completedTextBox.Location = new System.Drawing.Point(288, 256);
-		this.completedTextBox.Name = StringLookup.Get("7\u00175>3<3?>\u001F>3.5(");
+		this.completedTextBox.Name = StringDecoder.DecodeString("7\u00175>3<3?>\u001F>3.5(");
 		this.completedTextBox.ReadOnly = true;
 		this.completedTextBox.Size = new System.Drawing.Size(168, 20);
 		StatusBarHelper.SetStatusBarText(this.completedTextBox, "");
@@ -244,7 +244,7 @@ public partial class BillingDetailsPage :
 		this.Controls.Add(this.billingInformationLabel);
 		this.Controls.Add(this.completedLabel);
 		this.Controls.Add(this.completedTextBox);
-		this.Name = StringLookup.Get("\u000E\u0013\u001E?.;36)\n;=?");
+		this.Name = StringDecoder.DecodeString("\u000E\u0013\u001E?.;36)\n;=?");
 		this.Size = new System.Drawing.Size(584, 288);
 		StatusBarHelper.SetStatusBarText(this, "");
 		((System.ComponentModel.ISupportInitialize)(this.descriptionEditor)).EndInit();

@@ -46,7 +46,7 @@ public partial class CalendarForm : MainForm3.ParentFormAccessor
         ShowAppointmentInformationForm(calendarEvent.GetEventId(), calendarEvent.Appointment, calendarEvent.GetStartDate(), calendarEvent.GetEndDate());
     }
 
-    protected virtual void ShowAppointmentInformationForm(NoteEditorView appointmentId, Appointment appointment, DateTime start, DateTime end)
+    protected virtual void ShowAppointmentInformationForm(EventId appointmentId, Appointment appointment, DateTime start, DateTime end)
     {
         AppointmentForm2 form = GetDocument().FindAppointmentForm(appointmentId);
         if (form == null)
@@ -72,7 +72,7 @@ public partial class CalendarForm : MainForm3.ParentFormAccessor
 
     [CommandId(4294977299L)]
     [CommandId(4294977298L)]
-    protected virtual void EditCutCopyUIH(ContactDiscussionBase item)
+    protected virtual void EditCutCopyUIH(CommandEventArgs item)
     {
         if(item.PropertySet != null)
         {
@@ -82,7 +82,7 @@ public partial class CalendarForm : MainForm3.ParentFormAccessor
     }
 
     [CommandId(4294977300L)]
-    protected virtual void EditPasteUIH(ContactDiscussionBase item)
+    protected virtual void EditPasteUIH(CommandEventArgs item)
     {
         if(item.PropertySet != null)
         {
@@ -100,7 +100,7 @@ public partial class CalendarForm : MainForm3.ParentFormAccessor
 
     [CommandId(15006L)]
     [CommandId(4294977302L)]
-    protected virtual void EditDeleteUIH(ContactDiscussionBase item)
+    protected virtual void EditDeleteUIH(CommandEventArgs item)
     {
         if(item.PropertySet != null)
         {
@@ -110,7 +110,7 @@ public partial class CalendarForm : MainForm3.ParentFormAccessor
     }
 
     [CommandId(1L)]
-    protected virtual void FileOpenSelectedItemUIH(ContactDiscussionBase item)
+    protected virtual void FileOpenSelectedItemUIH(CommandEventArgs item)
     {
         if(item.PropertySet != null)
         {
@@ -120,7 +120,7 @@ public partial class CalendarForm : MainForm3.ParentFormAccessor
     }
 
     [CommandId(15001L)]
-    protected virtual void AppointmentIsMVPUIH(ContactDiscussionBase item )
+    protected virtual void AppointmentIsMVPUIH(CommandEventArgs item )
     {
         if(item.PropertySet != null)
         {
@@ -145,7 +145,7 @@ public partial class CalendarForm : MainForm3.ParentFormAccessor
     [CommandId(20000L)]
     [CommandId(20002L)]
     [CommandId(20003L)]
-    protected virtual void TimeDisplayIncrementUIH(ContactDiscussionBase item)
+    protected virtual void TimeDisplayIncrementUIH(CommandEventArgs item)
     {
         if(item.PropertySet != null)
         {
@@ -185,7 +185,7 @@ public partial class CalendarForm : MainForm3.ParentFormAccessor
     [CommandId(15005L)]
     [CommandId(15004L)]
     [CommandId(15003L)]
-    protected virtual void ShowTimeAsUIH(ContactDiscussionBase item)
+    protected virtual void ShowTimeAsUIH(CommandEventArgs item)
     {
         if(item.PropertySet != null)
         {
@@ -197,7 +197,7 @@ public partial class CalendarForm : MainForm3.ParentFormAccessor
 
                 if(appointments.Count == 1)
                 {
-                    Appointment2 appointment = (Appointment2)appointments[0];
+                    CalendarAppointment appointment = (CalendarAppointment)appointments[0];
 
                     item.PropertySet.Enabled = true;
 
@@ -245,7 +245,7 @@ public partial class CalendarForm : MainForm3.ParentFormAccessor
             );
     }
 
-    public virtual bool RouteCommand(CustomerProfilePage source, CommandHandleCode type, object data)
+    public virtual bool RouteCommand(CommandArgs source, CommandHandleCode type, object data)
     {
         return commandRouter.DispatchCommand(this, source, type, data);
     }

@@ -24,7 +24,7 @@ public class Category : CategoryBase
 	public Category(DataRow data_row) : base(data_row)
 	{}
 
-	static public void SyncDefaultResources(ControlHost host)
+	static public void SyncDefaultResources(ViewContext host)
 	{
 		host.BeginProgress();
 		ResourceFilter traits = host.GetResourceFilter();
@@ -51,7 +51,7 @@ public class Category : CategoryBase
 		}
 	}
 
-	static public void AssignCategoryToUnassigned(ControlHost host)
+	static public void AssignCategoryToUnassigned(ViewContext host)
 	{
 		Category category = host.GetDatabase().GetDefaultCategory();
 		if (category != null) {

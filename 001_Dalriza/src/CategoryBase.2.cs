@@ -36,7 +36,7 @@ public partial class CategoryBase
 			return null;
 		return value;
 	}
-	public class CategoryResultAreaCollection : RecordEditorForm
+	public class CategoryResultAreaCollection : RecordCollectionBase
 	{
 		private PlannerDatabase database;
 		private CategoryBase owner;

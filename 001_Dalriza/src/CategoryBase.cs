@@ -106,9 +106,9 @@ public partial class CategoryBase : RecordBase
 	}
 
 
-	private ResultAreasCollection m_result_areas = null;
+	private CategoryResultAreaCollection m_result_areas = null;
 
-	public virtual ResultAreasCollection ResultAreas
+	public virtual CategoryResultAreaCollection ResultAreas
 	{
 		get
 		{
@@ -118,9 +118,9 @@ public partial class CategoryBase : RecordBase
 		}
 	}
 
-	protected virtual ResultAreasCollection CreateResultAreasCollection()
+	protected virtual CategoryResultAreaCollection CreateResultAreasCollection()
 	{
-		return new ResultAreasCollection(this);
+		return new CategoryResultAreaCollection(this);
 	}
 
 

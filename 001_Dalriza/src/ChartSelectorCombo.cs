@@ -47,6 +47,18 @@ public class ChartSelectorCombo : UltraComboEditor
 		return item != null ? item.DataValue : null;
 	}
 
+	/// <summary>Whether an item of the list is chosen (not only typed text).</summary>
+	public bool IsValueInList()
+	{
+		return SelectedItem is ValueListItem;
+	}
+
+	/// <summary>Typing completes from the items (AutoCompleteList).</summary>
+	public void SetAutoSuggest(bool value)
+	{
+		AutoCompleteList = value;
+	}
+
 	/// <summary>After the items were refilled: chooses the item whose display text the box shows.</summary>
 	public void RefreshValueFromDisplayCache()
 	{

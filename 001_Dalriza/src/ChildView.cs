@@ -241,7 +241,7 @@ public class ChildView : UserControl
 	{
 	}
 
-	protected virtual void InitializeGridIconImages(ReviewItemWorkspace grid)
+	protected virtual void InitializeGridIconImages(NoteItemView grid)
 	{
 	}
 

@@ -112,7 +112,7 @@ public class CloneDatabaseForm : WizardForm2
 
 	#region Member Variables
 
-	private static ContactForm m_formInfo;
+	private static AttributeCommandHandler m_formInfo;
 
 	private Guid m_gProjectId;
 
@@ -120,7 +120,7 @@ public class CloneDatabaseForm : WizardForm2
 
 	static CloneDatabaseForm()
 	{
-		m_formInfo = new ContactForm(typeof(CloneDatabaseForm), (ContactHistoryForm)null, (ContactForm)null);
+		m_formInfo = new AttributeCommandHandler(typeof(CloneDatabaseForm), (MethodInvokeHandler)null, (AttributeCommandHandler)null);
 	}
 
 	public class ParentFormAccessor : WizardForm2.WizardPage
@@ -149,7 +149,7 @@ public class CloneDatabaseForm : WizardForm2
 	private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea m_tbDockBottom;
 	private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea m_tbDockRight;
 	private Infragistics.Win.UltraWinStatusBar.UltraStatusBar sbInfo;
-	private ContactHistoryEntry tabStripPageWrapper;
+	private ActiproSoftware.UIStudio.TabStrip.TabStripPage tabStripPageWrapper;
 	private TaskChooserPage m_pgTaskChooser;
 
 	/// <summary>
@@ -178,7 +178,7 @@ public class CloneDatabaseForm : WizardForm2
 		this.m_tbDockTop = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
 		this.m_tbDockBottom = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
 		this.m_tsTabs = new ActiproSoftware.UIStudio.TabStrip.TabStrip();
-		this.tabStripPageWrapper = new ContactHistoryEntry();
+		this.tabStripPageWrapper = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
 		((System.ComponentModel.ISupportInitialize)(this.m_tbManager)).BeginInit();
 		((System.ComponentModel.ISupportInitialize)(this.m_tsTabs)).BeginInit();
 		this.m_tsTabs.SuspendLayout();
@@ -240,7 +240,7 @@ public class CloneDatabaseForm : WizardForm2
 		this.m_pgTaskChooser.SetAppearanceEnabled(true);
 		this.m_pgTaskChooser.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.m_pgTaskChooser.InformationForm = null;
-		this.m_pgTaskChooser.Questions(null);
+		this.m_pgTaskChooser.Questions = null;
 		this.m_pgTaskChooser.Location = new System.Drawing.Point(0, 0);
 		this.m_pgTaskChooser.Name = StringDecoder.DecodeString("7\u0018(;34).5(734=\n;=?");
 		this.m_pgTaskChooser.Size = new System.Drawing.Size(720, 470);

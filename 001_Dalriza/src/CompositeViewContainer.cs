@@ -2,9 +2,9 @@ public class CompositeViewContainer : ViewContainerBase
 {
     #region real aggregation methods
     
-    protected virtual ViewBase CreateChildView( FormContext doc )
+    protected virtual ChildView CreateChildView( ViewContext doc )
     {
-        return new ViewBase();
+        return new ChildView();
     }
 
     protected override void OnViewContainerDataLoaded( bool afterFirstShow )
@@ -13,12 +13,12 @@ public class CompositeViewContainer : ViewContainerBase
 			this.childView.OnViewContainerDataLoaded( afterFirstShow );
     }
     
-    protected new ViewBase IsDetailsEnabled()
+    protected new ChildView IsDetailsEnabled()
     {
         return this.childView;
     }
     
-    protected void SetChildView( ViewBase value )
+    protected void SetChildView( ChildView value )
     {
         this.childView = value;
     }
@@ -34,6 +34,6 @@ public class CompositeViewContainer : ViewContainerBase
     #endregion -- Abstract methods behavior --
     #region -- private vars --
     
-    private ViewBase childView;
+    private ChildView childView;
     #endregion -- private vars --
 }

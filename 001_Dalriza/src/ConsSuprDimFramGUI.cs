@@ -150,7 +150,7 @@ public partial class WishesEditorBase : ResultAreaForm.ResultAreaPage
 		this.SeparatorBar = new ObjectiveList();
 		this.GridTitleLabel = new System.Windows.Forms.Label();
 		this.QuestionTextBox = new DreamImpact();
-		this.WishesGrid = new ScheduleItem();
+		this.WishesGrid = new NoteItemView();
 		this.DescriptionLabel = new System.Windows.Forms.Label();
 		this.DescriptionTextBox = new DreamImpact();
 		((System.ComponentModel.ISupportInitialize)(this.ResultAreaCombo)).BeginInit();

@@ -189,7 +189,7 @@ public partial class ResultsEditorBase : ResultAreaForm.ResultAreaPage
 		this.ResultAreaCombo = new MetricDetailForm();
 		this.SeparatorBar = new ObjectiveList();
 		this.GridTitleLabel = new System.Windows.Forms.Label();
-		this.WishesGrid = new ScheduleItem();
+		this.WishesGrid = new NoteItemView();
 		this.DescriptionLabel = new System.Windows.Forms.Label();
 		this.DescriptionTextBox = new DreamImpact();
 		((System.ComponentModel.ISupportInitialize)(this.ResultAreaCombo)).BeginInit();
@@ -419,7 +419,7 @@ public partial class WideResultsEditor : ResultAreaForm.ResultAreaPage
 		this.ResultAreaCombo = new MetricDetailForm();
 		this.SeparatorBar = new ObjectiveList();
 		this.GridTitleLabel = new System.Windows.Forms.Label();
-		this.WishesGrid = new ScheduleItem();
+		this.WishesGrid = new NoteItemView();
 		this.DescriptionLabel = new System.Windows.Forms.Label();
 		this.DescriptionTextBox = new DreamImpact();
 		((System.ComponentModel.ISupportInitialize)(this.ResultAreaCombo)).BeginInit();

@@ -212,7 +212,7 @@ public partial class Contact : ContactBase, IInformationFormHost
 		{
 			if (name != null)
 			{
-				((RecordEditForm)name).SetActive(false);
+				((RecordBase)name).SetActive(false);
 			}
 		}
 	}
@@ -244,7 +244,7 @@ public partial class Contact : ContactBase, IInformationFormHost
 		{
 			if (name != null)
 			{
-				((RecordEditForm)name).SetActive(false);
+				((RecordBase)name).SetActive(false);
 			}
 		}
 	}

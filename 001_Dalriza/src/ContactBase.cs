@@ -84,7 +84,7 @@ public partial class ContactBase : RecordBase
 		{
 			duplicateHash = new System.Collections.Hashtable();
 		}
-		RecordEditForm result = CopyShallow();
+		RecordBase result = CopyShallow();
 		this.CopyTo((Contact)result, duplicateHash);
 		return result;
 	}
@@ -330,7 +330,7 @@ public partial class ContactBase : RecordBase
 	{
 		set
 		{
-			SetParent((RecordEditForm)value);
+			SetParent((RecordBase)value);
 		}
 	}
 
@@ -744,7 +744,7 @@ public partial class ContactBase : RecordBase
 
 		protected override void AssociateRecord(GridRecord record)
 		{
-			Contact2 projectContact = (Contact2)record;
+			ProjectContact projectContact = (ProjectContact)record;
 			projectContact.ContactId = parentContactItem.ContactId;
 			InvalidateCache();
 		}

@@ -1215,7 +1215,7 @@ public partial class Contact
 
 	#region - Related Record Collections -
 
-	public partial class ProjectContactCollection : RecordEditorForm
+	public partial class ProjectContactCollection : RecordCollectionBase
 	{
 		/// <summary>
 		/// The criteria filter this collection to rows whose key equals this contact's RecordId,
@@ -1264,7 +1264,7 @@ public partial class Contact
 		}
 	}
 
-	public partial class WorkResourceCollection : RecordEditorForm
+	public partial class WorkResourceCollection : RecordCollectionBase
 	{
 		public WorkResourceCollection(Contact contact)
 		{
@@ -1302,7 +1302,7 @@ public partial class Contact
 		}
 	}
 
-	public partial class TaskContactCollection : RecordEditorForm
+	public partial class TaskContactCollection : RecordCollectionBase
 	{
 		public TaskContactCollection(Contact contact)
 		{
@@ -1340,7 +1340,7 @@ public partial class Contact
 		}
 	}
 
-	public partial class ChildContactCollection : RecordEditorForm
+	public partial class ChildContactCollection : RecordCollectionBase
 	{
 		public ChildContactCollection(Contact contact)
 		{
@@ -1382,7 +1382,7 @@ public partial class Contact
 		}
 	}
 
-	public partial class AddressCollection : RecordEditorForm
+	public partial class AddressCollection : RecordCollectionBase
 	{
 		public AddressCollection(Contact contact)
 		{
@@ -1420,7 +1420,7 @@ public partial class Contact
 		}
 	}
 
-	public partial class EmailAddressCollection : RecordEditorForm
+	public partial class EmailAddressCollection : RecordCollectionBase
 	{
 		public EmailAddressCollection(Contact contact)
 		{
@@ -1458,7 +1458,7 @@ public partial class Contact
 		}
 	}
 
-	public partial class PhoneNumberCollection : RecordEditorForm
+	public partial class PhoneNumberCollection : RecordCollectionBase
 	{
 		public PhoneNumberCollection(Contact contact)
 		{
@@ -1496,7 +1496,7 @@ public partial class Contact
 		}
 	}
 
-	public partial class WebAddressCollection : RecordEditorForm
+	public partial class WebAddressCollection : RecordCollectionBase
 	{
 		public WebAddressCollection(Contact contact)
 		{
@@ -1534,7 +1534,7 @@ public partial class Contact
 		}
 	}
 
-	public partial class ImportantDateCollection : RecordEditorForm
+	public partial class ImportantDateCollection : RecordCollectionBase
 	{
 		public ImportantDateCollection(Contact contact)
 		{
@@ -1572,7 +1572,7 @@ public partial class Contact
 		}
 	}
 
-	public partial class DiscussionItemCollection : RecordEditorForm
+	public partial class DiscussionItemCollection : RecordCollectionBase
 	{
 		public DiscussionItemCollection(Contact contact)
 		{
@@ -1610,7 +1610,7 @@ public partial class Contact
 		}
 	}
 
-	public partial class ContactHistoryEntryCollection : RecordEditorForm
+	public partial class ContactHistoryEntryCollection : RecordCollectionBase
 	{
 		public ContactHistoryEntryCollection(Contact contact)
 		{

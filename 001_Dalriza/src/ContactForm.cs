@@ -28,7 +28,7 @@ public partial class ContactForm : RecordInformationForm
 
 	static ContactForm()
 	{
-		defaultInstance = new ContactForm(typeof(ContactForm), null, null);
+		defaultInstance = new AttributeCommandHandler(typeof(ContactForm), null, null);
 	}
 
 	public ContactForm(ViewContext context, object keyValue, bool isAdd) : base (context, isAdd)
@@ -39,7 +39,7 @@ public partial class ContactForm : RecordInformationForm
 		criteria.AddFilter(StringDecoder.DecodeString("\u001954.;9.\u0013>"), RecordFilterOperator.Equal, keyValue);
 		DetailRecordCriteria = criteria;
 
-		RegisterMainRecordTable(((DataSetBase)context.a()).HasParentRoot().a(), keyValue);
+		RegisterMainRecordTable(context.GetDatabase().TableOf(DataSetBase.RecordType.ContactsTable), keyValue);
 		RequiresDatabaseClone = true;
 
 		CommonInitialization();
@@ -366,7 +366,7 @@ public partial class ContactForm : RecordInformationForm
 	protected void SetRecord(Contact record) { Record = record; }
 
 	#region Designer declarations
-	private static ContactForm defaultInstance;
+	private static AttributeCommandHandler defaultInstance;
 	private System.ComponentModel.IContainer componentContainer;
 	private Infragistics.Win.UltraWinStatusBar.UltraStatusBar statusBar;
 	private Infragistics.Win.UltraWinToolbars.UltraToolbarsManager toolbarsManager;

@@ -26,7 +26,7 @@ public class ContactGridForm : ContactDetailForm.ContactTabBase
 		
 		RegisterRecordGrid(m_DataGrid);
 		
-		m_DataGrid.AddRecordGridHandler(new ScheduleItem.RecordGridHandler(this.GrabFocus));
+		m_DataGrid.AddRecordGridHandler(new NoteItemView.RecordGridHandler(this.GrabFocus));
 	}
 	
 	/// <summary>
@@ -97,7 +97,7 @@ public class ContactGridForm : ContactDetailForm.ContactTabBase
 	/// </summary>
 	private void InitializeComponent()
 	{
-		m_DataGrid = new ScheduleItem();
+		m_DataGrid = new NoteItemView();
 		((System.ComponentModel.ISupportInitialize)(m_DataGrid)).BeginInit();
 		SuspendLayout();
 		// 
@@ -128,7 +128,7 @@ public class ContactGridForm : ContactDetailForm.ContactTabBase
 	}
 
 	// DATA MEMBERS
-	protected ScheduleItem m_DataGrid;
+	protected NoteItemView m_DataGrid;
 	protected ContactRecordCollection m_DataSource;
-	protected ScheduleItem dataBoundDataGrid;
+	protected NoteItemView dataBoundDataGrid;
 }

@@ -6,7 +6,7 @@ using ActiproSoftware.UIStudio.TabStrip;
 
 public class ContactHistoryForm : DependentInformationForm
 {
-	private static readonly CommandRouter _commandRouter;
+	private static readonly AttributeCommandHandler _commandRouter;
 
 	private System.ComponentModel.Container components;
 	private UltraStatusBar ultraStatusBar1;
@@ -22,7 +22,7 @@ public class ContactHistoryForm : DependentInformationForm
 
 	static ContactHistoryForm()
 	{
-		_commandRouter = new CommandRouter(typeof(ContactHistoryForm), (CommandOwner)null, (CommandRouter)null);
+		_commandRouter = new AttributeCommandHandler(typeof(ContactHistoryForm), null, null);
 	}
 
 	protected override bool RouteFormCommand(CommandArgs command, 
@@ -30,7 +30,7 @@ public class ContactHistoryForm : DependentInformationForm
 		object parameter)
 	{
 		// Route the command within the document class.
-		bool handled = _commandRouter.Route(this, command, code, parameter);
+		bool handled = _commandRouter.Handle(this, command, code, parameter);
 		// Return the command handled value to the caller now.
 		if (handled == false) {
 			return base.RouteFormCommand(command, code, parameter);
@@ -49,13 +49,13 @@ public class ContactHistoryForm : DependentInformationForm
 		InitializeComponent();
 
 		// Register the main table and record now.
-		RegisterMainRecordTable(((DataSetBase)formData).MainTable.Table, record);
+		RegisterMainRecordTable(formData.TableOf(DataSetBase.RecordType.ContactHistoryTable), record);
 
 		// Override these settings.
 		RequiresDatabaseClone = false;
 
 		// Call the first chance initialization for all forms.
-		((WideResultsEditor)this).CommonInitialization();
+		CommonInitialization();
 	}
 	#endregion
 
@@ -79,9 +79,9 @@ public class ContactHistoryForm : DependentInformationForm
 		// Get the extra stuff here.
 		string contactList = string.Empty;
 			// Get the query form here.
-		ContactDetailForm queryForm = MasterInformationForm as ContactDetailForm;
+		ContactForm queryForm = MasterInformationForm as ContactForm;
 		if (queryForm != null) {
-			contactList = string.Concat(StringDecoder.DecodeString("z\u0001"), queryForm.GetContactFullName(), StringDecoder.DecodeString("\u0007"));
+			contactList = string.Concat(StringDecoder.DecodeString("z\u0001"), queryForm.GetRecordTypeCode(), StringDecoder.DecodeString("\u0007"));
 		}
 		// Get the master caption now.
 		string oldName = CurrentCaption;

@@ -12,7 +12,7 @@ public class ContactInformationForm : RecordFormBase
 	private Panel fillPanel;
 	private CommandIdAttribute m_ActivityIntroForm;
 	private SecondaryInfoTab m_ActivityAttachmentsForm;
-	private CommandState m_ActivityContactsForm;
+	private ActivityGridPage m_ActivityContactsForm;
 	private FourthInfoTab m_ActivityOutcomesForm;
 	private FifthInfoTab m_ActivityDetailsForm;
 	private UltraToolbarsDockArea leftDockArea;
@@ -115,7 +115,7 @@ public class ContactInformationForm : RecordFormBase
 		this.fillPanel = new Panel();
 		this.m_ActivityIntroForm = new CommandIdAttribute();
 		this.m_ActivityAttachmentsForm = new SecondaryInfoTab();
-		this.m_ActivityContactsForm = new CommandState();
+		this.m_ActivityContactsForm = new ActivityGridPage();
 		this.m_ActivityOutcomesForm = new FourthInfoTab();
 		this.m_ActivityDetailsForm = new FifthInfoTab();
 		this.leftDockArea = new UltraToolbarsDockArea();

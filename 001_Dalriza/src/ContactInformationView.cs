@@ -19,7 +19,7 @@ public class ContactInformationView : ChildView
 		object parameter
 	)
 	{
-		return viewCommandController.RouteCommand
+		return viewCommandController.Handle
 		( 
 			this,
 			viewHost,
@@ -33,7 +33,7 @@ public class ContactInformationView : ChildView
 		return 11;
 	}
 
-	public static CommandRouter viewCommandController = new CommandRouter( typeof( ContactInformationView ), null, ViewBase.viewCommandController );
+	public static AttributeCommandHandler viewCommandController = new AttributeCommandHandler( typeof( ContactInformationView ), null, ChildView.BaseRegistration );
 
 	protected override void RefreshFilters()
 	{
@@ -56,7 +56,7 @@ public class ContactInformationView : ChildView
 		this.panel1 = new System.Windows.Forms.Panel();
 		this.combo = new MetricDetailForm();
 		this.cbTitle = new System.Windows.Forms.Label();
-		this.ea__eventList = new ScheduleItem();
+		this.ea__eventList = new NoteItemView();
 		this.panel1.SuspendLayout();
         ((System.ComponentModel.ISupportInitialize)(this.combo)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.ea__eventList)).BeginInit();
@@ -124,6 +124,6 @@ public class ContactInformationView : ChildView
 	private System.Windows.Forms.Panel panel1;
 	private System.Windows.Forms.Label cbTitle;
 	private MetricDetailForm combo;
-	private ScheduleItem ea__eventList;
+	private NoteItemView ea__eventList;
 	#endregion -- designer defined --
 }

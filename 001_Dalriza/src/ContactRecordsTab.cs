@@ -93,9 +93,9 @@ public class ContactRecordsTab : ContactForm.ContactTabBase
 	private void InitializeComponent()
 	{
 		historyPanel = new System.Windows.Forms.Panel();
-		historyGrid = new ReviewItemWorkspace();
+		historyGrid = new NoteItemView();
 		notesPanel = new System.Windows.Forms.Panel();
-		notesGrid = new ReviewItemWorkspace();
+		notesGrid = new NoteItemView();
 		mainPanel = new System.Windows.Forms.Panel();
 		notesLabel = new System.Windows.Forms.Label();
 		historyLabel = new System.Windows.Forms.Label();
@@ -210,7 +210,7 @@ public class ContactRecordsTab : ContactForm.ContactTabBase
 
 	#region Variable declarations
 	// Designer Declarations
-	private ReviewItemWorkspace notesGrid, historyGrid;
+	private NoteItemView notesGrid, historyGrid;
 	private System.Windows.Forms.Label notesLabel;
 	private System.Windows.Forms.Label historyLabel;
 	private System.Windows.Forms.Panel notesPanel, historyPanel, mainPanel;

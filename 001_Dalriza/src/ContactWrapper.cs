@@ -35,9 +35,45 @@ public class ContactWrapper : IDisposable
 		_disposed = true;
 	}
 
-	/// <summary>The wrapped contact; null once disposed.</summary>
-	public Outlook.ContactItem Contact
+	/// <summary>The contact's entry id in the mail client (empty until first saved).</summary>
+	public string EntryId
 	{
-		get { return _contactItem; }
+		get { return _contactItem.EntryID ?? string.Empty; }
+	}
+
+	public DateTime LastModificationTime
+	{
+		get { return _contactItem.LastModificationTime; }
+	}
+
+	public bool IsPrivate
+	{
+		get { return _contactItem.Sensitivity == Outlook.OlSensitivity.olPrivate; }
+	}
+
+	/// <summary>Writes the mail client contact into the program's contact.</summary>
+	public void CopyToRecord( Contact record )
+	{
+		record.FirstName = _contactItem.FirstName;
+		record.LastName = _contactItem.LastName;
+		record.Company = _contactItem.CompanyName;
+		record.JobTitle = _contactItem.JobTitle;
+		record.BusinessPhoneNumber = _contactItem.BusinessTelephoneNumber;
+		record.MobilePhoneNumber = _contactItem.MobileTelephoneNumber;
+		record.Notes = _contactItem.Body;
+	}
+
+	/// <summary>Writes the program's contact into the mail client contact and saves it.</summary>
+	public void CopyFromRecord( Contact record )
+	{
+		_contactItem.FirstName = record.FirstName ?? string.Empty;
+		_contactItem.LastName = record.LastName ?? string.Empty;
+		_contactItem.Subject = ( _contactItem.FirstName + " " + _contactItem.LastName ).Trim();
+		_contactItem.CompanyName = record.Company ?? string.Empty;
+		_contactItem.JobTitle = record.JobTitle ?? string.Empty;
+		_contactItem.BusinessTelephoneNumber = record.BusinessPhoneNumber ?? string.Empty;
+		_contactItem.MobileTelephoneNumber = record.MobilePhoneNumber ?? string.Empty;
+		_contactItem.Body = record.Notes ?? string.Empty;
+		_contactItem.Save();
 	}
 }

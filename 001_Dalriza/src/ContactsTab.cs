@@ -55,20 +55,20 @@ public partial class ContactsTab : RecordEditorForm2.RecordFormBase
     SuspendLayout();
     ((Control)contactsGrid).Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
     ((UltraGridBase)contactsGrid).DisplayLayout.TabNavigation = TabNavigation.NextControlOnLastCell;
-    contactsGrid.SetLayoutKey(StringLookup.Get(""));
+    contactsGrid.SetLayoutKey(StringDecoder.DecodeString(""));
     ((Control)contactsGrid).Location = new System.Drawing.Point(8, 8);
-    ((Control)contactsGrid).Name = StringLookup.Get("7\u001954.;9.)\u001D(3>");
-    contactsGrid.SetCaption(StringLookup.Get("\u001954.;9.)"));
+    ((Control)contactsGrid).Name = StringDecoder.DecodeString("7\u001954.;9.)\u001D(3>");
+    contactsGrid.SetCaption(StringDecoder.DecodeString("\u001954.;9.)"));
     contactsGrid.SetShowGroupBy(true);
     contactsGrid.SetShowFilter(true);
     ((Control)contactsGrid).Size = new System.Drawing.Size(552, 256);
-    StatusBarHelper.SetStatusBarText(contactsGrid, StringLookup.Get(""));
+    StatusBarHelper.SetStatusBarText(contactsGrid, StringDecoder.DecodeString(""));
     ((Control)contactsGrid).TabIndex = 0;
-    ((Control)contactsGrid).Text = StringLookup.Get("\u001954.;9.)");
+    ((Control)contactsGrid).Text = StringDecoder.DecodeString("\u001954.;9.)");
     Controls.Add(contactsGrid);
-    Name = StringLookup.Get("\u000E\u0013\u001954.;9.)\n;=?");
+    Name = StringDecoder.DecodeString("\u000E\u0013\u001954.;9.)\n;=?");
     Size = new System.Drawing.Size(568, 272);
-    StatusBarHelper.SetStatusBarText(this, StringLookup.Get(""));
+    StatusBarHelper.SetStatusBarText(this, StringDecoder.DecodeString(""));
     ((ISupportInitialize)contactsGrid).EndInit();
     ResumeLayout(false);
   }

@@ -8,21 +8,21 @@ public class CriteriaSelectorA : RecordCollectionBase {
     /// Passes both arguments through unchanged and checks neither of them, so how a null context or
     /// null criteria is handled depends entirely on the base constructor.
     /// </summary>
-    public CriteriaSelectorA(RecordContext context, Dalriza.Record.RecordSelectCriteria selectCriteria) : 
+    public CriteriaSelectorA(PlannerDatabase context, Dalriza.Record.RecordSelectCriteria selectCriteria) : 
             base(context, selectCriteria) {
     }
 }
 
 public class CriteriaSelectorB : RecordCollectionBase {
     
-    public CriteriaSelectorB(RecordContext context, Dalriza.Record.RecordSelectCriteria selectCriteria) : 
+    public CriteriaSelectorB(PlannerDatabase context, Dalriza.Record.RecordSelectCriteria selectCriteria) : 
             base(context, selectCriteria) {
     }
 }
 
 public class CriteriaSelectorC : RecordCollectionBase {
     
-    public CriteriaSelectorC(RecordContext context, Dalriza.Record.RecordSelectCriteria selectCriteria) : 
+    public CriteriaSelectorC(PlannerDatabase context, Dalriza.Record.RecordSelectCriteria selectCriteria) : 
             base(context, selectCriteria) {
     }
 }
@@ -32,55 +32,55 @@ public class CriteriaSelectorC : RecordCollectionBase {
 /// changes, only the selector derived from that base needs to change with it.
 /// </summary>
 public class CriteriaSelectorD : RecordCollectionBase { 
-    public CriteriaSelectorD(RecordContext context, Dalriza.Record.RecordSelectCriteria selectCriteria) : 
+    public CriteriaSelectorD(PlannerDatabase context, Dalriza.Record.RecordSelectCriteria selectCriteria) : 
             base(context, selectCriteria) {
     }
 }
 
 public class CriteriaSelectorE : RecordCollectionBase { 
-    public CriteriaSelectorE(RecordContext context, Dalriza.Record.RecordSelectCriteria selectCriteria) : 
+    public CriteriaSelectorE(PlannerDatabase context, Dalriza.Record.RecordSelectCriteria selectCriteria) : 
             base(context, selectCriteria) {
     }
 }
 
 public class CriteriaSelectorF : RecordCollectionBase {
     
-    public CriteriaSelectorF(RecordContext context, Dalriza.Record.RecordSelectCriteria selectCriteria) : 
+    public CriteriaSelectorF(PlannerDatabase context, Dalriza.Record.RecordSelectCriteria selectCriteria) : 
             base(context, selectCriteria) {
     }
 }
 
 public class CriteriaSelectorG : RecordCollectionBase {
     
-    public CriteriaSelectorG(RecordContext context, Dalriza.Record.RecordSelectCriteria selectCriteria) : 
+    public CriteriaSelectorG(PlannerDatabase context, Dalriza.Record.RecordSelectCriteria selectCriteria) : 
             base(context, selectCriteria) {
     }
 }
 
 public class CriteriaSelectorH : RecordCollectionBase {
     
-    public CriteriaSelectorH(RecordContext context, Dalriza.Record.RecordSelectCriteria selectCriteria) : 
+    public CriteriaSelectorH(PlannerDatabase context, Dalriza.Record.RecordSelectCriteria selectCriteria) : 
             base(context, selectCriteria) {
     }
 }
 
 public class CriteriaSelectorI : RecordCollectionBase {
     
-    public CriteriaSelectorI(RecordContext context, Dalriza.Record.RecordSelectCriteria selectCriteria) : 
+    public CriteriaSelectorI(PlannerDatabase context, Dalriza.Record.RecordSelectCriteria selectCriteria) : 
             base(context, selectCriteria) {
     }
 }
 
 public class CriteriaSelectorJ : RecordCollectionBase {
     
-    public CriteriaSelectorJ(RecordContext context, Dalriza.Record.RecordSelectCriteria selectCriteria) : 
+    public CriteriaSelectorJ(PlannerDatabase context, Dalriza.Record.RecordSelectCriteria selectCriteria) : 
             base(context, selectCriteria) {
     }
 }
 
 public class CriteriaSelectorK : RecordCollectionBase {
     
-    public CriteriaSelectorK(RecordContext context, Dalriza.Record.RecordSelectCriteria selectCriteria) : 
+    public CriteriaSelectorK(PlannerDatabase context, Dalriza.Record.RecordSelectCriteria selectCriteria) : 
             base(context, selectCriteria) {
     }
 }

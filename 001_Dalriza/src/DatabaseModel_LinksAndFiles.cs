@@ -20,7 +20,7 @@ public partial class FileItemRecord : RecordBase
     /// <returns>Requested record, or null if no results</returns>
     public static FileItem FindRecordById (DataSetBase database, Guid primary_id)
     {
-        return database.EflTables().FileItems().GetRecord(primary_id);
+        return (FileItem)((PlannerDatabase)database).TableOf(DataSetBase.RecordType.FileItemsTable)[primary_id];
     }
     /// <summary>
     /// Obtain multiple records.
@@ -30,7 +30,7 @@ public partial class FileItemRecord : RecordBase
     /// <returns>Requested records, or null if no results</returns>
     public static FileItem[] FindRecords (DataSetBase database, RecordSelectCriteria selection)
     {
-        return database.EflTables().FileItems().GetRecords(selection);
+        return (FileItem[])((PlannerDatabase)database).TableOf(DataSetBase.RecordType.FileItemsTable).Select(selection).ToArray(typeof(FileItem));
     }
 
     // ** Convenience overrides
@@ -38,12 +38,12 @@ public partial class FileItemRecord : RecordBase
     public override PropertyInfo GetProperty (string name)
     {
         PlannerDatabase database = this.Database;
-        return database.EflTables().FileItems().GetProperty (name);
+        return database.TableOf(DataSetBase.RecordType.FileItemsTable).GetPropertyInfo (name);
     }
     public override PropertyInfo[] GetProperties (params string[] names)
     {
         PlannerDatabase database = this.Database;
-        return database.EflTables().FileItems().GetProperties (names);
+        return database.TableOf(DataSetBase.RecordType.FileItemsTable).GetPropertyInfo (names);
     }
 
     public static object GetValueOrNull (DataRow row)
@@ -80,7 +80,7 @@ public partial class FileItemRecord : RecordBase
             Hashtable ht = (Hashtable) DataSet.ExtendedProperties;
             PlannerDatabase my_database = (PlannerDatabase) ht[StringLookup.Decode("\u001E;.;8;)?")];
             if (my_database != null) // good, we're in a database table set
-                SetDatabaseTable ((RecordTable) my_database.EflTables().FileItems());
+                SetDatabaseTable ((RecordTable) my_database.TableOf(DataSetBase.RecordType.FileItemsTable));
         }
     }
     [ModelMethod("RecordId")]

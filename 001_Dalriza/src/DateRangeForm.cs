@@ -7,7 +7,7 @@ using Infragistics.Win.UltraWinStatusBar;
 
 public class DateRangeForm : WizardForm2
 {
-    private static readonly ContactForm formRegistration;
+    private static readonly AttributeCommandHandler formRegistration;
 
     private System.ComponentModel.Container components;
     private UltraToolbarsManager toolbarsManager;
@@ -20,8 +20,8 @@ public class DateRangeForm : WizardForm2
     private GoalProjectsForm goalProjectsPage;
     private SummaryTabContent summaryContent;
     private ActiproSoftware.UIStudio.TabStrip.TabStrip tabStrip;
-    private ContactHistoryEntry goalProjectsTabPage;
-    private ContactHistoryEntry summaryTabPage;
+    private ActiproSoftware.UIStudio.TabStrip.TabStripPage goalProjectsTabPage;
+    private ActiproSoftware.UIStudio.TabStrip.TabStripPage summaryTabPage;
     private DateTime endDate;
     private DateTime startDate;
 
@@ -173,9 +173,9 @@ public class DateRangeForm : WizardForm2
         this.toolbarsManager = new UltraToolbarsManager(this.components);
         this.clientAreaPanel = new System.Windows.Forms.Panel();
         this.tabStrip = new ActiproSoftware.UIStudio.TabStrip.TabStrip();
-        this.goalProjectsTabPage = new ContactHistoryEntry();
+        this.goalProjectsTabPage = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
         this.goalProjectsPage = new GoalProjectsForm();
-        this.summaryTabPage = new ContactHistoryEntry();
+        this.summaryTabPage = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
         this.summaryContent = new SummaryTabContent();
         this.statusBar = new UltraStatusBar();
         this.dockAreaLeft = new UltraToolbarsDockArea();
@@ -409,7 +409,7 @@ public class DateRangeForm : WizardForm2
         this.goalProjectsPage.SetAppearanceEnabled(true);
         this.goalProjectsPage.Dock = System.Windows.Forms.DockStyle.Fill;
         this.goalProjectsPage.InformationForm = null;
-        this.goalProjectsPage.Questions(null);
+        this.goalProjectsPage.Questions = null;
         this.goalProjectsPage.Location = new System.Drawing.Point(0, 0);
         this.goalProjectsPage.Name = StringDecoder.DecodeString("7\u001D5;6\u0008?,3?-\n;=?");
         this.goalProjectsPage.Size = new System.Drawing.Size(688, 392);
@@ -431,7 +431,7 @@ public class DateRangeForm : WizardForm2
         this.summaryContent.SetAppearanceEnabled(true);
         this.summaryContent.Dock = System.Windows.Forms.DockStyle.Fill;
         this.summaryContent.InformationForm = null;
-        this.summaryContent.Questions(null);
+        this.summaryContent.Questions = null;
         this.summaryContent.Location = new System.Drawing.Point(0, 0);
         this.summaryContent.Name = StringDecoder.DecodeString("7\u0008?,3?-\t92?>/6?\n;=?");
         this.summaryContent.Size = new System.Drawing.Size(688, 392);
@@ -513,7 +513,7 @@ public class DateRangeForm : WizardForm2
 
     static DateRangeForm()
     {
-        formRegistration = new ContactForm(typeof(DateRangeForm), null, null);
+        formRegistration = new AttributeCommandHandler(typeof(DateRangeForm), null, null);
     }
 
     public class InformationFormHost : WizardForm2.WizardPage

@@ -100,11 +100,6 @@ public class DetailInformationFormBase : UserControl, IDataEditor
 			updateDepth--;
 	}
 
-	public bool IsUpdatingData
-	{
-		get { return updateDepth > 0; }
-	}
-
 	#endregion
 
 	#region Helpers of the derived tabs

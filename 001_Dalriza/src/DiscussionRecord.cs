@@ -489,7 +489,7 @@ public partial class DiscussionRecord : RecordBase
         }
     }
 
-    public class DiscussionParentState : ToolbarContainerView
+    public class DiscussionParentState : ParentStateBase
     {
         private Guid contactId;
 

@@ -78,7 +78,7 @@ public partial class DocumentOutlineModel : OutlineModel, IDisposable
 				record = new Project3(this.document_.DataStore);
 				break;
 			case 2:
-				record = new TaskRecord(this.document_.DataStore);
+				record = new Task(this.document_.DataStore);
 				break;
 			case 4:
 				if (EditionManager.Features.AllowsGoals())

@@ -43,6 +43,12 @@ public class DocumentViewForm : ToolbarDocumentForm, IModelViewContainer
         return documentView;
     }
 
+    /// <summary>Builds the page: the life plan view over the document.</summary>
+    protected override void InitializePage()
+    {
+        CreateDocumentView(GetDocument());
+    }
+
     /// <summary>
     /// Clean up any resources being used.
     /// </summary>

@@ -137,7 +137,7 @@ public partial class Dream2 : RecordBase
 	/// <summary>
 	/// Holds the state of the parent references of a dream.
 	/// </summary>
-	public class ParentStateSnapshot : ToolbarContainerView
+	public class ParentStateSnapshot : ParentStateBase
 	{
 		private Guid _resultAreaId;
 

@@ -107,7 +107,7 @@ public class DreamGoalForm2 : DateRangeForm.InformationFormHost
 		this.actionsLabel = new System.Windows.Forms.Label();
 		this.actionsEditor = new DreamImpact();
 		this.openGoalButton = new Infragistics.Win.Misc.UltraButton();
-		this.goalGrid = new ScheduleItem();
+		this.goalGrid = new NoteItemView();
 		this.summaryLabel = new System.Windows.Forms.Label();
 		this.footerLabel = new System.Windows.Forms.Label();
 		((ISupportInitialize)this.descriptionEditor).BeginInit();
@@ -272,7 +272,7 @@ public class DreamGoalForm2 : DateRangeForm.InformationFormHost
 	private System.Windows.Forms.Label actionsLabel;
 	private DreamImpact actionsEditor;
 	private Infragistics.Win.Misc.UltraButton openGoalButton;
-	private ScheduleItem goalGrid;
+	private NoteItemView goalGrid;
 	private System.Windows.Forms.Label summaryLabel;
 	private System.Windows.Forms.Label footerLabel;
 }

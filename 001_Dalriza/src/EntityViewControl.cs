@@ -19,7 +19,7 @@ public class RecordGridView : ChildView
     private UltraPopupControlContainer m_popupResultAreas;
     private UltraTree m_treeResultAreas;
     private Label m_lblResultArea;
-    private ReviewItemWorkspace m_grdData;
+    private NoteItemView m_grdData;
 
     static RecordGridView()
     {
@@ -89,7 +89,7 @@ public class RecordGridView : ChildView
         this.m_popupResultAreas = new UltraPopupControlContainer(this.components);
         this.m_treeResultAreas = new UltraTree();
         this.m_lblResultArea = new Label();
-        this.m_grdData = new ReviewItemWorkspace();
+        this.m_grdData = new NoteItemView();
         this.m_pnlTop.SuspendLayout();
         ((ISupportInitialize)(this.m_treeResultAreas)).BeginInit();
         ((ISupportInitialize)(this.m_grdData)).BeginInit();

@@ -207,9 +207,9 @@ public partial class ProjectGridView : ChildView
         base.OnViewContainerDataLoaded(fWasAlreadyOpen);
     }
 
-    protected override void InitializeGridIconImages(ReviewItemWorkspace recordGrid)
+    protected override void InitializeGridIconImages(NoteItemView recordGrid)
     {
-        Appointment2 requestor = this.ViewContainer as Appointment2;
+        Appointment requestor = this.ViewContainer as Appointment;
         if (requestor == null)
         {
             return;
@@ -327,7 +327,7 @@ public partial class ProjectGridView : ChildView
         this.popupContainer = new Infragistics.Win.Misc.UltraPopupControlContainer(this.componentContainer);
         this.projectTree = new Infragistics.Win.UltraWinTree.UltraTree();
         this.captionLabel = new System.Windows.Forms.Label();
-        this.notificationGrid = new ReviewItemWorkspace();
+        this.notificationGrid = new NoteItemView();
         this.headerPanel.SuspendLayout();
         ((System.ComponentModel.ISupportInitialize)(this.viewSelectorCombo)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.projectTree)).BeginInit();
@@ -456,7 +456,7 @@ public partial class ProjectGridView : ChildView
 
     private System.ComponentModel.Container componentContainer;
     private System.Windows.Forms.Panel headerPanel;
-    private ReviewItemWorkspace notificationGrid;
+    private NoteItemView notificationGrid;
     private ResultAreaForm popupButton;
     private Infragistics.Win.Misc.UltraPopupControlContainer popupContainer;
     private Infragistics.Win.UltraWinTree.UltraTree projectTree;

@@ -13,7 +13,7 @@ using ActiproSoftware.UIStudio.TabStrip;
 
 public partial class RecordEditForm:DependentInformationForm {
 	protected override bool RouteFormCommand(CommandArgs command,CommandHandleCode how,Object with) {
-		bool result=routeECHO.RouteCommand(this,command,how,with);
+		bool result=routeECHO.Handle(this,command,how,with);
 
 		if (!result) {
 			result=base.RouteFormCommand(command,how,with);
@@ -26,11 +26,11 @@ public partial class RecordEditForm:DependentInformationForm {
 		InitializeComponent();
 
 		Dalriza.Record.RecordSelectCriteria selectCriteria=new Dalriza.Record.RecordSelectCriteria(true);
-		selectCriteria.AddFilter(StringDecoder.DecodeString(""),StringDecoder.DecodeString("g"),recordId);
+		selectCriteria.AddFilter("FileItemId",StringDecoder.DecodeString("g"),recordId);
 
 		DetailRecordCriteria=selectCriteria;
 
-		RegisterMainRecordTable(((DataSetBase) @this.Application).RecordSession.EntitiesDbConn,recordId);
+		RegisterMainRecordTable(@this.GetDatabase().TableOf(DataSetBase.RecordType.FileItemsTable),recordId);
 
 		RequiresDatabaseClone=false;
 		CommonInitialization();
@@ -258,8 +258,10 @@ public partial class RecordEditForm:DependentInformationForm {
 		base.ResumeLayout(false);
 	}
 
+	private static AttributeCommandHandler routeECHO;
+
 	static RecordEditForm() {
-		routeECHO=new CommandRouter(typeof(RecordEditForm),(CommandOwner) null,(CommandRouter) null);
+		routeECHO=new AttributeCommandHandler(typeof(RecordEditForm),null,null);
 	}
 
 	public class RecordEditFormPart:DetailRecordControl {

@@ -108,11 +108,11 @@ public class GoalActionCollection:
 		set { database = value; }
 	}
 
-	public override Appointment DatabaseBase {
+	public override IRecordDatabase DatabaseBase {
 		get { return database; }
 	}
 
-	public override RecordTable DatabaseTable {
+	public override IRecordTable DatabaseTable {
 		get { return database.GetBranolioTables().GetGoalActionTable(); }
 	}
 }

@@ -83,7 +83,7 @@ public class GoalDetailForm2 : GoalDetailForm.RecordPageBase
 		return true;
 	}
 
-	protected override void OnGridRowOpen(ReviewItemWorkspace grid, UltraGridRow row)
+	protected override void OnGridRowOpen(NoteItemView grid, UltraGridRow row)
 	{
 		if (grid == linkGrid)
 		{
@@ -150,8 +150,8 @@ public class GoalDetailForm2 : GoalDetailForm.RecordPageBase
 	private Panel mainPanel;
 	private Panel topPanel;
 	private Panel bottomPanel;
-	private ReviewItemWorkspace linkGrid;
-	private ReviewItemWorkspace taskGrid;
+	private NoteItemView linkGrid;
+	private NoteItemView taskGrid;
 
 	#endregion
 
@@ -161,9 +161,9 @@ public class GoalDetailForm2 : GoalDetailForm.RecordPageBase
 	{
 		this.mainPanel = new Panel();
 		this.topPanel = new Panel();
-		this.linkGrid = new ReviewItemWorkspace();
+		this.linkGrid = new NoteItemView();
 		this.bottomPanel = new Panel();
-		this.taskGrid = new ReviewItemWorkspace();
+		this.taskGrid = new NoteItemView();
 		this.mainPanel.SuspendLayout();
 		this.topPanel.SuspendLayout();
 		((ISupportInitialize)this.linkGrid).BeginInit();

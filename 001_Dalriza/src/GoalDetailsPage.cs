@@ -10,7 +10,7 @@ using Infragistics.Win.UltraWinGrid;
 
 public class GoalDetailsPage : GoalDetailForm.RecordPageBase, ICommandRouter
 {
-    public bool RouteCommand(CustomerProfilePage sender, CommandHandleCode mode, object arg) {
+    public bool RouteCommand(CommandArgs sender, CommandHandleCode mode, object arg) {
         bool result = descriptor.a(this, sender, mode, arg);
         return result;
     }
@@ -80,7 +80,7 @@ public class GoalDetailsPage : GoalDetailForm.RecordPageBase, ICommandRouter
         return true;
     }
 
-    protected override void OnGridRowOpen(ScheduleItem gridCtrl, UltraGridRow row) {
+    protected override void OnGridRowOpen(NoteItemView gridCtrl, UltraGridRow row) {
         if (gridCtrl == recordGrid) {
             StepRecord projectEntry = (StepRecord)recordGrid.GetRecordFromRow(row);
             if (projectEntry != null) {
@@ -96,7 +96,7 @@ public class GoalDetailsPage : GoalDetailForm.RecordPageBase, ICommandRouter
     }
 
 	[CommandId(40000)]
-	protected void UpdateRowEnabledState(ContactDiscussionBase file) {
+	protected void UpdateRowEnabledState(CommandEventArgs file) {
 		if (file.a() != null && !file.IsDetailsEnabled()) {
 			file.a(true);
 			file.a().Enabled = recordGrid.w();
@@ -106,7 +106,7 @@ public class GoalDetailsPage : GoalDetailForm.RecordPageBase, ICommandRouter
 	private void InitializeComponent() {
 		contentPanel = new Panel();
 		gridPanel = new Panel();
-		recordGrid = new ScheduleItem();
+		recordGrid = new NoteItemView();
 		notePanel = new Panel();
 		strategyText = new DreamImpact();
 		this.strategyLabel = new Label();
@@ -244,7 +244,7 @@ public class GoalDetailsPage : GoalDetailForm.RecordPageBase, ICommandRouter
 
 	private Panel gridPanel;
 
-	private ScheduleItem recordGrid;
+	private NoteItemView recordGrid;
 
 	private Panel notePanel;
 

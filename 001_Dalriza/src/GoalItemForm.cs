@@ -63,7 +63,7 @@ public class GoalItemForm : GoalDetailForm.RecordPageBase
 		return true;
 	}
 
-	protected override void OnGridRowOpen(ReviewItemWorkspace grid, UltraGridRow row)
+	protected override void OnGridRowOpen(NoteItemView grid, UltraGridRow row)
 	{
 		if (grid == itemGrid)
 		{
@@ -104,7 +104,7 @@ public class GoalItemForm : GoalDetailForm.RecordPageBase
 
 	private IContainer components = null;
 	private GoalItemRecords itemRecords;
-	private ReviewItemWorkspace itemGrid;
+	private NoteItemView itemGrid;
 
 	#endregion
 
@@ -112,7 +112,7 @@ public class GoalItemForm : GoalDetailForm.RecordPageBase
 
 	private void InitializeComponent()
 	{
-		this.itemGrid = new ReviewItemWorkspace();
+		this.itemGrid = new NoteItemView();
 		((ISupportInitialize)this.itemGrid).BeginInit();
 		this.SuspendLayout();
 		//

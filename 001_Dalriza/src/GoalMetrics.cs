@@ -13,7 +13,7 @@ public class StrategyPage : GoalDetailForm.RecordPageBase
 {
 	#region Members
 
-	private ReviewItemWorkspace _metricsGrid;
+	private NoteItemView _metricsGrid;
 	private Label _strategyLabel;
 	private ActionTrackingBase _strategyEdit;
 	private Container _components;
@@ -99,7 +99,7 @@ public class StrategyPage : GoalDetailForm.RecordPageBase
 	/// <summary>Open grid row processing</summary>
 	/// <param name="grid">Grid</param>
 	/// <param name="row">Row</param>
-	protected override void OnGridRowOpen(ReviewItemWorkspace grid, UltraGridRow row)
+	protected override void OnGridRowOpen(NoteItemView grid, UltraGridRow row)
 	{
 		if ( grid == this._metricsGrid )
 		{
@@ -143,7 +143,7 @@ public class StrategyPage : GoalDetailForm.RecordPageBase
 
 	private void InitializeComponent()
 	{
-		_metricsGrid = new ReviewItemWorkspace();
+		_metricsGrid = new NoteItemView();
 		_strategyLabel = new Label();
 		_strategyEdit = new ActionTrackingBase();
 		((ISupportInitialize)_metricsGrid).BeginInit();
@@ -200,7 +200,7 @@ public class SplitGridPage : GoalDetailForm.RecordPageBase
 
 	private Panel _metricsContainer;
 	private Panel _metricsPanel;
-	private ReviewItemWorkspace _metricsGrid;
+	private NoteItemView _metricsGrid;
 	private Container _components;
 	private SpringLayoutManager _frame;
 	private GoalRecordFeed _values;
@@ -280,7 +280,7 @@ public class SplitGridPage : GoalDetailForm.RecordPageBase
 	/// <summary>Open grid row processing</summary>
 	/// <param name="grid">Grid</param>
 	/// <param name="row">Row</param>
-	protected override void OnGridRowOpen(ReviewItemWorkspace grid, UltraGridRow row)
+	protected override void OnGridRowOpen(NoteItemView grid, UltraGridRow row)
 	{
 		if ( grid == this._metricsGrid )
 		{
@@ -326,7 +326,7 @@ public class SplitGridPage : GoalDetailForm.RecordPageBase
 	{
 		_metricsContainer = new Panel();
 		_metricsPanel = new Panel();
-		_metricsGrid = new ReviewItemWorkspace();
+		_metricsGrid = new NoteItemView();
 		_metricsContainer.SuspendLayout();
 		_metricsPanel.SuspendLayout();
 		((ISupportInitialize)_metricsGrid).BeginInit();
@@ -373,7 +373,7 @@ public class RecordGridPage : GoalDetailForm.RecordPageBase
 {
 	#region Members
 
-	private ReviewItemWorkspace _metricsGrid;
+	private NoteItemView _metricsGrid;
 	private Container _components;
 	private BenefitCollection _metricValues;
 
@@ -447,7 +447,7 @@ public class RecordGridPage : GoalDetailForm.RecordPageBase
 	/// <summary>Open grid row processing</summary>
 	/// <param name="grid">Grid</param>
 	/// <param name="row">Row</param>
-	protected override void OnGridRowOpen(ReviewItemWorkspace grid, UltraGridRow row)
+	protected override void OnGridRowOpen(NoteItemView grid, UltraGridRow row)
 	{
 		if ( grid == this._metricsGrid )
 		{
@@ -491,7 +491,7 @@ public class RecordGridPage : GoalDetailForm.RecordPageBase
 
 	private void InitializeComponent()
 	{
-		_metricsGrid = new ReviewItemWorkspace();
+		_metricsGrid = new NoteItemView();
 		((ISupportInitialize)_metricsGrid).BeginInit();
 		SuspendLayout();
 		_metricsGrid.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
@@ -521,7 +521,7 @@ public class ProjectRecordPage : GoalDetailForm.RecordPageBase
 {
 	#region Members
 
-	private ReviewItemWorkspace _metricsGrid;
+	private NoteItemView _metricsGrid;
 	private Container _components;
 	private MetricCollection _metrics;
 
@@ -594,7 +594,7 @@ public class ProjectRecordPage : GoalDetailForm.RecordPageBase
 	/// <summary>Open grid row processing</summary>
 	/// <param name="grid">Grid</param>
 	/// <param name="row">Row</param>
-	protected override void OnGridRowOpen(ReviewItemWorkspace grid, UltraGridRow row)
+	protected override void OnGridRowOpen(NoteItemView grid, UltraGridRow row)
 	{
 		if ( grid == this._metricsGrid )
 		{
@@ -620,7 +620,7 @@ public class ProjectRecordPage : GoalDetailForm.RecordPageBase
 
 	private void InitializeComponent()
 	{
-		_metricsGrid = new ReviewItemWorkspace();
+		_metricsGrid = new NoteItemView();
 		((ISupportInitialize)_metricsGrid).BeginInit();
 		SuspendLayout();
 		_metricsGrid.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;

@@ -259,7 +259,7 @@ public class GoalProjectsForm : DateRangeForm.InformationFormHost
 		this.detailLabel = new System.Windows.Forms.Label();
 		this.detailEditor = new ActionTrackingBase();
 		this.openButton = new Infragistics.Win.Misc.UltraButton();
-		this.goalGrid = new ReviewItemWorkspace();
+		this.goalGrid = new NoteItemView();
 		this.gridLabel = new System.Windows.Forms.Label();
 		this.dateLabel = new System.Windows.Forms.Label();
 		this.dateEditor = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
@@ -568,7 +568,7 @@ public class GoalProjectsForm : DateRangeForm.InformationFormHost
 	private Label detailLabel;
 	private ActionTrackingBase detailEditor;
 	private Infragistics.Win.Misc.UltraButton openButton;
-	private ReviewItemWorkspace goalGrid;
+	private NoteItemView goalGrid;
 	private Label gridLabel;
 	private Label dateLabel;
 	private UltraTextEditor dateEditor;

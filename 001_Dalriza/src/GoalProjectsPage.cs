@@ -50,7 +50,7 @@ public partial class GoalProjectsPage : GoalDetailForm.RecordPageBase
     }
 
 	private void InitializeComponent() {
-		projectGrid = new ScheduleItem();
+		projectGrid = new NoteItemView();
 		projectGrid.BeginInit();
 		base.SuspendLayout();
 		projectGrid.Anchor = (AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
@@ -72,7 +72,7 @@ public partial class GoalProjectsPage : GoalDetailForm.RecordPageBase
 		base.ResumeLayout(false);
 	}
 
-	private ScheduleItem projectGrid;
+	private NoteItemView projectGrid;
 
     private SpringerLayout ownedResource;
     private GoalProjectCollection projectCollection;

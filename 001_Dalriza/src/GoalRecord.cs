@@ -456,18 +456,18 @@ public class GoalRecord : RecordBase
 
 
 		//	Copy all the associated Assessment objects.
-		foreach( Assessment sourceNavigationProperty in database.ProgressReviewEntryTable.SelectRecords( criteria ) )
+		foreach( GoalProgressEntry sourceNavigationProperty in database.ProgressReviewEntryTable.SelectRecords( criteria ) )
 		{
 			//	Copy the child record.
-			Assessment destinationNavigationProperty =
-				(Assessment)CopyChildDeep( sourceNavigationProperty, StringDecoder.DecodeString( "\u001D5;6\u0013>" ), initializedObjects );
+			GoalProgressEntry destinationNavigationProperty =
+				(GoalProgressEntry)CopyChildDeep( sourceNavigationProperty, StringDecoder.DecodeString( "\u001D5;6\u0013>" ), initializedObjects );
 
 			//	If the copy isn't null, set the destination record's navigation property.
 			if( destinationNavigationProperty != null )
 			{
 				destinationNavigationProperty.Goal = copy;
 			}	//	if( destinationNavigationProperty != null )
-		}	//	foreach( Assessment sourceChild in database.ProgressReviewEntryTable.SelectRecords( criteria ) )
+		}	//	foreach( GoalProgressEntry sourceChild in database.ProgressReviewEntryTable.SelectRecords( criteria ) )
 	}	//	CopyChildrenDeep()
 
 
@@ -1630,7 +1630,7 @@ public class GoalRecord : RecordBase
 		/// </summary>
 		protected override void AssociateRecord( GridRecord record )
 		{
-			Assessment child = (Assessment)record;
+			GoalProgressEntry child = (GoalProgressEntry)record;
 			child.GoalId = parent.GoalId;
 			InvalidateCache();
 		}	//	AssociateRecord()

@@ -30,7 +30,7 @@ public partial class HistoryEntryBase : RecordBase
 			base.RestoreParentState( savedState );
 	}
 
-	public class HistoryEntryState : TimeChartMainForm
+	public class HistoryEntryState : ParentStateBase
 	{
 		private System.Guid contactId;
 
@@ -535,7 +535,7 @@ public partial class HistoryEntryBase : RecordBase
 
 	#region -- HistoryEntryChildren --
 
-	public class HistoryEntryChildren : RecordEditorForm
+	public class HistoryEntryChildren : RecordCollectionBase
 	{
 		private PlannerDatabase database;
 		private HistoryEntryBase owner;

@@ -138,7 +138,7 @@ public class HistoryEntryList : DataViewRecordList
 		}
 	}
 	
-	public override Appointment DatabaseBase
+	public override IRecordDatabase DatabaseBase
 	{
 		get
 		{
@@ -146,7 +146,7 @@ public class HistoryEntryList : DataViewRecordList
 		}
 	}
 	
-	public override RecordTable DatabaseTable
+	public override IRecordTable DatabaseTable
 	{
 		get
 		{

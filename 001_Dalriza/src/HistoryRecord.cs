@@ -442,7 +442,7 @@ public partial class HistoryRecord : RecordBase
         }
     }
 
-    public class HistoryParentState : ToolbarContainerView
+    public class HistoryParentState : ParentStateBase
     {
         private Guid contactId;
 

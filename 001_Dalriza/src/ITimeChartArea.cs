@@ -67,13 +67,13 @@ public partial class ITimeChartArea : DataViewRecordList
 		}
 	}
 	
-	public override Appointment DatabaseBase {
+	public override IRecordDatabase DatabaseBase {
 		get {
 			return database;
 		}
 	}
 	
-	public override RecordTable DatabaseTable {
+	public override IRecordTable DatabaseTable {
 		get {
 			return ((DataSetBase)database).GetData().GetNotesRepository();
 		}

@@ -21,7 +21,7 @@ using Dalriza.Record;
 /// </summary>
 public class ActivityGridPage : ContactForm.ContactTabBase
   {
-  private ReviewItemWorkspace _informationGrid;
+  private NoteItemView _informationGrid;
   private System.ComponentModel.Container components;
   private ActivityRecordTable invoiceDataSource;
 
@@ -38,7 +38,7 @@ public class ActivityGridPage : ContactForm.ContactTabBase
     // Establish links between controls and record tables
     base.InitializeControls();
     RegisterRecordGrid(_informationGrid);
-    _informationGrid.RecordDoubleClick += new ReviewItemWorkspace.GridInitializeHandler(this._informationGrid_DoubleClickRow);
+    _informationGrid.RecordDoubleClick += new NoteItemView.GridInitializeHandler(this._informationGrid_DoubleClickRow);
     }
 
 
@@ -94,7 +94,7 @@ public class ActivityGridPage : ContactForm.ContactTabBase
   #region Standard Implementation
   private void InitializeComponent()
     {
-    this._informationGrid = new ReviewItemWorkspace();
+    this._informationGrid = new NoteItemView();
     ((System.ComponentModel.ISupportInitialize)(this._informationGrid)).BeginInit();
     this.SuspendLayout();
     // 
@@ -126,7 +126,7 @@ public class ActivityGridPage : ContactForm.ContactTabBase
   #endregion
 
 
-  private void _informationGrid_DoubleClickRow(object sender, ReviewItemWorkspace.GridClickEventArgs e)
+  private void _informationGrid_DoubleClickRow(object sender, NoteItemView.GridClickEventArgs e)
     {
     ContactDiscussion fields = _informationGrid.GetRowRecord(e.Row) as ContactDiscussion;
     if (fields != null)
@@ -318,7 +318,7 @@ public partial class ContactDetailPage : ContactForm.ContactTabBase
 /// </summary>
 public class ContactGridPage : ContactForm.ContactTabBase
   {
-  private ReviewItemWorkspace _ultCrm;
+  private NoteItemView _ultCrm;
   private System.ComponentModel.Container components;
   private RichTextEditor crmDataSource;
 
@@ -335,7 +335,7 @@ public class ContactGridPage : ContactForm.ContactTabBase
     // Establish links between controls and record tables
     base.InitializeControls();
     RegisterRecordGrid(_ultCrm);
-    _ultCrm.RecordDoubleClick += new ReviewItemWorkspace.GridInitializeHandler(this._ultCrm_DoubleClickRow);
+    _ultCrm.RecordDoubleClick += new NoteItemView.GridInitializeHandler(this._ultCrm_DoubleClickRow);
     }
 
 
@@ -391,7 +391,7 @@ public class ContactGridPage : ContactForm.ContactTabBase
   #region Standard Implementation
   private void InitializeComponent()
     {
-    this._ultCrm = new ReviewItemWorkspace();
+    this._ultCrm = new NoteItemView();
     ((System.ComponentModel.ISupportInitialize)(this._ultCrm)).BeginInit();
     this.SuspendLayout();
     // 
@@ -422,10 +422,10 @@ public class ContactGridPage : ContactForm.ContactTabBase
     }
   #endregion
 
-  private void _ultCrm_DoubleClickRow(object sender, ReviewItemWorkspace.GridClickEventArgs e)
+  private void _ultCrm_DoubleClickRow(object sender, NoteItemView.GridClickEventArgs e)
     {
-    ReviewItemWorkspace grid = (ReviewItemWorkspace)sender;
-    RecordEditForm record = grid.GetRowRecord(e.Row);
+    NoteItemView grid = (NoteItemView)sender;
+    RecordBase record = grid.GetRowRecord(e.Row);
     if (record != null)
       {
       ContactHistoryEntry fields = record as ContactHistoryEntry;
@@ -440,15 +440,14 @@ public class ContactGridPage : ContactForm.ContactTabBase
   }
 
 
-#if DUPLICATE_COPY // left out of the build: ContactInformationForm.cs holds the fuller ContactInformationForm (the form PersonContact opens)
 /// <summary>
-/// The contact information form.
+/// The resource information form (form 150).
 /// This form hosts an information tab together with menus, a toolbar
 /// and a status bar.
 /// </summary>
-public class ContactInformationForm : RecordInformationForm
+public class ResourceInformationForm : RecordInformationForm
   {
-  private static ContactForm registration;
+  private static AttributeCommandHandler registration;
 
   private System.ComponentModel.Container components;
   private Infragistics.Win.UltraWinStatusBar.UltraStatusBar _ultStatusBar;
@@ -469,7 +468,7 @@ public class ContactInformationForm : RecordInformationForm
   /// <param name="context">The view context</param>
   /// <param name="recordId">The id of the record to show</param>
   /// <param name="modal">Passed on to the base form</param>
-  public ContactInformationForm(ViewContext context, object recordId, bool modal) :
+  public ResourceInformationForm(ViewContext context, object recordId, bool modal) :
       base(context, modal)
     {
     // Obtain record storage data
@@ -477,15 +476,15 @@ public class ContactInformationForm : RecordInformationForm
     RecordSelectCriteria sc = new RecordSelectCriteria(true);
     sc.AddFilter(StringDecoder.DecodeString("\u0008?)5/(9?\u0013>"), RecordFilterOperator.Equal, recordId);
     DetailRecordCriteria = sc;
-    RegisterMainRecordTable(((DataSetBase)context.Database).HasParentRoot().RecordTables.Resources, recordId);
+    RegisterMainRecordTable(context.GetDatabase().TableOf(DataSetBase.RecordType.WorkResourcesTable), recordId);
     RequiresDatabaseClone = true;
     CommonInitialization();
     }
 
 
-  static ContactInformationForm()
+  static ResourceInformationForm()
     {
-    registration = new ContactForm(typeof(ContactInformationForm), (ContactHistoryForm)null, (ContactForm)null);
+    registration = new AttributeCommandHandler(typeof(ResourceInformationForm), null, null);
     }
 
 
@@ -701,7 +700,7 @@ public class ContactInformationForm : RecordInformationForm
     this.dockDetails.Size = new System.Drawing.Size(440, 324);
     this.dockDetails.TabIndex = 1;
     // 
-    // ContactInformationForm
+    // ResourceInformationForm
     // 
     this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
     this.ClientSize = new System.Drawing.Size(440, 411);
@@ -730,9 +729,9 @@ public class ContactInformationForm : RecordInformationForm
   /// </summary>
   public class FormAccessor : DetailInformationFormBase
     {
-    protected new ContactInformationForm GetRecordTypeCode()
+    protected new ResourceInformationForm GetRecordTypeCode()
       {
-      return (ContactInformationForm)base.InformationForm;
+      return (ResourceInformationForm)base.InformationForm;
       }
 
 
@@ -747,4 +746,3 @@ public class ContactInformationForm : RecordInformationForm
       }
     }
   }
-#endif

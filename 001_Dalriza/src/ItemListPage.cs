@@ -8,7 +8,7 @@ public class ItemListPage : GoalDetailForm.RecordPageBase
 	private IContainer components;
 	private System.Windows.Forms.Panel containerPanel;
 	private System.Windows.Forms.Panel beliefsPanel;
-	private ReviewItemWorkspace beliefsGrid;
+	private NoteItemView beliefsGrid;
 	private SpringLayout springLayout;
 	private BeliefCollection beliefs;
 
@@ -67,7 +67,7 @@ public class ItemListPage : GoalDetailForm.RecordPageBase
 	{
 		this.containerPanel = new System.Windows.Forms.Panel();
 		this.beliefsPanel = new System.Windows.Forms.Panel();
-		this.beliefsGrid = new ReviewItemWorkspace();
+		this.beliefsGrid = new NoteItemView();
 		this.containerPanel.SuspendLayout();
 		this.beliefsPanel.SuspendLayout();
 		((ISupportInitialize)this.beliefsGrid).BeginInit();

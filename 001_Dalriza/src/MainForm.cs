@@ -80,7 +80,7 @@ public class MainForm : DependentInformationForm
 	#endregion
 
 	#region Command Routing
-	public override bool RouteCommand (CustomerProfilePage Command, CommandHandleCode HandleCode, object Parameter)
+	public override bool RouteCommand (CommandArgs Command, CommandHandleCode HandleCode, object Parameter)
 		{
 		bool Handled = Behavior.RouteCommand (this, Command, HandleCode, Parameter);
 		if (!Handled)

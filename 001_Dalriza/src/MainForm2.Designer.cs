@@ -130,7 +130,14 @@ public partial class MainForm2
 		AddStateCommand(windowMenu, Commands.WindowLayout3, "Layout &3");
 		AddStateCommand(windowMenu, Commands.WindowLayout4, "Layout &4");
 		AddStateCommand(windowMenu, Commands.WindowToggleMaximize, "&Maximize");
-		menuBar.Tools.AddRange(new ToolBase[] { fileMenu, viewMenu, windowMenu });
+		PopupMenuTool toolsMenu = AddMenu("ToolsMenu", "&Tools");
+		AddCommand(toolsMenu, Commands.ToolsOutlookSynchronization, "&Mail Client Synchronization...");
+		AddCommand(toolsMenu, Commands.ToolsActiveSync, "&Handheld Synchronization...");
+		PopupMenuTool helpMenu = AddMenu("HelpMenu", "&Help");
+		AddCommand(helpMenu, Commands.HelpContents, "&Contents");
+		AddCommand(helpMenu, Commands.HelpSendFeedback, "Send &Feedback...");
+		AddCommand(helpMenu, Commands.HelpBuyItNow, "&Buy It Now");
+		menuBar.Tools.AddRange(new ToolBase[] { fileMenu, viewMenu, toolsMenu, windowMenu, helpMenu });
 		toolbarsManager.Toolbars.AddRange(new UltraToolbar[] { menuBar });
 		toolbarsManager.DockWithinContainer = this;
 		topDockArea.DockedPosition = DockedPosition.Top;

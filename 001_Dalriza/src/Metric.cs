@@ -202,13 +202,13 @@ public partial class Metric : MetricRecordBase {
 	}
 
 	public bool TryGetNextOccurrence(System.DateTime startAt, System.DateTime endAt, ref System.DateTime nextDate) {
-		DateRange pattern = this.GetTimeChartAreaRecordTypeCode();
+		RecurrenceRule pattern = this.GetTimeChartAreaRecordTypeCode();
 
 		return pattern.GetNextRecurrence(recurrence, startAt, endAt, ref nextDate);
 	}
 
 	public bool TryGetNextOccurrenceFromLast(ref System.DateTime nextDate) {
-		DateRange pattern = this.GetTimeChartAreaRecordTypeCode();
+		RecurrenceRule pattern = this.GetTimeChartAreaRecordTypeCode();
 
 		return pattern.GetNextRecurrenceAfter(System.DateTime.MaxValue, ref nextDate);
 	}
@@ -255,9 +255,9 @@ public partial class Metric : MetricRecordBase {
 
 	#endregion
 
-	public new DateRange GetTimeChartAreaRecordTypeCode() {
+	public new RecurrenceRule GetTimeChartAreaRecordTypeCode() {
 		if (HasRecurrence) {
-			DateRange pattern = new DateRange(RecurrenceStart);
+			RecurrenceRule pattern = new RecurrenceRule(RecurrenceStart);
 			pattern.SetPattern(RecurrencePattern);
 			pattern.SetPeriod(RecurrencePeriod);
 			pattern.SetDayOfWeekMask(RecurrenceData1);
@@ -272,7 +272,7 @@ public partial class Metric : MetricRecordBase {
 		}
 	}
 
-	public void SetRecurrence(DateRange value) {
+	public void SetRecurrence(RecurrenceRule value) {
 		if (value != null) {
 			HasRecurrence = true;
 			RecurrenceStart = value.GetStartDate();

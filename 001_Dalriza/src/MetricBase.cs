@@ -1109,7 +1109,7 @@ public partial class MetricBase : RecordBase
 	public class MetricMarker {
 		public MetricMarker() {}
 	}
-	public partial class TrackingEntryCollection : RecordEditorForm {
+	public partial class TrackingEntryCollection : RecordCollectionBase {
 		public TrackingEntryCollection(MetricBase pMetric)
 		{
 			_Database = pMetric.Database;

@@ -174,7 +174,7 @@ public partial class MetricGridForm:
         this.n().a().a(this.cry);
     }
     
-    protected override void RowCellAppearanceHandler(object sender, ReviewItemWorkspace.GridRowArgs args)
+    protected override void RowCellAppearanceHandler(object sender, NoteItemView.GridRowArgs args)
     {
         base.RowCellAppearanceHandler(sender, args);
         MetricTask metricTask = (MetricTask)args.a();
@@ -214,7 +214,7 @@ public partial class MetricGridForm:
         this.csb = new WishesFormBase();
         this.csa = new Label();
         this.csj = new UltraCheckEditor();
-        this.crz = new ReviewItemWorkspace();
+        this.crz = new NoteItemView();
         this.csf = new DetailPanel();
         this.csg = new Panel();
         this.csi = new Splitter();

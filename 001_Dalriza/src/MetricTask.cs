@@ -180,7 +180,7 @@ public partial class MetricTask:
     
     public double ComputeValue()
     {
-        return a(this.Type, this, null);
+        return GetCurrentValue(this.Type, this, null);
     }
     
     public virtual DateTime GetReminderTime()

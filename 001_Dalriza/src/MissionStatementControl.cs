@@ -10,7 +10,7 @@ public class MissionStatementControl : RecordDetailForm.RecordDetailPanel
 	private RichTextEditor missionEditor;
 	private Panel missionPanel;
 	private Panel principlesPanel;
-	private ReviewItemWorkspace principlesGrid;
+	private NoteItemView principlesGrid;
 	private Label principlesLabel;
 	private Panel editorPanel;
 	private IContainer components;
@@ -67,7 +67,7 @@ public class MissionStatementControl : RecordDetailForm.RecordDetailPanel
 		return true;
 	}
 
-	protected override void OnGridRowOpen(ReviewItemWorkspace grid, UltraGridRow row)
+	protected override void OnGridRowOpen(NoteItemView grid, UltraGridRow row)
 	{
 		if (grid == principlesGrid)
 		{
@@ -102,7 +102,7 @@ public class MissionStatementControl : RecordDetailForm.RecordDetailPanel
 		missionEditor = new RichTextEditor();
 		missionPanel = new Panel();
 		principlesPanel = new Panel();
-		principlesGrid = new ReviewItemWorkspace();
+		principlesGrid = new NoteItemView();
 		principlesLabel = new Label();
 		editorPanel = new Panel();
 		missionPanel.SuspendLayout();

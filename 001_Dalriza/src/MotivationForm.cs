@@ -84,7 +84,7 @@ public partial class MotivationForm : ChildView
 
 	private void InitializeComponent()
 	{
-		m_ugData = new ReviewItemWorkspace();
+		m_ugData = new NoteItemView();
 		m_pnlFilters = new System.Windows.Forms.Panel();
 		m_cboxCategories = new ChartSelectorCombo();
 		m_labFilters = new System.Windows.Forms.Label();
@@ -145,7 +145,7 @@ public partial class MotivationForm : ChildView
 		((System.ComponentModel.ISupportInitialize)(m_cboxCategories)).EndInit();
 		this.ResumeLayout(false);
 	}
-	private ReviewItemWorkspace m_ugData;
+	private NoteItemView m_ugData;
 	private System.Windows.Forms.Panel m_pnlFilters;
 	private System.Windows.Forms.Label m_labFilters;
 	private ChartSelectorCombo m_cboxCategories;

@@ -99,7 +99,7 @@ public class MotivationModelView : ChildView
 		m_viewFilterMenu = new Infragistics.Win.Misc.UltraPopupControlContainer(m_components);
 		m_ultraFilterTreeControl = new Infragistics.Win.UltraWinTree.UltraTree();
 		m_labFilters = new System.Windows.Forms.Label();
-		m_ugridCurrent = new ReviewItemWorkspace();
+		m_ugridCurrent = new NoteItemView();
 		m_pnlFilters.SuspendLayout();
 		((System.ComponentModel.ISupportInitialize)(this.m_ultraFilterTreeControl)).BeginInit();
 		((System.ComponentModel.ISupportInitialize)(this.m_ugridCurrent)).BeginInit();
@@ -188,7 +188,7 @@ public class MotivationModelView : ChildView
 		this.ResumeLayout(false);
 	}
 	private System.Windows.Forms.Panel m_pnlFilters;
-	private ReviewItemWorkspace m_ugridCurrent;
+	private NoteItemView m_ugridCurrent;
 	private System.Windows.Forms.Label m_labFilters;
 	private ResultAreaForm m_ultraDropDownFilterButton;
 	private Infragistics.Win.Misc.UltraPopupControlContainer m_viewFilterMenu;

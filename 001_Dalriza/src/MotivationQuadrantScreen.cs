@@ -20,10 +20,10 @@ public class MotivationQuadrantScreen : RecordDetailForm.RecordDetailPanel
 	private System.Windows.Forms.Label dontWantHaveLabel;
 	private System.Windows.Forms.Label wantHaveLabel;
 	private System.Windows.Forms.Label dontWantDontHaveLabel;
-	ReviewItemWorkspace wantDontHaveGrid = null;
-	ReviewItemWorkspace dontWantHaveGrid = null;
-	ReviewItemWorkspace wantHaveGrid = null;
-	ReviewItemWorkspace dontWantDontHaveGrid = null;
+	NoteItemView wantDontHaveGrid = null;
+	NoteItemView dontWantHaveGrid = null;
+	NoteItemView wantHaveGrid = null;
+	NoteItemView dontWantDontHaveGrid = null;
 	WishCollection wantDontHaveWishes = null;
 	WishCollection dontWantHaveWishes = null;
 	WishCollection wantHaveWishes = null;
@@ -139,17 +139,17 @@ public class MotivationQuadrantScreen : RecordDetailForm.RecordDetailPanel
 	{
         this.topPanel = new System.Windows.Forms.Panel();
         this.dontWantHavePanel = new System.Windows.Forms.Panel();
-        this.dontWantHaveGrid = new ReviewItemWorkspace();
+        this.dontWantHaveGrid = new NoteItemView();
         this.dontWantHaveLabel = new System.Windows.Forms.Label();
         this.wantDontHavePanel = new System.Windows.Forms.Panel();
-        this.wantDontHaveGrid = new ReviewItemWorkspace();
+        this.wantDontHaveGrid = new NoteItemView();
         this.wantDontHaveLabel = new System.Windows.Forms.Label();
         this.bottomPanel = new System.Windows.Forms.Panel();
         this.dontWantDontHavePanel = new System.Windows.Forms.Panel();
-        this.dontWantDontHaveGrid = new ReviewItemWorkspace();
+        this.dontWantDontHaveGrid = new NoteItemView();
         this.dontWantDontHaveLabel = new System.Windows.Forms.Label();
         this.wantHavePanel = new System.Windows.Forms.Panel();
-        this.wantHaveGrid = new ReviewItemWorkspace();
+        this.wantHaveGrid = new NoteItemView();
         this.wantHaveLabel = new System.Windows.Forms.Label();
         this.topPanel.SuspendLayout();
         this.dontWantHavePanel.SuspendLayout();

@@ -14,7 +14,7 @@ using Infragistics.Win.UltraWinGrid;
 public partial class NoteEditorView : ChildView
 {	
 	#region Construction
-	private static CommandRouter commandRouter;
+	private static AttributeCommandHandler commandRouter;
 
 	private Panel filterPanel;
 	private Panel filterControlPanel;
@@ -28,7 +28,7 @@ public partial class NoteEditorView : ChildView
 	private MetricDetailForm notePosition;
 	private Label npolabel;
 	private UltraButton cmdClear;
-	private ScheduleItem grid;
+	private NoteItemView grid;
 	private Panel gridPanel;
 	private Panel notePanel;
 	private AutoLinkTextControl noteText;
@@ -45,7 +45,7 @@ public partial class NoteEditorView : ChildView
 
 	static NoteEditorView()
 	{
-		commandRouter = new CommandRouter(typeof(NoteEditorView), null, ViewBase.aln);
+		commandRouter = new AttributeCommandHandler(typeof(NoteEditorView), null, ChildView.BaseRegistration);
 	}
 
 	public NoteEditorView()
@@ -64,7 +64,7 @@ public partial class NoteEditorView : ChildView
 
 	public override bool RouteCommand(CommandArgs cmd, CommandHandleCode mode, object param)
 	{
-		return commandRouter.a(this, cmd, mode, param);
+		return commandRouter.Handle(this, cmd, mode, param);
 	}
 	
 	public override long GetCommandContextId()
@@ -379,7 +379,7 @@ public partial class NoteEditorView : ChildView
 		}
 	}
 	
-	protected override void RowCellAppearanceHandler(object sender, ScheduleItem.GridRow e)
+	protected override void RowCellAppearanceHandler(object sender, NoteItemView.GridRow e)
 	{
 		base.RowCellAppearanceHandler (sender, e);
 
@@ -599,7 +599,7 @@ public partial class NoteEditorView : ChildView
 		this.notePosition = new MetricDetailForm();
 		this.npolabel = new System.Windows.Forms.Label();
 		this.cmdClear = new Infragistics.Win.Misc.UltraButton();
-		this.grid = new ScheduleItem();
+		this.grid = new NoteItemView();
 		this.gridPanel = new System.Windows.Forms.Panel();
 		this.notePanel = new System.Windows.Forms.Panel();
 		this.noteText = new AutoLinkTextControl();
@@ -1008,7 +1008,7 @@ public partial class NoteEditorView : ChildView
 	
 	private void grid_InitializeLayout(object sender, Infragistics.Win.UltraWinGrid.InitializeLayoutEventArgs e)
 	{
-		ScheduleItem g = (ScheduleItem)sender;
+		NoteItemView g = (NoteItemView)sender;
 		
 		if (g.DisplayLayout.Bands[0].Columns.Exists(StringLookup.a("\u001B88(?,3;.?>\u001C6;=\u000E?\".")))
 		{

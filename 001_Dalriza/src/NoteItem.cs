@@ -4,6 +4,7 @@ using System.Collections;
 using System.Data;
 using Dalriza.Record;
 using Dalriza.Achieve.EFL;
+using Dalriza.Achieve.EFL.Notes.Types;
 
 public partial class Note : RecordBase
 {

@@ -216,7 +216,7 @@ public partial class Objective
  }
  
  
- public virtual Project MasterProject
+ public virtual Project3 MasterProject
  {
   get 
   {
@@ -357,7 +357,7 @@ public partial class Objective
   }
  }
 
- public partial class ChildObjectiveCollection : RecordEditorForm
+ public partial class ChildObjectiveCollection : RecordCollectionBase
  {
   public ChildObjectiveCollection(Objective parentObjective)
   {
@@ -485,12 +485,12 @@ public partial class ObjectiveList : DataViewRecordList
   set { this.database = value; }
  }
 
- public override Appointment DatabaseBase
+ public override IRecordDatabase DatabaseBase
  {
   get { return this.database; }
  }
  
- public override RecordTable DatabaseTable
+ public override IRecordTable DatabaseTable
  {
   get { return this.database.Tables.Objectives; }
  }

@@ -61,7 +61,7 @@ public partial class Objective : RecordBase
 	}
 
 
-	public virtual Objective2 ParentProjectObjective {
+	public virtual Objective ParentProjectObjective {
 		get { return MasterParentObjective; }
 		set { SetParent( value ); }
 	}
@@ -102,7 +102,7 @@ public partial class Objective : RecordBase
 
 	public override RecordBase CopyShallow() 
 	{
-		Objective2 copy = new Objective2( ( Objective2 ) this );
+		Objective copy = new Objective( ( Objective ) this );
 		return copy;
 	}
 
@@ -114,7 +114,7 @@ public partial class Objective : RecordBase
 		}
 
 		RecordEditForm dest = CopyShallow();
-		CopyChildren( ( Objective2 ) dest, copiedRecords );
+		CopyChildren( ( Objective ) dest, copiedRecords );
 		return dest;
 	}
 
@@ -130,7 +130,7 @@ public partial class Objective : RecordBase
 	}
 
 
-	private void CopyChildren( Objective2 copy, System.Collections.Hashtable copiedRecords ) 
+	private void CopyChildren( Objective copy, System.Collections.Hashtable copiedRecords ) 
 	{
 		PlannerDatabase database = Database;
 		if ( database != null ) {
@@ -138,11 +138,11 @@ public partial class Objective : RecordBase
 			Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
 			criteria.AddFilter( StringDecoder.DecodeString("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId );
 			System.Collections.ArrayList records = database.Microcosms.Objectives.Select( criteria );
-			Objective2 m;
+			Objective m;
 
-			foreach ( Objective2 objective in records ) {
+			foreach ( Objective objective in records ) {
 
-				m = ( Objective2 ) base.CopyChild( objective, StringDecoder.DecodeString("\n;(?4.\u001580?9.3,?\u0013>"), copiedRecords );
+				m = ( Objective ) base.CopyChild( objective, StringDecoder.DecodeString("\n;(?4.\u001580?9.3,?\u0013>"), copiedRecords );
 
 				if ( m != null ) {
 					m.MasterParentObjective = copy;
@@ -152,7 +152,7 @@ public partial class Objective : RecordBase
 	}
 
 
-	public static Objective2 GetObjectiveById( DataSetBase database, System.Guid id ) 
+	public static Objective GetObjectiveById( DataSetBase database, System.Guid id ) 
 	{
 		return database.Microcosms.Objectives.Find( id );
 	}
@@ -295,7 +295,7 @@ public partial class Objective : RecordBase
 		get { return NameLevelExpansionCombo.Name; }
 	}
 
-	public partial class ObjectiveParentState : ToolbarContainerView
+	public partial class ObjectiveParentState : ParentStateBase
 	{
 		public ObjectiveParentState(object oldParentId, Objective o) : base(oldParentId)
 		{

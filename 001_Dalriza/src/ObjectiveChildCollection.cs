@@ -22,7 +22,7 @@ public partial class Objective
 
 		protected override void AssociateRecord(GridRecord record)
 		{
-			Objective2 objective = (Objective2) record;
+			Objective objective = (Objective) record;
 			objective.ParentObjectiveId = m_ParentObjective.ObjectiveId;
 			InvalidateCache();
 		}

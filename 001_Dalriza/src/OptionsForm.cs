@@ -224,7 +224,7 @@ public partial class OptionsForm : System.Windows.Forms.Form
 		}
 
 		bool control, shift, alt, windows;
-		SwotControl.a(settings.h(), out control, out shift, out alt, out windows);
+		Dalriza.Common.Win32.HotKey.SplitModifiers(settings.h(), out control, out shift, out alt, out windows);
 		this.chkHotKeyControl.Checked = control;
 		this.chkHotKeyAlt.Checked = alt;
 		this.chkHotKeyShift.Checked = shift;

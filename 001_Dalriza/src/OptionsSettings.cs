@@ -198,7 +198,7 @@ internal class OptionsSettings : ViewContext.SettingsBase {
             set { this.Store.SetValue(Strings.Keys.StartWindowEarliestDay, (int)value, true); }
         }
         public DateTime EndTime {
-            set { this.Store.SetValue(Strings.Keys.StartWindowEarliestTime, value, true); }
+            set { this.Store.SetValue(Strings.Keys.StartWindowLatestTime, value, true); }
         }
         public bool IsMondayActive {
             get { return this.Store.KeyExists(Strings.Keys.NotOnSaturday) && this.Store.GetBool(Strings.Keys.NotOnSaturday); }

@@ -82,7 +82,7 @@ public partial class OutlookTaskWrapper : System.IDisposable
     }
 
     // Synchronization helper
-    public void SyncWithConflictResolution(ViewContext context, RecordEditForm record, SyncSchedule schedule,
+    public void SyncWithConflictResolution(ViewContext context, RecordBase record, SyncSchedule schedule,
         OutlookPreferences appOptions, ref bool onOutlookDateHistory)
     {
         TaskRecord remoteIssue = null;
@@ -165,7 +165,7 @@ public partial class OutlookTaskWrapper : System.IDisposable
         }
     }
 
-    public void SyncWithConflictLog(ViewContext context, RecordEditForm record, SyncSchedule schedule,
+    public void SyncWithConflictLog(ViewContext context, RecordBase record, SyncSchedule schedule,
         OutlookPreferences appOptions, ref bool onOutlookDateHistory)
     {
         TaskRecord remoteIssue = null;
@@ -382,7 +382,7 @@ public partial class OutlookTaskWrapper : System.IDisposable
         using (OutlookSyncConflictForm formResolve = new OutlookSyncConflictForm())
         {
             msg = string.Format(Properties.Resources.OutlookAchieveTaskConflictFmt,
-                remoteAction.GetRecordTypeCode(), remoteAction.ResultAreaName, remoteAction.GetModifiedDate(), SyncItemRecord.AchieveLinkValue, mTask.Subject, mTask.LastModificationTime);
+                remoteAction.Name, remoteAction.ResultArea != null ? remoteAction.ResultArea.Name : string.Empty, remoteAction.GetModifiedDate(), SyncItemRecord.AchieveLinkValue, mTask.Subject, mTask.LastModificationTime);
 
             formResolve.SetDetailsText(msg);
 

@@ -362,7 +362,7 @@ public partial class PrincipleBase : RecordBase
 	public class PrincipleMarkerBase {
 		public PrincipleMarkerBase() {}
 	}
-	public class PrincipleState : TimeChartMainForm {
+	public class PrincipleState : ParentStateBase {
 		public PrincipleState(System.Object pPrincipleId, PrincipleBase pPrinciple) : base(pPrincipleId)
 		{
 			SaveState(pPrinciple);
@@ -383,7 +383,7 @@ public partial class PrincipleBase : RecordBase
 	protected class PrincipleRecordPrioritizer : RecordPrioritizerBase {
 		public PrincipleRecordPrioritizer() {}
 	}
-	public partial class ChildPrincipleCollection : RecordEditorForm {
+	public partial class ChildPrincipleCollection : RecordCollectionBase {
 		public ChildPrincipleCollection(PrincipleBase pPrinciple)
 		{
 			_Database = pPrinciple.Database;

@@ -84,12 +84,12 @@ public partial class PrincipleList : DataViewRecordList
 
 	#region Database/DatabaseTable Proxies To Databases
 
-	public override Appointment DatabaseBase
+	public override IRecordDatabase DatabaseBase
 	{
 		get { return _Database; }
 	}
 
-	public override RecordTable DatabaseTable
+	public override IRecordTable DatabaseTable
 	{
 		get { return ((DataSetBase) _Database).a().a(); }
 	}

@@ -106,7 +106,7 @@ public partial class Priority2 : RecordBase
 
 	public override RecordBase CopyShallow() 
 	{
-		Note2 copy = new Note2( ( Note2 ) this );
+		Priority2 copy = new Priority2( ( Priority2 ) this );
 		return copy;
 	}
 
@@ -118,18 +118,18 @@ public partial class Priority2 : RecordBase
 		}
 
 		RecordEditForm dest = CopyShallow();
-		CopyChildren( ( Note2 ) dest, copiedRecords );
+		CopyChildren( ( Priority2 ) dest, copiedRecords );
 		return dest;
 	}
 
 
-	private void CopyChildren( Note2 copy, System.Collections.Hashtable copiedRecords ) 
+	private void CopyChildren( Priority2 copy, System.Collections.Hashtable copiedRecords ) 
 	{
 		// no children for this record.
 	}
 
 
-	public static Note2 GetPriorityById ( DataSetBase database, System.Guid id ) 
+	public static Priority2 GetPriorityById ( DataSetBase database, System.Guid id ) 
 	{
 		return database.Microcosms.Priorities.Find( id );
 	}

@@ -136,7 +136,7 @@ public partial class PriorityLevel : RecordBase
  }
  
  
- public virtual Project MasterProject
+ public virtual Project3 MasterProject
  {
   get 
   {

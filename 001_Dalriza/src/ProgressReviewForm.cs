@@ -135,7 +135,7 @@ public partial class ProgressReviewForm : Form {
         }
 			this.actionsEditor.Text = builder.ToString();
 
-			Assessment score = this.FindScoreAssessment(goal, false);
+			GoalProgressEntry score = this.FindScoreAssessment(goal, false);
 
 			if (score != null) {
         this.scoreEditor.Text = score.Score.ToString();
@@ -145,7 +145,7 @@ public partial class ProgressReviewForm : Form {
 				this.commentsEditor.Clear();
               }
 
-			Assessment win = this.FindWinAssessment(goal, false);
+			GoalProgressEntry win = this.FindWinAssessment(goal, false);
 			
 			if (win != null) {
 				this.winEditor.Text = win.Text;

@@ -178,10 +178,10 @@ public partial class Project2 : ProjectRecord
 			// Objectives
 			RecordSelectCriteria taskCriteriaInAnyProject = new RecordSelectCriteria(true);
 			taskCriteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
-			foreach( Objective2 originalRecord in ((DataSetBase) database).GetTables().GetObjectives().Select( taskCriteriaInAnyProject ) )
+			foreach( Objective originalRecord in ((DataSetBase) database).GetTables().GetObjectives().Select( taskCriteriaInAnyProject ) )
 			{
 				// Syncs and returns the duplicated instance
-				Objective2 duplicatedRecord = (Objective2) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
+				Objective duplicatedRecord = (Objective) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
 				if( duplicatedRecord != null )
 				{
 					duplicatedRecord.MasterProject = duplicatedProject;
@@ -191,10 +191,10 @@ public partial class Project2 : ProjectRecord
 			// Notes
 			RecordSelectCriteria attachmentCriteriaInAnyProject = new RecordSelectCriteria(true);
 			attachmentCriteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
-			foreach( Note2 originalRecord in ((DataSetBase) database).GetTables().GetNotes().Select( attachmentCriteriaInAnyProject ) )
+			foreach( Priority2 originalRecord in ((DataSetBase) database).GetTables().GetNotes().Select( attachmentCriteriaInAnyProject ) )
 			{
 				// Syncs and returns the duplicated instance
-				Note2 duplicatedRecord = (Note2) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
+				Priority2 duplicatedRecord = (Priority2) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
 				if( duplicatedRecord != null )
 				{
 					duplicatedRecord.MasterProject = duplicatedProject;
@@ -230,10 +230,10 @@ public partial class Project2 : ProjectRecord
 			// Headers
 			RecordSelectCriteria issueCriteriaInAnyProject = new RecordSelectCriteria(true);
 			issueCriteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
-			foreach( HeaderRecord originalRecord in ((DataSetBase) database).GetTables().GetHeaders().Select( issueCriteriaInAnyProject ) )
+			foreach( ProjectStakeholder originalRecord in ((DataSetBase) database).GetTables().GetHeaders().Select( issueCriteriaInAnyProject ) )
 			{
 				// Syncs and returns the duplicated instance
-				HeaderRecord duplicatedRecord = (HeaderRecord) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
+				ProjectStakeholder duplicatedRecord = (ProjectStakeholder) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
 				if( duplicatedRecord != null )
 				{
 					duplicatedRecord.MasterProject = duplicatedProject;
@@ -256,10 +256,10 @@ public partial class Project2 : ProjectRecord
 			// Categories
 			RecordSelectCriteria priorityCriteriaInAnyProject = new RecordSelectCriteria(true);
 			priorityCriteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
-			foreach( Category2 originalRecord in ((DataSetBase) database).GetTables().GetCategories().Select( priorityCriteriaInAnyProject ) )
+			foreach( ProjectCategory originalRecord in ((DataSetBase) database).GetTables().GetCategories().Select( priorityCriteriaInAnyProject ) )
 			{
 				// Syncs and returns the duplicated instance
-				Category2 duplicatedRecord = (Category2) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
+				ProjectCategory duplicatedRecord = (ProjectCategory) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
 				if( duplicatedRecord != null )
 				{
 					duplicatedRecord.MasterProject = duplicatedProject;
@@ -269,10 +269,10 @@ public partial class Project2 : ProjectRecord
 			// Strategies
 			RecordSelectCriteria taskRoleCriteriaInAnyProject = new RecordSelectCriteria(true);
 			taskRoleCriteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
-			foreach( StrategyRecord originalRecord in ((DataSetBase) database).GetTables().GetStrategies().Select( taskRoleCriteriaInAnyProject ) )
+			foreach( ProjectStrategy originalRecord in ((DataSetBase) database).GetTables().GetStrategies().Select( taskRoleCriteriaInAnyProject ) )
 			{
 				// Syncs and returns the duplicated instance
-				StrategyRecord duplicatedRecord = (StrategyRecord) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
+				ProjectStrategy duplicatedRecord = (ProjectStrategy) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
 				if( duplicatedRecord != null )
 				{
 					duplicatedRecord.Project = duplicatedProject;
@@ -295,10 +295,10 @@ public partial class Project2 : ProjectRecord
 			// Contacts
 			RecordSelectCriteria stakeholderCriteriaInAnyProject = new RecordSelectCriteria(true);
 			stakeholderCriteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
-			foreach( Contact2 originalRecord in ((DataSetBase) database).GetTables().GetContacts().Select( stakeholderCriteriaInAnyProject ) )
+			foreach( ProjectContact originalRecord in ((DataSetBase) database).GetTables().GetContacts().Select( stakeholderCriteriaInAnyProject ) )
 			{
 				// Syncs and returns the duplicated instance
-				Contact2 duplicatedRecord = (Contact2) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
+				ProjectContact duplicatedRecord = (ProjectContact) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
 				if( duplicatedRecord != null )
 				{
 					duplicatedRecord.Project = duplicatedProject;
@@ -308,10 +308,10 @@ public partial class Project2 : ProjectRecord
 			// Attachments
 			RecordSelectCriteria categoryCriteriaInAnyProject = new RecordSelectCriteria(true);
 			categoryCriteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
-			foreach( Attachment3 originalRecord in ((DataSetBase) database).GetTables().GetAttachments().Select( categoryCriteriaInAnyProject ) )
+			foreach( Attachment2 originalRecord in ((DataSetBase) database).GetTables().GetAttachments().Select( categoryCriteriaInAnyProject ) )
 			{
 				// Syncs and returns the duplicated instance
-				Attachment3 duplicatedRecord = (Attachment3) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
+				Attachment2 duplicatedRecord = (Attachment2) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
 				if( duplicatedRecord != null )
 				{
 					duplicatedRecord.Project = duplicatedProject;
@@ -557,7 +557,7 @@ public partial class Project2 : ProjectRecord
 	/// <summary>
 	/// Encapsulates the parent state of a project
 	/// </summary>
-	public class ParentStateSnapshot : ToolbarContainerView
+	public class ParentStateSnapshot : ParentStateBase
 	{
 		private System.Guid m_resultArea_id_0;
 
@@ -674,7 +674,7 @@ public partial class Project2 : ProjectRecord
 		#region Specialization
 		protected override void AssociateRecord(GridRecord record)
 		{
-			Objective2 concreteRecord = (Objective2) record;
+			Objective concreteRecord = (Objective) record;
 
 			// Attach to parent
 			concreteRecord.ProjectId = m_master_0.ProjectId;
@@ -720,7 +720,7 @@ public partial class Project2 : ProjectRecord
 		#region Specialization
 		protected override void AssociateRecord(GridRecord record)
 		{
-			Note2 concreteRecord = (Note2) record;
+			Priority2 concreteRecord = (Priority2) record;
 
 			// Attach to parent
 			concreteRecord.ProjectId = m_master_0.ProjectId;
@@ -858,7 +858,7 @@ public partial class Project2 : ProjectRecord
 		#region Specialization
 		protected override void AssociateRecord(GridRecord record)
 		{
-			HeaderRecord concreteRecord = (HeaderRecord) record;
+			ProjectStakeholder concreteRecord = (ProjectStakeholder) record;
 
 			// Attach to parent
 			concreteRecord.ProjectId = m_master_0.ProjectId;
@@ -950,7 +950,7 @@ public partial class Project2 : ProjectRecord
 		#region Specialization
 		protected override void AssociateRecord(GridRecord record)
 		{
-			Category2 concreteRecord = (Category2) record;
+			ProjectCategory concreteRecord = (ProjectCategory) record;
 
 			// Attach to parent
 			concreteRecord.ProjectId = m_master_0.ProjectId;
@@ -996,7 +996,7 @@ public partial class Project2 : ProjectRecord
 		#region Specialization
 		protected override void AssociateRecord(GridRecord record)
 		{
-			StrategyRecord concreteRecord = (StrategyRecord) record;
+			ProjectStrategy concreteRecord = (ProjectStrategy) record;
 
 			// Attach to parent
 			concreteRecord.ProjectId = m_master_0.ProjectId;
@@ -1088,7 +1088,7 @@ public partial class Project2 : ProjectRecord
 		#region Specialization
 		protected override void AssociateRecord(GridRecord record)
 		{
-			Contact2 concreteRecord = (Contact2) record;
+			ProjectContact concreteRecord = (ProjectContact) record;
 
 			// Attach to parent
 			concreteRecord.ProjectId = m_master_0.ProjectId;
@@ -1134,7 +1134,7 @@ public partial class Project2 : ProjectRecord
 		#region Specialization
 		protected override void AssociateRecord(GridRecord record)
 		{
-			Attachment3 concreteRecord = (Attachment3) record;
+			Attachment2 concreteRecord = (Attachment2) record;
 
 			// Attach to parent
 			concreteRecord.ProjectId = m_master_0.ProjectId;

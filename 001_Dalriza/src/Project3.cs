@@ -559,7 +559,7 @@ public partial class Project3 : Project2, IRecordGridNotifications, IKeywordsEdi
 			{ // BEGIN if
 				foreach (WebLink attachment in task.Attachments)
 				{ // BEGIN foreach
-					Attachment3 att = new Attachment3(database);
+					Attachment2 att = new Attachment2(database);
 					att.ProjectId = ProjectId;
 					att.UpdateFromAttachment(attachment);
 				} // END foreach
@@ -568,7 +568,7 @@ public partial class Project3 : Project2, IRecordGridNotifications, IKeywordsEdi
 				{ // BEGIN for
 					if (!task_contact.HasPotentialParentInCollection())					
 					{ // BEGIN if
-						Contact2 tcrec = new Contact2(database);
+						ProjectContact tcrec = new ProjectContact(database);
 						tcrec.ProjectId = ProjectId;
 						tcrec.UpdateFromTaskContact(task_contact);
 					} // END if
@@ -844,7 +844,7 @@ public partial class Project3 : Project2, IRecordGridNotifications, IKeywordsEdi
 				
 			if (the_result == DialogResult.Yes)
 			{ // BEGIN if
-				foreach (Attachment3 att in Attachments)
+				foreach (Attachment2 att in Attachments)
 				  att.DeleteRFiBRecord();
 				  
 				return true;

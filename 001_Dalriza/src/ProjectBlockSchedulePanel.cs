@@ -225,7 +225,7 @@ public partial class ProjectBlockSchedulePanel : AppointmentCalendarForm
 				}
 			}
 
-			AppointmentItem appointment = (AppointmentItem)appointmentView.CreateNewAppointment(beginDateTime, endDateTime);
+			TimeChartAppointment appointment = (TimeChartAppointment)appointmentView.CreateNewAppointment(beginDateTime, endDateTime);
 
 			TimeSpan timeToAppt = beginDateTime - DateTime.Now;
 			bool avoidConflicts = timeToAppt.TotalMinutes > 20;
@@ -273,7 +273,7 @@ public partial class ProjectBlockSchedulePanel : AppointmentCalendarForm
 		// Get the appointments within the projected drag-drop operation.
 		ArrayList appointments = appointmentView.GetAppointmentsInRange(beginDateTime, endDateTime);
 		
-		foreach(AppointmentBase pass in appointments)
+		foreach(CalendarAppointment pass in appointments)
 		{
 			if(beginDateTime < pass.GetStartDateTime())
 			{

@@ -37,7 +37,7 @@ public ProjectCategory (DataRow row) : base (row)
 
 public override RecordBase CopyShallow ()
 {
-	Category2 clone = new Category2 ((Category2)this);
+	ProjectCategory clone = new ProjectCategory ((ProjectCategory)this);
 	return clone;
 }
 
@@ -48,13 +48,13 @@ public override RecordBase CopyDeep (Hashtable visitedNodes)
 	}
 
 	RecordEditForm clone = CopyShallow ();
-    CopyChildRecords ((Category2 )clone, visitedNodes);	
+    CopyChildRecords ((ProjectCategory )clone, visitedNodes);	
 	return clone;
 }
 
-public static Category2 LoadCategory (DataSetBase baseDatabase, Guid id)
+public static ProjectCategory LoadCategory (DataSetBase baseDatabase, Guid id)
 {
-	return (Category2 )((DataSetBase)(baseDatabase)).HasParentRoot().a().a(id);
+	return (ProjectCategory )((DataSetBase)(baseDatabase)).HasParentRoot().a().a(id);
 }
 
 public static ArrayList FindCategories (DataSetBase baseDatabase, RecordSelectCriteria selectCriteria)
@@ -84,7 +84,7 @@ public static object GetVersionedValueOrNull (DataRow row, DataRowVersion versio
 	}
 }
 
-void CopyChildRecords (Category2 record, Hashtable visitedNodes) {
+void CopyChildRecords (ProjectCategory record, Hashtable visitedNodes) {
     
 }
 protected override void InitializeDatabaseTable ()

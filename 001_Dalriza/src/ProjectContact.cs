@@ -43,7 +43,7 @@ public ProjectContact (DataRow row) : base (row)
 
 public override RecordBase CopyShallow ()
 {
-	Contact2 clone = new Contact2 ((Contact2)this);
+	ProjectContact clone = new ProjectContact ((ProjectContact)this);
 	return clone;
 }
 
@@ -54,7 +54,7 @@ public override RecordBase CopyDeep (Hashtable visitedNodes)
 	}
 
 	RecordEditForm clone = CopyShallow ();
-    CopyChildRecords ((Contact2 )clone, visitedNodes);	
+    CopyChildRecords ((ProjectContact )clone, visitedNodes);	
 	return clone;
 }
 
@@ -75,9 +75,9 @@ public override void RestoreParentState(object parentState)
 	}
 }
 
-public static Contact2 LoadProjectContact (DataSetBase baseDatabase, Guid id)
+public static ProjectContact LoadProjectContact (DataSetBase baseDatabase, Guid id)
 {
-	return (Contact2 )((DataSetBase)(baseDatabase)).HasParentRoot().a().a(id);
+	return (ProjectContact )((DataSetBase)(baseDatabase)).HasParentRoot().a().a(id);
 }
 
 public static ArrayList FindProjectContacts (DataSetBase baseDatabase, RecordSelectCriteria selectCriteria)
@@ -112,13 +112,13 @@ public override bool HasPotentialParentInCollection()
     return RecordEditForm.a(ParentProjectContactId);
 }
 
-void CopyChildRecords (Contact2 record, Hashtable visitedNodes) {
+void CopyChildRecords (ProjectContact record, Hashtable visitedNodes) {
     PlannerDatabase localDatabase = Database;
     if(localDatabase != null) {
         RecordSelectCriteria criteria = new RecordSelectCriteria (true);
         criteria.AddFilter (StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), RecordFilterOperator.Equal, RecordId);
-        foreach(Contact2 child in ((DataSetBase)(localDatabase)).HasParentRoot().a().a(criteria)) {
-            Contact2 newChild = (Contact2)base.a (child, StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), visitedNodes);
+        foreach(ProjectContact child in ((DataSetBase)(localDatabase)).HasParentRoot().a().a(criteria)) {
+            ProjectContact newChild = (ProjectContact)base.a (child, StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), visitedNodes);
             if(newChild != null) {
                 newChild.MasterParentProjectContact = record;
             }
@@ -170,7 +170,7 @@ protected override void ParentChanged()
 }
 
 
-public virtual Contact2 ParentProjectContact {
+public virtual ProjectContact ParentProjectContact {
 	set { SetParent (value); }
 }
 
@@ -217,7 +217,7 @@ public override string RecordDisplayName {
 }
 
 
-public partial class ProjectContactParentState : ToolbarContainerView {
+public partial class ProjectContactParentState : ParentStateBase {
 public ProjectContactParentState (object id, ProjectContact record) : base (id)
 {
     SaveState (record);
@@ -259,7 +259,7 @@ public override IRecordTable GetTable ()
 
 protected override void AssociateRecord (GridRecord record)
 {
-	Contact2 record_3_cast = (Contact2)record;
+	ProjectContact record_3_cast = (ProjectContact)record;
 	record_3_cast.ParentProjectContactId = ParentKV.AssociationId;
 	InvalidateCache ();
 }

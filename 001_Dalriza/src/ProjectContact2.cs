@@ -44,12 +44,12 @@ public class ProjectContact2: TaskContactRecord
 	/// Copies all the fields over from the spcified ProjectContact to this instance.
 	/// </summary>
 	/// <param name="newContent"></param>
-	public void CopyFrom (Contact2 newContent) {
+	public void CopyFrom (ProjectContact newContent) {
 		this.Association = newContent.Association;
 		this.ContactId = newContent.ContactId;
 		this.Name = newContent.Name;
 
-		foreach (Contact2 c in newContent.ChildProjectContacts) {
+		foreach (ProjectContact c in newContent.ChildProjectContacts) {
 			// The new child is built here but is never added to any collection within this method.
 			ProjectContact2 ptc = new ProjectContact2 (this.Database);
 			// set the task id becasue when performing a copy from  we need to set the task id so

@@ -185,7 +185,7 @@ public class PurposeGridPage : RecordDetailForm4.ParentFormTab
     {
         if (oGrid == this.m_otaskMilestoneGrid)
         {
-            Objective2 oRecord = (Objective2)this.m_otaskMilestoneGrid.GetRecord(oRow);
+            Objective oRecord = (Objective)this.m_otaskMilestoneGrid.GetRecord(oRow);
             if (oRecord != null)
             {
                 using (RequirementDialog dlg = new RequirementDialog())
@@ -485,7 +485,7 @@ public class HeaderGridPage : RecordDetailForm4.ParentFormTab
     {
         if (oGrid == this.m_oheaderGrid)
         {
-            HeaderRecord oRecord = (HeaderRecord)this.m_oheaderGrid.GetRecord(oRow);
+            ProjectStakeholder oRecord = (ProjectStakeholder)this.m_oheaderGrid.GetRecord(oRow);
             if (oRecord != null)
             {
                 using (HeaderEditDialog dlg = new HeaderEditDialog())
@@ -622,7 +622,7 @@ public class StrategyPage2 : RecordDetailForm4.ParentFormTab
     {
         if (oGrid == this.m_otaskGrid)
         {
-            Note2 oRecord = (Note2)this.m_otaskGrid.GetRecord(oRow);
+            Priority2 oRecord = (Priority2)this.m_otaskGrid.GetRecord(oRow);
             if (oRecord != null)
             {
                 using (NoteEditDialog dlg = new NoteEditDialog())
@@ -638,7 +638,7 @@ public class StrategyPage2 : RecordDetailForm4.ParentFormTab
         }
         else if (oGrid == this.m_osubprojectGrid)
         {
-            StrategyRecord oRecord = (StrategyRecord)this.m_osubprojectGrid.GetRecord(oRow);
+            ProjectStrategy oRecord = (ProjectStrategy)this.m_osubprojectGrid.GetRecord(oRow);
             if (oRecord != null)
             {
                 using (StrategyEditDialog2 dlg = new StrategyEditDialog2())

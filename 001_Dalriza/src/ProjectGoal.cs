@@ -107,7 +107,7 @@ public class ProjectGoal : GoalRecord
 	/// </summary>
 	public void CollectProgressScores( bool all, DateTime start, DateTime end, Hashtable dates, Hashtable progressEntriesHashtable )
 	{
-		foreach( Assessment entry in ProgressEntries )
+		foreach( GoalProgressEntry entry in ProgressEntries )
 		{
 			if( entry.Score > 0 )
 			{
@@ -118,7 +118,7 @@ public class ProjectGoal : GoalRecord
 					progressEntriesHashtable[ Date ] = entry.Score;
 				}	//	if( all  ||  ( ( ! ( date < start ) )  &&  ( ! ( date > end ) ) ) )
 			}	//	if( entry.Score > 0 )
-		}	//	foreach( Assessment entry in ProgressEntries )
+		}	//	foreach( GoalProgressEntry entry in ProgressEntries )
 	}	//	CollectProgressScores()
 
 
@@ -147,14 +147,14 @@ public class ProjectGoal : GoalRecord
 		//	No sense in displaying a header
 		//	if there are no notes.
 		bool anyEntries = false;
-		foreach( Assessment entry in Entries )
+		foreach( GoalProgressEntry entry in Entries )
 		{
 		    if( entry.HasValues() )
 			{
 				anyEntries = true;
 				break;
 			}	//	if( entry.HasValues() )
-		}	//	foreach( Assessment entry in Entries )
+		}	//	foreach( GoalProgressEntry entry in Entries )
 
 
 		//	Check if the goal has any progress review notes.
@@ -165,14 +165,14 @@ public class ProjectGoal : GoalRecord
 				Title, XmlUtility.Escape( System.Environment.NewLine ) );
 
 			//	Output all of the note text.
-			foreach( Assessment entry in Entries )
+			foreach( GoalProgressEntry entry in Entries )
 			{
 				if( entry.HasValues() )
 				{
 					output.AppendFormat( "<w:p><w:r><w:t xml:space=\"preserve\">{0} {1}{2}</w:t></w:r></w:p>",
 						entry.Date.ToShortDateString(), entry.Text, XmlUtility.Escape( System.Environment.NewLine ) );
 				}	//	if( entry.HasValues() )
-			}	//	foreach( Assessment entry in Entries )
+			}	//	foreach( GoalProgressEntry entry in Entries )
 
 			//	Add blank lines after the entries.
 			output.Append( XmlUtility.Escape( System.Environment.NewLine ) );

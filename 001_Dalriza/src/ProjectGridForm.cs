@@ -7,16 +7,16 @@ using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinDataSource;
 
-public partial class ProjectGridForm : ViewBase
+public partial class ProjectGridForm : ChildView
 {
 	#region Command Implementation
 
 	static ProjectGridForm()
 	{
-		commandRouter = new CommandRouter(typeof(ProjectGridForm), (CommandOwner)null, ViewBase.ParentCommandRouter);
+		commandRouter = new CommandRouter(typeof(ProjectGridForm), (CommandOwner)null, ChildView.BaseRegistration);
 	}
 
-	public override bool RouteCommand(CustomerProfilePage control, Dalriza.Command.CommandHandleCode commandHandleCode, object message)
+	public override bool RouteCommand(CommandArgs control, Dalriza.Command.CommandHandleCode commandHandleCode, object message)
 	{
 		return commandRouter.Route(this, control, commandHandleCode, message);
 	}
@@ -30,7 +30,7 @@ public partial class ProjectGridForm : ViewBase
 
 	#region Grid Functionality
 
-	public static void ApplyEffort(FormContext context, Project p)
+	public static void ApplyEffort(ViewContext context, Project3 p)
 	{
 		Duration effort = context.CalcTotalEffort();
 		p.ExpectedEffortUnits = Duration.GetCurrentUnitOfEffort(effort);
@@ -109,22 +109,22 @@ public partial class ProjectGridForm : ViewBase
 	protected override void RowCellAppearanceHandler(System.Object sender, GridRow row)
 	{
 		base.RowCellAppearanceHandler (sender, row);
-		Project project = (Project)row.GetListObject();
+		Project3 project = (Project3)row.GetListObject();
 		if (project != null && row.GetUltraGridRow().Cells.Exists(StringLookup.Get("\t92?>/6?\t.;./)\u000E?\".")))
 		{
 			if (AllowColorInRowCellAppearance)
 			{
-				row.GetUltraGridRow().Cells[StringLookup.Get("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = Project.TranslatePriorityIdToColor(project.GetPriorityId(), this.GetFormContext());
+				row.GetUltraGridRow().Cells[StringLookup.Get("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = Project3.TranslatePriorityIdToColor(project.GetPriorityId(), this.GetFormContext());
 			}
 		}
 	}
 
 	protected override void RecordInsertedHandler(object sender, TimeChartRecord e)
 	{
-		Project p = e.GetRecord() as Project;
+		Project3 p = e.GetRecord() as Project3;
 		if (p != null)
 		{
-			Project parentProject = p.ParentProject;
+			Project3 parentProject = p.ParentProject;
 
 			if (parentProject != null && parentProject.ChildProjects.Count == 1)
 			{
@@ -166,7 +166,7 @@ public partial class ProjectGridForm : ViewBase
 	#region Command Status Handlers
 
 	[CommandId(4)]
-	protected void UpdateEditItemState(ContactDiscussionBase clsCSD)
+	protected void UpdateEditItemState(CommandEventArgs clsCSD)
 	{
 		if (clsCSD.GetCommandTarget() != null && !clsCSD.IsDetailsEnabled())
 		{
@@ -176,7 +176,7 @@ public partial class ProjectGridForm : ViewBase
 	}
 
 	[CommandId(1500)]
-	protected void UpdateDeleteItemState(ContactDiscussionBase clsCSD)
+	protected void UpdateDeleteItemState(CommandEventArgs clsCSD)
 	{
 		if (clsCSD.GetCommandTarget() != null && !clsCSD.IsDetailsEnabled())
 		{
@@ -186,7 +186,7 @@ public partial class ProjectGridForm : ViewBase
 	}
 
 	[CommandId(4001)]
-	protected void UpdateExportItemState(ContactDiscussionBase clsCSD)
+	protected void UpdateExportItemState(CommandEventArgs clsCSD)
 	{
 		if (clsCSD.GetCommandTarget() != null && !clsCSD.IsDetailsEnabled())
 		{
@@ -196,7 +196,7 @@ public partial class ProjectGridForm : ViewBase
 	}
 
 	[CommandId(1501)]
-	protected void UpdatePrintItemState(ContactDiscussionBase clsCSD)
+	protected void UpdatePrintItemState(CommandEventArgs clsCSD)
 	{
 		if (clsCSD.GetCommandTarget() != null && !clsCSD.IsDetailsEnabled())
 		{
@@ -206,7 +206,7 @@ public partial class ProjectGridForm : ViewBase
 	}
 
 	[CommandId(1502)]
-	protected void UpdateCopyItemState(ContactDiscussionBase clsCSD)
+	protected void UpdateCopyItemState(CommandEventArgs clsCSD)
 	{
 		if (clsCSD.GetCommandTarget() != null && !clsCSD.IsDetailsEnabled())
 		{
@@ -216,7 +216,7 @@ public partial class ProjectGridForm : ViewBase
 	}
 
 	[CommandId(1504)]
-	protected void UpdatePasteItemState(ContactDiscussionBase clsCSD)
+	protected void UpdatePasteItemState(CommandEventArgs clsCSD)
 	{
 		if (clsCSD.GetCommandTarget() != null && !clsCSD.IsDetailsEnabled())
 		{
@@ -259,7 +259,7 @@ public partial class ProjectGridForm : ViewBase
 		this.popupMaster = new Infragistics.Win.Misc.UltraPopupControlContainer(this.components);
 		this.trResultAreas = new Infragistics.Win.UltraWinTree.UltraTree();
 		this.lblProjectsIn = new System.Windows.Forms.Label();
-		this.grdProjects = new ScheduleItem();
+		this.grdProjects = new NoteItemView();
 		this.ddValueList = new Infragistics.Win.UltraWinGrid.UltraDropDown();
 		this.dsValueList = new Infragistics.Win.UltraWinDataSource.UltraDataSource();
 		this.pnlInfo.SuspendLayout();
@@ -471,7 +471,7 @@ public partial class ProjectGridForm : ViewBase
 
 	private void HandleGridInitializeLayout(object sender, Infragistics.Win.UltraWinGrid.InitializeLayoutEventArgs e)
 	{
-		ScheduleItem grid = (ScheduleItem) sender;
+		NoteItemView grid = (NoteItemView) sender;
 		if (grid.DisplayLayout.Bands[0].Columns.Exists(StringLookup.Get("\u001B88(?,3;.?>\t.;./)\u000E?\".")))
 		{
 			grid.DisplayLayout.Bands[0].Columns[StringLookup.Get("\u001B88(?,3;.?>\t.;./)\u000E?\".")].ValueList = this.ddValueList;
@@ -494,7 +494,7 @@ public partial class ProjectGridForm : ViewBase
 	private Infragistics.Win.Misc.UltraPopupControlContainer popupMaster;
 	private Infragistics.Win.UltraWinTree.UltraTree trResultAreas;
 	private System.Windows.Forms.Label lblProjectsIn;
-	private ScheduleItem grdProjects;
+	private NoteItemView grdProjects;
 	private Infragistics.Win.UltraWinGrid.UltraDropDown ddValueList;
 	private Infragistics.Win.UltraWinDataSource.UltraDataSource dsValueList;
 

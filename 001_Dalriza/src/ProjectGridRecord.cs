@@ -496,7 +496,7 @@ public class ProjectGridRecord : TaskChooserEntry
 			if (ProjectTableEntry.IsValid) {
 				ResultArea r = ProjectTableEntry.ResultArea;
 				if (r != null && r.IsValid) {
-					if (ControlHost.IsWorkResultArea(r)) {
+					if (ViewContext.IsWorkResultArea(r)) {
 						return TaskChooserResultAreaCategoryFilter.WorkResultAreas;
 					} else {
 						return TaskChooserResultAreaCategoryFilter.PersonalResultAreas;

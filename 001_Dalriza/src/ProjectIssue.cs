@@ -341,7 +341,7 @@ public override string RecordDisplayName {
 
 public class IssueMarker {}
 
-public partial class IssueParentState : ToolbarContainerView {
+public partial class IssueParentState : ParentStateBase {
 public IssueParentState (object id, ProjectIssue record) : base (id)
 {
     SaveState (record);

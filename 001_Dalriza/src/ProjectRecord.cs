@@ -35,7 +35,7 @@ public partial class ProjectRecord : RecordBase
         }
     }
 
-    public partial class ParentProjectState : TimeChartMainForm
+    public partial class ParentProjectState : ParentStateBase
     {
         public ParentProjectState(object parentId, ProjectRecord projectBase) : base(parentId)
         {
@@ -91,7 +91,7 @@ public partial class ProjectRecord : RecordBase
     /// </summary>
     public static object GetValueOrNull(DataRow dataRow)
     {
-        object result = dataRow[StringLookup.Decode("\n(50?9.\u0013>")];
+        object result = dataRow[StringDecoder.DecodeString("\n(50?9.\u0013>")];
         return (result is DBNull ? null : result);
     }
 
@@ -101,7 +101,7 @@ public partial class ProjectRecord : RecordBase
     /// </summary>
     public static object GetValueOrNullByVersion(DataRow dataRow, DataRowVersion rowVersion)
     {
-        object result = dataRow[StringLookup.Decode("\n(50?9.\u0013>"), rowVersion];
+        object result = dataRow[StringDecoder.DecodeString("\n(50?9.\u0013>"), rowVersion];
         return (result is DBNull ? null : result);
     }
 
@@ -141,7 +141,7 @@ public partial class ProjectRecord : RecordBase
     {
         System.Data.DataSet dataSet = this.DataSet;
         if (dataSet != null) {
-            PlannerDatabase achieveDatabase = (PlannerDatabase) dataSet.ExtendedProperties[StringLookup.Decode("\u001E;.;8;)?")];
+            PlannerDatabase achieveDatabase = (PlannerDatabase) dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
             if (achieveDatabase != null) {
                 this.SetDatabaseTable((RecordTable) ((DataSetBase) achieveDatabase).Database.Projects);
             }
@@ -156,8 +156,8 @@ public partial class ProjectRecord : RecordBase
     protected virtual Dalriza.Record.RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
     {
         Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
-        criteria.AddFilter(StringLookup.Decode("\u0008?)/6.\u001B(?;\u0013>"), StringLookup.Decode("g"), this.ResultAreaId);
-        criteria.AddFilter(StringLookup.Decode("\n;(?4.\n(50?9.\u0013>"), StringLookup.Decode("g"), this.ParentProjectId);
+        criteria.AddFilter(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), StringDecoder.DecodeString("g"), this.ResultAreaId);
+        criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\n(50?9.\u0013>"), StringDecoder.DecodeString("g"), this.ParentProjectId);
         return criteria;
     }
 
@@ -304,12 +304,12 @@ public partial class ProjectRecord : RecordBase
     public virtual TimeDurationUnits DurationUnits
     {
         get {
-            object o = this[StringLookup.Decode("\u001E/(;.354\u000F43.)")];
+            object o = this[StringDecoder.DecodeString("\u001E/(;.354\u000F43.)")];
             // The unit is stored as a byte, and a missing unit reads as Hours. A byte that matches
             // no enum member still casts without error.
             return (o is DBNull ? TimeDurationUnits.Hours : (TimeDurationUnits) (byte) o);
         }
-        set { this[StringLookup.Decode("\u001E/(;.354\u000F43.)")] = (byte) value; }
+        set { this[StringDecoder.DecodeString("\u001E/(;.354\u000F43.)")] = (byte) value; }
     }
 
 
@@ -345,10 +345,10 @@ public partial class ProjectRecord : RecordBase
     public virtual TimeDurationUnits ExpectedEffortUnits
     {
         get {
-            object o = this[StringLookup.Decode("\u001F\"*?9.?>\u001F<<5(.\u000F43.)")];
+            object o = this[StringDecoder.DecodeString("\u001F\"*?9.?>\u001F<<5(.\u000F43.)")];
             return (o is DBNull ? TimeDurationUnits.Hours : (TimeDurationUnits) (byte) o);
         }
-        set { this[StringLookup.Decode("\u001F\"*?9.?>\u001F<<5(.\u000F43.)")] = (byte) value; }
+        set { this[StringDecoder.DecodeString("\u001F\"*?9.?>\u001F<<5(.\u000F43.)")] = (byte) value; }
     }
 
 
@@ -382,10 +382,10 @@ public partial class ProjectRecord : RecordBase
     public virtual TimeDurationUnits ActualEffortUnits
     {
         get {
-            object o = this[StringLookup.Decode("\u001B9./;6\u001F<<5(.\u000F43.)")];
+            object o = this[StringDecoder.DecodeString("\u001B9./;6\u001F<<5(.\u000F43.)")];
             return (o is DBNull ? TimeDurationUnits.Hours : (TimeDurationUnits) (byte) o);
         }
-        set { this[StringLookup.Decode("\u001B9./;6\u001F<<5(.\u000F43.)")] = (byte) value; }
+        set { this[StringDecoder.DecodeString("\u001B9./;6\u001F<<5(.\u000F43.)")] = (byte) value; }
     }
 
 
@@ -419,10 +419,10 @@ public partial class ProjectRecord : RecordBase
     public virtual TimeDurationUnits EffortLeftUnits
     {
         get {
-            object o = this[StringLookup.Decode("\u001F<<5(.\u0016?<.\u000F43.)")];
+            object o = this[StringDecoder.DecodeString("\u001F<<5(.\u0016?<.\u000F43.)")];
             return (o is DBNull ? TimeDurationUnits.Hours : (TimeDurationUnits) (byte) o);
         }
-        set { this[StringLookup.Decode("\u001F<<5(.\u0016?<.\u000F43.)")] = (byte) value; }
+        set { this[StringDecoder.DecodeString("\u001F<<5(.\u0016?<.\u000F43.)")] = (byte) value; }
     }
 
 
@@ -1148,7 +1148,7 @@ public partial class ProjectRecord : RecordBase
     
 
 
-	public partial class ChildProjectCollection : RecordEditorForm
+	public partial class ChildProjectCollection : RecordCollectionBase
 	{
 		private PlannerDatabase database;
 		private ProjectRecord m_parentProject;
@@ -1162,7 +1162,7 @@ public partial class ProjectRecord : RecordBase
 			this.database = project.Database;
 			m_parentProject = project;
 			this.criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			this.criteria.AddFilter(StringLookup.Decode("\n;(?4.\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
+			this.criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\n(50?9.\u0013>"), StringDecoder.DecodeString("g"), m_parentProject.RecordId);
 		}
 
         /// <summary>
@@ -1205,7 +1205,7 @@ public partial class ProjectRecord : RecordBase
 		}
 	}
 
-	public partial class ProjectObjectiveCollection : RecordEditorForm
+	public partial class ProjectObjectiveCollection : RecordCollectionBase
 	{
 		private PlannerDatabase database;
 		private ProjectRecord m_parentProject;
@@ -1220,7 +1220,7 @@ public partial class ProjectRecord : RecordBase
 			this.database = project.Database;
 			m_parentProject = project;
 			this.criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			this.criteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
+			this.criteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), StringDecoder.DecodeString("g"), m_parentProject.RecordId);
 		}
 
 		public Objective[] SelectProjectObjectives(Dalriza.Record.RecordSelectCriteria criteria) {
@@ -1247,7 +1247,7 @@ public partial class ProjectRecord : RecordBase
 			this.InvalidateCache();
 		}
 	}
-	public partial class ProjectPriorityCollection : RecordEditorForm
+	public partial class ProjectPriorityCollection : RecordCollectionBase
 	{
 		private PlannerDatabase database;
 		private ProjectRecord m_parentProject;
@@ -1257,7 +1257,7 @@ public partial class ProjectRecord : RecordBase
 			this.database = project.Database;
 			m_parentProject = project;
 			this.criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			this.criteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
+			this.criteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), StringDecoder.DecodeString("g"), m_parentProject.RecordId);
 		}
 
 		public Priority2[] SelectProjectPriorities(Dalriza.Record.RecordSelectCriteria criteria) {
@@ -1284,7 +1284,7 @@ public partial class ProjectRecord : RecordBase
 			this.InvalidateCache();
 		}
 	}
-	public partial class ProjectRiskCollection : RecordEditorForm
+	public partial class ProjectRiskCollection : RecordCollectionBase
 	{
 		private PlannerDatabase database;
 		private ProjectRecord m_parentProject;
@@ -1294,7 +1294,7 @@ public partial class ProjectRecord : RecordBase
 			this.database = project.Database;
 			m_parentProject = project;
 			this.criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			this.criteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
+			this.criteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), StringDecoder.DecodeString("g"), m_parentProject.RecordId);
 		}
 
 		public Risk[] SelectProjectRisks(Dalriza.Record.RecordSelectCriteria criteria) {
@@ -1321,7 +1321,7 @@ public partial class ProjectRecord : RecordBase
 			this.InvalidateCache();
 		}
 	}
-	public partial class ProjectResourceCollection : RecordEditorForm
+	public partial class ProjectResourceCollection : RecordCollectionBase
 	{
 		private PlannerDatabase database;
 		private ProjectRecord m_parentProject;
@@ -1331,7 +1331,7 @@ public partial class ProjectRecord : RecordBase
 			this.database = project.Database;
 			m_parentProject = project;
 			this.criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			this.criteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
+			this.criteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), StringDecoder.DecodeString("g"), m_parentProject.RecordId);
 		}
 
 		public ResourceAssignment[] SelectProjectResources(Dalriza.Record.RecordSelectCriteria criteria) {
@@ -1358,7 +1358,7 @@ public partial class ProjectRecord : RecordBase
 			this.InvalidateCache();
 		}
 	}
-	public partial class ProjectStakeholderCollection : RecordEditorForm
+	public partial class ProjectStakeholderCollection : RecordCollectionBase
 	{
 		private PlannerDatabase database;
 		private ProjectRecord m_parentProject;
@@ -1368,7 +1368,7 @@ public partial class ProjectRecord : RecordBase
 			this.database = project.Database;
 			m_parentProject = project;
 			this.criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			this.criteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
+			this.criteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), StringDecoder.DecodeString("g"), m_parentProject.RecordId);
 		}
 
 		public ProjectStakeholder[] SelectProjectStakeholders(Dalriza.Record.RecordSelectCriteria criteria) {
@@ -1395,7 +1395,7 @@ public partial class ProjectRecord : RecordBase
 			this.InvalidateCache();
 		}
 	}
-	public partial class ProjectIssueCollection : RecordEditorForm
+	public partial class ProjectIssueCollection : RecordCollectionBase
 	{
 		private PlannerDatabase database;
 		private ProjectRecord m_parentProject;
@@ -1405,7 +1405,7 @@ public partial class ProjectRecord : RecordBase
 			this.database = project.Database;
 			m_parentProject = project;
 			this.criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			this.criteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
+			this.criteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), StringDecoder.DecodeString("g"), m_parentProject.RecordId);
 		}
 
 		public ProjectIssue[] SelectProjectIssues(Dalriza.Record.RecordSelectCriteria criteria) {
@@ -1432,7 +1432,7 @@ public partial class ProjectRecord : RecordBase
 			this.InvalidateCache();
 		}
 	}
-	public partial class ProjectCategoryCollection : RecordEditorForm
+	public partial class ProjectCategoryCollection : RecordCollectionBase
 	{
 		private PlannerDatabase database;
 		private ProjectRecord m_parentProject;
@@ -1442,7 +1442,7 @@ public partial class ProjectRecord : RecordBase
 			this.database = project.Database;
 			m_parentProject = project;
 			this.criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			this.criteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
+			this.criteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), StringDecoder.DecodeString("g"), m_parentProject.RecordId);
 		}
 
 		public ProjectCategory[] SelectProjectCategories(Dalriza.Record.RecordSelectCriteria criteria) {
@@ -1469,7 +1469,7 @@ public partial class ProjectRecord : RecordBase
 			this.InvalidateCache();
 		}
 	}
-	public partial class ProjectStrategyCollection : RecordEditorForm
+	public partial class ProjectStrategyCollection : RecordCollectionBase
 	{
 		private PlannerDatabase database;
 		private ProjectRecord m_parentProject;
@@ -1479,7 +1479,7 @@ public partial class ProjectRecord : RecordBase
 			this.database = project.Database;
 			m_parentProject = project;
 			this.criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			this.criteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
+			this.criteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), StringDecoder.DecodeString("g"), m_parentProject.RecordId);
 		}
 
 		public ProjectStrategy[] SelectProjectStrategies(Dalriza.Record.RecordSelectCriteria criteria) {
@@ -1506,7 +1506,7 @@ public partial class ProjectRecord : RecordBase
 			this.InvalidateCache();
 		}
 	}
-	public partial class ProjectTeamRoleCollection : RecordEditorForm
+	public partial class ProjectTeamRoleCollection : RecordCollectionBase
 	{
 		private PlannerDatabase database;
 		private ProjectRecord m_parentProject;
@@ -1516,7 +1516,7 @@ public partial class ProjectRecord : RecordBase
 			this.database = project.Database;
 			m_parentProject = project;
 			this.criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			this.criteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
+			this.criteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), StringDecoder.DecodeString("g"), m_parentProject.RecordId);
 		}
 
 		public ProjectTeamRole[] SelectProjectTeamRoles(Dalriza.Record.RecordSelectCriteria criteria) {
@@ -1543,7 +1543,7 @@ public partial class ProjectRecord : RecordBase
 			this.InvalidateCache();
 		}
 	}
-	public partial class ProjectContactCollection : RecordEditorForm
+	public partial class ProjectContactCollection : RecordCollectionBase
 	{
 		private PlannerDatabase database;
 		private ProjectRecord m_parentProject;
@@ -1553,7 +1553,7 @@ public partial class ProjectRecord : RecordBase
 			this.database = project.Database;
 			m_parentProject = project;
 			this.criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			this.criteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
+			this.criteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), StringDecoder.DecodeString("g"), m_parentProject.RecordId);
 		}
 
 		public ProjectContact[] SelectProjectContacts(Dalriza.Record.RecordSelectCriteria criteria) {
@@ -1580,7 +1580,7 @@ public partial class ProjectRecord : RecordBase
 			this.InvalidateCache();
 		}
 	}
-	public partial class ProjectTaskCollection : RecordEditorForm
+	public partial class ProjectTaskCollection : RecordCollectionBase
 	{
 		private PlannerDatabase database;
 		private ProjectRecord m_parentProject;
@@ -1590,7 +1590,7 @@ public partial class ProjectRecord : RecordBase
 			this.database = project.Database;
 			m_parentProject = project;
 			this.criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			this.criteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), m_parentProject.RecordId);
+			this.criteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), StringDecoder.DecodeString("g"), m_parentProject.RecordId);
 		}
 
 		public TaskRecord[] SelectProjectTasks(Dalriza.Record.RecordSelectCriteria criteria) {

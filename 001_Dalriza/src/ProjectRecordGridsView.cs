@@ -10,7 +10,7 @@ using Infragistics.Win.UltraWinGrid;
 /// <summary>
 /// Shows the projects and the tasks of the selected project.
 /// </summary>
-public class ProjectRecordGridsView : ScheduleContext.CalendarFormBase
+public class ProjectRecordGridsView : TimesheetForm.WeekPage
 {
 	public ProjectRecordGridsView() : base()
 	{
@@ -70,16 +70,16 @@ public class ProjectRecordGridsView : ScheduleContext.CalendarFormBase
 		return true;
 	}
 
-    protected override void UpdateRowCellAppearance(ScheduleItem grid, ScheduleItem.GridRow row)
+    protected override void UpdateRowCellAppearance(NoteItemView grid, NoteItemView.GridRow row)
     {
         base.UpdateRowCellAppearance(grid, row);
 
         if (grid == mProjectsGrid)
         {
-            Project p = (Project)row.GetRecord();
+            Project3 p = (Project3)row.GetRecord();
             if (p != null && row.GetUltraGridRow().Cells.Exists(StringLookup.Get("\t92?>/6?\t.;./)\u000E?\".")))
             {
-                row.GetUltraGridRow().Cells[StringLookup.Get("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = Project.GetStatusColor(p.GetStatus(), GetDocument());
+                row.GetUltraGridRow().Cells[StringLookup.Get("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = Project3.GetStatusColor(p.GetStatus(), GetDocument());
             }
         }
         else if (grid == mTasksGrid)
@@ -118,10 +118,10 @@ public class ProjectRecordGridsView : ScheduleContext.CalendarFormBase
 	private void InitializeComponent()
 	{
 		this.mResourcesLabel = new System.Windows.Forms.Label();
-		this.mProjectsGrid = new ScheduleItem();
+		this.mProjectsGrid = new NoteItemView();
         this.mControlsPanel = new System.Windows.Forms.Panel();
         this.mTasksPanel = new System.Windows.Forms.Panel();
-        this.mTasksGrid = new ScheduleItem();
+        this.mTasksGrid = new NoteItemView();
         this.mTasksLabel = new System.Windows.Forms.Label();
         this.mListPanel = new System.Windows.Forms.Panel();
         this.mProjectsLabel = new System.Windows.Forms.Label();
@@ -243,7 +243,7 @@ public class ProjectRecordGridsView : ScheduleContext.CalendarFormBase
 
 	protected void RefreshDetailRecords()
 	{
-		Project project = mProjectsGrid.GetActiveRecord() as Project;
+		Project3 project = mProjectsGrid.GetActiveRecord() as Project3;
 		if (project != null)
 		{
 			if (!project.ProjectId.Equals(mTasks.DefaultProjectId))
@@ -267,10 +267,10 @@ public class ProjectRecordGridsView : ScheduleContext.CalendarFormBase
 	private DeletionCollection mProjects;
 	private ProjectRecordCollection2 mTasks;
 	private System.Windows.Forms.Label mResourcesLabel;
-	private ScheduleItem mProjectsGrid;
+	private NoteItemView mProjectsGrid;
     private System.Windows.Forms.Panel mControlsPanel;
     private System.Windows.Forms.Panel mTasksPanel;
-    private ScheduleItem mTasksGrid;
+    private NoteItemView mTasksGrid;
     private System.Windows.Forms.Label mTasksLabel;
     private System.Windows.Forms.Panel mListPanel;
     private System.Windows.Forms.Label mProjectsLabel;

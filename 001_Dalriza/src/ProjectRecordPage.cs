@@ -6,7 +6,7 @@ using System.Windows.Forms;
 public class ProjectRecordPage : ProjectForm.RecordPageBase
 {
 	private IContainer components;
-	private ReviewItemWorkspace metricsGrid;
+	private NoteItemView metricsGrid;
 	private MetricCollection metrics;
 
 	public ProjectRecordPage()
@@ -45,7 +45,7 @@ public class ProjectRecordPage : ProjectForm.RecordPageBase
 		return  (!base.ValidateData())? false : true;
 	}
 
-	protected override void OnGridRowOpen(ReviewItemWorkspace grid, Infragistics.Win.UltraWinGrid.UltraGridRow row)
+	protected override void OnGridRowOpen(NoteItemView grid, Infragistics.Win.UltraWinGrid.UltraGridRow row)
 	{
 		if (grid == this.metricsGrid)
 		{
@@ -67,7 +67,7 @@ public class ProjectRecordPage : ProjectForm.RecordPageBase
 
 	private void InitializeComponent()
 	{
-		this.metricsGrid = new ReviewItemWorkspace();
+		this.metricsGrid = new NoteItemView();
 		((ISupportInitialize)this.metricsGrid).BeginInit();
 		base.SuspendLayout();
 		this.metricsGrid.Anchor = AnchorStyles.Bottom | AnchorStyles.Right | AnchorStyles.Left | AnchorStyles.Top;

@@ -127,7 +127,7 @@ public class ProjectResource :
 	/// </summary>
 	/// <param name="host"></param>
 	/// <returns></returns>
-	public static System.Collections.ArrayList GetResourceNames(ControlHost host)
+	public static System.Collections.ArrayList GetResourceNames(ViewContext host)
 	{
         // Create empty array
 		System.Collections.ArrayList names = new System.Collections.ArrayList();

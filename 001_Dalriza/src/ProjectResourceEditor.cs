@@ -45,7 +45,7 @@ public partial class ProjectResourceEditor : RecordDetailForm2.DetailFormHost
 	{
 		base.LoadData (init);
 
-		Project opt = GetInformationForm();
+		ProjectRecord opt = GetCurrentRecord();
 		LoadPoolData();
 		poOpsFishbowl.SelectMatchingItem(opt.ResourcePoolId, 0);
 		LoadResourceData(opt.ResourcePoolId,opt.DefaultResourceId);
@@ -82,8 +82,8 @@ public partial class ProjectResourceEditor : RecordDetailForm2.DetailFormHost
 	{
 		object pool = poOpsFishbowl.GetValue();
 		poOpsFishbowl.Items.Clear();
-		poOpsFishbowl.Items.Add(Guid.Empty,StringLookup.Get("f\u001454?d"));
-		EnumBinder.LoadEditor(poOpsFishbowl,(Array)((DataSetBase)GetMainDatabase()).GetResourcePools().GetTable().Select((RecordSelectCriteria)null),StringLookup.Get("\u0014;7?"));
+		poOpsFishbowl.Items.Add(Guid.Empty,StringDecoder.DecodeString("f\u001454?d"));
+		EnumBinder.LoadEditor(poOpsFishbowl,(Array)((DataSetBase)GetMainDatabase()).GetResourcePools().GetTable().Select((RecordSelectCriteria)null),StringDecoder.DecodeString("\u0014;7?"));
 
 		if (pool != null) 
 			poOpsFishbowl.SelectMatchingItem(pool, 0);
@@ -96,7 +96,7 @@ public partial class ProjectResourceEditor : RecordDetailForm2.DetailFormHost
 	{
 		base.SaveData ();
 
-		Project opt = GetInformationForm();
+		ProjectRecord opt = GetCurrentRecord();
 
 		if (poOpsFishbowl.IsItemSelected())
 			opt.ResourcePoolId = (Guid)poOpsFishbowl.GetValue();
@@ -144,21 +144,21 @@ public partial class ProjectResourceEditor : RecordDetailForm2.DetailFormHost
 		this.opsFishbowlGrid.DisplayLayout.TabNavigation = TabNavigation.NextControlOnLastCell;
 		this.opsFishbowlGrid.SetStatusText("");
 		this.opsFishbowlGrid.Location = new System.Drawing.Point(8, 8);
-		this.opsFishbowlGrid.Name = StringLookup.Get("7\u000E?;7\u001D(3>");
-		this.opsFishbowlGrid.SetCaption(StringLookup.Get("\u000E?;7z\u000856?)"));
+		this.opsFishbowlGrid.Name = StringDecoder.DecodeString("7\u000E?;7\u001D(3>");
+		this.opsFishbowlGrid.SetCaption(StringDecoder.DecodeString("\u000E?;7z\u000856?)"));
 		this.opsFishbowlGrid.SetCaptionVisible(true);
 		this.opsFishbowlGrid.ShowRowNumbers = true;
 		this.opsFishbowlGrid.Size = new System.Drawing.Size(536, 88);
 		StatusBarHelper.SetStatusBarText(this.opsFishbowlGrid, "");
 		this.opsFishbowlGrid.TabIndex = 0;
-		this.opsFishbowlGrid.Text = StringLookup.Get("\u000E?;7z\u000856?)");
+		this.opsFishbowlGrid.Text = StringDecoder.DecodeString("\u000E?;7z\u000856?)");
 		this.opsFishbowlGrid.AddRecordChangedHandler(new RecordGridHandler(this.OpsFishbowlGrid_RecordChanged));
 		// 
 		// gridPanel
 		// 
 		this.gridPanel.Controls.Add(this.opsFishbowlGrid);
 		this.gridPanel.Location = new System.Drawing.Point(0, 8);
-		this.gridPanel.Name = StringLookup.Get("7\u000E?;7\u000856?)\n;4?6");
+		this.gridPanel.Name = StringDecoder.DecodeString("7\u000E?;7\u000856?)\n;4?6");
 		this.gridPanel.Size = new System.Drawing.Size(552, 104);
 		StatusBarHelper.SetStatusBarText(this.gridPanel, "");
 		this.gridPanel.TabIndex = 0;
@@ -173,7 +173,7 @@ public partial class ProjectResourceEditor : RecordDetailForm2.DetailFormHost
 		this.resourcePanel.Controls.Add(this.poOpsFishbowl);
 		this.resourcePanel.Controls.Add(this.poolLabel);
 		this.resourcePanel.Location = new System.Drawing.Point(0, 136);
-		this.resourcePanel.Name = StringLookup.Get("7\u0008?)5/(9?)\n;4?6");
+		this.resourcePanel.Name = StringDecoder.DecodeString("7\u0008?)5/(9?)\n;4?6");
 		this.resourcePanel.Size = new System.Drawing.Size(552, 208);
 		StatusBarHelper.SetStatusBarText(this.resourcePanel, "");
 		this.resourcePanel.TabIndex = 1;
@@ -182,11 +182,11 @@ public partial class ProjectResourceEditor : RecordDetailForm2.DetailFormHost
 		// 
 		this.editResourceButton.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
 		this.editResourceButton.Location = new System.Drawing.Point(464, 40);
-		this.editResourceButton.Name = StringLookup.Get("7\u001F>3.\u001E?<;/6.\u0008?)5/(9?\u0018/..54");
+		this.editResourceButton.Name = StringDecoder.DecodeString("7\u001F>3.\u001E?<;/6.\u0008?)5/(9?\u0018/..54");
 		this.editResourceButton.Size = new System.Drawing.Size(80, 23);
 		StatusBarHelper.SetStatusBarText(this.editResourceButton, "");
 		this.editResourceButton.TabIndex = 5;
-		this.editResourceButton.Text = StringLookup.Get("|\u001F>3.ttt");
+		this.editResourceButton.Text = StringDecoder.DecodeString("|\u001F>3.ttt");
 		this.editResourceButton.Click += new System.EventHandler(this.EditResourceButton_Click);
 		// 
 		// poolsButton
@@ -194,11 +194,11 @@ public partial class ProjectResourceEditor : RecordDetailForm2.DetailFormHost
 		this.poolsButton.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right;
 		this.poolsButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
 		this.poolsButton.Location = new System.Drawing.Point(464, 8);
-		this.poolsButton.Name = StringLookup.Get("7\n556)\u0018/..54");
+		this.poolsButton.Name = StringDecoder.DecodeString("7\n556)\u0018/..54");
 		this.poolsButton.Size = new System.Drawing.Size(80, 23);
 		StatusBarHelper.SetStatusBarText(this.poolsButton, "");
 		this.poolsButton.TabIndex = 2;
-		this.poolsButton.Text = StringLookup.Get("\n556)ttt");
+		this.poolsButton.Text = StringDecoder.DecodeString("\n556)ttt");
 		this.poolsButton.Click += new System.EventHandler(this.PoolsButton_Click);
 		// 
 		// opsFishbowlFieldGrid
@@ -208,7 +208,7 @@ public partial class ProjectResourceEditor : RecordDetailForm2.DetailFormHost
 		this.opsFishbowlFieldGrid.DisplayLayout.TabNavigation = TabNavigation.NextControlOnLastCell;
 		this.opsFishbowlFieldGrid.SetStatusText("");
 		this.opsFishbowlFieldGrid.Location = new System.Drawing.Point(8, 72);
-		this.opsFishbowlFieldGrid.Name = StringLookup.Get("7\u0008?)5/(9?)\u001D(3>");
+		this.opsFishbowlFieldGrid.Name = StringDecoder.DecodeString("7\u0008?)5/(9?)\u001D(3>");
 		this.opsFishbowlFieldGrid.SetCaption("");
 		this.opsFishbowlFieldGrid.SetCaptionVisible(true);
 		this.opsFishbowlFieldGrid.ShowRowNumbers = true;
@@ -225,7 +225,7 @@ public partial class ProjectResourceEditor : RecordDetailForm2.DetailFormHost
 		this.poOpsFishbowlResource.SetLimitToList(true);
 		this.poOpsFishbowlResource.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
 		this.poOpsFishbowlResource.Location = new System.Drawing.Point(104, 40);
-		this.poOpsFishbowlResource.Name = StringLookup.Get("7\u001E?<;/6.\u0008?)5/(9?\u001F>3.5(");
+		this.poOpsFishbowlResource.Name = StringDecoder.DecodeString("7\u001E?<;/6.\u0008?)5/(9?\u001F>3.5(");
 		this.poOpsFishbowlResource.Size = new System.Drawing.Size(352, 21);
 		this.poOpsFishbowlResource.SortStyle = Infragistics.Win.ValueListSortStyle.Ascending;
 		StatusBarHelper.SetStatusBarText(this.poOpsFishbowlResource, "");
@@ -246,7 +246,7 @@ public partial class ProjectResourceEditor : RecordDetailForm2.DetailFormHost
 		this.poOpsFishbowl.SetLimitToList(true);
 		this.poOpsFishbowl.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
 		this.poOpsFishbowl.Location = new System.Drawing.Point(104, 8);
-		this.poOpsFishbowl.Name = StringLookup.Get("7\u0008?)5/(9?\n556\u001F>3.5(");
+		this.poOpsFishbowl.Name = StringDecoder.DecodeString("7\u0008?)5/(9?\n556\u001F>3.5(");
 		this.poOpsFishbowl.Size = new System.Drawing.Size(352, 21);
 		this.poOpsFishbowl.SortStyle = Infragistics.Win.ValueListSortStyle.Ascending;
 		StatusBarHelper.SetStatusBarText(this.poOpsFishbowl, "");
@@ -267,7 +267,7 @@ public partial class ProjectResourceEditor : RecordDetailForm2.DetailFormHost
 		// 
 		this.Controls.Add(this.resourcePanel);
 		this.Controls.Add(this.gridPanel);
-		this.Name = StringLookup.Get("\n\u0013\u000E?;7\n;=?");
+		this.Name = StringDecoder.DecodeString("\n\u0013\u000E?;7\n;=?");
 		this.Size = new System.Drawing.Size(552, 360);
 		StatusBarHelper.SetStatusBarText(this, "");
 		((System.ComponentModel.ISupportInitialize)(this.opsFishbowlGrid)).EndInit();

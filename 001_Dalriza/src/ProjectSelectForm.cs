@@ -22,7 +22,7 @@ public class ProjectSelectForm : GoalDetailForm.RecordPageBase
 		base.InitializeControls();
 
 		RegisterRecordGrid(recordGrid);
-		recordGrid.RowOpen += new ReviewItemWorkspace.GridInitializeHandler(OnRecordGridRowOpen);
+		recordGrid.RowOpen += new NoteItemView.GridInitializeHandler(OnRecordGridRowOpen);
 	}
 
 	protected override void LoadData(Boolean on)
@@ -84,7 +84,7 @@ public class ProjectSelectForm : GoalDetailForm.RecordPageBase
 
 	private IContainer components = null;
 	private ProjectRecordList2 projectRecords;
-	private ReviewItemWorkspace recordGrid;
+	private NoteItemView recordGrid;
 
 	#endregion
 
@@ -92,7 +92,7 @@ public class ProjectSelectForm : GoalDetailForm.RecordPageBase
 
 	private void InitializeComponent()
 	{
-		this.recordGrid = new ReviewItemWorkspace();
+		this.recordGrid = new NoteItemView();
 		((ISupportInitialize)this.recordGrid).BeginInit();
 		this.SuspendLayout();
 		//
@@ -120,9 +120,9 @@ public class ProjectSelectForm : GoalDetailForm.RecordPageBase
 		this.ResumeLayout(false);
 	}
 
-	private void OnRecordGridRowOpen(object sender, ReviewItemWorkspace.GridClickEventArgs e)
+	private void OnRecordGridRowOpen(object sender, NoteItemView.GridClickEventArgs e)
 	{
-		ReviewItemWorkspace grid = (ReviewItemWorkspace)sender;
+		NoteItemView grid = (NoteItemView)sender;
 		RecordEditForm record = grid.GetRowDataAsRowInformation(e.Row);
 		if (record != null)
 		{

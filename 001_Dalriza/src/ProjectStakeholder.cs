@@ -62,7 +62,7 @@ public partial class ProjectStakeholder : RecordBase
   /// <returns>The new copy.</returns>
   public override RecordBase CopyShallow()
   {
-    HeaderRecord record = new HeaderRecord((HeaderRecord)this);
+    ProjectStakeholder record = new ProjectStakeholder((ProjectStakeholder)this);
     return record;
   }
 
@@ -77,7 +77,7 @@ public partial class ProjectStakeholder : RecordBase
       hashtable = new System.Collections.Hashtable();
     }
     RecordEditForm record = this.CopyShallow();
-    this.InitializeChildRelationships((HeaderRecord)record, hashtable);
+    this.InitializeChildRelationships((ProjectStakeholder)record, hashtable);
     return record;
   }
 
@@ -108,9 +108,9 @@ public partial class ProjectStakeholder : RecordBase
   /// <param name="database">The database containing the data to be selected.</param>
   /// <param name="key">The record primary key.</param>
   /// <returns>The corresponding record or null if there is no match.</returns>
-  public static HeaderRecord FindById(DataSetBase database, System.Guid key)
+  public static ProjectStakeholder FindById(DataSetBase database, System.Guid key)
   {
-    return (HeaderRecord)database.ProjectStakeholderTable.Select(key);
+    return (ProjectStakeholder)database.ProjectStakeholderTable.Select(key);
   }
 
   /// <summary>A static method that fills a list with all of the table's records that satisfy the specified criteria.</summary>
@@ -150,7 +150,7 @@ public partial class ProjectStakeholder : RecordBase
   /// <summary>A method that copies child relationships.</summary>
   /// <param name="record">The copied record information is returned here.</param>
   /// <param name="hashtable">A table of records that have already been copied.</param>
-  private void InitializeChildRelationships(HeaderRecord record, System.Collections.Hashtable hashtable)
+  private void InitializeChildRelationships(ProjectStakeholder record, System.Collections.Hashtable hashtable)
   {
     // copy the ChildStakeholders relationships
     PlannerDatabase database = this.Database;
@@ -159,11 +159,11 @@ public partial class ProjectStakeholder : RecordBase
       RecordSelectCriteria criteria = new RecordSelectCriteria(true);
       criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\t.;1?256>?(\u0013>"), RecordFilterOperator.Equal, this.RecordId);
       string graphKey;
-      HeaderRecord instance;
-      foreach (HeaderRecord child in database.ProjectStakeholderTable.Select(criteria))
+      ProjectStakeholder instance;
+      foreach (ProjectStakeholder child in database.ProjectStakeholderTable.Select(criteria))
       {
         graphKey = StringDecoder.DecodeString("\n;(?4.\t.;1?256>?(\u0013>");
-        instance = (HeaderRecord)base.InitializeChild(child, graphKey, hashtable);
+        instance = (ProjectStakeholder)base.InitializeChild(child, graphKey, hashtable);
         if (instance != null)
         {
           instance.MasterParentStakeholder = record;
@@ -302,7 +302,7 @@ public partial class ProjectStakeholder : RecordBase
 
   /// <summary>A property giving access to the record's parent.</summary>
   /// <remarks>Use this property when the record already belongs to the hierarchy and its parent must change.</remarks>
-  public virtual HeaderRecord ParentProjectStakeholder
+  public virtual ProjectStakeholder ParentProjectStakeholder
   {
     get
     {
@@ -378,7 +378,7 @@ public partial class ProjectStakeholder : RecordBase
 
 
   /// <remarks>This method caches and returns the related record.</remarks>
-  public virtual HeaderRecord MasterParentStakeholder
+  public virtual ProjectStakeholder MasterParentStakeholder
   {
     get
     {
@@ -526,7 +526,7 @@ public partial class ProjectStakeholder : RecordBase
   }
 
   /// <summary>A nested helper class for preserving a ProjectStakeholder's parent state.</summary>
-  public partial class StakeholderParentState : ToolbarContainerView
+  public partial class StakeholderParentState : ParentStateBase
   {
     /// <summary>A constructor of the nested helper class.</summary>
     /// <param name="baseParent">The returned object from a call to the base record's SaveParentState().</param>
@@ -632,7 +632,7 @@ public partial class ProjectStakeholder : RecordBase
     /// <param name="record">The record being added.</param>
     protected override void AssociateRecord(GridRecord record)
     {
-      HeaderRecord derivedRecord = (HeaderRecord)record;
+      ProjectStakeholder derivedRecord = (ProjectStakeholder)record;
       derivedRecord.ParentStakeholderId = m_parentProjectStakeholder.StakeholderId;
       this.InvalidateCache();
     }

@@ -61,7 +61,7 @@ public partial class ProjectStrategy : RecordBase
   /// <returns>The new copy.</returns>
   public override RecordBase CopyShallow()
   {
-    StrategyRecord record = new StrategyRecord((StrategyRecord)this);
+    ProjectStrategy record = new ProjectStrategy((ProjectStrategy)this);
     return record;
   }
 
@@ -76,7 +76,7 @@ public partial class ProjectStrategy : RecordBase
       hashtable = new System.Collections.Hashtable();
     }
     RecordEditForm record = this.CopyShallow();
-    this.InitializeChildRelationships((StrategyRecord)record, hashtable);
+    this.InitializeChildRelationships((ProjectStrategy)record, hashtable);
     return record;
   }
 
@@ -107,9 +107,9 @@ public partial class ProjectStrategy : RecordBase
   /// <param name="database">The database containing the data to be selected.</param>
   /// <param name="key">The record primary key.</param>
   /// <returns>The corresponding record or null if there is no match.</returns>
-  public static StrategyRecord FindById(DataSetBase database, System.Guid key)
+  public static ProjectStrategy FindById(DataSetBase database, System.Guid key)
   {
-    return (StrategyRecord)database.ProjectStrategyTable.Select(key);
+    return (ProjectStrategy)database.ProjectStrategyTable.Select(key);
   }
 
   /// <summary>A static method that fills a list with all of the table's records that satisfy the specified criteria.</summary>
@@ -149,7 +149,7 @@ public partial class ProjectStrategy : RecordBase
   /// <summary>A method that copies child relationships.</summary>
   /// <param name="record">The copied record information is returned here.</param>
   /// <param name="hashtable">A table of records that have already been copied.</param>
-  private void InitializeChildRelationships(StrategyRecord record, System.Collections.Hashtable hashtable)
+  private void InitializeChildRelationships(ProjectStrategy record, System.Collections.Hashtable hashtable)
   {
     // copy the ChildStrategies relationships
     PlannerDatabase database = this.Database;
@@ -158,11 +158,11 @@ public partial class ProjectStrategy : RecordBase
       RecordSelectCriteria criteria = new RecordSelectCriteria(true);
       criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\t.(;.?=#\u0013>"), RecordFilterOperator.Equal, this.RecordId);
       string graphKey;
-      StrategyRecord instance;
-      foreach (StrategyRecord child in database.ProjectStrategyTable.Select(criteria))
+      ProjectStrategy instance;
+      foreach (ProjectStrategy child in database.ProjectStrategyTable.Select(criteria))
       {
         graphKey = StringDecoder.DecodeString("\n;(?4.\t.(;.?=#\u0013>");
-        instance = (StrategyRecord)base.InitializeChild(child, graphKey, hashtable);
+        instance = (ProjectStrategy)base.InitializeChild(child, graphKey, hashtable);
         if (instance != null)
         {
           instance.MasterParentStrategy = record;
@@ -301,7 +301,7 @@ public partial class ProjectStrategy : RecordBase
 
   /// <summary>A property giving access to the record's parent.</summary>
   /// <remarks>Use this property when the record already belongs to the hierarchy and its parent must change.</remarks>
-  public virtual StrategyRecord ParentProjectStrategy
+  public virtual ProjectStrategy ParentProjectStrategy
   {
     get
     {
@@ -362,7 +362,7 @@ public partial class ProjectStrategy : RecordBase
 
 
   /// <remarks>This method caches and returns the related record.</remarks>
-  public virtual StrategyRecord MasterParentStrategy
+  public virtual ProjectStrategy MasterParentStrategy
   {
     get
     {
@@ -510,7 +510,7 @@ public partial class ProjectStrategy : RecordBase
   }
 
   /// <summary>A nested helper class for preserving a ProjectStrategy's parent state.</summary>
-  public partial class StrategyParentState : ToolbarContainerView
+  public partial class StrategyParentState : ParentStateBase
   {
     /// <summary>A constructor of the nested helper class.</summary>
     /// <param name="baseParent">The returned object from a call to the base record's SaveParentState().</param>
@@ -616,7 +616,7 @@ public partial class ProjectStrategy : RecordBase
     /// <param name="record">The record being added.</param>
     protected override void AssociateRecord(GridRecord record)
     {
-      StrategyRecord derivedRecord = (StrategyRecord)record;
+      ProjectStrategy derivedRecord = (ProjectStrategy)record;
       derivedRecord.ParentStrategyId = m_parentProjectStrategy.StrategyId;
       this.InvalidateCache();
     }

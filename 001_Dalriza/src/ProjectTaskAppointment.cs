@@ -14,7 +14,7 @@ using Dalriza.Record;
 using Dalriza.WeekView;
 using Dalriza.Achieve.PTA;
 
-public class ProjectTaskAppointment : AppointmentBase
+public class ProjectTaskAppointment : CalendarAppointment
 {
 	private Project3 m_project;
 	private TaskRecord m_task;
@@ -28,7 +28,7 @@ public class ProjectTaskAppointment : AppointmentBase
 	public override void Update()
 	{
 		base.Update();
-		this.SetText(Appointment2.FormatDisplayText(null, this.Project, this.Task, null));
+		this.SetText(Appointment.FormatDisplayText(null, this.Project, this.Task, null));
 	}
 
 	public override System.Drawing.Brush CreateBackgroundBrush()
@@ -86,7 +86,7 @@ public class ProjectTaskAppointment : AppointmentBase
 	{
 		get
 		{
-			return Dalriza.WeekView.CompletionState.Incomplete;
+			return Dalriza.WeekView.CompletionState.NotCompleted;
 		}
 		set
 		{

@@ -62,16 +62,16 @@ public partial class ProjectTasksForm : TimesheetForm.WeekPage
 		return true;
 	}
 
-	protected override void UpdateRowCellAppearance(ScheduleItem grid, ScheduleItem.GridRow ea)
+	protected override void UpdateRowCellAppearance(NoteItemView grid, NoteItemView.GridRow ea)
 	{
 		base.UpdateRowCellAppearance(grid, ea);
 
 		if(grid == taskGrid)
 		{
-			Project project = (Project)ea.GetListObject();
+			Project3 project = (Project3)ea.GetListObject();
 			if(project != null && ea.GetRow().Cells.Exists(StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")))
 			{
-				ea.GetRow().Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = Project.GetForeColor(project.GetScheduleStatus(), GetDocument());
+				ea.GetRow().Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = Project3.GetForeColor(project.GetScheduleStatus(), GetDocument());
 			}
 		}
 		else if(grid == projectGrid)
@@ -86,7 +86,7 @@ public partial class ProjectTasksForm : TimesheetForm.WeekPage
 
 	protected new void IsDetailsEnabled()
 	{
-		Project project = (taskGrid.GetCurrentRowListObject() as Project);
+		Project3 project = (taskGrid.GetCurrentRowListObject() as Project3);
 
 		if(project != null)
 		{
@@ -146,11 +146,11 @@ public partial class ProjectTasksForm : TimesheetForm.WeekPage
 
 	private void ProjectListBeginEditGridRowCallBack(object sender, TimeChartRecord e)
 	{
-		Project item = e.IsDetailsEnabled() as Project;
+		Project3 item = e.IsDetailsEnabled() as Project3;
 		if(item != null)
 		{
 			// Get parent project of this project (if it has parent)
-			Project parentProject = item.ParentProject;
+			Project3 parentProject = item.ParentProject;
 
 			// If its parent project contains only this project then set priority defaultly
 			if(parentProject != null && parentProject.ChildProjects.Count == 1)

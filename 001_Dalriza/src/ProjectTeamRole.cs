@@ -557,7 +557,7 @@ public partial class ProjectTeamRole : RecordBase
   }
 
   /// <summary>A nested helper class for preserving a ProjectTeamRole's parent state.</summary>
-  public partial class RoleParentState : ToolbarContainerView
+  public partial class RoleParentState : ParentStateBase
   {
     /// <summary>A constructor of the nested helper class.</summary>
     /// <param name="baseParent">The returned object from a call to the base record's SaveParentState().</param>

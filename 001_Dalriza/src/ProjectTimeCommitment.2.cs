@@ -2,7 +2,7 @@ using System.Data;
 
 /// <summary>A class that represents the time a resource commits to a project.</summary>
 public partial class ProjectTimeCommitment {
-    private Project _project;
+    private Project3 _project;
     private object _projectId;
     private Resource2 _resource;
     private object _resourceCacheId;

@@ -79,7 +79,7 @@ public partial class Task : TaskRecord {
 		}
 	}
 	
-	public class ParentStateSnapshot : ToolbarContainerView {
+	public class ParentStateSnapshot : ParentStateBase {
 		public ParentStateSnapshot( object parentKey, Task task ) : base( parentKey ) {
 			SaveState( task );
 		}
@@ -811,9 +811,9 @@ public partial class Task : TaskRecord {
 		}
 	}
 
-	public virtual ModelState Collection {
+	public virtual TaskRecordList Collection {
 		get {
-			return (ModelState)ParentCollection;
+			return (TaskRecordList)ParentCollection;
 		}
 		
 		set {
@@ -927,7 +927,7 @@ public partial class TaskContactRecord : RecordBase {
 		}
 	}
 	
-	public class ContactParentStateSnapshot : ToolbarContainerView {
+	public class ContactParentStateSnapshot : ParentStateBase {
 		public ContactParentStateSnapshot( object parentKey, TaskContactRecord taskContact ) : base( parentKey ) {
 			SaveState( taskContact );
 		}

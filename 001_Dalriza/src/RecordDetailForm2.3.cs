@@ -143,12 +143,12 @@ public class RecordDetailForm2 : DependentInformationForm
 		get { return 20; }
 	}
 
-	protected Project HasMasterForm()
+	protected Project3 HasMasterForm()
 	{
-		return (Project)Record;
+		return (Project3)Record;
 	}
 
-	protected void SetCurrentRecord(Project project)
+	protected void SetCurrentRecord(Project3 project)
 	{
 		Record = project;
 	}
@@ -579,9 +579,9 @@ public class RecordDetailForm2 : DependentInformationForm
 			return (RecordDetailForm2)InformationForm;
 		}
 
-		protected Project GetInformationForm()
+		protected Project3 GetInformationForm()
 		{
-			return (Project)IsDetailsEnabled().Record;
+			return (Project3)IsDetailsEnabled().Record;
 		}
 	}
 	#endregion

@@ -497,7 +497,7 @@ public partial class ResultAreaBase : RecordBase
 
     public class ResultAreaBaseMarker {}
 
-    public class ParentStateMemento : ToolbarContainerView
+    public class ParentStateMemento : ParentStateBase
     {
         private Guid categoryId;
 

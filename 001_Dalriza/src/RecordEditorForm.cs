@@ -18,16 +18,16 @@ public class RecordEditorForm : DependentInformationForm
 
     static RecordEditorForm()
     {
-        CommandRouter = new CommandRouter(typeof(RecordEditorForm), (CommandOwner)null, (CommandRouter)null);
+        CommandRouter = new AttributeCommandHandler(typeof(RecordEditorForm), null, null);
     }
 
     public RecordEditorForm(ViewContext context, object recordId) : base(context)
     {
         InitializeComponent();
         RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-        criteria.AddFilter(StringLookup.Decode(""), StringLookup.Decode("g"), recordId);
+        criteria.AddFilter("NoteItemId", StringLookup.Decode("g"), recordId);
         DetailRecordCriteria = criteria;
-        RegisterMainRecordTable(((DataSetBase)context.GetDatabase()).EflTables().NoteItems(), recordId);
+        RegisterMainRecordTable(context.GetDatabase().TableOf(DataSetBase.RecordType.NoteItemsTable), recordId);
         RequiresDatabaseClone = false;
         CommonInitialization();
     }
@@ -60,7 +60,7 @@ public class RecordEditorForm : DependentInformationForm
 
     protected override bool RouteFormCommand(CommandArgs command, CommandHandleCode code, object parameter)
     {
-        bool handled = CommandRouter.RouteCommand(this, command, code, parameter);
+        bool handled = CommandRouter.Handle(this, command, code, parameter);
         if (!handled)
             handled = base.RouteFormCommand(command, code, parameter);
         return handled;
@@ -258,7 +258,7 @@ public class RecordEditorForm : DependentInformationForm
 
     // ** Data
 
-    private static readonly CommandRouter CommandRouter;
+    private static readonly AttributeCommandHandler CommandRouter;
 
     private System.ComponentModel.IContainer components;
     private UltraStatusBar bottomStatusBar;

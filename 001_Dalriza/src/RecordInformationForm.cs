@@ -15,7 +15,6 @@ using Infragistics.Win.UltraWinToolbars;
 public class RecordInformationForm : InformationDialog
 {
 	private ViewContext context;
-	private bool isAdd;
 	private RecordSelectCriteria detailRecordCriteria;
 	private RecordTable mainTable;
 	private object mainRecordId;
@@ -23,6 +22,10 @@ public class RecordInformationForm : InformationDialog
 	private bool requiresDatabaseClone;
 	private SortedList tabs = new SortedList();
 	private bool initialized;
+	private RecordInformationForm masterForm;
+	private PlannerDatabase database;
+	private bool readOnly;
+	private PlannerDatabase clonedDatabase;
 
 	public RecordInformationForm()
 	{
@@ -31,7 +34,15 @@ public class RecordInformationForm : InformationDialog
 	public RecordInformationForm(ViewContext context, bool isAdd)
 	{
 		this.context = context;
-		this.isAdd = isAdd;
+	}
+
+	/// <summary>A form opened from another (master) form on the data the master form edits.</summary>
+	public RecordInformationForm(RecordInformationForm masterForm, ViewContext context, PlannerDatabase database, bool readOnly)
+		: this(context, false)
+	{
+		this.masterForm = masterForm;
+		this.database = database;
+		this.readOnly = readOnly;
 	}
 
 	#region Record
@@ -48,21 +59,37 @@ public class RecordInformationForm : InformationDialog
 
 	public PlannerDatabase GetMainDatabase()
 	{
+		if (database != null)
+			return database;
+		if (masterForm != null)
+			return masterForm.GetMainDatabase();
 		return context != null ? context.GetDatabase() : null;
 	}
 
-	/// <summary>
-	/// The data the tabs edit. The form edits the data file's own tables; the name stays for the
-	/// forms that ask for a copy (RequiresDatabaseClone).
-	/// </summary>
+	/// <summary>The data the tabs edit: the copy made for a form that asks for one (RequiresDatabaseClone), else the main data.</summary>
 	public PlannerDatabase GetClonedDatabase()
+	{
+		return clonedDatabase ?? GetMainDatabase();
+	}
+
+	/// <summary>
+	/// The data a form that asks for a copy edits. The data layer makes no copies of a data file,
+	/// so the form edits the main data itself; derived forms prepare it further.
+	/// </summary>
+	protected virtual PlannerDatabase CloneDatabase()
 	{
 		return GetMainDatabase();
 	}
 
-	public bool IsAdd
+	/// <summary>Brings the changes of the edited data into the main data (nothing to do when they are the same).</summary>
+	protected virtual void MergeDatabaseChanges()
 	{
-		get { return isAdd; }
+	}
+
+	/// <summary>The form this form was opened from (null: opened from a view).</summary>
+	public RecordInformationForm MasterInformationForm
+	{
+		get { return masterForm; }
 	}
 
 	public RecordSelectCriteria DetailRecordCriteria
@@ -91,6 +118,7 @@ public class RecordInformationForm : InformationDialog
 				record = mainTable.GetBaseRecordWithId(mainRecordId);
 			return record;
 		}
+		protected set { record = value; }
 	}
 
 	protected void RegisterMainRecordTable(RecordTable table, object recordId)
@@ -98,11 +126,6 @@ public class RecordInformationForm : InformationDialog
 		mainTable = table;
 		mainRecordId = recordId;
 		record = null;
-	}
-
-	public RecordTable GetMainRecordTable()
-	{
-		return mainTable;
 	}
 
 	#endregion
@@ -142,11 +165,13 @@ public class RecordInformationForm : InformationDialog
 	/// Sets up the tabs (InitializeFormControls), then lets each tab set up its controls and load
 	/// the record.
 	/// </summary>
-	protected void CommonInitialization()
+	protected virtual void CommonInitialization()
 	{
 		if (initialized)
 			return;
 		initialized = true;
+		if (requiresDatabaseClone)
+			clonedDatabase = CloneDatabase();
 		InitializeFormControls();
 		foreach (DetailInformationFormBase tab in tabs.Values)
 			tab.InitializeTab();
@@ -159,21 +184,14 @@ public class RecordInformationForm : InformationDialog
 	{
 	}
 
-	/// <summary>Reloads the record into every tab.</summary>
-	public void RefreshData()
-	{
-		record = null;
-		foreach (DetailInformationFormBase tab in tabs.Values)
-			tab.LoadTab(false);
-		UpdateCaption();
-	}
-
 	/// <summary>
 	/// Saves the record: every tab must validate first; then every tab saves. False when a tab
-	/// refused.
+	/// refused or the form is read-only.
 	/// </summary>
 	public virtual bool SaveRecord()
 	{
+		if (readOnly)
+			return false;
 		foreach (DetailInformationFormBase tab in tabs.Values)
 		{
 			if (!tab.ValidateTab())
@@ -184,7 +202,8 @@ public class RecordInformationForm : InformationDialog
 		}
 		foreach (DetailInformationFormBase tab in tabs.Values)
 			tab.SaveTab();
-		isAdd = false;
+		if (clonedDatabase != null)
+			MergeDatabaseChanges();
 		UpdateDocumentViews();
 		UpdateCaption();
 		return true;
@@ -203,13 +222,47 @@ public class RecordInformationForm : InformationDialog
 		AddStandardMenus(withRecordMenu, insertIndex, withPrint, false, false, false);
 	}
 
-	/// <summary>Adds the form's standard toolbar (save and close, print, help) to its toolbars manager.</summary>
+	private const string SaveAndCloseKey = "SaveAndClose";
+	private const string CloseKey = "Close";
+
+	/// <summary>
+	/// Adds the form's standard toolbar to its toolbars manager: save and close (saves the record,
+	/// and closes the form when the tabs accepted it) and close (closes without saving).
+	/// </summary>
 	protected void AddStandardMenus(bool withRecordMenu, int insertIndex, bool withPrint, bool withAttachments, bool withNavigation, bool withHelp)
 	{
 		UltraToolbarsManager manager = ToolbarsManager;
 		if (manager == null || manager.Toolbars.Exists("Standard"))
 			return;
-		manager.Toolbars.AddRange(new UltraToolbar[] { new UltraToolbar("Standard") });
+		UltraToolbar toolbar = new UltraToolbar("Standard");
+		manager.Toolbars.AddRange(new UltraToolbar[] { toolbar });
+		foreach (string key in new string[] { SaveAndCloseKey, CloseKey })
+		{
+			manager.Tools.Add(new ButtonTool(key));
+			toolbar.Tools.AddTool(key);
+		}
+		manager.ToolClick += OnStandardToolClick;
+	}
+
+	private void OnStandardToolClick(object sender, ToolClickEventArgs e)
+	{
+		if (e.Tool.Key == SaveAndCloseKey)
+		{
+			if (SaveRecord())
+				Close();
+		}
+		else if (e.Tool.Key == CloseKey)
+		{
+			Close();
+		}
+	}
+
+	/// <summary>Shows or hides the standard toolbar that AddStandardMenus adds (the wizards have none).</summary>
+	protected void SetStandardMenusEnabled(bool enabled)
+	{
+		UltraToolbarsManager manager = ToolbarsManager;
+		if (manager != null && manager.Toolbars.Exists("Standard"))
+			manager.Toolbars["Standard"].Visible = enabled;
 	}
 
 	protected string CurrentCaption
@@ -251,13 +304,34 @@ public class RecordInformationForm : InformationDialog
 	{
 	}
 
-	/// <summary>Runs a command of the form; false when the form does not handle it.</summary>
+	private static Hashtable commandHandlers = new Hashtable();
+
+	/// <summary>
+	/// Runs a command of the form with the form's methods that carry its id (CommandId and the
+	/// like); false when the form does not handle it.
+	/// </summary>
 	protected virtual bool RouteFormCommand(CommandArgs command, CommandHandleCode handleCode, object parameter)
 	{
-		return false;
+		return GetCommandHandler(GetType()).Handle(this, command, handleCode, parameter);
 	}
 
-	public bool RouteCommand(CommandArgs command, CommandHandleCode handleCode, object parameter)
+	/// <summary>The handler of the methods the form type declares, falling back on its base type's.</summary>
+	private static AttributeCommandHandler GetCommandHandler(Type type)
+	{
+		lock (commandHandlers)
+		{
+			AttributeCommandHandler handler = commandHandlers[type] as AttributeCommandHandler;
+			if (handler == null)
+			{
+				AttributeCommandHandler fallback = type == typeof(RecordInformationForm) ? null : GetCommandHandler(type.BaseType);
+				handler = new AttributeCommandHandler(type, null, fallback);
+				commandHandlers[type] = handler;
+			}
+			return handler;
+		}
+	}
+
+	public virtual bool RouteCommand(CommandArgs command, CommandHandleCode handleCode, object parameter)
 	{
 		return RouteFormCommand(command, handleCode, parameter);
 	}
@@ -279,6 +353,11 @@ public class DependentInformationForm : RecordInformationForm
 	public DependentInformationForm(ViewContext context, bool isAdd) : base(context, isAdd)
 	{
 	}
+
+	public DependentInformationForm(RecordInformationForm owner, ViewContext context, PlannerDatabase database)
+		: base(owner, context, database, false)
+	{
+	}
 }
 
 /// <summary>An information form opened from a view of the main window.</summary>
@@ -289,6 +368,11 @@ public class RecordFormBase : RecordInformationForm
 	}
 
 	public RecordFormBase(ViewContext host, bool isAdd) : base(host, isAdd)
+	{
+	}
+
+	public RecordFormBase(RecordInformationForm parentForm, ViewContext host, PlannerDatabase database, bool readOnly)
+		: base(parentForm, host, database, readOnly)
 	{
 	}
 }

@@ -42,7 +42,7 @@ public class RecordMasterForm : DependentInformationForm
 	/// <param name="code">The <see cref="CommandHandleCode">handle code</see> that tells the command specifics.</param>
 	/// <param name="parameter">The parameter to pass to command handlers as their event argument.</param>
 	/// <returns><c>true</c> if the command was handled, or <c>false</c> if otherwise.</returns>
-	public override bool RouteCommand(CustomerProfilePage command, CommandHandleCode code, object parameter)
+	public override bool RouteCommand(CommandArgs command, CommandHandleCode code, object parameter)
 	{
 		bool handled = sm_commandHandler.Route(this, command, code, parameter);
 

@@ -197,7 +197,7 @@ public partial class RecordView : RecordBase
 	{
 	}
 
-	public partial class FieldCustomizationCollection : RecordEditorForm
+	public partial class FieldCustomizationCollection : RecordCollectionBase
 	{
 		private PlannerDatabase database;
 		private RecordView owner;
@@ -214,7 +214,7 @@ public partial class RecordView : RecordBase
 			criteria = new Dalriza.Record.RecordSelectCriteria(true);
 			criteria.AddFilter(StringLookup.Get("\u0008?95(>\u000C3?-\u0019/).573 ;.354\u001F4.(#\u0013>"), StringLookup.Get("g"), (object) owner.RecordId);
 		}
-		public VisibleItem[] FindMatching(Dalriza.Record.RecordSelectCriteria filter)
+		public RecordViewField[] FindMatching(Dalriza.Record.RecordSelectCriteria filter)
 		{
 			// The caller's filter is combined with the owner filter, so results never include
 			// fields belonging to another view.
@@ -223,7 +223,7 @@ public partial class RecordView : RecordBase
 			combined.AddCriteria(criteria);
 			return database.DataProvider.RecordViewFieldTable.Select(combined);
 		}
-		public void RemoveRecord(VisibleItem record)
+		public void RemoveRecord(RecordViewField record)
 		{
 			// The cache is checked before the index lookup so removal works on current contents. A
 			// record that is not in the list is ignored.
@@ -234,11 +234,11 @@ public partial class RecordView : RecordBase
 				RemoveAt(index);
 			}
 		}
-		public bool ContainsRecord(VisibleItem record)
+		public bool ContainsRecord(RecordViewField record)
 		{
 			return IndexOfRecord(record) >= 0;
 		}
-		public void AddRecord(VisibleItem record)
+		public void AddRecord(RecordViewField record)
 		{
 			// The cache is invalidated after associating, so the next read reloads and includes
 			// the new record.

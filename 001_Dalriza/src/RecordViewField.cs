@@ -11,8 +11,8 @@ public partial class RecordViewField : RecordBase
 	/// <summary>
 	/// Looks up one field setting by its entry id through the given context's provider.
 	/// </summary>
-	public static VisibleItem FindRecord(DataSetBase context, System.Guid entryId) { return context.DataProvider.RecordViewFieldTable.ByEntryid(entryId); }
-	public static VisibleItem[] FindRecords(DataSetBase context, Dalriza.Record.RecordSelectCriteria rsc) { return context.DataProvider.RecordViewFieldTable.Select(rsc);}	
+	public static RecordViewField FindRecord(DataSetBase context, System.Guid entryId) { return context.DataProvider.RecordViewFieldTable.ByEntryid(entryId); }
+	public static RecordViewField[] FindRecords(DataSetBase context, Dalriza.Record.RecordSelectCriteria rsc) { return context.DataProvider.RecordViewFieldTable.Select(rsc);}	
 
 	#region RecordViewField Methods (generic)
 	public override global::System.Reflection.PropertyInfo GetProperty(string propertyName)
@@ -55,7 +55,7 @@ public partial class RecordViewField : RecordBase
 	/// <summary>
 	/// Does nothing for this record kind, so a merge copies no related records for it.
 	/// </summary>
-	private void PerformMergeTranslations(VisibleItem newRecord, System.Collections.Hashtable registry)
+	private void PerformMergeTranslations(RecordViewField newRecord, System.Collections.Hashtable registry)
 	{
 	}
 	protected override void InitializeDatabaseTable()

@@ -54,6 +54,12 @@ public class RecurrencePatternWrapper : IDisposable
     		return recurrencePattern;
 		}
 	}
+	/// <summary>The wrapped pattern (RecurrencePattern).</summary>
+	public RecurrencePattern Value
+	{
+		get { return recurrencePattern; }
+	}
+
 	public ExceptionsWrapper ExceptionsWrapper
 	{
 		get

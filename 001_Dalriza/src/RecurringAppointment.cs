@@ -3,7 +3,7 @@ using System.Data;
 
 public class RecurringAppointment : RecurrenceBase
 {
-    private DateRange _CalendarSchedule;
+    private RecurrenceRule _CalendarSchedule;
 
     // ===========================================================
     // Constructors and Destructors
@@ -28,9 +28,9 @@ public class RecurringAppointment : RecurrenceBase
     // Operations
     // ===========================================================
 
-    public DateRange GetKindCode()
+    public RecurrenceRule GetKindCode()
     {
-        var ri = new DateRange( RangeStart );
+        var ri = new RecurrenceRule( RangeStart );
         ri.RecurrencePattern = RecurrencePattern;
         ri.Period = Period;
         ri.Data1 = Data1;
@@ -41,7 +41,7 @@ public class RecurringAppointment : RecurrenceBase
         return ri;
     }
 
-    public void LoadRecurrenceData( DateRange ri )
+    public void LoadRecurrenceData( RecurrenceRule ri )
     {
         RecurrencePattern = ri.RecurrencePattern;
         Period = ri.Period;

@@ -15,6 +15,7 @@ public class RegexMatchCursor
     private object context;
     private object state;
     private string note;
+    private string fieldName;
 
     public RegexMatchCursor(Regex on, Match or)
     {
@@ -107,6 +108,13 @@ public class RegexMatchCursor
     {
         get { return this.state; }
         set { this.state = value; }
+    }
+
+    /// <summary>The name of the field the match was found in.</summary>
+    public string FieldName
+    {
+        get { return this.fieldName; }
+        set { this.fieldName = value; }
     }
 
     public string Note

@@ -489,7 +489,7 @@ public partial class Resource : RecordBase
 	{
 	}
 
-	public partial class ProjectTeamRoleCollection : RecordEditorForm
+	public partial class ProjectTeamRoleCollection : RecordCollectionBase
 	{
 		private PlannerDatabase database;
 		private Resource owner;
@@ -537,7 +537,7 @@ public partial class Resource : RecordBase
 		}
 	}
 
-	public partial class ResourceAvailabilityCollection : RecordEditorForm
+	public partial class ResourceAvailabilityCollection : RecordCollectionBase
 	{
 		private PlannerDatabase database;
 		private Resource owner;
@@ -582,7 +582,7 @@ public partial class Resource : RecordBase
 		}
 	}
 
-	public partial class ResourcePoolCollection : RecordEditorForm
+	public partial class ResourcePoolCollection : RecordCollectionBase
 	{
 		private PlannerDatabase database;
 		private Resource owner;
@@ -618,7 +618,7 @@ public partial class Resource : RecordBase
 		}
 	}
 
-	public partial class TaskWorkResourceCollection : RecordEditorForm
+	public partial class TaskWorkResourceCollection : RecordCollectionBase
 	{
 		private PlannerDatabase database;
 		private Resource owner;

@@ -17,7 +17,7 @@ public partial class Resource2 : ResourceRecord {
 		return row[StringDecoder.DecodeString("\u0008?)5/(9?\u0014;7?")] as string;
 	}
 
-	public ResourcePoolRecord AddWorkHours(DateTime date, ResourceItem calendar, ResourcePoolRecord hours, int firstHours, int secondHours) {
+	public Duration AddWorkHours(DateTime date, ResourceItem calendar, Duration hours, int firstHours, int secondHours) {
 		if(calendar != null) {
 			hours = calendar.GetWorkHours(date, hours);
 		}
@@ -135,63 +135,63 @@ public partial class Resource2 : ResourceRecord {
 		}
 	}
 
-	public ResourcePoolRecord MondayHours {
+	public Duration MondayHours {
 		get {
-			return new ResourcePoolRecord(this.WorkHoursMonday);
+			return new Duration(this.WorkHoursMonday);
 		}
 		set {
 			this.WorkHoursMonday = value.RecordTypeId();
 		}
 	}
 
-	public ResourcePoolRecord TuesdayHours {
+	public Duration TuesdayHours {
 		get {
-			return new ResourcePoolRecord(this.WorkHoursTuesday);
+			return new Duration(this.WorkHoursTuesday);
 		}
 		set {
 			this.WorkHoursTuesday = value.RecordTypeId();
 		}
 	}
 
-	public ResourcePoolRecord WednesdayHours {
+	public Duration WednesdayHours {
 		get {
-			return new ResourcePoolRecord(this.WorkHoursWednesday);
+			return new Duration(this.WorkHoursWednesday);
 		}
 		set {
 			this.WorkHoursWednesday = value.RecordTypeId();
 		}
 	}
 
-	public ResourcePoolRecord ThursdayHours {
+	public Duration ThursdayHours {
 		get {
-			return new ResourcePoolRecord(this.WorkHoursThursday);
+			return new Duration(this.WorkHoursThursday);
 		}
 		set {
 			this.WorkHoursThursday = value.RecordTypeId();
 		}
 	}
 
-	public ResourcePoolRecord FridayHours {
+	public Duration FridayHours {
 		get {
-			return new ResourcePoolRecord(this.WorkHoursFriday);
+			return new Duration(this.WorkHoursFriday);
 		}
 		set {
 			this.WorkHoursFriday = value.RecordTypeId();
 		}
 	}
 
-	public ResourcePoolRecord SaturdayHours {
+	public Duration SaturdayHours {
 		get {
-			return new ResourcePoolRecord(this.WorkHoursSaturday);
+			return new Duration(this.WorkHoursSaturday);
 		}
 		set {
 			this.WorkHoursSaturday = value.RecordTypeId();
 		}
 	}
 
-	public ResourcePoolRecord SundayHours {
+	public Duration SundayHours {
 		get {
-			return new ResourcePoolRecord(this.WorkHoursSunday);
+			return new Duration(this.WorkHoursSunday);
 		}
 		set {
 			this.WorkHoursSunday = value.RecordTypeId();

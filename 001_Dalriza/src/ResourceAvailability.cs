@@ -75,7 +75,7 @@ public partial class ResourceAvailability : RecordBase {
 		if (copiedObjects == null) {
 			copiedObjects = new Hashtable();
 		}
-		RecordEditForm newRecord  = this.CopyShallow();
+		RecordBase newRecord  = this.CopyShallow();
 		this.CopyRelatedRecords((TaskSchedule) newRecord, copiedObjects);
 		return newRecord;
 	}

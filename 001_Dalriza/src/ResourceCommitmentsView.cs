@@ -12,7 +12,7 @@ using Infragistics.Win.Misc;
 /// <summary>
 /// Steps through the resources of the current person and shows their project time commitments.
 /// </summary>
-public class ResourceCommitmentsView : ScheduleContext.CalendarFormBase
+public class ResourceCommitmentsView : TimesheetForm.WeekPage
 {
 	#region Overrides
 
@@ -121,16 +121,16 @@ public class ResourceCommitmentsView : ScheduleContext.CalendarFormBase
 		base.Dispose(disposing);
 	}
 
-	protected override void UpdateRowCellAppearance(ScheduleItem grid, ScheduleItem.GridRow row)
+	protected override void UpdateRowCellAppearance(NoteItemView grid, NoteItemView.GridRow row)
 	{
 		base.UpdateRowCellAppearance(grid, row);
 
 		if (grid == mCommitmentsGrid)
 		{
-			ProjectCommitment commitment = row.GetRecord() as ProjectCommitment;
+			ProjectTimeCommitment commitment = row.GetRecord() as ProjectTimeCommitment;
 			if (commitment != null && commitment.GetProject() != null && row.GetUltraGridRow().Cells.Exists(StringLookup.Get("\t92?>/6?\t.;./)")))
 			{
-				row.GetUltraGridRow().Cells[StringLookup.Get("\t92?>/6?\t.;./)")].Appearance.ForeColor = Project.GetStatusColor(commitment.GetProject().GetStatus(), GetDocument());
+				row.GetUltraGridRow().Cells[StringLookup.Get("\t92?>/6?\t.;./)")].Appearance.ForeColor = Project3.GetStatusColor(commitment.GetProject().GetStatus(), GetDocument());
 			}
 		}
 	}
@@ -158,7 +158,7 @@ public class ResourceCommitmentsView : ScheduleContext.CalendarFormBase
 		this.mAvailableTimeEditor = new System.Windows.Forms.TextBox();
 		this.mDescriptionLabel = new System.Windows.Forms.Label();
 		this.mDescriptionEditor = new DreamImpact();
-		this.mCommitmentsGrid = new ScheduleItem();
+		this.mCommitmentsGrid = new NoteItemView();
 		this.mTimeLeftLabel = new System.Windows.Forms.Label();
 		this.mPercentLeftLabel = new System.Windows.Forms.Label();
 		this.mTotalCommittedLabel = new System.Windows.Forms.Label();
@@ -464,7 +464,7 @@ public class ResourceCommitmentsView : ScheduleContext.CalendarFormBase
 	private ArrayList mResources;
 	private Resource2 mCurrentResource;
 	private ProjectCommitmentCollection mEmptyCommitments;
-	private PersistentView mCommitmentsView;
+	private RecordView mCommitmentsView;
 
 	private System.Windows.Forms.Label mTitleLabel;
 	private System.Windows.Forms.Label mResourceLabel;
@@ -477,7 +477,7 @@ public class ResourceCommitmentsView : ScheduleContext.CalendarFormBase
 	private System.Windows.Forms.TextBox mAvailableTimeEditor;
 	private System.Windows.Forms.Label mDescriptionLabel;
 	private DreamImpact mDescriptionEditor;
-	private ScheduleItem mCommitmentsGrid;
+	private NoteItemView mCommitmentsGrid;
 	private System.Windows.Forms.Label mTimeLeftLabel;
 	private System.Windows.Forms.Label mPercentLeftLabel;
 	private System.Windows.Forms.Label mTotalCommittedLabel;

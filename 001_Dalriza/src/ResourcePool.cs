@@ -204,7 +204,7 @@ public partial class ResourcePool : RecordBase
 	{
 	}
 
-	public partial class ProjectsUsingPoolCollection : RecordEditorForm
+	public partial class ProjectsUsingPoolCollection : RecordCollectionBase
 	{
 		private PlannerDatabase database;
 		private ResourcePool owner;
@@ -251,7 +251,7 @@ public partial class ResourcePool : RecordBase
 		}
 	}
 
-	public partial class PoolResourceCollection : RecordEditorForm
+	public partial class PoolResourceCollection : RecordCollectionBase
 	{
 		private PlannerDatabase database;
 		private ResourcePool owner;

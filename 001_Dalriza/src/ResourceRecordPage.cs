@@ -7,7 +7,7 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 
-public class ResourceRecordPage : ScheduleFormBase
+public class ResourceRecordPage : TimesheetForm.WeekPage
 {
     #region Controls
 
@@ -18,7 +18,7 @@ public class ResourceRecordPage : ScheduleFormBase
     private System.Windows.Forms.TextBox idBox;
     private System.Windows.Forms.Label descriptionLabel;
     private TrackingRecord descriptionBox;
-    private ReviewItemWorkspace resourceGrid;
+    private NoteItemView resourceGrid;
     private System.Windows.Forms.Label targetDateLabel;
     private System.Windows.Forms.Label endDateLabel;
     private System.Windows.Forms.Label targetLabel;
@@ -31,14 +31,14 @@ public class ResourceRecordPage : ScheduleFormBase
     private UltraCheckEditor ShowInactiveCheck;
     private IContainer components;
     private ArrayList selectedItems;
-    private TaskCollection sessionState;
+    private ArrayList sessionState;
     private FormattedTextPanel columnSet;
     #endregion
     #region Constructors
     public ResourceRecordPage()
     {
         components = null;
-        sessionState = new TaskCollection();
+        sessionState = new ArrayList();
         InitializeComponent();
         #region Columns
 
@@ -188,7 +188,7 @@ public class ResourceRecordPage : ScheduleFormBase
         base.Dispose(i_Disposing);
     }
 
-    protected override void UpdateRowCellAppearance(ReviewItemWorkspace list, ReviewItemWorkspace.CellAppearanceArgs appHolder)
+    protected override void UpdateRowCellAppearance(NoteItemView list, NoteItemView.CellAppearanceArgs appHolder)
     {
         base.UpdateRowCellAppearance(list, appHolder);
         if (list == this.resourceGrid)
@@ -221,7 +221,7 @@ public class ResourceRecordPage : ScheduleFormBase
         this.idBox = new System.Windows.Forms.TextBox();
         this.descriptionLabel = new System.Windows.Forms.Label();
         this.descriptionBox = new TrackingRecord();
-        this.resourceGrid = new ReviewItemWorkspace();
+        this.resourceGrid = new NoteItemView();
         this.targetDateLabel = new System.Windows.Forms.Label();
         this.endDateLabel = new System.Windows.Forms.Label();
         this.targetLabel = new System.Windows.Forms.Label();

@@ -154,7 +154,7 @@ using System.Windows.Forms;
     //
     // dynamic colors
     //
-    protected override void UpdateRowCellAppearance(ReviewItemWorkspace theGrid, ReviewItemWorkspace.GridRowArgs theHelper)
+    protected override void UpdateRowCellAppearance(NoteItemView theGrid, NoteItemView.GridRowArgs theHelper)
     {
       base.UpdateRowCellAppearance(theGrid, theHelper);
 

@@ -56,7 +56,7 @@ public partial class ResultAreaBase
 				this.SetDatabaseTable(((DataSetBase)database).a().a());
 		}
 	}
-	public class ProjectCollection : RecordEditorForm
+	public class ProjectCollection : RecordCollectionBase
 	{
 		private PlannerDatabase database;
 		private ResultAreaBase owner;
@@ -68,31 +68,48 @@ public partial class ResultAreaBase
 			ownerCriteria = new RecordSelectCriteria(true);
 			ownerCriteria.AddFilter(StringDecoder.DecodeString("\x0008?)/6.\x001B(?;\x0013>"), StringDecoder.DecodeString("g"), owner.RecordId);
 		}
-		public Project[] SelectProjects(RecordSelectCriteria criteria)
+		public Project3[] SelectProjects(RecordSelectCriteria criteria)
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
 			combined.AddCriteria(criteria);
 			combined.AddCriteria(ownerCriteria);
 			return database.a().a().a(combined);
 		}
-		public void RemoveProject(Project project)
+		public void RemoveProject(Project3 project)
 		{
 			this.CheckCache();
 			int index = jfz(project);
 			if (index >= 0)
 				this.RemoveAt(index);
 		}
-		public bool ContainsProject(Project project)
+		public bool ContainsProject(Project3 project)
 		{
 			return jfz(project) >= 0;
 		}
-		public void AssociateProject(Project project)
+		public void AssociateProject(Project3 project)
 		{
 			this.AssociateRecord(project);
 			this.InvalidateCache();
 		}
 	}
-	public class ChildResultAreaCollection : RecordEditorForm
+	public class TasksCollection : RecordCollectionBase
+	{
+		public TasksCollection(ResultAreaBase resultArea)
+			: base(resultArea.Database, OwnerCriteria(resultArea))
+		{
+		}
+		private static RecordSelectCriteria OwnerCriteria(ResultAreaBase resultArea)
+		{
+			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
+			criteria.AddFilter(StringDecoder.DecodeString("\x0008?)/6.\x001B(?;\x0013>"), StringDecoder.DecodeString("g"), resultArea.RecordId);
+			return criteria;
+		}
+		public override IRecordTable GetTable()
+		{
+			return database.MasterTasks;
+		}
+	}
+	public class ChildResultAreaCollection : RecordCollectionBase
 	{
 		private PlannerDatabase database;
 		private ResultAreaBase owner;
@@ -128,7 +145,7 @@ public partial class ResultAreaBase
 			this.InvalidateCache();
 		}
 	}
-	public class WishCollection : RecordEditorForm
+	public class WishCollection : RecordCollectionBase
 	{
 		private PlannerDatabase database;
 		private ResultAreaBase owner;
@@ -140,31 +157,31 @@ public partial class ResultAreaBase
 			ownerCriteria = new RecordSelectCriteria(true);
 			ownerCriteria.AddFilter(StringDecoder.DecodeString("\x0008?)/6.\x001B(?;\x0013>"), StringDecoder.DecodeString("g"), owner.RecordId);
 		}
-		public MotivationWish[] SelectWishes(RecordSelectCriteria criteria)
+		public Wish[] SelectWishes(RecordSelectCriteria criteria)
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
 			combined.AddCriteria(criteria);
 			combined.AddCriteria(ownerCriteria);
 			return database.a().a().a(combined);
 		}
-		public void RemoveWish(MotivationWish wish)
+		public void RemoveWish(Wish wish)
 		{
 			this.CheckCache();
 			int index = jgd(wish);
 			if (index >= 0)
 				this.RemoveAt(index);
 		}
-		public bool ContainsWish(MotivationWish wish)
+		public bool ContainsWish(Wish wish)
 		{
 			return jgd(wish) >= 0;
 		}
-		public void AssociateWish(MotivationWish wish)
+		public void AssociateWish(Wish wish)
 		{
 			this.AssociateRecord(wish);
 			this.InvalidateCache();
 		}
 	}
-	public class ResultAreaCriteriaCollection : RecordEditorForm
+	public class ResultAreaCriteriaCollection : RecordCollectionBase
 	{
 		private PlannerDatabase database;
 		private ResultAreaBase owner;
@@ -176,31 +193,31 @@ public partial class ResultAreaBase
 			ownerCriteria = new RecordSelectCriteria(true);
 			ownerCriteria.AddFilter(StringDecoder.DecodeString("\x0008?)/6.\x001B(?;\x0013>"), StringDecoder.DecodeString("g"), owner.RecordId);
 		}
-		public CriterionRecord[] SelectResultAreaCriteria(RecordSelectCriteria criteria)
+		public RecordBase[] SelectResultAreaCriteria(RecordSelectCriteria criteria)
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
 			combined.AddCriteria(criteria);
 			combined.AddCriteria(ownerCriteria);
 			return database.a().a().a(combined);
 		}
-		public void RemoveResultAreaCriteria(CriterionRecord criterion)
+		public void RemoveResultAreaCriteria(RecordBase criterion)
 		{
 			this.CheckCache();
 			int index = jgf(criterion);
 			if (index >= 0)
 				this.RemoveAt(index);
 		}
-		public bool ContainsResultAreaCriteria(CriterionRecord criterion)
+		public bool ContainsResultAreaCriteria(RecordBase criterion)
 		{
 			return jgf(criterion) >= 0;
 		}
-		public void AssociateResultAreaCriteria(CriterionRecord criterion)
+		public void AssociateResultAreaCriteria(RecordBase criterion)
 		{
 			this.AssociateRecord(criterion);
 			this.InvalidateCache();
 		}
 	}
-	public class ScoreCollection : RecordEditorForm
+	public class ScoreCollection : RecordCollectionBase
 	{
 		private PlannerDatabase database;
 		private ResultAreaBase owner;
@@ -212,31 +229,31 @@ public partial class ResultAreaBase
 			ownerCriteria = new RecordSelectCriteria(true);
 			ownerCriteria.AddFilter(StringDecoder.DecodeString("\x0008?)/6.\x001B(?;\x0013>"), StringDecoder.DecodeString("g"), owner.RecordId);
 		}
-		public ScoreRecord[] SelectScores(RecordSelectCriteria criteria)
+		public RecordBase[] SelectScores(RecordSelectCriteria criteria)
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
 			combined.AddCriteria(criteria);
 			combined.AddCriteria(ownerCriteria);
 			return database.a().a().a(combined);
 		}
-		public void RemoveScore(ScoreRecord score)
+		public void RemoveScore(RecordBase score)
 		{
 			this.CheckCache();
 			int index = jgh(score);
 			if (index >= 0)
 				this.RemoveAt(index);
 		}
-		public bool ContainsScore(ScoreRecord score)
+		public bool ContainsScore(RecordBase score)
 		{
 			return jgh(score) >= 0;
 		}
-		public void AssociateScore(ScoreRecord score)
+		public void AssociateScore(RecordBase score)
 		{
 			this.AssociateRecord(score);
 			this.InvalidateCache();
 		}
 	}
-	public class EvaluationCollection : RecordEditorForm
+	public class EvaluationCollection : RecordCollectionBase
 	{
 		private PlannerDatabase database;
 		private ResultAreaBase owner;
@@ -248,31 +265,31 @@ public partial class ResultAreaBase
 			ownerCriteria = new RecordSelectCriteria(true);
 			ownerCriteria.AddFilter(StringDecoder.DecodeString("\x0008?)/6.\x001B(?;\x0013>"), StringDecoder.DecodeString("g"), owner.RecordId);
 		}
-		public EvaluationRecord[] SelectEvaluations(RecordSelectCriteria criteria)
+		public RecordBase[] SelectEvaluations(RecordSelectCriteria criteria)
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
 			combined.AddCriteria(criteria);
 			combined.AddCriteria(ownerCriteria);
 			return database.a().a().a(combined);
 		}
-		public void RemoveEvaluation(EvaluationRecord evaluation)
+		public void RemoveEvaluation(RecordBase evaluation)
 		{
 			this.CheckCache();
 			int index = jgj(evaluation);
 			if (index >= 0)
 				this.RemoveAt(index);
 		}
-		public bool ContainsEvaluation(EvaluationRecord evaluation)
+		public bool ContainsEvaluation(RecordBase evaluation)
 		{
 			return jgj(evaluation) >= 0;
 		}
-		public void AssociateEvaluation(EvaluationRecord evaluation)
+		public void AssociateEvaluation(RecordBase evaluation)
 		{
 			this.AssociateRecord(evaluation);
 			this.InvalidateCache();
 		}
 	}
-	public class ImprovementOpportunityCollection : RecordEditorForm
+	public class ImprovementOpportunityCollection : RecordCollectionBase
 	{
 		private PlannerDatabase database;
 		private ResultAreaBase owner;
@@ -284,31 +301,31 @@ public partial class ResultAreaBase
 			ownerCriteria = new RecordSelectCriteria(true);
 			ownerCriteria.AddFilter(StringDecoder.DecodeString("\x0008?)/6.\x001B(?;\x0013>"), StringDecoder.DecodeString("g"), owner.RecordId);
 		}
-		public ImprovementOpportunityRecord[] SelectImprovementOpportunities(RecordSelectCriteria criteria)
+		public RecordBase[] SelectImprovementOpportunities(RecordSelectCriteria criteria)
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
 			combined.AddCriteria(criteria);
 			combined.AddCriteria(ownerCriteria);
 			return database.a().a().a(combined);
 		}
-		public void RemoveImprovementOpportunity(ImprovementOpportunityRecord opportunity)
+		public void RemoveImprovementOpportunity(RecordBase opportunity)
 		{
 			this.CheckCache();
 			int index = jgl(opportunity);
 			if (index >= 0)
 				this.RemoveAt(index);
 		}
-		public bool ContainsImprovementOpportunity(ImprovementOpportunityRecord opportunity)
+		public bool ContainsImprovementOpportunity(RecordBase opportunity)
 		{
 			return jgl(opportunity) >= 0;
 		}
-		public void AssociateImprovementOpportunity(ImprovementOpportunityRecord opportunity)
+		public void AssociateImprovementOpportunity(RecordBase opportunity)
 		{
 			this.AssociateRecord(opportunity);
 			this.InvalidateCache();
 		}
 	}
-	public class DreamCollection : RecordEditorForm
+	public class DreamCollection : RecordCollectionBase
 	{
 		private PlannerDatabase database;
 		private ResultAreaBase owner;
@@ -344,7 +361,7 @@ public partial class ResultAreaBase
 			this.InvalidateCache();
 		}
 	}
-	public class GoalCollection : RecordEditorForm
+	public class GoalCollection : RecordCollectionBase
 	{
 		private PlannerDatabase database;
 		private ResultAreaBase owner;
@@ -380,7 +397,7 @@ public partial class ResultAreaBase
 			this.InvalidateCache();
 		}
 	}
-	public class GuidingPrincipleCollection : RecordEditorForm
+	public class GuidingPrincipleCollection : RecordCollectionBase
 	{
 		private PlannerDatabase database;
 		private ResultAreaBase owner;

@@ -461,9 +461,9 @@ public partial class ResultAreaBase : RecordBase
 	private ProjectResource resourceCache = null;
 
 	//public and private Projects implement HasMany
-	private ProjectsCollection projectsCollection = null;
+	private ProjectCollection projectsCollection = null;
 
-	public virtual ProjectsCollection Projects
+	public virtual ProjectCollection Projects
 	{
 		get
 		{
@@ -473,9 +473,9 @@ public partial class ResultAreaBase : RecordBase
 		}
 	}
 
-	protected virtual ProjectsCollection CreateProjectsCollection()
+	protected virtual ProjectCollection CreateProjectsCollection()
 	{
-		return new ProjectsCollection(this);
+		return new ProjectCollection(this);
 	}
 
 	//public and private Tasks implement HasMany
@@ -497,9 +497,9 @@ public partial class ResultAreaBase : RecordBase
 	}
 
 	//public and private ChildResultAreas implement HasMany
-	private ChildResultAreasCollection childResultAreasCollection = null;
+	private ChildResultAreaCollection childResultAreasCollection = null;
 
-	public virtual ChildResultAreasCollection ChildResultAreas
+	public virtual ChildResultAreaCollection ChildResultAreas
 	{
 		get
 		{
@@ -509,15 +509,15 @@ public partial class ResultAreaBase : RecordBase
 		}
 	}
 
-	protected virtual ChildResultAreasCollection CreateChildResultAreasCollection()
+	protected virtual ChildResultAreaCollection CreateChildResultAreasCollection()
 	{
-		return new ChildResultAreasCollection(this);
+		return new ChildResultAreaCollection(this);
 	}
 
 	//public and private Wishes implement HasMany
-	private WishesCollection wishesCollection = null;
+	private WishCollection wishesCollection = null;
 
-	public virtual WishesCollection Wishes
+	public virtual WishCollection Wishes
 	{
 		get
 		{
@@ -527,15 +527,15 @@ public partial class ResultAreaBase : RecordBase
 		}
 	}
 
-	protected virtual WishesCollection CreateWishesCollection()
+	protected virtual WishCollection CreateWishesCollection()
 	{
-		return new WishesCollection(this);
+		return new WishCollection(this);
 	}
 
 	//public and private Dreams implement HasMany
-	private DreamsCollection dreamsCollection = null;
+	private DreamCollection dreamsCollection = null;
 
-	public virtual DreamsCollection Dreams
+	public virtual DreamCollection Dreams
 	{
 		get
 		{
@@ -545,15 +545,15 @@ public partial class ResultAreaBase : RecordBase
 		}
 	}
 
-	protected virtual DreamsCollection CreateDreamsCollection()
+	protected virtual DreamCollection CreateDreamsCollection()
 	{
-		return new DreamsCollection(this);
+		return new DreamCollection(this);
 	}
 
 	//public and private GuidingPrinciples implement HasMany
-	private GuidingPrinciplesCollection guidingPrinciplesCollection = null;
+	private GuidingPrincipleCollection guidingPrinciplesCollection = null;
 
-	public virtual GuidingPrinciplesCollection GuidingPrinciples
+	public virtual GuidingPrincipleCollection GuidingPrinciples
 	{
 		get
 		{
@@ -563,9 +563,9 @@ public partial class ResultAreaBase : RecordBase
 		}
 	}
 
-	protected virtual GuidingPrinciplesCollection CreateGuidingPrinciplesCollection()
+	protected virtual GuidingPrincipleCollection CreateGuidingPrinciplesCollection()
 	{
-		return new GuidingPrinciplesCollection(this);
+		return new GuidingPrincipleCollection(this);
 	}
 
 

@@ -125,7 +125,7 @@ using Dalriza.Common.Layout;
       /// <summary>
       /// Handles updating the cell appearances, specifically colors in the grids
       /// </summary>
-      protected override void UpdateRowCellAppearance(ReviewItemWorkspace theGrid, ReviewItemWorkspace.GridRowArgs theHelper)
+      protected override void UpdateRowCellAppearance(NoteItemView theGrid, NoteItemView.GridRowArgs theHelper)
       {
         base.UpdateRowCellAppearance(theGrid, theHelper);
 

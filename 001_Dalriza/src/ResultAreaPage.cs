@@ -1,6 +1,6 @@
 using System;
 
-public partial class ResultAreaPage : ScheduleFormBase
+public partial class ResultAreaPage : TimesheetForm.WeekPage
 {
     #region Constructors
     public ResultAreaPage()
@@ -98,7 +98,7 @@ public partial class ResultAreaPage : ScheduleFormBase
         SelectedResultAreaChanged();
     }
 
-    protected override void UpdateRowCellAppearance(ReviewItemWorkspace list, ReviewItemWorkspace.CellAppearanceArgs appHolder)
+    protected override void UpdateRowCellAppearance(NoteItemView list, NoteItemView.CellAppearanceArgs appHolder)
     {
         base.UpdateRowCellAppearance(list, appHolder);
 

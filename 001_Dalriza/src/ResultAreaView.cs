@@ -133,14 +133,14 @@ public partial class ResultAreaView : DataViewRecordList
 			this.databaseInstance = value;
 		}
 	}
-	public override Appointment DatabaseBase
+	public override IRecordDatabase DatabaseBase
 	{
 		get
 		{
 			return this.databaseInstance;
 		}
 	}
-	public override RecordTable DatabaseTable
+	public override IRecordTable DatabaseTable
 	{
 		get
 		{

@@ -1,4 +1,4 @@
-public partial class ResultAreasPage : Forms2.DisposableBase
+public partial class ResultAreasPage : DetailInformationFormBase
 {
     protected override void LoadData( bool first )
     {

@@ -83,7 +83,7 @@ public class ReviewItem : FileItem, IInformationFormHost
 
 	public override RecordBase CopyShallow()
 	{
-		RecordEditForm result = base.CopyShallow( );
+		RecordBase result = base.CopyShallow( );
 
 		ReviewItem reviewItem = result as ReviewItem;
 		if( reviewItem != null )

@@ -83,7 +83,7 @@ public partial class Risk : RecordBase
     /// </summary>
     public override RecordBase CopyShallow()
     {
-        RiskEntity copy = new RiskEntity((RiskEntity)this);
+        Risk copy = new Risk((Risk)this);
 
         return copy;
     }
@@ -109,7 +109,7 @@ public partial class Risk : RecordBase
         copy = CopyShallow();
 
     	// Copy the child risks and hook them up to the copy
-   		SyncRiskRelationshipWithChildren((RiskEntity)copy, refTable);
+   		SyncRiskRelationshipWithChildren((Risk)copy, refTable);
 
         return copy;
     }
@@ -171,7 +171,7 @@ public partial class Risk : RecordBase
         }
     }
 
-    public static RiskEntity FindRiskById(DataSetBase database, Guid id)
+    public static Risk FindRiskById(DataSetBase database, Guid id)
     {
         return database.Risks.FindById(id);
     }
@@ -209,17 +209,17 @@ public partial class Risk : RecordBase
     /// <summary>
     /// Copies the child risks of this record and points them at the given copy
     /// </summary>
-    private void SyncRiskRelationshipWithChildren(RiskEntity copy, Hashtable refTable)
+    private void SyncRiskRelationshipWithChildren(Risk copy, Hashtable refTable)
     {
         PlannerDatabase database = Database;
         if (database != null)
         {
             RecordSelectCriteria criteria = new RecordSelectCriteria(true);
             criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u00083)1\u0013>"), RecordFilterOperator.Equal, RecordId);
-            RiskEntity childCopy;
-            foreach (RiskEntity child in ((DataSetBase)database).Risks.Select(criteria))
+            Risk childCopy;
+            foreach (Risk child in ((DataSetBase)database).Risks.Select(criteria))
             {
-                childCopy = (RiskEntity)CopyChildDeep(child, StringDecoder.DecodeString("\n;(?4.\u00083)1\u0013>"), refTable);
+                childCopy = (Risk)CopyChildDeep(child, StringDecoder.DecodeString("\n;(?4.\u00083)1\u0013>"), refTable);
                 if (childCopy != null)
                 {
                     childCopy.MasterParentRisk = copy;
@@ -309,7 +309,7 @@ public partial class Risk : RecordBase
         return criteria;
     }
 
-    public virtual RiskEntity ParentProjectRisk
+    public virtual Risk ParentProjectRisk
     {
         get
         {
@@ -326,7 +326,7 @@ public partial class Risk : RecordBase
                     parent = database.Risks.FindById(ParentId);
                 }
             }
-            return (RiskEntity)parent;
+            return (Risk)parent;
         }
         set
         {

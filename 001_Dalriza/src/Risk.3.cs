@@ -11,12 +11,12 @@ public partial class Risk
 {
 
 
- public static RiskRecord GetRiskById(DataSetBase database, System.Guid riskId)
+ public static Risk GetRiskById(DataSetBase database, System.Guid riskId)
  {
   return database.Tables.Risks.SelectForRecordId(riskId);
  }
 
- public static RiskRecord[] GetRisksByCriteria(DataSetBase database, Dalriza.Record.RecordSelectCriteria selectCriteria)
+ public static Risk[] GetRisksByCriteria(DataSetBase database, Dalriza.Record.RecordSelectCriteria selectCriteria)
  {
   return database.Tables.Risks.SelectForCriteria(selectCriteria);
  }
@@ -280,7 +280,7 @@ public partial class Risk
  }
  
  
- public virtual Project MasterProject
+ public virtual Project3 MasterProject
  {
   get 
   {
@@ -311,7 +311,7 @@ public partial class Risk
   }
  }
  
- public virtual RiskRecord MasterParentRisk
+ public virtual Risk MasterParentRisk
  {
   get 
   {
@@ -408,7 +408,7 @@ public partial class Risk
   }
  }
 
- public partial class ChildRiskCollection : RecordEditorForm
+ public partial class ChildRiskCollection : RecordCollectionBase
  {
   public ChildRiskCollection(Risk parentRisk)
   {
@@ -418,7 +418,7 @@ public partial class Risk
    this.parentCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u00083)1\u0013>"), StringDecoder.DecodeString("g"), this.parentRisk.RecordId);
   }
 
-  public RiskRecord[] FindRisks(Dalriza.Record.RecordSelectCriteria selectCriteria)
+  public Risk[] FindRisks(Dalriza.Record.RecordSelectCriteria selectCriteria)
   {
    Dalriza.Record.RecordSelectCriteria combinedCriteria = new Dalriza.Record.RecordSelectCriteria(true);
 
@@ -428,7 +428,7 @@ public partial class Risk
    return this.database.Tables.Risks.SelectForCriteria(combinedCriteria);
   }
 
-  public void RemoveRisk(RiskRecord risk)
+  public void RemoveRisk(Risk risk)
   {
    this.CheckCache();
 
@@ -440,12 +440,12 @@ public partial class Risk
    }
   }
 
-  public bool ContainsRisk(RiskRecord risk)
+  public bool ContainsRisk(Risk risk)
   {
    return this.IndexOfRisk(risk) >= 0;
   }
 
-  public void AddRisk(RiskRecord risk)
+  public void AddRisk(Risk risk)
   {
    this.AssociateRecord(risk);
    this.InvalidateCache();
@@ -505,7 +505,7 @@ public partial class RiskList : DataViewRecordList
 
  protected override System.Type GetRecordComponentType()
  {
-  return typeof(RiskRecord);
+  return typeof(Risk);
  }
 
  public override System.Boolean HasNameLevelExpansionColumn
@@ -536,12 +536,12 @@ public partial class RiskList : DataViewRecordList
   set { this.database = value; }
  }
 
- public override Appointment DatabaseBase
+ public override IRecordDatabase DatabaseBase
  {
   get { return this.database; }
  }
  
- public override RecordTable DatabaseTable
+ public override IRecordTable DatabaseTable
  {
   get { return this.database.Tables.Risks; }
  }

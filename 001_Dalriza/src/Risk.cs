@@ -414,7 +414,7 @@ public partial class Risk : RecordBase
 		get { return NameLevelExpansionCombo.Name; }
 	}
 
-	public partial class RiskParentState : ToolbarContainerView
+	public partial class RiskParentState : ParentStateBase
 	{
 		public RiskParentState(object oldParentId, Risk o) : base(oldParentId)
 		{

@@ -12,7 +12,7 @@ public class ScheduleFormView : ChildView
 
 	private static ContactForm viewInfo;
 	private Panel headerPanel;
-	private ReviewItemWorkspace workspace;
+	private NoteItemView workspace;
 	private Label headerLabel;
 	private WishesFormBase headerComboEditor;
 
@@ -61,7 +61,7 @@ public class ScheduleFormView : ChildView
 		headerPanel = new Panel();
 		headerComboEditor = new WishesFormBase();
 		headerLabel = new Label();
-		workspace = new ReviewItemWorkspace();
+		workspace = new NoteItemView();
 		headerPanel.SuspendLayout();
 		((ISupportInitialize)headerComboEditor).BeginInit();
 		((ISupportInitialize)workspace).BeginInit();

@@ -4,8 +4,9 @@ using System.Collections;
 /// <summary>
 /// Lays the appointments of a collection out on the days of a range: a single appointment on
 /// its own days, a recurring one on each day its rule gives that is not deleted from the
-/// series or moved out of it. The occurrences are <see cref="AppointmentEvent"/>s; they are
-/// kept by id until the next refresh, so a selection can find its occurrence again.
+/// series or moved out of it. The occurrences are made by the subclass (appointments with times
+/// as <see cref="TimeChartAppointment"/>s, all-day events as <see cref="AppointmentEvent"/>s);
+/// they are kept by id until the next refresh, so a selection can find its occurrence again.
 /// </summary>
 public abstract class AppointmentOccurrenceSource
 {
@@ -43,13 +44,13 @@ public abstract class AppointmentOccurrenceSource
 		DateTime first = start.Date;
 		DateTime last = end.Date.AddDays(1);
 
-		foreach (Appointment2 appointment in appointments.FastSelect(first, last.AddTicks(-1), AllDay, false))
+		foreach (Appointment appointment in appointments.FastSelect(first, last.AddTicks(-1), AllDay, false))
 		{
 			if (appointment.EndDateTime >= first && appointment.StartDateTime < last)
 				result.Add(GetInstance(appointment, appointment.StartDateTime, appointment.EndDateTime));
 		}
 
-		foreach (Appointment2 appointment in appointments.FastSelectRecurring(AllDay))
+		foreach (Appointment appointment in appointments.FastSelectRecurring(AllDay))
 		{
 			// An occurrence moved out of its series shows where it was moved to.
 			if (appointment.BreaksRecurrence)
@@ -77,29 +78,35 @@ public abstract class AppointmentOccurrenceSource
 	}
 
 	/// <summary>The occurrence of the appointment with the id, as built by the last query.</summary>
-	protected AppointmentEvent FindInstance(Appointment2 appointment, EventId eventId)
+	protected object FindInstance(Appointment appointment, EventId eventId)
 	{
-		AppointmentEvent instance = instances[eventId] as AppointmentEvent;
-		return instance != null && instance.Appointment == appointment ? instance : null;
+		object instance = eventId != null ? instances[eventId] : null;
+		return instance != null && GetRecord(instance) == appointment ? instance : null;
 	}
 
+	/// <summary>Makes the occurrence of the appointment at the times.</summary>
+	protected abstract object MakeInstance(EventId eventId, Appointment appointment, DateTime start, DateTime end);
+
+	/// <summary>The appointment record an occurrence shows.</summary>
+	protected abstract Appointment GetRecord(object instance);
+
 	/// <summary>Creates a new appointment record for the times, or null without a database.</summary>
-	protected AppointmentEvent CreateNew(DateTime start, DateTime end)
+	protected object CreateNew(DateTime start, DateTime end)
 	{
 		if (database == null)
 			return null;
-		Appointment2 appointment = new Appointment2(database);
+		Appointment appointment = new Appointment(database);
 		appointment.StartDateTime = start;
 		appointment.EndDateTime = end;
 		appointment.IsAllDayEvent = AllDay;
 		return GetInstance(appointment, start, end);
 	}
 
-	private AppointmentEvent GetInstance(Appointment2 appointment, DateTime start, DateTime end)
+	private object GetInstance(Appointment appointment, DateTime start, DateTime end)
 	{
 		// One id per appointment and day, so the occurrences of a series stay apart.
-		EventId eventId = new EventId(appointment.AppointmentId.ToString("N") + start.Date.ToString("yyyyMMdd"));
-		AppointmentEvent instance = new AppointmentEvent(eventId, appointment, start, end);
+		EventId eventId = new EventId(appointment.AppointmentId, start.Date);
+		object instance = MakeInstance(eventId, appointment, start, end);
 		instances[eventId] = instance;
 		return instance;
 	}
@@ -122,14 +129,28 @@ public class CalendarStore : AppointmentOccurrenceSource
 		return GetOccurrences(start, end);
 	}
 
-	public AppointmentEvent GetAppointmentInstance(Appointment2 appointment, EventId eventId)
+	public CalendarAppointment GetAppointmentInstance(Appointment appointment, EventId eventId)
 	{
-		return FindInstance(appointment, eventId);
+		return (CalendarAppointment)FindInstance(appointment, eventId);
 	}
 
-	public AppointmentEvent CreateNewAppointment(DateTime start, DateTime end)
+	public CalendarAppointment CreateNewAppointment(DateTime start, DateTime end)
 	{
-		return CreateNew(start, end);
+		return (CalendarAppointment)CreateNew(start, end);
+	}
+
+	/// <summary>The appointment as the calendar shows it: the record's times, moved to the day of the occurrence.</summary>
+	protected override object MakeInstance(EventId eventId, Appointment appointment, DateTime start, DateTime end)
+	{
+		TimeChartAppointment instance = new TimeChartAppointment(eventId, appointment);
+		instance.SetStartDateTime(start, false);
+		instance.SetEndDateTime(end, true);
+		return instance;
+	}
+
+	protected override Appointment GetRecord(object instance)
+	{
+		return ((TimeChartAppointment)instance).GetAppointment();
 	}
 }
 
@@ -150,14 +171,24 @@ public class CalendarEventManager : AppointmentOccurrenceSource
 		return GetOccurrences(start, end);
 	}
 
-	public CalendarEventInstance GetCalendarEventInstance(Appointment2 appointment, EventId eventId)
+	public CalendarEventInstance GetCalendarEventInstance(Appointment appointment, EventId eventId)
 	{
-		return FindInstance(appointment, eventId);
+		return (CalendarEventInstance)FindInstance(appointment, eventId);
 	}
 
 	public CalendarEventInstance CreateNewEvent(DateTime start, DateTime end)
 	{
-		return CreateNew(start, end);
+		return (CalendarEventInstance)CreateNew(start, end);
+	}
+
+	protected override object MakeInstance(EventId eventId, Appointment appointment, DateTime start, DateTime end)
+	{
+		return new AppointmentEvent(eventId, appointment, start, end);
+	}
+
+	protected override Appointment GetRecord(object instance)
+	{
+		return ((AppointmentEvent)instance).Appointment;
 	}
 }
 

@@ -30,7 +30,7 @@ public partial class ScheduleModel
 	/// <summary>
 	/// The model state.
 	/// </summary>
-	private ModelState state;
+	private TaskRecordList state;
 
 	/// <summary>
 	/// Dictionary used to access a record item by its id.
@@ -202,7 +202,7 @@ public partial class ScheduleModel
 
 		// specificPriority only grows. Callers pass it by ref through the whole project and area
 		// chain, so it ends as the highest specified priority seen.
-		if ( pr != PriorityRange.Unspecified )
+		if ( pr != PriorityRange.Unprioritized )
 		{
 			specificPriority = Math.Max( specificPriority, priority );
 		}
@@ -212,7 +212,7 @@ public partial class ScheduleModel
 		double value2 = 1;
 		value2 *= prefs.GetPriorityComponent( pr );
 
-		if ( pr != PriorityRange.Unspecified )
+		if ( pr != PriorityRange.Unprioritized )
 		{
 			if ( isSpecified )
 			{
@@ -253,7 +253,7 @@ public partial class ScheduleModel
 
 			int priority = parent.Priority;
 
-			if ( RecordEditForm.GetRange( priority ) != PriorityRange.Unspecified )
+			if ( RecordEditForm.GetRange( priority ) != PriorityRange.Unprioritized )
 			{
 				specificPriority = Math.Max( specificPriority, priority );
 			}
@@ -305,7 +305,7 @@ public partial class ScheduleModel
 			}
 
 			int priority = area.Priority;
-			if ( RecordEditForm.GetRange( priority ) != PriorityRange.Unspecified )
+			if ( RecordEditForm.GetRange( priority ) != PriorityRange.Unprioritized )
 			{
 				specificPriority = Math.Max( specificPriority, priority );
 			}
@@ -471,7 +471,7 @@ public partial class ScheduleModel
 
 			if ( existingItem == null )
 			{
-				existingItem = new ProjectEntry( this, item );
+				existingItem = new ProjectGridRecord( this, item );
 				// The new entry is indexed by its own Id, which FindEntry looks up as the project
 				// or task id.
 				idIndex[existingItem.Id] = existingItem;

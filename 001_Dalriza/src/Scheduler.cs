@@ -198,11 +198,11 @@ public partial class ScheduleView : IAppointmentBinding
 		if (appManager != null)
 		{
 			ArrayList newSelected = new ArrayList();
-			foreach (AppointmentItem instance in selectedAppointments)
+			foreach (TimeChartAppointment instance in selectedAppointments)
 			{
 				if (instance.GetAppointment().IsValid)
 				{
-					AppointmentBase newRecord = appManager.GetAppointmentInstance (instance.GetAppointment(), instance.GetAppointmentId());
+					CalendarAppointment newRecord = appManager.GetAppointmentInstance (instance.GetAppointment(), instance.GetAppointmentId());
 					if (newRecord != null)
 					{
 						newRecord.Update();
@@ -212,7 +212,7 @@ public partial class ScheduleView : IAppointmentBinding
 			}
 
 			selectedAppointments.Clear();
-			foreach (AppointmentBase instance in newSelected)
+			foreach (CalendarAppointment instance in newSelected)
 				selectedAppointments.Add (instance);
 		}
 
@@ -261,7 +261,7 @@ public partial class ScheduleView : IAppointmentBinding
 /// </summary>
 public class AppointmentEvent : CalendarEventInstance
 {
-	private Appointment2 appointment;
+	private Appointment appointment;
 	private bool isRecurring;
 
 	/// <summary>
@@ -279,7 +279,7 @@ public class AppointmentEvent : CalendarEventInstance
 	/// <summary>
 	/// Creates the occurrence of an appointment at the given times.
 	/// </summary>
-	public AppointmentEvent (EventId eventId, Appointment2 appointment, DateTime start, DateTime end) : base (eventId)
+	public AppointmentEvent (EventId eventId, Appointment appointment, DateTime start, DateTime end) : base (eventId)
 	{
 		this.appointment = appointment;
 		isRecurring = appointment.IsRecurring && !appointment.BreaksRecurrence;
@@ -415,7 +415,7 @@ public class AppointmentEvent : CalendarEventInstance
 	/// <summary>
 	/// The record this instance refers to.
 	/// </summary>
-	public Appointment2 Appointment
+	public Appointment Appointment
 	{
 		get {return appointment;}
 		set {appointment = value;}
@@ -457,9 +457,9 @@ public class AppointmentEvent : CalendarEventInstance
 				switch (appointment.CompletionState)
 				{
 					case AppointmentCompletionState.Completed:
-						return Dalriza.WeekView.CompletionState.Complete;
+						return Dalriza.WeekView.CompletionState.Completed;
 					case AppointmentCompletionState.NotCompleted:
-						return Dalriza.WeekView.CompletionState.NotComplete;
+						return Dalriza.WeekView.CompletionState.NotCompleted;
                     case AppointmentCompletionState.Unspecified:
                         return Dalriza.WeekView.CompletionState.Unspecified;
                 }
@@ -476,10 +476,10 @@ public class AppointmentEvent : CalendarEventInstance
 					case Dalriza.WeekView.CompletionState.Unspecified:
 						appointment.CompletionState = AppointmentCompletionState.Unspecified;
 						break;
-					case Dalriza.WeekView.CompletionState.Complete:
+					case Dalriza.WeekView.CompletionState.Completed:
 						appointment.CompletionState = AppointmentCompletionState.Completed;
 						break;
-					case Dalriza.WeekView.CompletionState.NotComplete:
+					case Dalriza.WeekView.CompletionState.NotCompleted:
 						appointment.CompletionState = AppointmentCompletionState.NotCompleted;
 						break;
 				}
@@ -502,7 +502,7 @@ public class AppointmentEvent : CalendarEventInstance
 	{
 		get
 		{
-			return (appointment.IsValid==false) ? string.Empty : Appointment2.FormatDisplayText (base.DisplayText, appointment.MasterProject, appointment.AssociatedTask, appointment.Location);
+			return (appointment.IsValid==false) ? string.Empty : Appointment.FormatDisplayText (base.DisplayText, appointment.MasterProject, appointment.AssociatedTask, appointment.Location);
 		}
 	}
 }

@@ -15,7 +15,7 @@ public partial class SchedulerControl : AppointmentView
     // Constructors and Destructors
     // ===========================================================
 
-    public SchedulerControl(ControlHost database, AppointmentResults finder, TimeChartAreaList subScheduleFinder)
+    public SchedulerControl(ViewContext database, AppointmentResults finder, TimeChartAreaList subScheduleFinder)
         : this(database, finder, subScheduleFinder, DateTime.Today)
     { 
     }
@@ -41,7 +41,7 @@ public partial class SchedulerControl : AppointmentView
     // Operations
     // ===========================================================
 
-    public virtual void Initialize(ControlHost database, AppointmentResults finder, TimeChartAreaList subScheduleFinder, DateTime date)
+    public virtual void Initialize(ViewContext database, AppointmentResults finder, TimeChartAreaList subScheduleFinder, DateTime date)
     {
         SetDatabase(database);
         m_dataSource = finder;
@@ -85,7 +85,7 @@ public partial class SchedulerControl : AppointmentView
             return base.GetTimeChartAreasInRange(start, end);
     }
 
-    public override Appointment2 CreateNewAppointment(DateTime start, DateTime end)
+    public override Appointment CreateNewAppointment(DateTime start, DateTime end)
     {
         if (m_scheduleItemManagers != null)
         {

@@ -11,7 +11,7 @@ using Infragistics.Win.UltraWinEditors;
 public partial class SearchResultsForm : System.Windows.Forms.Form, IFindMatchNotifier
 {
 	private System.Windows.Forms.Label label1;
-	private WishesFormBase cbLookIn;
+	private UltraComboEditor cbLookIn;
 	private System.Windows.Forms.CheckBox cbMatchCase;
 	private System.Windows.Forms.GroupBox gbOptions;
 	private System.Windows.Forms.GroupBox gbFormatting;
@@ -54,7 +54,7 @@ public partial class SearchResultsForm : System.Windows.Forms.Form, IFindMatchNo
 	private int mNotificationCount = 0;
 
 	private ViewContext mDB;
-	private ImpactSummary mGeometry;
+	private FormGeometry mGeometry;
 
 	private int[] mStandardColumnWidths = null;
 	private int[] mMaximumColumnWidths;
@@ -68,7 +68,7 @@ public partial class SearchResultsForm : System.Windows.Forms.Form, IFindMatchNo
 	{
 		InitializeComponent();
 
-		mGeometry = new ImpactSummary(this); 
+		mGeometry = new FormGeometry(this); 
 	}
 
 
@@ -456,7 +456,7 @@ public partial class SearchResultsForm : System.Windows.Forms.Form, IFindMatchNo
 	{
 		System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(SearchResultsForm));
 		this.label1 = new System.Windows.Forms.Label();
-		this.cbLookIn = new WishesFormBase();
+		this.cbLookIn = new UltraComboEditor();
 		this.gbOptions = new System.Windows.Forms.GroupBox();
 		this.cbText = new System.Windows.Forms.CheckBox();
 		this.cbSearchCompleted = new System.Windows.Forms.CheckBox();

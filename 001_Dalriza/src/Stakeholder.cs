@@ -225,7 +225,7 @@ public partial class Stakeholder
  }
  
  
- public virtual Project MasterProject
+ public virtual Project3 MasterProject
  {
   get 
   {
@@ -353,7 +353,7 @@ public partial class Stakeholder
   }
  }
 
- public partial class ChildStakeholderCollection : RecordEditorForm
+ public partial class ChildStakeholderCollection : RecordCollectionBase
  {
   public ChildStakeholderCollection(Stakeholder parentStakeholder)
   {

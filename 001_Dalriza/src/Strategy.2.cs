@@ -2,21 +2,21 @@ using System.Data;
 
 /// <summary>A class that represents a single instance of a Strategy (Portfolio level entry which supports multiple levels and a hierarchy).</summary>
 public partial class Strategy {
-    private Project _project;
+    private Project3 _project;
     private object _projectId;
-    private StrategyRecord _masterParentStrategy;
+    private Strategy _masterParentStrategy;
     private object _masterParentStrategyId;
     private Strategy.ChildStrategyCollection _childStrategies;
 
 
 
     /// <summary>Returns the strategy record with the specified id.</summary>
-    public static StrategyRecord GetStrategyById(DataSetBase context, System.Guid id) {
+    public static Strategy GetStrategyById(DataSetBase context, System.Guid id) {
         return context.a().a().a((object)id);
     }
 
     /// <summary>Returns the strategy records that match the specified criteria.</summary>
-    public static StrategyRecord[] GetStrategies(DataSetBase context, Dalriza.Record.RecordSelectCriteria select) {
+    public static Strategy[] GetStrategies(DataSetBase context, Dalriza.Record.RecordSelectCriteria select) {
         return context.a().a().a(select);
     }
 
@@ -153,7 +153,7 @@ public partial class Strategy {
 
 
     /// <summary>A parent state saver and restorer for this record.</summary>
-    public class StrategyParentState : TimeChartMainForm {
+    public class StrategyParentState : ParentStateBase {
         private System.Guid _projectId;
 
         public StrategyParentState(object parentStrategyId, Strategy record) : base(parentStrategyId) { this.SaveState(record); }
@@ -175,7 +175,7 @@ public partial class Strategy {
     }
 
     [System.Reflection.DefaultMemberAttribute("Item")]
-    public class ChildStrategyCollection : RecordEditorForm {
+    public class ChildStrategyCollection : RecordCollectionBase {
         private PlannerDatabase database;
         private Strategy strategyRecord;
         private Dalriza.Record.RecordSelectCriteria _select;
@@ -187,24 +187,24 @@ public partial class Strategy {
             this._select.AddFilter(StringDecoder.DecodeString("\n;(?4.\t.(;.?=#\u0013>"), StringDecoder.DecodeString("g"), this.strategyRecord.RecordId);
         }
 
-        public StrategyRecord[] FindChildStrategies(Dalriza.Record.RecordSelectCriteria select) {
+        public Strategy[] FindChildStrategies(Dalriza.Record.RecordSelectCriteria select) {
             Dalriza.Record.RecordSelectCriteria piggyback = new Dalriza.Record.RecordSelectCriteria(true);
             piggyback.AddCriteria(select);
             piggyback.AddCriteria(this._select);
             return this.database.a().a().a(piggyback);
         }
 
-        public void RemoveChildStrategy(StrategyRecord record) {
+        public void RemoveChildStrategy(Strategy record) {
             this.CheckCache();
             int index = this.joe(record);
             if (index >= 0) this.RemoveAt(index);
         }
 
-        public bool ContainsChildStrategy(StrategyRecord record) {
+        public bool ContainsChildStrategy(Strategy record) {
             return (this.joe(record) >= 0);
         }
 
-        public void AddChildStrategy(StrategyRecord record) {
+        public void AddChildStrategy(Strategy record) {
             this.AssociateRecord(record);
             this.InvalidateCache();
         }

@@ -1,5 +1,5 @@
 /// <summary>
-/// This is a record collection that supports <c cref="StrategyRecord">StrategyRecords</c>.
+/// This is a record collection that supports <c cref="ProjectStrategy">StrategyRecords</c>.
 /// </summary>
 public class StrategyCollectionView : DataViewRecordList {
     private PlannerDatabase _database;
@@ -43,7 +43,7 @@ public class StrategyCollectionView : DataViewRecordList {
 
     /// <summary>Returns the .NET type of the components that are part of the collection.</summary>
     protected override System.Type GetRecordComponentType() {
-        return typeof(StrategyRecord);
+        return typeof(ProjectStrategy);
     }
 
     /// <summary>Returns true if this collection supports the filtering of its results by name level. </summary>
@@ -72,8 +72,8 @@ public class StrategyCollectionView : DataViewRecordList {
     public virtual PlannerDatabase Database { get { return this._database; } set { this._database = value; } }
 
     /// <summary>Gets the database as its base type.</summary>
-    public override Appointment DatabaseBase { get { return this._database; } }
+    public override IRecordDatabase DatabaseBase { get { return this._database; } }
 
     /// <summary>Gets the database table.</summary>
-    public override RecordTable DatabaseTable { get { return ((DataSetBase)this._database).a().a(); } }
+    public override IRecordTable DatabaseTable { get { return ((DataSetBase)this._database).a().a(); } }
 }

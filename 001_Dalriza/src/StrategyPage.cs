@@ -5,7 +5,7 @@ using System.Windows.Forms;
 public class StrategyPage : ProjectForm.RecordPageBase
 {
 	private IContainer components;
-	private ReviewItemWorkspace actionsGrid;
+	private NoteItemView actionsGrid;
 	private System.Windows.Forms.Label strategyLabel;
 	private TrackingRecord strategyEditor;
 	private GoalActionCollection actions;
@@ -63,7 +63,7 @@ public class StrategyPage : ProjectForm.RecordPageBase
 
 	private void InitializeComponent()
 	{
-		this.actionsGrid = new ReviewItemWorkspace();
+		this.actionsGrid = new NoteItemView();
 		this.strategyLabel = new System.Windows.Forms.Label();
 		this.strategyEditor = new TrackingRecord();
 		((ISupportInitialize)this.actionsGrid).BeginInit();

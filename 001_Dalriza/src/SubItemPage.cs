@@ -5,7 +5,7 @@ using System.Windows.Forms;
 public class SubItemPage : GoalDetailForm.RecordPageBase
 {
 	private IContainer components;
-	private ReviewItemWorkspace benefitsGrid;
+	private NoteItemView benefitsGrid;
 	private BenefitTable benefits;
 
 	public SubItemPage()
@@ -57,7 +57,7 @@ public class SubItemPage : GoalDetailForm.RecordPageBase
 
 	private void InitializeComponent()
 	{
-		this.benefitsGrid = new ReviewItemWorkspace();
+		this.benefitsGrid = new NoteItemView();
 		((ISupportInitialize)this.benefitsGrid).BeginInit();
 		base.SuspendLayout();
 		this.benefitsGrid.Anchor = AnchorStyles.Bottom | AnchorStyles.Right | AnchorStyles.Left | AnchorStyles.Top;

@@ -124,7 +124,7 @@ public partial class SyncForm : System.Windows.Forms.Form
 			return false;
 		}
 
-		IntPtr window = MotivationQuadrantScreen.FindWindow(null, StringDecoder.DecodeString(""));
+		IntPtr window = Dalriza.Common.Win32.User32.FindWindow(null, StringDecoder.DecodeString(""));
 
 		if (window == IntPtr.Zero)
 		{
@@ -141,7 +141,7 @@ public partial class SyncForm : System.Windows.Forms.Form
 
 		try
 		{
-			MotivationQuadrantScreen.SendMessage(window, 32769, IntPtr.Zero, IntPtr.Zero);
+			Dalriza.Common.Win32.User32.SendMessage(window, 32769, IntPtr.Zero, IntPtr.Zero);
 		}
 		catch (Exception ex)
 		{

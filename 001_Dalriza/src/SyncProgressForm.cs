@@ -218,7 +218,7 @@ public partial class SyncProgressForm : Form, ISyncContinuation {
             m_preferences.GetLogger().WriteEntry(Localizer.GetString("LogStatusSearchSugarResults"));
             using (SyncBatch batch = m_handler.BeginBatch()) {
                 ArrayList arrOutlookItems = m_sugar.SearchAppointmentFolder(m_preferences);
-                foreach (Appointment2 oItem in arrOutlookItems) {
+                foreach (Appointment oItem in arrOutlookItems) {
                     try {
                         m_sugar.ExportAppointment(m_handler, m_preferences, oItem, ref bInSugarDeleteAppointment, batch);
                     }

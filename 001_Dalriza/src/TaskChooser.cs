@@ -61,7 +61,7 @@ public partial class TaskChooserPage : CloneDatabaseForm.ParentFormAccessor
         if (dataAvailable)
         {
             RegisterRecordTable(((DataSetBase)this.GetDatabaseController()).GetRecordSource().GetTable());
-            this.mItemListAdoSqlProvider = new ModelState(this.GetDatabaseController(), null);
+            this.mItemListAdoSqlProvider = new TaskRecordList(this.GetDatabaseController(), null);
             this.mItemListAdoSqlProvider.FilterOnProjectId(this.GetProjectControl().GetCurrentActiveProjectId());
             this.GridControl.SetAdoSqlProvider(this.mItemListAdoSqlProvider);
             this.GridControl.InitializeDataSet(this.GetClock().GetCurrentTime(8000L));

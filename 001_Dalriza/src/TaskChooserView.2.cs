@@ -159,7 +159,7 @@ public partial class TaskChooserView : RecordViewBase
         }
     }
 
-    protected override void RowCellAppearanceHandler(object sender, ReviewItemWorkspace.CellAppearanceArgs e)
+    protected override void RowCellAppearanceHandler(object sender, NoteItemView.CellAppearanceArgs e)
     {
         base.RowCellAppearanceHandler(sender, e);
         ChooserEntry entry = (ChooserEntry) e.a();
@@ -229,10 +229,10 @@ public partial class TaskChooserView : RecordViewBase
         }
     }
 
-    protected override void OpenRecordRow(UltraGridRow row, ReviewItemWorkspace.d.RowOpenAction rowOpenAction)
+    protected override void OpenRecordRow(UltraGridRow row, NoteItemView.d.RowOpenAction rowOpenAction)
     {
         ChooserEntry entry = this.jay.a(row) as ChooserEntry;
-        if (rowOpenAction != ReviewItemWorkspace.d.RowOpenAction.Expand)
+        if (rowOpenAction != NoteItemView.d.RowOpenAction.Expand)
         {
             if (entry != null)
             {
@@ -241,7 +241,7 @@ public partial class TaskChooserView : RecordViewBase
                     ProjectRecord entryRecord = entry.EntryRecord as ProjectRecord;
                     if (entryRecord != null)
                     {
-                        Appointment2 p = this.p() as Appointment2;
+                        Appointment p = this.p() as Appointment;
                         if (p != null)
                         {
                             p.c(entryRecord.ProjectId);
@@ -254,7 +254,7 @@ public partial class TaskChooserView : RecordViewBase
                     TaskRecord taskRecord = entry.EntryRecord as TaskRecord;
                     if (taskRecord != null)
                     {
-                        Appointment2 innerViewContainer = this.p() as Appointment2;
+                        Appointment innerViewContainer = this.p() as Appointment;
                         if (innerViewContainer != null)
                         {
                             innerViewContainer.d(taskRecord.TaskId);
@@ -395,9 +395,9 @@ public partial class TaskChooserView : RecordViewBase
         }
     }
 
-    protected override void InitializeGridIconImages(ReviewItemWorkspace grid)
+    protected override void InitializeGridIconImages(NoteItemView grid)
     {
-        Appointment2 container = this.p() as Appointment2;
+        Appointment container = this.p() as Appointment;
         if (container != null)
         {
             grid.a(ProjectRecord.jrn, container.a(GridCellNotificationImages.Attachment));
@@ -473,7 +473,7 @@ public partial class TaskChooserView : RecordViewBase
     {
         Infragistics.Win.Appearance appearance = new Infragistics.Win.Appearance();
         Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();
-        this.jay = new ReviewItemWorkspace();
+        this.jay = new NoteItemView();
         this.jaz = new Panel();
         this.jat = new AutoCompleteComboBox();
         this.jas = new ChartSelectorCombo();

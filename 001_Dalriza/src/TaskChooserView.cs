@@ -97,7 +97,7 @@ public partial class TaskChooserView : ChildView {
       }
    }
 
-   protected override void  RowCellAppearanceHandler(object sender, ReviewItemWorkspace.GridRowArgs appdata)
+   protected override void  RowCellAppearanceHandler(object sender, NoteItemView.GridRowArgs appdata)
    {
      base.RowCellAppearanceHandler(sender, appdata);
 
@@ -168,9 +168,9 @@ public partial class TaskChooserView : ChildView {
      }
    }
 
-   protected override void  OpenRecordRow(Infragistics.Win.UltraWinGrid.UltraGridRow ultraRow, ReviewItemWorkspace.GridClickEventArgs.RowOpenAction rowOpenAction) {
+   protected override void  OpenRecordRow(Infragistics.Win.UltraWinGrid.UltraGridRow ultraRow, NoteItemView.GridClickEventArgs.RowOpenAction rowOpenAction) {
       TaskChooserEntry tgridrow = mTaskGrid.GetRowEntry(ultraRow) as TaskChooserEntry;
-      if (rowOpenAction != ReviewItemWorkspace.GridClickEventArgs.RowOpenAction.OpenDetailsForm) {
+      if (rowOpenAction != NoteItemView.GridClickEventArgs.RowOpenAction.OpenDetailsForm) {
          if (!Object.ReferenceEquals(tgridrow, null)) {
             if (tgridrow.IsProject) {
                Project3 tp = tgridrow.EntryRecord as Project3;
@@ -328,7 +328,7 @@ public partial class TaskChooserView : ChildView {
       }
    }
 
-   protected override void InitializeGridIconImages(ReviewItemWorkspace grid) {
+   protected override void InitializeGridIconImages(NoteItemView grid) {
       MainForm2 main = GetParentView() as MainForm2;
       if(Object.ReferenceEquals(main, null)) {
          return;
@@ -392,7 +392,7 @@ public partial class TaskChooserView : ChildView {
    private void InitializeComponent() {
       Infragistics.Win.Appearance labelAppearance = new Infragistics.Win.Appearance();
       Infragistics.Win.Appearance checkAppearance = new Infragistics.Win.Appearance();
-      mTaskGrid = new ReviewItemWorkspace();
+      mTaskGrid = new NoteItemView();
       mCueHolderPanel = new Panel();
       mModeCombo = new WishesPrimaryForm();
       mDateViewCombo = new WishesFormBase();

@@ -107,7 +107,7 @@ public class TaskDependency : TaskDependencyRecord {
 		}
 		set {
 			TimeDurationUnits units;
-			this.Lag = ResourcePoolRecord.Parse(value, out units, true, true);
+			this.Lag = Duration.Parse(value, out units, true, true);
 			this.LagUnits = units;
 		}
 	}

@@ -10,6 +10,17 @@ using PTA = Dalriza.Achieve.PTA;
 /// </summary>
 public class TaskEntry : TaskChooserEntry
 {
+    // The task of the entry; the deadline it inherits (as of the last score refresh) and the
+    // record that deadline comes from.
+    private TaskRecord jci;
+    private DateTime jcj;
+    private object jck;
+
+    public TaskEntry(ScheduleModel model, TaskRecord task) : base(model)
+    {
+        this.jci = task;
+    }
+
     public override bool HasRecordGridCellNotifications
     {
         get
@@ -513,47 +524,47 @@ public class TaskEntry : TaskChooserEntry
                 {
                     case PTA.TaskChooser.AbbreviatedStateEnum.C:
                         {
-                            jci.AbbreviatedStatusText = StringLookup.a("\u0019");
+                            jci.AbbreviatedStatusText = StringDecoder.DecodeString("\u0019");
                             return;
                         }
                     case PTA.TaskChooser.AbbreviatedStateEnum.CN:
                         {
-                            jci.AbbreviatedStatusText = StringLookup.a("\u00194");
+                            jci.AbbreviatedStatusText = StringDecoder.DecodeString("\u00194");
                             return;
                         }
                     case PTA.TaskChooser.AbbreviatedStateEnum.D:
                         {
-                            jci.AbbreviatedStatusText = StringLookup.a("\u001E");
+                            jci.AbbreviatedStatusText = StringDecoder.DecodeString("\u001E");
                             return;
                         }
                     case PTA.TaskChooser.AbbreviatedStateEnum.IP:
                         {
-                            jci.AbbreviatedStatusText = StringLookup.a("\u0013\n");
+                            jci.AbbreviatedStatusText = StringDecoder.DecodeString("\u0013\n");
                             return;
                         }
                     case PTA.TaskChooser.AbbreviatedStateEnum.NS:
                         {
-                            jci.AbbreviatedStatusText = StringLookup.a("\u0014\t");
+                            jci.AbbreviatedStatusText = StringDecoder.DecodeString("\u0014\t");
                             return;
                         }
                     case PTA.TaskChooser.AbbreviatedStateEnum.P:
                         {
-                            jci.AbbreviatedStatusText = StringLookup.a("\n");
+                            jci.AbbreviatedStatusText = StringDecoder.DecodeString("\n");
                             return;
                         }
                     case PTA.TaskChooser.AbbreviatedStateEnum.PR:
                         {
-                            jci.AbbreviatedStatusText = StringLookup.a("\n\u0008");
+                            jci.AbbreviatedStatusText = StringDecoder.DecodeString("\n\u0008");
                             return;
                         }
                     case PTA.TaskChooser.AbbreviatedStateEnum.SD:
                         {
-                            jci.AbbreviatedStatusText = StringLookup.a("\t\u001E");
+                            jci.AbbreviatedStatusText = StringDecoder.DecodeString("\t\u001E");
                             return;
                         }
                     case PTA.TaskChooser.AbbreviatedStateEnum.W:
                         {
-                            jci.AbbreviatedStatusText = StringLookup.a("\r");
+                            jci.AbbreviatedStatusText = StringDecoder.DecodeString("\r");
                             return;
                         }
                 }
@@ -694,7 +705,7 @@ public class TaskEntry : TaskChooserEntry
                 }
                 if ((p != null) && (p.IsValid))
                 {
-                    if (ControlHost.a(p))
+                    if (ViewContext.IsWorkResultArea(p))
                     {
                         return PTA.TaskChooser.TaskChooserResultAreaCategoryFilter.WorkResultAreas;
                     }

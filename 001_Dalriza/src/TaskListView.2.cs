@@ -24,7 +24,7 @@ public partial class TaskListView
 	private UltraCheckEditor filterStateCheck;
 	private UltraCheckEditor completedFilterCheck;
 	private UltraCheckEditor pinStateCheck;
-	private ReviewItemWorkspace outlineGrid;
+	private NoteItemView outlineGrid;
 	private UltraDropDown codeDropDown;
 	private UltraDataSource codeDataSource;
 	private System.Windows.Forms.ToolTip toolTip;
@@ -50,7 +50,7 @@ public partial class TaskListView
 
 	#region Utility Methods
 
-    protected override void InitializeGridIconImages(ReviewItemWorkspace grid)
+    protected override void InitializeGridIconImages(NoteItemView grid)
     {
         MainForm2 mf = this.GetMainForm() as MainForm2;
         if (mf == null)
@@ -104,7 +104,7 @@ public partial class TaskListView
 		this.filterStateCheck = new UltraCheckEditor();
 		this.completedFilterCheck = new UltraCheckEditor();
 		this.pinStateCheck = new UltraCheckEditor();
-		this.outlineGrid = new ReviewItemWorkspace();
+		this.outlineGrid = new NoteItemView();
 		this.codeDropDown = new UltraDropDown();
 		this.codeDataSource = new UltraDataSource(this.components);
 		this.toolTip = new System.Windows.Forms.ToolTip(this.components);
@@ -330,7 +330,7 @@ public partial class TaskListView
 
 	private void OnGridInitializeLayout(object sender, InitializeLayoutEventArgs e)
 	{
-		ReviewItemWorkspace grid = (ReviewItemWorkspace)sender;
+		NoteItemView grid = (NoteItemView)sender;
 		string codeColumnKey = StringDecoder.DecodeString("\u001B88(?,3;.?>\t.;./)\u000E?\".");
 		if (grid.DisplayLayout.Bands[0].Columns.Exists(codeColumnKey))
 			grid.DisplayLayout.Bands[0].Columns[codeColumnKey].ValueList = this.codeDropDown;
@@ -440,7 +440,7 @@ public partial class TaskListView
 
 	#region Utility Methods
 
-    private void AddRecordServerMessageImages(ReviewItemWorkspace grid)
+    private void AddRecordServerMessageImages(NoteItemView grid)
     {
         #region RecordServerMessageValuelist
 

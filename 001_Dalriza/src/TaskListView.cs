@@ -428,7 +428,7 @@ public partial class TaskListView : ChildView
 
 		foreach (UltraGridColumn column in this.Grid.DisplayLayout.Bands[0].Columns)
 		{
-			DocumentViewForm columnInfo = ReviewItemWorkspace.GetColumnInfo(column);
+			DocumentViewForm columnInfo = NoteItemView.GetColumnInfo(column);
 			if (columnInfo != null && columnInfo.GetDataMember() == StringDecoder.DecodeString("\u001B))3=4??)"))
 			{
 				ArrayList resourceNames = Resource2.GetResourceNames(this.GetAchieveForm());

@@ -15,11 +15,11 @@ public partial class GeneralTab : RecordDetailForm2.DetailFormHost
 		this.InitializeComponent();
 	}
 
-	public void ShowItem(DateRange value)
+	public void ShowItem(RecurrenceRule value)
 	{
 		if(value==null) 
 		{ 
-			ximLabel0.Text=TextFormatter.Format(StringLookup.Get("\u00145\u0008?9/((?49?"),StringLookup.Get(" of")); 
+			ximLabel0.Text=TextFormatter.Format(StringDecoder.DecodeString("\u00145\u0008?9/((?49?"),StringDecoder.DecodeString(" of")); 
 			return; 
 		}
 

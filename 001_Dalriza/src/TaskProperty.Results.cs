@@ -88,23 +88,23 @@ public class DetailTabH : RecordDetailForm2.DetailFormHost
 		this.grid.Anchor = (System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Right) 
 			| System.Windows.Forms.AnchorStyles.Left));
 		this.grid.DisplayLayout.TabNavigation = Infragistics.Win.UltraWinGrid.TabNavigation.NextControlOnLastCell;
-		this.grid.SortText = StringLookup.Get("");
+		this.grid.SortText = StringDecoder.DecodeString("");
 		this.grid.Location = new System.Drawing.Point(8, 8);
-		this.grid.Name = StringLookup.Get("7\u0013))/?)\u001D(3>");
-		this.grid.Caption = StringLookup.Get("\u0013))/?)");
+		this.grid.Name = StringDecoder.DecodeString("7\u0013))/?)\u001D(3>");
+		this.grid.Caption = StringDecoder.DecodeString("\u0013))/?)");
 		this.grid.GroupByVisible = true;
 		this.grid.FilterVisible = true;
 		this.grid.Size = new System.Drawing.Size(552, 256);
-		StatusBarHelper.SetStatusBarText(this.grid, StringLookup.Get(""));
+		StatusBarHelper.SetStatusBarText(this.grid, StringDecoder.DecodeString(""));
 		this.grid.TabIndex = 0;
-		this.grid.Text = StringLookup.Get("\u0013))/?)");
+		this.grid.Text = StringDecoder.DecodeString("\u0013))/?)");
 		// 
 		// DetailTabH
 		// 
 		this.Controls.Add(this.grid);
-		this.Name = StringLookup.Get("\n\u0013\u0013))/?)\n;=?");
+		this.Name = StringDecoder.DecodeString("\n\u0013\u0013))/?)\n;=?");
 		this.Size = new System.Drawing.Size(568, 272);
-		StatusBarHelper.SetStatusBarText(this, StringLookup.Get(""));
+		StatusBarHelper.SetStatusBarText(this, StringDecoder.DecodeString(""));
 		((System.ComponentModel.ISupportInitialize)(this.grid)).EndInit();
 		this.ResumeLayout(false);
 

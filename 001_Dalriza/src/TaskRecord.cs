@@ -1556,7 +1556,7 @@ public virtual PlannerDatabase Database
 	/// its parent record.  This is used by the
 	/// <see cref="SaveParentState"/> method.
 	/// </summary>
-	public class TaskParentState : TimeChartMainForm 
+	public class TaskParentState : ParentStateBase 
 	{
 		/// <summary>
 		/// Initializes a new instance of the <see cref="TaskParentState"/> class.
@@ -1595,7 +1595,7 @@ public virtual PlannerDatabase Database
 	/// Represents the collection of child task records for PTA_TASK records.
 	/// </summary>
 	[DefaultMemberAttribute("Item")] 
-	public partial class ChildTasksCollection : RecordEditorForm 
+	public partial class ChildTasksCollection : RecordCollectionBase 
 	{
 		/// <summary>
 		/// Initializes a new instance of the <see cref="ChildTasksCollection"/> class.
@@ -1662,7 +1662,7 @@ public virtual PlannerDatabase Database
 	/// Represents the collection of dependent task dependency records for PTA_TASK records.
 	/// </summary>
 	[DefaultMemberAttribute("Item")] 
-	public partial class DependentTaskDependenciesCollection : RecordEditorForm 
+	public partial class DependentTaskDependenciesCollection : RecordCollectionBase 
 	{
 		/// <summary>
 		/// Initializes a new instance of the <see cref="DependentTaskDependenciesCollection"/> class.
@@ -1729,7 +1729,7 @@ public virtual PlannerDatabase Database
 	/// Represents the collection of provider task dependency records for PTA_TASK records.
 	/// </summary>
 	[DefaultMemberAttribute("Item")] 
-	public partial class ProviderTaskDependenciesCollection : RecordEditorForm 
+	public partial class ProviderTaskDependenciesCollection : RecordCollectionBase 
 	{
 		/// <summary>
 		/// Initializes a new instance of the <see cref="ProviderTaskDependenciesCollection"/> class.
@@ -1796,7 +1796,7 @@ public virtual PlannerDatabase Database
 	/// Represents the collection of resource assignment records for PTA_TASK records.
 	/// </summary>
 	[DefaultMemberAttribute("Item")] 
-	public partial class TaskWorkResourcesCollection : RecordEditorForm 
+	public partial class TaskWorkResourcesCollection : RecordCollectionBase 
 	{
 		/// <summary>
 		/// Initializes a new instance of the <see cref="TaskWorkResourcesCollection"/> class.
@@ -1863,7 +1863,7 @@ public virtual PlannerDatabase Database
 	/// Represents the collection of contact records for PTA_TASK records.
 	/// </summary>
 	[DefaultMemberAttribute("Item")] 
-	public partial class TaskContactsCollection : RecordEditorForm 
+	public partial class TaskContactsCollection : RecordCollectionBase 
 	{
 		/// <summary>
 		/// Initializes a new instance of the <see cref="TaskContactsCollection"/> class.

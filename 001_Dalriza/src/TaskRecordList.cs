@@ -134,7 +134,7 @@ public partial class TaskRecordList : DataViewRecordList
 	/// <summary>
 	/// See <see cref="Dalriza.Record.RecordCollection.DatabaseBase"/>.
 	/// </summary>
-	public override Appointment DatabaseBase
+	public override IRecordDatabase DatabaseBase
 	{
 		get
 		{
@@ -145,7 +145,7 @@ public partial class TaskRecordList : DataViewRecordList
 	/// <summary>
 	/// See <see cref="Dalriza.Record.RecordCollection.DatabaseTable"/>.
 	/// </summary>
-	public override RecordTable DatabaseTable
+	public override IRecordTable DatabaseTable
 	{
 		get
 		{

@@ -35,11 +35,11 @@ public partial class TaskSchedulePage :
         PercentComplete_Container.AddControl(Focus_Percent_Button, 1.0);
 	}
 
-	public void SetSummaryText(DateRange range)
+	public void SetSummaryText(RecurrenceRule range)
 	{
 		if (range == null)
 		{
-			dateRangeLabel.Text = TextFormatter.Format(StringLookup.Get("\u00145\u0008?9/((?49?"), StringLookup.Get(""));
+			dateRangeLabel.Text = TextFormatter.Format(StringDecoder.DecodeString("\u00145\u0008?9/((?49?"), StringDecoder.DecodeString(""));
 		}
 		else
 		{

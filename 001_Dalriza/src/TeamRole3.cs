@@ -2,7 +2,7 @@ using System.Data;
 
 /// <summary>A class that represents a single instance of a TeamRole (Portfolio level entry which supports multiple levels and a hierarchy).</summary>
 public partial class TeamRole3 : RecordBase {
-    private Project _project;
+    private Project3 _project;
     private object _projectId;
     private ProjectTeamRole _masterParentRole;
     private object _masterParentRoleId;
@@ -227,7 +227,7 @@ public partial class TeamRole3 : RecordBase {
     }
 
     /// <summary>Gets the parent Project.</summary>
-    public virtual Project Project {
+    public virtual Project3 Project {
         get {
             object projectId = this.ProjectId;
             if (ReferenceEquals(this._project, null) == false) {
@@ -332,7 +332,7 @@ public partial class TeamRole3 : RecordBase {
     }
 
     /// <summary>A parent state saver and restorer for this record.</summary>
-    public class TeamRoleParentState : TimeChartMainForm {
+    public class TeamRoleParentState : ParentStateBase {
         private System.Guid _projectId;
 
         public TeamRoleParentState(object parentRoleId, TeamRole3 record) : base(parentRoleId) { this.SaveState(record); }
@@ -354,7 +354,7 @@ public partial class TeamRole3 : RecordBase {
     }
 
     [System.Reflection.DefaultMemberAttribute("Item")]
-    public class ChildTeamRoleCollection : RecordEditorForm {
+    public class ChildTeamRoleCollection : RecordCollectionBase {
         private PlannerDatabase database;
         private TeamRole3 teamRoleRecord;
         private Dalriza.Record.RecordSelectCriteria _select;

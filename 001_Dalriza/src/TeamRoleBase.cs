@@ -661,7 +661,7 @@ public partial class TeamRoleBase : RecordBase
    #endregion
 
    [System.Reflection.DefaultMemberAttribute("Item")]
-   public class ChildRoleCollection : RecordEditorForm
+   public class ChildRoleCollection : RecordCollectionBase
    {
       private PlannerDatabase database;
       private TeamRoleBase parentRole;

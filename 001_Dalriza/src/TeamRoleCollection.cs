@@ -160,7 +160,7 @@ public class TeamRoleCollection : DataViewRecordList
       }
    }
 
-   public override Appointment DatabaseBase
+   public override IRecordDatabase DatabaseBase
    {
       get
       {
@@ -168,7 +168,7 @@ public class TeamRoleCollection : DataViewRecordList
       }
    }
 
-   public override RecordTable DatabaseTable
+   public override IRecordTable DatabaseTable
    {
       get
       {

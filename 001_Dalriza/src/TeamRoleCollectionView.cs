@@ -91,8 +91,8 @@ public class TeamRoleCollectionView : DataViewRecordList {
     public virtual PlannerDatabase Database { get { return this._database; } set { this._database = value; } }
 
     /// <summary>Gets the database as its base type.</summary>
-    public override Appointment DatabaseBase { get { return this._database; } }
+    public override IRecordDatabase DatabaseBase { get { return this._database; } }
 
     /// <summary>Gets the database table.</summary>
-    public override RecordTable DatabaseTable { get { return ((DataSetBase)this._database).a().a(); } }
+    public override IRecordTable DatabaseTable { get { return ((DataSetBase)this._database).a().a(); } }
 }

@@ -34,7 +34,7 @@ public class TeamRoleContainerView : CompositeViewContainer
    #endregion
    #region In charge
 
-   protected override ViewBase CreateChildView(ViewContext oResource)
+   protected override ChildView CreateChildView(ViewContext oResource)
    {
       childView = new TeamRoleListView(oResource);
       childView.Parent = this;

@@ -5,10 +5,10 @@ using Dalriza.Command;
 /// <summary>
 /// Shows the team roles, optionally restricted to one result area.
 /// </summary>
-public partial class TeamRoleListView : ViewBase
+public partial class TeamRoleListView : ChildView
 {
    #region Instance members
-   public override bool RouteCommand(CustomerProfilePage oParent, CommandHandleCode eHandle, object oValue)
+   public override bool RouteCommand(CommandArgs oParent, CommandHandleCode eHandle, object oValue)
    {
       return commandRouter.a(this, oParent, eHandle, oValue);
    }
@@ -21,7 +21,7 @@ public partial class TeamRoleListView : ViewBase
    #region Variables
    private System.ComponentModel.Container components = null;
    private System.Windows.Forms.Panel headerPanel;
-   private ScheduleItem grid;
+   private NoteItemView grid;
    private MasterDropDownButton dropDownButton;
    private Infragistics.Win.Misc.UltraPopupControlContainer popupContainer;
    private Infragistics.Win.UltraWinTree.UltraTree tree;
@@ -50,7 +50,7 @@ public partial class TeamRoleListView : ViewBase
       this.popupContainer = new Infragistics.Win.Misc.UltraPopupControlContainer(this.components);
       this.tree = new Infragistics.Win.UltraWinTree.UltraTree();
       this.nameLabel = new System.Windows.Forms.Label();
-      this.grid = new ScheduleItem();
+      this.grid = new NoteItemView();
       this.headerPanel.SuspendLayout();
       ((System.ComponentModel.ISupportInitialize)(this.filterCombo)).BeginInit();
       ((System.ComponentModel.ISupportInitialize)(this.tree)).BeginInit();
@@ -304,7 +304,7 @@ public partial class TeamRoleListView : ViewBase
    /// </summary>
    static TeamRoleListView()
    {
-      TeamRoleListView.commandRouter = new CommandRouter(typeof(TeamRoleListView), null, ViewBase.aln);
+      TeamRoleListView.commandRouter = new CommandRouter(typeof(TeamRoleListView), null, ChildView.BaseRegistration);
    }
    #endregion
 }

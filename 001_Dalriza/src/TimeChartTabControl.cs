@@ -54,7 +54,7 @@ public partial class TimeChartEditForm : AppointmentCalendarForm {
 
     protected override void LoadData(bool refresh) {
         base.LoadData(refresh);
-        FormContext formContext = base.GetFormContext();
+        ViewContext formContext = base.GetFormContext();
         if (m_Appointments == null) {
             m_Appointments = new AppointmentResults(this.GetDatabaseContext(), null);
             m_TimeChartAreas = new TimeChartAreaList(this.GetDatabaseContext(), null);
@@ -219,7 +219,7 @@ public class TimeChartForm : RecordFormBase {
     /// <summary>
     /// Constructor.
     /// </summary>
-    public TimeChartForm(RecordFormBase parentForm, ControlHost controlHost, PlannerDatabase database, object record, bool isReadOnly)
+    public TimeChartForm(RecordFormBase parentForm, ViewContext controlHost, PlannerDatabase database, object record, bool isReadOnly)
         : base(parentForm, controlHost, database, isReadOnly) {
         InitializeComponent();
         RegisterMainRecordTable(((DataSetBase)database).GetSchema().GetMainTable(), record);

@@ -15,6 +15,8 @@ public partial class TimesheetForm : WizardForm2, ICommitmentHost
       public virtual void WeekStartChanged() { }	
 
       protected TimesheetForm GetRecordTypeCode() { return (TimesheetForm)base.InformationForm; }
+
+      protected TimesheetForm GetSchedule() { return GetRecordTypeCode(); }
    }
 
    //------------------------------------------------------------------
@@ -22,7 +24,7 @@ public partial class TimesheetForm : WizardForm2, ICommitmentHost
    //------------------------------------------------------------------
    static TimesheetForm()
    {
-      dlv = new ContactForm(typeof(TimesheetForm), (ContactHistoryForm)null, (ContactForm)null);
+      dlv = new AttributeCommandHandler(typeof(TimesheetForm), (MethodInvokeHandler)null, (AttributeCommandHandler)null);
    }
 
 	public override long GetCommandContextId() { return 7000L; }
@@ -43,12 +45,12 @@ public partial class TimesheetForm : WizardForm2, ICommitmentHost
 	//------------------------------------------------------------------
 	// Method to get the time commitements for a project
 	//------------------------------------------------------------------
-	public virtual ProjectCollection GetProjectTimeCommitments(Resource2 project)
+	public virtual ProjectCommitmentCollection GetProjectTimeCommitments(Resource2 project)
 	{
-	   ProjectCollection pc = (ProjectCollection)dmt[project.ResourceId];
+	   ProjectCommitmentCollection pc = (ProjectCommitmentCollection)dmt[project.ResourceId];
 	   if (pc == null)
 	   {
-	      pc = new ProjectCollection(Document, dms, project, GetWeekStartDate(), this);
+	      pc = new ProjectCommitmentCollection(Document, dms, project, GetWeekStartDate(), this);
 	      dmt[project.ResourceId] = pc;
 	   }
 	   return pc;
@@ -138,7 +140,7 @@ public partial class TimesheetForm : WizardForm2, ICommitmentHost
       base.SaveFormGeneralData();
       
       // Save all the dirty commitment lists
-      foreach (ProjectCollection pc in dmt.Values)
+      foreach (ProjectCommitmentCollection pc in dmt.Values)
          pc.kui();
          
       // Update the end week
@@ -279,7 +281,7 @@ public partial class TimesheetForm : WizardForm2, ICommitmentHost
 		dlx = new Infragistics.Win.UltraWinToolbars.UltraToolbarsManager(this.dmo);
 		dly = new System.Windows.Forms.Panel();
 		dmd = new ResultAreaForm2();
-		dmg = new TimeChartAppointmentView();
+		dmg = new TimeChartEditForm();
 		dmh = new ProjectBlockSchedulePanel();
 		dmf = new ResourceSettingsForm();
 		dme = new GoalNavigationForm();
@@ -288,11 +290,11 @@ public partial class TimesheetForm : WizardForm2, ICommitmentHost
 		dmb = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
 		dmc = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
 		dmi = new ActiproSoftware.UIStudio.TabStrip.TabStrip();
-		dmj = new ContactHistoryEntry();
-		dmk = new ContactHistoryEntry();
-		dml = new ContactHistoryEntry();
-		dmm = new ContactHistoryEntry();
-		dmn = new ContactHistoryEntry();
+		dmj = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
+		dmk = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
+		dml = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
+		dmm = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
+		dmn = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
 		((System.ComponentModel.ISupportInitialize)(this.dlx)).BeginInit();
 		this.dly.SuspendLayout();
 		((System.ComponentModel.ISupportInitialize)(this.dmi)).BeginInit();
@@ -517,7 +519,7 @@ public partial class TimesheetForm : WizardForm2, ICommitmentHost
 		((DetailInformationFormBase)this.dmd).SetAppearanceEnabled(true);
 		this.dmd.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.dmd.InformationForm = null;
-		this.dmd.Questions((FormDataSource)null);
+		this.dmd.Questions = null;
 		this.dmd.Location = new System.Drawing.Point(0, 0);
 		this.dmd.Name = StringDecoder.DecodeString("7\u0008?)/6.\u001B(?;\u0008?,3?-\n;=?");
 		this.dmd.Size = new System.Drawing.Size(808, 472);
@@ -528,7 +530,7 @@ public partial class TimesheetForm : WizardForm2, ICommitmentHost
 		((DetailInformationFormBase)this.dmg).SetAppearanceEnabled(true);
 		this.dmg.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.dmg.InformationForm = null;
-		this.dmg.Questions((FormDataSource)null);
+		this.dmg.Questions = null;
 		this.dmg.Location = new System.Drawing.Point(0, 0);
 		this.dmg.Name = StringDecoder.DecodeString("7\u001B**534.7?4.\u0008?,3?-\n;=?");
 		this.dmg.Size = new System.Drawing.Size(808, 472);
@@ -539,7 +541,7 @@ public partial class TimesheetForm : WizardForm2, ICommitmentHost
 		((DetailInformationFormBase)this.dmh).SetAppearanceEnabled(true);
 		this.dmh.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.dmh.InformationForm = null;
-		((WizardForm2.WizardPage)this.dmh).Questions((FormDataSource)null);
+		((WizardForm2.WizardPage)this.dmh).Questions = null;
 		this.dmh.Location = new System.Drawing.Point(0, 0);
 		this.dmh.Name = StringDecoder.DecodeString("7\n(50?9.\u00186591\t92?>/634=\n;=?");
 		this.dmh.Size = new System.Drawing.Size(808, 472);
@@ -550,7 +552,7 @@ public partial class TimesheetForm : WizardForm2, ICommitmentHost
 		((DetailInformationFormBase)this.dmf).SetAppearanceEnabled(true);
 		this.dmf.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.dmf.InformationForm = null;
-		this.dmf.Questions((FormDataSource)null);
+		this.dmf.Questions = null;
 		this.dmf.Location = new System.Drawing.Point(0, 0);
 		this.dmf.Name = StringDecoder.DecodeString("7\n(50?9.\u00195773.7?4.\n;=?");
 		this.dmf.Size = new System.Drawing.Size(808, 472);
@@ -561,7 +563,7 @@ public partial class TimesheetForm : WizardForm2, ICommitmentHost
 		((DetailInformationFormBase)this.dme).SetAppearanceEnabled(true);
 		this.dme.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.dme.InformationForm = null;
-		this.dme.Questions((FormDataSource)null);
+		this.dme.Questions = null;
 		this.dme.Location = new System.Drawing.Point(0, 0);
 		this.dme.Name = StringDecoder.DecodeString("7\u001E(?;7\u001D5;6\u0008?,3?-\n;=?");
 		this.dme.Size = new System.Drawing.Size(808, 472);

@@ -2,6 +2,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinToolbars;
+using Dalriza.Achieve.EFL.Notes.Types;
 
 public class ToolbarContainerView : ToolbarViewBase, IFindObjectDisplay
 {

@@ -72,7 +72,7 @@ public class ViewContainerBase : DreamImpactBase
     
     
     #region -- SetDocument --
-    protected virtual void SetDocument( FormContext value )
+    protected virtual void SetDocument( ViewContext value )
     {
         this.document = value;
     }
@@ -80,7 +80,7 @@ public class ViewContainerBase : DreamImpactBase
     
     #region -- Properties --
     
-    public FormContext IsDetailsEnabled()
+    public ViewContext IsDetailsEnabled()
     {
         return this.document;
     }
@@ -135,7 +135,7 @@ public class ViewContainerBase : DreamImpactBase
     
     #region -- private vars --
     
-    private FormContext document;
+    private ViewContext document;
     private FilteredRecordCollection2 containerData;
     private bool openOnActivate = false;
     #endregion -- private vars --		

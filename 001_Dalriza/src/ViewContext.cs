@@ -8,7 +8,7 @@ using System.Windows.Forms;
 /// data file), the program's settings, the open information forms, the session lock, the hot
 /// keys and the window layouts.
 /// </summary>
-public class ViewContext
+public partial class ViewContext
 {
 	/// <summary>
 	/// The id that stands for "the whole plan" where a record id is expected.
@@ -495,7 +495,7 @@ public class ViewContext
 	/// <summary>
 	/// The settings the views read (status bar, deleted items, colours).
 	/// </summary>
-	public class ViewSettings : SettingsBase
+	public partial class ViewSettings : SettingsBase
 	{
 		private EventHandler dataChanged;
 

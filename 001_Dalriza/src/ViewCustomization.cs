@@ -129,11 +129,11 @@ public partial class ViewCustomization : RecordBase {
 					fieldCopy.RecordViewCustomization = newItem;
 				}
 			}
-			ViewFilterItem filterCopy;
+			ViewFilter filterCopy;
 			RecordSelectCriteria filterCriteria = new RecordSelectCriteria(true);
 			filterCriteria.AddFilter("RecordViewId", RecordFilterOperator.Equal, this.RecordId);
-			foreach(ViewFilterItem filter in database.GetTables().GetViewFilterTable().SelectRecords(filterCriteria)) {
-				filterCopy = (ViewFilterItem) this.CopyRelatedRecord(filter, "RecordViewId", copiedRelationships);
+			foreach(ViewFilter filter in database.GetTables().GetViewFilterTable().SelectRecords(filterCriteria)) {
+				filterCopy = (ViewFilter) this.CopyRelatedRecord(filter, "RecordViewId", copiedRelationships);
 				if (filterCopy != null) {
 					filterCopy.RecordView = newItem;
 				}
@@ -277,7 +277,7 @@ public partial class ViewCustomization : RecordBase {
 			return this.database.GetTables().GetViewFilterTable();
 		}
 		protected override void AssociateRecord(GridRecord newRecord) {
-			ViewFilterItem relRecord = (ViewFilterItem) newRecord;
+			ViewFilter relRecord = (ViewFilter) newRecord;
 			relRecord.RecordViewId = owner.EntryId;
 			this.InvalidateCache();
 		}

@@ -61,7 +61,7 @@ public partial class ViewFilter : RecordBase {
 	/// </summary>
 	/// <returns></returns>
 	public override RecordBase CopyShallow() {
-		ViewFilterItem newRecord = new ViewFilterItem((ViewFilterItem) this);
+		ViewFilter newRecord = new ViewFilter((ViewFilter) this);
 		return newRecord;
 	}
 	
@@ -76,12 +76,12 @@ public partial class ViewFilter : RecordBase {
 			copiedObjects = new Hashtable();
 		}
 		RecordEditForm newRecord  = this.CopyShallow();
-		this.CopyRelatedRecords((ViewFilterItem) newRecord, copiedObjects);
+		this.CopyRelatedRecords((ViewFilter) newRecord, copiedObjects);
 		return newRecord;
 	}
 
-	public static ViewFilterItem LoadById(DataSetBase database, Guid recordId) {
-		return (ViewFilterItem) database.GetTables().GetViewFilterTable().FindRecord(recordId);
+	public static ViewFilter LoadById(DataSetBase database, Guid recordId) {
+		return (ViewFilter) database.GetTables().GetViewFilterTable().FindRecord(recordId);
 	}
 	public static ArrayList SelectRecords(DataSetBase database, RecordSelectCriteria selectCriteria) {
 		return database.GetTables().GetViewFilterTable().SelectRecords(selectCriteria);
@@ -103,7 +103,7 @@ public partial class ViewFilter : RecordBase {
 		return value;
 	}
 
-	private void CopyRelatedRecords(ViewFilterItem newRecord, Hashtable copiedRelationships) {
+	private void CopyRelatedRecords(ViewFilter newRecord, Hashtable copiedRelationships) {
 	}
 
 	protected override void InitializeDatabaseTable() {

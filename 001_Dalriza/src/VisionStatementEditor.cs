@@ -13,10 +13,10 @@ public class VisionStatementEditor : RecordDetailForm2.DetailFormHost
 	private SpringerLayout springer;
 
 	private System.Windows.Forms.Panel idealVisionGroupBox;
-	private DreamImpact txtIdealVision;
+	private ActionTrackingBase txtIdealVision;
 	private System.Windows.Forms.Label idealVisionLabel;
 	private System.Windows.Forms.Panel sufficientVisionGroupBox;
-	private DreamImpact txtSufficientVision;
+	private ActionTrackingBase txtSufficientVision;
 	private System.Windows.Forms.Label companyLabel;
 
 	public VisionStatementEditor()
@@ -46,7 +46,7 @@ public class VisionStatementEditor : RecordDetailForm2.DetailFormHost
 	{
 		base.LoadData (init);
 
-		Project opt = GetInformationForm();
+		ProjectRecord opt = GetCurrentRecord();
 		
         txtIdealVision.Text = opt.IdealVision;
         txtSufficientVision.Text = opt.SufficientVision;
@@ -59,7 +59,7 @@ public class VisionStatementEditor : RecordDetailForm2.DetailFormHost
 	{
 		base.SaveData ();
 
-        Project opt = GetInformationForm(); 
+        ProjectRecord opt = GetCurrentRecord(); 
 
         opt.IdealVision = txtIdealVision.Text;
         opt.SufficientVision = txtSufficientVision.Text;
@@ -87,10 +87,10 @@ public class VisionStatementEditor : RecordDetailForm2.DetailFormHost
 	private void InitializeComponent()
 	{
 		this.idealVisionGroupBox = new System.Windows.Forms.Panel();
-		this.txtIdealVision = new DreamImpact();
+		this.txtIdealVision = new ActionTrackingBase();
 		this.idealVisionLabel = new System.Windows.Forms.Label();
 		this.sufficientVisionGroupBox = new System.Windows.Forms.Panel();
-		this.txtSufficientVision = new DreamImpact();
+		this.txtSufficientVision = new ActionTrackingBase();
 		this.companyLabel = new System.Windows.Forms.Label();
 		this.idealVisionGroupBox.SuspendLayout();
 		this.sufficientVisionGroupBox.SuspendLayout();
@@ -101,7 +101,7 @@ public class VisionStatementEditor : RecordDetailForm2.DetailFormHost
 		this.idealVisionGroupBox.Controls.Add(this.txtIdealVision);
 		this.idealVisionGroupBox.Controls.Add(this.idealVisionLabel);
 		this.idealVisionGroupBox.Location = new System.Drawing.Point(0, 0);
-		this.idealVisionGroupBox.Name = StringLookup.Get("7\u0013>?;6\u000C3)354\n;4?6");
+		this.idealVisionGroupBox.Name = StringDecoder.DecodeString("7\u0013>?;6\u000C3)354\n;4?6");
 		this.idealVisionGroupBox.Size = new System.Drawing.Size(464, 100);
 		StatusBarHelper.SetStatusBarText(this.idealVisionGroupBox, "");
 		this.idealVisionGroupBox.TabIndex = 0;
@@ -113,7 +113,7 @@ public class VisionStatementEditor : RecordDetailForm2.DetailFormHost
 		this.txtIdealVision.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 		this.txtIdealVision.Location = new System.Drawing.Point(8, 32);
 		this.txtIdealVision.Multiline = true;
-		this.txtIdealVision.Name = StringLookup.Get("7\u0013>?;6\u000C3)354\u001F>3.5(");
+		this.txtIdealVision.Name = StringDecoder.DecodeString("7\u0013>?;6\u000C3)354\u001F>3.5(");
 		this.txtIdealVision.Scrollbars = System.Windows.Forms.ScrollBars.Vertical;
 		this.txtIdealVision.Size = new System.Drawing.Size(448, 64);
 		StatusBarHelper.SetStatusBarText(this.txtIdealVision, "");
@@ -122,7 +122,7 @@ public class VisionStatementEditor : RecordDetailForm2.DetailFormHost
 		// idealVisionLabel
 		// 
 		this.idealVisionLabel.Location = new System.Drawing.Point(8, 8);
-		this.idealVisionLabel.Name = StringLookup.Get("7\u0013>?;6\u000C3)354\u0016;8?6");
+		this.idealVisionLabel.Name = StringDecoder.DecodeString("7\u0013>?;6\u000C3)354\u0016;8?6");
 		this.idealVisionLabel.Size = new System.Drawing.Size(72, 23);
 		StatusBarHelper.SetStatusBarText(this.idealVisionLabel, "");
 		this.idealVisionLabel.TabIndex = 0;
@@ -134,7 +134,7 @@ public class VisionStatementEditor : RecordDetailForm2.DetailFormHost
 		this.sufficientVisionGroupBox.Controls.Add(this.txtSufficientVision);
 		this.sufficientVisionGroupBox.Controls.Add(this.companyLabel);
 		this.sufficientVisionGroupBox.Location = new System.Drawing.Point(0, 104);
-		this.sufficientVisionGroupBox.Name = StringLookup.Get("7\t/<<393?4.\u000C3)354\n;4?6");
+		this.sufficientVisionGroupBox.Name = StringDecoder.DecodeString("7\t/<<393?4.\u000C3)354\n;4?6");
 		this.sufficientVisionGroupBox.Size = new System.Drawing.Size(464, 100);
 		StatusBarHelper.SetStatusBarText(this.sufficientVisionGroupBox, "");
 		this.sufficientVisionGroupBox.TabIndex = 1;
@@ -146,7 +146,7 @@ public class VisionStatementEditor : RecordDetailForm2.DetailFormHost
 		this.txtSufficientVision.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 		this.txtSufficientVision.Location = new System.Drawing.Point(8, 32);
 		this.txtSufficientVision.Multiline = true;
-		this.txtSufficientVision.Name = StringLookup.Get("7\t/<<393?4.\u000C3)354\u001F>3.5(");
+		this.txtSufficientVision.Name = StringDecoder.DecodeString("7\t/<<393?4.\u000C3)354\u001F>3.5(");
 		this.txtSufficientVision.Scrollbars = System.Windows.Forms.ScrollBars.Vertical;
 		this.txtSufficientVision.Size = new System.Drawing.Size(448, 64);
 		StatusBarHelper.SetStatusBarText(this.txtSufficientVision, "");
@@ -166,7 +166,7 @@ public class VisionStatementEditor : RecordDetailForm2.DetailFormHost
 		// 
 		this.Controls.Add(this.idealVisionGroupBox);
 		this.Controls.Add(this.sufficientVisionGroupBox);
-		this.Name = StringLookup.Get("\n\u0013\u000C3)354\n;=?");
+		this.Name = StringDecoder.DecodeString("\n\u0013\u000C3)354\n;=?");
 		this.Size = new System.Drawing.Size(464, 216);
 		StatusBarHelper.SetStatusBarText(this, "");
 		this.idealVisionGroupBox.ResumeLayout(false);

@@ -37,7 +37,7 @@ public class WebLink: TaskAttachmentRecord
 	/// Sets this instance's properties equal to the specified project source.
 	/// </summary>
 	/// <param name="newContent">sets properties of this instance Of ProjectSource equal to the specified source</param>
-	public void CopyFrom (Attachment3 newContent)
+	public void CopyFrom (Attachment2 newContent)
 	{
 		// Only these four values are copied; the base record's own identity and task link stay as
 		// they were.

@@ -432,7 +432,7 @@ public partial class Wish : RecordBase
 		}
 	}
 
-	public class ParentStateSnapshot : ToolbarContainerView
+	public class ParentStateSnapshot : ParentStateBase
 	{
 		private Guid m_ResultAreaId;
 

@@ -11,7 +11,7 @@ public class WishListView : ChildView
     private static ContactForm s_FormEntry = new ContactForm(typeof(WishListView), (ContactHistoryForm)null, ChildView.ParentFormEntry);
 
     private System.ComponentModel.Container components = null;
-    private ReviewItemWorkspace _wishesGrid;
+    private NoteItemView _wishesGrid;
     private System.Windows.Forms.Panel PanelFilters;
     private WishesFormBase ResultAreaFilterCombo;
     private System.Windows.Forms.Label label2;
@@ -92,7 +92,7 @@ public class WishListView : ChildView
 
     private void InitializeComponent()
     {
-        this._wishesGrid = new ReviewItemWorkspace();
+        this._wishesGrid = new NoteItemView();
         this.PanelFilters = new System.Windows.Forms.Panel();
         this.ResultAreaFilterCombo = new WishesFormBase();
         this.label2 = new System.Windows.Forms.Label();

@@ -9,13 +9,13 @@ public partial class WizardForm
 	private static bool _firstUpdated;
 
 	public WizardForm(
-		FormContext navigationData) : base(navigationData)
+		ViewContext navigationData) : base(navigationData)
 	{
 		base.EnableRecordNavigation(false);
 	}
 
 	public WizardForm(DependentInformationForm masterForm, 
-		FormContext queryForm, 
+		ViewContext queryForm, 
 		PlannerDatabase formData) : 
 		base(masterForm, queryForm, formData)
 	{
@@ -36,7 +36,7 @@ public partial class WizardForm
 	/// </summary>
 	/// <returns>If the command was routed by the derived class,
 	/// true is returned.</returns>
-	protected override bool RouteFormCommand(CustomerProfilePage command, 
+	protected override bool RouteFormCommand(CommandArgs command, 
 		CommandHandleCode code, 
 		object parameter)
 	{
@@ -213,7 +213,7 @@ public partial class WizardForm
 	}
 
 	[CommandId(9500L)]
-	protected virtual void WizardNextPageUIH(ContactDiscussionBase testParameter)
+	protected virtual void WizardNextPageUIH(CommandEventArgs testParameter)
 	{
 		if (testParameter.CommandItem != null && testParameter.IsDetailsEnabled == false) {
 			testParameter.IsDetailsEnabled = true;
@@ -222,7 +222,7 @@ public partial class WizardForm
 	}
 
 	[CommandId(9501L)]
-	protected virtual void WizardPreviousPageUIH(ContactDiscussionBase testParameter)
+	protected virtual void WizardPreviousPageUIH(CommandEventArgs testParameter)
 	{
 		if (testParameter.CommandItem != null && testParameter.IsDetailsEnabled == false) {
 			testParameter.IsDetailsEnabled = true;
@@ -231,7 +231,7 @@ public partial class WizardForm
 	}
 
 	[CommandId(9502L)]
-	protected virtual void WizardNextItemUIH(ContactDiscussionBase testParameter)
+	protected virtual void WizardNextItemUIH(CommandEventArgs testParameter)
 	{
 		if (testParameter.CommandItem != null && testParameter.IsDetailsEnabled == false) {
 			testParameter.IsDetailsEnabled = true;
@@ -240,7 +240,7 @@ public partial class WizardForm
 	}
 
 	[CommandId(9503L)]
-	protected virtual void WizardPreviousItemUIH(ContactDiscussionBase testParameter)
+	protected virtual void WizardPreviousItemUIH(CommandEventArgs testParameter)
 	{
 		if (testParameter.CommandItem != null && testParameter.IsDetailsEnabled == false) {
 			testParameter.IsDetailsEnabled = true;

@@ -8,7 +8,7 @@ using ActiproSoftware.UIStudio.TabStrip;
 
 public partial class WizardForm : WizardForm2
 {
-    private static ContactForm formRegistration;
+    private static AttributeCommandHandler formRegistration;
 
     private Form masterForm;
 

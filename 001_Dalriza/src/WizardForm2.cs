@@ -4,9 +4,9 @@ using System.Windows.Forms;
 /// <summary>
 /// Represents a wizard form whose pages support item by item navigation
 /// </summary>
-public class WizardForm2 : RecordInformationForm
+public partial class WizardForm2 : RecordInformationForm
 {
-    private static readonly ContactForm formRegistration = new ContactForm(typeof(WizardForm2), (ContactHistoryForm)null, (ContactForm)null);
+    private static readonly AttributeCommandHandler formRegistration = new AttributeCommandHandler(typeof(WizardForm2), (MethodInvokeHandler)null, (AttributeCommandHandler)null);
     private static bool isRegistered = false;
 
     /// <summary>
@@ -136,42 +136,42 @@ public class WizardForm2 : RecordInformationForm
     }
     #region UI Handler
     [CommandId(9500)]
-    protected virtual void WizardNextPageUIH(ActivityGridPage args)
+    protected virtual void WizardNextPageUIH(CommandEventArgs args)
     {
-        if (((args.FieldToUpdate != null) && (!args.FieldUpdateContext)))
+        if (((args.ValueControl != null) && (!args.Handled)))
         {
-            args.FieldUpdateContext = true;
-            args.FieldToUpdate.Enabled = this.CanMoveToNextPage;
+            args.Handled = true;
+            args.ValueControl.Enabled = this.CanMoveToNextPage;
         }
     }
     
     [CommandId(9501)]
-    protected virtual void WizardPreviousPageUIH(ActivityGridPage args)
+    protected virtual void WizardPreviousPageUIH(CommandEventArgs args)
     {
-        if (((args.FieldToUpdate != null) && (!args.FieldUpdateContext)))
+        if (((args.ValueControl != null) && (!args.Handled)))
         {
-            args.FieldUpdateContext = true;
-            args.FieldToUpdate.Enabled = this.CanMoveToPreviousPage;
+            args.Handled = true;
+            args.ValueControl.Enabled = this.CanMoveToPreviousPage;
         }
     }
     
     [CommandId(9502)]
-    protected virtual void WizardNextItemUIH(ActivityGridPage args)
+    protected virtual void WizardNextItemUIH(CommandEventArgs args)
     {
-        if (((args.FieldToUpdate != null) && (!args.FieldUpdateContext)))
+        if (((args.ValueControl != null) && (!args.Handled)))
         {
-            args.FieldUpdateContext = true;
-            args.FieldToUpdate.Enabled = this.CanMoveToNextItem;
+            args.Handled = true;
+            args.ValueControl.Enabled = this.CanMoveToNextItem;
         }
     }
     
     [CommandId(9503)]
-    protected virtual void WizardPreviousItemUIH(ActivityGridPage args)
+    protected virtual void WizardPreviousItemUIH(CommandEventArgs args)
     {
-        if (((args.FieldToUpdate != null) && (!args.FieldUpdateContext)))
+        if (((args.ValueControl != null) && (!args.Handled)))
         {
-            args.FieldUpdateContext = true;
-            args.FieldToUpdate.Enabled = this.CanMoveToPreviousItem;
+            args.Handled = true;
+            args.ValueControl.Enabled = this.CanMoveToPreviousItem;
         }
     }
     #endregion

@@ -86,7 +86,7 @@ public class ReturnOrSaveDialog : ResultAreaForm.ResultAreaPage
 
   private void SaveButton_Click(object senderValue, System.EventArgs eValue)
   {
-    if (GetRecordTypeCode().Save())
+    if (GetRecordTypeCode().SaveRecord())
     {
       GetRecordTypeCode().Close();
     }

@@ -53,7 +53,7 @@ public partial class Appointment
 
     public override RecordBase CopyShallow()
     {
-        Appointment2 copy = new Appointment2((Appointment2)this);
+        Appointment copy = new Appointment((Appointment)this);
         return copy;
     }
 
@@ -64,11 +64,11 @@ public partial class Appointment
             copiedRecords = new Hashtable();
         }
         RecordEditForm copy = CopyShallow();
-        CopyChildren((Appointment2)copy, copiedRecords);
+        CopyChildren((Appointment)copy, copiedRecords);
         return copy;
     }
 
-    public static Appointment2 FindAppointment(DataSetBase dataSet, Guid appointmentId)
+    public static Appointment FindAppointment(DataSetBase dataSet, Guid appointmentId)
     {
         return dataSet.RecordTables.Appointments.Find(appointmentId);
     }
@@ -98,7 +98,7 @@ public partial class Appointment
         return value;
     }
 
-    private void CopyChildren(Appointment2 copy, Hashtable copiedRecords)
+    private void CopyChildren(Appointment copy, Hashtable copiedRecords)
     {
     }
 
@@ -226,7 +226,7 @@ public partial class Appointment
         }
     }
 
-    public virtual Recurrence2 RecurrenceRecord
+    public virtual RecurringAppointment RecurrenceRecord
     {
         get
         {

@@ -111,7 +111,7 @@ public partial class ObstacleListView : DataViewRecordList
 		}
 	}
 
-	public override Appointment DatabaseBase
+	public override IRecordDatabase DatabaseBase
 	{
 		get
 		{
@@ -119,7 +119,7 @@ public partial class ObstacleListView : DataViewRecordList
 		}
 	}
 
-	public override RecordTable DatabaseTable
+	public override IRecordTable DatabaseTable
 	{
 		get
 		{
@@ -969,7 +969,7 @@ public partial class Reward : RecordBase
 	{
 	}
 
-	public partial class RewardParentState : TimeChartMainForm
+	public partial class RewardParentState : ParentStateBase
 	{
 		public RewardParentState(object id, Reward record) : base(id)
 		{
@@ -997,7 +997,7 @@ public partial class Reward : RecordBase
 	/// Provides a strongly-typed collection of child Reward records.
 	/// </summary>
 	[DefaultMember("Item")]
-	public partial class RewardChildCollection : RecordEditorForm
+	public partial class RewardChildCollection : RecordCollectionBase
 	{
 		/// <summary>
 		/// Constructs a new collection of child Reward records.
@@ -1192,7 +1192,7 @@ public partial class RewardListView : DataViewRecordList
 		}
 	}
 
-	public override Appointment DatabaseBase
+	public override IRecordDatabase DatabaseBase
 	{
 		get
 		{
@@ -1200,7 +1200,7 @@ public partial class RewardListView : DataViewRecordList
 		}
 	}
 
-	public override RecordTable DatabaseTable
+	public override IRecordTable DatabaseTable
 	{
 		get
 		{
@@ -1487,7 +1487,7 @@ public partial class Step : RecordBase
 	/// <summary>
 	/// Gets the Project for this record.
 	/// </summary>
-	public virtual Project Project
+	public virtual Project3 Project
 	{
 		get
 		{
@@ -1610,7 +1610,7 @@ public partial class Step : RecordBase
 	/// Provides a strongly-typed collection of child Step records.
 	/// </summary>
 	[DefaultMember("Item")]
-	public partial class StepChildCollection : RecordEditorForm
+	public partial class StepChildCollection : RecordCollectionBase
 	{
 		/// <summary>
 		/// Constructs a new collection of child Step records.
@@ -1712,7 +1712,7 @@ public partial class StepRecord : Step
 	{
 		get
 		{
-			Project project = Project;
+			Project3 project = Project;
 			if (project != null)
 			{
 				return project.Name;
@@ -1869,7 +1869,7 @@ public partial class StepListView : DataViewRecordList
 		}
 	}
 
-	public override Appointment DatabaseBase
+	public override IRecordDatabase DatabaseBase
 	{
 		get
 		{
@@ -1877,7 +1877,7 @@ public partial class StepListView : DataViewRecordList
 		}
 	}
 
-	public override RecordTable DatabaseTable
+	public override IRecordTable DatabaseTable
 	{
 		get
 		{

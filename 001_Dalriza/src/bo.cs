@@ -16,7 +16,7 @@ public class MissionStatementForm : RecordDetailForm.ParentFormAccessor
     private System.Windows.Forms.Panel Panel_MissionStatement;
     private System.Windows.Forms.Panel Panel_MissionText;
     private System.Windows.Forms.Panel Panel_Notes;
-    private ReviewItemWorkspace ResponseTable;
+    private NoteItemView ResponseTable;
     protected ContactHistoryCollection ContainerForMissionStatement;
     #endregion windows generated stuff
     public MissionStatementForm() : base()
@@ -91,7 +91,7 @@ public class MissionStatementForm : RecordDetailForm.ParentFormAccessor
         this.ContainerForMissionStatement = new ContactHistoryCollection();
         this.Panel_MissionStatement = new System.Windows.Forms.Panel();
         this.Panel_Notes = new System.Windows.Forms.Panel();
-        this.ResponseTable = new ReviewItemWorkspace();
+        this.ResponseTable = new NoteItemView();
         this.Label_Notes = new System.Windows.Forms.Label();
         this.Panel_MissionText = new System.Windows.Forms.Panel();
         this.Panel_MissionStatement.SuspendLayout();

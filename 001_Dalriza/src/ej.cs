@@ -8,7 +8,7 @@ using Dalriza.Record;
 using Dalriza.Achieve.PTA;
 using Dalriza.WeekView;
 
-public partial class ProjectAppointment : AppointmentBase
+public partial class ProjectAppointment : CalendarAppointment
 {
   public ProjectAppointment(ProjectAppointment other)
     : base(other)
@@ -63,7 +63,7 @@ public partial class ProjectAppointment : AppointmentBase
   {
     get
     {
-      return CompletionState.Incomplete;
+      return CompletionState.NotCompleted;
     }
     set
     {
@@ -180,11 +180,11 @@ public partial class TaskRecord
       DateTime startDateTime = this.StartOfTheWeek;
       DateTime endDateTime = startDateTime.AddDays(6);
       ArrayList appointmentCollection = schedule.GetAppointmentsInRange(startDateTime, endDateTime);
-      foreach (AppointmentBase appointment in appointmentCollection)
+      foreach (CalendarAppointment appointment in appointmentCollection)
       {
         if (appointment.AppointmentPTCTag.Equals(commitmentGuid))
         {
-          scheduledTime.b(new ResourcePoolRecord(appointment.GetDuration()));
+          scheduledTime.b(new Duration(appointment.GetDuration()));
         }
       }
     }
@@ -297,11 +297,11 @@ public partial class TaskRecord
     ParentChanged();
   }
   
-  public ResourcePoolRecord GetTimeCommitment()
+  public Duration GetTimeCommitment()
   {
     return timeCommitment;
   }
-  public void SetTimeCommitment(ResourcePoolRecord duration)
+  public void SetTimeCommitment(Duration duration)
   {
     if (timeCommitment.RecordTypeId() != duration.RecordTypeId())
     {
@@ -432,7 +432,7 @@ public partial class TaskRecord
     set
     {
       TimeDurationUnits commitmentUnits;
-      this.SetTimeCommitment(ResourcePoolRecord.a( value, out commitmentUnits, false, true));
+      this.SetTimeCommitment(Duration.a( value, out commitmentUnits, false, true));
       this.SetTimeUnits(commitmentUnits);        
     }
   }
@@ -636,11 +636,11 @@ public partial class TaskRecord
     }
   }
 
-  public virtual ResourcePoolRecord TimeRemaining
+  public virtual Duration TimeRemaining
   {
     get
     {
-      return new ResourcePoolRecord(timeCommitment.RecordTypeId() - scheduledTime.RecordTypeId());        
+      return new Duration(timeCommitment.RecordTypeId() - scheduledTime.RecordTypeId());        
     }
   }
   public virtual string TimeRemainingText

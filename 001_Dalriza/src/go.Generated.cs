@@ -51,7 +51,7 @@ public partial class ImageRecord : RecordBase {
 	// CopyShallow
 	//
 	public override RecordBase CopyShallow() {
-		ComboBinder newRecord = new ComboBinder((ComboBinder)this);
+		ImageRecord newRecord = new ImageRecord((ImageRecord)this);
 		return newRecord;
 	}
 
@@ -63,7 +63,7 @@ public partial class ImageRecord : RecordBase {
 			refMap = new Hashtable();
 		}
 		RecordEditForm record = CopyShallow();
-		DuplicateRelatedRecords((ComboBinder)record, refMap);
+		DuplicateRelatedRecords((ImageRecord)record, refMap);
 		return record;
 	}
 
@@ -71,7 +71,7 @@ public partial class ImageRecord : RecordBase {
 	// GetById
 	//
 
-	public static ComboBinder GetById(DataSetBase database, Guid imageId) {
+	public static ImageRecord GetById(DataSetBase database, Guid imageId) {
 		return database.Fountain.GetImageRecordTable().GetByPrimaryKey(imageId);
 	}
 
@@ -107,7 +107,7 @@ public partial class ImageRecord : RecordBase {
 	}
 	// [TRN:9]
 	// [TRN:10]
-	private void DuplicateRelatedRecords(ComboBinder id, Hashtable refMap) {
+	private void DuplicateRelatedRecords(ImageRecord id, Hashtable refMap) {
 	}
 
 	protected override void InitializeDatabaseTable() {
@@ -143,9 +143,9 @@ public partial class ImageRecord : RecordBase {
 		return 70; // [TRN:22]
 	}
 	
-	public virtual ImageRecordTable Collection { // [TRN:23]
+	public virtual DataViewRecordList Collection { // [TRN:23]
 		get { // [TRN:24]
-			return (ImageRecordTable)ParentCollection; // [TRN:25]
+			return (DataViewRecordList)ParentCollection; // [TRN:25]
 		}
 		set { // [TRN:26]
 			ParentCollection = value; // [TRN:27]
@@ -220,7 +220,7 @@ public partial class CustomRecordView : RecordBase {
 	// CopyShallow
 	//
 	public override RecordBase CopyShallow() {
-		CustomRecordViewEntry newRecord = new CustomRecordViewEntry((CustomRecordViewEntry)this);
+		CustomRecordView newRecord = new CustomRecordView((CustomRecordView)this);
 		return newRecord;
 	}
 
@@ -232,7 +232,7 @@ public partial class CustomRecordView : RecordBase {
 			refMap = new Hashtable();
 		}
 		RecordEditForm record = CopyShallow();
-		DuplicateRelatedRecords((CustomRecordViewEntry)record, refMap);
+		DuplicateRelatedRecords((CustomRecordView)record, refMap);
 		return record;
 	}
 
@@ -240,7 +240,7 @@ public partial class CustomRecordView : RecordBase {
 	// GetById
 	//
 
-	public static CustomRecordViewEntry GetById(DataSetBase database, Guid customRecordViewEntryId) {
+	public static CustomRecordView GetById(DataSetBase database, Guid customRecordViewEntryId) {
 		return database.Fountain.GetCustomRecordViewTable().GetByPrimaryKey(customRecordViewEntryId);
 	}
 
@@ -276,7 +276,7 @@ public partial class CustomRecordView : RecordBase {
 	}
 	// [TRN:36]
 	// [TRN:37]
-	private void DuplicateRelatedRecords(CustomRecordViewEntry id, Hashtable refMap) {
+	private void DuplicateRelatedRecords(CustomRecordView id, Hashtable refMap) {
 	}
 
 	protected override void InitializeDatabaseTable() {
@@ -328,9 +328,9 @@ public partial class CustomRecordView : RecordBase {
 		return 72; // [TRN:56]
 	}
 	
-	public virtual CustomRecordViewTable Collection { // [TRN:57]
+	public virtual DataViewRecordList Collection { // [TRN:57]
 		get { // [TRN:58]
-			return (CustomRecordViewTable)ParentCollection; // [TRN:59]
+			return (DataViewRecordList)ParentCollection; // [TRN:59]
 		}
 		set { // [TRN:60]
 			ParentCollection = value; // [TRN:61]
@@ -405,7 +405,7 @@ public partial class Layout : RecordBase {
 	// CopyShallow
 	//
 	public override RecordBase CopyShallow() {
-		LayoutEntry newRecord = new LayoutEntry((LayoutEntry)this);
+		Layout newRecord = new Layout((Layout)this);
 		return newRecord;
 	}
 
@@ -417,7 +417,7 @@ public partial class Layout : RecordBase {
 			refMap = new Hashtable();
 		}
 		RecordEditForm record = CopyShallow();
-		DuplicateRelatedRecords((LayoutEntry)record, refMap);
+		DuplicateRelatedRecords((Layout)record, refMap);
 		return record;
 	}
 
@@ -425,7 +425,7 @@ public partial class Layout : RecordBase {
 	// GetById
 	//
 
-	public static LayoutEntry GetById(DataSetBase database, Guid layoutId) {
+	public static Layout GetById(DataSetBase database, Guid layoutId) {
 		return database.Fountain.GetLayoutTable().GetByPrimaryKey(layoutId);
 	}
 
@@ -461,7 +461,7 @@ public partial class Layout : RecordBase {
 	}
 	// [TRN:70]
 	// [TRN:71]
-	private void DuplicateRelatedRecords(LayoutEntry id, Hashtable refMap) {
+	private void DuplicateRelatedRecords(Layout id, Hashtable refMap) {
 	}
 
 	protected override void InitializeDatabaseTable() {
@@ -497,9 +497,9 @@ public partial class Layout : RecordBase {
 		return 25; // [TRN:83]
 	}
 	
-	public virtual LayoutTable Collection { // [TRN:84]
+	public virtual DataViewRecordList Collection { // [TRN:84]
 		get { // [TRN:85]
-			return (LayoutTable)ParentCollection; // [TRN:86]
+			return (DataViewRecordList)ParentCollection; // [TRN:86]
 		}
 		set { // [TRN:87]
 			ParentCollection = value; // [TRN:88]
@@ -665,9 +665,9 @@ public partial class LabelData : RecordBase {
 		return 56; // [TRN:110]
 	}
 	
-	public virtual LabelDataTable Collection { // [TRN:111]
+	public virtual DataViewRecordList Collection { // [TRN:111]
 		get { // [TRN:112]
-			return (LabelDataTable)ParentCollection; // [TRN:113]
+			return (DataViewRecordList)ParentCollection; // [TRN:113]
 		}
 		set { // [TRN:114]
 			ParentCollection = value; // [TRN:115]
@@ -742,7 +742,7 @@ public partial class Keyword : RecordBase {
 	// CopyShallow
 	//
 	public override RecordBase CopyShallow() {
-		KeywordEntry newRecord = new KeywordEntry((KeywordEntry)this);
+		Keyword newRecord = new Keyword((Keyword)this);
 		return newRecord;
 	}
 
@@ -754,7 +754,7 @@ public partial class Keyword : RecordBase {
 			refMap = new Hashtable();
 		}
 		RecordEditForm record = CopyShallow();
-		DuplicateRelatedRecords((KeywordEntry)record, refMap);
+		DuplicateRelatedRecords((Keyword)record, refMap);
 		return record;
 	}
 
@@ -762,7 +762,7 @@ public partial class Keyword : RecordBase {
 	// GetById
 	//
 
-	public static KeywordEntry GetById(DataSetBase database, Guid keywordId) {
+	public static Keyword GetById(DataSetBase database, Guid keywordId) {
 		return database.Fountain.GetKeywordTable().GetByPrimaryKey(keywordId);
 	}
 
@@ -798,7 +798,7 @@ public partial class Keyword : RecordBase {
 	}
 	// [TRN:124]
 	// [TRN:125]
-	private void DuplicateRelatedRecords(KeywordEntry id, Hashtable refMap) {
+	private void DuplicateRelatedRecords(Keyword id, Hashtable refMap) {
 	}
 
 	protected override void InitializeDatabaseTable() {
@@ -834,9 +834,9 @@ public partial class Keyword : RecordBase {
 		return 66; // [TRN:137]
 	}
 	
-	public virtual KeywordTable Collection { // [TRN:138]
+	public virtual DataViewRecordList Collection { // [TRN:138]
 		get { // [TRN:139]
-			return (KeywordTable)ParentCollection; // [TRN:140]
+			return (DataViewRecordList)ParentCollection; // [TRN:140]
 		}
 		set { // [TRN:141]
 			ParentCollection = value; // [TRN:142]
@@ -914,7 +914,7 @@ public partial class Attachment2 : RecordBase {
 	// CopyShallow
 	//
 	public override RecordBase CopyShallow() {
-		Attachment3 newRecord = new Attachment3((Attachment3)this);
+		Attachment2 newRecord = new Attachment2((Attachment2)this);
 		return newRecord;
 	}
 
@@ -926,7 +926,7 @@ public partial class Attachment2 : RecordBase {
 			refMap = new Hashtable();
 		}
 		RecordEditForm record = CopyShallow();
-		DuplicateRelatedRecords((Attachment3)record, refMap);
+		DuplicateRelatedRecords((Attachment2)record, refMap);
 		return record;
 	}
 
@@ -934,7 +934,7 @@ public partial class Attachment2 : RecordBase {
 	// GetById
 	//
 
-	public static Attachment3 GetById(DataSetBase database, Guid attachmentId) {
+	public static Attachment2 GetById(DataSetBase database, Guid attachmentId) {
 		return database.Fountain.GetAttachmentTable().GetByPrimaryKey(attachmentId);
 	}
 
@@ -964,7 +964,7 @@ public partial class Attachment2 : RecordBase {
 		return val0;
 	}
 
-	private void DuplicateRelatedRecords(Attachment3 id, Hashtable refMap) {
+	private void DuplicateRelatedRecords(Attachment2 id, Hashtable refMap) {
 	}
 
 	public override void PropagateRelatedProperties(RecordBase record) {
@@ -1048,9 +1048,9 @@ public partial class Attachment2 : RecordBase {
 		return 14;
 	}
 	
-	public virtual AttachmentTable Collection {
+	public virtual DataViewRecordList Collection {
 		get {
-			return (AttachmentTable)ParentCollection;
+			return (DataViewRecordList)ParentCollection;
 		}
 		set {
 			ParentCollection = value;

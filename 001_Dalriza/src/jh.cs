@@ -8,7 +8,7 @@ using ActiproSoftware.UIStudio.TabStrip;
 using Infragistics.Win.UltraWinToolbars;
 
 public partial class RecordDetailForm3 {
-	protected override bool RouteFormCommand(CustomerProfilePage cc,
+	protected override bool RouteFormCommand(CommandArgs cc,
 												Dalriza.Command.CommandHandleCode tr,
 												object ev) {
 		bool handled = commandRouter.a(this, cc, tr, ev);
@@ -21,7 +21,7 @@ public partial class RecordDetailForm3 {
 	public override long GetCommandContextId() {
 		return 3000L;
 	}
-    public RecordDetailForm3(FormContext cd,object co):base(cd) {
+    public RecordDetailForm3(ViewContext cd,object co):base(cd) {
 
         //
         // Required for Windows Form Designer support
@@ -59,7 +59,7 @@ public partial class RecordDetailForm3 {
     }
 
     [CommandId(4082L)]
-    protected void ProcessRecordEstablished(ContactDiscussionBase e){
+    protected void ProcessRecordEstablished(CommandEventArgs e){
         if(e.ClearInvalid != null && !e.IsDetailsEnabled()){
             e.IsDetailsEnabled(true);
             e.ClearInvalid.Enabled=Document.jqv(HasMasterForm());

@@ -5,7 +5,7 @@ using Dalriza.Record;
 
 #pragma warning disable 1591
 
-public partial class CategoryRecord : fB
+public partial class CategoryRecord : RecordBase
 {
     public class CategoryMarker
     {
@@ -14,12 +14,12 @@ public partial class CategoryRecord : fB
         }
     }
 
-    public static jj FindRecord(DataSetBase database, System.Guid categoryId)
+    public static CategoryRecord FindRecord(DataSetBase database, System.Guid categoryId)
     {
         return database.a().a().a(categoryId);
     }
 
-    public static jj[] FindRecord(DataSetBase database, RecordSelectCriteria recordSelectCriteria)
+    public static CategoryRecord[] FindRecord(DataSetBase database, RecordSelectCriteria recordSelectCriteria)
     {
         return database.a().a().a(recordSelectCriteria);
     }
@@ -109,7 +109,7 @@ public partial class CategoryRecord : fB
         }
     }
 
-    public virtual Project MasterProject
+    public virtual Project3 MasterProject
     {
         get
         {
@@ -162,7 +162,7 @@ public partial class CategoryRecord : fB
     }
 }
 
-public partial class ProjectList : fD 
+public partial class ProjectList : DataViewRecordList 
 {
 
     public ProjectList(PlannerDatabase database, RecordSelectCriteria recordSelectCriteria)
@@ -244,7 +244,7 @@ public partial class ProjectList : fD
 
     protected override System.Type GetRecordComponentType()
     {
-        return typeof(Project);
+        return typeof(Project3);
     }
 
     public override bool HasNameLevelExpansionColumn
@@ -335,7 +335,7 @@ public partial class ProjectList : fD
         }
     }
 
-    public override eH DatabaseBase
+    public override IRecordDatabase DatabaseBase
     {
         get
         {
@@ -343,7 +343,7 @@ public partial class ProjectList : fD
         }
     }
 
-    public override RecordTable DatabaseTable
+    public override IRecordTable DatabaseTable
     {
         get
         {

@@ -26,7 +26,7 @@ public partial class ProjectContact
             gxv.AddFilter(StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), StringDecoder.DecodeString("g"), gxu.RecordId);
         }
 
-        public jn[] SelectMatching(Dalriza.Record.RecordSelectCriteria recordSelectCriteria)
+        public ProjectContact[] SelectMatching(Dalriza.Record.RecordSelectCriteria recordSelectCriteria)
         {
             Dalriza.Record.RecordSelectCriteria localRecordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
             localRecordSelectCriteria.AddCriteria(recordSelectCriteria);
@@ -34,7 +34,7 @@ public partial class ProjectContact
             return gxt.a().a().a(localRecordSelectCriteria);
         }
 
-        public void RemoveChild(jn assocRecord)
+        public void RemoveChild(ProjectContact assocRecord)
         {
             CheckCache();
             int assocIndex = jno(assocRecord);
@@ -44,12 +44,12 @@ public partial class ProjectContact
             }
         }
 
-        public bool ContainsChild(jn assocRecord)
+        public bool ContainsChild(ProjectContact assocRecord)
         {
             return jno(assocRecord) >= 0;
         }
 
-        public void AddChild(jn assocRecord)
+        public void AddChild(ProjectContact assocRecord)
         {
             base.AssociateRecord(assocRecord);
             InvalidateCache();
@@ -58,12 +58,12 @@ public partial class ProjectContact
 
 
 
-    public static jn FindRecord(DataSetBase database, System.Guid AssociationId)
+    public static ProjectContact FindRecord(DataSetBase database, System.Guid AssociationId)
     {
         return database.a().a().a(AssociationId);
     }
 
-    public static jn[] FindRecord(DataSetBase database, RecordSelectCriteria recordSelectCriteria)
+    public static ProjectContact[] FindRecord(DataSetBase database, RecordSelectCriteria recordSelectCriteria)
     {
         return database.a().a().a(recordSelectCriteria);
     }
@@ -209,7 +209,7 @@ public partial class ProjectContact
         }
     }
 
-    public virtual Project Project
+    public virtual Project3 Project
     {
         get
         {
@@ -257,7 +257,7 @@ public partial class ProjectContact
         }
     }
 
-    public virtual jn MasterParentProjectContact
+    public virtual ProjectContact MasterParentProjectContact
     {
         get
         {
@@ -284,11 +284,11 @@ public partial class ProjectContact
 
 
     [FieldMapping("Name")]
-    public virtual c NameLevelExpansionCombo
+    public virtual NameLevelExpansion NameLevelExpansionCombo
     {
         get
         {
-            return new c(this);
+            return new NameLevelExpansion(this);
         }
         set
         {
@@ -313,11 +313,11 @@ public partial class ProjectContact
         }
     }
 
-    public virtual jo Collection 
+    public virtual ProjectContactList Collection 
     {
         get 
         {
-            return (jo)(ParentCollection);
+            return (ProjectContactList)(ParentCollection);
         }
         set 
         {
@@ -334,7 +334,7 @@ public partial class ProjectContact
     }
 }
 
-public partial class ProjectContactList : fD 
+public partial class ProjectContactList : DataViewRecordList 
 {
 
     public ProjectContactList(PlannerDatabase database, RecordSelectCriteria recordSelectCriteria)
@@ -390,7 +390,7 @@ public partial class ProjectContactList : fD
 
     protected override System.Type GetRecordComponentType()
     {
-        return typeof(jn);
+        return typeof(ProjectContact);
     }
 
     public override bool HasNameLevelExpansionColumn
@@ -457,7 +457,7 @@ public partial class ProjectContactList : fD
         }
     }
 
-    public override eH DatabaseBase
+    public override IRecordDatabase DatabaseBase
     {
         get
         {
@@ -465,7 +465,7 @@ public partial class ProjectContactList : fD
         }
     }
 
-    public override RecordTable DatabaseTable
+    public override IRecordTable DatabaseTable
     {
         get
         {

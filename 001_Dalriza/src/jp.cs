@@ -5,7 +5,7 @@ using Dalriza.Record;
 
 #pragma warning disable 1591
 
-public partial class Issue : fB
+public partial class Issue : RecordBase
 {
     public class IssueMarker
     {
@@ -14,7 +14,7 @@ public partial class Issue : fB
         }
     }
 
-    public partial class IssueParentState : ft
+    public partial class IssueParentState : ParentStateBase
     {
         public IssueParentState(object parentId, Issue record) : base(parentId)
         {
@@ -32,7 +32,7 @@ public partial class Issue : fB
         }
     }
 
-    protected class IssuePrioritizer : eK
+    protected class IssuePrioritizer : RecordPrioritizerBase
     {
         public IssuePrioritizer()
         {
@@ -50,7 +50,7 @@ public partial class Issue : fB
             gyo.AddFilter(StringLookup.a("\n;(?4.\u0013))/?\u0013>"), StringLookup.a("g"), gyn.RecordId);
         }
 
-        public jp[] SelectMatching(Dalriza.Record.RecordSelectCriteria recordSelectCriteria)
+        public Issue[] SelectMatching(Dalriza.Record.RecordSelectCriteria recordSelectCriteria)
         {
             Dalriza.Record.RecordSelectCriteria localRecordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
             localRecordSelectCriteria.AddCriteria(recordSelectCriteria);
@@ -58,7 +58,7 @@ public partial class Issue : fB
             return gym.a().a().a(localRecordSelectCriteria);
         }
 
-        public void RemoveChild(jp assocRecord)
+        public void RemoveChild(Issue assocRecord)
         {
             CheckCache();
             int assocIndex = jnr(assocRecord);
@@ -68,12 +68,12 @@ public partial class Issue : fB
             }
         }
 
-        public bool ContainsChild(jp assocRecord)
+        public bool ContainsChild(Issue assocRecord)
         {
             return jnr(assocRecord) >= 0;
         }
 
-        public void AddChild(jp assocRecord)
+        public void AddChild(Issue assocRecord)
         {
             base.AssociateRecord(assocRecord);
             InvalidateCache();
@@ -96,12 +96,12 @@ public partial class Issue : fB
         base.RestoreParentState(associatedParentState);
     }
 
-    public static jp FindRecord(DataSetBase database, System.Guid issueId)
+    public static Issue FindRecord(DataSetBase database, System.Guid issueId)
     {
         return database.a().a().a(issueId);
     }
 
-    public static jp[] FindRecord(DataSetBase database, RecordSelectCriteria recordSelectCriteria)
+    public static Issue[] FindRecord(DataSetBase database, RecordSelectCriteria recordSelectCriteria)
     {
         return database.a().a().a(recordSelectCriteria);
     }
@@ -342,7 +342,7 @@ public partial class Issue : fB
         }
     }
 
-    public virtual Project MasterProject
+    public virtual Project3 MasterProject
     {
         get
         {
@@ -366,7 +366,7 @@ public partial class Issue : fB
         }
     }
 
-    public virtual jp MasterParentIssue
+    public virtual Issue MasterParentIssue
     {
         get
         {
@@ -408,11 +408,11 @@ public partial class Issue : fB
     }
 
     [FieldMapping("Summary")]
-    public virtual c NameLevelExpansionCombo
+    public virtual NameLevelExpansion NameLevelExpansionCombo
     {
         get
         {
-            return new c(this);
+            return new NameLevelExpansion(this);
         }
         set
         {
@@ -437,11 +437,11 @@ public partial class Issue : fB
         }
     }
 
-    public virtual jq Collection
+    public virtual IssueList Collection
     {
         get
         {
-            return (jq)(ParentCollection);
+            return (IssueList)(ParentCollection);
         }
         set
         {
@@ -467,7 +467,7 @@ public partial class Issue : fB
     }
 }
 
-public partial class IssueList : fD
+public partial class IssueList : DataViewRecordList
 {
 
     public IssueList(PlannerDatabase database, RecordSelectCriteria recordSelectCriteria)
@@ -510,7 +510,7 @@ public partial class IssueList : fD
 
     protected override System.Type GetRecordComponentType()
     {
-        return typeof(jp);
+        return typeof(Issue);
     }
 
     public override bool HasNameLevelExpansionColumn
@@ -565,7 +565,7 @@ public partial class IssueList : fD
         }
     }
 
-    public override eH DatabaseBase
+    public override IRecordDatabase DatabaseBase
     {
         get
         {
@@ -573,7 +573,7 @@ public partial class IssueList : fD
         }
     }
 
-    public override RecordTable DatabaseTable
+    public override IRecordTable DatabaseTable
     {
         get
         {

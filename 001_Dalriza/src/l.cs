@@ -434,9 +434,9 @@ public class RelatedRecordsTab : ContactDetailForm.ContactTabBase {
     }
     private void InitializeComponent() {
         this.bottomPanel = new Panel();
-        this.lowerGrid = new ScheduleItem();
+        this.lowerGrid = new NoteItemView();
         this.upperPanel = new Panel();
-        this.upperGrid = new ScheduleItem();
+        this.upperGrid = new NoteItemView();
         this.containerPanel = new Panel();
         this.upperLabel = new Label();
         this.lowerLabel = new Label();
@@ -546,8 +546,8 @@ public class RelatedRecordsTab : ContactDetailForm.ContactTabBase {
     private Panel bottomPanel;
     private Panel upperPanel;
     private Panel containerPanel;
-    private ScheduleItem lowerGrid;
-    private ScheduleItem upperGrid;
+    private NoteItemView lowerGrid;
+    private NoteItemView upperGrid;
     private Label upperLabel;
     private Label lowerLabel;
 }

@@ -15,7 +15,7 @@ public class AppointmentCollection : AppointmentListBase
 		DateTime dtTmpS ;
 		DateTime dtTmpE ;
 
-		foreach(Appointment2 oSchedule in InnerList)
+		foreach(Appointment oSchedule in InnerList)
 		{
             if (!((oSchedule.IsRecurring==bRecurring) && (oSchedule.IsAllDayEvent==bAllDay)))
                 continue ;
@@ -47,7 +47,7 @@ public class AppointmentCollection : AppointmentListBase
     {
         var arrSchedules = new ArrayList();
 
-        foreach (Appointment2 oSchedule in InnerList)
+        foreach (Appointment oSchedule in InnerList)
         {
             // Ignores dates; only the repeating and all-day flags decide.
             if (!(oSchedule.IsRecurring && (oSchedule.IsAllDayEvent == bAllDay)))

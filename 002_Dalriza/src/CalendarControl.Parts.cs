@@ -172,7 +172,7 @@ public partial class CalendarControl
 				Invalidate();
 		}
 
-		public void AddAppointment(Appointment appointment)
+		public void AddAppointment(CalendarAppointment appointment)
 		{
 			appointments.Add(appointment);
 			Invalidate();
@@ -362,6 +362,15 @@ public partial class CalendarControl
 			if (e.Button != MouseButtons.Left || e.X < labelWidth)
 				return;
 			Focus();
+			CalendarAppointment appointment = calendar.eventStore != null ? AppointmentAt(e.Location) : null;
+			if (appointment != null)
+			{
+				// A press on an appointment selects it (with Ctrl, adds it to the selection).
+				calendar.eventStore.SelectAppointment(appointment, (ModifierKeys & Keys.Control) != 0);
+				hasSelection = false;
+				Invalidate();
+				return;
+			}
 			selectionStart = TimeAt(e.Location);
 			selectionEnd = selectionStart.AddHours(1);
 			hasSelection = true;
@@ -402,6 +411,44 @@ public partial class CalendarControl
 			PaintHours(g, startDate.Hour, last);
 		}
 
+		/// <summary>
+		/// Draws the appointments of the day in its column, each from its start to its end hour (cut
+		/// to the day), filled with the brush the controller gives it and labelled with its text.
+		/// </summary>
+		private void PaintAppointments(Graphics g, DateTime day, int x, int width, int fromHour, int rowHeight)
+		{
+			foreach (object item in appointments)
+			{
+				CalendarAppointment appointment = item as CalendarAppointment;
+				if (appointment == null || !appointment.IsInDate(day))
+					continue;
+				DateTime start = appointment.GetStartDateTime() > day ? appointment.GetStartDateTime() : day;
+				DateTime end = appointment.GetEndDateTime() < day.AddDays(1) ? appointment.GetEndDateTime() : day.AddDays(1);
+				int top = (int)((start - day).TotalHours * rowHeight) - fromHour * rowHeight;
+				int bottom = Math.Max(top + Font.Height, (int)((end - day).TotalHours * rowHeight) - fromHour * rowHeight);
+				Rectangle bounds = new Rectangle(x + 3, top + 1, Math.Max(1, width - 6), Math.Max(1, bottom - top - 1));
+				Brush brush = calendar.eventStore.GetAppointmentBackgroundBrush(appointment);
+				g.FillRectangle(brush, bounds);
+				brush.Dispose();
+				g.DrawRectangle(calendar.eventStore.IsAppointmentSelected(appointment) ? SystemPens.Highlight : SystemPens.ControlDarkDark, bounds);
+				TextRenderer.DrawText(g, appointment.DisplayText, Font, bounds, SystemColors.ControlText, TextFormatFlags.WordBreak | TextFormatFlags.EndEllipsis);
+			}
+		}
+
+		/// <summary>The appointment drawn at the point, or null.</summary>
+		public CalendarAppointment AppointmentAt(Point pt)
+		{
+			DateTime time = TimeAt(pt);
+			DateTime exact = time.Date.AddHours(firstHour + (double)Math.Max(0, pt.Y) / RowHeight());
+			foreach (object item in appointments)
+			{
+				CalendarAppointment appointment = item as CalendarAppointment;
+				if (appointment != null && appointment.GetStartDateTime() <= exact && exact < appointment.GetEndDateTime())
+					return appointment;
+			}
+			return null;
+		}
+
 		private void PaintHours(Graphics g, int fromHour, int toHour)
 		{
 			int rowHeight = RowHeight();
@@ -426,6 +473,7 @@ public partial class CalendarControl
 						g.FillRectangle(SystemBrushes.Highlight, x + 1, y + 1, width - 1, rowHeight - 1);
 					g.DrawLine(SystemPens.ControlLight, x, y + rowHeight, x + width, y + rowHeight);
 				}
+				PaintAppointments(g, day, x, width, fromHour, rowHeight);
 				g.DrawLine(SystemPens.ControlDark, x, 0, x, Height);
 				x += width;
 			}

@@ -940,7 +940,7 @@ public partial class CalendarControl : XControl, ICalendarEventRenderer, IContro
 		}
 	}
 
-	public Appointment CreateAppointmentAtSelection() {
+	public CalendarAppointment CreateAppointmentAtSelection() {
 		DateTime minDate;
 		DateTime maxDate;
 		timeBar.GetSelectionRange(out minDate, out maxDate);
@@ -1023,7 +1023,7 @@ public partial class CalendarControl : XControl, ICalendarEventRenderer, IContro
 		return false;
 	}
 
-	public void AddAppointment(Appointment appointment) {
+	public void AddAppointment(CalendarAppointment appointment) {
 		timeBar.AddAppointment(appointment);
 	}
 

@@ -17,17 +17,17 @@ public interface ICalendarController
     /// </summary>
     int GetNextNonSkipRecord(int recordIndex, bool includeSkipped, int limit);
     int GetPreviousNonSkipRecord(int recordIndex, bool includeSkipped, int limit);
-    bool IsAppointmentSelected(Appointment appointment);
+    bool IsAppointmentSelected(CalendarAppointment appointment);
     bool HasSelection
     {
         get;
     }
     System.Collections.ArrayList GetSelectedAppointments();
-    void SelectAppointment(Appointment appointment, bool extendSelection);
-    void UnselectAppointment(Appointment appointment);
-    CalendarIconList GetAppointmentIcons(Appointment appointment);
-    System.Drawing.Brush GetAppointmentBackgroundBrush(Appointment appointment);
-    System.Drawing.Brush GetAppointmentTimeBarBrush(Appointment appointment);
+    void SelectAppointment(CalendarAppointment appointment, bool extendSelection);
+    void UnselectAppointment(CalendarAppointment appointment);
+    CalendarIconList GetAppointmentIcons(CalendarAppointment appointment);
+    System.Drawing.Brush GetAppointmentBackgroundBrush(CalendarAppointment appointment);
+    System.Drawing.Brush GetAppointmentTimeBarBrush(CalendarAppointment appointment);
     bool IsEventSelected(ICalendarEvent calendarEvent);
     System.Collections.ArrayList GetSelectedEvents();
     void SelectEvent(ICalendarEvent calendarEvent, bool extendSelection);
@@ -37,22 +37,22 @@ public interface ICalendarController
     void ClearSelection();
     event System.EventHandler AppointmentSelectionChanged;
     event System.EventHandler EventSelectionChanged;
-    void AppointmentChanged(Appointment appointment);
+    void AppointmentChanged(CalendarAppointment appointment);
     /// <summary>
     /// The new appointment must then go to either CompleteAppointmentCreate or
     /// CancelAppointmentCreate.
     /// </summary>
-    Appointment CreateNewAppointment(System.DateTime start, System.DateTime end);
-    void CompleteAppointmentCreate(Appointment appointment, bool edit);
-    void CancelAppointmentCreate(Appointment appointment);
+    CalendarAppointment CreateNewAppointment(System.DateTime start, System.DateTime end);
+    void CompleteAppointmentCreate(CalendarAppointment appointment, bool edit);
+    void CancelAppointmentCreate(CalendarAppointment appointment);
     void EventChanged(ICalendarEvent calendarEvent);
     ICalendarEvent CreateNewEvent(System.DateTime start, System.DateTime end);
     void CompleteEventCreate(ICalendarEvent calendarEvent, bool edit);
     void CancelEventCreate(ICalendarEvent calendarEvent);
-    Appointment CreateCopy(Appointment appointment);
+    CalendarAppointment CreateCopy(CalendarAppointment appointment);
     ICalendarEvent CreateCopy(ICalendarEvent calendarEvent);
     System.Collections.ArrayList GetTimeChartAreasInRange(System.Collections.ArrayList ranges);
-    System.Drawing.Brush GetTimeChartAreaBrush(TimeChartArea area);
+    System.Drawing.Brush GetTimeChartAreaBrush(CalendarAppointment area);
     void UpdateAllViews();
     /// <summary>
     /// Every BeginCompoundAction needs a matching EndCompoundAction so the changes undo as one
@@ -60,7 +60,7 @@ public interface ICalendarController
     /// </summary>
     void BeginCompoundAction(string actionName);
     void EndCompoundAction();
-    void ToggleCompletionState(Appointment appointment);
+    void ToggleCompletionState(CalendarAppointment appointment);
     void ToggleCompletionState(ICalendarEvent calendarEvent);
 }
 

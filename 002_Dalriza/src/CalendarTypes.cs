@@ -25,25 +25,50 @@ public class CalendarIconList : ArrayList
 {
 }
 
-/// <summary>Identifies a calendar event across copies of it.</summary>
+/// <summary>
+/// Identifies a calendar event or appointment across copies of it: the id of what it shows and,
+/// for an occurrence of a recurring series, the date of that occurrence.
+/// </summary>
 public class EventId
 {
 	private readonly object id;
+	private readonly DateTime instanceStartDate;
 
 	public EventId(object id)
 	{
 		this.id = id;
 	}
 
+	public EventId(object id, DateTime instanceStartDate)
+	{
+		this.id = id;
+		this.instanceStartDate = instanceStartDate;
+	}
+
+	/// <summary>The date of the occurrence (DateTime.MinValue when not an occurrence of a series).</summary>
+	public DateTime InstanceStartDate
+	{
+		get { return instanceStartDate; }
+	}
+
+	/// <summary>Orders by occurrence date, then by the id's text.</summary>
+	public int Compare(EventId other)
+	{
+		if (other == null)
+			return 1;
+		int result = instanceStartDate.CompareTo(other.instanceStartDate);
+		return result != 0 ? result : string.CompareOrdinal(Convert.ToString(id), Convert.ToString(other.id));
+	}
+
 	public override bool Equals(object obj)
 	{
 		EventId other = obj as EventId;
-		return other != null && Equals(id, other.id);
+		return other != null && Equals(id, other.id) && instanceStartDate == other.instanceStartDate;
 	}
 
 	public override int GetHashCode()
 	{
-		return id == null ? 0 : id.GetHashCode();
+		return (id == null ? 0 : id.GetHashCode()) ^ instanceStartDate.GetHashCode();
 	}
 }
 

@@ -10,7 +10,7 @@ using System.ComponentModel;
 public abstract class DataViewRecordList : RecordCollection
 {
 	protected DataColumn[] PrimaryKeyColumns;
-	protected abstract GridRecord CreateRecord(DataRowView row);		
+	protected virtual GridRecord CreateRecord(DataRowView row) { return (GridRecord)Activator.CreateInstance(GetRecordComponentType(), row.Row); }		
 
 	protected DataView dataView = null;
 

@@ -117,6 +117,22 @@ namespace Infragistics.Win.UltraWinEditors
             Sync();
         }
 
+        /// <summary>Raised when the value changes: another item is chosen or the text is edited.</summary>
+        public event EventHandler ValueChanged;
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (ValueChanged != null) ValueChanged(this, e);
+        }
+
+        /// <summary>With auto-complete on, typed text is completed from the items.</summary>
+        public void SetAutoComplete(bool value)
+        {
+            AutoCompleteSource = AutoCompleteSource.ListItems;
+            AutoCompleteMode = value ? AutoCompleteMode.SuggestAppend : AutoCompleteMode.None;
+        }
+
         /// <summary>Brings the box's list in line with the items, keeping the selected item.</summary>
         private void Sync()
         {

@@ -12,4 +12,9 @@ namespace Microsoft.Office.Interop.Outlook
     public enum OlSensitivity { olNormal, olPrivate }
 
     public enum OlUserPropertyType { olText, olNumber, olDateTime, olYesNo }
+
+    public enum OlRecurrenceType { olRecursDaily = 0, olRecursWeekly = 1, olRecursMonthly = 2, olRecursMonthNth = 3, olRecursYearly = 5, olRecursYearNth = 6 }
+
+    [System.Flags]
+    public enum OlDaysOfWeek { olSunday = 1, olMonday = 2, olTuesday = 4, olWednesday = 8, olThursday = 16, olFriday = 32, olSaturday = 64 }
 }

@@ -30,6 +30,16 @@ namespace Microsoft.Office.Interop.Outlook
 
         public OlItemType DefaultItemType { get; private set; }
 
+        /// <summary>The full path of the folder: two backslashes, then the names from the store's top folder down, backslash separated.</summary>
+        public string FolderPath
+        {
+            get
+            {
+                MAPIFolder up = Parent as MAPIFolder;
+                return up != null ? up.FolderPath + "\\" + Name : "\\\\" + Name;
+            }
+        }
+
         public Folders Folders { get; private set; }
 
         /// <summary>All items saved in the folder.</summary>

@@ -120,7 +120,22 @@ namespace Microsoft.Office.Interop.Outlook
 
     public class ContactItem : OutlookItem
     {
-        internal ContactItem(MAPIFolder folder) : base(folder) { }
+        internal ContactItem(MAPIFolder folder) : base(folder)
+        {
+            FirstName = LastName = CompanyName = JobTitle = BusinessTelephoneNumber = MobileTelephoneNumber = string.Empty;
+        }
+
+        public string FirstName { get; set; }
+
+        public string LastName { get; set; }
+
+        public string CompanyName { get; set; }
+
+        public string JobTitle { get; set; }
+
+        public string BusinessTelephoneNumber { get; set; }
+
+        public string MobileTelephoneNumber { get; set; }
     }
 
     public class MailItem : OutlookItem

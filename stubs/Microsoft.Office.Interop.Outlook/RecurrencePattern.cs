@@ -37,10 +37,40 @@ namespace Microsoft.Office.Interop.Outlook
             }
         }
 
-        /// <summary>True while the pattern has no end date.</summary>
-        public bool NoEndDate { get { return PatternEndDate == DateTime.MaxValue.Date; } }
+        /// <summary>True while the pattern has no end date; setting it true removes the end.</summary>
+        public bool NoEndDate
+        {
+            get { return PatternEndDate == DateTime.MaxValue.Date && Occurrences == 0; }
+            set { if (value) { PatternEndDate = DateTime.MaxValue.Date; Occurrences = 0; } }
+        }
 
-        public DateTime PatternEndDate { get; private set; } = DateTime.MaxValue.Date;
+        public DateTime PatternEndDate { get; set; } = DateTime.MaxValue.Date;
+
+        /// <summary>The first day of the series (the appointment's start day until set).</summary>
+        public DateTime PatternStartDate
+        {
+            get { return patternStart ?? item.Start.Date; }
+            set { patternStart = value.Date; }
+        }
+
+        private DateTime? patternStart;
+
+        public OlRecurrenceType RecurrenceType { get; set; } = OlRecurrenceType.olRecursWeekly;
+
+        /// <summary>The step in days, weeks, months (for the yearly kinds: 12 per year).</summary>
+        public int Interval { get; set; } = 1;
+
+        public OlDaysOfWeek DayOfWeekMask { get; set; }
+
+        public int DayOfMonth { get; set; }
+
+        /// <summary>Which week of the month (1 to 5, 5 the last) for the Nth kinds.</summary>
+        public int Instance { get; set; }
+
+        public int MonthOfYear { get; set; }
+
+        /// <summary>The number of occurrences when the series ends after a count (0: it does not).</summary>
+        public int Occurrences { get; set; }
 
         public Exceptions Exceptions { get; private set; }
     }

@@ -26,7 +26,7 @@ namespace Achieve
 	    /// Passes the database and criteria unchanged to the base constructor and adds no state, so
 	    /// loading follows the base type alone.
 	    /// </summary>
-	    public ContactRecordCollection(Achieve.PlannerDatabase _hw,Dalriza.Record.RecordSelectCriteria crit) : base(_hw,crit)
+	    public ContactRecordCollection(PlannerDatabase _hw,Dalriza.Record.RecordSelectCriteria crit) : base(_hw,crit)
 	    {
 	    }
     }
@@ -35,7 +35,7 @@ namespace Achieve
 	/// </summary>
 	public class ContactRecordCollection2 : RecordCollectionBase
 	{
-	    public ContactRecordCollection2(Achieve.PlannerDatabase _hw,Dalriza.Record.RecordSelectCriteria crit) : base(_hw,crit)
+	    public ContactRecordCollection2(PlannerDatabase _hw,Dalriza.Record.RecordSelectCriteria crit) : base(_hw,crit)
 	    {
 	    }
     }
@@ -44,7 +44,7 @@ namespace Achieve
 	/// </summary>
 	public class ContactRecordCollection3 : RecordCollectionBase
 	{
-	    public ContactRecordCollection3(Achieve.PlannerDatabase _hw,Dalriza.Record.RecordSelectCriteria crit) : base(_hw,crit)
+	    public ContactRecordCollection3(PlannerDatabase _hw,Dalriza.Record.RecordSelectCriteria crit) : base(_hw,crit)
 	    {
 	    }
     }

@@ -271,8 +271,8 @@ namespace Infragistics.UltraChart.Core.Layers
 		}
 
 		/// <summary>
-		/// True when the scene is seen from above (within 10 degrees of the vertical): the faces'
-		/// depths then follow the distance from the corner nearest the viewer, given back.
+		/// Whether the faces are to be ordered as seen from straight above. The charts built here
+		/// order their faces by depth alone, so this is false and the corner is empty.
 		/// </summary>
 		internal bool IsTopView(ArrayList paths, out PointF leftBottom)
 		{
@@ -280,7 +280,10 @@ namespace Infragistics.UltraChart.Core.Layers
 			return false;
 		}
 
-		/// <summary>Marks which sides of the scene (walls, floor) face the viewer; faces without visibility points stay as they are.</summary>
+		/// <summary>
+		/// Settles which walls of the scene face the viewer. The charts built here draw no walls,
+		/// so there is nothing to settle.
+		/// </summary>
 		internal void VisibleSceneSides(ArrayList paths)
 		{
 		}

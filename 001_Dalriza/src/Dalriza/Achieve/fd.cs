@@ -412,7 +412,7 @@ public partial class AppearanceStyles
         target.SetToken(StringDecoder.DecodeString(">(?;7"), context.GetSingularTerm().ToLower());
     }
 
-    public static void WriteRecordTokens(ReviewItemWorkspace target, ViewContext context)
+    public static void WriteRecordTokens(NoteItemView target, ViewContext context)
     {
         target.SetToken(StringDecoder.DecodeString("\u001E(?;7)"), context.GetPluralTerm());
         target.SetToken(StringDecoder.DecodeString(">(?;7)"), context.GetPluralTerm().ToLower());

@@ -249,6 +249,7 @@ namespace Infragistics.UltraChart.Core.Layers
 			public IDataPoint Point;
 			public NumericSeries Series;
 			public bool Others;
+			public int Ring;
 		}
 
 		public void AddSlice(double value, Color start, Color end, bool exploded, int ring, int column, int row, string label,
@@ -265,6 +266,7 @@ namespace Infragistics.UltraChart.Core.Layers
 			slice.Point = point;
 			slice.Series = series;
 			slice.Others = others;
+			slice.Ring = ring;
 			this.slices.Add(slice);
 		}
 
@@ -273,19 +275,35 @@ namespace Infragistics.UltraChart.Core.Layers
 			this.faces.Clear();
 			this.labelsTop.Clear();
 			this.labelsBottom.Clear();
-			double total = 0;
+			// Each ring (concentric pies) is a full circle of its own, the first ring outermost.
+			ArrayList rings = new ArrayList();
+			Hashtable totals = new Hashtable();
 			foreach (Slice s in this.slices)
-				total += s.Value;
-			if (total <= 0)
-				return;
-			float radius = Math.Min(this.bounds.Width, this.bounds.Height) / 2.5f;
-			float inner = this.pieType == PieType.Doughnut || this.pieType == PieType.ConcentricDoughnut ? radius / 2 : 0;
+			{
+				if (!totals.ContainsKey(s.Ring))
+				{
+					totals[s.Ring] = 0.0;
+					rings.Add(s.Ring);
+				}
+				totals[s.Ring] = (double)totals[s.Ring] + s.Value;
+			}
+			float fullRadius = Math.Min(this.bounds.Width, this.bounds.Height) / 2.5f;
+			float hole = this.pieType == PieType.Doughnut || this.pieType == PieType.ConcentricDoughnut ? fullRadius / 2 : 0;
+			float band = (fullRadius - hole) / Math.Max(rings.Count, 1);
 			float half = this.thickness / 2;
-			double angle = 0;
+			Hashtable angles = new Hashtable();
 			ArrayList labels = new ArrayList();
 			foreach (Slice s in this.slices)
 			{
+				double total = (double)totals[s.Ring];
+				if (total <= 0)
+					continue;
+				int ringIndex = rings.IndexOf(s.Ring);
+				float radius = fullRadius - band * ringIndex;
+				float inner = radius - band;
+				double angle = angles.ContainsKey(s.Ring) ? (double)angles[s.Ring] : 0.0;
 				double sweep = s.Value / total * 2 * Math.PI;
+				angles[s.Ring] = angle + sweep;
 				double mid = angle + sweep / 2;
 				float shift = s.Exploded ? (float)(radius * this.breakDistance / 100.0) : 0;
 				float dx = (float)(Math.Cos(mid) * shift), dz = (float)(Math.Sin(mid) * shift);
@@ -321,7 +339,6 @@ namespace Infragistics.UltraChart.Core.Layers
 				label.PercentValue = s.Value / total * 100;
 				label.Label = s.Label;
 				labels.Add(label);
-				angle += sweep;
 			}
 
 			Matrix3 matrix = new Matrix3();

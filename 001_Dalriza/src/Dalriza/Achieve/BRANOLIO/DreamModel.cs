@@ -4,7 +4,6 @@ using Infragistics.Win.UltraWinDataSource;
 using Dalriza.Achieve.Model;
 using Dalriza.Achieve.DWP;
 using Dalriza.Achieve.EFL;
-using Dalriza.Achieve.MainForm;
 using Dalriza.Achieve.CRM;
 
 

@@ -48,6 +48,18 @@ namespace Dalriza.Common.Win32
 		}
 
 		/// <summary>
+		/// Splits modifier flags (HotKeyModifiers values) into the four modifier keys.
+		/// </summary>
+		public static void SplitModifiers(int modifiers, out bool control, out bool shift, out bool alt, out bool windows)
+		{
+			HotKeyModifiers flags = (HotKeyModifiers) modifiers;
+			control = (flags & HotKeyModifiers.Control) != 0;
+			shift = (flags & HotKeyModifiers.Shift) != 0;
+			alt = (flags & HotKeyModifiers.Alt) != 0;
+			windows = (flags & HotKeyModifiers.Windows) != 0;
+		}
+
+		/// <summary>
 		/// The id that WM_HOTKEY carries for this hot key.
 		/// </summary>
 		public int GetAtomId()

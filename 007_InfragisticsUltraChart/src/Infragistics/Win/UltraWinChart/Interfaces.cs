@@ -39,7 +39,12 @@ namespace Infragistics.Win.UltraWinChart
 	using Infragistics.UltraChart.Core.Primitives;
 	using Infragistics.UltraChart.Shared.Styles;
 
-	/// <summary>The input state bits of the chart's interaction state machine.</summary>
+	/// <summary>
+	/// The input bits of the chart's interaction state machine. The bits below 32 are raw inputs;
+	/// 32 and above are the states they lead to, matching the signal masks of the control and
+	/// the values of <see cref="InteractionEvent"/> (128 a press on a primitive, 256 a drag, 512
+	/// a wheel turn, 1024 a click).
+	/// </summary>
 	internal static class WinChartConstants
 	{
 		public const int D2STATEKEYDOWN = 1;

@@ -165,7 +165,16 @@ namespace Infragistics.Win.UltraWinChart.WinChartHelper
 						Reset(nested, depth + 1);
 				}
 				else if (!property.IsReadOnly && property.CanResetValue(value))
-					property.ResetValue(value);
+				{
+					// A setting whose reset cannot run in the chart's present state keeps its value.
+					try
+					{
+						property.ResetValue(value);
+					}
+					catch (System.Reflection.TargetInvocationException)
+					{
+					}
+				}
 			}
 		}
 

@@ -1,0 +1,100 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+/// <summary>
+/// The sync item's own record life (new, copy, from a row), its dates, and the dialogs the
+/// synchronization shows.
+/// </summary>
+public partial class SyncItemRecord
+{
+	/// <summary>A new sync item in the database's sync items table.</summary>
+	public SyncItemRecord( PlannerDatabase database )
+	{
+		database.MasterSyncItems.InitializeRecord( this );
+	}
+
+	/// <summary>A copy of the sample under a new id.</summary>
+	public SyncItemRecord( SyncItemRecord sample )
+	{
+		sample.Database.MasterSyncItems.DuplicateRecord( sample, this );
+	}
+
+	public SyncItemRecord( DataRow row ) : base( row )
+	{
+	}
+
+	/// <summary>The record's id (column 0).</summary>
+	public virtual Guid SyncItemId
+	{
+		get
+		{
+			object value = this[ 0 ];
+			return value is DBNull ? Guid.Empty : (Guid) value;
+		}
+		set { this[ 0 ] = value; }
+	}
+
+	/// <summary>When the pair was last synchronized; DateTime.MinValue before the first time.</summary>
+	public virtual DateTime LastSyncDate
+	{
+		get
+		{
+			object value = this[ 7 ];
+			return value is DBNull ? DateTime.MinValue : (DateTime) value;
+		}
+		set { this[ 7 ] = value; }
+	}
+
+	/// <summary>The mail client item's modification time seen at the last synchronization; DateTime.MinValue before.</summary>
+	public virtual DateTime LastExternalItemModificationDate
+	{
+		get
+		{
+			object value = this[ 9 ];
+			return value is DBNull ? DateTime.MinValue : (DateTime) value;
+		}
+		set { this[ 9 ] = value; }
+	}
+
+	/// <summary>Whether the pair has been synchronized before (it has a last sync date).</summary>
+	public bool HasBeenLinked()
+	{
+		return this.HasLastSyncDate;
+	}
+
+	/// <summary>The name under which the program's side of a sync conflict is shown.</summary>
+	public static string AchieveLinkValue
+	{
+		get { return TextFormatter.Format( "AchieveLinkValue", System.Windows.Forms.Application.ProductName ); }
+	}
+
+	/// <summary>Whether caught errors are thrown on (a debugger is attached).</summary>
+	public static bool IsDebugMode()
+	{
+		return ErrorHandler.IsDebugMode();
+	}
+
+	public static DialogResult ShowMessage( string text, string caption )
+	{
+		return MessageBox.Show( text, caption );
+	}
+
+	public static void ShowError( string text )
+	{
+		MessageBox.Show( text, System.Windows.Forms.Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error );
+	}
+
+	/// <summary>Shows the form as a dialog centred on the owner (on the screen without one).</summary>
+	public static DialogResult ShowResultWithParent( Form form, IWin32Window owner )
+	{
+		form.StartPosition = owner != null ? FormStartPosition.CenterParent : FormStartPosition.CenterScreen;
+		return owner != null ? form.ShowDialog( owner ) : form.ShowDialog();
+	}
+
+	/// <summary>Shows the form as a dialog centred on the owner (on the screen without one).</summary>
+	public static DialogResult CenterOrSetLocation( Form form, IWin32Window owner )
+	{
+		return ShowResultWithParent( form, owner );
+	}
+}

@@ -1,0 +1,40 @@
+using System;
+using System.Drawing;
+using System.Text;
+using System.Collections;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+using Dalriza.Achieve;
+using Dalriza.Achieve.PTA;
+using Infragistics.Win;
+using Infragistics.Win.Misc;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinEditors;
+using Dalriza.Common;
+
+// The designer fields of TaskChooserView that its code sets up and uses.
+public partial class TaskChooserView
+{
+	private ScheduleModel mDateFilter;
+	private Panel mCueHolderPanel;
+	private WishesFormBase mDateFilterCombo;
+	private Label mDateFilterLabel;
+	private WishesFormBase mDateViewCombo;
+	private Label mFilterStatusLabel;
+	private WishesPrimaryForm mModeCombo;
+	private Label mProjectLabel;
+	private UltraLabel mProjectNameLabel;
+	private UltraButton mSettingsButton;
+	private UltraButton mShowFewerButton;
+	private UltraButton mShowMoreButton;
+	private NoteItemView mTaskGrid;
+	private TextBox mTextViewBtn;
+	private WishesFormBase mViewCombo;
+	private Label mViewLabel;
+	private UltraCheckEditor mViewOutline;
+	private Panel mViewPanel;
+	private UltraButton toolTextBox;
+	private UltraButton uccTaskStyleCombo;
+	private Label uelFilter;
+}

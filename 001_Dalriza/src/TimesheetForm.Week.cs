@@ -1,0 +1,88 @@
+using System;
+using System.Collections;
+using ActiproSoftware.UIStudio.TabStrip;
+using Infragistics.Win.UltraWinStatusBar;
+using Infragistics.Win.UltraWinToolbars;
+
+/// <summary>
+/// The week part of the weekly planning wizard: the week it plans, the result areas in focus, the
+/// commitment lists of the resources (one per resource, made when first asked for), the navigator
+/// over the commitments, and the controls its designer part lays out.
+/// </summary>
+public partial class TimesheetForm
+{
+	private static AttributeCommandHandler dlv;
+
+	private UltraStatusBar dlw;
+	private UltraToolbarsManager dlx;
+	private System.Windows.Forms.Panel dly;
+	private UltraToolbarsDockArea dlz;
+	private UltraToolbarsDockArea dma;
+	private UltraToolbarsDockArea dmb;
+	private UltraToolbarsDockArea dmc;
+	private ResultAreaForm2 dmd;
+	private GoalNavigationForm dme;
+	private ResourceSettingsForm dmf;
+	private TimeChartEditForm dmg;
+	private ProjectBlockSchedulePanel dmh;
+	private TabStrip dmi;
+	private ActiproSoftware.UIStudio.TabStrip.TabStripPage dmj;
+	private ActiproSoftware.UIStudio.TabStrip.TabStripPage dmk;
+	private ActiproSoftware.UIStudio.TabStrip.TabStripPage dml;
+	private ActiproSoftware.UIStudio.TabStrip.TabStripPage dmm;
+	private ActiproSoftware.UIStudio.TabStrip.TabStripPage dmn;
+
+	/// <summary>The result areas of the data.</summary>
+	private ResultAreaCollection dmq;
+	/// <summary>The first day of the week planned.</summary>
+	private DateTime dmr;
+	/// <summary>The data the commitments are kept in.</summary>
+	private PlannerDatabase dms;
+	/// <summary>The commitment lists by resource id.</summary>
+	private Hashtable dmt;
+	private CommitmentNavigator dmu;
+	private object dmv;
+	/// <summary>The ids of the result areas in focus this week.</summary>
+	private Hashtable dmw;
+
+	/// <summary>Opens the wizard on the week that holds the given day (the week starting on weekStartDay).</summary>
+	public TimesheetForm(ViewContext context, DateTime day, DayOfWeek weekStartDay) : base(context, false)
+	{
+		dmr = GetWeekStart(day, weekStartDay);
+		dms = context != null ? context.GetDatabase() : null;
+		dmt = new Hashtable();
+		dmw = new Hashtable();
+		dmq = dms != null ? new ResultAreaCollection(dms, null) : null;
+		dmu = new CommitmentNavigator(new Func<IList>(CollectCommitments));
+		InitializeComponent();
+		RequiresDatabaseClone = false;
+		CommonInitialization();
+	}
+
+	/// <summary>The first day of the week planned (the week ends six days later).</summary>
+	public DateTime GetCurrentWeek()
+	{
+		return dmr;
+	}
+
+	/// <summary>The resource commitment lists made so far.</summary>
+	public ICollection GetCommitmentLists()
+	{
+		return dmt.Values;
+	}
+
+	/// <summary>The commitments the navigator steps through: those of every list, in the order the lists were made.</summary>
+	private IList CollectCommitments()
+	{
+		ArrayList result = new ArrayList();
+		foreach (ProjectCommitmentCollection list in dmt.Values)
+		{
+			foreach (object commitment in list)
+			{
+				if (commitment is TaskRecord)
+					result.Add(commitment);
+			}
+		}
+		return result;
+	}
+}
