@@ -90,7 +90,7 @@ public partial class AppointmentForm {
         SelectedResultAreaChanged();
     }
 
-    protected override void UpdateRowCellAppearance(NoteItemView grid, NoteItemView.GridRow row) {
+    protected override void UpdateRowCellAppearance(NoteItemView grid, NoteItemView.GridRowArgs row) {
         base.UpdateRowCellAppearance(grid, row);
 
         if (grid == m_ResultsGrid) {

@@ -15,7 +15,7 @@ using Infragistics.Win.UltraWinToolbars;
 
 public partial class TimeChartInfoForm:ChildView {
 	public override bool RouteCommand(CommandArgs command,CommandHandleCode how,Object with) {
-		return routeECHO.RouteCommand(this,command,how,with);
+		return routeECHO.Handle(this,command,how,with);
 	}
 
 	protected override void RefreshFilters() {
@@ -95,7 +95,7 @@ public partial class TimeChartInfoForm:ChildView {
 	}
 
 	static TimeChartInfoForm() {
-		routeECHO=new CommandRouter(typeof(TimeChartInfoForm),(CommandOwner) null,ChildView.BaseRegistration);
+		routeECHO=new AttributeCommandHandler(typeof(TimeChartInfoForm),(MethodInvokeHandler)null,ChildView.BaseRegistration);
 	}
 }
 

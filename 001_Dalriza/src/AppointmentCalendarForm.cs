@@ -9,7 +9,7 @@ using Dalriza.Achieve.DWP;
 /// </summary>
 public partial class AppointmentCalendarForm : TimesheetForm.WeekPage
 {
-	private static ContactForm commandHandler;
+	private static AttributeCommandHandler commandHandler;
 
 	// The calendar view is initialized with the toolbars when the form is loaded.
 	protected override void OnLoad(EventArgs e)
@@ -270,6 +270,6 @@ public partial class AppointmentCalendarForm : TimesheetForm.WeekPage
 
 	static AppointmentCalendarForm()
 	{
-		commandHandler = new ContactForm( typeof( AppointmentCalendarForm ), ( ContactHistoryForm )null, ( ContactForm )null );
+		commandHandler = new AttributeCommandHandler(typeof( AppointmentCalendarForm ), (MethodInvokeHandler)null, (AttributeCommandHandler)null );
 	}
 }

@@ -7,10 +7,10 @@ using System.Drawing.Printing;
 using Infragistics.Win;
 
 public partial class AppointmentEditorBase : TimesheetForm.WeekPage, FourthInfoTab {
-	private static ContactInformationForm typeRegistration;
+	private static AttributeCommandHandler typeRegistration;
 
 	static AppointmentEditorBase() {
-		typeRegistration = new ContactInformationForm(typeof(AppointmentEditorBase), (ActivityEditor) null, (ContactInformationForm) null);
+		typeRegistration = new AttributeCommandHandler(typeof(AppointmentEditorBase), (MethodInvokeHandler)null, (AttributeCommandHandler)null);
 	}
 
 	[CommandId(4294977299L)]

@@ -11,7 +11,7 @@ using Infragistics.Win.UltraWinStatusBar;
 
 public class AppointmentForm2 : DependentInformationForm
 {
-	private static CommandRouter commandRouter;
+	private static AttributeCommandHandler commandRouter;
 
 	private UltraToolbarsManager toolbarsManager;
 	private Panel toolbarHost;
@@ -37,12 +37,12 @@ public class AppointmentForm2 : DependentInformationForm
 
 	static AppointmentForm2()
 	{
-		commandRouter = new CommandRouter(typeof(AppointmentForm2), (CommandOwner)null, (CommandRouter)null);
+		commandRouter = new AttributeCommandHandler(typeof(AppointmentForm2), (MethodInvokeHandler)null, (AttributeCommandHandler)null);
 	}
 
 	protected override bool RouteFormCommand(CommandArgs commandId, CommandHandleCode handleCode, object parameter)
 	{
-		bool handled = commandRouter.RouteCommand(this, commandId, handleCode, parameter);
+		bool handled = commandRouter.Handle(this, commandId, handleCode, parameter);
       
 		if (!handled)
 		{

@@ -96,11 +96,6 @@ public partial class AppointmentRecord
 		set { this[18] = (int)value; }
 	}
 
-	/// <summary>Called after a value of the record changed.</summary>
-	protected virtual void OnRecordChanged()
-	{
-	}
-
 	private static Guid GetGuid(object value)
 	{
 		return value is Guid ? (Guid)value : Guid.Empty;

@@ -7,7 +7,7 @@ using Dalriza.Command;
 
 public partial class CalendarForm : MainForm3.ParentFormAccessor
 {
-    private static CommandRouter commandRouter;
+    private static AttributeCommandHandler commandRouter;
 
     private void AppointmentListGridEnterDownDblClickRowCallback(object sender, TwoLinksForm ea)
     {
@@ -238,16 +238,16 @@ public partial class CalendarForm : MainForm3.ParentFormAccessor
     static CalendarForm()
     {
         commandRouter =
-            new CommandRouter(
-                typeof(CalendarForm),	// type this CommandRouter belongs to
-                (CommandOwner)null,
-                (CommandRouter)null
+            new AttributeCommandHandler(
+                typeof(CalendarForm),	// type this handler belongs to
+                (MethodInvokeHandler)null,
+                (AttributeCommandHandler)null
             );
     }
 
     public virtual bool RouteCommand(CommandArgs source, CommandHandleCode type, object data)
     {
-        return commandRouter.DispatchCommand(this, source, type, data);
+        return commandRouter.Handle(this, source, type, data);
     }
     // CODEGEN:END:COMMAND_DISPATCH
 }

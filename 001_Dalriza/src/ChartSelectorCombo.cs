@@ -47,6 +47,36 @@ public class ChartSelectorCombo : UltraComboEditor
 		return item != null ? item.DataValue : null;
 	}
 
+	private bool allowNull;
+
+	/// <summary>Whether the box may be left with no item chosen (cleared by Delete).</summary>
+	public void SetAllowNullOption(bool value)
+	{
+		allowNull = value;
+	}
+
+	protected override void OnKeyDown(System.Windows.Forms.KeyEventArgs e)
+	{
+		if (allowNull && !ReadOnly && e.KeyCode == System.Windows.Forms.Keys.Delete && DropDownStyle == Infragistics.Win.DropDownStyle.DropDownList)
+		{
+			SelectedIndex = -1;
+			e.Handled = true;
+		}
+		base.OnKeyDown(e);
+	}
+
+	/// <summary>Whether an item is chosen.</summary>
+	public bool HasSelectedItem()
+	{
+		return SelectedIndex >= 0;
+	}
+
+	/// <summary>The place of the chosen item in the list (-1: none).</summary>
+	public int GetSelectedIndex()
+	{
+		return SelectedIndex;
+	}
+
 	/// <summary>Whether an item of the list is chosen (not only typed text).</summary>
 	public bool IsValueInList()
 	{

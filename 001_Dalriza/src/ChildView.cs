@@ -134,7 +134,7 @@ public class ChildView : UserControl
 	/// <summary>
 	/// Creates the information form of the record (null: the view has none).
 	/// </summary>
-	protected virtual DreamTeamRole CreateInformationForm(object recordId, RecordBase record, bool newMode)
+	protected virtual RecordInformationForm CreateInformationForm(object recordId, RecordBase record, bool newMode)
 	{
 		return null;
 	}
@@ -150,10 +150,10 @@ public class ChildView : UserControl
 	/// <summary>
 	/// Opens the record's information form, or brings the open one to the front.
 	/// </summary>
-	public virtual DreamTeamRole OpenRecordForm(RecordBase record, bool newMode)
+	public virtual RecordInformationForm OpenRecordForm(RecordBase record, bool newMode)
 	{
 		object recordId = GetIFRecordId(record);
-		DreamTeamRole form = context != null && recordId != null ? context.FindOpenForm(InformationFormId, recordId) : null;
+		RecordInformationForm form = context != null && recordId != null ? context.FindOpenForm(InformationFormId, recordId) : null;
 		if (form == null)
 		{
 			form = CreateInformationForm(recordId, record, newMode);
@@ -203,6 +203,72 @@ public class ChildView : UserControl
 
 	#endregion
 
+	#region Master selection and panes
+
+	private MasterSelection currentMaster;
+	private bool listMasters;
+
+	/// <summary>
+	/// The view's records are filtered on the master record chosen in its master list; valid is
+	/// false when no master (or one no longer there) is chosen. The base does no filtering.
+	/// </summary>
+	protected virtual void SelectMasterId(bool valid, MasterSelection master)
+	{
+	}
+
+	/// <summary>Chooses the master record with the id (null: none) and filters the view on it.</summary>
+	public void SetSelectedMasterId(object id, bool undoable)
+	{
+		currentMaster = id != null ? new MasterSelection(id) : null;
+		SelectMasterId(currentMaster != null, currentMaster);
+	}
+
+	/// <summary>Filters the view again on the master record chosen last.</summary>
+	protected virtual void ReapplyMasters()
+	{
+		SelectMasterId(currentMaster != null, currentMaster);
+	}
+
+	/// <summary>Tells the view the name of the chosen master record; the base view shows none.</summary>
+	protected virtual void SetMasterIdName(object id, string name)
+	{
+	}
+
+	/// <summary>Whether the view lists the records of all masters, grouped by master, when none is chosen.</summary>
+	protected bool ListMasters
+	{
+		get { return listMasters; }
+		set { listMasters = value; }
+	}
+
+	/// <summary>Moves the focus to the next pane of the view.</summary>
+	protected virtual void NextPane()
+	{
+		SelectNextControl(ActiveControl, true, true, true, true);
+	}
+
+	/// <summary>Writes the view's settings into the document before it is saved; the base has none.</summary>
+	protected virtual void SaveViewDataToDocument()
+	{
+	}
+
+	/// <summary>Finds the next match of the text in the view; the base view has no text to search.</summary>
+	protected virtual void FindNextTextMatch(string text, bool matchCase, bool nextMatch)
+	{
+	}
+
+	/// <summary>The model the view shows changed.</summary>
+	public virtual void ModelUpdateEventHandler(object sender, ModelUpdateArgs args)
+	{
+	}
+
+	/// <summary>The view's saved settings were loaded; the base view keeps none.</summary>
+	protected virtual void LoadLayoutData(DirtyTracker data)
+	{
+	}
+
+	#endregion
+
 	#region Hooks of the derived views
 
 	protected virtual void UpdateVisualStyles()
@@ -243,6 +309,38 @@ public class ChildView : UserControl
 
 	protected virtual void InitializeGridIconImages(NoteItemView grid)
 	{
+	}
+
+	/// <summary>A row of one of the view's grids is being styled.</summary>
+	protected virtual void RowCellAppearanceHandler(object sender, NoteItemView.GridRowArgs e)
+	{
+	}
+
+	/// <summary>A row of one of the view's grids was opened (double click or Enter).</summary>
+	protected virtual void OpenRecordRow(Infragistics.Win.UltraWinGrid.UltraGridRow row, NoteItemView.GridClickEventArgs.RowOpenAction rowOpenAction)
+	{
+	}
+
+	/// <summary>Connects the view's grids (at any depth) to the hooks above once the view loads.</summary>
+	protected override void OnLoad(EventArgs e)
+	{
+		base.OnLoad(e);
+		ConnectRecordGrids(Controls);
+	}
+
+	private void ConnectRecordGrids(Control.ControlCollection controls)
+	{
+		foreach (Control control in controls)
+		{
+			NoteItemView grid = control as NoteItemView;
+			if (grid != null)
+			{
+				grid.RowCellAppearance += new NoteItemView.GridRowHandler(RowCellAppearanceHandler);
+				grid.RowOpen += delegate(object sender, NoteItemView.GridClickEventArgs args) { OpenRecordRow(args.Row, args.Action); };
+				InitializeGridIconImages(grid);
+			}
+			ConnectRecordGrids(control.Controls);
+		}
 	}
 
 	/// <summary>

@@ -26,7 +26,7 @@ public class ContactGridForm : ContactDetailForm.ContactTabBase
 		
 		RegisterRecordGrid(m_DataGrid);
 		
-		m_DataGrid.AddRecordGridHandler(new NoteItemView.RecordGridHandler(this.GrabFocus));
+		m_DataGrid.AddRecordGridHandler(new RecordGridHandler(this.GrabFocus));
 	}
 	
 	/// <summary>

@@ -18,7 +18,7 @@ public class ContactHistoryForm : DependentInformationForm
 	private UltraToolbarsDockArea mileageLabel;
 	private UltraToolbarsDockArea bottomDockArea;
 	private ActiproSoftware.UIStudio.TabStrip.TabStrip tabControl1;
-	private PhoneBase tabPage1;
+	private TabStripPage tabPage1;
 
 	static ContactHistoryForm()
 	{
@@ -155,7 +155,7 @@ public class ContactHistoryForm : DependentInformationForm
         this.mileageLabel = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
         this.bottomDockArea = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
         this.tabControl1 = new ActiproSoftware.UIStudio.TabStrip.TabStrip();
-        this.tabPage1 = new PhoneBase();
+        this.tabPage1 = new TabStripPage();
         ((System.ComponentModel.ISupportInitialize)(this.ultraToolbarsManager1)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.tabControl1)).BeginInit();
         this.tabControl1.SuspendLayout();

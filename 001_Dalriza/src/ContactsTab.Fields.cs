@@ -6,5 +6,5 @@ using Infragistics.Win.UltraWinGrid;
 // The designer fields of ContactsTab that its code sets up and uses.
 public partial class ContactsTab
 {
-	private RecordGrid contactsGrid;
+	private NoteItemView contactsGrid;
 }

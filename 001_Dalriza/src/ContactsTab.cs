@@ -50,7 +50,7 @@ public partial class ContactsTab : RecordEditorForm2.RecordFormBase
 
   private void InitializeComponent()
   {
-    contactsGrid = new RecordGrid();
+    contactsGrid = new NoteItemView();
     ((ISupportInitialize)contactsGrid).BeginInit();
     SuspendLayout();
     ((Control)contactsGrid).Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;

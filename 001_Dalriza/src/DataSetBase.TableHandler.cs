@@ -19,6 +19,14 @@ public abstract partial class DataSetBase
 	}
 
 	/// <summary>
+	/// The record table of the given table.
+	/// </summary>
+	public DataTableHandler TableOf(RecordType table)
+	{
+		return (DataTableHandler) this.Data.GetHandler((int) table);
+	}
+
+	/// <summary>
 	/// The record table over one DataTable of the database: the DataTable CreateTables built under
 	/// the handler's table name, the record class of its rows, and the field numbers the records
 	/// use (this[n]) mapped to column names.

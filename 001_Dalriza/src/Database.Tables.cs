@@ -6,14 +6,6 @@ using System.Data;
 /// </summary>
 public partial class PlannerDatabase
 {
-	/// <summary>
-	/// The record table of the given table.
-	/// </summary>
-	public DataTableHandler TableOf(RecordType table)
-	{
-		return (DataTableHandler) this.Data.GetHandler((int) table);
-	}
-
 	public DataTableHandler MasterTasks
 	{
 		get { return this.TableOf(RecordType.TasksTable); }

@@ -518,9 +518,9 @@ public class DateRangeForm : WizardForm2
 
     public class InformationFormHost : WizardForm2.WizardPage
     {
-        protected DateRangeForm GetRecordTypeCode
+        public DateRangeForm GetRecordTypeCode()
         {
-            get { return (DateRangeForm)base.InformationForm; }
+            return (DateRangeForm)base.InformationForm;
         }
 
         public InformationFormHost()

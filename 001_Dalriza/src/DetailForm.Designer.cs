@@ -22,7 +22,7 @@ public class DetailForm : RecordInformationForm {
    #region Constructors
 
    static DetailForm() {
-      formAccessor = new ContactForm(typeof(DetailForm), (ContactHistoryForm)null, (ContactForm)null);
+      formAccessor = new AttributeCommandHandler(typeof(DetailForm), (MethodInvokeHandler)null, (AttributeCommandHandler)null);
    }
 
    public DetailForm(RecordInformationForm masterForm, ViewContext context, PlannerDatabase database, object key, bool readOnly) : base(masterForm, context, database, readOnly) {
@@ -266,7 +266,7 @@ public class DetailForm : RecordInformationForm {
 
    #region Instance Variables
 
-   private static ContactForm formAccessor;
+   private static AttributeCommandHandler formAccessor;
    private System.ComponentModel.IContainer components;
    private UltraStatusBar statusBar;
    private UltraToolbarsManager toolbarsManager;

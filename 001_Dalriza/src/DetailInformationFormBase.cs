@@ -52,6 +52,19 @@ public class DetailInformationFormBase : UserControl, IDataEditor
 	/// <summary>A row of one of the tab's grids was opened (double click or Enter).</summary>
 	protected virtual void OnGridRowOpen(RecordGrid grid, UltraGridRow row)
 	{
+		NoteItemView view = grid as NoteItemView;
+		if (view != null)
+			OnGridRowOpen(view, row);
+	}
+
+	/// <summary>A row of one of the tab's program grids was opened.</summary>
+	protected virtual void OnGridRowOpen(NoteItemView grid, UltraGridRow row)
+	{
+	}
+
+	/// <summary>A row of one of the tab's program grids is being styled.</summary>
+	protected virtual void UpdateRowCellAppearance(NoteItemView grid, NoteItemView.GridRowArgs args)
+	{
 	}
 
 	#endregion
@@ -142,6 +155,9 @@ public class DetailInformationFormBase : UserControl, IDataEditor
 		if (grid == null || recordGrids.Contains(grid))
 			return;
 		recordGrids.Add(grid);
+		NoteItemView view = grid as NoteItemView;
+		if (view != null)
+			view.RowCellAppearance += delegate(object sender, NoteItemView.GridRowArgs args) { UpdateRowCellAppearance(view, args); };
 		grid.DoubleClick += delegate
 		{
 			if (grid.ActiveRow != null)

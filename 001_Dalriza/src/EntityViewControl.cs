@@ -11,7 +11,7 @@ using System.Collections;
 
 public class RecordGridView : ChildView
 {
-    private static ContactForm s_viewRegistration;
+    private static AttributeCommandHandler s_viewRegistration;
 
     private IContainer components = null;
     private Panel m_pnlTop;
@@ -23,7 +23,7 @@ public class RecordGridView : ChildView
 
     static RecordGridView()
     {
-        s_viewRegistration = new ContactForm(typeof(RecordGridView), (ContactHistoryForm)null, ChildView.BaseRegistration);
+        s_viewRegistration = new AttributeCommandHandler(typeof(RecordGridView), (MethodInvokeHandler)null, ChildView.BaseRegistration);
     }
 
     public override long GetCommandContextId()
@@ -58,7 +58,7 @@ public class RecordGridView : ChildView
         RefreshData();
         OpenRecordForm(objNewEntity, true);
     }
-    protected override DreamTeamRole CreateInformationForm(object key, RecordBase dataRecord, bool isAdd)
+    protected override RecordInformationForm CreateInformationForm(object key, RecordBase dataRecord, bool isAdd)
     {
         return new RecordMainForm(GetViewContext(), (Guid)key, isAdd);
     }

@@ -127,11 +127,11 @@ public class ProjectViewContainer : ToolbarViewBase
 
 public partial class ProjectGridView : ChildView
 {
-    private static ContactInformationForm classRegistration;
+    private static AttributeCommandHandler classRegistration;
 
     static ProjectGridView()
     {
-        classRegistration = new ContactInformationForm(typeof(ProjectGridView), (ActivityEditor)null, ChildView.InitialPromotionLevel);
+        classRegistration = new AttributeCommandHandler(typeof(ProjectGridView), (MethodInvokeHandler)null, ChildView.BaseRegistration);
     }
 
     public ProjectGridView(ViewContext view) : base(view)
@@ -249,7 +249,7 @@ public partial class ProjectGridView : ChildView
         }
     }
 
-    protected override DreamTeamRole CreateInformationForm(object recordId, RecordBase startItem, bool modified)
+    protected override RecordInformationForm CreateInformationForm(object recordId, RecordBase startItem, bool modified)
     {
         return (new GoalDetailForm(this.ClientApplication, (Guid)recordId, modified));
     }

@@ -119,7 +119,7 @@ public partial class RecordEditForm:DependentInformationForm {
 		this.mileageLabel=new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
 		this.bottomDockArea=new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
 		this.mainTabStrip=new ActiproSoftware.UIStudio.TabStrip.TabStrip();
-		this.generalTabPage=new PhoneBase();
+		this.generalTabPage=new TabStripPage();
 		((System.ComponentModel.ISupportInitialize) (this.ultraToolbarsManager1)).BeginInit();
 		this.mainPanel.SuspendLayout();
 		((System.ComponentModel.ISupportInitialize) (this.mainTabStrip)).BeginInit();

@@ -11,7 +11,7 @@ using Infragistics.Win.UltraWinGrid;
 public class GoalDetailsPage : GoalDetailForm.RecordPageBase, ICommandRouter
 {
     public bool RouteCommand(CommandArgs sender, CommandHandleCode mode, object arg) {
-        bool result = descriptor.a(this, sender, mode, arg);
+        bool result = descriptor.Handle(this, sender, mode, arg);
         return result;
     }
 
@@ -26,7 +26,7 @@ public class GoalDetailsPage : GoalDetailForm.RecordPageBase, ICommandRouter
 	}
 
     static GoalDetailsPage() {
-        descriptor = new CommandRouter(typeof(GoalDetailsPage), (CommandOwner)null, (CommandRouter)null);
+        descriptor = new AttributeCommandHandler(typeof(GoalDetailsPage), (MethodInvokeHandler)null, (AttributeCommandHandler)null);
     }
 
     protected override void LoadData(bool firstLoad) {
@@ -267,5 +267,5 @@ public class GoalDetailsPage : GoalDetailForm.RecordPageBase, ICommandRouter
     private IContainer components;
     private SpringerLayout layout;
     private ProjectRecordCollection recordCollection;
-    private static CommandRouter descriptor;
+    private static AttributeCommandHandler descriptor;
 }

@@ -11,7 +11,7 @@ using Dalriza.Achieve.BRANOLIO;
 /// <summary>
 /// Represents a Goal in Achieve!
 /// </summary>
-public class GoalRecord : RecordBase
+public partial class GoalRecord : RecordBase
 {
 	/// <summary>
 	/// Empty base class.

@@ -8,6 +8,26 @@ using Dalriza.Record;
 /// Manages the LabelData table in the Achieve Database.
 /// </summary>
 public partial class HatchFillRecord : RecordBase {
+	public HatchFillRecord(PlannerDatabase database) {
+		database.TableOf(DataSetBase.RecordType.LabelDataTable).InitializeRecord(this);
+	}
+
+	public HatchFillRecord(HatchFillRecord source) {
+		source.Database.TableOf(DataSetBase.RecordType.LabelDataTable).DuplicateRecord(source, this);
+	}
+
+	public HatchFillRecord(DataRow row) : base(row) {
+	}
+
+	[FieldMapping("LabelDataId"), PropertyMapping("LabelDataId")]
+	public virtual Guid LabelDataId {
+		get {
+			object obj = this[0];
+			return (obj is DBNull ? Guid.Empty : (Guid)obj);
+		}
+		set { this[0] = value; }
+	}
+
 	/// <summary>
 	/// Gets a record from the LabelData table of the specified database by primary key.
 	/// </summary>

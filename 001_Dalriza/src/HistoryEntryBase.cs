@@ -521,9 +521,9 @@ public partial class HistoryEntryBase : RecordBase
 	#endregion -- RecordTypeID --
 
     
-    public virtual ContactRecordCollection Collection
+    public virtual ContactHistoryCollection Collection
     {
-        get	{ return (ContactRecordCollection)this.ParentCollection; }
+        get	{ return (ContactHistoryCollection)this.ParentCollection; }
         set	{ this.ParentCollection = value; }
     }
     

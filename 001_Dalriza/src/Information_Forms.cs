@@ -459,7 +459,7 @@ public class ResourceInformationForm : RecordInformationForm
   private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _dckManagerTop;
   private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _dckManagerBottom;
   private ActiproSoftware.UIStudio.TabStrip.TabStrip _tabStrip;
-  private ContactHistoryEntry _tabContent;
+  private TabStripPage _tabContent;
 
 
   /// <summary>
@@ -586,7 +586,7 @@ public class ResourceInformationForm : RecordInformationForm
     this._dckManagerTop = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
     this._dckManagerBottom = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
     this._tabStrip = new ActiproSoftware.UIStudio.TabStrip.TabStrip();
-    this._tabContent = new ContactHistoryEntry();
+    this._tabContent = new TabStripPage();
     ((System.ComponentModel.ISupportInitialize)(this._ultMenuBar)).BeginInit();
     ((System.ComponentModel.ISupportInitialize)(this._tabStrip)).BeginInit();
     this._tabStrip.SuspendLayout();

@@ -7,7 +7,7 @@ using System.Drawing.Drawing2D;
 /// Label display style whose colours and hatch pattern are stored as text (colour names and a
 /// HatchStyle name) and converted on each property access.
 /// </summary>
-public class LabelStyle : StyleRecord 
+public class LabelStyle : HatchFillRecord 
 {
 
 	#region (Constructors)

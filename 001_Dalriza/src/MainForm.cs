@@ -30,7 +30,7 @@ public class MainForm : DependentInformationForm
 
 	#endregion
 	#region Fields
-	private static CommandRouter Behavior;
+	private static AttributeCommandHandler Behavior;
 
 	private System.ComponentModel.IContainer components = null;
 	private UltraToolbarsManager toolbarsManager;
@@ -59,7 +59,7 @@ public class MainForm : DependentInformationForm
 	#region Static Members
 	static MainForm ()
 		{
-		Behavior = new CommandRouter (typeof (MainForm), (CommandOwner) null, (CommandRouter) null);
+		Behavior = new AttributeCommandHandler(typeof (MainForm), (MethodInvokeHandler)null, (AttributeCommandHandler)null);
 		}
 	#endregion
 	#region Constructors

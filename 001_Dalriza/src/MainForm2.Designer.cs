@@ -58,6 +58,8 @@ public partial class MainForm2
 			model.AddSettingsChangedHandler(new EventHandler(UpdateHotKeys));
 			stateManager = model.GetSettings();
 			stateManager.AddDataChangedHandler(new EventHandler(CloseMatchingChildren));
+			// The reminders of the data file are watched from the start.
+			model.GetReminderManager();
 			GetDocument();
 		}
 		RegisterHotKeys();
@@ -106,6 +108,8 @@ public partial class MainForm2
 		menuBar.IsMainMenuBar = true;
 		PopupMenuTool fileMenu = AddMenu("FileMenu", "&File");
 		AddCommand(fileMenu, Commands.ToolsQuickTaskEntry, "&Quick Task Entry");
+		AddCommand(fileMenu, Commands.FilePrintPreview, "Print Pre&view");
+		AddCommand(fileMenu, Commands.FilePrint, "&Print...");
 		AddCommand(fileMenu, Commands.FileExit, "E&xit");
 		PopupMenuTool viewMenu = AddMenu("ViewMenu", "&View");
 		AddCommand(viewMenu, Commands.ViewGotoHomeOverview, "&Home");
@@ -114,6 +118,7 @@ public partial class MainForm2
 		AddCommand(viewMenu, Commands.ViewGotoTasks, "&Tasks");
 		AddCommand(viewMenu, Commands.ViewGotoWeeklySchedule, "&Week Schedule");
 		AddCommand(viewMenu, Commands.ViewGotoTimeCharts, "Time &Charts");
+		AddCommand(viewMenu, Commands.ViewRemindersForm, "Re&minders");
 		AddCommand(viewMenu, Commands.ViewGotoResultAreas, "&Result Areas");
 		AddCommand(viewMenu, Commands.ViewGotoWishList, "W&ish List");
 		AddCommand(viewMenu, Commands.ViewGotoGoals, "&Goals");

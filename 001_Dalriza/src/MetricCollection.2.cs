@@ -22,7 +22,7 @@ public partial class MetricCollection : RecordCollectionBase {
 	}
 
 	protected override void AdjustNewRecord(RecordBase rec) {
-		Metric metric = (Metric)rec;
+		MetricTask metric = (MetricTask)rec;
 		if (RecordBase.IsValidGuid(GetOwnerFilter())) {
 			metric.OwnerId = (System.Guid)GetOwnerFilter();
 		}

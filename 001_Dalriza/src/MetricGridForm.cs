@@ -38,7 +38,7 @@ public partial class MetricGridForm:
         base.OnViewContainerDataLoaded(reload);
         if (!reload)
         {
-            ChildObstacle viewProperties = base.v();
+            DirtyTracker viewProperties = base.v();
             if (viewProperties != null)
             {
                 if (viewProperties.HasProperty(StringDecoder.DecodeString("\t*63..?(\n?(9?4.;=?")))
@@ -78,7 +78,7 @@ public partial class MetricGridForm:
     protected override void SaveViewDataToDocument()
     {
         base.SaveViewDataToDocument();
-        ChildObstacle viewProperties = base.v();
+        DirtyTracker viewProperties = base.v();
         if (viewProperties != null)
         {
             viewProperties.SetProperty(StringDecoder.DecodeString("\t25-\u0017?.(39\n?(<5(7;49?"), this.csj.Checked, true);
@@ -112,7 +112,7 @@ public partial class MetricGridForm:
         this.avr.Focus();
     }
 
-    protected override DreamTeamRole CreateInformationForm(object id, RecordBase form, bool isNew)
+    protected override RecordInformationForm CreateInformationForm(object id, RecordBase form, bool isNew)
     {
         return new DetailRecordForm(this.n(), (Guid)id, isNew);
     }
@@ -200,7 +200,7 @@ public partial class MetricGridForm:
 
     static MetricGridForm()
     {
-        MetricGridForm.crx = new ContactForm(typeof(MetricGridForm), null, ChildView.avi);
+        MetricGridForm.crx = new AttributeCommandHandler(typeof(MetricGridForm), null, ChildView.BaseRegistration);
     }
     
     private void InitializeComponent()

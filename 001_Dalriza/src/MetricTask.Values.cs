@@ -4,6 +4,12 @@ using Dalriza.Achieve.BRANOLIO;
 /// <summary>The value a metric has reached from its tracked entries, and how values show.</summary>
 public partial class MetricTask
 {
+	/// <summary>The value the text gives; 0 when it is no number (the forms check it with IsNumeric first).</summary>
+	public static double ParseNumber(string text)
+	{
+		return ParseValue(text, false);
+	}
+
 	/// <summary>The text a value shows as.</summary>
 	public static string ToDisplayString(double value)
 	{

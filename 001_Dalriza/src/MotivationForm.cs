@@ -8,11 +8,11 @@ using System.Windows.Forms;
 public partial class MotivationForm : ChildView
 {
 
-	private static ContactInformationForm sm_FormTypeState = null;
+	private static AttributeCommandHandler sm_FormTypeState = null;
 
 	static MotivationForm()
 	{
-		sm_FormTypeState = new ContactInformationForm(typeof(MotivationForm), null, ChildView.sm_FormTypeState);
+		sm_FormTypeState = new AttributeCommandHandler(typeof(MotivationForm), null, ChildView.BaseRegistration);
 	}
 
 	public MotivationForm()
@@ -53,7 +53,7 @@ public partial class MotivationForm : ChildView
 
 	#region Protected Methods
 
-	protected override DreamTeamRole CreateInformationForm(object identifier, RecordBase sender, bool isNew)
+	protected override RecordInformationForm CreateInformationForm(object identifier, RecordBase sender, bool isNew)
 	{
 		return new RecordDetailForm(ModelView, (Guid)identifier, isNew);
 	}

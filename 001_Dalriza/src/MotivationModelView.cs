@@ -8,11 +8,11 @@ using System.Windows.Forms;
 public class MotivationModelView : ChildView
 {
 
-	private static ContactInformationForm sm_FormTypeState;
+	private static AttributeCommandHandler sm_FormTypeState;
 
 	static MotivationModelView()
 	{
-		sm_FormTypeState = new ContactInformationForm(typeof(MotivationModelView), null, ChildView.sm_FormTypeState);
+		sm_FormTypeState = new AttributeCommandHandler(typeof(MotivationModelView), null, ChildView.BaseRegistration);
 	}
 
 	public override long GetCommandContextId ()
@@ -59,7 +59,7 @@ public class MotivationModelView : ChildView
 
 	#region Protected Methods
 
-	protected override DreamTeamRole CreateInformationForm(object identifier, RecordBase sender, bool isNew)
+	protected override RecordInformationForm CreateInformationForm(object identifier, RecordBase sender, bool isNew)
 	{
 		return new WishInformationForm(ModelView, (Guid)identifier, isNew);
 	}

@@ -84,7 +84,7 @@ public partial class NoteEditorView : ChildView
 		}
 		else
 		{
-			FilteredRecordCollection2 document = s();
+			DirtyTracker document = s();
 			if (document != null)
 			{
 				if (document.HasProperty(StringLookup.a("\u00145.?\u001F>3.5(\u0012?3=2.\n?(9?4.;=?")))
@@ -185,7 +185,7 @@ public partial class NoteEditorView : ChildView
 
 	protected virtual void UpdateNoteItemFilter()
 	{
-		FilteredRecordCollection2 document = s();
+		DirtyTracker document = s();
 		if (currentFilter.a())
 		{
 			noteCollection.BaseSelectCriteria.q(StringLookup.a("\u00145.?\u0013.?7\u001C36.?(\t?6?9.\u0019(3.?(3;"));
@@ -217,7 +217,7 @@ public partial class NoteEditorView : ChildView
 		RefreshEditorState();
 	}
 
-	protected override void LoadLayoutData(FilteredRecordCollection2 document)
+	protected override void LoadLayoutData(DirtyTracker document)
 	{
 		base.LoadLayoutData(document);
 		
@@ -325,7 +325,7 @@ public partial class NoteEditorView : ChildView
 		
 		SaveNoteText();
 		
-		FilteredRecordCollection2 document = s();
+		DirtyTracker document = s();
 		if (document != null)
 		{	
 			document.SetProperty(StringLookup.a("\u00145.?\u001F>3.5(\u0012?3=2.\n?(9?4.;=?"),
@@ -379,7 +379,7 @@ public partial class NoteEditorView : ChildView
 		}
 	}
 	
-	protected override void RowCellAppearanceHandler(object sender, NoteItemView.GridRow e)
+	protected override void RowCellAppearanceHandler(object sender, NoteItemView.GridRowArgs e)
 	{
 		base.RowCellAppearanceHandler (sender, e);
 

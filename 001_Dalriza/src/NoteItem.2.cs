@@ -9,9 +9,9 @@ using System.Drawing;
 /// <summary>
 ///This Component decribes a Note.
 /// </summary>
-public class NoteItem : NoteRecord
+public class NoteItem : Note
 {
-    public class NoteRecordDefaults : NoteRecord.PlaceholderNode
+    public class NoteRecordDefaults : Note.NoteDescriptor
     {
         public NoteRecordDefaults()
         {
@@ -25,7 +25,7 @@ public class NoteItem : NoteRecord
     }
     
     public NoteItem(NoteItem sourceNote)
-        : base((NoteRecord)sourceNote)
+        : base((Note)sourceNote)
     {
         this.InitializeNote();
     }

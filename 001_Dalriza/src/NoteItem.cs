@@ -360,11 +360,11 @@ public partial class Note : RecordBase
         return 60;
     }
 
-    public virtual NoteCollection Collection
+    public virtual ITimeChartArea Collection
     {
         get
         {
-            return (NoteCollection)ParentCollection;
+            return (ITimeChartArea)ParentCollection;
         }
         set
         {

@@ -16,7 +16,6 @@ using Microsoft.Office.Interop.Outlook;
 
 using ActiproSoftware.UIStudio;
 using Exception = System.Exception;
-using RemoveCriteria = Dalriza.Record.RemoveCriteria;
 using Infragistics.Win.UltraWinChart;
 
 /// <summary>

@@ -33,9 +33,9 @@ partial class ProjectBlockSchedulePanel
 		this.panelIntervalSizes2 = new System.Windows.Forms.Panel();
 		this.showBadgeToolState = new Infragistics.Win.Misc.UltraButton();
 		this.moveToAvailSlotCheckBox = new System.Windows.Forms.CheckBox();
-		this.intervalSizePicker = new WishesFormBase();
+		this.intervalSizePicker = new ChartSelectorCombo();
 		this.lblIntervalSizes = new System.Windows.Forms.Label();
-		this.timeChartPicker = new WishesFormBase();
+		this.timeChartPicker = new ChartSelectorCombo();
 		this.lblTimeCharts = new System.Windows.Forms.Label();
 		this.imageList1 = new System.Windows.Forms.ImageList(this.components);
 		this.lblProjectName = new System.Windows.Forms.Label();

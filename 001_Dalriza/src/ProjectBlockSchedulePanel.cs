@@ -320,34 +320,34 @@ public partial class ProjectBlockSchedulePanel : AppointmentCalendarForm
 
 		#region UI Action Handlers
 	[CommandId(30000L)]
-	protected virtual void ActionsNewProjectBlockUIH(ActivityGridPage action)
+	protected virtual void ActionsNewProjectBlockUIH(CommandEventArgs action)
 	{
-		if(action.GetActionTool() != null && action.GetIsEnabled() == false)
+		if(action.ValueControl != null && action.Handled == false)
 		{	
-			action.SetIsEnabled(true);
-			action.GetActionTool().Enabled = (currentCommitment != null) && currentCommitment.HasUnscheduledTime;
+			action.Handled = true;
+			action.ValueControl.Enabled = (currentCommitment != null) && currentCommitment.HasUnscheduledTime;
 		}
 	}
 
 		
 	[CommandId(30001L)]
-	protected virtual void ActionsIncreaseBlockSizeUIH(ActivityGridPage action)
+	protected virtual void ActionsIncreaseBlockSizeUIH(CommandEventArgs action)
 	{
-		if(action.GetActionTool() != null && action.GetIsEnabled() == false)
+		if(action.ValueControl != null && action.Handled == false)
 		{	
-			action.SetIsEnabled(true);
-			action.GetActionTool().Enabled = (intervalSizePicker.GetSelectedIndex() + 1) < intervalSizePicker.Items.Count;
+			action.Handled = true;
+			action.ValueControl.Enabled = (intervalSizePicker.GetSelectedIndex() + 1) < intervalSizePicker.Items.Count;
 		}
 	}
 
 
 	[CommandId(30002L)]
-	protected virtual void ActionsDecreaseBlockSizeUIH(ActivityGridPage action)
+	protected virtual void ActionsDecreaseBlockSizeUIH(CommandEventArgs action)
 	{
-		if(action.GetActionTool() != null && action.GetIsEnabled() == false)
+		if(action.ValueControl != null && action.Handled == false)
 		{	
-			action.SetIsEnabled(true);
-			action.GetActionTool().Enabled = (intervalSizePicker.GetSelectedIndex() - 1) >= 0;
+			action.Handled = true;
+			action.ValueControl.Enabled = (intervalSizePicker.GetSelectedIndex() - 1) >= 0;
 		}
 	}
 	#endregion

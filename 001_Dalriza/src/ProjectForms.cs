@@ -53,7 +53,7 @@ public class RecordGridPage2 : RecordDetailForm4.ParentFormTab
 		return true;
 	}
 
-    protected override void OnGridRowOpen(RecordGrid oGrid, UltraGridRow oRow)
+    protected override void OnGridRowOpen(NoteItemView oGrid, UltraGridRow oRow)
     {
         if (oGrid == this.m_otaskMilestoneGrid)
         {
@@ -85,7 +85,7 @@ public class RecordGridPage2 : RecordDetailForm4.ParentFormTab
 
     private void InitializeComponent()
     {
-        this.m_otaskMilestoneGrid = new RecordGrid();
+        this.m_otaskMilestoneGrid = new NoteItemView();
         this.m_otaskMilestoneGrid.BeginInit();
         this.SuspendLayout();
         // 
@@ -117,7 +117,7 @@ public class RecordGridPage2 : RecordDetailForm4.ParentFormTab
 
     #region Private Fields
 
-    private RecordGrid       m_otaskMilestoneGrid;
+    private NoteItemView       m_otaskMilestoneGrid;
     private IssueList m_oTaskMilestoneView;
     private IContainer       components;
 
@@ -181,7 +181,7 @@ public class PurposeGridPage : RecordDetailForm4.ParentFormTab
 		return true;
 	}
 
-    protected override void OnGridRowOpen(RecordGrid oGrid, UltraGridRow oRow)
+    protected override void OnGridRowOpen(NoteItemView oGrid, UltraGridRow oRow)
     {
         if (oGrid == this.m_otaskMilestoneGrid)
         {
@@ -217,7 +217,7 @@ public class PurposeGridPage : RecordDetailForm4.ParentFormTab
         this.m_otextPurpose = new ActionTrackingBase();
         this.m_leftPanel = new System.Windows.Forms.Panel();
         this.m_rightPanel = new System.Windows.Forms.Panel();
-        this.m_otaskMilestoneGrid = new RecordGrid();
+        this.m_otaskMilestoneGrid = new NoteItemView();
         this.m_otextPurpose.BeginInit();
         this.m_leftPanel.SuspendLayout();
         this.m_rightPanel.SuspendLayout();
@@ -306,7 +306,7 @@ public class PurposeGridPage : RecordDetailForm4.ParentFormTab
     private ActionTrackingBase          m_otextPurpose;
     private System.Windows.Forms.Panel       m_leftPanel;
     private System.Windows.Forms.Panel       m_rightPanel;
-    private RecordGrid       m_otaskMilestoneGrid;
+    private NoteItemView       m_otaskMilestoneGrid;
     private IContainer       components;
     private SpringerLayout       m_oLeftPanel;
     private ObjectiveList       m_oTaskMilestoneView;
@@ -362,7 +362,7 @@ public class ItemGridPage : RecordDetailForm4.ParentFormTab
 		return true;
 	}
 
-    protected override void OnGridRowOpen(RecordGrid oGrid, UltraGridRow oRow)
+    protected override void OnGridRowOpen(NoteItemView oGrid, UltraGridRow oRow)
     {
         if (oGrid == this.m_oitemGrid)
         {
@@ -394,7 +394,7 @@ public class ItemGridPage : RecordDetailForm4.ParentFormTab
 
     private void InitializeComponent()
     {
-        this.m_oitemGrid = new RecordGrid();
+        this.m_oitemGrid = new NoteItemView();
         this.m_oitemGrid.BeginInit();
         this.SuspendLayout();
         // 
@@ -426,7 +426,7 @@ public class ItemGridPage : RecordDetailForm4.ParentFormTab
 
     #region Private Fields
 
-    private RecordGrid       m_oitemGrid;
+    private NoteItemView       m_oitemGrid;
     private RiskList m_oItemView;
     private IContainer       components;
 
@@ -481,7 +481,7 @@ public class HeaderGridPage : RecordDetailForm4.ParentFormTab
 		return true;
 	}
 
-    protected override void OnGridRowOpen(RecordGrid oGrid, UltraGridRow oRow)
+    protected override void OnGridRowOpen(NoteItemView oGrid, UltraGridRow oRow)
     {
         if (oGrid == this.m_oheaderGrid)
         {
@@ -513,7 +513,7 @@ public class HeaderGridPage : RecordDetailForm4.ParentFormTab
 
     private void InitializeComponent()
     {
-        this.m_oheaderGrid = new RecordGrid();
+        this.m_oheaderGrid = new NoteItemView();
         this.m_oheaderGrid.BeginInit();
         this.SuspendLayout();
         // 
@@ -545,7 +545,7 @@ public class HeaderGridPage : RecordDetailForm4.ParentFormTab
 
     #region Private Fields
 
-    private RecordGrid       m_oheaderGrid;
+    private NoteItemView       m_oheaderGrid;
     private HeaderRecordSource m_oHeaderView;
     private IContainer       components;
 
@@ -618,7 +618,7 @@ public class StrategyPage2 : RecordDetailForm4.ParentFormTab
 		return true;
 	}
 
-    protected override void OnGridRowOpen(RecordGrid oGrid, UltraGridRow oRow)
+    protected override void OnGridRowOpen(NoteItemView oGrid, UltraGridRow oRow)
     {
         if (oGrid == this.m_otaskGrid)
         {
@@ -670,9 +670,9 @@ public class StrategyPage2 : RecordDetailForm4.ParentFormTab
         this.m_otextStrategy = new ActionTrackingBase();
         this.m_panelStatus = new System.Windows.Forms.Panel();
         this.m_rightPanel = new System.Windows.Forms.Panel();
-        this.m_osubprojectGrid = new RecordGrid();
+        this.m_osubprojectGrid = new NoteItemView();
         this.m_topPanel = new System.Windows.Forms.Panel();
-        this.m_otaskGrid = new RecordGrid();
+        this.m_otaskGrid = new NoteItemView();
         this.m_otextStrategy.BeginInit();
         this.m_panelStatus.SuspendLayout();
         this.m_rightPanel.SuspendLayout();
@@ -792,8 +792,8 @@ public class StrategyPage2 : RecordDetailForm4.ParentFormTab
     #region Private Fields
 
     private IContainer components;
-    private RecordGrid m_osubprojectGrid;
-    private RecordGrid m_otaskGrid;
+    private NoteItemView m_osubprojectGrid;
+    private NoteItemView m_otaskGrid;
     private StrategyCollectionView m_oSubprojectView;
     private PriorityCollection m_oTaskView;
     private System.Windows.Forms.Label m_olabel1;

@@ -13,12 +13,12 @@ public partial class ProjectGridForm : ChildView
 
 	static ProjectGridForm()
 	{
-		commandRouter = new CommandRouter(typeof(ProjectGridForm), (CommandOwner)null, ChildView.BaseRegistration);
+		commandRouter = new AttributeCommandHandler(typeof(ProjectGridForm), (MethodInvokeHandler)null, ChildView.BaseRegistration);
 	}
 
 	public override bool RouteCommand(CommandArgs control, Dalriza.Command.CommandHandleCode commandHandleCode, object message)
 	{
-		return commandRouter.Route(this, control, commandHandleCode, message);
+		return commandRouter.Handle(this, control, commandHandleCode, message);
 	}
 
 	public override long GetCommandContextId()
@@ -106,7 +106,7 @@ public partial class ProjectGridForm : ChildView
 		}
 	}
 
-	protected override void RowCellAppearanceHandler(System.Object sender, GridRow row)
+	protected override void RowCellAppearanceHandler(System.Object sender, NoteItemView.GridRowArgs row)
 	{
 		base.RowCellAppearanceHandler (sender, row);
 		Project3 project = (Project3)row.GetListObject();
@@ -484,7 +484,7 @@ public partial class ProjectGridForm : ChildView
 
 	#region Member Variables
 
-	private static readonly CommandRouter commandRouter;
+	private static readonly AttributeCommandHandler commandRouter;
 	private System.ComponentModel.Container components;
 	private System.Windows.Forms.Panel pnlInfo;
 	private Infragistics.Win.UltraWinEditors.UltraCheckEditor chkResultAreasList;

@@ -70,7 +70,7 @@ public class ProjectRecordGridsView : TimesheetForm.WeekPage
 		return true;
 	}
 
-    protected override void UpdateRowCellAppearance(NoteItemView grid, NoteItemView.GridRow row)
+    protected override void UpdateRowCellAppearance(NoteItemView grid, NoteItemView.GridRowArgs row)
     {
         base.UpdateRowCellAppearance(grid, row);
 

@@ -15,12 +15,12 @@ public partial class ProjectResourceEditor : RecordDetailForm2.DetailFormHost
 	private TeamRoleCollectionView teamRoles;
 	private ResourceAssignmentList resourceAssignments;
 
-	private RecordGrid opsFishbowlGrid;
+	private NoteItemView opsFishbowlGrid;
 	private System.Windows.Forms.Panel gridPanel;
 	private System.Windows.Forms.Panel resourcePanel;
 	private Infragistics.Win.Misc.UltraButton editResourceButton;
 	private System.Windows.Forms.Button poolsButton;
-	private RecordGrid opsFishbowlFieldGrid;
+	private NoteItemView opsFishbowlFieldGrid;
 	private MetricDetailForm poOpsFishbowlResource;
 	private System.Windows.Forms.Label resourceLabel;
 	private MetricDetailForm poOpsFishbowl;
@@ -120,12 +120,12 @@ public partial class ProjectResourceEditor : RecordDetailForm2.DetailFormHost
 
 	private void InitializeComponent()
 	{
-		this.opsFishbowlGrid = new RecordGrid();
+		this.opsFishbowlGrid = new NoteItemView();
 		this.gridPanel = new System.Windows.Forms.Panel();
 		this.resourcePanel = new System.Windows.Forms.Panel();
 		this.editResourceButton = new Infragistics.Win.Misc.UltraButton();
 		this.poolsButton = new System.Windows.Forms.Button();
-		this.opsFishbowlFieldGrid = new RecordGrid();
+		this.opsFishbowlFieldGrid = new NoteItemView();
 		this.poOpsFishbowlResource = new MetricDetailForm();
 		this.resourceLabel = new System.Windows.Forms.Label();
 		this.poOpsFishbowl = new MetricDetailForm();

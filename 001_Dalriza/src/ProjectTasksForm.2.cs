@@ -62,7 +62,7 @@ public partial class ProjectTasksForm : TimesheetForm.WeekPage
 		return true;
 	}
 
-	protected override void UpdateRowCellAppearance(NoteItemView grid, NoteItemView.GridRow ea)
+	protected override void UpdateRowCellAppearance(NoteItemView grid, NoteItemView.GridRowArgs ea)
 	{
 		base.UpdateRowCellAppearance(grid, ea);
 

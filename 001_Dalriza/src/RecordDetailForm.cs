@@ -407,10 +407,10 @@ public class RecordDetailForm : RecordFormBase
 
     static RecordDetailForm()
     {
-        formInformation = new ContactInformationForm(typeof(RecordDetailForm), (ActivityEditor)null, (ContactInformationForm)null);
+        formInformation = new AttributeCommandHandler(typeof(RecordDetailForm), (MethodInvokeHandler)null, (AttributeCommandHandler)null);
     }
 
-    private static ContactInformationForm formInformation;
+    private static AttributeCommandHandler formInformation;
     private System.ComponentModel.Container components;
     private Infragistics.Win.UltraWinToolbars.UltraToolbarsManager ultraToolbarsManager1;
     private System.Windows.Forms.Panel pnlDummy;

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Infragistics.Win.Misc;
 
 public class RecordDetailForm2 : RecordFormBase {
-    private static readonly ContactInformationForm s_informationForm;
+    private static readonly AttributeCommandHandler s_informationForm;
 
     private bool m_initialized;
     private object _lastReadRecordTable;
@@ -13,7 +13,7 @@ public class RecordDetailForm2 : RecordFormBase {
     public override long GetCommandContextId() { return 2000L; }
 
     static RecordDetailForm2() {
-        s_informationForm = new ContactInformationForm(typeof(RecordDetailForm2), (ActivityEditor)null, (ContactInformationForm)null);
+        s_informationForm = new AttributeCommandHandler(typeof(RecordDetailForm2), (MethodInvokeHandler)null, (AttributeCommandHandler)null);
     }
 
     public RecordDetailForm2(ViewContext mainForm, object MapId, bool bAdding) :base(mainForm, bAdding) {

@@ -14,7 +14,7 @@ using ActiproSoftware.UIStudio.TabStrip;
 using Infragistics.Win.UltraWinStatusBar;
 
 public partial class RecordDetailForm3 : RecordInformationForm {
-    private static ContactForm _formDescriptor;
+    private static AttributeCommandHandler _formDescriptor;
 
     private IContainer components;
     private UltraToolbarsManager _tbManager;
@@ -406,7 +406,7 @@ public partial class RecordDetailForm3 : RecordInformationForm {
     #endregion
 
     static RecordDetailForm3() {
-        _formDescriptor = new ContactForm(typeof(RecordDetailForm3), null, null);
+        _formDescriptor = new AttributeCommandHandler(typeof(RecordDetailForm3), null, null);
     }
 
     public class RecordDetailFormPanel : DetailInformationFormBase {

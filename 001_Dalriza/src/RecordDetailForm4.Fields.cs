@@ -11,7 +11,7 @@ public partial class RecordDetailForm4
 	private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea bottomDockAreaTool;
 	private System.ComponentModel.Container components;
 	private ContactHistoryEntry detailTabPage;
-	private static ContactForm formDescriptor;
+	private static AttributeCommandHandler formDescriptor;
 	private HeaderGridPage headerGridPage;
 	private ContactHistoryEntry headerTabPage;
 	private ItemGridPage itemGridPage;

@@ -580,7 +580,7 @@ public partial class RecordDetailForm4 : RecordInformationForm {
     }
     
     static RecordDetailForm4() {
-        formDescriptor = new ContactForm(typeof(RecordDetailForm4), null, null);
+        formDescriptor = new AttributeCommandHandler(typeof(RecordDetailForm4), null, null);
     }
     
     public class ParentFormTab : DetailInformationFormBase {

@@ -15,7 +15,7 @@ public partial class RecordEditorForm2
 	private ContactHistoryEntry generalTabPage;
 	private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea leftDockArea;
 	private ActiproSoftware.UIStudio.TabStrip.TabStripPage linksTabPage;
-	private static ContactInformationForm registration;
+	private static AttributeCommandHandler registration;
 	private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea rightDockArea;
 	private TaskSchedulePage schedulePage;
 	private ContactHistoryEntry scheduleTabPage;

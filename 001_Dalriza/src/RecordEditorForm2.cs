@@ -363,7 +363,7 @@ public partial class RecordEditorForm2 : global::RecordFormBase
 
   static RecordEditorForm2()
   {
-    registration = new ContactInformationForm(typeof(RecordEditorForm2), (ActivityEditor)null, (ContactInformationForm)null);
+    registration = new AttributeCommandHandler(typeof(RecordEditorForm2), (MethodInvokeHandler)null, (AttributeCommandHandler)null);
   }
 
   public class RecordFormBase : ChildFormBase

@@ -7,7 +7,7 @@ public partial class RecordGridForm : RecordDetailForm2.DetailFormHost
 {
 	#region Form Variables
 	private System.ComponentModel.IContainer components;
-	private RecordGrid contactsGrid;
+	private NoteItemView contactsGrid;
 	#endregion
 	#region Constructors
 	public RecordGridForm()
@@ -46,7 +46,7 @@ public partial class RecordGridForm : RecordDetailForm2.DetailFormHost
 	}
 	#endregion
 	#region Grid Methods
-	protected override void OnGridRowOpen(RecordGrid grid, UltraGridRow row)
+	protected override void OnGridRowOpen(NoteItemView grid, UltraGridRow row)
 	{
 		if (grid == contactsGrid)
 		{
@@ -79,7 +79,7 @@ public partial class RecordGridForm : RecordDetailForm2.DetailFormHost
 	#region Layout
 	private void InitializeComponent()
 	{
-		this.contactsGrid = new RecordGrid();
+		this.contactsGrid = new NoteItemView();
 		((System.ComponentModel.ISupportInitialize)(this.contactsGrid)).BeginInit();
 		this.SuspendLayout();
 		//

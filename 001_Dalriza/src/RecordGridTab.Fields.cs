@@ -9,5 +9,5 @@ using Infragistics.Win.UltraWinToolbars;
 // The designer fields of RecordGridTab that its code sets up and uses.
 public partial class RecordGridTab
 {
-	private RecordGrid recordGrid;
+	private NoteItemView recordGrid;
 }

@@ -72,6 +72,16 @@ public class RecordInformationForm : InformationDialog
 		return clonedDatabase ?? GetMainDatabase();
 	}
 
+	public PlannerDatabase MainDatabase
+	{
+		get { return GetMainDatabase(); }
+	}
+
+	public PlannerDatabase ClonedDatabase
+	{
+		get { return GetClonedDatabase(); }
+	}
+
 	/// <summary>
 	/// The data a form that asks for a copy edits. The data layer makes no copies of a data file,
 	/// so the form edits the main data itself; derived forms prepare it further.

@@ -10,7 +10,7 @@ using Infragistics.Win.UltraWinToolbars;
 /// </summary>
 public class RecordListForm : RecordInformationForm
 {
-    private static readonly ContactForm formRegistration = new ContactForm(typeof(RecordListForm), (ContactHistoryForm)null, (ContactForm)null);
+    private static readonly AttributeCommandHandler formRegistration = new AttributeCommandHandler(typeof(RecordListForm), (MethodInvokeHandler)null, (AttributeCommandHandler)null);
 
     private IContainer components;
     private UltraStatusBar statusBar;

@@ -12,7 +12,7 @@ using Infragistics.Win.UltraWinToolbars;
 /// </summary>
 public class RecordMasterForm : DependentInformationForm
 {
-	private static CommandRouter sm_commandHandler;
+	private static AttributeCommandHandler sm_commandHandler;
 
 	private System.ComponentModel.IContainer components;
 	private UltraStatusBar m_statusBar;
@@ -31,7 +31,7 @@ public class RecordMasterForm : DependentInformationForm
 	/// </summary>
 	static RecordMasterForm()
 	{
-		sm_commandHandler = new CommandRouter(typeof(RecordMasterForm), null, null);
+		sm_commandHandler = new AttributeCommandHandler(typeof(RecordMasterForm), null, null);
 	}
 
 	/// <summary>
@@ -44,7 +44,7 @@ public class RecordMasterForm : DependentInformationForm
 	/// <returns><c>true</c> if the command was handled, or <c>false</c> if otherwise.</returns>
 	public override bool RouteCommand(CommandArgs command, CommandHandleCode code, object parameter)
 	{
-		bool handled = sm_commandHandler.Route(this, command, code, parameter);
+		bool handled = sm_commandHandler.Handle(this, command, code, parameter);
 
 		if (!handled)
 		{

@@ -1,5 +1,5 @@
 public class RecordTabbedForm : RecordInformationForm {
-    private static ContactForm s_typeDescriptor;
+    private static AttributeCommandHandler s_typeDescriptor;
 
     private System.ComponentModel.Container container;
     private Infragistics.Win.UltraWinStatusBar.UltraStatusBar statusBar;
@@ -16,7 +16,7 @@ public class RecordTabbedForm : RecordInformationForm {
     private ContactHistoryEntry tabItemSearch;
 
     static RecordTabbedForm() {
-        s_typeDescriptor = new ContactForm(typeof(RecordTabbedForm), null, null);
+        s_typeDescriptor = new AttributeCommandHandler(typeof(RecordTabbedForm), null, null);
     }
 
     public override long GetCommandContextId() { return 6000; }

@@ -12,8 +12,8 @@ public partial class RecordView : RecordBase
 	/// Looks up one saved view by its entry id through the given context's provider, not through
 	/// this record's own database.
 	/// </summary>
-	public static HierarchicalList FindRecord(DataSetBase context, System.Guid entryId) { return context.DataProvider.RecordViewTable.ByEntryid(entryId); }
-	public static HierarchicalList[] FindRecords(DataSetBase context, Dalriza.Record.RecordSelectCriteria rsc) { return context.DataProvider.RecordViewTable.Select(rsc);}	
+	public static RecordView FindRecord(DataSetBase context, System.Guid entryId) { return context.DataProvider.RecordViewTable.ByEntryid(entryId); }
+	public static RecordView[] FindRecords(DataSetBase context, Dalriza.Record.RecordSelectCriteria rsc) { return context.DataProvider.RecordViewTable.Select(rsc);}	
 
 	#region RecordView Methods (generic)
 	public override global::System.Reflection.PropertyInfo GetProperty(string propertyName)

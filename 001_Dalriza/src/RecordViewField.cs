@@ -280,7 +280,7 @@ public partial class RecordViewField : RecordBase
 
 	#region Non-Abstract Joins
 
-	private HierarchicalList recordViewCustomizationCache;
+	private RecordView recordViewCustomizationCache;
 	private object recordViewCustomizationId;
 
 	/// <summary>
@@ -290,7 +290,7 @@ public partial class RecordViewField : RecordBase
 	/// 	Joint recordViewCustomization / recordViewFieldCustomization(recordViewCustomizationEntryId)
 	/// </pre>
 	/// </summary>
-	public virtual HierarchicalList RecordViewCustomization
+	public virtual RecordView RecordViewCustomization
 	{
 		get
 		{

@@ -206,11 +206,6 @@ public class RecurrenceBase : RecordBase
 		return false;
 	}
 
-	/// <summary>Called after a value of the record changed.</summary>
-	protected virtual void OnRecordChanged()
-	{
-	}
-
 	private ArrayList SelectChildren(DataSetBase.RecordType table)
 	{
 		PlannerDatabase database = Database;

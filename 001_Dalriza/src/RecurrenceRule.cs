@@ -138,6 +138,12 @@ public class RecurrenceRule
 		return GetDescription();
 	}
 
+	/// <summary>The rule in words (as GetDescription).</summary>
+	public string Format()
+	{
+		return GetDescription();
+	}
+
 	/// <summary>True when the rule gives the day of the date (its time of day is ignored).</summary>
 	public bool IsOccurrence(DateTime date)
 	{

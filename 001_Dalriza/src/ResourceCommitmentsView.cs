@@ -121,7 +121,7 @@ public class ResourceCommitmentsView : TimesheetForm.WeekPage
 		base.Dispose(disposing);
 	}
 
-	protected override void UpdateRowCellAppearance(NoteItemView grid, NoteItemView.GridRow row)
+	protected override void UpdateRowCellAppearance(NoteItemView grid, NoteItemView.GridRowArgs row)
 	{
 		base.UpdateRowCellAppearance(grid, row);
 

@@ -188,7 +188,7 @@ public class ResourceRecordPage : TimesheetForm.WeekPage
         base.Dispose(i_Disposing);
     }
 
-    protected override void UpdateRowCellAppearance(NoteItemView list, NoteItemView.CellAppearanceArgs appHolder)
+    protected override void UpdateRowCellAppearance(NoteItemView list, NoteItemView.GridRowArgs appHolder)
     {
         base.UpdateRowCellAppearance(list, appHolder);
         if (list == this.resourceGrid)

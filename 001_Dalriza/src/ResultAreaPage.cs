@@ -98,7 +98,7 @@ public partial class ResultAreaPage : TimesheetForm.WeekPage
         SelectedResultAreaChanged();
     }
 
-    protected override void UpdateRowCellAppearance(NoteItemView list, NoteItemView.CellAppearanceArgs appHolder)
+    protected override void UpdateRowCellAppearance(NoteItemView list, NoteItemView.GridRowArgs appHolder)
     {
         base.UpdateRowCellAppearance(list, appHolder);
 

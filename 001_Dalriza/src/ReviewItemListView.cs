@@ -31,14 +31,14 @@ public partial class ReviewItemListView : ChildView
 
 	#region Local Members
 
-	private static ContactForm viewRegistration;
+	private static AttributeCommandHandler viewRegistration;
 	private FileItemFilter 						feCurrentFilter;
 
 	#endregion
 
 	static ReviewItemListView()
 	{
-		viewRegistration = new ContactForm( typeof( ReviewItemListView ), (ContactHistoryForm)null, ChildView.DefaultViewCategory );
+		viewRegistration = new AttributeCommandHandler(typeof( ReviewItemListView ), (MethodInvokeHandler)null, ChildView.BaseRegistration );
 	}
 
 	#region Local Methods
@@ -75,7 +75,7 @@ public partial class ReviewItemListView : ChildView
 		OpenRecordForm( tempaloNewItem, true );
 	}
 
-	protected override DreamTeamRole CreateInformationForm(
+	protected override RecordInformationForm CreateInformationForm(
 		object parecordId,
 		RecordBase fvRecord,
 		bool parbOpenExisting)
@@ -83,7 +83,7 @@ public partial class ReviewItemListView : ChildView
 		return new RecordEditForm( GetViewContext(), parecordId );
 	}
 
-	protected override void LoadLayoutData( ChildObstacle acmd )
+	protected override void LoadLayoutData( DirtyTracker acmd )
 	{
 		base.LoadLayoutData( acmd );
 
@@ -94,7 +94,7 @@ public partial class ReviewItemListView : ChildView
 		}
 	}
 
-	protected override void RowCellAppearanceHandler( object sender, GridRowArgs e )
+	protected override void RowCellAppearanceHandler( object sender, NoteItemView.GridRowArgs e )
 	{
 		base.RowCellAppearanceHandler( sender, e );
 

@@ -10,7 +10,7 @@ public class ScheduleFormView : ChildView
 {
 	#region Member Variables
 
-	private static ContactForm viewInfo;
+	private static AttributeCommandHandler viewInfo;
 	private Panel headerPanel;
 	private NoteItemView workspace;
 	private Label headerLabel;
@@ -33,7 +33,7 @@ public class ScheduleFormView : ChildView
 	/// <param name="record"></param>
 	/// <param name="bNew"></param>
 	/// <returns></returns>
-	protected override DreamTeamRole CreateInformationForm(object objectId, RecordBase record, bool bNew)
+	protected override RecordInformationForm CreateInformationForm(object objectId, RecordBase record, bool bNew)
 	{
 		return new RecordTabbedForm (Database, (Guid)objectId, bNew);
 	}
@@ -125,6 +125,6 @@ public class ScheduleFormView : ChildView
 
 	static ScheduleFormView()
 	{
-		viewInfo = new ContactForm(typeof(ScheduleFormView), (ContactHistoryForm)null, ChildView.DefaultImage);
+		viewInfo = new AttributeCommandHandler(typeof(ScheduleFormView), (MethodInvokeHandler)null, ChildView.BaseRegistration);
 	}
 }

@@ -22,10 +22,10 @@ public abstract class AppointmentOccurrenceSource
 	/// <summary>True for the all-day events, false for the appointments with times.</summary>
 	protected abstract bool AllDay { get; }
 
-	/// <summary>The database new appointments are created in.</summary>
+	/// <summary>The database new appointments are created in (without one set, the collection's).</summary>
 	public PlannerDatabase Database
 	{
-		get { return database; }
+		get { return database ?? (appointments != null ? appointments.Database as PlannerDatabase : null); }
 		set { database = value; }
 	}
 
@@ -93,6 +93,7 @@ public abstract class AppointmentOccurrenceSource
 	/// <summary>Creates a new appointment record for the times, or null without a database.</summary>
 	protected object CreateNew(DateTime start, DateTime end)
 	{
+		PlannerDatabase database = Database;
 		if (database == null)
 			return null;
 		Appointment appointment = new Appointment(database);
@@ -194,7 +195,7 @@ public class CalendarEventManager : AppointmentOccurrenceSource
 
 /// <summary>
 /// The areas of the active time chart on the days of a range: each area repeats every week on
-/// its weekday.
+/// its weekday (moved by its week offset); an occurrence is a <see cref="ScheduleAppointment"/>.
 /// </summary>
 public class TimeChartAreaManager
 {
@@ -212,7 +213,7 @@ public class TimeChartAreaManager
 		cachedAreas = null;
 	}
 
-	/// <summary>For each day from start to end, the areas of its weekday.</summary>
+	/// <summary>The occurrences of the areas that start on the days from start to end.</summary>
 	public ArrayList GetTimeChartAreasInRange(DateTime start, DateTime end)
 	{
 		ArrayList result = new ArrayList();
@@ -220,14 +221,22 @@ public class TimeChartAreaManager
 			return result;
 		if (cachedAreas == null)
 			cachedAreas = areas.ToArrayList();
-		for (DateTime day = start.Date; day <= end.Date; day = day.AddDays(1))
+		DateTime first = start.Date;
+		DateTime last = end.Date.AddDays(1);
+		// Each week (from Monday) that touches the range places every area once.
+		for (DateTime week = first.AddDays(-(((int)first.DayOfWeek + 6) % 7)); week < last; week = week.AddDays(7))
 		{
-			foreach (TimeChartAreaEntry area in cachedAreas)
+			foreach (object item in cachedAreas)
 			{
-				if (area.Weekday == day.DayOfWeek)
-					result.Add(area);
+				ScheduleItem area = item as ScheduleItem;
+				if (area == null)
+					continue;
+				ScheduleAppointment occurrence = new ScheduleAppointment(area.CreateTimeChartDay(week), area, week, week);
+				if (occurrence.GetStartDateTime() >= first && occurrence.GetStartDateTime() < last)
+					result.Add(occurrence);
 			}
 		}
+		result.Sort();
 		return result;
 	}
 }

@@ -98,7 +98,7 @@ public partial class ScheduleView : IAppointmentBinding
 		start = start.Date;
 		end = end.Date;
 
-		return (RecordEditForm.IsIdentifier (activeTimeChartId) && timeChartAreaManager != null) ? timeChartAreaManager.GetTimeChartAreasInRange (start, end) : base.GetTimeChartAreasInRange (start, end);
+		return (RecordBase.IsValidId (activeTimeChartId) && timeChartAreaManager != null) ? timeChartAreaManager.GetTimeChartAreasInRange (start, end) : base.GetTimeChartAreasInRange (start, end);
 	}
 
 	/// <summary>
@@ -134,7 +134,7 @@ public partial class ScheduleView : IAppointmentBinding
 			if (activeTimeChartId==null || activeTimeChartId.Equals (timeChartId)==false)
 			{
 				activeTimeChartId = timeChartId;
-				if (RecordEditForm.IsIdentifier (timeChartId))
+				if (RecordBase.IsValidId (timeChartId))
 				{
 					addActions.FilterOnTimeChartId (timeChartId);
 					timeChartAreaManager.RefreshInstances();
@@ -522,7 +522,7 @@ public partial class LabelRecord : RecordBase
 	public LabelRecord (DataSetBase database)
 	{
 		database.RecordInfo.CalendarLabelTable.InitializeRecord (this);
-		if (RecordEditForm.IsIdentifier (LabelId)==false)
+		if (RecordBase.IsValidId (LabelId)==false)
 			LabelId = Guid.NewGuid();
 	}
 
@@ -536,7 +536,7 @@ public partial class LabelRecord : RecordBase
 		if (recDb!=null)
 		{
 			((DataSetBase)recDb).RecordInfo.CalendarLabelTable.CreateCopy (original, this);
-			if (RecordEditForm.IsIdentifier (LabelId)==false)
+			if (RecordBase.IsValidId (LabelId)==false)
 				LabelId = Guid.NewGuid();
 		}
 		else
@@ -549,7 +549,7 @@ public partial class LabelRecord : RecordBase
 	/// <param name="original"></param>
 	public LabelRecord (DataRow original) : base (original)
 	{
-		if (RecordEditForm.IsIdentifier (LabelId)==false)
+		if (RecordBase.IsValidId (LabelId)==false)
 			LabelId = Guid.NewGuid();
 	}
 
@@ -633,7 +633,7 @@ public partial class LabelRecord : RecordBase
 	private void CopyDeep (ColoredLabelRecord dest, Hashtable trackedReferences)
 	{
 		PlannerDatabase recDb = this.Database;
-		if ((recDb != null) && RecordEditForm.IsIdentifier (this.LabelDataId))
+		if ((recDb != null) && RecordBase.IsValidId (this.LabelDataId))
 		{
 			RecordEditForm labelData = this.LabelDataRecord;
 			labelData.CopyDeep (trackedReferences);
@@ -876,7 +876,7 @@ public partial class TimeChartRecord : RecordBase
 	public TimeChartRecord (DataSetBase database)
 	{
 		database.RecordInfo.TimeChartTable.InitializeRecord (this);
-		if (RecordEditForm.IsIdentifier (TimeChartId)==false)
+		if (RecordBase.IsValidId (TimeChartId)==false)
 			TimeChartId = Guid.NewGuid();
 	}
 
@@ -890,7 +890,7 @@ public partial class TimeChartRecord : RecordBase
 		if (recDb!=null)
 		{
 			((DataSetBase)recDb).RecordInfo.TimeChartTable.CreateCopy (original, this);
-			if (RecordEditForm.IsIdentifier (TimeChartId)==false)
+			if (RecordBase.IsValidId (TimeChartId)==false)
 				TimeChartId = Guid.NewGuid();
 		}
 		else
@@ -903,7 +903,7 @@ public partial class TimeChartRecord : RecordBase
 	/// <param name="original"></param>
 	public TimeChartRecord (DataRow original) : base (original)
 	{
-		if (RecordEditForm.IsIdentifier (TimeChartId)==false)
+		if (RecordBase.IsValidId (TimeChartId)==false)
 			TimeChartId = Guid.NewGuid();
 	}
 
@@ -1219,7 +1219,7 @@ public partial class TimeChartAreaRecord : RecordBase
 	public TimeChartAreaRecord (DataSetBase database)
 	{
 		database.RecordInfo.TimeChartAreaTable.InitializeRecord (this);
-		if (RecordEditForm.IsIdentifier (TimeChartAreaId)==false)
+		if (RecordBase.IsValidId (TimeChartAreaId)==false)
 			TimeChartAreaId = Guid.NewGuid();
     }
 
@@ -1233,7 +1233,7 @@ public partial class TimeChartAreaRecord : RecordBase
 		if (recDb!=null)
 		{
 			((DataSetBase)recDb).RecordInfo.TimeChartAreaTable.CreateCopy (original, this);
-			if (RecordEditForm.IsIdentifier (TimeChartAreaId)==false)
+			if (RecordBase.IsValidId (TimeChartAreaId)==false)
 				TimeChartAreaId = Guid.NewGuid();
 		}
 		else
@@ -1246,7 +1246,7 @@ public partial class TimeChartAreaRecord : RecordBase
 	/// <param name="original"></param>
 	public TimeChartAreaRecord (DataRow original) : base (original)
     {
-		if (RecordEditForm.IsIdentifier (TimeChartAreaId)==false)
+		if (RecordBase.IsValidId (TimeChartAreaId)==false)
 			TimeChartAreaId = Guid.NewGuid();
 	}
 
@@ -1330,7 +1330,7 @@ public partial class TimeChartAreaRecord : RecordBase
 	private void CopyDeep (TimeChartAreaEntry dest, Hashtable trackedReferences)
 	{
 		PlannerDatabase recDb = Database;
-		if ((recDb != null) && RecordEditForm.IsIdentifier (this.LabelDataId))
+		if ((recDb != null) && RecordBase.IsValidId (this.LabelDataId))
 		{
 			RecordEditForm labelData = this.LabelDataRecord;
 			labelData.CopyDeep (trackedReferences);
@@ -1624,7 +1624,7 @@ public class TimeChartAreaEntry : TimeChartAreaRecord
 	/// </summary>
 	public virtual bool HasLabel
 	{
-		get {return RecordEditForm.IsIdentifier (LabelDataId);}
+		get {return RecordBase.IsValidId (LabelDataId);}
 	}
 
 	/// <summary>

@@ -1,4 +1,4 @@
-public class SelectionUndo : DatabaseRecord
+public class SelectionUndo : CommandAction
 {
 	private ChildView view;
 

@@ -24,7 +24,7 @@ public class SummaryTabContent : DateRangeForm.InformationFormHost
 	protected override void LoadData(bool initialLoad)
 	{
 		base.LoadData(initialLoad);
-		DateRangeForm wizard = GetRecordTypeCode;
+		DateRangeForm wizard = GetRecordTypeCode();
 		if (wizard == null || GetMainDatabase() == null)
 			return;
 		summaryBox.Text = Summarize(new TaskRecordList(GetMainDatabase(), CreateCriteria(wizard.StartDate, wizard.HasMasterForm)));

@@ -22,7 +22,7 @@ public partial class TaskChooserView : ChildView {
    public override void  OnViewContainerDataLoaded(bool on) {
 		base.OnViewContainerDataLoaded(on);
       if(on) {
-         ChildObstacle current = GetCurrentViewContainer();
+         DirtyTracker current = GetCurrentViewContainer();
          if(!Object.ReferenceEquals(current, null)) {
             if(current.HasProperty(Dalriza.Achieve.App.TASKCHOOSERFULLTEXTOUTLININGKEY)) {
                bool checkval = current.GetBooleanProperty(Dalriza.Achieve.App.TASKCHOOSERFULLTEXTOUTLININGKEY);
@@ -201,7 +201,7 @@ public partial class TaskChooserView : ChildView {
       }
    }
 
-   protected override DreamTeamRole CreateInformationForm(object entryRecord, RecordBase TCEview, bool enableLiveSubflows)
+   protected override RecordInformationForm CreateInformationForm(object entryRecord, RecordBase TCEview, bool enableLiveSubflows)
    {
      if (TCEview is Project3)
        return new RecordDetailForm4(GetApp(), entryRecord, enableLiveSubflows);
@@ -803,7 +803,7 @@ public partial class TaskChooserView : ChildView {
 
    private void OnViewOutlineCheckedChanged(object sender, EventArgs e) {
       SetFilterControlsVisible(mViewOutline.Checked);
-      ChildObstacle current = GetCurrentViewContainer();
+      DirtyTracker current = GetCurrentViewContainer();
       if(!Object.ReferenceEquals(current, null)) {
          current.SetProperty(Dalriza.Achieve.App.TASKCHOOSERFULLTEXTOUTLININGKEY, mViewOutline.Checked, true);
       }
@@ -818,6 +818,6 @@ public partial class TaskChooserView : ChildView {
    }
 
    static TaskChooserView() {
-      commandHandlers = new ContactForm(typeof(TaskChooserView), (ContactHistoryForm)null, ChildView.BaseCommandHandlers);
+      commandHandlers = new AttributeCommandHandler(typeof(TaskChooserView), (MethodInvokeHandler)null, ChildView.BaseRegistration);
    }
 }

@@ -86,6 +86,51 @@ public class TaskDependency : TaskDependencyRecord {
 		return false;
 	}
 
+	/// <summary>
+	/// Reads a predecessor as FormatDependencyText writes it: the task number (or id in braces),
+	/// the kind of link when it is not finish-to-start, then the signed lead or lag time.
+	/// </summary>
+	public static TaskDependencyLink ParseSerializedData(string text) {
+		TaskDependencyLink link = new TaskDependencyLink();
+		text = text != null ? text.Trim() : string.Empty;
+		int end = 0;
+		if(text.StartsWith("{")) {
+			end = text.IndexOf('}') + 1;
+			if(end <= 0) {
+				throw new UserMessageException(string.Format("\"{0}\" is not a valid task.", text));
+			}
+		}
+		else {
+			while(end < text.Length && char.IsDigit(text[end])) {
+				end++;
+			}
+		}
+		link.SetProviderText(text.Substring(0, end));
+		string rest = text.Substring(end).TrimStart();
+
+		TaskDependencyType[] types = new TaskDependencyType[] { TaskDependencyType.FinishToFinish, TaskDependencyType.FinishToStart, TaskDependencyType.StartToFinish, TaskDependencyType.StartToStart };
+		string[] codes = new string[] { StringDecoder.DecodeString("\u001C\u001C"), StringDecoder.DecodeString("\u001C\t"), StringDecoder.DecodeString("\t\u001C"), StringDecoder.DecodeString("\t\t") };
+		link.Type = TaskDependencyType.FinishToStart;
+		for(int i = 0; i < codes.Length; i++) {
+			if(codes[i].Length > 0 && rest.StartsWith(codes[i], StringComparison.OrdinalIgnoreCase)) {
+				link.Type = types[i];
+				rest = rest.Substring(codes[i].Length).TrimStart();
+				break;
+			}
+		}
+
+		if(rest.Length > 0) {
+			string plus = StringDecoder.DecodeString("q");
+			if(plus.Length > 0 && rest.StartsWith(plus)) {
+				rest = rest.Substring(plus.Length);
+			}
+			TimeDurationUnits units;
+			link.Lag = Duration.Parse(rest, out units, true, true, true);
+			link.LagUnits = units;
+		}
+		return link;
+	}
+
 	public bool MatchesKey(TaskDependencyLink link) {
 		if(this.ProviderTaskId.Equals(link.ProviderTaskId)) {
 			if(this.Lag.Equals(link.Lag) && this.LagUnits.Equals(link.LagUnits) && this.Type.Equals(link.Type)) {
@@ -97,7 +142,7 @@ public class TaskDependency : TaskDependencyRecord {
 
 	public virtual bool LagAsPercentage {
 		get {
-			return this.LagUnits == TimeDurationUnits.Percent;
+			return this.LagUnits == TimeDurationUnits.Percentage;
 		}
 	}
 
@@ -114,7 +159,7 @@ public class TaskDependency : TaskDependencyRecord {
 
 	public bool IsFinishToStart {
 		get {
-			return this.Type == TaskDependencyType.None || this.Type == TaskDependencyType.StartToStart;
+			return this.Type == TaskDependencyType.FinishToStart || this.Type == TaskDependencyType.StartToStart;
 		}
 	}
 }

@@ -8,7 +8,7 @@ using Infragistics.Win.UltraWinGrid;
 // The designer fields of TaskLinksTab that its code sets up and uses.
 public partial class TaskLinksTab
 {
-	private RecordGrid attachmentsGrid;
+	private NoteItemView attachmentsGrid;
 	private Label captionLabel;
 	private UltraButton openButton;
 	private UltraButton showButton;

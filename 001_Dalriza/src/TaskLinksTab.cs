@@ -44,7 +44,7 @@ public partial class TaskLinksTab : RecordEditorForm2.RecordFormBase
     return true;
   }
 
-  protected override void OnGridRowOpen(RecordGrid grid, UltraGridRow row)
+  protected override void OnGridRowOpen(NoteItemView grid, UltraGridRow row)
   {
     if (grid == attachmentsGrid)
     {
@@ -81,7 +81,7 @@ public partial class TaskLinksTab : RecordEditorForm2.RecordFormBase
 
   private void InitializeComponent()
   {
-    attachmentsGrid = new RecordGrid();
+    attachmentsGrid = new NoteItemView();
     showButton = new UltraButton();
     openButton = new UltraButton();
     captionLabel = new Label();
@@ -171,7 +171,7 @@ public partial class TaskLinksTab : RecordEditorForm2.RecordFormBase
         cell.EditorResolved.ExitEditMode(true, true);
       }
 
-      RecordGrid grid = sender as RecordGrid;
+      NoteItemView grid = sender as NoteItemView;
       if (grid != null)
       {
         AttachmentRecord attachment = grid.GetRowItem(e.Cell.Row) as AttachmentRecord;

@@ -31,7 +31,7 @@ public partial class TaskListView
 
 	private UltraGridRow lastActiveRow;
 
-	private static ContactForm viewDescriptor;
+	private static AttributeCommandHandler viewDescriptor;
 
 	#endregion
 
@@ -39,7 +39,7 @@ public partial class TaskListView
 
 	static TaskListView()
 	{
-		viewDescriptor = new ContactForm(typeof(TaskListView), (ContactHistoryForm)null, ChildView.BaseDescriptor);
+		viewDescriptor = new AttributeCommandHandler(typeof(TaskListView), null, ChildView.BaseRegistration);
 	}
 
 	#endregion

@@ -23,19 +23,19 @@ public partial class TaskListView : ChildView
 	public override void OnViewContainerDataLoaded(bool loaded)
 	{
 		bool rebuild = false;
-		ChildObstacle settings = this.GetViewSettings();
+		DirtyTracker settings = this.GetViewSettings();
 		if (settings != null)
 		{
 			if (settings.HasProperty(StringDecoder.DecodeString("")))
 			{
-				bool groupBy = settings.GetBoolProperty(StringDecoder.DecodeString(""));
+				bool groupBy = settings.GetBool(StringDecoder.DecodeString(""));
 				if (groupBy != this.groupByCheck.Checked)
 					this.groupByCheck.Checked = groupBy;
 			}
 
 			if (settings.HasProperty(StringDecoder.DecodeString("")))
 			{
-				bool expandState = settings.GetBoolProperty(StringDecoder.DecodeString(""));
+				bool expandState = settings.GetBool(StringDecoder.DecodeString(""));
 				if (expandState != !this.expandStateCheck.Checked)
 					this.expandStateCheck.Checked = !expandState;
 			}
@@ -50,7 +50,7 @@ public partial class TaskListView : ChildView
 
 			if (settings.HasProperty(StringDecoder.DecodeString("")))
 			{
-				bool sortState = settings.GetBoolProperty(StringDecoder.DecodeString(""));
+				bool sortState = settings.GetBool(StringDecoder.DecodeString(""));
 				if (sortState != !this.sortStateCheck.Checked)
 					this.sortStateCheck.Checked = !sortState;
 			}
@@ -59,7 +59,7 @@ public partial class TaskListView : ChildView
 
 			if (settings.HasProperty(StringDecoder.DecodeString("")))
 			{
-				bool pinState = settings.GetBoolProperty(StringDecoder.DecodeString(""));
+				bool pinState = settings.GetBool(StringDecoder.DecodeString(""));
 				if (pinState != !this.pinStateCheck.Checked)
 					this.pinStateCheck.Checked = !pinState;
 			}
@@ -68,7 +68,7 @@ public partial class TaskListView : ChildView
 
 			if (settings.HasProperty(StringDecoder.DecodeString("")))
 			{
-				bool filtering = settings.GetBoolProperty(StringDecoder.DecodeString(""));
+				bool filtering = settings.GetBool(StringDecoder.DecodeString(""));
 				this.Outline.IsFiltering = filtering;
 				if (filtering != this.completedFilterCheck.Checked)
 					this.completedFilterCheck.Checked = filtering;
@@ -90,7 +90,7 @@ public partial class TaskListView : ChildView
 
 			if (settings.HasProperty(StringDecoder.DecodeString("")))
 			{
-				bool filterState = settings.GetBoolProperty(StringDecoder.DecodeString(""));
+				bool filterState = settings.GetBool(StringDecoder.DecodeString(""));
 				if (filterState != !this.filterStateCheck.Checked)
 					this.filterStateCheck.Checked = !filterState;
 			}
@@ -114,7 +114,7 @@ public partial class TaskListView : ChildView
 
 	#region Utility Methods
 
-	public override DreamTeamRole OpenRecordForm(RecordBase record, bool newMode)
+	public override RecordInformationForm OpenRecordForm(RecordBase record, bool newMode)
 	{
 		InformationRecord info = record as InformationRecord;
 		if (info != null)
@@ -208,7 +208,7 @@ public partial class TaskListView : ChildView
 	/// </summary>
 	/// <param name="sender"></param>
 	/// <param name="e"></param>
-	protected override void RowCellAppearanceHandler(object sender, GridRowArgs e)
+	protected override void RowCellAppearanceHandler(object sender, NoteItemView.GridRowArgs e)
 	{
 		base.RowCellAppearanceHandler(sender, e);
 
@@ -230,7 +230,7 @@ public partial class TaskListView : ChildView
 	/// </summary>
 	protected void ApplyGroupByView()
 	{
-		ChildObstacle settings = this.GetViewSettings();
+		DirtyTracker settings = this.GetViewSettings();
 		if (settings != null)
 			settings.SetProperty(StringDecoder.DecodeString(""), this.groupByCheck.Checked, true);
 
@@ -313,7 +313,7 @@ public partial class TaskListView : ChildView
 			this.Outline.ShowResultAreas = !on;
 			this.Outline.Rebuild();
 
-			ChildObstacle settings = this.GetViewSettings();
+			DirtyTracker settings = this.GetViewSettings();
 			if (settings != null)
 				settings.SetProperty(StringDecoder.DecodeString(""), on, true);
 		}
@@ -326,7 +326,7 @@ public partial class TaskListView : ChildView
 			this.Outline.ShowTasks = !on;
 			this.Outline.Rebuild();
 
-			ChildObstacle settings = this.GetViewSettings();
+			DirtyTracker settings = this.GetViewSettings();
 			if (settings != null)
 				settings.SetProperty(StringDecoder.DecodeString(""), on, true);
 		}
@@ -339,7 +339,7 @@ public partial class TaskListView : ChildView
 			((OutlineModel)this.Outline).ShowNodes = !on;
 			this.Outline.Rebuild();
 
-			ChildObstacle settings = this.GetViewSettings();
+			DirtyTracker settings = this.GetViewSettings();
 			if (settings != null)
 				settings.SetProperty(StringDecoder.DecodeString(""), on, true);
 		}
@@ -352,7 +352,7 @@ public partial class TaskListView : ChildView
 			this.Outline.ShowGoals = !on;
 			this.Outline.Rebuild();
 
-			ChildObstacle settings = this.GetViewSettings();
+			DirtyTracker settings = this.GetViewSettings();
 			if (settings != null)
 				settings.SetProperty(StringDecoder.DecodeString(""), on, true);
 		}
@@ -366,7 +366,7 @@ public partial class TaskListView : ChildView
 		this.Outline.IsFiltering = on;
 		this.Outline.Rebuild();
 
-		ChildObstacle settings = this.GetViewSettings();
+		DirtyTracker settings = this.GetViewSettings();
 		if (settings != null)
 			settings.SetProperty(StringDecoder.DecodeString(""), on, true);
 
@@ -439,7 +439,7 @@ public partial class TaskListView : ChildView
 
 	#endregion
 
-	protected override DreamTeamRole CreateInformationForm(object recordId, RecordBase record, bool newMode)
+	protected override RecordInformationForm CreateInformationForm(object recordId, RecordBase record, bool newMode)
 	{
 		InformationRecord ifr = record as InformationRecord;
 		if (ifr != null)

@@ -9,7 +9,7 @@ using Infragistics.Win.UltraWinGrid;
 public class DetailTabH : RecordDetailForm2.DetailFormHost	
 {
 	private System.ComponentModel.Container components = null;
-	private RecordGrid grid;
+	private NoteItemView grid;
 	private IssueList taskOutcomesView;
 
 	public DetailTabH() : base()
@@ -79,7 +79,7 @@ public class DetailTabH : RecordDetailForm2.DetailFormHost
 
 	private void InitializeComponent()
 	{
-		this.grid = new RecordGrid();
+		this.grid = new NoteItemView();
 		((System.ComponentModel.ISupportInitialize)(this.grid)).BeginInit();
 		this.SuspendLayout();
 		// 

@@ -10,7 +10,7 @@ public partial class TeamRoleListView : ChildView
    #region Instance members
    public override bool RouteCommand(CommandArgs oParent, CommandHandleCode eHandle, object oValue)
    {
-      return commandRouter.a(this, oParent, eHandle, oValue);
+      return commandRouter.Handle(this, oParent, eHandle, oValue);
    }
 
    public override long GetCommandContextId()
@@ -296,7 +296,7 @@ public partial class TeamRoleListView : ChildView
    #endregion
 
    #region Static members
-   private static CommandRouter commandRouter;
+   private static AttributeCommandHandler commandRouter;
    #endregion
    #region Static constructors
    /// <summary>
@@ -304,7 +304,7 @@ public partial class TeamRoleListView : ChildView
    /// </summary>
    static TeamRoleListView()
    {
-      TeamRoleListView.commandRouter = new CommandRouter(typeof(TeamRoleListView), null, ChildView.BaseRegistration);
+      TeamRoleListView.commandRouter = new AttributeCommandHandler(typeof(TeamRoleListView), null, ChildView.BaseRegistration);
    }
    #endregion
 }

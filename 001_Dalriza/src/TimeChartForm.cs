@@ -10,7 +10,7 @@ public partial class TimeChartForm : RecordTabbedForm.HostFormAccessor
 {
   static TimeChartForm()
   {
-    formDescriptor = new ContactForm(typeof(TimeChartForm), (ContactHistoryForm)null, (ContactForm)null);
+    formDescriptor = new AttributeCommandHandler(typeof(TimeChartForm), (MethodInvokeHandler)null, (AttributeCommandHandler)null);
   }
 
   protected override void InitializeControls()

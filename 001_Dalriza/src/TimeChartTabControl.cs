@@ -8,7 +8,7 @@ using System.Windows.Forms;
 /// </summary>
 public partial class TimeChartEditForm : AppointmentCalendarForm {
 
-    private static ContactInformationForm s_FormInfo = new ContactInformationForm(typeof(TimeChartEditForm), (ActivityEditor)null, (ContactInformationForm)null);
+    private static AttributeCommandHandler s_FormInfo = new AttributeCommandHandler(typeof(TimeChartEditForm), (MethodInvokeHandler)null, (AttributeCommandHandler)null);
 
     private System.ComponentModel.Container components;
     private Label m_DescriptionLabel;
@@ -202,7 +202,7 @@ public partial class TimeChartEditForm : AppointmentCalendarForm {
 /// </summary>
 public class TimeChartForm : RecordFormBase {
 
-    private static ContactInformationForm s_FormInfo = new ContactInformationForm(typeof(TimeChartForm), (ActivityEditor)null, (ContactInformationForm)null);
+    private static AttributeCommandHandler s_FormInfo = new AttributeCommandHandler(typeof(TimeChartForm), (MethodInvokeHandler)null, (AttributeCommandHandler)null);
 
     private System.ComponentModel.Container components;
     private Infragistics.Win.UltraWinStatusBar.UltraStatusBar m_StatusBar;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using Dalriza.Record;
 using ActiproSoftware.UIStudio.TabStrip;
 using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Win.UltraWinToolbars;
@@ -71,16 +72,29 @@ public partial class TimesheetForm
 		return dmt.Values;
 	}
 
-	/// <summary>The commitments the navigator steps through: those of every list, in the order the lists were made.</summary>
+	/// <summary>
+	/// What the navigator steps through: the tasks of the projects committed to this week (in the
+	/// order the resources' lists were made) that still have time to schedule, each once.
+	/// </summary>
 	private IList CollectCommitments()
 	{
 		ArrayList result = new ArrayList();
+		Hashtable projectsSeen = new Hashtable();
 		foreach (ProjectCommitmentCollection list in dmt.Values)
 		{
-			foreach (object commitment in list)
+			foreach (ProjectTimeCommitment commitment in list)
 			{
-				if (commitment is TaskRecord)
-					result.Add(commitment);
+				Project3 project = commitment.Project;
+				if (project == null || projectsSeen.ContainsKey(project.RecordId))
+					continue;
+				projectsSeen[project.RecordId] = true;
+				RecordSelectCriteria criteria = new RecordSelectCriteria(true);
+				criteria.AddFilter("ProjectId", RecordFilterOperator.Equal, project.RecordId);
+				foreach (TaskRecord task in new TaskRecordList(dms, criteria))
+				{
+					if (task.HasUnscheduledTime)
+						result.Add(task);
+				}
 			}
 		}
 		return result;

@@ -14,7 +14,7 @@ public partial class TimesheetForm : WizardForm2, ICommitmentHost
    {
       public virtual void WeekStartChanged() { }	
 
-      protected TimesheetForm GetRecordTypeCode() { return (TimesheetForm)base.InformationForm; }
+      public TimesheetForm GetRecordTypeCode() { return (TimesheetForm)base.InformationForm; }
 
       protected TimesheetForm GetSchedule() { return GetRecordTypeCode(); }
    }

@@ -22,8 +22,8 @@ public class ViewContainerBase : DreamImpactBase
     #region -- RestoreLayout --
     public override void RestoreLayout( LayoutInfo layoutData )
     {
-	    if (layoutData != null && layoutData.Object is FilteredRecordCollection2)
-	        this.containerData = (FilteredRecordCollection2)layoutData.Object;
+	    if (layoutData != null && layoutData.Object is DirtyTracker)
+	        this.containerData = (DirtyTracker)layoutData.Object;
 	    else
 	    {
 			if (this.IsDetailsEnabled() != null)
@@ -39,7 +39,7 @@ public class ViewContainerBase : DreamImpactBase
 		}
 
 		if ( this.containerData == null )
-			this.containerData = new FilteredRecordCollection2();
+			this.containerData = new DirtyTracker();
 
 		// Add the event handler to save the data.
 		this.containerData.DataChanged += new EventHandler( this.OnContainerDataChanged );
@@ -63,7 +63,7 @@ public class ViewContainerBase : DreamImpactBase
 	#endregion -- OnLoad --
     
     #region -- GetLayoutData --
-    protected override FilteredRecordCollection2 GetLayoutData()
+    protected override DirtyTracker GetLayoutData()
     {
 		return this.containerData;
 	}
@@ -85,7 +85,7 @@ public class ViewContainerBase : DreamImpactBase
         return this.document;
     }
     
-	public virtual FilteredRecordCollection2 ViewContainerData 
+	public virtual DirtyTracker ViewContainerData 
 	{
 		get 
 		{
@@ -136,7 +136,7 @@ public class ViewContainerBase : DreamImpactBase
     #region -- private vars --
     
     private ViewContext document;
-    private FilteredRecordCollection2 containerData;
+    private DirtyTracker containerData;
     private bool openOnActivate = false;
     #endregion -- private vars --		
 }

@@ -413,9 +413,9 @@ public partial class ViewContext
 	/// <summary>
 	/// The open information form of the kind for the record, or null.
 	/// </summary>
-	public DreamTeamRole FindOpenForm(int formKind, object recordId)
+	public RecordInformationForm FindOpenForm(int formKind, object recordId)
 	{
-		DreamTeamRole form = openForms[formKind + "|" + recordId] as DreamTeamRole;
+		RecordInformationForm form = openForms[formKind + "|" + recordId] as RecordInformationForm;
 		Control control = (object) form as Control;
 		if (control != null && control.IsDisposed)
 		{
@@ -425,7 +425,7 @@ public partial class ViewContext
 		return form;
 	}
 
-	public void RegisterOpenForm(int formKind, object recordId, DreamTeamRole form)
+	public void RegisterOpenForm(int formKind, object recordId, RecordInformationForm form)
 	{
 		openForms[formKind + "|" + recordId] = form;
 	}
@@ -585,6 +585,18 @@ public partial class ViewContext
 		public bool KeyExists(string key)
 		{
 			return values.ContainsKey(key);
+		}
+
+		/// <summary>The keys that hold a value.</summary>
+		public ICollection Keys
+		{
+			get { return values.Keys; }
+		}
+
+		/// <summary>The value kept under the key, as it was set (null when none is).</summary>
+		public object GetObject(string key)
+		{
+			return values[key];
 		}
 
 		public bool GetBool(string key)

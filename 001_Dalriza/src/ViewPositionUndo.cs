@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-public class ViewPositionUndo : UndoableAction
+public class ViewPositionUndo : CommandAction
 {
 	private ChildView view;
 

@@ -3,22 +3,50 @@ using System.Windows.Forms;
 using DocumentViewContainerId = Dalriza.Achieve.Model.DocumentViewContainerId;
 
 /// <summary>
-/// The week schedule window: the appointments of the data file under the current week, and the
-/// project or task it was asked to show.
+/// The week schedule window: the calendar of the current week, the appointments and scheduled
+/// task blocks of the data file in the hours of their days (a recurring one on each day its rule
+/// gives), read through the week scheduler (<see cref="ScheduleView"/>); above it the week shown
+/// and the project or task it was asked to show.
 /// </summary>
 public class WeekScheduleView : RecordTableWindow
 {
 	private Label header;
 	private object shownItem;
+	private AppointmentCollection appointments;
+	private ScheduleView schedule;
+	private CalendarControl calendar;
+	private DateTime weekStart;
+	private int dayCount = 7;
 
 	public WeekScheduleView(ViewContext context)
 		: base(context, (int) DocumentViewContainerId.WeekSchedule, DataSetBase.RecordType.AppointmentsTable, "Week Schedule")
 	{
+		weekStart = StartOfWeek(DateTime.Today);
+		PlannerDatabase database = context != null ? context.GetDatabase() : null;
+		appointments = new AppointmentCollection(database, null);
+		schedule = new ScheduleView(context, appointments, null, weekStart);
+
+		// The calendar takes the place of the record grid.
+		Controls.Remove(grid);
+		calendar = new CalendarControl();
+		calendar.Dock = DockStyle.Fill;
+		calendar.SetEventStore(schedule);
+		calendar.SetColumnCount(dayCount);
+		Controls.Add(calendar);
+
 		header = new Label();
 		header.Dock = DockStyle.Top;
 		header.Height = 24;
 		Controls.Add(header);
+		calendar.SetFirstDate(weekStart);
 		UpdateHeader();
+	}
+
+	/// <summary>The Monday of the week that holds the date.</summary>
+	public static DateTime StartOfWeek(DateTime date)
+	{
+		date = date.Date;
+		return date.AddDays(-(((int) date.DayOfWeek + 6) % 7));
 	}
 
 	/// <summary>
@@ -26,8 +54,48 @@ public class WeekScheduleView : RecordTableWindow
 	/// </summary>
 	public DateTime GetWeekStart()
 	{
-		DateTime today = DateTime.Today;
-		return today.AddDays(-(((int) today.DayOfWeek + 6) % 7));
+		return weekStart;
+	}
+
+	/// <summary>Shows the week that holds the date.</summary>
+	public void ShowWeek(DateTime date)
+	{
+		weekStart = StartOfWeek(date);
+		calendar.SetFirstDate(weekStart);
+		RefreshSchedule();
+	}
+
+	/// <summary>Shows the given number of days from the start of the week (the day-count view commands).</summary>
+	public void SetDayCount(int days)
+	{
+		dayCount = Math.Max(1, days);
+		calendar.SetColumnCount(dayCount);
+		calendar.SetFirstDate(weekStart);
+		UpdateHeader();
+	}
+
+	public int GetDayCount()
+	{
+		return dayCount;
+	}
+
+	/// <summary>The week scheduler the calendar reads.</summary>
+	public ScheduleView GetSchedule()
+	{
+		return schedule;
+	}
+
+	public CalendarControl GetCalendar()
+	{
+		return calendar;
+	}
+
+	/// <summary>Reads the appointments again (after they changed) and redraws the calendar.</summary>
+	public void RefreshSchedule()
+	{
+		schedule.UpdateData();
+		calendar.RebuildLayout(true);
+		UpdateHeader();
 	}
 
 	/// <summary>
@@ -39,11 +107,13 @@ public class WeekScheduleView : RecordTableWindow
 	}
 
 	/// <summary>
-	/// Shows the project (or, without one, the task) in the schedule.
+	/// Shows the project (or, without one, the task) in the schedule: new appointments are made
+	/// for the project.
 	/// </summary>
 	public void ShowScheduleItem(Project3 project, object task)
 	{
 		shownItem = project != null ? (object) project : task;
+		schedule.ProjectId = project != null ? project.ProjectId : Guid.Empty;
 		UpdateHeader();
 		Activate();
 	}
@@ -55,10 +125,19 @@ public class WeekScheduleView : RecordTableWindow
 
 	private void UpdateHeader()
 	{
-		DateTime start = GetWeekStart();
-		string text = start.ToShortDateString() + " - " + start.AddDays(6).ToShortDateString();
+		string text = weekStart.ToShortDateString() + " - " + weekStart.AddDays(dayCount - 1).ToShortDateString();
 		if (shownItem != null)
 			text += ": " + shownItem;
 		header.Text = text;
+	}
+
+	protected override void Dispose(bool disposing)
+	{
+		if (disposing && schedule != null)
+		{
+			schedule.Dispose();
+			schedule = null;
+		}
+		base.Dispose(disposing);
 	}
 }

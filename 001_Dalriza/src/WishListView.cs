@@ -8,7 +8,7 @@ using Dalriza.Achieve.BRANOLIO;
 
 public class WishListView : ChildView
 {
-    private static ContactForm s_FormEntry = new ContactForm(typeof(WishListView), (ContactHistoryForm)null, ChildView.ParentFormEntry);
+    private static AttributeCommandHandler s_FormEntry = new AttributeCommandHandler(typeof(WishListView), (MethodInvokeHandler)null, ChildView.BaseRegistration);
 
     private System.ComponentModel.Container components = null;
     private NoteItemView _wishesGrid;
@@ -54,7 +54,7 @@ public class WishListView : ChildView
         OpenRecordForm(newrec, true);
     }
 
-    protected override DreamTeamRole CreateInformationForm(object recordId, RecordBase formregEntry, bool newRecord)
+    protected override RecordInformationForm CreateInformationForm(object recordId, RecordBase formregEntry, bool newRecord)
     {
         return new RecordDetailForm(GetViewContext(), (Guid)recordId, newRecord);
     }

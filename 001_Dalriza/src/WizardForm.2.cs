@@ -5,7 +5,7 @@ using Infragistics.Win.UltraWinToolbars;
 
 public partial class WizardForm
 {
-	private static readonly CommandRouter _commandRouter;
+	private static readonly AttributeCommandHandler _commandRouter;
 	private static bool _firstUpdated;
 
 	public WizardForm(
@@ -24,8 +24,8 @@ public partial class WizardForm
 
 	static WizardForm()
 	{
-		formRegistration = new ContactForm(typeof(WizardForm), null, null);
-		_commandRouter = new CommandRouter(typeof(WizardForm), (CommandOwner)null, (CommandRouter)null);
+		formRegistration = new AttributeCommandHandler(typeof(WizardForm), null, null);
+		_commandRouter = new AttributeCommandHandler(typeof(WizardForm), (MethodInvokeHandler)null, (AttributeCommandHandler)null);
 		_firstUpdated = false;
 	}
 
@@ -41,7 +41,7 @@ public partial class WizardForm
 		object parameter)
 	{
 		// Route the command within the document class.
-		bool bHandled = _commandRouter.Route(this, 
+		bool bHandled = _commandRouter.Handle(this, 
 			command, 
 			code, 
 			parameter);

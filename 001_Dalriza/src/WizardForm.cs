@@ -145,9 +145,9 @@ public partial class WizardForm : WizardForm2
         {
             this.masterForm.Activate();
             this.masterForm.Focus();
-            if (masterForm is GoalAction)
+            if (masterForm is IViewContainer)
             {
-                ((GoalAction)masterForm).ActivateViewContainer();
+                ((IViewContainer)masterForm).ActivateViewContainer();
             }
             this.masterForm = null;
 

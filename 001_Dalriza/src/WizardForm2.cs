@@ -488,6 +488,16 @@ public partial class WizardForm2 : RecordInformationForm
         
         protected virtual string ToolbarItemName => ((WizardForm2)(this.InformationForm)).ItemName;
 
+        /// <summary>The toolbars manager of the wizard the page is on (null off a wizard).</summary>
+        protected Infragistics.Win.UltraWinToolbars.UltraToolbarsManager ToolbarsManager
+        {
+            get
+            {
+                WizardForm2 wizardForm = this.InformationForm as WizardForm2;
+                return wizardForm != null ? wizardForm.ToolbarsManager : null;
+            }
+        }
+
         private void PreviousButton_Click(object sender, EventArgs e)
         {
             this.PreviousItem();

@@ -95,7 +95,7 @@ public class ReturnOrSaveDialog : ResultAreaForm.ResultAreaPage
 
 public class RecordMainForm : RecordInformationForm, IRecordForm
 {
-  private static ContactForm ClassInfo = null;
+  private static AttributeCommandHandler ClassInfo = null;
   private System.ComponentModel.Container ownedComponents;
   Infragistics.Win.UltraWinToolbars.UltraToolbarsManager toolbarManager;
   System.Windows.Forms.Panel contentPanel;
@@ -110,7 +110,7 @@ public class RecordMainForm : RecordInformationForm, IRecordForm
 
   static RecordMainForm()
   {
-    ClassInfo = new ContactForm(typeof(RecordMainForm), (ContactHistoryForm)null, (ContactForm)null);
+    ClassInfo = new AttributeCommandHandler(typeof(RecordMainForm), (MethodInvokeHandler)null, (AttributeCommandHandler)null);
   }
 
   public override long GetCommandContextId()

@@ -28,7 +28,7 @@ public partial class ProjectAppointment : CalendarAppointment
   }
   public override bool IsForProject(Guid projectId)
   {
-    return RecordEditForm.a(projectId) && project != null && projectId.Equals(project.GetProjectRecord());
+    return RecordBase.IsValidId(projectId) && project != null && projectId.Equals(project.GetProjectRecord());
   }
   public override bool IsForTask(Guid taskId)
   {
@@ -659,7 +659,7 @@ public partial class TaskRecord
   #endregion
   
   #region SubClass
-  public class NameExpansionCombo : RecordEditForm.RecordExpansionBase
+  public class NameExpansionCombo : GridRecord.ExpansionValue
   {
     public NameExpansionCombo(TaskRecord record)
       : base(record.GetProjectName(), record.GetIsExpanded(), record)

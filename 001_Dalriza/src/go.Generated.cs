@@ -14,7 +14,7 @@ public partial class ImageRecord : RecordBase {
 
 	// [TRNCONSTR:1]
 	public ImageRecord(DataSetBase database) { // [TRN:1]
-		database.Fountain.GetImageRecordTable().Add(this);
+		database.TableOf(DataSetBase.RecordType.ImagesTable).InitializeRecord(this);
 
 		if(!RecordBase.IsValidId(ImageId)) { // [TRN:2]
 			ImageId = Guid.NewGuid();
@@ -30,7 +30,7 @@ public partial class ImageRecord : RecordBase {
 		PlannerDatabase database = container.Database;
 
 		if (database != null) { // [TRN:4]
-			database.Fountain.GetImageRecordTable().DuplicateRecord(container, this);
+			database.TableOf(DataSetBase.RecordType.ImagesTable).DuplicateRecord(container, this);
 
 			if(!RecordBase.IsValidId(ImageId)) { // [TRN:5]
 				ImageId = Guid.NewGuid();
@@ -72,7 +72,7 @@ public partial class ImageRecord : RecordBase {
 	//
 
 	public static ImageRecord GetById(DataSetBase database, Guid imageId) {
-		return database.Fountain.GetImageRecordTable().GetByPrimaryKey(imageId);
+		return (ImageRecord)database.TableOf(DataSetBase.RecordType.ImagesTable)[imageId];
 	}
 
 	//
@@ -80,7 +80,7 @@ public partial class ImageRecord : RecordBase {
 	//
 
 	public static ArrayList SelectRecords(DataSetBase database,  RecordSelectCriteria criteria) {
-		return database.Fountain.GetImageRecordTable().GetForSelectCriteria(criteria);
+		return database.TableOf(DataSetBase.RecordType.ImagesTable).Select(criteria);
 	}
 
 	//
@@ -115,7 +115,7 @@ public partial class ImageRecord : RecordBase {
 		if (ds != null) {
 			PlannerDatabase database = (PlannerDatabase)ds.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if (database != null) {
-				SetDatabaseTable(database.Fountain.GetImageRecordTable());
+				SetDatabaseTable(database.TableOf(DataSetBase.RecordType.ImagesTable));
 			}
 		}
 	}
@@ -183,7 +183,7 @@ public partial class CustomRecordView : RecordBase {
 
 	// [TRNCONSTR:4]
 	public CustomRecordView(DataSetBase database) { // [TRN:28]
-		database.Fountain.GetCustomRecordViewTable().Add(this);
+		database.TableOf(DataSetBase.RecordType.CustomRecordViewsTable).InitializeRecord(this);
 
 		if(!RecordBase.IsValidId(CustomRecordViewEntryId)) { // [TRN:29]
 			CustomRecordViewEntryId = Guid.NewGuid();
@@ -199,7 +199,7 @@ public partial class CustomRecordView : RecordBase {
 		PlannerDatabase database = container.Database;
 
 		if (database != null) { // [TRN:31]
-			database.Fountain.GetCustomRecordViewTable().DuplicateRecord(container, this);
+			database.TableOf(DataSetBase.RecordType.CustomRecordViewsTable).DuplicateRecord(container, this);
 
 			if(!RecordBase.IsValidId(CustomRecordViewEntryId)) { // [TRN:32]
 				CustomRecordViewEntryId = Guid.NewGuid();
@@ -241,7 +241,7 @@ public partial class CustomRecordView : RecordBase {
 	//
 
 	public static CustomRecordView GetById(DataSetBase database, Guid customRecordViewEntryId) {
-		return database.Fountain.GetCustomRecordViewTable().GetByPrimaryKey(customRecordViewEntryId);
+		return (CustomRecordView)database.TableOf(DataSetBase.RecordType.CustomRecordViewsTable)[customRecordViewEntryId];
 	}
 
 	//
@@ -249,7 +249,7 @@ public partial class CustomRecordView : RecordBase {
 	//
 
 	public static ArrayList SelectRecords(DataSetBase database,  RecordSelectCriteria criteria) {
-		return database.Fountain.GetCustomRecordViewTable().GetForSelectCriteria(criteria);
+		return database.TableOf(DataSetBase.RecordType.CustomRecordViewsTable).Select(criteria);
 	}
 
 	//
@@ -284,7 +284,7 @@ public partial class CustomRecordView : RecordBase {
 		if (ds != null) {
 			PlannerDatabase database = (PlannerDatabase)ds.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if (database != null) {
-				SetDatabaseTable(database.Fountain.GetCustomRecordViewTable());
+				SetDatabaseTable(database.TableOf(DataSetBase.RecordType.CustomRecordViewsTable));
 			}
 		}
 	}
@@ -368,7 +368,7 @@ public partial class Layout : RecordBase {
 
 	// [TRNCONSTR:7]
 	public Layout(DataSetBase database) { // [TRN:62]
-		database.Fountain.GetLayoutTable().Add(this);
+		database.TableOf(DataSetBase.RecordType.FormLayoutsTable).InitializeRecord(this);
 
 		if(!RecordBase.IsValidId(LayoutId)) { // [TRN:63]
 			LayoutId = Guid.NewGuid();
@@ -384,7 +384,7 @@ public partial class Layout : RecordBase {
 		PlannerDatabase database = container.Database;
 
 		if (database != null) { // [TRN:65]
-			database.Fountain.GetLayoutTable().DuplicateRecord(container, this);
+			database.TableOf(DataSetBase.RecordType.FormLayoutsTable).DuplicateRecord(container, this);
 
 			if(!RecordBase.IsValidId(LayoutId)) { // [TRN:66]
 				LayoutId = Guid.NewGuid();
@@ -426,7 +426,7 @@ public partial class Layout : RecordBase {
 	//
 
 	public static Layout GetById(DataSetBase database, Guid layoutId) {
-		return database.Fountain.GetLayoutTable().GetByPrimaryKey(layoutId);
+		return (Layout)database.TableOf(DataSetBase.RecordType.FormLayoutsTable)[layoutId];
 	}
 
 	//
@@ -434,7 +434,7 @@ public partial class Layout : RecordBase {
 	//
 
 	public static ArrayList SelectRecords(DataSetBase database,  RecordSelectCriteria criteria) {
-		return database.Fountain.GetLayoutTable().GetForSelectCriteria(criteria);
+		return database.TableOf(DataSetBase.RecordType.FormLayoutsTable).Select(criteria);
 	}
 
 	//
@@ -469,7 +469,7 @@ public partial class Layout : RecordBase {
 		if (ds != null) {
 			PlannerDatabase database = (PlannerDatabase)ds.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if (database != null) {
-				SetDatabaseTable(database.Fountain.GetLayoutTable());
+				SetDatabaseTable(database.TableOf(DataSetBase.RecordType.FormLayoutsTable));
 			}
 		}
 	}
@@ -537,7 +537,7 @@ public partial class LabelData : RecordBase {
 
 	// [TRNCONSTR:10]
 	public LabelData(DataSetBase database) { // [TRN:89]
-		database.Fountain.GetLabelDataTable().Add(this);
+		database.TableOf(DataSetBase.RecordType.LabelDataTable).InitializeRecord(this);
 
 		if(!RecordBase.IsValidId(LabelDataId)) { // [TRN:90]
 			LabelDataId = Guid.NewGuid();
@@ -553,7 +553,7 @@ public partial class LabelData : RecordBase {
 		PlannerDatabase database = container.Database;
 
 		if (database != null) { // [TRN:92]
-			database.Fountain.GetLabelDataTable().DuplicateRecord(container, this);
+			database.TableOf(DataSetBase.RecordType.LabelDataTable).DuplicateRecord(container, this);
 
 			if(!RecordBase.IsValidId(LabelDataId)) { // [TRN:93]
 				LabelDataId = Guid.NewGuid();
@@ -595,7 +595,7 @@ public partial class LabelData : RecordBase {
 	//
 
 	public static ColorStyle GetById(DataSetBase database, Guid labelDataId) {
-		return database.Fountain.GetLabelDataTable().GetByPrimaryKey(labelDataId);
+		return (LabelData)database.TableOf(DataSetBase.RecordType.LabelDataTable)[labelDataId];
 	}
 
 	//
@@ -603,7 +603,7 @@ public partial class LabelData : RecordBase {
 	//
 
 	public static ArrayList SelectRecords(DataSetBase database,  RecordSelectCriteria criteria) {
-		return database.Fountain.GetLabelDataTable().GetForSelectCriteria(criteria);
+		return database.TableOf(DataSetBase.RecordType.LabelDataTable).Select(criteria);
 	}
 
 	//
@@ -637,7 +637,7 @@ public partial class LabelData : RecordBase {
 		if (ds != null) {
 			PlannerDatabase database = (PlannerDatabase)ds.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if (database != null) {
-				SetDatabaseTable(database.Fountain.GetLabelDataTable());
+				SetDatabaseTable(database.TableOf(DataSetBase.RecordType.LabelDataTable));
 			}
 		}
 	}
@@ -705,7 +705,7 @@ public partial class Keyword : RecordBase {
 
 	// [TRNCONSTR:13]
 	public Keyword(DataSetBase database) { // [TRN:116]
-		database.Fountain.GetKeywordTable().Add(this);
+		database.TableOf(DataSetBase.RecordType.MasterKeywordsTable).InitializeRecord(this);
 
 		if(!RecordBase.IsValidId(KeywordId)) { // [TRN:117]
 			KeywordId = Guid.NewGuid();
@@ -721,7 +721,7 @@ public partial class Keyword : RecordBase {
 		PlannerDatabase database = container.Database;
 
 		if (database != null) { // [TRN:119]
-			database.Fountain.GetKeywordTable().DuplicateRecord(container, this);
+			database.TableOf(DataSetBase.RecordType.MasterKeywordsTable).DuplicateRecord(container, this);
 
 			if(!RecordBase.IsValidId(KeywordId)) { // [TRN:120]
 				KeywordId = Guid.NewGuid();
@@ -763,7 +763,7 @@ public partial class Keyword : RecordBase {
 	//
 
 	public static Keyword GetById(DataSetBase database, Guid keywordId) {
-		return database.Fountain.GetKeywordTable().GetByPrimaryKey(keywordId);
+		return (Keyword)database.TableOf(DataSetBase.RecordType.MasterKeywordsTable)[keywordId];
 	}
 
 	//
@@ -771,7 +771,7 @@ public partial class Keyword : RecordBase {
 	//
 
 	public static ArrayList SelectRecords(DataSetBase database,  RecordSelectCriteria criteria) {
-		return database.Fountain.GetKeywordTable().GetForSelectCriteria(criteria);
+		return database.TableOf(DataSetBase.RecordType.MasterKeywordsTable).Select(criteria);
 	}
 
 	//
@@ -806,7 +806,7 @@ public partial class Keyword : RecordBase {
 		if (ds != null) {
 			PlannerDatabase database = (PlannerDatabase)ds.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if (database != null) {
-				SetDatabaseTable(database.Fountain.GetKeywordTable());
+				SetDatabaseTable(database.TableOf(DataSetBase.RecordType.MasterKeywordsTable));
 			}
 		}
 	}
@@ -875,7 +875,7 @@ public partial class Attachment2 : RecordBase {
 	// [TRNCONSTR:16]
 	public Attachment2(DataSetBase database) { // [TRN:143]
 		cachedProject = null; // [TRN:144]
-		database.Fountain.GetAttachmentTable().Add(this);
+		database.TableOf(DataSetBase.RecordType.ProjectAttachmentsTable).InitializeRecord(this);
 
 		if(!RecordBase.IsValidId(AttachmentId)) { // [TRN:145]
 			AttachmentId = Guid.NewGuid();
@@ -892,7 +892,7 @@ public partial class Attachment2 : RecordBase {
 		PlannerDatabase database = container.Database;
 
 		if (database != null) { // [TRN:148]
-			database.Fountain.GetAttachmentTable().DuplicateRecord(container, this);
+			database.TableOf(DataSetBase.RecordType.ProjectAttachmentsTable).DuplicateRecord(container, this);
 
 			if(!RecordBase.IsValidId(AttachmentId)) { // [TRN:149]
 				AttachmentId = Guid.NewGuid();
@@ -935,7 +935,7 @@ public partial class Attachment2 : RecordBase {
 	//
 
 	public static Attachment2 GetById(DataSetBase database, Guid attachmentId) {
-		return database.Fountain.GetAttachmentTable().GetByPrimaryKey(attachmentId);
+		return (Attachment2)database.TableOf(DataSetBase.RecordType.ProjectAttachmentsTable)[attachmentId];
 	}
 
 	//
@@ -943,7 +943,7 @@ public partial class Attachment2 : RecordBase {
 	//
 
 	public static ArrayList SelectRecords(DataSetBase database,  RecordSelectCriteria criteria) {
-		return database.Fountain.GetAttachmentTable().GetForSelectCriteria(criteria);
+		return database.TableOf(DataSetBase.RecordType.ProjectAttachmentsTable).Select(criteria);
 	}
 
 	//
@@ -983,7 +983,7 @@ public partial class Attachment2 : RecordBase {
 		if (ds != null) {
 			PlannerDatabase database = (PlannerDatabase)ds.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if (database != null) {
-				SetDatabaseTable(database.Fountain.GetAttachmentTable());
+				SetDatabaseTable(database.TableOf(DataSetBase.RecordType.ProjectAttachmentsTable));
 			}
 		}
 	}
@@ -1030,7 +1030,7 @@ public partial class Attachment2 : RecordBase {
 			}
 			PlannerDatabase database = Database;
 			if (database != null) {
-				cachedProject = database.Fountain.GetProjectTable().GetByPrimaryKey(id);
+				cachedProject = (Project3)database.TableOf(DataSetBase.RecordType.ProjectsTable)[id];
 				cachedProjectId = id;
 			}
 			return cachedProject;

@@ -11,7 +11,7 @@ public partial class RecordDetailForm3 {
 	protected override bool RouteFormCommand(CommandArgs cc,
 												Dalriza.Command.CommandHandleCode tr,
 												object ev) {
-		bool handled = commandRouter.a(this, cc, tr, ev);
+		bool handled = commandRouter.Handle(this, cc, tr, ev);
 		if (!handled) {
 			handled = base.RouteFormCommand(cc, tr, ev);
 		}
@@ -102,7 +102,7 @@ public partial class RecordDetailForm3 {
     /// objects. This specifies the routing methods used to handle
     /// commands directed towards <see cref="RecordDetailForm3"/> objects.
     /// </summary>
-    private static CommandRouter commandRouter = new CommandRouter(typeof(RecordDetailForm3), null, null);
+    private static AttributeCommandHandler commandRouter = new AttributeCommandHandler(typeof(RecordDetailForm3), null, null);
 
     public class FormTabBase : DetailRecordControl {
         /// <summary>
@@ -166,7 +166,7 @@ public partial class RecordGridTab : RecordDetailForm3.FormTabBase {
     /// the contents of this method with the code editor.
     /// </summary>
     private void InitializeComponent() {
-		this.recordGrid = new RecordGrid();
+		this.recordGrid = new NoteItemView();
 		((System.ComponentModel.ISupportInitialize)(this.recordGrid)).BeginInit();
 		this.SuspendLayout();
 		// 

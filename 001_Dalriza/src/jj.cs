@@ -141,11 +141,11 @@ public partial class CategoryRecord : RecordBase
         }
     }
 
-    public virtual jk Collection 
+    public virtual CategoryRecordCollection Collection 
     {
         get 
         {
-            return (jk)(ParentCollection);
+            return (CategoryRecordCollection)(ParentCollection);
         }
         set 
         {

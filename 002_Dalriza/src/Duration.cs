@@ -200,6 +200,21 @@ public struct Duration {
 		d += t;
 	}
 
+	/// <summary>The duration in minutes.</summary>
+	public int RecordTypeId() {
+		return d;
+	}
+
+	/// <summary>True when the duration holds any time.</summary>
+	public bool HasWorkTime() {
+		return d > 0;
+	}
+
+	/// <summary>The duration as text in the given units.</summary>
+	public string ToText(TimeDurationUnits tdu) {
+		return ToString(tdu);
+	}
+
 	/// <summary>
 	/// Applies a multiplier to this Duration based on the value of the multiplier argument.
 	/// </summary>

@@ -95,11 +95,16 @@ public class ColumnFilterEntry
 	}
 }
 
-/// <summary>Named values (a property bag) that remember whether one changed since the last ResetDirty.</summary>
+/// <summary>
+/// Named values (a property bag) that remember whether one changed since the last ResetDirty. Views
+/// keep their settings in one; a change that marks it dirty raises DataChanged.
+/// </summary>
 public class DirtyTracker
 {
 	private readonly Hashtable properties = new Hashtable();
 	private bool dirty;
+
+	public event EventHandler DataChanged;
 
 	public bool IsDirty
 	{
@@ -122,12 +127,44 @@ public class DirtyTracker
 		return value != null && Convert.ToBoolean(value);
 	}
 
+	public bool GetBoolProperty(string name)
+	{
+		return GetBool(name);
+	}
+
+	public bool GetBooleanProperty(string name)
+	{
+		return GetBool(name);
+	}
+
+	public object GetProperty(string name)
+	{
+		return properties[name];
+	}
+
 	/// <summary>Sets the value; with markDirty a changed value makes the tracker dirty.</summary>
 	public void SetProperty(string name, object value, bool markDirty)
 	{
-		if (markDirty && !Equals(properties[name], value))
-			dirty = true;
+		bool changed = !Equals(properties[name], value);
 		properties[name] = value;
+		if (markDirty && changed)
+			MarkDirty();
+	}
+
+	/// <summary>Removes the value; with markDirty removing one that was there makes the tracker dirty.</summary>
+	public void RemoveProperty(string name, bool markDirty)
+	{
+		bool changed = properties.ContainsKey(name);
+		properties.Remove(name);
+		if (markDirty && changed)
+			MarkDirty();
+	}
+
+	private void MarkDirty()
+	{
+		dirty = true;
+		if (DataChanged != null)
+			DataChanged(this, EventArgs.Empty);
 	}
 }
 

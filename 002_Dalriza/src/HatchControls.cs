@@ -112,6 +112,19 @@ public class TimeComboEditor : HatchStyleComboBase
 		if (!SelectMatchingItem(value.TimeOfDay, 0))
 			Text = value.ToShortTimeString();
 	}
+
+	/// <summary>Shows the time of day of the date (as SetTime).</summary>
+	public void SetDateTime(DateTime value)
+	{
+		SetTime(value);
+	}
+
+	/// <summary>True when a time of day is chosen or typed.</summary>
+	public bool IsTime()
+	{
+		DateTime typed;
+		return Value is TimeSpan || DateTime.TryParse(Text, out typed);
+	}
 }
 
 /// <summary>A date editor whose date can be set as well as read.</summary>
@@ -128,6 +141,12 @@ public class DateTimeEditor2 : UltraDateTimeEditor
 	public bool IsFlat
 	{
 		get { return flat; }
+	}
+
+	/// <summary>Makes the editor the active control, ready to take a new date.</summary>
+	public void SelectAll()
+	{
+		Select();
 	}
 
 	public new DateTime DateTime

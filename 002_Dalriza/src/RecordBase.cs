@@ -119,8 +119,74 @@ public abstract class RecordBase : DataRowRecord
 			object old = base[columnName];
 			base[columnName] = value;
 			if (!Equals(old, base[columnName]))
-				MarkDirty();
+				FieldChanged();
 		}
+	}
+
+	/// <summary>Reads or writes a field by its number; a write that changes the value marks the record dirty.</summary>
+	public override object this[int index]
+	{
+		get { return base[index]; }
+		set
+		{
+			object old = base[index];
+			base[index] = value;
+			if (!Equals(old, base[index]))
+				FieldChanged();
+		}
+	}
+
+	private bool inRecordChanged;
+
+	private void FieldChanged()
+	{
+		MarkDirty();
+		if (inRecordChanged)
+			return;
+		inRecordChanged = true;
+		try
+		{
+			OnRecordChanged();
+		}
+		finally
+		{
+			inRecordChanged = false;
+		}
+	}
+
+	/// <summary>Called after a field of the record changed (not again for the fields it sets itself).</summary>
+	protected virtual void OnRecordChanged()
+	{
+	}
+
+	/// <summary>The record's name: its Name field where its table has one.</summary>
+	public virtual string Name
+	{
+		get { return TextField("Name"); }
+		set { this["Name"] = value; }
+	}
+
+	/// <summary>The record's keywords: its Keywords field where its table has one.</summary>
+	public virtual string Keywords
+	{
+		get { return TextField("Keywords"); }
+		set { this["Keywords"] = value; }
+	}
+
+	/// <summary>The record's notes: its Notes field where its table has one.</summary>
+	public virtual string Notes
+	{
+		get { return TextField("Notes"); }
+		set { this["Notes"] = value; }
+	}
+
+	private string TextField(string columnName)
+	{
+		DataRow row = DataRow;
+		if (row == null || !row.Table.Columns.Contains(columnName))
+			return string.Empty;
+		object value = this[columnName];
+		return value is DBNull ? string.Empty : Convert.ToString(value);
 	}
 
 	public override void SetParentId(object parentId)

@@ -11,7 +11,7 @@ using Infragistics.Win;
 namespace Infragistics.Win.UltraWinGrid
 {
 	/// <summary>The grid: shows the data source's rows and columns and raises its events.</summary>
-	public class UltraGrid : UltraGridBase, ISelectionManager
+	public partial class UltraGrid : UltraGridBase, ISelectionManager
 	{
 		private readonly SelectedCollection selected;
 		private readonly RowScrollRegion rowScrollRegion;
@@ -46,8 +46,8 @@ namespace Infragistics.Win.UltraWinGrid
 		public RowScrollRegion ActiveRowScrollRegion { get { return rowScrollRegion; } }
 		public ColScrollRegion ActiveColScrollRegion { get { return colScrollRegion; } }
 
-		/// <summary>True while the grid prints (this grid prints through no layout of its own).</summary>
-		public bool IsPrinting { get { return false; } }
+		/// <summary>True while the grid prints or builds its print preview (UltraGrid.Print.cs).</summary>
+		public bool IsPrinting { get { return printing; } }
 
 		public UltraGridRow ActiveRow
 		{

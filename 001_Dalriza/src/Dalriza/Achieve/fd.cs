@@ -250,12 +250,12 @@ public partial class AppearanceStyles
     /// <summary>
     /// Always requires a record id; a missing id returns null without opening anything.
     /// </summary>
-    public static DreamTeamRole OpenOrActivateForm(ViewContext context, int formKind, object recordId, System.Type formType, bool initialFlag)
+    public static RecordInformationForm OpenOrActivateForm(ViewContext context, int formKind, object recordId, System.Type formType, bool initialFlag)
     {
         return OpenOrActivateForm(context, formKind, recordId, formType, true, initialFlag);
     }
     
-    public static DreamTeamRole OpenOrActivateForm(ViewContext context, int formKind, object recordId, System.Type formType, bool requireRecordId, bool initialFlag)
+    public static RecordInformationForm OpenOrActivateForm(ViewContext context, int formKind, object recordId, System.Type formType, bool requireRecordId, bool initialFlag)
     {
         // Without a required id, no form is looked up or created and null is returned.
         if(requireRecordId && !RecordEditForm.HasValue(recordId))
@@ -272,7 +272,7 @@ public partial class AppearanceStyles
                 return null;
             }
         }
-        DreamTeamRole form = context.FindOpenForm(formKind, recordId);
+        RecordInformationForm form = context.FindOpenForm(formKind, recordId);
         // An open, undisposed form for the same kind and id is brought to front instead of opening
         // a duplicate.
         if(form != null && form.IsDisposed == false)
@@ -487,17 +487,17 @@ public interface IRecordViewHost
 
     ArrayList GetRecordViewList();
 
-    ArrayList GetRecordViewFilters(FormattedLinkLabelPanel recordView);
+    ArrayList GetRecordViewFilters(RecordView recordView);
 
-    void SelectRecordView(FormattedLinkLabelPanel recordView);
+    void SelectRecordView(RecordView recordView);
 
     long GetCurrentRecordViewId();
 
-    void DeleteRecordView(FormattedLinkLabelPanel recordView);
+    void DeleteRecordView(RecordView recordView);
 
     Hashtable GetRecordViewFilterShortcutTable();
 
-    bool RecordViewSupportsOrColumnFilters(FormattedLinkLabelPanel recordView);
+    bool RecordViewSupportsOrColumnFilters(RecordView recordView);
 
     event EventHandler CurrentRecordViewChanged;
 }

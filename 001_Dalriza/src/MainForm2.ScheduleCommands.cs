@@ -1,0 +1,50 @@
+using System;
+using Commands = Dalriza.Achieve.Commands;
+using DocumentViewContainerId = Dalriza.Achieve.Model.DocumentViewContainerId;
+
+/// <summary>The main window's commands of the week schedule (its day count, today) and of the reminders window.</summary>
+public partial class MainForm2
+{
+	[Execute((long)Commands.View1Day)]
+	[Execute((long)Commands.View3Days)]
+	[Execute((long)Commands.View5Days)]
+	[Execute((long)Commands.View7Days)]
+	[Execute((long)Commands.View10Days)]
+	[Execute((long)Commands.View20Days)]
+	protected void ViewDayCount(CommandArgs args)
+	{
+		WeekScheduleView view = DisplayViewContainer((int)DocumentViewContainerId.WeekSchedule) as WeekScheduleView;
+		if (view != null)
+			view.SetDayCount(GetDayCount((Commands)args.Id));
+	}
+
+	/// <summary>The number of days a day-count view command shows.</summary>
+	public static int GetDayCount(Commands id)
+	{
+		switch (id)
+		{
+			case Commands.View1Day: return 1;
+			case Commands.View3Days: return 3;
+			case Commands.View5Days: return 5;
+			case Commands.View7Days: return 7;
+			case Commands.View10Days: return 10;
+			case Commands.View20Days: return 20;
+		}
+		throw new ArgumentOutOfRangeException("id");
+	}
+
+	[Execute((long)Commands.ViewGoToToday)]
+	protected void ViewGoToToday(CommandArgs args)
+	{
+		WeekScheduleView view = DisplayViewContainer((int)DocumentViewContainerId.WeekSchedule) as WeekScheduleView;
+		if (view != null)
+			view.ShowWeek(DateTime.Today);
+	}
+
+	[Execute((long)Commands.ViewRemindersForm)]
+	protected void ViewRemindersForm(CommandArgs args)
+	{
+		if (GetModel() != null)
+			GetModel().GetReminderManager().ShowRemindersWindow();
+	}
+}
