@@ -60,9 +60,9 @@ public class GoalSelectionPage : DateRangeForm.InformationFormHost
         {
             RecordSelectCriteria selection = new RecordSelectCriteria(true);
 
-            selection.AddFilter(StringLookup.Get("\n(50?9.\u000E#*?"), RecordFilterOperator.Equal, 1);
-            selection.AddFilter(StringLookup.Get("\u0013)\u001957*6?.?>"), RecordFilterOperator.Equal, false);
-            selection.AddSort(StringLookup.Get("\n(35(3.#"), true);
+            selection.AddFilter(StringDecoder.DecodeString("\n(50?9.\u000E#*?"), RecordFilterOperator.Equal, 1);
+            selection.AddFilter(StringDecoder.DecodeString("\u0013)\u001957*6?.?>"), RecordFilterOperator.Equal, false);
+            selection.AddSort(StringDecoder.DecodeString("\n(35(3.#"), true);
         
             ArrayList goalList = ((DataSetBase)GetSession()).GetData().GetProjects().LoadProjects(selection);        
             m_goalList = new ArrayList(goalList.Count);
@@ -207,7 +207,7 @@ public class GoalSelectionPage : DateRangeForm.InformationFormHost
         this.m_labelGoalName.Size = new System.Drawing.Size(72, 18);
         StatusBarHelper.SetStatusBarText(this.m_labelGoalName, "");
         this.m_labelGoalName.TabIndex = 1;
-        this.m_labelGoalName.Text = StringLookup.Get("\u001D5;6`");
+        this.m_labelGoalName.Text = StringDecoder.DecodeString("\u001D5;6`");
         // 
         // m_textGoalName
         // 
@@ -217,7 +217,7 @@ public class GoalSelectionPage : DateRangeForm.InformationFormHost
             | System.Windows.Forms.AnchorStyles.Right)));
         this.m_textGoalName.Location = new System.Drawing.Point(8, 48);
         this.m_textGoalName.Multiline = true;
-        this.m_textGoalName.Name = StringLookup.Get("7\u001D5;6\u001F>3.5(");
+        this.m_textGoalName.Name = StringDecoder.DecodeString("7\u001D5;6\u001F>3.5(");
         this.m_textGoalName.ReadOnly = true;
         this.m_textGoalName.Scrollbars = System.Windows.Forms.ScrollBars.Vertical;
         this.m_textGoalName.SetScrollBars(System.Windows.Forms.ScrollBars.Vertical);
@@ -233,7 +233,7 @@ public class GoalSelectionPage : DateRangeForm.InformationFormHost
         this.m_labelGoalDescription.Size = new System.Drawing.Size(72, 18);
         StatusBarHelper.SetStatusBarText(this.m_labelGoalDescription, "");
         this.m_labelGoalDescription.TabIndex = 4;
-        this.m_labelGoalDescription.Text = StringLookup.Get("\u001E?<343.354`");
+        this.m_labelGoalDescription.Text = StringDecoder.DecodeString("\u001E?<343.354`");
         // 
         // m_textGoalDescription
         // 
@@ -243,7 +243,7 @@ public class GoalSelectionPage : DateRangeForm.InformationFormHost
             | System.Windows.Forms.AnchorStyles.Right)));
         this.m_textGoalDescription.Location = new System.Drawing.Point(8, 104);
         this.m_textGoalDescription.Multiline = true;
-        this.m_textGoalDescription.Name = StringLookup.Get("7\u001E?)9(3*.354\u001F>3.5(");
+        this.m_textGoalDescription.Name = StringDecoder.DecodeString("7\u001E?)9(3*.354\u001F>3.5(");
         this.m_textGoalDescription.ReadOnly = true;
         this.m_textGoalDescription.Scrollbars = System.Windows.Forms.ScrollBars.Vertical;
         this.m_textGoalDescription.SetScrollBars(System.Windows.Forms.ScrollBars.Vertical);
@@ -259,7 +259,7 @@ public class GoalSelectionPage : DateRangeForm.InformationFormHost
         this.m_labelNotes.Size = new System.Drawing.Size(56, 18);
         StatusBarHelper.SetStatusBarText(this.m_labelNotes, "");
         this.m_labelNotes.TabIndex = 6;
-        this.m_labelNotes.Text = StringLookup.Get("\u0008?|-(3.?`");
+        this.m_labelNotes.Text = StringDecoder.DecodeString("\u0008?|-(3.?`");
         // 
         // m_textNotes
         // 
@@ -269,7 +269,7 @@ public class GoalSelectionPage : DateRangeForm.InformationFormHost
             | System.Windows.Forms.AnchorStyles.Right)));
         this.m_textNotes.Location = new System.Drawing.Point(8, 168);
         this.m_textNotes.Multiline = true;
-        this.m_textNotes.Name = StringLookup.Get("7\u001D5;6\u0008?-(3.?\u001F>3.5(");
+        this.m_textNotes.Name = StringDecoder.DecodeString("7\u001D5;6\u0008?-(3.?\u001F>3.5(");
         this.m_textNotes.Scrollbars = System.Windows.Forms.ScrollBars.Vertical;
         this.m_textNotes.SetScrollBars(System.Windows.Forms.ScrollBars.Vertical);
         this.m_textNotes.Size = new System.Drawing.Size(816, 40);
@@ -280,10 +280,10 @@ public class GoalSelectionPage : DateRangeForm.InformationFormHost
         // 
         this.m_buttonGoToRelatedGoal.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
         this.m_buttonGoToRelatedGoal.Location = new System.Drawing.Point(752, 48);
-        this.m_buttonGoToRelatedGoal.Name = StringLookup.Get("7\u0008?,3?-\u0018/..54");
+        this.m_buttonGoToRelatedGoal.Name = StringDecoder.DecodeString("7\u0008?,3?-\u0018/..54");
         StatusBarHelper.SetStatusBarText(this.m_buttonGoToRelatedGoal, "");
         this.m_buttonGoToRelatedGoal.TabIndex = 3;
-        this.m_buttonGoToRelatedGoal.Text = StringLookup.Get("|\u0008?,3?-");
+        this.m_buttonGoToRelatedGoal.Text = StringDecoder.DecodeString("|\u0008?,3?-");
         this.m_buttonGoToRelatedGoal.Click += new System.EventHandler(this.m_buttonGoToRelatedGoal_Click);
         // 
         // m_wingGoalGrid
@@ -297,7 +297,7 @@ public class GoalSelectionPage : DateRangeForm.InformationFormHost
         this.m_wingGoalGrid.DisplayLayout.TabNavigation = Infragistics.Win.UltraWinGrid.TabNavigation.NextControlOnLastCell;
         this.m_wingGoalGrid.SetConfigSection(null);
         this.m_wingGoalGrid.Location = new System.Drawing.Point(8, 432);
-        this.m_wingGoalGrid.Name = StringLookup.Get("7\u001D5;6\u001B9.354)\u001D(3>");
+        this.m_wingGoalGrid.Name = StringDecoder.DecodeString("7\u001D5;6\u001B9.354)\u001D(3>");
         this.m_wingGoalGrid.SetConfigSubKey(null);
         this.m_wingGoalGrid.SetHideEmptyBands(true);
         this.m_wingGoalGrid.SetAllowEdit(false);
@@ -328,7 +328,7 @@ as a step to the VC task.";
         this.m_labelGoalType.Size = new System.Drawing.Size(64, 23);
         StatusBarHelper.SetStatusBarText(this.m_labelGoalType, "");
         this.m_labelGoalType.TabIndex = 8;
-        this.m_labelGoalType.Text = StringLookup.Get("\u001B<<3(7;.354`");
+        this.m_labelGoalType.Text = StringDecoder.DecodeString("\u001B<<3(7;.354`");
         this.m_labelGoalType.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
         // 
         // m_textGoalType
@@ -336,7 +336,7 @@ as a step to the VC task.";
         this.m_textGoalType.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
         this.m_textGoalType.Location = new System.Drawing.Point(64, 216);
-        this.m_textGoalType.Name = StringLookup.Get("7\u001B<<3(7;.354\u001F>3.5(");
+        this.m_textGoalType.Name = StringDecoder.DecodeString("7\u001B<<3(7;.354\u001F>3.5(");
         this.m_textGoalType.ReadOnly = true;
         this.m_textGoalType.Size = new System.Drawing.Size(760, 21);
         StatusBarHelper.SetStatusBarText(this.m_textGoalType, "");
@@ -350,7 +350,7 @@ as a step to the VC task.";
         this.m_labelOwners.Size = new System.Drawing.Size(64, 23);
         StatusBarHelper.SetStatusBarText(this.m_labelOwners, "");
         this.m_labelOwners.TabIndex = 10;
-        this.m_labelOwners.Text = StringLookup.Get("\u000B/?).354`");
+        this.m_labelOwners.Text = StringDecoder.DecodeString("\u000B/?).354`");
         this.m_labelOwners.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
         // 
         // m_textOwners
@@ -358,7 +358,7 @@ as a step to the VC task.";
         this.m_textOwners.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
         this.m_textOwners.Location = new System.Drawing.Point(64, 248);
-        this.m_textOwners.Name = StringLookup.Get("7\u000B/?).354\u001F>3.5(");
+        this.m_textOwners.Name = StringDecoder.DecodeString("7\u000B/?).354\u001F>3.5(");
         this.m_textOwners.ReadOnly = true;
         this.m_textOwners.Size = new System.Drawing.Size(760, 21);
         StatusBarHelper.SetStatusBarText(this.m_textOwners, "");
@@ -372,7 +372,7 @@ as a step to the VC task.";
         this.m_labelTimePeriod.Size = new System.Drawing.Size(64, 23);
         StatusBarHelper.SetStatusBarText(this.m_labelTimePeriod, "");
         this.m_labelTimePeriod.TabIndex = 12;
-        this.m_labelTimePeriod.Text = StringLookup.Get("\u000C;6/?)`");
+        this.m_labelTimePeriod.Text = StringDecoder.DecodeString("\u000C;6/?)`");
         this.m_labelTimePeriod.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
         // 
         // m_textTimePeriod
@@ -380,7 +380,7 @@ as a step to the VC task.";
         this.m_textTimePeriod.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
         this.m_textTimePeriod.Location = new System.Drawing.Point(64, 280);
-        this.m_textTimePeriod.Name = StringLookup.Get("7\u000C;6/?)\u001F>3.5(");
+        this.m_textTimePeriod.Name = StringDecoder.DecodeString("7\u000C;6/?)\u001F>3.5(");
         this.m_textTimePeriod.ReadOnly = true;
         this.m_textTimePeriod.Size = new System.Drawing.Size(760, 21);
         StatusBarHelper.SetStatusBarText(this.m_textTimePeriod, "");
@@ -393,7 +393,7 @@ as a step to the VC task.";
         this.m_checkAutomatic.Checked = true;
         this.m_checkAutomatic.CheckState = System.Windows.Forms.CheckState.Checked;
         this.m_checkAutomatic.Location = new System.Drawing.Point(8, 544);
-        this.m_checkAutomatic.Name = StringLookup.Get("7\u0008?,3?-\u001D5;6\u00137;=?)\u00185\"");
+        this.m_checkAutomatic.Name = StringDecoder.DecodeString("7\u0008?,3?-\u001D5;6\u00137;=?)\u00185\"");
         this.m_checkAutomatic.Size = new System.Drawing.Size(128, 20);
         StatusBarHelper.SetStatusBarText(this.m_checkAutomatic, "");
         this.m_checkAutomatic.TabIndex = 16;
@@ -408,7 +408,7 @@ as a step to the VC task.";
             | System.Windows.Forms.AnchorStyles.Right)));
         this.m_labelHint.Location = new System.Drawing.Point(8, 352);
         this.m_labelHint.Multiline = true;
-        this.m_labelHint.Name = StringLookup.Get("7\u000C3)354\u001F>3.5(");
+        this.m_labelHint.Name = StringDecoder.DecodeString("7\u000C3)354\u001F>3.5(");
         this.m_labelHint.ReadOnly = true;
         this.m_labelHint.Scrollbars = System.Windows.Forms.ScrollBars.Vertical;
         this.m_labelHint.SetScrollBars(System.Windows.Forms.ScrollBars.Vertical);
@@ -437,7 +437,7 @@ as a step to the VC task.";
         this.Controls.Add(this.m_labelGoalsHeading);
         this.Controls.Add(this.m_labelOwners);
         this.Controls.Add(this.m_labelTimePeriod);
-        this.Name = StringLookup.Get("\u001E\n\0\u001D5;6\u0008?,3?-\n;=?");
+        this.Name = StringDecoder.DecodeString("\u001E\n\0\u001D5;6\u0008?,3?-\n;=?");
         this.Size = new System.Drawing.Size(832, 568);
         StatusBarHelper.SetStatusBarText(this, "");
         ((System.ComponentModel.ISupportInitialize)(this.m_textGoalName)).EndInit();

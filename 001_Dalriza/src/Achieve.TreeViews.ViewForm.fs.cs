@@ -45,7 +45,7 @@ public partial class TimeChartInfoForm:ChildView {
 		((System.Windows.Forms.Control) (this.iactivityCriteria)).Controls.Add(this.monthLabel);
 		((System.Windows.Forms.Control) (this.iactivityCriteria)).Dock=System.Windows.Forms.DockStyle.Top;
 		((System.Windows.Forms.Control) (this.iactivityCriteria)).Location=new System.Drawing.Point(0,0);
-		((System.Windows.Forms.Control) (this.iactivityCriteria)).Name=StringLookup.Get("7\u001C36.?(\n;4?6");
+		((System.Windows.Forms.Control) (this.iactivityCriteria)).Name=StringDecoder.DecodeString("7\u001C36.?(\n;4?6");
 		((System.Windows.Forms.Control) (this.iactivityCriteria)).Size=new System.Drawing.Size(560,24);
 		((System.Windows.Forms.Control) (this.iactivityCriteria)).TabIndex=0;
 		// 
@@ -53,25 +53,25 @@ public partial class TimeChartInfoForm:ChildView {
 		// 
 		((Infragistics.Win.UltraWinEditors.UltraComboEditor) (this.monthComboEditor)).DropDownStyle=Infragistics.Win.DropDownStyle.DropDown;
 		this.monthComboEditor.Location=new System.Drawing.Point(56,0);
-		this.monthComboEditor.Name=StringLookup.Get("7\u000C3?-\u001F>3.5(");
+		this.monthComboEditor.Name=StringDecoder.DecodeString("7\u000C3?-\u001F>3.5(");
 		this.monthComboEditor.TabIndex=3;
 		// 
 		// monthLabel
 		// 
-		((System.Windows.Forms.Control) (this.monthLabel)).Font=new System.Drawing.Font(StringLookup.Get("\u000E;257;"), 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
+		((System.Windows.Forms.Control) (this.monthLabel)).Font=new System.Drawing.Font(StringDecoder.DecodeString("\u000E;257;"), 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte) (0)));
 		((System.Windows.Forms.Control) (this.monthLabel)).ForeColor=System.Drawing.SystemColors.ControlLightLight;
 		((System.Windows.Forms.Control) (this.monthLabel)).Location=new System.Drawing.Point(8,0);
-		((System.Windows.Forms.Control) (this.monthLabel)).Name=StringLookup.Get("7\u000C3?-\u0016;8?6");
+		((System.Windows.Forms.Control) (this.monthLabel)).Name=StringDecoder.DecodeString("7\u000C3?-\u0016;8?6");
 		((System.Windows.Forms.Control) (this.monthLabel)).Size=new System.Drawing.Size(40,23);
 		((System.Windows.Forms.Control) (this.monthLabel)).TabIndex=2;
-		((System.Windows.Forms.Control) (this.monthLabel)).Text=StringLookup.Get("\u000C3?-`");
+		((System.Windows.Forms.Control) (this.monthLabel)).Text=StringDecoder.DecodeString("\u000C3?-`");
 		this.monthLabel.TextAlign=System.Drawing.ContentAlignment.MiddleLeft;
 		// 
 		// forEveryDropDown
 		// 
 		this.forEveryDropDown.SetParentDockWindow((string) null);
 		this.forEveryDropDown.Location=new System.Drawing.Point(232,56);
-		this.forEveryDropDown.Name=StringLookup.Get("7\u000E37?\u00192;(.\u001D(3>");
+		this.forEveryDropDown.Name=StringDecoder.DecodeString("7\u000E37?\u00192;(.\u001D(3>");
 		this.forEveryDropDown.setSplitterDockWindow((string) null);
 		this.forEveryDropDown.Popup(true);
 		this.forEveryDropDown.ShowRowNumbers=true;
@@ -84,9 +84,9 @@ public partial class TimeChartInfoForm:ChildView {
 		base.Controls.Add(this.forEveryDropDown);
 		base.Controls.Add(this.iactivityCriteria);
 		this.ApplyToolbarsManager(true);
-		base.Name=StringLookup.Get("\u000E37?\u00192;(.\u000C3?-");
-		this.InitializeDialogBox(StringLookup.Get("\u000E37?\u00192;(.)"));
-		this.SetSettingsKey(StringLookup.Get("\u000E37?\u00192;(."));
+		base.Name=StringDecoder.DecodeString("\u000E37?\u00192;(.\u000C3?-");
+		this.InitializeDialogBox(StringDecoder.DecodeString("\u000E37?\u00192;(.)"));
+		this.SetSettingsKey(StringDecoder.DecodeString("\u000E37?\u00192;(."));
 		base.Size=new System.Drawing.Size(560,240);
 		((System.Windows.Forms.Control) (this.iactivityCriteria)).ResumeLayout(false);
 		((System.ComponentModel.ISupportInitialize) (this.monthComboEditor)).EndInit();
@@ -150,7 +150,7 @@ public partial class TimeChartMainForm:CompositeViewContainer {
 		this.ultraToolbarsDockArea1.DockedPosition=Infragistics.Win.UltraWinToolbars.DockedPosition.Left;
 		this.ultraToolbarsDockArea1.ForeColor=System.Drawing.SystemColors.ControlText;
 		this.ultraToolbarsDockArea1.Location=new System.Drawing.Point(0,0);
-		this.ultraToolbarsDockArea1.Name=StringLookup.Get("\u0005\u000E37?\u00192;(.\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u0016?<.");
+		this.ultraToolbarsDockArea1.Name=StringDecoder.DecodeString("\u0005\u000E37?\u00192;(.\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u0016?<.");
 		this.ultraToolbarsDockArea1.Size=new System.Drawing.Size(0,263);
 		this.ultraToolbarsDockArea1.ToolbarsManager=this.ToolbarsManager;
 		this.companyLabel.AccessibleRole=System.Windows.Forms.AccessibleRole.Grouping;
@@ -158,7 +158,7 @@ public partial class TimeChartMainForm:CompositeViewContainer {
 		this.companyLabel.DockedPosition=Infragistics.Win.UltraWinToolbars.DockedPosition.Right;
 		this.companyLabel.ForeColor=System.Drawing.SystemColors.ControlText;
 		this.companyLabel.Location=new System.Drawing.Point(292,0);
-		this.companyLabel.Name=StringLookup.Get("\u0005\u000E37?\u00192;(.\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
+		this.companyLabel.Name=StringDecoder.DecodeString("\u0005\u000E37?\u00192;(.\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
 		this.companyLabel.Size=new System.Drawing.Size(0,263);
 		this.companyLabel.ToolbarsManager=this.ToolbarsManager;
 		this.mileageLabel.AccessibleRole=System.Windows.Forms.AccessibleRole.Grouping;
@@ -166,7 +166,7 @@ public partial class TimeChartMainForm:CompositeViewContainer {
 		this.mileageLabel.DockedPosition=Infragistics.Win.UltraWinToolbars.DockedPosition.Top;
 		this.mileageLabel.ForeColor=System.Drawing.SystemColors.ControlText;
 		this.mileageLabel.Location=new System.Drawing.Point(0,0);
-		this.mileageLabel.Name=StringLookup.Get("\u0005\u000E37?\u00192;(.\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u000E5*");
+		this.mileageLabel.Name=StringDecoder.DecodeString("\u0005\u000E37?\u00192;(.\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u000E5*");
 		this.mileageLabel.Size=new System.Drawing.Size(292,0);
 		this.mileageLabel.ToolbarsManager=this.ToolbarsManager;
 		this.bottomDockArea.AccessibleRole=System.Windows.Forms.AccessibleRole.Grouping;
@@ -174,7 +174,7 @@ public partial class TimeChartMainForm:CompositeViewContainer {
 		this.bottomDockArea.DockedPosition=Infragistics.Win.UltraWinToolbars.DockedPosition.Bottom;
 		this.bottomDockArea.ForeColor=System.Drawing.SystemColors.ControlText;
 		this.bottomDockArea.Location=new System.Drawing.Point(0,263);
-		this.bottomDockArea.Name=StringLookup.Get("\u0005\u000E37?\u00192;(.\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
+		this.bottomDockArea.Name=StringDecoder.DecodeString("\u0005\u000E37?\u00192;(.\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
 		this.bottomDockArea.Size=new System.Drawing.Size(292,0);
 		this.bottomDockArea.ToolbarsManager=this.ToolbarsManager;
 		this.AutoScaleBaseSize=new System.Drawing.Size(5,13);
@@ -183,8 +183,8 @@ public partial class TimeChartMainForm:CompositeViewContainer {
 		base.Controls.Add(this.companyLabel);
 		base.Controls.Add(this.mileageLabel);
 		base.Controls.Add(this.bottomDockArea);
-		base.Name=StringLookup.Get("\u000E37?\u00192;(.\u000C3?-\u001954.;34?(");
-		this.Text=StringLookup.Get("\u000E37?z\u00192;(.)");
+		base.Name=StringDecoder.DecodeString("\u000E37?\u00192;(.\u000C3?-\u001954.;34?(");
+		this.Text=StringDecoder.DecodeString("\u000E37?z\u00192;(.)");
 		((System.ComponentModel.ISupportInitialize) (this.ToolbarsManager)).EndInit();
 		base.ResumeLayout(false);
 	}

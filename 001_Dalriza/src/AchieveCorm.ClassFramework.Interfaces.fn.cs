@@ -93,10 +93,10 @@ public partial class ScheduleAppointment:CalendarAppointment,IComparable {
 
 			if (presultArea!=null && presultArea.Name!=GetText()) {
 				if (result.Length>0) {
-					result.Append(StringLookup.Get("z"));
-					result.Append(StringLookup.Get("r"));
+					result.Append(StringDecoder.DecodeString("z"));
+					result.Append(StringDecoder.DecodeString("r"));
 					result.Append(presultArea.Name);
-					result.Append(StringLookup.Get("s"));
+					result.Append(StringDecoder.DecodeString("s"));
 				}
 				else {
 					result.Append(presultArea.Name);

@@ -26,7 +26,7 @@ public partial class BusyAppointment:CalendarAppointment {
 		base.Update();
 
 		if (GetSource()!=null) {
-			SetText(String.Format(StringLookup.Get(""),GetSource().Name));
+			SetText(String.Format(StringDecoder.DecodeString(""),GetSource().Name));
 		}
 	}
 

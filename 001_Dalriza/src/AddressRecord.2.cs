@@ -103,13 +103,13 @@ public partial class AddressRecord : RecordBase
 
 	static public object GetValueOrNull( DataRow resultRow )
 	{
-		object temporaryValue = resultRow[ StringLookup.Get( "\u001B>>(?))\u0013>" ) ];
+		object temporaryValue = resultRow[ StringDecoder.DecodeString( "\u001B>>(?))\u0013>" ) ];
 		return temporaryValue is DBNull ? null : temporaryValue;
 	}
 
 	static public object GetValueOrNullForVersion( DataRow resultRow, DataRowVersion desiredVersion )
 	{
-		object temporaryValue = resultRow[ StringLookup.Get( "\u001B>>(?))\u0013>" ), desiredVersion ];
+		object temporaryValue = resultRow[ StringDecoder.DecodeString( "\u001B>>(?))\u0013>" ), desiredVersion ];
 		return temporaryValue is DBNull ? null : temporaryValue;
 	}
 
@@ -130,7 +130,7 @@ public partial class AddressRecord : RecordBase
 		DataSet dataSet = DataSet;
 		if (dataSet != null) 
 		{
-			PlannerDatabase database = (PlannerDatabase)(dataSet.ExtendedProperties[ (Object)StringLookup.Get("\u001E;.;8;)?") ]);
+			PlannerDatabase database = (PlannerDatabase)(dataSet.ExtendedProperties[ (Object)StringDecoder.DecodeString("\u001E;.;8;)?") ]);
 			if (database != null) 
 			{
 				SetDatabaseTable( database.Tables.ContactAddress );
@@ -207,7 +207,7 @@ public partial class AddressRecord : RecordBase
 
 	public override string RecordTypeDisplayName
 	{
-		get { return StringLookup.Get("\u001B>>(?))"); }
+		get { return StringDecoder.DecodeString("\u001B>>(?))"); }
 	}
 
 	public override string RecordDisplayName

@@ -168,7 +168,7 @@ public partial class AppointmentCalendarForm : FormContext.ProjectPageBase, Four
     {
         TimeChartRecord timeChart = new TimeChartRecord(GetSession());
         EditTimeChart(timeChart.TimeChartId);
-        FileItemLink link = new FileItemLink(StringLookup.Get("\u0014?-z\u000E37?z\u00192;(."), timeChart);
+        FileItemLink link = new FileItemLink(StringDecoder.DecodeString("\u0014?-z\u000E37?z\u00192;(."), timeChart);
         base.AddItemLink(link);
     }
 

@@ -17,11 +17,11 @@ public partial class AppointmentDetailsPanel : AppointmentForm2.AppointmentFormA
 
 		if (base.GetRecordId().BreaksRecurrence)
 		{
-			recurrenceTextBox.Text = BenefitRecord.LoadString(StringLookup.Decode(""), "Recurrence not current");
+			recurrenceTextBox.Text = BenefitRecord.LoadString(StringDecoder.DecodeString(""), "Recurrence not current");
 		}
 		else
 		{
-			recurrenceTextBox.Text = BenefitRecord.LoadString(StringLookup.Decode(""), "None");
+			recurrenceTextBox.Text = BenefitRecord.LoadString(StringDecoder.DecodeString(""), "None");
 		}
 	}
 
@@ -34,13 +34,13 @@ public partial class AppointmentDetailsPanel : AppointmentForm2.AppointmentFormA
 
 		reminderCombo.SelectMatchingItem(15, 0);
 
-		showTimeAsCombo.AddLabel(StringLookup.Decode("\u001C(??"), ShowTimeAs.Free, Appointment.ImportanceFree);
-		showTimeAsCombo.AddLabel(StringLookup.Decode("\u0018/)#"), ShowTimeAs.Busy, Appointment.ImportanceBusy);
-		showTimeAsCombo.AddLabel(StringLookup.Decode("\u000E?4.;.3,?"), ShowTimeAs.Tentative, Appointment.ImportanceTentative, Appointment.ImportanceUnspecified, Appointment.ImportanceTemporary);
+		showTimeAsCombo.AddLabel(StringDecoder.DecodeString("\u001C(??"), ShowTimeAs.Free, Appointment.ImportanceFree);
+		showTimeAsCombo.AddLabel(StringDecoder.DecodeString("\u0018/)#"), ShowTimeAs.Busy, Appointment.ImportanceBusy);
+		showTimeAsCombo.AddLabel(StringDecoder.DecodeString("\u000E?4.;.3,?"), ShowTimeAs.Tentative, Appointment.ImportanceTentative, Appointment.ImportanceUnspecified, Appointment.ImportanceTemporary);
 		showTimeAsCombo.AddLabel("Out of Office", ShowTimeAs.OutOfOffice, Appointment.ImportanceOutOfOffice);
 
 		labelCombo.Items.Clear();
-		labelCombo.AddLabel(StringLookup.Decode("f\u001454?d"), System.Guid.Empty, System.Drawing.Color.White);
+		labelCombo.AddLabel(StringDecoder.DecodeString("f\u001454?d"), System.Guid.Empty, System.Drawing.Color.White);
 		reminderCombo.SelectMatchingItem(15, 0);
 		StyledLabel[] labels = ((DataSetBase)((DetailRecordControl)this).GetMainDatabase()).MainDataSet.LabelTable.GetRecords(null);
          
@@ -123,7 +123,7 @@ public partial class AppointmentDetailsPanel : AppointmentForm2.AppointmentFormA
 		}
 		else
 		{
-			projectTextBox.Text = StringLookup.Decode("f\u001454?d");
+			projectTextBox.Text = StringDecoder.DecodeString("f\u001454?d");
 		}
 		notesTextBox.Text = evEvent.Notes;
 		keywordsTextBox.Text = evEvent.Keywords;
@@ -217,7 +217,7 @@ public partial class AppointmentDetailsPanel : AppointmentForm2.AppointmentFormA
 		}
 		catch (Exception)
 		{
-			DialogService.ShowMessage(StringLookup.Decode(""), StringLookup.Decode(""), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			DialogService.ShowMessage(StringDecoder.DecodeString(""), StringDecoder.DecodeString(""), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			startDateEditor.Focus();
 			startDateEditor.SelectAll();
 
@@ -230,7 +230,7 @@ public partial class AppointmentDetailsPanel : AppointmentForm2.AppointmentFormA
 		}
 		catch (Exception)
 		{
-			DialogService.ShowMessage(StringLookup.Decode(""), StringLookup.Decode("\t.;(.z\u000E37?"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			DialogService.ShowMessage(StringDecoder.DecodeString(""), StringDecoder.DecodeString("\t.;(.z\u000E37?"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			startTimePicker.Focus();
 			startTimePicker.SelectAll();
 
@@ -249,7 +249,7 @@ public partial class AppointmentDetailsPanel : AppointmentForm2.AppointmentFormA
 		}
 		catch (Exception)
 		{
-			DialogService.ShowMessage(StringLookup.Decode(""), StringLookup.Decode("\u001F4>z\u001E;.?"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			DialogService.ShowMessage(StringDecoder.DecodeString(""), StringDecoder.DecodeString("\u001F4>z\u001E;.?"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			endDateEditor.Focus();
 			endDateEditor.SelectAll();
 
@@ -262,7 +262,7 @@ public partial class AppointmentDetailsPanel : AppointmentForm2.AppointmentFormA
 		}
 		catch (Exception)
 		{
-			DialogService.ShowMessage(StringLookup.Decode(""), StringLookup.Decode("\u001F4>z\u000E37?"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			DialogService.ShowMessage(StringDecoder.DecodeString(""), StringDecoder.DecodeString("\u001F4>z\u000E37?"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			endTimePicker.Focus();
 			endTimePicker.SelectAll();
 
@@ -272,7 +272,7 @@ public partial class AppointmentDetailsPanel : AppointmentForm2.AppointmentFormA
 
 		if (dtStartDateTime > dtEndDateTime)
 		{
-			DialogService.ShowMessage(StringLookup.Decode(""), StringLookup.Decode("\u001F4>z\u001E;.?"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			DialogService.ShowMessage(StringDecoder.DecodeString(""), StringDecoder.DecodeString("\u001F4>z\u001E;.?"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			if (dtStartDateTime.Date == dtEndDateTime.Date)  // break tie
 			{
 				endTimePicker.Focus();
@@ -390,7 +390,7 @@ public partial class AppointmentDetailsPanel : AppointmentForm2.AppointmentFormA
 		if (projectSelector == null)
 		{
 			projectSelector = new DeletionCollection(((DetailRecordControl)this).GetMainDatabase(), null);
-			projectSelector.AddSort(StringLookup.Decode("\u0014;7?"), true);
+			projectSelector.AddSort(StringDecoder.DecodeString("\u0014;7?"), true);
 			projectSelector.Refresh();
 		}
 

@@ -154,7 +154,7 @@ public partial class AppointmentEditorBase : TimesheetForm.WeekPage, FourthInfoT
 		TimeChartRecord myDefaults = new TimeChartRecord(f());
 
 		EditTimeChart(myDefaults.TimeChartId, true);
-		FileItemLink myCommand = new FileItemLink(StringLookup.a("\u0014?-z\u000E37?z\u00192;(."), myDefaults);
+		FileItemLink myCommand = new FileItemLink(StringDecoder.DecodeString("\u0014?-z\u000E37?z\u00192;(."), myDefaults);
 		a(myCommand);
 	}
 	
@@ -181,7 +181,7 @@ public partial class AppointmentEditorBase : TimesheetForm.WeekPage, FourthInfoT
 	}
 
 	private void InitializeComponent() {
-		Name = StringLookup.a("\r\n\0\r??1\u000C3?-\n;=?\u0018;)?");
+		Name = StringDecoder.DecodeString("\r\n\0\r??1\u000C3?-\n;=?\u0018;)?");
 		StatusBarHelper.SetStatusBarText(this, "");
 	}
 

@@ -22,7 +22,7 @@ public class AppointmentForm2 : DependentInformationForm
 	private UltraStatusBar statusBar;
 	private AppointmentDetailsPanel detailsPanel;
 	private ActiproSoftware.UIStudio.TabStrip.TabStrip tabStrip;
-	private PhoneBase formTab;
+	private ActiproSoftware.UIStudio.TabStrip.TabStripPage formTab;
 	private IContainer components;
 
 	private EventId context;
@@ -69,7 +69,7 @@ public class AppointmentForm2 : DependentInformationForm
 		this.context = context;
 
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-		criteria.AddFilter(StringLookup.Decode("\u001B**534.7?4.\u0013>"), StringLookup.Decode("g"), appointment.AppointmentId);
+		criteria.AddFilter(StringDecoder.DecodeString("\u001B**534.7?4.\u0013>"), StringDecoder.DecodeString("g"), appointment.AppointmentId);
 		DetailRecordCriteria = criteria;
 
 		RegisterMainRecordTable(((DataSetBase)parent.AppContext).MainDataSet.AppointmentTable, appointment.AppointmentId);
@@ -93,7 +93,7 @@ public class AppointmentForm2 : DependentInformationForm
 	{
 		AddressBase session = AddressBase.GetInstance();
 		session.BeginContext(1000L);
-		session.AddCommand(StringLookup.Decode(""), 15000L, StringLookup.Decode(""));
+		session.AddCommand(StringDecoder.DecodeString(""), 15000L, StringDecoder.DecodeString(""));
 		session.IsDetailsEnabled();
 	}
 
@@ -162,14 +162,14 @@ public class AppointmentForm2 : DependentInformationForm
 		{
 			if (isOccurrence)
 			{
-				os += StringLookup.Decode("zr\u001599/((?49?s");
+				os += StringDecoder.DecodeString("zr\u001599/((?49?s");
 			}
 			else
 			{
-				os += StringLookup.Decode("");
+				os += StringDecoder.DecodeString("");
 			}
 		}
-		os += detailsPanel.GetInformationForm() ? StringLookup.Decode("") : StringLookup.Decode("");
+		os += detailsPanel.GetInformationForm() ? StringDecoder.DecodeString("") : StringDecoder.DecodeString("");
 		if(cs != os) 
 		{
 			Text = os;
@@ -209,14 +209,14 @@ public class AppointmentForm2 : DependentInformationForm
 				erEvent = CreateRecurrenceRecord(evCurr);
 			}
 
-			erEvent.SetOptions(recurrenceFlag, false);
-			erEvent.LoadState(recurrenceRecord);
+			erEvent.ResetExceptions(recurrenceFlag, false);
+			erEvent.ApplyPattern(recurrenceRecord);
 		}
 	}
 
 	protected RecurringAppointment CreateRecurrenceRecord(Appointment evCurr)
 	{
-		RecurringAppointment erEvent = new RecurringAppointment(Document.DocumentStore);
+		RecurringAppointment erEvent = new RecurringAppointment(Document.DataStore);
 
 		if (evCurr.BreaksRecurrence)  // this appointment depends on a sample appointment
 		{
@@ -236,13 +236,13 @@ public class AppointmentForm2 : DependentInformationForm
 	private void InitializeComponent()
 	{
 		this.components = new System.ComponentModel.Container();
-		Infragistics.Win.UltraWinToolbars.UltraToolbar mainMenuBar = new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringLookup.Decode("\u0017;34\u0017?4/"));
-		Infragistics.Win.UltraWinToolbars.PopupMenuTool mainMenuTool = new Infragistics.Win.UltraWinToolbars.PopupMenuTool(StringLookup.Decode("\u001B**534.7?4.\u0017?4/"));
-		Infragistics.Win.UltraWinToolbars.UltraToolbar standardToolbar = new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringLookup.Decode("\t.;4>;(>\u000E5568;("));
-		Infragistics.Win.UltraWinToolbars.ButtonTool toolbarRecurrenceTool = new Infragistics.Win.UltraWinToolbars.ButtonTool(StringLookup.Decode("\u001B\u0013\u001B**534.7?4.\u0008?9/((?49?"));
-		Infragistics.Win.UltraWinToolbars.PopupMenuTool appointmentMenuTool = new Infragistics.Win.UltraWinToolbars.PopupMenuTool(StringLookup.Decode("\u001B**534.7?4.\u0017?4/"));
-		Infragistics.Win.UltraWinToolbars.ButtonTool menuRecurrenceTool = new Infragistics.Win.UltraWinToolbars.ButtonTool(StringLookup.Decode("\u001B\u0013\u001B**534.7?4.\u0008?9/((?49?"));
-		Infragistics.Win.UltraWinToolbars.ButtonTool recurrenceTool = new Infragistics.Win.UltraWinToolbars.ButtonTool(StringLookup.Decode("\u001B\u0013\u001B**534.7?4.\u0008?9/((?49?"));
+		Infragistics.Win.UltraWinToolbars.UltraToolbar mainMenuBar = new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringDecoder.DecodeString("\u0017;34\u0017?4/"));
+		Infragistics.Win.UltraWinToolbars.PopupMenuTool mainMenuTool = new Infragistics.Win.UltraWinToolbars.PopupMenuTool(StringDecoder.DecodeString("\u001B**534.7?4.\u0017?4/"));
+		Infragistics.Win.UltraWinToolbars.UltraToolbar standardToolbar = new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringDecoder.DecodeString("\t.;4>;(>\u000E5568;("));
+		Infragistics.Win.UltraWinToolbars.ButtonTool toolbarRecurrenceTool = new Infragistics.Win.UltraWinToolbars.ButtonTool(StringDecoder.DecodeString("\u001B\u0013\u001B**534.7?4.\u0008?9/((?49?"));
+		Infragistics.Win.UltraWinToolbars.PopupMenuTool appointmentMenuTool = new Infragistics.Win.UltraWinToolbars.PopupMenuTool(StringDecoder.DecodeString("\u001B**534.7?4.\u0017?4/"));
+		Infragistics.Win.UltraWinToolbars.ButtonTool menuRecurrenceTool = new Infragistics.Win.UltraWinToolbars.ButtonTool(StringDecoder.DecodeString("\u001B\u0013\u001B**534.7?4.\u0008?9/((?49?"));
+		Infragistics.Win.UltraWinToolbars.ButtonTool recurrenceTool = new Infragistics.Win.UltraWinToolbars.ButtonTool(StringDecoder.DecodeString("\u001B\u0013\u001B**534.7?4.\u0008?9/((?49?"));
 		Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
 		System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(AppointmentForm2));
 		ActiproSoftware.UIStudio.TabStrip.VisualStudio2005ToolWindowTabStripRenderer tabStripRenderer = new ActiproSoftware.UIStudio.TabStrip.VisualStudio2005ToolWindowTabStripRenderer();
@@ -255,7 +255,7 @@ public class AppointmentForm2 : DependentInformationForm
 		this.bottomDockArea = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
 		this.statusBar = new Infragistics.Win.UltraWinStatusBar.UltraStatusBar();
 		this.tabStrip = new ActiproSoftware.UIStudio.TabStrip.TabStrip();
-		this.formTab = new PhoneBase();
+		this.formTab = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
 		((System.ComponentModel.ISupportInitialize)(this.toolbarsManager)).BeginInit();
 		((System.ComponentModel.ISupportInitialize)(this.tabStrip)).BeginInit();
 		this.tabStrip.SuspendLayout();
@@ -270,29 +270,29 @@ public class AppointmentForm2 : DependentInformationForm
 		mainMenuBar.DockedColumn = 0;
 		mainMenuBar.DockedRow = 0;
 		mainMenuBar.IsMainMenuBar = true;
-		mainMenuBar.Text = StringLookup.Decode("\u0017;34\u0017?4/");
+		mainMenuBar.Text = StringDecoder.DecodeString("\u0017;34\u0017?4/");
 		mainMenuBar.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
 			mainMenuTool});
 		standardToolbar.DockedColumn = 0;
 		standardToolbar.DockedRow = 1;
-		standardToolbar.Text = StringLookup.Decode("\t.;4>;(>");
+		standardToolbar.Text = StringDecoder.DecodeString("\t.;4>;(>");
 		standardToolbar.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
 			toolbarRecurrenceTool});
 		this.toolbarsManager.Toolbars.AddRange(new Infragistics.Win.UltraWinToolbars.UltraToolbar[] {
 			mainMenuBar,
 			standardToolbar});
-		appointmentMenuTool.SharedProps.Caption = StringLookup.Decode("|\u001B**534.7?4.");
-		appointmentMenuTool.SharedProps.Category = StringLookup.Decode("\u001B**534.7?4.");
-		appointmentMenuTool.SharedProps.CustomizerCaption = StringLookup.Decode("\u001B**534.7?4.");
+		appointmentMenuTool.SharedProps.Caption = StringDecoder.DecodeString("|\u001B**534.7?4.");
+		appointmentMenuTool.SharedProps.Category = StringDecoder.DecodeString("\u001B**534.7?4.");
+		appointmentMenuTool.SharedProps.CustomizerCaption = StringDecoder.DecodeString("\u001B**534.7?4.");
 		appointmentMenuTool.SharedProps.MergeOrder = 40;
 		appointmentMenuTool.SharedProps.Priority = 40;
 		appointmentMenuTool.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
 			menuRecurrenceTool});
-		appearance1.Image = resources.GetObject(StringLookup.Decode(";**?;(;49?kt\u00137;=?"));
+		appearance1.Image = resources.GetObject(StringDecoder.DecodeString(";**?;(;49?kt\u00137;=?"));
 		recurrenceTool.SharedProps.AppearancesSmall.Appearance = appearance1;
-		recurrenceTool.SharedProps.Caption = StringLookup.Decode("\u0008?|9/((?49?ttt");
-		recurrenceTool.SharedProps.Category = StringLookup.Decode("\u001B**534.7?4.");
-		recurrenceTool.SharedProps.CustomizerCaption = StringLookup.Decode("\u0008?9/((?49?");
+		recurrenceTool.SharedProps.Caption = StringDecoder.DecodeString("\u0008?|9/((?49?ttt");
+		recurrenceTool.SharedProps.Category = StringDecoder.DecodeString("\u001B**534.7?4.");
+		recurrenceTool.SharedProps.CustomizerCaption = StringDecoder.DecodeString("\u0008?9/((?49?");
 		recurrenceTool.SharedProps.DisplayStyle = Infragistics.Win.UltraWinToolbars.ToolDisplayStyle.ImageAndText;
 		recurrenceTool.SharedProps.Shortcut = System.Windows.Forms.Shortcut.CtrlR;
 		this.toolbarsManager.Tools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
@@ -304,7 +304,7 @@ public class AppointmentForm2 : DependentInformationForm
 		this.toolbarHost.Cursor = System.Windows.Forms.Cursors.Default;
 		this.toolbarHost.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.toolbarHost.Location = new System.Drawing.Point(0, 46);
-		this.toolbarHost.Name = StringLookup.Decode("\u001B**534.7?4.\u00134<5(7;.354\u001C5(7\u0005\u001C366\u0005\n;4?6");
+		this.toolbarHost.Name = StringDecoder.DecodeString("\u001B**534.7?4.\u00134<5(7;.354\u001C5(7\u0005\u001C366\u0005\n;4?6");
 		this.toolbarHost.Size = new System.Drawing.Size(656, 394);
 		this.toolbarHost.TabIndex = 0;
 		// 
@@ -314,7 +314,7 @@ public class AppointmentForm2 : DependentInformationForm
 		this.detailsPanel.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.detailsPanel.InformationForm = null;
 		this.detailsPanel.Location = new System.Drawing.Point(0, 0);
-		this.detailsPanel.Name = StringLookup.Decode("7\u001D?4?(;6\n;=?");
+		this.detailsPanel.Name = StringDecoder.DecodeString("7\u001D?4?(;6\n;=?");
 		this.detailsPanel.Size = new System.Drawing.Size(656, 372);
 		this.detailsPanel.TabIndex = 8;
 		// 
@@ -325,7 +325,7 @@ public class AppointmentForm2 : DependentInformationForm
 		this.leftDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Left;
 		this.leftDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
 		this.leftDockArea.Location = new System.Drawing.Point(0, 46);
-		this.leftDockArea.Name = StringLookup.Decode("\u0005\u001B**534.7?4.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u0016?<.");
+		this.leftDockArea.Name = StringDecoder.DecodeString("\u0005\u001B**534.7?4.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u0016?<.");
 		this.leftDockArea.Size = new System.Drawing.Size(0, 394);
 		this.leftDockArea.ToolbarsManager = this.toolbarsManager;
 		// 
@@ -336,7 +336,7 @@ public class AppointmentForm2 : DependentInformationForm
 		this.rightDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Right;
 		this.rightDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
 		this.rightDockArea.Location = new System.Drawing.Point(656, 46);
-		this.rightDockArea.Name = StringLookup.Decode("\u0005\u001B**534.7?4.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
+		this.rightDockArea.Name = StringDecoder.DecodeString("\u0005\u001B**534.7?4.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
 		this.rightDockArea.Size = new System.Drawing.Size(0, 394);
 		this.rightDockArea.ToolbarsManager = this.toolbarsManager;
 		// 
@@ -347,7 +347,7 @@ public class AppointmentForm2 : DependentInformationForm
 		this.topDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Top;
 		this.topDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
 		this.topDockArea.Location = new System.Drawing.Point(0, 0);
-		this.topDockArea.Name = StringLookup.Decode("\u0005\u001B**534.7?4.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u000E5*");
+		this.topDockArea.Name = StringDecoder.DecodeString("\u0005\u001B**534.7?4.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u000E5*");
 		this.topDockArea.Size = new System.Drawing.Size(656, 46);
 		this.topDockArea.ToolbarsManager = this.toolbarsManager;
 		// 
@@ -358,17 +358,17 @@ public class AppointmentForm2 : DependentInformationForm
 		this.bottomDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Bottom;
 		this.bottomDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
 		this.bottomDockArea.Location = new System.Drawing.Point(0, 440);
-		this.bottomDockArea.Name = StringLookup.Decode("\u0005\u001B**534.7?4.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
+		this.bottomDockArea.Name = StringDecoder.DecodeString("\u0005\u001B**534.7?4.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
 		this.bottomDockArea.Size = new System.Drawing.Size(656, 0);
 		this.bottomDockArea.ToolbarsManager = this.toolbarsManager;
 		// 
 		// statusBar
 		// 
 		this.statusBar.Location = new System.Drawing.Point(0, 440);
-		this.statusBar.Name = StringLookup.Decode("7\t.;./)\u0018;(");
+		this.statusBar.Name = StringDecoder.DecodeString("7\t.;./)\u0018;(");
 		this.statusBar.Size = new System.Drawing.Size(656, 23);
 		this.statusBar.TabIndex = 5;
-		this.statusBar.Text = StringLookup.Decode("");
+		this.statusBar.Text = StringDecoder.DecodeString("");
 		// 
 		// tabStrip
 		// 
@@ -376,22 +376,22 @@ public class AppointmentForm2 : DependentInformationForm
 		this.tabStrip.Controls.Add(this.formTab);
 		this.tabStrip.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.tabStrip.Location = new System.Drawing.Point(0, 46);
-		this.tabStrip.Name = StringLookup.Decode("7\u000E;8\t.(3*");
+		this.tabStrip.Name = StringDecoder.DecodeString("7\u000E;8\t.(3*");
 		this.tabStrip.Renderer = tabStripRenderer;
 		this.tabStrip.Size = new System.Drawing.Size(656, 394);
 		this.tabStrip.TabIndex = 0;
-		this.tabStrip.Text = StringLookup.Decode("7\u000E;8\t.(3*");
+		this.tabStrip.Text = StringDecoder.DecodeString("7\u000E;8\t.(3*");
 		// 
 		// formTab
 		// 
 		this.formTab.Anchor = System.Windows.Forms.AnchorStyles.None;
 		this.formTab.Controls.Add(this.detailsPanel);
-		this.formTab.Key = StringLookup.Decode("\u001D?4?(;6\n;=?");
+		this.formTab.Key = StringDecoder.DecodeString("\u001D?4?(;6\n;=?");
 		this.formTab.Location = new System.Drawing.Point(0, 22);
-		this.formTab.Name = StringLookup.Decode("7\u001D?4?(;6\u000E;8\t.(3*\n;=?");
+		this.formTab.Name = StringDecoder.DecodeString("7\u001D?4?(;6\u000E;8\t.(3*\n;=?");
 		this.formTab.Size = new System.Drawing.Size(656, 372);
 		this.formTab.TabIndex = 0;
-		this.formTab.Text = StringLookup.Decode("\u001D?4?(;6");
+		this.formTab.Text = StringDecoder.DecodeString("\u001D?4?(;6");
 		// 
 		// AppointmentForm2
 		// 
@@ -405,8 +405,8 @@ public class AppointmentForm2 : DependentInformationForm
 		this.Controls.Add(this.bottomDockArea);
 		this.Controls.Add(this.statusBar);
 		this.MinimumSize = new System.Drawing.Size(612, 452);
-		this.Name = StringLookup.Decode("\u001B**534.7?4.\u00134<5(7;.354\u001C5(7");
-		this.Text = StringLookup.Decode("\u001B**534.7?4.\u00134<5(7;.354\u001C5(7");
+		this.Name = StringDecoder.DecodeString("\u001B**534.7?4.\u00134<5(7;.354\u001C5(7");
+		this.Text = StringDecoder.DecodeString("\u001B**534.7?4.\u00134<5(7;.354\u001C5(7");
 		((System.ComponentModel.ISupportInitialize)(this.toolbarsManager)).EndInit();
 		((System.ComponentModel.ISupportInitialize)(this.tabStrip)).EndInit();
 		this.tabStrip.ResumeLayout(false);

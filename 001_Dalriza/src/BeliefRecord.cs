@@ -15,7 +15,7 @@ public partial class BeliefRecord : RecordBase
      public BeliefRecord( BeliefRecord T )
      {   PlannerDatabase Db = T.Database;
          if( Db == null )
-           throw new ArgumentException( StringLookup.a(@"") );
+           throw new ArgumentException( StringDecoder.DecodeString(@"") );
 
          ((DataSetBase)Db).a().a().a( T, this );
 
@@ -89,7 +89,7 @@ public partial class BeliefRecord : RecordBase
 
     public static new object GetBeliefDataValue( DataRow T )
     {
-      object X = T[ StringLookup.a("\u0018?63?<\u0013>") ];
+      object X = T[ StringDecoder.DecodeString("\u0018?63?<\u0013>") ];
       if (X is System.DBNull)
         return null;
 
@@ -98,7 +98,7 @@ public partial class BeliefRecord : RecordBase
     
     public static new object GetBeliefDataValueForVersion( DataRow T, DataRowVersion Version )
     {
-      object X = T[ StringLookup.a("\u0018?63?<\u0013>"), Version ];
+      object X = T[ StringDecoder.DecodeString("\u0018?63?<\u0013>"), Version ];
 
       if( X is System.DBNull )
         return null;
@@ -117,10 +117,10 @@ public partial class BeliefRecord : RecordBase
        if( Db != null )
        {
           RecordSelectCriteria Criteria = new RecordSelectCriteria( true );
-          Criteria.AddFilter( StringLookup.a("\n;(?4.\u0018?63?<\u0013>"), RecordFilterOperator.Equal, this.RecordId );
+          Criteria.AddFilter( StringDecoder.DecodeString("\n;(?4.\u0018?63?<\u0013>"), RecordFilterOperator.Equal, this.RecordId );
 
           foreach( BeliefView C in ((DataSetBase)Db).a().a().a( Criteria ) )
-          {  BeliefView To2 = (BeliefView)base.a( C, StringLookup.a("\n;(?4.\u0018?63?<\u0013>"), H);
+          {  BeliefView To2 = (BeliefView)base.a( C, StringDecoder.DecodeString("\n;(?4.\u0018?63?<\u0013>"), H);
              if( To2 != null )
                 To2.MasterParentBelief = To;
           }
@@ -133,7 +133,7 @@ public partial class BeliefRecord : RecordBase
        if( Db != null && m.ContinueSearch && Db.IsNotTopSearchableTable( ((DataSetBase)Db).a().a() ) )
        {
           RecordSelectCriteria Criteria = new RecordSelectCriteria( true );
-          Criteria.AddFilter( StringLookup.a("\n;(?4.\u0018?63?<\u0013>"), RecordFilterOperator.Equal, this.RecordId );
+          Criteria.AddFilter( StringDecoder.DecodeString("\n;(?4.\u0018?63?<\u0013>"), RecordFilterOperator.Equal, this.RecordId );
           ((DataSetBase)Db).a().a().Search( Criteria, m, Caption, this, FirstLoad, PreviousLoad );
        }
      }
@@ -174,7 +174,7 @@ public partial class BeliefRecord : RecordBase
         if( this.DatabaseTable != null )
         {  
             RecordSelectCriteria c = new RecordSelectCriteria( true );
-            c.AddFilter( StringLookup.a("\n;(?4.\u0018?63?<\u0013>"), RecordFilterOperator.Equal, this.BeliefId );
+            c.AddFilter( StringDecoder.DecodeString("\n;(?4.\u0018?63?<\u0013>"), RecordFilterOperator.Equal, this.BeliefId );
             return this.DatabaseTable.SelectBase( c );
         }
    
@@ -185,7 +185,7 @@ public partial class BeliefRecord : RecordBase
      { DataSet S = this.DataSet;
 
        if( S != null)
-       { PlannerDatabase E = (PlannerDatabase)S.ExtendedProperties[ StringLookup.a("\u001E;.;8;)?") ];
+       { PlannerDatabase E = (PlannerDatabase)S.ExtendedProperties[ StringDecoder.DecodeString("\u001E;.;8;)?") ];
          if( E != null)
             this.SetDatabaseTable( ((DataSetBase)E).a().a() );
        }
@@ -200,16 +200,16 @@ public partial class BeliefRecord : RecordBase
      
      protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
      { RecordSelectCriteria SC = new RecordSelectCriteria(true);
-        SC.AddFilter(StringLookup.a("\u001D5;6\u0013>"), RecordFilterOperator.Equal, this.GoalId);
-        SC.AddFilter(StringLookup.a("\n;(?4.\u0018?63?<\u0013>"), RecordFilterOperator.Equal, this.ParentBeliefId);
+        SC.AddFilter(StringDecoder.DecodeString("\u001D5;6\u0013>"), RecordFilterOperator.Equal, this.GoalId);
+        SC.AddFilter(StringDecoder.DecodeString("\n;(?4.\u0018?63?<\u0013>"), RecordFilterOperator.Equal, this.ParentBeliefId);
         return SC;
      }
 
      protected virtual RecordSelectCriteria GetPrioritizationSelectCriteria(bool  ChildrenIncluded)
      { RecordSelectCriteria SC = new RecordSelectCriteria(true);
-        SC.AddFilter(StringLookup.a("\u001D5;6\u0013>"), RecordFilterOperator.Equal, this.GoalId);
+        SC.AddFilter(StringDecoder.DecodeString("\u001D5;6\u0013>"), RecordFilterOperator.Equal, this.GoalId);
         if( !ChildrenIncluded )
-          SC.AddFilter(StringLookup.a("\n;(?4.\u0018?63?<\u0013>"), RecordFilterOperator.Equal, this.ParentBeliefId); 
+          SC.AddFilter(StringDecoder.DecodeString("\n;(?4.\u0018?63?<\u0013>"), RecordFilterOperator.Equal, this.ParentBeliefId); 
 
         return SC;
      }
@@ -346,7 +346,7 @@ public partial class BeliefRecord : RecordBase
      {
         get
         {
-            return StringLookup.a( @"" );
+            return StringDecoder.DecodeString( @"" );
         }
      }
      

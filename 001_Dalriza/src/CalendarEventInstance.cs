@@ -78,12 +78,13 @@ public abstract class CalendarEventInstance : ICalendarEvent
 		return end;
 	}
 
-	public bool SetEndDate(DateTime date, bool keepDuration)
+	/// <summary>
+	/// Sets the end; the start stays (the occurrence gets longer or shorter). With checkOrder an
+	/// end before the start is set to the start.
+	/// </summary>
+	public bool SetEndDate(DateTime date, bool checkOrder)
 	{
-		TimeSpan duration = end - start;
-		end = date;
-		if (keepDuration || end < start)
-			start = end - (duration < TimeSpan.Zero ? TimeSpan.Zero : duration);
+		end = checkOrder && date < start ? start : date;
 		return true;
 	}
 

@@ -20,9 +20,9 @@ public partial class CalendarForm : MainForm3.ParentFormAccessor
     private void AppointmentListGridShowMenuRowCallback(object sender, TwoLinksForm ea)
     {
         if (ea.IsAppointment || ea.IsEvent)
-            ToolbarsManager.ShowPopup(StringLookup.Decode("\u001B**534.7?4.\u001954.?\".\u0017?4/"), this);
+            ToolbarsManager.ShowPopup(StringDecoder.DecodeString("\u001B**534.7?4.\u001954.?\".\u0017?4/"), this);
         else
-            ToolbarsManager.ShowPopup(StringLookup.Decode("\u001454\u001B**534.7?4.\u001954.?\".\u0017?4/"), this);
+            ToolbarsManager.ShowPopup(StringDecoder.DecodeString("\u001454\u001B**534.7?4.\u001954.?\".\u0017?4/"), this);
     }
 
     private void CalendarActiveRecordChangedCallback(object sender, EventArgs ea)

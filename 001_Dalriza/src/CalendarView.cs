@@ -54,6 +54,13 @@ public class CalendarView : CalendarControl
 		return MinutesPerRow;
 	}
 
+	/// <summary>Marks the calendar changed (the time chart shown changed): it is laid out and redrawn.</summary>
+	public void SetModified(bool modified)
+	{
+		if (modified)
+			TimeChanged(true);
+	}
+
 	/// <summary>Starts placing the given block by drag and drop.</summary>
 	public void BeginDragDropOperation(object block)
 	{

@@ -6,4 +6,26 @@ public class CellColorApplier : RecordGridChildView
 	public CellColorApplier(ViewContext context) : base(context, DataSetBase.RecordType.ProjectsTable)
 	{
 	}
+
+	/// <summary>
+	/// Colors a project row's status cell by the project's schedule (plain when colors are off).
+	/// </summary>
+	public static void Apply(ViewContext context, Project3 project, Infragistics.Win.UltraWinGrid.UltraGridCell cell, bool allowColor)
+	{
+		if (project == null || cell == null)
+			return;
+		cell.Appearance.ForeColor = allowColor ? Project3.GetScheduleColor(project.ScheduleStatus, context) : System.Drawing.Color.Empty;
+	}
+
+	/// <summary>
+	/// Gives a new project its first values: with inherit, the priority of the project it is added under.
+	/// </summary>
+	public static void SetInitialValues(ViewContext context, Project3 project, bool inherit)
+	{
+		if (project == null || !inherit)
+			return;
+		Project3 parent = project.ParentProject;
+		if (parent != null)
+			project.Priority = parent.Priority;
+	}
 }

@@ -10,6 +10,25 @@ public class CellImageApplier : RecordGridChildView
 	}
 
 	/// <summary>
+	/// Colors a task row's status cell by the task's schedule (plain when colors are off).
+	/// </summary>
+	public static void Apply(ViewContext context, TaskRecord task, Infragistics.Win.UltraWinGrid.UltraGridCell cell, bool allowColor)
+	{
+		if (task == null || cell == null)
+			return;
+		cell.Appearance.ForeColor = allowColor ? TaskRecord.GetScheduleColor(task.GetScheduleStatus(), context) : System.Drawing.Color.Empty;
+	}
+
+	/// <summary>
+	/// Gives a new task its priority: with inherit, that of the task or project it is added under.
+	/// </summary>
+	public static void SetDefaultPriority(ViewContext context, TaskRecord task, bool inherit)
+	{
+		if (task != null && inherit)
+			task.SetChildPriorityDefault(context);
+	}
+
+	/// <summary>
 	/// Shows the tasks of the project (null: all tasks).
 	/// </summary>
 	public void SelectProject(Project3 project)

@@ -65,10 +65,34 @@ public class ChartSelectorCombo : UltraComboEditor
 		base.OnKeyDown(e);
 	}
 
+	public void SetAllowNull(bool value)
+	{
+		SetAllowNullOption(value);
+	}
+
 	/// <summary>Whether an item is chosen.</summary>
 	public bool HasSelectedItem()
 	{
 		return SelectedIndex >= 0;
+	}
+
+	public bool HasSelection()
+	{
+		return HasSelectedItem();
+	}
+
+	private bool includeAllItem;
+
+	/// <summary>Adds (or removes) a first item with no value, which a filter box takes for "all".</summary>
+	public void SetIncludeAllItem(bool include)
+	{
+		if (include == includeAllItem)
+			return;
+		includeAllItem = include;
+		if (include)
+			Items.Insert(0, null, string.Empty);
+		else
+			RemoveMatchingItems(null);
 	}
 
 	/// <summary>The place of the chosen item in the list (-1: none).</summary>

@@ -257,14 +257,80 @@ public class ChildView : UserControl
 	{
 	}
 
-	/// <summary>The model the view shows changed.</summary>
+	/// <summary>The model the view shows changed: the view refreshes after its refresh delay (SetRefreshRate).</summary>
 	public virtual void ModelUpdateEventHandler(object sender, ModelUpdateArgs args)
 	{
+		if (refreshTimer != null)
+		{
+			refreshTimer.Stop();
+			refreshTimer.Start();
+		}
+	}
+
+	private Timer refreshTimer;
+	private ArrayList executedCommands = new ArrayList();
+
+	/// <summary>
+	/// Sets the delay after a change of the model before the view refreshes (RefreshNow), so that
+	/// many changes in a row refresh it once; refreshNow refreshes it at once too.
+	/// </summary>
+	protected void SetRefreshRate(long milliseconds, bool refreshNow)
+	{
+		if (refreshTimer == null)
+		{
+			refreshTimer = new Timer();
+			refreshTimer.Tick += delegate { refreshTimer.Stop(); RefreshNow(); };
+		}
+		refreshTimer.Interval = (int)Math.Max(1L, Math.Min(milliseconds, int.MaxValue));
+		if (refreshNow)
+			RefreshNow();
+	}
+
+	/// <summary>Shows the model's current records in the view now.</summary>
+	protected virtual void RefreshNow()
+	{
+		RefreshFilters();
+	}
+
+	/// <summary>Keeps a command the view has carried out (a new item and the like) in the view's list of undoable commands.</summary>
+	protected void AddExecutedCommand(ExpansionBatch command)
+	{
+		if (command != null)
+			executedCommands.Add(command);
 	}
 
 	/// <summary>The view's saved settings were loaded; the base view keeps none.</summary>
 	protected virtual void LoadLayoutData(DirtyTracker data)
 	{
+	}
+
+	#endregion
+
+	#region Captions
+
+	private string itemCaption;
+	private string listCaption;
+
+	/// <summary>The name of one record of the view (e.g. in "New ..." commands).</summary>
+	public void SetItemCaption(string caption)
+	{
+		itemCaption = caption;
+	}
+
+	/// <summary>The name of the view's list of records (its window caption).</summary>
+	public void SetListCaption(string caption)
+	{
+		listCaption = caption;
+	}
+
+	public string ItemCaption
+	{
+		get { return itemCaption; }
+	}
+
+	public string ListCaption
+	{
+		get { return listCaption; }
 	}
 
 	#endregion

@@ -1,8 +1,12 @@
 public class CompositeViewContainer : ViewContainerBase
 {
+    public CompositeViewContainer( ViewContext context ) : base( context )
+    {
+    }
+
     #region real aggregation methods
     
-    protected virtual ChildView CreateChildView( ViewContext doc )
+    protected override ChildView CreateChildView( ViewContext doc )
     {
         return new ChildView();
     }

@@ -166,7 +166,7 @@ public partial class WishesEditorBase : ResultAreaForm.ResultAreaPage
 		this.ResultAreaLabel.Size = new System.Drawing.Size(72, 23);
 		StatusBarHelper.SetStatusBarText(this.ResultAreaLabel, "");
 		this.ResultAreaLabel.TabIndex = 0;
-		this.ResultAreaLabel.Text = StringLookup.Get("|\u0008?)/6.z\u001B(?;`");
+		this.ResultAreaLabel.Text = StringDecoder.DecodeString("|\u0008?)/6.z\u001B(?;`");
 		this.ResultAreaLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		// 
 		// ResultAreaCombo
@@ -176,7 +176,7 @@ public partial class WishesEditorBase : ResultAreaForm.ResultAreaPage
 		this.ResultAreaCombo.AutoAdvanceFocus = true;
 		this.ResultAreaCombo.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
 		this.ResultAreaCombo.Location = new System.Drawing.Point(80, 8);
-		this.ResultAreaCombo.Name = StringLookup.Get("7\u0008?)/6.\u001B(?;\u001F>3.5(");
+		this.ResultAreaCombo.Name = StringDecoder.DecodeString("7\u0008?)/6.\u001B(?;\u001F>3.5(");
 		this.ResultAreaCombo.Size = new System.Drawing.Size(384, 21);
 		StatusBarHelper.SetStatusBarText(this.ResultAreaCombo, "");
 		this.ResultAreaCombo.TabIndex = 1;
@@ -187,7 +187,7 @@ public partial class WishesEditorBase : ResultAreaForm.ResultAreaPage
 		this.SeparatorBar.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
 			| System.Windows.Forms.AnchorStyles.Right)));
 		this.SeparatorBar.Location = new System.Drawing.Point(8, 112);
-		this.SeparatorBar.Name = StringLookup.Get("7\t?*;(;.5(k");
+		this.SeparatorBar.Name = StringDecoder.DecodeString("7\t?*;(;.5(k");
 		this.SeparatorBar.Orientation = Dalriza.SeparatorBarOrientation.Horizontal;
 		this.SeparatorBar.Size = new System.Drawing.Size(456, 2);
 		StatusBarHelper.SetStatusBarText(this.SeparatorBar, "");
@@ -213,7 +213,7 @@ public partial class WishesEditorBase : ResultAreaForm.ResultAreaPage
 			| System.Windows.Forms.AnchorStyles.Right)));
 		this.QuestionTextBox.Location = new System.Drawing.Point(8, 152);
 		this.QuestionTextBox.Multiline = true;
-		this.QuestionTextBox.Name = StringLookup.Get("7\u000B/?).354\u001F>3.5(");
+		this.QuestionTextBox.Name = StringDecoder.DecodeString("7\u000B/?).354\u001F>3.5(");
 		this.QuestionTextBox.ReadOnly = true;
 		this.QuestionTextBox.Scrollbars = System.Windows.Forms.ScrollBars.Vertical;
 		this.QuestionTextBox.SetPromptStyle(System.Windows.Forms.ScrollBars.Vertical);
@@ -231,10 +231,10 @@ public partial class WishesEditorBase : ResultAreaForm.ResultAreaPage
 		this.WishesGrid.DisplayLayout.TabNavigation = Infragistics.Win.UltraWinGrid.TabNavigation.NextControlOnLastCell;
 		this.WishesGrid.HorizontalCaptions = "";
 		this.WishesGrid.Location = new System.Drawing.Point(8, 224);
-		this.WishesGrid.Name = StringLookup.Get("7\r3)2?)\u001D(3>");
+		this.WishesGrid.Name = StringDecoder.DecodeString("7\r3)2?)\u001D(3>");
 		this.WishesGrid.VerticalCaptions = "";
 		this.WishesGrid.ShowCaptions = true;
-		this.WishesGrid.ReportTitle = StringLookup.Get("\n(35(3.#\u000E?\".");
+		this.WishesGrid.ReportTitle = StringDecoder.DecodeString("\n(35(3.#\u000E?\".");
 		this.WishesGrid.ShowRowNumbers = true;
 		this.WishesGrid.Size = new System.Drawing.Size(456, 128);
 		StatusBarHelper.SetStatusBarText(this.WishesGrid, "");
@@ -247,7 +247,7 @@ public partial class WishesEditorBase : ResultAreaForm.ResultAreaPage
 		this.DescriptionLabel.Size = new System.Drawing.Size(64, 23);
 		StatusBarHelper.SetStatusBarText(this.DescriptionLabel, "");
 		this.DescriptionLabel.TabIndex = 2;
-		this.DescriptionLabel.Text = StringLookup.Get("\u001E?)9(3*.354`");
+		this.DescriptionLabel.Text = StringDecoder.DecodeString("\u001E?)9(3*.354`");
 		this.DescriptionLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		// 
 		// DescriptionTextBox
@@ -258,7 +258,7 @@ public partial class WishesEditorBase : ResultAreaForm.ResultAreaPage
 			| System.Windows.Forms.AnchorStyles.Right)));
 		this.DescriptionTextBox.Location = new System.Drawing.Point(8, 56);
 		this.DescriptionTextBox.Multiline = true;
-		this.DescriptionTextBox.Name = StringLookup.Get("7\u001E?)9(3*.354\u001F>3.5(");
+		this.DescriptionTextBox.Name = StringDecoder.DecodeString("7\u001E?)9(3*.354\u001F>3.5(");
 		this.DescriptionTextBox.ReadOnly = true;
 		this.DescriptionTextBox.Scrollbars = System.Windows.Forms.ScrollBars.Vertical;
 		this.DescriptionTextBox.SetPromptStyle(System.Windows.Forms.ScrollBars.Vertical);
@@ -277,7 +277,7 @@ public partial class WishesEditorBase : ResultAreaForm.ResultAreaPage
 		this.Controls.Add(this.SeparatorBar);
 		this.Controls.Add(this.ResultAreaCombo);
 		this.Controls.Add(this.ResultAreaLabel);
-		this.Name = StringLookup.Get("\r\u0018\0\r3)2\u00163).\n;=?\u0018;)?");
+		this.Name = StringDecoder.DecodeString("\r\u0018\0\r3)2\u00163).\n;=?\u0018;)?");
 		this.Size = new System.Drawing.Size(472, 360);
 		StatusBarHelper.SetStatusBarText(this, "");
 		((System.ComponentModel.ISupportInitialize)(this.ResultAreaCombo)).EndInit();

@@ -52,7 +52,7 @@ public partial class SaveOrBackDialog : ResultAreaForm.ResultAreaPage
 		this.BackButton.Anchor = System.Windows.Forms.AnchorStyles.Top;
 		this.BackButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
 		this.BackButton.Location = new System.Drawing.Point(64, 48);
-		this.BackButton.Name = StringLookup.Get("7\u001B45.2?(\u0008?)/6.\u001B(?;\u0018/..54");
+		this.BackButton.Name = StringDecoder.DecodeString("7\u001B45.2?(\u0008?)/6.\u001B(?;\u0018/..54");
 		this.BackButton.Size = new System.Drawing.Size(120, 23);
 		StatusBarHelper.SetStatusBarText(this.BackButton, "");
 		this.BackButton.TabIndex = 1;
@@ -64,10 +64,10 @@ public partial class SaveOrBackDialog : ResultAreaForm.ResultAreaPage
 		this.SaveButton.Anchor = System.Windows.Forms.AnchorStyles.Top;
 		this.SaveButton.FlatStyle = System.Windows.Forms.FlatStyle.System;
 		this.SaveButton.Location = new System.Drawing.Point(208, 48);
-		this.SaveButton.Name = StringLookup.Get("7\u001C343)2?>\u0018/..54");
+		this.SaveButton.Name = StringDecoder.DecodeString("7\u001C343)2?>\u0018/..54");
 		StatusBarHelper.SetStatusBarText(this.SaveButton, "");
 		this.SaveButton.TabIndex = 2;
-		this.SaveButton.Text = StringLookup.Get("|\u001C343)2");
+		this.SaveButton.Text = StringDecoder.DecodeString("|\u001C343)2");
 		this.SaveButton.Click += new System.EventHandler(this.explanationBtn_Click);
 		// 
 		// SaveOrBackDialog
@@ -75,7 +75,7 @@ public partial class SaveOrBackDialog : ResultAreaForm.ResultAreaPage
 		this.Controls.Add(this.SaveButton);
 		this.Controls.Add(this.BackButton);
 		this.Controls.Add(this.HeaderLabel);
-		this.Name = StringLookup.Get("\r\u0018\0\u001C34;6\n;=?");
+		this.Name = StringDecoder.DecodeString("\r\u0018\0\u001C34;6\n;=?");
 		this.Size = new System.Drawing.Size(416, 184);
 		StatusBarHelper.SetStatusBarText(this, "");
 		this.ResumeLayout(false);
@@ -204,7 +204,7 @@ public partial class ResultsEditorBase : ResultAreaForm.ResultAreaPage
 		this.ResultAreaLabel.Size = new System.Drawing.Size(72, 23);
 		StatusBarHelper.SetStatusBarText(this.ResultAreaLabel, "");
 		this.ResultAreaLabel.TabIndex = 0;
-		this.ResultAreaLabel.Text = StringLookup.Get("|\u0008?)/6.z\u001B(?;`");
+		this.ResultAreaLabel.Text = StringDecoder.DecodeString("|\u0008?)/6.z\u001B(?;`");
 		this.ResultAreaLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		// 
 		// ResultAreaCombo
@@ -214,7 +214,7 @@ public partial class ResultsEditorBase : ResultAreaForm.ResultAreaPage
 		this.ResultAreaCombo.AutoAdvanceFocus = true;
 		this.ResultAreaCombo.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
 		this.ResultAreaCombo.Location = new System.Drawing.Point(80, 8);
-		this.ResultAreaCombo.Name = StringLookup.Get("7\u0008?)/6.\u001B(?;\u001F>3.5(");
+		this.ResultAreaCombo.Name = StringDecoder.DecodeString("7\u0008?)/6.\u001B(?;\u001F>3.5(");
 		this.ResultAreaCombo.Size = new System.Drawing.Size(384, 21);
 		StatusBarHelper.SetStatusBarText(this.ResultAreaCombo, "");
 		this.ResultAreaCombo.TabIndex = 1;
@@ -225,7 +225,7 @@ public partial class ResultsEditorBase : ResultAreaForm.ResultAreaPage
 		this.SeparatorBar.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
 			| System.Windows.Forms.AnchorStyles.Right)));
 		this.SeparatorBar.Location = new System.Drawing.Point(8, 104);
-		this.SeparatorBar.Name = StringLookup.Get("7\t?*;(;.5(k");
+		this.SeparatorBar.Name = StringDecoder.DecodeString("7\t?*;(;.5(k");
 		this.SeparatorBar.Orientation = Dalriza.SeparatorBarOrientation.Horizontal;
 		this.SeparatorBar.Size = new System.Drawing.Size(456, 2);
 		StatusBarHelper.SetStatusBarText(this.SeparatorBar, "");
@@ -252,14 +252,14 @@ public partial class ResultsEditorBase : ResultAreaForm.ResultAreaPage
 		this.WishesGrid.DisplayLayout.TabNavigation = Infragistics.Win.UltraWinGrid.TabNavigation.NextControlOnLastCell;
 		this.WishesGrid.HorizontalCaptions = "";
 		this.WishesGrid.Location = new System.Drawing.Point(8, 152);
-		this.WishesGrid.Name = StringLookup.Get("7\r3)2?)\u001D(3>");
+		this.WishesGrid.Name = StringDecoder.DecodeString("7\r3)2?)\u001D(3>");
 		this.WishesGrid.VerticalCaptions = "";
 		this.WishesGrid.ShowCaptions = true;
 		this.WishesGrid.ShowRowNumbers = true;
 		this.WishesGrid.Size = new System.Drawing.Size(456, 184);
 		StatusBarHelper.SetStatusBarText(this.WishesGrid, "");
 		this.WishesGrid.TabIndex = 9;
-		this.WishesGrid.Text = StringLookup.Get("\r3)2?)");
+		this.WishesGrid.Text = StringDecoder.DecodeString("\r3)2?)");
 		// 
 		// DescriptionLabel
 		// 
@@ -268,7 +268,7 @@ public partial class ResultsEditorBase : ResultAreaForm.ResultAreaPage
 		this.DescriptionLabel.Size = new System.Drawing.Size(64, 23);
 		StatusBarHelper.SetStatusBarText(this.DescriptionLabel, "");
 		this.DescriptionLabel.TabIndex = 2;
-		this.DescriptionLabel.Text = StringLookup.Get("\u001E?)9(3*.354`");
+		this.DescriptionLabel.Text = StringDecoder.DecodeString("\u001E?)9(3*.354`");
 		this.DescriptionLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		// 
 		// DescriptionTextBox
@@ -279,7 +279,7 @@ public partial class ResultsEditorBase : ResultAreaForm.ResultAreaPage
 			| System.Windows.Forms.AnchorStyles.Right)));
 		this.DescriptionTextBox.Location = new System.Drawing.Point(8, 56);
 		this.DescriptionTextBox.Multiline = true;
-		this.DescriptionTextBox.Name = StringLookup.Get("7\u001E?)9(3*.354\u001F>3.5(");
+		this.DescriptionTextBox.Name = StringDecoder.DecodeString("7\u001E?)9(3*.354\u001F>3.5(");
 		this.DescriptionTextBox.ReadOnly = true;
 		this.DescriptionTextBox.Scrollbars = System.Windows.Forms.ScrollBars.Vertical;
 		this.DescriptionTextBox.SetPromptStyle(System.Windows.Forms.ScrollBars.Vertical);
@@ -297,7 +297,7 @@ public partial class ResultsEditorBase : ResultAreaForm.ResultAreaPage
 		this.Controls.Add(this.SeparatorBar);
 		this.Controls.Add(this.ResultAreaCombo);
 		this.Controls.Add(this.ResultAreaLabel);
-		this.Name = StringLookup.Get("\r\u0018\0\n(35(3.#\u0019;.?=5(3?)\n;=?");
+		this.Name = StringDecoder.DecodeString("\r\u0018\0\n(35(3.#\u0019;.?=5(3?)\n;=?");
 		this.Size = new System.Drawing.Size(472, 344);
 		StatusBarHelper.SetStatusBarText(this, "");
 		((System.ComponentModel.ISupportInitialize)(this.ResultAreaCombo)).EndInit();
@@ -434,7 +434,7 @@ public partial class WideResultsEditor : ResultAreaForm.ResultAreaPage
 		this.ResultAreaLabel.Size = new System.Drawing.Size(72, 23);
 		StatusBarHelper.SetStatusBarText(this.ResultAreaLabel, "");
 		this.ResultAreaLabel.TabIndex = 0;
-		this.ResultAreaLabel.Text = StringLookup.Get("|\u0008?)/6.z\u001B(?;`");
+		this.ResultAreaLabel.Text = StringDecoder.DecodeString("|\u0008?)/6.z\u001B(?;`");
 		this.ResultAreaLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		// 
 		// ResultAreaCombo
@@ -444,7 +444,7 @@ public partial class WideResultsEditor : ResultAreaForm.ResultAreaPage
 		this.ResultAreaCombo.AutoAdvanceFocus = true;
 		this.ResultAreaCombo.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
 		this.ResultAreaCombo.Location = new System.Drawing.Point(80, 8);
-		this.ResultAreaCombo.Name = StringLookup.Get("7\u0008?)/6.\u001B(?;\u001F>3.5(");
+		this.ResultAreaCombo.Name = StringDecoder.DecodeString("7\u0008?)/6.\u001B(?;\u001F>3.5(");
 		this.ResultAreaCombo.Size = new System.Drawing.Size(400, 21);
 		StatusBarHelper.SetStatusBarText(this.ResultAreaCombo, "");
 		this.ResultAreaCombo.TabIndex = 1;
@@ -455,7 +455,7 @@ public partial class WideResultsEditor : ResultAreaForm.ResultAreaPage
 		this.SeparatorBar.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
 			| System.Windows.Forms.AnchorStyles.Right)));
 		this.SeparatorBar.Location = new System.Drawing.Point(8, 104);
-		this.SeparatorBar.Name = StringLookup.Get("7\t?*;(;.5(k");
+		this.SeparatorBar.Name = StringDecoder.DecodeString("7\t?*;(;.5(k");
 		this.SeparatorBar.Orientation = Dalriza.SeparatorBarOrientation.Horizontal;
 		this.SeparatorBar.Size = new System.Drawing.Size(472, 2);
 		StatusBarHelper.SetStatusBarText(this.SeparatorBar, "");
@@ -483,14 +483,14 @@ public partial class WideResultsEditor : ResultAreaForm.ResultAreaPage
 		this.WishesGrid.DisplayLayout.TabNavigation = Infragistics.Win.UltraWinGrid.TabNavigation.NextControlOnLastCell;
 		this.WishesGrid.HorizontalCaptions = "";
 		this.WishesGrid.Location = new System.Drawing.Point(8, 152);
-		this.WishesGrid.Name = StringLookup.Get("7\r3)2?)\u001D(3>");
+		this.WishesGrid.Name = StringDecoder.DecodeString("7\r3)2?)\u001D(3>");
 		this.WishesGrid.VerticalCaptions = "";
 		this.WishesGrid.ShowCaptions = true;
 		this.WishesGrid.ShowRowNumbers = true;
 		this.WishesGrid.Size = new System.Drawing.Size(472, 184);
 		StatusBarHelper.SetStatusBarText(this.WishesGrid, "");
 		this.WishesGrid.TabIndex = 9;
-		this.WishesGrid.Text = StringLookup.Get("\r3)2?)");
+		this.WishesGrid.Text = StringDecoder.DecodeString("\r3)2?)");
 		// 
 		// DescriptionLabel
 		// 
@@ -499,7 +499,7 @@ public partial class WideResultsEditor : ResultAreaForm.ResultAreaPage
 		this.DescriptionLabel.Size = new System.Drawing.Size(64, 23);
 		StatusBarHelper.SetStatusBarText(this.DescriptionLabel, "");
 		this.DescriptionLabel.TabIndex = 2;
-		this.DescriptionLabel.Text = StringLookup.Get("\u001E?)9(3*.354`");
+		this.DescriptionLabel.Text = StringDecoder.DecodeString("\u001E?)9(3*.354`");
 		this.DescriptionLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		// 
 		// DescriptionTextBox
@@ -510,7 +510,7 @@ public partial class WideResultsEditor : ResultAreaForm.ResultAreaPage
 			| System.Windows.Forms.AnchorStyles.Right)));
 		this.DescriptionTextBox.Location = new System.Drawing.Point(8, 56);
 		this.DescriptionTextBox.Multiline = true;
-		this.DescriptionTextBox.Name = StringLookup.Get("7\u001E?)9(3*.354\u001F>3.5(");
+		this.DescriptionTextBox.Name = StringDecoder.DecodeString("7\u001E?)9(3*.354\u001F>3.5(");
 		this.DescriptionTextBox.ReadOnly = true;
 		this.DescriptionTextBox.Scrollbars = System.Windows.Forms.ScrollBars.Vertical;
 		this.DescriptionTextBox.SetPromptStyle(System.Windows.Forms.ScrollBars.Vertical);
@@ -528,7 +528,7 @@ public partial class WideResultsEditor : ResultAreaForm.ResultAreaPage
 		this.Controls.Add(this.SeparatorBar);
 		this.Controls.Add(this.ResultAreaCombo);
 		this.Controls.Add(this.ResultAreaLabel);
-		this.Name = StringLookup.Get("\r\u0018\0\n(35(3.#\u0008;4134=\n;=?");
+		this.Name = StringDecoder.DecodeString("\r\u0018\0\n(35(3.#\u0008;4134=\n;=?");
 		this.Size = new System.Drawing.Size(488, 344);
 		StatusBarHelper.SetStatusBarText(this, "");
 		((System.ComponentModel.ISupportInitialize)(this.ResultAreaCombo)).EndInit();
@@ -611,7 +611,7 @@ public class WishesEditorQuaternary : WishesEditorBase
 		// Set QuestionManager
 		this.QuestionManager = this.ManipulateScreenObjects.ClientCareerPotentialQuestionManager;
 		// Initialize WishGridTitle
-		this.WishesGridTitle = BenefitRecord.Combine("", StringLookup.Get("\r;4.z;4>z\u0012;,?"));
+		this.WishesGridTitle = BenefitRecord.Combine("", StringDecoder.DecodeString("\r;4.z;4>z\u0012;,?"));
 		// Do the rest
 		base.InitializeControls();
 	}

@@ -6,4 +6,9 @@ public class ContactCollection : RecordCollectionBase
 		: base( database, selectCriteria )
 	{
 	}
+
+	public override IRecordTable GetTable()
+	{
+		return database != null ? database.TableOf( DataSetBase.RecordType.ContactsTable ) : null;
+	}
 }

@@ -107,7 +107,7 @@ public class ContactGridForm : ContactDetailForm.ContactTabBase
 			| System.Windows.Forms.AnchorStyles.Right;
 		m_DataGrid.Key = "";
 		m_DataGrid.Location = new System.Drawing.Point(8, 8);
-		m_DataGrid.Name = StringLookup.GetString("7\u00123).5(#\u001D(3>");
+		m_DataGrid.Name = StringDecoder.DecodeString("7\u00123).5(#\u001D(3>");
 		m_DataGrid.LayoutKey = "";
 		m_DataGrid.AllowEditing = true;
 		m_DataGrid.ShowRowNumbers = true;
@@ -120,7 +120,7 @@ public class ContactGridForm : ContactDetailForm.ContactTabBase
 		// 
 		// ContactGridForm
 		// 
-		Name = StringLookup.GetString("\u0019\u0013\u00123).5(#\n;=?");
+		Name = StringDecoder.DecodeString("\u0019\u0013\u00123).5(#\n;=?");
 		Size = new System.Drawing.Size(448, 256);
 		StatusBarHelper.SetStatusBarText(this, "");
 		((System.ComponentModel.ISupportInitialize)(m_DataGrid)).EndInit();

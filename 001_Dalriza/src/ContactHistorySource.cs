@@ -1,6 +1,8 @@
 using Dalriza.Record;
 
-public class ContactHistorySource : RecordCollectionBase {
+public class ContactHistorySource : ContactDetailCollection {
+	protected override DataSetBase.RecordType DetailTable { get { return DataSetBase.RecordType.ContactWebTable; } }
+
     /// <summary>
     /// Keeps no fields; the database and criteria are forwarded untouched to the base.
     /// </summary>

@@ -31,7 +31,7 @@ public class ContactInformationForm : RecordFormBase
 	{
 		InitializeComponent();
 		RecordSelectCriteria criteria = new RecordSelectCriteria( true );
-		criteria.AddFilter( StringLookup.Get( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, contactId );
+		criteria.AddFilter( StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, contactId );
 		DetailRecordCriteria = criteria;
 		RegisterMainRecordTable( ((DataSetBase) host.GetDatabase()).GetTables().GetContactTable(), contactId );
 		RequiresDatabaseClone = true;
@@ -54,7 +54,7 @@ public class ContactInformationForm : RecordFormBase
 	{
 		string tempCurrCaption = this.CurrentCaption;
 		string tempNewCaption = null;
-		tempNewCaption = m_ActivityIntroForm.ContactFullName + StringLookup.Get( "" );
+		tempNewCaption = m_ActivityIntroForm.ContactFullName + StringDecoder.DecodeString( "" );
 		if ( tempCurrCaption != tempNewCaption )
 			this.Text = tempNewCaption;
 		base.UpdateCaption();
@@ -107,8 +107,8 @@ public class ContactInformationForm : RecordFormBase
 	private void InitializeComponent()
 	{
 		this.components = new System.ComponentModel.Container();
-		UltraToolbar mainMenuToolbar = new UltraToolbar( StringLookup.Get( "\u0017;34\u0017?4/" ) );
-		UltraToolbar standardToolbar = new UltraToolbar( StringLookup.Get( "\t.;4>;(>\u000E5568;(" ) );
+		UltraToolbar mainMenuToolbar = new UltraToolbar( StringDecoder.DecodeString( "\u0017;34\u0017?4/" ) );
+		UltraToolbar standardToolbar = new UltraToolbar( StringDecoder.DecodeString( "\t.;4>;(>\u000E5568;(" ) );
 		ActiproSoftware.UIStudio.TabStrip.VisualStudio2005ToolWindowTabStripRenderer tabStripRenderer = new ActiproSoftware.UIStudio.TabStrip.VisualStudio2005ToolWindowTabStripRenderer();
 		this.m_StatusBar = new UltraStatusBar();
 		this.m_ToolbarsManager = new UltraToolbarsManager( this.components );
@@ -139,10 +139,10 @@ public class ContactInformationForm : RecordFormBase
 		this.SuspendLayout();
 
 		this.m_StatusBar.Location = new Point( 0, 436 );
-		this.m_StatusBar.Name = StringLookup.Get( "7\t.;./)\u0018;(" );
+		this.m_StatusBar.Name = StringDecoder.DecodeString( "7\t.;./)\u0018;(" );
 		this.m_StatusBar.Size = new Size( 672, 23 );
 		this.m_StatusBar.TabIndex = 0;
-		this.m_StatusBar.Text = StringLookup.Get( "" );
+		this.m_StatusBar.Text = StringDecoder.DecodeString( "" );
 
 		this.m_ToolbarsManager.DesignerFlags = 1;
 		this.m_ToolbarsManager.DockWithinContainer = this;
@@ -150,16 +150,16 @@ public class ContactInformationForm : RecordFormBase
 		mainMenuToolbar.DockedColumn = 0;
 		mainMenuToolbar.DockedRow = 0;
 		mainMenuToolbar.IsMainMenuBar = true;
-		mainMenuToolbar.Text = StringLookup.Get( "\u0017;34\u0017?4/" );
+		mainMenuToolbar.Text = StringDecoder.DecodeString( "\u0017;34\u0017?4/" );
 		standardToolbar.DockedColumn = 0;
 		standardToolbar.DockedRow = 1;
-		standardToolbar.Text = StringLookup.Get( "\t.;4>;(>\u000E5568;(" );
+		standardToolbar.Text = StringDecoder.DecodeString( "\t.;4>;(>\u000E5568;(" );
 		this.m_ToolbarsManager.Toolbars.AddRange( new UltraToolbar[] { mainMenuToolbar, standardToolbar } );
 
 		this.fillPanel.Cursor = Cursors.Default;
 		this.fillPanel.Dock = DockStyle.Fill;
 		this.fillPanel.Location = new Point( 0, 42 );
-		this.fillPanel.Name = StringLookup.Get( "\u001954.;9.\u00134<5(7;.354\u001C5(7\u0005\u001C366\u0005\n;4?6" );
+		this.fillPanel.Name = StringDecoder.DecodeString( "\u001954.;9.\u00134<5(7;.354\u001C5(7\u0005\u001C366\u0005\n;4?6" );
 		this.fillPanel.Size = new Size( 672, 394 );
 		this.fillPanel.TabIndex = 1;
 
@@ -167,7 +167,7 @@ public class ContactInformationForm : RecordFormBase
 		this.m_ActivityIntroForm.Dock = DockStyle.Fill;
 		this.m_ActivityIntroForm.InformationForm = null;
 		this.m_ActivityIntroForm.Location = new Point( 0, 0 );
-		this.m_ActivityIntroForm.Name = StringLookup.Get( "7\u001D?4?(;6\n;=?" );
+		this.m_ActivityIntroForm.Name = StringDecoder.DecodeString( "7\u001D?4?(;6\n;=?" );
 		this.m_ActivityIntroForm.Size = new Size( 672, 372 );
 		this.m_ActivityIntroForm.TabIndex = 1;
 
@@ -175,7 +175,7 @@ public class ContactInformationForm : RecordFormBase
 		this.m_ActivityAttachmentsForm.Dock = DockStyle.Fill;
 		this.m_ActivityAttachmentsForm.InformationForm = null;
 		this.m_ActivityAttachmentsForm.Location = new Point( 0, 0 );
-		this.m_ActivityAttachmentsForm.Name = StringLookup.Get( "7\u00123).5(#\n;=?" );
+		this.m_ActivityAttachmentsForm.Name = StringDecoder.DecodeString( "7\u00123).5(#\n;=?" );
 		this.m_ActivityAttachmentsForm.Size = new Size( 672, 372 );
 		this.m_ActivityAttachmentsForm.TabIndex = 5;
 
@@ -183,7 +183,7 @@ public class ContactInformationForm : RecordFormBase
 		this.m_ActivityContactsForm.Dock = DockStyle.Fill;
 		this.m_ActivityContactsForm.InformationForm = null;
 		this.m_ActivityContactsForm.Location = new Point( 0, 0 );
-		this.m_ActivityContactsForm.Name = StringLookup.Get( "7\u001E3)9/))354\u0013.?7)\n;=?" );
+		this.m_ActivityContactsForm.Name = StringDecoder.DecodeString( "7\u001E3)9/))354\u0013.?7)\n;=?" );
 		this.m_ActivityContactsForm.Size = new Size( 672, 372 );
 		this.m_ActivityContactsForm.TabIndex = 4;
 
@@ -191,7 +191,7 @@ public class ContactInformationForm : RecordFormBase
 		this.m_ActivityOutcomesForm.Dock = DockStyle.Fill;
 		this.m_ActivityOutcomesForm.InformationForm = null;
 		this.m_ActivityOutcomesForm.Location = new Point( 0, 0 );
-		this.m_ActivityOutcomesForm.Name = StringLookup.Get( "7\u001E?.;36)\n;=?" );
+		this.m_ActivityOutcomesForm.Name = StringDecoder.DecodeString( "7\u001E?.;36)\n;=?" );
 		this.m_ActivityOutcomesForm.Size = new Size( 672, 372 );
 		this.m_ActivityOutcomesForm.TabIndex = 3;
 
@@ -199,7 +199,7 @@ public class ContactInformationForm : RecordFormBase
 		this.m_ActivityDetailsForm.Dock = DockStyle.Fill;
 		this.m_ActivityDetailsForm.InformationForm = null;
 		this.m_ActivityDetailsForm.Location = new Point( 0, 0 );
-		this.m_ActivityDetailsForm.Name = StringLookup.Get( "7\u001B>>(?))\n;=?" );
+		this.m_ActivityDetailsForm.Name = StringDecoder.DecodeString( "7\u001B>>(?))\n;=?" );
 		this.m_ActivityDetailsForm.Size = new Size( 672, 372 );
 		this.m_ActivityDetailsForm.TabIndex = 2;
 
@@ -208,7 +208,7 @@ public class ContactInformationForm : RecordFormBase
 		this.leftDockArea.DockedPosition = DockedPosition.Left;
 		this.leftDockArea.ForeColor = SystemColors.ControlText;
 		this.leftDockArea.Location = new Point( 0, 42 );
-		this.leftDockArea.Name = StringLookup.Get( "\u0005\u001954.;9.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u0016?<." );
+		this.leftDockArea.Name = StringDecoder.DecodeString( "\u0005\u001954.;9.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u0016?<." );
 		this.leftDockArea.Size = new Size( 0, 394 );
 		this.leftDockArea.ToolbarsManager = this.m_ToolbarsManager;
 
@@ -217,7 +217,7 @@ public class ContactInformationForm : RecordFormBase
 		this.rightDockArea.DockedPosition = DockedPosition.Right;
 		this.rightDockArea.ForeColor = SystemColors.ControlText;
 		this.rightDockArea.Location = new Point( 672, 42 );
-		this.rightDockArea.Name = StringLookup.Get( "\u0005\u001954.;9.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2." );
+		this.rightDockArea.Name = StringDecoder.DecodeString( "\u0005\u001954.;9.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2." );
 		this.rightDockArea.Size = new Size( 0, 394 );
 		this.rightDockArea.ToolbarsManager = this.m_ToolbarsManager;
 
@@ -226,7 +226,7 @@ public class ContactInformationForm : RecordFormBase
 		this.topDockArea.DockedPosition = DockedPosition.Top;
 		this.topDockArea.ForeColor = SystemColors.ControlText;
 		this.topDockArea.Location = new Point( 0, 0 );
-		this.topDockArea.Name = StringLookup.Get( "\u0005\u001954.;9.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u000E5*" );
+		this.topDockArea.Name = StringDecoder.DecodeString( "\u0005\u001954.;9.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u000E5*" );
 		this.topDockArea.Size = new Size( 672, 42 );
 		this.topDockArea.ToolbarsManager = this.m_ToolbarsManager;
 
@@ -235,7 +235,7 @@ public class ContactInformationForm : RecordFormBase
 		this.bottomDockArea.DockedPosition = DockedPosition.Bottom;
 		this.bottomDockArea.ForeColor = SystemColors.ControlText;
 		this.bottomDockArea.Location = new Point( 0, 436 );
-		this.bottomDockArea.Name = StringLookup.Get( "\u0005\u001954.;9.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57" );
+		this.bottomDockArea.Name = StringDecoder.DecodeString( "\u0005\u001954.;9.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57" );
 		this.bottomDockArea.Size = new Size( 672, 0 );
 		this.bottomDockArea.ToolbarsManager = this.m_ToolbarsManager;
 
@@ -247,56 +247,56 @@ public class ContactInformationForm : RecordFormBase
 		this.m_TabStrip.Controls.Add( this.attachmentsPage );
 		this.m_TabStrip.Dock = DockStyle.Fill;
 		this.m_TabStrip.Location = new Point( 0, 42 );
-		this.m_TabStrip.Name = StringLookup.Get( "7\u000E;8\t.(3*" );
+		this.m_TabStrip.Name = StringDecoder.DecodeString( "7\u000E;8\t.(3*" );
 		this.m_TabStrip.Renderer = tabStripRenderer;
 		this.m_TabStrip.Size = new Size( 672, 394 );
 		this.m_TabStrip.TabIndex = 0;
-		this.m_TabStrip.Text = StringLookup.Get( "\u000E;8\t.(3*" );
+		this.m_TabStrip.Text = StringDecoder.DecodeString( "\u000E;8\t.(3*" );
 
 		this.introPage.Anchor = AnchorStyles.None;
 		this.introPage.Controls.Add( this.m_ActivityIntroForm );
-		this.introPage.Key = StringLookup.Get( "\u000E;8\t.(3*\n;=?" );
+		this.introPage.Key = StringDecoder.DecodeString( "\u000E;8\t.(3*\n;=?" );
 		this.introPage.Location = new Point( 0, 22 );
-		this.introPage.Name = StringLookup.Get( "7\u001D?4?(;6\u000E;8\t.(3*\n;=?" );
+		this.introPage.Name = StringDecoder.DecodeString( "7\u001D?4?(;6\u000E;8\t.(3*\n;=?" );
 		this.introPage.Size = new Size( 672, 372 );
 		this.introPage.TabIndex = 0;
-		this.introPage.Text = StringLookup.Get( "\u001D?4?(;6" );
+		this.introPage.Text = StringDecoder.DecodeString( "\u001D?4?(;6" );
 
 		this.detailsPage.Anchor = AnchorStyles.None;
 		this.detailsPage.Controls.Add( this.m_ActivityDetailsForm );
-		this.detailsPage.Key = StringLookup.Get( "\u001B>>(?))\n;=?" );
+		this.detailsPage.Key = StringDecoder.DecodeString( "\u001B>>(?))\n;=?" );
 		this.detailsPage.Location = new Point( 0, 22 );
-		this.detailsPage.Name = StringLookup.Get( "7\u001B>>(?))\u000E;8\t.(3*\n;=?" );
+		this.detailsPage.Name = StringDecoder.DecodeString( "7\u001B>>(?))\u000E;8\t.(3*\n;=?" );
 		this.detailsPage.Size = new Size( 672, 372 );
 		this.detailsPage.TabIndex = 1;
-		this.detailsPage.Text = StringLookup.Get( "\u001B>>(?))" );
+		this.detailsPage.Text = StringDecoder.DecodeString( "\u001B>>(?))" );
 
 		this.outcomesPage.Anchor = AnchorStyles.None;
 		this.outcomesPage.Controls.Add( this.m_ActivityOutcomesForm );
-		this.outcomesPage.Key = StringLookup.Get( "\u001E?.;36)\n;=?" );
+		this.outcomesPage.Key = StringDecoder.DecodeString( "\u001E?.;36)\n;=?" );
 		this.outcomesPage.Location = new Point( 0, 22 );
-		this.outcomesPage.Name = StringLookup.Get( "7\u001E?.;36)\u000E;8\t.(3*\n;=?" );
+		this.outcomesPage.Name = StringDecoder.DecodeString( "7\u001E?.;36)\u000E;8\t.(3*\n;=?" );
 		this.outcomesPage.Size = new Size( 672, 372 );
 		this.outcomesPage.TabIndex = 2;
-		this.outcomesPage.Text = StringLookup.Get( "\u001E?.;36)" );
+		this.outcomesPage.Text = StringDecoder.DecodeString( "\u001E?.;36)" );
 
 		this.contactsPage.Anchor = AnchorStyles.None;
 		this.contactsPage.Controls.Add( this.m_ActivityContactsForm );
-		this.contactsPage.Key = StringLookup.Get( "\u001E3)9/))354\u0013.?7)\n;=?" );
+		this.contactsPage.Key = StringDecoder.DecodeString( "\u001E3)9/))354\u0013.?7)\n;=?" );
 		this.contactsPage.Location = new Point( 0, 22 );
-		this.contactsPage.Name = StringLookup.Get( "7\u001E3)9/))354\u0013.?7)\u000E;8\t.(3*\n;=?" );
+		this.contactsPage.Name = StringDecoder.DecodeString( "7\u001E3)9/))354\u0013.?7)\u000E;8\t.(3*\n;=?" );
 		this.contactsPage.Size = new Size( 672, 372 );
 		this.contactsPage.TabIndex = 3;
-		this.contactsPage.Text = StringLookup.Get( "" );
+		this.contactsPage.Text = StringDecoder.DecodeString( "" );
 
 		this.attachmentsPage.Anchor = AnchorStyles.None;
 		this.attachmentsPage.Controls.Add( this.m_ActivityAttachmentsForm );
-		this.attachmentsPage.Key = StringLookup.Get( "\u00123).5(#\n;=?" );
+		this.attachmentsPage.Key = StringDecoder.DecodeString( "\u00123).5(#\n;=?" );
 		this.attachmentsPage.Location = new Point( 0, 22 );
-		this.attachmentsPage.Name = StringLookup.Get( "7\u00123).5(#\u000E;8\t.(3*\n;=?" );
+		this.attachmentsPage.Name = StringDecoder.DecodeString( "7\u00123).5(#\u000E;8\t.(3*\n;=?" );
 		this.attachmentsPage.Size = new Size( 672, 372 );
 		this.attachmentsPage.TabIndex = 4;
-		this.attachmentsPage.Text = StringLookup.Get( "\u00123).5(#" );
+		this.attachmentsPage.Text = StringDecoder.DecodeString( "\u00123).5(#" );
 
 		this.AutoScaleBaseSize = new Size( 5, 13 );
 		this.ClientSize = new Size( 672, 459 );
@@ -308,8 +308,8 @@ public class ContactInformationForm : RecordFormBase
 		this.Controls.Add( this.bottomDockArea );
 		this.Controls.Add( this.m_StatusBar );
 		this.MinimumSize = new Size( 680, 496 );
-		this.Name = StringLookup.Get( "\u001954.;9.\u00134<5(7;.354\u001C5(7" );
-		this.Text = StringLookup.Get( "\u001954.;9.\u00134<5(7;.354\u001C5(7" );
+		this.Name = StringDecoder.DecodeString( "\u001954.;9.\u00134<5(7;.354\u001C5(7" );
+		this.Text = StringDecoder.DecodeString( "\u001954.;9.\u00134<5(7;.354\u001C5(7" );
 		this.WindowState = FormWindowState.Maximized;
 		((System.ComponentModel.ISupportInitialize)(this.m_ToolbarsManager)).EndInit();
 		((System.ComponentModel.ISupportInitialize)(this.m_TabStrip)).EndInit();

@@ -1,23 +1,29 @@
+using System.Windows.Forms;
 using DocumentViewContainerId = Dalriza.Achieve.Model.DocumentViewContainerId;
 
 /// <summary>
-/// The contacts window: the contacts of the data file.
+/// The contacts window (8): it hosts the contact list view (ContactInformationView), whose rows
+/// open the contact form (130) of their record.
 /// </summary>
-public class ContactsView : RecordTableWindow
+public class ContactsView : ToolbarViewBase
 {
-	public ContactsView(ViewContext context, bool allowCreate)
-		: base(context, (int) DocumentViewContainerId.Contacts, DataSetBase.RecordType.ContactsTable, "Contacts")
+	private ContactInformationView contactView;
+
+	public ContactsView(ViewContext context, bool allowCreate) : base(context, allowCreate)
 	{
-		grid.CellDoubleClick += OpenInformationForm;
+		Text = contactView.ListCaption;
 	}
 
-	/// <summary>A double-clicked row opens the contact form (130) of its record.</summary>
-	private void OpenInformationForm(object sender, System.Windows.Forms.DataGridViewCellEventArgs e)
+	protected override ChildView CreateChildView(ViewContext context)
 	{
-		System.Data.DataRowView row = e.RowIndex >= 0 ? grid.Rows[e.RowIndex].DataBoundItem as System.Data.DataRowView : null;
-		if (row == null || row.Row.Table.PrimaryKey.Length != 1)
-			return;
-		object id = row.Row[row.Row.Table.PrimaryKey[0]];
-		new ContactForm(GetViewContext(), id, false).Show();
+		contactView = new ContactInformationView(context);
+		contactView.Parent = this;
+		contactView.Dock = DockStyle.Fill;
+		return contactView;
+	}
+
+	public override object ModelViewContainerId
+	{
+		get { return (int) DocumentViewContainerId.Contacts; }
 	}
 }

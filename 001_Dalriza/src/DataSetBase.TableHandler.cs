@@ -124,6 +124,28 @@ public abstract partial class DataSetBase
 		}
 
 		/// <summary>
+		/// Takes the rows of the same table of another database (the main data) that meet the
+		/// criteria into this table (a form's copy of the data); nothing to do when both are one table.
+		/// </summary>
+		public void CopyFrom(RecordTable source, RecordSelectCriteria criteria)
+		{
+			if (source == null || source.Table == null || this.Table == null || source.Table == this.Table)
+			{
+				return;
+			}
+			this.Table.BeginLoadData();
+			foreach (object item in source.SelectBase(criteria))
+			{
+				DataRowRecord record = item as DataRowRecord;
+				if (record != null && record.DataRow != null)
+				{
+					this.Table.LoadDataRow(record.DataRow.ItemArray, LoadOption.OverwriteChanges);
+				}
+			}
+			this.Table.EndLoadData();
+		}
+
+		/// <summary>
 		/// The record with the id, or null.
 		/// </summary>
 		public GridRecord this[object id]

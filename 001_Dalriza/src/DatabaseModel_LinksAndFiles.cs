@@ -78,7 +78,7 @@ public partial class FileItemRecord : RecordBase
         if (DataSet != null)
         {
             Hashtable ht = (Hashtable) DataSet.ExtendedProperties;
-            PlannerDatabase my_database = (PlannerDatabase) ht[StringLookup.Decode("\u001E;.;8;)?")];
+            PlannerDatabase my_database = (PlannerDatabase) ht[StringDecoder.DecodeString("\u001E;.;8;)?")];
             if (my_database != null) // good, we're in a database table set
                 SetDatabaseTable ((RecordTable) my_database.TableOf(DataSetBase.RecordType.FileItemsTable));
         }

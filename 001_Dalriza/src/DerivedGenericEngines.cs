@@ -4,8 +4,10 @@ using Dalriza.Record;
 /// Adds only a constructor that passes the database and criteria unchanged, so all behaviour comes
 /// from CriteriaSelectorBase.
 /// </summary>
-public class AddressCollection : RecordCollectionBase
+public class AddressCollection : ContactDetailCollection
 {
+	protected override DataSetBase.RecordType DetailTable { get { return DataSetBase.RecordType.ContactAddressTable; } }
+
     public AddressCollection(PlannerDatabase pa_parent, RecordSelectCriteria rsc) : base(pa_parent, rsc)
     {
     }
@@ -21,22 +23,28 @@ public class IRecordForm : RecordCollectionBase
     }
 }
 
-public class ActivityRecordTable : CriteriaFilterBase
+public class ActivityRecordTable : ContactDetailCollection
 {
+	protected override DataSetBase.RecordType DetailTable { get { return DataSetBase.RecordType.ContactDiscussionsTable; } }
+
     public ActivityRecordTable(PlannerDatabase pa_parent, RecordSelectCriteria rsc) : base(pa_parent, rsc)
     {
     }
 }
 
-public class EmailCollection : CriteriaLookupBase
+public class EmailCollection : ContactDetailCollection
 {
+	protected override DataSetBase.RecordType DetailTable { get { return DataSetBase.RecordType.ContactEmailTable; } }
+
     public EmailCollection(PlannerDatabase pa_parent, RecordSelectCriteria rsc) : base(pa_parent, rsc)
     {
     }
 }
 
-public class RichTextEditor : RecordCollectionBase
+public class RichTextEditor : ContactDetailCollection
 {
+	protected override DataSetBase.RecordType DetailTable { get { return DataSetBase.RecordType.ContactHistoryTable; } }
+
     public RichTextEditor(PlannerDatabase pa_parent, RecordSelectCriteria rsc) : base(pa_parent, rsc)
     {
     }

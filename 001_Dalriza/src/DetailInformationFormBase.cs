@@ -102,6 +102,19 @@ public class DetailInformationFormBase : UserControl, IDataEditor
 		return false;
 	}
 
+	private bool appearanceEnabled;
+
+	/// <summary>Whether the tab draws with the program's visual styles.</summary>
+	public void SetAppearanceEnabled(bool enabled)
+	{
+		appearanceEnabled = enabled;
+	}
+
+	public bool AppearanceEnabled
+	{
+		get { return appearanceEnabled; }
+	}
+
 	public void BeginDataUpdate()
 	{
 		updateDepth++;

@@ -410,7 +410,7 @@ public partial class DocumentOutlineModel : OutlineModel, IDisposable
 	#region result areas
 	protected void BuildResultAreas(bool reuseNodes)
 	{
-		ArrayList resultAreas = ((DataSetBase)this.document_.DataStore).Records.ResultAreas.Select((RecordSelectCriteria)null);
+		ArrayList resultAreas = ((DataSetBase)this.document_.DataStore).TableOf(DataSetBase.RecordType.ResultAreasTable).Select((RecordSelectCriteria)null);
 		RecordNode node;
 		foreach (ResultArea resultArea in resultAreas)
 		{
@@ -457,7 +457,7 @@ public partial class DocumentOutlineModel : OutlineModel, IDisposable
 	#region projects
 	protected void BuildProjects(bool reuseNodes)
 	{
-		ArrayList projects = ((DataSetBase)this.document_.DataStore).Records.Projects.Select((RecordSelectCriteria)null);
+		ArrayList projects = ((DataSetBase)this.document_.DataStore).TableOf(DataSetBase.RecordType.ProjectsTable).Select((RecordSelectCriteria)null);
 		RecordNode node;
 		Guid resultAreaId;
 		bool showNode;
@@ -582,7 +582,7 @@ public partial class DocumentOutlineModel : OutlineModel, IDisposable
 	#region tasks
 	protected void BuildTasks(bool reuseNodes)
 	{
-		ArrayList tasks = ((DataSetBase)this.document_.DataStore).Records.Tasks.Select((RecordSelectCriteria)null);
+		ArrayList tasks = ((DataSetBase)this.document_.DataStore).TableOf(DataSetBase.RecordType.TasksTable).Select((RecordSelectCriteria)null);
 		RecordNode node;
 		Guid resultAreaId;
 		RecordNode parentNode;

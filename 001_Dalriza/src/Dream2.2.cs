@@ -38,7 +38,7 @@ public partial class Dream2 : RecordBase
 				DreamId = Guid.NewGuid();
 			}
 		} else {
-			throw new ArgumentException(StringLookup.Get(""));
+			throw new ArgumentException(StringDecoder.DecodeString(""));
 		}
 	}
 	
@@ -147,12 +147,12 @@ public partial class Dream2 : RecordBase
 	}
     public static object GetColumnValueOrNull(System.Data.DataRow record)
 	{
-		object result = record[StringLookup.Get("\u001E(?;7\u0013>")];
+		object result = record[StringDecoder.DecodeString("\u001E(?;7\u0013>")];
 		return (result is System.DBNull) ? null : result;
 	}
 	public static object GetColumnValueOrNullForVersion(System.Data.DataRow record, System.Data.DataRowVersion version)
 	{
-		object result = record[StringLookup.Get("\u001E(?;7\u0013>"), version];
+		object result = record[StringDecoder.DecodeString("\u001E(?;7\u0013>"), version];
 		return (result is System.DBNull) ? null : result;
 	}
 	#endregion
@@ -173,21 +173,21 @@ public partial class Dream2 : RecordBase
 			// Select the related records and point their parent pointers at the clone.
 			Dalriza.Record.RecordSelectCriteria criteria;
 			criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			criteria.AddFilter(StringLookup.Get("\n;(?4.\u001E(?;7\u0013>"), RecordFilterOperator.Equal, RecordId);
+			criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u001E(?;7\u0013>"), RecordFilterOperator.Equal, RecordId);
 			foreach (GoalDream dream in db.Tables.Dream.Select(criteria)) {
-				GoalDream item = (GoalDream)base.GetDeepCopyRecordFromMap(dream, StringLookup.Get("\n;(?4.\u001E(?;7\u0013>"), map);
+				GoalDream item = (GoalDream)base.GetDeepCopyRecordFromMap(dream, StringDecoder.DecodeString("\n;(?4.\u001E(?;7\u0013>"), map);
 				if (item != null) item.MasterParentDream = clone;
 			}
 			criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			criteria.AddFilter(StringLookup.Get("\u001E(?;7\u0013>"), RecordFilterOperator.Equal, RecordId);
+			criteria.AddFilter(StringDecoder.DecodeString("\u001E(?;7\u0013>"), RecordFilterOperator.Equal, RecordId);
 			foreach (DreamImpactItem impact in db.Tables.DreamImpact.Select(criteria)) {
-				DreamImpactItem item = (DreamImpactItem)base.GetDeepCopyRecordFromMap(impact, StringLookup.Get("\u001E(?;7\u0013>"), map);
+				DreamImpactItem item = (DreamImpactItem)base.GetDeepCopyRecordFromMap(impact, StringDecoder.DecodeString("\u001E(?;7\u0013>"), map);
 				if (item != null) item.MasterDream = clone;
 			}
 			criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			criteria.AddFilter(StringLookup.Get("\u001E(?;7\u0013>"), RecordFilterOperator.Equal, RecordId);
+			criteria.AddFilter(StringDecoder.DecodeString("\u001E(?;7\u0013>"), RecordFilterOperator.Equal, RecordId);
 			foreach (DreamTeamRole role in db.Tables.DreamTeam.Select(criteria)) {
-				DreamTeamRole item = (DreamTeamRole)base.GetDeepCopyRecordFromMap(role, StringLookup.Get("\u001E(?;7\u0013>"), map);
+				DreamTeamRole item = (DreamTeamRole)base.GetDeepCopyRecordFromMap(role, StringDecoder.DecodeString("\u001E(?;7\u0013>"), map);
 				if (item != null) item.Dream = clone;
 			}
 		}
@@ -208,7 +208,7 @@ public partial class Dream2 : RecordBase
 			{
 				// Select all dependent rows
 				RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-				criteria.AddFilter(StringLookup.Get("\n;(?4.\u001E(?;7\u0013>"),
+				criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u001E(?;7\u0013>"),
 					RecordFilterOperator.Equal,
 					RecordId);
 			
@@ -225,7 +225,7 @@ public partial class Dream2 : RecordBase
 			{
 				// Select all dependent rows
 				RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-				criteria.AddFilter(StringLookup.Get("\u001E(?;7\u0013>"),
+				criteria.AddFilter(StringDecoder.DecodeString("\u001E(?;7\u0013>"),
 					RecordFilterOperator.Equal,
 					RecordId);
 			
@@ -242,7 +242,7 @@ public partial class Dream2 : RecordBase
 			{
 				// Select all dependent rows
 				RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-				criteria.AddFilter(StringLookup.Get("\u001E(?;7\u0013>"),
+				criteria.AddFilter(StringDecoder.DecodeString("\u001E(?;7\u0013>"),
 					RecordFilterOperator.Equal,
 					RecordId);
 			
@@ -281,7 +281,7 @@ public partial class Dream2 : RecordBase
 		if (this.DatabaseTable != null)
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-			criteria.AddFilter(StringLookup.Get("\n;(?4.\u001E(?;7\u0013>"),
+			criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u001E(?;7\u0013>"),
 				RecordFilterOperator.Equal,
 				DreamId);
 			return this.DatabaseTable.SelectBase(criteria);
@@ -294,7 +294,7 @@ public partial class Dream2 : RecordBase
         DataSet ds = this.DataSet;
 		if (ds != null) 
 		{
-			PlannerDatabase db = (PlannerDatabase)ds.ExtendedProperties[StringLookup.Get("\u001E;.;8;)?")];
+			PlannerDatabase db = (PlannerDatabase)ds.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if (db != null) {
 				this.SetDatabaseTable(((DataSetBase)db).Tables.Dream);
 			}
@@ -315,8 +315,8 @@ public partial class Dream2 : RecordBase
 	protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
 	{
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-		criteria.AddFilter(StringLookup.Get("\u0008?)/6.\u001B(?;\u0013>"),	RecordFilterOperator.Equal,	this.ResultAreaId);
-		criteria.AddFilter(StringLookup.Get("\n;(?4.\u001E(?;7\u0013>"),	RecordFilterOperator.Equal,	this.ParentDreamId);
+		criteria.AddFilter(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"),	RecordFilterOperator.Equal,	this.ResultAreaId);
+		criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u001E(?;7\u0013>"),	RecordFilterOperator.Equal,	this.ParentDreamId);
 		return criteria;
 	}
 	// The full scope covers the whole result area, otherwise only the siblings;
@@ -324,11 +324,11 @@ public partial class Dream2 : RecordBase
 	protected virtual RecordSelectCriteria GetPrioritizationSelectCriteria(bool fullScope)
 	{
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-		criteria.AddFilter(StringLookup.Get("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, this.ResultAreaId);
+		criteria.AddFilter(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, this.ResultAreaId);
 		if (!fullScope) {
-			criteria.AddFilter(StringLookup.Get("\n;(?4.\u001E(?;7\u0013>"), RecordFilterOperator.Equal, this.ParentDreamId);
+			criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u001E(?;7\u0013>"), RecordFilterOperator.Equal, this.ParentDreamId);
 		}
-		criteria.AddFilter(StringLookup.Get("\u0013)\u001957*6?.?>"), 
+		criteria.AddFilter(StringDecoder.DecodeString("\u0013)\u001957*6?.?>"), 
 			RecordFilterOperator.Equal, false);
 		return criteria;
 	}
@@ -496,7 +496,7 @@ public partial class Dream2 : RecordBase
 
 	public override string RecordTypeDisplayName
 	{
-		get { return StringLookup.Get("\u001E(?;7"); }
+		get { return StringDecoder.DecodeString("\u001E(?;7"); }
 	}
 
 	public override string RecordDisplayName

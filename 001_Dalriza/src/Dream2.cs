@@ -270,7 +270,7 @@ public partial class Dream2 : RecordBase
 			criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u001E(?;7\u0013>"), RecordFilterOperator.Equal, RecordId);
 			foreach (DreamGoal subDream in ((DataSetBase)database).HasParentRoot.DreamRelator.Select(criteria))
 			{
-				DreamGoal newDream = (DreamGoal)base.EstablishRelation(subDream, StringDecoder.DecodeString("\n;(?4.\u001E(?;7\u0013>"), hashtable);
+				DreamGoal newDream = (DreamGoal)base.CopyDeep(subDream, StringDecoder.DecodeString("\n;(?4.\u001E(?;7\u0013>"), hashtable);
 				if (newDream != null)
 				{
 					newDream.MasterParentDream = dream;
@@ -283,7 +283,7 @@ public partial class Dream2 : RecordBase
 			criteria.AddFilter(StringDecoder.DecodeString("\u001E(?;7\u0013>"), RecordFilterOperator.Equal, RecordId);
 			foreach (ImpactSummary harvestImpact in ((DataSetBase)database).HasParentRoot.DreamImpactRelator.Select(criteria))
 			{
-				ImpactSummary newImpact = (ImpactSummary)base.EstablishRelation(harvestImpact, StringDecoder.DecodeString("\u001E(?;7\u0013>"), hashtable);
+				ImpactSummary newImpact = (ImpactSummary)base.CopyDeep(harvestImpact, StringDecoder.DecodeString("\u001E(?;7\u0013>"), hashtable);
 				if (newImpact != null)
 				{
 					newImpact.MasterDream = dream;
@@ -296,7 +296,7 @@ public partial class Dream2 : RecordBase
 			criteria.AddFilter(StringDecoder.DecodeString("\u001E(?;7\u0013>"), RecordFilterOperator.Equal, RecordId);
 			foreach (RoleDetail harvestTeamMember in ((DataSetBase)database).HasParentRoot.DreamTeamMemberRelator.Select(criteria))
 			{
-				RoleDetail newTeamMember = (RoleDetail)base.EstablishRelation(harvestTeamMember, StringDecoder.DecodeString("\u001E(?;7\u0013>"), hashtable);
+				RoleDetail newTeamMember = (RoleDetail)base.CopyDeep(harvestTeamMember, StringDecoder.DecodeString("\u001E(?;7\u0013>"), hashtable);
 				if (newTeamMember != null)
 				{
 					newTeamMember.Dream = dream;

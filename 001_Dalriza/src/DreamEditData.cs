@@ -37,13 +37,13 @@ public class DreamEditData : WishBase
 		switch (type)
 		{
 			case MotivationType.WantAndDontHave:
-				return StringLookup.Get("\ru\u001E\u0012");
+				return StringDecoder.DecodeString("\ru\u001E\u0012");
 			case MotivationType.DontWantAndDontHave:
-				return StringLookup.Get("");
+				return StringDecoder.DecodeString("");
 			case MotivationType.DontWantAndHave:
-				return StringLookup.Get("\u001E\ru\u0012");
+				return StringDecoder.DecodeString("\u001E\ru\u0012");
 			case MotivationType.WantAndHave:
-				return StringLookup.Get("\ru\u0012");
+				return StringDecoder.DecodeString("\ru\u0012");
 			default:
 				return string.Empty;
 		}
@@ -54,13 +54,13 @@ public class DreamEditData : WishBase
 		switch (type)
 		{
 			case MotivationType.WantAndDontHave:
-				return StringLookup.Get("");
+				return StringDecoder.DecodeString("");
 			case MotivationType.DontWantAndDontHave:
-				return StringLookup.Get("");
+				return StringDecoder.DecodeString("");
 			case MotivationType.DontWantAndHave:
-				return StringLookup.Get("");
+				return StringDecoder.DecodeString("");
 			case MotivationType.WantAndHave:
-				return StringLookup.Get("\r;4.z;4>z\u0012;,?");
+				return StringDecoder.DecodeString("\r;4.z;4>z\u0012;,?");
 			default:
 				return string.Empty;
 		}
@@ -72,7 +72,7 @@ public class DreamEditData : WishBase
 	{
 		if (captionAdd == null)
 			captionAdd = string.Empty;
-		captionAdd = string.Format(StringLookup.Get(""), captionAdd, Title);
+		captionAdd = string.Format(StringDecoder.DecodeString(""), captionAdd, Title);
 		base.PerformSearch(searchType, list, recordDisplayName, recordTypeDisplayName, captionAdd, matches, thisObject, eventHandlerInstance);
 	}
 }

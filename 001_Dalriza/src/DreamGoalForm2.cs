@@ -33,13 +33,13 @@ public class DreamGoalForm2 : DateRangeForm.InformationFormHost
 		if(goals == null)
 		{
 			RecordSelectCriteria statusCriteria = new RecordSelectCriteria(false);
-			statusCriteria.AddFilter(StringLookup.Decode("\t.;./)"), StringLookup.Decode("g"), DreamGoalStatus.Active);
-			statusCriteria.AddFilter(StringLookup.Decode("\t.;./)"), StringLookup.Decode("g"), DreamGoalStatus.New);
+			statusCriteria.AddFilter(StringDecoder.DecodeString("\t.;./)"), StringDecoder.DecodeString("g"), DreamGoalStatus.Active);
+			statusCriteria.AddFilter(StringDecoder.DecodeString("\t.;./)"), StringDecoder.DecodeString("g"), DreamGoalStatus.New);
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-			criteria.AddFilter(StringLookup.Decode("\n(35(3.#"), StringLookup.Decode("fg"), 2500);
+			criteria.AddFilter(StringDecoder.DecodeString("\n(35(3.#"), StringDecoder.DecodeString("fg"), 2500);
 			criteria.AddCriteria(statusCriteria);
 			goals = new FilteredRecordCollection2(GetMainDatabase(), criteria);
-			goals.AddSort(StringLookup.Decode("\n(35(3.#"), true);
+			goals.AddSort(StringDecoder.DecodeString("\n(35(3.#"), true);
 			goals.Refresh();
 		}
 
@@ -129,7 +129,7 @@ public class DreamGoalForm2 : DateRangeForm.InformationFormHost
 		this.descriptionLabel.Size = new System.Drawing.Size(72, 18);
 		StatusBarHelper.SetStatusBarText(this.descriptionLabel, "");
 		this.descriptionLabel.TabIndex = 1;
-		this.descriptionLabel.Text = StringLookup.Decode("\u001D5;6`");
+		this.descriptionLabel.Text = StringDecoder.DecodeString("\u001D5;6`");
 		this.descriptionEditor.AcceptsReturn = true;
 		this.descriptionEditor.AlwaysInEditMode = true;
 		this.descriptionEditor.Anchor = AnchorStyles.Top
@@ -137,7 +137,7 @@ public class DreamGoalForm2 : DateRangeForm.InformationFormHost
 			| AnchorStyles.Right;
 		this.descriptionEditor.Location = new System.Drawing.Point(8, 48);
 		this.descriptionEditor.Multiline = true;
-		this.descriptionEditor.Name = StringLookup.Decode("7\u001D5;6\u001F>3.5(");
+		this.descriptionEditor.Name = StringDecoder.DecodeString("7\u001D5;6\u001F>3.5(");
 		this.descriptionEditor.ReadOnly = true;
 		this.descriptionEditor.Scrollbars = ScrollBars.Vertical;
 		this.descriptionEditor.ScrollBars = ScrollBars.Vertical;
@@ -150,7 +150,7 @@ public class DreamGoalForm2 : DateRangeForm.InformationFormHost
 		this.detailsLabel.Size = new System.Drawing.Size(72, 18);
 		StatusBarHelper.SetStatusBarText(this.detailsLabel, "");
 		this.detailsLabel.TabIndex = 4;
-		this.detailsLabel.Text = StringLookup.Decode("\u001E?)9(3*.354`");
+		this.detailsLabel.Text = StringDecoder.DecodeString("\u001E?)9(3*.354`");
 		this.detailsEditor.AcceptsReturn = true;
 		this.detailsEditor.AlwaysInEditMode = true;
 		this.detailsEditor.Anchor = AnchorStyles.Top
@@ -158,7 +158,7 @@ public class DreamGoalForm2 : DateRangeForm.InformationFormHost
 			| AnchorStyles.Right;
 		this.detailsEditor.Location = new System.Drawing.Point(8, 104);
 		this.detailsEditor.Multiline = true;
-		this.detailsEditor.Name = StringLookup.Decode("7\u001E?)9(3*.354\u001F>3.5(");
+		this.detailsEditor.Name = StringDecoder.DecodeString("7\u001E?)9(3*.354\u001F>3.5(");
 		this.detailsEditor.ReadOnly = true;
 		this.detailsEditor.Scrollbars = ScrollBars.Vertical;
 		this.detailsEditor.ScrollBars = ScrollBars.Vertical;
@@ -171,7 +171,7 @@ public class DreamGoalForm2 : DateRangeForm.InformationFormHost
 		this.actionsLabel.Size = new System.Drawing.Size(56, 18);
 		StatusBarHelper.SetStatusBarText(this.actionsLabel, "");
 		this.actionsLabel.TabIndex = 6;
-		this.actionsLabel.Text = StringLookup.Decode("\u0008?|-(3.?`");
+		this.actionsLabel.Text = StringDecoder.DecodeString("\u0008?|-(3.?`");
 		this.actionsEditor.AcceptsReturn = true;
 		this.actionsEditor.AlwaysInEditMode = true;
 		this.actionsEditor.Anchor = AnchorStyles.Top
@@ -179,7 +179,7 @@ public class DreamGoalForm2 : DateRangeForm.InformationFormHost
 			| AnchorStyles.Right;
 		this.actionsEditor.Location = new System.Drawing.Point(8, 192);
 		this.actionsEditor.Multiline = true;
-		this.actionsEditor.Name = StringLookup.Decode("7\u001D5;6\u0008?-(3.?\u001F>3.5(");
+		this.actionsEditor.Name = StringDecoder.DecodeString("7\u001D5;6\u0008?-(3.?\u001F>3.5(");
 		this.actionsEditor.Scrollbars = ScrollBars.Vertical;
 		this.actionsEditor.ScrollBars = ScrollBars.Vertical;
 		this.actionsEditor.Size = new System.Drawing.Size(568, 40);
@@ -188,10 +188,10 @@ public class DreamGoalForm2 : DateRangeForm.InformationFormHost
 		this.openGoalButton.Anchor = AnchorStyles.Top
 			| AnchorStyles.Right;
 		this.openGoalButton.Location = new System.Drawing.Point(504, 48);
-		this.openGoalButton.Name = StringLookup.Decode("7\u0008?,3?-\u0018/..54");
+		this.openGoalButton.Name = StringDecoder.DecodeString("7\u0008?,3?-\u0018/..54");
 		StatusBarHelper.SetStatusBarText(this.openGoalButton, "");
 		this.openGoalButton.TabIndex = 3;
-		this.openGoalButton.Text = StringLookup.Decode("|\u0008?,3?-");
+		this.openGoalButton.Text = StringDecoder.DecodeString("|\u0008?,3?-");
 		this.openGoalButton.Click += new System.EventHandler(this.OpenGoalButtonClick);
 		this.goalGrid.AllowUserRecordInsert = false;
 		this.goalGrid.Anchor = AnchorStyles.Top
@@ -202,10 +202,10 @@ public class DreamGoalForm2 : DateRangeForm.InformationFormHost
 		this.goalGrid.DisplayLayout.TabNavigation = Infragistics.Win.UltraWinGrid.TabNavigation.NextControlOnLastCell;
 		this.goalGrid.SetCaption(null);
 		this.goalGrid.Location = new System.Drawing.Point(8, 288);
-		this.goalGrid.Name = StringLookup.Decode("7\u001D5;6\u001B9.354)\u001D(3>");
+		this.goalGrid.Name = StringDecoder.DecodeString("7\u001D5;6\u001B9.354)\u001D(3>");
 		this.goalGrid.SetGroupByColumn(null);
 		this.goalGrid.SetSortingEnabled(true);
-		this.goalGrid.SetSortColumn(StringLookup.Decode("\n(35(3.#\u000E?\"."));
+		this.goalGrid.SetSortColumn(StringDecoder.DecodeString("\n(35(3.#\u000E?\"."));
 		this.goalGrid.ShowRowNumbers = true;
 		this.goalGrid.Size = new System.Drawing.Size(568, 144);
 		StatusBarHelper.SetStatusBarText(this.goalGrid, "");
@@ -241,7 +241,7 @@ public class DreamGoalForm2 : DateRangeForm.InformationFormHost
 		base.Controls.Add(this.detailsLabel);
 		base.Controls.Add(this.descriptionLabel);
 		base.Controls.Add(this.titleLabel);
-		base.Name = StringLookup.Decode("\u001E\n\0\u001D5;6\u0008?,3?-\n;=?");
+		base.Name = StringDecoder.DecodeString("\u001E\n\0\u001D5;6\u0008?,3?-\n;=?");
 		base.Size = new Size(584, 440);
 		StatusBarHelper.SetStatusBarText(this, "");
 

@@ -34,7 +34,7 @@ public class DreamImpact : RecordBase
 				ImpactId = Guid.NewGuid();
 			}
 		} else {
-			throw new ArgumentException(StringLookup.Get(""));
+			throw new ArgumentException(StringDecoder.DecodeString(""));
 		}
 	}
 	
@@ -92,12 +92,12 @@ public class DreamImpact : RecordBase
 	}
     public static object GetColumnValueOrNull(System.Data.DataRow record)
 	{
-		object result = record[StringLookup.Get("\u00137*;9.\u0013>")];
+		object result = record[StringDecoder.DecodeString("\u00137*;9.\u0013>")];
 		return (result is System.DBNull) ? null : result;
 	}
 	public static object GetColumnValueOrNullForVersion(System.Data.DataRow record, System.Data.DataRowVersion version)
 	{
-		object result = record[StringLookup.Get("\u00137*;9.\u0013>"), version];
+		object result = record[StringDecoder.DecodeString("\u00137*;9.\u0013>"), version];
 		return (result is System.DBNull) ? null : result;
 	}
 	#endregion
@@ -117,7 +117,7 @@ public class DreamImpact : RecordBase
         DataSet ds = this.DataSet;
 		if (ds != null) 
 		{
-			PlannerDatabase db = (PlannerDatabase)ds.ExtendedProperties[StringLookup.Get("\u001E;.;8;)?")];
+			PlannerDatabase db = (PlannerDatabase)ds.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if (db != null) {
 				this.SetDatabaseTable(((DataSetBase)db).Tables.DreamImpact);
 			}
@@ -199,7 +199,7 @@ public class DreamImpact : RecordBase
 
 	public override string RecordTypeDisplayName
 	{
-		get { return StringLookup.Get(""); }
+		get { return StringDecoder.DecodeString(""); }
 	}
 
 	public override string RecordDisplayName

@@ -15,7 +15,7 @@ public partial class EnvironmentRecord : RecordBase
      public EnvironmentRecord( EnvironmentRecord T )
      {   PlannerDatabase Db = T.Database;
          if( Db == null )
-           throw new ArgumentException( StringLookup.a(@"") );
+           throw new ArgumentException( StringDecoder.DecodeString(@"") );
 
          ((DataSetBase)Db).a().a().a( T, this );
 
@@ -76,7 +76,7 @@ public partial class EnvironmentRecord : RecordBase
 
     public static new object GetEnvironmentDataValue( DataRow T )
     {
-      object X = T[ StringLookup.a("\u001F4,3(547?4.\u0013>") ];
+      object X = T[ StringDecoder.DecodeString("\u001F4,3(547?4.\u0013>") ];
       if (X is System.DBNull)
         return null;
 
@@ -85,7 +85,7 @@ public partial class EnvironmentRecord : RecordBase
     
     public static new object GetEnvironmentDataValueForVersion( DataRow T, DataRowVersion Version )
     {
-      object X = T[ StringLookup.a("\u001F4,3(547?4.\u0013>"), Version ];
+      object X = T[ StringDecoder.DecodeString("\u001F4,3(547?4.\u0013>"), Version ];
 
       if( X is System.DBNull )
         return null;
@@ -101,7 +101,7 @@ public partial class EnvironmentRecord : RecordBase
      { DataSet S = this.DataSet;
 
        if( S != null)
-       { PlannerDatabase E = (PlannerDatabase)S.ExtendedProperties[ StringLookup.a("\u001E;.;8;)?") ];
+       { PlannerDatabase E = (PlannerDatabase)S.ExtendedProperties[ StringDecoder.DecodeString("\u001E;.;8;)?") ];
          if( E != null)
             this.SetDatabaseTable( ((DataSetBase)E).a().a() );
        }
@@ -157,7 +157,7 @@ public partial class EnvironmentRecord : RecordBase
      {
         get
         {
-            return StringLookup.a( @"" );
+            return StringDecoder.DecodeString( @"" );
         }
      }
      

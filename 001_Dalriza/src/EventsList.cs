@@ -63,7 +63,7 @@ public class ProjectViewContainer : ToolbarViewBase
         this.topDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Left;
         this.topDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
         this.topDockArea.Location = new System.Drawing.Point(0, 0);
-        this.topDockArea.Name = StringLookup.Get("\u0005\u001D5;6)\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u0016?<.");
+        this.topDockArea.Name = StringDecoder.DecodeString("\u0005\u001D5;6)\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u0016?<.");
         this.topDockArea.Size = new System.Drawing.Size(0, 263);
         this.topDockArea.ToolbarsManager = this.toolbarsManager;
         // 
@@ -73,7 +73,7 @@ public class ProjectViewContainer : ToolbarViewBase
         this.rightDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Right;
         this.rightDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
         this.rightDockArea.Location = new System.Drawing.Point(328, 0);
-        this.rightDockArea.Name = StringLookup.Get("\u0005\u001D5;6)\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
+        this.rightDockArea.Name = StringDecoder.DecodeString("\u0005\u001D5;6)\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
         this.rightDockArea.Size = new System.Drawing.Size(0, 263);
         this.rightDockArea.ToolbarsManager = this.toolbarsManager;
         // 
@@ -83,7 +83,7 @@ public class ProjectViewContainer : ToolbarViewBase
         this.leftDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Top;
         this.leftDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
         this.leftDockArea.Location = new System.Drawing.Point(0, 0);
-        this.leftDockArea.Name = StringLookup.Get("\u0005\u001D5;6)\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u000E5*");
+        this.leftDockArea.Name = StringDecoder.DecodeString("\u0005\u001D5;6)\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u000E5*");
         this.leftDockArea.Size = new System.Drawing.Size(328, 0);
         this.leftDockArea.ToolbarsManager = this.toolbarsManager;
         // 
@@ -93,7 +93,7 @@ public class ProjectViewContainer : ToolbarViewBase
         this.bottomDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Bottom;
         this.bottomDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
         this.bottomDockArea.Location = new System.Drawing.Point(0, 263);
-        this.bottomDockArea.Name = StringLookup.Get("\u0005\u001D5;6)\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
+        this.bottomDockArea.Name = StringDecoder.DecodeString("\u0005\u001D5;6)\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
         this.bottomDockArea.Size = new System.Drawing.Size(328, 0);
         this.bottomDockArea.ToolbarsManager = this.toolbarsManager;
         // 
@@ -105,8 +105,8 @@ public class ProjectViewContainer : ToolbarViewBase
         this.Controls.Add(this.rightDockArea);
         this.Controls.Add(this.leftDockArea);
         this.Controls.Add(this.bottomDockArea);
-        this.Name = StringLookup.Get("\u001D5;6)\u000C3?-\u001954.;34?(");
-        this.Text = StringLookup.Get("\u001D5;6)");
+        this.Name = StringDecoder.DecodeString("\u001D5;6)\u000C3?-\u001954.;34?(");
+        this.Text = StringDecoder.DecodeString("\u001D5;6)");
         ((System.ComponentModel.ISupportInitialize)(this.toolbarsManager)).EndInit();
         this.ResumeLayout(false);
 
@@ -158,7 +158,7 @@ public partial class ProjectGridView : ChildView
         //  receive DB change events, have any defaults already initilized...
         ProjectRecord project = new ProjectRecord(this.ClientApplication.Database);
         project.InAddTodoList = false;
-        FileItemLink newTextLocalization = new FileItemLink(StringLookup.Get("\u0014?-z\u001D5;6"), project);
+        FileItemLink newTextLocalization = new FileItemLink(StringDecoder.DecodeString("\u0014?-z\u001D5;6"), project);
         if (parentProject != null)
         {
             project.ResultAreaId = parentProject.ResultAreaId;
@@ -256,7 +256,7 @@ public partial class ProjectGridView : ChildView
 
     protected void ApplyGroupByLayout()
     {
-        string groupByColumn = StringLookup.Get("\u0008?)/6.\u001B(?;\u0014;7?");
+        string groupByColumn = StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0014;7?");
         bool isGrouped = false;
         if (this.isTitleColumnEnabled)
         {
@@ -343,7 +343,7 @@ public partial class ProjectGridView : ChildView
         this.headerPanel.Controls.Add(this.captionLabel);
         this.headerPanel.Dock = System.Windows.Forms.DockStyle.Top;
         this.headerPanel.Location = new System.Drawing.Point(0, 0);
-        this.headerPanel.Name = StringLookup.Get("7\u001C36.?(\n;4?6");
+        this.headerPanel.Name = StringDecoder.DecodeString("7\u001C36.?(\n;4?6");
         this.headerPanel.Size = new System.Drawing.Size(608, 24);
         this.headerPanel.TabIndex = 1;
         // 
@@ -352,37 +352,37 @@ public partial class ProjectGridView : ChildView
         this.viewSelectorCombo.SetSelectorMode(true);
         this.viewSelectorCombo.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
         this.viewSelectorCombo.Location = new System.Drawing.Point(240, 0);
-        this.viewSelectorCombo.Name = StringLookup.Get("7\u000C3?-\u001F>3.5(");
+        this.viewSelectorCombo.Name = StringDecoder.DecodeString("7\u000C3?-\u001F>3.5(");
         this.viewSelectorCombo.TabIndex = 3;
         // 
         // titleLabel
         // 
-        this.titleLabel.Font = new System.Drawing.Font(StringLookup.Get("\u000E;257;"), 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.titleLabel.Font = new System.Drawing.Font(StringDecoder.DecodeString("\u000E;257;"), 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.titleLabel.ForeColor = System.Drawing.SystemColors.ControlLightLight;
         this.titleLabel.Location = new System.Drawing.Point(192, 0);
-        this.titleLabel.Name = StringLookup.Get("7\u000C3?-\u0016;8?6");
+        this.titleLabel.Name = StringDecoder.DecodeString("7\u000C3?-\u0016;8?6");
         this.titleLabel.Size = new System.Drawing.Size(40, 23);
         this.titleLabel.TabIndex = 2;
-        this.titleLabel.Text = StringLookup.Get("|\u000C3?-`");
+        this.titleLabel.Text = StringDecoder.DecodeString("|\u000C3?-`");
         this.titleLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
         // 
         // popupButton
         // 
-        appearance1.FontData.BoldAsString = StringLookup.Get("\u000E(/?");
+        appearance1.FontData.BoldAsString = StringDecoder.DecodeString("\u000E(/?");
         appearance1.ForeColor = System.Drawing.Color.White;
-        appearance1.TextVAlignAsString = StringLookup.Get("\u00173>>6?");
+        appearance1.TextVAlignAsString = StringDecoder.DecodeString("\u00173>>6?");
         this.popupButton.Appearance = appearance1;
         this.popupButton.AutoSize = true;
         this.popupButton.ButtonStyle = Infragistics.Win.UIElementButtonStyle.PopupBorderless;
-        this.popupButton.Font = new System.Drawing.Font(StringLookup.Get("\u000E;257;"), 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.popupButton.Font = new System.Drawing.Font(StringDecoder.DecodeString("\u000E;257;"), 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.popupButton.Location = new System.Drawing.Point(64, 0);
-        this.popupButton.Name = StringLookup.Get("7\u0008?)/6.\u001B(?;)\u0018/..54");
-        this.popupButton.PopupItemKey = StringLookup.Get("7\u0008?)/6.\u001B(?;\u000E(??");
+        this.popupButton.Name = StringDecoder.DecodeString("7\u0008?)/6.\u001B(?;)\u0018/..54");
+        this.popupButton.PopupItemKey = StringDecoder.DecodeString("7\u0008?)/6.\u001B(?;\u000E(??");
         this.popupButton.PopupItemProvider = this.popupContainer;
         this.popupButton.Size = new System.Drawing.Size(118, 24);
         this.popupButton.Style = Infragistics.Win.Misc.SplitButtonDisplayStyle.DropDownButtonOnly;
         this.popupButton.TabIndex = 1;
-        this.popupButton.Text = StringLookup.Get("\u001B66z\u0008?)/6.\u001B(?;)");
+        this.popupButton.Text = StringDecoder.DecodeString("\u001B66z\u0008?)/6.\u001B(?;)");
         this.popupButton.UseMnemonic = false;
         this.popupButton.UseOsThemes = Infragistics.Win.DefaultableBoolean.False;
         this.popupButton.WrapText = false;
@@ -399,7 +399,7 @@ public partial class ProjectGridView : ChildView
         this.projectTree.FullRowSelect = true;
         this.projectTree.HideSelection = false;
         this.projectTree.Location = new System.Drawing.Point(8, 32);
-        this.projectTree.Name = StringLookup.Get("7\u0008?)/6.\u001B(?;\u000E(??");
+        this.projectTree.Name = StringDecoder.DecodeString("7\u0008?)/6.\u001B(?;\u000E(??");
         appearance2.BackColor = System.Drawing.SystemColors.Highlight;
         appearance2.ForeColor = System.Drawing.SystemColors.HighlightText;
         override1.ActiveNodeAppearance = appearance2;
@@ -416,13 +416,13 @@ public partial class ProjectGridView : ChildView
         // captionLabel
         // 
         this.captionLabel.AutoSize = true;
-        this.captionLabel.Font = new System.Drawing.Font(StringLookup.Get("\u000E;257;"), 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+        this.captionLabel.Font = new System.Drawing.Font(StringDecoder.DecodeString("\u000E;257;"), 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
         this.captionLabel.ForeColor = System.Drawing.SystemColors.ControlLightLight;
         this.captionLabel.Location = new System.Drawing.Point(8, 0);
-        this.captionLabel.Name = StringLookup.Get("7\u0008?)/6.\u001B(?;\u0016;8?6");
+        this.captionLabel.Name = StringDecoder.DecodeString("7\u0008?)/6.\u001B(?;\u0016;8?6");
         this.captionLabel.Size = new System.Drawing.Size(76, 18);
         this.captionLabel.TabIndex = 0;
-        this.captionLabel.Text = StringLookup.Get("|\u0008?)/6.\u001B(?;`");
+        this.captionLabel.Text = StringDecoder.DecodeString("|\u0008?)/6.\u001B(?;`");
         this.captionLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
         // 
         // notificationGrid
@@ -430,7 +430,7 @@ public partial class ProjectGridView : ChildView
         this.notificationGrid.SetAutoFitColumns(true);
         this.notificationGrid.SetGroupByKey(null);
         this.notificationGrid.Location = new System.Drawing.Point(232, 56);
-        this.notificationGrid.Name = StringLookup.Get("7\u001D5;6\u001D(3>");
+        this.notificationGrid.Name = StringDecoder.DecodeString("7\u001D5;6\u001D(3>");
         this.notificationGrid.SetSortKey(null);
         this.notificationGrid.SetShowNotifications(true);
         this.notificationGrid.SetHideHeaders(true);
@@ -442,9 +442,9 @@ public partial class ProjectGridView : ChildView
         this.Controls.Add(this.projectTree);
         this.Controls.Add(this.notificationGrid);
         this.Controls.Add(this.headerPanel);
-        this.Name = StringLookup.Get("\u001D5;6)\u000C3?-");
-        this.SetPluralRecordName(StringLookup.Get("\u001D5;6)"));
-        this.SetRecordName(StringLookup.Get("\u001D5;6"));
+        this.Name = StringDecoder.DecodeString("\u001D5;6)\u000C3?-");
+        this.SetPluralRecordName(StringDecoder.DecodeString("\u001D5;6)"));
+        this.SetRecordName(StringDecoder.DecodeString("\u001D5;6"));
         this.Size = new System.Drawing.Size(608, 424);
         this.headerPanel.ResumeLayout(false);
         ((System.ComponentModel.ISupportInitialize)(this.viewSelectorCombo)).EndInit();

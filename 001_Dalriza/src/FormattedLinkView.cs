@@ -20,17 +20,17 @@ public partial class FormattedLinkView : Forms2.DisposableBase
 		SuspendLayout();
 		formattedLinkLabel.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 		formattedLinkLabel.Location = new Point(4, 4);
-		formattedLinkLabel.Name = StringLookup.Decode("7\n(50?9.\u0016;8?6");
+		formattedLinkLabel.Name = StringDecoder.DecodeString("7\n(50?9.\u0016;8?6");
 		formattedLinkLabel.Size = new Size(792, 464);
-		StatusBarHelper.SetStatusBarText((Component)formattedLinkLabel, StringLookup.Decode(""));
+		StatusBarHelper.SetStatusBarText((Component)formattedLinkLabel, StringDecoder.DecodeString(""));
 		formattedLinkLabel.TabIndex = 0;
 		formattedLinkLabel.TabStop = true;
-		((UltraFormattedTextEditorBase)formattedLinkLabel).Value = StringLookup.Decode("");
+		((UltraFormattedTextEditorBase)formattedLinkLabel).Value = StringDecoder.DecodeString("");
 		BackColor = SystemColors.Window;
 		Controls.Add(formattedLinkLabel);
-		Name = StringLookup.Decode("\u001D\t\0\u0005\n(50?9.)\n;=?");
+		Name = StringDecoder.DecodeString("\u001D\t\0\u0005\n(50?9.)\n;=?");
 		Size = new Size(800, 472);
-		StatusBarHelper.SetStatusBarText(this, StringLookup.Decode(""));
+		StatusBarHelper.SetStatusBarText(this, StringDecoder.DecodeString(""));
 		ResumeLayout(false);
 	}
 }

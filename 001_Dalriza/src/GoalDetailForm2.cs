@@ -94,7 +94,7 @@ public class GoalDetailForm2 : GoalDetailForm.RecordPageBase
 				{
 					linkForm.DisplayRow(rowInformation);
 
-					if (SyncItemRecord.ShowDialog(linkForm, null) == DialogResult.OK)
+					if (DialogHelper.ShowDialog(linkForm, null) == DialogResult.OK)
 					{
 						linkForm.UpdateRow(rowInformation);
 
@@ -113,7 +113,7 @@ public class GoalDetailForm2 : GoalDetailForm.RecordPageBase
 				{
 					taskForm.DisplayRow(rowInformation);
 
-					if (SyncItemRecord.ShowDialog(taskForm, null) == DialogResult.OK)
+					if (DialogHelper.ShowDialog(taskForm, null) == DialogResult.OK)
 					{
 						taskForm.UpdateRow(rowInformation);
 

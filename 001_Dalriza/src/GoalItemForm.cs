@@ -75,7 +75,7 @@ public class GoalItemForm : GoalDetailForm.RecordPageBase
 				{
 					itemForm.DisplayRow(itemInformation);
 
-					if (SyncItemRecord.ShowDialog(itemForm, null) == DialogResult.OK)
+					if (DialogHelper.ShowDialog(itemForm, null) == DialogResult.OK)
 					{
 						itemForm.UpdateRow(itemInformation);
 

@@ -110,7 +110,7 @@ public class StrategyPage : GoalDetailForm.RecordPageBase
 				{
 					definition.LoadMetricDefinition( record );
 
-					if ( DialogResult.OK == SyncItemRecord.ShowModal( definition, null ) )
+					if ( DialogResult.OK == DialogHelper.ShowDialog( definition, null ) )
 					{
 						definition.UpdateMetricDefinition( record );
 						this._metricsGrid.Refresh();
@@ -291,7 +291,7 @@ public class SplitGridPage : GoalDetailForm.RecordPageBase
 				{
 					details.LoadFactorDefinition( factor );
 
-					if ( DialogResult.OK == SyncItemRecord.ShowModal( details, null ) )
+					if ( DialogResult.OK == DialogHelper.ShowDialog( details, null ) )
 					{
 						details.UpdateFactorDefinition( factor );
 						this._metricsGrid.Refresh();
@@ -458,7 +458,7 @@ public class RecordGridPage : GoalDetailForm.RecordPageBase
 				{
 					details.LoadTargetDefinition( target );
 
-					if ( DialogResult.OK == SyncItemRecord.ShowModal( details, null ) )
+					if ( DialogResult.OK == DialogHelper.ShowDialog( details, null ) )
 					{
 						details.UpdateTargetDefinition( target );
 						this._metricsGrid.Refresh();
@@ -650,7 +650,7 @@ public class NotesPage : GoalDetailForm.RecordPageBase
 {
 	#region Members
 
-	private RichTextEditor _notesEditor;
+	private RecordTextEditor _notesEditor;
 	private Panel _notesContainer;
 	private Container _components;
 
@@ -713,7 +713,7 @@ public class NotesPage : GoalDetailForm.RecordPageBase
 
 	private void InitializeComponent()
 	{
-		_notesEditor = new RichTextEditor();
+		_notesEditor = new RecordTextEditor();
 		_notesContainer = new Panel();
 		_notesContainer.SuspendLayout();
 		SuspendLayout();

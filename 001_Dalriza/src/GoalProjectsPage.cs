@@ -54,20 +54,20 @@ public partial class GoalProjectsPage : GoalDetailForm.RecordPageBase
 		projectGrid.BeginInit();
 		base.SuspendLayout();
 		projectGrid.Anchor = (AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
-		projectGrid.a(StringLookup.a(""));
+		projectGrid.a(StringDecoder.DecodeString(""));
 		projectGrid.Location = new Point(8, 8);
-		projectGrid.Name = StringLookup.a("7\u000E?;7\u001D(3>");
-		projectGrid.b(StringLookup.a("\u000E?;7"));
+		projectGrid.Name = StringDecoder.DecodeString("7\u000E?;7\u001D(3>");
+		projectGrid.b(StringDecoder.DecodeString("\u000E?;7"));
 		projectGrid.c(true);
 		projectGrid.ShowRowNumbers = true;
 		projectGrid.Size = new Size(432, 176);
-		StatusBarHelper.SetStatusBarText(projectGrid, StringLookup.a(""));
+		StatusBarHelper.SetStatusBarText(projectGrid, StringDecoder.DecodeString(""));
 		projectGrid.TabIndex = 0;
-		projectGrid.Text = StringLookup.a("\u000E?;7");
+		projectGrid.Text = StringDecoder.DecodeString("\u000E?;7");
 		base.Controls.Add(projectGrid);
-		base.Name = StringLookup.a("");
+		base.Name = StringDecoder.DecodeString("");
 		base.Size = new Size(448, 192);
-		StatusBarHelper.SetStatusBarText(this, StringLookup.a(""));
+		StatusBarHelper.SetStatusBarText(this, StringDecoder.DecodeString(""));
 		projectGrid.EndInit();
 		base.ResumeLayout(false);
 	}

@@ -220,7 +220,7 @@ public partial class GoalRecord : RecordBase
 		{
 			//	Copy the child record.
 			ChildObstacle destinationNavigationProperty =
-				(ChildObstacle)CopyChildDeep( sourceNavigationProperty, StringDecoder.DecodeString( "\u001D5;6\u0013>" ), initializedObjects );
+				(ChildObstacle)CopyDeep( sourceNavigationProperty, StringDecoder.DecodeString( "\u001D5;6\u0013>" ), initializedObjects );
 
 			//	If the copy isn't null, set the destination record's navigation property.
 			if( destinationNavigationProperty != null )
@@ -244,7 +244,7 @@ public partial class GoalRecord : RecordBase
 		{
 			//	Copy the child record.
 			GoalResource destinationNavigationProperty =
-				(GoalResource)CopyChildDeep( sourceNavigationProperty, StringDecoder.DecodeString( "\u001D5;6\u0013>" ), initializedObjects );
+				(GoalResource)CopyDeep( sourceNavigationProperty, StringDecoder.DecodeString( "\u001D5;6\u0013>" ), initializedObjects );
 
 			//	If the copy isn't null, set the destination record's navigation property.
 			if( destinationNavigationProperty != null )
@@ -263,19 +263,19 @@ public partial class GoalRecord : RecordBase
 		criteria.AddFilter( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, recordId );
 
 
-		//	Copy all the associated GoalTeamRole objects.
-		foreach( GoalTeamRole sourceNavigationProperty in database.GoalTeamMemberTable.SelectRecords( criteria ) )
+		//	Copy all the associated TeamRole2 objects.
+		foreach( TeamRole2 sourceNavigationProperty in database.GoalTeamMemberTable.SelectRecords( criteria ) )
 		{
 			//	Copy the child record.
-			GoalTeamRole destinationNavigationProperty =
-				(GoalTeamRole)CopyChildDeep( sourceNavigationProperty, StringDecoder.DecodeString( "\u001D5;6\u0013>" ), initializedObjects );
+			TeamRole2 destinationNavigationProperty =
+				(TeamRole2)CopyDeep( sourceNavigationProperty, StringDecoder.DecodeString( "\u001D5;6\u0013>" ), initializedObjects );
 
 			//	If the copy isn't null, set the destination record's navigation property.
 			if( destinationNavigationProperty != null )
 			{
 				destinationNavigationProperty.Goal = copy;
 			}	//	if( destinationNavigationProperty != null )
-		}	//	foreach( GoalTeamRole sourceChild in database.GoalTeamMemberTable.SelectRecords( criteria ) )
+		}	//	foreach( TeamRole2 sourceChild in database.GoalTeamMemberTable.SelectRecords( criteria ) )
 
 
 
@@ -292,7 +292,7 @@ public partial class GoalRecord : RecordBase
 		{
 			//	Copy the child record.
 			ChildEnvironment destinationNavigationProperty =
-				(ChildEnvironment)CopyChildDeep( sourceNavigationProperty, StringDecoder.DecodeString( "\u001D5;6\u0013>" ), initializedObjects );
+				(ChildEnvironment)CopyDeep( sourceNavigationProperty, StringDecoder.DecodeString( "\u001D5;6\u0013>" ), initializedObjects );
 
 			//	If the copy isn't null, set the destination record's navigation property.
 			if( destinationNavigationProperty != null )
@@ -316,7 +316,7 @@ public partial class GoalRecord : RecordBase
 		{
 			//	Copy the child record.
 			GoalStep destinationNavigationProperty =
-				(GoalStep)CopyChildDeep( sourceNavigationProperty, StringDecoder.DecodeString( "\u001D5;6\u0013>" ), initializedObjects );
+				(GoalStep)CopyDeep( sourceNavigationProperty, StringDecoder.DecodeString( "\u001D5;6\u0013>" ), initializedObjects );
 
 			//	If the copy isn't null, set the destination record's navigation property.
 			if( destinationNavigationProperty != null )
@@ -335,19 +335,19 @@ public partial class GoalRecord : RecordBase
 		criteria.AddFilter( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, recordId );
 
 
-		//	Copy all the associated GoalActionItem objects.
-		foreach( GoalActionItem sourceNavigationProperty in database.ActionTable.SelectRecords( criteria ) )
+		//	Copy all the associated GoalAction objects.
+		foreach( GoalAction sourceNavigationProperty in database.ActionTable.SelectRecords( criteria ) )
 		{
 			//	Copy the child record.
-			GoalActionItem destinationNavigationProperty =
-				(GoalActionItem)CopyChildDeep( sourceNavigationProperty, StringDecoder.DecodeString( "\u001D5;6\u0013>" ), initializedObjects );
+			GoalAction destinationNavigationProperty =
+				(GoalAction)CopyDeep( sourceNavigationProperty, StringDecoder.DecodeString( "\u001D5;6\u0013>" ), initializedObjects );
 
 			//	If the copy isn't null, set the destination record's navigation property.
 			if( destinationNavigationProperty != null )
 			{
 				destinationNavigationProperty.Goal = copy;
 			}	//	if( destinationNavigationProperty != null )
-		}	//	foreach( GoalActionItem sourceChild in database.ActionTable.SelectRecords( criteria ) )
+		}	//	foreach( GoalAction sourceChild in database.ActionTable.SelectRecords( criteria ) )
 
 
 
@@ -364,7 +364,7 @@ public partial class GoalRecord : RecordBase
 		{
 			//	Copy the child record.
 			EmpoweringBelief destinationNavigationProperty =
-				(EmpoweringBelief)CopyChildDeep( sourceNavigationProperty, StringDecoder.DecodeString( "\u001D5;6\u0013>" ), initializedObjects );
+				(EmpoweringBelief)CopyDeep( sourceNavigationProperty, StringDecoder.DecodeString( "\u001D5;6\u0013>" ), initializedObjects );
 
 			//	If the copy isn't null, set the destination record's navigation property.
 			if( destinationNavigationProperty != null )
@@ -388,7 +388,7 @@ public partial class GoalRecord : RecordBase
 		{
 			//	Copy the child record.
 			ChildIntention destinationNavigationProperty =
-				(ChildIntention)CopyChildDeep( sourceNavigationProperty, StringDecoder.DecodeString( "\u001D5;6\u0013>" ), initializedObjects );
+				(ChildIntention)CopyDeep( sourceNavigationProperty, StringDecoder.DecodeString( "\u001D5;6\u0013>" ), initializedObjects );
 
 			//	If the copy isn't null, set the destination record's navigation property.
 			if( destinationNavigationProperty != null )
@@ -407,19 +407,19 @@ public partial class GoalRecord : RecordBase
 		criteria.AddFilter( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, recordId );
 
 
-		//	Copy all the associated GoalItemRow objects.
-		foreach( GoalItemRow sourceNavigationProperty in database.RewardTable.SelectRecords( criteria ) )
+		//	Copy all the associated RewardRecord objects.
+		foreach( RewardRecord sourceNavigationProperty in database.RewardTable.SelectRecords( criteria ) )
 		{
 			//	Copy the child record.
-			GoalItemRow destinationNavigationProperty =
-				(GoalItemRow)CopyChildDeep( sourceNavigationProperty, StringDecoder.DecodeString( "\u001D5;6\u0013>" ), initializedObjects );
+			RewardRecord destinationNavigationProperty =
+				(RewardRecord)CopyDeep( sourceNavigationProperty, StringDecoder.DecodeString( "\u001D5;6\u0013>" ), initializedObjects );
 
 			//	If the copy isn't null, set the destination record's navigation property.
 			if( destinationNavigationProperty != null )
 			{
 				destinationNavigationProperty.MasterGoal = copy;
 			}	//	if( destinationNavigationProperty != null )
-		}	//	foreach( GoalItemRow sourceChild in database.RewardTable.SelectRecords( criteria ) )
+		}	//	foreach( RewardRecord sourceChild in database.RewardTable.SelectRecords( criteria ) )
 
 
 
@@ -431,19 +431,19 @@ public partial class GoalRecord : RecordBase
 		criteria.AddFilter( StringDecoder.DecodeString( "\u001D5;6\u0013>" ), RecordFilterOperator.Equal, recordId );
 
 
-		//	Copy all the associated BenefitGroup objects.
-		foreach( BenefitGroup sourceNavigationProperty in database.BenefitTable.SelectRecords( criteria ) )
+		//	Copy all the associated BenefitRecord objects.
+		foreach( BenefitRecord sourceNavigationProperty in database.BenefitTable.SelectRecords( criteria ) )
 		{
 			//	Copy the child record.
-			BenefitGroup destinationNavigationProperty =
-				(BenefitGroup)CopyChildDeep( sourceNavigationProperty, StringDecoder.DecodeString( "\u001D5;6\u0013>" ), initializedObjects );
+			BenefitRecord destinationNavigationProperty =
+				(BenefitRecord)CopyDeep( sourceNavigationProperty, StringDecoder.DecodeString( "\u001D5;6\u0013>" ), initializedObjects );
 
 			//	If the copy isn't null, set the destination record's navigation property.
 			if( destinationNavigationProperty != null )
 			{
 				destinationNavigationProperty.MasterGoal = copy;
 			}	//	if( destinationNavigationProperty != null )
-		}	//	foreach( BenefitGroup sourceChild in database.BenefitTable.SelectRecords( criteria ) )
+		}	//	foreach( BenefitRecord sourceChild in database.BenefitTable.SelectRecords( criteria ) )
 
 
 
@@ -460,7 +460,7 @@ public partial class GoalRecord : RecordBase
 		{
 			//	Copy the child record.
 			GoalProgressEntry destinationNavigationProperty =
-				(GoalProgressEntry)CopyChildDeep( sourceNavigationProperty, StringDecoder.DecodeString( "\u001D5;6\u0013>" ), initializedObjects );
+				(GoalProgressEntry)CopyDeep( sourceNavigationProperty, StringDecoder.DecodeString( "\u001D5;6\u0013>" ), initializedObjects );
 
 			//	If the copy isn't null, set the destination record's navigation property.
 			if( destinationNavigationProperty != null )
@@ -1166,7 +1166,7 @@ public partial class GoalRecord : RecordBase
 		/// </summary>
 		protected override void AssociateRecord( GridRecord record )
 		{
-			GoalTeamRole child = (GoalTeamRole)record;
+			TeamRole2 child = (TeamRole2)record;
 			child.GoalId = parent.GoalId;
 			InvalidateCache();
 		}	//	AssociateRecord()
@@ -1340,7 +1340,7 @@ public partial class GoalRecord : RecordBase
 		/// </summary>
 		protected override void AssociateRecord( GridRecord record )
 		{
-			GoalActionItem child = (GoalActionItem)record;
+			GoalAction child = (GoalAction)record;
 			child.GoalId = parent.GoalId;
 			InvalidateCache();
 		}	//	AssociateRecord()
@@ -1514,7 +1514,7 @@ public partial class GoalRecord : RecordBase
 		/// </summary>
 		protected override void AssociateRecord( GridRecord record )
 		{
-			GoalItemRow child = (GoalItemRow)record;
+			RewardRecord child = (RewardRecord)record;
 			child.GoalId = parent.GoalId;
 			InvalidateCache();
 		}	//	AssociateRecord()
@@ -1572,7 +1572,7 @@ public partial class GoalRecord : RecordBase
 		/// </summary>
 		protected override void AssociateRecord( GridRecord record )
 		{
-			BenefitGroup child = (BenefitGroup)record;
+			BenefitRecord child = (BenefitRecord)record;
 			child.GoalId = parent.GoalId;
 			InvalidateCache();
 		}	//	AssociateRecord()

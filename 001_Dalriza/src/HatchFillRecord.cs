@@ -106,7 +106,7 @@ public partial class HatchFillRecord : RecordBase {
 	protected override void InitializeDatabaseTable() {
 		DataSet dataSet = DataSet;
 		if (dataSet != null) {
-			PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringLookup.Decode("\u001E;.;8;)?")];
+			PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if (database != null) {
 				SetDatabaseTable(database.InternalHandler.LabelDataHandler);
 			}

@@ -94,13 +94,13 @@ public partial class HistoryEntryBase : RecordBase
 
 	public static object ReadNullableValue( System.Data.DataRow row )
 	{
-		object value = row[ StringLookup.Get( "\u00123).5(#\u001F4.(#\u0013>" ) ];
+		object value = row[ StringDecoder.DecodeString( "\u00123).5(#\u001F4.(#\u0013>" ) ];
 		return value is System.DBNull ? null : value;
 	}
 
 	public static object ReadNullableValue( System.Data.DataRow row, System.Data.DataRowVersion version )
 	{
-		object value = row[ StringLookup.Get( "\u00123).5(#\u001F4.(#\u0013>" ), version ];
+		object value = row[ StringDecoder.DecodeString( "\u00123).5(#\u001F4.(#\u0013>" ), version ];
 		return value is System.DBNull ? null : value;
 	}
 
@@ -494,7 +494,7 @@ public partial class HistoryEntryBase : RecordBase
         System.Data.DataSet dataSet = base.DataSet;
         if ( dataSet != null )
         {
-            PlannerDatabase db = ( PlannerDatabase )dataSet.ExtendedProperties[ StringLookup.Get( "\u001E;.;8;)?" ) ];
+            PlannerDatabase db = ( PlannerDatabase )dataSet.ExtendedProperties[ StringDecoder.DecodeString( "\u001E;.;8;)?" ) ];
             if ( db != null )
                 SetDatabaseTable( db.TableManager.ContactHistoryEntries );
         }
@@ -546,7 +546,7 @@ public partial class HistoryEntryBase : RecordBase
 			this.database = owner.Database;
 			this.owner = owner;
 			this.parentCriteria = new RecordSelectCriteria( true );
-			this.parentCriteria.Equals( "ParentHistoryEntryId", StringLookup.Get( "g" ), this.owner.RecordId );
+			this.parentCriteria.Equals( "ParentHistoryEntryId", StringDecoder.DecodeString( "g" ), this.owner.RecordId );
 		}
 
 		public HistoryEntry[] FindEntries( RecordSelectCriteria criteria )

@@ -33,7 +33,7 @@ public class HistoryEntryList : DataViewRecordList
 		if ( value != null )
 		{
 			RecordSelectCriteria filter = new RecordSelectCriteria( "", true );
-			filter.Equals( "ContactId", StringLookup.Get( "g" ), value );
+			filter.Equals( "ContactId", StringDecoder.DecodeString( "g" ), value );
 			this.AddSelectCriteria( filter );
 		}
 		this.DefaultContactId = value;
@@ -43,13 +43,13 @@ public class HistoryEntryList : DataViewRecordList
 
 	public virtual void FilterOnParentHistoryEntryId( object value )
 	{
-		this.RemoveSelectCriteria( StringLookup.Get( "\u0005\u0005\u0017;).?(\u0005\n;(?4.\u00123).5(#\u001F4.(#\u0013>" ) );
+		this.RemoveSelectCriteria( StringDecoder.DecodeString( "\u0005\u0005\u0017;).?(\u0005\n;(?4.\u00123).5(#\u001F4.(#\u0013>" ) );
 
 		// Filter on this param if value is not null
 		if ( value != null )
 		{
-			RecordSelectCriteria filter = new RecordSelectCriteria( StringLookup.Get( "\u0005\u0005\u0017;).?(\u0005\n;(?4.\u00123).5(#\u001F4.(#\u0013>" ), true );
-			filter.Equals( "ParentHistoryEntryId", StringLookup.Get( "g" ), value );
+			RecordSelectCriteria filter = new RecordSelectCriteria( StringDecoder.DecodeString( "\u0005\u0005\u0017;).?(\u0005\n;(?4.\u00123).5(#\u001F4.(#\u0013>" ), true );
+			filter.Equals( "ParentHistoryEntryId", StringDecoder.DecodeString( "g" ), value );
 			this.AddSelectCriteria( filter );
 		}
 		this.DefaultParentHistoryEntryId = value;

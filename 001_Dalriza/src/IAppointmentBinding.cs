@@ -468,11 +468,51 @@ public partial class ScheduleView
 		return appointment;
 	}
 
-	/// <summary>Reads the occurrences again, so the new appointment is among them.</summary>
+	/// <summary>
+	/// Reads the occurrences again, so the new appointment is among them; with edit its form opens.
+	/// </summary>
 	public override void CompleteAppointmentCreate(CalendarAppointment appointment, bool edit)
 	{
 		if (appManager != null)
 			appManager.RefreshInstances();
 		base.CompleteAppointmentCreate(appointment, edit);
+		TimeChartAppointment occurrence = appointment as TimeChartAppointment;
+		if (edit && occurrence != null)
+			OpenAppointmentForm(occurrence.GetAppointmentId(), occurrence.GetAppointment(), occurrence.GetStartDateTime(), occurrence.GetEndDateTime());
+	}
+
+	/// <summary>As CompleteAppointmentCreate, for a new all-day event.</summary>
+	public override void CompleteEventCreate(ICalendarEvent calendarEvent, bool edit)
+	{
+		if (eventManager != null)
+			eventManager.RefreshInstances();
+		base.CompleteEventCreate(calendarEvent, edit);
+		AppointmentEvent occurrence = calendarEvent as AppointmentEvent;
+		if (edit && occurrence != null)
+			OpenAppointmentForm(occurrence.GetEventId(), occurrence.Appointment, occurrence.GetStartDate(), occurrence.GetEndDate());
+	}
+
+	/// <summary>The form id of the appointment form (AppointmentForm2).</summary>
+	public const int AppointmentFormId = 30;
+
+	/// <summary>
+	/// Opens the form of the appointment (activates it when it is open already). An occurrence of
+	/// a series opens as that occurrence.
+	/// </summary>
+	public AppointmentForm2 OpenAppointmentForm(EventId appointmentId, Appointment appointment, DateTime start, DateTime end)
+	{
+		ViewContext context = GetViewContext();
+		if (context == null || appointment == null)
+			return null;
+		AppointmentForm2 form = context.FindOpenForm(AppointmentFormId, appointmentId) as AppointmentForm2;
+		if (form == null)
+		{
+			form = new AppointmentForm2(context, appointmentId, appointment, start, end, appointment.IsRecurring && !appointment.BreaksRecurrence);
+			context.RegisterOpenForm(AppointmentFormId, appointmentId, form);
+			form.Show();
+		}
+		else
+			form.Activate();
+		return form;
 	}
 }

@@ -20,7 +20,7 @@ public partial class ITimeChartArea : DataViewRecordList
 		this.RemoveSelectCriteria(""); /* remove any previous note id filters */
 		if (theNoteId != null) {
 			RecordSelectCriteria theSetCriteria = new RecordSelectCriteria("", true);
-			theSetCriteria.AddFilter(StringLookup.Get("\n;(?4.\u00145.?\u0013>"), StringLookup.Get("g"), theNoteId);
+			theSetCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u00145.?\u0013>"), StringDecoder.DecodeString("g"), theNoteId);
 			this.AddSelectCriteria(theSetCriteria);
 		}		
 		this.DefaultParentNoteId = theNoteId;
@@ -29,7 +29,7 @@ public partial class ITimeChartArea : DataViewRecordList
 
 	public override string GetNameLevelExpansionColumn()
 	{
-		return StringLookup.Get("\u000E3.6?");
+		return StringDecoder.DecodeString("\u000E3.6?");
 	}
 	
 	protected override System.Type GetRecordComponentType()

@@ -195,7 +195,7 @@ public class IdealVisionControl: RecordDetailForm.RecordDetailPanel
 	{
 		using(ResultAreaForm3 win = new ResultAreaForm3(GetClonedDatabase(), GetRecordInformationForm().ResultAreaId))
 		{
-			SyncItemRecord.ShowDialog(win, null);
+			DialogHelper.ShowDialog(win, null);
 		}
 	}
 

@@ -205,9 +205,9 @@ public partial class Impact: RecordBase {
     /// <summary>
     /// Type-cast override for the ParentCollection property.
     /// </summary>
-    public virtual bL Collection {
+    public virtual ImpactCollection Collection {
         get {
-            return ((bL) (ParentCollection));
+            return ((ImpactCollection) (ParentCollection));
         }
         set {
             ParentCollection = value;

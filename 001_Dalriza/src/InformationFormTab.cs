@@ -15,7 +15,6 @@ public class InformationFormTab : ResourceInformationForm.FormAccessor
 	private NumericUpDown effectivenessEditor = new NumericUpDown();
 	private NumericUpDown[] workHoursEditors = new NumericUpDown[7];
 	private TextBox descriptionTextBox = new TextBox();
-	private bool appearanceEnabled;
 
 	public InformationFormTab()
 	{
@@ -49,17 +48,6 @@ public class InformationFormTab : ResourceInformationForm.FormAccessor
 		Controls.Add(label);
 		Controls.Add(editor);
 		top += editor.Height + 6;
-	}
-
-	/// <summary>Whether the tab draws with the program's visual styles.</summary>
-	public void SetAppearanceEnabled(bool enabled)
-	{
-		appearanceEnabled = enabled;
-	}
-
-	public bool AppearanceEnabled
-	{
-		get { return appearanceEnabled; }
 	}
 
 	protected override void LoadData(bool initialLoad)

@@ -93,7 +93,7 @@ public partial class IssueRecord : RecordBase {
     
     public static object GetNullableValue(System.Data.DataRow dataRow) {
         
-        System.Object returnValue = dataRow[StringLookup.Decode("\u0013))/?\u0013>")];
+        System.Object returnValue = dataRow[StringDecoder.DecodeString("\u0013))/?\u0013>")];
         
         if (returnValue is System.DBNull) {
             returnValue = null;
@@ -103,7 +103,7 @@ public partial class IssueRecord : RecordBase {
     }
     public static object GetNullableValue(System.Data.DataRow dataRow, System.Data.DataRowVersion version) {
         
-        System.Object returnValue = dataRow[StringLookup.Decode("\u0013))/?\u0013>"), version];
+        System.Object returnValue = dataRow[StringDecoder.DecodeString("\u0013))/?\u0013>"), version];
         
         if (returnValue is System.DBNull) {
             returnValue = null;
@@ -123,12 +123,12 @@ public partial class IssueRecord : RecordBase {
         if (copyDatabase != null) {
             
         Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-        selectCriteria.AddFilter(StringLookup.Decode("\n;(?4.\u0013))/?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId);
+        selectCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u0013))/?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId);
         
         System.Collections.ArrayList records = copyDatabase.RecordFinder.SelectRecordList(selectCriteria);
         foreach (IProjectIssue record in records) {            
             
-            IProjectIssue copyChild = (IProjectIssue)base.CopyDeep(record, StringLookup.Decode("\n;(?4.\u0013))/?\u0013>"), referenceMap);
+            IProjectIssue copyChild = (IProjectIssue)base.CopyDeep(record, StringDecoder.DecodeString("\n;(?4.\u0013))/?\u0013>"), referenceMap);
             if (copyChild != null)
                 copyChild.MasterParentIssue = copyRecord;
         }
@@ -142,7 +142,7 @@ public partial class IssueRecord : RecordBase {
         if ((searchDatabase != null && searchControl.ContinueSearch && searchDatabase.IsNotTopSearchableTable(searchDatabase.TableRegistry.GetTable<IssueRecord>()))) {
             
             Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-            selectCriteria.AddFilter(StringLookup.Decode("\n;(?4.\u0013))/?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId);
+            selectCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u0013))/?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId);
             searchDatabase.RecordFinder.Search(selectCriteria, searchControl, pathName, this, referenceMap, searchCriteria);
         }                            
     }
@@ -189,7 +189,7 @@ public partial class IssueRecord : RecordBase {
         if (DatabaseTable != null) {
         
             Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-            selectCriteria.AddFilter(StringLookup.Decode("\n;(?4.\u0013))/?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, IssueId);
+            selectCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u0013))/?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, IssueId);
             
             return DatabaseTable.SelectBase(selectCriteria);
         }
@@ -201,7 +201,7 @@ public partial class IssueRecord : RecordBase {
         
         System.Data.DataSet ds = DataSet;
         if (ds != null) {
-            PlannerDatabase db = (PlannerDatabase)ds.ExtendedProperties[StringLookup.Decode("\u001E;.;8;)?")];
+            PlannerDatabase db = (PlannerDatabase)ds.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
             if (db != null) {
                 SetDatabaseTable(db.TableRegistry.GetTable<IssueRecord>());
             }
@@ -218,8 +218,8 @@ public partial class IssueRecord : RecordBase {
     protected virtual Dalriza.Record.RecordSelectCriteria GetPrioritizationRelatedRecordCriteria() {
         
         Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-        selectCriteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ProjectId);
-        selectCriteria.AddFilter(StringLookup.Decode("\n;(?4.\u0013))/?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ParentIssueId);            
+        selectCriteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ProjectId);
+        selectCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u0013))/?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ParentIssueId);            
         
         return selectCriteria;
     }
@@ -227,13 +227,13 @@ public partial class IssueRecord : RecordBase {
     protected virtual Dalriza.Record.RecordSelectCriteria GetPrioritizationSelectCriteria(bool useAllRelatedRecordsAsCrit) {
         
         Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-        selectCriteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ProjectId);
+        selectCriteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ProjectId);
         
         if (!useAllRelatedRecordsAsCrit) {
-            selectCriteria.AddFilter(StringLookup.Decode("\n;(?4.\u0013))/?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ParentIssueId);
+            selectCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u0013))/?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ParentIssueId);
         }
         
-        selectCriteria.AddFilter(StringLookup.Decode("\u0008?)56,?>"), Dalriza.Record.RecordFilterOperator.Equal, false);                        
+        selectCriteria.AddFilter(StringDecoder.DecodeString("\u0008?)56,?>"), Dalriza.Record.RecordFilterOperator.Equal, false);                        
             
         return selectCriteria;
     }        
@@ -384,7 +384,7 @@ public partial class IssueRecord : RecordBase {
     
     public override string RecordTypeDisplayName {
         get {
-            return StringLookup.Decode("\n(50?9.z\u0013))/?");
+            return StringDecoder.DecodeString("\n(50?9.z\u0013))/?");
         }
     }
     

@@ -55,7 +55,7 @@ public partial class KeywordRecord : RecordBase {
 	/// <param name="row">The DataRow to retrieve the value from.</param>
 	/// <returns>The KeywordId.</returns>
 	public static object ReadColumnValue(DataRow row) {
-		object obj = row[StringLookup.Decode("\u0011?#-5(>\u0013>")];
+		object obj = row[StringDecoder.DecodeString("\u0011?#-5(>\u0013>")];
 		return (obj is DBNull ? null : obj);
 	}
 	
@@ -66,7 +66,7 @@ public partial class KeywordRecord : RecordBase {
 	/// <param name="version">The DataRowVersion the retrieve the value from.</param>
 	/// <returns>The KeywordId.</returns>
 	public static object ReadColumnValueVersion(DataRow row, DataRowVersion version) {
-		object obj = row[StringLookup.Decode("\u0011?#-5(>\u0013>"), version];
+		object obj = row[StringDecoder.DecodeString("\u0011?#-5(>\u0013>"), version];
 		return (obj is DBNull ? null : obj);
 	}
 	#region Customer Code Start
@@ -86,7 +86,7 @@ public partial class KeywordRecord : RecordBase {
 	protected override void InitializeDatabaseTable() {
 		DataSet dataSet = DataSet;
 		if (dataSet != null) {
-			PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringLookup.Decode("\u001E;.;8;)?")];
+			PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if (database != null) {
 				SetDatabaseTable(database.InternalHandler.KeywordHandler);
 			}

@@ -32,7 +32,7 @@ public partial class LabelRecord : RecordBase
         }
         else
         {
-            throw new ArgumentException( StringLookup.Get( "" ) );
+            throw new ArgumentException( StringDecoder.DecodeString( "" ) );
         }
     }
 
@@ -95,7 +95,7 @@ public partial class LabelRecord : RecordBase
 
     public static object GetLabelColumnValue( DataRow row )
     {
-        object q = row[StringLookup.Get( "\u0016;8?6\u0013>" )];
+        object q = row[StringDecoder.DecodeString( "\u0016;8?6\u0013>" )];
         if ( q is System.DBNull )
             return null;
         else
@@ -104,7 +104,7 @@ public partial class LabelRecord : RecordBase
 
     public static object GetLabelColumnValueVersion( DataRow row, DataRowVersion version )
     {
-        object q = row[StringLookup.Get( "\u0016;8?6\u0013>" ), version];
+        object q = row[StringDecoder.DecodeString( "\u0016;8?6\u0013>" ), version];
         if ( q is System.DBNull )
             return null;
         else
@@ -139,7 +139,7 @@ public partial class LabelRecord : RecordBase
         DataSet dsx = DataSet;
         if ( dsx != null )
         {
-            PlannerDatabase dr = (PlannerDatabase)( (System.Collections.Hashtable)( dsx.ExtendedProperties ) )[StringLookup.Get( "\u001E;.;8;)?" )];
+            PlannerDatabase dr = (PlannerDatabase)( (System.Collections.Hashtable)( dsx.ExtendedProperties ) )[StringDecoder.DecodeString( "\u001E;.;8;)?" )];
             if ( dr != null )
                 SetDatabaseTable( dr.GetTables().ReadLabel() );
         }
@@ -207,7 +207,7 @@ public partial class LabelRecord : RecordBase
     {
         get
         {
-            return StringLookup.Get( "\u0016;8?6\u0008?95(>" );
+            return StringDecoder.DecodeString( "\u0016;8?6\u0008?95(>" );
         }
     }
 

@@ -53,7 +53,7 @@ public class LogoLinkForm : WizardForm.WizardFormAccessor
         this.m_gp.Anchor = (System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
         this.m_gp.BackColor = System.Drawing.SystemColors.Window;
         this.m_gp.Location = new System.Drawing.Point(8, 8);
-        this.m_gp.Name = StringLookup.Decode("7\u000E;)1)\u0016;8?6");
+        this.m_gp.Name = StringDecoder.DecodeString("7\u000E;)1)\u0016;8?6");
         this.m_gp.SategyName = "";
         this.m_gp.Size = new System.Drawing.Size(624, 264);
         StatusBarHelper.SetStatusBarText(this.m_gp, "");
@@ -63,9 +63,9 @@ public class LogoLinkForm : WizardForm.WizardFormAccessor
         // 
         this.infoLinkLabel.Anchor = ((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
         this.infoLinkLabel.FlatStyle = System.Windows.Forms.FlatStyle.System;
-        this.infoLinkLabel.Font = new System.Drawing.Font(StringLookup.Decode("\u000C?(>;4;"), 8.150944F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+        this.infoLinkLabel.Font = new System.Drawing.Font(StringDecoder.DecodeString("\u000C?(>;4;"), 8.150944F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
         this.infoLinkLabel.Location = new System.Drawing.Point(8, 336);
-        this.infoLinkLabel.Name = StringLookup.Decode("7\u0016?;(4\u00175(?\u001B85/.\u000E;)1)\u0012?6*");
+        this.infoLinkLabel.Name = StringDecoder.DecodeString("7\u0016?;(4\u00175(?\u001B85/.\u000E;)1)\u0012?6*");
         this.infoLinkLabel.Size = new System.Drawing.Size(616, 16);
         StatusBarHelper.SetStatusBarText(this.infoLinkLabel, "");
         this.infoLinkLabel.TabIndex = 1;
@@ -80,7 +80,7 @@ public class LogoLinkForm : WizardForm.WizardFormAccessor
         this.logoPictureBox.BorderShadowColor = System.Drawing.Color.Empty;
         this.logoPictureBox.Image = resources.GetObject("");
         this.logoPictureBox.Location = new System.Drawing.Point(200, 280);
-        this.logoPictureBox.Name = StringLookup.Decode("7\u000E;)1)\u000E;8\u0018;(\n39./(?");
+        this.logoPictureBox.Name = StringDecoder.DecodeString("7\u000E;)1)\u000E;8\u0018;(\n39./(?");
         this.logoPictureBox.ScaleImage = Infragistics.Win.ScaleImage.Never;
         this.logoPictureBox.Size = new System.Drawing.Size(240, 40);
         StatusBarHelper.SetStatusBarText(this.logoPictureBox, "");
@@ -92,7 +92,7 @@ public class LogoLinkForm : WizardForm.WizardFormAccessor
         this.Controls.Add(this.logoPictureBox);
         this.Controls.Add(this.infoLinkLabel);
         this.Controls.Add(this.m_gp);
-        this.Name = StringLookup.Decode("\u001D\t\0\u0005\u000E;)1)\n;=?");
+        this.Name = StringDecoder.DecodeString("\u001D\t\0\u0005\u000E;)1)\n;=?");
         this.Size = new System.Drawing.Size(632, 360);
         StatusBarHelper.SetStatusBarText(this, "");
         this.ResumeLayout(false);
@@ -102,6 +102,6 @@ public class LogoLinkForm : WizardForm.WizardFormAccessor
 
 	private void InfoLinkLabel_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 	{
-		FormLayoutRecord.IsDetailsEnabled().HandleCommand(StringLookup.Decode("\u000E;)1)"));
+		FormLayoutRecord.IsDetailsEnabled().HandleCommand(StringDecoder.DecodeString("\u000E;)1)"));
 	}
 }

@@ -70,7 +70,7 @@ public class MainForm : DependentInformationForm
 		{
 		InitializeComponent ();
 		RecordSelectCriteria criteria = new RecordSelectCriteria (true);
-		criteria.Add (StringLookup.Get ("\u001E(?;7\u0013>"), StringLookup.Get ("g"), StartingRecord);
+		criteria.Add (StringDecoder.DecodeString ("\u001E(?;7\u0013>"), StringDecoder.DecodeString ("g"), StartingRecord);
 		DetailRecordCriteria = criteria;
 		RegisterMainRecordTable (((DataSetBase) FormParent.Database).RecordTable.Table, StartingRecord);
 		RequiresDatabaseClone = true;
@@ -176,8 +176,8 @@ public class MainForm : DependentInformationForm
         //
         components = new System.ComponentModel.Container ();
 
-        UltraToolbar MainMenuBar = new UltraToolbar (StringLookup.Get ("\u0017;34\u0017?4/"));
-        UltraToolbar RecordButtonsToolbar = new UltraToolbar (StringLookup.Get ("\t.;4>;(>\u000E5568;("));
+        UltraToolbar MainMenuBar = new UltraToolbar (StringDecoder.DecodeString ("\u0017;34\u0017?4/"));
+        UltraToolbar RecordButtonsToolbar = new UltraToolbar (StringDecoder.DecodeString ("\t.;4>;(>\u000E5568;("));
 
         ActiproSoftware.UIStudio.TabStrip.VisualStudio2005ToolWindowTabStripRenderer visualStudio2005ToolWindowTabStripRenderer1 = new ActiproSoftware.UIStudio.TabStrip.VisualStudio2005ToolWindowTabStripRenderer();
         this.toolbarsManager = new UltraToolbarsManager (this.components);
@@ -222,10 +222,10 @@ public class MainForm : DependentInformationForm
         MainMenuBar.DockedColumn = 0;
         MainMenuBar.DockedRow = 0;
         MainMenuBar.IsMainMenuBar = true;
-        MainMenuBar.Text = StringLookup.Get ("\u0017;34\u0017?4/");
+        MainMenuBar.Text = StringDecoder.DecodeString ("\u0017;34\u0017?4/");
         RecordButtonsToolbar.DockedColumn = 0;
         RecordButtonsToolbar.DockedRow = 1;
-        RecordButtonsToolbar.Text = StringLookup.Get ("\t.;4>;(>\u000E5568;(");
+        RecordButtonsToolbar.Text = StringDecoder.DecodeString ("\t.;4>;(>\u000E5568;(");
         this.toolbarsManager.Toolbars.AddRange (new UltraToolbar[] {
         MainMenuBar,
         RecordButtonsToolbar});
@@ -235,7 +235,7 @@ public class MainForm : DependentInformationForm
         this.mainPanel.Cursor = System.Windows.Forms.Cursors.Default;
         this.mainPanel.Dock = System.Windows.Forms.DockStyle.Fill;
         this.mainPanel.Location = new System.Drawing.Point (0, 42);
-        this.mainPanel.Name = StringLookup.Get ("\u001E(?;7\u00134<5(7;.354\u001C5(7\u0005\u001C366\u0005\n;4?6");
+        this.mainPanel.Name = StringDecoder.DecodeString ("\u001E(?;7\u00134<5(7;.354\u001C5(7\u0005\u001C366\u0005\n;4?6");
         this.mainPanel.Size = new System.Drawing.Size (768, 418);
         this.mainPanel.TabIndex = 0;
         // 
@@ -245,7 +245,7 @@ public class MainForm : DependentInformationForm
         this.PrimaryTab.Dock = System.Windows.Forms.DockStyle.Fill;
         this.PrimaryTab.InformationForm = null;
         this.PrimaryTab.Location = new System.Drawing.Point (0, 0);
-        this.PrimaryTab.Name = StringLookup.Get ("7\u001D?4?(;6\n;=?");
+        this.PrimaryTab.Name = StringDecoder.DecodeString ("7\u001D?4?(;6\n;=?");
         this.PrimaryTab.Size = new System.Drawing.Size (768, 396);
         this.PrimaryTab.TabIndex = 1;
         // 
@@ -255,7 +255,7 @@ public class MainForm : DependentInformationForm
         this.SeventhTab.Dock = System.Windows.Forms.DockStyle.Fill;
         this.SeventhTab.InformationForm = null;
         this.SeventhTab.Location = new System.Drawing.Point (0, 0);
-        this.SeventhTab.Name = StringLookup.Get ("7\u0017?.(39)\n;=?");
+        this.SeventhTab.Name = StringDecoder.DecodeString ("7\u0017?.(39)\n;=?");
         this.SeventhTab.Size = new System.Drawing.Size (528, 300);
         this.SeventhTab.TabIndex = 7;
         // 
@@ -265,7 +265,7 @@ public class MainForm : DependentInformationForm
         this.SixthTab.Dock = System.Windows.Forms.DockStyle.Fill;
         this.SixthTab.InformationForm = null;
         this.SixthTab.Location = new System.Drawing.Point (0, 0);
-        this.SixthTab.Name = StringLookup.Get ("7\u000E?;7\n;=?");
+        this.SixthTab.Name = StringDecoder.DecodeString ("7\u000E?;7\n;=?");
         this.SixthTab.Size = new System.Drawing.Size (528, 300);
         this.SixthTab.TabIndex = 6;
         // 
@@ -275,7 +275,7 @@ public class MainForm : DependentInformationForm
         this.FifthTab.Dock = System.Windows.Forms.DockStyle.Fill;
         this.FifthTab.InformationForm = null;
         this.FifthTab.Location = new System.Drawing.Point (0, 0);
-        this.FifthTab.Name = StringLookup.Get ("7\u001D5;6)\n;=?");
+        this.FifthTab.Name = StringDecoder.DecodeString ("7\u001D5;6)\n;=?");
         this.FifthTab.Size = new System.Drawing.Size (528, 300);
         this.FifthTab.TabIndex = 5;
         // 
@@ -285,7 +285,7 @@ public class MainForm : DependentInformationForm
         this.FourthTab.Dock = System.Windows.Forms.DockStyle.Fill;
         this.FourthTab.InformationForm = null;
         this.FourthTab.Location = new System.Drawing.Point (0, 0);
-        this.FourthTab.Name = StringLookup.Get ("7\u00137*;9.\n;=?");
+        this.FourthTab.Name = StringDecoder.DecodeString ("7\u00137*;9.\n;=?");
         this.FourthTab.Size = new System.Drawing.Size (528, 300);
         this.FourthTab.TabIndex = 4;
         // 
@@ -295,7 +295,7 @@ public class MainForm : DependentInformationForm
         this.ThirdTab.Dock = System.Windows.Forms.DockStyle.Fill;
         this.ThirdTab.InformationForm = null;
         this.ThirdTab.Location = new System.Drawing.Point (0, 0);
-        this.ThirdTab.Name = StringLookup.Get ("7\n(39?\n;=?");
+        this.ThirdTab.Name = StringDecoder.DecodeString ("7\n(39?\n;=?");
         this.ThirdTab.Size = new System.Drawing.Size (528, 300);
         this.ThirdTab.TabIndex = 3;
         // 
@@ -305,7 +305,7 @@ public class MainForm : DependentInformationForm
         this.SecondaryTab.Dock = System.Windows.Forms.DockStyle.Fill;
         this.SecondaryTab.InformationForm = null;
         this.SecondaryTab.Location = new System.Drawing.Point (0, 0);
-        this.SecondaryTab.Name = StringLookup.Get ("7\u000C3)354\n;=?");
+        this.SecondaryTab.Name = StringDecoder.DecodeString ("7\u000C3)354\n;=?");
         this.SecondaryTab.Size = new System.Drawing.Size (528, 300);
         this.SecondaryTab.TabIndex = 2;
         // 
@@ -316,7 +316,7 @@ public class MainForm : DependentInformationForm
         this.LeftDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Left;
         this.LeftDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
         this.LeftDockArea.Location = new System.Drawing.Point (0, 42);
-        this.LeftDockArea.Name = StringLookup.Get ("\u0005\u001E(?;7\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u0016?<.");
+        this.LeftDockArea.Name = StringDecoder.DecodeString ("\u0005\u001E(?;7\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u0016?<.");
         this.LeftDockArea.Size = new System.Drawing.Size (0, 418);
         this.LeftDockArea.ToolbarsManager = this.toolbarsManager;
         // 
@@ -327,7 +327,7 @@ public class MainForm : DependentInformationForm
         this.RightDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Right;
         this.RightDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
         this.RightDockArea.Location = new System.Drawing.Point (768, 42);
-        this.RightDockArea.Name = StringLookup.Get ("\u0005\u001E(?;7\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
+        this.RightDockArea.Name = StringDecoder.DecodeString ("\u0005\u001E(?;7\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
         this.RightDockArea.Size = new System.Drawing.Size (0, 418);
         this.RightDockArea.ToolbarsManager = this.toolbarsManager;
         // 
@@ -349,14 +349,14 @@ public class MainForm : DependentInformationForm
         this.BottomDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Bottom;
         this.BottomDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
         this.BottomDockArea.Location = new System.Drawing.Point (0, 460);
-        this.BottomDockArea.Name = StringLookup.Get ("\u0005\u001E(?;7\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
+        this.BottomDockArea.Name = StringDecoder.DecodeString ("\u0005\u001E(?;7\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
         this.BottomDockArea.Size = new System.Drawing.Size (768, 0);
         this.BottomDockArea.ToolbarsManager = this.toolbarsManager;
         // 
         // statusBar
         // 
         this.statusBar.Location = new System.Drawing.Point (0, 460);
-        this.statusBar.Name = StringLookup.Get ("7\t.;./)\u0018;(");
+        this.statusBar.Name = StringDecoder.DecodeString ("7\t.;./)\u0018;(");
         this.statusBar.Size = new System.Drawing.Size (768, 23);
         this.statusBar.TabIndex = 5;
         this.statusBar.Text = "StatusBar";
@@ -373,7 +373,7 @@ public class MainForm : DependentInformationForm
         this.tabStrip.Controls.Add (this.SeventhTabPage);
         this.tabStrip.Dock = System.Windows.Forms.DockStyle.Fill;
         this.tabStrip.Location = new System.Drawing.Point (0, 42);
-        this.tabStrip.Name = StringLookup.Get ("7\u000E;8\t.(3*");
+        this.tabStrip.Name = StringDecoder.DecodeString ("7\u000E;8\t.(3*");
         this.tabStrip.Renderer = visualStudio2005ToolWindowTabStripRenderer1;
         this.tabStrip.Size = new System.Drawing.Size (768, 418);
         this.tabStrip.TabIndex = 0;
@@ -382,78 +382,78 @@ public class MainForm : DependentInformationForm
         // 
         this.PrimaryTabPage.Anchor = System.Windows.Forms.AnchorStyles.None;
         this.PrimaryTabPage.Controls.Add (this.PrimaryTab);
-        this.PrimaryTabPage.Key = StringLookup.Get ("\u001D?4?(;6\n;=?");
+        this.PrimaryTabPage.Key = StringDecoder.DecodeString ("\u001D?4?(;6\n;=?");
         this.PrimaryTabPage.Location = new System.Drawing.Point (0, 22);
-        this.PrimaryTabPage.Name = StringLookup.Get ("7\u001D?4?(;6\u000E;8\t.(3*\n;=?");
+        this.PrimaryTabPage.Name = StringDecoder.DecodeString ("7\u001D?4?(;6\u000E;8\t.(3*\n;=?");
         this.PrimaryTabPage.Size = new System.Drawing.Size (768, 396);
         this.PrimaryTabPage.TabIndex = 0;
-        this.PrimaryTabPage.Text = StringLookup.Get ("\u001D?4?(;6");
+        this.PrimaryTabPage.Text = StringDecoder.DecodeString ("\u001D?4?(;6");
         // 
         // SecondaryTabPage
         // 
         this.SecondaryTabPage.Anchor = System.Windows.Forms.AnchorStyles.None;
         this.SecondaryTabPage.Controls.Add (this.SecondaryTab);
-        this.SecondaryTabPage.Key = StringLookup.Get ("\u000C3)354\n;=?");
+        this.SecondaryTabPage.Key = StringDecoder.DecodeString ("\u000C3)354\n;=?");
         this.SecondaryTabPage.Location = new System.Drawing.Point (120, 70);
-        this.SecondaryTabPage.Name = StringLookup.Get ("7\u000C3)354\u000E;8\t.(3*\n;=?");
+        this.SecondaryTabPage.Name = StringDecoder.DecodeString ("7\u000C3)354\u000E;8\t.(3*\n;=?");
         this.SecondaryTabPage.Size = new System.Drawing.Size (528, 300);
         this.SecondaryTabPage.TabIndex = 1;
-        this.SecondaryTabPage.Text = StringLookup.Get ("\u000C3)354");
+        this.SecondaryTabPage.Text = StringDecoder.DecodeString ("\u000C3)354");
         // 
         // ThirdTabPage
         // 
         this.ThirdTabPage.Anchor = System.Windows.Forms.AnchorStyles.None;
         this.ThirdTabPage.Controls.Add (this.ThirdTab);
-        this.ThirdTabPage.Key = StringLookup.Get ("\n(39?\n;=?");
+        this.ThirdTabPage.Key = StringDecoder.DecodeString ("\n(39?\n;=?");
         this.ThirdTabPage.Location = new System.Drawing.Point (120, 70);
-        this.ThirdTabPage.Name = StringLookup.Get ("7\n(39?\u000E;8\t.(3*\n;=?");
+        this.ThirdTabPage.Name = StringDecoder.DecodeString ("7\n(39?\u000E;8\t.(3*\n;=?");
         this.ThirdTabPage.Size = new System.Drawing.Size (528, 300);
         this.ThirdTabPage.TabIndex = 2;
-        this.ThirdTabPage.Text = StringLookup.Get ("\n(39?");
+        this.ThirdTabPage.Text = StringDecoder.DecodeString ("\n(39?");
         // 
         // FourthTabPage
         // 
         this.FourthTabPage.Anchor = System.Windows.Forms.AnchorStyles.None;
         this.FourthTabPage.Controls.Add (this.FourthTab);
-        this.FourthTabPage.Key = StringLookup.Get ("\u00137*;9.)\n;=?");
+        this.FourthTabPage.Key = StringDecoder.DecodeString ("\u00137*;9.)\n;=?");
         this.FourthTabPage.Location = new System.Drawing.Point (120, 70);
-        this.FourthTabPage.Name = StringLookup.Get ("7\u00137*;9.)\u000E;8\t.(3*\n;=?");
+        this.FourthTabPage.Name = StringDecoder.DecodeString ("7\u00137*;9.)\u000E;8\t.(3*\n;=?");
         this.FourthTabPage.Size = new System.Drawing.Size (528, 300);
         this.FourthTabPage.TabIndex = 3;
-        this.FourthTabPage.Text = StringLookup.Get ("\u00137*;9.)");
+        this.FourthTabPage.Text = StringDecoder.DecodeString ("\u00137*;9.)");
         // 
         // FifthTabPage
         // 
         this.FifthTabPage.Anchor = System.Windows.Forms.AnchorStyles.None;
         this.FifthTabPage.Controls.Add (this.FifthTab);
-        this.FifthTabPage.Key = StringLookup.Get ("\u001D5;6)\n;=?");
+        this.FifthTabPage.Key = StringDecoder.DecodeString ("\u001D5;6)\n;=?");
         this.FifthTabPage.Location = new System.Drawing.Point (120, 70);
-        this.FifthTabPage.Name = StringLookup.Get ("7\u001D5;6)\u000E;8\t.(3*\n;=?");
+        this.FifthTabPage.Name = StringDecoder.DecodeString ("7\u001D5;6)\u000E;8\t.(3*\n;=?");
         this.FifthTabPage.Size = new System.Drawing.Size (528, 300);
         this.FifthTabPage.TabIndex = 4;
-        this.FifthTabPage.Text = StringLookup.Get ("\u001D5;6)");
+        this.FifthTabPage.Text = StringDecoder.DecodeString ("\u001D5;6)");
         // 
         // SixthTabPage
         // 
         this.SixthTabPage.Anchor = System.Windows.Forms.AnchorStyles.None;
         this.SixthTabPage.Controls.Add (this.SixthTab);
-        this.SixthTabPage.Key = StringLookup.Get ("\u000E?;7\n;=?");
+        this.SixthTabPage.Key = StringDecoder.DecodeString ("\u000E?;7\n;=?");
         this.SixthTabPage.Location = new System.Drawing.Point (120, 70);
-        this.SixthTabPage.Name = StringLookup.Get ("7\u000E?;7\u000E;8\t.(3*\n;=?");
+        this.SixthTabPage.Name = StringDecoder.DecodeString ("7\u000E?;7\u000E;8\t.(3*\n;=?");
         this.SixthTabPage.Size = new System.Drawing.Size (528, 300);
         this.SixthTabPage.TabIndex = 5;
-        this.SixthTabPage.Text = StringLookup.Get ("\u000E?;7");
+        this.SixthTabPage.Text = StringDecoder.DecodeString ("\u000E?;7");
         // 
         // SeventhTabPage
         // 
         this.SeventhTabPage.Anchor = System.Windows.Forms.AnchorStyles.None;
         this.SeventhTabPage.Controls.Add (this.SeventhTab);
-        this.SeventhTabPage.Key = StringLookup.Get ("\u0017?.(39)\n;=?");
+        this.SeventhTabPage.Key = StringDecoder.DecodeString ("\u0017?.(39)\n;=?");
         this.SeventhTabPage.Location = new System.Drawing.Point (120, 70);
-        this.SeventhTabPage.Name = StringLookup.Get ("7\u0017?.(39)\u000E;8\t.(3*\n;=?");
+        this.SeventhTabPage.Name = StringDecoder.DecodeString ("7\u0017?.(39)\u000E;8\t.(3*\n;=?");
         this.SeventhTabPage.Size = new System.Drawing.Size (528, 300);
         this.SeventhTabPage.TabIndex = 6;
-        this.SeventhTabPage.Text = StringLookup.Get ("\u0017?.(39)");
+        this.SeventhTabPage.Text = StringDecoder.DecodeString ("\u0017?.(39)");
         // 
         // MainForm
         // 
@@ -467,8 +467,8 @@ public class MainForm : DependentInformationForm
         this.Controls.Add (this.BottomDockArea);
         this.Controls.Add (this.statusBar);
         this.MinimumSize = new System.Drawing.Size (536, 424);
-        this.Name = StringLookup.Get ("\u001E(?;7\u00134<5(7;.354\u001C5(7");
-        this.Text = StringLookup.Get ("\u001E(?;7\u00134<5(7;.354\u001C5(7");
+        this.Name = StringDecoder.DecodeString ("\u001E(?;7\u00134<5(7;.354\u001C5(7");
+        this.Text = StringDecoder.DecodeString ("\u001E(?;7\u00134<5(7;.354\u001C5(7");
         ((System.ComponentModel.ISupportInitialize)(this.toolbarsManager)).EndInit ();
         ((System.ComponentModel.ISupportInitialize)(this.tabStrip)).EndInit ();
         this.tabStrip.ResumeLayout (false);

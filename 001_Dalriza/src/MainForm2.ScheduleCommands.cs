@@ -41,6 +41,32 @@ public partial class MainForm2
 			view.ShowWeek(DateTime.Today);
 	}
 
+	[Execute((long)Commands.FileNewAppointment)]
+	[Execute((long)Commands.FileNewCalendarEvent)]
+	protected void FileNewAppointment(CommandArgs args)
+	{
+		WeekScheduleView view = DisplayViewContainer((int)DocumentViewContainerId.WeekSchedule) as WeekScheduleView;
+		if (view != null)
+			view.NewAppointment(args.Id == (long)Commands.FileNewCalendarEvent);
+	}
+
+	[Execute((long)Commands.AppointmentShowTimeAsFree)]
+	[Execute((long)Commands.AppointmentShowTimeAsBusy)]
+	[Execute((long)Commands.AppointmentShowTimeAsTentative)]
+	[Execute((long)Commands.AppointmentShowTimeAsOutOfOffice)]
+	protected void AppointmentShowTimeAs(CommandArgs args)
+	{
+		WeekScheduleView view = DisplayViewContainer((int)DocumentViewContainerId.WeekSchedule) as WeekScheduleView;
+		if (view != null)
+			view.SetShowTimeAs(GetShowTimeAs((Commands)args.Id));
+	}
+
+	/// <summary>The state a show-as command sets (the commands stand in the order of ShowTimeAs).</summary>
+	public static Dalriza.Achieve.DWP.ShowTimeAs GetShowTimeAs(Commands id)
+	{
+		return (Dalriza.Achieve.DWP.ShowTimeAs)(id - Commands.AppointmentShowTimeAsFree);
+	}
+
 	[Execute((long)Commands.ViewRemindersForm)]
 	protected void ViewRemindersForm(CommandArgs args)
 	{

@@ -158,7 +158,7 @@ public partial class Metric : MetricRecordBase {
 		if ((owner != null)) {
 			return owner.Name;
 		}
-		return TextFormatter.Format(StringLookup.Get(""), StringLookup.Get("\u001454?"));
+		return TextFormatter.Format(StringDecoder.DecodeString(""), StringDecoder.DecodeString("\u001454?"));
 	}
 
 	public double CalculateValue() {
@@ -245,8 +245,8 @@ public partial class Metric : MetricRecordBase {
 	public MetricTrackingEntryCollection GetTrackingEntries() {
 		if (this.metricTrackingEntries == null) {
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-			criteria.AddFilter(StringLookup.Get("\u0017?.(39\u0013>"), RecordFilterOperator.Equal, (object)this.MetricId);
-			criteria.AddSort(new RecordSelectSort(StringLookup.Get("\u001F4.(#\u001E;.?\u000E37?"), true));
+			criteria.AddFilter(StringDecoder.DecodeString("\u0017?.(39\u0013>"), RecordFilterOperator.Equal, (object)this.MetricId);
+			criteria.AddSort(new RecordSelectSort(StringDecoder.DecodeString("\u001F4.(#\u001E;.?\u000E37?"), true));
 
 			this.metricTrackingEntries = new MetricTrackingEntryCollection(this.Database, criteria);
 		}

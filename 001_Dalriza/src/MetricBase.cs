@@ -50,7 +50,7 @@ public partial class MetricBase : RecordBase
 
 	public static System.Object GetNullableValue(DataRow pDataRow)
 	{
-		object _value = pDataRow[StringLookup.a("\u0017?.(39\u0013>")];
+		object _value = pDataRow[StringDecoder.DecodeString("\u0017?.(39\u0013>")];
 
 		if (_value is System.DBNull)
 			return null;
@@ -60,7 +60,7 @@ public partial class MetricBase : RecordBase
 
 	public static System.Object GetNullableValue(DataRow pDataRow, DataRowVersion pDataRowVersion)
 	{
-		object _value = pDataRow[StringLookup.a("\u0017?.(39\u0013>"), pDataRowVersion];
+		object _value = pDataRow[StringDecoder.DecodeString("\u0017?.(39\u0013>"), pDataRowVersion];
 
 		if (_value is System.DBNull)
 			return null;
@@ -81,7 +81,7 @@ public partial class MetricBase : RecordBase
 
 		if (dataSet != null)
 		{
-			PlannerDatabase database = (PlannerDatabase) dataSet.ExtendedProperties[StringLookup.a("\u001E;.;8;)?")];
+			PlannerDatabase database = (PlannerDatabase) dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 
 			if (database != null)
 			{
@@ -1115,7 +1115,7 @@ public partial class MetricBase : RecordBase
 			_Database = pMetric.Database;
 			_MasterMetric = pMetric;
 			_SelectCriteria = new RecordSelectCriteria(true);
-			_SelectCriteria.AddFilter(StringLookup.a("\u0017?.(39\u0013>"), StringLookup.a("g"), _MasterMetric.RecordId);
+			_SelectCriteria.AddFilter(StringDecoder.DecodeString("\u0017?.(39\u0013>"), StringDecoder.DecodeString("g"), _MasterMetric.RecordId);
 		}
 		public TrackingEntry[] FindTrackingEntries(RecordSelectCriteria pSelectCriteria)
 		{

@@ -114,7 +114,7 @@ public partial class MetricDetailForm : DetailRecordForm.DetailRecordTab
         {
             return false;
         }
-        string message = StringLookup.Get("");
+        string message = StringDecoder.DecodeString("");
         if (!ValidateNumericField(objectiveTargetTextBox, message)
             || !ValidateNumericField(defaultContributionTargetTextBox, message)
             || !ValidateNumericField(mondayTargetTextBox, message)
@@ -132,7 +132,7 @@ public partial class MetricDetailForm : DetailRecordForm.DetailRecordTab
         }
         if (MetricTask.ParseNumber(autoIncreaseMinTextBox.Text) > MetricTask.ParseNumber(autoIncreaseMaxTextBox.Text))
         {
-            DialogService.ShowMessage(StringLookup.Get(""), StringLookup.Get("\u001F((5("), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            DialogService.ShowMessage(StringDecoder.DecodeString(""), StringDecoder.DecodeString("\u001F((5("), MessageBoxButtons.OK, MessageBoxIcon.Error);
             autoIncreaseMaxTextBox.Focus();
             autoIncreaseMaxTextBox.SelectAll();
             return false;
@@ -146,7 +146,7 @@ public partial class MetricDetailForm : DetailRecordForm.DetailRecordTab
         {
             return true;
         }
-        DialogService.ShowMessage(message, StringLookup.Get("\u001F((5("), MessageBoxButtons.OK, MessageBoxIcon.Error);
+        DialogService.ShowMessage(message, StringDecoder.DecodeString("\u001F((5("), MessageBoxButtons.OK, MessageBoxIcon.Error);
         textBox.Focus();
         textBox.SelectAll();
         return false;

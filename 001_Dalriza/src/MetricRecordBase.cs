@@ -27,7 +27,7 @@ public partial class MetricRecordBase : RecordBase {
 				MetricId = System.Guid.NewGuid();
 			}
 		} else {
-			throw new System.ArgumentException(StringLookup.Get(""));
+			throw new System.ArgumentException(StringDecoder.DecodeString(""));
 		}
 	}
 
@@ -76,12 +76,12 @@ public partial class MetricRecordBase : RecordBase {
 	}
 
 	public static object GetTimeChartAreaColumnValue(System.Data.DataRow row) {
-		System.Object result = row[StringLookup.Get("\u0017?.(39\u0013>")];
+		System.Object result = row[StringDecoder.DecodeString("\u0017?.(39\u0013>")];
 		return result is System.DBNull ? null : result;
 	}
 
 	public static object GetTimeChartAreaColumnValueVersion(System.Data.DataRow row, System.Data.DataRowVersion version) {
-		System.Object result = row[StringLookup.Get("\u0017?.(39\u0013>"), version];
+		System.Object result = row[StringDecoder.DecodeString("\u0017?.(39\u0013>"), version];
 		return result is System.DBNull ? null : result;
 	}
 	public override void PerformMergeConsistencyCheck() {
@@ -92,9 +92,9 @@ public partial class MetricRecordBase : RecordBase {
 		PlannerDatabase db = this.Database;
 		if (db != null) {
 			Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			criteria.AddFilter(StringLookup.Get("\u0017?.(39\u0013>"),  Dalriza.Record.RecordFilterOperator.Equal, (object)RecordId);
+			criteria.AddFilter(StringDecoder.DecodeString("\u0017?.(39\u0013>"),  Dalriza.Record.RecordFilterOperator.Equal, (object)RecordId);
 			foreach (MetricTrackingEntry obj in ((DataSetBase)db).GetTables().GetMetricTrackingEntryTable().GetByCriteria(criteria)) {
-				MetricTrackingEntry cpyrel = (MetricTrackingEntry)base.Lookup(obj, StringLookup.Get("\u0017?.(39\u0013>"), originals);
+				MetricTrackingEntry cpyrel = (MetricTrackingEntry)base.Lookup(obj, StringDecoder.DecodeString("\u0017?.(39\u0013>"), originals);
 				if (cpyrel != null) {
 					cpyrel.Metric = cpy; // At foreign end, MetricTrackingEntry.Metric
 				}
@@ -106,7 +106,7 @@ public partial class MetricRecordBase : RecordBase {
 		PlannerDatabase db = this.Database;
 		if (db != null && search.ContinueSearch && db.IsNotTopSearchableTable(((DataSetBase)db).GetTables().GetMetricTable())) {
 			Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			criteria.AddFilter(StringLookup.Get("\u0017?.(39\u0013>"),  Dalriza.Record.RecordFilterOperator.Equal, (object)RecordId);
+			criteria.AddFilter(StringDecoder.DecodeString("\u0017?.(39\u0013>"),  Dalriza.Record.RecordFilterOperator.Equal, (object)RecordId);
 			((DataSetBase)db).GetTables().GetMetricTrackingEntryTable().Search(criteria, search, focusPath, this, originalRecord, originalTableDisplayName);
 		}
 	}
@@ -119,7 +119,7 @@ public partial class MetricRecordBase : RecordBase {
 
 		System.Data.DataSet db = DataSet;
 		if (db != null) {
-			PlannerDatabase database = (PlannerDatabase)db.ExtendedProperties[StringLookup.Get("\u001E;.;8;)?")];
+			PlannerDatabase database = (PlannerDatabase)db.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if (database != null) {
 				SetDatabaseTable(((DataSetBase)database).GetTables().GetMetricTable());
 			}
@@ -340,7 +340,7 @@ public partial class MetricRecordBase : RecordBase {
 	{
 		get
 		{
-			return StringLookup.Get("\u0017?.(39");
+			return StringDecoder.DecodeString("\u0017?.(39");
 		}
 	}
 	/// <summary>

@@ -7,7 +7,7 @@ using Dalriza.Common.Layout;
 public class MissionStatementControl : RecordDetailForm.RecordDetailPanel
 {
 	private Label missionLabel;
-	private RichTextEditor missionEditor;
+	private RecordTextEditor missionEditor;
 	private Panel missionPanel;
 	private Panel principlesPanel;
 	private NoteItemView principlesGrid;
@@ -99,7 +99,7 @@ public class MissionStatementControl : RecordDetailForm.RecordDetailPanel
 	private void InitializeComponent()
 	{
 		missionLabel = new Label();
-		missionEditor = new RichTextEditor();
+		missionEditor = new RecordTextEditor();
 		missionPanel = new Panel();
 		principlesPanel = new Panel();
 		principlesGrid = new NoteItemView();

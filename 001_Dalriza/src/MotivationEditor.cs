@@ -136,32 +136,32 @@ private void InitializeComponent()
 	// titleLabel
 	// 
 	this.titleLabel.Location = new Point(8, 8);
-	this.titleLabel.Name = StringLookup.Get("");
+	this.titleLabel.Name = StringDecoder.DecodeString("");
 	this.titleLabel.Size = new Size(32, 23);
-	StatusBarHelper.SetStatusBarText(this.titleLabel, StringLookup.Get(""));
+	StatusBarHelper.SetStatusBarText(this.titleLabel, StringDecoder.DecodeString(""));
 	this.titleLabel.TabIndex = 0;
-	this.titleLabel.Text = StringLookup.Get("|\u000E3.6?`");
+	this.titleLabel.Text = StringDecoder.DecodeString("|\u000E3.6?`");
 	this.titleLabel.TextAlign = ContentAlignment.MiddleLeft;
 	// 
 	// titleTextBox
 	// 
 	this.titleTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 	this.titleTextBox.Location = new Point(56, 8);
-	this.titleTextBox.Name = StringLookup.Get("7\u000E3.6?\u001F>3.5(");
+	this.titleTextBox.Name = StringDecoder.DecodeString("7\u000E3.6?\u001F>3.5(");
 	this.titleTextBox.Size = new Size(152, 20);
-	StatusBarHelper.SetStatusBarText(this.titleTextBox, StringLookup.Get(""));
+	StatusBarHelper.SetStatusBarText(this.titleTextBox, StringDecoder.DecodeString(""));
 	this.titleTextBox.TabIndex = 1;
-	this.titleTextBox.Text = StringLookup.Get("");
+	this.titleTextBox.Text = StringDecoder.DecodeString("");
 	// 
 	// resultAreaLabel
 	// 
 	this.resultAreaLabel.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 	this.resultAreaLabel.Location = new Point(216, 8);
-	this.resultAreaLabel.Name = StringLookup.Get("");
+	this.resultAreaLabel.Name = StringDecoder.DecodeString("");
 	this.resultAreaLabel.Size = new Size(72, 23);
-	StatusBarHelper.SetStatusBarText(this.resultAreaLabel, StringLookup.Get(""));
+	StatusBarHelper.SetStatusBarText(this.resultAreaLabel, StringDecoder.DecodeString(""));
 	this.resultAreaLabel.TabIndex = 2;
-	this.resultAreaLabel.Text = StringLookup.Get("|\u0008?)/6.z\u001B(?;`");
+	this.resultAreaLabel.Text = StringDecoder.DecodeString("|\u0008?)/6.z\u001B(?;`");
 	this.resultAreaLabel.TextAlign = ContentAlignment.MiddleLeft;
 	// 
 	// resultAreaCombo
@@ -169,44 +169,44 @@ private void InitializeComponent()
 	this.resultAreaCombo.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 	this.resultAreaCombo.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
 	this.resultAreaCombo.Location = new Point(280, 8);
-	this.resultAreaCombo.Name = StringLookup.Get("7\u0008?)/6.\u001B(?;\u001F>3.5(");
-	StatusBarHelper.SetStatusBarText(this.resultAreaCombo, StringLookup.Get(""));
+	this.resultAreaCombo.Name = StringDecoder.DecodeString("7\u0008?)/6.\u001B(?;\u001F>3.5(");
+	StatusBarHelper.SetStatusBarText(this.resultAreaCombo, StringDecoder.DecodeString(""));
 	this.resultAreaCombo.TabIndex = 3;
 	// 
 	// priorityLabel
 	// 
 	this.priorityLabel.Location = new Point(8, 40);
-	this.priorityLabel.Name = StringLookup.Get("");
+	this.priorityLabel.Name = StringDecoder.DecodeString("");
 	this.priorityLabel.Size = new Size(48, 23);
-	StatusBarHelper.SetStatusBarText(this.priorityLabel, StringLookup.Get(""));
+	StatusBarHelper.SetStatusBarText(this.priorityLabel, StringDecoder.DecodeString(""));
 	this.priorityLabel.TabIndex = 4;
-	this.priorityLabel.Text = StringLookup.Get("|\n(35(3.#`");
+	this.priorityLabel.Text = StringDecoder.DecodeString("|\n(35(3.#`");
 	this.priorityLabel.TextAlign = ContentAlignment.MiddleLeft;
 	// 
 	// priorityTextBox
 	// 
 	this.priorityTextBox.Location = new Point(56, 40);
-	this.priorityTextBox.Name = StringLookup.Get("7\n(35(3.#\u001F>3.5(");
+	this.priorityTextBox.Name = StringDecoder.DecodeString("7\n(35(3.#\u001F>3.5(");
 	this.priorityTextBox.Size = new Size(64, 20);
-	StatusBarHelper.SetStatusBarText(this.priorityTextBox, StringLookup.Get(""));
+	StatusBarHelper.SetStatusBarText(this.priorityTextBox, StringDecoder.DecodeString(""));
 	this.priorityTextBox.TabIndex = 5;
-	this.priorityTextBox.Text = StringLookup.Get("");
+	this.priorityTextBox.Text = StringDecoder.DecodeString("");
 	// 
 	// typeLabel
 	// 
 	this.typeLabel.Location = new Point(136, 40);
-	this.typeLabel.Name = StringLookup.Get("");
+	this.typeLabel.Name = StringDecoder.DecodeString("");
 	this.typeLabel.Size = new Size(40, 23);
-	StatusBarHelper.SetStatusBarText(this.typeLabel, StringLookup.Get(""));
+	StatusBarHelper.SetStatusBarText(this.typeLabel, StringDecoder.DecodeString(""));
 	this.typeLabel.TabIndex = 6;
-	this.typeLabel.Text = StringLookup.Get("\u000E|#*?`");
+	this.typeLabel.Text = StringDecoder.DecodeString("\u000E|#*?`");
 	this.typeLabel.TextAlign = ContentAlignment.MiddleLeft;
 	// 
 	// typeCombo
 	// 
 	this.typeCombo.Location = new Point(176, 40);
-	this.typeCombo.Name = StringLookup.Get("7\u00175.3,;.354\u000E#*?\u001F>3.5(");
-	StatusBarHelper.SetStatusBarText(this.typeCombo, StringLookup.Get(""));
+	this.typeCombo.Name = StringDecoder.DecodeString("7\u00175.3,;.354\u000E#*?\u001F>3.5(");
+	StatusBarHelper.SetStatusBarText(this.typeCombo, StringDecoder.DecodeString(""));
 	this.typeCombo.TabIndex = 7;
 	// 
 	// editorPanel
@@ -215,9 +215,9 @@ private void InitializeComponent()
 	this.editorPanel.Controls.Add(this.purposePanel);
 	this.editorPanel.Controls.Add(this.descriptionPanel);
 	this.editorPanel.Location = new Point(0, 72);
-	this.editorPanel.Name = StringLookup.Get("7\t*(34=?(\n;4?6");
+	this.editorPanel.Name = StringDecoder.DecodeString("7\t*(34=?(\n;4?6");
 	this.editorPanel.Size = new Size(432, 208);
-	StatusBarHelper.SetStatusBarText(this.editorPanel, StringLookup.Get(""));
+	StatusBarHelper.SetStatusBarText(this.editorPanel, StringDecoder.DecodeString(""));
 	this.editorPanel.TabIndex = 8;
 	// 
 	// purposePanel
@@ -225,9 +225,9 @@ private void InitializeComponent()
 	this.purposePanel.Controls.Add(this.purposeTextBox);
 	this.purposePanel.Controls.Add(this.purposeLabel);
 	this.purposePanel.Location = new Point(0, 96);
-	this.purposePanel.Name = StringLookup.Get("7\n/(*5)?\n;4?6");
+	this.purposePanel.Name = StringDecoder.DecodeString("7\n/(*5)?\n;4?6");
 	this.purposePanel.Size = new Size(432, 96);
-	StatusBarHelper.SetStatusBarText(this.purposePanel, StringLookup.Get(""));
+	StatusBarHelper.SetStatusBarText(this.purposePanel, StringDecoder.DecodeString(""));
 	this.purposePanel.TabIndex = 1;
 	// 
 	// purposeTextBox
@@ -236,20 +236,20 @@ private void InitializeComponent()
 	this.purposeTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 	this.purposeTextBox.Location = new Point(8, 32);
 	this.purposeTextBox.Multiline = true;
-	this.purposeTextBox.Name = StringLookup.Get("7\n/(*5)?\u001F>3.5(");
+	this.purposeTextBox.Name = StringDecoder.DecodeString("7\n/(*5)?\u001F>3.5(");
 	this.purposeTextBox.Size = new Size(416, 56);
-	StatusBarHelper.SetStatusBarText(this.purposeTextBox, StringLookup.Get(""));
+	StatusBarHelper.SetStatusBarText(this.purposeTextBox, StringDecoder.DecodeString(""));
 	this.purposeTextBox.TabIndex = 1;
-	this.purposeTextBox.Text = StringLookup.Get("");
+	this.purposeTextBox.Text = StringDecoder.DecodeString("");
 	// 
 	// purposeLabel
 	// 
 	this.purposeLabel.Location = new Point(8, 8);
-	this.purposeLabel.Name = StringLookup.Get("");
+	this.purposeLabel.Name = StringDecoder.DecodeString("");
 	this.purposeLabel.Size = new Size(56, 23);
-	StatusBarHelper.SetStatusBarText(this.purposeLabel, StringLookup.Get(""));
+	StatusBarHelper.SetStatusBarText(this.purposeLabel, StringDecoder.DecodeString(""));
 	this.purposeLabel.TabIndex = 0;
-	this.purposeLabel.Text = StringLookup.Get("|\n/(*5)?`");
+	this.purposeLabel.Text = StringDecoder.DecodeString("|\n/(*5)?`");
 	this.purposeLabel.TextAlign = ContentAlignment.MiddleLeft;
 	// 
 	// descriptionPanel
@@ -257,9 +257,9 @@ private void InitializeComponent()
 	this.descriptionPanel.Controls.Add(this.descriptionTextBox);
 	this.descriptionPanel.Controls.Add(this.descriptionLabel);
 	this.descriptionPanel.Location = new Point(0, 8);
-	this.descriptionPanel.Name = StringLookup.Get("7\u001E?)9(3*.354\n;4?6");
+	this.descriptionPanel.Name = StringDecoder.DecodeString("7\u001E?)9(3*.354\n;4?6");
 	this.descriptionPanel.Size = new Size(432, 80);
-	StatusBarHelper.SetStatusBarText(this.descriptionPanel, StringLookup.Get(""));
+	StatusBarHelper.SetStatusBarText(this.descriptionPanel, StringDecoder.DecodeString(""));
 	this.descriptionPanel.TabIndex = 0;
 	// 
 	// descriptionTextBox
@@ -268,20 +268,20 @@ private void InitializeComponent()
 	this.descriptionTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 	this.descriptionTextBox.Location = new Point(8, 32);
 	this.descriptionTextBox.Multiline = true;
-	this.descriptionTextBox.Name = StringLookup.Get("7\u001E?)9(3*.354\u001F>3.5(");
+	this.descriptionTextBox.Name = StringDecoder.DecodeString("7\u001E?)9(3*.354\u001F>3.5(");
 	this.descriptionTextBox.Size = new Size(416, 48);
-	StatusBarHelper.SetStatusBarText(this.descriptionTextBox, StringLookup.Get(""));
+	StatusBarHelper.SetStatusBarText(this.descriptionTextBox, StringDecoder.DecodeString(""));
 	this.descriptionTextBox.TabIndex = 1;
-	this.descriptionTextBox.Text = StringLookup.Get("");
+	this.descriptionTextBox.Text = StringDecoder.DecodeString("");
 	// 
 	// descriptionLabel
 	// 
 	this.descriptionLabel.Location = new Point(8, 8);
-	this.descriptionLabel.Name = StringLookup.Get("");
+	this.descriptionLabel.Name = StringDecoder.DecodeString("");
 	this.descriptionLabel.Size = new Size(64, 23);
-	StatusBarHelper.SetStatusBarText(this.descriptionLabel, StringLookup.Get(""));
+	StatusBarHelper.SetStatusBarText(this.descriptionLabel, StringDecoder.DecodeString(""));
 	this.descriptionLabel.TabIndex = 0;
-	this.descriptionLabel.Text = StringLookup.Get("|\u001E?)9(3*.354`");
+	this.descriptionLabel.Text = StringDecoder.DecodeString("|\u001E?)9(3*.354`");
 	this.descriptionLabel.TextAlign = ContentAlignment.MiddleLeft;
 	// 
 	// MotivationEditor
@@ -295,9 +295,9 @@ private void InitializeComponent()
 	this.Controls.Add(this.resultAreaLabel);
 	this.Controls.Add(this.titleTextBox);
 	this.Controls.Add(this.titleLabel);
-	this.Name = StringLookup.Get("\r\u0013\u001D?4?(;6\n;=?");
+	this.Name = StringDecoder.DecodeString("\r\u0013\u001D?4?(;6\n;=?");
 	this.Size = new Size(432, 280);
-	StatusBarHelper.SetStatusBarText(this, StringLookup.Get(""));
+	StatusBarHelper.SetStatusBarText(this, StringDecoder.DecodeString(""));
 	this.editorPanel.ResumeLayout(false);
 	this.purposePanel.ResumeLayout(false);
 	this.descriptionPanel.ResumeLayout(false);

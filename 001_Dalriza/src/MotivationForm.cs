@@ -98,7 +98,7 @@ public partial class MotivationForm : ChildView
 		m_ugData.Dock = System.Windows.Forms.DockStyle.Fill;
 		m_ugData.EventManagerName = null;
 		m_ugData.Location = new System.Drawing.Point(4, 40);
-		m_ugData.Name = StringLookup.Get("7\u0008?)/6.\u001B(?;\u001D(3>");
+		m_ugData.Name = StringDecoder.DecodeString("7\u0008?)/6.\u001B(?;\u001D(3>");
 		m_ugData.RecordPrioritizerName = null;
 		m_ugData.EnableLayoutSaving = true;
 		m_ugData.ShowGroupByBox = false;
@@ -114,31 +114,31 @@ public partial class MotivationForm : ChildView
 		m_pnlFilters.Dock = System.Windows.Forms.DockStyle.Top;
 		m_pnlFilters.Font = new System.Drawing.Font("Tahoma", 7.471698f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 		m_pnlFilters.Location = new System.Drawing.Point(0, 0);
-		m_pnlFilters.Name = StringLookup.Get("7\u001C36.?(\n;4?6");
+		m_pnlFilters.Name = StringDecoder.DecodeString("7\u001C36.?(\n;4?6");
 		m_pnlFilters.Size = new System.Drawing.Size(644, 28);
 		m_pnlFilters.TabIndex = 1;
 
 		m_cboxCategories.AutoCompleteEnabled = true;
 		m_cboxCategories.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
 		m_cboxCategories.Location = new System.Drawing.Point(80, 2);
-		m_cboxCategories.Name = StringLookup.Get("7\u0019;.?=5(#\u001F>3.5(");
+		m_cboxCategories.Name = StringDecoder.DecodeString("7\u0019;.?=5(#\u001F>3.5(");
 		m_cboxCategories.Size = new System.Drawing.Size(144, 22);
 		m_cboxCategories.SortStyle = Infragistics.Win.ValueListSortStyle.Ascending;
 		m_cboxCategories.TabIndex = 1;
 		m_cboxCategories.TabStop = false;
 
-		m_labFilters.Font = new System.Drawing.Font(StringLookup.Get("\u000E;257;"), 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+		m_labFilters.Font = new System.Drawing.Font(StringDecoder.DecodeString("\u000E;257;"), 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 		m_labFilters.ForeColor = System.Drawing.SystemColors.ControlLightLight;
 		m_labFilters.Location = new System.Drawing.Point(8, 0);
-		m_labFilters.Name = StringLookup.Get("7\u0019;.?=5(#\u0016;8?6");
+		m_labFilters.Name = StringDecoder.DecodeString("7\u0019;.?=5(#\u0016;8?6");
 		m_labFilters.Size = new System.Drawing.Size(72, 23);
 		m_labFilters.TabIndex = 0;
-		m_labFilters.Text = StringLookup.Get("|\u0019;.?=5(#`");
+		m_labFilters.Text = StringDecoder.DecodeString("|\u0019;.?=5(#`");
 		m_labFilters.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 
 		this.Controls.Add(m_ugData);
 		this.Controls.Add(m_pnlFilters);
-		this.Name = StringLookup.Get("\u0008?)/6.\u001B(?;\u000C3?-");
+		this.Name = StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u000C3?-");
 		this.Size = new System.Drawing.Size(644, 296);
 		((System.ComponentModel.ISupportInitialize)(m_ugData)).EndInit();
 		m_pnlFilters.ResumeLayout(false);

@@ -65,7 +65,7 @@ public class MotivationFormContainer : ToolbarViewBase
 		m_dockAreaLeft.DockedPosition = DockedPosition.Left;
 		m_dockAreaLeft.ForeColor = System.Drawing.SystemColors.ControlText;
 		m_dockAreaLeft.Location = new System.Drawing.Point(0, 0);
-		m_dockAreaLeft.Name = StringLookup.Get("\u0005\u0008?)/6.\u001B(?;\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u0016?<.");
+		m_dockAreaLeft.Name = StringDecoder.DecodeString("\u0005\u0008?)/6.\u001B(?;\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u0016?<.");
 		m_dockAreaLeft.Size = new System.Drawing.Size(0, 263);
 		m_dockAreaLeft.ToolbarsManager = m_toolbars;
 
@@ -73,7 +73,7 @@ public class MotivationFormContainer : ToolbarViewBase
 		m_dockAreaRight.DockedPosition = DockedPosition.Right;
 		m_dockAreaRight.ForeColor = System.Drawing.SystemColors.ControlText;
 		m_dockAreaRight.Location = new System.Drawing.Point(328, 0);
-		m_dockAreaRight.Name = StringLookup.Get("\u0005\u0008?)/6.\u001B(?;\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
+		m_dockAreaRight.Name = StringDecoder.DecodeString("\u0005\u0008?)/6.\u001B(?;\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
 		m_dockAreaRight.Size = new System.Drawing.Size(0, 263);
 		m_dockAreaRight.ToolbarsManager = m_toolbars;
 
@@ -81,7 +81,7 @@ public class MotivationFormContainer : ToolbarViewBase
 		m_dockAreaTop.DockedPosition = DockedPosition.Top;
 		m_dockAreaTop.ForeColor = System.Drawing.SystemColors.ControlText;
 		m_dockAreaTop.Location = new System.Drawing.Point(0, 0);
-		m_dockAreaTop.Name = StringLookup.Get("\u0005\u0008?)/6.\u001B(?;\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u000E5*");
+		m_dockAreaTop.Name = StringDecoder.DecodeString("\u0005\u0008?)/6.\u001B(?;\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u000E5*");
 		m_dockAreaTop.Size = new System.Drawing.Size(328, 0);
 		m_dockAreaTop.ToolbarsManager = m_toolbars;
 
@@ -89,7 +89,7 @@ public class MotivationFormContainer : ToolbarViewBase
 		m_dockAreaBottom.DockedPosition = DockedPosition.Bottom;
 		m_dockAreaBottom.ForeColor = System.Drawing.SystemColors.ControlText;
 		m_dockAreaBottom.Location = new System.Drawing.Point(0, 263);
-		m_dockAreaBottom.Name = StringLookup.Get("\u0005\u0008?)/6.\u001B(?;\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
+		m_dockAreaBottom.Name = StringDecoder.DecodeString("\u0005\u0008?)/6.\u001B(?;\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
 		m_dockAreaBottom.Size = new System.Drawing.Size(328, 0);
 		m_dockAreaBottom.ToolbarsManager = m_toolbars;
 
@@ -99,8 +99,8 @@ public class MotivationFormContainer : ToolbarViewBase
 		this.Controls.Add(m_dockAreaRight);
 		this.Controls.Add(m_dockAreaTop);
 		this.Controls.Add(m_dockAreaBottom);
-		this.Name = StringLookup.Get("\u0008?)/6.\u001B(?;\u000C3?-\u001954.;34?(");
-		this.Text = StringLookup.Get("\u0008?)/6.z\u001B(?;)");
+		this.Name = StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u000C3?-\u001954.;34?(");
+		this.Text = StringDecoder.DecodeString("\u0008?)/6.z\u001B(?;)");
 		((System.ComponentModel.ISupportInitialize)(m_toolbars)).EndInit();
 		this.ResumeLayout(false);
 	}

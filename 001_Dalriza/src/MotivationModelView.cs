@@ -36,7 +36,7 @@ public class MotivationModelView : ChildView
 			currentItem = (DreamEditData)workingRecords[0];
 
 		DreamEditData motiv = new DreamEditData(ModelView.Database);
-		FileItemLink visuals = new FileItemLink(StringLookup.Get("\u0014?-z\r3)2"), motiv);
+		FileItemLink visuals = new FileItemLink(StringDecoder.DecodeString("\u0014?-z\r3)2"), motiv);
 
 		if (currentItem != null)
 		{
@@ -112,27 +112,27 @@ public class MotivationModelView : ChildView
 		this.m_pnlFilters.Controls.Add(this.m_labFilters);
 		this.m_pnlFilters.Dock = System.Windows.Forms.DockStyle.Top;
 		this.m_pnlFilters.Location = new System.Drawing.Point(0, 0);
-		this.m_pnlFilters.Name = StringLookup.Get("7\u001C36.?(\n;4?6");
+		this.m_pnlFilters.Name = StringDecoder.DecodeString("7\u001C36.?(\n;4?6");
 		this.m_pnlFilters.Size = new System.Drawing.Size(560, 24);
 		this.m_pnlFilters.TabIndex = 1;
 		// 
 		// m_ultraDropDownFilterButton
 		// 
-		appearance11.FontData.BoldAsString = StringLookup.Get("\u000E(/?");
+		appearance11.FontData.BoldAsString = StringDecoder.DecodeString("\u000E(/?");
 		appearance11.ForeColor = System.Drawing.Color.White;
-		appearance11.TextVAlignAsString = StringLookup.Get("\u00173>>6?");
+		appearance11.TextVAlignAsString = StringDecoder.DecodeString("\u00173>>6?");
 		this.m_ultraDropDownFilterButton.Appearance = appearance11;
 		this.m_ultraDropDownFilterButton.AutoSize = true;
 		this.m_ultraDropDownFilterButton.ButtonStyle = Infragistics.Win.UIElementButtonStyle.FlatBorderless;
-		this.m_ultraDropDownFilterButton.Font = new System.Drawing.Font(StringLookup.Get("\u000E;257;"), 8f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+		this.m_ultraDropDownFilterButton.Font = new System.Drawing.Font(StringDecoder.DecodeString("\u000E;257;"), 8f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 		this.m_ultraDropDownFilterButton.Location = new System.Drawing.Point(92, 0);
-		this.m_ultraDropDownFilterButton.Name = StringLookup.Get("7\u0008?)/6.\u001B(?;)\u0018/..54");
-		this.m_ultraDropDownFilterButton.PopupItemKey = StringLookup.Get("7\u0008?)/6.\u001B(?;\u000E(??");
+		this.m_ultraDropDownFilterButton.Name = StringDecoder.DecodeString("7\u0008?)/6.\u001B(?;)\u0018/..54");
+		this.m_ultraDropDownFilterButton.PopupItemKey = StringDecoder.DecodeString("7\u0008?)/6.\u001B(?;\u000E(??");
 		this.m_ultraDropDownFilterButton.PopupItemProvider = this.m_viewFilterMenu;
 		this.m_ultraDropDownFilterButton.Size = new System.Drawing.Size(125, 25);
 		this.m_ultraDropDownFilterButton.Style = Infragistics.Win.Misc.SplitButtonDisplayStyle.DropDownButtonOnly;
 		this.m_ultraDropDownFilterButton.TabIndex = 1;
-		this.m_ultraDropDownFilterButton.Text = StringLookup.Get("\u001B66z\u0008?)/6.z\u001B(?;)");
+		this.m_ultraDropDownFilterButton.Text = StringDecoder.DecodeString("\u001B66z\u0008?)/6.z\u001B(?;)");
 		this.m_ultraDropDownFilterButton.UseMnemonic = false;
 		this.m_ultraDropDownFilterButton.UseOsThemes = Infragistics.Win.DefaultableBoolean.False;
 		this.m_ultraDropDownFilterButton.WrapText = false;
@@ -142,20 +142,20 @@ public class MotivationModelView : ChildView
 		// 
 		this.m_ultraFilterTreeControl.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
 		this.m_ultraFilterTreeControl.Location = new System.Drawing.Point(8, 32);
-		this.m_ultraFilterTreeControl.Name = StringLookup.Get("7\u0008?)/6.\u001B(?;\u000E(??");
+		this.m_ultraFilterTreeControl.Name = StringDecoder.DecodeString("7\u0008?)/6.\u001B(?;\u000E(??");
 		this.m_ultraFilterTreeControl.Size = new System.Drawing.Size(216, 184);
 		this.m_ultraFilterTreeControl.TabIndex = 2;
 		this.m_ultraFilterTreeControl.Visible = false;
 		// 
 		// labFilters
 		// 
-		this.m_labFilters.Font = new System.Drawing.Font(StringLookup.Get("\u000E;257;"), 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+		this.m_labFilters.Font = new System.Drawing.Font(StringDecoder.DecodeString("\u000E;257;"), 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 		this.m_labFilters.ForeColor = System.Drawing.SystemColors.ControlLightLight;
 		this.m_labFilters.Location = new System.Drawing.Point(8, 0);
 		this.m_labFilters.Name = "m_labFilters";
 		this.m_labFilters.Size = new System.Drawing.Size(84, 22);
 		this.m_labFilters.TabIndex = 0;
-		this.m_labFilters.Text = StringLookup.Get("|\u0008?)/6.z\u001B(?;`");
+		this.m_labFilters.Text = StringDecoder.DecodeString("|\u0008?)/6.z\u001B(?;`");
 		this.m_labFilters.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		// 
 		// m_ugridCurrent
@@ -164,7 +164,7 @@ public class MotivationModelView : ChildView
 		this.m_ugridCurrent.AllowAutoEdit = true;
 		this.m_ugridCurrent.EventManagerName = null;
 		this.m_ugridCurrent.Location = new System.Drawing.Point(232, 56);
-		this.m_ugridCurrent.Name = StringLookup.Get("7\r3)2\u001D(3>");
+		this.m_ugridCurrent.Name = StringDecoder.DecodeString("7\r3)2\u001D(3>");
 		this.m_ugridCurrent.RecordPrioritizerName = null;
 		this.m_ugridCurrent.EnableLayoutSaving = true;
 		this.m_ugridCurrent.ShowGroupByBox = false;
@@ -178,9 +178,9 @@ public class MotivationModelView : ChildView
 		this.Controls.Add(this.m_ultraFilterTreeControl);
 		this.Controls.Add(this.m_ugridCurrent);
 		this.Controls.Add(this.m_pnlFilters);
-		this.Name = StringLookup.Get("\r3)2\u00163).\u000C3?-");
-		this.SetCollectionCaption(StringLookup.Get("\r3)2?)"));
-		this.SetItemCaption(StringLookup.Get("\r3)2"));
+		this.Name = StringDecoder.DecodeString("\r3)2\u00163).\u000C3?-");
+		this.SetCollectionCaption(StringDecoder.DecodeString("\r3)2?)"));
+		this.SetItemCaption(StringDecoder.DecodeString("\r3)2"));
 		this.Size = new System.Drawing.Size(560, 240);
 		this.m_pnlFilters.ResumeLayout(false);
 		((System.ComponentModel.ISupportInitialize)(this.m_ultraFilterTreeControl)).EndInit();

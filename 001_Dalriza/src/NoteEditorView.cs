@@ -87,16 +87,16 @@ public partial class NoteEditorView : ChildView
 			DirtyTracker document = s();
 			if (document != null)
 			{
-				if (document.HasProperty(StringLookup.a("\u00145.?\u001F>3.5(\u0012?3=2.\n?(9?4.;=?")))
+				if (document.HasProperty(StringDecoder.DecodeString("\u00145.?\u001F>3.5(\u0012?3=2.\n?(9?4.;=?")))
 				{
 					horizontalSplitterPosition = document.a(
-						StringLookup.a("\u00145.?\u001F>3.5(\u0012?3=2.\n?(9?4.;=?"));
+						StringDecoder.DecodeString("\u00145.?\u001F>3.5(\u0012?3=2.\n?(9?4.;=?"));
 				}
 				
-				if (document.HasProperty(StringLookup.a("\u00145.?\u001F>3.5(\r3>.2\n?(9?4.;=?")))
+				if (document.HasProperty(StringDecoder.DecodeString("\u00145.?\u001F>3.5(\r3>.2\n?(9?4.;=?")))
 				{
 					verticalSplitterPosition = document.a(
-						StringLookup.a("\u00145.?\u001F>3.5(\r3>.2\n?(9?4.;=?"));
+						StringDecoder.DecodeString("\u00145.?\u001F>3.5(\r3>.2\n?(9?4.;=?"));
 				}
 			}
 		
@@ -165,7 +165,7 @@ public partial class NoteEditorView : ChildView
 
 		if (currentFilter.a())
 		{
-			noteCollection.BaseSelectCriteria.q(StringLookup.a("\u00145.?\u0013.?7\u001C36.?(\t?6?9.\u0019(3.?(3;"));
+			noteCollection.BaseSelectCriteria.q(StringDecoder.DecodeString("\u00145.?\u0013.?7\u001C36.?(\t?6?9.\u0019(3.?(3;"));
 			noteCollection.BaseSelectCriteria.j(currentFilter.CreateSelectCriteria());
 			noteCollection.Refresh();
 			filterCheck.Checked = currentFilter.g();
@@ -188,29 +188,29 @@ public partial class NoteEditorView : ChildView
 		DirtyTracker document = s();
 		if (currentFilter.a())
 		{
-			noteCollection.BaseSelectCriteria.q(StringLookup.a("\u00145.?\u0013.?7\u001C36.?(\t?6?9.\u0019(3.?(3;"));
+			noteCollection.BaseSelectCriteria.q(StringDecoder.DecodeString("\u00145.?\u0013.?7\u001C36.?(\t?6?9.\u0019(3.?(3;"));
 			noteCollection.BaseSelectCriteria.j(currentFilter.CreateSelectCriteria());
 			noteCollection.Refresh();
 		
-			nlabel.Text = BenefitRecord.a(StringLookup.a("\u001C36?\u0015(=;43 ?(\u000C3?-\u0005\u001C36.?("), StringLookup.a("r\u001C36.?(?>s"));
+			nlabel.Text = BenefitRecord.a(StringDecoder.DecodeString("\u001C36?\u0015(=;43 ?(\u000C3?-\u0005\u001C36.?("), StringDecoder.DecodeString("r\u001C36.?(?>s"));
 			filterTextBox.Text = currentFilter.b();
 			
 			if (document != null)
 			{
-				document.SetProperty(StringLookup.a("\u00145.?\u0013.?7\u001C36.?("), currentFilter, false);
+				document.SetProperty(StringDecoder.DecodeString("\u00145.?\u0013.?7\u001C36.?("), currentFilter, false);
 			}
 		}
 		else
 		{
-			noteCollection.BaseSelectCriteria.q(StringLookup.a("\u00145.?\u0013.?7\u001C36.?(\t?6?9.\u0019(3.?(3;"));
-			nlabel.Text = BenefitRecord.a(StringLookup.a("\u001C36?\u0015(=;43 ?(\u000C3?-\u0005\u00145\u001C36.?("), StringLookup.a("\u00145z\u001C36.?("));
+			noteCollection.BaseSelectCriteria.q(StringDecoder.DecodeString("\u00145.?\u0013.?7\u001C36.?(\t?6?9.\u0019(3.?(3;"));
+			nlabel.Text = BenefitRecord.a(StringDecoder.DecodeString("\u001C36?\u0015(=;43 ?(\u000C3?-\u0005\u00145\u001C36.?("), StringDecoder.DecodeString("\u00145z\u001C36.?("));
 			
 			noteCollection.Refresh();
 			filterTextBox.Text = String.Empty;
 			
 			if (document != null)
 			{
-				document.RemoveProperty(StringLookup.a("\u00145.?\u0013.?7\u001C36.?("), true);
+				document.RemoveProperty(StringDecoder.DecodeString("\u00145.?\u0013.?7\u001C36.?("), true);
 			}
 		}
 		
@@ -221,9 +221,9 @@ public partial class NoteEditorView : ChildView
 	{
 		base.LoadLayoutData(document);
 		
-		if (document.HasProperty(StringLookup.a("\u00145.?\u0013.?7\u001C36.?(")))
+		if (document.HasProperty(StringDecoder.DecodeString("\u00145.?\u0013.?7\u001C36.?(")))
 		{
-			currentFilter = (NoteFilter)document.GetProperty(StringLookup.a("\u00145.?\u0013.?7\u001C36.?("));
+			currentFilter = (NoteFilter)document.GetProperty(StringDecoder.DecodeString("\u00145.?\u0013.?7\u001C36.?("));
 			UpdateNoteItemFilter();
 		}
 	}
@@ -271,7 +271,7 @@ public partial class NoteEditorView : ChildView
 			{
 				noteText.ResetContents();
 				noteText.Selection.Text  = String.Empty;
-				noteText.Selection.FontName  = StringLookup.a("\u001B(3;6");
+				noteText.Selection.FontName  = StringDecoder.DecodeString("\u001B(3;6");
 				noteText.Selection.FontSize = DialogService.ColorLookup.a(9.0f);
 			}
 			noteText.ClearUndo();
@@ -328,10 +328,10 @@ public partial class NoteEditorView : ChildView
 		DirtyTracker document = s();
 		if (document != null)
 		{	
-			document.SetProperty(StringLookup.a("\u00145.?\u001F>3.5(\u0012?3=2.\n?(9?4.;=?"),
+			document.SetProperty(StringDecoder.DecodeString("\u00145.?\u001F>3.5(\u0012?3=2.\n?(9?4.;=?"),
 				horizontalSplitterPosition, true);
 
-			document.SetProperty(StringLookup.a("\u00145.?\u001F>3.5(\r3>.2\n?(9?4.;=?"),
+			document.SetProperty(StringDecoder.DecodeString("\u00145.?\u001F>3.5(\r3>.2\n?(9?4.;=?"),
 				verticalSplitterPosition, true);
 		}
 	}
@@ -451,7 +451,7 @@ public partial class NoteEditorView : ChildView
 					if (lastIndex >= 0)
 					{
 						result = DialogService.a(	BenefitRecord.a("NextSameTitle", "<NextSameTitle>"),
-												BenefitRecord.a(StringLookup.a("\u001B\u0019\u0012\u00145.?\u000C3?-\u001F4>\u0015<\u00145.?\u0008?;92?>\u0019;*.354"), "<DoneNextSameMessage>"),
+												BenefitRecord.a(StringDecoder.DecodeString("\u001B\u0019\u0012\u00145.?\u000C3?-\u001F4>\u0015<\u00145.?\u0008?;92?>\u0019;*.354"), "<DoneNextSameMessage>"),
 												MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 					}
 					
@@ -493,7 +493,7 @@ public partial class NoteEditorView : ChildView
 						{
 							scanRows = false;
 							result = DialogService.a(	BenefitRecord.a("NextSameTitle", "<NextSameTitle>"),
-													BenefitRecord.a(StringLookup.a("\u001B\u0019\u0012\u00145.?\u000C3?-\u001F4>\u0015<\u00163).\u0008?;92?>\u0019;*.354"), "<LoopNextSameMessage>"),
+													BenefitRecord.a(StringDecoder.DecodeString("\u001B\u0019\u0012\u00145.?\u000C3?-\u001F4>\u0015<\u00163).\u0008?;92?>\u0019;*.354"), "<LoopNextSameMessage>"),
 													MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 							if (result == DialogResult.Yes)
 							{
@@ -576,10 +576,10 @@ public partial class NoteEditorView : ChildView
 	private void InitializeComponent()
 	{
 		Infragistics.Win.UltraWinGrid.UltraGridBand ultraGridBand1 = new Infragistics.Win.UltraWinGrid.UltraGridBand("", -1);
-		Infragistics.Win.UltraWinGrid.UltraGridColumn noteTypeColumn = new Infragistics.Win.UltraWinGrid.UltraGridColumn(StringLookup.a("\u001C6;="));
-		Infragistics.Win.UltraWinGrid.UltraGridColumn noteType2Column = new Infragistics.Win.UltraWinGrid.UltraGridColumn(StringLookup.a("\u001E?)9(3*.354"));
-		Infragistics.Win.UltraWinDataSource.UltraDataColumn noteTypeDataColumn = new Infragistics.Win.UltraWinDataSource.UltraDataColumn(StringLookup.a("\u001C6;="));
-		Infragistics.Win.UltraWinDataSource.UltraDataColumn note2TypeDataColumn = new Infragistics.Win.UltraWinDataSource.UltraDataColumn(StringLookup.a("\u001E?)9(3*.354"));
+		Infragistics.Win.UltraWinGrid.UltraGridColumn noteTypeColumn = new Infragistics.Win.UltraWinGrid.UltraGridColumn(StringDecoder.DecodeString("\u001C6;="));
+		Infragistics.Win.UltraWinGrid.UltraGridColumn noteType2Column = new Infragistics.Win.UltraWinGrid.UltraGridColumn(StringDecoder.DecodeString("\u001E?)9(3*.354"));
+		Infragistics.Win.UltraWinDataSource.UltraDataColumn noteTypeDataColumn = new Infragistics.Win.UltraWinDataSource.UltraDataColumn(StringDecoder.DecodeString("\u001C6;="));
+		Infragistics.Win.UltraWinDataSource.UltraDataColumn note2TypeDataColumn = new Infragistics.Win.UltraWinDataSource.UltraDataColumn(StringDecoder.DecodeString("\u001E?)9(3*.354"));
 		System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(NoteEditorView));
 		Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
 		Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();
@@ -622,7 +622,7 @@ public partial class NoteEditorView : ChildView
 		this.filterPanel.Controls.Add(this.headerPanel);
 		this.filterPanel.Dock = System.Windows.Forms.DockStyle.Top;
 		this.filterPanel.Location = new System.Drawing.Point(0, 0);
-		this.filterPanel.Name = StringLookup.a("7\u001C36.?(\n;4?6");
+		this.filterPanel.Name = StringDecoder.DecodeString("7\u001C36.?(\n;4?6");
 		this.filterPanel.Size = new System.Drawing.Size(688, 56);
 		this.filterPanel.TabIndex = 0;
 		// 
@@ -634,7 +634,7 @@ public partial class NoteEditorView : ChildView
 		this.filterControlPanel.Controls.Add(this.filterTextBox);
 		this.filterControlPanel.Dock = System.Windows.Forms.DockStyle.Top;
 		this.filterControlPanel.Location = new System.Drawing.Point(0, 28);
-		this.filterControlPanel.Name = StringLookup.a("7\u0011?#-5(>\u001C36.?(\n;4?6");
+		this.filterControlPanel.Name = StringDecoder.DecodeString("7\u0011?#-5(>\u001C36.?(\n;4?6");
 		this.filterControlPanel.Size = new System.Drawing.Size(688, 28);
 		this.filterControlPanel.TabIndex = 1;
 		this.filterControlPanel.Visible = false;
@@ -652,7 +652,7 @@ public partial class NoteEditorView : ChildView
 		this.noteTypeDropDown.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.471698F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 		this.noteTypeDropDown.Location = new System.Drawing.Point(520, 16);
 		this.noteTypeDropDown.MaxDropDownItems = 12;
-		this.noteTypeDropDown.Name = StringLookup.a("7\u00145.?\u001C6;=\u001E(5*\u001E5-4");
+		this.noteTypeDropDown.Name = StringDecoder.DecodeString("7\u00145.?\u001C6;=\u001E(5*\u001E5-4");
 		this.noteTypeDropDown.TabIndex = 3;
 		this.noteTypeDropDown.ValueMember = "";
 		this.noteTypeDropDown.Visible = false;
@@ -665,68 +665,68 @@ public partial class NoteEditorView : ChildView
 													note2TypeDataColumn});
 		this.ultraDataSource1.Rows.AddRange(new object[] {
 							new Infragistics.Win.UltraWinDataSource.UltraDataRow(new object[] {
-			StringLookup.a("\u001C6;="),
-			resources.GetObject(StringLookup.a("(?)5/(9?")),
-			StringLookup.a("\u001E?)9(3*.354"),
-			StringLookup.a("\u001454?")}),
+			StringDecoder.DecodeString("\u001C6;="),
+			resources.GetObject(StringDecoder.DecodeString("(?)5/(9?")),
+			StringDecoder.DecodeString("\u001E?)9(3*.354"),
+			StringDecoder.DecodeString("\u001454?")}),
 							new Infragistics.Win.UltraWinDataSource.UltraDataRow(new object[] {
-			StringLookup.a("\u001C6;="),
-			StringLookup.a("\u001E"),
-			StringLookup.a("\u001E?)9(3*.354"),
-			StringLookup.a("\u001E54?")}),
+			StringDecoder.DecodeString("\u001C6;="),
+			StringDecoder.DecodeString("\u001E"),
+			StringDecoder.DecodeString("\u001E?)9(3*.354"),
+			StringDecoder.DecodeString("\u001E54?")}),
 							new Infragistics.Win.UltraWinDataSource.UltraDataRow(new object[] {
-			StringLookup.a("\u001C6;="),
-			StringLookup.a("\u0018"),
-			StringLookup.a("\u001E?)9(3*.354"),
-			StringLookup.a("\u00186/?")}),
+			StringDecoder.DecodeString("\u001C6;="),
+			StringDecoder.DecodeString("\u0018"),
+			StringDecoder.DecodeString("\u001E?)9(3*.354"),
+			StringDecoder.DecodeString("\u00186/?")}),
 							new Infragistics.Win.UltraWinDataSource.UltraDataRow(new object[] {
-			StringLookup.a("\u001C6;="),
-			StringLookup.a("\u0019"),
-			StringLookup.a("\u001E?)9(3*.354"),
-			StringLookup.a("\u0019#;4")}),
+			StringDecoder.DecodeString("\u001C6;="),
+			StringDecoder.DecodeString("\u0019"),
+			StringDecoder.DecodeString("\u001E?)9(3*.354"),
+			StringDecoder.DecodeString("\u0019#;4")}),
 							new Infragistics.Win.UltraWinDataSource.UltraDataRow(new object[] {
-			StringLookup.a("\u001C6;="),
-			StringLookup.a("\u001D"),
-			StringLookup.a("\u001E?)9(3*.354"),
-			StringLookup.a("\u001D(??4")}),
+			StringDecoder.DecodeString("\u001C6;="),
+			StringDecoder.DecodeString("\u001D"),
+			StringDecoder.DecodeString("\u001E?)9(3*.354"),
+			StringDecoder.DecodeString("\u001D(??4")}),
 							new Infragistics.Win.UltraWinDataSource.UltraDataRow(new object[] {
-			StringLookup.a("\u001C6;="),
-			StringLookup.a("\u0015"),
-			StringLookup.a("\u001E?)9(3*.354"),
-			StringLookup.a("\u0015(;4=?")}),
+			StringDecoder.DecodeString("\u001C6;="),
+			StringDecoder.DecodeString("\u0015"),
+			StringDecoder.DecodeString("\u001E?)9(3*.354"),
+			StringDecoder.DecodeString("\u0015(;4=?")}),
 							new Infragistics.Win.UltraWinDataSource.UltraDataRow(new object[] {
-			StringLookup.a("\u001C6;="),
-			StringLookup.a("\n"),
-			StringLookup.a("\u001E?)9(3*.354"),
-			StringLookup.a("\n/(*6?")}),
+			StringDecoder.DecodeString("\u001C6;="),
+			StringDecoder.DecodeString("\n"),
+			StringDecoder.DecodeString("\u001E?)9(3*.354"),
+			StringDecoder.DecodeString("\n/(*6?")}),
 							new Infragistics.Win.UltraWinDataSource.UltraDataRow(new object[] {
-			StringLookup.a("\u001C6;="),
-			StringLookup.a("\u0008"),
-			StringLookup.a("\u001E?)9(3*.354"),
-			StringLookup.a("\u0008?>")}),
+			StringDecoder.DecodeString("\u001C6;="),
+			StringDecoder.DecodeString("\u0008"),
+			StringDecoder.DecodeString("\u001E?)9(3*.354"),
+			StringDecoder.DecodeString("\u0008?>")}),
 							new Infragistics.Win.UltraWinDataSource.UltraDataRow(new object[] {
-			StringLookup.a("\u001C6;="),
-			StringLookup.a("\u0003"),
-			StringLookup.a("\u001E?)9(3*.354"),
-			StringLookup.a("\u0003?665-")})});
+			StringDecoder.DecodeString("\u001C6;="),
+			StringDecoder.DecodeString("\u0003"),
+			StringDecoder.DecodeString("\u001E?)9(3*.354"),
+			StringDecoder.DecodeString("\u0003?665-")})});
 		// 
 		// filterCheck
 		// 
-		appearance1.FontData.BoldAsString = StringLookup.a("\u000E(/?");
+		appearance1.FontData.BoldAsString = StringDecoder.DecodeString("\u000E(/?");
 		appearance1.ForeColor = System.Drawing.Color.White;
 		this.filterCheck.Appearance = appearance1;
 		this.filterCheck.Location = new System.Drawing.Point(440, 8);
-		this.filterCheck.Name = StringLookup.a("7\u0017;.92\u001B66\u00185\"");
+		this.filterCheck.Name = StringDecoder.DecodeString("7\u0017;.92\u001B66\u00185\"");
 		this.filterCheck.Size = new System.Drawing.Size(80, 20);
 		this.filterCheck.TabIndex = 2;
-		this.filterCheck.Text = StringLookup.a("\u0017;.92z|\u001B66");
+		this.filterCheck.Text = StringDecoder.DecodeString("\u0017;.92z|\u001B66");
 		this.filterCheck.UseMnemonics = true;
 		this.filterCheck.CheckedChanged += new System.EventHandler(this.filterCheck_CheckedChanged);
 		// 
 		// filterClearButton
 		// 
 		this.filterClearButton.Location = new System.Drawing.Point(8, 8);
-		this.filterClearButton.Name = StringLookup.a("7\u0011?#-5(>)\u0018/..54");
+		this.filterClearButton.Name = StringDecoder.DecodeString("7\u0011?#-5(>)\u0018/..54");
 		this.filterClearButton.TabIndex = 0;
 		this.filterClearButton.Text = "";
 		this.filterClearButton.Click += new System.EventHandler(this.filterClearButton_Click);
@@ -734,7 +734,7 @@ public partial class NoteEditorView : ChildView
 		// filterTextBox
 		// 
 		this.filterTextBox.Location = new System.Drawing.Point(88, 8);
-		this.filterTextBox.Name = StringLookup.a("7\u0011?#-5(>)\u001F>3.5(");
+		this.filterTextBox.Name = StringDecoder.DecodeString("7\u0011?#-5(>)\u001F>3.5(");
 		this.filterTextBox.ReadOnly = true;
 		this.filterTextBox.Size = new System.Drawing.Size(344, 20);
 		this.filterTextBox.TabIndex = 1;
@@ -751,19 +751,19 @@ public partial class NoteEditorView : ChildView
 		this.headerPanel.Controls.Add(this.cmdClear);
 		this.headerPanel.Dock = System.Windows.Forms.DockStyle.Top;
 		this.headerPanel.Location = new System.Drawing.Point(0, 0);
-		this.headerPanel.Name = StringLookup.a("7\u000C3?-\n;4?6");
+		this.headerPanel.Name = StringDecoder.DecodeString("7\u000C3?-\n;4?6");
 		this.headerPanel.Size = new System.Drawing.Size(688, 28);
 		this.headerPanel.TabIndex = 0;
 		// 
 		// horizontalCheck
 		// 
-		appearance2.FontData.BoldAsString = StringLookup.a("\u000E(/?");
+		appearance2.FontData.BoldAsString = StringDecoder.DecodeString("\u000E(/?");
 		appearance2.ForeColor = System.Drawing.Color.White;
 		this.horizontalCheck.Appearance = appearance2;
 		this.horizontalCheck.Location = new System.Drawing.Point(448, 0);
-		this.horizontalCheck.Name = StringLookup.a("7\t25-\u0011?#-5(>)\u001C36.?(\u00185\"");
+		this.horizontalCheck.Name = StringDecoder.DecodeString("7\t25-\u0011?#-5(>)\u001C36.?(\u00185\"");
 		this.horizontalCheck.TabIndex = 5;
-		this.horizontalCheck.Text = StringLookup.a("\u0011?|#-5(>)z\u001C36.?(");
+		this.horizontalCheck.Text = StringDecoder.DecodeString("\u0011?|#-5(>)z\u001C36.?(");
 		this.horizontalCheck.UseMnemonics = true;
 		this.horizontalCheck.CheckedChanged += new System.EventHandler(this.horizontalCheck_CheckedChanged);
 		// 
@@ -773,7 +773,7 @@ public partial class NoteEditorView : ChildView
 		appearance3.ForeColorDisabled = System.Drawing.SystemColors.GrayText;
 		this.cmdChange.Appearance = appearance3;
 		this.cmdChange.Location = new System.Drawing.Point(288, 0);
-		this.cmdChange.Name = StringLookup.a("7\u001C36.?(\u0018/..54");
+		this.cmdChange.Name = StringDecoder.DecodeString("7\u001C36.?(\u0018/..54");
 		this.cmdChange.Size = new System.Drawing.Size(64, 23);
 		this.cmdChange.TabIndex = 3;
 		this.cmdChange.Text = "";
@@ -784,10 +784,10 @@ public partial class NoteEditorView : ChildView
 		this.nlabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.471698F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 		this.nlabel.ForeColor = System.Drawing.SystemColors.HighlightText;
 		this.nlabel.Location = new System.Drawing.Point(208, 0);
-		this.nlabel.Name = StringLookup.a("7\u001C36.?(\u0016;8?6");
+		this.nlabel.Name = StringDecoder.DecodeString("7\u001C36.?(\u0016;8?6");
 		this.nlabel.Size = new System.Drawing.Size(72, 23);
 		this.nlabel.TabIndex = 2;
-		this.nlabel.Text = StringLookup.a("\u00145z\u001C36.?(");
+		this.nlabel.Text = StringDecoder.DecodeString("\u00145z\u001C36.?(");
 		this.nlabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 		// 
 		// notePosition
@@ -795,7 +795,7 @@ public partial class NoteEditorView : ChildView
 		this.notePosition.a(true);
 		this.notePosition.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
 		this.notePosition.Location = new System.Drawing.Point(56, 0);
-		this.notePosition.Name = StringLookup.a("7\u000C3?-\u001F>3.5(");
+		this.notePosition.Name = StringDecoder.DecodeString("7\u000C3?-\u001F>3.5(");
 		this.notePosition.TabIndex = 1;
 		// 
 		// npolabel
@@ -803,10 +803,10 @@ public partial class NoteEditorView : ChildView
 		this.npolabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.471698F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 		this.npolabel.ForeColor = System.Drawing.SystemColors.HighlightText;
 		this.npolabel.Location = new System.Drawing.Point(16, 0);
-		this.npolabel.Name = StringLookup.a("7\u000C3?-\u0016;8?6");
+		this.npolabel.Name = StringDecoder.DecodeString("7\u000C3?-\u0016;8?6");
 		this.npolabel.Size = new System.Drawing.Size(40, 23);
 		this.npolabel.TabIndex = 0;
-		this.npolabel.Text = StringLookup.a("|\u000C3?-`");
+		this.npolabel.Text = StringDecoder.DecodeString("|\u000C3?-`");
 		this.npolabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		// 
 		// cmdClear
@@ -815,9 +815,9 @@ public partial class NoteEditorView : ChildView
 		appearance4.ForeColorDisabled = System.Drawing.SystemColors.GrayText;
 		this.cmdClear.Appearance = appearance4;
 		this.cmdClear.Location = new System.Drawing.Point(360, 0);
-		this.cmdClear.Name = StringLookup.a("7\u00196?;(\u001C36.?(\u0018/..54");
+		this.cmdClear.Name = StringDecoder.DecodeString("7\u00196?;(\u001C36.?(\u0018/..54");
 		this.cmdClear.TabIndex = 4;
-		this.cmdClear.Text = StringLookup.a("|\u00196?;(z\u001C36.?(");
+		this.cmdClear.Text = StringDecoder.DecodeString("|\u00196?;(z\u001C36.?(");
 		this.cmdClear.Click += new System.EventHandler(this.cmdClear_Click);
 		// 
 		// grid
@@ -827,10 +827,10 @@ public partial class NoteEditorView : ChildView
 		this.grid.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.grid.a((string)null);
 		this.grid.Location = new System.Drawing.Point(0, 0);
-		this.grid.Name = StringLookup.a("7\u00145.?)\u001D(3>");
+		this.grid.Name = StringDecoder.DecodeString("7\u00145.?)\u001D(3>");
 		this.grid.b((string)null);
 		this.grid.c(true);
-		this.grid.c(StringLookup.a("\n(35(3.#\u000E?\"."));
+		this.grid.c(StringDecoder.DecodeString("\n(35(3.#\u000E?\"."));
 		this.grid.ShowRowNumbers = true;
 		this.grid.Size = new System.Drawing.Size(688, 272);
 		this.grid.TabIndex = 0;
@@ -842,7 +842,7 @@ public partial class NoteEditorView : ChildView
 		this.gridPanel.Controls.Add(this.grid);
 		this.gridPanel.Dock = System.Windows.Forms.DockStyle.Top;
 		this.gridPanel.Location = new System.Drawing.Point(0, 56);
-		this.gridPanel.Name = StringLookup.a("7\u00145.?\u00163).\n;4?6");
+		this.gridPanel.Name = StringDecoder.DecodeString("7\u00145.?\u00163).\n;4?6");
 		this.gridPanel.Size = new System.Drawing.Size(688, 272);
 		this.gridPanel.TabIndex = 1;
 		// 
@@ -851,7 +851,7 @@ public partial class NoteEditorView : ChildView
 		this.notePanel.Controls.Add(this.noteText);
 		this.notePanel.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.notePanel.Location = new System.Drawing.Point(0, 331);
-		this.notePanel.Name = StringLookup.a("7\u00145.?\u001F>3.5(\n;4?6");
+		this.notePanel.Name = StringDecoder.DecodeString("7\u00145.?\u001F>3.5(\n;4?6");
 		this.notePanel.Size = new System.Drawing.Size(688, 69);
 		this.notePanel.TabIndex = 3;
 		// 
@@ -861,9 +861,9 @@ public partial class NoteEditorView : ChildView
 		this.noteText.b(true);
 		this.noteText.BorderStyle = TXTextControl.BorderStyle.FixedSingle;
 		this.noteText.Dock = System.Windows.Forms.DockStyle.Fill;
-		this.noteText.Font = new System.Drawing.Font(StringLookup.a("\u001B(3;6"), 8.150944F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+		this.noteText.Font = new System.Drawing.Font(StringDecoder.DecodeString("\u001B(3;6"), 8.150944F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 		this.noteText.Location = new System.Drawing.Point(0, 0);
-		this.noteText.Name = StringLookup.a("7\u00145.?)\u001F>3.5(");
+		this.noteText.Name = StringDecoder.DecodeString("7\u00145.?)\u001F>3.5(");
 		this.noteText.Size = new System.Drawing.Size(688, 69);
 		this.noteText.TabIndex = 0;
 		this.noteText.Leave += new System.EventHandler(this.noteText_Leave);
@@ -873,7 +873,7 @@ public partial class NoteEditorView : ChildView
 		this.splitter.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
 		this.splitter.Dock = System.Windows.Forms.DockStyle.Top;
 		this.splitter.Location = new System.Drawing.Point(0, 328);
-		this.splitter.Name = StringLookup.a("7\t*63..?(");
+		this.splitter.Name = StringDecoder.DecodeString("7\t*63..?(");
 		this.splitter.Size = new System.Drawing.Size(688, 3);
 		this.splitter.TabIndex = 2;
 		this.splitter.TabStop = false;
@@ -885,7 +885,7 @@ public partial class NoteEditorView : ChildView
 		this.Controls.Add(this.splitter);
 		this.Controls.Add(this.gridPanel);
 		this.Controls.Add(this.filterPanel);
-		this.Name = StringLookup.a("\u00145.?)\u000C3?-");
+		this.Name = StringDecoder.DecodeString("\u00145.?)\u000C3?-");
 		this.Size = new System.Drawing.Size(688, 400);
 		this.filterPanel.ResumeLayout(false);
 		this.filterControlPanel.ResumeLayout(false);
@@ -903,37 +903,37 @@ public partial class NoteEditorView : ChildView
 	#region Event handlers
 	private void noteTypeDropDown_InitializeRow(object sender, Infragistics.Win.UltraWinGrid.InitializeRowEventArgs e)
 	{
-		if (e.Row.Cells.Exists(StringLookup.a("\u001C6;=")))
+		if (e.Row.Cells.Exists(StringDecoder.DecodeString("\u001C6;=")))
 		{
-			if (StringLookup.a("\u0018").Equals(e.Row.Cells[StringLookup.a("\u001C6;=")].Value))
+			if (StringDecoder.DecodeString("\u0018").Equals(e.Row.Cells[StringDecoder.DecodeString("\u001C6;=")].Value))
 			{
 				e.Row.Appearance.ForeColor = NoteItem.a(NoteFlag.Blue);
 			}
-			else if (StringLookup.a("\u0019").Equals(e.Row.Cells[StringLookup.a("\u001C6;=")].Value))
+			else if (StringDecoder.DecodeString("\u0019").Equals(e.Row.Cells[StringDecoder.DecodeString("\u001C6;=")].Value))
 			{
 				e.Row.Appearance.ForeColor = NoteItem.a(NoteFlag.Cyan);
 			}
-			else if (StringLookup.a("\u001D").Equals(e.Row.Cells[StringLookup.a("\u001C6;=")].Value))
+			else if (StringDecoder.DecodeString("\u001D").Equals(e.Row.Cells[StringDecoder.DecodeString("\u001C6;=")].Value))
 			{
 				e.Row.Appearance.ForeColor = NoteItem.a(NoteFlag.Green);
 			}
-			else if (StringLookup.a("\u0015").Equals(e.Row.Cells[StringLookup.a("\u001C6;=")].Value))
+			else if (StringDecoder.DecodeString("\u0015").Equals(e.Row.Cells[StringDecoder.DecodeString("\u001C6;=")].Value))
 			{
 				e.Row.Appearance.ForeColor = NoteItem.a(NoteFlag.Orange);
 			}
-			else if (StringLookup.a("\n").Equals(e.Row.Cells[StringLookup.a("\u001C6;=")].Value))
+			else if (StringDecoder.DecodeString("\n").Equals(e.Row.Cells[StringDecoder.DecodeString("\u001C6;=")].Value))
 			{
 				e.Row.Appearance.ForeColor = NoteItem.a(NoteFlag.Purple);
 			}
-			else if (StringLookup.a("\u0008").Equals(e.Row.Cells[StringLookup.a("\u001C6;=")].Value))
+			else if (StringDecoder.DecodeString("\u0008").Equals(e.Row.Cells[StringDecoder.DecodeString("\u001C6;=")].Value))
 			{
 				e.Row.Appearance.ForeColor = NoteItem.a(NoteFlag.Red);
 			}
-			else if (StringLookup.a("\u0003").Equals(e.Row.Cells[StringLookup.a("\u001C6;=")].Value))
+			else if (StringDecoder.DecodeString("\u0003").Equals(e.Row.Cells[StringDecoder.DecodeString("\u001C6;=")].Value))
 			{
 				e.Row.Appearance.ForeColor = NoteItem.a(NoteFlag.Yellow);
 			}
-			else if (StringLookup.a("\u001E").Equals(e.Row.Cells[StringLookup.a("\u001C6;=")].Value))
+			else if (StringDecoder.DecodeString("\u001E").Equals(e.Row.Cells[StringDecoder.DecodeString("\u001C6;=")].Value))
 			{
 				e.Row.Appearance.ForeColor = NoteItem.a(NoteFlag.Done);
 			}
@@ -1010,9 +1010,9 @@ public partial class NoteEditorView : ChildView
 	{
 		NoteItemView g = (NoteItemView)sender;
 		
-		if (g.DisplayLayout.Bands[0].Columns.Exists(StringLookup.a("\u001B88(?,3;.?>\u001C6;=\u000E?\".")))
+		if (g.DisplayLayout.Bands[0].Columns.Exists(StringDecoder.DecodeString("\u001B88(?,3;.?>\u001C6;=\u000E?\".")))
 		{
-			g.DisplayLayout.Bands[0].Columns[StringLookup.a("\u001B88(?,3;.?>\u001C6;=\u000E?\".")].ValueList = this.noteTypeDropDown;
+			g.DisplayLayout.Bands[0].Columns[StringDecoder.DecodeString("\u001B88(?,3;.?>\u001C6;=\u000E?\".")].ValueList = this.noteTypeDropDown;
 		}
 	}
 	

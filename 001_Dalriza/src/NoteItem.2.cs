@@ -47,7 +47,7 @@ public class NoteItem : Note
         if (!this.HasDate) {
             this.Date = DateTime.Now;
             if (ResourceAssociation.IsNull(this.Subject)) {
-                this.Subject = BenefitRecord.Format(StringLookup.Get("\u00145.?\u0013.?7\u0005\u001E?<;/6.\t/80?9."), StringLookup.Get("\u001D?4?(;6"));
+                this.Subject = BenefitRecord.Format(StringDecoder.DecodeString("\u00145.?\u0013.?7\u0005\u001E?<;/6.\t/80?9."), StringDecoder.DecodeString("\u001D?4?(;6"));
             }
         }
     }
@@ -108,21 +108,21 @@ public class NoteItem : Note
 				case NoteFlag.None:
 					return string.Empty;
 				case NoteFlag.Done:
-					return StringLookup.Get("\u001E");
+					return StringDecoder.DecodeString("\u001E");
 				case NoteFlag.Blue:
-					return StringLookup.Get("\u0018");
+					return StringDecoder.DecodeString("\u0018");
 				case NoteFlag.Cyan:
-					return StringLookup.Get("\u0019");
+					return StringDecoder.DecodeString("\u0019");
 				case NoteFlag.Green:
-					return StringLookup.Get("\u001D");
+					return StringDecoder.DecodeString("\u001D");
 				case NoteFlag.Orange:
-					return StringLookup.Get("\u0015");
+					return StringDecoder.DecodeString("\u0015");
 				case NoteFlag.Purple:
-					return StringLookup.Get("\n");
+					return StringDecoder.DecodeString("\n");
 				case NoteFlag.Red:
-					return StringLookup.Get("\u0008");
+					return StringDecoder.DecodeString("\u0008");
 				case NoteFlag.Yellow:
-					return StringLookup.Get("\u0003");
+					return StringDecoder.DecodeString("\u0003");
 				default:
 					return string.Empty;
 			}

@@ -1,6 +1,8 @@
 using Dalriza.Record;
 
-public class NoteRecordTable : RecordCollectionBase {
+public class NoteRecordTable : ContactDetailCollection {
+	protected override DataSetBase.RecordType DetailTable { get { return DataSetBase.RecordType.ContactPhonesTable; } }
+
     /// <summary>
     /// Holds nothing itself; both constructor arguments go straight to the base class.
     /// </summary>

@@ -88,14 +88,14 @@ public class NotesForm : MainForm3.ParentFormAccessor
         this.contentPanel.Controls.Add(this.notesPanel);
         this.contentPanel.Controls.Add(this.journalPanel);
         this.contentPanel.Location = new System.Drawing.Point(0, 32);
-        this.contentPanel.Name = StringLookup.Decode("7\t*(34=?(\n;4?6");
+        this.contentPanel.Name = StringDecoder.DecodeString("7\t*(34=?(\n;4?6");
         this.contentPanel.Size = new System.Drawing.Size(408, 256);
         StatusBarHelper.SetStatusBarText(this.contentPanel, "");
         this.contentPanel.TabIndex = 1;
         this.notesPanel.Controls.Add(this.notesEditor);
         this.notesPanel.Controls.Add(this.notesLabel);
         this.notesPanel.Location = new System.Drawing.Point(0, 128);
-        this.notesPanel.Name = StringLookup.Decode("7\u001B<<3(7;.354)\n;4?6");
+        this.notesPanel.Name = StringDecoder.DecodeString("7\u001B<<3(7;.354)\n;4?6");
         this.notesPanel.Size = new System.Drawing.Size(408, 120);
         StatusBarHelper.SetStatusBarText(this.notesPanel, "");
         this.notesPanel.TabIndex = 1;
@@ -107,7 +107,7 @@ public class NotesForm : MainForm3.ParentFormAccessor
             | AnchorStyles.Right;
         this.notesEditor.Location = new System.Drawing.Point(8, 24);
         this.notesEditor.Multiline = true;
-        this.notesEditor.Name = StringLookup.Decode("7\u001B<<3(7;.354)\u001F>3.5(");
+        this.notesEditor.Name = StringDecoder.DecodeString("7\u001B<<3(7;.354)\u001F>3.5(");
         this.notesEditor.Scrollbars = ScrollBars.Vertical;
         this.notesEditor.ScrollBars = ScrollBars.Vertical;
         this.notesEditor.Size = new System.Drawing.Size(392, 88);
@@ -122,7 +122,7 @@ public class NotesForm : MainForm3.ParentFormAccessor
         this.journalPanel.Controls.Add(this.journalEditor);
         this.journalPanel.Controls.Add(this.journalLabel);
         this.journalPanel.Location = new System.Drawing.Point(0, 8);
-        this.journalPanel.Name = StringLookup.Decode("7\u001B**?93;.354\n;4?6");
+        this.journalPanel.Name = StringDecoder.DecodeString("7\u001B**?93;.354\n;4?6");
         this.journalPanel.Size = new System.Drawing.Size(408, 112);
         StatusBarHelper.SetStatusBarText(this.journalPanel, "");
         this.journalPanel.TabIndex = 0;
@@ -134,7 +134,7 @@ public class NotesForm : MainForm3.ParentFormAccessor
             | AnchorStyles.Right;
         this.journalEditor.Location = new System.Drawing.Point(8, 24);
         this.journalEditor.Multiline = true;
-        this.journalEditor.Name = StringLookup.Decode("7\u001B**(?93;.354\u001F>3.5(");
+        this.journalEditor.Name = StringDecoder.DecodeString("7\u001B**(?93;.354\u001F>3.5(");
         this.journalEditor.Scrollbars = ScrollBars.Vertical;
         this.journalEditor.ScrollBars = ScrollBars.Vertical;
         this.journalEditor.Size = new System.Drawing.Size(392, 80);
@@ -149,7 +149,7 @@ public class NotesForm : MainForm3.ParentFormAccessor
 
         base.Controls.Add(this.contentPanel);
         base.Controls.Add(this.headerLabel);
-        base.Name = StringLookup.Decode("\u001E\n\0\u001E;36#\u001B<<3(7;.354)");
+        base.Name = StringDecoder.DecodeString("\u001E\n\0\u001E;36#\u001B<<3(7;.354)");
         base.Size = new Size(408, 288);
         StatusBarHelper.SetStatusBarText(this, "");
 

@@ -29,9 +29,9 @@ public class ObjectFinderContainer : ToolbarViewBase, IFindObjectDisplay
     {
         this.InitializeComponent();
         this.RegisterToolbarsManager(this.toolbarsManager);
-        if (context != null && !context.a().i())
+        if (context != null && !IsObjectTreeShown(context))
         {
-            this.bF.a(this.dockManager, this.objectTree);
+            this.ClosePane(this.objectTree);
         }
     }
 
@@ -46,20 +46,22 @@ public class ObjectFinderContainer : ToolbarViewBase, IFindObjectDisplay
         DockablePaneBase dockablePaneBase = this.dockManager.PaneFromControl(this.objectTree);
         if (dockablePaneBase != null)
         {
-            if (base.a() != null)
+            if (base.GetViewContext() != null)
             {
-                base.a().a().i(true);
+                SetObjectTreeShown(base.GetViewContext(), true);
             }
-            this.bF.a(this.dockManager, this.objectTree, true, true);
+            dockablePaneBase.Show();
+            dockablePaneBase.Activate();
         }
     }
 
     protected override void OnViewContainerDataLoaded(bool flag)
     {
         base.OnViewContainerDataLoaded(flag);
-        if (!flag && this.ViewContainerData != null && this.ViewContainerData.HasProperty(StringDecoder.DecodeString("\u001E591\u0017;4;=?(\u0016;#5/.\u001E;.;")))
+        ViewContext.SettingsStore viewContainerData = base.GetViewContext() != null ? base.GetViewContext().Settings.Store : null;
+        if (!flag && viewContainerData != null && viewContainerData.KeyExists(StringDecoder.DecodeString("\u001E591\u0017;4;=?(\u0016;#5/.\u001E;.;")))
         {
-            this.bF.a(this.dockManager, this.ViewContainerData.a(StringDecoder.DecodeString("\u001E591\u0017;4;=?(\u0016;#5/.\u001E;.;")));
+            this.LoadDockLayout(viewContainerData.GetString(StringDecoder.DecodeString("\u001E591\u0017;4;=?(\u0016;#5/.\u001E;.;")));
         }
     }
 
@@ -589,9 +591,45 @@ public class ObjectFinderContainer : ToolbarViewBase, IFindObjectDisplay
 
     private void OnDockManagerPaneHidden(object sender, PaneHiddenEventArgs e)
     {
-        if (!e.Pane.IsVisible && e.Pane.Pinned && base.a() != null)
+        if (!e.Pane.IsVisible && e.Pane.Pinned && base.GetViewContext() != null)
         {
-            base.a().a().i(false);
+            SetObjectTreeShown(base.GetViewContext(), false);
+        }
+    }
+
+    // The setting that remembers whether the object tree pane is shown (shown unless hidden once).
+    private const string ShowObjectTreeKey = "ShowMasterOutlineObjectTree";
+
+    private static bool IsObjectTreeShown(ViewContext context)
+    {
+        ViewContext.SettingsStore store = context.Settings.Store;
+        return !store.KeyExists(ShowObjectTreeKey) || store.GetBool(ShowObjectTreeKey);
+    }
+
+    private static void SetObjectTreeShown(ViewContext context, bool shown)
+    {
+        context.Settings.Store.SetValue(ShowObjectTreeKey, shown);
+    }
+
+    private void ClosePane(Control control)
+    {
+        DockablePaneBase pane = this.dockManager != null ? this.dockManager.PaneFromControl(control) : null;
+        if (pane != null)
+        {
+            pane.Close();
+        }
+    }
+
+    // Lays the panes out as saved (the dock manager's XML layout).
+    private void LoadDockLayout(string layout)
+    {
+        if (this.dockManager == null || layout == null || layout.Length == 0)
+        {
+            return;
+        }
+        using (System.IO.MemoryStream stream = new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes(layout)))
+        {
+            this.dockManager.LoadFromXML(stream);
         }
     }
 }

@@ -93,7 +93,7 @@ public partial class ObjectiveRecord : RecordBase {
     
     public static object GetNullableValue(System.Data.DataRow dataRow) {
         
-        System.Object returnValue = dataRow[StringLookup.Decode("\u001580?9.3,?\u0013>")];
+        System.Object returnValue = dataRow[StringDecoder.DecodeString("\u001580?9.3,?\u0013>")];
         
         if (returnValue is System.DBNull) {
             returnValue = null;
@@ -103,7 +103,7 @@ public partial class ObjectiveRecord : RecordBase {
     }
     public static object GetNullableValue(System.Data.DataRow dataRow, System.Data.DataRowVersion version) {
         
-        System.Object returnValue = dataRow[StringLookup.Decode("\u001580?9.3,?\u0013>"), version];
+        System.Object returnValue = dataRow[StringDecoder.DecodeString("\u001580?9.3,?\u0013>"), version];
         
         if (returnValue is System.DBNull) {
             returnValue = null;
@@ -123,12 +123,12 @@ public partial class ObjectiveRecord : RecordBase {
         if (copyDatabase != null) {
             
         Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-        selectCriteria.AddFilter(StringLookup.Decode("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId);
+        selectCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId);
         
         System.Collections.ArrayList records = copyDatabase.RecordFinder.SelectRecordList(selectCriteria);
         foreach (IProjectObjective record in records) {            
             
-            IProjectObjective copyChild = (IProjectObjective)base.CopyDeep(record, StringLookup.Decode("\n;(?4.\u001580?9.3,?\u0013>"), referenceMap);
+            IProjectObjective copyChild = (IProjectObjective)base.CopyDeep(record, StringDecoder.DecodeString("\n;(?4.\u001580?9.3,?\u0013>"), referenceMap);
             if (copyChild != null)
                 copyChild.MasterParentObjective = copyRecord;
         }
@@ -142,7 +142,7 @@ public partial class ObjectiveRecord : RecordBase {
         if ((searchDatabase != null && searchControl.ContinueSearch && searchDatabase.IsNotTopSearchableTable(searchDatabase.TableRegistry.GetTable<ObjectiveRecord>()))) {
             
             Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-            selectCriteria.AddFilter(StringLookup.Decode("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId);
+            selectCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId);
             searchDatabase.RecordFinder.Search(selectCriteria, searchControl, pathName, this, referenceMap, searchCriteria);
         }                            
     }
@@ -184,7 +184,7 @@ public partial class ObjectiveRecord : RecordBase {
         if (DatabaseTable != null) {
         
             Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-            selectCriteria.AddFilter(StringLookup.Decode("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ObjectiveId);
+            selectCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ObjectiveId);
             
             return DatabaseTable.SelectBase(selectCriteria);
         }
@@ -196,7 +196,7 @@ public partial class ObjectiveRecord : RecordBase {
         
         System.Data.DataSet ds = DataSet;
         if (ds != null) {
-            PlannerDatabase db = (PlannerDatabase)ds.ExtendedProperties[StringLookup.Decode("\u001E;.;8;)?")];
+            PlannerDatabase db = (PlannerDatabase)ds.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
             if (db != null) {
                 SetDatabaseTable(db.TableRegistry.GetTable<ObjectiveRecord>());
             }
@@ -213,8 +213,8 @@ public partial class ObjectiveRecord : RecordBase {
     protected virtual Dalriza.Record.RecordSelectCriteria GetPrioritizationRelatedRecordCriteria() {
         
         Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-        selectCriteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ProjectId);
-        selectCriteria.AddFilter(StringLookup.Decode("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ParentObjectiveId);            
+        selectCriteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ProjectId);
+        selectCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ParentObjectiveId);            
         
         return selectCriteria;
     }
@@ -222,10 +222,10 @@ public partial class ObjectiveRecord : RecordBase {
     protected virtual Dalriza.Record.RecordSelectCriteria GetPrioritizationSelectCriteria(bool useAllRelatedRecordsAsCrit) {
         
         Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-        selectCriteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ProjectId);
+        selectCriteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ProjectId);
         
         if (!useAllRelatedRecordsAsCrit) {
-            selectCriteria.AddFilter(StringLookup.Decode("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ParentObjectiveId);
+            selectCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, ParentObjectiveId);
         }
             
         return selectCriteria;

@@ -49,7 +49,7 @@ public class OneLinkForm : WizardForm.WizardFormAccessor
         this.m_gp.Anchor = (System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
         this.m_gp.BackColor = System.Drawing.SystemColors.Window;
         this.m_gp.Location = new System.Drawing.Point(8, 8);
-        this.m_gp.Name = StringLookup.Decode("7\t?..34=\n(35(3.3?)\u0016;8?6");
+        this.m_gp.Name = StringDecoder.DecodeString("7\t?..34=\n(35(3.3?)\u0016;8?6");
         this.m_gp.SategyName = "";
         this.m_gp.Size = new System.Drawing.Size(624, 304);
         StatusBarHelper.SetStatusBarText(this.m_gp, "");
@@ -59,9 +59,9 @@ public class OneLinkForm : WizardForm.WizardFormAccessor
         // 
         this.infoLinkLabel.Anchor = ((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
         this.infoLinkLabel.FlatStyle = System.Windows.Forms.FlatStyle.System;
-        this.infoLinkLabel.Font = new System.Drawing.Font(StringLookup.Decode("\u000C?(>;4;"), 8.150944F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+        this.infoLinkLabel.Font = new System.Drawing.Font(StringDecoder.DecodeString("\u000C?(>;4;"), 8.150944F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
         this.infoLinkLabel.Location = new System.Drawing.Point(8, 320);
-        this.infoLinkLabel.Name = StringLookup.Decode("7\u0016?;(4\u00175(?\u001B85/.\t?..34=\n(35(3.3?)\u0012?6*");
+        this.infoLinkLabel.Name = StringDecoder.DecodeString("7\u0016?;(4\u00175(?\u001B85/.\t?..34=\n(35(3.3?)\u0012?6*");
         this.infoLinkLabel.Size = new System.Drawing.Size(616, 16);
         StatusBarHelper.SetStatusBarText(this.infoLinkLabel, "");
         this.infoLinkLabel.TabIndex = 1;
@@ -75,7 +75,7 @@ public class OneLinkForm : WizardForm.WizardFormAccessor
         this.BackColor = System.Drawing.SystemColors.Window;
         this.Controls.Add(this.infoLinkLabel);
         this.Controls.Add(this.m_gp);
-        this.Name = StringLookup.Decode("\u001D\t\0\u0005\t?..34=\n(35(3.3?)\n;=?");
+        this.Name = StringDecoder.DecodeString("\u001D\t\0\u0005\t?..34=\n(35(3.3?)\n;=?");
         this.Size = new System.Drawing.Size(632, 344);
         StatusBarHelper.SetStatusBarText(this, "");
         this.ResumeLayout(false);
@@ -85,6 +85,6 @@ public class OneLinkForm : WizardForm.WizardFormAccessor
 
 	private void InfoLinkLabel_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 	{
-		FormLayoutRecord.IsDetailsEnabled().HandleCommand(StringLookup.Decode("\u000F)34=\n(35(3.3?)"));
+		FormLayoutRecord.IsDetailsEnabled().HandleCommand(StringDecoder.DecodeString("\u000F)34=\n(35(3.3?)"));
 	}
 }

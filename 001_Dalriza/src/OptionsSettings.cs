@@ -56,15 +56,15 @@ internal class OptionsSettings : ViewContext.SettingsBase {
         }
         set { this.Store.SetValue(StringDecoder.DecodeString("\u0019;6?4>;(u\t.;(.\u001E;#"), value, true); }
     }
-    public ResourcePoolRecord SoundRepeatInterval {
+    public TimeSpan SoundRepeatInterval {
         get {
             if (this.Store.KeyExists(Strings.Keys.SoundRepeatInterval)) {
-                return new ResourcePoolRecord(this.Store.GetValue(Strings.Keys.SoundRepeatInterval));
+                return TimeSpan.FromSeconds(this.Store.GetValue(Strings.Keys.SoundRepeatInterval));
             } else {
-                return new ResourcePoolRecord(30.0, Dalriza.TimeDurationUnits.Seconds);
+                return TimeSpan.FromSeconds(30.0);
             }
         }
-        set { this.Store.SetValue(Strings.Keys.SoundRepeatInterval, value.RecordTypeId); }
+        set { this.Store.SetValue(Strings.Keys.SoundRepeatInterval, (int)value.TotalSeconds); }
     }
     public string LabelText {
         get {
@@ -76,15 +76,15 @@ internal class OptionsSettings : ViewContext.SettingsBase {
         }
         set { this.Store.SetValue(Strings.Keys.SoundFile, value, true); }
     }
-    public ResourcePoolRecord AfterLastSoundIntervalRule {
+    public TimeSpan AfterLastSoundIntervalRule {
         get {
             if (this.Store.KeyExists(Strings.Keys.AfterLastSoundIntervalUnit)) {
-                return new ResourcePoolRecord(this.Store.GetValue(Strings.Keys.AfterLastSoundIntervalUnit));
+                return TimeSpan.FromSeconds(this.Store.GetValue(Strings.Keys.AfterLastSoundIntervalUnit));
             } else {
-                return new ResourcePoolRecord(1.0, Dalriza.TimeDurationUnits.Minutes);
+                return TimeSpan.FromMinutes(1.0);
             }
         }
-        set { this.Store.SetValue(Strings.Keys.AfterLastSoundIntervalUnit, value.RecordTypeId); }
+        set { this.Store.SetValue(Strings.Keys.AfterLastSoundIntervalUnit, (int)value.TotalSeconds); }
     }
     public bool IsTrayIconVisible {
         get { return !this.Store.KeyExists(Strings.Keys.DoEditRulesForExcludingSmallHitten) || this.Store.GetBool(Strings.Keys.DoEditRulesForExcludingSmallHitten); }

@@ -44,7 +44,7 @@ public class Person2 : Contact
 	public void SetPhoneNumber(PhoneType phoneType, string number)
 	{
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-		criteria.AddFilter(StringLookup.Get("\u000E#*?"), StringLookup.Get("g"), (int)phoneType);
+		criteria.AddFilter(StringDecoder.DecodeString("\u000E#*?"), StringDecoder.DecodeString("g"), (int)phoneType);
 
 		Phone[] phones = PhoneNumbers.GetItems(criteria);
 
@@ -73,7 +73,7 @@ public class Person2 : Contact
 	public void SetAddress(AddressType addType, string address, string street, string city, string state, string postalCode, string country)
 	{
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-		criteria.AddFilter(StringLookup.Get("\u000E#*?"), StringLookup.Get("g"), (int)addType);
+		criteria.AddFilter(StringDecoder.DecodeString("\u000E#*?"), StringDecoder.DecodeString("g"), (int)addType);
 
 		Address[] adds = Addresses.GetItems(criteria);
 
@@ -126,7 +126,7 @@ public class Person2 : Contact
 	public void SetWebAddress(string type, string webAddress)
 	{
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-		criteria.AddFilter(StringLookup.Get("\u0014;7?"), StringLookup.Get("g"), type);
+		criteria.AddFilter(StringDecoder.DecodeString("\u0014;7?"), StringDecoder.DecodeString("g"), type);
 
 		WebAddress[] webAddresses	= WebAddresses.GetItems(criteria);
 
@@ -149,7 +149,7 @@ public class Person2 : Contact
 	public void SetEmailAddress(EmailType emailType, string email, string displayAs)
 	{
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-		criteria.AddFilter(StringLookup.Get("\u000E#*?"), StringLookup.Get("g"), (int)emailType);
+		criteria.AddFilter(StringDecoder.DecodeString("\u000E#*?"), StringDecoder.DecodeString("g"), (int)emailType);
 
 		Email[] emails = EmailAddresses.GetItems(criteria);
 
@@ -178,7 +178,7 @@ public class Person2 : Contact
 	public string GetPhoneNumber(PhoneType phoneType)
 	{
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-		criteria.AddFilter(StringLookup.Get("\u000E#*?"), StringLookup.Get("g"), (int)phoneType);
+		criteria.AddFilter(StringDecoder.DecodeString("\u000E#*?"), StringDecoder.DecodeString("g"), (int)phoneType);
 
 		Phone[] phones = PhoneNumbers.GetItems(criteria);
 
@@ -195,7 +195,7 @@ public class Person2 : Contact
 	public string GetAddressText(AddressType addType)
 	{
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-		criteria.AddFilter(StringLookup.Get("\u000E#*?"), StringLookup.Get("g"), (int)addType);
+		criteria.AddFilter(StringDecoder.DecodeString("\u000E#*?"), StringDecoder.DecodeString("g"), (int)addType);
 
 		Address[] adds = Addresses.GetItems(criteria);
 
@@ -216,7 +216,7 @@ public class Person2 : Contact
 	public new string TextToContactType(string type)
 	{
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-		criteria.AddFilter(StringLookup.Get("\u0014;7?"), StringLookup.Get("g"), type);
+		criteria.AddFilter(StringDecoder.DecodeString("\u0014;7?"), StringDecoder.DecodeString("g"), type);
 
 		WebAddress[] webAddress = WebAddresses.GetItems(criteria);
 
@@ -236,7 +236,7 @@ public class Person2 : Contact
 	public Email GetEmailAddress(EmailType emailType)
 	{
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-		criteria.AddFilter(StringLookup.Get("\u000E#*?"), StringLookup.Get("g"), (int)emailType);
+		criteria.AddFilter(StringDecoder.DecodeString("\u000E#*?"), StringDecoder.DecodeString("g"), (int)emailType);
 
 		Email[] emails = EmailAddresses.GetItems(criteria);
 

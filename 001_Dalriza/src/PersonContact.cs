@@ -67,7 +67,7 @@ public class PersonContact : Contact, IInformationFormHost
 	public string GetPhoneNumberText(PhoneType number)
 	{
 		RecordSelectCriteria pSelector = new RecordSelectCriteria(true);
-		pSelector.AddFilter(StringLookup.Get("\u000E#*?"), RecordFilterOperator.Equal, (int)number);
+		pSelector.AddFilter(StringDecoder.DecodeString("\u000E#*?"), RecordFilterOperator.Equal, (int)number);
 
 		ArrayList phoneNumbers = PhoneNumbers.SelectBase(pSelector);
 
@@ -84,7 +84,7 @@ public class PersonContact : Contact, IInformationFormHost
 	public Phone FindPhoneNumber(PhoneType number)
 	{
 		RecordSelectCriteria pSelector = new RecordSelectCriteria(true);
-		pSelector.AddFilter(StringLookup.Get("\u000E#*?"), RecordFilterOperator.Equal, (int)number);
+		pSelector.AddFilter(StringDecoder.DecodeString("\u000E#*?"), RecordFilterOperator.Equal, (int)number);
 
 		ArrayList phoneNumbers = PhoneNumbers.SelectBase(pSelector);
 
@@ -101,7 +101,7 @@ public class PersonContact : Contact, IInformationFormHost
 	public string GetAddressText(AddressType type)
 	{
 		RecordSelectCriteria selector = new RecordSelectCriteria(true);
-		selector.AddFilter(StringLookup.Get("\u000E#*?"), RecordFilterOperator.Equal, (int)type);
+		selector.AddFilter(StringDecoder.DecodeString("\u000E#*?"), RecordFilterOperator.Equal, (int)type);
 
 		ArrayList addresses = Addresses.SelectBase(selector);
 
@@ -118,7 +118,7 @@ public class PersonContact : Contact, IInformationFormHost
 	public string GetWebAddressText(string type)
 	{
 		RecordSelectCriteria selector = new RecordSelectCriteria(true);
-		selector.AddFilter(StringLookup.Get("\u0014;7?"), RecordFilterOperator.Equal, type);
+		selector.AddFilter(StringDecoder.DecodeString("\u0014;7?"), RecordFilterOperator.Equal, type);
 
 		ArrayList webaddresses = WebAddresses.SelectBase(selector);
 
@@ -136,7 +136,7 @@ public class PersonContact : Contact, IInformationFormHost
 	{
 		RecordSelectCriteria selector = new RecordSelectCriteria(true);
 
-		selector.AddFilter(StringLookup.Get("\u000E#*?"), RecordFilterOperator.Equal, (int)type);
+		selector.AddFilter(StringDecoder.DecodeString("\u000E#*?"), RecordFilterOperator.Equal, (int)type);
 
 		ArrayList EmailAddresses = this.EmailAddresses.SelectBase(selector);
 
@@ -203,7 +203,7 @@ public class PersonContact : Contact, IInformationFormHost
 
 		foreach (DateRecordItem cd in ImportantDates)
 		{
-			if (cd.Name.ToLower().Equals(TextFormatter.Format(StringLookup.Get("\u001B\u0019\u0012\u001954.;9.\u0005\u001B443,?();(#"), StringLookup.Get("\u001B443,?();(#")).ToLower()))
+			if (cd.Name.ToLower().Equals(TextFormatter.Format(StringDecoder.DecodeString("\u001B\u0019\u0012\u001954.;9.\u0005\u001B443,?();(#"), StringDecoder.DecodeString("\u001B443,?();(#")).ToLower()))
 			{
 				pImportantDate = cd;
 				break;
@@ -217,7 +217,7 @@ public class PersonContact : Contact, IInformationFormHost
 
 				pImportantDate.ContactId = ContactId;
 
-				pImportantDate.Name = TextFormatter.Format(StringLookup.Get("\u001B\u0019\u0012\u001954.;9.\u0005\u001B443,?();(#"), StringLookup.Get("\u001B443,?();(#"));
+				pImportantDate.Name = TextFormatter.Format(StringDecoder.DecodeString("\u001B\u0019\u0012\u001954.;9.\u0005\u001B443,?();(#"), StringDecoder.DecodeString("\u001B443,?();(#"));
 			}
 
 			pImportantDate.IsRecurring = true;
@@ -238,7 +238,7 @@ public class PersonContact : Contact, IInformationFormHost
 
 		foreach (DateRecordItem cd in ImportantDates)
 		{
-			if (cd.Name.ToLower().Equals(TextFormatter.Format("CRM.CompanyInfo.RecordTypeDisplayName", StringLookup.Get("\u00183(.2>;#")).ToLower()))
+			if (cd.Name.ToLower().Equals(TextFormatter.Format("CRM.CompanyInfo.RecordTypeDisplayName", StringDecoder.DecodeString("\u00183(.2>;#")).ToLower()))
 			{
 				pImportantDate = cd;
 				break;
@@ -252,7 +252,7 @@ public class PersonContact : Contact, IInformationFormHost
 
 				pImportantDate.ContactId = ContactId;
 
-				pImportantDate.Name = TextFormatter.Format("CRM.CompanyInfo.RecordTypeDisplayName", StringLookup.Get("\u00183(.2>;#"));
+				pImportantDate.Name = TextFormatter.Format("CRM.CompanyInfo.RecordTypeDisplayName", StringDecoder.DecodeString("\u00183(.2>;#"));
 			}
 
 			pImportantDate.IsRecurring = true;

@@ -76,7 +76,7 @@ public class PersonRecord : UserAccount
         }
         else
         {
-            return(StringLookup.a("\u0017?"));
+            return(StringDecoder.DecodeString("\u0017?"));
         }
     }
 
@@ -90,7 +90,7 @@ public class PersonRecord : UserAccount
             this.ResourceName = onLocal;
         }
 
-        return(onLocal + StringLookup.a("r-s"));
+        return(onLocal + StringDecoder.DecodeString("r-s"));
     }
 
     public string GetPersonalResourceName()
@@ -103,6 +103,6 @@ public class PersonRecord : UserAccount
             this.ResourceName = onLocal;
         }
         
-        return(onLocal + StringLookup.a("r*s"));
+        return(onLocal + StringDecoder.DecodeString("r*s"));
     }
 }

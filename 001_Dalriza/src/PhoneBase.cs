@@ -47,13 +47,13 @@ public partial class PhoneBase : RecordBase
 
 	public static object ReadNullableValue( System.Data.DataRow row )
 	{
-		object value = row[ StringLookup.Get( "\n254?\u0013>" ) ];
+		object value = row[ StringDecoder.DecodeString( "\n254?\u0013>" ) ];
 		return value is System.DBNull ? null : value;
 	}
 
 	public static object ReadNullableValue( System.Data.DataRow row, System.Data.DataRowVersion version )
 	{
-		object value = row[ StringLookup.Get( "\n254?\u0013>" ), version ];
+		object value = row[ StringDecoder.DecodeString( "\n254?\u0013>" ), version ];
 		return value is System.DBNull ? null : value;
 	}
 
@@ -248,7 +248,7 @@ public partial class PhoneBase : RecordBase
 	    System.Data.DataSet dataSet = base.DataSet;
 	    if ( dataSet != null )
 	    {
-				PlannerDatabase db = ( PlannerDatabase )dataSet.ExtendedProperties[ StringLookup.Get( "\u001E;.;8;)?" ) ];
+				PlannerDatabase db = ( PlannerDatabase )dataSet.ExtendedProperties[ StringDecoder.DecodeString( "\u001E;.;8;)?" ) ];
 				if ( db != null )
 				SetDatabaseTable( db.TableManager.ContactPhones );
 	    }

@@ -51,7 +51,7 @@ public partial class PrincipleBase : RecordBase
 	
 	public static System.Object GetNullableValue(DataRow pDataRow)
 	{
-		object _value = pDataRow[StringLookup.a("\n(3493*6?\u0013>")];
+		object _value = pDataRow[StringDecoder.DecodeString("\n(3493*6?\u0013>")];
 
 		if (_value is System.DBNull)
 			return null;
@@ -61,7 +61,7 @@ public partial class PrincipleBase : RecordBase
 
 	public static System.Object GetNullableValue(DataRow pDataRow, DataRowVersion pDataRowVersion)
 	{
-		object _value = pDataRow[StringLookup.a("\n(3493*6?\u0013>"), pDataRowVersion];
+		object _value = pDataRow[StringDecoder.DecodeString("\n(3493*6?\u0013>"), pDataRowVersion];
 
 		if (_value is System.DBNull)
 			return null;
@@ -90,7 +90,7 @@ public partial class PrincipleBase : RecordBase
 
 		if (dataSet != null)
 		{
-			PlannerDatabase database = (PlannerDatabase) dataSet.ExtendedProperties[StringLookup.a("\u001E;.;8;)?")];
+			PlannerDatabase database = (PlannerDatabase) dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 
 			if (database != null)
 			{
@@ -103,8 +103,8 @@ public partial class PrincipleBase : RecordBase
 	{
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
 
-		criteria.AddFilter(StringLookup.a("\u0008?)/6.\u001B(?;\u0013>"), StringLookup.a("g"), ResultAreaId);
-		criteria.AddFilter(StringLookup.a("\n;(?4.\n(3493*6?\u0013>"), StringLookup.a("g"), ParentPrincipleId);
+		criteria.AddFilter(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), StringDecoder.DecodeString("g"), ResultAreaId);
+		criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\n(3493*6?\u0013>"), StringDecoder.DecodeString("g"), ParentPrincipleId);
 
 		return criteria;
 	}
@@ -389,7 +389,7 @@ public partial class PrincipleBase : RecordBase
 			_Database = pPrinciple.Database;
 			_MasterPrinciple = pPrinciple;
 			_SelectCriteria = new RecordSelectCriteria(true);
-			_SelectCriteria.AddFilter(StringLookup.a("\n;(?4.\n(3493*6?\u0013>"), StringLookup.a("g"), _MasterPrinciple.RecordId);
+			_SelectCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\n(3493*6?\u0013>"), StringDecoder.DecodeString("g"), _MasterPrinciple.RecordId);
 		}
 		public Principle[] FindPrinciples(RecordSelectCriteria pSelectCriteria)
 		{

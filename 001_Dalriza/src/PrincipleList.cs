@@ -28,7 +28,7 @@ public partial class PrincipleList : DataViewRecordList
 		if (pResultAreaId != null)
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria("-", true);
-			criteria.AddFilter(StringLookup.a("\u0008?)/6.\u001B(?;\u0013>"), StringLookup.a("g"), pResultAreaId);
+			criteria.AddFilter(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), StringDecoder.DecodeString("g"), pResultAreaId);
 			AddSelectCriteria(criteria);
 		}
 
@@ -37,12 +37,12 @@ public partial class PrincipleList : DataViewRecordList
 	}
 
 	public virtual void FilterOnParentPrincipleId(object pParentPrincipleId)
-	{ RemoveSelectCriteria(StringLookup.a("\u0005\u0005\u0017;).?(\u0005\n;(?4.\n(3493*6?\u0013>"));
+	{ RemoveSelectCriteria(StringDecoder.DecodeString("\u0005\u0005\u0017;).?(\u0005\n;(?4.\n(3493*6?\u0013>"));
 
 		if (pParentPrincipleId != null)
 		{
-			RecordSelectCriteria criteria = new RecordSelectCriteria(StringLookup.a("\u0005\u0005\u0017;).?(\u0005\n;(?4.\n(3493*6?\u0013>"), true);
-			criteria.AddFilter(StringLookup.a("\n;(?4.\n(3493*6?\u0013>"), StringLookup.a("g"), pParentPrincipleId);
+			RecordSelectCriteria criteria = new RecordSelectCriteria(StringDecoder.DecodeString("\u0005\u0005\u0017;).?(\u0005\n;(?4.\n(3493*6?\u0013>"), true);
+			criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\n(3493*6?\u0013>"), StringDecoder.DecodeString("g"), pParentPrincipleId);
 			AddSelectCriteria(criteria);
 		}
 
@@ -53,7 +53,7 @@ public partial class PrincipleList : DataViewRecordList
 	#endregion
 
 	public override string GetNameLevelExpansionColumn()
-	{ return StringLookup.a("\u000E3.6?"); }
+	{ return StringDecoder.DecodeString("\u000E3.6?"); }
 
 	protected override Type GetRecordComponentType()
 	{ return typeof(Principle); }

@@ -121,7 +121,7 @@ public partial class PrincipleRecord : RecordBase
     /// <summary>This function exists to get the value whether the record is new or not.</summary>
     public static object GetPrincipleIdOrNull(DataRow dr)
     {
-        object retVal = dr[StringLookup.Decode("\n(3493*6?\u0013>")];
+        object retVal = dr[StringDecoder.DecodeString("\n(3493*6?\u0013>")];
         if (retVal is DBNull)
         {
             return null;
@@ -135,7 +135,7 @@ public partial class PrincipleRecord : RecordBase
     /// <summary>Returns the value of the given row version, or null.</summary>
     public static object GetPrincipleIdOrNullForVersion(DataRow dr, DataRowVersion version)
     {
-        object retVal = dr[StringLookup.Decode("\n(3493*6?\u0013>"), version];
+        object retVal = dr[StringDecoder.DecodeString("\n(3493*6?\u0013>"), version];
         if (retVal is DBNull)
         {
             return null;
@@ -171,11 +171,11 @@ public partial class PrincipleRecord : RecordBase
         if (database != null)
         {
             RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-            criteria.AddFilter(StringLookup.Decode("\n;(?4.\n(3493*6?\u0013>"), RecordFilterOperator.Equal, RecordId);
+            criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\n(3493*6?\u0013>"), RecordFilterOperator.Equal, RecordId);
             ArrayList children = database.AchieveCore.GuidingPrinciple.SelectBase(criteria);
             foreach (GuidingPrinciple childRecord in children)
             {
-                GuidingPrinciple copiedChildRecord = (GuidingPrinciple) CopyDeepChild(childRecord, StringLookup.Decode("\n;(?4.\n(3493*6?\u0013>"), replacements);
+                GuidingPrinciple copiedChildRecord = (GuidingPrinciple) CopyDeepChild(childRecord, StringDecoder.DecodeString("\n;(?4.\n(3493*6?\u0013>"), replacements);
                 if (copiedChildRecord != null)
                 {
                     copiedChildRecord.MasterParentPrinciple = newParent;
@@ -219,7 +219,7 @@ public partial class PrincipleRecord : RecordBase
                 if (database.IsNotTopSearchableTable(database.AchieveCore.GuidingPrinciple)) // avoid circular references.
                 {
                     RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-                    criteria.AddFilter(StringLookup.Decode("\n;(?4.\n(3493*6?\u0013>"), RecordFilterOperator.Equal, RecordId);
+                    criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\n(3493*6?\u0013>"), RecordFilterOperator.Equal, RecordId);
                     database.AchieveCore.GuidingPrinciple.Search(criteria, search, path, this, linksFrom, currentHasLinksTo);
                 }
             }
@@ -273,7 +273,7 @@ public partial class PrincipleRecord : RecordBase
         if (DatabaseTable != null)
         {
             RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-            criteria.AddFilter(StringLookup.Decode("\n;(?4.\n(3493*6?\u0013>"), RecordFilterOperator.Equal, PrincipleId);
+            criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\n(3493*6?\u0013>"), RecordFilterOperator.Equal, PrincipleId);
             return DatabaseTable.SelectBase(criteria);
         }
         return base.GetChildRecords();
@@ -287,7 +287,7 @@ public partial class PrincipleRecord : RecordBase
         DataSet dataSet = base.DataSet;
         if (dataSet != null)
         {
-            PlannerDatabase database = (PlannerDatabase) dataSet.ExtendedProperties[StringLookup.Decode("\u001E;.;8;)?")];
+            PlannerDatabase database = (PlannerDatabase) dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
             if (database != null)
             {
                 SetDatabaseTable(database.AchieveCore.GuidingPrinciple);
@@ -312,8 +312,8 @@ public partial class PrincipleRecord : RecordBase
     protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
     {
         RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-        criteria.AddFilter(StringLookup.Decode("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, ResultAreaId);
-        criteria.AddFilter(StringLookup.Decode("\n;(?4.\n(3493*6?\u0013>"), RecordFilterOperator.Equal, ParentPrincipleId);
+        criteria.AddFilter(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, ResultAreaId);
+        criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\n(3493*6?\u0013>"), RecordFilterOperator.Equal, ParentPrincipleId);
         return criteria;
     }
 
@@ -324,10 +324,10 @@ public partial class PrincipleRecord : RecordBase
     protected virtual RecordSelectCriteria GetPrioritizationSelectCriteria(bool forVisibility)
     {
         RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-        criteria.AddFilter(StringLookup.Decode("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, ResultAreaId);
+        criteria.AddFilter(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, ResultAreaId);
         if (forVisibility == false)
         {
-            criteria.AddFilter(StringLookup.Decode("\n;(?4.\n(3493*6?\u0013>"), RecordFilterOperator.Equal, ParentPrincipleId);
+            criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\n(3493*6?\u0013>"), RecordFilterOperator.Equal, ParentPrincipleId);
         }
         return criteria;
     }

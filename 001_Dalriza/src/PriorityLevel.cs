@@ -35,7 +35,7 @@ public partial class PriorityLevel : RecordBase
 
  public static System.Object ReadNullableValue(DataRow row)
  {
-  object fieldValue = row[StringLookup.Get("\n(35(3.#\u0013>")];
+  object fieldValue = row[StringDecoder.DecodeString("\n(35(3.#\u0013>")];
 
   if (fieldValue is System.DBNull)
   {
@@ -47,7 +47,7 @@ public partial class PriorityLevel : RecordBase
 
  public static System.Object ReadNullableValue(DataRow row, DataRowVersion version)
  {
-  object fieldValue = row[StringLookup.Get("\n(35(3.#\u0013>"), version];
+  object fieldValue = row[StringDecoder.DecodeString("\n(35(3.#\u0013>"), version];
 
   if (fieldValue is System.DBNull)
   {
@@ -63,7 +63,7 @@ public partial class PriorityLevel : RecordBase
 
   if (dataSet != null)
   {
-   PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringLookup.Get("\u001E;.;8;)?")];
+   PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 
    if (database != null)
    {

@@ -96,7 +96,7 @@ public partial class ProjectContactRecord : RecordBase {
     
     public static object GetNullableValue(System.Data.DataRow dataRow) {
         
-        System.Object returnValue = dataRow[StringLookup.Decode("\u001B))593;.354\u0013>")];
+        System.Object returnValue = dataRow[StringDecoder.DecodeString("\u001B))593;.354\u0013>")];
         
         if (returnValue is System.DBNull) {
             returnValue = null;
@@ -106,7 +106,7 @@ public partial class ProjectContactRecord : RecordBase {
     }
     public static object GetNullableValue(System.Data.DataRow dataRow, System.Data.DataRowVersion version) {
         
-        System.Object returnValue = dataRow[StringLookup.Decode("\u001B))593;.354\u0013>"), version];
+        System.Object returnValue = dataRow[StringDecoder.DecodeString("\u001B))593;.354\u0013>"), version];
         
         if (returnValue is System.DBNull) {
             returnValue = null;
@@ -126,12 +126,12 @@ public partial class ProjectContactRecord : RecordBase {
         if (copyDatabase != null) {
             
         Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-        selectCriteria.AddFilter(StringLookup.Decode("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId);
+        selectCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId);
         
         System.Collections.ArrayList records = copyDatabase.RecordFinder.SelectRecordList(selectCriteria);
         foreach (TaskContact record in records) {            
             
-            TaskContact copyChild = (TaskContact)base.CopyDeep(record, StringLookup.Decode("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), referenceMap);
+            TaskContact copyChild = (TaskContact)base.CopyDeep(record, StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), referenceMap);
             if (copyChild != null)
                 copyChild.MasterParentProjectContact = copyRecord;
         }
@@ -145,7 +145,7 @@ public partial class ProjectContactRecord : RecordBase {
         if ((searchDatabase != null && searchControl.ContinueSearch && searchDatabase.IsNotTopSearchableTable(searchDatabase.TableRegistry.GetTable<ProjectContactRecord>()))) {
             
             Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-            selectCriteria.AddFilter(StringLookup.Decode("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId);
+            selectCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId);
             searchDatabase.RecordFinder.Search(selectCriteria, searchControl, pathName, this, referenceMap, searchCriteria);
         }                            
     }
@@ -175,7 +175,7 @@ public partial class ProjectContactRecord : RecordBase {
         if (DatabaseTable != null) {
         
             Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-            selectCriteria.AddFilter(StringLookup.Decode("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, AssociationId);
+            selectCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, AssociationId);
             
             return DatabaseTable.SelectBase(selectCriteria);
         }
@@ -187,7 +187,7 @@ public partial class ProjectContactRecord : RecordBase {
         
         System.Data.DataSet ds = DataSet;
         if (ds != null) {
-            PlannerDatabase db = (PlannerDatabase)ds.ExtendedProperties[StringLookup.Decode("\u001E;.;8;)?")];
+            PlannerDatabase db = (PlannerDatabase)ds.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
             if (db != null) {
                 SetDatabaseTable(db.TableRegistry.GetTable<ProjectContactRecord>());
             }

@@ -54,9 +54,9 @@ public partial class ProjectGridForm : ChildView
 			if (resultArea != null)
 			{
 				uvsPlanViews.DisplayLayout.ViewStyleBand = ViewStyleBand.Vertical;
-				if (uvsPlanViews.DisplayLayout.Bands[0].SortedColumns.Exists(StringLookup.Get("\u0008?)/6.\u001B(?;\u0014;7?")))
+				if (uvsPlanViews.DisplayLayout.Bands[0].SortedColumns.Exists(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0014;7?")))
 				{
-					uvsPlanViews.DisplayLayout.Bands[0].SortedColumns.Remove(StringLookup.Get("\u0008?)/6.\u001B(?;\u0014;7?"));
+					uvsPlanViews.DisplayLayout.Bands[0].SortedColumns.Remove(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0014;7?"));
 				}
 				uvsPlanViews.ShowRowNumbers = true;
 
@@ -81,21 +81,21 @@ public partial class ProjectGridForm : ChildView
 			{
 				uvsPlanViews.DisplayLayout.ViewStyleBand = ViewStyleBand.OutlookGroupBy;
 				uvsPlanViews.DisplayLayout.GroupByBox.Hidden = true;
-				uvsPlanViews.DisplayLayout.Bands[0].Columns[StringLookup.Get("\u0008?)/6.\u001B(?;\u0014;7?")].Header.Caption = StringLookup.Get("\u0008?)/6.z\u001B(?;");
-				uvsPlanViews.DisplayLayout.Bands[0].SortedColumns.Add(StringLookup.Get("\u0008?)/6.\u001B(?;\u0014;7?"), false, true);
+				uvsPlanViews.DisplayLayout.Bands[0].Columns[StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0014;7?")].Header.Caption = StringDecoder.DecodeString("\u0008?)/6.z\u001B(?;");
+				uvsPlanViews.DisplayLayout.Bands[0].SortedColumns.Add(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0014;7?"), false, true);
 				uvsPlanViews.ShowRowNumbers = false;
 			}
 			else
 			{
 				uvsPlanViews.DisplayLayout.ViewStyleBand = ViewStyleBand.Vertical;
-				if (uvsPlanViews.DisplayLayout.Bands[0].SortedColumns.Exists(StringLookup.Get("\u0008?)/6.\u001B(?;\u0014;7?")))
+				if (uvsPlanViews.DisplayLayout.Bands[0].SortedColumns.Exists(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0014;7?")))
 				{
-					uvsPlanViews.DisplayLayout.Bands[0].SortedColumns.Remove(StringLookup.Get("\u0008?)/6.\u001B(?;\u0014;7?"));
+					uvsPlanViews.DisplayLayout.Bands[0].SortedColumns.Remove(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0014;7?"));
 				}
 				uvsPlanViews.ShowRowNumbers = true;
 			}
 
-			this.btnResultAreas.Text = StringLookup.Get("\u001B66z") + this.GetFormContext().GetUniqueCurrentRecordIdentifier();
+			this.btnResultAreas.Text = StringDecoder.DecodeString("\u001B66z") + this.GetViewContext().GetPluralTerm();
 			if (this.dsProjectsStarter.DefaultResultAreaId != null)
 			{
 				this.dsProjectsStarter.FilterOnResultAreaId(null);
@@ -110,11 +110,11 @@ public partial class ProjectGridForm : ChildView
 	{
 		base.RowCellAppearanceHandler (sender, row);
 		Project3 project = (Project3)row.GetListObject();
-		if (project != null && row.GetUltraGridRow().Cells.Exists(StringLookup.Get("\t92?>/6?\t.;./)\u000E?\".")))
+		if (project != null && row.GetUltraGridRow().Cells.Exists(StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")))
 		{
 			if (AllowColorInRowCellAppearance)
 			{
-				row.GetUltraGridRow().Cells[StringLookup.Get("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = Project3.TranslatePriorityIdToColor(project.GetPriorityId(), this.GetFormContext());
+				row.GetUltraGridRow().Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = Project3.TranslatePriorityIdToColor(project.GetPriorityId(), this.GetViewContext());
 			}
 		}
 	}
@@ -128,14 +128,14 @@ public partial class ProjectGridForm : ChildView
 
 			if (parentProject != null && parentProject.ChildProjects.Count == 1)
 			{
-				p.PriorityText = StringLookup.Get("\u001Bk");
+				p.PriorityText = StringDecoder.DecodeString("\u001Bk");
 				if (e.GetIgnoredColumn() == null)
-					e.SetIgnoredColumn(StringLookup.Get("\u0014;7?"));
+					e.SetIgnoredColumn(StringDecoder.DecodeString("\u0014;7?"));
 			}
-			ApplyEffort(this.GetFormContext(), p);
+			ApplyEffort(this.GetViewContext(), p);
 
 			if (e.GetIgnoredColumn() == null)
-				e.SetIgnoredColumn(StringLookup.Get("\n(35(3.#\u000E?\"."));
+				e.SetIgnoredColumn(StringDecoder.DecodeString("\n(35(3.#\u000E?\"."));
 
 			if ((parentProject == null) && (SelectedResultAreaId == null))
 			{
@@ -145,8 +145,8 @@ public partial class ProjectGridForm : ChildView
 					using (ResultAreaDialog planViewForm = new ResultAreaDialog())
 					{
 						planViewForm.LoadResultAreaTree(this.dsResultAreaMasters, true);
-						planViewForm.SetDialogText(BenefitRecord.Named(StringLookup.Get("\u001B\u0019\u0012\n(50?9.\u000C3?-\u0005\u0008?)/6.\u001B(?;\u001C5(\u0014?-\n(50?9.\u0016;8?6"), "Select Result Area"));
-						planViewForm.Text = BenefitRecord.Named(StringLookup.Get("\u001B\u0019\u0012\n(50?9.\u000C3?-\u0005\u0008?)/6.\u001B(?;\u001C5(\u0014?-\n(50?9.\u0019;*.354"), "Result Area");
+						planViewForm.SetDialogText(BenefitRecord.Named(StringDecoder.DecodeString("\u001B\u0019\u0012\n(50?9.\u000C3?-\u0005\u0008?)/6.\u001B(?;\u001C5(\u0014?-\n(50?9.\u0016;8?6"), "Select Result Area"));
+						planViewForm.Text = BenefitRecord.Named(StringDecoder.DecodeString("\u001B\u0019\u0012\n(50?9.\u000C3?-\u0005\u0008?)/6.\u001B(?;\u001C5(\u0014?-\n(50?9.\u0019;*.354"), "Result Area");
 						if (DialogService.ShowFormDialog(planViewForm, null) == DialogResult.OK)
 						{
 							if (planViewForm.HasSelection())
@@ -247,10 +247,10 @@ public partial class ProjectGridForm : ChildView
 		Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
 		Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();
 		Infragistics.Win.UltraWinGrid.UltraGridBand ultraGridBand1 = new Infragistics.Win.UltraWinGrid.UltraGridBand("", -1);
-		Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn1 = new Infragistics.Win.UltraWinGrid.UltraGridColumn(StringLookup.Get("\u00195>?"));
-		Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn2 = new Infragistics.Win.UltraWinGrid.UltraGridColumn(StringLookup.Get("\u001E?)9(3*.354"));
-		Infragistics.Win.UltraWinDataSource.UltraDataColumn ultraDataColumn1 = new Infragistics.Win.UltraWinDataSource.UltraDataColumn(StringLookup.Get("\u00195>?"));
-		Infragistics.Win.UltraWinDataSource.UltraDataColumn ultraDataColumn2 = new Infragistics.Win.UltraWinDataSource.UltraDataColumn(StringLookup.Get("\u001E?)9(3*.354"));
+		Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn1 = new Infragistics.Win.UltraWinGrid.UltraGridColumn(StringDecoder.DecodeString("\u00195>?"));
+		Infragistics.Win.UltraWinGrid.UltraGridColumn ultraGridColumn2 = new Infragistics.Win.UltraWinGrid.UltraGridColumn(StringDecoder.DecodeString("\u001E?)9(3*.354"));
+		Infragistics.Win.UltraWinDataSource.UltraDataColumn ultraDataColumn1 = new Infragistics.Win.UltraWinDataSource.UltraDataColumn(StringDecoder.DecodeString("\u00195>?"));
+		Infragistics.Win.UltraWinDataSource.UltraDataColumn ultraDataColumn2 = new Infragistics.Win.UltraWinDataSource.UltraDataColumn(StringDecoder.DecodeString("\u001E?)9(3*.354"));
 		this.pnlInfo = new System.Windows.Forms.Panel();
 		this.chkResultAreasList = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
 		this.cmbResultArea = new MetricDetailForm();
@@ -280,21 +280,21 @@ public partial class ProjectGridForm : ChildView
 		this.pnlInfo.Controls.Add(this.lblProjectsIn);
 		this.pnlInfo.Dock = System.Windows.Forms.DockStyle.Top;
 		this.pnlInfo.Location = new System.Drawing.Point(0, 0);
-		this.pnlInfo.Name = StringLookup.Get("7\u001C36.?(\n;4?6");
+		this.pnlInfo.Name = StringDecoder.DecodeString("7\u001C36.?(\n;4?6");
 		this.pnlInfo.Size = new System.Drawing.Size(616, 24);
 		this.pnlInfo.TabIndex = 1;
 		// 
 		// chkResultAreasList
 		// 
-		appearance1.FontData.BoldAsString = StringLookup.Get("\u000E(/?");
+		appearance1.FontData.BoldAsString = StringDecoder.DecodeString("\u000E(/?");
 		appearance1.ForeColor = System.Drawing.SystemColors.HighlightText;
 		appearance1.ForeColorDisabled = System.Drawing.SystemColors.HighlightText;
 		this.chkResultAreasList.Appearance = appearance1;
 		this.chkResultAreasList.Location = new System.Drawing.Point(464, 0);
-		this.chkResultAreasList.Name = StringLookup.Get("7\t25-\u001D(5/*)\u00185\"");
+		this.chkResultAreasList.Name = StringDecoder.DecodeString("7\t25-\u001D(5/*)\u00185\"");
 		this.chkResultAreasList.Size = new System.Drawing.Size(104, 20);
 		this.chkResultAreasList.TabIndex = 4;
-		this.chkResultAreasList.Text = StringLookup.Get("\t25-z|\u001D(5/*)");
+		this.chkResultAreasList.Text = StringDecoder.DecodeString("\t25-z|\u001D(5/*)");
 		this.chkResultAreasList.UseMnemonics = true;
 		this.chkResultAreasList.CheckedChanged += new System.EventHandler(this.HandleChkResultAreasListCheckedChanged);
 		// 
@@ -304,39 +304,39 @@ public partial class ProjectGridForm : ChildView
 		this.cmbResultArea.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
 		this.cmbResultArea.Location = new System.Drawing.Point(272, 0);
 		this.cmbResultArea.MaxDropDownItems = 12;
-		this.cmbResultArea.Name = StringLookup.Get("7\u000C3?-\u001F>3.5(");
+		this.cmbResultArea.Name = StringDecoder.DecodeString("7\u000C3?-\u001F>3.5(");
 		this.cmbResultArea.Size = new System.Drawing.Size(184, 21);
 		this.cmbResultArea.TabIndex = 3;
 		// 
 		// lblFrom
 		// 
-		this.lblFrom.Font = new System.Drawing.Font(StringLookup.Get("\u000E;257;"), 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+		this.lblFrom.Font = new System.Drawing.Font(StringDecoder.DecodeString("\u000E;257;"), 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 		this.lblFrom.ForeColor = System.Drawing.SystemColors.ControlLightLight;
 		this.lblFrom.Location = new System.Drawing.Point(224, 0);
-		this.lblFrom.Name = StringLookup.Get("7\u000C3?-\u0016;8?6");
+		this.lblFrom.Name = StringDecoder.DecodeString("7\u000C3?-\u0016;8?6");
 		this.lblFrom.Size = new System.Drawing.Size(40, 23);
 		this.lblFrom.TabIndex = 2;
-		this.lblFrom.Text = StringLookup.Get("|\u000C3?-`");
+		this.lblFrom.Text = StringDecoder.DecodeString("|\u000C3?-`");
 		this.lblFrom.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		// 
 		// btnResultAreas
 		// 
-		appearance2.FontData.BoldAsString = StringLookup.Get("\u000E(/?");
+		appearance2.FontData.BoldAsString = StringDecoder.DecodeString("\u000E(/?");
 		appearance2.ForeColor = System.Drawing.Color.White;
 		appearance2.TextVAlign = Infragistics.Win.VAlign.Middle;
 		this.btnResultAreas.Appearance = appearance2;
 		this.btnResultAreas.AutoSize = true;
 		this.btnResultAreas.ButtonStyle = Infragistics.Win.UIElementButtonStyle.Borderless;
-		this.btnResultAreas.Font = new System.Drawing.Font(StringLookup.Get("\u000E;257;"), 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+		this.btnResultAreas.Font = new System.Drawing.Font(StringDecoder.DecodeString("\u000E;257;"), 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 		this.btnResultAreas.Location = new System.Drawing.Point(92, 0);
-		this.btnResultAreas.Name = StringLookup.Get("7\u0008?)/6.\u001B(?;)\u0018/..54");
-		this.btnResultAreas.PopupItemKey = StringLookup.Get("7\u0008?)/6.\u001B(?;\u000E(??");
+		this.btnResultAreas.Name = StringDecoder.DecodeString("7\u0008?)/6.\u001B(?;)\u0018/..54");
+		this.btnResultAreas.PopupItemKey = StringDecoder.DecodeString("7\u0008?)/6.\u001B(?;\u000E(??");
 		this.btnResultAreas.PopupItemProvider = this.popupMaster;
 		this.btnResultAreas.Size = new System.Drawing.Size(121, 24);
 		this.btnResultAreas.Style = Infragistics.Win.Misc.SplitButtonDisplayStyle.DropDownButtonOnly;
 		this.btnResultAreas.SupportThemes = false;
 		this.btnResultAreas.TabIndex = 1;
-		this.btnResultAreas.Text = StringLookup.Get("\u001B66z\u0008?)/6.z\u001B(?;)");
+		this.btnResultAreas.Text = StringDecoder.DecodeString("\u001B66z\u0008?)/6.z\u001B(?;)");
 		this.btnResultAreas.UseMnemonic = false;
 		this.btnResultAreas.WrapText = false;
 		// 
@@ -350,7 +350,7 @@ public partial class ProjectGridForm : ChildView
 			| System.Windows.Forms.AnchorStyles.Left) 
 			| System.Windows.Forms.AnchorStyles.Right)));
 		this.trResultAreas.Location = new System.Drawing.Point(8, 32);
-		this.trResultAreas.Name = StringLookup.Get("7\u0008?)/6.\u001B(?;\u000E(??");
+		this.trResultAreas.Name = StringDecoder.DecodeString("7\u0008?)/6.\u001B(?;\u000E(??");
 		this.trResultAreas.Size = new System.Drawing.Size(272, 184);
 		this.trResultAreas.TabIndex = 2;
 		this.trResultAreas.Visible = false;
@@ -358,13 +358,13 @@ public partial class ProjectGridForm : ChildView
 		// lblProjectsIn
 		// 
 		this.lblProjectsIn.AutoSize = true;
-		this.lblProjectsIn.Font = new System.Drawing.Font(StringLookup.Get("\u000E;257;"), 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+		this.lblProjectsIn.Font = new System.Drawing.Font(StringDecoder.DecodeString("\u000E;257;"), 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 		this.lblProjectsIn.ForeColor = System.Drawing.SystemColors.ControlLightLight;
 		this.lblProjectsIn.Location = new System.Drawing.Point(8, 0);
-		this.lblProjectsIn.Name = StringLookup.Get("7\u0008?)/6.\u001B(?;\u0016;8?6");
+		this.lblProjectsIn.Name = StringDecoder.DecodeString("7\u0008?)/6.\u001B(?;\u0016;8?6");
 		this.lblProjectsIn.Size = new System.Drawing.Size(79, 18);
 		this.lblProjectsIn.TabIndex = 0;
-		this.lblProjectsIn.Text = StringLookup.Get("|\u0008?)/6.z\u001B(?;`");
+		this.lblProjectsIn.Text = StringDecoder.DecodeString("|\u0008?)/6.z\u001B(?;`");
 		this.lblProjectsIn.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		// 
 		// grdProjects
@@ -372,10 +372,10 @@ public partial class ProjectGridForm : ChildView
 		this.grdProjects.SetAllowAdd(true);
 		this.grdProjects.SetRecordFilterButton((string)null);
 		this.grdProjects.Location = new System.Drawing.Point(232, 56);
-		this.grdProjects.Name = StringLookup.Get("7\n(50?9.\u001D(3>");
+		this.grdProjects.Name = StringDecoder.DecodeString("7\n(50?9.\u001D(3>");
 		this.grdProjects.SetRecordFilterText((string)null);
 		this.grdProjects.SetAllowUpdate(true);
-		this.grdProjects.SetPromptColumn(StringLookup.Get("\n(35(3.#\u000E?\"."));
+		this.grdProjects.SetPromptColumn(StringDecoder.DecodeString("\n(35(3.#\u000E?\"."));
 		this.grdProjects.ShowRowNumbers = true;
 		this.grdProjects.Size = new System.Drawing.Size(320, 120);
 		this.grdProjects.TabIndex = 0;
@@ -393,7 +393,7 @@ public partial class ProjectGridForm : ChildView
 		this.ddValueList.DisplayMember = "";
 		this.ddValueList.Font = new System.Drawing.Font("", 7.471698F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 		this.ddValueList.Location = new System.Drawing.Point(144, 152);
-		this.ddValueList.Name = StringLookup.Get("7\t.;./)\u00195>?\u001E(5*>5-4");
+		this.ddValueList.Name = StringDecoder.DecodeString("7\t.;./)\u00195>?\u001E(5*>5-4");
 		this.ddValueList.TabIndex = 3;
 		this.ddValueList.Text = "";
 		this.ddValueList.ValueMember = "";
@@ -406,40 +406,40 @@ public partial class ProjectGridForm : ChildView
 																ultraDataColumn2});
 		this.dsValueList.Rows.AddRange(new object[] {
 														new Infragistics.Win.UltraWinDataSource.UltraDataRow(new object[] {
-																															StringLookup.Get("\u00195>?"),
-																															StringLookup.Get("\u0019"),
-																															StringLookup.Get("\u001E?)9(3*.354"),
-																															StringLookup.Get("\u001957*6?.?>")}),
+																															StringDecoder.DecodeString("\u00195>?"),
+																															StringDecoder.DecodeString("\u0019"),
+																															StringDecoder.DecodeString("\u001E?)9(3*.354"),
+																															StringDecoder.DecodeString("\u001957*6?.?>")}),
 														new Infragistics.Win.UltraWinDataSource.UltraDataRow(new object[] {
-																															StringLookup.Get("\u00195>?"),
-																															StringLookup.Get("\u001E"),
-																															StringLookup.Get("\u001E?)9(3*.354"),
-																															StringLookup.Get("\u001E?6?=;.?>")}),
+																															StringDecoder.DecodeString("\u00195>?"),
+																															StringDecoder.DecodeString("\u001E"),
+																															StringDecoder.DecodeString("\u001E?)9(3*.354"),
+																															StringDecoder.DecodeString("\u001E?6?=;.?>")}),
 														new Infragistics.Win.UltraWinDataSource.UltraDataRow(new object[] {
-																															StringLookup.Get("\u00195>?"),
-																															StringLookup.Get("\u0013\n"),
-																															StringLookup.Get("\u001E?)9(3*.354"),
-																															StringLookup.Get("\u00134z\n(5=(?))")}),
+																															StringDecoder.DecodeString("\u00195>?"),
+																															StringDecoder.DecodeString("\u0013\n"),
+																															StringDecoder.DecodeString("\u001E?)9(3*.354"),
+																															StringDecoder.DecodeString("\u00134z\n(5=(?))")}),
 														new Infragistics.Win.UltraWinDataSource.UltraDataRow(new object[] {
-																															StringLookup.Get("\u00195>?"),
-																															StringLookup.Get("\u0014\t"),
-																															StringLookup.Get("\u001E?)9(3*.354"),
-																															StringLookup.Get("\u00145.z\t.;(.?>")}),
+																															StringDecoder.DecodeString("\u00195>?"),
+																															StringDecoder.DecodeString("\u0014\t"),
+																															StringDecoder.DecodeString("\u001E?)9(3*.354"),
+																															StringDecoder.DecodeString("\u00145.z\t.;(.?>")}),
 														new Infragistics.Win.UltraWinDataSource.UltraDataRow(new object[] {
-																															StringLookup.Get("\u00195>?"),
-																															StringLookup.Get("\n"),
-																															StringLookup.Get("\u001E?)9(3*.354"),
-																															StringLookup.Get("\n5).*54?>")}),
+																															StringDecoder.DecodeString("\u00195>?"),
+																															StringDecoder.DecodeString("\n"),
+																															StringDecoder.DecodeString("\u001E?)9(3*.354"),
+																															StringDecoder.DecodeString("\n5).*54?>")}),
 														new Infragistics.Win.UltraWinDataSource.UltraDataRow(new object[] {
-																															StringLookup.Get("\u00195>?"),
-																															StringLookup.Get("\t\u001E"),
-																															StringLookup.Get("\u001E?)9(3*.354"),
+																															StringDecoder.DecodeString("\u00195>?"),
+																															StringDecoder.DecodeString("\t\u001E"),
+																															StringDecoder.DecodeString("\u001E?)9(3*.354"),
 																															"All"}),
 														new Infragistics.Win.UltraWinDataSource.UltraDataRow(new object[] {
-																															StringLookup.Get("\u00195>?"),
-																															StringLookup.Get("\r"),
-																															StringLookup.Get("\u001E?)9(3*.354"),
-																															StringLookup.Get("\r;3.34=")})});
+																															StringDecoder.DecodeString("\u00195>?"),
+																															StringDecoder.DecodeString("\r"),
+																															StringDecoder.DecodeString("\u001E?)9(3*.354"),
+																															StringDecoder.DecodeString("\r;3.34=")})});
 		// 
 		// ProjectGridForm
 		// 
@@ -447,9 +447,9 @@ public partial class ProjectGridForm : ChildView
 		this.Controls.Add(this.grdProjects);
 		this.Controls.Add(this.trResultAreas);
 		this.Controls.Add(this.pnlInfo);
-		this.Name = StringLookup.Get("\n(50?9.\u000C3?-");
-		this.SetPermission(StringLookup.Get("\n(50?9.)"));
-		this.SetTitle(StringLookup.Get("\n(50?9."));
+		this.Name = StringDecoder.DecodeString("\n(50?9.\u000C3?-");
+		this.SetPermission(StringDecoder.DecodeString("\n(50?9.)"));
+		this.SetTitle(StringDecoder.DecodeString("\n(50?9."));
 		this.Size = new System.Drawing.Size(616, 240);
 		this.pnlInfo.ResumeLayout(false);
 		((System.ComponentModel.ISupportInitialize)(this.cmbResultArea)).EndInit();
@@ -472,9 +472,9 @@ public partial class ProjectGridForm : ChildView
 	private void HandleGridInitializeLayout(object sender, Infragistics.Win.UltraWinGrid.InitializeLayoutEventArgs e)
 	{
 		NoteItemView grid = (NoteItemView) sender;
-		if (grid.DisplayLayout.Bands[0].Columns.Exists(StringLookup.Get("\u001B88(?,3;.?>\t.;./)\u000E?\".")))
+		if (grid.DisplayLayout.Bands[0].Columns.Exists(StringDecoder.DecodeString("\u001B88(?,3;.?>\t.;./)\u000E?\".")))
 		{
-			grid.DisplayLayout.Bands[0].Columns[StringLookup.Get("\u001B88(?,3;.?>\t.;./)\u000E?\".")].ValueList = this.ddValueList;
+			grid.DisplayLayout.Bands[0].Columns[StringDecoder.DecodeString("\u001B88(?,3;.?>\t.;./)\u000E?\".")].ValueList = this.ddValueList;
 		}
 	}
 

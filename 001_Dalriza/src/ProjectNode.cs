@@ -98,7 +98,7 @@ public class ProjectNode: InformationRecord, IKeywordsEditor
 			case FieldDefinition.ColumnType.Complete:
 				return GetProjectRecord().CompletionBox;
 			case FieldDefinition.ColumnType.AbbreviatedStatus:
-				return GetProjectRecord().IsFinished();
+				return GetProjectRecord().IsFinished;
 			case FieldDefinition.ColumnType.StatusText:
 				return GetProjectRecord().AbbreviatedStatusText;
 			case FieldDefinition.ColumnType.Deadline:
@@ -399,7 +399,7 @@ public class ProjectNode: InformationRecord, IKeywordsEditor
 
 	protected override bool CheckPerformPromotionForDrop( RecordBase item, RecordBase otherParent, bool moveOnly )
 	{
-		DialogResult result = SyncItemRecord.ShowMessageBox(
+		DialogResult result = MessageBox.Show(
 			TextFormatter.Format( StringDecoder.DecodeString( "\n(50?9.\n(5\"#\u0005\n(575.?" ),
 				"There are tasks associated with this project. " ),
 			TextFormatter.Format( StringDecoder.DecodeString( "\n(50?9.\n(5\"#\u0005\n(575.?\u000E3.6?" ), string.Empty ),
@@ -420,7 +420,7 @@ public class ProjectNode: InformationRecord, IKeywordsEditor
 		{
 			if ( this.GetProjectRecord() == null )
 				return false;
-			return this.GetProjectRecord().GetModifiedDate();
+			return this.GetProjectRecord().IsGoalForm;
 		}
 	}
 
@@ -521,7 +521,7 @@ public class ProjectNode: InformationRecord, IKeywordsEditor
 	{
 		get
 		{
-			return this.GetProjectRecord().GetSharedCount();
+			return this.GetProjectRecord().IsCancelled;
 		}
 	}
 

@@ -77,17 +77,17 @@ public class ProjectRecordGridsView : TimesheetForm.WeekPage
         if (grid == mProjectsGrid)
         {
             Project3 p = (Project3)row.GetRecord();
-            if (p != null && row.GetUltraGridRow().Cells.Exists(StringLookup.Get("\t92?>/6?\t.;./)\u000E?\".")))
+            if (p != null && row.GetUltraGridRow().Cells.Exists(StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")))
             {
-                row.GetUltraGridRow().Cells[StringLookup.Get("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = Project3.GetStatusColor(p.GetStatus(), GetDocument());
+                row.GetUltraGridRow().Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = Project3.GetStatusColor(p.GetStatus(), GetDocument());
             }
         }
         else if (grid == mTasksGrid)
         {
             TaskRecord2 t = (TaskRecord2)row.GetRecord();
-            if (t != null && row.GetUltraGridRow().Cells.Exists(StringLookup.Get("\t92?>/6?\t.;./)\u000E?\".")))
+            if (t != null && row.GetUltraGridRow().Cells.Exists(StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")))
             {
-                row.GetUltraGridRow().Cells[StringLookup.Get("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = TaskRecord2.GetStatusColor(t.GetStatus(), GetDocument());
+                row.GetUltraGridRow().Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = TaskRecord2.GetStatusColor(t.GetStatus(), GetDocument());
             }
         }
     }
@@ -147,14 +147,14 @@ public class ProjectRecordGridsView : TimesheetForm.WeekPage
         this.mProjectsGrid.DisplayLayout.TabNavigation = Infragistics.Win.UltraWinGrid.TabNavigation.NextControlOnLastCell;
         this.mProjectsGrid.GridLayout = null;
         this.mProjectsGrid.Location = new System.Drawing.Point(8, 24);
-        this.mProjectsGrid.Name = StringLookup.Get("7\n(50?9.)\u001D(3>");
+        this.mProjectsGrid.Name = StringDecoder.DecodeString("7\n(50?9.)\u001D(3>");
         this.mProjectsGrid.RecordLabel = null;
         this.mProjectsGrid.SearchInProgress = true;
         this.mProjectsGrid.ShowRowNumbers = true;
         this.mProjectsGrid.Size = new System.Drawing.Size(512, 160);
         StatusBarHelper.SetStatusBarText(this.mProjectsGrid, "");
         this.mProjectsGrid.TabIndex = 1;
-        this.mProjectsGrid.Text = StringLookup.Get("\n(50?9.)");
+        this.mProjectsGrid.Text = StringDecoder.DecodeString("\n(50?9.)");
         this.mProjectsGrid.AfterCellActivate += new System.EventHandler(this.mProjectsGrid_AfterCellActivate);
         // 
         // mControlsPanel
@@ -163,7 +163,7 @@ public class ProjectRecordGridsView : TimesheetForm.WeekPage
         this.mControlsPanel.Controls.Add(this.mTasksPanel);
         this.mControlsPanel.Controls.Add(this.mListPanel);
         this.mControlsPanel.Location = new System.Drawing.Point(0, 32);
-        this.mControlsPanel.Name = StringLookup.Get("7\t*(34=?(\n;4?6");
+        this.mControlsPanel.Name = StringDecoder.DecodeString("7\t*(34=?(\n;4?6");
         this.mControlsPanel.Size = new System.Drawing.Size(528, 472);
         StatusBarHelper.SetStatusBarText(this.mControlsPanel, "");
         this.mControlsPanel.TabIndex = 1;
@@ -174,7 +174,7 @@ public class ProjectRecordGridsView : TimesheetForm.WeekPage
         this.mTasksPanel.Controls.Add(this.mTasksGrid);
         this.mTasksPanel.Controls.Add(this.mTasksLabel);
         this.mTasksPanel.Location = new System.Drawing.Point(0, 224);
-        this.mTasksPanel.Name = StringLookup.Get("7\u000E;)1)\n;4?6");
+        this.mTasksPanel.Name = StringDecoder.DecodeString("7\u000E;)1)\n;4?6");
         this.mTasksPanel.Size = new System.Drawing.Size(528, 160);
         StatusBarHelper.SetStatusBarText(this.mTasksPanel, "");
         this.mTasksPanel.TabIndex = 1;
@@ -186,14 +186,14 @@ public class ProjectRecordGridsView : TimesheetForm.WeekPage
         this.mTasksGrid.DisplayLayout.TabNavigation = Infragistics.Win.UltraWinGrid.TabNavigation.NextControlOnLastCell;
         this.mTasksGrid.GridLayout = null;
         this.mTasksGrid.Location = new System.Drawing.Point(8, 24);
-        this.mTasksGrid.Name = StringLookup.Get("7\u000E;)1)\u001D(3>");
+        this.mTasksGrid.Name = StringDecoder.DecodeString("7\u000E;)1)\u001D(3>");
         this.mTasksGrid.RecordLabel = null;
         this.mTasksGrid.SearchInProgress = true;
         this.mTasksGrid.ShowRowNumbers = true;
         this.mTasksGrid.Size = new System.Drawing.Size(512, 128);
         StatusBarHelper.SetStatusBarText(this.mTasksGrid, "");
         this.mTasksGrid.TabIndex = 1;
-        this.mTasksGrid.Text = StringLookup.Get("\u000E;)1)");
+        this.mTasksGrid.Text = StringDecoder.DecodeString("\u000E;)1)");
         // 
         // mTasksLabel
         // 
@@ -201,7 +201,7 @@ public class ProjectRecordGridsView : TimesheetForm.WeekPage
         this.mTasksLabel.Name = "";
         StatusBarHelper.SetStatusBarText(this.mTasksLabel, "");
         this.mTasksLabel.TabIndex = 0;
-        this.mTasksLabel.Text = StringLookup.Get("|\u000E;)1)`");
+        this.mTasksLabel.Text = StringDecoder.DecodeString("|\u000E;)1)`");
         // 
         // mListPanel
         // 
@@ -209,7 +209,7 @@ public class ProjectRecordGridsView : TimesheetForm.WeekPage
         this.mListPanel.Controls.Add(this.mProjectsGrid);
         this.mListPanel.Controls.Add(this.mProjectsLabel);
         this.mListPanel.Location = new System.Drawing.Point(0, 8);
-        this.mListPanel.Name = StringLookup.Get("7\n(50?9.)\n;4?6");
+        this.mListPanel.Name = StringDecoder.DecodeString("7\n(50?9.)\n;4?6");
         this.mListPanel.Size = new System.Drawing.Size(528, 192);
         StatusBarHelper.SetStatusBarText(this.mListPanel, "");
         this.mListPanel.TabIndex = 0;
@@ -220,13 +220,13 @@ public class ProjectRecordGridsView : TimesheetForm.WeekPage
         this.mProjectsLabel.Name = "";
         StatusBarHelper.SetStatusBarText(this.mProjectsLabel, "");
         this.mProjectsLabel.TabIndex = 0;
-        this.mProjectsLabel.Text = StringLookup.Get("|\n(50?9.)`");
+        this.mProjectsLabel.Text = StringDecoder.DecodeString("|\n(50?9.)`");
         // 
         // ProjectRecordGridsView
         // 
         this.Controls.Add(this.mControlsPanel);
         this.Controls.Add(this.mResourcesLabel);
-        this.Name = StringLookup.Get("\r\n\0\n(50?9.\n(35(3.3 ;.354\n;=?");
+        this.Name = StringDecoder.DecodeString("\r\n\0\n(50?9.\n(35(3.3 ;.354\n;=?");
         this.Size = new System.Drawing.Size(528, 504);
         StatusBarHelper.SetStatusBarText(this, "");
         ((System.ComponentModel.ISupportInitialize)(this.mProjectsGrid)).EndInit();

@@ -22,7 +22,7 @@ public class ProjectRecordPage : ProjectForm.RecordPageBase
 		{
 			ProjectRecord project = base.b();
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-			criteria.AddFilter(StringLookup.a("\u0015-4?(\u0013>"), RecordFilterOperator.Equal, project.ProjectId);
+			criteria.AddFilter(StringDecoder.DecodeString("\u0015-4?(\u0013>"), RecordFilterOperator.Equal, project.ProjectId);
 			((DataSetBase)base.g()).a().a().a(((DataSetBase)base.h().a()).a().a(), criteria);
 			this.RegisterRecordTable(((DataSetBase)base.g()).a().a());
 			this.RegisterDetailRecordType(64, ((DataSetBase)base.g()).a().a());
@@ -72,20 +72,20 @@ public class ProjectRecordPage : ProjectForm.RecordPageBase
 		base.SuspendLayout();
 		this.metricsGrid.Anchor = AnchorStyles.Bottom | AnchorStyles.Right | AnchorStyles.Left | AnchorStyles.Top;
 		this.metricsGrid.DisplayLayout.TabNavigation = Infragistics.Win.UltraWinGrid.TabNavigation.NextControlOnLastCell;
-		this.metricsGrid.e(StringLookup.a(""));
+		this.metricsGrid.e(StringDecoder.DecodeString(""));
 		this.metricsGrid.Location = new System.Drawing.Point(8, 8);
-		this.metricsGrid.Name = StringLookup.a("7\u0017?.(39)\u001D(3>");
-		this.metricsGrid.f(StringLookup.a("\u0017?.(39)"));
+		this.metricsGrid.Name = StringDecoder.DecodeString("7\u0017?.(39)\u001D(3>");
+		this.metricsGrid.f(StringDecoder.DecodeString("\u0017?.(39)"));
 		this.metricsGrid.u(true);
 		this.metricsGrid.t(true);
 		this.metricsGrid.Size = new System.Drawing.Size(552, 256);
-		StatusBarHelper.SetStatusBarText(this.metricsGrid, StringLookup.a(""));
+		StatusBarHelper.SetStatusBarText(this.metricsGrid, StringDecoder.DecodeString(""));
 		this.metricsGrid.TabIndex = 0;
-		this.metricsGrid.Text = StringLookup.a("\u0017?.(39)");
+		this.metricsGrid.Text = StringDecoder.DecodeString("\u0017?.(39)");
 		base.Controls.Add(this.metricsGrid);
-		base.Name = StringLookup.a("\u001D\u0013\u0017?.(39)\n;=?");
+		base.Name = StringDecoder.DecodeString("\u001D\u0013\u0017?.(39)\n;=?");
 		base.Size = new System.Drawing.Size(568, 272);
-		StatusBarHelper.SetStatusBarText(this, StringLookup.a(""));
+		StatusBarHelper.SetStatusBarText(this, StringDecoder.DecodeString(""));
 		((ISupportInitialize)this.metricsGrid).EndInit();
 		base.ResumeLayout(false);
 	}

@@ -23,7 +23,7 @@ public class ProjectResource :
 	/// <returns></returns>
 	public static string GetNullableColumnValue(DataRow row)
 	{
-		return row[StringLookup.Get("\u0008?)5/(9?\u0014;7?")] as string;
+		return row[StringDecoder.DecodeString("\u0008?)5/(9?\u0014;7?")] as string;
 	}
 
 	/// <summary>

@@ -64,7 +64,7 @@ public class RecordDetailForm : DependentInformationForm
 	{
 		this.InitializeComponent();
 		RecordSelectCriteria lCriteria = new RecordSelectCriteria(true);
-		lCriteria.AddFilter(StringLookup.a("\u0008?)/6.\u001B(?;\u0013>"), StringLookup.a("g"), aCID);
+		lCriteria.AddFilter(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), StringDecoder.DecodeString("g"), aCID);
 		this.DetailRecordCriteria = lCriteria;
 		this.RegisterMainRecordTable(((DataSetBase)aParent.a()).a().a(), aCID);
 		this.RequiresDatabaseClone = true;
@@ -126,9 +126,9 @@ public class RecordDetailForm : DependentInformationForm
 	private void InitializeComponent()
 	{
 		this.components = new System.ComponentModel.Container();
-		Infragistics.Win.UltraWinToolbars.UltraToolbar toolbar1 = new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringLookup.a("\u0017;34\u0017?4/"));
-		Infragistics.Win.UltraWinToolbars.UltraToolbar toolbar2 = new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringLookup.a("\t.;4>;(>\u000E5568;("));
-		Infragistics.Win.UltraWinToolbars.UltraToolbar toolbar3 = new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringLookup.a("\u001C5(7;.\u000E5568;("));
+		Infragistics.Win.UltraWinToolbars.UltraToolbar toolbar1 = new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringDecoder.DecodeString("\u0017;34\u0017?4/"));
+		Infragistics.Win.UltraWinToolbars.UltraToolbar toolbar2 = new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringDecoder.DecodeString("\t.;4>;(>\u000E5568;("));
+		Infragistics.Win.UltraWinToolbars.UltraToolbar toolbar3 = new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringDecoder.DecodeString("\u001C5(7;.\u000E5568;("));
 		ActiproSoftware.UIStudio.TabStrip.VisualStudio2005ToolWindowTabStripRenderer tabStripRenderer1 = new ActiproSoftware.UIStudio.TabStrip.VisualStudio2005ToolWindowTabStripRenderer();
 		this._ToolbarsManager = new Infragistics.Win.UltraWinToolbars.UltraToolbarsManager(this.components);
 		this.pnlContainer = new System.Windows.Forms.Panel();
@@ -163,10 +163,10 @@ public class RecordDetailForm : DependentInformationForm
 		toolbar1.DockedColumn = 0;
 		toolbar1.DockedRow = 0;
 		toolbar1.IsMainMenuBar = true;
-		toolbar1.Text = StringLookup.a("\u0017;34\u0017?4/");
+		toolbar1.Text = StringDecoder.DecodeString("\u0017;34\u0017?4/");
 		toolbar2.DockedColumn = 0;
 		toolbar2.DockedRow = 1;
-		toolbar2.Text = StringLookup.a("\t.;4>;(>z\u000E5568;(");
+		toolbar2.Text = StringDecoder.DecodeString("\t.;4>;(>z\u000E5568;(");
 		toolbar3.DockedColumn = 1;
 		toolbar3.DockedRow = 1;
 		toolbar3.Text = "Current Filter";
@@ -177,42 +177,42 @@ public class RecordDetailForm : DependentInformationForm
 		this.pnlContainer.Cursor = System.Windows.Forms.Cursors.Default;
 		this.pnlContainer.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.pnlContainer.Location = new System.Drawing.Point(0, 71);
-		this.pnlContainer.Name = StringLookup.a("\u0008?)/6.\u001B(?;\u00134<5(7;.354\u001C5(7\u0005\u001C366\u0005\n;4?6");
+		this.pnlContainer.Name = StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u00134<5(7;.354\u001C5(7\u0005\u001C366\u0005\n;4?6");
 		this.pnlContainer.Size = new System.Drawing.Size(672, 349);
 		this.pnlContainer.TabIndex = 0;
 		this.GeneralInformationFormTopLevel.IsDetailsEnabled = true;
 		this.GeneralInformationFormTopLevel.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.GeneralInformationFormTopLevel.InformationForm = null;
 		this.GeneralInformationFormTopLevel.Location = new System.Drawing.Point(0, 0);
-		this.GeneralInformationFormTopLevel.Name = StringLookup.a("7\u001D?4?(;6\n;=?");
+		this.GeneralInformationFormTopLevel.Name = StringDecoder.DecodeString("7\u001D?4?(;6\n;=?");
 		this.GeneralInformationFormTopLevel.Size = new System.Drawing.Size(672, 327);
 		this.GeneralInformationFormTopLevel.TabIndex = 7;
 		this.NotesInformationForm.IsDetailsEnabled = true;
 		this.NotesInformationForm.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.NotesInformationForm.InformationForm = null;
 		this.NotesInformationForm.Location = new System.Drawing.Point(0, 0);
-		this.NotesInformationForm.Name = StringLookup.a("7\t\r\u0015\u000E\n;=?");
+		this.NotesInformationForm.Name = StringDecoder.DecodeString("7\t\r\u0015\u000E\n;=?");
 		this.NotesInformationForm.Size = new System.Drawing.Size(472, 278);
 		this.NotesInformationForm.TabIndex = 11;
 		this.MotivationInformationForm.IsDetailsEnabled = true;
 		this.MotivationInformationForm.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.MotivationInformationForm.InformationForm = null;
 		this.MotivationInformationForm.Location = new System.Drawing.Point(0, 0);
-		this.MotivationInformationForm.Name = StringLookup.a("7\r3)2\n;=?");
+		this.MotivationInformationForm.Name = StringDecoder.DecodeString("7\r3)2\n;=?");
 		this.MotivationInformationForm.Size = new System.Drawing.Size(472, 278);
 		this.MotivationInformationForm.TabIndex = 10;
 		this.HistoryInformationForm.IsDetailsEnabled = true;
 		this.HistoryInformationForm.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.HistoryInformationForm.InformationForm = null;
 		this.HistoryInformationForm.Location = new System.Drawing.Point(0, 0);
-		this.HistoryInformationForm.Name = StringLookup.a("7\u000C3)354\n;=?");
+		this.HistoryInformationForm.Name = StringDecoder.DecodeString("7\u000C3)354\n;=?");
 		this.HistoryInformationForm.Size = new System.Drawing.Size(472, 278);
 		this.HistoryInformationForm.TabIndex = 9;
 		((DetailRecordControl)this.MissionInformationForm).IsDetailsEnabled = true;
 		this.MissionInformationForm.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.MissionInformationForm.InformationForm = null;
 		this.MissionInformationForm.Location = new System.Drawing.Point(0, 0);
-		this.MissionInformationForm.Name = StringLookup.a("7\u00173))354\n;=?");
+		this.MissionInformationForm.Name = StringDecoder.DecodeString("7\u00173))354\n;=?");
 		this.MissionInformationForm.Size = new System.Drawing.Size(472, 278);
 		this.MissionInformationForm.TabIndex = 8;
 		this._UltraToolbarsDockAreaLeft.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
@@ -220,7 +220,7 @@ public class RecordDetailForm : DependentInformationForm
 		this._UltraToolbarsDockAreaLeft.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Left;
 		this._UltraToolbarsDockAreaLeft.ForeColor = System.Drawing.SystemColors.ControlText;
 		this._UltraToolbarsDockAreaLeft.Location = new System.Drawing.Point(0, 71);
-		this._UltraToolbarsDockAreaLeft.Name = StringLookup.a("\u0005\u0008?)/6.\u001B(?;\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u0016?<.");
+		this._UltraToolbarsDockAreaLeft.Name = StringDecoder.DecodeString("\u0005\u0008?)/6.\u001B(?;\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u0016?<.");
 		this._UltraToolbarsDockAreaLeft.Size = new System.Drawing.Size(0, 349);
 		this._UltraToolbarsDockAreaLeft.ToolbarsManager = this._ToolbarsManager;
 		this._UltraToolbarsDockAreaRight.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
@@ -228,7 +228,7 @@ public class RecordDetailForm : DependentInformationForm
 		this._UltraToolbarsDockAreaRight.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Right;
 		this._UltraToolbarsDockAreaRight.ForeColor = System.Drawing.SystemColors.ControlText;
 		this._UltraToolbarsDockAreaRight.Location = new System.Drawing.Point(672, 71);
-		this._UltraToolbarsDockAreaRight.Name = StringLookup.a("\u0005\u0008?)/6.\u001B(?;\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
+		this._UltraToolbarsDockAreaRight.Name = StringDecoder.DecodeString("\u0005\u0008?)/6.\u001B(?;\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
 		this._UltraToolbarsDockAreaRight.Size = new System.Drawing.Size(0, 349);
 		this._UltraToolbarsDockAreaRight.ToolbarsManager = this._ToolbarsManager;
 		this._UltraToolbarsDockAreaTop.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
@@ -236,7 +236,7 @@ public class RecordDetailForm : DependentInformationForm
 		this._UltraToolbarsDockAreaTop.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Top;
 		this._UltraToolbarsDockAreaTop.ForeColor = System.Drawing.SystemColors.ControlText;
 		this._UltraToolbarsDockAreaTop.Location = new System.Drawing.Point(0, 0);
-		this._UltraToolbarsDockAreaTop.Name = StringLookup.a("\u0005\u0008?)/6.\u001B(?;\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u000E5*");
+		this._UltraToolbarsDockAreaTop.Name = StringDecoder.DecodeString("\u0005\u0008?)/6.\u001B(?;\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u000E5*");
 		this._UltraToolbarsDockAreaTop.Size = new System.Drawing.Size(672, 71);
 		this._UltraToolbarsDockAreaTop.ToolbarsManager = this._ToolbarsManager;
 		this.bottomDockArea.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
@@ -244,11 +244,11 @@ public class RecordDetailForm : DependentInformationForm
 		this.bottomDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Bottom;
 		this.bottomDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
 		this.bottomDockArea.Location = new System.Drawing.Point(0, 420);
-		this.bottomDockArea.Name = StringLookup.a("\u0005\u0008?)/6.\u001B(?;\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
+		this.bottomDockArea.Name = StringDecoder.DecodeString("\u0005\u0008?)/6.\u001B(?;\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
 		this.bottomDockArea.Size = new System.Drawing.Size(672, 0);
 		this.bottomDockArea.ToolbarsManager = this._ToolbarsManager;
 		this._StatusBar.Location = new System.Drawing.Point(0, 420);
-		this._StatusBar.Name = StringLookup.a("7\t.;./)\u0018;(");
+		this._StatusBar.Name = StringDecoder.DecodeString("7\t.;./)\u0018;(");
 		this._StatusBar.Size = new System.Drawing.Size(672, 23);
 		this._StatusBar.TabIndex = 5;
 		this._StatusBar.Text = "Ready";
@@ -260,7 +260,7 @@ public class RecordDetailForm : DependentInformationForm
 		this.TabControl.Controls.Add(this.TabNotesPage);
 		this.TabControl.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.TabControl.Location = new System.Drawing.Point(0, 71);
-		this.TabControl.Name = StringLookup.a("7\u000E;8\t.(3*");
+		this.TabControl.Name = StringDecoder.DecodeString("7\u000E;8\t.(3*");
 		this.TabControl.Renderer = tabStripRenderer1;
 		this.TabControl.Size = new System.Drawing.Size(672, 349);
 		this.TabControl.TabIndex = 0;
@@ -269,53 +269,53 @@ public class RecordDetailForm : DependentInformationForm
 		//
 		this.TabGeneralInfoForm.Anchor = System.Windows.Forms.AnchorStyles.None;
 		this.TabGeneralInfoForm.Controls.Add(this.GeneralInformationFormTopLevel);
-		this.TabGeneralInfoForm.Key = StringLookup.a("\u001D?4?(;6\n;=?");
+		this.TabGeneralInfoForm.Key = StringDecoder.DecodeString("\u001D?4?(;6\n;=?");
 		this.TabGeneralInfoForm.Location = new System.Drawing.Point(0, 22);
-		this.TabGeneralInfoForm.Name = StringLookup.a("7\u001D?4?(;6\u000E;8\t.(3*\n;=?");
+		this.TabGeneralInfoForm.Name = StringDecoder.DecodeString("7\u001D?4?(;6\u000E;8\t.(3*\n;=?");
 		this.TabGeneralInfoForm.Size = new System.Drawing.Size(672, 327);
-		this.TabGeneralInfoForm.Text = StringLookup.a("\u001D?4?(;6");
+		this.TabGeneralInfoForm.Text = StringDecoder.DecodeString("\u001D?4?(;6");
 		this.TabGeneralInfoForm.TabIndex = 0;
 		//
 		// TabMissionPage
 		//
 		this.TabMissionPage.Anchor = System.Windows.Forms.AnchorStyles.None;
 		this.TabMissionPage.Controls.Add(this.MissionInformationForm);
-		this.TabMissionPage.Key = StringLookup.a("\u00173))354\n;=?");
+		this.TabMissionPage.Key = StringDecoder.DecodeString("\u00173))354\n;=?");
 		this.TabMissionPage.Location = new System.Drawing.Point(286, 85);
-		this.TabMissionPage.Name = StringLookup.a("7\u00173))354\u000E;8\t.(3*\n;=?");
+		this.TabMissionPage.Name = StringDecoder.DecodeString("7\u00173))354\u000E;8\t.(3*\n;=?");
 		this.TabMissionPage.Size = new System.Drawing.Size(472, 278);
-		this.TabMissionPage.Text = StringLookup.a("\u00173))354");
+		this.TabMissionPage.Text = StringDecoder.DecodeString("\u00173))354");
 		this.TabMissionPage.TabIndex = 1;
 		//
 		// TabHistoryPage
 		//
 		this.TabHistoryPage.Anchor = System.Windows.Forms.AnchorStyles.None;
 		this.TabHistoryPage.Controls.Add(this.HistoryInformationForm);
-		this.TabHistoryPage.Key = StringLookup.a("\u000C3)354\n;=?");
+		this.TabHistoryPage.Key = StringDecoder.DecodeString("\u000C3)354\n;=?");
 		this.TabHistoryPage.Location = new System.Drawing.Point(286, 85);
-		this.TabHistoryPage.Name = StringLookup.a("7\u000C3)354\u000E;8\t.(3*\n;=?");
+		this.TabHistoryPage.Name = StringDecoder.DecodeString("7\u000C3)354\u000E;8\t.(3*\n;=?");
 		this.TabHistoryPage.Size = new System.Drawing.Size(472, 278);
-		this.TabHistoryPage.Text = StringLookup.a("\u000C3)354");
+		this.TabHistoryPage.Text = StringDecoder.DecodeString("\u000C3)354");
 		this.TabHistoryPage.TabIndex = 2;
 		//
 		// TabMotivationPage
 		//
 		this.TabMotivationPage.Anchor = System.Windows.Forms.AnchorStyles.None;
 		this.TabMotivationPage.Controls.Add(this.MotivationInformationForm);
-		this.TabMotivationPage.Key = StringLookup.a("\r3)2\n;=?");
+		this.TabMotivationPage.Key = StringDecoder.DecodeString("\r3)2\n;=?");
 		this.TabMotivationPage.Location = new System.Drawing.Point(286, 85);
-		this.TabMotivationPage.Name = StringLookup.a("7\r3)2\u000E;8\t.(3*\n;=?");
+		this.TabMotivationPage.Name = StringDecoder.DecodeString("7\r3)2\u000E;8\t.(3*\n;=?");
 		this.TabMotivationPage.Size = new System.Drawing.Size(472, 278);
-		this.TabMotivationPage.Text = StringLookup.a("\r3)2");
+		this.TabMotivationPage.Text = StringDecoder.DecodeString("\r3)2");
 		this.TabMotivationPage.TabIndex = 3;
 		//
 		// TabNotesPage
 		//
 		this.TabNotesPage.Anchor = System.Windows.Forms.AnchorStyles.None;
 		this.TabNotesPage.Controls.Add(this.NotesInformationForm);
-		this.TabNotesPage.Key = StringLookup.a("\t\r\u0015\u000E\n;=?");
+		this.TabNotesPage.Key = StringDecoder.DecodeString("\t\r\u0015\u000E\n;=?");
 		this.TabNotesPage.Location = new System.Drawing.Point(286, 85);
-		this.TabNotesPage.Name = StringLookup.a("7\t\r\u0015\u000E\u000E;8\t.(3*\n;=?");
+		this.TabNotesPage.Name = StringDecoder.DecodeString("7\t\r\u0015\u000E\u000E;8\t.(3*\n;=?");
 		this.TabNotesPage.Size = new System.Drawing.Size(472, 278);
 		this.TabNotesPage.Text = "";
 		this.TabNotesPage.TabIndex = 4;
@@ -328,8 +328,8 @@ public class RecordDetailForm : DependentInformationForm
 		this.Controls.Add(this._UltraToolbarsDockAreaTop);
 		this.Controls.Add(this.bottomDockArea);
 		this.Controls.Add(this._StatusBar);
-		this.Name = StringLookup.a("\u0008?)/6.\u001B(?;\u00134<5(7;.354\u001C5(7");
-		this.Text = StringLookup.a("\u0008?)/6.\u001B(?;\u00134<5(7;.354\u001C5(7");
+		this.Name = StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u00134<5(7;.354\u001C5(7");
+		this.Text = StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u00134<5(7;.354\u001C5(7");
 		((System.ComponentModel.ISupportInitialize)(this._ToolbarsManager)).EndInit();
 		((System.ComponentModel.ISupportInitialize)(this.TabControl)).EndInit();
 		this.TabControl.ResumeLayout(false);

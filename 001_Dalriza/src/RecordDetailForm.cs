@@ -18,7 +18,7 @@ public class RecordDetailForm : RecordFormBase
         RecordSelectCriteria frc_ = new RecordSelectCriteria(true);
         frc_.AddFilter(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, gCHOICE_);
         DetailRecordCriteria = frc_;
-        RegisterMainRecordTable(((DataSetBase)o_.GetDatabase()).GetRecord().GetRecordTable(), gCHOICE_);
+        RegisterMainRecordTable(o_.GetDatabase().TableOf(DataSetBase.RecordType.ResultAreasTable), gCHOICE_);
         RequiresDatabaseClone = true;
         CommonInitialization();
     }
@@ -46,7 +46,7 @@ public class RecordDetailForm : RecordFormBase
     protected override void UpdateCaption()
     {
         string sOldCaption_ = CurrentCaption;
-        string sNewCaption_ = info_Info.GetParentForm() + StringDecoder.DecodeString("");
+        string sNewCaption_ = info_Info.GetRecordTypeCode() + StringDecoder.DecodeString("");
 
         if (sOldCaption_ != sNewCaption_) Text = sNewCaption_;
         base.UpdateCaption();
@@ -115,7 +115,7 @@ public class RecordDetailForm : RecordFormBase
         ActiproSoftware.UIStudio.TabStrip.VisualStudio2005ToolWindowTabStripRenderer tabStripRenderer = new ActiproSoftware.UIStudio.TabStrip.VisualStudio2005ToolWindowTabStripRenderer();
         this.ultraToolbarsManager1 = new Infragistics.Win.UltraWinToolbars.UltraToolbarsManager(this.components);
         this.pnlDummy = new System.Windows.Forms.Panel();
-        this.info_Info = new SettingsForm();
+        this.info_Info = new RiskDetailControl();
         this.info_Att = new SwotControl();
         this.info_Eval = new MotivationQuadrantScreen();
         this.info_Profic = new IdealVisionControl();
@@ -126,11 +126,11 @@ public class RecordDetailForm : RecordFormBase
         this.dockableWindowControl_B = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
         this.statusBar1 = new Infragistics.Win.UltraWinStatusBar.UltraStatusBar();
         this.tabStrip1 = new ActiproSoftware.UIStudio.TabStrip.TabStrip();
-        this.tabInfo = new ContactHistoryEntry();
-        this.tabDescr = new ContactHistoryEntry();
-        this.tabProfic = new ContactHistoryEntry();
-        this.tabEval = new ContactHistoryEntry();
-        this.tabAtt = new ContactHistoryEntry();
+        this.tabInfo = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
+        this.tabDescr = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
+        this.tabProfic = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
+        this.tabEval = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
+        this.tabAtt = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
         this.tabPage1 = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
         this.info_links = new NotesForm();
         ((System.ComponentModel.ISupportInitialize)(this.ultraToolbarsManager1)).BeginInit();
@@ -185,7 +185,7 @@ public class RecordDetailForm : RecordFormBase
         //
         // info_Info
         //
-        this.info_Info.AllowAutoScroll = true;
+        this.info_Info.AutoScroll = true;
         this.info_Info.Dock = System.Windows.Forms.DockStyle.Fill;
         this.info_Info.InformationForm = null;
         this.info_Info.Location = new System.Drawing.Point(0, 0);
@@ -195,7 +195,7 @@ public class RecordDetailForm : RecordFormBase
         //
         // info_Att
         //
-        ((ChildFormBase)this.info_Att).AllowAutoScroll = true;
+        ((ChildFormBase)this.info_Att).AutoScroll = true;
         this.info_Att.Dock = System.Windows.Forms.DockStyle.Fill;
         this.info_Att.InformationForm = null;
         this.info_Att.Location = new System.Drawing.Point(0, 0);
@@ -205,7 +205,7 @@ public class RecordDetailForm : RecordFormBase
         //
         // info_Eval
         //
-        this.info_Eval.AllowAutoScroll = true;
+        this.info_Eval.AutoScroll = true;
         this.info_Eval.Dock = System.Windows.Forms.DockStyle.Fill;
         this.info_Eval.InformationForm = null;
         this.info_Eval.Location = new System.Drawing.Point(0, 0);
@@ -215,7 +215,7 @@ public class RecordDetailForm : RecordFormBase
         //
         // info_Profic
         //
-        this.info_Profic.AllowAutoScroll = true;
+        this.info_Profic.AutoScroll = true;
         this.info_Profic.Dock = System.Windows.Forms.DockStyle.Fill;
         this.info_Profic.InformationForm = null;
         this.info_Profic.Location = new System.Drawing.Point(0, 0);
@@ -225,7 +225,7 @@ public class RecordDetailForm : RecordFormBase
         //
         // info_Descr
         //
-        this.info_Descr.AllowAutoScroll = true;
+        this.info_Descr.AutoScroll = true;
         this.info_Descr.Dock = System.Windows.Forms.DockStyle.Fill;
         this.info_Descr.InformationForm = null;
         this.info_Descr.Location = new System.Drawing.Point(0, 0);
@@ -369,7 +369,7 @@ public class RecordDetailForm : RecordFormBase
         //
         // info_links
         //
-        this.info_links.AllowAutoScroll = true;
+        this.info_links.AutoScroll = true;
         this.info_links.Dock = System.Windows.Forms.DockStyle.Fill;
         this.info_links.InformationForm = null;
         this.info_links.Location = new System.Drawing.Point(0, 0);
@@ -414,7 +414,7 @@ public class RecordDetailForm : RecordFormBase
     private System.ComponentModel.Container components;
     private Infragistics.Win.UltraWinToolbars.UltraToolbarsManager ultraToolbarsManager1;
     private System.Windows.Forms.Panel pnlDummy;
-    private SettingsForm          info_Info;
+    private RiskDetailControl     info_Info;
     private NotesForm             info_links;
     private SwotControl           info_Att;
     private MotivationQuadrantScreen info_Eval;
@@ -426,11 +426,11 @@ public class RecordDetailForm : RecordFormBase
     private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea dockableWindowControl_B;
     private Infragistics.Win.UltraWinStatusBar.UltraStatusBar statusBar1;
     private ActiproSoftware.UIStudio.TabStrip.TabStrip tabStrip1;
-    private ContactHistoryEntry   tabInfo;
-    private ContactHistoryEntry   tabDescr;
-    private ContactHistoryEntry   tabProfic;
-    private ContactHistoryEntry   tabEval;
-    private ContactHistoryEntry   tabAtt;
+    private ActiproSoftware.UIStudio.TabStrip.TabStripPage   tabInfo;
+    private ActiproSoftware.UIStudio.TabStrip.TabStripPage   tabDescr;
+    private ActiproSoftware.UIStudio.TabStrip.TabStripPage   tabProfic;
+    private ActiproSoftware.UIStudio.TabStrip.TabStripPage   tabEval;
+    private ActiproSoftware.UIStudio.TabStrip.TabStripPage   tabAtt;
     private ActiproSoftware.UIStudio.TabStrip.TabStripPage tabPage1;
 
     public class

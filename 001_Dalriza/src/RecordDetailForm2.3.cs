@@ -49,7 +49,7 @@ public class RecordDetailForm2 : DependentInformationForm
 		InitializeComponent();
 
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-		criteria.AddFilter(StringLookup.Decode("\n(50?9.\u0013>"), StringLookup.Decode("g"), recordId);
+		criteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), StringDecoder.DecodeString("g"), recordId);
 		DetailRecordCriteria = criteria;
 		RegisterMainRecordTable(((DataSetBase)context.GetDatabase()).GetMainTable().GetTableName(), recordId);
 		RequiresDatabaseClone = true;
@@ -109,7 +109,7 @@ public class RecordDetailForm2 : DependentInformationForm
 	{
 		string currentCaption = CurrentCaption;
 		string caption = null;
-		caption = string.Concat(mainInfoPanel.GetCaption(), StringLookup.Decode(""));
+		caption = string.Concat(mainInfoPanel.GetCaption(), StringDecoder.DecodeString(""));
 		if (currentCaption != caption)
 		{
 			this.Text = caption;
@@ -167,13 +167,13 @@ public class RecordDetailForm2 : DependentInformationForm
 	private void InitializeComponent()
 	{
 		this.components = new System.ComponentModel.Container();
-		UltraToolbar mainMenuToolbar = new UltraToolbar(StringLookup.Decode("\u0017;34\u0017?4/"));
-		PopupMenuTool menuToolInBar = new PopupMenuTool(StringLookup.Decode("\u001B9.354)\u0017?4/"));
-		UltraToolbar firstToolbar = new UltraToolbar(StringLookup.Decode("\t.;4>;(>\u000E5568;("));
-		UltraToolbar secondToolbar = new UltraToolbar(StringLookup.Decode("\u001C5(7;.\u000E5568;("));
-		PopupMenuTool menuTool = new PopupMenuTool(StringLookup.Decode("\u001B9.354)\u0017?4/"));
-		ButtonTool buttonToolInMenu = new ButtonTool(StringLookup.Decode("\n(50?9.\u001B9.354)\u000C3?-\u001F7;36"));
-		ButtonTool buttonTool = new ButtonTool(StringLookup.Decode("\n(50?9.\u001B9.354)\u000C3?-\u001F7;36"));
+		UltraToolbar mainMenuToolbar = new UltraToolbar(StringDecoder.DecodeString("\u0017;34\u0017?4/"));
+		PopupMenuTool menuToolInBar = new PopupMenuTool(StringDecoder.DecodeString("\u001B9.354)\u0017?4/"));
+		UltraToolbar firstToolbar = new UltraToolbar(StringDecoder.DecodeString("\t.;4>;(>\u000E5568;("));
+		UltraToolbar secondToolbar = new UltraToolbar(StringDecoder.DecodeString("\u001C5(7;.\u000E5568;("));
+		PopupMenuTool menuTool = new PopupMenuTool(StringDecoder.DecodeString("\u001B9.354)\u0017?4/"));
+		ButtonTool buttonToolInMenu = new ButtonTool(StringDecoder.DecodeString("\n(50?9.\u001B9.354)\u000C3?-\u001F7;36"));
+		ButtonTool buttonTool = new ButtonTool(StringDecoder.DecodeString("\n(50?9.\u001B9.354)\u000C3?-\u001F7;36"));
 		ActiproSoftware.UIStudio.TabStrip.VisualStudio2005ToolWindowTabStripRenderer tabStripRenderer = new ActiproSoftware.UIStudio.TabStrip.VisualStudio2005ToolWindowTabStripRenderer();
 		this.toolbarsManager = new Infragistics.Win.UltraWinToolbars.UltraToolbarsManager(this.components);
 		this.fillPanel = new System.Windows.Forms.Panel();
@@ -227,22 +227,22 @@ public class RecordDetailForm2 : DependentInformationForm
 		mainMenuToolbar.DockedColumn = 0;
 		mainMenuToolbar.DockedRow = 0;
 		mainMenuToolbar.IsMainMenuBar = true;
-		mainMenuToolbar.Text = StringLookup.Decode("\u0017;34\u0017?4/");
+		mainMenuToolbar.Text = StringDecoder.DecodeString("\u0017;34\u0017?4/");
 		mainMenuToolbar.Tools.AddRange(new ToolBase[] { menuToolInBar });
 		firstToolbar.DockedColumn = 0;
 		firstToolbar.DockedRow = 1;
-		firstToolbar.Text = StringLookup.Decode("\t.;4>;(>z\u000E5568;(");
+		firstToolbar.Text = StringDecoder.DecodeString("\t.;4>;(>z\u000E5568;(");
 		secondToolbar.DockedColumn = 1;
 		secondToolbar.DockedRow = 1;
-		secondToolbar.Text = StringLookup.Decode("");
+		secondToolbar.Text = StringDecoder.DecodeString("");
 		this.toolbarsManager.Toolbars.AddRange(new UltraToolbar[] { mainMenuToolbar, firstToolbar, secondToolbar });
-		menuTool.SharedProps.Caption = StringLookup.Decode("|\u001B9.354)");
-		menuTool.SharedProps.Category = StringLookup.Decode("\u001B9.354)");
-		menuTool.SharedProps.CustomizerCaption = StringLookup.Decode("");
+		menuTool.SharedProps.Caption = StringDecoder.DecodeString("|\u001B9.354)");
+		menuTool.SharedProps.Category = StringDecoder.DecodeString("\u001B9.354)");
+		menuTool.SharedProps.CustomizerCaption = StringDecoder.DecodeString("");
 		menuTool.Tools.AddRange(new ToolBase[] { buttonToolInMenu });
-		buttonTool.SharedProps.Caption = StringLookup.Decode("");
-		buttonTool.SharedProps.Category = StringLookup.Decode("\u001B9.354)");
-		buttonTool.SharedProps.CustomizerCaption = StringLookup.Decode("");
+		buttonTool.SharedProps.Caption = StringDecoder.DecodeString("");
+		buttonTool.SharedProps.Category = StringDecoder.DecodeString("\u001B9.354)");
+		buttonTool.SharedProps.CustomizerCaption = StringDecoder.DecodeString("");
 		this.toolbarsManager.Tools.AddRange(new ToolBase[] { menuTool, buttonTool });
 		//
 		// fillPanel
@@ -251,7 +251,7 @@ public class RecordDetailForm2 : DependentInformationForm
 		this.fillPanel.Cursor = System.Windows.Forms.Cursors.Default;
 		this.fillPanel.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.fillPanel.Location = new System.Drawing.Point(0, 71);
-		this.fillPanel.Name = StringLookup.Decode("\n(50?9.\u00134<5(7;.354\u001C5(7\u0005\u001C366\u0005\n;4?6");
+		this.fillPanel.Name = StringDecoder.DecodeString("\n(50?9.\u00134<5(7;.354\u001C5(7\u0005\u001C366\u0005\n;4?6");
 		this.fillPanel.Size = new System.Drawing.Size(688, 397);
 		this.fillPanel.TabIndex = 0;
 		//
@@ -270,7 +270,7 @@ public class RecordDetailForm2 : DependentInformationForm
 		this.tabStrip.Controls.Add(this.summaryTabPage);
 		this.tabStrip.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.tabStrip.Location = new System.Drawing.Point(0, 0);
-		this.tabStrip.Name = StringLookup.Decode("7\u000E;8\t.(3*");
+		this.tabStrip.Name = StringDecoder.DecodeString("7\u000E;8\t.(3*");
 		this.tabStrip.Renderer = tabStripRenderer;
 		this.tabStrip.Size = new System.Drawing.Size(688, 397);
 		this.tabStrip.TabIndex = 0;
@@ -279,12 +279,12 @@ public class RecordDetailForm2 : DependentInformationForm
 		//
 		this.mainInfoTabPage.Anchor = System.Windows.Forms.AnchorStyles.None;
 		this.mainInfoTabPage.Controls.Add(this.mainInfoPanel);
-		this.mainInfoTabPage.Key = StringLookup.Decode("\u001D?4?(;6\n;=?");
+		this.mainInfoTabPage.Key = StringDecoder.DecodeString("\u001D?4?(;6\n;=?");
 		this.mainInfoTabPage.Location = new System.Drawing.Point(0, 22);
-		this.mainInfoTabPage.Name = StringLookup.Decode("7\u001D?4?(;6\u000E;8\t.(3*\n;=?");
+		this.mainInfoTabPage.Name = StringDecoder.DecodeString("7\u001D?4?(;6\u000E;8\t.(3*\n;=?");
 		this.mainInfoTabPage.Size = new System.Drawing.Size(688, 375);
 		this.mainInfoTabPage.TabIndex = 0;
-		this.mainInfoTabPage.Text = StringLookup.Decode("\u001D?4?(;6");
+		this.mainInfoTabPage.Text = StringDecoder.DecodeString("\u001D?4?(;6");
 		//
 		// mainInfoPanel
 		//
@@ -292,7 +292,7 @@ public class RecordDetailForm2 : DependentInformationForm
 		this.mainInfoPanel.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.mainInfoPanel.InformationForm = null;
 		this.mainInfoPanel.Location = new System.Drawing.Point(0, 0);
-		this.mainInfoPanel.Name = StringLookup.Decode("7\u001D?4?(;6\n;=?");
+		this.mainInfoPanel.Name = StringDecoder.DecodeString("7\u001D?4?(;6\n;=?");
 		this.mainInfoPanel.Size = new System.Drawing.Size(688, 375);
 		this.mainInfoPanel.TabIndex = 1;
 		//
@@ -300,12 +300,12 @@ public class RecordDetailForm2 : DependentInformationForm
 		//
 		this.baselineTabPage.Anchor = System.Windows.Forms.AnchorStyles.None;
 		this.baselineTabPage.Controls.Add(this.baselineGridPage);
-		this.baselineTabPage.Key = StringLookup.Decode("\t.;1?256>?()\n;=?");
+		this.baselineTabPage.Key = StringDecoder.DecodeString("\t.;1?256>?()\n;=?");
 		this.baselineTabPage.Location = new System.Drawing.Point(388, 131);
-		this.baselineTabPage.Name = StringLookup.Decode("7\t.;1?256>?()\u000E;8\t.(3*\n;=?");
+		this.baselineTabPage.Name = StringDecoder.DecodeString("7\t.;1?256>?()\u000E;8\t.(3*\n;=?");
 		this.baselineTabPage.Size = new System.Drawing.Size(648, 278);
 		this.baselineTabPage.TabIndex = 1;
-		this.baselineTabPage.Text = StringLookup.Decode("\t.;1?256>?()");
+		this.baselineTabPage.Text = StringDecoder.DecodeString("\t.;1?256>?()");
 		//
 		// baselineGridPage
 		//
@@ -313,7 +313,7 @@ public class RecordDetailForm2 : DependentInformationForm
 		this.baselineGridPage.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.baselineGridPage.InformationForm = null;
 		this.baselineGridPage.Location = new System.Drawing.Point(0, 0);
-		this.baselineGridPage.Name = StringLookup.Decode("7\t.;1?256>?()\n;=?");
+		this.baselineGridPage.Name = StringDecoder.DecodeString("7\t.;1?256>?()\n;=?");
 		this.baselineGridPage.Size = new System.Drawing.Size(648, 278);
 		this.baselineGridPage.TabIndex = 2;
 		//
@@ -321,12 +321,12 @@ public class RecordDetailForm2 : DependentInformationForm
 		//
 		this.purposeTabPage.Anchor = System.Windows.Forms.AnchorStyles.None;
 		this.purposeTabPage.Controls.Add(this.purposePage);
-		this.purposeTabPage.Key = StringLookup.Decode("\u001580?9.3,?)\n;=?");
+		this.purposeTabPage.Key = StringDecoder.DecodeString("\u001580?9.3,?)\n;=?");
 		this.purposeTabPage.Location = new System.Drawing.Point(388, 131);
-		this.purposeTabPage.Name = StringLookup.Decode("7\u001580?9.3,?)\u000E;8\t.(3*\n;=?");
+		this.purposeTabPage.Name = StringDecoder.DecodeString("7\u001580?9.3,?)\u000E;8\t.(3*\n;=?");
 		this.purposeTabPage.Size = new System.Drawing.Size(648, 278);
 		this.purposeTabPage.TabIndex = 2;
-		this.purposeTabPage.Text = StringLookup.Decode("\u001580?9.3,?)");
+		this.purposeTabPage.Text = StringDecoder.DecodeString("\u001580?9.3,?)");
 		//
 		// purposePage
 		//
@@ -334,7 +334,7 @@ public class RecordDetailForm2 : DependentInformationForm
 		this.purposePage.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.purposePage.InformationForm = null;
 		this.purposePage.Location = new System.Drawing.Point(0, 0);
-		this.purposePage.Name = StringLookup.Decode("7\u001580?9.3,?)\n;=?");
+		this.purposePage.Name = StringDecoder.DecodeString("7\u001580?9.3,?)\n;=?");
 		this.purposePage.Size = new System.Drawing.Size(648, 278);
 		this.purposePage.TabIndex = 3;
 		//
@@ -342,12 +342,12 @@ public class RecordDetailForm2 : DependentInformationForm
 		//
 		this.visionTabPage.Anchor = System.Windows.Forms.AnchorStyles.None;
 		this.visionTabPage.Controls.Add(this.visionStatementEditor);
-		this.visionTabPage.Key = StringLookup.Decode("\u000C3)354\n;=?");
+		this.visionTabPage.Key = StringDecoder.DecodeString("\u000C3)354\n;=?");
 		this.visionTabPage.Location = new System.Drawing.Point(388, 131);
-		this.visionTabPage.Name = StringLookup.Decode("7\u000C3)354\u000E;8\t.(3*\n;=?");
+		this.visionTabPage.Name = StringDecoder.DecodeString("7\u000C3)354\u000E;8\t.(3*\n;=?");
 		this.visionTabPage.Size = new System.Drawing.Size(648, 278);
 		this.visionTabPage.TabIndex = 3;
-		this.visionTabPage.Text = StringLookup.Decode("\u000C3)354");
+		this.visionTabPage.Text = StringDecoder.DecodeString("\u000C3)354");
 		//
 		// visionStatementEditor
 		//
@@ -355,7 +355,7 @@ public class RecordDetailForm2 : DependentInformationForm
 		this.visionStatementEditor.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.visionStatementEditor.InformationForm = null;
 		this.visionStatementEditor.Location = new System.Drawing.Point(0, 0);
-		this.visionStatementEditor.Name = StringLookup.Decode("7\u000C3)354\n;=?");
+		this.visionStatementEditor.Name = StringDecoder.DecodeString("7\u000C3)354\n;=?");
 		this.visionStatementEditor.Size = new System.Drawing.Size(648, 278);
 		this.visionStatementEditor.TabIndex = 5;
 		//
@@ -363,12 +363,12 @@ public class RecordDetailForm2 : DependentInformationForm
 		//
 		this.resultsTabPage.Anchor = System.Windows.Forms.AnchorStyles.None;
 		this.resultsTabPage.Controls.Add(this.resultGridPage);
-		this.resultsTabPage.Key = StringLookup.Decode("\u00083)1)\n;=?");
+		this.resultsTabPage.Key = StringDecoder.DecodeString("\u00083)1)\n;=?");
 		this.resultsTabPage.Location = new System.Drawing.Point(388, 131);
-		this.resultsTabPage.Name = StringLookup.Decode("7\u00083)1)\u000E;8\t.(3*\n;=?");
+		this.resultsTabPage.Name = StringDecoder.DecodeString("7\u00083)1)\u000E;8\t.(3*\n;=?");
 		this.resultsTabPage.Size = new System.Drawing.Size(648, 278);
 		this.resultsTabPage.TabIndex = 4;
-		this.resultsTabPage.Text = StringLookup.Decode("\u00083)1)");
+		this.resultsTabPage.Text = StringDecoder.DecodeString("\u00083)1)");
 		//
 		// resultGridPage
 		//
@@ -376,7 +376,7 @@ public class RecordDetailForm2 : DependentInformationForm
 		this.resultGridPage.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.resultGridPage.InformationForm = null;
 		this.resultGridPage.Location = new System.Drawing.Point(0, 0);
-		this.resultGridPage.Name = StringLookup.Decode("7\u00083)1)\n;=?");
+		this.resultGridPage.Name = StringDecoder.DecodeString("7\u00083)1)\n;=?");
 		this.resultGridPage.Size = new System.Drawing.Size(648, 278);
 		this.resultGridPage.TabIndex = 6;
 		//
@@ -384,12 +384,12 @@ public class RecordDetailForm2 : DependentInformationForm
 		//
 		this.strategyTabPage.Anchor = System.Windows.Forms.AnchorStyles.None;
 		this.strategyTabPage.Controls.Add(this.strategyPage);
-		this.strategyTabPage.Key = StringLookup.Decode("\t.(;.?=#\n;=?");
+		this.strategyTabPage.Key = StringDecoder.DecodeString("\t.(;.?=#\n;=?");
 		this.strategyTabPage.Location = new System.Drawing.Point(388, 131);
-		this.strategyTabPage.Name = StringLookup.Decode("7\t.(;.?=#\u000E;8\t.(3*\n;=?");
+		this.strategyTabPage.Name = StringDecoder.DecodeString("7\t.(;.?=#\u000E;8\t.(3*\n;=?");
 		this.strategyTabPage.Size = new System.Drawing.Size(648, 278);
 		this.strategyTabPage.TabIndex = 5;
-		this.strategyTabPage.Text = StringLookup.Decode("\t.(;.?=#");
+		this.strategyTabPage.Text = StringDecoder.DecodeString("\t.(;.?=#");
 		//
 		// strategyPage
 		//
@@ -397,7 +397,7 @@ public class RecordDetailForm2 : DependentInformationForm
 		this.strategyPage.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.strategyPage.InformationForm = null;
 		this.strategyPage.Location = new System.Drawing.Point(0, 0);
-		this.strategyPage.Name = StringLookup.Decode("7\t.(;.?=#\n;=?");
+		this.strategyPage.Name = StringDecoder.DecodeString("7\t.(;.?=#\n;=?");
 		this.strategyPage.Size = new System.Drawing.Size(648, 278);
 		this.strategyPage.TabIndex = 4;
 		//
@@ -405,12 +405,12 @@ public class RecordDetailForm2 : DependentInformationForm
 		//
 		this.resourcesTabPage.Anchor = System.Windows.Forms.AnchorStyles.None;
 		this.resourcesTabPage.Controls.Add(this.projectResourceEditor);
-		this.resourcesTabPage.Key = StringLookup.Decode("\u000E?;7\n;=?");
+		this.resourcesTabPage.Key = StringDecoder.DecodeString("\u000E?;7\n;=?");
 		this.resourcesTabPage.Location = new System.Drawing.Point(388, 131);
-		this.resourcesTabPage.Name = StringLookup.Decode("7\u000E?;7\u000E;8\t.(3*\n;=?");
+		this.resourcesTabPage.Name = StringDecoder.DecodeString("7\u000E?;7\u000E;8\t.(3*\n;=?");
 		this.resourcesTabPage.Size = new System.Drawing.Size(648, 278);
 		this.resourcesTabPage.TabIndex = 6;
-		this.resourcesTabPage.Text = StringLookup.Decode("\u000E?;7");
+		this.resourcesTabPage.Text = StringDecoder.DecodeString("\u000E?;7");
 		//
 		// projectResourceEditor
 		//
@@ -418,7 +418,7 @@ public class RecordDetailForm2 : DependentInformationForm
 		this.projectResourceEditor.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.projectResourceEditor.InformationForm = null;
 		this.projectResourceEditor.Location = new System.Drawing.Point(0, 0);
-		this.projectResourceEditor.Name = StringLookup.Decode("7\u000E?;7\n;=?");
+		this.projectResourceEditor.Name = StringDecoder.DecodeString("7\u000E?;7\n;=?");
 		this.projectResourceEditor.Size = new System.Drawing.Size(648, 278);
 		this.projectResourceEditor.TabIndex = 7;
 		//
@@ -426,12 +426,12 @@ public class RecordDetailForm2 : DependentInformationForm
 		//
 		this.contactsTabPage.Anchor = System.Windows.Forms.AnchorStyles.None;
 		this.contactsTabPage.Controls.Add(this.contactsGridForm);
-		this.contactsTabPage.Key = StringLookup.Decode("\u001954.;9.)\n;=?");
+		this.contactsTabPage.Key = StringDecoder.DecodeString("\u001954.;9.)\n;=?");
 		this.contactsTabPage.Location = new System.Drawing.Point(388, 131);
-		this.contactsTabPage.Name = StringLookup.Decode("7\u001954.;9.)\u000E;8\t.(3*\n;=?");
+		this.contactsTabPage.Name = StringDecoder.DecodeString("7\u001954.;9.)\u000E;8\t.(3*\n;=?");
 		this.contactsTabPage.Size = new System.Drawing.Size(648, 278);
 		this.contactsTabPage.TabIndex = 7;
-		this.contactsTabPage.Text = StringLookup.Decode("\u001954.;9.)");
+		this.contactsTabPage.Text = StringDecoder.DecodeString("\u001954.;9.)");
 		//
 		// contactsGridForm
 		//
@@ -439,7 +439,7 @@ public class RecordDetailForm2 : DependentInformationForm
 		this.contactsGridForm.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.contactsGridForm.InformationForm = null;
 		this.contactsGridForm.Location = new System.Drawing.Point(0, 0);
-		this.contactsGridForm.Name = StringLookup.Decode("7\u001954.;9.)\n;=?");
+		this.contactsGridForm.Name = StringDecoder.DecodeString("7\u001954.;9.)\n;=?");
 		this.contactsGridForm.Size = new System.Drawing.Size(648, 278);
 		this.contactsGridForm.TabIndex = 10;
 		//
@@ -447,12 +447,12 @@ public class RecordDetailForm2 : DependentInformationForm
 		//
 		this.recordTabPage.Anchor = System.Windows.Forms.AnchorStyles.None;
 		this.recordTabPage.Controls.Add(this.projectRecordPage);
-		this.recordTabPage.Key = StringLookup.Decode("\u0013))/?)\n;=?");
+		this.recordTabPage.Key = StringDecoder.DecodeString("\u0013))/?)\n;=?");
 		this.recordTabPage.Location = new System.Drawing.Point(388, 131);
-		this.recordTabPage.Name = StringLookup.Decode("7\u0013))/?)\u000E;8\t.(3*\n;=?");
+		this.recordTabPage.Name = StringDecoder.DecodeString("7\u0013))/?)\u000E;8\t.(3*\n;=?");
 		this.recordTabPage.Size = new System.Drawing.Size(648, 278);
 		this.recordTabPage.TabIndex = 8;
-		this.recordTabPage.Text = StringLookup.Decode("\u0013))/?)");
+		this.recordTabPage.Text = StringDecoder.DecodeString("\u0013))/?)");
 		//
 		// projectRecordPage
 		//
@@ -460,7 +460,7 @@ public class RecordDetailForm2 : DependentInformationForm
 		this.projectRecordPage.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.projectRecordPage.InformationForm = null;
 		this.projectRecordPage.Location = new System.Drawing.Point(0, 0);
-		this.projectRecordPage.Name = StringLookup.Decode("7\u0013))/?)\n;=?");
+		this.projectRecordPage.Name = StringDecoder.DecodeString("7\u0013))/?)\n;=?");
 		this.projectRecordPage.Size = new System.Drawing.Size(648, 278);
 		this.projectRecordPage.TabIndex = 8;
 		//
@@ -468,12 +468,12 @@ public class RecordDetailForm2 : DependentInformationForm
 		//
 		this.summaryTabPage.Anchor = System.Windows.Forms.AnchorStyles.None;
 		this.summaryTabPage.Controls.Add(this.summaryPanel);
-		this.summaryTabPage.Key = StringLookup.Decode("\u001E?.;36)\n;=?");
+		this.summaryTabPage.Key = StringDecoder.DecodeString("\u001E?.;36)\n;=?");
 		this.summaryTabPage.Location = new System.Drawing.Point(388, 131);
-		this.summaryTabPage.Name = StringLookup.Decode("7\u001E?.;36)\u000E;8\t.(3*\n;=?");
+		this.summaryTabPage.Name = StringDecoder.DecodeString("7\u001E?.;36)\u000E;8\t.(3*\n;=?");
 		this.summaryTabPage.Size = new System.Drawing.Size(648, 278);
 		this.summaryTabPage.TabIndex = 9;
-		this.summaryTabPage.Text = StringLookup.Decode("\u001E?.;36)");
+		this.summaryTabPage.Text = StringDecoder.DecodeString("\u001E?.;36)");
 		//
 		// summaryPanel
 		//
@@ -481,7 +481,7 @@ public class RecordDetailForm2 : DependentInformationForm
 		this.summaryPanel.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.summaryPanel.InformationForm = null;
 		this.summaryPanel.Location = new System.Drawing.Point(0, 0);
-		this.summaryPanel.Name = StringLookup.Decode("7\u001E?.;36)\n;=?");
+		this.summaryPanel.Name = StringDecoder.DecodeString("7\u001E?.;36)\n;=?");
 		this.summaryPanel.Size = new System.Drawing.Size(648, 278);
 		this.summaryPanel.TabIndex = 9;
 		//
@@ -492,7 +492,7 @@ public class RecordDetailForm2 : DependentInformationForm
 		this.leftDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Left;
 		this.leftDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
 		this.leftDockArea.Location = new System.Drawing.Point(0, 71);
-		this.leftDockArea.Name = StringLookup.Decode("\u0005\n(50?9.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u0016?<.");
+		this.leftDockArea.Name = StringDecoder.DecodeString("\u0005\n(50?9.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u0016?<.");
 		this.leftDockArea.Size = new System.Drawing.Size(0, 397);
 		this.leftDockArea.ToolbarsManager = this.toolbarsManager;
 		//
@@ -503,7 +503,7 @@ public class RecordDetailForm2 : DependentInformationForm
 		this.rightDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Right;
 		this.rightDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
 		this.rightDockArea.Location = new System.Drawing.Point(688, 71);
-		this.rightDockArea.Name = StringLookup.Decode("\u0005\n(50?9.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
+		this.rightDockArea.Name = StringDecoder.DecodeString("\u0005\n(50?9.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
 		this.rightDockArea.Size = new System.Drawing.Size(0, 397);
 		this.rightDockArea.ToolbarsManager = this.toolbarsManager;
 		//
@@ -514,7 +514,7 @@ public class RecordDetailForm2 : DependentInformationForm
 		this.topDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Top;
 		this.topDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
 		this.topDockArea.Location = new System.Drawing.Point(0, 0);
-		this.topDockArea.Name = StringLookup.Decode("\u0005\n(50?9.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u000E5*");
+		this.topDockArea.Name = StringDecoder.DecodeString("\u0005\n(50?9.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u000E5*");
 		this.topDockArea.Size = new System.Drawing.Size(688, 71);
 		this.topDockArea.ToolbarsManager = this.toolbarsManager;
 		//
@@ -525,17 +525,17 @@ public class RecordDetailForm2 : DependentInformationForm
 		this.bottomDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Bottom;
 		this.bottomDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
 		this.bottomDockArea.Location = new System.Drawing.Point(0, 468);
-		this.bottomDockArea.Name = StringLookup.Decode("\u0005\n(50?9.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
+		this.bottomDockArea.Name = StringDecoder.DecodeString("\u0005\n(50?9.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
 		this.bottomDockArea.Size = new System.Drawing.Size(688, 0);
 		this.bottomDockArea.ToolbarsManager = this.toolbarsManager;
 		//
 		// statusBar
 		//
 		this.statusBar.Location = new System.Drawing.Point(0, 468);
-		this.statusBar.Name = StringLookup.Decode("7\t.;./)\u0018;(");
+		this.statusBar.Name = StringDecoder.DecodeString("7\t.;./)\u0018;(");
 		this.statusBar.Size = new System.Drawing.Size(688, 23);
 		this.statusBar.TabIndex = 5;
-		this.statusBar.Text = StringLookup.Decode("");
+		this.statusBar.Text = StringDecoder.DecodeString("");
 		//
 		// RecordDetailForm2
 		//
@@ -548,8 +548,8 @@ public class RecordDetailForm2 : DependentInformationForm
 		this.Controls.Add(this.bottomDockArea);
 		this.Controls.Add(this.statusBar);
 		this.MinimumSize = new System.Drawing.Size(696, 528);
-		this.Name = StringLookup.Decode("\n(50?9.\u00134<5(7;.354\u001C5(7");
-		this.Text = StringLookup.Decode("\n(50?9.\u00134<5(7;.354\u001C5(7");
+		this.Name = StringDecoder.DecodeString("\n(50?9.\u00134<5(7;.354\u001C5(7");
+		this.Text = StringDecoder.DecodeString("\n(50?9.\u00134<5(7;.354\u001C5(7");
 		((System.ComponentModel.ISupportInitialize)(this.toolbarsManager)).EndInit();
 		this.fillPanel.ResumeLayout(false);
 		((System.ComponentModel.ISupportInitialize)(this.tabStrip)).EndInit();

@@ -24,7 +24,7 @@ public class RecordDetailForm4 : DependentInformationForm
 		InitializeComponent();
 
 		Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria( true );
-		criteria.AddFilter( StringLookup.GetString("\u0008?)5/(9?\u0013>"), StringLookup.GetString("g"), recordId );
+		criteria.AddFilter( StringDecoder.DecodeString("\u0008?)5/(9?\u0013>"), StringDecoder.DecodeString("g"), recordId );
 		DetailRecordCriteria = criteria;
 		RegisterMainRecordTable( ((DataSetBase)context.Database).Tables.Resources, recordId );
 		RequiresDatabaseClone = true;
@@ -106,8 +106,8 @@ public class RecordDetailForm4 : DependentInformationForm
 	private void InitializeComponent()
 	{
 		components = new System.ComponentModel.Container();
-		UltraToolbar mainMenuToolbar = new UltraToolbar(StringLookup.GetString("\u0017;34\u0017?4/"));
-		UltraToolbar commandToolbar = new UltraToolbar(StringLookup.GetString("\t.;4>;(>\u000E5568;("));
+		UltraToolbar mainMenuToolbar = new UltraToolbar(StringDecoder.DecodeString("\u0017;34\u0017?4/"));
+		UltraToolbar commandToolbar = new UltraToolbar(StringDecoder.DecodeString("\t.;4>;(>\u000E5568;("));
 		ActiproSoftware.UIStudio.TabStrip.VisualStudio2005ToolWindowTabStripRenderer tabStripRenderer = new ActiproSoftware.UIStudio.TabStrip.VisualStudio2005ToolWindowTabStripRenderer();
 		m_StatusBar = new UltraStatusBar();
 		m_ToolbarsManager = new UltraToolbarsManager(components);
@@ -128,7 +128,7 @@ public class RecordDetailForm4 : DependentInformationForm
 		// m_StatusBar
 		// 
 		m_StatusBar.Location = new System.Drawing.Point(0, 388);
-		m_StatusBar.Name = StringLookup.GetString("7\t.;./)\u0018;(");
+		m_StatusBar.Name = StringDecoder.DecodeString("7\t.;./)\u0018;(");
 		m_StatusBar.Size = new System.Drawing.Size(440, 23);
 		m_StatusBar.TabIndex = 0;
 		m_StatusBar.Text = "";
@@ -141,10 +141,10 @@ public class RecordDetailForm4 : DependentInformationForm
 		mainMenuToolbar.DockedColumn = 0;
 		mainMenuToolbar.DockedRow = 0;
 		mainMenuToolbar.IsMainMenuBar = true;
-		mainMenuToolbar.Text = StringLookup.GetString("\u0017;34\u0017?4/");
+		mainMenuToolbar.Text = StringDecoder.DecodeString("\u0017;34\u0017?4/");
 		commandToolbar.DockedColumn = 0;
 		commandToolbar.DockedRow = 1;
-		commandToolbar.Text = StringLookup.GetString("\t.;4>;(>\u000E5568;(");
+		commandToolbar.Text = StringDecoder.DecodeString("\t.;4>;(>\u000E5568;(");
 		m_ToolbarsManager.Toolbars.AddRange(new UltraToolbar[] { mainMenuToolbar, commandToolbar });
 		// 
 		// m_FormPanel
@@ -152,7 +152,7 @@ public class RecordDetailForm4 : DependentInformationForm
 		m_FormPanel.Cursor = System.Windows.Forms.Cursors.Default;
 		m_FormPanel.Dock = System.Windows.Forms.DockStyle.Fill;
 		m_FormPanel.Location = new System.Drawing.Point(0, 42);
-		m_FormPanel.Name = StringLookup.GetString("\u0008?)5/(9?\u00134<5(7;.354\u001C5(7\u0005\u001C366\u0005\n;4?6");
+		m_FormPanel.Name = StringDecoder.DecodeString("\u0008?)5/(9?\u00134<5(7;.354\u001C5(7\u0005\u001C366\u0005\n;4?6");
 		m_FormPanel.Size = new System.Drawing.Size(440, 346);
 		m_FormPanel.TabIndex = 1;
 		// 
@@ -162,7 +162,7 @@ public class RecordDetailForm4 : DependentInformationForm
 		m_DetailTab.Dock = System.Windows.Forms.DockStyle.Fill;
 		m_DetailTab.InformationForm = null;
 		m_DetailTab.Location = new System.Drawing.Point(0, 0);
-		m_DetailTab.Name = StringLookup.GetString("7\u001D?4?(;6\n;=?");
+		m_DetailTab.Name = StringDecoder.DecodeString("7\u001D?4?(;6\n;=?");
 		m_DetailTab.Size = new System.Drawing.Size(440, 324);
 		m_DetailTab.TabIndex = 1;
 		// 
@@ -173,7 +173,7 @@ public class RecordDetailForm4 : DependentInformationForm
 		leftDockArea.DockedPosition = DockedPosition.Left;
 		leftDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
 		leftDockArea.Location = new System.Drawing.Point(0, 42);
-		leftDockArea.Name = StringLookup.GetString("\u0005\u0008?)5/(9?\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u0016?<.");
+		leftDockArea.Name = StringDecoder.DecodeString("\u0005\u0008?)5/(9?\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u0016?<.");
 		leftDockArea.Size = new System.Drawing.Size(0, 346);
 		leftDockArea.ToolbarsManager = m_ToolbarsManager;
 		// 
@@ -184,7 +184,7 @@ public class RecordDetailForm4 : DependentInformationForm
 		rightDockArea.DockedPosition = DockedPosition.Right;
 		rightDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
 		rightDockArea.Location = new System.Drawing.Point(440, 42);
-		rightDockArea.Name = StringLookup.GetString("\u0005\u0008?)5/(9?\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
+		rightDockArea.Name = StringDecoder.DecodeString("\u0005\u0008?)5/(9?\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
 		rightDockArea.Size = new System.Drawing.Size(0, 346);
 		rightDockArea.ToolbarsManager = m_ToolbarsManager;
 		// 
@@ -195,7 +195,7 @@ public class RecordDetailForm4 : DependentInformationForm
 		mileageLabel.DockedPosition = DockedPosition.Top;
 		mileageLabel.ForeColor = System.Drawing.SystemColors.ControlText;
 		mileageLabel.Location = new System.Drawing.Point(0, 0);
-		mileageLabel.Name = StringLookup.GetString("\u0005\u0008?)5/(9?\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u000E5*");
+		mileageLabel.Name = StringDecoder.DecodeString("\u0005\u0008?)5/(9?\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u000E5*");
 		mileageLabel.Size = new System.Drawing.Size(440, 42);
 		mileageLabel.ToolbarsManager = m_ToolbarsManager;
 		// 
@@ -206,7 +206,7 @@ public class RecordDetailForm4 : DependentInformationForm
 		bottomDockArea.DockedPosition = DockedPosition.Bottom;
 		bottomDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
 		bottomDockArea.Location = new System.Drawing.Point(0, 388);
-		bottomDockArea.Name = StringLookup.GetString("\u0005\u0008?)5/(9?\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
+		bottomDockArea.Name = StringDecoder.DecodeString("\u0005\u0008?)5/(9?\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
 		bottomDockArea.Size = new System.Drawing.Size(440, 0);
 		bottomDockArea.ToolbarsManager = m_ToolbarsManager;
 		// 
@@ -216,22 +216,22 @@ public class RecordDetailForm4 : DependentInformationForm
 		m_TabStrip.Controls.Add(m_TabStripPage);
 		m_TabStrip.Dock = System.Windows.Forms.DockStyle.Fill;
 		m_TabStrip.Location = new System.Drawing.Point(0, 42);
-		m_TabStrip.Name = StringLookup.GetString("7\u000E;8\t.(3*");
+		m_TabStrip.Name = StringDecoder.DecodeString("7\u000E;8\t.(3*");
 		m_TabStrip.Renderer = tabStripRenderer;
 		m_TabStrip.Size = new System.Drawing.Size(440, 346);
 		m_TabStrip.TabIndex = 6;
-		m_TabStrip.Text = StringLookup.GetString(".;8\t.(3*k");
+		m_TabStrip.Text = StringDecoder.DecodeString(".;8\t.(3*k");
 		// 
 		// m_TabStripPage
 		// 
 		m_TabStripPage.Anchor = System.Windows.Forms.AnchorStyles.None;
 		m_TabStripPage.Controls.Add(m_DetailTab);
-		m_TabStripPage.Key = StringLookup.GetString("\u001D?4?(;6\n;=?");
+		m_TabStripPage.Key = StringDecoder.DecodeString("\u001D?4?(;6\n;=?");
 		m_TabStripPage.Location = new System.Drawing.Point(0, 22);
-		m_TabStripPage.Name = StringLookup.GetString("7\u001D?4?(;6\u000E;8\t.(3*\n;=?");
+		m_TabStripPage.Name = StringDecoder.DecodeString("7\u001D?4?(;6\u000E;8\t.(3*\n;=?");
 		m_TabStripPage.Size = new System.Drawing.Size(440, 324);
 		m_TabStripPage.TabIndex = 0;
-		m_TabStripPage.Text = StringLookup.GetString("\u001D?4?(;6");
+		m_TabStripPage.Text = StringDecoder.DecodeString("\u001D?4?(;6");
 		// 
 		// RecordDetailForm4
 		// 
@@ -245,8 +245,8 @@ public class RecordDetailForm4 : DependentInformationForm
 		Controls.Add(bottomDockArea);
 		Controls.Add(m_StatusBar);
 		MinimumSize = new System.Drawing.Size(448, 448);
-		Name = StringLookup.GetString("\u0008?)5/(9?\u00134<5(7;.354\u001C5(7");
-		this.Text = StringLookup.GetString("\u0008?)5/(9?\u00134<5(7;.354\u001C5(7");
+		Name = StringDecoder.DecodeString("\u0008?)5/(9?\u00134<5(7;.354\u001C5(7");
+		this.Text = StringDecoder.DecodeString("\u0008?)5/(9?\u00134<5(7;.354\u001C5(7");
 		((System.ComponentModel.ISupportInitialize)(m_ToolbarsManager)).EndInit();
 		((System.ComponentModel.ISupportInitialize)(m_TabStrip)).EndInit();
 		m_TabStrip.ResumeLayout(false);

@@ -57,7 +57,7 @@ public partial class RecordDetailsForm : RecordEditorForm.EditorFormBase
         dateEditor.SetDate (record.Date, record.HasDate);
 
         notesEditor.ResetContents ();
-        notesEditor.Selection.FontName = StringLookup.Decode("\u001B(3;6");
+        notesEditor.Selection.FontName = StringDecoder.DecodeString("\u001B(3;6");
         notesEditor.Selection.FontSize = DialogService.ColorLookup.ConvertFrom(9f);
         flagCombo.SelectMatchingItem (record.Flag, 0);
         notesEditor.SetNotes (record.Notes);

@@ -25,7 +25,7 @@ public class RecordEditorForm : DependentInformationForm
     {
         InitializeComponent();
         RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-        criteria.AddFilter("NoteItemId", StringLookup.Decode("g"), recordId);
+        criteria.AddFilter("NoteItemId", StringDecoder.DecodeString("g"), recordId);
         DetailRecordCriteria = criteria;
         RegisterMainRecordTable(context.GetDatabase().TableOf(DataSetBase.RecordType.NoteItemsTable), recordId);
         RequiresDatabaseClone = false;
@@ -43,7 +43,7 @@ public class RecordEditorForm : DependentInformationForm
     protected override void UpdateCaption()
     {
         string currentCaption = CurrentCaption;
-        string caption = detailsForm.GetCaption() + StringLookup.Decode("");
+        string caption = detailsForm.GetCaption() + StringDecoder.DecodeString("");
         if (currentCaption != caption)
             this.Text = caption;
         base.UpdateCaption();
@@ -103,9 +103,9 @@ public class RecordEditorForm : DependentInformationForm
     private void InitializeComponent()
     {
         components = new System.ComponentModel.Container();
-        UltraToolbar mainMenuBar = new UltraToolbar(StringLookup.Decode("\u0017;34\u0017?4/"));
-        UltraToolbar leftToolbar = new UltraToolbar(StringLookup.Decode("\t.;4>;(>\u000E5568;("));
-        UltraToolbar rightToolbar = new UltraToolbar(StringLookup.Decode("\u001C5(7;.\u000E5568;("));
+        UltraToolbar mainMenuBar = new UltraToolbar(StringDecoder.DecodeString("\u0017;34\u0017?4/"));
+        UltraToolbar leftToolbar = new UltraToolbar(StringDecoder.DecodeString("\t.;4>;(>\u000E5568;("));
+        UltraToolbar rightToolbar = new UltraToolbar(StringDecoder.DecodeString("\u001C5(7;.\u000E5568;("));
         VisualStudio2005ToolWindowTabStripRenderer tabStripRenderer = new VisualStudio2005ToolWindowTabStripRenderer();
         bottomStatusBar = new UltraStatusBar();
         mainToolbarsManager = new UltraToolbarsManager(components);
@@ -127,10 +127,10 @@ public class RecordEditorForm : DependentInformationForm
         // bottomStatusBar
         //
         bottomStatusBar.Location = new Point(0, 380);
-        bottomStatusBar.Name = StringLookup.Decode("7\t.;./)\u0018;(");
+        bottomStatusBar.Name = StringDecoder.DecodeString("7\t.;./)\u0018;(");
         bottomStatusBar.Size = new Size(640, 23);
         bottomStatusBar.TabIndex = 0;
-        bottomStatusBar.Text = StringLookup.Decode("");
+        bottomStatusBar.Text = StringDecoder.DecodeString("");
         //
         // mainToolbarsManager
         //
@@ -140,13 +140,13 @@ public class RecordEditorForm : DependentInformationForm
         mainMenuBar.DockedColumn = 0;
         mainMenuBar.DockedRow = 0;
         mainMenuBar.IsMainMenuBar = true;
-        mainMenuBar.Text = StringLookup.Decode("\u0017;34\u0017?4/");
+        mainMenuBar.Text = StringDecoder.DecodeString("\u0017;34\u0017?4/");
         leftToolbar.DockedColumn = 0;
         leftToolbar.DockedRow = 1;
-        leftToolbar.Text = StringLookup.Decode("\t.;4>;(>\u000E5568;(");
+        leftToolbar.Text = StringDecoder.DecodeString("\t.;4>;(>\u000E5568;(");
         rightToolbar.DockedColumn = 1;
         rightToolbar.DockedRow = 1;
-        rightToolbar.Text = StringLookup.Decode("\u001C5(7;.\u000E5568;(");
+        rightToolbar.Text = StringDecoder.DecodeString("\u001C5(7;.\u000E5568;(");
         mainToolbarsManager.Toolbars.AddRange(new UltraToolbar[] { mainMenuBar, leftToolbar, rightToolbar });
         //
         // tabHost
@@ -155,7 +155,7 @@ public class RecordEditorForm : DependentInformationForm
         tabHost.Cursor = Cursors.Default;
         tabHost.Dock = DockStyle.Fill;
         tabHost.Location = new Point(0, 42);
-        tabHost.Name = StringLookup.Decode("\u00145.?\u0013.?7\u00134<5(7;.354\u001C5(7\u0005\u001C366\u0005\n;4?6");
+        tabHost.Name = StringDecoder.DecodeString("\u00145.?\u0013.?7\u00134<5(7;.354\u001C5(7\u0005\u001C366\u0005\n;4?6");
         tabHost.Size = new Size(640, 338);
         tabHost.TabIndex = 1;
         //
@@ -165,7 +165,7 @@ public class RecordEditorForm : DependentInformationForm
         detailsForm.Dock = DockStyle.Fill;
         detailsForm.InformationForm = null;
         detailsForm.Location = new Point(0, 0);
-        detailsForm.Name = StringLookup.Decode("7\u001D?4?(;6\n;=?");
+        detailsForm.Name = StringDecoder.DecodeString("7\u001D?4?(;6\n;=?");
         detailsForm.Size = new Size(640, 316);
         detailsForm.TabIndex = 1;
         //
@@ -176,7 +176,7 @@ public class RecordEditorForm : DependentInformationForm
         leftDockArea.DockedPosition = DockedPosition.Left;
         leftDockArea.ForeColor = SystemColors.ControlText;
         leftDockArea.Location = new Point(0, 42);
-        leftDockArea.Name = StringLookup.Decode("");
+        leftDockArea.Name = StringDecoder.DecodeString("");
         leftDockArea.Size = new Size(0, 338);
         leftDockArea.ToolbarsManager = mainToolbarsManager;
         //
@@ -187,7 +187,7 @@ public class RecordEditorForm : DependentInformationForm
         rightDockArea.DockedPosition = DockedPosition.Right;
         rightDockArea.ForeColor = SystemColors.ControlText;
         rightDockArea.Location = new Point(640, 42);
-        rightDockArea.Name = StringLookup.Decode("\u0005\u00145.?\u0013.?7\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
+        rightDockArea.Name = StringDecoder.DecodeString("\u0005\u00145.?\u0013.?7\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
         rightDockArea.Size = new Size(0, 338);
         rightDockArea.ToolbarsManager = mainToolbarsManager;
         //
@@ -198,7 +198,7 @@ public class RecordEditorForm : DependentInformationForm
         topDockArea.DockedPosition = DockedPosition.Top;
         topDockArea.ForeColor = SystemColors.ControlText;
         topDockArea.Location = new Point(0, 0);
-        topDockArea.Name = StringLookup.Decode("");
+        topDockArea.Name = StringDecoder.DecodeString("");
         topDockArea.Size = new Size(640, 42);
         topDockArea.ToolbarsManager = mainToolbarsManager;
         //
@@ -209,7 +209,7 @@ public class RecordEditorForm : DependentInformationForm
         bottomDockArea.DockedPosition = DockedPosition.Bottom;
         bottomDockArea.ForeColor = SystemColors.ControlText;
         bottomDockArea.Location = new Point(0, 380);
-        bottomDockArea.Name = StringLookup.Decode("\u0005\u00145.?\u0013.?7\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
+        bottomDockArea.Name = StringDecoder.DecodeString("\u0005\u00145.?\u0013.?7\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
         bottomDockArea.Size = new Size(640, 0);
         bottomDockArea.ToolbarsManager = mainToolbarsManager;
         //
@@ -219,7 +219,7 @@ public class RecordEditorForm : DependentInformationForm
         tabStripControl.Controls.Add(detailsTabPage);
         tabStripControl.Dock = DockStyle.Fill;
         tabStripControl.Location = new Point(0, 0);
-        tabStripControl.Name = StringLookup.Decode("7\u000E;8\t.(3*");
+        tabStripControl.Name = StringDecoder.DecodeString("7\u000E;8\t.(3*");
         tabStripControl.Renderer = tabStripRenderer;
         tabStripControl.Size = new Size(640, 338);
         tabStripControl.TabIndex = 0;
@@ -228,12 +228,12 @@ public class RecordEditorForm : DependentInformationForm
         //
         detailsTabPage.Anchor = AnchorStyles.None;
         detailsTabPage.Controls.Add(detailsForm);
-        detailsTabPage.Key = StringLookup.Decode("\u001D?4?(;6\n;=?");
+        detailsTabPage.Key = StringDecoder.DecodeString("\u001D?4?(;6\n;=?");
         detailsTabPage.Location = new Point(0, 22);
-        detailsTabPage.Name = StringLookup.Decode("7\u001D?4?(;6\u000E;8\t.(3*\n;=?");
+        detailsTabPage.Name = StringDecoder.DecodeString("7\u001D?4?(;6\u000E;8\t.(3*\n;=?");
         detailsTabPage.Size = new Size(640, 316);
         detailsTabPage.TabIndex = 0;
-        detailsTabPage.Text = StringLookup.Decode("\u001D?4?(;6");
+        detailsTabPage.Text = StringDecoder.DecodeString("\u001D?4?(;6");
         //
         // RecordEditorForm
         //
@@ -246,8 +246,8 @@ public class RecordEditorForm : DependentInformationForm
         Controls.Add(bottomDockArea);
         Controls.Add(bottomStatusBar);
         MinimumSize = new Size(568, 440);
-        Name = StringLookup.Decode("\u00145.?\u0013.?7\u00134<5(7;.354\u001C5(7");
-        this.Text = StringLookup.Decode("\u00145.?\u0013.?7\u00134<5(7;.354\u001C5(7");
+        Name = StringDecoder.DecodeString("\u00145.?\u0013.?7\u00134<5(7;.354\u001C5(7");
+        this.Text = StringDecoder.DecodeString("\u00145.?\u0013.?7\u00134<5(7;.354\u001C5(7");
         ((System.ComponentModel.ISupportInitialize)mainToolbarsManager).EndInit();
         tabHost.ResumeLayout(false);
         ((System.ComponentModel.ISupportInitialize)tabStripControl).EndInit();

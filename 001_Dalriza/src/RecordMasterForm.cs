@@ -91,7 +91,7 @@ public class RecordMasterForm : DependentInformationForm
 			MainForm masterForm = MasterInformationForm as MainForm;
 			if (masterForm != null)
 			{
-				term = " - " + masterForm.ActiveTabName() + StringLookup.a("\u0007");
+				term = " - " + masterForm.ActiveTabName() + StringDecoder.DecodeString("\u0007");
 			}
 		}
 
@@ -163,8 +163,8 @@ public class RecordMasterForm : DependentInformationForm
 	private void InitializeComponent()
 	{
 		this.components = new System.ComponentModel.Container();
-		Infragistics.Win.UltraWinToolbars.UltraToolbar ultraToolbar1 = new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringLookup.a("\u0017;34\u0017?4/"));
-		Infragistics.Win.UltraWinToolbars.UltraToolbar ultraToolbar2 = new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringLookup.a("\t.;4>;(>\u000E5568;("));
+		Infragistics.Win.UltraWinToolbars.UltraToolbar ultraToolbar1 = new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringDecoder.DecodeString("\u0017;34\u0017?4/"));
+		Infragistics.Win.UltraWinToolbars.UltraToolbar ultraToolbar2 = new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringDecoder.DecodeString("\t.;4>;(>\u000E5568;("));
 		ActiproSoftware.UIStudio.TabStrip.VisualStudio2005ToolWindowTabStripRenderer visualStudio2005ToolWindowTabStripRenderer1 = new ActiproSoftware.UIStudio.TabStrip.VisualStudio2005ToolWindowTabStripRenderer();
 		this.m_statusBar = new Infragistics.Win.UltraWinStatusBar.UltraStatusBar();
 		this.m_toolbarsManager = new Infragistics.Win.UltraWinToolbars.UltraToolbarsManager(this.components);
@@ -185,10 +185,10 @@ public class RecordMasterForm : DependentInformationForm
 		// m_statusBar
 		// 
 		this.m_statusBar.Location = new System.Drawing.Point(0, 284);
-		this.m_statusBar.Name = StringLookup.a("7\t.;./)\u0018;(");
+		this.m_statusBar.Name = StringDecoder.DecodeString("7\t.;./)\u0018;(");
 		this.m_statusBar.Size = new System.Drawing.Size(536, 23);
 		this.m_statusBar.TabIndex = 0;
-		this.m_statusBar.Text = StringLookup.a("");
+		this.m_statusBar.Text = StringDecoder.DecodeString("");
 		// 
 		// m_toolbarsManager
 		// 
@@ -198,10 +198,10 @@ public class RecordMasterForm : DependentInformationForm
 		ultraToolbar1.DockedColumn = 0;
 		ultraToolbar1.DockedRow = 0;
 		ultraToolbar1.IsMainMenuBar = true;
-		ultraToolbar1.Text = StringLookup.a("\u0017;34\u0017?4/");
+		ultraToolbar1.Text = StringDecoder.DecodeString("\u0017;34\u0017?4/");
 		ultraToolbar2.DockedColumn = 0;
 		ultraToolbar2.DockedRow = 1;
-		ultraToolbar2.Text = StringLookup.a("\t.;4>;(>\u000E5568;(");
+		ultraToolbar2.Text = StringDecoder.DecodeString("\t.;4>;(>\u000E5568;(");
 		this.m_toolbarsManager.Toolbars.AddRange(new Infragistics.Win.UltraWinToolbars.UltraToolbar[] {
 			ultraToolbar1,
 			ultraToolbar2});
@@ -211,7 +211,7 @@ public class RecordMasterForm : DependentInformationForm
 		this.m_fillPanel.Cursor = System.Windows.Forms.Cursors.Default;
 		this.m_fillPanel.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.m_fillPanel.Location = new System.Drawing.Point(0, 42);
-		this.m_fillPanel.Name = StringLookup.a("\u001E(?;7\u000E?;7\u000856?\u00134<5(7;.354\u001C5(7\u0005\u001C366\u0005\n;4?6");
+		this.m_fillPanel.Name = StringDecoder.DecodeString("\u001E(?;7\u000E?;7\u000856?\u00134<5(7;.354\u001C5(7\u0005\u001C366\u0005\n;4?6");
 		this.m_fillPanel.Size = new System.Drawing.Size(536, 242);
 		this.m_fillPanel.TabIndex = 1;
 		// 
@@ -221,7 +221,7 @@ public class RecordMasterForm : DependentInformationForm
 		this.m_equityPage.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.m_equityPage.InformationForm = null;
 		this.m_equityPage.Location = new System.Drawing.Point(0, 0);
-		this.m_equityPage.Name = StringLookup.a("7\u001D?4?(;6\n;=?");
+		this.m_equityPage.Name = StringDecoder.DecodeString("7\u001D?4?(;6\n;=?");
 		this.m_equityPage.Size = new System.Drawing.Size(536, 220);
 		this.m_equityPage.TabIndex = 1;
 		// 
@@ -232,7 +232,7 @@ public class RecordMasterForm : DependentInformationForm
 		this.leftDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Left;
 		this.leftDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
 		this.leftDockArea.Location = new System.Drawing.Point(0, 42);
-		this.leftDockArea.Name = StringLookup.a("\u0005\u001E(?;7\u000E?;7\u000856?\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u0016?<.");
+		this.leftDockArea.Name = StringDecoder.DecodeString("\u0005\u001E(?;7\u000E?;7\u000856?\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u0016?<.");
 		this.leftDockArea.Size = new System.Drawing.Size(0, 242);
 		this.leftDockArea.ToolbarsManager = this.m_toolbarsManager;
 		// 
@@ -243,7 +243,7 @@ public class RecordMasterForm : DependentInformationForm
 		this.rightDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Right;
 		this.rightDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
 		this.rightDockArea.Location = new System.Drawing.Point(536, 42);
-		this.rightDockArea.Name = StringLookup.a("\u0005\u001E(?;7\u000E?;7\u000856?\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
+		this.rightDockArea.Name = StringDecoder.DecodeString("\u0005\u001E(?;7\u000E?;7\u000856?\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
 		this.rightDockArea.Size = new System.Drawing.Size(0, 242);
 		this.rightDockArea.ToolbarsManager = this.m_toolbarsManager;
 		// 
@@ -254,7 +254,7 @@ public class RecordMasterForm : DependentInformationForm
 		this.topDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Top;
 		this.topDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
 		this.topDockArea.Location = new System.Drawing.Point(0, 0);
-		this.topDockArea.Name = StringLookup.a("");
+		this.topDockArea.Name = StringDecoder.DecodeString("");
 		this.topDockArea.Size = new System.Drawing.Size(536, 42);
 		this.topDockArea.ToolbarsManager = this.m_toolbarsManager;
 		// 
@@ -265,7 +265,7 @@ public class RecordMasterForm : DependentInformationForm
 		this.bottomDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Bottom;
 		this.bottomDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
 		this.bottomDockArea.Location = new System.Drawing.Point(0, 284);
-		this.bottomDockArea.Name = StringLookup.a("\u0005\u001E(?;7\u000E?;7\u000856?\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
+		this.bottomDockArea.Name = StringDecoder.DecodeString("\u0005\u001E(?;7\u000E?;7\u000856?\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
 		this.bottomDockArea.Size = new System.Drawing.Size(536, 0);
 		this.bottomDockArea.ToolbarsManager = this.m_toolbarsManager;
 		// 
@@ -275,22 +275,22 @@ public class RecordMasterForm : DependentInformationForm
 		this.tsMain.Controls.Add(this.m_tabPage);
 		this.tsMain.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.tsMain.Location = new System.Drawing.Point(0, 42);
-		this.tsMain.Name = StringLookup.a("7\u000E;8\t.(3*");
+		this.tsMain.Name = StringDecoder.DecodeString("7\u000E;8\t.(3*");
 		this.tsMain.Renderer = visualStudio2005ToolWindowTabStripRenderer1;
 		this.tsMain.Size = new System.Drawing.Size(536, 242);
 		this.tsMain.TabIndex = 0;
-		this.tsMain.Text = StringLookup.a(".;8\t.(3*k");
+		this.tsMain.Text = StringDecoder.DecodeString(".;8\t.(3*k");
 		// 
 		// m_tabPage
 		// 
 		this.m_tabPage.Anchor = System.Windows.Forms.AnchorStyles.None;
 		this.m_tabPage.Controls.Add(this.m_equityPage);
-		this.m_tabPage.Key = StringLookup.a("\u001D?4?(;6\n;=?");
+		this.m_tabPage.Key = StringDecoder.DecodeString("\u001D?4?(;6\n;=?");
 		this.m_tabPage.Location = new System.Drawing.Point(0, 22);
-		this.m_tabPage.Name = StringLookup.a("7\u001D?4?(;6\u000E;8\t.(3*\n;=?");
+		this.m_tabPage.Name = StringDecoder.DecodeString("7\u001D?4?(;6\u000E;8\t.(3*\n;=?");
 		this.m_tabPage.Size = new System.Drawing.Size(536, 220);
 		this.m_tabPage.TabIndex = 0;
-		this.m_tabPage.Text = StringLookup.a("\u001D?4?(;6");
+		this.m_tabPage.Text = StringDecoder.DecodeString("\u001D?4?(;6");
 		// 
 		// RecordMasterForm
 		// 
@@ -304,8 +304,8 @@ public class RecordMasterForm : DependentInformationForm
 		this.Controls.Add(this.bottomDockArea);
 		this.Controls.Add(this.m_statusBar);
 		this.MinimumSize = new System.Drawing.Size(544, 344);
-		this.Name = StringLookup.a("\u001E(?;7\u000E?;7\u000856?\u00134<5(7;.354\u001C5(7");
-		this.Text = StringLookup.a("\u001E(?;7\u000E?;7\u000856?\u00134<5(7;.354\u001C5(7");
+		this.Name = StringDecoder.DecodeString("\u001E(?;7\u000E?;7\u000856?\u00134<5(7;.354\u001C5(7");
+		this.Text = StringDecoder.DecodeString("\u001E(?;7\u000E?;7\u000856?\u00134<5(7;.354\u001C5(7");
 		((System.ComponentModel.ISupportInitialize)(this.m_toolbarsManager)).EndInit();
 		((System.ComponentModel.ISupportInitialize)(this.tsMain)).EndInit();
 		this.tsMain.ResumeLayout(false);

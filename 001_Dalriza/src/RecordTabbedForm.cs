@@ -12,8 +12,8 @@ public class RecordTabbedForm : RecordInformationForm {
     private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _ultraToolbarsDockArea_Top;
     private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea _ultraToolbarsDockArea_Bottom;
     private ActiproSoftware.UIStudio.TabStrip.TabStrip tabStrip;
-    private ContactHistoryEntry tabItemInfo;
-    private ContactHistoryEntry tabItemSearch;
+    private ActiproSoftware.UIStudio.TabStrip.TabStripPage tabItemInfo;
+    private ActiproSoftware.UIStudio.TabStrip.TabStripPage tabItemSearch;
 
     static RecordTabbedForm() {
         s_typeDescriptor = new AttributeCommandHandler(typeof(RecordTabbedForm), null, null);
@@ -163,8 +163,8 @@ public class RecordTabbedForm : RecordInformationForm {
         this._ultraToolbarsDockArea_Top = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
         this._ultraToolbarsDockArea_Bottom = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
         this.tabStrip = new ActiproSoftware.UIStudio.TabStrip.TabStrip();
-        this.tabItemInfo = new ContactHistoryEntry();
-        this.tabItemSearch = new ContactHistoryEntry();
+        this.tabItemInfo = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
+        this.tabItemSearch = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
         ((System.ComponentModel.ISupportInitialize)(this.toolbarsManager)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.tabStrip)).BeginInit();
         this.tabStrip.SuspendLayout();

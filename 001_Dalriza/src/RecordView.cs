@@ -30,7 +30,7 @@ public partial class RecordView : RecordBase
 	/// </summary>
 	public static object GetColumnValueOrNull(DataRow source)
 	{
-		object value = source[ StringLookup.Get("\u001F4.(#\u0013>") ];
+		object value = source[ StringDecoder.DecodeString("\u001F4.(#\u0013>") ];
 		if (value is System.DBNull) 
 		{
 			return null;
@@ -44,7 +44,7 @@ public partial class RecordView : RecordBase
 	/// </summary>
 	public static object GetColumnValueOrNull(DataRow source, DataRowVersion version)
 	{
-		object value = source[ StringLookup.Get("\u001F4.(#\u0013>"), version ];
+		object value = source[ StringDecoder.DecodeString("\u001F4.(#\u0013>"), version ];
 		if (value is System.DBNull) 
 		{
 			return null;
@@ -72,7 +72,7 @@ public partial class RecordView : RecordBase
 			if( extendedProperties != null)
 			{
 				PlannerDatabase localDatabaseSource =
-					(PlannerDatabase)extendedProperties[StringLookup.Get("\u001E;.;8;)?")];
+					(PlannerDatabase)extendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 				if( localDatabaseSource != null )
 				{
 					SetDatabaseTable(localDatabaseSource.DataProvider.RecordViewTable);
@@ -212,7 +212,7 @@ public partial class RecordView : RecordBase
 			database = parent.Database;
 			owner = parent;
 			criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			criteria.AddFilter(StringLookup.Get("\u0008?95(>\u000C3?-\u0019/).573 ;.354\u001F4.(#\u0013>"), StringLookup.Get("g"), (object) owner.RecordId);
+			criteria.AddFilter(StringDecoder.DecodeString("\u0008?95(>\u000C3?-\u0019/).573 ;.354\u001F4.(#\u0013>"), StringDecoder.DecodeString("g"), (object) owner.RecordId);
 		}
 		public RecordViewField[] FindMatching(Dalriza.Record.RecordSelectCriteria filter)
 		{

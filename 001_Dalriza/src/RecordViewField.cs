@@ -28,7 +28,7 @@ public partial class RecordViewField : RecordBase
 	/// </summary>
 	public static object GetColumnValueOrNull(DataRow source)
 	{
-		object value = source[ StringLookup.Get("\u001F4.(#\u0013>") ];
+		object value = source[ StringDecoder.DecodeString("\u001F4.(#\u0013>") ];
 		if (value is System.DBNull) 
 		{
 			return null;
@@ -41,7 +41,7 @@ public partial class RecordViewField : RecordBase
 	/// </summary>
 	public static object GetColumnValueOrNull(DataRow source, DataRowVersion version)
 	{
-		object value = source[ StringLookup.Get("\u001F4.(#\u0013>"), version ];
+		object value = source[ StringDecoder.DecodeString("\u001F4.(#\u0013>"), version ];
 		if (value is System.DBNull) 
 		{
 			return null;
@@ -67,7 +67,7 @@ public partial class RecordViewField : RecordBase
 			if( extendedProperties != null)
 			{
 				PlannerDatabase localDatabaseSource =
-					(PlannerDatabase)extendedProperties[StringLookup.Get("\u001E;.;8;)?")];
+					(PlannerDatabase)extendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 				if( localDatabaseSource != null )
 				{
 					SetDatabaseTable(localDatabaseSource.DataProvider.RecordViewFieldTable);

@@ -47,13 +47,13 @@ public partial class ReminderBase : RecordBase
 
 	public static object ReadNullableValue( System.Data.DataRow row )
 	{
-		object value = row[ StringLookup.Get( "\u001E;.?\u0013>" ) ];
+		object value = row[ StringDecoder.DecodeString( "\u001E;.?\u0013>" ) ];
 		return value is System.DBNull ? null : value;
 	}
 
 	public static object ReadNullableValue( System.Data.DataRow row, System.Data.DataRowVersion version )
 	{
-		object value = row[ StringLookup.Get( "\u001E;.?\u0013>" ), version ];
+		object value = row[ StringDecoder.DecodeString( "\u001E;.?\u0013>" ), version ];
 		return value is System.DBNull ? null : value;
 	}
 
@@ -293,7 +293,7 @@ public partial class ReminderBase : RecordBase
 	    System.Data.DataSet dataSet = base.DataSet;
 	    if ( dataSet != null )
 	    {
-				PlannerDatabase db = ( PlannerDatabase )dataSet.ExtendedProperties[ StringLookup.Get( "\u001E;.;8;)?" ) ];
+				PlannerDatabase db = ( PlannerDatabase )dataSet.ExtendedProperties[ StringDecoder.DecodeString( "\u001E;.;8;)?" ) ];
 				if ( db != null )
 				SetDatabaseTable( db.TableManager.ContactDates );
 	    }

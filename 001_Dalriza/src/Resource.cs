@@ -26,7 +26,7 @@ public partial class Resource : RecordBase
 	public static object GetColumnValueOrNull(DataRow source)
 	{
 		// Reads the key column of a raw row and maps DBNull to null.
-		object value = source[ StringLookup.Get("\u0008?)5/(9?\u0013>") ];
+		object value = source[ StringDecoder.DecodeString("\u0008?)5/(9?\u0013>") ];
 		if (value is System.DBNull) 
 		{
 			return null;
@@ -37,7 +37,7 @@ public partial class Resource : RecordBase
 	public static object GetColumnValueOrNull(DataRow source, DataRowVersion version)
 	{
 		// Same as above, but for a chosen row version.
-		object value = source[ StringLookup.Get("\u0008?)5/(9?\u0013>"), version ];
+		object value = source[ StringDecoder.DecodeString("\u0008?)5/(9?\u0013>"), version ];
 		if (value is System.DBNull) 
 		{
 			return null;
@@ -61,7 +61,7 @@ public partial class Resource : RecordBase
 			if( extendedProperties != null)
 			{
 				PlannerDatabase localDatabaseSource =
-					(PlannerDatabase)extendedProperties[StringLookup.Get("\u001E;.;8;)?")];
+					(PlannerDatabase)extendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 				if( localDatabaseSource != null )
 				{
 					SetDatabaseTable(localDatabaseSource.DataProvider.ResourceTable);
@@ -503,7 +503,7 @@ public partial class Resource : RecordBase
 			database = parent.Database;
 			owner = parent;
 			criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			criteria.AddFilter(StringLookup.Get("\r5(1\u0008?)5/(9?\u0013>"), StringLookup.Get("g"), (object) owner.RecordId);
+			criteria.AddFilter(StringDecoder.DecodeString("\r5(1\u0008?)5/(9?\u0013>"), StringDecoder.DecodeString("g"), (object) owner.RecordId);
 		}
 		public ProjectTeamRole[] FindMatching(Dalriza.Record.RecordSelectCriteria filter)
 		{
@@ -551,7 +551,7 @@ public partial class Resource : RecordBase
 			database = parent.Database;
 			owner = parent;
 			criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			criteria.AddFilter(StringLookup.Get("\u0008?)5/(9?\u0013>"), StringLookup.Get("g"), (object) owner.RecordId);
+			criteria.AddFilter(StringDecoder.DecodeString("\u0008?)5/(9?\u0013>"), StringDecoder.DecodeString("g"), (object) owner.RecordId);
 		}
 		public TaskDataRow[] FindMatching(Dalriza.Record.RecordSelectCriteria filter)
 		{
@@ -596,7 +596,7 @@ public partial class Resource : RecordBase
 			database = parent.Database;
 			owner = parent;
 			criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			criteria.AddFilter(StringLookup.Get("\u0008?)5/(9?\u0013>"), StringLookup.Get("g"), (object) owner.RecordId);
+			criteria.AddFilter(StringDecoder.DecodeString("\u0008?)5/(9?\u0013>"), StringDecoder.DecodeString("g"), (object) owner.RecordId);
 		}
 		public void RemoveRecord(ResourceRecord2 record)
 		{
@@ -632,7 +632,7 @@ public partial class Resource : RecordBase
 			database = parent.Database;
 			owner = parent;
 			criteria = new Dalriza.Record.RecordSelectCriteria(true);
-			criteria.AddFilter(StringLookup.Get("\u0008?)5/(9?\u0013>"), StringLookup.Get("g"), (object) owner.RecordId);
+			criteria.AddFilter(StringDecoder.DecodeString("\u0008?)5/(9?\u0013>"), StringDecoder.DecodeString("g"), (object) owner.RecordId);
 		}
 		public ResourceAssignment2[] FindMatching(Dalriza.Record.RecordSelectCriteria filter)
 		{

@@ -29,14 +29,14 @@ public partial class ResourceAssociation : RecordBase {
 
     /// <summary>Gets the id value for the specified data row.</summary>
     public static object GetNullableValue(System.Data.DataRow dataRow) {
-        object value = dataRow[StringLookup.a("\u001B))593;.354\u0013>")];
+        object value = dataRow[StringDecoder.DecodeString("\u001B))593;.354\u0013>")];
         if (value is System.DBNull) return null;
         return value;
     }
 
     /// <summary>Gets the id value for the specified data row version.</summary>
     public static object GetNullableValue(System.Data.DataRow dataRow, System.Data.DataRowVersion version) {
-        object value = dataRow[StringLookup.a("\u001B))593;.354\u0013>"), version];
+        object value = dataRow[StringDecoder.DecodeString("\u001B))593;.354\u0013>"), version];
         if (value is System.DBNull) return null;
         return value;
     }
@@ -45,7 +45,7 @@ public partial class ResourceAssociation : RecordBase {
     protected override void InitializeDatabaseTable() {
         DataSet dataSet = this.DataSet;
         if (ReferenceEquals(dataSet, null) == false) {
-            PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringLookup.a("\u001E;.;8;)?")];
+            PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
             if (ReferenceEquals(database, null) == false) {
                 base.SetDatabaseTable(((DataSetBase)database).a().a());
             }

@@ -128,9 +128,9 @@ public class ResourceCommitmentsView : TimesheetForm.WeekPage
 		if (grid == mCommitmentsGrid)
 		{
 			ProjectTimeCommitment commitment = row.GetRecord() as ProjectTimeCommitment;
-			if (commitment != null && commitment.GetProject() != null && row.GetUltraGridRow().Cells.Exists(StringLookup.Get("\t92?>/6?\t.;./)")))
+			if (commitment != null && commitment.GetProject() != null && row.GetUltraGridRow().Cells.Exists(StringDecoder.DecodeString("\t92?>/6?\t.;./)")))
 			{
-				row.GetUltraGridRow().Cells[StringLookup.Get("\t92?>/6?\t.;./)")].Appearance.ForeColor = Project3.GetStatusColor(commitment.GetProject().GetStatus(), GetDocument());
+				row.GetUltraGridRow().Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)")].Appearance.ForeColor = Project3.GetStatusColor(commitment.GetProject().GetStatus(), GetDocument());
 			}
 		}
 	}
@@ -139,7 +139,7 @@ public class ResourceCommitmentsView : TimesheetForm.WeekPage
 	{
 		get
 		{
-			return BenefitRecord.GetLocalizedString(StringLookup.Get("\r\n\0\u0005\u0008?)5/(9?\u0013.?7\u0014;7?"), StringLookup.Get("\u0008?)5/(9?"));
+			return BenefitRecord.GetLocalizedString(StringDecoder.DecodeString("\r\n\0\u0005\u0008?)5/(9?\u0013.?7\u0014;7?"), StringDecoder.DecodeString("\u0008?)5/(9?"));
 		}
 	}
 
@@ -189,14 +189,14 @@ public class ResourceCommitmentsView : TimesheetForm.WeekPage
 		this.mResourceLabel.Size = new System.Drawing.Size(64, 23);
 		StatusBarHelper.SetStatusBarText(this.mResourceLabel, "");
 		this.mResourceLabel.TabIndex = 1;
-		this.mResourceLabel.Text = StringLookup.Get("\u0008?)5/(9?`");
+		this.mResourceLabel.Text = StringDecoder.DecodeString("\u0008?)5/(9?`");
 		this.mResourceLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		// 
 		// mResourceEditor
 		// 
 		this.mResourceEditor.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 		this.mResourceEditor.Location = new System.Drawing.Point(88, 32);
-		this.mResourceEditor.Name = StringLookup.Get("7\u0008?)5/(9?\u001F>3.5(");
+		this.mResourceEditor.Name = StringDecoder.DecodeString("7\u0008?)5/(9?\u001F>3.5(");
 		this.mResourceEditor.ReadOnly = true;
 		this.mResourceEditor.Size = new System.Drawing.Size(520, 20);
 		StatusBarHelper.SetStatusBarText(this.mResourceEditor, "");
@@ -211,13 +211,13 @@ public class ResourceCommitmentsView : TimesheetForm.WeekPage
 		this.mEffectivenessLabel.Size = new System.Drawing.Size(80, 23);
 		StatusBarHelper.SetStatusBarText(this.mEffectivenessLabel, "");
 		this.mEffectivenessLabel.TabIndex = 3;
-		this.mEffectivenessLabel.Text = StringLookup.Get("\u001F<<?9.3,?4?))`");
+		this.mEffectivenessLabel.Text = StringDecoder.DecodeString("\u001F<<?9.3,?4?))`");
 		this.mEffectivenessLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		// 
 		// mEffectivenessEditor
 		// 
 		this.mEffectivenessEditor.Location = new System.Drawing.Point(88, 64);
-		this.mEffectivenessEditor.Name = StringLookup.Get("7\u001F<<?9.3,?4?))\u001F>3.5(");
+		this.mEffectivenessEditor.Name = StringDecoder.DecodeString("7\u001F<<?9.3,?4?))\u001F>3.5(");
 		this.mEffectivenessEditor.ReadOnly = true;
 		this.mEffectivenessEditor.Size = new System.Drawing.Size(72, 20);
 		StatusBarHelper.SetStatusBarText(this.mEffectivenessEditor, "");
@@ -232,13 +232,13 @@ public class ResourceCommitmentsView : TimesheetForm.WeekPage
 		this.mOverheadLabel.Size = new System.Drawing.Size(64, 23);
 		StatusBarHelper.SetStatusBarText(this.mOverheadLabel, "");
 		this.mOverheadLabel.TabIndex = 5;
-		this.mOverheadLabel.Text = StringLookup.Get("\u0015,?(2?;>`");
+		this.mOverheadLabel.Text = StringDecoder.DecodeString("\u0015,?(2?;>`");
 		this.mOverheadLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		// 
 		// mOverheadEditor
 		// 
 		this.mOverheadEditor.Location = new System.Drawing.Point(224, 64);
-		this.mOverheadEditor.Name = StringLookup.Get("7\u0015,?(2?;>\u001F>3.5(");
+		this.mOverheadEditor.Name = StringDecoder.DecodeString("7\u0015,?(2?;>\u001F>3.5(");
 		this.mOverheadEditor.ReadOnly = true;
 		this.mOverheadEditor.Size = new System.Drawing.Size(72, 20);
 		StatusBarHelper.SetStatusBarText(this.mOverheadEditor, "");
@@ -260,7 +260,7 @@ public class ResourceCommitmentsView : TimesheetForm.WeekPage
 		// 
 		this.mAvailableTimeEditor.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 		this.mAvailableTimeEditor.Location = new System.Drawing.Point(384, 64);
-		this.mAvailableTimeEditor.Name = StringLookup.Get("7\u001B,;36;86?\u000E37?\u001F>3.5(");
+		this.mAvailableTimeEditor.Name = StringDecoder.DecodeString("7\u001B,;36;86?\u000E37?\u001F>3.5(");
 		this.mAvailableTimeEditor.ReadOnly = true;
 		this.mAvailableTimeEditor.Size = new System.Drawing.Size(224, 20);
 		StatusBarHelper.SetStatusBarText(this.mAvailableTimeEditor, "");
@@ -274,7 +274,7 @@ public class ResourceCommitmentsView : TimesheetForm.WeekPage
 		this.mDescriptionLabel.Name = "";
 		StatusBarHelper.SetStatusBarText(this.mDescriptionLabel, "");
 		this.mDescriptionLabel.TabIndex = 9;
-		this.mDescriptionLabel.Text = StringLookup.Get("\u001E?)9(3*.354`");
+		this.mDescriptionLabel.Text = StringDecoder.DecodeString("\u001E?)9(3*.354`");
 		// 
 		// mDescriptionEditor
 		// 
@@ -283,7 +283,7 @@ public class ResourceCommitmentsView : TimesheetForm.WeekPage
 		this.mDescriptionEditor.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 		this.mDescriptionEditor.Location = new System.Drawing.Point(8, 112);
 		this.mDescriptionEditor.Multiline = true;
-		this.mDescriptionEditor.Name = StringLookup.Get("7\u001E?)9(3*.354\u001F>3.5(");
+		this.mDescriptionEditor.Name = StringDecoder.DecodeString("7\u001E?)9(3*.354\u001F>3.5(");
 		this.mDescriptionEditor.ReadOnly = true;
 		this.mDescriptionEditor.Scrollbars = System.Windows.Forms.ScrollBars.Vertical;
 		this.mDescriptionEditor.ShowScrollbars = System.Windows.Forms.ScrollBars.Vertical;
@@ -300,10 +300,10 @@ public class ResourceCommitmentsView : TimesheetForm.WeekPage
 		this.mCommitmentsGrid.DisplayLayout.TabNavigation = Infragistics.Win.UltraWinGrid.TabNavigation.NextControlOnLastCell;
 		this.mCommitmentsGrid.GridLayout = null;
 		this.mCommitmentsGrid.Location = new System.Drawing.Point(8, 160);
-		this.mCommitmentsGrid.Name = StringLookup.Get("7\n(50?9.\u001B))3=47?4.\u001D(3>");
+		this.mCommitmentsGrid.Name = StringDecoder.DecodeString("7\n(50?9.\u001B))3=47?4.\u001D(3>");
 		this.mCommitmentsGrid.RecordLabel = null;
 		this.mCommitmentsGrid.SearchInProgress = true;
-		this.mCommitmentsGrid.SearchKeyColumn = StringLookup.Get("\n(35(3.#\u000E?\".");
+		this.mCommitmentsGrid.SearchKeyColumn = StringDecoder.DecodeString("\n(35(3.#\u000E?\".");
 		this.mCommitmentsGrid.SelectFirstRow = false;
 		this.mCommitmentsGrid.ShowRowNumbers = true;
 		this.mCommitmentsGrid.Size = new System.Drawing.Size(600, 200);
@@ -319,7 +319,7 @@ public class ResourceCommitmentsView : TimesheetForm.WeekPage
 		this.mTimeLeftLabel.Size = new System.Drawing.Size(56, 23);
 		StatusBarHelper.SetStatusBarText(this.mTimeLeftLabel, "");
 		this.mTimeLeftLabel.TabIndex = 15;
-		this.mTimeLeftLabel.Text = StringLookup.Get("\u000E37?z\u0016?<.`");
+		this.mTimeLeftLabel.Text = StringDecoder.DecodeString("\u000E37?z\u0016?<.`");
 		this.mTimeLeftLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		// 
 		// mPercentLeftLabel
@@ -330,7 +330,7 @@ public class ResourceCommitmentsView : TimesheetForm.WeekPage
 		this.mPercentLeftLabel.Size = new System.Drawing.Size(40, 23);
 		StatusBarHelper.SetStatusBarText(this.mPercentLeftLabel, "");
 		this.mPercentLeftLabel.TabIndex = 17;
-		this.mPercentLeftLabel.Text = StringLookup.Get("\u007Fz6?<.`");
+		this.mPercentLeftLabel.Text = StringDecoder.DecodeString("\u007Fz6?<.`");
 		this.mPercentLeftLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		// 
 		// mTotalCommittedLabel
@@ -347,7 +347,7 @@ public class ResourceCommitmentsView : TimesheetForm.WeekPage
 		// 
 		this.mTotalCommittedEditor.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
 		this.mTotalCommittedEditor.Location = new System.Drawing.Point(208, 368);
-		this.mTotalCommittedEditor.Name = StringLookup.Get("7\u000E5.;6\u00195773..?>\u001F>3.5(");
+		this.mTotalCommittedEditor.Name = StringDecoder.DecodeString("7\u000E5.;6\u00195773..?>\u001F>3.5(");
 		this.mTotalCommittedEditor.ReadOnly = true;
 		StatusBarHelper.SetStatusBarText(this.mTotalCommittedEditor, "");
 		this.mTotalCommittedEditor.TabIndex = 14;
@@ -358,7 +358,7 @@ public class ResourceCommitmentsView : TimesheetForm.WeekPage
 		// 
 		this.mTimeLeftEditor.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
 		this.mTimeLeftEditor.Location = new System.Drawing.Point(368, 368);
-		this.mTimeLeftEditor.Name = StringLookup.Get("7\u000E37?\u0016?<.\u001F>3.5(");
+		this.mTimeLeftEditor.Name = StringDecoder.DecodeString("7\u000E37?\u0016?<.\u001F>3.5(");
 		this.mTimeLeftEditor.ReadOnly = true;
 		this.mTimeLeftEditor.Size = new System.Drawing.Size(96, 21);
 		StatusBarHelper.SetStatusBarText(this.mTimeLeftEditor, "");
@@ -369,7 +369,7 @@ public class ResourceCommitmentsView : TimesheetForm.WeekPage
 		// 
 		this.mPercentLeftEditor.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
 		this.mPercentLeftEditor.Location = new System.Drawing.Point(512, 368);
-		this.mPercentLeftEditor.Name = StringLookup.Get("7\n?(9?4.\u0016?<.\u001F>3.5(");
+		this.mPercentLeftEditor.Name = StringDecoder.DecodeString("7\n?(9?4.\u0016?<.\u001F>3.5(");
 		this.mPercentLeftEditor.ReadOnly = true;
 		this.mPercentLeftEditor.Size = new System.Drawing.Size(96, 21);
 		StatusBarHelper.SetStatusBarText(this.mPercentLeftEditor, "");
@@ -380,11 +380,11 @@ public class ResourceCommitmentsView : TimesheetForm.WeekPage
 		// 
 		this.mNextResourceButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left;
 		this.mNextResourceButton.Location = new System.Drawing.Point(8, 368);
-		this.mNextResourceButton.Name = StringLookup.Get("7\u0014?\".\u0008?)5/(9?\u0018/..54");
+		this.mNextResourceButton.Name = StringDecoder.DecodeString("7\u0014?\".\u0008?)5/(9?\u0018/..54");
 		this.mNextResourceButton.Size = new System.Drawing.Size(104, 23);
 		StatusBarHelper.SetStatusBarText(this.mNextResourceButton, "");
 		this.mNextResourceButton.TabIndex = 12;
-		this.mNextResourceButton.Text = StringLookup.Get("\u0014?\".z|\u0008?)5/(9?");
+		this.mNextResourceButton.Text = StringDecoder.DecodeString("\u0014?\".z|\u0008?)5/(9?");
 		this.mNextResourceButton.Click += new System.EventHandler(this.mNextResourceButton_Click);
 		// 
 		// ResourceCommitmentsView
@@ -408,7 +408,7 @@ public class ResourceCommitmentsView : TimesheetForm.WeekPage
 		this.Controls.Add(this.mResourceEditor);
 		this.Controls.Add(this.mResourceLabel);
 		this.Controls.Add(this.mTitleLabel);
-		this.Name = StringLookup.Get("\r\n\0\u0008?)5/(9?\n(50?9.\u00195773.7?4.\n;=?");
+		this.Name = StringDecoder.DecodeString("\r\n\0\u0008?)5/(9?\n(50?9.\u00195773.7?4.\n;=?");
 		this.Size = new System.Drawing.Size(616, 400);
 		StatusBarHelper.SetStatusBarText(this, "");
 		((System.ComponentModel.ISupportInitialize)(this.mDescriptionEditor)).EndInit();

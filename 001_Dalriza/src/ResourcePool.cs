@@ -26,7 +26,7 @@ public partial class ResourcePool : RecordBase
 	public static object GetColumnValueOrNull(DataRow source)
 	{
 		// Reads the pool key column of a raw row and maps DBNull to null.
-		object value = source[ StringLookup.Get("\n556\u0013>") ];
+		object value = source[ StringDecoder.DecodeString("\n556\u0013>") ];
 		if (value is System.DBNull) 
 		{
 			return null;
@@ -36,7 +36,7 @@ public partial class ResourcePool : RecordBase
 	}
 	public static object GetColumnValueOrNull(DataRow source, DataRowVersion version)
 	{
-		object value = source[ StringLookup.Get("\n556\u0013>"), version ];
+		object value = source[ StringDecoder.DecodeString("\n556\u0013>"), version ];
 		if (value is System.DBNull) 
 		{
 			return null;
@@ -64,7 +64,7 @@ public partial class ResourcePool : RecordBase
 			RecordSelectCriteria rsc;
 
 			rsc = new RecordSelectCriteria(true);
-			rsc.AddFilter(StringLookup.Get("\n556\u0013>"), StringLookup.Get("g"), (object) this.RecordId);
+			rsc.AddFilter(StringDecoder.DecodeString("\n556\u0013>"), StringDecoder.DecodeString("g"), (object) this.RecordId);
 			foreach( ResourcePoolAllocation current in database.DataProvider.ResourcePoolAllocationTable.Select(rsc) )
 			{
 				ResourcePoolAllocation newRecordValue = null;
@@ -73,13 +73,13 @@ public partial class ResourcePool : RecordBase
 					// This is the first sighting of the allocation. It is deep-copied only if
 					// ProcessDetailRecordCopy allows it, and it is registered before any later
 					// lookup can reuse it.
-					if( ProcessDetailRecordCopy(StringLookup.Get("\n556\u0013>"),current,false) )
+					if( ProcessDetailRecordCopy(StringDecoder.DecodeString("\n556\u0013>"),current,false) )
 					{
 						newRecordValue = (ResourcePoolAllocation)current.CopyDeep(registry);
 						registry[current.RecordId] = newRecordValue;
 					}
 				}
-				else if( ProcessDetailRecordCopy(StringLookup.Get("\n556\u0013>"),current,true) )
+				else if( ProcessDetailRecordCopy(StringDecoder.DecodeString("\n556\u0013>"),current,true) )
 				{
 					// The allocation was already copied elsewhere. The existing copy is reused
 					// only if ProcessDetailRecordCopy allows it for a shared record.
@@ -104,7 +104,7 @@ public partial class ResourcePool : RecordBase
 			if( extendedProperties != null)
 			{
 				PlannerDatabase localDatabaseSource =
-					(PlannerDatabase)extendedProperties[StringLookup.Get("\u001E;.;8;)?")];
+					(PlannerDatabase)extendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 				if( localDatabaseSource != null )
 				{
 					SetDatabaseTable(localDatabaseSource.DataProvider.ResourcePoolTable);
@@ -216,7 +216,7 @@ public partial class ResourcePool : RecordBase
 			owner = parent;
 			criteria = new Dalriza.Record.RecordSelectCriteria(true);
 			// Projects are matched on the pool id captured at construction.
-			criteria.AddFilter(StringLookup.Get("\u0008?)5/(9?\n556\u0013>"), StringLookup.Get("g"), (object) owner.RecordId);
+			criteria.AddFilter(StringDecoder.DecodeString("\u0008?)5/(9?\n556\u0013>"), StringDecoder.DecodeString("g"), (object) owner.RecordId);
 		}
 		public Project3[] FindMatching(Dalriza.Record.RecordSelectCriteria filter)
 		{
@@ -263,7 +263,7 @@ public partial class ResourcePool : RecordBase
 			owner = parent;
 			criteria = new Dalriza.Record.RecordSelectCriteria(true);
 			// Resources are matched on the pool id captured at construction.
-			criteria.AddFilter(StringLookup.Get("\n556\u0013>"), StringLookup.Get("g"), (object) owner.RecordId);
+			criteria.AddFilter(StringDecoder.DecodeString("\n556\u0013>"), StringDecoder.DecodeString("g"), (object) owner.RecordId);
 		}
 		public void RemoveRecord(Resource2 record)
 		{

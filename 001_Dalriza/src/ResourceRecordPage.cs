@@ -44,70 +44,70 @@ public class ResourceRecordPage : TimesheetForm.WeekPage
 
 
         FormattedTextPanel columns = new FormattedTextPanel("", 0L);
-        ResultAreasPage dataColumnResult = new ResultAreasPage(new Guid(StringLookup.Get(";c9njoohwh;c8wnhc?wb;mcwickjl?9ck;o;")), StringLookup.Get("\u001B88(?,3;.?>\t.;./)\u000E?\"."), 5d, 7d, 5d);
+        ResultAreasPage dataColumnResult = new ResultAreasPage(new Guid(StringDecoder.DecodeString(";c9njoohwh;c8wnhc?wb;mcwickjl?9ck;o;")), StringDecoder.DecodeString("\u001B88(?,3;.?>\t.;./)\u000E?\"."), 5d, 7d, 5d);
         dataColumnResult.DataType = typeof(Dalriza.Achieve.PTA.TaskChooser.AbbreviatedStateEnum);
-        dataColumnResult.HeaderCaption = StringLookup.Get("\t.;.?");
+        dataColumnResult.HeaderCaption = StringDecoder.DecodeString("\t.;.?");
         dataColumnResult.TagName = "Result Area";
         columns.Add(dataColumnResult);
 
 
-        dataColumnResult = new ResultAreasPage(new Guid(StringLookup.Get("lihj?lnjw<c?lwnjomwc<8hwmm?ok>?l<m;j")), StringLookup.Get("\n(35(3.#\u000E?\"."), 5d, 7d, 5d);
-        dataColumnResult.HeaderCaption = StringLookup.Get("\n(35(3.#");
+        dataColumnResult = new ResultAreasPage(new Guid(StringDecoder.DecodeString("lihj?lnjw<c?lwnjomwc<8hwmm?ok>?l<m;j")), StringDecoder.DecodeString("\n(35(3.#\u000E?\"."), 5d, 7d, 5d);
+        dataColumnResult.HeaderCaption = StringDecoder.DecodeString("\n(35(3.#");
         dataColumnResult.TagName = "Missionary";
         dataColumnResult.DefaultHidden = true;
         columns.Add(dataColumnResult);
 
 
-        dataColumnResult = new ResultAreasPage(new Guid(StringLookup.Get("8cinnb?<w9o<nwn;><wblokwio;n8<nomimk")), StringLookup.Get("\n(50?9.\u0014;7?"), 25d, -1d, 25d);
+        dataColumnResult = new ResultAreasPage(new Guid(StringDecoder.DecodeString("8cinnb?<w9o<nwn;><wblokwio;n8<nomimk")), StringDecoder.DecodeString("\n(50?9.\u0014;7?"), 25d, -1d, 25d);
         dataColumnResult.HeaderCaption = "Form Type";
         dataColumnResult.TagName = "Form Type";
         columns.Add(dataColumnResult);
 
 
-        dataColumnResult = new ResultAreasPage(new Guid(""), StringLookup.Get("\u000E;)1\u00195/4.\u000E?\"."), 7d, 10d, 7d);
-        dataColumnResult.HeaderCaption = StringLookup.Get("\u000E;)1)");
+        dataColumnResult = new ResultAreasPage(new Guid(""), StringDecoder.DecodeString("\u000E;)1\u00195/4.\u000E?\"."), 7d, 10d, 7d);
+        dataColumnResult.HeaderCaption = StringDecoder.DecodeString("\u000E;)1)");
         dataColumnResult.TagName = "Statement No.";
         columns.Add(dataColumnResult);
 
 
-        dataColumnResult = new ResultAreasPage(new Guid(StringLookup.Get("i>b>9ho<w8j><wn8biwbii>wl>8ohck;hnj8")), StringLookup.Get("\u001F<<5(.\u0016?<.\u000E?\"."), 8d, 10d, 8d);
-        dataColumnResult.HeaderCaption = StringLookup.Get("\u001F<<5(.z\u0016?<.");
+        dataColumnResult = new ResultAreasPage(new Guid(StringDecoder.DecodeString("i>b>9ho<w8j><wn8biwbii>wl>8ohck;hnj8")), StringDecoder.DecodeString("\u001F<<5(.\u0016?<.\u000E?\"."), 8d, 10d, 8d);
+        dataColumnResult.HeaderCaption = StringDecoder.DecodeString("\u001F<<5(.z\u0016?<.");
         dataColumnResult.TagName = "Statement No. Updated";
         columns.Add(dataColumnResult);
 
 
-        dataColumnResult = new ResultAreasPage(new Guid(""), StringLookup.Get("\u000E37?\u00195773.7?4.\u000E?\"."), 11d, 11d, 11d);
-        dataColumnResult.HeaderCaption = StringLookup.Get("\u000E37?z\u00195773.?>");
+        dataColumnResult = new ResultAreasPage(new Guid(""), StringDecoder.DecodeString("\u000E37?\u00195773.7?4.\u000E?\"."), 11d, 11d, 11d);
+        dataColumnResult.HeaderCaption = StringDecoder.DecodeString("\u000E37?z\u00195773.?>");
         dataColumnResult.TagName = "Status";
         columns.Add(dataColumnResult);
 
-        dataColumnResult = new ResultAreasPage(new Guid("49677211-1D3D-4DF3-BEE0-12FE45556AAD"), StringLookup.Get("\n?(9?4.;=?\u000E?\"."), 5d, 7d, 7d);
-        dataColumnResult.HeaderCaption = StringLookup.Get("\u000E37?z\u007F");
+        dataColumnResult = new ResultAreasPage(new Guid("49677211-1D3D-4DF3-BEE0-12FE45556AAD"), StringDecoder.DecodeString("\n?(9?4.;=?\u000E?\"."), 5d, 7d, 7d);
+        dataColumnResult.HeaderCaption = StringDecoder.DecodeString("\u000E37?z\u007F");
         dataColumnResult.TagName = "Statement";
         columns.Add(dataColumnResult);
 
 
 
-        dataColumnResult = new ResultAreasPage(new Guid(StringLookup.Get("il89<;bcwn>jhwnm;cw8nl<wibcm8j;89koh")), StringLookup.Get("\u001E?;>634?"), 10d, 12d, 10d);
-        dataColumnResult.HeaderCaption = StringLookup.Get("\u001E?;>634?");
+        dataColumnResult = new ResultAreasPage(new Guid(StringDecoder.DecodeString("il89<;bcwn>jhwnm;cw8nl<wibcm8j;89koh")), StringDecoder.DecodeString("\u001E?;>634?"), 10d, 12d, 10d);
+        dataColumnResult.HeaderCaption = StringDecoder.DecodeString("\u001E?;>634?");
         dataColumnResult.TagName = "Requirement No.";
         columns.Add(dataColumnResult);
 
 
 
-        dataColumnResult = new ResultAreasPage(new Guid(StringLookup.Get("h>ob;h9?w>lnown?ilwbl<kwkm>;j<iil8>i")), StringLookup.Get("\u0013)\u0017\u000C\n"), 10d, 10d, 10d);
-        dataColumnResult.HeaderCaption = StringLookup.Get("\u001C59/)u\u0017\u000C\n");
+        dataColumnResult = new ResultAreasPage(new Guid(StringDecoder.DecodeString("h>ob;h9?w>lnown?ilwbl<kwkm>;j<iil8>i")), StringDecoder.DecodeString("\u0013)\u0017\u000C\n"), 10d, 10d, 10d);
+        dataColumnResult.HeaderCaption = StringDecoder.DecodeString("\u001C59/)u\u0017\u000C\n");
         dataColumnResult.TagName = "Requirement";
         columns.Add(dataColumnResult);
 
 
-        dataColumnResult = new ResultAreasPage(new Guid(StringLookup.Get("n>9k<i?cw9cojwn;cjw8>onw<9;ki9hcic>c")), StringLookup.Get("\t92?>/6?\t.;./)"), 8d, 12d, 12d);
-        dataColumnResult.HeaderCaption = StringLookup.Get("\t.;./)");
+        dataColumnResult = new ResultAreasPage(new Guid(StringDecoder.DecodeString("n>9k<i?cw9cojwn;cjw8>onw<9;ki9hcic>c")), StringDecoder.DecodeString("\t92?>/6?\t.;./)"), 8d, 12d, 12d);
+        dataColumnResult.HeaderCaption = StringDecoder.DecodeString("\t.;./)");
         dataColumnResult.TagName = "Est. Effort";
         columns.Add(dataColumnResult);
 
 
-        dataColumnResult = new ResultAreasPage(new Guid(StringLookup.Get("\u001Fcjh\u001C\u0019ikw\u001Cc\u0018lwnho>w\u001Bjniwb\u0019bb\u001E\u0018klij\u001Bi")), StringLookup.Get("\u0016\u001B\n\n(35(3.#\u000E?\"."), 5d, 7d, 5d);
+        dataColumnResult = new ResultAreasPage(new Guid(StringDecoder.DecodeString("\u001Fcjh\u001C\u0019ikw\u001Cc\u0018lwnho>w\u001Bjniwb\u0019bb\u001E\u0018klij\u001Bi")), StringDecoder.DecodeString("\u0016\u001B\n\n(35(3.#\u000E?\"."), 5d, 7d, 5d);
         dataColumnResult.HeaderCaption = "";
         dataColumnResult.TagName = "";
         dataColumnResult.DefaultHidden = true;
@@ -196,9 +196,9 @@ public class ResourceRecordPage : TimesheetForm.WeekPage
             ScheduleTask task = appHolder.ListObject as ScheduleTask;
             if (task != null && task.Project != null)
             {
-                if (appHolder.Row.Cells.Exists(StringLookup.Get("\t92?>/6?\t.;./)")))
+                if (appHolder.Row.Cells.Exists(StringDecoder.DecodeString("\t92?>/6?\t.;./)")))
                 {
-                    appHolder.Row.Cells[StringLookup.Get("\t92?>/6?\t.;./)")].Appearance.ForeColor = ProjectRecord.GetStatusColor(task.Project.Status, this.Session);
+                    appHolder.Row.Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)")].Appearance.ForeColor = ProjectRecord.GetStatusColor(task.Project.Status, this.Session);
                 }
             }
         }
@@ -207,7 +207,7 @@ public class ResourceRecordPage : TimesheetForm.WeekPage
     {
         get
         {
-            return TextFormatter.Format(StringLookup.Get("\r\n\0\u0005\u0008?)5/(9?\u0013.?7\u0014;7?"), StringLookup.Get("\u0008?)5/(9?"));
+            return TextFormatter.Format(StringDecoder.DecodeString("\r\n\0\u0005\u0008?)5/(9?\u0013.?7\u0014;7?"), StringDecoder.DecodeString("\u0008?)5/(9?"));
         }
     }
     #endregion
@@ -258,7 +258,7 @@ public class ResourceRecordPage : TimesheetForm.WeekPage
         this.nameLabel.Size = new System.Drawing.Size(64, 23);
         StatusBarHelper.SetStatusBarText(this.nameLabel, "");
         this.nameLabel.TabIndex = 1;
-        this.nameLabel.Text = StringLookup.Get("\u0008?)5/(9?`");
+        this.nameLabel.Text = StringDecoder.DecodeString("\u0008?)5/(9?`");
         this.nameLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
         // 
         // nameBox
@@ -267,7 +267,7 @@ public class ResourceRecordPage : TimesheetForm.WeekPage
                     | System.Windows.Forms.AnchorStyles.Right)));
 
         this.nameBox.Location = new System.Drawing.Point(88, 32);
-        this.nameBox.Name = StringLookup.Get("7\u0008?)5/(9?\u001F>3.5(");
+        this.nameBox.Name = StringDecoder.DecodeString("7\u0008?)5/(9?\u001F>3.5(");
         this.nameBox.ReadOnly = true;
         this.nameBox.Size = new System.Drawing.Size(360, 20);
         StatusBarHelper.SetStatusBarText(this.nameBox, "");
@@ -290,7 +290,7 @@ public class ResourceRecordPage : TimesheetForm.WeekPage
         // 
         this.idBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
         this.idBox.Location = new System.Drawing.Point(544, 32);
-        this.idBox.Name = StringLookup.Get("7\u001B,;36;86?\u000E37?\u001F>3.5(");
+        this.idBox.Name = StringDecoder.DecodeString("7\u001B,;36;86?\u000E37?\u001F>3.5(");
         this.idBox.ReadOnly = true;
         this.idBox.Size = new System.Drawing.Size(184, 20);
         StatusBarHelper.SetStatusBarText(this.idBox, "");
@@ -304,7 +304,7 @@ public class ResourceRecordPage : TimesheetForm.WeekPage
         this.descriptionLabel.Name = "label4";
         StatusBarHelper.SetStatusBarText(this.descriptionLabel, "");
         this.descriptionLabel.TabIndex = 9;
-        this.descriptionLabel.Text = StringLookup.Get("\u001E?)9(3*.354`");
+        this.descriptionLabel.Text = StringDecoder.DecodeString("\u001E?)9(3*.354`");
         // 
         // descriptionBox
         // 
@@ -314,7 +314,7 @@ public class ResourceRecordPage : TimesheetForm.WeekPage
                     | System.Windows.Forms.AnchorStyles.Right));
         this.descriptionBox.Location = new System.Drawing.Point(8, 72);
         this.descriptionBox.Multiline = true;
-        this.descriptionBox.Name = StringLookup.Get("7\u001E?)9(3*.354\u001F>3.5(");
+        this.descriptionBox.Name = StringDecoder.DecodeString("7\u001E?)9(3*.354\u001F>3.5(");
         this.descriptionBox.ReadOnly = true;
         this.descriptionBox.Scrollbars = System.Windows.Forms.ScrollBars.Vertical;
         this.descriptionBox.SetScrollBars(System.Windows.Forms.ScrollBars.Vertical);
@@ -334,7 +334,7 @@ public class ResourceRecordPage : TimesheetForm.WeekPage
         this.resourceGrid.DisplayLayout.TabNavigation = Infragistics.Win.UltraWinGrid.TabNavigation.NextControlOnLastCell;
         this.resourceGrid.LayoutFile = null;
         this.resourceGrid.Location = new System.Drawing.Point(8, 152);
-        this.resourceGrid.Name = StringLookup.Get("7\n(50?9.\u001B))3=47?4.\u001D(3>");
+        this.resourceGrid.Name = StringDecoder.DecodeString("7\n(50?9.\u001B))3=47?4.\u001D(3>");
         this.resourceGrid.PersistenceKey = null;
         this.resourceGrid.SaveLayout = true;
         this.resourceGrid.ShowAddButton = false;
@@ -355,7 +355,7 @@ public class ResourceRecordPage : TimesheetForm.WeekPage
         this.targetDateLabel.Size = new System.Drawing.Size(56, 23);
         StatusBarHelper.SetStatusBarText(this.targetDateLabel, "");
         this.targetDateLabel.TabIndex = 15;
-        this.targetDateLabel.Text = StringLookup.Get("\u000E37?z\u0016?<.`");
+        this.targetDateLabel.Text = StringDecoder.DecodeString("\u000E37?z\u0016?<.`");
         this.targetDateLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
         // 
         // endDateLabel
@@ -366,7 +366,7 @@ public class ResourceRecordPage : TimesheetForm.WeekPage
         this.endDateLabel.Size = new System.Drawing.Size(40, 23);
         StatusBarHelper.SetStatusBarText(this.endDateLabel, "");
         this.endDateLabel.TabIndex = 17;
-        this.endDateLabel.Text = StringLookup.Get("\u007Fz6?<.`");
+        this.endDateLabel.Text = StringDecoder.DecodeString("\u007Fz6?<.`");
         this.endDateLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
         // 
         // targetLabel
@@ -383,7 +383,7 @@ public class ResourceRecordPage : TimesheetForm.WeekPage
         // 
         this.targetStartBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
         this.targetStartBox.Location = new System.Drawing.Point(328, 448);
-        this.targetStartBox.Name = StringLookup.Get("7\u000E5.;6\u00195773..?>\u001F>3.5(");
+        this.targetStartBox.Name = StringDecoder.DecodeString("7\u000E5.;6\u00195773..?>\u001F>3.5(");
         this.targetStartBox.ReadOnly = true;
         StatusBarHelper.SetStatusBarText(this.targetStartBox, "");
         this.targetStartBox.TabIndex = 14;
@@ -394,7 +394,7 @@ public class ResourceRecordPage : TimesheetForm.WeekPage
         // 
         this.statusBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
         this.statusBox.Location = new System.Drawing.Point(488, 448);
-        this.statusBox.Name = StringLookup.Get("7\u000E37?\u0016?<.\u001F>3.5(");
+        this.statusBox.Name = StringDecoder.DecodeString("7\u000E37?\u0016?<.\u001F>3.5(");
         this.statusBox.ReadOnly = true;
         this.statusBox.Size = new System.Drawing.Size(96, 21);
         StatusBarHelper.SetStatusBarText(this.statusBox, "");
@@ -405,7 +405,7 @@ public class ResourceRecordPage : TimesheetForm.WeekPage
         // 
         this.targetEndBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
         this.targetEndBox.Location = new System.Drawing.Point(632, 448);
-        this.targetEndBox.Name = StringLookup.Get("7\n?(9?4.\u0016?<.\u001F>3.5(");
+        this.targetEndBox.Name = StringDecoder.DecodeString("7\n?(9?4.\u0016?<.\u001F>3.5(");
         this.targetEndBox.ReadOnly = true;
         this.targetEndBox.Size = new System.Drawing.Size(96, 21);
         StatusBarHelper.SetStatusBarText(this.targetEndBox, "");
@@ -416,11 +416,11 @@ public class ResourceRecordPage : TimesheetForm.WeekPage
         // 
         this.nextButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
         this.nextButton.Location = new System.Drawing.Point(8, 448);
-        this.nextButton.Name = StringLookup.Get("7\u0014?\".\u0008?)5/(9?\u0018/..54");
+        this.nextButton.Name = StringDecoder.DecodeString("7\u0014?\".\u0008?)5/(9?\u0018/..54");
         this.nextButton.Size = new System.Drawing.Size(104, 23);
         StatusBarHelper.SetStatusBarText(this.nextButton, "");
         this.nextButton.TabIndex = 12;
-        this.nextButton.Text = StringLookup.Get("\u0014?\".z|\u0008?)5/(9?");
+        this.nextButton.Text = StringDecoder.DecodeString("\u0014?\".z|\u0008?)5/(9?");
         this.nextButton.Click += new System.EventHandler(this.nextButton_Click);
         // 
         // summaryBox
@@ -428,7 +428,7 @@ public class ResourceRecordPage : TimesheetForm.WeekPage
         this.summaryBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                     | System.Windows.Forms.AnchorStyles.Right));
         this.summaryBox.Location = new System.Drawing.Point(8, 128);
-        this.summaryBox.Name = StringLookup.Get("7\n(50?9.\u001C/66\n;.2\u001F>3.5(");
+        this.summaryBox.Name = StringDecoder.DecodeString("7\n(50?9.\u001C/66\n;.2\u001F>3.5(");
         this.summaryBox.ReadOnly = true;
         this.summaryBox.Size = new System.Drawing.Size(720, 20);
         StatusBarHelper.SetStatusBarText(this.summaryBox, "");
@@ -441,7 +441,7 @@ public class ResourceRecordPage : TimesheetForm.WeekPage
         this.ShowActiveCheck.Checked = true;
         this.ShowActiveCheck.CheckState = System.Windows.Forms.CheckState.Checked;
         this.ShowActiveCheck.Location = new System.Drawing.Point(8, 104);
-        this.ShowActiveCheck.Name = StringLookup.Get("7\u001546#\t25-\u0016?;<\n(50?9.)\u00185\"");
+        this.ShowActiveCheck.Name = StringDecoder.DecodeString("7\u001546#\t25-\u0016?;<\n(50?9.)\u00185\"");
         this.ShowActiveCheck.Size = new System.Drawing.Size(232, 20);
         StatusBarHelper.SetStatusBarText(this.ShowActiveCheck, "");
         this.ShowActiveCheck.TabIndex = 20;
@@ -452,7 +452,7 @@ public class ResourceRecordPage : TimesheetForm.WeekPage
         // ShowInactiveCheck
         // 
         this.ShowInactiveCheck.Location = new System.Drawing.Point(256, 104);
-        this.ShowInactiveCheck.Name = StringLookup.Get("7\u00123>?\n(50?9.)\r3.2\u001C/./(?\t.;(.\u001E;.?)\u00185\"");
+        this.ShowInactiveCheck.Name = StringDecoder.DecodeString("7\u00123>?\n(50?9.)\r3.2\u001C/./(?\t.;(.\u001E;.?)\u00185\"");
         this.ShowInactiveCheck.Size = new System.Drawing.Size(312, 20);
         StatusBarHelper.SetStatusBarText(this.ShowInactiveCheck, "");
         this.ShowInactiveCheck.TabIndex = 21;
@@ -480,7 +480,7 @@ public class ResourceRecordPage : TimesheetForm.WeekPage
         this.Controls.Add(this.nameBox);
         this.Controls.Add(this.nameLabel);
         this.Controls.Add(this.headerLabel);
-        this.Name = StringLookup.Get("\r\n\0\u0008?)5/(9?\n(50?9.\u00195773.7?4.\n;=?");
+        this.Name = StringDecoder.DecodeString("\r\n\0\u0008?)5/(9?\n(50?9.\u00195773.7?4.\n;=?");
         this.Size = new System.Drawing.Size(736, 480);
         StatusBarHelper.SetStatusBarText(this, "");
         ((System.ComponentModel.ISupportInitialize)(this.descriptionBox)).EndInit();

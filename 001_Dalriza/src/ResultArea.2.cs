@@ -52,7 +52,7 @@ public  class ResultArea : ResultAreaBase
 			Category category = Category;
 			if (category != null)
 				return category.Name;
-			return StringLookup.a("f\x001454?d");
+			return StringDecoder.DecodeString("f\x001454?d");
 		}
 	}
 	public override LabelStyle LabelDataRecord

@@ -6,7 +6,7 @@ using Dalriza.Record;
 using System.Drawing;
 
 [ColumnName("Name")]
-public class ResultArea : ResultAreaBase, IDisplayableRecord
+public class ResultArea : ResultAreaBase, IInformationFormHost
 {
 	public ResultArea(PlannerDatabase database) : base(database)
 	{

@@ -56,31 +56,31 @@ public class ResultAreaForm : WizardForm2 {
     ArrayList commandNames;
 
     commandNames = _firstItemGroup.GetOnlyScored();
-    commandNames.Add(TextFormatter.Format(StringLookup.Get("\r\u0018\0\u0005\r\u001B\u001E\u0012\u0005\n5).\u000B/?).354k"), ""));
-    commandNames.Add(TextFormatter.Format(StringLookup.Get("\r\u0018\0\u0005\r\u001B\u001E\u0012\u0005\n5).\u000B/?).354h"), ""));
-    commandNames.Add(TextFormatter.Format(StringLookup.Get("\r\u0018\0\u0005\r\u001B\u001E\u0012\u0005\n5).\u000B/?).354i"), ""));
-    commandNames.Add(TextFormatter.Format(StringLookup.Get("\r\u0018\0\u0005\r\u001B\u001E\u0012\u0005\n5).\u000B/?).354n"), ""));
-    commandNames.Add(TextFormatter.Format(StringLookup.Get("\r\u0018\0\u0005\r\u001B\u001E\u0012\u0005\n5).\u000B/?).354o"), ""));
-    commandNames.Add(TextFormatter.Format(StringLookup.Get("\r\u0018\0\u0005\r\u001B\u001E\u0012\u0005\n5).\u000B/?).354l"), ""));
+    commandNames.Add(TextFormatter.Format(StringDecoder.DecodeString("\r\u0018\0\u0005\r\u001B\u001E\u0012\u0005\n5).\u000B/?).354k"), ""));
+    commandNames.Add(TextFormatter.Format(StringDecoder.DecodeString("\r\u0018\0\u0005\r\u001B\u001E\u0012\u0005\n5).\u000B/?).354h"), ""));
+    commandNames.Add(TextFormatter.Format(StringDecoder.DecodeString("\r\u0018\0\u0005\r\u001B\u001E\u0012\u0005\n5).\u000B/?).354i"), ""));
+    commandNames.Add(TextFormatter.Format(StringDecoder.DecodeString("\r\u0018\0\u0005\r\u001B\u001E\u0012\u0005\n5).\u000B/?).354n"), ""));
+    commandNames.Add(TextFormatter.Format(StringDecoder.DecodeString("\r\u0018\0\u0005\r\u001B\u001E\u0012\u0005\n5).\u000B/?).354o"), ""));
+    commandNames.Add(TextFormatter.Format(StringDecoder.DecodeString("\r\u0018\0\u0005\r\u001B\u001E\u0012\u0005\n5).\u000B/?).354l"), ""));
 
     commandNames = _firstItemGroup.GetEntries(ResultArea.FirstLevel);
-    commandNames.Add(TextFormatter.Format(StringLookup.Get(""), ""));
-    commandNames.Add(TextFormatter.Format(StringLookup.Get(""), ""));
-    commandNames.Add(TextFormatter.Format(StringLookup.Get(""), ""));
-    commandNames.Add(TextFormatter.Format(StringLookup.Get(""), ""));
+    commandNames.Add(TextFormatter.Format(StringDecoder.DecodeString(""), ""));
+    commandNames.Add(TextFormatter.Format(StringDecoder.DecodeString(""), ""));
+    commandNames.Add(TextFormatter.Format(StringDecoder.DecodeString(""), ""));
+    commandNames.Add(TextFormatter.Format(StringDecoder.DecodeString(""), ""));
 
     commandNames = _firstItemGroup.GetEntries(ResultArea.SecondLevel);
-    commandNames.Add(TextFormatter.Format(StringLookup.Get(""), ""));
-    commandNames.Add(TextFormatter.Format(StringLookup.Get(""), ""));
-    commandNames.Add(TextFormatter.Format(StringLookup.Get(""), ""));
+    commandNames.Add(TextFormatter.Format(StringDecoder.DecodeString(""), ""));
+    commandNames.Add(TextFormatter.Format(StringDecoder.DecodeString(""), ""));
+    commandNames.Add(TextFormatter.Format(StringDecoder.DecodeString(""), ""));
 
     commandNames = _firstItemGroup.GetEntries(ResultArea.ThirdLevel);
-    commandNames.Add(TextFormatter.Format(StringLookup.Get(""), ""));
+    commandNames.Add(TextFormatter.Format(StringDecoder.DecodeString(""), ""));
 
     commandNames = _secondItemGroup.GetOnlyScored();
-    commandNames.Add(TextFormatter.Format(StringLookup.Get("\r\u0018\0\u0005\u001E\r\u001B\u0012\u0005\n5).\u000B/?).354k"), ""));
-    commandNames.Add(TextFormatter.Format(StringLookup.Get("\r\u0018\0\u0005\u001E\r\u001B\u0012\u0005\n5).\u000B/?).354h"), ""));
-    commandNames.Add(TextFormatter.Format(StringLookup.Get("\r\u0018\0\u0005\u001E\r\u001B\u0012\u0005\n5).\u000B/?).354i"), ""));
+    commandNames.Add(TextFormatter.Format(StringDecoder.DecodeString("\r\u0018\0\u0005\u001E\r\u001B\u0012\u0005\n5).\u000B/?).354k"), ""));
+    commandNames.Add(TextFormatter.Format(StringDecoder.DecodeString("\r\u0018\0\u0005\u001E\r\u001B\u0012\u0005\n5).\u000B/?).354h"), ""));
+    commandNames.Add(TextFormatter.Format(StringDecoder.DecodeString("\r\u0018\0\u0005\u001E\r\u001B\u0012\u0005\n5).\u000B/?).354i"), ""));
 
     commandNames = _secondItemGroup.GetEntries(ResultArea.FirstLevel);
 
@@ -89,11 +89,11 @@ public class ResultAreaForm : WizardForm2 {
     commandNames = _secondItemGroup.GetEntries(ResultArea.ThirdLevel);
 
     commandNames = _thirdItemGroup.GetOnlyScored();
-    commandNames.Add(TextFormatter.Format(StringLookup.Get("\r\u0018\0\u0005\r\u001B\u0012\u0005\n5).\u000B/?).354k"), ""));
-    commandNames.Add(TextFormatter.Format(StringLookup.Get("\r\u0018\0\u0005\r\u001B\u0012\u0005\n5).\u000B/?).354h"), ""));
-    commandNames.Add(TextFormatter.Format(StringLookup.Get("\r\u0018\0\u0005\r\u001B\u0012\u0005\n5).\u000B/?).354i"), ""));
-    commandNames.Add(TextFormatter.Format(StringLookup.Get("\r\u0018\0\u0005\r\u001B\u0012\u0005\n5).\u000B/?).354n"), ""));
-    commandNames.Add(TextFormatter.Format(StringLookup.Get("\r\u0018\0\u0005\r\u001B\u0012\u0005\n5).\u000B/?).354o"), ""));
+    commandNames.Add(TextFormatter.Format(StringDecoder.DecodeString("\r\u0018\0\u0005\r\u001B\u0012\u0005\n5).\u000B/?).354k"), ""));
+    commandNames.Add(TextFormatter.Format(StringDecoder.DecodeString("\r\u0018\0\u0005\r\u001B\u0012\u0005\n5).\u000B/?).354h"), ""));
+    commandNames.Add(TextFormatter.Format(StringDecoder.DecodeString("\r\u0018\0\u0005\r\u001B\u0012\u0005\n5).\u000B/?).354i"), ""));
+    commandNames.Add(TextFormatter.Format(StringDecoder.DecodeString("\r\u0018\0\u0005\r\u001B\u0012\u0005\n5).\u000B/?).354n"), ""));
+    commandNames.Add(TextFormatter.Format(StringDecoder.DecodeString("\r\u0018\0\u0005\r\u001B\u0012\u0005\n5).\u000B/?).354o"), ""));
 
     commandNames = _thirdItemGroup.GetEntries(ResultArea.FirstLevel);
 
@@ -102,8 +102,8 @@ public class ResultAreaForm : WizardForm2 {
     commandNames = _thirdItemGroup.GetEntries(ResultArea.ThirdLevel);
 
     commandNames = _fourthItemGroup.GetOnlyScored();
-    commandNames.Add(TextFormatter.Format(StringLookup.Get(""), ""));
-    commandNames.Add(TextFormatter.Format(StringLookup.Get(""), ""));
+    commandNames.Add(TextFormatter.Format(StringDecoder.DecodeString(""), ""));
+    commandNames.Add(TextFormatter.Format(StringDecoder.DecodeString(""), ""));
 
     commandNames = _fourthItemGroup.GetEntries(ResultArea.FirstLevel);
 
@@ -240,8 +240,8 @@ public class ResultAreaForm : WizardForm2 {
 
   private void InitializeComponent() {
     this.components = new System.ComponentModel.Container();
-    Infragistics.Win.UltraWinToolbars.UltraToolbar UltraToolbar1 = new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringLookup.Get("\u0017;34\u0017?4/"));
-    Infragistics.Win.UltraWinToolbars.UltraToolbar UltraToolbar2 = new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringLookup.Get("\t.;4>;(>\u000E5568;("));
+    Infragistics.Win.UltraWinToolbars.UltraToolbar UltraToolbar1 = new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringDecoder.DecodeString("\u0017;34\u0017?4/"));
+    Infragistics.Win.UltraWinToolbars.UltraToolbar UltraToolbar2 = new Infragistics.Win.UltraWinToolbars.UltraToolbar(StringDecoder.DecodeString("\t.;4>;(>\u000E5568;("));
     ActiproSoftware.UIStudio.TabStrip.VisualStudio2005ToolWindowTabStripRenderer VisualStudio2005ToolWindowTabStripRenderer1 = new ActiproSoftware.UIStudio.TabStrip.VisualStudio2005ToolWindowTabStripRenderer();     
 
     this.statusBar = new Infragistics.Win.UltraWinStatusBar.UltraStatusBar();
@@ -283,10 +283,10 @@ public class ResultAreaForm : WizardForm2 {
     // statusBar
     //
     this.statusBar.Location = new System.Drawing.Point(0, 436);
-    this.statusBar.Name = StringLookup.Get("7\t.;./)\u0018;(");
+    this.statusBar.Name = StringDecoder.DecodeString("7\t.;./)\u0018;(");
     this.statusBar.Size = new System.Drawing.Size(648, 23);
     this.statusBar.TabIndex = 0;
-    this.statusBar.Text = StringLookup.Get("\u0008?;>#");
+    this.statusBar.Text = StringDecoder.DecodeString("\u0008?;>#");
     //
     // toolbarsManager
     //
@@ -296,10 +296,10 @@ public class ResultAreaForm : WizardForm2 {
     UltraToolbar1.DockedColumn = 0;
     UltraToolbar1.DockedRow = 0;
     UltraToolbar1.IsMainMenuBar = true;
-    UltraToolbar1.Text = StringLookup.Get("\u0017;34\u0017?4/");
+    UltraToolbar1.Text = StringDecoder.DecodeString("\u0017;34\u0017?4/");
     UltraToolbar2.DockedColumn = 0;
     UltraToolbar2.DockedRow = 1;
-    UltraToolbar2.Text = StringLookup.Get("\t.;4>;(>z\u000E5568;(");
+    UltraToolbar2.Text = StringDecoder.DecodeString("\t.;4>;(>z\u000E5568;(");
     this.toolbarsManager.Toolbars.AddRange(new Infragistics.Win.UltraWinToolbars.UltraToolbar[] {
           UltraToolbar1,
           UltraToolbar2});
@@ -309,7 +309,7 @@ public class ResultAreaForm : WizardForm2 {
     this.workAreaPanel.Cursor = System.Windows.Forms.Cursors.Default;
     this.workAreaPanel.Dock = System.Windows.Forms.DockStyle.Fill;
     this.workAreaPanel.Location = new System.Drawing.Point(0, 71);
-    this.workAreaPanel.Name = StringLookup.Get("\r3)2\u0018(;34).5(734=\r3 ;(>\u0005\u001C366\u0005\n;4?6");
+    this.workAreaPanel.Name = StringDecoder.DecodeString("\r3)2\u0018(;34).5(734=\r3 ;(>\u0005\u001C366\u0005\n;4?6");
     this.workAreaPanel.Size = new System.Drawing.Size(648, 365);
     this.workAreaPanel.TabIndex = 1;
     // 
@@ -320,7 +320,7 @@ public class ResultAreaForm : WizardForm2 {
     this.step1Page.InformationForm = null;
     this.step1Page.SetFormData(null);
     this.step1Page.Location = new System.Drawing.Point(0, 0);
-    this.step1Page.Name = StringLookup.Get("7\r;4.\u001B4>\u001E54.\u0012;,?\n;=?");
+    this.step1Page.Name = StringDecoder.DecodeString("7\r;4.\u001B4>\u001E54.\u0012;,?\n;=?");
     this.step1Page.Size = new System.Drawing.Size(648, 343);
     this.step1Page.TabIndex = 1;
     // 
@@ -331,7 +331,7 @@ public class ResultAreaForm : WizardForm2 {
     this.step7Page.InformationForm = null;
     this.step7Page.SetFormData(null);
     this.step7Page.Location = new System.Drawing.Point(0, 0);
-    this.step7Page.Name = StringLookup.Get("7\u001C34;6\n;=?");
+    this.step7Page.Name = StringDecoder.DecodeString("7\u001C34;6\n;=?");
     this.step7Page.Size = new System.Drawing.Size(608, 278);
     this.step7Page.TabIndex = 0;
     // 
@@ -342,7 +342,7 @@ public class ResultAreaForm : WizardForm2 {
     this.step6Page.InformationForm = null;
     this.step6Page.SetFormData(null);
     this.step6Page.Location = new System.Drawing.Point(0, 0);
-    this.step6Page.Name = StringLookup.Get("7\n(35(3.#\u0008;4134=\n;=?");
+    this.step6Page.Name = StringDecoder.DecodeString("7\n(35(3.#\u0008;4134=\n;=?");
     this.step6Page.Size = new System.Drawing.Size(608, 278);
     this.step6Page.TabIndex = 6;
     // 
@@ -353,7 +353,7 @@ public class ResultAreaForm : WizardForm2 {
     this.step5Page.InformationForm = null;
     this.step5Page.SetFormData(null);
     this.step5Page.Location = new System.Drawing.Point(0, 0);
-    this.step5Page.Name = StringLookup.Get("7\n(35(3.#\u0019;.?=5(3?)\n;=?");
+    this.step5Page.Name = StringDecoder.DecodeString("7\n(35(3.#\u0019;.?=5(3?)\n;=?");
     this.step5Page.Size = new System.Drawing.Size(608, 278);
     this.step5Page.TabIndex = 5;
     // 
@@ -364,7 +364,7 @@ public class ResultAreaForm : WizardForm2 {
     this.step3Page.InformationForm = null;
     this.step3Page.SetFormData(null);
     this.step3Page.Location = new System.Drawing.Point(0, 0);
-    this.step3Page.Name = StringLookup.Get("7\r;4.\u001B4>\u0012;,?\n;=?");
+    this.step3Page.Name = StringDecoder.DecodeString("7\r;4.\u001B4>\u0012;,?\n;=?");
     this.step3Page.Size = new System.Drawing.Size(608, 278);
     this.step3Page.TabIndex = 3;
     // 
@@ -375,7 +375,7 @@ public class ResultAreaForm : WizardForm2 {
     this.step4Page.InformationForm = null;
     this.step4Page.SetFormData(null);
     this.step4Page.Location = new System.Drawing.Point(0, 0);
-    this.step4Page.Name = StringLookup.Get("7\u001E54.\r;4.\u001B4>\u001E54.\u0012;,?\n;=?");
+    this.step4Page.Name = StringDecoder.DecodeString("7\u001E54.\r;4.\u001B4>\u001E54.\u0012;,?\n;=?");
     this.step4Page.Size = new System.Drawing.Size(608, 278);
     this.step4Page.TabIndex = 4;
     // 
@@ -386,7 +386,7 @@ public class ResultAreaForm : WizardForm2 {
     this.step2Page.InformationForm = null;
     this.step2Page.SetFormData(null);
     this.step2Page.Location = new System.Drawing.Point(0, 0);
-    this.step2Page.Name = StringLookup.Get("7\u001E54.\r;4.\u001B4>\u0012;,?\n;=?");
+    this.step2Page.Name = StringDecoder.DecodeString("7\u001E54.\r;4.\u001B4>\u0012;,?\n;=?");
     this.step2Page.Size = new System.Drawing.Size(608, 278);
     this.step2Page.TabIndex = 2;
     // 
@@ -397,7 +397,7 @@ public class ResultAreaForm : WizardForm2 {
     this.leftDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Left;
     this.leftDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
     this.leftDockArea.Location = new System.Drawing.Point(0, 71);
-    this.leftDockArea.Name = StringLookup.Get("\u0005\r3)2\u0018(;34).5(734=\r3 ;(>\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u0016?<.");
+    this.leftDockArea.Name = StringDecoder.DecodeString("\u0005\r3)2\u0018(;34).5(734=\r3 ;(>\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u0016?<.");
     this.leftDockArea.Size = new System.Drawing.Size(0, 365);
     this.leftDockArea.ToolbarsManager = this.toolbarsManager;
     //
@@ -408,7 +408,7 @@ public class ResultAreaForm : WizardForm2 {
     this.rightDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Right;
     this.rightDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
     this.rightDockArea.Location = new System.Drawing.Point(648, 71);
-    this.rightDockArea.Name = StringLookup.Get("\u0005\r3)2\u0018(;34).5(734=\r3 ;(>\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
+    this.rightDockArea.Name = StringDecoder.DecodeString("\u0005\r3)2\u0018(;34).5(734=\r3 ;(>\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
     this.rightDockArea.Size = new System.Drawing.Size(0, 365);
     this.rightDockArea.ToolbarsManager = this.toolbarsManager;
     //
@@ -419,7 +419,7 @@ public class ResultAreaForm : WizardForm2 {
     this.topDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Top;
     this.topDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
     this.topDockArea.Location = new System.Drawing.Point(0, 0);
-    this.topDockArea.Name = StringLookup.Get("\u0005\r3)2\u0018(;34).5(734=\r3 ;(>\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u000E5*");
+    this.topDockArea.Name = StringDecoder.DecodeString("\u0005\r3)2\u0018(;34).5(734=\r3 ;(>\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u000E5*");
     this.topDockArea.Size = new System.Drawing.Size(648, 71);
     this.topDockArea.ToolbarsManager = this.toolbarsManager;
     //
@@ -430,7 +430,7 @@ public class ResultAreaForm : WizardForm2 {
     this.bottomDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Bottom;
     this.bottomDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
     this.bottomDockArea.Location = new System.Drawing.Point(0, 436);
-    this.bottomDockArea.Name = StringLookup.Get("\u0005\r3)2\u0018(;34).5(734=\r3 ;(>\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
+    this.bottomDockArea.Name = StringDecoder.DecodeString("\u0005\r3)2\u0018(;34).5(734=\r3 ;(>\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
     this.bottomDockArea.Size = new System.Drawing.Size(648, 0);
     this.bottomDockArea.ToolbarsManager = this.toolbarsManager;
     // 
@@ -446,7 +446,7 @@ public class ResultAreaForm : WizardForm2 {
     this.tabStrip.Controls.Add(this.step7Tab);
     this.tabStrip.Dock = System.Windows.Forms.DockStyle.Fill;
     this.tabStrip.Location = new System.Drawing.Point(0, 71);
-    this.tabStrip.Name = StringLookup.Get("7\u000E;8\t.(3*");
+    this.tabStrip.Name = StringDecoder.DecodeString("7\u000E;8\t.(3*");
     this.tabStrip.Renderer = VisualStudio2005ToolWindowTabStripRenderer1;
     this.tabStrip.Size = new System.Drawing.Size(648, 365);
     this.tabStrip.TabIndex = 0;
@@ -455,78 +455,78 @@ public class ResultAreaForm : WizardForm2 {
     // 
     this.step1Tab.Anchor = System.Windows.Forms.AnchorStyles.None;
     this.step1Tab.Controls.Add(this.step1Page);
-    this.step1Tab.Key = StringLookup.Get("");
+    this.step1Tab.Key = StringDecoder.DecodeString("");
     this.step1Tab.Location = new System.Drawing.Point(0, 22);
-    this.step1Tab.Name = StringLookup.Get("");
+    this.step1Tab.Name = StringDecoder.DecodeString("");
     this.step1Tab.Size = new System.Drawing.Size(648, 343);
     this.step1Tab.TabIndex = 0;
-    this.step1Tab.Text = StringLookup.Get("");
+    this.step1Tab.Text = StringDecoder.DecodeString("");
     // 
     // step2Tab
     // 
     this.step2Tab.Anchor = System.Windows.Forms.AnchorStyles.None;
     this.step2Tab.Controls.Add(this.step2Page);
-    this.step2Tab.Key = StringLookup.Get("");
+    this.step2Tab.Key = StringDecoder.DecodeString("");
     this.step2Tab.Location = new System.Drawing.Point(194, 113);
-    this.step2Tab.Name = StringLookup.Get("");
+    this.step2Tab.Name = StringDecoder.DecodeString("");
     this.step2Tab.Size = new System.Drawing.Size(608, 278);
     this.step2Tab.TabIndex = 1;
-    this.step2Tab.Text = StringLookup.Get("");
+    this.step2Tab.Text = StringDecoder.DecodeString("");
     // 
     // step3Tab
     // 
     this.step3Tab.Anchor = System.Windows.Forms.AnchorStyles.None;
     this.step3Tab.Controls.Add(this.step3Page);
-    this.step3Tab.Key = StringLookup.Get("");
+    this.step3Tab.Key = StringDecoder.DecodeString("");
     this.step3Tab.Location = new System.Drawing.Point(194, 113);
-    this.step3Tab.Name = StringLookup.Get("");
+    this.step3Tab.Name = StringDecoder.DecodeString("");
     this.step3Tab.Size = new System.Drawing.Size(608, 278);
     this.step3Tab.TabIndex = 2;
-    this.step3Tab.Text = StringLookup.Get("\t.?*zi");
+    this.step3Tab.Text = StringDecoder.DecodeString("\t.?*zi");
     // 
     // step4Tab
     // 
     this.step4Tab.Anchor = System.Windows.Forms.AnchorStyles.None;
     this.step4Tab.Controls.Add(this.step4Page);
-    this.step4Tab.Key = StringLookup.Get("");
+    this.step4Tab.Key = StringDecoder.DecodeString("");
     this.step4Tab.Location = new System.Drawing.Point(194, 113);
-    this.step4Tab.Name = StringLookup.Get("");
+    this.step4Tab.Name = StringDecoder.DecodeString("");
     this.step4Tab.Size = new System.Drawing.Size(608, 278);
     this.step4Tab.TabIndex = 3;
-    this.step4Tab.Text = StringLookup.Get("");
+    this.step4Tab.Text = StringDecoder.DecodeString("");
     // 
     // step5Tab
     // 
     this.step5Tab.Anchor = System.Windows.Forms.AnchorStyles.None;
     this.step5Tab.Controls.Add(this.step5Page);
-    this.step5Tab.Key = StringLookup.Get("");
+    this.step5Tab.Key = StringDecoder.DecodeString("");
     this.step5Tab.Location = new System.Drawing.Point(194, 113);
-    this.step5Tab.Name = StringLookup.Get("");
+    this.step5Tab.Name = StringDecoder.DecodeString("");
     this.step5Tab.Size = new System.Drawing.Size(608, 278);
     this.step5Tab.TabIndex = 4;
-    this.step5Tab.Text = StringLookup.Get("\t.?*zo");
+    this.step5Tab.Text = StringDecoder.DecodeString("\t.?*zo");
     // 
     // step6Tab
     // 
     this.step6Tab.Anchor = System.Windows.Forms.AnchorStyles.None;
     this.step6Tab.Controls.Add(this.step6Page);
-    this.step6Tab.Key = StringLookup.Get("");
+    this.step6Tab.Key = StringDecoder.DecodeString("");
     this.step6Tab.Location = new System.Drawing.Point(194, 113);
-    this.step6Tab.Name = StringLookup.Get("");
+    this.step6Tab.Name = StringDecoder.DecodeString("");
     this.step6Tab.Size = new System.Drawing.Size(608, 278);
     this.step6Tab.TabIndex = 5;
-    this.step6Tab.Text = StringLookup.Get("");
+    this.step6Tab.Text = StringDecoder.DecodeString("");
     // 
     // step7Tab
     // 
     this.step7Tab.Anchor = System.Windows.Forms.AnchorStyles.None;
     this.step7Tab.Controls.Add(this.step7Page);
-    this.step7Tab.Key = StringLookup.Get("");
+    this.step7Tab.Key = StringDecoder.DecodeString("");
     this.step7Tab.Location = new System.Drawing.Point(194, 113);
-    this.step7Tab.Name = StringLookup.Get("");
+    this.step7Tab.Name = StringDecoder.DecodeString("");
     this.step7Tab.Size = new System.Drawing.Size(608, 278);
     this.step7Tab.TabIndex = 6;
-    this.step7Tab.Text = StringLookup.Get("");
+    this.step7Tab.Text = StringDecoder.DecodeString("");
 
     //
     // Main form
@@ -541,7 +541,7 @@ public class ResultAreaForm : WizardForm2 {
     this.Controls.Add(this.bottomDockArea);
     this.Controls.Add(this.statusBar);
     this.MinimumSize = new System.Drawing.Size(536, 472);
-    this.Name = StringLookup.Get("\r3)2\u0018(;34).5(734=\r3 ;(>");
+    this.Name = StringDecoder.DecodeString("\r3)2\u0018(;34).5(734=\r3 ;(>");
     this.Text = "Achieve - Gartarex SCI";
 
     ((System.ComponentModel.ISupportInitialize)(this.toolbarsManager)).EndInit();

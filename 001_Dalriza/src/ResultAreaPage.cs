@@ -105,8 +105,8 @@ public partial class ResultAreaPage : TimesheetForm.WeekPage
         if (list == this.resultMeasureGrid)
         {
             ProjectRecord record = (ProjectRecord)appHolder.ListObject;
-            if (record != null && appHolder.Row.Cells.Exists(StringLookup.Get("\t92?>/6?\t.;./)\u000E?\".")))
-                appHolder.Row.Cells[StringLookup.Get("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = ProjectRecord.GetStatusColor(record.Status, this.Session);
+            if (record != null && appHolder.Row.Cells.Exists(StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")))
+                appHolder.Row.Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = ProjectRecord.GetStatusColor(record.Status, this.Session);
         }
     }
     protected override void Dispose(bool i_Disposing)

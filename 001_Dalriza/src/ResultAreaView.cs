@@ -10,11 +10,11 @@ public partial class ResultAreaView : DataViewRecordList
 	}
 	public virtual void FilterOnCategoryId(object categoryId)
 	{
-		this.RemoveSelectCriteria(StringLookup.a(""));
+		this.RemoveSelectCriteria(StringDecoder.DecodeString(""));
 		if (categoryId != null)
 		{
-			RecordSelectCriteria criteria = new RecordSelectCriteria(StringLookup.a(""), true);
-			criteria.AddFilter(StringLookup.a("\x0019;.?=5(#\x0013>"), StringLookup.a("g"), categoryId);
+			RecordSelectCriteria criteria = new RecordSelectCriteria(StringDecoder.DecodeString(""), true);
+			criteria.AddFilter(StringDecoder.DecodeString("\x0019;.?=5(#\x0013>"), StringDecoder.DecodeString("g"), categoryId);
 			this.AddSelectCriteria(criteria);
 		}
 		this.DefaultCategoryId = categoryId;
@@ -22,11 +22,11 @@ public partial class ResultAreaView : DataViewRecordList
 	}
 	public virtual void FilterOnParentResultAreaId(object parentResultAreaId)
 	{
-		this.RemoveSelectCriteria(StringLookup.a("\x0005\x0005\x0017;).?(\x0005\n;(?4.\x0008?)/6.\x001B(?;\x0013>"));
+		this.RemoveSelectCriteria(StringDecoder.DecodeString("\x0005\x0005\x0017;).?(\x0005\n;(?4.\x0008?)/6.\x001B(?;\x0013>"));
 		if (parentResultAreaId != null)
 		{
-			RecordSelectCriteria criteria = new RecordSelectCriteria(StringLookup.a("\x0005\x0005\x0017;).?(\x0005\n;(?4.\x0008?)/6.\x001B(?;\x0013>"), true);
-			criteria.AddFilter(StringLookup.a("\n;(?4.\x0008?)/6.\x001B(?;\x0013>"), StringLookup.a("g"), parentResultAreaId);
+			RecordSelectCriteria criteria = new RecordSelectCriteria(StringDecoder.DecodeString("\x0005\x0005\x0017;).?(\x0005\n;(?4.\x0008?)/6.\x001B(?;\x0013>"), true);
+			criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\x0008?)/6.\x001B(?;\x0013>"), StringDecoder.DecodeString("g"), parentResultAreaId);
 			this.AddSelectCriteria(criteria);
 		}
 		this.DefaultParentResultAreaId = parentResultAreaId;
@@ -34,11 +34,11 @@ public partial class ResultAreaView : DataViewRecordList
 	}
 	public virtual void FilterOnLabelDataId(object labelDataId)
 	{
-		this.RemoveSelectCriteria(StringLookup.a(""));
+		this.RemoveSelectCriteria(StringDecoder.DecodeString(""));
 		if (labelDataId != null)
 		{
-			RecordSelectCriteria criteria = new RecordSelectCriteria(StringLookup.a(""), true);
-			criteria.AddFilter(StringLookup.a(""), StringLookup.a("g"), labelDataId);
+			RecordSelectCriteria criteria = new RecordSelectCriteria(StringDecoder.DecodeString(""), true);
+			criteria.AddFilter(StringDecoder.DecodeString(""), StringDecoder.DecodeString("g"), labelDataId);
 			this.AddSelectCriteria(criteria);
 		}
 		this.DefaultLabelDataId = labelDataId;
@@ -46,11 +46,11 @@ public partial class ResultAreaView : DataViewRecordList
 	}
 	public virtual void FilterOnDefaultResourceId(object defaultResourceId)
 	{
-		this.RemoveSelectCriteria(StringLookup.a(""));
+		this.RemoveSelectCriteria(StringDecoder.DecodeString(""));
 		if (defaultResourceId != null)
 		{
-			RecordSelectCriteria criteria = new RecordSelectCriteria(StringLookup.a(""), true);
-			criteria.AddFilter(StringLookup.a("\x001E?<;/6.\x0008?)5/(9?\x0013>"), StringLookup.a("g"), defaultResourceId);
+			RecordSelectCriteria criteria = new RecordSelectCriteria(StringDecoder.DecodeString(""), true);
+			criteria.AddFilter(StringDecoder.DecodeString("\x001E?<;/6.\x0008?)5/(9?\x0013>"), StringDecoder.DecodeString("g"), defaultResourceId);
 			this.AddSelectCriteria(criteria);
 		}
 		this.DefaultDefaultResourceId = defaultResourceId;
@@ -58,7 +58,7 @@ public partial class ResultAreaView : DataViewRecordList
 	}
 	public override string GetNameLevelExpansionColumn()
 	{
-		return StringLookup.a("\x0014;7?");
+		return StringDecoder.DecodeString("\x0014;7?");
 	}
 	protected override Type GetRecordComponentType()
 	{

@@ -204,7 +204,7 @@ public class ResultAreasForm : WizardForm.WizardFormAccessor
         this.m_gp.Anchor = (System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
         this.m_gp.BackColor = System.Drawing.SystemColors.Window;
         this.m_gp.Location = new System.Drawing.Point(8, 8);
-        this.m_gp.Name = StringLookup.Decode("7\u0008?)/6.\u001B(?;)\u0016;8?6");
+        this.m_gp.Name = StringDecoder.DecodeString("7\u0008?)/6.\u001B(?;)\u0016;8?6");
         this.m_gp.SategyName = "";
         this.m_gp.Size = new System.Drawing.Size(624, 224);
         StatusBarHelper.SetStatusBarText(this.m_gp, "");
@@ -214,9 +214,9 @@ public class ResultAreasForm : WizardForm.WizardFormAccessor
         // 
         this.infoLinkLabel.Anchor = ((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
         this.infoLinkLabel.FlatStyle = System.Windows.Forms.FlatStyle.System;
-        this.infoLinkLabel.Font = new System.Drawing.Font(StringLookup.Decode("\u000C?(>;4;"), 8.150944F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+        this.infoLinkLabel.Font = new System.Drawing.Font(StringDecoder.DecodeString("\u000C?(>;4;"), 8.150944F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
         this.infoLinkLabel.Location = new System.Drawing.Point(8, 368);
-        this.infoLinkLabel.Name = StringLookup.Decode("7\u0016?;(4\u00175(?\u001B85/.\u0008?)/6.\u001B(?;)\u0012?6*");
+        this.infoLinkLabel.Name = StringDecoder.DecodeString("7\u0016?;(4\u00175(?\u001B85/.\u0008?)/6.\u001B(?;)\u0012?6*");
         this.infoLinkLabel.Size = new System.Drawing.Size(616, 16);
         StatusBarHelper.SetStatusBarText(this.infoLinkLabel, "");
         this.infoLinkLabel.TabIndex = 14;
@@ -232,11 +232,11 @@ public class ResultAreasForm : WizardForm.WizardFormAccessor
         this.chkbRomance.CheckState = System.Windows.Forms.CheckState.Checked;
         this.chkbRomance.FlatStyle = System.Windows.Forms.FlatStyle.System;
         this.chkbRomance.Location = new System.Drawing.Point(8, 240);
-        this.chkbRomance.Name = StringLookup.Decode("7\u000857;49?\u00185\"");
+        this.chkbRomance.Name = StringDecoder.DecodeString("7\u000857;49?\u00185\"");
         this.chkbRomance.Size = new System.Drawing.Size(96, 24);
         StatusBarHelper.SetStatusBarText(this.chkbRomance, "");
         this.chkbRomance.TabIndex = 1;
-        this.chkbRomance.Text = StringLookup.Decode("|\u000857;49?");
+        this.chkbRomance.Text = StringDecoder.DecodeString("|\u000857;49?");
         // 
         // chkbChildren
         // 
@@ -245,11 +245,11 @@ public class ResultAreasForm : WizardForm.WizardFormAccessor
         this.chkbChildren.CheckState = System.Windows.Forms.CheckState.Checked;
         this.chkbChildren.FlatStyle = System.Windows.Forms.FlatStyle.System;
         this.chkbChildren.Location = new System.Drawing.Point(120, 240);
-        this.chkbChildren.Name = StringLookup.Decode("7\u0019236>(?4\u00185\"");
+        this.chkbChildren.Name = StringDecoder.DecodeString("7\u0019236>(?4\u00185\"");
         this.chkbChildren.Size = new System.Drawing.Size(96, 24);
         StatusBarHelper.SetStatusBarText(this.chkbChildren, "");
         this.chkbChildren.TabIndex = 2;
-        this.chkbChildren.Text = StringLookup.Decode("\u0019236|>(?4");
+        this.chkbChildren.Text = StringDecoder.DecodeString("\u0019236|>(?4");
         // 
         // chkbHealthAndFitness
         // 
@@ -258,7 +258,7 @@ public class ResultAreasForm : WizardForm.WizardFormAccessor
         this.chkbHealthAndFitness.CheckState = System.Windows.Forms.CheckState.Checked;
         this.chkbHealthAndFitness.FlatStyle = System.Windows.Forms.FlatStyle.System;
         this.chkbHealthAndFitness.Location = new System.Drawing.Point(232, 240);
-        this.chkbHealthAndFitness.Name = StringLookup.Decode("7\u0012?;6.2\u001B4>\u001C3.4?))\u00185\"");
+        this.chkbHealthAndFitness.Name = StringDecoder.DecodeString("7\u0012?;6.2\u001B4>\u001C3.4?))\u00185\"");
         this.chkbHealthAndFitness.Size = new System.Drawing.Size(136, 24);
         StatusBarHelper.SetStatusBarText(this.chkbHealthAndFitness, "");
         this.chkbHealthAndFitness.TabIndex = 3;
@@ -271,10 +271,10 @@ public class ResultAreasForm : WizardForm.WizardFormAccessor
         this.chkbFamily.CheckState = System.Windows.Forms.CheckState.Checked;
         this.chkbFamily.FlatStyle = System.Windows.Forms.FlatStyle.System;
         this.chkbFamily.Location = new System.Drawing.Point(376, 240);
-        this.chkbFamily.Name = StringLookup.Decode("7\u001C;736#\u00185\"");
+        this.chkbFamily.Name = StringDecoder.DecodeString("7\u001C;736#\u00185\"");
         StatusBarHelper.SetStatusBarText(this.chkbFamily, "");
         this.chkbFamily.TabIndex = 4;
-        this.chkbFamily.Text = StringLookup.Decode("\u001C;|736#");
+        this.chkbFamily.Text = StringDecoder.DecodeString("\u001C;|736#");
         // 
         // chkbFun
         // 
@@ -283,10 +283,10 @@ public class ResultAreasForm : WizardForm.WizardFormAccessor
         this.chkbFun.CheckState = System.Windows.Forms.CheckState.Checked;
         this.chkbFun.FlatStyle = System.Windows.Forms.FlatStyle.System;
         this.chkbFun.Location = new System.Drawing.Point(488, 240);
-        this.chkbFun.Name = StringLookup.Decode("7\u001C/4\u00185\"");
+        this.chkbFun.Name = StringDecoder.DecodeString("7\u001C/4\u00185\"");
         StatusBarHelper.SetStatusBarText(this.chkbFun, "");
         this.chkbFun.TabIndex = 5;
-        this.chkbFun.Text = StringLookup.Decode("\u001C|/4");
+        this.chkbFun.Text = StringDecoder.DecodeString("\u001C|/4");
         // 
         // chkbFriends
         // 
@@ -295,11 +295,11 @@ public class ResultAreasForm : WizardForm.WizardFormAccessor
         this.chkbFriends.CheckState = System.Windows.Forms.CheckState.Checked;
         this.chkbFriends.FlatStyle = System.Windows.Forms.FlatStyle.System;
         this.chkbFriends.Location = new System.Drawing.Point(8, 272);
-        this.chkbFriends.Name = StringLookup.Decode("7\u001C(3?4>)\u00185\"");
+        this.chkbFriends.Name = StringDecoder.DecodeString("7\u001C(3?4>)\u00185\"");
         this.chkbFriends.Size = new System.Drawing.Size(96, 24);
         StatusBarHelper.SetStatusBarText(this.chkbFriends, "");
         this.chkbFriends.TabIndex = 6;
-        this.chkbFriends.Text = StringLookup.Decode("\u001C(|3?4>)");
+        this.chkbFriends.Text = StringDecoder.DecodeString("\u001C(|3?4>)");
         // 
         // chkbRelaxation
         // 
@@ -308,11 +308,11 @@ public class ResultAreasForm : WizardForm.WizardFormAccessor
         this.chkbRelaxation.CheckState = System.Windows.Forms.CheckState.Checked;
         this.chkbRelaxation.FlatStyle = System.Windows.Forms.FlatStyle.System;
         this.chkbRelaxation.Location = new System.Drawing.Point(120, 272);
-        this.chkbRelaxation.Name = StringLookup.Decode("7\u0008?6;\";.354\u00185\"");
+        this.chkbRelaxation.Name = StringDecoder.DecodeString("7\u0008?6;\";.354\u00185\"");
         this.chkbRelaxation.Size = new System.Drawing.Size(96, 24);
         StatusBarHelper.SetStatusBarText(this.chkbRelaxation, "");
         this.chkbRelaxation.TabIndex = 7;
-        this.chkbRelaxation.Text = StringLookup.Decode("\u0008?6;|\";.354");
+        this.chkbRelaxation.Text = StringDecoder.DecodeString("\u0008?6;|\";.354");
         // 
         // chkbPersonalDevelopment
         // 
@@ -321,7 +321,7 @@ public class ResultAreasForm : WizardForm.WizardFormAccessor
         this.chkbPersonalDevelopment.CheckState = System.Windows.Forms.CheckState.Checked;
         this.chkbPersonalDevelopment.FlatStyle = System.Windows.Forms.FlatStyle.System;
         this.chkbPersonalDevelopment.Location = new System.Drawing.Point(232, 272);
-        this.chkbPersonalDevelopment.Name = StringLookup.Decode("7\n?()54;6\u001E?,?65*7?4.\u00185\"");
+        this.chkbPersonalDevelopment.Name = StringDecoder.DecodeString("7\n?()54;6\u001E?,?65*7?4.\u00185\"");
         this.chkbPersonalDevelopment.Size = new System.Drawing.Size(136, 24);
         StatusBarHelper.SetStatusBarText(this.chkbPersonalDevelopment, "");
         this.chkbPersonalDevelopment.TabIndex = 8;
@@ -334,10 +334,10 @@ public class ResultAreasForm : WizardForm.WizardFormAccessor
         this.chkbSpiritual.CheckState = System.Windows.Forms.CheckState.Checked;
         this.chkbSpiritual.FlatStyle = System.Windows.Forms.FlatStyle.System;
         this.chkbSpiritual.Location = new System.Drawing.Point(376, 272);
-        this.chkbSpiritual.Name = StringLookup.Decode("7\t*3(3./;6\u00185\"");
+        this.chkbSpiritual.Name = StringDecoder.DecodeString("7\t*3(3./;6\u00185\"");
         StatusBarHelper.SetStatusBarText(this.chkbSpiritual, "");
         this.chkbSpiritual.TabIndex = 9;
-        this.chkbSpiritual.Text = StringLookup.Decode("|\t*3(3./;6");
+        this.chkbSpiritual.Text = StringDecoder.DecodeString("|\t*3(3./;6");
         // 
         // chkbFinancial
         // 
@@ -346,10 +346,10 @@ public class ResultAreasForm : WizardForm.WizardFormAccessor
         this.chkbFinancial.CheckState = System.Windows.Forms.CheckState.Checked;
         this.chkbFinancial.FlatStyle = System.Windows.Forms.FlatStyle.System;
         this.chkbFinancial.Location = new System.Drawing.Point(488, 272);
-        this.chkbFinancial.Name = StringLookup.Decode("7\u001C34;493;6\u00185\"");
+        this.chkbFinancial.Name = StringDecoder.DecodeString("7\u001C34;493;6\u00185\"");
         StatusBarHelper.SetStatusBarText(this.chkbFinancial, "");
         this.chkbFinancial.TabIndex = 10;
-        this.chkbFinancial.Text = StringLookup.Decode("\u001C34;493;|6");
+        this.chkbFinancial.Text = StringDecoder.DecodeString("\u001C34;493;|6");
         // 
         // chkbCareer
         // 
@@ -358,11 +358,11 @@ public class ResultAreasForm : WizardForm.WizardFormAccessor
         this.chkbCareer.CheckState = System.Windows.Forms.CheckState.Checked;
         this.chkbCareer.FlatStyle = System.Windows.Forms.FlatStyle.System;
         this.chkbCareer.Location = new System.Drawing.Point(8, 304);
-        this.chkbCareer.Name = StringLookup.Decode("7\u0019;(??(\u00185\"");
+        this.chkbCareer.Name = StringDecoder.DecodeString("7\u0019;(??(\u00185\"");
         this.chkbCareer.Size = new System.Drawing.Size(96, 24);
         StatusBarHelper.SetStatusBarText(this.chkbCareer, "");
         this.chkbCareer.TabIndex = 11;
-        this.chkbCareer.Text = StringLookup.Decode("|\u0019;(??(");
+        this.chkbCareer.Text = StringDecoder.DecodeString("|\u0019;(??(");
         // 
         // chkbHome
         // 
@@ -371,11 +371,11 @@ public class ResultAreasForm : WizardForm.WizardFormAccessor
         this.chkbHome.CheckState = System.Windows.Forms.CheckState.Checked;
         this.chkbHome.FlatStyle = System.Windows.Forms.FlatStyle.System;
         this.chkbHome.Location = new System.Drawing.Point(120, 304);
-        this.chkbHome.Name = StringLookup.Decode("7\u001257?\u00185\"");
+        this.chkbHome.Name = StringDecoder.DecodeString("7\u001257?\u00185\"");
         this.chkbHome.Size = new System.Drawing.Size(96, 24);
         StatusBarHelper.SetStatusBarText(this.chkbHome, "");
         this.chkbHome.TabIndex = 12;
-        this.chkbHome.Text = StringLookup.Decode("|\u001257?");
+        this.chkbHome.Text = StringDecoder.DecodeString("|\u001257?");
         // 
         // chkbCommunityLegacy
         // 
@@ -384,7 +384,7 @@ public class ResultAreasForm : WizardForm.WizardFormAccessor
         this.chkbCommunityLegacy.CheckState = System.Windows.Forms.CheckState.Checked;
         this.chkbCommunityLegacy.FlatStyle = System.Windows.Forms.FlatStyle.System;
         this.chkbCommunityLegacy.Location = new System.Drawing.Point(232, 304);
-        this.chkbCommunityLegacy.Name = StringLookup.Decode("7\u0019577/43.#\u0016?=;9#\u00185\"");
+        this.chkbCommunityLegacy.Name = StringDecoder.DecodeString("7\u0019577/43.#\u0016?=;9#\u00185\"");
         this.chkbCommunityLegacy.Size = new System.Drawing.Size(136, 24);
         StatusBarHelper.SetStatusBarText(this.chkbCommunityLegacy, "");
         this.chkbCommunityLegacy.TabIndex = 13;
@@ -408,7 +408,7 @@ public class ResultAreasForm : WizardForm.WizardFormAccessor
         this.Controls.Add(this.chkbCareer);
         this.Controls.Add(this.chkbHome);
         this.Controls.Add(this.chkbCommunityLegacy);
-        this.Name = StringLookup.Decode("\u001D\t\0\u0005\u0008?)/6.\u001B(?;)\n;=?");
+        this.Name = StringDecoder.DecodeString("\u001D\t\0\u0005\u0008?)/6.\u001B(?;)\n;=?");
         this.Size = new System.Drawing.Size(632, 392);
         StatusBarHelper.SetStatusBarText(this, "");
         this.ResumeLayout(false);
@@ -417,7 +417,7 @@ public class ResultAreasForm : WizardForm.WizardFormAccessor
 	#endregion		
 	private void OutlookLinkLabel_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 	{
-		FormLayoutRecord.IsDetailsEnabled().HandleCommand(StringLookup.Decode("\u0008?)/6.\u001B(?;)"));
+		FormLayoutRecord.IsDetailsEnabled().HandleCommand(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;)"));
     }
     private CheckBox chkbRomance;
 }

@@ -5,7 +5,7 @@ using Dalriza.Achieve.BRANOLIO;
 ///<summary>
 ///  A database-specific collection to hold wish records, optionally filtered by motivation type.
 /// </summary>
-public class ResultFilter : ExpandableRecordCollection
+public class ResultFilter : RecordCollectionBase
 {
 	private bool m_FilterOnType;
 	private MotivationType m_FilteredType;
@@ -22,7 +22,7 @@ public class ResultFilter : ExpandableRecordCollection
 		if (filter)
 		{
 			RecordSelectCriteria filterIt = new RecordSelectCriteria(FilterOnType_Id, true);
-			filterIt.AddFilter(StringLookup.Get("\u000E#*?"), RecordFilterOperator.Equal, (int)type);
+			filterIt.AddFilter(StringDecoder.DecodeString("\u000E#*?"), RecordFilterOperator.Equal, (int)type);
 			AddSelectCriteria(filterIt);
 		}
 		m_FilterOnType = filter;

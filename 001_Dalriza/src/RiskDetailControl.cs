@@ -9,7 +9,7 @@ public class RiskDetailControl : RecordDetailForm.RecordDetailPanel
 	private Label nameLabel;
 	private TextBox nameEditor;
 	private Label categoryLabel;
-	private WishesFormBase categoryEditor;
+	private ChartSelectorCombo categoryEditor;
 	private Panel contentPanel;
 	private Panel descriptionPanel;
 	private ActionTrackingBase descriptionEditor;
@@ -21,9 +21,9 @@ public class RiskDetailControl : RecordDetailForm.RecordDetailPanel
 	private Label reasonLabel;
 	private Label labelColorLabel;
 	private Button editLabelButton;
-	private ProjectGoal labelSample;
+	private HatchPreviewControl labelSample;
 	private Label resourceLabel;
-	private WishesFormBase defaultResourceEditor;
+	private ChartSelectorCombo defaultResourceEditor;
 	private Label priorityLabel;
 	private TextBox priorityEditor;
 	private IContainer components;
@@ -58,11 +58,11 @@ public class RiskDetailControl : RecordDetailForm.RecordDetailPanel
 		{
 			record.CategoryId = (System.Guid)categoryEditor.GetSelectedValue();
 		}
-		record.LabelDataRecord.ForeColor = labelSample.RecordTypeId();
+		record.LabelDataRecord.ForeColor = labelSample.GetForeColor();
 		record.LabelDataRecord.IsHatch = labelSample.GetIsHatch();
 		if (labelSample.GetIsHatch())
 		{
-			record.LabelDataRecord.BackColor = labelSample.AlwaysEditable();
+			record.LabelDataRecord.BackColor = labelSample.GetBackColor();
 			record.LabelDataRecord.HatchStyle = labelSample.GetHatchStyle();
 		}
 		if (defaultResourceEditor.HasSelection())
@@ -103,12 +103,12 @@ public class RiskDetailControl : RecordDetailForm.RecordDetailPanel
 		nameLabel = new Label();
 		nameEditor = new TextBox();
 		categoryLabel = new Label();
-		categoryEditor = new WishesFormBase();
+		categoryEditor = new ChartSelectorCombo();
 		contentPanel = new Panel();
 		importancePanel = new Panel();
-		defaultResourceEditor = new WishesFormBase();
+		defaultResourceEditor = new ChartSelectorCombo();
 		resourceLabel = new Label();
-		labelSample = new ProjectGoal();
+		labelSample = new HatchPreviewControl();
 		editLabelButton = new Button();
 		labelColorLabel = new Label();
 		reasonLabel = new Label();
@@ -315,13 +315,13 @@ public class RiskDetailControl : RecordDetailForm.RecordDetailPanel
 
 	private void editLabelButton_Click(object sender, System.EventArgs e)
 	{
-		using (Environment dialog = new Environment())
+		using (HatchColorDialog dialog = new HatchColorDialog())
 		{
 			SetCurrentUndoControl(labelSample);
-			dialog.LoadFrom(labelSample);
-			if (SyncItemRecord.ShowModal(dialog, null) == DialogResult.OK)
+			dialog.ApplyPreview(labelSample);
+			if (DialogHelper.ShowDialog(dialog, null) == DialogResult.OK)
 			{
-				labelSample.CopyFrom(dialog.EnvironmentRecordType());
+				labelSample.CopyFrom(dialog.Preview);
 			}
 			SetCurrentUndoControl(null);
 		}

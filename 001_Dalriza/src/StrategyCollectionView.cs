@@ -17,7 +17,7 @@ public class StrategyCollectionView : DataViewRecordList {
         this.RemoveSelectCriteria(this.GetFieldReference(StrategyTable.ProjectIdField));
         if (ReferenceEquals(projectId, null) == false) {
             Dalriza.Record.RecordSelectCriteria select = new Dalriza.Record.RecordSelectCriteria(this.GetFieldReference(StrategyTable.ProjectIdField), true);
-            select.AddFilter(StringLookup.a("\n(50?9.\u0013>"), StringLookup.a("g"), projectId);
+            select.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), StringDecoder.DecodeString("g"), projectId);
             this.AddSelectCriteria(select);
         }
         this.DefaultProjectId = projectId;
@@ -26,10 +26,10 @@ public class StrategyCollectionView : DataViewRecordList {
 
     /// <summary>Filters the collection based on parent Strategy Id.</summary>
     public virtual void FilterOnParentStrategyId(object parentStrategyId) {
-        this.RemoveSelectCriteria(StringLookup.a("\u0005\u0005\u0017;).?(\u0005\n;(?4.\t.(;.?=#\u0013>"));
+        this.RemoveSelectCriteria(StringDecoder.DecodeString("\u0005\u0005\u0017;).?(\u0005\n;(?4.\t.(;.?=#\u0013>"));
         if (ReferenceEquals(parentStrategyId, null) == false) {
-            Dalriza.Record.RecordSelectCriteria select = new Dalriza.Record.RecordSelectCriteria(StringLookup.a("\u0005\u0005\u0017;).?(\u0005\n;(?4.\t.(;.?=#\u0013>"), true);
-            select.AddFilter(StringLookup.a("\n;(?4.\t.(;.?=#\u0013>"), StringLookup.a("g"), parentStrategyId);
+            Dalriza.Record.RecordSelectCriteria select = new Dalriza.Record.RecordSelectCriteria(StringDecoder.DecodeString("\u0005\u0005\u0017;).?(\u0005\n;(?4.\t.(;.?=#\u0013>"), true);
+            select.AddFilter(StringDecoder.DecodeString("\n;(?4.\t.(;.?=#\u0013>"), StringDecoder.DecodeString("g"), parentStrategyId);
             this.AddSelectCriteria(select);
         }
         this.DefaultParentStrategyId = parentStrategyId;
@@ -38,7 +38,7 @@ public class StrategyCollectionView : DataViewRecordList {
 
     /// <summary>Returns the name of the name-level expansion column.</summary>
     public override string GetNameLevelExpansionColumn() {
-        return StringLookup.a("\u000E3.6?");
+        return StringDecoder.DecodeString("\u000E3.6?");
     }
 
     /// <summary>Returns the .NET type of the components that are part of the collection.</summary>

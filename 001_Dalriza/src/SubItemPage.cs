@@ -62,20 +62,20 @@ public class SubItemPage : GoalDetailForm.RecordPageBase
 		base.SuspendLayout();
 		this.benefitsGrid.Anchor = AnchorStyles.Bottom | AnchorStyles.Right | AnchorStyles.Left | AnchorStyles.Top;
 		this.benefitsGrid.DisplayLayout.TabNavigation = Infragistics.Win.UltraWinGrid.TabNavigation.NextControlOnLastCell;
-		this.benefitsGrid.e(StringLookup.a(""));
+		this.benefitsGrid.e(StringDecoder.DecodeString(""));
 		this.benefitsGrid.Location = new System.Drawing.Point(8, 8);
-		this.benefitsGrid.Name = StringLookup.a("7\u0018?4?<3.)\u001D(3>");
-		this.benefitsGrid.f(StringLookup.a("\u0018?4?<3.)"));
+		this.benefitsGrid.Name = StringDecoder.DecodeString("7\u0018?4?<3.)\u001D(3>");
+		this.benefitsGrid.f(StringDecoder.DecodeString("\u0018?4?<3.)"));
 		this.benefitsGrid.u(true);
 		this.benefitsGrid.t(true);
 		this.benefitsGrid.Size = new System.Drawing.Size(552, 256);
-		StatusBarHelper.SetStatusBarText(this.benefitsGrid, StringLookup.a(""));
+		StatusBarHelper.SetStatusBarText(this.benefitsGrid, StringDecoder.DecodeString(""));
 		this.benefitsGrid.TabIndex = 0;
-		this.benefitsGrid.Text = StringLookup.a("\u0018?4?<3.)");
+		this.benefitsGrid.Text = StringDecoder.DecodeString("\u0018?4?<3.)");
 		base.Controls.Add(this.benefitsGrid);
-		base.Name = StringLookup.a("\u001D\u0013\u0018?4?<3.)\n;=?");
+		base.Name = StringDecoder.DecodeString("\u001D\u0013\u0018?4?<3.)\n;=?");
 		base.Size = new System.Drawing.Size(568, 272);
-		StatusBarHelper.SetStatusBarText(this, StringLookup.a(""));
+		StatusBarHelper.SetStatusBarText(this, StringDecoder.DecodeString(""));
 		((ISupportInitialize)this.benefitsGrid).EndInit();
 		base.ResumeLayout(false);
 	}

@@ -42,7 +42,7 @@ public partial class SyncItemRecord : RecordBase
     /// </summary>
     public static object GetRowValue( DataRow row )
     {
-        object value = row[ StringLookup.a( "\t#49\u0013.?7\u0013>" ) ];
+        object value = row[ StringDecoder.DecodeString( "\t#49\u0013.?7\u0013>" ) ];
         if( value is System.DBNull )
             return null;
         return value;
@@ -54,7 +54,7 @@ public partial class SyncItemRecord : RecordBase
     /// </summary>
     public static object GetRowValueByVersion( DataRow row, DataRowVersion version )
     {
-        object value = row[ StringLookup.a( "\t#49\u0013.?7\u0013>" ), version ];
+        object value = row[ StringDecoder.DecodeString( "\t#49\u0013.?7\u0013>" ), version ];
         if( value is System.DBNull )
             return null;
         return value;
@@ -79,7 +79,7 @@ public partial class SyncItemRecord : RecordBase
         DataSet dataSet = this.DataSet;
         if( dataSet != null )
         {
-            PlannerDatabase activeDatabase = (PlannerDatabase) dataSet.ExtendedProperties[ StringLookup.a( "\u001E;.;8;)?" ) ];
+            PlannerDatabase activeDatabase = (PlannerDatabase) dataSet.ExtendedProperties[ StringDecoder.DecodeString( "\u001E;.;8;)?" ) ];
             if( activeDatabase != null )
                 this.SetDatabaseTable( (RecordTable) ((DataSetBase) activeDatabase).a().a() );
         }

@@ -26,10 +26,10 @@ public partial class TaskChooserView : RecordViewBase
         if ((recordViewFilterSnapshot != null) && (this.jbp != null))
         {
             string str = this.jbp.a().kyx();
-            recordViewFilterSnapshot.a().SetProperty(StringLookup.a("\u0018(;492\u001C36.?(\u001B((;#"), str, false);
-            recordViewFilterSnapshot.a().SetProperty(StringLookup.a("\u001954.?\".\u0017;.92\u000E#*?"), (int) this.jbp.a().a(), true);
-            recordViewFilterSnapshot.a().SetProperty(StringLookup.a("\x001954.?\".\x001C36.?(\x000E?\"."), this.jbp.a().c(), true);
-            recordViewFilterSnapshot.a().SetProperty(StringLookup.a("\x000E\x0019\n(?<?(?49?)"), this.jbp.a());
+            recordViewFilterSnapshot.a().SetProperty(StringDecoder.DecodeString("\u0018(;492\u001C36.?(\u001B((;#"), str, false);
+            recordViewFilterSnapshot.a().SetProperty(StringDecoder.DecodeString("\u001954.?\".\u0017;.92\u000E#*?"), (int) this.jbp.a().a(), true);
+            recordViewFilterSnapshot.a().SetProperty(StringDecoder.DecodeString("\x001954.?\".\x001C36.?(\x000E?\"."), this.jbp.a().c(), true);
+            recordViewFilterSnapshot.a().SetProperty(StringDecoder.DecodeString("\x000E\x0019\n(?<?(?49?)"), this.jbp.a());
         }
     }
 
@@ -89,11 +89,11 @@ public partial class TaskChooserView : RecordViewBase
             {
                 context.b(defaultContext);
             }
-            if (recordViewFilter.a().HasProperty(StringLookup.a("\x000E\x0019\n(?<?(?49?)")))
+            if (recordViewFilter.a().HasProperty(StringDecoder.DecodeString("\x000E\x0019\n(?<?(?49?)")))
             {
                 try
                 {
-                    RecordSelectionContext storedContext = recordViewFilter.a().GetProperty(StringLookup.a("\x000E\x0019\n(?<?(?49?)")) as RecordSelectionContext;
+                    RecordSelectionContext storedContext = recordViewFilter.a().GetProperty(StringDecoder.DecodeString("\x000E\x0019\n(?<?(?49?)")) as RecordSelectionContext;
                     if (storedContext != null)
                     {
                         context.a(storedContext);
@@ -103,25 +103,25 @@ public partial class TaskChooserView : RecordViewBase
                 {
                 }
             }
-            if (recordViewFilter.a().HasProperty(StringLookup.a("\u0018(;492\u001C36.?(\u001B((;#")))
+            if (recordViewFilter.a().HasProperty(StringDecoder.DecodeString("\u0018(;492\u001C36.?(\u001B((;#")))
             {
-                context.kyz(recordViewFilter.a().a(StringLookup.a("\u0018(;492\u001C36.?(\u001B((;#")));
+                context.kyz(recordViewFilter.a().a(StringDecoder.DecodeString("\u0018(;492\u001C36.?(\u001B((;#")));
             }
             else
             {
                 context.kyy();
             }
-            if (recordViewFilter.a().HasProperty(StringLookup.a("\u001954.?\".\u0017;.92\u000E#*?")))
+            if (recordViewFilter.a().HasProperty(StringDecoder.DecodeString("\u001954.?\".\u0017;.92\u000E#*?")))
             {
-                context.a((TaskChooserContextFilterStyle) recordViewFilter.a().a(StringLookup.a("\u001954.?\".\u0017;.92\u000E#*?")));
+                context.a((TaskChooserContextFilterStyle) recordViewFilter.a().a(StringDecoder.DecodeString("\u001954.?\".\u0017;.92\u000E#*?")));
             }
             else
             {
                 context.a(TaskChooserContextFilterStyle.Matches);
             }
-            if (recordViewFilter.a().HasProperty(StringLookup.a("\x001954.?\".\x001C36.?(\x000E?\".")))
+            if (recordViewFilter.a().HasProperty(StringDecoder.DecodeString("\x001954.?\".\x001C36.?(\x000E?\".")))
             {
-                context.a(recordViewFilter.a().a(StringLookup.a("\x001954.?\".\x001C36.?(\x000E?\".")));
+                context.a(recordViewFilter.a().a(StringDecoder.DecodeString("\x001954.?\".\x001C36.?(\x000E?\".")));
             }
             else
             {
@@ -168,17 +168,17 @@ public partial class TaskChooserView : RecordViewBase
             if (entry.IsProject)
             {
                 ProjectRecord entryRecord = entry.EntryRecord as ProjectRecord;
-                if (((entryRecord != null) && e.a().Cells.Exists(StringLookup.a("\t92?>/6?\t.;./)\x000E?\"."))) && this.AllowColorInRowCellAppearance)
+                if (((entryRecord != null) && e.a().Cells.Exists(StringDecoder.DecodeString("\t92?>/6?\t.;./)\x000E?\"."))) && this.AllowColorInRowCellAppearance)
                 {
-                    e.a().Cells[StringLookup.a("\t92?>/6?\t.;./)\x000E?\".")].Appearance.ForeColor = ProjectRecord.a(entryRecord.c(), this.n());
+                    e.a().Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)\x000E?\".")].Appearance.ForeColor = ProjectRecord.a(entryRecord.c(), this.n());
                 }
             }
             else
             {
                 TaskRecord taskRecord = entry.EntryRecord as TaskRecord;
-                if (((taskRecord != null) && e.a().Cells.Exists(StringLookup.a("\t92?>/6?\t.;./)\x000E?\"."))) && this.AllowColorInRowCellAppearance)
+                if (((taskRecord != null) && e.a().Cells.Exists(StringDecoder.DecodeString("\t92?>/6?\t.;./)\x000E?\"."))) && this.AllowColorInRowCellAppearance)
                 {
-                    e.a().Cells[StringLookup.a("\t92?>/6?\t.;./)\x000E?\".")].Appearance.ForeColor = TaskRecord.a(taskRecord.b(), this.n());
+                    e.a().Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)\x000E?\".")].Appearance.ForeColor = TaskRecord.a(taskRecord.b(), this.n());
                 }
             }
         }
@@ -213,14 +213,14 @@ public partial class TaskChooserView : RecordViewBase
         {
             if (this.jbp.a().r())
             {
-                string text = string.Format(StringLookup.a("\x001954.?\".\x00173>>6?7SKRA%c%"), this.jbp.a().kza());
+                string text = string.Format(StringDecoder.DecodeString("\x001954.?\".\x00173>>6?7SKRA%c%"), this.jbp.a().kza());
                 this.auc.e(text);
                 this.auc.f(text);
             }
             else if (this.n().h())
             {
-                this.auc.e(StringLookup.a("z"));
-                this.auc.f(StringLookup.a("z"));
+                this.auc.e(StringDecoder.DecodeString("z"));
+                this.auc.f(StringDecoder.DecodeString("z"));
             }
             else
             {
@@ -306,7 +306,7 @@ public partial class TaskChooserView : RecordViewBase
     {
         if (this.jbp != null)
         {
-            this.jbj.Text = TextFormatter.Format(StringLookup.a("\u000E;)1\u0019255)?(\u001C36.?(\u00195/4."), StringLookup.a(""), new object[] { this.jbp.a(), this.jbp.b() });
+            this.jbj.Text = TextFormatter.Format(StringDecoder.DecodeString("\u000E;)1\u0019255)?(\u001C36.?(\u00195/4."), StringDecoder.DecodeString(""), new object[] { this.jbp.a(), this.jbp.b() });
         }
     }
 
@@ -505,7 +505,7 @@ public partial class TaskChooserView : RecordViewBase
         this.jay.B(true);
         this.jay.e((string) null);
         this.jay.Location = new Point(0x20, 0x90);
-        this.jay.Name = StringLookup.a("7\x000E;)1\x0019255)?(\x001D(3>");
+        this.jay.Name = StringDecoder.DecodeString("7\x000E;)1\x0019255)?(\x001D(3>");
         this.jay.f((string) null);
         this.jay.u(true);
         this.jay.z(false);
@@ -527,7 +527,7 @@ public partial class TaskChooserView : RecordViewBase
         this.jaz.Controls.Add(this.jaw);
         this.jaz.Dock = DockStyle.Top;
         this.jaz.Location = new Point(0, 0);
-        this.jaz.Name = StringLookup.a("7\x001E?.;36)\n;4?6");
+        this.jaz.Name = StringDecoder.DecodeString("7\x001E?.;36)\n;4?6");
         this.jaz.Size = new Size(0x3a0, 0x58);
         this.jaz.TabIndex = 0;
         this.jat.Anchor = AnchorStyles.Right | AnchorStyles.Top;
@@ -536,7 +536,7 @@ public partial class TaskChooserView : RecordViewBase
         this.jat.MatchStyle = AutoCompleteMatching.StartsWith;
         this.jat.MaxDropDownItems = 10;
         this.jat.a(10);
-        this.jat.Name = StringLookup.a("7\x001954.?\".\x001C36.?(\x001F>3.5(");
+        this.jat.Name = StringDecoder.DecodeString("7\x001954.?\".\x001C36.?(\x001F>3.5(");
         this.jat.Size = new Size(0xd0, 0x15);
         this.jat.TabIndex = 6;
         this.jat.DoubleClick += new EventHandler(this.OnContextComboDoubleClick);
@@ -546,48 +546,48 @@ public partial class TaskChooserView : RecordViewBase
         this.jas.a(true);
         this.jas.DropDownStyle = DropDownStyle.DropDownList;
         this.jas.Location = new Point(0x240, 0x20);
-        this.jas.Name = StringLookup.a("7\u001954.?\".\u0017;.92\u000E#*?\u001F>3.5(");
+        this.jas.Name = StringDecoder.DecodeString("7\u001954.?\".\u0017;.92\u000E#*?\u001F>3.5(");
         this.jas.Size = new Size(0x80, 0x15);
         this.jas.TabIndex = 5;
         this.jas.SelectionChanged += new EventHandler(this.h);
         this.jbm.Location = new Point(0x70, 0x20);
-        this.jbm.Name = StringLookup.a("7\u0018(;492\u001C36.?(\u00196?;(\u0018/..54");
+        this.jbm.Name = StringDecoder.DecodeString("7\u0018(;492\u001C36.?(\u00196?;(\u0018/..54");
         this.jbm.TabIndex = 2;
-        this.jbm.Text = StringLookup.a("\x00196?;(");
+        this.jbm.Text = StringDecoder.DecodeString("\x00196?;(");
         this.jbm.Click += new EventHandler(this.OnClearButtonClick);
         this.jbl.Anchor = AnchorStyles.Right | AnchorStyles.Left | AnchorStyles.Top;
         this.jbl.Location = new Point(200, 0x20);
-        this.jbl.Name = StringLookup.a("7\u0018(;492\u001C36.?(\u001F>3.5(");
+        this.jbl.Name = StringDecoder.DecodeString("7\u0018(;492\u001C36.?(\u001F>3.5(");
         this.jbl.ReadOnly = true;
         this.jbl.Size = new Size(0x138, 20);
         this.jbl.TabIndex = 3;
         this.jbl.TabStop = false;
-        this.jbl.Text = StringLookup.a("");
+        this.jbl.Text = StringDecoder.DecodeString("");
         this.jbk.Location = new Point(8, 0x20);
-        this.jbk.Name = StringLookup.a("7\u0018(;492\u001C36.?(\u0018/..54");
+        this.jbk.Name = StringDecoder.DecodeString("7\u0018(;492\u001C36.?(\u0018/..54");
         this.jbk.Size = new Size(0x60, 0x17);
         this.jbk.TabIndex = 1;
-        this.jbk.Text = StringLookup.a("|\u0018(;492z\u001C36.?(ttt");
+        this.jbk.Text = StringDecoder.DecodeString("|\u0018(;492z\u001C36.?(ttt");
         this.jbk.Click += new EventHandler(this.f);
         this.jbd.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
         appearance.ForeColor = Color.White;
-        appearance.TextVAlignAsString = StringLookup.a("\x00173>>6?");
+        appearance.TextVAlignAsString = StringDecoder.DecodeString("\x00173>>6?");
         this.jbd.Appearance = appearance;
-        this.jbd.Font = new Font(StringLookup.a(""), 7.471698f, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.jbd.Font = new Font(StringDecoder.DecodeString(""), 7.471698f, FontStyle.Bold, GraphicsUnit.Point, 0);
         this.jbd.Location = new Point(0x38, 0x40);
-        this.jbd.Name = StringLookup.a("7\n(50?9.\u0014;7?\u0016;8?6");
+        this.jbd.Name = StringDecoder.DecodeString("7\n(50?9.\u0014;7?\u0016;8?6");
         this.jbd.Size = new Size(0x360, 0x17);
         this.jbd.TabIndex = 8;
         this.jbd.UseMnemonic = false;
         this.jbd.WrapText = false;
         this.jav.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
-        this.jav.Font = new Font(StringLookup.a(""), 7.471698f, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.jav.Font = new Font(StringDecoder.DecodeString(""), 7.471698f, FontStyle.Bold, GraphicsUnit.Point, 0);
         this.jav.ForeColor = Color.White;
         this.jav.Location = new Point(8, 0x40);
-        this.jav.Name = StringLookup.a("7\n(50?9.\u0016;8?6");
+        this.jav.Name = StringDecoder.DecodeString("7\n(50?9.\u0016;8?6");
         this.jav.Size = new Size(0x30, 0x17);
         this.jav.TabIndex = 7;
-        this.jav.Text = StringLookup.a("|\n(50?9.`");
+        this.jav.Text = StringDecoder.DecodeString("|\n(50?9.`");
         this.jav.TextAlign = ContentAlignment.MiddleLeft;
         this.jbc.Anchor = AnchorStyles.Right | AnchorStyles.Left | AnchorStyles.Top;
         this.jbc.Controls.Add(this.jbj);
@@ -600,83 +600,83 @@ public partial class TaskChooserView : RecordViewBase
         this.jbc.Controls.Add(this.jbi);
         this.jbc.Controls.Add(this.jau);
         this.jbc.Location = new Point(0, 0);
-        this.jbc.Name = StringLookup.a("7\x000C3?-\n;4?6");
+        this.jbc.Name = StringDecoder.DecodeString("7\x000C3?-\n;4?6");
         this.jbc.Size = new Size(0x3a0, 0x20);
         this.jbc.TabIndex = 0;
-        this.jbj.Font = new Font(StringLookup.a(""), 7.471698f, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.jbj.Font = new Font(StringDecoder.DecodeString(""), 7.471698f, FontStyle.Bold, GraphicsUnit.Point, 0);
         this.jbj.ForeColor = Color.White;
         this.jbj.Location = new Point(384, 0);
-        this.jbj.Name = StringLookup.a("7\t25-34=\u001C36.?(\u0016;8?6");
+        this.jbj.Name = StringDecoder.DecodeString("7\t25-34=\u001C36.?(\u0016;8?6");
         this.jbj.Size = new Size(0x60, 0x17);
         this.jbj.TabIndex = 4;
-        this.jbj.Text = StringLookup.a("");
+        this.jbj.Text = StringDecoder.DecodeString("");
         this.jbj.TextAlign = ContentAlignment.MiddleCenter;
         this.jbh.a(true);
         this.jbh.DropDownStyle = DropDownStyle.DropDownList;
         this.jbh.Location = new Point(0x270, 0);
-        this.jbh.Name = StringLookup.a("7\u001E;.?\u001C36.?(\u00195785\u001F>3.5(");
+        this.jbh.Name = StringDecoder.DecodeString("7\u001E;.?\u001C36.?(\u00195785\u001F>3.5(");
         this.jbh.Size = new Size(0x88, 0x15);
         this.jbh.TabIndex = 7;
         this.jbh.SelectionChanged += new EventHandler(this.OnDateFilterSelectionChanged);
         this.jbg.Location = new Point(304, 0);
-        this.jbg.Name = StringLookup.a("7\t25-\u0016?))\u0018/..54");
+        this.jbg.Name = StringDecoder.DecodeString("7\t25-\u0016?))\u0018/..54");
         this.jbg.TabIndex = 3;
-        this.jbg.Text = StringLookup.a("\t25-z|\x0016?))");
+        this.jbg.Text = StringDecoder.DecodeString("\t25-z|\x0016?))");
         this.jbg.Click += new EventHandler(this.OnReduceButtonClick);
         this.jbf.Location = new Point(504, 0);
-        this.jbf.Name = StringLookup.a("7\t25-\u00175(?\u0018/..54");
+        this.jbf.Name = StringDecoder.DecodeString("7\t25-\u00175(?\u0018/..54");
         this.jbf.TabIndex = 5;
-        this.jbf.Text = StringLookup.a("\t25-z|\x00175(?");
+        this.jbf.Text = StringDecoder.DecodeString("\t25-z|\x00175(?");
         this.jbf.Click += new EventHandler(this.OnExpandButtonClick);
         this.jbe.Location = new Point(0xd8, 0);
-        this.jbe.Name = StringLookup.a("7\t?..34=)\u0018/..54");
+        this.jbe.Name = StringDecoder.DecodeString("7\t?..34=)\u0018/..54");
         this.jbe.TabIndex = 2;
-        this.jbe.Text = StringLookup.a("");
+        this.jbe.Text = StringDecoder.DecodeString("");
         this.jbe.Click += new EventHandler(this.b);
-        this.jba.Font = new Font(StringLookup.a(""), 7.471698f, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.jba.Font = new Font(StringDecoder.DecodeString(""), 7.471698f, FontStyle.Bold, GraphicsUnit.Point, 0);
         this.jba.ForeColor = Color.White;
         this.jba.Location = new Point(8, 0);
-        this.jba.Name = StringLookup.a("7\u000C3?-\u0016;8?6");
+        this.jba.Name = StringDecoder.DecodeString("7\u000C3?-\u0016;8?6");
         this.jba.Size = new Size(40, 0x17);
         this.jba.TabIndex = 0;
-        this.jba.Text = StringLookup.a("|\x000C3?-`");
+        this.jba.Text = StringDecoder.DecodeString("|\x000C3?-`");
         this.jba.TextAlign = ContentAlignment.MiddleLeft;
         this.jbb.a(true);
         this.jbb.DropDownStyle = DropDownStyle.DropDownList;
         this.jbb.Location = new Point(0x38, 0);
-        this.jbb.Name = StringLookup.a("7\x000C3?-\x001F>3.5(");
+        this.jbb.Name = StringDecoder.DecodeString("7\x000C3?-\x001F>3.5(");
         this.jbb.Size = new Size(0x98, 0x15);
         this.jbb.TabIndex = 1;
-        this.jbi.Font = new Font(StringLookup.a(""), 7.471698f, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.jbi.Font = new Font(StringDecoder.DecodeString(""), 7.471698f, FontStyle.Bold, GraphicsUnit.Point, 0);
         this.jbi.ForeColor = Color.White;
         this.jbi.Location = new Point(584, 0);
-        this.jbi.Name = StringLookup.a("7\u001E;.?\u001C36.?(\u0016;8?6");
+        this.jbi.Name = StringDecoder.DecodeString("7\u001E;.?\u001C36.?(\u0016;8?6");
         this.jbi.Size = new Size(0x28, 0x17);
         this.jbi.TabIndex = 6;
-        this.jbi.Text = StringLookup.a("|\x001E;.?`");
+        this.jbi.Text = StringDecoder.DecodeString("|\x001E;.?`");
         this.jbi.TextAlign = ContentAlignment.MiddleLeft;
-        appearance2.FontData.BoldAsString = StringLookup.a("\x000E(/?");
+        appearance2.FontData.BoldAsString = StringDecoder.DecodeString("\x000E(/?");
         appearance2.ForeColor = Color.White;
         this.jau.Appearance = appearance2;
         this.jau.Location = new Point(0x300, 0);
-        this.jau.Name = StringLookup.a("7\u001B>,;49?>\u001C36.?()\u00185\"");
+        this.jau.Name = StringDecoder.DecodeString("7\u001B>,;49?>\u001C36.?()\u00185\"");
         this.jau.Size = new Size(0x88, 20);
         this.jau.TabIndex = 8;
-        this.jau.Text = StringLookup.a("\u001B>,;49?>z\u001C36.?()");
+        this.jau.Text = StringDecoder.DecodeString("\u001B>,;49?>z\u001C36.?()");
         this.jau.UseMnemonics = true;
         this.jau.CheckedChanged += new EventHandler(this.OnFilterBarCheckedChanged);
         this.jaw.Anchor = AnchorStyles.Right | AnchorStyles.Top;
-        this.jaw.Font = new Font(StringLookup.a(""), 7.471698f, FontStyle.Bold, GraphicsUnit.Point, 0);
+        this.jaw.Font = new Font(StringDecoder.DecodeString(""), 7.471698f, FontStyle.Bold, GraphicsUnit.Point, 0);
         this.jaw.ForeColor = Color.White;
         this.jaw.Location = new Point(0x208, 0x20);
-        this.jaw.Name = StringLookup.a("7\u001954.?\".\u001C36.?(\u0016;8?6");
+        this.jaw.Name = StringDecoder.DecodeString("7\u001954.?\".\u001C36.?(\u0016;8?6");
         this.jaw.Size = new Size(0x38, 0x17);
         this.jaw.TabIndex = 4;
-        this.jaw.Text = StringLookup.a("|\x001954.?\".`");
+        this.jaw.Text = StringDecoder.DecodeString("|\x001954.?\".`");
         this.jaw.TextAlign = ContentAlignment.MiddleLeft;
         base.Controls.Add(this.jaz);
         base.Controls.Add(this.jay);
-        base.Name = StringLookup.a("\x000E;)1\x0019255)?(\x000C3?-");
+        base.Name = StringDecoder.DecodeString("\x000E;)1\x0019255)?(\x000C3?-");
         base.Size = new Size(0x3a0, 0x148);
         base.Leave += new EventHandler(this.i);
         this.jay.EndInit();
@@ -698,7 +698,7 @@ public partial class TaskChooserView : RecordViewBase
         }
         else
         {
-            this.jbd.Text = StringLookup.a("r\x001454?s");
+            this.jbd.Text = StringDecoder.DecodeString("r\x001454?s");
         }
         this.OnActiveEntryChanged(EventArgs.Empty);
         this.UpdateSelectionCountLabel();

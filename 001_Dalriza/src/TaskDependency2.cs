@@ -62,31 +62,31 @@ public class TaskDependency2 : TaskDependency
         }
         else
         {
-            display.Append(this.ProviderTaskId.ToString(StringLookup.GetString("\u0018")));
+            display.Append(this.ProviderTaskId.ToString(StringDecoder.DecodeString("\u0018")));
         }
 
         bool hasLag = this.Lag.UnitTotal != 0;
         switch (this.Type)
         {
             case TaskDependencyType.FinishToFinish:
-                display.Append(StringLookup.GetString("\u001C\u001C"));
+                display.Append(StringDecoder.DecodeString("\u001C\u001C"));
                 break;
             case TaskDependencyType.FinishToStart:
                 if (hasLag)
-                    display.Append(StringLookup.GetString("\u001C\t"));
+                    display.Append(StringDecoder.DecodeString("\u001C\t"));
                 break;
             case TaskDependencyType.StartToFinish:
-                display.Append(StringLookup.GetString("\t\u001C"));
+                display.Append(StringDecoder.DecodeString("\t\u001C"));
                 break;
             case TaskDependencyType.StartToStart:
-                display.Append(StringLookup.GetString("\t\t"));
+                display.Append(StringDecoder.DecodeString("\t\t"));
                 break;
         }
 
         if (hasLag)
         {
             if (this.Lag.UnitTotal > 0)
-                display.Append(StringLookup.GetString("q"));
+                display.Append(StringDecoder.DecodeString("q"));
 
             display.Append(this.Lag.ToDisplayString(this.LagUnits));
         }
@@ -104,38 +104,38 @@ public class TaskDependency2 : TaskDependency
 
         text = text.Trim();
 
-        Regex rx = new Regex(StringLookup.GetString(""));
+        Regex rx = new Regex(StringDecoder.DecodeString(""));
         if (!rx.IsMatch(text))
-            throw new TimeChartArea(StringLookup.GetString("") + text);
+            throw new TimeChartArea(StringDecoder.DecodeString("") + text);
 
         Match match = rx.Match(text);
         if (match.Length != text.Length)
-            throw new TimeChartArea(StringLookup.GetString("") + text);
+            throw new TimeChartArea(StringDecoder.DecodeString("") + text);
 
-        string taskIdText = match.Result(StringLookup.GetString("~!.;)1\u0013>'"));
-        string typeText = match.Result(StringLookup.GetString("~!.#*?'")).ToUpper();
-        string lagText = match.Result(StringLookup.GetString("~!6;='"));
-        string lagValueText = match.Result(StringLookup.GetString("~!6;=\u000C;6'"));
+        string taskIdText = match.Result(StringDecoder.DecodeString("~!.;)1\u0013>'"));
+        string typeText = match.Result(StringDecoder.DecodeString("~!.#*?'")).ToUpper();
+        string lagText = match.Result(StringDecoder.DecodeString("~!6;='"));
+        string lagValueText = match.Result(StringDecoder.DecodeString("~!6;=\u000C;6'"));
 
         TaskDependencyInfo info = new TaskDependencyInfo();
         info.TaskIdText = taskIdText;
 
-        if (typeText == null || typeText.Length == 0 || typeText == StringLookup.GetString("\u001C\t"))
+        if (typeText == null || typeText.Length == 0 || typeText == StringDecoder.DecodeString("\u001C\t"))
             info.Type = TaskDependencyType.FinishToStart;
-        else if (typeText == StringLookup.GetString("\u001C\u001C"))
+        else if (typeText == StringDecoder.DecodeString("\u001C\u001C"))
             info.Type = TaskDependencyType.FinishToFinish;
-        else if (typeText == StringLookup.GetString("\t\u001C"))
+        else if (typeText == StringDecoder.DecodeString("\t\u001C"))
             info.Type = TaskDependencyType.StartToFinish;
-        else if (typeText == StringLookup.GetString("\t\t"))
+        else if (typeText == StringDecoder.DecodeString("\t\t"))
             info.Type = TaskDependencyType.StartToStart;
         else
-            throw new TimeChartArea(string.Format(StringLookup.GetString(""), typeText));
+            throw new TimeChartArea(string.Format(StringDecoder.DecodeString(""), typeText));
 
         if (lagText != null && lagText.Length > 0)
         {
             TimeDurationUnits lagUnits;
             Duration lag = Duration.Parse(lagValueText, out lagUnits, true, true);
-            if (lagText.StartsWith(StringLookup.GetString("w")))
+            if (lagText.StartsWith(StringDecoder.DecodeString("w")))
                 lag.SetUnitTotal(-lag.UnitTotal);
 
             info.Lag = lag;

@@ -51,7 +51,7 @@ public class TaskDetailsForm : RecordDetailForm3.FormTabBase
 		base.LoadData(reload);
 		TaskRecord2 task = base.GetInformationForm();
 
-		taskIdBox.Text = task.TaskId.ToString(StringLookup.Get("\u0018"));
+		taskIdBox.Text = task.TaskId.ToString(StringDecoder.DecodeString("\u0018"));
 		nameBox.Text = task.Name;
 		priorityBox.Text = task.PriorityText;
 		projectNameBox.Text = task.ProjectName;
@@ -69,7 +69,7 @@ public class TaskDetailsForm : RecordDetailForm3.FormTabBase
 		}
 		else
 		{
-			parentTaskBox.Text = StringLookup.Get("\u001454?");
+			parentTaskBox.Text = StringDecoder.DecodeString("\u001454?");
 		}
 
 		descendantsBox.Text = task.GetDescendantCount().ToString();
@@ -149,64 +149,64 @@ public class TaskDetailsForm : RecordDetailForm3.FormTabBase
 		// nameLabel
 		//
 		this.nameLabel.Location = new Point(8, 40);
-		this.nameLabel.Name = StringLookup.Get("");
+		this.nameLabel.Name = StringDecoder.DecodeString("");
 		this.nameLabel.Size = new Size(40, 23);
-		StatusBarHelper.SetStatusBarText(this.nameLabel, StringLookup.Get(""));
+		StatusBarHelper.SetStatusBarText(this.nameLabel, StringDecoder.DecodeString(""));
 		this.nameLabel.TabIndex = 2;
-		this.nameLabel.Text = StringLookup.Get("|\u0014;7?`");
+		this.nameLabel.Text = StringDecoder.DecodeString("|\u0014;7?`");
 		this.nameLabel.TextAlign = ContentAlignment.MiddleLeft;
 		//
 		// nameBox
 		//
 		this.nameBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 		this.nameBox.Location = new Point(80, 40);
-		this.nameBox.Name = StringLookup.Get("7\u0014;7?\u001F>3.5(");
+		this.nameBox.Name = StringDecoder.DecodeString("7\u0014;7?\u001F>3.5(");
 		this.nameBox.Size = new Size(304, 20);
-		StatusBarHelper.SetStatusBarText(this.nameBox, StringLookup.Get(""));
+		StatusBarHelper.SetStatusBarText(this.nameBox, StringDecoder.DecodeString(""));
 		this.nameBox.TabIndex = 3;
-		this.nameBox.Text = StringLookup.Get("");
+		this.nameBox.Text = StringDecoder.DecodeString("");
 		//
 		// priorityLabel
 		//
 		this.priorityLabel.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 		this.priorityLabel.Location = new Point(392, 40);
-		this.priorityLabel.Name = StringLookup.Get("");
+		this.priorityLabel.Name = StringDecoder.DecodeString("");
 		this.priorityLabel.Size = new Size(48, 23);
-		StatusBarHelper.SetStatusBarText(this.priorityLabel, StringLookup.Get(""));
+		StatusBarHelper.SetStatusBarText(this.priorityLabel, StringDecoder.DecodeString(""));
 		this.priorityLabel.TabIndex = 4;
-		this.priorityLabel.Text = StringLookup.Get("\n|(35(3.#`");
+		this.priorityLabel.Text = StringDecoder.DecodeString("\n|(35(3.#`");
 		this.priorityLabel.TextAlign = ContentAlignment.MiddleLeft;
 		//
 		// priorityBox
 		//
 		this.priorityBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 		this.priorityBox.Location = new Point(440, 40);
-		this.priorityBox.Name = StringLookup.Get("7\n(35(3.#\u001F>3.5(");
+		this.priorityBox.Name = StringDecoder.DecodeString("7\n(35(3.#\u001F>3.5(");
 		this.priorityBox.Size = new Size(64, 20);
-		StatusBarHelper.SetStatusBarText(this.priorityBox, StringLookup.Get(""));
+		StatusBarHelper.SetStatusBarText(this.priorityBox, StringDecoder.DecodeString(""));
 		this.priorityBox.TabIndex = 5;
-		this.priorityBox.Text = StringLookup.Get("");
+		this.priorityBox.Text = StringDecoder.DecodeString("");
 		//
 		// projectNameBox
 		//
 		this.projectNameBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 		this.projectNameBox.Location = new Point(80, 72);
-		this.projectNameBox.Name = StringLookup.Get("7\n(50?9.\u001F>3.5(");
+		this.projectNameBox.Name = StringDecoder.DecodeString("7\n(50?9.\u001F>3.5(");
 		this.projectNameBox.ReadOnly = true;
 		this.projectNameBox.Size = new Size(424, 20);
-		StatusBarHelper.SetStatusBarText(this.projectNameBox, StringLookup.Get(""));
+		StatusBarHelper.SetStatusBarText(this.projectNameBox, StringDecoder.DecodeString(""));
 		this.projectNameBox.TabIndex = 7;
 		this.projectNameBox.TabStop = false;
-		this.projectNameBox.Text = StringLookup.Get("");
+		this.projectNameBox.Text = StringDecoder.DecodeString("");
 		//
 		// statusLabel
 		//
 		this.statusLabel.Location = new Point(8, 104);
-		this.statusLabel.Name = StringLookup.Get("");
+		this.statusLabel.Name = StringDecoder.DecodeString("");
 		this.statusLabel.Size = new Size(40, 23);
-		StatusBarHelper.SetStatusBarText(this.statusLabel, StringLookup.Get(""));
+		StatusBarHelper.SetStatusBarText(this.statusLabel, StringDecoder.DecodeString(""));
 		this.statusLabel.TabIndex = 9;
-		this.statusLabel.Text = StringLookup.Get("|\t.;.?`");
+		this.statusLabel.Text = StringDecoder.DecodeString("|\t.;.?`");
 		this.statusLabel.TextAlign = ContentAlignment.MiddleLeft;
 		//
 		// statusCombo
@@ -214,85 +214,85 @@ public class TaskDetailsForm : RecordDetailForm3.FormTabBase
 		this.statusCombo.SetLimitToList(true);
 		this.statusCombo.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
 		this.statusCombo.Location = new Point(80, 104);
-		this.statusCombo.Name = StringLookup.Get("7\t.;.?\u001F>3.5(");
+		this.statusCombo.Name = StringDecoder.DecodeString("7\t.;.?\u001F>3.5(");
 		this.statusCombo.Size = new Size(152, 21);
-		StatusBarHelper.SetStatusBarText(this.statusCombo, StringLookup.Get(""));
+		StatusBarHelper.SetStatusBarText(this.statusCombo, StringDecoder.DecodeString(""));
 		this.statusCombo.TabIndex = 10;
 		//
 		// scheduleLabel
 		//
 		this.scheduleLabel.Location = new Point(240, 104);
-		this.scheduleLabel.Name = StringLookup.Get("");
+		this.scheduleLabel.Name = StringDecoder.DecodeString("");
 		this.scheduleLabel.Size = new Size(120, 23);
-		StatusBarHelper.SetStatusBarText(this.scheduleLabel, StringLookup.Get(""));
+		StatusBarHelper.SetStatusBarText(this.scheduleLabel, StringDecoder.DecodeString(""));
 		this.scheduleLabel.TabIndex = 11;
-		this.scheduleLabel.Text = StringLookup.Get("\t92?>/6?z\t.;./)`");
+		this.scheduleLabel.Text = StringDecoder.DecodeString("\t92?>/6?z\t.;./)`");
 		this.scheduleLabel.TextAlign = ContentAlignment.MiddleLeft;
 		//
 		// scheduleStatusEditor
 		//
 		this.scheduleStatusEditor.Location = new Point(336, 104);
-		this.scheduleStatusEditor.Name = StringLookup.Get("7\t92?>/6?\t.;./)\u001F>3.5(");
+		this.scheduleStatusEditor.Name = StringDecoder.DecodeString("7\t92?>/6?\t.;./)\u001F>3.5(");
 		this.scheduleStatusEditor.ReadOnly = true;
 		this.scheduleStatusEditor.Size = new Size(168, 20);
-		StatusBarHelper.SetStatusBarText(this.scheduleStatusEditor, StringLookup.Get(""));
+		StatusBarHelper.SetStatusBarText(this.scheduleStatusEditor, StringDecoder.DecodeString(""));
 		this.scheduleStatusEditor.TabIndex = 12;
 		this.scheduleStatusEditor.TabStop = false;
-		this.scheduleStatusEditor.Text = StringLookup.Get("");
+		this.scheduleStatusEditor.Text = StringDecoder.DecodeString("");
 		//
 		// parentTaskLabel
 		//
 		this.parentTaskLabel.Location = new Point(8, 136);
-		this.parentTaskLabel.Name = StringLookup.Get("");
+		this.parentTaskLabel.Name = StringDecoder.DecodeString("");
 		this.parentTaskLabel.Size = new Size(48, 23);
-		StatusBarHelper.SetStatusBarText(this.parentTaskLabel, StringLookup.Get(""));
+		StatusBarHelper.SetStatusBarText(this.parentTaskLabel, StringDecoder.DecodeString(""));
 		this.parentTaskLabel.TabIndex = 13;
-		this.parentTaskLabel.Text = StringLookup.Get("\n;(?4.`");
+		this.parentTaskLabel.Text = StringDecoder.DecodeString("\n;(?4.`");
 		this.parentTaskLabel.TextAlign = ContentAlignment.MiddleLeft;
 		//
 		// parentTaskBox
 		//
 		this.parentTaskBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 		this.parentTaskBox.Location = new Point(80, 136);
-		this.parentTaskBox.Name = StringLookup.Get("7\n;(?4.\u000E;)1\u001F>3.5(");
+		this.parentTaskBox.Name = StringDecoder.DecodeString("7\n;(?4.\u000E;)1\u001F>3.5(");
 		this.parentTaskBox.ReadOnly = true;
 		this.parentTaskBox.Size = new Size(280, 20);
-		StatusBarHelper.SetStatusBarText(this.parentTaskBox, StringLookup.Get(""));
+		StatusBarHelper.SetStatusBarText(this.parentTaskBox, StringDecoder.DecodeString(""));
 		this.parentTaskBox.TabIndex = 14;
 		this.parentTaskBox.TabStop = false;
-		this.parentTaskBox.Text = StringLookup.Get("");
+		this.parentTaskBox.Text = StringDecoder.DecodeString("");
 		//
 		// descendantsLabel
 		//
 		this.descendantsLabel.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 		this.descendantsLabel.Location = new Point(368, 136);
-		this.descendantsLabel.Name = StringLookup.Get("");
+		this.descendantsLabel.Name = StringDecoder.DecodeString("");
 		this.descendantsLabel.Size = new Size(64, 23);
-		StatusBarHelper.SetStatusBarText(this.descendantsLabel, StringLookup.Get(""));
+		StatusBarHelper.SetStatusBarText(this.descendantsLabel, StringDecoder.DecodeString(""));
 		this.descendantsLabel.TabIndex = 15;
-		this.descendantsLabel.Text = StringLookup.Get("\t/8z\u000E;)1)`");
+		this.descendantsLabel.Text = StringDecoder.DecodeString("\t/8z\u000E;)1)`");
 		this.descendantsLabel.TextAlign = ContentAlignment.MiddleLeft;
 		//
 		// descendantsBox
 		//
 		this.descendantsBox.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 		this.descendantsBox.Location = new Point(440, 136);
-		this.descendantsBox.Name = StringLookup.Get("7\t/8\u000E;)1\u001F>3.5(");
+		this.descendantsBox.Name = StringDecoder.DecodeString("7\t/8\u000E;)1\u001F>3.5(");
 		this.descendantsBox.ReadOnly = true;
 		this.descendantsBox.Size = new Size(64, 20);
-		StatusBarHelper.SetStatusBarText(this.descendantsBox, StringLookup.Get(""));
+		StatusBarHelper.SetStatusBarText(this.descendantsBox, StringDecoder.DecodeString(""));
 		this.descendantsBox.TabIndex = 16;
 		this.descendantsBox.TabStop = false;
-		this.descendantsBox.Text = StringLookup.Get("j");
+		this.descendantsBox.Text = StringDecoder.DecodeString("j");
 		//
 		// descriptionLabel
 		//
 		this.descriptionLabel.Location = new Point(8, 168);
-		this.descriptionLabel.Name = StringLookup.Get("");
+		this.descriptionLabel.Name = StringDecoder.DecodeString("");
 		this.descriptionLabel.Size = new Size(64, 23);
-		StatusBarHelper.SetStatusBarText(this.descriptionLabel, StringLookup.Get(""));
+		StatusBarHelper.SetStatusBarText(this.descriptionLabel, StringDecoder.DecodeString(""));
 		this.descriptionLabel.TabIndex = 17;
-		this.descriptionLabel.Text = StringLookup.Get("|\u001E?)9(3*.354`");
+		this.descriptionLabel.Text = StringDecoder.DecodeString("|\u001E?)9(3*.354`");
 		//
 		// descriptionBox
 		//
@@ -301,84 +301,84 @@ public class TaskDetailsForm : RecordDetailForm3.FormTabBase
 		this.descriptionBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 		this.descriptionBox.Location = new Point(8, 184);
 		this.descriptionBox.Multiline = true;
-		this.descriptionBox.Name = StringLookup.Get("7\u001E?)9(3*.354\u001F>3.5(");
+		this.descriptionBox.Name = StringDecoder.DecodeString("7\u001E?)9(3*.354\u001F>3.5(");
 		this.descriptionBox.Scrollbars = System.Windows.Forms.ScrollBars.Vertical;
 		this.descriptionBox.SetScrollBars(System.Windows.Forms.ScrollBars.Vertical);
 		this.descriptionBox.Size = new Size(496, 88);
-		StatusBarHelper.SetStatusBarText(this.descriptionBox, StringLookup.Get(""));
+		StatusBarHelper.SetStatusBarText(this.descriptionBox, StringDecoder.DecodeString(""));
 		this.descriptionBox.TabIndex = 18;
 		//
 		// keywordsBox
 		//
 		this.keywordsBox.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 		this.keywordsBox.Location = new Point(88, 280);
-		this.keywordsBox.Name = StringLookup.Get("7\u0011?#-5(>)\u001F>3.5(");
+		this.keywordsBox.Name = StringDecoder.DecodeString("7\u0011?#-5(>)\u001F>3.5(");
 		this.keywordsBox.Size = new Size(224, 20);
-		StatusBarHelper.SetStatusBarText(this.keywordsBox, StringLookup.Get(""));
+		StatusBarHelper.SetStatusBarText(this.keywordsBox, StringDecoder.DecodeString(""));
 		this.keywordsBox.TabIndex = 20;
-		this.keywordsBox.Text = StringLookup.Get("");
+		this.keywordsBox.Text = StringDecoder.DecodeString("");
 		//
 		// taskIdLabel
 		//
 		this.taskIdLabel.Location = new Point(8, 8);
-		this.taskIdLabel.Name = StringLookup.Get("");
+		this.taskIdLabel.Name = StringDecoder.DecodeString("");
 		this.taskIdLabel.Size = new Size(48, 23);
-		StatusBarHelper.SetStatusBarText(this.taskIdLabel, StringLookup.Get(""));
+		StatusBarHelper.SetStatusBarText(this.taskIdLabel, StringDecoder.DecodeString(""));
 		this.taskIdLabel.TabIndex = 0;
-		this.taskIdLabel.Text = StringLookup.Get("");
+		this.taskIdLabel.Text = StringDecoder.DecodeString("");
 		this.taskIdLabel.TextAlign = ContentAlignment.MiddleLeft;
 		//
 		// taskIdBox
 		//
 		this.taskIdBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 		this.taskIdBox.Location = new Point(80, 8);
-		this.taskIdBox.Name = StringLookup.Get("7\u000E;)1\u0013>\u001F>3.5(");
+		this.taskIdBox.Name = StringDecoder.DecodeString("7\u000E;)1\u0013>\u001F>3.5(");
 		this.taskIdBox.ReadOnly = true;
 		this.taskIdBox.Size = new Size(424, 20);
-		StatusBarHelper.SetStatusBarText(this.taskIdBox, StringLookup.Get(""));
+		StatusBarHelper.SetStatusBarText(this.taskIdBox, StringDecoder.DecodeString(""));
 		this.taskIdBox.TabIndex = 1;
 		this.taskIdBox.TabStop = false;
-		this.taskIdBox.Text = StringLookup.Get("");
+		this.taskIdBox.Text = StringDecoder.DecodeString("");
 		//
 		// placeLabel
 		//
 		this.placeLabel.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 		this.placeLabel.Location = new Point(320, 280);
-		this.placeLabel.Name = StringLookup.Get("");
+		this.placeLabel.Name = StringDecoder.DecodeString("");
 		this.placeLabel.Size = new Size(40, 23);
-		StatusBarHelper.SetStatusBarText(this.placeLabel, StringLookup.Get(""));
+		StatusBarHelper.SetStatusBarText(this.placeLabel, StringDecoder.DecodeString(""));
 		this.placeLabel.TabIndex = 21;
-		this.placeLabel.Text = StringLookup.Get("\n|6;9?`");
+		this.placeLabel.Text = StringDecoder.DecodeString("\n|6;9?`");
 		this.placeLabel.TextAlign = ContentAlignment.MiddleLeft;
 		//
 		// placeBox
 		//
 		this.placeBox.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 		this.placeBox.Location = new Point(360, 280);
-		this.placeBox.Name = StringLookup.Get("7\n6;9?\u001F>3.5(");
+		this.placeBox.Name = StringDecoder.DecodeString("7\n6;9?\u001F>3.5(");
 		this.placeBox.Size = new Size(144, 20);
-		StatusBarHelper.SetStatusBarText(this.placeBox, StringLookup.Get(""));
+		StatusBarHelper.SetStatusBarText(this.placeBox, StringDecoder.DecodeString(""));
 		this.placeBox.TabIndex = 22;
-		this.placeBox.Text = StringLookup.Get("");
+		this.placeBox.Text = StringDecoder.DecodeString("");
 		//
 		// pickProjectButton
 		//
 		this.pickProjectButton.Location = new Point(8, 72);
-		this.pickProjectButton.Name = StringLookup.Get("7\n(50?9.\u0019255)?(\u0018/..54");
+		this.pickProjectButton.Name = StringDecoder.DecodeString("7\n(50?9.\u0019255)?(\u0018/..54");
 		this.pickProjectButton.Size = new Size(64, 23);
-		StatusBarHelper.SetStatusBarText(this.pickProjectButton, StringLookup.Get(""));
+		StatusBarHelper.SetStatusBarText(this.pickProjectButton, StringDecoder.DecodeString(""));
 		this.pickProjectButton.TabIndex = 6;
-		this.pickProjectButton.Text = StringLookup.Get("|\n(50?9.ttt");
+		this.pickProjectButton.Text = StringDecoder.DecodeString("|\n(50?9.ttt");
 		this.pickProjectButton.Click += new EventHandler(this.OnPickProjectClick);
 		//
 		// keywordSearchButton
 		//
 		this.keywordSearchButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
 		this.keywordSearchButton.Location = new Point(8, 280);
-		this.keywordSearchButton.Name = StringLookup.Get("7\u0011?#-5(>)\u0018/..54");
-		StatusBarHelper.SetStatusBarText(this.keywordSearchButton, StringLookup.Get(""));
+		this.keywordSearchButton.Name = StringDecoder.DecodeString("7\u0011?#-5(>)\u0018/..54");
+		StatusBarHelper.SetStatusBarText(this.keywordSearchButton, StringDecoder.DecodeString(""));
 		this.keywordSearchButton.TabIndex = 19;
-		this.keywordSearchButton.Text = StringLookup.Get("");
+		this.keywordSearchButton.Text = StringDecoder.DecodeString("");
 		this.keywordSearchButton.Click += new EventHandler(this.OnKeywordSearchClick);
 		//
 		// TaskDetailsForm
@@ -405,9 +405,9 @@ public class TaskDetailsForm : RecordDetailForm3.FormTabBase
 		this.Controls.Add(this.priorityLabel);
 		this.Controls.Add(this.nameBox);
 		this.Controls.Add(this.nameLabel);
-		this.Name = StringLookup.Get("\u000E\u0013\u001D?4?(;6\n;=?");
+		this.Name = StringDecoder.DecodeString("\u000E\u0013\u001D?4?(;6\n;=?");
 		this.Size = new Size(512, 312);
-		StatusBarHelper.SetStatusBarText(this, StringLookup.Get(""));
+		StatusBarHelper.SetStatusBarText(this, StringDecoder.DecodeString(""));
 		((ISupportInitialize)(this.statusCombo)).EndInit();
 		((ISupportInitialize)(this.descriptionBox)).EndInit();
 		this.ResumeLayout(false);
@@ -418,7 +418,7 @@ public class TaskDetailsForm : RecordDetailForm3.FormTabBase
 		if (projectList == null)
 		{
 			projectList = new DeletionCollection(GetMainDatabase(), null);
-			projectList.AddSort(StringLookup.Get("\u0014;7?"), true);
+			projectList.AddSort(StringDecoder.DecodeString("\u0014;7?"), true);
 			projectList.Refresh();
 		}
 

@@ -50,7 +50,7 @@ public partial class TaskGeneralPage :
 		}
 		else
 		{
-			parentTaskField.Text = StringLookup.Get("\u001454?");
+			parentTaskField.Text = StringDecoder.DecodeString("\u001454?");
 		}
 		ClientMatter.Text = task.GetClientMatter().ToString();
 		notesEditor.SetContent(task.Notes);

@@ -470,7 +470,7 @@ public partial class TaskListView : ChildView
 	#region Menu
 
 	[CommandId(1031L)]
-	protected void UpdateSelectionCommand(ActivityGridPage command)
+	protected void UpdateSelectionCommand(CommandEventArgs command)
 	{
 		if (command.GetTool() != null && !command.IsHandled())
 		{
@@ -480,7 +480,7 @@ public partial class TaskListView : ChildView
 	}
 
 	[CommandId(1032L)]
-	protected void UpdateZoomOutCommand(ActivityGridPage command)
+	protected void UpdateZoomOutCommand(CommandEventArgs command)
 	{
 		if (command.GetTool() != null && !command.IsHandled())
 		{
@@ -490,7 +490,7 @@ public partial class TaskListView : ChildView
 	}
 
 	[CommandId(1033L)]
-	protected void UpdateZoomInCommand(ActivityGridPage command)
+	protected void UpdateZoomInCommand(CommandEventArgs command)
 	{
 		if (command.GetTool() != null && !command.IsHandled())
 		{
@@ -500,7 +500,7 @@ public partial class TaskListView : ChildView
 	}
 
 	[CommandId(4525L)]
-	protected void UpdateCopyCommand(ActivityGridPage command)
+	protected void UpdateCopyCommand(CommandEventArgs command)
 	{
 		if (command.GetTool() != null && !command.IsHandled())
 		{
@@ -510,7 +510,7 @@ public partial class TaskListView : ChildView
 	}
 
 	[CommandId(4528L)]
-	protected void UpdateConvertToTaskCommand(ActivityGridPage command)
+	protected void UpdateConvertToTaskCommand(CommandEventArgs command)
 	{
 		if (command.GetTool() != null && !command.IsHandled())
 		{
@@ -521,7 +521,7 @@ public partial class TaskListView : ChildView
 	}
 
 	[CommandId(4527L)]
-	protected void UpdateConvertToProjectCommand(ActivityGridPage command)
+	protected void UpdateConvertToProjectCommand(CommandEventArgs command)
 	{
 		if (command.GetTool() != null && !command.IsHandled())
 		{
@@ -532,7 +532,7 @@ public partial class TaskListView : ChildView
 	}
 
 	[CommandId(4532L)]
-	protected void UpdateConvertToGoalCommand(ActivityGridPage command)
+	protected void UpdateConvertToGoalCommand(CommandEventArgs command)
 	{
 		if (command.GetTool() != null && !command.IsHandled())
 		{
@@ -543,7 +543,7 @@ public partial class TaskListView : ChildView
 	}
 
 	[CommandId(4531L)]
-	protected void UpdateRecordExpensesCommand(ActivityGridPage command)
+	protected void UpdateRecordExpensesCommand(CommandEventArgs command)
 	{
 		if (command.GetTool() != null && !command.IsHandled())
 		{
@@ -554,7 +554,7 @@ public partial class TaskListView : ChildView
 	}
 
 	[CommandId(4530L)]
-	protected void UpdateMoveCommand(ActivityGridPage command)
+	protected void UpdateMoveCommand(CommandEventArgs command)
 	{
 		if (command.GetTool() != null && !command.IsHandled())
 		{
@@ -564,7 +564,7 @@ public partial class TaskListView : ChildView
 	}
 
 	[CommandId(4529L)]
-	protected void UpdateAssignCommand(ActivityGridPage command)
+	protected void UpdateAssignCommand(CommandEventArgs command)
 	{
 		if (command.GetTool() != null && !command.IsHandled())
 		{
@@ -583,7 +583,7 @@ public partial class TaskListView : ChildView
 	}
 
 	[CommandId(4533L)]
-	protected void UpdateIndentCommand(ActivityGridPage command)
+	protected void UpdateIndentCommand(CommandEventArgs command)
 	{
 		if (command.GetTool() != null && !command.IsHandled())
 		{
@@ -593,7 +593,7 @@ public partial class TaskListView : ChildView
 	}
 
 	[CommandId(4526L)]
-	protected void UpdateOutdentCommand(ActivityGridPage command)
+	protected void UpdateOutdentCommand(CommandEventArgs command)
 	{
 		if (command.GetTool() != null && !command.IsHandled())
 		{
@@ -603,7 +603,7 @@ public partial class TaskListView : ChildView
 	}
 
 	[CommandId(4004L)]
-	protected void UpdateScheduleBlockCommand(ActivityGridPage command)
+	protected void UpdateScheduleBlockCommand(CommandEventArgs command)
 	{
 		if (command.GetTool() != null && !command.IsHandled())
 		{
@@ -614,7 +614,7 @@ public partial class TaskListView : ChildView
 	}
 
 	[CommandId(4002L)]
-	protected void UpdateRecurrenceCommand(ActivityGridPage command)
+	protected void UpdateRecurrenceCommand(CommandEventArgs command)
 	{
 		if (command.GetTool() != null && !command.IsHandled())
 		{
@@ -625,7 +625,7 @@ public partial class TaskListView : ChildView
 	}
 
 	[CommandId(4003L)]
-	protected void UpdateRecurringCommand(ActivityGridPage command)
+	protected void UpdateRecurringCommand(CommandEventArgs command)
 	{
 		if (command.GetTool() != null && !command.IsHandled())
 		{
@@ -636,7 +636,7 @@ public partial class TaskListView : ChildView
 	}
 
 	[CommandId(1035L)]
-	protected void UpdateGroupByCommand(ActivityGridPage command)
+	protected void UpdateGroupByCommand(CommandEventArgs command)
 	{
 		if (command.GetTool() != null && !command.IsHandled())
 		{
@@ -647,7 +647,7 @@ public partial class TaskListView : ChildView
 	}
 
 	[CommandId(4008L)]
-	protected void UpdateDeleteCommand(ActivityGridPage command)
+	protected void UpdateDeleteCommand(CommandEventArgs command)
 	{
 		if (command.GetTool() != null && !command.IsHandled())
 		{
@@ -657,7 +657,7 @@ public partial class TaskListView : ChildView
 	}
 
 	[CommandId(4541L)]
-	protected void UpdatePasteCommand(ActivityGridPage command)
+	protected void UpdatePasteCommand(CommandEventArgs command)
 	{
 		if (command.GetTool() != null && !command.IsHandled())
 		{

@@ -400,7 +400,7 @@ public class TaskOutlineRecord : InformationRecord, IKeywordsEditor {
 	}
 
 	protected override bool CheckPerformPromotionForDrop(RecordBase parent, RecordBase item, bool promote) {
-		DialogResult dr = SyncItemRecord.Show(TextFormatter.Format(StringDecoder.DecodeString("\u000E;)1\n(5\"#\u0005\n(575.?"), "You are about to suspend the association between this task and its Result Area."), TextFormatter.Format(StringDecoder.DecodeString("\u000E;)1\n(5\"#\u0005\n(575.?\u000E3.6?"), "You are about to suspend the association between this task and its Result Area. Is that okay?"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+		DialogResult dr = MessageBox.Show(TextFormatter.Format(StringDecoder.DecodeString("\u000E;)1\n(5\"#\u0005\n(575.?"), "You are about to suspend the association between this task and its Result Area."), TextFormatter.Format(StringDecoder.DecodeString("\u000E;)1\n(5\"#\u0005\n(575.?\u000E3.6?"), "You are about to suspend the association between this task and its Result Area. Is that okay?"), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
    
 		return (dr == DialogResult.Yes);	
 	}
@@ -442,6 +442,12 @@ public class TaskOutlineRecord : InformationRecord, IKeywordsEditor {
         return dependentTasks.ToString();
     }
 
+    // The number the outline shows for this row's task (-1 when it is not in the list).
+    protected int GetTaskNumber() {
+        int index = GetTaskIndex(GetTask());
+        return index >= 0 ? TaskRecord.ToDisplayNumber(index) : -1;
+    }
+
     // This will return the index in the parent collection if the record is present.
     protected int GetTaskIndex(TaskRecord task) {
        if (((OutlineItem)this).Node == null || ((OutlineItem)this).Node.Model == null || task == null) {
@@ -453,7 +459,7 @@ public class TaskOutlineRecord : InformationRecord, IKeywordsEditor {
         if (taskNode != null && taskNode.Record != null) {
             OutlineItem taskRecord = taskNode.Record;
             if (ParentCollection != null) {
-                return ParentCollection.IndexOf((RecordBase)taskRecord);
+                return ((IList)ParentCollection).IndexOf((RecordBase)taskRecord);
             }
         }  
           
@@ -578,11 +584,11 @@ public class TaskOutlineRecord : InformationRecord, IKeywordsEditor {
             int pos = int.Parse(dependentId);
             pos = TaskRecord.TreeIndexToTaskIndex(pos);
             
-			if (ParentCollection == null || pos < 0 || pos >= ParentCollection.Count) {
+			if (ParentCollection == null || pos < 0 || pos >= ((IList)ParentCollection).Count) {
 				throw new UserMessageException(string.Format("\"{0}\" is not a valid task.", dependentId));
 			}
 
-            OutlineItem item = ParentCollection[pos] as OutlineItem;
+            OutlineItem item = ((IList)ParentCollection)[pos] as OutlineItem;
             
 			if (item is TaskOutlineRecord) {     
 				return ((TaskOutlineRecord)item).GetTask().TaskId;

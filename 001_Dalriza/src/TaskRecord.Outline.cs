@@ -133,7 +133,38 @@ public partial class TaskRecord
 		get { return DescriptionOf(this.GetScheduleStatus()); }
 	}
 
-	private static string DescriptionOf(Enum value)
+	/// <summary>
+	/// The color of a schedule state in the grids' status cells.
+	/// </summary>
+	public static System.Drawing.Color GetScheduleColor(TaskScheduleStatus status, ViewContext context)
+	{
+		switch (status)
+		{
+			case TaskScheduleStatus.OnSchedule:
+				return System.Drawing.Color.Green;
+			case TaskScheduleStatus.BehindSchedule:
+			case TaskScheduleStatus.DueToday:
+			case TaskScheduleStatus.Overdue:
+				return System.Drawing.Color.Red;
+			case TaskScheduleStatus.CloseToDeadline:
+			case TaskScheduleStatus.DueTomorrow:
+			case TaskScheduleStatus.NoSlack:
+			case TaskScheduleStatus.Waiting:
+				return System.Drawing.Color.DarkOrange;
+			case TaskScheduleStatus.DueSoon:
+			case TaskScheduleStatus.NeedToStart:
+			case TaskScheduleStatus.Ongoing:
+			case TaskScheduleStatus.Postponed:
+				return System.Drawing.Color.Navy;
+			case TaskScheduleStatus.NotScheduled:
+				return System.Drawing.Color.Gray;
+			default:
+				return System.Drawing.Color.Black;
+		}
+	}
+
+	/// <summary>The LocalizedDescription of an enum value (its name when it has none).</summary>
+	internal static string DescriptionOf(Enum value)
 	{
 		FieldInfo field = value.GetType().GetField(value.ToString());
 		if (field != null)

@@ -31,7 +31,7 @@ public partial class TaskRecordList : DataViewRecordList
 			if (indicatedValue != null)
 			{
 				RecordSelectCriteria selectCriteria = new RecordSelectCriteria("", true);
-				selectCriteria.AddFilter(StringLookup.a("\n(50?9.\u0013>"), StringLookup.a("g"), indicatedValue);
+				selectCriteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), StringDecoder.DecodeString("g"), indicatedValue);
 				AddSelectCriteria(selectCriteria);
 			}
 			DefaultProjectId = indicatedValue;
@@ -43,7 +43,7 @@ public partial class TaskRecordList : DataViewRecordList
 			if (indicatedValue != null)
 			{
 				RecordSelectCriteria selectCriteria = new RecordSelectCriteria("", true);
-				selectCriteria.AddFilter(StringLookup.a("\n;(?4.\u000E;)1\u0013>"), StringLookup.a("g"), indicatedValue);
+				selectCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u000E;)1\u0013>"), StringDecoder.DecodeString("g"), indicatedValue);
 				AddSelectCriteria(selectCriteria);
 			}
 			DefaultParentTaskId = indicatedValue;
@@ -54,7 +54,7 @@ public partial class TaskRecordList : DataViewRecordList
 	/// </summary>
 	public override string GetNameLevelExpansionColumn() 
 	{
-		return StringLookup.a("\u0014;7?");
+		return StringDecoder.DecodeString("\u0014;7?");
 	}
 	/// <summary>
 	/// Overridden.  See <see cref="Dalriza.Record.RecordCollection.GetRecordComponentType()"/>.

@@ -44,14 +44,14 @@ public partial class TeamRole3 : RecordBase {
 
     /// <summary>Gets the id value for the specified data row.</summary>
     public static object GetNullableValue(System.Data.DataRow dataRow) {
-        object value = dataRow[StringLookup.a("\u000856?\u0013>")];
+        object value = dataRow[StringDecoder.DecodeString("\u000856?\u0013>")];
         if (value is System.DBNull) return null;
         return value;
     }
 
     /// <summary>Gets the id value for the specified data row version.</summary>
     public static object GetNullableValue(System.Data.DataRow dataRow, System.Data.DataRowVersion version) {
-        object value = dataRow[StringLookup.a("\u000856?\u0013>"), version];
+        object value = dataRow[StringDecoder.DecodeString("\u000856?\u0013>"), version];
         if (value is System.DBNull) return null;
         return value;
     }
@@ -72,7 +72,7 @@ public partial class TeamRole3 : RecordBase {
     protected override void InitializeDatabaseTable() {
         DataSet dataSet = this.DataSet;
         if (ReferenceEquals(dataSet, null) == false) {
-            PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringLookup.a("\u001E;.;8;)?")];
+            PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
             if (ReferenceEquals(database, null) == false) {
                 base.SetDatabaseTable(((DataSetBase)database).a().a());
             }
@@ -82,8 +82,8 @@ public partial class TeamRole3 : RecordBase {
     /// <summary>Gets the record selection criteria that represents records that MAY be affected by prioritization operation that includes this record</summary>
     protected virtual Dalriza.Record.RecordSelectCriteria GetPrioritizationRelatedRecordCriteria() {
         Dalriza.Record.RecordSelectCriteria citeria = new Dalriza.Record.RecordSelectCriteria(true);
-        citeria.AddFilter(StringLookup.a("\n(50?9.\u0013>"), StringLookup.a("g"), this.ProjectId);
-        citeria.AddFilter(StringLookup.a("\n;(?4.\u000856?\u0013>"), StringLookup.a("g"), this.ParentRoleId);
+        citeria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), StringDecoder.DecodeString("g"), this.ProjectId);
+        citeria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), StringDecoder.DecodeString("g"), this.ParentRoleId);
         return citeria;
     }
 
@@ -363,7 +363,7 @@ public partial class TeamRole3 : RecordBase {
             this.database = record.Database;
             this.teamRoleRecord = record;
             this._select = new Dalriza.Record.RecordSelectCriteria(true);
-            this._select.AddFilter(StringLookup.a("\n;(?4.\u000856?\u0013>"), StringLookup.a("g"), this.teamRoleRecord.RecordId);
+            this._select.AddFilter(StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), StringDecoder.DecodeString("g"), this.teamRoleRecord.RecordId);
         }
 
         public ProjectTeamRole[] FindChildRoles(Dalriza.Record.RecordSelectCriteria select) {

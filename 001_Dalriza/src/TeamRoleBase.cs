@@ -79,7 +79,7 @@ public partial class TeamRoleBase : RecordBase
    /// <param name="oRow">The Data Row to convert from.</param>
    public static object GetNullableValue(System.Data.DataRow oRow)
    {
-      object oData = oRow[StringLookup.a("\u000856?\u0013>")];
+      object oData = oRow[StringDecoder.DecodeString("\u000856?\u0013>")];
       if(oData is System.DBNull)
       {
          return null;
@@ -94,7 +94,7 @@ public partial class TeamRoleBase : RecordBase
    /// <param name="oVersion"></param>
    public static object GetNullableValue(System.Data.DataRow oRow, System.Data.DataRowVersion oVersion)
    {
-      object oData = oRow[StringLookup.a("\u000856?\u0013>"), oVersion];
+      object oData = oRow[StringDecoder.DecodeString("\u000856?\u0013>"), oVersion];
       if(oData is System.DBNull)
       {
          return null;
@@ -138,7 +138,7 @@ public partial class TeamRoleBase : RecordBase
       System.Data.DataSet oDataSet = this.DataSet;
       if(oDataSet != null)
       {
-         PlannerDatabase oDb = (PlannerDatabase)oDataSet.ExtendedProperties[StringLookup.a("\u001E;.;8;)?")];
+         PlannerDatabase oDb = (PlannerDatabase)oDataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
          if(oDb != null)
          {
             this.SetDatabaseTable(oDb.a().a());
@@ -150,8 +150,8 @@ public partial class TeamRoleBase : RecordBase
    protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
    {
       RecordSelectCriteria oCriteria = new RecordSelectCriteria(true);
-      oCriteria.AddFilter(StringLookup.a("\u001D5;6\u0013>"), StringLookup.a("g"), this.GoalId);
-      oCriteria.AddFilter(StringLookup.a("\n;(?4.\u000856?\u0013>"), StringLookup.a("g"), this.ParentRoleId);
+      oCriteria.AddFilter(StringDecoder.DecodeString("\u001D5;6\u0013>"), StringDecoder.DecodeString("g"), this.GoalId);
+      oCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), StringDecoder.DecodeString("g"), this.ParentRoleId);
       return oCriteria;
    }
    #endregion
@@ -570,11 +570,11 @@ public partial class TeamRoleBase : RecordBase
    /// is primarily used to support the ability to edit Title within UltraGrid cells and support the ifrastructure to allow for inherited expansion state.
    /// </summary>
    [PropertyMapping("Title")]
-   public virtual b NameLevelExpansionCombo
+   public virtual NameLevelExpansion NameLevelExpansionCombo
    {
       get
       {
-         return new b(this);
+         return new NameLevelExpansion(this);
       }
       set
       {
@@ -672,7 +672,7 @@ public partial class TeamRoleBase : RecordBase
          this.database = oParentTeamRole.Database;
          this.parentRole = oParentTeamRole;
          this.parentCriteria = new RecordSelectCriteria(true);
-         this.parentCriteria.AddFilter(StringLookup.a("\n;(?4.\u000856?\u0013>"), StringLookup.a("g"), this.parentRole.RecordId);
+         this.parentCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), StringDecoder.DecodeString("g"), this.parentRole.RecordId);
       }
 
       public TeamRole2[] SelectChildRoles(RecordSelectCriteria oCriteria)

@@ -32,12 +32,12 @@ public class TeamRoleCollection : DataViewRecordList
    /// <param name="oParentGoalId">Pass null if you don't want to filter on a specific Goal.</param>
    public virtual void FilterOnGoalId(object oParentGoalId)
    {
-      this.RemoveSelectCriteria(StringLookup.a(""));
+      this.RemoveSelectCriteria(StringDecoder.DecodeString(""));
 
       if(oParentGoalId != null)
       {
-         RecordSelectCriteria oCriteria = new RecordSelectCriteria(StringLookup.a(""), true);
-         oCriteria.AddFilter(StringLookup.a("\u001D5;6\u0013>"), StringLookup.a("g"), oParentGoalId);
+         RecordSelectCriteria oCriteria = new RecordSelectCriteria(StringDecoder.DecodeString(""), true);
+         oCriteria.AddFilter(StringDecoder.DecodeString("\u001D5;6\u0013>"), StringDecoder.DecodeString("g"), oParentGoalId);
          this.AddSelectCriteria(oCriteria);
       }
 
@@ -53,12 +53,12 @@ public class TeamRoleCollection : DataViewRecordList
    /// <param name="oParentRoleId">Pass null if you don't want to filter on a specific Team Role.</param>
    public virtual void FilterOnParentRoleId(object oParentRoleId)
    {
-      this.RemoveSelectCriteria(StringLookup.a(""));
+      this.RemoveSelectCriteria(StringDecoder.DecodeString(""));
 
       if(oParentRoleId != null)
       {
-         RecordSelectCriteria oCriteria = new RecordSelectCriteria(StringLookup.a(""), true);
-         oCriteria.AddFilter(StringLookup.a("\n;(?4.\u000856?\u0013>"), StringLookup.a("g"), oParentRoleId);
+         RecordSelectCriteria oCriteria = new RecordSelectCriteria(StringDecoder.DecodeString(""), true);
+         oCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), StringDecoder.DecodeString("g"), oParentRoleId);
          this.AddSelectCriteria(oCriteria);
       }
 
@@ -74,12 +74,12 @@ public class TeamRoleCollection : DataViewRecordList
    /// <param name="oWorkResourceId">Pass null if you don't want to filter on a specific WorkResource.</param>
    public virtual void FilterOnWorkResourceId(object oWorkResourceId)
    {
-      this.RemoveSelectCriteria(StringLookup.a(""));
+      this.RemoveSelectCriteria(StringDecoder.DecodeString(""));
 
       if(oWorkResourceId != null)
       {
-         RecordSelectCriteria oCriteria = new RecordSelectCriteria(StringLookup.a(""), true);
-         oCriteria.AddFilter(StringLookup.a("\r5(1\u0008?)5/(9?\u0013>"), StringLookup.a("g"), oWorkResourceId);
+         RecordSelectCriteria oCriteria = new RecordSelectCriteria(StringDecoder.DecodeString(""), true);
+         oCriteria.AddFilter(StringDecoder.DecodeString("\r5(1\u0008?)5/(9?\u0013>"), StringDecoder.DecodeString("g"), oWorkResourceId);
          this.AddSelectCriteria(oCriteria);
       }
 
@@ -89,7 +89,7 @@ public class TeamRoleCollection : DataViewRecordList
 
    public override string GetNameLevelExpansionColumn()
    {
-      return StringLookup.a("\u000E3.6?");
+      return StringDecoder.DecodeString("\u000E3.6?");
    }
 
    protected override System.Type GetRecordComponentType()

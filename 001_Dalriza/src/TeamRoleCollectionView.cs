@@ -18,7 +18,7 @@ public class TeamRoleCollectionView : DataViewRecordList {
         this.RemoveSelectCriteria(this.GetFieldReference(TeamRoleTable.ProjectIdField));
         if (ReferenceEquals(projectId, null) == false) {
             Dalriza.Record.RecordSelectCriteria select = new Dalriza.Record.RecordSelectCriteria(this.GetFieldReference(TeamRoleTable.ProjectIdField), true);
-            select.AddFilter(StringLookup.a("\n(50?9.\u0013>"), StringLookup.a("g"), projectId);
+            select.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), StringDecoder.DecodeString("g"), projectId);
             this.AddSelectCriteria(select);
         }
         this.DefaultProjectId = projectId;
@@ -30,7 +30,7 @@ public class TeamRoleCollectionView : DataViewRecordList {
         this.RemoveSelectCriteria(this.GetFieldReference(TeamRoleTable.ParentRoleIdField));
         if (ReferenceEquals(parentRoleId, null) == false) {
             Dalriza.Record.RecordSelectCriteria select = new Dalriza.Record.RecordSelectCriteria(this.GetFieldReference(TeamRoleTable.ParentRoleIdField), true);
-            select.AddFilter(StringLookup.a("\n;(?4.\u000856?\u0013>"), StringLookup.a("g"), parentRoleId);
+            select.AddFilter(StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), StringDecoder.DecodeString("g"), parentRoleId);
             this.AddSelectCriteria(select);
         }
         this.DefaultParentRoleId = parentRoleId;
@@ -42,7 +42,7 @@ public class TeamRoleCollectionView : DataViewRecordList {
         this.RemoveSelectCriteria(this.GetFieldReference(TeamRoleTable.WorkResourceIdField));
         if (ReferenceEquals(workResourceId, null) == false) {
             Dalriza.Record.RecordSelectCriteria select = new Dalriza.Record.RecordSelectCriteria(this.GetFieldReference(TeamRoleTable.WorkResourceIdField), true);
-            select.AddFilter(StringLookup.a("\r5(1\u0008?)5/(9?\u0013>"), StringLookup.a("g"), workResourceId);
+            select.AddFilter(StringDecoder.DecodeString("\r5(1\u0008?)5/(9?\u0013>"), StringDecoder.DecodeString("g"), workResourceId);
             this.AddSelectCriteria(select);
         }
         this.DefaultWorkResourceId = workResourceId;
@@ -51,7 +51,7 @@ public class TeamRoleCollectionView : DataViewRecordList {
 
     /// <summary>Returns the name of the name-level expansion column.</summary>
     public override string GetNameLevelExpansionColumn() {
-        return StringLookup.a("\u000E3.6?");
+        return StringDecoder.DecodeString("\u000E3.6?");
     }
 
     /// <summary>Returns the .NET type of the components that are part of the collection.</summary>

@@ -93,7 +93,7 @@ public class TeamRoleContainerView : CompositeViewContainer
       this.topDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Left;
       this.topDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
       this.topDockArea.Location = new System.Drawing.Point(0, 0);
-      this.topDockArea.Name = StringLookup.a("\u0005\u001D5;6)\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u0016?<.");
+      this.topDockArea.Name = StringDecoder.DecodeString("\u0005\u001D5;6)\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u0016?<.");
       this.topDockArea.Size = new System.Drawing.Size(0, 263);
       this.topDockArea.ToolbarsManager = this.toolbarsManager;
       // 
@@ -103,7 +103,7 @@ public class TeamRoleContainerView : CompositeViewContainer
       this.rightDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Right;
       this.rightDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
       this.rightDockArea.Location = new System.Drawing.Point(328, 0);
-      this.rightDockArea.Name = StringLookup.a("\u0005\u001D5;6)\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
+      this.rightDockArea.Name = StringDecoder.DecodeString("\u0005\u001D5;6)\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
       this.rightDockArea.Size = new System.Drawing.Size(0, 263);
       this.rightDockArea.ToolbarsManager = this.toolbarsManager;
       // 
@@ -113,7 +113,7 @@ public class TeamRoleContainerView : CompositeViewContainer
       this.leftDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Top;
       this.leftDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
       this.leftDockArea.Location = new System.Drawing.Point(0, 0);
-      this.leftDockArea.Name = StringLookup.a("\u0005\u001D5;6)\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u000E5*");
+      this.leftDockArea.Name = StringDecoder.DecodeString("\u0005\u001D5;6)\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u000E5*");
       this.leftDockArea.Size = new System.Drawing.Size(328, 0);
       this.leftDockArea.ToolbarsManager = this.toolbarsManager;
       // 
@@ -123,7 +123,7 @@ public class TeamRoleContainerView : CompositeViewContainer
       this.bottomDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Bottom;
       this.bottomDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
       this.bottomDockArea.Location = new System.Drawing.Point(0, 263);
-      this.bottomDockArea.Name = StringLookup.a("\u0005\u001D5;6)\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
+      this.bottomDockArea.Name = StringDecoder.DecodeString("\u0005\u001D5;6)\u000C3?-\u001954.;34?(\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
       this.bottomDockArea.Size = new System.Drawing.Size(328, 0);
       this.bottomDockArea.ToolbarsManager = this.toolbarsManager;
       // 
@@ -135,8 +135,8 @@ public class TeamRoleContainerView : CompositeViewContainer
       this.Controls.Add(this.rightDockArea);
       this.Controls.Add(this.leftDockArea);
       this.Controls.Add(this.bottomDockArea);
-      this.Name = StringLookup.a("\u001D5;6)\u000C3?-\u001954.;34?(");
-      this.Text = StringLookup.a("\u001D5;6)");
+      this.Name = StringDecoder.DecodeString("\u001D5;6)\u000C3?-\u001954.;34?(");
+      this.Text = StringDecoder.DecodeString("\u001D5;6)");
       ((System.ComponentModel.ISupportInitialize)(this.toolbarsManager)).EndInit();
       this.ResumeLayout(false);
    }

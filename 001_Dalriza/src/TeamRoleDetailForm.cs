@@ -161,32 +161,32 @@ public class TeamRoleDetailForm : RecordMasterForm.MasterFormHost
 		// lblTitle
 		// 
 		this.lblTitle.Location = new System.Drawing.Point(8, 8);
-		this.lblTitle.Name = StringLookup.a("");
+		this.lblTitle.Name = StringDecoder.DecodeString("");
 		this.lblTitle.Size = new System.Drawing.Size(32, 23);
-		StatusBarHelper.SetStatusBarText(this.lblTitle, StringLookup.a(""));
+		StatusBarHelper.SetStatusBarText(this.lblTitle, StringDecoder.DecodeString(""));
 		this.lblTitle.TabIndex = 0;
-		this.lblTitle.Text = StringLookup.a("|\u000E3.6?`");
+		this.lblTitle.Text = StringDecoder.DecodeString("|\u000E3.6?`");
 		this.lblTitle.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		// 
 		// txtTitle
 		// 
 		this.txtTitle.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right));
 		this.txtTitle.Location = new System.Drawing.Point(40, 8);
-		this.txtTitle.Name = StringLookup.a("7\u000E3.6?\u001F>3.5(");
+		this.txtTitle.Name = StringDecoder.DecodeString("7\u000E3.6?\u001F>3.5(");
 		this.txtTitle.Size = new System.Drawing.Size(288, 20);
-		StatusBarHelper.SetStatusBarText(this.txtTitle, StringLookup.a(""));
+		StatusBarHelper.SetStatusBarText(this.txtTitle, StringDecoder.DecodeString(""));
 		this.txtTitle.TabIndex = 1;
-		this.txtTitle.Text = StringLookup.a("");
+		this.txtTitle.Text = StringDecoder.DecodeString("");
 		// 
 		// lblType
 		// 
 		this.lblType.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right));
 		this.lblType.Location = new System.Drawing.Point(336, 8);
-		this.lblType.Name = StringLookup.a("");
+		this.lblType.Name = StringDecoder.DecodeString("");
 		this.lblType.Size = new System.Drawing.Size(40, 21);
-		StatusBarHelper.SetStatusBarText(this.lblType, StringLookup.a(""));
+		StatusBarHelper.SetStatusBarText(this.lblType, StringDecoder.DecodeString(""));
 		this.lblType.TabIndex = 2;
-		this.lblType.Text = StringLookup.a("\u000E|#*?`");
+		this.lblType.Text = StringDecoder.DecodeString("\u000E|#*?`");
 		this.lblType.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		// 
 		// comboType
@@ -194,63 +194,63 @@ public class TeamRoleDetailForm : RecordMasterForm.MasterFormHost
 		this.comboType.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right));
 		this.comboType.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
 		this.comboType.Location = new System.Drawing.Point(376, 8);
-		this.comboType.Name = StringLookup.a("7\u000E#*?\u001F>3.5(");
+		this.comboType.Name = StringDecoder.DecodeString("7\u000E#*?\u001F>3.5(");
 		this.comboType.SortStyle = Infragistics.Win.ValueListSortStyle.Ascending;
-		StatusBarHelper.SetStatusBarText(this.comboType, StringLookup.a("\u000E#*?z5<z(56?"));
+		StatusBarHelper.SetStatusBarText(this.comboType, StringDecoder.DecodeString("\u000E#*?z5<z(56?"));
 		this.comboType.TabIndex = 3;
 		// 
 		// lblPriority
 		// 
 		this.lblPriority.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left));
 		this.lblPriority.Location = new System.Drawing.Point(8, 224);
-		this.lblPriority.Name = StringLookup.a("");
+		this.lblPriority.Name = StringDecoder.DecodeString("");
 		this.lblPriority.Size = new System.Drawing.Size(48, 23);
-		StatusBarHelper.SetStatusBarText(this.lblPriority, StringLookup.a(""));
+		StatusBarHelper.SetStatusBarText(this.lblPriority, StringDecoder.DecodeString(""));
 		this.lblPriority.TabIndex = 5;
-		this.lblPriority.Text = StringLookup.a("|\n(35(3.#`");
+		this.lblPriority.Text = StringDecoder.DecodeString("|\n(35(3.#`");
 		this.lblPriority.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		// 
 		// txtPriorityOrder
 		// 
 		this.txtPriorityOrder.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left));
 		this.txtPriorityOrder.Location = new System.Drawing.Point(56, 224);
-		this.txtPriorityOrder.Name = StringLookup.a("7\n(35(3.#\u001F>3.5(");
+		this.txtPriorityOrder.Name = StringDecoder.DecodeString("7\n(35(3.#\u001F>3.5(");
 		this.txtPriorityOrder.Size = new System.Drawing.Size(64, 20);
-		StatusBarHelper.SetStatusBarText(this.txtPriorityOrder, StringLookup.a(""));
+		StatusBarHelper.SetStatusBarText(this.txtPriorityOrder, StringDecoder.DecodeString(""));
 		this.txtPriorityOrder.TabIndex = 6;
-		this.txtPriorityOrder.Text = StringLookup.a("");
+		this.txtPriorityOrder.Text = StringDecoder.DecodeString("");
 		// 
 		// chkIsCurrent
 		// 
 		this.chkIsCurrent.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left));
 		this.chkIsCurrent.FlatStyle = System.Windows.Forms.FlatStyle.System;
 		this.chkIsCurrent.Location = new System.Drawing.Point(8, 256);
-		this.chkIsCurrent.Name = StringLookup.a("7\u000856?\u001C366?>\u00185\"");
+		this.chkIsCurrent.Name = StringDecoder.DecodeString("7\u000856?\u001C366?>\u00185\"");
 		this.chkIsCurrent.Size = new System.Drawing.Size(88, 24);
-		StatusBarHelper.SetStatusBarText(this.chkIsCurrent, StringLookup.a(""));
+		StatusBarHelper.SetStatusBarText(this.chkIsCurrent, StringDecoder.DecodeString(""));
 		this.chkIsCurrent.TabIndex = 9;
-		this.chkIsCurrent.Text = StringLookup.a("\u000856?z|\u001C366?>");
+		this.chkIsCurrent.Text = StringDecoder.DecodeString("\u000856?z|\u001C366?>");
 		// 
 		// lblCandidates
 		// 
 		this.lblCandidates.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left));
 		this.lblCandidates.Location = new System.Drawing.Point(128, 224);
-		this.lblCandidates.Name = StringLookup.a("");
+		this.lblCandidates.Name = StringDecoder.DecodeString("");
 		this.lblCandidates.Size = new System.Drawing.Size(72, 23);
-		StatusBarHelper.SetStatusBarText(this.lblCandidates, StringLookup.a(""));
+		StatusBarHelper.SetStatusBarText(this.lblCandidates, StringDecoder.DecodeString(""));
 		this.lblCandidates.TabIndex = 7;
-		this.lblCandidates.Text = StringLookup.a("|\u0019;4>3>;.?)`");
+		this.lblCandidates.Text = StringDecoder.DecodeString("|\u0019;4>3>;.?)`");
 		this.lblCandidates.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		// 
 		// txtCandidates
 		// 
 		this.txtCandidates.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right));
 		this.txtCandidates.Location = new System.Drawing.Point(192, 224);
-		this.txtCandidates.Name = StringLookup.a("7\u0019;4>3>;.?)\u001F>3.5(");
+		this.txtCandidates.Name = StringDecoder.DecodeString("7\u0019;4>3>;.?)\u001F>3.5(");
 		this.txtCandidates.Size = new System.Drawing.Size(328, 20);
-		StatusBarHelper.SetStatusBarText(this.txtCandidates, StringLookup.a(""));
+		StatusBarHelper.SetStatusBarText(this.txtCandidates, StringDecoder.DecodeString(""));
 		this.txtCandidates.TabIndex = 8;
-		this.txtCandidates.Text = StringLookup.a("");
+		this.txtCandidates.Text = StringDecoder.DecodeString("");
 		// 
 		// m_panNewTeamRole
 		// 
@@ -258,9 +258,9 @@ public class TeamRoleDetailForm : RecordMasterForm.MasterFormHost
 		this.m_panNewTeamRole.Controls.Add(this.m_panTeamMemberEffective);
 		this.m_panNewTeamRole.Controls.Add(this.m_panRemainingEntries);
 		this.m_panNewTeamRole.Location = new System.Drawing.Point(0, 32);
-		this.m_panNewTeamRole.Name = StringLookup.a("7\t*(34=?(\n;4?6");
+		this.m_panNewTeamRole.Name = StringDecoder.DecodeString("7\t*(34=?(\n;4?6");
 		this.m_panNewTeamRole.Size = new System.Drawing.Size(528, 184);
-		StatusBarHelper.SetStatusBarText(this.m_panNewTeamRole, StringLookup.a(""));
+		StatusBarHelper.SetStatusBarText(this.m_panNewTeamRole, StringDecoder.DecodeString(""));
 		this.m_panNewTeamRole.TabIndex = 4;
 		// 
 		// m_panTeamMemberEffective
@@ -268,9 +268,9 @@ public class TeamRoleDetailForm : RecordMasterForm.MasterFormHost
 		this.m_panTeamMemberEffective.Controls.Add(this.edtIdealCandidate);
 		this.m_panTeamMemberEffective.Controls.Add(this.lblIdealCandidate);
 		this.m_panTeamMemberEffective.Location = new System.Drawing.Point(0, 88);
-		this.m_panTeamMemberEffective.Name = StringLookup.a("7\u0013>?;6\u0019;4>3>;.?\n;4?6");
+		this.m_panTeamMemberEffective.Name = StringDecoder.DecodeString("7\u0013>?;6\u0019;4>3>;.?\n;4?6");
 		this.m_panTeamMemberEffective.Size = new System.Drawing.Size(456, 80);
-		StatusBarHelper.SetStatusBarText(this.m_panTeamMemberEffective, StringLookup.a(""));
+		StatusBarHelper.SetStatusBarText(this.m_panTeamMemberEffective, StringDecoder.DecodeString(""));
 		this.m_panTeamMemberEffective.TabIndex = 1;
 		// 
 		// edtIdealCandidate
@@ -280,29 +280,29 @@ public class TeamRoleDetailForm : RecordMasterForm.MasterFormHost
 		this.edtIdealCandidate.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
 		this.edtIdealCandidate.Location = new System.Drawing.Point(8, 24);
 		this.edtIdealCandidate.Multiline = true;
-		this.edtIdealCandidate.Name = StringLookup.a("7\u0013>?;6\u0019;4>3>;.?\u001F>3.5(");
+		this.edtIdealCandidate.Name = StringDecoder.DecodeString("7\u0013>?;6\u0019;4>3>;.?\u001F>3.5(");
 		this.edtIdealCandidate.Scrollbars = System.Windows.Forms.ScrollBars.Vertical;
 		this.edtIdealCandidate.Size = new System.Drawing.Size(440, 48);
-		StatusBarHelper.SetStatusBarText(this.edtIdealCandidate, StringLookup.a(""));
+		StatusBarHelper.SetStatusBarText(this.edtIdealCandidate, StringDecoder.DecodeString(""));
 		this.edtIdealCandidate.TabIndex = 1;
 		// 
 		// lblIdealCandidate
 		// 
 		this.lblIdealCandidate.Location = new System.Drawing.Point(8, 8);
-		this.lblIdealCandidate.Name = StringLookup.a("");
+		this.lblIdealCandidate.Name = StringDecoder.DecodeString("");
 		this.lblIdealCandidate.Size = new System.Drawing.Size(88, 23);
-		StatusBarHelper.SetStatusBarText(this.lblIdealCandidate, StringLookup.a(""));
+		StatusBarHelper.SetStatusBarText(this.lblIdealCandidate, StringDecoder.DecodeString(""));
 		this.lblIdealCandidate.TabIndex = 0;
-		this.lblIdealCandidate.Text = StringLookup.a("");
+		this.lblIdealCandidate.Text = StringDecoder.DecodeString("");
 		// 
 		// m_panRemainingEntries
 		// 
 		this.m_panRemainingEntries.Controls.Add(this.txtDescription);
 		this.m_panRemainingEntries.Controls.Add(this.lblDescription);
 		this.m_panRemainingEntries.Location = new System.Drawing.Point(0, 8);
-		this.m_panRemainingEntries.Name = StringLookup.a("7\u001E?)9(3*.354\n;4?6");
+		this.m_panRemainingEntries.Name = StringDecoder.DecodeString("7\u001E?)9(3*.354\n;4?6");
 		this.m_panRemainingEntries.Size = new System.Drawing.Size(456, 72);
-		StatusBarHelper.SetStatusBarText(this.m_panRemainingEntries, StringLookup.a(""));
+		StatusBarHelper.SetStatusBarText(this.m_panRemainingEntries, StringDecoder.DecodeString(""));
 		this.m_panRemainingEntries.TabIndex = 0;
 		// 
 		// txtDescription
@@ -312,50 +312,50 @@ public class TeamRoleDetailForm : RecordMasterForm.MasterFormHost
 		this.txtDescription.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
 		this.txtDescription.Location = new System.Drawing.Point(8, 24);
 		this.txtDescription.Multiline = true;
-		this.txtDescription.Name = StringLookup.a("7\u001E?)9(3*.354\u001F>3.5(");
+		this.txtDescription.Name = StringDecoder.DecodeString("7\u001E?)9(3*.354\u001F>3.5(");
 		this.txtDescription.Scrollbars = System.Windows.Forms.ScrollBars.Vertical;
 		this.txtDescription.Size = new System.Drawing.Size(440, 40);
-		StatusBarHelper.SetStatusBarText(this.txtDescription, StringLookup.a(""));
+		StatusBarHelper.SetStatusBarText(this.txtDescription, StringDecoder.DecodeString(""));
 		this.txtDescription.TabIndex = 1;
 		// 
 		// lblDescription
 		// 
 		this.lblDescription.Location = new System.Drawing.Point(8, 8);
-		this.lblDescription.Name = StringLookup.a("");
+		this.lblDescription.Name = StringDecoder.DecodeString("");
 		this.lblDescription.Size = new System.Drawing.Size(72, 23);
-		StatusBarHelper.SetStatusBarText(this.lblDescription, StringLookup.a(""));
+		StatusBarHelper.SetStatusBarText(this.lblDescription, StringDecoder.DecodeString(""));
 		this.lblDescription.TabIndex = 0;
-		this.lblDescription.Text = StringLookup.a("|\u001E?)9(3*.354`");
+		this.lblDescription.Text = StringDecoder.DecodeString("|\u001E?)9(3*.354`");
 		// 
 		// lblPersonName
 		// 
 		this.lblPersonName.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left));
 		this.lblPersonName.Location = new System.Drawing.Point(128, 256);
-		this.lblPersonName.Name = StringLookup.a("");
+		this.lblPersonName.Name = StringDecoder.DecodeString("");
 		this.lblPersonName.Size = new System.Drawing.Size(24, 23);
-		StatusBarHelper.SetStatusBarText(this.lblPersonName, StringLookup.a(""));
+		StatusBarHelper.SetStatusBarText(this.lblPersonName, StringDecoder.DecodeString(""));
 		this.lblPersonName.TabIndex = 10;
-		this.lblPersonName.Text = StringLookup.a("|\u0018#`");
+		this.lblPersonName.Text = StringDecoder.DecodeString("|\u0018#`");
 		this.lblPersonName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		// 
 		// cboNextLeaderPromotable
 		// 
 		this.cboNextLeaderPromotable.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right));
 		this.cboNextLeaderPromotable.Location = new System.Drawing.Point(192, 256);
-		this.cboNextLeaderPromotable.Name = StringLookup.a("7\u001C366?>\u0018#\u001F>3.5(");
+		this.cboNextLeaderPromotable.Name = StringDecoder.DecodeString("7\u001C366?>\u0018#\u001F>3.5(");
 		this.cboNextLeaderPromotable.SortStyle = Infragistics.Win.ValueListSortStyle.Ascending;
-		StatusBarHelper.SetStatusBarText(this.cboNextLeaderPromotable, StringLookup.a(""));
+		StatusBarHelper.SetStatusBarText(this.cboNextLeaderPromotable, StringDecoder.DecodeString(""));
 		this.cboNextLeaderPromotable.TabIndex = 11;
 		// 
 		// lblResourceFilter
 		// 
 		this.lblResourceFilter.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right));
 		this.lblResourceFilter.Location = new System.Drawing.Point(344, 256);
-		this.lblResourceFilter.Name = StringLookup.a("");
+		this.lblResourceFilter.Name = StringDecoder.DecodeString("");
 		this.lblResourceFilter.Size = new System.Drawing.Size(32, 23);
-		StatusBarHelper.SetStatusBarText(this.lblResourceFilter, StringLookup.a(""));
+		StatusBarHelper.SetStatusBarText(this.lblResourceFilter, StringDecoder.DecodeString(""));
 		this.lblResourceFilter.TabIndex = 12;
-		this.lblResourceFilter.Text = StringLookup.a("\n|556`");
+		this.lblResourceFilter.Text = StringDecoder.DecodeString("\n|556`");
 		this.lblResourceFilter.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 		// 
 		// cboResourceFilter
@@ -363,9 +363,9 @@ public class TeamRoleDetailForm : RecordMasterForm.MasterFormHost
 		this.cboResourceFilter.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right));
 		this.cboResourceFilter.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
 		this.cboResourceFilter.Location = new System.Drawing.Point(376, 256);
-		this.cboResourceFilter.Name = StringLookup.a("7\n556\u001F>3.5(");
+		this.cboResourceFilter.Name = StringDecoder.DecodeString("7\n556\u001F>3.5(");
 		this.cboResourceFilter.SortStyle = Infragistics.Win.ValueListSortStyle.Ascending;
-		StatusBarHelper.SetStatusBarText(this.cboResourceFilter, StringLookup.a(""));
+		StatusBarHelper.SetStatusBarText(this.cboResourceFilter, StringDecoder.DecodeString(""));
 		this.cboResourceFilter.TabIndex = 13;
 		this.cboResourceFilter.SelectionChanged += new System.EventHandler(this.cboResourceFilter_SelectionChanged);
 		// 
@@ -385,9 +385,9 @@ public class TeamRoleDetailForm : RecordMasterForm.MasterFormHost
 		this.Controls.Add(this.lblType);
 		this.Controls.Add(this.txtTitle);
 		this.Controls.Add(this.lblTitle);
-		this.Name = StringLookup.a("");
+		this.Name = StringDecoder.DecodeString("");
 		this.Size = new System.Drawing.Size(528, 288);
-		StatusBarHelper.SetStatusBarText(this, StringLookup.a(""));
+		StatusBarHelper.SetStatusBarText(this, StringDecoder.DecodeString(""));
 		((System.ComponentModel.ISupportInitialize)(this.comboType)).EndInit();
 		this.m_panNewTeamRole.ResumeLayout(false);
 		this.m_panTeamMemberEffective.ResumeLayout(false);

@@ -67,13 +67,13 @@ public partial class TeamRoleListView : ChildView
       this.headerPanel.Controls.Add(this.nameLabel);
       this.headerPanel.Dock = System.Windows.Forms.DockStyle.Top;
       this.headerPanel.Location = new System.Drawing.Point(0, 0);
-      this.headerPanel.Name = StringLookup.a("7\u001C36.?(\n;4?6");
+      this.headerPanel.Name = StringDecoder.DecodeString("7\u001C36.?(\n;4?6");
       this.headerPanel.Size = new System.Drawing.Size(608, 24);
       this.headerPanel.TabIndex = 1;
       // 
       // sortCheckBox
       // 
-      appearance1.FontData.BoldAsString = StringLookup.a("\u000E(/?");
+      appearance1.FontData.BoldAsString = StringDecoder.DecodeString("\u000E(/?");
       appearance1.ForeColor = System.Drawing.Color.White;
       appearance1.TextVAlign = Infragistics.Win.VAlign.Middle;
       this.sortCheckBox.Appearance = appearance1;
@@ -90,38 +90,38 @@ public partial class TeamRoleListView : ChildView
       this.filterCombo.a(true);
       this.filterCombo.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
       this.filterCombo.Location = new System.Drawing.Point(240, 0);
-      this.filterCombo.Name = StringLookup.a("7\u000C3?-\u001F>3.5(");
+      this.filterCombo.Name = StringDecoder.DecodeString("7\u000C3?-\u001F>3.5(");
       this.filterCombo.TabIndex = 3;
       // 
       // captionLabel
       // 
-      this.captionLabel.Font = new System.Drawing.Font(StringLookup.a("\u000E;257;"), 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+      this.captionLabel.Font = new System.Drawing.Font(StringDecoder.DecodeString("\u000E;257;"), 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
       this.captionLabel.ForeColor = System.Drawing.SystemColors.ControlLightLight;
       this.captionLabel.Location = new System.Drawing.Point(192, 0);
-      this.captionLabel.Name = StringLookup.a("7\u000C3?-\u0016;8?6");
+      this.captionLabel.Name = StringDecoder.DecodeString("7\u000C3?-\u0016;8?6");
       this.captionLabel.Size = new System.Drawing.Size(40, 23);
       this.captionLabel.TabIndex = 2;
-      this.captionLabel.Text = StringLookup.a("|\u000C3?-`");
+      this.captionLabel.Text = StringDecoder.DecodeString("|\u000C3?-`");
       this.captionLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
       // 
       // dropDownButton
       // 
-      appearance2.FontData.BoldAsString = StringLookup.a("\u000E(/?");
+      appearance2.FontData.BoldAsString = StringDecoder.DecodeString("\u000E(/?");
       appearance2.ForeColor = System.Drawing.Color.White;
       appearance2.TextVAlign = Infragistics.Win.VAlign.Middle;
       this.dropDownButton.Appearance = appearance2;
       this.dropDownButton.AutoSize = true;
       this.dropDownButton.ButtonStyle = Infragistics.Win.UIElementButtonStyle.PopupBorderless;
-      this.dropDownButton.Font = new System.Drawing.Font(StringLookup.a("\u000E;257;"), 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+      this.dropDownButton.Font = new System.Drawing.Font(StringDecoder.DecodeString("\u000E;257;"), 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
       this.dropDownButton.Location = new System.Drawing.Point(64, 0);
-      this.dropDownButton.Name = StringLookup.a("7\u0008?)/6.\u001B(?;)\u0018/..54");
-      this.dropDownButton.PopupItemKey = StringLookup.a("7\u0008?)/6.\u001B(?;\u000E(??");
+      this.dropDownButton.Name = StringDecoder.DecodeString("7\u0008?)/6.\u001B(?;)\u0018/..54");
+      this.dropDownButton.PopupItemKey = StringDecoder.DecodeString("7\u0008?)/6.\u001B(?;\u000E(??");
       this.dropDownButton.PopupItemProvider = this.popupContainer;
       this.dropDownButton.Size = new System.Drawing.Size(118, 24);
       this.dropDownButton.Style = Infragistics.Win.Misc.SplitButtonDisplayStyle.DropDownButtonOnly;
       this.dropDownButton.SupportThemes = false;
       this.dropDownButton.TabIndex = 1;
-      this.dropDownButton.Text = StringLookup.a("\u001B66z\u0008?)/6.\u001B(?;)");
+      this.dropDownButton.Text = StringDecoder.DecodeString("\u001B66z\u0008?)/6.\u001B(?;)");
       this.dropDownButton.UseMnemonic = false;
       this.dropDownButton.WrapText = false;
       // 
@@ -135,7 +135,7 @@ public partial class TeamRoleListView : ChildView
       this.tree.FullRowSelect = true;
       this.tree.HideSelection = false;
       this.tree.Location = new System.Drawing.Point(8, 32);
-      this.tree.Name = StringLookup.a("7\u0008?)/6.\u001B(?;\u000E(??");
+      this.tree.Name = StringDecoder.DecodeString("7\u0008?)/6.\u001B(?;\u000E(??");
       appearance5.BackColor = System.Drawing.SystemColors.Highlight;
       appearance5.ForeColor = System.Drawing.SystemColors.HighlightText;
       _override1.ActiveNodeAppearance = appearance5;
@@ -152,13 +152,13 @@ public partial class TeamRoleListView : ChildView
       // nameLabel
       // 
       this.nameLabel.AutoSize = true;
-      this.nameLabel.Font = new System.Drawing.Font(StringLookup.a("\u000E;257;"), 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+      this.nameLabel.Font = new System.Drawing.Font(StringDecoder.DecodeString("\u000E;257;"), 8F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
       this.nameLabel.ForeColor = System.Drawing.SystemColors.ControlLightLight;
       this.nameLabel.Location = new System.Drawing.Point(8, 0);
-      this.nameLabel.Name = StringLookup.a("7\u0008?)/6.\u001B(?;\u0016;8?6");
+      this.nameLabel.Name = StringDecoder.DecodeString("7\u0008?)/6.\u001B(?;\u0016;8?6");
       this.nameLabel.Size = new System.Drawing.Size(76, 18);
       this.nameLabel.TabIndex = 0;
-      this.nameLabel.Text = StringLookup.a("|\u0008?)/6.\u001B(?;`");
+      this.nameLabel.Text = StringDecoder.DecodeString("|\u0008?)/6.\u001B(?;`");
       this.nameLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
       // 
       // grid
@@ -166,10 +166,10 @@ public partial class TeamRoleListView : ChildView
       this.grid.f(true);
       this.grid.a((string)null);
       this.grid.Location = new System.Drawing.Point(232, 56);
-      this.grid.Name = StringLookup.a("7\u001D5;6\u001D(3>");
+      this.grid.Name = StringDecoder.DecodeString("7\u001D5;6\u001D(3>");
       this.grid.b((string)null);
       this.grid.c(true);
-      this.grid.c(StringLookup.a("\n(35(3.#\u000E?\"."));
+      this.grid.c(StringDecoder.DecodeString("\n(35(3.#\u000E?\"."));
       this.grid.ShowRowNumbers = true;
       this.grid.Size = new System.Drawing.Size(320, 120);
       this.grid.TabIndex = 0;
@@ -179,9 +179,9 @@ public partial class TeamRoleListView : ChildView
       this.Controls.Add(this.tree);
       this.Controls.Add(this.grid);
       this.Controls.Add(this.headerPanel);
-      this.Name = StringLookup.a("\u001D5;6)\u000C3?-");
-      this.c(StringLookup.a("\u001D5;6)"));
-      this.b(StringLookup.a("\u001D5;6"));
+      this.Name = StringDecoder.DecodeString("\u001D5;6)\u000C3?-");
+      this.c(StringDecoder.DecodeString("\u001D5;6)"));
+      this.b(StringDecoder.DecodeString("\u001D5;6"));
       this.Size = new System.Drawing.Size(608, 424);
       this.headerPanel.ResumeLayout(false);
       ((System.ComponentModel.ISupportInitialize)(this.filterCombo)).EndInit();
@@ -231,7 +231,7 @@ public partial class TeamRoleListView : ChildView
       {
          isUnselected = true;
          this.ApplySortAndGrouping();
-         dropDownButton.Text = StringLookup.a("\u001B66z") + this.k().b();
+         dropDownButton.Text = StringDecoder.DecodeString("\u001B66z") + this.GetViewContext().GetPluralTerm();
          alv.ShowRowNumbers = false;
          if (cez.DefaultResultAreaId != null)
          {
@@ -251,15 +251,15 @@ public partial class TeamRoleListView : ChildView
 
       if (isUnselected)
       {
-         alv.DisplayLayout.Bands[0].Columns[StringLookup.a("\u0008?)/6.\u001B(?;\u000E3.6?")].Header.Caption = this.k().a();
-         alv.DisplayLayout.Bands[0].SortedColumns.Add(StringLookup.a("\u0008?)/6.\u001B(?;\u000E3.6?"), false, true);
+         alv.DisplayLayout.Bands[0].Columns[StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u000E3.6?")].Header.Caption = this.k().a();
+         alv.DisplayLayout.Bands[0].SortedColumns.Add(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u000E3.6?"), false, true);
          checkGrouping = true;
       }
 
       if (sortCheckBox.Checked)
       {
-         alv.DisplayLayout.Bands[0].Columns[StringLookup.a("\u001E(?;7\u000E3.6?")].Header.Caption = this.k().c();
-         alv.DisplayLayout.Bands[0].SortedColumns.Add(StringLookup.a("\u001E(?;7\u000E3.6?"), false, true);
+         alv.DisplayLayout.Bands[0].Columns[StringDecoder.DecodeString("\u001E(?;7\u000E3.6?")].Header.Caption = this.k().c();
+         alv.DisplayLayout.Bands[0].SortedColumns.Add(StringDecoder.DecodeString("\u001E(?;7\u000E3.6?"), false, true);
          checkGrouping = true;
       }
 

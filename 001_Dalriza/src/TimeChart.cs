@@ -29,7 +29,7 @@ public partial class TimeChart : RecordBase
         }
         else
         {
-            throw new ArgumentException( StringLookup.Get( "" ) );
+            throw new ArgumentException( StringDecoder.DecodeString( "" ) );
         }
     }
 
@@ -91,7 +91,7 @@ public partial class TimeChart : RecordBase
 
     public static object GetTimeChartColumnValue( DataRow row )
     {
-        object q = row[StringLookup.Get( "" )];
+        object q = row[StringDecoder.DecodeString( "" )];
         if ( q is System.DBNull )
             return null;
         else
@@ -100,7 +100,7 @@ public partial class TimeChart : RecordBase
 
     public static object GetTimeChartColumnValueVersion( DataRow row, DataRowVersion version )
     {
-        object q = row[StringLookup.Get( "" ), version];
+        object q = row[StringDecoder.DecodeString( "" ), version];
         if ( q is System.DBNull )
             return null;
         else
@@ -144,7 +144,7 @@ public partial class TimeChart : RecordBase
             {
                 RecordSelectCriteria where = new RecordSelectCriteria( true );
 
-                where.AddFilter( StringLookup.Get( "" ), RecordFilterOperator.Equal, RecordId );
+                where.AddFilter( StringDecoder.DecodeString( "" ), RecordFilterOperator.Equal, RecordId );
 
                 dr.GetTables().ReadTimeChart().Search( where, search, searchType, this, matchValue, containerValue );
             }
@@ -160,7 +160,7 @@ public partial class TimeChart : RecordBase
         DataSet dsx = DataSet;
         if ( dsx != null )
         {
-            PlannerDatabase dr = (PlannerDatabase)( (System.Collections.Hashtable)( dsx.ExtendedProperties ) )[StringLookup.Get( "\u001E;.;8;)?" )];
+            PlannerDatabase dr = (PlannerDatabase)( (System.Collections.Hashtable)( dsx.ExtendedProperties ) )[StringDecoder.DecodeString( "\u001E;.;8;)?" )];
             if ( dr != null )
                 SetDatabaseTable( dr.GetTables().ReadTimeChart() );
         }
@@ -214,7 +214,7 @@ public partial class TimeChart : RecordBase
     {
         get
         {
-            return StringLookup.Get( "\u000E37?z\u00192;(." );
+            return StringDecoder.DecodeString( "\u000E37?z\u00192;(." );
         }
     }
 

@@ -40,7 +40,7 @@ public partial class TimeChartArea : RecordBase
         }
         else
         {
-            throw new ArgumentException( StringLookup.Get( "" ) );
+            throw new ArgumentException( StringDecoder.DecodeString( "" ) );
         }
     }
 
@@ -105,7 +105,7 @@ public partial class TimeChartArea : RecordBase
 
     public static object GetTimeChartAreaColumnValue( DataRow row )
     {
-        object q = row[StringLookup.Get( "\u000E37?\u00192;(.\u001B(?;\u0013>" )];
+        object q = row[StringDecoder.DecodeString( "\u000E37?\u00192;(.\u001B(?;\u0013>" )];
         if ( q is System.DBNull )
             return null;
         else
@@ -114,7 +114,7 @@ public partial class TimeChartArea : RecordBase
 
     public static object GetTimeChartAreaColumnValueVersion( DataRow row, DataRowVersion version )
     {
-        object q = row[StringLookup.Get( "\u000E37?\u00192;(.\u001B(?;\u0013>" ), version];
+        object q = row[StringDecoder.DecodeString( "\u000E37?\u00192;(.\u001B(?;\u0013>" ), version];
         if ( q is System.DBNull )
             return null;
         else
@@ -149,7 +149,7 @@ public partial class TimeChartArea : RecordBase
         DataSet dsx = DataSet;
         if ( dsx != null )
         {
-            PlannerDatabase dr = (PlannerDatabase)( (System.Collections.Hashtable)( dsx.ExtendedProperties ) )[StringLookup.Get( "\u001E;.;8;)?" )];
+            PlannerDatabase dr = (PlannerDatabase)( (System.Collections.Hashtable)( dsx.ExtendedProperties ) )[StringDecoder.DecodeString( "\u001E;.;8;)?" )];
             if ( dr != null )
                 SetDatabaseTable( dr.GetTables().ReadTimeChartArea() );
         }
@@ -282,7 +282,7 @@ public partial class TimeChartArea : RecordBase
     {
         get
         {
-            return StringLookup.Get( "\u000E37?z\u00192;(.z\u001B(?;" );
+            return StringDecoder.DecodeString( "\u000E37?z\u00192;(.z\u001B(?;" );
         }
     }
 

@@ -1,6 +1,6 @@
 using Dalriza.Record;
 
-public class TimeChartAreaList : RecordCollectionBase
+public class TimeChartAreaList : ResourceDataProvider
 {
     public TimeChartAreaList(PlannerDatabase database, RecordSelectCriteria where)
         : base(database, where)

@@ -113,7 +113,7 @@ public partial class TimeChartEditor : AppointmentEditorBase {
 		((System.ComponentModel.ISupportInitialize)(this.timeChartCombo)).BeginInit();
 		this.SuspendLayout();
 
-		timeChart.Name = StringLookup.a("7\r??1\u000C3?-");
+		timeChart.Name = StringDecoder.DecodeString("7\r??1\u000C3?-");
 		StatusBarHelper.SetStatusBarText(timeChart, "");
 
 		this.fieldLabel.Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right;
@@ -127,7 +127,7 @@ public partial class TimeChartEditor : AppointmentEditorBase {
 		this.contentPanel.Anchor = (System.Windows.Forms.AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top);
 		this.contentPanel.Controls.Add(this.toolbarPanel);
 		this.contentPanel.Location = new System.Drawing.Point(0, 40);
-		this.contentPanel.Name = StringLookup.a("7\u0019;6?4>;(\n;4?6");
+		this.contentPanel.Name = StringDecoder.DecodeString("7\u0019;6?4>;(\n;4?6");
 		this.contentPanel.Size = new System.Drawing.Size(496, 256);
 		StatusBarHelper.SetStatusBarText(this.contentPanel, "");
 		this.contentPanel.TabIndex = 1;
@@ -139,7 +139,7 @@ public partial class TimeChartEditor : AppointmentEditorBase {
 		this.toolbarPanel.Controls.Add(this.timeChartLabel);
 		this.toolbarPanel.Dock = System.Windows.Forms.DockStyle.Top;
 		this.toolbarPanel.Location = new System.Drawing.Point(0, 0);
-		this.toolbarPanel.Name = StringLookup.a("7\u000E37?\u0018;(\n;4?6");
+		this.toolbarPanel.Name = StringDecoder.DecodeString("7\u000E37?\u0018;(\n;4?6");
 		this.toolbarPanel.Size = new System.Drawing.Size(496, 28);
 		StatusBarHelper.SetStatusBarText(this.toolbarPanel, "");
 		this.toolbarPanel.TabIndex = 0;
@@ -148,7 +148,7 @@ public partial class TimeChartEditor : AppointmentEditorBase {
 		appearance1.ForeColorDisabled = System.Drawing.SystemColors.GrayText;
 		this.newButton.Appearance = appearance1;
 		this.newButton.Location = new System.Drawing.Point(308, 4);
-		this.newButton.Name = StringLookup.a("7\u0014?-\u0018/..54");
+		this.newButton.Name = StringDecoder.DecodeString("7\u0014?-\u0018/..54");
 		this.newButton.Size = new System.Drawing.Size(56, 23);
 		StatusBarHelper.SetStatusBarText(this.newButton, "");
 		this.newButton.TabIndex = 3;
@@ -160,17 +160,17 @@ public partial class TimeChartEditor : AppointmentEditorBase {
 		this.editButton.Appearance = appearance2;
 		this.editButton.Enabled = false;
 		this.editButton.Location = new System.Drawing.Point(236, 4);
-		this.editButton.Name = StringLookup.a("7\u001F>3.\u0018/..54");
+		this.editButton.Name = StringDecoder.DecodeString("7\u001F>3.\u0018/..54");
 		this.editButton.Size = new System.Drawing.Size(56, 23);
 		StatusBarHelper.SetStatusBarText(this.editButton, "");
 		this.editButton.TabIndex = 2;
-		this.editButton.Text = StringLookup.a("|\u001F>3.ttt");
+		this.editButton.Text = StringDecoder.DecodeString("|\u001F>3.ttt");
 		this.editButton.Click += new System.EventHandler(this.button1_Click);
 
 		timeChartCombo.a(true);
 		timeChartCombo.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
 		timeChartCombo.Location = new System.Drawing.Point(80, 4);
-		timeChartCombo.Name = StringLookup.a("7\u000E37?\u00192;(.\n391?(");
+		timeChartCombo.Name = StringDecoder.DecodeString("7\u000E37?\u00192;(.\n391?(");
 		StatusBarHelper.SetStatusBarText(timeChartCombo, "");
 		timeChartCombo.TabIndex = 1;
 		timeChartCombo.SelectionChanged += new System.EventHandler(this.timeChartCombo_SelectionChanged);
@@ -178,11 +178,11 @@ public partial class TimeChartEditor : AppointmentEditorBase {
 		this.timeChartLabel.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.471698f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 		this.timeChartLabel.ForeColor = System.Drawing.Color.White;
 		this.timeChartLabel.Location = new System.Drawing.Point(8, 4);
-		this.timeChartLabel.Name = StringLookup.a("7\u000E37?\u00192;(.\u0016;8?6");
+		this.timeChartLabel.Name = StringDecoder.DecodeString("7\u000E37?\u00192;(.\u0016;8?6");
 		this.timeChartLabel.Size = new System.Drawing.Size(80, 23);
 		StatusBarHelper.SetStatusBarText(this.timeChartLabel, "");
 		this.timeChartLabel.TabIndex = 0;
-		this.timeChartLabel.Text = StringLookup.a("|\u000E37?z\u00192;(.`");
+		this.timeChartLabel.Text = StringDecoder.DecodeString("|\u000E37?z\u00192;(.`");
 		this.timeChartLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 
 		this.imageList.ImageSize = new System.Drawing.Size(16, 16);
@@ -190,7 +190,7 @@ public partial class TimeChartEditor : AppointmentEditorBase {
 		this.imageList.TransparentColor = System.Drawing.Color.Transparent;
 		this.Controls.Add(this.contentPanel);
 		this.Controls.Add(this.fieldLabel);
-		this.Name = StringLookup.a("\r\n\0\u001B**534.7?4.\u0008?,3?-\n;=?");
+		this.Name = StringDecoder.DecodeString("\r\n\0\u001B**534.7?4.\u0008?,3?-\n;=?");
 		this.Size = new System.Drawing.Size(496, 296);
 		StatusBarHelper.SetStatusBarText(this, "");
 

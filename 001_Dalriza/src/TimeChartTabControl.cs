@@ -54,11 +54,11 @@ public partial class TimeChartEditForm : AppointmentCalendarForm {
 
     protected override void LoadData(bool refresh) {
         base.LoadData(refresh);
-        ViewContext formContext = base.GetFormContext();
+        TimesheetForm formContext = GetRecordTypeCode();
         if (m_Appointments == null) {
-            m_Appointments = new AppointmentResults(this.GetDatabaseContext(), null);
-            m_TimeChartAreas = new TimeChartAreaList(this.GetDatabaseContext(), null);
-            m_TimeChart.Initialize(this.GetRecordDatabase(), m_Appointments, m_TimeChartAreas, formContext.GetContextData());
+            m_Appointments = new AppointmentResults(this.GetMainDatabase(), null);
+            m_TimeChartAreas = new TimeChartAreaList(this.GetMainDatabase(), null);
+            m_TimeChart.Initialize(this.GetDocument(), m_Appointments, m_TimeChartAreas, formContext.GetWeekStartDate());
         } else {
             m_TimeChart.UpdateData();
         }

@@ -52,7 +52,7 @@ public class TwoLinksForm : WizardForm.WizardFormAccessor
         this.m_gp.Anchor = (System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right);
         this.m_gp.BackColor = System.Drawing.SystemColors.Window;
         this.m_gp.Location = new System.Drawing.Point(8, 8);
-        this.m_gp.Name = StringLookup.Decode("7\t92?>/6?\u0016;8?6");
+        this.m_gp.Name = StringDecoder.DecodeString("7\t92?>/6?\u0016;8?6");
         this.m_gp.SategyName = "";
         this.m_gp.Size = new System.Drawing.Size(624, 272);
         StatusBarHelper.SetStatusBarText(this.m_gp, "");
@@ -62,9 +62,9 @@ public class TwoLinksForm : WizardForm.WizardFormAccessor
         // 
         this.infoLinkLabel.Anchor = ((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
         this.infoLinkLabel.FlatStyle = System.Windows.Forms.FlatStyle.System;
-        this.infoLinkLabel.Font = new System.Drawing.Font(StringLookup.Decode("\u000C?(>;4;"), 8.150944F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+        this.infoLinkLabel.Font = new System.Drawing.Font(StringDecoder.DecodeString("\u000C?(>;4;"), 8.150944F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
         this.infoLinkLabel.Location = new System.Drawing.Point(8, 288);
-        this.infoLinkLabel.Name = StringLookup.Decode("7\u0016?;(4\u00175(?\u001B85/.\t92?>/6?\u0012?6*");
+        this.infoLinkLabel.Name = StringDecoder.DecodeString("7\u0016?;(4\u00175(?\u001B85/.\t92?>/6?\u0012?6*");
         this.infoLinkLabel.Size = new System.Drawing.Size(616, 16);
         StatusBarHelper.SetStatusBarText(this.infoLinkLabel, "");
         this.infoLinkLabel.TabIndex = 1;
@@ -76,9 +76,9 @@ public class TwoLinksForm : WizardForm.WizardFormAccessor
         // contactsLinkLabel
         // 
         this.contactsLinkLabel.Anchor = ((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right));
-        this.contactsLinkLabel.Font = new System.Drawing.Font(StringLookup.Decode("\u000C?(>;4;"), 8.150944F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+        this.contactsLinkLabel.Font = new System.Drawing.Font(StringDecoder.DecodeString("\u000C?(>;4;"), 8.150944F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
         this.contactsLinkLabel.Location = new System.Drawing.Point(8, 312);
-        this.contactsLinkLabel.Name = StringLookup.Decode("7\r??16#\n6;4434=\u0016341");
+        this.contactsLinkLabel.Name = StringDecoder.DecodeString("7\r??16#\n6;4434=\u0016341");
         this.contactsLinkLabel.Size = new System.Drawing.Size(616, 23);
         StatusBarHelper.SetStatusBarText(this.contactsLinkLabel, "");
         this.contactsLinkLabel.TabIndex = 2;
@@ -92,7 +92,7 @@ public class TwoLinksForm : WizardForm.WizardFormAccessor
         this.Controls.Add(this.contactsLinkLabel);
         this.Controls.Add(this.infoLinkLabel);
         this.Controls.Add(this.m_gp);
-        this.Name = StringLookup.Decode("\u001D\t\0\u0005\t92?>/6?\n;=?");
+        this.Name = StringDecoder.DecodeString("\u001D\t\0\u0005\t92?>/6?\n;=?");
         this.Size = new System.Drawing.Size(632, 344);
         StatusBarHelper.SetStatusBarText(this, "");
         this.ResumeLayout(false);
@@ -102,11 +102,11 @@ public class TwoLinksForm : WizardForm.WizardFormAccessor
 
 	private void InfoLinkLabel_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 	{
-		FormLayoutRecord.IsDetailsEnabled().HandleCommand(StringLookup.Decode("\r??16#\t92?>/6?"));
+		FormLayoutRecord.IsDetailsEnabled().HandleCommand(StringDecoder.DecodeString("\r??16#\t92?>/6?"));
 	}
 
 	private void ContactsLinkLabel_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 	{
-		FormLayoutRecord.IsDetailsEnabled().HandleCommand(StringLookup.Decode("\r??16#\n6;4434=\r3 ;(>"));
+		FormLayoutRecord.IsDetailsEnabled().HandleCommand(StringDecoder.DecodeString("\r??16#\n6;4434=\r3 ;(>"));
 	}
 }

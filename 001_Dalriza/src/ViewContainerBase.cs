@@ -6,11 +6,11 @@ using Infragistics.Win;
 using Dalriza.Record;
 using Dalriza.Achieve.Model;
 
-public class ViewContainerBase : DreamImpactBase
+public abstract class ViewContainerBase : ToolbarViewBase
 {
     #region -- constructor --
     
-    public ViewContainerBase()
+    public ViewContainerBase( ViewContext context ) : base( context, false )
     {
         this.openOnActivate = false;
     }
@@ -20,7 +20,7 @@ public class ViewContainerBase : DreamImpactBase
     #region -- overwritten from BaseViewContainer --
     
     #region -- RestoreLayout --
-    public override void RestoreLayout( LayoutInfo layoutData )
+    public virtual void RestoreLayout( LayoutInfo layoutData )
     {
 	    if (layoutData != null && layoutData.Object is DirtyTracker)
 	        this.containerData = (DirtyTracker)layoutData.Object;
@@ -63,7 +63,7 @@ public class ViewContainerBase : DreamImpactBase
 	#endregion -- OnLoad --
     
     #region -- GetLayoutData --
-    protected override DirtyTracker GetLayoutData()
+    protected virtual DirtyTracker GetLayoutData()
     {
 		return this.containerData;
 	}

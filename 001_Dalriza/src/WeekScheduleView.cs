@@ -40,6 +40,15 @@ public class WeekScheduleView : RecordTableWindow
 		Controls.Add(header);
 		calendar.SetFirstDate(weekStart);
 		UpdateHeader();
+		// Appointments saved elsewhere (their form, a sync) show at once.
+		if (database != null)
+			database.AddDataChangedHandler(new EventHandler(OnDataChanged));
+	}
+
+	private void OnDataChanged(object sender, EventArgs e)
+	{
+		if (schedule != null && !IsDisposed)
+			RefreshSchedule();
 	}
 
 	/// <summary>The Monday of the week that holds the date.</summary>
@@ -99,6 +108,41 @@ public class WeekScheduleView : RecordTableWindow
 	}
 
 	/// <summary>
+	/// Makes a new appointment at the hours selected in the calendar (an all-day event on the
+	/// selected day with allDay) and opens its form; null when no appointment could be made.
+	/// </summary>
+	public Appointment NewAppointment(bool allDay)
+	{
+		if (allDay)
+		{
+			DateTime start, end;
+			calendar.GetSelectionRange(out start, out end);
+			AppointmentEvent calendarEvent = schedule.CreateNewEvent(start.Date, start.Date.AddDays(1)) as AppointmentEvent;
+			if (calendarEvent == null)
+				return null;
+			schedule.CompleteEventCreate(calendarEvent, true);
+			return calendarEvent.Appointment;
+		}
+		TimeChartAppointment appointment = calendar.CreateAppointmentAtSelection() as TimeChartAppointment;
+		if (appointment == null)
+			return null;
+		schedule.CompleteAppointmentCreate(appointment, true);
+		return appointment.GetAppointment();
+	}
+
+	/// <summary>Shows the time of the selected appointments as the given state.</summary>
+	public void SetShowTimeAs(Dalriza.Achieve.DWP.ShowTimeAs showTimeAs)
+	{
+		foreach (object item in schedule.GetSelectedAppointments())
+		{
+			TimeChartAppointment appointment = item as TimeChartAppointment;
+			if (appointment != null && appointment.GetAppointment() != null)
+				appointment.GetAppointment().ShowTimeAs = showTimeAs;
+		}
+		RefreshSchedule();
+	}
+
+	/// <summary>
 	/// True while the schedule is the active window of the main window.
 	/// </summary>
 	public bool IsScheduleActive()
@@ -135,6 +179,9 @@ public class WeekScheduleView : RecordTableWindow
 	{
 		if (disposing && schedule != null)
 		{
+			PlannerDatabase database = GetViewContext() != null ? GetViewContext().GetDatabase() : null;
+			if (database != null)
+				database.RemoveDataChangedHandler(new EventHandler(OnDataChanged));
 			schedule.Dispose();
 			schedule = null;
 		}

@@ -69,11 +69,11 @@ public partial class WishBase : RecordBase
 		if (database != null)
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-			criteria.AddFilter(StringLookup.Get("\n;(?4.\r3)2\u0013>"), RecordFilterOperator.Equal, RecordId);
+			criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\r3)2\u0013>"), RecordFilterOperator.Equal, RecordId);
 			DreamEditData childCopy;
 			foreach (DreamEditData child in ((DataSetBase)database).Model.Wishes.Select(criteria))
 			{
-				childCopy = (DreamEditData)base.CopyChildRecord(child, StringLookup.Get("\n;(?4.\r3)2\u0013>"), htbl);
+				childCopy = (DreamEditData)base.CopyChildRecord(child, StringDecoder.DecodeString("\n;(?4.\r3)2\u0013>"), htbl);
 				if (childCopy != null)
 					childCopy.MasterParentWish = copy;
 			}
@@ -103,7 +103,7 @@ public partial class WishBase : RecordBase
 		if (database != null && searchType.ContinueSearch && database.IsNotTopSearchableTable(((DataSetBase)database).Model.Wishes))
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-			criteria.AddFilter(StringLookup.Get("\n;(?4.\r3)2\u0013>"), RecordFilterOperator.Equal, RecordId);
+			criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\r3)2\u0013>"), RecordFilterOperator.Equal, RecordId);
 			((DataSetBase)database).Model.Wishes.Search(criteria, searchType, captionAdd, this, matches, eventHandlerInstance);
 		}
 	}
@@ -144,7 +144,7 @@ public partial class WishBase : RecordBase
 
 	public static object GetColumnValue(DataRow row)
 	{
-		object value = row[StringLookup.Get("\r3)2\u0013>")];
+		object value = row[StringDecoder.DecodeString("\r3)2\u0013>")];
 		if (value is DBNull)
 			return null;
 		return value;
@@ -152,7 +152,7 @@ public partial class WishBase : RecordBase
 
 	public static object GetVersionedColumnValue(DataRow row, DataRowVersion version)
 	{
-		object value = row[StringLookup.Get("\r3)2\u0013>"), version];
+		object value = row[StringDecoder.DecodeString("\r3)2\u0013>"), version];
 		if (value is DBNull)
 			return null;
 		return value;
@@ -207,7 +207,7 @@ public partial class WishBase : RecordBase
 		if (this.DatabaseTable != null)
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-			criteria.AddFilter(StringLookup.Get("\n;(?4.\r3)2\u0013>"), RecordFilterOperator.Equal, WishId);
+			criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\r3)2\u0013>"), RecordFilterOperator.Equal, WishId);
 			return this.DatabaseTable.SelectBase(criteria);
 		}
 		return base.GetChildRecords();
@@ -218,7 +218,7 @@ public partial class WishBase : RecordBase
 		DataSet dataSet = DataSet;
 		if (dataSet != null)
 		{
-			PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringLookup.Get("\u001E;.;8;)?")];
+			PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if (database != null)
 				SetDatabaseTable(((DataSetBase)database).Model.Wishes);
 		}
@@ -239,17 +239,17 @@ public partial class WishBase : RecordBase
 	protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
 	{
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-		criteria.AddFilter(StringLookup.Get("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, ResultAreaId);
-		criteria.AddFilter(StringLookup.Get("\n;(?4.\r3)2\u0013>"), RecordFilterOperator.Equal, ParentWishId);
+		criteria.AddFilter(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, ResultAreaId);
+		criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\r3)2\u0013>"), RecordFilterOperator.Equal, ParentWishId);
 		return criteria;
 	}
 
 	protected virtual RecordSelectCriteria GetPrioritizationSelectCriteria(bool resultAreaOnly)
 	{
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-		criteria.AddFilter(StringLookup.Get("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, ResultAreaId);
+		criteria.AddFilter(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, ResultAreaId);
 		if (!resultAreaOnly)
-			criteria.AddFilter(StringLookup.Get("\n;(?4.\r3)2\u0013>"), RecordFilterOperator.Equal, ParentWishId);
+			criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\r3)2\u0013>"), RecordFilterOperator.Equal, ParentWishId);
 		return criteria;
 	}
 
@@ -396,7 +396,7 @@ public partial class WishBase : RecordBase
 
 	public override string RecordTypeDisplayName
 	{
-		get { return StringLookup.Get("\r3)2"); }
+		get { return StringDecoder.DecodeString("\r3)2"); }
 	}
 
 	public override string RecordDisplayName

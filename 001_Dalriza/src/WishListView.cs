@@ -13,7 +13,7 @@ public class WishListView : ChildView
     private System.ComponentModel.Container components = null;
     private NoteItemView _wishesGrid;
     private System.Windows.Forms.Panel PanelFilters;
-    private WishesFormBase ResultAreaFilterCombo;
+    private ChartSelectorCombo ResultAreaFilterCombo;
     private System.Windows.Forms.Label label2;
 
     public WishListView(ViewContext context) : base(context)
@@ -28,7 +28,7 @@ public class WishListView : ChildView
     {
         // find a Result Area value to use for the new item
         //
-        ArrayList resultAreaWishes = SelectionService.GetSelectedResultAreas();
+        ArrayList resultAreaWishes = _wishesGrid.GetSelectedItems();
         ResultArea resultAreaWish = null;
         if (resultAreaWishes.Count > 0)
         {
@@ -38,7 +38,7 @@ public class WishListView : ChildView
         // create the new record
         //
         ResultArea newrec = new ResultArea(GetViewContext().GetDatabase());
-        ProjectTaskAppointment subview = new ProjectTaskAppointment("", newrec);
+        NewRecordAction subview = new NewRecordAction("", newrec);
 
         // try to fill in the fields
         if (resultAreaWish != null)
@@ -48,7 +48,7 @@ public class WishListView : ChildView
         }
 
         // show the form
-        base.NewItem(subview);
+        base.AddExecutedCommand(subview);
         RefreshNow();
 
         OpenRecordForm(newrec, true);
@@ -94,7 +94,7 @@ public class WishListView : ChildView
     {
         this._wishesGrid = new NoteItemView();
         this.PanelFilters = new System.Windows.Forms.Panel();
-        this.ResultAreaFilterCombo = new WishesFormBase();
+        this.ResultAreaFilterCombo = new ChartSelectorCombo();
         this.label2 = new System.Windows.Forms.Label();
         ((System.ComponentModel.ISupportInitialize)(this._wishesGrid)).BeginInit();
         this.PanelFilters.SuspendLayout();

@@ -24,7 +24,6 @@ public partial class WizardForm
 
 	static WizardForm()
 	{
-		formRegistration = new AttributeCommandHandler(typeof(WizardForm), null, null);
 		_commandRouter = new AttributeCommandHandler(typeof(WizardForm), (MethodInvokeHandler)null, (AttributeCommandHandler)null);
 		_firstUpdated = false;
 	}
@@ -215,8 +214,8 @@ public partial class WizardForm
 	[CommandId(9500L)]
 	protected virtual void WizardNextPageUIH(CommandEventArgs testParameter)
 	{
-		if (testParameter.CommandItem != null && testParameter.IsDetailsEnabled == false) {
-			testParameter.IsDetailsEnabled = true;
+		if (testParameter.CommandItem != null && testParameter.Handled == false) {
+			testParameter.Handled = true;
 			testParameter.CommandItem.Enabled = CanMoveToNextPage;
 		}
 	}
@@ -224,8 +223,8 @@ public partial class WizardForm
 	[CommandId(9501L)]
 	protected virtual void WizardPreviousPageUIH(CommandEventArgs testParameter)
 	{
-		if (testParameter.CommandItem != null && testParameter.IsDetailsEnabled == false) {
-			testParameter.IsDetailsEnabled = true;
+		if (testParameter.CommandItem != null && testParameter.Handled == false) {
+			testParameter.Handled = true;
 			testParameter.CommandItem.Enabled = CanMoveToPreviousPage;
 		}
 	}
@@ -233,8 +232,8 @@ public partial class WizardForm
 	[CommandId(9502L)]
 	protected virtual void WizardNextItemUIH(CommandEventArgs testParameter)
 	{
-		if (testParameter.CommandItem != null && testParameter.IsDetailsEnabled == false) {
-			testParameter.IsDetailsEnabled = true;
+		if (testParameter.CommandItem != null && testParameter.Handled == false) {
+			testParameter.Handled = true;
 			testParameter.CommandItem.Enabled = CanMoveToNextItem;
 		}
 	}
@@ -242,8 +241,8 @@ public partial class WizardForm
 	[CommandId(9503L)]
 	protected virtual void WizardPreviousItemUIH(CommandEventArgs testParameter)
 	{
-		if (testParameter.CommandItem != null && testParameter.IsDetailsEnabled == false) {
-			testParameter.IsDetailsEnabled = true;
+		if (testParameter.CommandItem != null && testParameter.Handled == false) {
+			testParameter.Handled = true;
 			testParameter.CommandItem.Enabled = CanMoveToPreviousItem;
 		}
 	}

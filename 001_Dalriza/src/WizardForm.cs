@@ -207,6 +207,10 @@ public partial class WizardForm : WizardForm2
         }
     }
 
+    static WizardForm()
+    {
+        formRegistration = new AttributeCommandHandler(typeof(WizardForm), null, null);
+    }
 
     public class WizardFormAccessor : WizardForm2.WizardPage
     {

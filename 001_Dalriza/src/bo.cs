@@ -17,7 +17,7 @@ public class MissionStatementForm : RecordDetailForm.ParentFormAccessor
     private System.Windows.Forms.Panel Panel_MissionText;
     private System.Windows.Forms.Panel Panel_Notes;
     private NoteItemView ResponseTable;
-    protected ContactHistoryCollection ContainerForMissionStatement;
+    protected RecordTextEditor ContainerForMissionStatement;
     #endregion windows generated stuff
     public MissionStatementForm() : base()
     {
@@ -88,7 +88,7 @@ public class MissionStatementForm : RecordDetailForm.ParentFormAccessor
     private void InitializeComponent() 
     {
         this.Label_MissionStatement = new System.Windows.Forms.Label();
-        this.ContainerForMissionStatement = new ContactHistoryCollection();
+        this.ContainerForMissionStatement = new RecordTextEditor();
         this.Panel_MissionStatement = new System.Windows.Forms.Panel();
         this.Panel_Notes = new System.Windows.Forms.Panel();
         this.ResponseTable = new NoteItemView();
@@ -211,7 +211,7 @@ public class NotesForm : RecordDetailForm.ParentFormAccessor
     private System.ComponentModel.IContainer components;
     private System.Windows.Forms.Panel Panel_Notes;
 
-    protected ContactHistoryCollection ContainerForNotes;
+    protected RecordTextEditor ContainerForNotes;
     #endregion windows generated stuff
     public NotesForm() : base()
     {
@@ -247,7 +247,7 @@ public class NotesForm : RecordDetailForm.ParentFormAccessor
     #region Initialize Panel Components
     private void InitializeComponent()
     {
-        this.ContainerForNotes = new ContactHistoryCollection();
+        this.ContainerForNotes = new RecordTextEditor();
         this.Panel_Notes = new System.Windows.Forms.Panel();
         this.Panel_Notes.SuspendLayout();
         this.SuspendLayout();

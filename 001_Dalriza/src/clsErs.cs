@@ -1002,7 +1002,7 @@ public class NodeCollection : System.Collections.IEnumerable
 
 #region RelatedRecordFinder
 // ============================================================
-public class RelatedRecordFinder : TimeChartAreaEntry
+public class RelatedRecordFinder : RecordPrioritizerBase, IRecordPrioritizer
 // ============================================================
 {
     //------------------------------------------------------------
@@ -1012,7 +1012,7 @@ public class RelatedRecordFinder : TimeChartAreaEntry
     }
 
     //============================================================
-    #region TimeChartAreaEntry Overrides
+    #region RecordPrioritizerBase Overrides
     //============================================================
 
     //------------------------------------------------------------
@@ -1034,7 +1034,7 @@ public class RelatedRecordFinder : TimeChartAreaEntry
     }
 
     //------------------------------------------------------------
-    public override ArrayList GetRelatedRecords(RecordEditForm item, ArrayList recordsSelected)
+    public new ArrayList GetRelatedRecords(GridRecord item, ArrayList recordsSelected)
     //------------------------------------------------------------
     {
         OutlineItem record1 = item as OutlineItem;
@@ -1057,7 +1057,7 @@ public class RelatedRecordFinder : TimeChartAreaEntry
                 bool matched = true;
                 if (recordsSelected != null)
                 {
-                    foreach (RecordEditForm selected in recordsSelected)
+                    foreach (GridRecord selected in recordsSelected)
                     {
                         if (selected.RecordId.Equals(currNodeRef.RecordId))
                         {

@@ -44,7 +44,7 @@ public partial class ContactHistoryDetailsPage : ContactHistoryForm.ContactHisto
 		}
 		// Check the start time now.
 		if (startTimeEditor.IsTimeValid() == false) {
-			DialogService.Show(StringLookup.Decode(""), StringLookup.Decode("\t.;(.z\u000E37?"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			DialogService.Show(StringDecoder.DecodeString(""), StringDecoder.DecodeString("\t.;(.z\u000E37?"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			startTimeEditor.Focus();
 			startTimeEditor.SelectAll();
 			return false;
@@ -54,7 +54,7 @@ public partial class ContactHistoryDetailsPage : ContactHistoryForm.ContactHisto
 			DurationParser.Parse(durationComboEditor.Text, true);
 		}
 		catch (TimeChartArea ex) {
-			DialogService.Show(ex.Message, StringLookup.Decode(""));
+			DialogService.Show(ex.Message, StringDecoder.DecodeString(""));
 			durationComboEditor.Focus();
 			durationComboEditor.SelectAll();
 			return false;

@@ -60,9 +60,9 @@ public partial class RecordDetailForm3 {
 
     [CommandId(4082L)]
     protected void ProcessRecordEstablished(CommandEventArgs e){
-        if(e.ClearInvalid != null && !e.IsDetailsEnabled()){
+        if(e.ValueControl != null && !e.IsDetailsEnabled()){
             e.IsDetailsEnabled(true);
-            e.ClearInvalid.Enabled=Document.jqv(HasMasterForm());
+            e.ValueControl.Enabled=Document.jqv(HasMasterForm());
         }
     }
 

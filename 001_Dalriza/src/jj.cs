@@ -36,7 +36,7 @@ public partial class CategoryRecord : RecordBase
 
     public static object GetColumnValue(System.Data.DataRow row)
     {
-        object value = row[StringLookup.a("\u0019;.?=5(#\u0013>")];
+        object value = row[StringDecoder.DecodeString("\u0019;.?=5(#\u0013>")];
         if (value is System.DBNull)
         {
             return null;
@@ -49,7 +49,7 @@ public partial class CategoryRecord : RecordBase
 
     public static object GetColumnValue(System.Data.DataRow row, System.Data.DataRowVersion version)
     {
-        object value = row[StringLookup.a("\u0019;.?=5(#\u0013>"), version];
+        object value = row[StringDecoder.DecodeString("\u0019;.?=5(#\u0013>"), version];
         if (value is System.DBNull)
         {
             return null;
@@ -65,7 +65,7 @@ public partial class CategoryRecord : RecordBase
         System.Data.DataSet dataSet = this.DataSet;
         if (dataSet != null)
         {
-            PlannerDatabase database = (PlannerDatabase)(dataSet.ExtendedProperties[StringLookup.a("\u001E;.;8;)?")]);
+            PlannerDatabase database = (PlannerDatabase)(dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")]);
             if (database != null)
             {
                 SetDatabaseTable(((DataSetBase)database).a().a());
@@ -178,7 +178,7 @@ public partial class ProjectList : DataViewRecordList
         if (resultAreaId != null)
         {
             Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(@"ResultAreaId",true);
-            recordSelectCriteria.AddFilter(StringLookup.a("\u0008?)/6.\u001B(?;\u0013>"), StringLookup.a("g"),resultAreaId);
+            recordSelectCriteria.AddFilter(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), StringDecoder.DecodeString("g"),resultAreaId);
             this.AddSelectCriteria(recordSelectCriteria);
         }
         DefaultResultAreaId = resultAreaId;
@@ -187,11 +187,11 @@ public partial class ProjectList : DataViewRecordList
 
     public virtual void FilterOnParentProjectId(object parentProjectId)
     {
-        this.RemoveSelectCriteria(StringLookup.a("\u0005\u0005\u0017;).?(\u0005\n;(?4.\n(50?9.\u0013>"));
+        this.RemoveSelectCriteria(StringDecoder.DecodeString("\u0005\u0005\u0017;).?(\u0005\n;(?4.\n(50?9.\u0013>"));
         if (parentProjectId != null)
         {
-            Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(StringLookup.a("\u0005\u0005\u0017;).?(\u0005\n;(?4.\n(50?9.\u0013>"),true);
-            recordSelectCriteria.AddFilter(StringLookup.a("\n;(?4.\n(50?9.\u0013>"), StringLookup.a("g"),parentProjectId);
+            Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(StringDecoder.DecodeString("\u0005\u0005\u0017;).?(\u0005\n;(?4.\n(50?9.\u0013>"),true);
+            recordSelectCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\n(50?9.\u0013>"), StringDecoder.DecodeString("g"),parentProjectId);
             this.AddSelectCriteria(recordSelectCriteria);
         }
         DefaultParentProjectId = parentProjectId;
@@ -204,7 +204,7 @@ public partial class ProjectList : DataViewRecordList
         if (defaultResourceId != null)
         {
             Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(@"DefaultResourceId",true);
-            recordSelectCriteria.AddFilter(StringLookup.a("\u001E?<;/6.\u0008?)5/(9?\u0013>"), StringLookup.a("g"),defaultResourceId);
+            recordSelectCriteria.AddFilter(StringDecoder.DecodeString("\u001E?<;/6.\u0008?)5/(9?\u0013>"), StringDecoder.DecodeString("g"),defaultResourceId);
             this.AddSelectCriteria(recordSelectCriteria);
         }
         DefaultDefaultResourceId = defaultResourceId;
@@ -217,7 +217,7 @@ public partial class ProjectList : DataViewRecordList
         if (resourcePoolId != null)
         {
             Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(@"ResourcePoolId",true);
-            recordSelectCriteria.AddFilter(StringLookup.a("\u0008?)5/(9?\n556\u0013>"), StringLookup.a("g"),resourcePoolId);
+            recordSelectCriteria.AddFilter(StringDecoder.DecodeString("\u0008?)5/(9?\n556\u0013>"), StringDecoder.DecodeString("g"),resourcePoolId);
             this.AddSelectCriteria(recordSelectCriteria);
         }
         DefaultResourcePoolId = resourcePoolId;
@@ -230,7 +230,7 @@ public partial class ProjectList : DataViewRecordList
         if (labelDataId != null)
         {
             Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(@"LabelDataId",true);
-            recordSelectCriteria.AddFilter(@"LabelDataId", StringLookup.a("g"),labelDataId);
+            recordSelectCriteria.AddFilter(@"LabelDataId", StringDecoder.DecodeString("g"),labelDataId);
             this.AddSelectCriteria(recordSelectCriteria);
         }
         DefaultLabelDataId = labelDataId;
@@ -239,7 +239,7 @@ public partial class ProjectList : DataViewRecordList
 
     public override string GetNameLevelExpansionColumn()
     {
-        return StringLookup.a("\u0014;7?");
+        return StringDecoder.DecodeString("\u0014;7?");
     }
 
     protected override System.Type GetRecordComponentType()

@@ -47,7 +47,7 @@ public partial class Issue : RecordBase
             gym = hierarchicalRecord.Database;
             gyn = hierarchicalRecord;
             gyo = new Dalriza.Record.RecordSelectCriteria(true);
-            gyo.AddFilter(StringLookup.a("\n;(?4.\u0013))/?\u0013>"), StringLookup.a("g"), gyn.RecordId);
+            gyo.AddFilter(StringDecoder.DecodeString("\n;(?4.\u0013))/?\u0013>"), StringDecoder.DecodeString("g"), gyn.RecordId);
         }
 
         public Issue[] SelectMatching(Dalriza.Record.RecordSelectCriteria recordSelectCriteria)
@@ -118,7 +118,7 @@ public partial class Issue : RecordBase
 
     public static object GetColumnValue(System.Data.DataRow row)
     {
-        object value = row[StringLookup.a("\u0013))/?\u0013>")];
+        object value = row[StringDecoder.DecodeString("\u0013))/?\u0013>")];
         if (value is System.DBNull)
         {
             return null;
@@ -131,7 +131,7 @@ public partial class Issue : RecordBase
 
     public static object GetColumnValue(System.Data.DataRow row, System.Data.DataRowVersion version)
     {
-        object value = row[StringLookup.a("\u0013))/?\u0013>"), version];
+        object value = row[StringDecoder.DecodeString("\u0013))/?\u0013>"), version];
         if (value is System.DBNull)
         {
             return null;
@@ -167,7 +167,7 @@ public partial class Issue : RecordBase
         System.Data.DataSet dataSet = this.DataSet;
         if (dataSet != null)
         {
-            PlannerDatabase database = (PlannerDatabase)(dataSet.ExtendedProperties[StringLookup.a("\u001E;.;8;)?")]);
+            PlannerDatabase database = (PlannerDatabase)(dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")]);
             if (database != null)
             {
                 SetDatabaseTable(((DataSetBase)database).a().a());
@@ -178,8 +178,8 @@ public partial class Issue : RecordBase
     protected virtual Dalriza.Record.RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
     {
         Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-        recordSelectCriteria.AddFilter(StringLookup.a("\n(50?9.\u0013>"), StringLookup.a("g"), ProjectId);
-        recordSelectCriteria.AddFilter(StringLookup.a("\n;(?4.\u0013))/?\u0013>"), StringLookup.a("g"), ParentIssueId);
+        recordSelectCriteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), StringDecoder.DecodeString("g"), ProjectId);
+        recordSelectCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u0013))/?\u0013>"), StringDecoder.DecodeString("g"), ParentIssueId);
         return recordSelectCriteria;
     }
 
@@ -479,11 +479,11 @@ public partial class IssueList : DataViewRecordList
 
     public virtual void FilterOnProjectId(object projectId)
     {
-        this.RemoveSelectCriteria(StringLookup.a(""));
+        this.RemoveSelectCriteria(StringDecoder.DecodeString(""));
         if (projectId != null)
         {
-            Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(StringLookup.a(""),true);
-            recordSelectCriteria.AddFilter(StringLookup.a("\n(50?9.\u0013>"), StringLookup.a("g"),projectId);
+            Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(StringDecoder.DecodeString(""),true);
+            recordSelectCriteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), StringDecoder.DecodeString("g"),projectId);
             this.AddSelectCriteria(recordSelectCriteria);
         }
         DefaultProjectId = projectId;
@@ -492,11 +492,11 @@ public partial class IssueList : DataViewRecordList
 
     public virtual void FilterOnParentIssueId(object parentIssueId)
     {
-        this.RemoveSelectCriteria(StringLookup.a(""));
+        this.RemoveSelectCriteria(StringDecoder.DecodeString(""));
         if (parentIssueId != null)
         {
-            Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(StringLookup.a(""),true);
-            recordSelectCriteria.AddFilter(StringLookup.a("\n;(?4.\u0013))/?\u0013>"), StringLookup.a("g"),parentIssueId);
+            Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(StringDecoder.DecodeString(""),true);
+            recordSelectCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u0013))/?\u0013>"), StringDecoder.DecodeString("g"),parentIssueId);
             this.AddSelectCriteria(recordSelectCriteria);
         }
         DefaultParentIssueId = parentIssueId;
@@ -505,7 +505,7 @@ public partial class IssueList : DataViewRecordList
 
     public override string GetNameLevelExpansionColumn()
     {
-        return StringLookup.a("\t/77;(#");
+        return StringDecoder.DecodeString("\t/77;(#");
     }
 
     protected override System.Type GetRecordComponentType()

@@ -20,7 +20,7 @@ public class ContactDetailForm : DependentInformationForm {
     public ContactDetailForm(ViewContext context, Object recordId) : base(context) {
         InitializeComponent();
         RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-        criteria.AddFilter(StringLookup.a("\u001954.;9.\u0013>"), StringLookup.a("g"), recordId);
+        criteria.AddFilter(StringDecoder.DecodeString("\u001954.;9.\u0013>"), StringDecoder.DecodeString("g"), recordId);
         this.DetailRecordCriteria = criteria;
         this.RegisterMainRecordTable(((DataSetBase)context.a()).a().a(), recordId);
         this.RequiresDatabaseClone = true;
@@ -87,8 +87,8 @@ public class ContactDetailForm : DependentInformationForm {
 
     private void InitializeComponent() {
         this.components = new Container();
-        UltraToolbar menuToolbar = new UltraToolbar(StringLookup.a("\u0017;34\u0017?4/"));
-        UltraToolbar standardToolbar = new UltraToolbar(StringLookup.a("\t.;4>;(>\u000E5568;("));
+        UltraToolbar menuToolbar = new UltraToolbar(StringDecoder.DecodeString("\u0017;34\u0017?4/"));
+        UltraToolbar standardToolbar = new UltraToolbar(StringDecoder.DecodeString("\t.;4>;(>\u000E5568;("));
         VisualStudio2005ToolWindowTabStripRenderer tabStripRenderer = new VisualStudio2005ToolWindowTabStripRenderer();
         this.statusBar = new UltraStatusBar();
         this.toolbarsManager = new UltraToolbarsManager(this.components);
@@ -121,7 +121,7 @@ public class ContactDetailForm : DependentInformationForm {
         // statusBar
         // 
         this.statusBar.Location = new System.Drawing.Point(0, 436);
-        this.statusBar.Name = StringLookup.a("7\t.;./)\u0018;(");
+        this.statusBar.Name = StringDecoder.DecodeString("7\t.;./)\u0018;(");
         this.statusBar.Size = new System.Drawing.Size(672, 23);
         this.statusBar.TabIndex = 0;
         this.statusBar.Text = "";
@@ -134,10 +134,10 @@ public class ContactDetailForm : DependentInformationForm {
         menuToolbar.DockedColumn = 0;
         menuToolbar.DockedRow = 0;
         menuToolbar.IsMainMenuBar = true;
-        menuToolbar.Text = StringLookup.a("\u0017;34\u0017?4/");
+        menuToolbar.Text = StringDecoder.DecodeString("\u0017;34\u0017?4/");
         standardToolbar.DockedColumn = 0;
         standardToolbar.DockedRow = 1;
-        standardToolbar.Text = StringLookup.a("\t.;4>;(>\u000E5568;(");
+        standardToolbar.Text = StringDecoder.DecodeString("\t.;4>;(>\u000E5568;(");
         this.toolbarsManager.Toolbars.AddRange(new UltraToolbar[] {
                             menuToolbar,
                             standardToolbar
@@ -148,7 +148,7 @@ public class ContactDetailForm : DependentInformationForm {
         this.mainPanel.Cursor = System.Windows.Forms.Cursors.Default;
         this.mainPanel.Dock = System.Windows.Forms.DockStyle.Fill;
         this.mainPanel.Location = new System.Drawing.Point(0, 42);
-        this.mainPanel.Name = StringLookup.a("\u001954.;9.\u00134<5(7;.354\u001C5(7\u0005\u001C366\u0005\n;4?6");
+        this.mainPanel.Name = StringDecoder.DecodeString("\u001954.;9.\u00134<5(7;.354\u001C5(7\u0005\u001C366\u0005\n;4?6");
         this.mainPanel.Size = new System.Drawing.Size(672, 394);
         this.mainPanel.TabIndex = 1;
         // 
@@ -158,7 +158,7 @@ public class ContactDetailForm : DependentInformationForm {
         this.contactDetailsTab.Dock = System.Windows.Forms.DockStyle.Fill;
         this.contactDetailsTab.InformationForm = null;
         this.contactDetailsTab.Location = new System.Drawing.Point(0, 0);
-        this.contactDetailsTab.Name = StringLookup.a("7\u001D?4?(;6\n;=?");
+        this.contactDetailsTab.Name = StringDecoder.DecodeString("7\u001D?4?(;6\n;=?");
         this.contactDetailsTab.Size = new System.Drawing.Size(672, 372);
         this.contactDetailsTab.TabIndex = 1;
         // 
@@ -168,7 +168,7 @@ public class ContactDetailForm : DependentInformationForm {
         this.documentsTab.Dock = System.Windows.Forms.DockStyle.Fill;
         this.documentsTab.InformationForm = null;
         this.documentsTab.Location = new System.Drawing.Point(0, 0);
-        this.documentsTab.Name = StringLookup.a("7\u00123).5(#\n;=?");
+        this.documentsTab.Name = StringDecoder.DecodeString("7\u00123).5(#\n;=?");
         this.documentsTab.Size = new System.Drawing.Size(672, 372);
         this.documentsTab.TabIndex = 5;
         // 
@@ -178,7 +178,7 @@ public class ContactDetailForm : DependentInformationForm {
         this.activitiesTab.Dock = System.Windows.Forms.DockStyle.Fill;
         this.activitiesTab.InformationForm = null;
         this.activitiesTab.Location = new System.Drawing.Point(0, 0);
-        this.activitiesTab.Name = StringLookup.a("7\u001E3)9/))354\u0013.?7)\n;=?");
+        this.activitiesTab.Name = StringDecoder.DecodeString("7\u001E3)9/))354\u0013.?7)\n;=?");
         this.activitiesTab.Size = new System.Drawing.Size(672, 372);
         this.activitiesTab.TabIndex = 4;
         // 
@@ -188,7 +188,7 @@ public class ContactDetailForm : DependentInformationForm {
         this.notesTab.Dock = System.Windows.Forms.DockStyle.Fill;
         this.notesTab.InformationForm = null;
         this.notesTab.Location = new System.Drawing.Point(0, 0);
-        this.notesTab.Name = StringLookup.a("7\u001E?.;36)\n;=?");
+        this.notesTab.Name = StringDecoder.DecodeString("7\u001E?.;36)\n;=?");
         this.notesTab.Size = new System.Drawing.Size(672, 372);
         this.notesTab.TabIndex = 3;
         // 
@@ -198,7 +198,7 @@ public class ContactDetailForm : DependentInformationForm {
         this.relatedTab.Dock = System.Windows.Forms.DockStyle.Fill;
         this.relatedTab.InformationForm = null;
         this.relatedTab.Location = new System.Drawing.Point(0, 0);
-        this.relatedTab.Name = StringLookup.a("7\u001B>>(?))\n;=?");
+        this.relatedTab.Name = StringDecoder.DecodeString("7\u001B>>(?))\n;=?");
         this.relatedTab.Size = new System.Drawing.Size(672, 372);
         this.relatedTab.TabIndex = 2;
         // 
@@ -209,7 +209,7 @@ public class ContactDetailForm : DependentInformationForm {
         this.leftDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Left;
         this.leftDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
         this.leftDockArea.Location = new System.Drawing.Point(0, 42);
-        this.leftDockArea.Name = StringLookup.a("\u0005\u001954.;9.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u0016?<.");
+        this.leftDockArea.Name = StringDecoder.DecodeString("\u0005\u001954.;9.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u0016?<.");
         this.leftDockArea.Size = new System.Drawing.Size(0, 394);
         this.leftDockArea.ToolbarsManager = this.toolbarsManager;
         // 
@@ -220,7 +220,7 @@ public class ContactDetailForm : DependentInformationForm {
         this.rightDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Right;
         this.rightDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
         this.rightDockArea.Location = new System.Drawing.Point(672, 42);
-        this.rightDockArea.Name = StringLookup.a("\u0005\u001954.;9.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
+        this.rightDockArea.Name = StringDecoder.DecodeString("\u0005\u001954.;9.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00083=2.");
         this.rightDockArea.Size = new System.Drawing.Size(0, 394);
         this.rightDockArea.ToolbarsManager = this.toolbarsManager;
         // 
@@ -231,7 +231,7 @@ public class ContactDetailForm : DependentInformationForm {
         this.topDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Top;
         this.topDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
         this.topDockArea.Location = new System.Drawing.Point(0, 0);
-        this.topDockArea.Name = StringLookup.a("\u0005\u001954.;9.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u000E5*");
+        this.topDockArea.Name = StringDecoder.DecodeString("\u0005\u001954.;9.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u000E5*");
         this.topDockArea.Size = new System.Drawing.Size(672, 42);
         this.topDockArea.ToolbarsManager = this.toolbarsManager;
         // 
@@ -242,7 +242,7 @@ public class ContactDetailForm : DependentInformationForm {
         this.bottomDockArea.DockedPosition = Infragistics.Win.UltraWinToolbars.DockedPosition.Bottom;
         this.bottomDockArea.ForeColor = System.Drawing.SystemColors.ControlText;
         this.bottomDockArea.Location = new System.Drawing.Point(0, 436);
-        this.bottomDockArea.Name = StringLookup.a("\u0005\u001954.;9.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
+        this.bottomDockArea.Name = StringDecoder.DecodeString("\u0005\u001954.;9.\u00134<5(7;.354\u001C5(7\u0005\u000E5568;()\u0005\u001E591\u0005\u001B(?;\u0005\u00185..57");
         this.bottomDockArea.Size = new System.Drawing.Size(672, 0);
         this.bottomDockArea.ToolbarsManager = this.toolbarsManager;
         // 
@@ -256,52 +256,52 @@ public class ContactDetailForm : DependentInformationForm {
         this.tabStrip.Controls.Add(this.documentsTabPage);
         this.tabStrip.Dock = System.Windows.Forms.DockStyle.Fill;
         this.tabStrip.Location = new System.Drawing.Point(0, 42);
-        this.tabStrip.Name = StringLookup.a("7\u000E;8\t.(3*");
+        this.tabStrip.Name = StringDecoder.DecodeString("7\u000E;8\t.(3*");
         this.tabStrip.Renderer = tabStripRenderer;
         this.tabStrip.Size = new System.Drawing.Size(672, 394);
         this.tabStrip.TabIndex = 0;
-        this.tabStrip.Text = StringLookup.a("\u000E;8\t.(3*");
+        this.tabStrip.Text = StringDecoder.DecodeString("\u000E;8\t.(3*");
         // 
         // detailsTabPage
         // 
         this.detailsTabPage.Anchor = System.Windows.Forms.AnchorStyles.None;
         this.detailsTabPage.Controls.Add(this.contactDetailsTab);
-        this.detailsTabPage.Key = StringLookup.a("\u000E;8\t.(3*\n;=?");
+        this.detailsTabPage.Key = StringDecoder.DecodeString("\u000E;8\t.(3*\n;=?");
         this.detailsTabPage.Location = new System.Drawing.Point(0, 22);
-        this.detailsTabPage.Name = StringLookup.a("7\u001D?4?(;6\u000E;8\t.(3*\n;=?");
+        this.detailsTabPage.Name = StringDecoder.DecodeString("7\u001D?4?(;6\u000E;8\t.(3*\n;=?");
         this.detailsTabPage.Size = new System.Drawing.Size(672, 372);
         this.detailsTabPage.TabIndex = 0;
-        this.detailsTabPage.Text = StringLookup.a("\u001D?4?(;6");
+        this.detailsTabPage.Text = StringDecoder.DecodeString("\u001D?4?(;6");
         // 
         // relatedTabPage
         // 
         this.relatedTabPage.Anchor = System.Windows.Forms.AnchorStyles.None;
         this.relatedTabPage.Controls.Add(this.relatedTab);
-        this.relatedTabPage.Key = StringLookup.a("\u001B>>(?))\n;=?");
+        this.relatedTabPage.Key = StringDecoder.DecodeString("\u001B>>(?))\n;=?");
         this.relatedTabPage.Location = new System.Drawing.Point(0, 22);
-        this.relatedTabPage.Name = StringLookup.a("7\u001B>>(?))\u000E;8\t.(3*\n;=?");
+        this.relatedTabPage.Name = StringDecoder.DecodeString("7\u001B>>(?))\u000E;8\t.(3*\n;=?");
         this.relatedTabPage.Size = new System.Drawing.Size(672, 372);
         this.relatedTabPage.TabIndex = 1;
-        this.relatedTabPage.Text = StringLookup.a("\u001B>>(?))");
+        this.relatedTabPage.Text = StringDecoder.DecodeString("\u001B>>(?))");
         // 
         // notesTabPage
         // 
         this.notesTabPage.Anchor = System.Windows.Forms.AnchorStyles.None;
         this.notesTabPage.Controls.Add(this.notesTab);
-        this.notesTabPage.Key = StringLookup.a("\u001E?.;36)\n;=?");
+        this.notesTabPage.Key = StringDecoder.DecodeString("\u001E?.;36)\n;=?");
         this.notesTabPage.Location = new System.Drawing.Point(0, 22);
-        this.notesTabPage.Name = StringLookup.a("7\u001E?.;36)\u000E;8\t.(3*\n;=?");
+        this.notesTabPage.Name = StringDecoder.DecodeString("7\u001E?.;36)\u000E;8\t.(3*\n;=?");
         this.notesTabPage.Size = new System.Drawing.Size(672, 372);
         this.notesTabPage.TabIndex = 2;
-        this.notesTabPage.Text = StringLookup.a("\u001E?.;36)");
+        this.notesTabPage.Text = StringDecoder.DecodeString("\u001E?.;36)");
         // 
         // activitiesTabPage
         // 
         this.activitiesTabPage.Anchor = System.Windows.Forms.AnchorStyles.None;
         this.activitiesTabPage.Controls.Add(this.activitiesTab);
-        this.activitiesTabPage.Key = StringLookup.a("\u001E3)9/))354\u0013.?7)\n;=?");
+        this.activitiesTabPage.Key = StringDecoder.DecodeString("\u001E3)9/))354\u0013.?7)\n;=?");
         this.activitiesTabPage.Location = new System.Drawing.Point(0, 22);
-        this.activitiesTabPage.Name = StringLookup.a("7\u001E3)9/))354\u0013.?7)\u000E;8\t.(3*\n;=?");
+        this.activitiesTabPage.Name = StringDecoder.DecodeString("7\u001E3)9/))354\u0013.?7)\u000E;8\t.(3*\n;=?");
         this.activitiesTabPage.Size = new System.Drawing.Size(672, 372);
         this.activitiesTabPage.TabIndex = 3;
         this.activitiesTabPage.Text = "";
@@ -310,12 +310,12 @@ public class ContactDetailForm : DependentInformationForm {
         // 
         this.documentsTabPage.Anchor = System.Windows.Forms.AnchorStyles.None;
         this.documentsTabPage.Controls.Add(this.documentsTab);
-        this.documentsTabPage.Key = StringLookup.a("\u00123).5(#\n;=?");
+        this.documentsTabPage.Key = StringDecoder.DecodeString("\u00123).5(#\n;=?");
         this.documentsTabPage.Location = new System.Drawing.Point(0, 22);
-        this.documentsTabPage.Name = StringLookup.a("7\u00123).5(#\u000E;8\t.(3*\n;=?");
+        this.documentsTabPage.Name = StringDecoder.DecodeString("7\u00123).5(#\u000E;8\t.(3*\n;=?");
         this.documentsTabPage.Size = new System.Drawing.Size(672, 372);
         this.documentsTabPage.TabIndex = 4;
-        this.documentsTabPage.Text = StringLookup.a("\u00123).5(#");
+        this.documentsTabPage.Text = StringDecoder.DecodeString("\u00123).5(#");
         // 
         // ContactDetailForm
         // 
@@ -329,8 +329,8 @@ public class ContactDetailForm : DependentInformationForm {
         this.Controls.Add(this.bottomDockArea);
         this.Controls.Add(this.statusBar);
         this.MinimumSize = new System.Drawing.Size(680, 496);
-        this.Name = StringLookup.a("\u001954.;9.\u00134<5(7;.354\u001C5(7");
-        this.Text = StringLookup.a("\u001954.;9.\u00134<5(7;.354\u001C5(7");
+        this.Name = StringDecoder.DecodeString("\u001954.;9.\u00134<5(7;.354\u001C5(7");
+        this.Text = StringDecoder.DecodeString("\u001954.;9.\u00134<5(7;.354\u001C5(7");
         this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
         ((ISupportInitialize)(this.toolbarsManager)).EndInit();
         ((ISupportInitialize)(this.tabStrip)).EndInit();
@@ -452,7 +452,7 @@ public class RelatedRecordsTab : ContactDetailForm.ContactTabBase {
         this.bottomPanel.Controls.Add(this.lowerGrid);
         this.bottomPanel.Controls.Add(this.lowerLabel);
         this.bottomPanel.Location = new System.Drawing.Point(0, 192);
-        this.bottomPanel.Name = StringLookup.a("7\r?8\n;4?6");
+        this.bottomPanel.Name = StringDecoder.DecodeString("7\r?8\n;4?6");
         this.bottomPanel.Size = new System.Drawing.Size(680, 120);
         StatusBarHelper.SetStatusBarText((Component)this.bottomPanel, "");
         this.bottomPanel.TabIndex = 1;
@@ -463,21 +463,21 @@ public class RelatedRecordsTab : ContactDetailForm.ContactTabBase {
         this.lowerGrid.DisplayLayout.TabNavigation = Infragistics.Win.UltraWinGrid.TabNavigation.NextControlOnLastCell;
         this.lowerGrid.a("");
         this.lowerGrid.Location = new System.Drawing.Point(8, 24);
-        this.lowerGrid.Name = StringLookup.a("7\r?8\u001D(3>");
-        this.lowerGrid.b(StringLookup.a("\r?8"));
+        this.lowerGrid.Name = StringDecoder.DecodeString("7\r?8\u001D(3>");
+        this.lowerGrid.b(StringDecoder.DecodeString("\r?8"));
         this.lowerGrid.c(true);
         this.lowerGrid.ShowRowNumbers = true;
         this.lowerGrid.Size = new System.Drawing.Size(664, 88);
         StatusBarHelper.SetStatusBarText(this.lowerGrid, "");
         this.lowerGrid.TabIndex = 1;
-        this.lowerGrid.Text = StringLookup.a("\r?8");
+        this.lowerGrid.Text = StringDecoder.DecodeString("\r?8");
         // 
         // upperPanel
         // 
         this.upperPanel.Controls.Add(this.upperGrid);
         this.upperPanel.Controls.Add(this.upperLabel);
         this.upperPanel.Location = new System.Drawing.Point(0, 32);
-        this.upperPanel.Name = StringLookup.a("7\u001B>>(?))\n;4?6");
+        this.upperPanel.Name = StringDecoder.DecodeString("7\u001B>>(?))\n;4?6");
         this.upperPanel.Size = new System.Drawing.Size(680, 144);
         StatusBarHelper.SetStatusBarText((Component)this.upperPanel, "");
         this.upperPanel.TabIndex = 0;
@@ -488,14 +488,14 @@ public class RelatedRecordsTab : ContactDetailForm.ContactTabBase {
         this.upperGrid.DisplayLayout.TabNavigation = Infragistics.Win.UltraWinGrid.TabNavigation.NextControlOnLastCell;
         this.upperGrid.a("");
         this.upperGrid.Location = new System.Drawing.Point(8, 24);
-        this.upperGrid.Name = StringLookup.a("7\u001B>>(?))\u001D(3>");
-        this.upperGrid.b(StringLookup.a("\u001B>>(?))?)"));
+        this.upperGrid.Name = StringDecoder.DecodeString("7\u001B>>(?))\u001D(3>");
+        this.upperGrid.b(StringDecoder.DecodeString("\u001B>>(?))?)"));
         this.upperGrid.c(true);
         this.upperGrid.ShowRowNumbers = true;
         this.upperGrid.Size = new System.Drawing.Size(664, 112);
         StatusBarHelper.SetStatusBarText(this.upperGrid, "");
         this.upperGrid.TabIndex = 1;
-        this.upperGrid.Text = StringLookup.a("\u001B>>(?))?)");
+        this.upperGrid.Text = StringDecoder.DecodeString("\u001B>>(?))?)");
         // 
         // containerPanel
         // 
@@ -503,7 +503,7 @@ public class RelatedRecordsTab : ContactDetailForm.ContactTabBase {
         this.containerPanel.Controls.Add(this.upperPanel);
         this.containerPanel.Controls.Add(this.bottomPanel);
         this.containerPanel.Location = new System.Drawing.Point(0, 0);
-        this.containerPanel.Name = StringLookup.a("7\t*(34=?(\n;4?6");
+        this.containerPanel.Name = StringDecoder.DecodeString("7\t*(34=?(\n;4?6");
         this.containerPanel.Size = new System.Drawing.Size(680, 392);
         StatusBarHelper.SetStatusBarText((Component)this.containerPanel, "");
         this.containerPanel.TabIndex = 0;
@@ -515,7 +515,7 @@ public class RelatedRecordsTab : ContactDetailForm.ContactTabBase {
         this.upperLabel.Size = new System.Drawing.Size(56, 23);
         StatusBarHelper.SetStatusBarText((Component)this.upperLabel, "");
         this.upperLabel.TabIndex = 0;
-        this.upperLabel.Text = StringLookup.a("|\u001B>>(?))`");
+        this.upperLabel.Text = StringDecoder.DecodeString("|\u001B>>(?))`");
         // 
         // lowerLabel
         // 
@@ -529,7 +529,7 @@ public class RelatedRecordsTab : ContactDetailForm.ContactTabBase {
         // RelatedRecordsTab
         // 
         this.Controls.Add(this.containerPanel);
-        this.Name = StringLookup.a("\u0019\u0013\u001B>>(?))\n;=?");
+        this.Name = StringDecoder.DecodeString("\u0019\u0013\u001B>>(?))\n;=?");
         this.Size = new System.Drawing.Size(680, 400);
         StatusBarHelper.SetStatusBarText(this, "");
         this.bottomPanel.ResumeLayout(false);

@@ -364,4 +364,38 @@ public class CommandEventArgs
 		get { return handled; }
 		set { handled = value; }
 	}
+
+	// The update handlers of the program reach the tool and the handled flag under these names too.
+
+	public IValueControl CommandItem {
+		get { return ValueControl; }
+	}
+
+	public IValueControl PropertySet {
+		get { return ValueControl; }
+	}
+
+	public IValueControl GetTool() {
+		return ValueControl;
+	}
+
+	public IValueControl GetCommandTarget() {
+		return ValueControl;
+	}
+
+	public bool IsUpdated() {
+		return handled;
+	}
+
+	public void SetUpdated(bool value) {
+		handled = value;
+	}
+
+	public bool IsDetailsEnabled() {
+		return handled;
+	}
+
+	public void IsDetailsEnabled(bool value) {
+		handled = value;
+	}
 }

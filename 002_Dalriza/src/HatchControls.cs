@@ -192,6 +192,18 @@ public class HatchPreviewControl : Control
 	/// <summary>The hatch style.</summary>
 	public HatchStyle e() { return hatchStyle; }
 
+	// The same values under the names the label pages of the main program use.
+	public Color GetForeColor() { return a(); }
+	public void SetForeColor(Color color) { a(color); Invalidate(); }
+	public Color GetBackColor() { return b(); }
+	public void SetBackColor(Color color) { b(color); Invalidate(); }
+	public bool GetIsHatch() { return d(); }
+	/// <summary>Sets whether the sample is hatched.</summary>
+	public void SetUseBaseValues(bool hatch) { a(hatch); Invalidate(); }
+	public HatchStyle GetHatchStyle() { return e(); }
+	public void SetHatchStyle(HatchStyle style) { a(style); Invalidate(); }
+	public void SetBorderColor(Color color) { c(color); Invalidate(); }
+
 	public void CopyFrom(HatchPreviewControl source)
 	{
 		foreColor = source.foreColor;

@@ -375,6 +375,21 @@ public abstract class RecordBase : DataRowRecord
 		return IsValidRecordId(id);
 	}
 
+	/// <summary>The highest priority number a record holds; it and above mean unprioritized.</summary>
+	public const int UnprioritizedValue = 100000;
+
+	/// <summary>A priority as a grid cell holds it: empty for an unprioritized record.</summary>
+	public static object PriorityToCellValue(int priority)
+	{
+		return priority < 0 || priority >= UnprioritizedValue ? (object)DBNull.Value : priority;
+	}
+
+	/// <summary>A number (a priority or a row number) as a grid shows it: empty when there is none.</summary>
+	public static object ToDisplayValue(int value)
+	{
+		return PriorityToCellValue(value);
+	}
+
 	public static bool IsGuidValue(object value)
 	{
 		return value is Guid && (Guid)value != Guid.Empty;

@@ -27,6 +27,13 @@ public abstract class RecordCollectionBase : CachedRecordCollection
 		return criteria;
 	}
 
+	/// <summary>The database the collection's records are read from (child collections take their parent record's).</summary>
+	protected PlannerDatabase Database
+	{
+		get { return database; }
+		set { database = value; }
+	}
+
 	/// <summary>The records as a new list.</summary>
 	public ArrayList ToArrayList()
 	{
