@@ -125,6 +125,11 @@ public class ActionTrackingBase : TextBox, System.ComponentModel.ISupportInitial
 		SetScrollBars(value);
 	}
 
+	public void NotifyPropertyChanged(ScrollBars value)
+	{
+		SetScrollBars(value);
+	}
+
 	public void BeginInit()
 	{
 		SuspendLayout();

@@ -19,4 +19,10 @@ public partial class AppointmentCalendarForm
 		calendarView.SetColumnCount(7);
 		Controls.Add(calendarView);
 	}
+
+	/// <summary>Opens the form of the appointment; with modifyMode a recurring one opens as its series.</summary>
+	protected virtual void ShowAppointmentInformationForm(EventId appointmentId, Appointment appointment, DateTime start, DateTime end, bool modifyMode)
+	{
+		appointmentView.OpenAppointmentForm(appointmentId, appointment, start, end, modifyMode);
+	}
 }

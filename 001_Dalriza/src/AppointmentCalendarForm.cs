@@ -15,7 +15,7 @@ public partial class AppointmentCalendarForm : TimesheetForm.WeekPage
 	protected override void OnLoad(EventArgs e)
 	{
 		base.OnLoad( e );
-		calendarView.Initialize( GetDocument().GetToolbarsManager() );
+		calendarView.Initialize( ToolbarsManager );
 
 		calendarView.ApplyTimeStyle( Color.LightGoldenrodYellow );
 	}
@@ -221,7 +221,7 @@ public partial class AppointmentCalendarForm : TimesheetForm.WeekPage
 	// Opens the given TimeChart for editing
 	protected virtual void EditTimeChart(object timeChartId)
 	{
-		if( RecordEditForm.IsValidTimeChartId( timeChartId ) )
+		if( RecordBase.IsValidId( timeChartId ) )
 		{
 			AppearanceStyles.OpenOrActivateForm( GetDocument(), 170,
 				timeChartId, typeof( RecordTabbedForm ), false );

@@ -95,7 +95,7 @@ public partial class AppointmentPage : AppointmentForm.AppointmentFormBase
 		if (base.GetRecord())
 		{
 			pendingStart = GetDocument();
-			if (RecordEditForm.IsSpecified(pendingStart))
+			if (RecordBase.IsSpecified(pendingStart))
 			{
 				start = pendingStart;
 			}
@@ -105,7 +105,7 @@ public partial class AppointmentPage : AppointmentForm.AppointmentFormBase
 			start = appt.StartDateTime;
 		}
 
-		startDateEditor.SetDate(start, RecordEditForm.IsSpecified(start));
+		startDateEditor.SetDate(start, RecordBase.IsSpecified(start));
 		startDateList.SelectTime(start);
 		allDayCheckBox.Checked = appt.IsAllDayEvent;
 
@@ -113,7 +113,7 @@ public partial class AppointmentPage : AppointmentForm.AppointmentFormBase
 		if (base.GetRecord())
 		{
 			DateTime pendingEnd = GetPendingEndDate();
-			if (RecordEditForm.IsSpecified(pendingEnd))
+			if (RecordBase.IsSpecified(pendingEnd))
 			{
 				end = pendingEnd;
 			}
@@ -123,7 +123,7 @@ public partial class AppointmentPage : AppointmentForm.AppointmentFormBase
 			end = appt.EndDateTime;
 		}
 
-		endDateEditor.SetDate(end, RecordEditForm.IsSpecified(end));
+		endDateEditor.SetDate(end, RecordBase.IsSpecified(end));
 		endDateList.SelectTime(end);
 		endDateList.SetReferenceTime(start);
 
@@ -190,7 +190,7 @@ public partial class AppointmentPage : AppointmentForm.AppointmentFormBase
 		TaskRecord task;
 		Project3 project;
 
-		if (RecordEditForm.IsSpecified(taskId))
+		if (RecordBase.IsSpecified(taskId))
 		{
 			task = ((DataSetBase)((DetailInformationFormBase)this).GetMainDatabase()).HasParentRoot().GetTaskTable().FindById(taskId);
 			if (task != null)
@@ -203,7 +203,7 @@ public partial class AppointmentPage : AppointmentForm.AppointmentFormBase
 			return;
 		}
 
-		if (RecordEditForm.IsSpecified(projectId))
+		if (RecordBase.IsSpecified(projectId))
 		{
 			project = ((DataSetBase)((DetailInformationFormBase)this).GetMainDatabase()).HasParentRoot().GetProjectTable().FindById(projectId);
 			if (project != null)

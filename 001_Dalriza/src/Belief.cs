@@ -14,7 +14,7 @@ public partial class Belief : RecordBase
 	{
 		db.Get( TableName ).AddLoadedRecord( this );
 
-		if( ! RecordEditForm.HasValue( BeliefId ) )
+		if( ! RecordBase.HasValue( BeliefId ) )
 			BeliefId = Guid.NewGuid();
 	}
 	public Belief( Belief copy )
@@ -24,7 +24,7 @@ public partial class Belief : RecordBase
 		{
 			db.Get( TableName ).AddLoadedRecord( copy , this );
 
-			if( ! RecordEditForm.HasValue( BeliefId ) )
+			if( ! RecordBase.HasValue( BeliefId ) )
 				BeliefId = Guid.NewGuid();
 		}
 		else
@@ -33,7 +33,7 @@ public partial class Belief : RecordBase
 
 	public Belief( DataRow row  ) : base( row )
 	{
-		if( ! RecordEditForm.HasValue( BeliefId ) )
+		if( ! RecordBase.HasValue( BeliefId ) )
 			BeliefId = Guid.NewGuid();
 	}
 
@@ -48,7 +48,7 @@ public partial class Belief : RecordBase
 		if( replacements == null )
 			replacements = new Hashtable();
 
-		RecordEditForm clone = CopyShallow();
+		RecordBase clone = CopyShallow();
 
 		doCopyDeep( (EmpoweringBelief) clone, replacements );
 
@@ -101,7 +101,7 @@ public partial class Belief : RecordBase
 
 	public override bool HasPotentialParentInCollection()
 	{
-		return RecordEditForm.HasValue( ParentBeliefId );
+		return RecordBase.HasValue( ParentBeliefId );
 	}
 
 	private void doCopyDeep( EmpoweringBelief targetObject , Hashtable replacements )

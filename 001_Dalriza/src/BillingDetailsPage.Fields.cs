@@ -11,7 +11,7 @@ public partial class BillingDetailsPage
 	private System.Windows.Forms.TextBox completedTextBox;
 	private System.Windows.Forms.Label createdLabel;
 	private System.Windows.Forms.TextBox createdTextBox;
-	private TrackingRecord descriptionEditor;
+	private ActionTrackingBase descriptionEditor;
 	private System.Windows.Forms.Label descriptionLabel;
 	private System.Windows.Forms.Label mileageLabel;
 	private System.Windows.Forms.TextBox mileageTextBox;

@@ -87,7 +87,7 @@ public partial class BillingDetailsPage :
 		this.mileageLabel = new System.Windows.Forms.Label();
 		this.mileageTextBox = new System.Windows.Forms.TextBox();
 		this.descriptionLabel = new System.Windows.Forms.Label();
-		this.descriptionEditor = new TrackingRecord();
+		this.descriptionEditor = new ActionTrackingBase();
 		this.createdLabel = new System.Windows.Forms.Label();
 		this.createdTextBox = new System.Windows.Forms.TextBox();
 		this.completedLabel = new System.Windows.Forms.Label();

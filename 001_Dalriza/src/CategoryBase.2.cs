@@ -10,17 +10,17 @@ public partial class CategoryBase
 	}
 	public static Category[] FindCategories(DataSetBase context, RecordSelectCriteria criteria)
 	{
-		return context.a().a().a(criteria);
+		return (Category[])context.TableOf(DataSetBase.RecordType.ResultAreaCategoriesTable).Select(criteria).ToArray(typeof(Category));
 	}
 	public override System.Reflection.PropertyInfo GetProperty(string name)
 	{
 		PlannerDatabase database = this.Database;
-		return ((DataSetBase)database).a().a().a(name);
+		return database.TableOf(DataSetBase.RecordType.ResultAreaCategoriesTable).GetPropertyInfo(name);
 	}
 	public override System.Reflection.PropertyInfo[] GetProperties(params string[] names)
 	{
 		PlannerDatabase database = this.Database;
-		return ((DataSetBase)database).a().a().a(names);
+		return database.TableOf(DataSetBase.RecordType.ResultAreaCategoriesTable).GetPropertyInfo(names);
 	}
 	public static object GetCategoryColumnValue(DataRow row)
 	{
@@ -115,7 +115,7 @@ public partial class CategoryBase
 		{
 			PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringDecoder.DecodeString("\x001E;.;8;)?")];
 			if (database != null)
-				this.SetDatabaseTable(((DataSetBase)database).a().a());
+				this.SetDatabaseTable(database.TableOf(DataSetBase.RecordType.ResultAreaCategoriesTable));
 		}
 	}
 	[RecurringCalendarEvent("RecordId")]

@@ -12,7 +12,7 @@ public partial class CategoryBase : RecordBase
 	//so that the record is sufficiently initialized for insertion into the database.
 	public CategoryBase(DataSetBase database)
 	{
-		database.GetTableAccessor().GetCategoryTable().AddRecordToCollection(this);
+		database.TableOf(DataSetBase.RecordType.ResultAreaCategoriesTable).InitializeRecord(this);
 		if (!RecordBase.IsSet(CategoryId))
 			CategoryId = Guid.NewGuid();
 	}
@@ -22,7 +22,7 @@ public partial class CategoryBase : RecordBase
 	{
 		PlannerDatabase database = (PlannerDatabase) category.Database;
 		if (database != null) {
-			database.GetTableAccessor().GetCategoryTable().DuplicateRecord(category, this);
+			database.TableOf(DataSetBase.RecordType.ResultAreaCategoriesTable).DuplicateRecord(category, this);
 			if (!RecordBase.IsSet(CategoryId))
 			CategoryId = Guid.NewGuid();
 		} else
@@ -66,12 +66,12 @@ public partial class CategoryBase : RecordBase
 
 	public static Category FindCategory(DataSetBase database, Guid id)
 	{
-		return database.GetTableAccessor().GetCategoryTable().LoadRecord(id);
+		return (Category)database.TableOf(DataSetBase.RecordType.ResultAreaCategoriesTable)[id];
 	}
 
 	public static ArrayList SelectCategories(DataSetBase database, RecordSelectCriteria criteria)
 	{
-		return database.GetTableAccessor().GetCategoryTable().Load(criteria);
+		return database.TableOf(DataSetBase.RecordType.ResultAreaCategoriesTable).Select(criteria);
 	}
 
 	public static object GetColumnValue(DataRow record)

@@ -57,7 +57,7 @@ public class CloneDatabaseForm : WizardForm2
 		objSelect = new RecordSelectCriteria(true);
 		objSelect.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, m_gProjectId);
 
-		((DataSetBase)ClonedDatabase).HasParentRoot().GetTable().CopyRecords(((DataSetBase)MainDatabase).HasParentRoot().GetTable(), objSelect);
+		ClonedDatabase.TaskTable.CopyRecords(MainDatabase.TaskTable, objSelect);
 
 		return true;
 	}

@@ -226,9 +226,9 @@ public partial class Contact
 			// ContactHistoryEntry.Contact Foreign Key Resolution
 			selector = new RecordSelectCriteria( true );
 			selector.AddFilter( StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
-			foreach( ContactHistoryEntry currentContactHistoryEntry in masterDatabase.Tables.ContactHistoryEntry.SelectBase( selector ) )
+			foreach( HistoryEntry currentContactHistoryEntry in masterDatabase.Tables.ContactHistoryEntry.SelectBase( selector ) )
 			{
-				ContactHistoryEntry Copy_currentContactHistoryEntry = (ContactHistoryEntry) SelectByPrimaryKey_Existing( currentContactHistoryEntry, StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), equivalences );
+				HistoryEntry Copy_currentContactHistoryEntry = (HistoryEntry) SelectByPrimaryKey_Existing( currentContactHistoryEntry, StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), equivalences );
 				if( null != Copy_currentContactHistoryEntry )
 				{
 					Copy_currentContactHistoryEntry.Contact = copy;

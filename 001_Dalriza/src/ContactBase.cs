@@ -248,9 +248,9 @@ public partial class ContactBase : RecordBase
 
 			crit = new Dalriza.Record.RecordSelectCriteria(true);
 			crit.AddFilter(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
-			foreach (ContactHistoryEntry record in idb.Tables.ContactContactHistoryIds.Select(crit))
+			foreach (HistoryEntry record in idb.Tables.ContactContactHistoryIds.Select(crit))
 			{
-				ContactHistoryEntry rc = (ContactHistoryEntry)base.GetDuplicateObject(record, ContactProperties.kContactId, duplicateHash);
+				HistoryEntry rc = (HistoryEntry)base.GetDuplicateObject(record, ContactProperties.kContactId, duplicateHash);
 				if (rc != null)
 				{
 					rc.Contact = c;
@@ -1094,7 +1094,7 @@ public partial class ContactBase : RecordBase
 
 		protected override void AssociateRecord(GridRecord record)
 		{
-			ContactHistoryEntry stdContactContactHistoryId = (ContactHistoryEntry)record;
+			HistoryEntry stdContactContactHistoryId = (HistoryEntry)record;
 			stdContactContactHistoryId.ContactId = parentContactItem.ContactId;
 			InvalidateCache();
 		}

@@ -40,7 +40,7 @@ public class ContactHistoryForm : DependentInformationForm
 
 	#region Constructor and Event Handlers
 	public ContactHistoryForm(
-		DependentInformationForm masterForm, 
+		RecordInformationForm masterForm, 
 		ViewContext queryForm, 
 		PlannerDatabase formData,
 		object record) : base(masterForm, queryForm, formData)
@@ -74,8 +74,6 @@ public class ContactHistoryForm : DependentInformationForm
 
 	protected override void UpdateCaption()
 	{
-		// Get the calculcated name now.
-		CalculateCaption();
 		// Get the extra stuff here.
 		string contactList = string.Empty;
 			// Get the query form here.
@@ -193,7 +191,7 @@ public class ContactHistoryForm : DependentInformationForm
         // 
         // _masterEntryControl
         // 
-        this._masterEntryControl.IsDetailsEnabled = true;
+        this._masterEntryControl.SetAppearanceEnabled(true);
         this._masterEntryControl.Dock = System.Windows.Forms.DockStyle.Fill;
         this._masterEntryControl.InformationForm = null;
         this._masterEntryControl.Location = new System.Drawing.Point(0, 0);

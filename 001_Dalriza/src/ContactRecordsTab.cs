@@ -17,8 +17,8 @@ public class ContactRecordsTab : ContactForm.ContactTabBase
 		InitializeComponent();
 
 		layout = new SpringLayoutManager(components);
-		layout.a(SpringerOrientation.Vertical);
-		layout.a(mainPanel);
+		layout.Orientation = SpringerOrientation.Vertical;
+		layout.Attach(mainPanel);
 		layout.AddControl(notesPanel, 1.0);
 		layout.AddControl(historyPanel, 1.0);
 	}
@@ -37,21 +37,21 @@ public class ContactRecordsTab : ContactForm.ContactTabBase
 
 		if (isFirstTime)
 		{
-			((DataSetBase)GetClonedDatabase()).HasParentRoot().a().a(((DataSetBase)GetDocument().a()).HasParentRoot().a(), GetDetailRecordCriteria());
-			RegisterRecordTable(((DataSetBase)GetClonedDatabase()).HasParentRoot().a());
+			GetClonedDatabase().TableOf(DataSetBase.RecordType.ContactAddressTable).CopyFrom(GetDocument().GetDatabase().TableOf(DataSetBase.RecordType.ContactAddressTable), GetDetailRecordCriteria());
+			RegisterRecordTable(GetClonedDatabase().TableOf(DataSetBase.RecordType.ContactAddressTable));
 
 			addressCollection = new AddressCollection(GetClonedDatabase(), GetDetailRecordCriteria());
 			addressCollection.FilterOnContactId(GetRecordId());
 			notesGrid.a(addressCollection);
-			notesGrid.a(GetDocument().a(4020L));
+			notesGrid.a(GetDocument().GetRecordView(4020L));
 
-			((DataSetBase)GetClonedDatabase()).HasParentRoot().a().a(((DataSetBase)GetDocument().a()).HasParentRoot().a(), GetDetailRecordCriteria());
-			RegisterRecordTable(((DataSetBase)GetClonedDatabase()).HasParentRoot().a());
+			GetClonedDatabase().TableOf(DataSetBase.RecordType.ContactWebTable).CopyFrom(GetDocument().GetDatabase().TableOf(DataSetBase.RecordType.ContactWebTable), GetDetailRecordCriteria());
+			RegisterRecordTable(GetClonedDatabase().TableOf(DataSetBase.RecordType.ContactWebTable));
 
 			historySource = new ContactHistorySource(GetClonedDatabase(), GetDetailRecordCriteria());
 			historySource.FilterOnContactId(GetRecordId());
 			historyGrid.a(historySource);
-			historyGrid.a(GetDocument().a(4030L));
+			historyGrid.a(GetDocument().GetRecordView(4030L));
 		}
 	}
 

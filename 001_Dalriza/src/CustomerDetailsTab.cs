@@ -14,8 +14,8 @@ public partial class CustomerDetailsTab : ContactForm.ContactTabBase
 		InitializeComponent();
 
 		layout = new SpringLayoutManager(components);
-		layout.a(SpringerOrientation.Vertical);
-		layout.a(mainPanel);
+		layout.Orientation = SpringerOrientation.Vertical;
+		layout.Attach(mainPanel);
 		layout.AddControl(sourcesPanel, 1.0);
 		layout.AddControl(detailsPanel, 1.0);
 	}
@@ -42,16 +42,16 @@ public partial class CustomerDetailsTab : ContactForm.ContactTabBase
 	    department.Text = record.Department;
 	    profession.Text = record.Profession;
 
-	    notes.a(record.Notes);
+	    notes.LoadRtf(record.Notes);
 		if (isFirstTime)
 		{
-			((DataSetBase)GetClonedDatabase()).HasParentRoot().a().a(((DataSetBase)GetDocument().a()).HasParentRoot().a(), GetDetailRecordCriteria());
-			RegisterRecordTable(((DataSetBase)GetClonedDatabase()).HasParentRoot().a());
+			GetClonedDatabase().TableOf(DataSetBase.RecordType.ContactImportantDatesTable).CopyFrom(GetDocument().GetDatabase().TableOf(DataSetBase.RecordType.ContactImportantDatesTable), GetDetailRecordCriteria());
+			RegisterRecordTable(GetClonedDatabase().TableOf(DataSetBase.RecordType.ContactImportantDatesTable));
 
 			customerSource = new CustomerSource(GetClonedDatabase(), GetDetailRecordCriteria());
 			customerSource.FilterOnContactId(GetRecordId());
 			grid2.a(customerSource);
-			grid2.a(GetDocument().a(4040L));
+			grid2.a(GetDocument().GetRecordView(4040L));
 		}
 	}
 
@@ -69,7 +69,7 @@ public partial class CustomerDetailsTab : ContactForm.ContactTabBase
 		record.Children = children.Text;
 		record.Department = department.Text;
 	    record.Profession = profession.Text;
-	    record.Notes = notes.d();
+	    record.Notes = notes.GetRtf();
 
 		grid2.UpdateData();
 	}

@@ -25,8 +25,8 @@ using Dalriza.Record;
     #endregion
     }
 
-    public class BeliefCollection : RecordCollectionBase
+    public class BeliefCollection : GoalChildCollection
     { public BeliefCollection( PlannerDatabase Db, RecordSelectCriteria SC)
-        : base( Db, SC )
+        : base( Db, SC, DataSetBase.RecordType.GoalEmpoweringBeliefsTable )
       {}
     }

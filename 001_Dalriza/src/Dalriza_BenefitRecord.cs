@@ -25,9 +25,9 @@ using Dalriza.Record;
     #endregion
     }
 
-    public class BenefitTable : RecordCollectionBase
+    public class BenefitTable : GoalChildCollection
     { public BenefitTable( PlannerDatabase Db, RecordSelectCriteria SC)
-        : base( Db, SC )
+        : base( Db, SC, DataSetBase.RecordType.GoalBenefitsTable )
       {}
     }
 

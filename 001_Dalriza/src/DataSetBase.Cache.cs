@@ -50,5 +50,11 @@ public abstract partial class DataSetBase
 		{
 			return table[id] as T;
 		}
+
+		/// <summary>The record with the id (boxed), or null.</summary>
+		public T Find(object id)
+		{
+			return table[id] as T;
+		}
 	}
 }

@@ -471,9 +471,23 @@ public partial class PlannerDatabase : DataSetBase
 		RegisterRecordClass(RecordType.TaskDependenciesTable, typeof(TaskDependency));
 		RegisterRecordClass(RecordType.ProjectsTable, typeof(Project3));
 		RegisterRecordClass(RecordType.ContactsTable, typeof(Contact));
+		RegisterRecordClass(RecordType.ContactHistoryTable, typeof(HistoryEntry));
+		RegisterRecordClass(RecordType.NoteItemsTable, typeof(Dalriza.Achieve.EFL.Notes.Types.NoteListItem));
 		RegisterRecordClass(RecordType.ResourcePoolAndResourceIdAssociationTable, typeof(PoolResourceAssociation));
 		RegisterRecordClass(RecordType.ResourcePoolsTable, typeof(ResourceRecord2));
 		RegisterRecordClass(RecordType.WorkResourcesTable, typeof(Resource2));
+		RegisterRecordClass(RecordType.AppointmentsTable, typeof(Appointment));
+		RegisterRecordClass(RecordType.AppointmentRecurrenceTable, typeof(RecurringAppointment));
+		RegisterRecordClass(RecordType.LabelsTable, typeof(ColoredLabelRecord));
+		RegisterRecordClass(RecordType.LabelDataTable, typeof(ColorStyle));
+		RegisterRecordClass(RecordType.TimeChartsTable, typeof(TimeChartRecord));
+		RegisterRecordClass(RecordType.TimeChartAreasTable, typeof(TimeChartBar));
+		RegisterRecordClass(RecordType.NoteItemsTable, typeof(NoteItem));
+		RegisterRecordClass(RecordType.ImagesTable, typeof(ImageRecord));
+		RegisterRecordClass(RecordType.CustomRecordViewsTable, typeof(CustomRecordView));
+		RegisterRecordClass(RecordType.FormLayoutsTable, typeof(Layout));
+		RegisterRecordClass(RecordType.MasterKeywordsTable, typeof(Keyword));
+		RegisterRecordClass(RecordType.ProjectAttachmentsTable, typeof(Attachment2));
 	}
 
 	/// <summary>

@@ -145,11 +145,11 @@ public partial class FileItemRecord : RecordBase
 
 	public static string FolderTypeToText (FolderType v)
 	{
-        return ResourceAvailability.EnumValueToString (v);
+        return EnumNames.ToString (v);
     }
 	public static FolderType TextToFolderType (string v)
 	{
-        return (FolderType) ResourceAvailability.StringToEnumValue(typeof(FolderType), v);
+        return (FolderType) EnumNames.GetValue(typeof(FolderType), v);
     }
 	[ModelMethod("FolderTypeText")]
 	[PropertyMapping("FolderTypeText")]
@@ -255,12 +255,12 @@ public class FileItem : FileItemRecord
     public override string Categories
     {
         get { return base.Categories; }
-        set { base.Categories = ResourceAssociation.EnsureATrailingSeparator (value); }
+        set { base.Categories = KeywordFilter.EnsureATrailingSeparator (value); }
     }
     public override string Keywords
     {
         get { return base.Keywords; }
-        set { base.Keywords = ResourceAssociation.EnsureATrailingSeparator (value); }
+        set { base.Keywords = KeywordFilter.EnsureATrailingSeparator (value); }
     }
 
     public class ExtendedItemSchema : FileItemRecord.FileItemSchema

@@ -77,7 +77,7 @@ public class DatabaseRecord : RecordBase
 		if(null == map)
 			map = new Hashtable();
 
-		RecordEditForm u = CopyShallow();
+		RecordBase u = CopyShallow();
 		CopyDeepReferenceFields((DatabaseRecord)u,map);
 
 		return(u);

@@ -49,6 +49,37 @@ public class DetailInformationFormBase : UserControl, IDataEditor
 	{
 	}
 
+	private Hashtable detailRecordTables = new Hashtable();
+
+	/// <summary>The tab edits records of the type (a table's record type) in the table: it is saved with the form.</summary>
+	protected void RegisterDetailRecordType(int recordType, RecordTable table)
+	{
+		detailRecordTables[recordType] = table;
+		RegisterRecordTable(table);
+	}
+
+	private Control currentUndoControl;
+
+	/// <summary>The control a dialog of the tab is editing just now (null: none), whose change is the tab's next undoable step.</summary>
+	protected void SetCurrentUndoControl(Control control)
+	{
+		currentUndoControl = control;
+	}
+
+	/// <summary>
+	/// Whether the control holds a whole number from min to max; if not, says so with the field's
+	/// name and puts the focus on the control.
+	/// </summary>
+	protected bool ValidateInt32(Control control, string fieldName, int max, int min)
+	{
+		int value;
+		if (int.TryParse(control.Text.Trim(), out value) && value >= min && value <= max)
+			return true;
+		MessageBox.Show(this, string.Format("{0}: {1} - {2}", fieldName, min, max), ParentForm != null ? ParentForm.Text : string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+		control.Focus();
+		return false;
+	}
+
 	/// <summary>A row of one of the tab's grids was opened (double click or Enter).</summary>
 	protected virtual void OnGridRowOpen(RecordGrid grid, UltraGridRow row)
 	{
@@ -153,6 +184,29 @@ public class DetailInformationFormBase : UserControl, IDataEditor
 	public object GetRecordId()
 	{
 		return informationForm != null ? informationForm.RecordId : null;
+	}
+
+	/// <summary>
+	/// Opens the dependent form of the kind (formType) on the record, or brings the one open on it to
+	/// the front. formType takes (master form, context, data, record id[, read-only]).
+	/// </summary>
+	protected RecordInformationForm OpenInformationForm(int formKind, object recordId, RecordInformationForm masterForm, ViewContext context, PlannerDatabase database, System.Type formType, bool readOnly)
+	{
+		RecordInformationForm form = context != null ? context.FindOpenForm(formKind, recordId) : null;
+		if (form != null && !form.IsDisposed)
+		{
+			form.Activate();
+			return form;
+		}
+		bool takesReadOnly = formType.GetConstructor(new System.Type[] { typeof(RecordInformationForm), typeof(ViewContext), typeof(PlannerDatabase), typeof(object), typeof(bool) }) != null;
+		object[] arguments = takesReadOnly
+			? new object[] { masterForm, context, database, recordId, readOnly }
+			: new object[] { masterForm, context, database, recordId };
+		form = (RecordInformationForm)System.Activator.CreateInstance(formType, arguments);
+		form.Show();
+		if (context != null)
+			context.RegisterOpenForm(formKind, recordId, form);
+		return form;
 	}
 
 	/// <summary>Registers a grid of the tab: opening one of its rows calls OnGridRowOpen.</summary>

@@ -301,7 +301,7 @@ public partial class DiscussionRecord : RecordBase
             copiedRecords = new Hashtable();
         }
 
-        RecordEditForm copy = CopyShallow();
+        RecordBase copy = CopyShallow();
         CopyMembers((ContactDiscussion)copy, copiedRecords);
         return copy;
     }

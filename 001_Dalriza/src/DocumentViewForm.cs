@@ -1,13 +1,14 @@
 using System.ComponentModel;
 using System.Drawing;
 
-public class DocumentViewForm : WizardForm.WizardFormAccessor
+/// <summary>A page of the getting started wizard: a formatted help text with links.</summary>
+public class GettingStartedHelpPage : WizardForm.WizardFormAccessor
 {
 	private Infragistics.Win.FormattedLinkLabel.UltraFormattedLinkLabel helpLinkLabel;
 
 	private System.ComponentModel.Container components;
 
-	public DocumentViewForm()
+	public GettingStartedHelpPage()
 	{
 		this.components = null;
 		this.InitializeComponent();

@@ -24,7 +24,7 @@ public partial class Dream2 : RecordBase
 		_dreamMasterParent = null;
 		database.HasParentRoot.DreamRelator.InitializeRecord(this);
 		// if DreamId has not been defined, structure hasn't been validated //
-		if(!RecordEditForm.IsNonEmptyGuid(DreamId))
+		if(!RecordBase.IsValidId(DreamId))
 		{
 			DreamId = System.Guid.NewGuid();
 		}
@@ -50,7 +50,7 @@ public partial class Dream2 : RecordBase
 		}
 
 		// if DreamId has not been defined, structure hasn't been validated //
-		if (!RecordEditForm.IsNonEmptyGuid(DreamId))
+		if (!RecordBase.IsValidId(DreamId))
 		{
 			DreamId = System.Guid.NewGuid();
 		}
@@ -66,7 +66,7 @@ public partial class Dream2 : RecordBase
 		_dreamResultArea = null;
 		_dreamMasterParent = null;
 		// if DreamId has not been defined, structure hasn't been validated //
-		if (!RecordEditForm.IsNonEmptyGuid(DreamId))
+		if (!RecordBase.IsValidId(DreamId))
 		{
 			DreamId = System.Guid.NewGuid();
 		}
@@ -100,7 +100,7 @@ public partial class Dream2 : RecordBase
 			hashtable = new Hashtable();
 		}
 
-		RecordEditForm dataObject = CopyShallow();
+		RecordBase dataObject = CopyShallow();
 		this.CopyRelatedRecords((DreamGoal) dataObject, hashtable);
 
 		return dataObject;
@@ -313,7 +313,7 @@ public partial class Dream2 : RecordBase
 	/// <summary></summary>
 	public override bool HasPotentialParentInCollection()
 	{
-		return RecordEditForm.IsNonEmptyGuid(ParentDreamId);
+		return RecordBase.IsValidId(ParentDreamId);
 	}
 
 	/// <summary></summary>

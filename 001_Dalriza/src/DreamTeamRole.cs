@@ -16,7 +16,7 @@ public partial class DreamTeamRole: RecordBase {
         WorkResourceInternal = null;
         
         aDatabase.a().a().a(this);
-        if (!RecordEditForm.a(RoleId)) {
+        if (!RecordBase.IsValidId(RoleId)) {
             RoleId = Guid.NewGuid();
         }
     }
@@ -33,7 +33,7 @@ public partial class DreamTeamRole: RecordBase {
         PlannerDatabase aDatabase = aSourceObject.Database;
         if (aDatabase != null) {
             aDatabase.a().a().a(aSourceObject, this);
-            if (!RecordEditForm.a(RoleId)) {
+            if (!RecordBase.IsValidId(RoleId)) {
                 RoleId = Guid.NewGuid();
             }
         }
@@ -50,7 +50,7 @@ public partial class DreamTeamRole: RecordBase {
         MasterParentRoleInternal = null;
         WorkResourceInternal = null;
         
-        if (!RecordEditForm.a(RoleId)) {
+        if (!RecordBase.IsValidId(RoleId)) {
             RoleId = Guid.NewGuid();
         }
     }
@@ -72,7 +72,7 @@ public partial class DreamTeamRole: RecordBase {
         if (aCopyRegistryTable == null) {
             aCopyRegistryTable = new Hashtable();
         }
-        RecordEditForm copy = CopyShallow();
+        RecordBase copy = CopyShallow();
         CopyFieldsTo((RoleDetail) copy, aCopyRegistryTable);
         return copy;
     }
@@ -92,7 +92,7 @@ public partial class DreamTeamRole: RecordBase {
     }
     
     public override bool HasPotentialParentInCollection() {
-        return RecordEditForm.a(ParentRoleId);
+        return RecordBase.IsValidId(ParentRoleId);
     }
     
     /// <summary>

@@ -165,7 +165,7 @@ public partial class EmailRecord : RecordBase
             copiedRecords = new Hashtable();
         }
 
-        RecordEditForm copy = CopyShallow();
+        RecordBase copy = CopyShallow();
         CopyMembers((Email2)copy, copiedRecords);
         return copy;
     }

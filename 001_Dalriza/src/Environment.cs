@@ -12,7 +12,7 @@ public partial class Environment : RecordBase
 	{
 		db.Get( TableName ).AddLoadedRecord( this );
 
-		if( ! RecordEditForm.HasValue( EnvironmentId ) )
+		if( ! RecordBase.HasValue( EnvironmentId ) )
 			EnvironmentId = Guid.NewGuid();
 	}
 	public Environment( Environment copy )
@@ -22,7 +22,7 @@ public partial class Environment : RecordBase
 		{
 			db.Get( TableName ).AddLoadedRecord( copy , this );
 
-			if( ! RecordEditForm.HasValue( EnvironmentId ) )
+			if( ! RecordBase.HasValue( EnvironmentId ) )
 				EnvironmentId = Guid.NewGuid();
 		}
 		else
@@ -31,7 +31,7 @@ public partial class Environment : RecordBase
 
 	public Environment( DataRow row  ) : base( row )
 	{
-		if( ! RecordEditForm.HasValue( EnvironmentId ) )
+		if( ! RecordBase.HasValue( EnvironmentId ) )
 			EnvironmentId = Guid.NewGuid();
 	}
 
@@ -46,7 +46,7 @@ public partial class Environment : RecordBase
 		if( replacements == null )
 			replacements = new Hashtable();
 
-		RecordEditForm clone = CopyShallow();
+		RecordBase clone = CopyShallow();
 
 		doCopyDeep( (ChildEnvironment) clone, replacements );
 

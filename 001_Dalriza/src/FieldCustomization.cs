@@ -75,7 +75,7 @@ public partial class FieldCustomization : RecordBase {
 		if (copiedObjects == null) {
 			copiedObjects = new Hashtable();
 		}
-		RecordEditForm newRecord  = this.CopyShallow();
+		RecordBase newRecord  = this.CopyShallow();
 		this.CopyRelatedRecords((FieldCustomization) newRecord, copiedObjects);
 		return newRecord;
 	}

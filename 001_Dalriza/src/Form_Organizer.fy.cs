@@ -163,7 +163,7 @@ public partial class RecordEditForm:DependentInformationForm {
 		// 
 		// organizerGeneralView
 		// 
-		this.organizerGeneralView.IsDetailsEnabled(true);
+		this.organizerGeneralView.SetAppearanceEnabled(true);
 		this.organizerGeneralView.Dock=System.Windows.Forms.DockStyle.Fill;
 		this.organizerGeneralView.InformationForm=null;
 		this.organizerGeneralView.Location=new System.Drawing.Point(0,0);

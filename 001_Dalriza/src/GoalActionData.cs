@@ -28,7 +28,7 @@ public partial class GoalAction : global::RecordBase
 	{
 		database.Tables.GoalActions.Register(this);
 
-		if (!RecordBase.IdIsValid(this.ActionId))
+		if (!RecordBase.IsValidId(this.ActionId))
 		{
 			this.ActionId = System.Guid.NewGuid();
 		}
@@ -46,7 +46,7 @@ public partial class GoalAction : global::RecordBase
 		if (db != null)
 		{
 			db.Tables.GoalActions.Register(c, this);
-			if (!RecordBase.IdIsValid(this.ActionId))
+			if (!RecordBase.IsValidId(this.ActionId))
 			{
 				this.ActionId = System.Guid.NewGuid();
 			}
@@ -66,7 +66,7 @@ public partial class GoalAction : global::RecordBase
        )
         : base(imageRow)
 	{
-		if (!RecordBase.IdIsValid(this.ActionId))
+		if (!RecordBase.IsValidId(this.ActionId))
 		{
 			this.ActionId = System.Guid.NewGuid();
 		}
@@ -206,7 +206,7 @@ public partial class GoalAction : global::RecordBase
 	/// </summary>
 	public override bool HasPotentialParentInCollection()
     {
-		return RecordBase.IdIsValid(this.ParentActionId);
+		return RecordBase.IsValidId(this.ParentActionId);
 	}
 
 	private void CopyDeep

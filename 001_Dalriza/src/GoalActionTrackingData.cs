@@ -22,7 +22,7 @@ public partial class TrackingRecord : RecordBase
        )
 	{
 		database.Tables.TrackingEntries.Register(this);
-		if (!RecordBase.IdIsValid(this.TrackingId))
+		if (!RecordBase.IsValidId(this.TrackingId))
 		{
 			this.TrackingId = System.Guid.NewGuid();
 		}
@@ -40,7 +40,7 @@ public partial class TrackingRecord : RecordBase
 		if (db != null)
 		{
 			db.Tables.TrackingEntries.Register(c, this);
-			if (!RecordBase.IdIsValid(this.TrackingId))
+			if (!RecordBase.IsValidId(this.TrackingId))
 			{
 				this.TrackingId = System.Guid.NewGuid();
 			}
@@ -59,7 +59,7 @@ public partial class TrackingRecord : RecordBase
 		System.Data.DataRow imageRow
 	) : base(imageRow)
 	{
-		if (!RecordBase.IdIsValid(this.TrackingId))
+		if (!RecordBase.IsValidId(this.TrackingId))
 		{
 			this.TrackingId = System.Guid.NewGuid();
 		}

@@ -129,5 +129,11 @@ public class GoalDetailForm : RecordInformationForm
 		{
 			return GetProjectRecord();
 		}
+
+		// The short names some goal pages call the tab's data by.
+		protected PlannerDatabase g() { return GetClonedDatabase(); }
+		protected ViewContext h() { return GetDocument(); }
+		protected RecordSelectCriteria e() { return GetDetailRecordCriteria(); }
+		protected object c() { return GetRecordId(); }
 	}
 }

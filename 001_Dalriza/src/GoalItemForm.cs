@@ -32,15 +32,15 @@ public class GoalItemForm : GoalDetailForm.RecordPageBase
 		{
 			// Set up filtering.
 
-			((DataSetBase)GetClonedDatabase()).GoalItems.Table.SelectRecords(((DataSetBase)GetDocument().Database).GoalItems.Table, GetDetailRecordCriteria());
-			RegisterRecordTable(((DataSetBase)GetClonedDatabase()).GoalItems.Table);
+			GetClonedDatabase().TableOf(DataSetBase.RecordType.GoalRewardsTable).CopyFrom(GetDocument().Database.TableOf(DataSetBase.RecordType.GoalRewardsTable), GetDetailRecordCriteria());
+			RegisterRecordTable(GetClonedDatabase().TableOf(DataSetBase.RecordType.GoalRewardsTable));
 
 			// Row transfer.
 
 			itemRecords = new GoalItemRecords(GetClonedDatabase(), GetDetailRecordCriteria());
 			itemRecords.FilterOnGoalId(GetRecordId());
 			itemGrid.ControlRowTransfer = itemRecords;
-			FormattedLinkLabelPanel itemLayout = GetDocument().GetFieldLayout(580L);
+			DropTarget itemLayout = GetDocument().GetRecordView(580L);
 			itemGrid.FieldLayout = itemLayout;
 		}
 	}
@@ -67,8 +67,8 @@ public class GoalItemForm : GoalDetailForm.RecordPageBase
 	{
 		if (grid == itemGrid)
 		{
-			GoalItemRow itemInformation
-				= (GoalItemRow)itemGrid.GetRowDataAsRowInformation(row);
+			RewardRecord itemInformation
+				= (RewardRecord)itemGrid.GetRowDataAsRowInformation(row);
 			if (itemInformation != null)
 			{
 				using (GoalItemEditForm itemForm = new GoalItemEditForm())

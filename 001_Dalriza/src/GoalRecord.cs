@@ -123,7 +123,7 @@ public partial class GoalRecord : RecordBase
 		}	//	if( initializedObjects == null )
 
 		// Make a shallow copy of this Record.
-		RecordEditForm newRecord = CopyShallow();
+		RecordBase newRecord = CopyShallow();
 
 		// Copy all of the child records.
 		CopyChildrenDeep( (ProjectGoal)newRecord, initializedObjects );

@@ -9,4 +9,13 @@ public class GuidingPrincipleCollection : RecordCollectionBase
     public GuidingPrincipleCollection(PlannerDatabase database, RecordSelectCriteria criteria) : base(database, criteria)
     {
     }
+
+    /// <summary>Holds the guiding principles of the result area only.</summary>
+    public void FilterOnResultAreaId(object resultAreaId)
+    {
+        RecordSelectCriteria filter = new RecordSelectCriteria(true);
+        filter.AddFilter(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, resultAreaId);
+        criteria = filter;
+        InvalidateCache();
+    }
 }

@@ -54,7 +54,7 @@ public partial class HistoryEntryBase : RecordBase
 	
 	#endregion -- SaveParentState/RestoreParentState --
 
-	private Person2 _ContactComponent;
+	private Contact _ContactComponent;
 	private object _ContactComponentKey;
 	private HistoryEntry _MasterParentEntryComponent;
 	private object _MasterParentEntryComponentKey;
@@ -64,12 +64,12 @@ public partial class HistoryEntryBase : RecordBase
 	
 	public static HistoryEntry FetchHistoryEntry( DataSetBase database, System.Guid key )
 	{
-		return database.ContactHistory.GetComponentFromKey( key );
+		return database.TableOf( DataSetBase.RecordType.ContactHistoryTable )[ key ] as HistoryEntry;
 	}
 	
 	public static HistoryEntry[] FetchHistoryEntries( DataSetBase database, RecordSelectCriteria criteria )
 	{
-		return database.ContactHistory.GetComponentsFromCriteria( criteria );
+		return ( HistoryEntry[] )database.TableOf( DataSetBase.RecordType.ContactHistoryTable ).Select( criteria ).ToArray( typeof( HistoryEntry ) );
 	}
 	
 	#endregion Instance factory methods
@@ -79,13 +79,13 @@ public partial class HistoryEntryBase : RecordBase
 	public override System.Reflection.PropertyInfo GetProperty( string name )
 	{
 		PlannerDatabase db = Database;
-		return db.ContactHistory.GetProperty( name );
+		return base.GetProperty( name );
 	}
 
 	public override System.Reflection.PropertyInfo[] GetProperties( params string[] names )
 	{
 		PlannerDatabase db = Database;
-		return db.ContactHistory.GetProperties( names );
+		return base.GetProperties( names );
 	}
 
 	#endregion -- property lookup --
@@ -291,12 +291,12 @@ public partial class HistoryEntryBase : RecordBase
 
 	public static string TypeToText( ContactHistoryType value )
 	{
-		return ResourceAvailability.GetValueString( value );
+		return EnumNames.ToString( value );
 	}
 	
 	public static ContactHistoryType TypeFromText(string value)
 	{
-		return (ContactHistoryType)ResourceAvailability.GetStringValue(typeof(ContactHistoryType), value);
+		return (ContactHistoryType)EnumNames.GetValue(typeof(ContactHistoryType), value);
 	}
 	
 	[FieldMapping( "TypeText" )]
@@ -354,12 +354,12 @@ public partial class HistoryEntryBase : RecordBase
 
 	public static string ContextToText( ContactHistoryContext value )
 	{
-		return ResourceAvailability.GetValueString( value );
+		return EnumNames.ToString( value );
 	}
 	
 	public static ContactHistoryContext ContextFromText(string value)
     {
-		return (ContactHistoryContext)ResourceAvailability.GetStringValue(typeof(ContactHistoryContext), value);
+		return (ContactHistoryContext)EnumNames.GetValue(typeof(ContactHistoryContext), value);
 	}
 	
 	[FieldMapping( "ContextText" )]
@@ -384,7 +384,7 @@ public partial class HistoryEntryBase : RecordBase
 	/// <summary>
 	/// Returns the contact that this history entry relates to.
 	/// </summary>
-	public virtual Person2 Contact
+	public virtual Contact Contact
 	{
 		get
 		{
@@ -402,11 +402,19 @@ public partial class HistoryEntryBase : RecordBase
             PlannerDatabase db = this.Database;
             if ( db != null )
             {
-                _ContactComponent = db.Contacts.GetComponentFromKey( keyValue );
+                _ContactComponent = db.TableOf( DataSetBase.RecordType.ContactsTable )[ keyValue ] as Contact;
                 _ContactComponentKey = keyValue;
             }	
             return _ContactComponent;
         }
+
+		set
+		{
+			// The entry now belongs to the contact (a copied entry to the copied contact).
+			ContactId = value != null ? ( System.Guid )value.RecordId : System.Guid.Empty;
+			_ContactComponent = value;
+			_ContactComponentKey = ContactId;
+		}
     }
 
 
@@ -431,7 +439,7 @@ public partial class HistoryEntryBase : RecordBase
             PlannerDatabase db = this.Database;
             if ( db != null )
             {
-                _MasterParentEntryComponent = db.ContactHistory.GetComponentFromKey( keyValue );
+                _MasterParentEntryComponent = db.TableOf( DataSetBase.RecordType.ContactHistoryTable )[ keyValue ] as HistoryEntry;
                 _MasterParentEntryComponentKey = keyValue;
             }	
             return _MasterParentEntryComponent;
@@ -496,7 +504,7 @@ public partial class HistoryEntryBase : RecordBase
         {
             PlannerDatabase db = ( PlannerDatabase )dataSet.ExtendedProperties[ StringDecoder.DecodeString( "\u001E;.;8;)?" ) ];
             if ( db != null )
-                SetDatabaseTable( db.TableManager.ContactHistoryEntries );
+                SetDatabaseTable( db.TableOf( DataSetBase.RecordType.ContactHistoryTable ) );
         }
     }
         
@@ -546,7 +554,7 @@ public partial class HistoryEntryBase : RecordBase
 			this.database = owner.Database;
 			this.owner = owner;
 			this.parentCriteria = new RecordSelectCriteria( true );
-			this.parentCriteria.Equals( "ParentHistoryEntryId", StringDecoder.DecodeString( "g" ), this.owner.RecordId );
+			this.parentCriteria.AddFilter( "ParentHistoryEntryId", StringDecoder.DecodeString( "g" ), this.owner.RecordId );
 		}
 
 		public HistoryEntry[] FindEntries( RecordSelectCriteria criteria )
@@ -554,20 +562,20 @@ public partial class HistoryEntryBase : RecordBase
 			RecordSelectCriteria combined = new RecordSelectCriteria( true );
 			combined.AddCriteria( criteria );
 			combined.AddCriteria( this.parentCriteria );
-			return this.database.ContactHistory.GetComponentsFromCriteria( combined );
+			return ( HistoryEntry[] )this.database.TableOf( DataSetBase.RecordType.ContactHistoryTable ).Select( combined ).ToArray( typeof( HistoryEntry ) );
 		}
 
 		public void RemoveEntry( HistoryEntry entry )
 		{
 			CheckCache();
-			int index = IndexOfEntry( entry );
+			int index = IndexOfRecord( entry );
 			if ( index >= 0 )
 				RemoveAt( index );
 		}
 
 		public bool ContainsEntry( HistoryEntry entry )
 		{
-			return IndexOfEntry( entry ) >= 0;
+			return IndexOfRecord( entry ) >= 0;
 		}
 
 		public void AddEntry( HistoryEntry entry )

@@ -293,7 +293,7 @@ public partial class HistoryRecord : RecordBase
             copiedRecords = new Hashtable();
         }
 
-        RecordEditForm copy = CopyShallow();
+        RecordBase copy = CopyShallow();
         CopyMembers((ContactHistoryEntry)copy, copiedRecords);
         return copy;
     }

@@ -478,7 +478,7 @@ public partial class ScheduleView
 		base.CompleteAppointmentCreate(appointment, edit);
 		TimeChartAppointment occurrence = appointment as TimeChartAppointment;
 		if (edit && occurrence != null)
-			OpenAppointmentForm(occurrence.GetAppointmentId(), occurrence.GetAppointment(), occurrence.GetStartDateTime(), occurrence.GetEndDateTime());
+			OpenAppointmentForm(occurrence.GetAppointmentId(), occurrence.GetAppointment(), occurrence.GetStartDateTime(), occurrence.GetEndDateTime(), false);
 	}
 
 	/// <summary>As CompleteAppointmentCreate, for a new all-day event.</summary>
@@ -489,7 +489,7 @@ public partial class ScheduleView
 		base.CompleteEventCreate(calendarEvent, edit);
 		AppointmentEvent occurrence = calendarEvent as AppointmentEvent;
 		if (edit && occurrence != null)
-			OpenAppointmentForm(occurrence.GetEventId(), occurrence.Appointment, occurrence.GetStartDate(), occurrence.GetEndDate());
+			OpenAppointmentForm(occurrence.GetEventId(), occurrence.Appointment, occurrence.GetStartDate(), occurrence.GetEndDate(), false);
 	}
 
 	/// <summary>The form id of the appointment form (AppointmentForm2).</summary>
@@ -497,9 +497,9 @@ public partial class ScheduleView
 
 	/// <summary>
 	/// Opens the form of the appointment (activates it when it is open already). An occurrence of
-	/// a series opens as that occurrence.
+	/// a series opens as that occurrence, unless openSeries asks for the series.
 	/// </summary>
-	public AppointmentForm2 OpenAppointmentForm(EventId appointmentId, Appointment appointment, DateTime start, DateTime end)
+	public AppointmentForm2 OpenAppointmentForm(EventId appointmentId, Appointment appointment, DateTime start, DateTime end, bool openSeries)
 	{
 		ViewContext context = GetViewContext();
 		if (context == null || appointment == null)
@@ -507,7 +507,7 @@ public partial class ScheduleView
 		AppointmentForm2 form = context.FindOpenForm(AppointmentFormId, appointmentId) as AppointmentForm2;
 		if (form == null)
 		{
-			form = new AppointmentForm2(context, appointmentId, appointment, start, end, appointment.IsRecurring && !appointment.BreaksRecurrence);
+			form = new AppointmentForm2(context, appointmentId, appointment, start, end, appointment.IsRecurring && !appointment.BreaksRecurrence && !openSeries);
 			context.RegisterOpenForm(AppointmentFormId, appointmentId, form);
 			form.Show();
 		}

@@ -68,7 +68,7 @@ public partial class Impact: RecordBase {
         if (aCopyRegistryTable == null) {
             aCopyRegistryTable = new Hashtable();
         }
-        RecordEditForm copy = CopyShallow();
+        RecordBase copy = CopyShallow();
         CopyFieldsTo((ImpactSummary) copy, aCopyRegistryTable);
         return copy;
     }

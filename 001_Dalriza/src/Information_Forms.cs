@@ -52,14 +52,14 @@ public class ActivityGridPage : ContactForm.ContactTabBase
     if (initializing)
       {
       // Record table for activities
-      ((DataSetBase)GetClonedDatabase()).HasParentRoot().RecordTables.Activities.Initialize(((DataSetBase)GetDocument().Database).HasParentRoot().RecordTables.Activities, GetDetailRecordCriteria());
-      RegisterRecordTable(((DataSetBase)GetClonedDatabase()).HasParentRoot().RecordTables.Activities);
+      GetClonedDatabase().TableOf(DataSetBase.RecordType.ContactDiscussionsTable).CopyFrom(GetDocument().GetDatabase().TableOf(DataSetBase.RecordType.ContactDiscussionsTable), GetDetailRecordCriteria());
+      RegisterRecordTable(GetClonedDatabase().TableOf(DataSetBase.RecordType.ContactDiscussionsTable));
 
       // Populate the grid
       invoiceDataSource = new ActivityRecordTable(GetClonedDatabase(), GetDetailRecordCriteria());
       invoiceDataSource.FilterOnContactId(GetRecordId());
       _informationGrid.SetDataSelect(invoiceDataSource);
-      _informationGrid.UpdateGrid(GetDocument().GetGridLayout(4050L));
+      _informationGrid.UpdateGrid(GetDocument().GetRecordView(4050L));
       }
     }
 
@@ -196,24 +196,24 @@ public partial class ContactDetailPage : ContactForm.ContactTabBase
     if (initializing)
       {
       // Record table for notes
-      ((DataSetBase)GetClonedDatabase()).HasParentRoot().RecordTables.Notes.Initialize(((DataSetBase)GetDocument().Database).HasParentRoot().RecordTables.Notes, GetDetailRecordCriteria());
-      RegisterRecordTable(((DataSetBase)GetClonedDatabase()).HasParentRoot().RecordTables.Notes);
+      GetClonedDatabase().TableOf(DataSetBase.RecordType.ContactPhonesTable).CopyFrom(GetDocument().GetDatabase().TableOf(DataSetBase.RecordType.ContactPhonesTable), GetDetailRecordCriteria());
+      RegisterRecordTable(GetClonedDatabase().TableOf(DataSetBase.RecordType.ContactPhonesTable));
 
       // Populate the grid
       importDataSource = new NoteRecordTable(GetClonedDatabase(), GetDetailRecordCriteria());
       importDataSource.FilterOnContactId(GetRecordId());
       _ultImports.SetDataSelect(importDataSource);
-      _ultImports.UpdateGrid(GetDocument().GetGridLayout(4000L));
+      _ultImports.UpdateGrid(GetDocument().GetRecordView(4000L));
 
       // Record table for email
-      ((DataSetBase)GetClonedDatabase()).HasParentRoot().RecordTables.Emails.Initialize(((DataSetBase)GetDocument().Database).HasParentRoot().RecordTables.Emails, GetDetailRecordCriteria());
-      RegisterRecordTable(((DataSetBase)GetClonedDatabase()).HasParentRoot().RecordTables.Emails);
+      GetClonedDatabase().TableOf(DataSetBase.RecordType.ContactEmailTable).CopyFrom(GetDocument().GetDatabase().TableOf(DataSetBase.RecordType.ContactEmailTable), GetDetailRecordCriteria());
+      RegisterRecordTable(GetClonedDatabase().TableOf(DataSetBase.RecordType.ContactEmailTable));
 
       // Populate the grid
       deletionsDataSource = new EmailCollection(GetClonedDatabase(), GetDetailRecordCriteria());
       deletionsDataSource.FilterOnContactId(GetRecordId());
       _ultDeletions.SetDataSelect(deletionsDataSource);
-      _ultDeletions.UpdateGrid(GetDocument().GetGridLayout(4010L));
+      _ultDeletions.UpdateGrid(GetDocument().GetRecordView(4010L));
       }
     }
 
@@ -349,14 +349,14 @@ public class ContactGridPage : ContactForm.ContactTabBase
     if (initializing)
       {
       // Record table for history entries
-      ((DataSetBase)GetClonedDatabase()).HasParentRoot().RecordTables.HistoryEntries.Initialize(((DataSetBase)GetDocument().Database).HasParentRoot().RecordTables.HistoryEntries, GetDetailRecordCriteria());
-      RegisterRecordTable(((DataSetBase)GetClonedDatabase()).HasParentRoot().RecordTables.HistoryEntries);
+      GetClonedDatabase().TableOf(DataSetBase.RecordType.ContactHistoryTable).CopyFrom(GetDocument().GetDatabase().TableOf(DataSetBase.RecordType.ContactHistoryTable), GetDetailRecordCriteria());
+      RegisterRecordTable(GetClonedDatabase().TableOf(DataSetBase.RecordType.ContactHistoryTable));
 
       // Populate the grid
       crmDataSource = new RichTextEditor(GetClonedDatabase(), GetDetailRecordCriteria());
       crmDataSource.FilterOnContactId(GetRecordId());
       _ultCrm.SetDataSelect(crmDataSource);
-      _ultCrm.UpdateGrid(GetDocument().GetGridLayout(4060L));
+      _ultCrm.UpdateGrid(GetDocument().GetRecordView(4060L));
       }
     }
 
@@ -428,12 +428,12 @@ public class ContactGridPage : ContactForm.ContactTabBase
     RecordBase record = grid.GetRowRecord(e.Row);
     if (record != null)
       {
-      ContactHistoryEntry fields = record as ContactHistoryEntry;
+      HistoryEntry fields = record as HistoryEntry;
       if (fields != null)
         {
         // Open the information form
         OpenInformationForm(140, fields.RecordId, base.GetRecordTypeCode(), GetDocument(),
-          GetClonedDatabase(), typeof(RecordListForm), false);
+          GetClonedDatabase(), typeof(ContactHistoryForm), false);
         }
       }
     }
@@ -502,7 +502,7 @@ public class ResourceInformationForm : RecordInformationForm
     {
     string currentCaption = CurrentCaption;
     string newCaption = null;
-    newCaption = dockDetails.GetRecordTypeCode() + " properties";
+    newCaption = GetRecordTypeCode() + " properties";
     if (currentCaption != newCaption)
       Text = newCaption;
 

@@ -12,7 +12,7 @@ public partial class Intention : RecordBase
 	{
 		db.Get( TableName ).AddLoadedRecord( this );
 
-		if( ! RecordEditForm.HasValue( BeliefId ) )
+		if( ! RecordBase.HasValue( BeliefId ) )
 			BeliefId = Guid.NewGuid();
 	}
 	public Intention( Intention copy )
@@ -22,7 +22,7 @@ public partial class Intention : RecordBase
 		{
 			db.Get( TableName ).AddLoadedRecord( copy , this );
 
-			if( ! RecordEditForm.HasValue( BeliefId ) )
+			if( ! RecordBase.HasValue( BeliefId ) )
 				BeliefId = Guid.NewGuid();
 		}
 		else
@@ -31,7 +31,7 @@ public partial class Intention : RecordBase
 
 	public Intention( DataRow row  ) : base( row )
 	{
-		if( ! RecordEditForm.HasValue( BeliefId ) )
+		if( ! RecordBase.HasValue( BeliefId ) )
 			BeliefId = Guid.NewGuid();
 	}
 
@@ -46,7 +46,7 @@ public partial class Intention : RecordBase
 		if( replacements == null )
 			replacements = new Hashtable();
 
-		RecordEditForm clone = CopyShallow();
+		RecordBase clone = CopyShallow();
 
 		doCopyDeep( (ChildIntention) clone, replacements );
 

@@ -17,8 +17,8 @@ public class ItemListPage : GoalDetailForm.RecordPageBase
 		this.components = null;
 		this.InitializeComponent();
 		this.springLayout = new SpringLayout(this.components);
-		this.springLayout.a(SpringerOrientation.Vertical);
-		this.springLayout.a(this.containerPanel);
+		this.springLayout.SetOrientation(SpringerOrientation.Vertical);
+		this.springLayout.SetContainer(this.containerPanel);
 		this.springLayout.AddControl(this.beliefsPanel, 2.0);
 	}
 
@@ -33,12 +33,12 @@ public class ItemListPage : GoalDetailForm.RecordPageBase
 		base.LoadData(on);
 		if (on)
 		{
-			((DataSetBase)base.g()).a().a().a(((DataSetBase)base.h().a()).a().a(), base.e());
-			this.RegisterRecordTable(((DataSetBase)base.g()).a().a());
+			base.g().TableOf(DataSetBase.RecordType.GoalEmpoweringBeliefsTable).CopyFrom(base.h().GetDatabase().TableOf(DataSetBase.RecordType.GoalEmpoweringBeliefsTable), base.e());
+			this.RegisterRecordTable(base.g().TableOf(DataSetBase.RecordType.GoalEmpoweringBeliefsTable));
 			this.beliefs = new BeliefCollection(base.g(), base.e());
 			this.beliefs.FilterOnGoalId(base.c());
 			this.beliefsGrid.a(this.beliefs);
-			FormattedTextPanel panel = base.h().a(530L);
+			object panel = base.h().GetRecordView(530L);
 			this.beliefsGrid.a(panel);
 		}
 	}

@@ -11,7 +11,7 @@ public partial class LinkLabelClickHandler : WizardForm.WizardFormAccessor {
 		
 		// Shared record setup runs before InitializeComponent, so the controls built next can rely
 		// on it.
-		SyncItemRecord.EnsureInitialized();
+		SyncItemRecord.Initialize();
 		
 		this.InitializeComponent();
 	}

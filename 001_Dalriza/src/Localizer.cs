@@ -17,6 +17,9 @@ public static class Localizer
 		{ "Error_AllRecordsNotCompatible", "The records are not all of the same kind." },
 	};
 
+	/// <summary>The key of the text a record's copy constructor gives when the source record has no database.</summary>
+	public const string RecordDefaultConstructorCalled = "RecordDefaultConstructorCalled";
+
 	/// <summary>The language the texts are asked for in (0: the user interface's own).</summary>
 	public static int LanguageIndex
 	{

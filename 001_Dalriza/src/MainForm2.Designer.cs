@@ -136,6 +136,11 @@ public partial class MainForm2
 		AddStateCommand(windowMenu, Commands.WindowLayout4, "Layout &4");
 		AddStateCommand(windowMenu, Commands.WindowToggleMaximize, "&Maximize");
 		PopupMenuTool toolsMenu = AddMenu("ToolsMenu", "&Tools");
+		AddCommand(toolsMenu, Commands.EditAdvancedFind, "Advanced &Find...");
+		AddCommand(toolsMenu, Commands.ToolsWeeklyPlanningWizard, "&Weekly Planning Wizard...");
+		AddCommand(toolsMenu, Commands.ToolsDailyPlanningWizard, "&Daily Planning Wizard...");
+		AddCommand(toolsMenu, Commands.ToolsProjectCaptureWizard, "&Project Capture Wizard...");
+		AddCommand(toolsMenu, Commands.ToolsGettingStartedWizard, "&Getting Started Wizard...");
 		AddCommand(toolsMenu, Commands.ToolsOutlookSynchronization, "&Mail Client Synchronization...");
 		AddCommand(toolsMenu, Commands.ToolsActiveSync, "&Handheld Synchronization...");
 		PopupMenuTool helpMenu = AddMenu("HelpMenu", "&Help");
@@ -302,6 +307,50 @@ public partial class MainForm2
 	protected void FileExit(CommandArgs args)
 	{
 		Close(true);
+	}
+
+	// The planning wizards: each opens on the data of the main window's model.
+	[Execute((long) Commands.ToolsWeeklyPlanningWizard)]
+	protected void ToolsWeeklyPlanningWizard(CommandArgs args)
+	{
+		// The week planned starts on Monday, as the week schedule's does.
+		new TimesheetForm(GetModel(), DateTime.Today, DayOfWeek.Monday).Show();
+	}
+
+	[Execute((long) Commands.ToolsDailyPlanningWizard)]
+	protected void ToolsDailyPlanningWizard(CommandArgs args)
+	{
+		new DateRangeForm(GetModel(), this, DateTime.Today, DateTime.Today).Show();
+	}
+
+	[Execute((long) Commands.ToolsProjectCaptureWizard)]
+	protected void ToolsProjectCaptureWizard(CommandArgs args)
+	{
+		new CloneDatabaseForm(GetModel(), null).Show();
+	}
+
+	[Execute((long) Commands.ToolsGettingStartedWizard)]
+	protected void ToolsGettingStartedWizard(CommandArgs args)
+	{
+		new WizardForm(GetModel(), null, this).Show();
+	}
+
+	private SearchResultsForm findForm;
+
+	/// <summary>
+	/// The advanced find: one window, shown again (with the focus on the text to find) when it is
+	/// open already; its results are shown and opened through this window.
+	/// </summary>
+	[Execute((long) Commands.EditAdvancedFind)]
+	protected void EditAdvancedFind(CommandArgs args)
+	{
+		if (findForm == null || findForm.IsDisposed)
+		{
+			findForm = new SearchResultsForm();
+			findForm.SetContext(GetModel(), this);
+			findForm.Show();
+		}
+		findForm.FocusSearch();
 	}
 
 	#endregion

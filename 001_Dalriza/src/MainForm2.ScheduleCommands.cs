@@ -71,6 +71,6 @@ public partial class MainForm2
 	protected void ViewRemindersForm(CommandArgs args)
 	{
 		if (GetModel() != null)
-			GetModel().GetReminderManager().ShowRemindersWindow();
+			GetModel().GetReminderManager().ShowAllReminders();
 	}
 }

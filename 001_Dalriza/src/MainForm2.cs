@@ -112,7 +112,7 @@ public partial class MainForm2 : Assessment, IReminderTaskDisplay, IFindObjectSe
 	{
 		if ( RecordBase.IsValidId( id ) )
 		{
-			Project3 project = ((DataSetBase) GetModel().GetDataStore()).GetRoot().GetProjects().Find( (object) id );
+			Project3 project = ((DataSetBase) GetModel().GetDataStore()).GetCache().GetProjects().Find( (object) id );
 			ShowItem( project );
 			return;
 		}
@@ -182,7 +182,7 @@ public partial class MainForm2 : Assessment, IReminderTaskDisplay, IFindObjectSe
 	{
 		if ( RecordBase.IsValidId ( id ) )
 		{
-			Project3 project = ((DataSetBase) model.GetDataStore()).GetRoot().GetProjects().Find( id );
+			Project3 project = ((DataSetBase) model.GetDataStore()).GetCache().GetProjects().Find( id );
 			if ( project != null )
 			{
 				this.ShowItem ( project );

@@ -23,7 +23,7 @@ public partial class MetricCollection : RecordCollectionBase {
 
 	protected override void AdjustNewRecord(RecordBase rec) {
 		MetricTask metric = (MetricTask)rec;
-		if (RecordBase.IsValidGuid(GetOwnerFilter())) {
+		if (RecordBase.IsValidId(GetOwnerFilter())) {
 			metric.OwnerId = (System.Guid)GetOwnerFilter();
 		}
 		base.AdjustNewRecord(rec);

@@ -51,7 +51,7 @@ public partial class MetricTrackingRecord:RecordBase
 	public override RecordBase CopyDeep(Hashtable alreadyCopiedFlatValues)
 	{
 		if((Hashtable)null==alreadyCopiedFlatValues)alreadyCopiedFlatValues=new Hashtable();
-		RecordEditForm shallowCopy=CopyShallow();
+		RecordBase shallowCopy=CopyShallow();
 		CopyOwnedProperties((MetricTrackingEntry)shallowCopy, alreadyCopiedFlatValues);
 		return shallowCopy;
 	}

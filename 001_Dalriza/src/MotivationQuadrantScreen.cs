@@ -38,22 +38,22 @@ public class MotivationQuadrantScreen : RecordDetailForm.RecordDetailPanel
 
 		mainLayout = new SpringLayoutManager(components);
 
-		mainLayout.a(this);
-		mainLayout.a(SpringerOrientation.Vertical);
+		mainLayout.SetContainer(this);
+		mainLayout.SetOrientation(SpringerOrientation.Vertical);
 		mainLayout.AddControl(topPanel, 1);
 		mainLayout.AddControl(this.bottomPanel, 1);
 
 		topLayout = new SpringLayoutManager(components);
 
-		topLayout.a(topPanel);
-		topLayout.a(SpringerOrientation.Horizontal);
+		topLayout.SetContainer(topPanel);
+		topLayout.SetOrientation(SpringerOrientation.Horizontal);
 		topLayout.AddControl(this.wantDontHavePanel, 1);
 		topLayout.AddControl(this.dontWantHavePanel, 1);
 
 		bottomLayout = new SpringLayoutManager(components);
 
-		bottomLayout.a(this.bottomPanel);
-		bottomLayout.a(SpringerOrientation.Horizontal);
+		bottomLayout.SetContainer(this.bottomPanel);
+		bottomLayout.SetOrientation(SpringerOrientation.Horizontal);
 		bottomLayout.AddControl(this.wantHavePanel, 1);
 		bottomLayout.AddControl(this.dontWantDontHavePanel, 1);
 	}
@@ -76,33 +76,33 @@ public class MotivationQuadrantScreen : RecordDetailForm.RecordDetailPanel
 
 		if (on)
 		{
-			((DataSetBase)GetClonedDatabase()).HasParentRoot().a().a(((DataSetBase)GetDocument().a()).HasParentRoot().a(), GetDetailRecordCriteria());
-			RegisterRecordTable(((DataSetBase)GetClonedDatabase()).HasParentRoot().a());
-			RegisterDetailRecordType(29, ((DataSetBase)GetClonedDatabase()).HasParentRoot().a());
+			GetClonedDatabase().TableOf(DataSetBase.RecordType.WishesTable).CopyFrom(GetDocument().GetDatabase().TableOf(DataSetBase.RecordType.WishesTable), GetDetailRecordCriteria());
+			RegisterRecordTable(GetClonedDatabase().TableOf(DataSetBase.RecordType.WishesTable));
+			RegisterDetailRecordType(29, GetClonedDatabase().TableOf(DataSetBase.RecordType.WishesTable));
 
 			wantDontHaveWishes = new WishCollection(GetClonedDatabase(), GetDetailRecordCriteria());
 			wantDontHaveWishes.FilterOnResultAreaId(GetRecordId());
 			wantDontHaveWishes.FilterOnType(true, MotivationType.WantAndDontHave);
 			wantDontHaveGrid.a(wantDontHaveWishes);
-			wantDontHaveGrid.a(GetDocument().a(220));
+			wantDontHaveGrid.a(GetDocument().GetRecordView(220L));
 
 			wantHaveWishes = new WishCollection(GetClonedDatabase(), GetDetailRecordCriteria());
 			wantHaveWishes.FilterOnResultAreaId(GetRecordId());
 			wantHaveWishes.FilterOnType(true, MotivationType.WantAndHave);
 			wantHaveGrid.a(wantHaveWishes);
-			wantHaveGrid.a(GetDocument().a(220));
+			wantHaveGrid.a(GetDocument().GetRecordView(220L));
 
 			dontWantHaveWishes = new WishCollection(GetClonedDatabase(), GetDetailRecordCriteria());
 			dontWantHaveWishes.FilterOnResultAreaId(GetRecordId());
 			dontWantHaveWishes.FilterOnType(true, MotivationType.DontWantAndHave);
 			dontWantHaveGrid.a(dontWantHaveWishes);
-			dontWantHaveGrid.a(GetDocument().a(220));
+			dontWantHaveGrid.a(GetDocument().GetRecordView(220L));
 
 			dontWantDontHaveWishes = new WishCollection(GetClonedDatabase(), GetDetailRecordCriteria());
 			dontWantDontHaveWishes.FilterOnResultAreaId(GetRecordId());
 			dontWantDontHaveWishes.FilterOnType(true, MotivationType.DontWantAndDontHave);
 			dontWantDontHaveGrid.a(dontWantDontHaveWishes);
-			dontWantDontHaveGrid.a(GetDocument().a(220));
+			dontWantDontHaveGrid.a(GetDocument().GetRecordView(220L));
 		}
 	}
 
@@ -325,7 +325,7 @@ public class MotivationQuadrantScreen : RecordDetailForm.RecordDetailPanel
         this.wantHaveGrid.Location = new System.Drawing.Point(8, 32);
         this.wantHaveGrid.Name = StringDecoder.DecodeString("7\r;4.\u001B4>\u0012;,?\u001D(3>");
 
-        this.wantHaveGrid.RestrictedColumns = StringDecoder.DecodeString("\r;4.z;4>z\u0012;,?");
+        this.wantHaveGrid.RestrictedColumns = new string[] { StringDecoder.DecodeString("\r;4.z;4>z\u0012;,?") };
         this.wantHaveGrid.RestrictReadOnlyColumns = true;
         this.wantHaveGrid.ShowDeleteMenuItem = true;
         this.wantHaveGrid.Size = new System.Drawing.Size(216, 88);

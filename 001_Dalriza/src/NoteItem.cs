@@ -19,10 +19,10 @@ public partial class Note : RecordBase
         _parentNoteItem = null;
 
         // Associate the Database with the record
-        epoingDatabaseBase.PlannerDatabase.NoteDatabase.AssociateRecord(this);
+        epoingDatabaseBase.TableOf(DataSetBase.RecordType.NoteItemsTable).InitializeRecord(this);
 
         // Create a new unique Key?
-        if (!RecordEditForm.IsSet(NoteItemId))
+        if (!RecordBase.IsSet(NoteItemId))
             NoteItemId = Guid.NewGuid();
     }
 
@@ -34,10 +34,10 @@ public partial class Note : RecordBase
         if (tempdbDatabase != null)
         {
             // Associate the Database with the record
-            tempdbDatabase.PlannerDatabase.NoteDatabase.AssociateRecord(paoriginal, this);
+            tempdbDatabase.TableOf(DataSetBase.RecordType.NoteItemsTable).DuplicateRecord(paoriginal, this);
 
             // Create a new unique Key?
-            if (!RecordEditForm.IsSet(NoteItemId))
+            if (!RecordBase.IsSet(NoteItemId))
                 NoteItemId = Guid.NewGuid();
         }
         else
@@ -50,7 +50,7 @@ public partial class Note : RecordBase
         _parentNoteItem = null;
 
         // Create a new unique Key?
-        if (!RecordEditForm.IsSet(NoteItemId))
+        if (!RecordBase.IsSet(NoteItemId))
             NoteItemId = Guid.NewGuid();
     }
 
@@ -68,7 +68,7 @@ public partial class Note : RecordBase
     {
         if (paCopied == null) paCopied = new Hashtable();
 
-        RecordEditForm paResult = CopyShallow();
+        RecordBase paResult = CopyShallow();
 
         CopyDeepByClass((NoteListItem)paResult, paCopied);
 
@@ -77,12 +77,12 @@ public partial class Note : RecordBase
 
     public static NoteListItem GetNoteById(DataSetBase pafwDatabase, Guid paid)
     {
-        return pafwDatabase.PlannerDatabase.NoteDatabase.GetById(paid);
+        return pafwDatabase.TableOf(DataSetBase.RecordType.NoteItemsTable)[paid] as NoteListItem;
     }
 
     public static ArrayList GetNotes(DataSetBase pafwDatabase, RecordSelectCriteria pacmd)
     {
-        return pafwDatabase.PlannerDatabase.NoteDatabase.SelectAdaptedRecords(pacmd);
+        return pafwDatabase.TableOf(DataSetBase.RecordType.NoteItemsTable).Select(pacmd);
     }
 
     public static object GetValueOrNull(DataRow poingDataRow)
@@ -103,7 +103,7 @@ public partial class Note : RecordBase
 
     public override bool HasPotentialParentInCollection()
     {
-        return RecordEditForm.IsSet(ParentNoteId);
+        return RecordBase.IsSet(ParentNoteId);
     }
 
     private void CopyDeepByClass(NoteListItem paRecord, Hashtable paCopied)
@@ -114,7 +114,7 @@ public partial class Note : RecordBase
             // Update parent relationships based on copied data
             RecordSelectCriteria tempparaCmd = new RecordSelectCriteria(true);
             tempparaCmd.AddFilter(StringDecoder.DecodeString("\n;(?4.\u00145.?\u0013>"), RecordFilterOperator.Equal, RecordId);
-            foreach (NoteListItem paRow in db.PlannerDatabase.NoteDatabase.SelectAdaptedRecords(tempparaCmd))
+            foreach (NoteListItem paRow in db.TableOf(DataSetBase.RecordType.NoteItemsTable).Select(tempparaCmd))
             {
                 NoteListItem paFind = (NoteListItem)GetMatchingRecordInHashtable(paRow, StringDecoder.DecodeString("\n;(?4.\u00145.?\u0013>"), paCopied);
                 if (paFind != null)
@@ -177,7 +177,7 @@ public partial class Note : RecordBase
         {
             PlannerDatabase tempafwDatabase = (PlannerDatabase)tempoingDataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
             if (tempafwDatabase != null)
-                SetDatabaseTable(tempafwDatabase.PlannerDatabase.NoteDatabase);
+                SetDatabaseTable(tempafwDatabase.TableOf(DataSetBase.RecordType.NoteItemsTable));
         }
     }
 
@@ -317,7 +317,7 @@ public partial class Note : RecordBase
             PlannerDatabase pafwDatabase = Database;
             if (pafwDatabase != null)
             {
-                _parentNoteItem = pafwDatabase.PlannerDatabase.NoteDatabase.FindParentById(poingParentNoteId);
+                _parentNoteItem = pafwDatabase.TableOf(DataSetBase.RecordType.NoteItemsTable)[poingParentNoteId] as NoteListItem;
                 _lastParentNoteId = poingParentNoteId;
             }
 
@@ -456,7 +456,7 @@ public partial class Note : RecordBase
 
         public override IRecordTable GetTable( )
         {
-            return this.atdatabase.PlannerDatabase.NoteDatabase;
+            return this.atdatabase.TableOf(DataSetBase.RecordType.NoteItemsTable);
         }
 
         protected override void AssociateRecord( GridRecord fvChildRecord )

@@ -113,7 +113,7 @@ public partial class Objective : RecordBase
 			copiedRecords = new System.Collections.Hashtable();
 		}
 
-		RecordEditForm dest = CopyShallow();
+		RecordBase dest = CopyShallow();
 		CopyChildren( ( Objective ) dest, copiedRecords );
 		return dest;
 	}

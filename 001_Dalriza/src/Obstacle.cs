@@ -15,7 +15,7 @@ public partial class Obstacle : RecordBase
 	{
 		db.Get( TableName ).AddLoadedRecord( this );
 
-		if( ! RecordEditForm.HasValue( ObstacleId ) )
+		if( ! RecordBase.HasValue( ObstacleId ) )
 			ObstacleId = Guid.NewGuid();
 	}
 	public Obstacle( Obstacle copy )
@@ -25,7 +25,7 @@ public partial class Obstacle : RecordBase
 		{
 			db.Get( TableName ).AddLoadedRecord( copy , this );
 
-			if( ! RecordEditForm.HasValue( ObstacleId ) )
+			if( ! RecordBase.HasValue( ObstacleId ) )
 				ObstacleId = Guid.NewGuid();
 		}
 		else
@@ -34,7 +34,7 @@ public partial class Obstacle : RecordBase
 
 	public Obstacle( DataRow row  ) : base( row )
 	{
-		if( ! RecordEditForm.HasValue( ObstacleId ) )
+		if( ! RecordBase.HasValue( ObstacleId ) )
 			ObstacleId = Guid.NewGuid();
 	}
 
@@ -49,7 +49,7 @@ public partial class Obstacle : RecordBase
 		if( replacements == null )
 			replacements = new Hashtable();
 
-		RecordEditForm clone = CopyShallow();
+		RecordBase clone = CopyShallow();
 
 		doCopyDeep( (ChildObstacle) clone, replacements );
 
@@ -87,7 +87,7 @@ public partial class Obstacle : RecordBase
 
 	public override bool HasPotentialParentInCollection()
 	{
-		return RecordEditForm.HasValue( ParentObstacleId );
+		return RecordBase.HasValue( ParentObstacleId );
 	}
 
 	private void doCopyDeep( ChildObstacle targetObject , Hashtable replacements )

@@ -214,7 +214,7 @@ public abstract class OutlineItem : RecordBase, IRecordGridNotifications
 		get { return GetDisplayAppearancePriority(true, false); }
 	}
 
-	public virtual int GetDisplayAppearancePriority(bool useChildPriority, bool includeCancelledChildren)
+	public override int GetDisplayAppearancePriority(bool useChildPriority, bool includeCancelledChildren)
 	{
 		return GetEffectivePriority();
 	}

@@ -117,7 +117,7 @@ public partial class Priority2 : RecordBase
 			copiedRecords = new System.Collections.Hashtable();
 		}
 
-		RecordEditForm dest = CopyShallow();
+		RecordBase dest = CopyShallow();
 		CopyChildren( ( Priority2 ) dest, copiedRecords );
 		return dest;
 	}

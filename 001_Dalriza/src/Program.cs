@@ -18,6 +18,10 @@ public static class Program
 	/// </summary>
 	public static MainForm2 CreateMainForm()
 	{
-		return new MainForm2(new ViewContext());
+		ViewContext context = new ViewContext();
+		// The settings (the options and what the windows keep) are read back from the last start
+		// and written whenever one changes.
+		SettingsFile.Attach(context.GetSettings().Store, System.IO.Path.Combine(Application.UserAppDataPath, "settings.txt"));
+		return new MainForm2(context);
 	}
 }

@@ -22,7 +22,7 @@ public partial class Project2 : ProjectRecord
 		database.GetTables().GetProjects().RegisterItem( this );
 		
 		// Generate project id if not set
-		if( ! RecordEditForm.IsValidKey( ProjectId ) ) 
+		if( ! RecordBase.IsValidKey( ProjectId ) ) 
 		{
 			ProjectId = System.Guid.NewGuid();
 		}
@@ -43,7 +43,7 @@ public partial class Project2 : ProjectRecord
 			((DataSetBase) database).GetTables().GetProjects().RegisterItem( source, this );
 
 			// Generate project id if not set
-			if( ! RecordEditForm.IsValidKey( ProjectId ) ) 
+			if( ! RecordBase.IsValidKey( ProjectId ) ) 
 			{
 				ProjectId = System.Guid.NewGuid();
 			}
@@ -63,7 +63,7 @@ public partial class Project2 : ProjectRecord
 		base (row)
 	{ 
 		// Generate project id if not set
-		if( ! RecordEditForm.IsValidKey( ProjectId ) ) 
+		if( ! RecordBase.IsValidKey( ProjectId ) ) 
 		{
 			ProjectId = System.Guid.NewGuid();
 		}
@@ -91,7 +91,7 @@ public partial class Project2 : ProjectRecord
 		}
 
 		// Create instance of this type in the same database as this record
-		RecordEditForm duplicateMasterRecord = CopyShallow();
+		RecordBase duplicateMasterRecord = CopyShallow();
 
 		// Duplicate the slave records and sync up the parent reference
 		DuplicateProjectRelatedRecords((Project3)duplicateMasterRecord, recordIndex);
@@ -148,7 +148,7 @@ public partial class Project2 : ProjectRecord
 	/// <returns>True if a parent project is set.</returns>
 	public override bool HasPotentialParentInCollection()
 	{
-		return RecordEditForm.IsValidKey( ParentProjectId );
+		return RecordBase.IsValidKey( ParentProjectId );
 	}
 
 	/// <summary>
@@ -358,7 +358,7 @@ public partial class Project2 : ProjectRecord
 			}
 			
 			// LabelData					
-			if( RecordEditForm.IsValidKey( LabelDataId ) )
+			if( RecordBase.IsValidKey( LabelDataId ) )
 			{
 				RecordEditForm labelDataRecord = LabelDataRecord;
 				labelDataRecord.CopyDeep(recordIndex);

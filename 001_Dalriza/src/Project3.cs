@@ -880,7 +880,7 @@ public partial class Project3 : Project2, IRecordGridNotifications, IKeywordsEdi
 
 	public override RecordBase CopyShallow()
 	{ // BEGIN public override RecordBase CopyShallow
-	  RecordEditForm new_item = base.CopyShallow();
+	  RecordBase new_item = base.CopyShallow();
 	  
 	  Project3 new_project = new_item as Project3;
 	  

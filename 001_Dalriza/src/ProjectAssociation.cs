@@ -75,7 +75,7 @@ public partial class ProjectAssociation : RecordBase {
 		if (copiedObjects == null) {
 			copiedObjects = new Hashtable();
 		}
-		RecordEditForm newRecord  = this.CopyShallow();
+		RecordBase newRecord  = this.CopyShallow();
 		this.CopyRelatedRecords((ScheduledPeriod) newRecord, copiedObjects);
 		return newRecord;
 	}

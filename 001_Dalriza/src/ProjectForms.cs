@@ -133,8 +133,8 @@ public class PurposeGridPage : RecordDetailForm4.ParentFormTab
         components = null;
         InitializeComponent();
         m_oLeftPanel = new SpringerLayout(components);
-        m_oLeftPanel.AttachControl(this);
-        m_oLeftPanel.SetSplitterLocation(SpringerOrientation.Left);
+        m_oLeftPanel.SetContainer(this);
+        m_oLeftPanel.SetOrientation(SpringerOrientation.Horizontal);
         m_oLeftPanel.AddControl(m_leftPanel,1);
         m_oLeftPanel.AddControl(m_rightPanel,2);
 
@@ -561,8 +561,8 @@ public class StrategyPage2 : RecordDetailForm4.ParentFormTab
         components = null;
         InitializeComponent();
         m_oLeftPanel = new SpringerLayout(components);
-        m_oLeftPanel.AttachControl(this);
-        m_oLeftPanel.SetSplitterLocation(SpringerOrientation.Left);
+        m_oLeftPanel.SetContainer(this);
+        m_oLeftPanel.SetOrientation(SpringerOrientation.Horizontal);
         m_oLeftPanel.AddControl(m_topPanel, 1);
         m_oLeftPanel.AddControl(m_panelStatus, 1);
         m_oLeftPanel.AddControl(m_rightPanel, 2);

@@ -59,7 +59,7 @@ public partial class ProjectMigrator
 		{
 			// Only root dreams start an import. Child dreams are reached by recursion in
 			// ImportDream, which sets their parent project.
-			if (!RecordEditForm.HasValue(dream.ParentDreamId))
+			if (!RecordBase.HasValue(dream.ParentDreamId))
 			{
 				ImportDream(db, dream, null);
 			}
@@ -72,7 +72,7 @@ public partial class ProjectMigrator
 		{
 			// Goals with a parent goal or a dream are left out here. ImportDream reaches goals
 			// that belong to a dream and nests them under that dream's project.
-			if (!RecordEditForm.HasValue(goal.ParentGoalId) && !RecordEditForm.HasValue(goal.DreamId))
+			if (!RecordBase.HasValue(goal.ParentGoalId) && !RecordBase.HasValue(goal.DreamId))
 			{
 				ImportGoal(db, goal, null);
 			}
@@ -128,7 +128,7 @@ public partial class ProjectMigrator
 			{
 				// Only root goals of this dream are imported here. Their child goals are left to
 				// ImportGoal.
-				if (!RecordEditForm.HasValue(goal.ParentGoalId))
+				if (!RecordBase.HasValue(goal.ParentGoalId))
 				{
 					ImportGoal(db, goal, loaProject);
 				}
@@ -145,7 +145,7 @@ public partial class ProjectMigrator
 					
 		foreach (GoalStep step in arrListSteps)
 		{
-			if (!RecordEditForm.HasValue(step.ParentStepId))
+			if (!RecordBase.HasValue(step.ParentStepId))
 			{
 				ImportStep(db, step, parentProject, null, lfbCompleted);
 			}
@@ -230,7 +230,7 @@ public partial class ProjectMigrator
 		foreach (RoleDetail dreamTeam in arrListDreamTeam)
 		{
 			// Only root roles start here. Child roles are nested by the overload below.
-			if (!RecordEditForm.HasValue(dreamTeam.ParentId))
+			if (!RecordBase.HasValue(dreamTeam.ParentId))
 			{
 				ImportTeam(db, dreamTeam, loaProject, null);
 			}
@@ -267,7 +267,7 @@ public partial class ProjectMigrator
 		
 		foreach (TeamRoleRecord goalTeam in arrListGoalTeam)
 		{
-			if (!RecordEditForm.HasValue(goalTeam.ParentId))
+			if (!RecordBase.HasValue(goalTeam.ParentId))
 			{
 				ImportTeam(db, goalTeam, loaProject, null);
 			}

@@ -17,7 +17,7 @@ public partial class ProjectStakeholder : RecordBase
     m_masterProject = null;
     m_masterParentStakeholder = null;
     database.ProjectStakeholderTable.Select(this);
-    if (!RecordEditForm.IsGuidDefined(this.StakeholderId))
+    if (!RecordBase.IsGuidDefined(this.StakeholderId))
     {
       this.StakeholderId = System.Guid.NewGuid();
     }
@@ -34,7 +34,7 @@ public partial class ProjectStakeholder : RecordBase
     if (database != null)
     {
       database.ProjectStakeholderTable.Select(record, this);
-      if (!RecordEditForm.IsGuidDefined(this.StakeholderId))
+      if (!RecordBase.IsGuidDefined(this.StakeholderId))
       {
         this.StakeholderId = System.Guid.NewGuid();
       }
@@ -52,7 +52,7 @@ public partial class ProjectStakeholder : RecordBase
   {
     m_masterProject = null;
     m_masterParentStakeholder = null;
-    if (!RecordEditForm.IsGuidDefined(this.StakeholderId))
+    if (!RecordBase.IsGuidDefined(this.StakeholderId))
     {
       this.StakeholderId = System.Guid.NewGuid();
     }
@@ -76,7 +76,7 @@ public partial class ProjectStakeholder : RecordBase
     {
       hashtable = new System.Collections.Hashtable();
     }
-    RecordEditForm record = this.CopyShallow();
+    RecordBase record = this.CopyShallow();
     this.InitializeChildRelationships((ProjectStakeholder)record, hashtable);
     return record;
   }
@@ -144,7 +144,7 @@ public partial class ProjectStakeholder : RecordBase
   /// <summary>A virtual function required to return whether another record could be its parent.</summary>
   public override bool HasPotentialParentInCollection()
   {
-    return RecordEditForm.IsGuidDefined(this.ParentStakeholderId);
+    return RecordBase.IsGuidDefined(this.ParentStakeholderId);
   }
 
   /// <summary>A method that copies child relationships.</summary>

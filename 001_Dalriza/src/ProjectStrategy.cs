@@ -16,7 +16,7 @@ public partial class ProjectStrategy : RecordBase
     m_masterProject = null;
     m_masterParentStrategy = null;
     database.ProjectStrategyTable.Select(this);
-    if (!RecordEditForm.IsGuidDefined(this.StrategyId))
+    if (!RecordBase.IsGuidDefined(this.StrategyId))
     {
       this.StrategyId = System.Guid.NewGuid();
     }
@@ -33,7 +33,7 @@ public partial class ProjectStrategy : RecordBase
     if (database != null)
     {
       database.ProjectStrategyTable.Select(record, this);
-      if (!RecordEditForm.IsGuidDefined(this.StrategyId))
+      if (!RecordBase.IsGuidDefined(this.StrategyId))
       {
         this.StrategyId = System.Guid.NewGuid();
       }
@@ -51,7 +51,7 @@ public partial class ProjectStrategy : RecordBase
   {
     m_masterProject = null;
     m_masterParentStrategy = null;
-    if (!RecordEditForm.IsGuidDefined(this.StrategyId))
+    if (!RecordBase.IsGuidDefined(this.StrategyId))
     {
       this.StrategyId = System.Guid.NewGuid();
     }
@@ -75,7 +75,7 @@ public partial class ProjectStrategy : RecordBase
     {
       hashtable = new System.Collections.Hashtable();
     }
-    RecordEditForm record = this.CopyShallow();
+    RecordBase record = this.CopyShallow();
     this.InitializeChildRelationships((ProjectStrategy)record, hashtable);
     return record;
   }
@@ -143,7 +143,7 @@ public partial class ProjectStrategy : RecordBase
   /// <summary>A virtual function required to return whether another record could be its parent.</summary>
   public override bool HasPotentialParentInCollection()
   {
-    return RecordEditForm.IsGuidDefined(this.ParentStrategyId);
+    return RecordBase.IsGuidDefined(this.ParentStrategyId);
   }
 
   /// <summary>A method that copies child relationships.</summary>

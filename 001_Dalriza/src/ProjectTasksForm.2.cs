@@ -11,7 +11,7 @@ public partial class ProjectTasksForm : TimesheetForm.WeekPage
 		InitializeComponent();
 
 		layoutManager = new SpringerLayout(components);
-		layoutManager.BindControl(topPanel);
+		layoutManager.SetContainer(topPanel);
 		layoutManager.Orientation = SpringerOrientation.Vertical;
 		layoutManager.AddControl(leftPanel, 1.0);
 		layoutManager.AddControl(bottomPanel, 1.0);
@@ -29,7 +29,7 @@ public partial class ProjectTasksForm : TimesheetForm.WeekPage
 	{
 		base.LoadData (on);
 
-		base.IsDetailsEnabled();
+		base.GetRecordTypeCode();
 
 		if(on)
 		{
@@ -71,7 +71,7 @@ public partial class ProjectTasksForm : TimesheetForm.WeekPage
 			Project3 project = (Project3)ea.GetListObject();
 			if(project != null && ea.GetRow().Cells.Exists(StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")))
 			{
-				ea.GetRow().Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = Project3.GetForeColor(project.GetScheduleStatus(), GetDocument());
+				ea.GetRow().Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = Project3.GetScheduleColor(project.ScheduleStatus, GetDocument());
 			}
 		}
 		else if(grid == projectGrid)
@@ -79,14 +79,14 @@ public partial class ProjectTasksForm : TimesheetForm.WeekPage
 			TaskRecord task = (TaskRecord)ea.GetListObject();
 			if(task != null && ea.GetRow().Cells.Exists(StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")))
 			{
-				ea.GetRow().Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = TaskRecord.GetForeColor(task.GetScheduleStatus(), GetDocument());
+				ea.GetRow().Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = TaskRecord.GetScheduleColor(task.GetScheduleStatus(), GetDocument());
 			}
 		}
 	}
 
 	protected new void IsDetailsEnabled()
 	{
-		Project3 project = (taskGrid.GetCurrentRowListObject() as Project3);
+		Project3 project = (taskGrid.GetActiveRow(false) as Project3);
 
 		if(project != null)
 		{
@@ -127,7 +127,7 @@ public partial class ProjectTasksForm : TimesheetForm.WeekPage
 		if(item != null)
 		{
 			// Get parent task of this task (if it has parent)
-			TaskRecord parentTask = item.ParentTask;
+			TaskRecord parentTask = item.MasterParentTask;
 
 			// If its parent task contains only this task then set priority defaultly
 			if(parentTask != null && parentTask.ChildTasks.Count == 1)

@@ -18,7 +18,7 @@ public partial class ProjectTeamRole : RecordBase
     m_masterParentRole = null;
     m_masterWorkResource = null;
     database.ProjectTeamRoleTable.Select(this);
-    if (!RecordEditForm.IsGuidDefined(this.RoleId))
+    if (!RecordBase.IsGuidDefined(this.RoleId))
     {
       this.RoleId = System.Guid.NewGuid();
     }
@@ -36,7 +36,7 @@ public partial class ProjectTeamRole : RecordBase
     if (database != null)
     {
       database.ProjectTeamRoleTable.Select(record, this);
-      if (!RecordEditForm.IsGuidDefined(this.RoleId))
+      if (!RecordBase.IsGuidDefined(this.RoleId))
       {
         this.RoleId = System.Guid.NewGuid();
       }
@@ -55,7 +55,7 @@ public partial class ProjectTeamRole : RecordBase
     m_masterProject = null;
     m_masterParentRole = null;
     m_masterWorkResource = null;
-    if (!RecordEditForm.IsGuidDefined(this.RoleId))
+    if (!RecordBase.IsGuidDefined(this.RoleId))
     {
       this.RoleId = System.Guid.NewGuid();
     }
@@ -79,7 +79,7 @@ public partial class ProjectTeamRole : RecordBase
     {
       hashtable = new System.Collections.Hashtable();
     }
-    RecordEditForm record = this.CopyShallow();
+    RecordBase record = this.CopyShallow();
     this.InitializeChildRelationships((TeamRole2)record, hashtable);
     return record;
   }
@@ -147,7 +147,7 @@ public partial class ProjectTeamRole : RecordBase
   /// <summary>A virtual function required to return whether another record could be its parent.</summary>
   public override bool HasPotentialParentInCollection()
   {
-    return RecordEditForm.IsGuidDefined(this.ParentRoleId);
+    return RecordBase.IsGuidDefined(this.ParentRoleId);
   }
 
   /// <summary>A method that copies child relationships.</summary>

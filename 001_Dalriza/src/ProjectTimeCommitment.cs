@@ -78,7 +78,7 @@ public partial class ProjectTimeCommitment : RecordBase {
 		if (copiedObjects == null) {
 			copiedObjects = new Hashtable();
 		}
-		RecordEditForm newRecord  = this.CopyShallow();
+		RecordBase newRecord  = this.CopyShallow();
 		this.CopyRelatedRecords((Deliverable) newRecord, copiedObjects);
 		return newRecord;
 	}

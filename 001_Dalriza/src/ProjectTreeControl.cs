@@ -13,7 +13,7 @@ using Infragistics.Win.UltraWinTree;
 /// current selection</summary>
 public class ProjectTreeControl : System.Windows.Forms.UserControl
 {
-	private OwnerTree ultraTree1;
+	private UltraTree ultraTree1;
 	private System.Windows.Forms.ImageList imageList1;
 	private System.ComponentModel.IContainer components;
 
@@ -160,7 +160,7 @@ public class ProjectTreeControl : System.Windows.Forms.UserControl
 		this.components = new System.ComponentModel.Container();
 		Infragistics.Win.UltraWinTree.Override override1 = new Infragistics.Win.UltraWinTree.Override();
 		System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(ProjectTreeControl));
-		this.ultraTree1 = new OwnerTree();
+		this.ultraTree1 = new UltraTree();
 		this.imageList1 = new System.Windows.Forms.ImageList(this.components);
 		((System.ComponentModel.ISupportInitialize)(this.ultraTree1)).BeginInit();
 		this.SuspendLayout();
@@ -169,19 +169,19 @@ public class ProjectTreeControl : System.Windows.Forms.UserControl
 		// 
 		this.ultraTree1.AllowDrop = true;
 		this.ultraTree1.Dock = System.Windows.Forms.DockStyle.Fill;
-		this.ultraTree1.b(false);
-		this.ultraTree1.d(false);
+		this.ultraTree1.HideSelection = false;
+		this.ultraTree1.HotTracking = false;
 		this.ultraTree1.ImageList = this.imageList1;
 		this.ultraTree1.Location = new System.Drawing.Point(0, 0);
 		this.ultraTree1.Name = StringDecoder.DecodeString("7\n;(?4.\u000E(??");
-		this.ultraTree1.a(false);
+		this.ultraTree1.ShowLines = false;
 		override1.AllowCopy = Infragistics.Win.DefaultableBoolean.False;
 		override1.AllowCut = Infragistics.Win.DefaultableBoolean.False;
 		override1.AllowDelete = Infragistics.Win.DefaultableBoolean.False;
 		override1.AllowPaste = Infragistics.Win.DefaultableBoolean.False;
 		override1.LabelEdit = Infragistics.Win.DefaultableBoolean.False;
 		this.ultraTree1.Override = override1;
-		this.ultraTree1.c(false);
+		this.ultraTree1.ShowRootLines = false;
 		this.ultraTree1.Size = new System.Drawing.Size(144, 224);
 		this.ultraTree1.TabIndex = 0;
 		// 

@@ -11,7 +11,7 @@ public partial class Task : TaskRecord {
 		
 		ds.PublicDbTableAdapters.TaskTableAdapter.Attach( this );
 		
-		if ( ! RecordEditForm.IsRecordId( TaskId ) ) {
+		if ( ! RecordBase.IsRecordId( TaskId ) ) {
 			TaskId = System.Guid.NewGuid();
 		}
 	}
@@ -28,7 +28,7 @@ public partial class Task : TaskRecord {
 		else {
 			ds.PublicDbTableAdapters.TaskTableAdapter.Attach( prototype, this );
 		
-			if ( ! RecordEditForm.IsRecordId( TaskId ) ) {
+			if ( ! RecordBase.IsRecordId( TaskId ) ) {
 				TaskId = System.Guid.NewGuid();
 			}
 		}
@@ -40,7 +40,7 @@ public partial class Task : TaskRecord {
 		cachedDirectResultArea = null;
 		cachedMasterParentTask = null;
 
-		if ( ! RecordEditForm.IsRecordId( TaskId ) ) {
+		if ( ! RecordBase.IsRecordId( TaskId ) ) {
 			TaskId = System.Guid.NewGuid();
 		}
 	}
@@ -55,7 +55,7 @@ public partial class Task : TaskRecord {
 			recordStateTracker = new System.Collections.Hashtable();
 		}
 		
-		RecordEditForm copy = CopyShallow();
+		RecordBase copy = CopyShallow();
 		
 		PropagateChildren( (Task) copy, recordStateTracker );
 		
@@ -132,7 +132,7 @@ public partial class Task : TaskRecord {
 	}
 
 	public override bool HasPotentialParentInCollection() {
-		return RecordEditForm.IsRecordId( ParentTaskId );
+		return RecordBase.IsRecordId( ParentTaskId );
 	}
 	
 	private void PropagateChildren( Task copy, System.Collections.Hashtable recordStateTracker ) {
@@ -859,7 +859,7 @@ public partial class TaskContactRecord : RecordBase {
 		
 		ds.PublicDbTableAdapters.TaskContactTableAdapter.Attach( this );
 		
-		if ( ! RecordEditForm.IsRecordId( TaskContactId ) ) {
+		if ( ! RecordBase.IsRecordId( TaskContactId ) ) {
 			TaskContactId = System.Guid.NewGuid();
 		}
 	}
@@ -876,7 +876,7 @@ public partial class TaskContactRecord : RecordBase {
 		else {
 			ds.PublicDbTableAdapters.TaskContactTableAdapter.Attach( prototype, this );
 		
-			if ( ! RecordEditForm.IsRecordId( TaskContactId ) ) {
+			if ( ! RecordBase.IsRecordId( TaskContactId ) ) {
 				TaskContactId = System.Guid.NewGuid();
 			}
 		}
@@ -888,7 +888,7 @@ public partial class TaskContactRecord : RecordBase {
 		cachedContact = null;
 		cachedMasterParentTaskContact = null;
 
-		if ( ! RecordEditForm.IsRecordId( TaskContactId ) ) {
+		if ( ! RecordBase.IsRecordId( TaskContactId ) ) {
 			TaskContactId = System.Guid.NewGuid();
 		}
 	}
@@ -903,7 +903,7 @@ public partial class TaskContactRecord : RecordBase {
 			recordStateTracker = new System.Collections.Hashtable();
 		}
 		
-		RecordEditForm copy = CopyShallow();
+		RecordBase copy = CopyShallow();
 		
 		PropagateChildren( (ProjectContact2) copy, recordStateTracker );
 		
@@ -1002,7 +1002,7 @@ public partial class TaskContactRecord : RecordBase {
 	}
 
 	public override bool HasPotentialParentInCollection() {
-		return RecordEditForm.IsRecordId( ParentTaskContactId );
+		return RecordBase.IsRecordId( ParentTaskContactId );
 	}
 	
 	private void PropagateChildren( ProjectContact2 copy, System.Collections.Hashtable recordStateTracker ) {

@@ -29,12 +29,12 @@ public partial class RecordDetailForm3 : RecordInformationForm {
     private NotesPanel _notes;
     private HistoryPanel _history;
     private TabStrip _tabstrip;
-    private ContactHistoryEntry _overviewPage;
-    private ContactHistoryEntry _taskDetailsPage;
-    private ContactHistoryEntry _historyPage;
+    private ActiproSoftware.UIStudio.TabStrip.TabStripPage _overviewPage;
+    private ActiproSoftware.UIStudio.TabStrip.TabStripPage _taskDetailsPage;
+    private ActiproSoftware.UIStudio.TabStrip.TabStripPage _historyPage;
     private TabStripPage _attachmentsPage;
     private AttachmentsPanel _attachments;
-    private ContactHistoryEntry _notesPage;
+    private ActiproSoftware.UIStudio.TabStrip.TabStripPage _notesPage;
     private bool _inHeader;
 
 
@@ -148,12 +148,12 @@ public partial class RecordDetailForm3 : RecordInformationForm {
         _dockAreaBottom = new UltraToolbarsDockArea();
         _statusBar = new UltraStatusBar();
         _tabstrip = new TabStrip();
-        _overviewPage = new ContactHistoryEntry();
-        _taskDetailsPage = new ContactHistoryEntry();
-        _historyPage = new ContactHistoryEntry();
+        _overviewPage = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
+        _taskDetailsPage = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
+        _historyPage = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
         _attachmentsPage = new TabStripPage();
         _attachments = new AttachmentsPanel();
-        _notesPage = new ContactHistoryEntry();
+        _notesPage = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
         ((ISupportInitialize)_tbManager).BeginInit();
         ((ISupportInitialize)_tabstrip).BeginInit();
         _tabstrip.SuspendLayout();

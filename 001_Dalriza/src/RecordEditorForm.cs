@@ -161,7 +161,7 @@ public class RecordEditorForm : DependentInformationForm
         //
         // detailsForm
         //
-        detailsForm.IsDetailsEnabled = true;
+        detailsForm.SetAppearanceEnabled(true);
         detailsForm.Dock = DockStyle.Fill;
         detailsForm.InformationForm = null;
         detailsForm.Location = new Point(0, 0);

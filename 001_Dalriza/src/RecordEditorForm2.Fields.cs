@@ -5,23 +5,24 @@ using System.Windows.Forms;
 public partial class RecordEditorForm2
 {
 	private BillingDetailsPage billingPage;
-	private ContactHistoryEntry billingTabPage;
+	private ActiproSoftware.UIStudio.TabStrip.TabStripPage billingTabPage;
 	private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea bottomDockArea;
 	private System.ComponentModel.Container components;
 	private ContactsTab contactsTab;
-	private ContactHistoryEntry contactsTabPage;
+	private ActiproSoftware.UIStudio.TabStrip.TabStripPage contactsTabPage;
 	private System.Windows.Forms.Panel fillPanel;
 	private TaskGeneralPage generalPage;
-	private ContactHistoryEntry generalTabPage;
+	private ActiproSoftware.UIStudio.TabStrip.TabStripPage generalTabPage;
 	private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea leftDockArea;
 	private ActiproSoftware.UIStudio.TabStrip.TabStripPage linksTabPage;
 	private static AttributeCommandHandler registration;
 	private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea rightDockArea;
 	private TaskSchedulePage schedulePage;
-	private ContactHistoryEntry scheduleTabPage;
+	private ActiproSoftware.UIStudio.TabStrip.TabStripPage scheduleTabPage;
 	private Infragistics.Win.UltraWinStatusBar.UltraStatusBar statusBar;
 	private ActiproSoftware.UIStudio.TabStrip.TabStrip tabStrip;
 	private TaskLinksTab taskLinksTab;
 	private Infragistics.Win.UltraWinToolbars.UltraToolbarsManager toolbarsManager;
 	private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea topDockArea;
+	private bool isLoaded;
 }

@@ -147,12 +147,12 @@ public partial class RecordEditorForm2 : global::RecordFormBase
     bottomDockArea = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
     statusBar = new Infragistics.Win.UltraWinStatusBar.UltraStatusBar();
     tabStrip = new ActiproSoftware.UIStudio.TabStrip.TabStrip();
-    generalTabPage = new ContactHistoryEntry();
-    scheduleTabPage = new ContactHistoryEntry();
-    contactsTabPage = new ContactHistoryEntry();
+    generalTabPage = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
+    scheduleTabPage = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
+    contactsTabPage = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
     linksTabPage = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
     taskLinksTab = new TaskLinksTab();
-    billingTabPage = new ContactHistoryEntry();
+    billingTabPage = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
     ((System.ComponentModel.ISupportInitialize)toolbarsManager).BeginInit();
     ((System.ComponentModel.ISupportInitialize)tabStrip).BeginInit();
     ((System.Windows.Forms.Control)tabStrip).SuspendLayout();
@@ -380,6 +380,19 @@ public partial class RecordEditorForm2 : global::RecordFormBase
 
     public RecordFormBase()
     {
+    }
+
+    private bool childMode;
+
+    /// <summary>Marks the page as a tab of the task form rather than a window of its own.</summary>
+    public void SetChildMode(bool value)
+    {
+      childMode = value;
+    }
+
+    public bool IsChildMode
+    {
+      get { return childMode; }
     }
   }
 }

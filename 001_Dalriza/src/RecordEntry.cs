@@ -72,7 +72,7 @@ public partial class RecordEntry : RecordBase {
 		if (copiedObjects == null) {
 			copiedObjects = new Hashtable();
 		}
-		RecordEditForm newRecord  = this.CopyShallow();
+		RecordBase newRecord  = this.CopyShallow();
 		this.CopyRelatedRecords((RecordEntryItem) newRecord, copiedObjects);
 		return newRecord;
 	}

@@ -155,6 +155,14 @@ public class RecordInformationForm : InformationDialog
 		return tabs.Values;
 	}
 
+	/// <summary>A control of a tab that shows text the user does not edit (a question, a description): it is made read-only.</summary>
+	public void RegisterNonModifyControl(Control control)
+	{
+		TextBoxBase text = control as TextBoxBase;
+		if (text != null)
+			text.ReadOnly = true;
+	}
+
 	protected void SetActiveTab(DetailInformationFormBase tab)
 	{
 		TabStrip strip = TabStrip;

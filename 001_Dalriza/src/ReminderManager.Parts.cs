@@ -34,8 +34,96 @@ public partial class ReminderManager
 	// A reminder fell due: it is listed in the reminders window, which comes up.
 	private void ReminderScheduler_ReminderDue(object sender, ReminderDueEventArgs e)
 	{
-		if (_main != null)
-			ShowRemindersWindow();
+		if (_main == null)
+			return;
+		ShowRemindersWindow();
+		if (e.Reminder is AppointmentReminder)
+			_main.ShowScheduler(true).AddReminder(e.Reminder);
+	}
+
+	// The reminders of the appointments, beside the task reminders the manager keeps by record id.
+	private ArrayList appointmentReminders = new ArrayList();
+
+	/// <summary>
+	/// Reads the appointments' reminders again: each appointment with a reminder is watched until
+	/// its reminder time (its start less the reminder's minutes); one whose time has passed is
+	/// listed when the window shows.
+	/// </summary>
+	public void RefreshAppointmentReminders()
+	{
+		foreach (AppointmentReminder reminder in appointmentReminders)
+			_reminderManager.RemoveReminder(reminder);
+		appointmentReminders.Clear();
+		DataSetBase data = _main != null ? (DataSetBase)_main.Screen : null;
+		if (data == null)
+			return;
+		foreach (object record in data.TableOf(DataSetBase.RecordType.AppointmentsTable).Select(null))
+		{
+			Appointment appointment = record as Appointment;
+			if (appointment == null || !appointment.HasReminder)
+				continue;
+			AppointmentReminder reminder = new AppointmentReminder(appointment);
+			appointmentReminders.Add(reminder);
+			if (!reminder.IsExpired)
+				_reminderManager.RegisterReminder(reminder);
+		}
+	}
+
+	/// <summary>The appointment reminders read, due or not.</summary>
+	public ArrayList GetAppointmentReminders()
+	{
+		return new ArrayList(appointmentReminders);
+	}
+
+	/// <summary>Shows the reminders window with the task reminders and the appointment reminders that have fallen due.</summary>
+	public void ShowAllReminders()
+	{
+		ShowRemindersWindow();
+		ReminderWindow window = _main.ShowScheduler(false);
+		if (window == null)
+			return;
+		foreach (AppointmentReminder reminder in appointmentReminders)
+		{
+			if (reminder.IsExpired)
+				window.AddReminder(reminder);
+		}
+	}
+
+	/// <summary>The reminder of an appointment: due its reminder minutes before the appointment starts.</summary>
+	public class AppointmentReminder : IReminderItem
+	{
+		private readonly Appointment appointment;
+		private readonly DateTime dueTime;
+		private bool isExpired;
+
+		public AppointmentReminder(Appointment appointment)
+		{
+			this.appointment = appointment;
+			dueTime = appointment.GetReminderTime();
+			isExpired = dueTime <= DateTime.Now;
+		}
+
+		public Appointment Appointment
+		{
+			get { return appointment; }
+		}
+
+		public DateTime DueTime
+		{
+			get { return dueTime; }
+		}
+
+		public bool IsExpired
+		{
+			get { return isExpired; }
+			set { isExpired = value; }
+		}
+
+		public override string ToString()
+		{
+			DateTime start = appointment.StartDateTime;
+			return appointment.Subject + " (" + start.ToShortDateString() + " " + start.ToShortTimeString() + ")";
+		}
 	}
 
 	/// <summary>

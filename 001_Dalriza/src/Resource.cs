@@ -81,6 +81,26 @@ public partial class Resource : RecordBase
 	}
 	#endregion
 
+	//RESOURCEID
+	[FieldMapping("ResourceId")]
+	[PropertyMapping("ResourceId")]
+	public virtual System.Guid ResourceId
+	{
+		get
+		{
+			object temp = this[ 0 ];
+			if (temp is System.DBNull)
+			{
+				return System.Guid.Empty;
+			}
+			return (System.Guid) temp;
+		}
+		set
+		{
+			this[ 0 ] = value;
+		}
+	}
+
 	#region Resource Properties (concrete)
 	//RESOURCENAME
 	[FieldMapping("ResourceName")]

@@ -39,7 +39,7 @@ using System.Collections;
 
       public string  GetWorkResourceName {
          get {
-            if (RecordEditForm.isValidDbId( WorkResourceId ))
+            if (RecordBase.isValidDbId( WorkResourceId ))
                return WorkResource.ResourceName ;
             else
                 return GetWorkResourceFullName;
@@ -59,7 +59,7 @@ using System.Collections;
 
       public string  GetPersonalResourceName {
          get {
-            if (RecordEditForm.isValidDbId( PersonalResourceId ))
+            if (RecordBase.isValidDbId( PersonalResourceId ))
                return PersonalResource.ResourceName ;
             else
                 return GetPersonalResourceFullName;

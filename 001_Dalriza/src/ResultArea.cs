@@ -66,7 +66,7 @@ public class ResultArea : ResultAreaBase, IInformationFormHost
 	{
 		get
 		{
-			return RecordBase.IsSet(LabelDataId);
+			return RecordBase.IsValidId(LabelDataId);
 		}
 	}
 
@@ -100,7 +100,7 @@ public class ResultArea : ResultAreaBase, IInformationFormHost
 	{
 		get {
 			DateTime temp = base.ModifiedDate;
-			if (!RecordBase.IsSet(temp)) {
+			if (!RecordBase.IsValidId(temp)) {
 				temp = new DateTime(2005, 1, 1);
 			}
 			return temp;
@@ -149,7 +149,7 @@ public class ResultArea : ResultAreaBase, IInformationFormHost
 		//Add the tasks of this area that belong to no project.
 		foreach (TaskRecord task in Tasks)
 		{
-			if (!RecordBase.IsSet(task.ProjectId))
+			if (!RecordBase.IsValidId(task.ProjectId))
 				work_set.Add(task);
 		}
 		foreach (ResultArea child_result_area in ChildResultAreas)
@@ -166,7 +166,7 @@ public class ResultArea : ResultAreaBase, IInformationFormHost
 
 	public Guid GetDefaultResourceGuid()
 	{
-		if (!RecordBase.IsSet(DefaultResourceId))
+		if (!RecordBase.IsValidId(DefaultResourceId))
 		{
 			Category category = Category;
 			if (category != null)

@@ -17,7 +17,7 @@ public partial class ResultAreaBase : RecordBase
 		labelDataCache = null;
 		resourceCache = null;
 		database.GetTableAccessor().GetResultAreaTable().AddRecordToCollection(this);
-		if (!RecordBase.IsSet(ResultAreaId))
+		if (!RecordBase.IsValidId(ResultAreaId))
 			ResultAreaId = Guid.NewGuid();
 	}
 
@@ -31,7 +31,7 @@ public partial class ResultAreaBase : RecordBase
 		PlannerDatabase database = (PlannerDatabase) result_area.Database;
 		if (database != null) {
 			database.GetTableAccessor().GetResultAreaTable().DuplicateRecord(result_area, this);
-			if (!RecordBase.IsSet(ResultAreaId))
+			if (!RecordBase.IsValidId(ResultAreaId))
 			ResultAreaId = Guid.NewGuid();
 		} else
 			throw new ArgumentException(StringDecoder.DecodeString("d\x0099t\x03da\xa2cw\u078c\uf8b8ta\x0befcT\xfd"));
@@ -44,7 +44,7 @@ public partial class ResultAreaBase : RecordBase
 		masterParentCache = null;
 		labelDataCache = null;
 		resourceCache = null;
-		if (!RecordBase.IsSet(ResultAreaId))
+		if (!RecordBase.IsValidId(ResultAreaId))
 			ResultAreaId = Guid.NewGuid();
 	}
 
@@ -132,7 +132,7 @@ public partial class ResultAreaBase : RecordBase
 
 	public override bool HasPotentialParentInCollection()
 	{
-		return RecordBase.IsSet(ParentResultAreaId);
+		return RecordBase.IsValidId(ParentResultAreaId);
 	}
 
 	private void FinishCopyDeep(ResultArea new_record, Hashtable duplicate_hash_table)
@@ -176,7 +176,7 @@ public partial class ResultAreaBase : RecordBase
 				if (related_principle != null)
 					related_principle.ResultArea = new_record;
 			}
-			if (RecordBase.IsSet(LabelDataId)) {
+			if (RecordBase.IsValidId(LabelDataId)) {
 				RecordBase label = LabelDataRecord;
 				label.CopyDeep(duplicate_hash_table);
 				new_record.LabelDataId = (Guid) label.RecordId;

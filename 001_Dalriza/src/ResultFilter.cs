@@ -9,6 +9,8 @@ public class ResultFilter : RecordCollectionBase
 {
 	private bool m_FilterOnType;
 	private MotivationType m_FilteredType;
+	private const string FilterOnType_Id = "FilterOnType";
+	private const string FilterOnResultArea_Id = "FilterOnResultArea";
 
 	public ResultFilter(PlannerDatabase idb, RecordSelectCriteria criteria) : base(idb, criteria)
 	{
@@ -27,12 +29,21 @@ public class ResultFilter : RecordCollectionBase
 		}
 		m_FilterOnType = filter;
 		m_FilteredType = type;
-		((RecordCollection2)this).Refresh();
+		Refresh();
+	}
+
+	/// <summary>Holds the wishes of the result area only.</summary>
+	public virtual void FilterOnResultAreaId(object resultAreaId)
+	{
+		RemoveSelectCriteria(FilterOnResultArea_Id);
+		RecordSelectCriteria filterIt = new RecordSelectCriteria(FilterOnResultArea_Id, true);
+		filterIt.AddFilter(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, resultAreaId);
+		AddSelectCriteria(filterIt);
 	}
 
 	protected override void AdjustNewRecord(RecordBase newRecord)
 	{
-		WishBase theWish = (WishBase)newRecord;
+		Wish theWish = (Wish)newRecord;
 		if (m_FilterOnType)
 			theWish.Type = m_FilteredType;
 		base.AdjustNewRecord (newRecord);

@@ -551,12 +551,12 @@ public partial class ResultsChartForm : Form
 		if(wrapper != null)
 		{
 			ViewContext tempWrap = wrapper;
-			tempWrap.Database().Database().DayInitiatives = relProgressChk.Checked;
-			tempWrap.Database().Database().ActiveProjects = this.activeProjectsOnlyCheck.Checked;
-			tempWrap.Database().Database().NormalizeProjectDates = this.normalizeDatesCheck.Checked;
-			tempWrap.Database().Database().TimeFocus = this.progressReviewCheck.Checked;
-			tempWrap.Database().Database().ProgressReviewOnly = this.progressReviewDaysCheck.Checked;
-			tempWrap.Database().Database().CompareOnly = this.compareDaysCheck.Checked;
+			tempWrap.GetSettings().ResultsChart.DayInitiatives = relProgressChk.Checked;
+			tempWrap.GetSettings().ResultsChart.ActiveProjects = this.activeProjectsOnlyCheck.Checked;
+			tempWrap.GetSettings().ResultsChart.NormalizeProjectDates = this.normalizeDatesCheck.Checked;
+			tempWrap.GetSettings().ResultsChart.TimeFocus = this.progressReviewCheck.Checked;
+			tempWrap.GetSettings().ResultsChart.ProgressReviewOnly = this.progressReviewDaysCheck.Checked;
+			tempWrap.GetSettings().ResultsChart.CompareOnly = this.compareDaysCheck.Checked;
 		}
 		base.OnClosed(e);
 	}
@@ -973,7 +973,7 @@ public partial class ResultsChartForm : Form
 	protected void exportButton_Click(object sender,EventArgs e)
 	{
 		DateRangeReportForm report = new DateRangeReportForm(wrapper, System.DateTime.Today.AddDays(-7), System.DateTime.Today);
-		try{SyncItemRecord.Launcher(report, null);}
+		try{DialogHelper.ShowDialog(report, null);}
 		finally{if(report != null) report.Dispose();}
 	}
 
@@ -1031,11 +1031,11 @@ public partial class ResultsChartForm : Form
 		rsc.AddSort (StringDecoder.DecodeString("\n(35(3.#"),true);
 
 		System.Collections.ArrayList allRecords =
-			wrapper.Database().Database().GetProjectsAsRecords(rsc);
+			wrapper.GetDatabase().MasterProjects.Select(rsc);
 	
 		using(RewardAwardForm progList = new RewardAwardForm(allRecords))
 		{
-			SyncItemRecord.Launcher(progList,null);
+			DialogHelper.ShowDialog(progList,null);
 		}
 	}
 
@@ -1048,7 +1048,7 @@ public partial class ResultsChartForm : Form
 	private void showNote_Click(object sender, EventArgs e)
 	{
 		System.Windows.Forms.DialogResult dr = 
-			SyncItemRecord.Question("Include projects that are complete?", "Select projects to compare",
+			SyncItemRecord.ShowMessage("Include projects that are complete?", "Select projects to compare",
 			System.Windows.Forms.MessageBoxButtons.YesNo,
 			System.Windows.Forms.MessageBoxIcon.Question,
 			System.Windows.Forms.MessageBoxDefaultButton.Button1);
@@ -1064,7 +1064,7 @@ public partial class ResultsChartForm : Form
 		rsc.AddSort (StringDecoder.DecodeString("\n(35(3.#"),true);
 
 		System.Collections.ArrayList allRecords =
-			wrapper.Database().Database().GetProjectsAsRecords(rsc);
+			wrapper.GetDatabase().MasterProjects.Select(rsc);
 
 		System.Text.StringBuilder allNotes =
 			new System.Text.StringBuilder();
@@ -1083,12 +1083,12 @@ public partial class ResultsChartForm : Form
 			allNotes.Append("");
 
 		// Display
-		GoalRecordFeed note = new GoalRecordFeed();
+		ReportViewerForm note = new ReportViewerForm();
 		try
 		{
 			note.Text = StringDecoder.DecodeString("\u0017#z\r34)");
-			note.SetText(allNotes.ToString());
-			SyncItemRecord.Launcher(note, null);
+			note.ReportText = allNotes.ToString();
+			DialogHelper.ShowDialog(note, null);
 		}
 		finally
 		{
@@ -1139,7 +1139,7 @@ public partial class ResultsChartForm : Form
 					pageSetupDialog.Document = printDocument;
 
 					// Only print them their dialog, then handle the outcome
-					if (SyncItemRecord.Launcher(pageSetupDialog, null) == System.Windows.Forms.DialogResult.OK)
+					if (DialogHelper.ShowDialog(pageSetupDialog, null) == System.Windows.Forms.DialogResult.OK)
 					{
 						// Now get ready to print the chart
 						using (System.Windows.Forms.PrintDialog printDialog = new System.Windows.Forms.PrintDialog())
@@ -1147,7 +1147,7 @@ public partial class ResultsChartForm : Form
 						{
 							printDialog.Document = printDocument;
 
-							if (SyncItemRecord.Launcher(printDialog, null) == System.Windows.Forms.DialogResult.OK)
+							if (DialogHelper.ShowDialog(printDialog, null) == System.Windows.Forms.DialogResult.OK)
 							{
 								// Hide scroll scale prior to printing, temporarily
 								bool oldXScrollScaleOn = chartCtrl.Axis.X.ScrollScale.Visible;
@@ -1175,7 +1175,7 @@ public partial class ResultsChartForm : Form
 		}
 		catch(System.Exception ex)
 		{
-			SyncItemRecord.Exclamation(ex.Message, StringDecoder.DecodeString("\n(34.z\u001F((5("));
+			SyncItemRecord.ShowMessage(ex.Message, StringDecoder.DecodeString("\n(34.z\u001F((5("), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 		}
 	}
 

@@ -196,7 +196,7 @@ public partial class Risk : RecordBase
 			copiedRecords = new System.Collections.Hashtable();
 		}
 
-		RecordEditForm dest = CopyShallow();
+		RecordBase dest = CopyShallow();
 		CopyChildren( ( ItemRecord ) dest, copiedRecords );
 		return dest;
 	}

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 /// <summary>
 /// The view that shows and edits time charts.
 /// </summary>
-public class ScheduleFormView : ChildView
+public partial class ScheduleFormView : ChildView
 {
 	#region Member Variables
 
@@ -14,7 +14,7 @@ public class ScheduleFormView : ChildView
 	private Panel headerPanel;
 	private NoteItemView workspace;
 	private Label headerLabel;
-	private WishesFormBase headerComboEditor;
+	private ChartSelectorCombo headerComboEditor;
 
 	#endregion
 
@@ -59,7 +59,7 @@ public class ScheduleFormView : ChildView
 	private void InitializeComponent()
 	{
 		headerPanel = new Panel();
-		headerComboEditor = new WishesFormBase();
+		headerComboEditor = new ChartSelectorCombo();
 		headerLabel = new Label();
 		workspace = new NoteItemView();
 		headerPanel.SuspendLayout();

@@ -38,7 +38,7 @@ public class ScheduledPeriod : ProjectAssociation, IComparable
         get
         {
             Guid resourceId = ResourceId;
-            if (RecordEditForm.IsValidKey(resourceId))
+            if (RecordBase.IsValidKey(resourceId))
             {
                 // Resources are looked up in the parent root dataset, not in this record's own
                 // dataset.

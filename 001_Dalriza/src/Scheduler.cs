@@ -575,7 +575,7 @@ public partial class LabelRecord : RecordBase
 		if (trackedReferences == null)
 			trackedReferences = new Hashtable();
 
-		RecordEditForm copy = CopyShallow();
+		RecordBase copy = CopyShallow();
 		CopyDeep ((ColoredLabelRecord)copy, trackedReferences);
 		return copy;
 	}
@@ -929,7 +929,7 @@ public partial class TimeChartRecord : RecordBase
 		if (trackedReferences == null)
 			trackedReferences = new Hashtable();
 
-		RecordEditForm copy = CopyShallow();
+		RecordBase copy = CopyShallow();
 		CopyDeep ((TimeChartEntry)copy, trackedReferences);
 		return copy;
 	}
@@ -1272,7 +1272,7 @@ public partial class TimeChartAreaRecord : RecordBase
 		if (trackedReferences == null)
 			trackedReferences = new Hashtable();
 
-		RecordEditForm copy = CopyShallow();
+		RecordBase copy = CopyShallow();
 		CopyDeep ((TimeChartAreaEntry)copy, trackedReferences);
 		return copy;
 	}

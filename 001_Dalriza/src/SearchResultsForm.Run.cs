@@ -75,6 +75,6 @@ public partial class SearchResultsForm
 				history.Append('\n');
 			history.Append(Convert.ToString(cbLookIn.Items[i].DataValue));
 		}
-		mDB.GetSettings().Store.SetValue(SearchHistoryKey, history.ToString());
+		mDB.GetSettings().Store.SetValue(SearchHistoryKey, history.ToString(), true);
 	}
 }

@@ -14,6 +14,12 @@ public static class StatusBarHelper
 	/// <summary>Raised with the control and its hint when the hint should show.</summary>
 	public static event EventHandler<StatusBarTextEventArgs> TextShown;
 
+	/// <summary>The hint of a component: kept when the component is a control.</summary>
+	public static void SetStatusBarText(System.ComponentModel.Component component, string text)
+	{
+		SetStatusBarText(component as Control, text);
+	}
+
 	public static void SetStatusBarText(Control control, string text)
 	{
 		if (control == null)

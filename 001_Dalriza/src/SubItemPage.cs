@@ -25,12 +25,12 @@ public class SubItemPage : GoalDetailForm.RecordPageBase
 		base.LoadData(on);
 		if (on)
 		{
-			((DataSetBase)base.g()).a().a().a(((DataSetBase)base.h().a()).a().a(), base.e());
-			this.RegisterRecordTable(((DataSetBase)base.g()).a().a());
+			base.g().TableOf(DataSetBase.RecordType.GoalBenefitsTable).CopyFrom(base.h().GetDatabase().TableOf(DataSetBase.RecordType.GoalBenefitsTable), base.e());
+			this.RegisterRecordTable(base.g().TableOf(DataSetBase.RecordType.GoalBenefitsTable));
 			this.benefits = new BenefitTable(base.g(), base.e());
 			this.benefits.FilterOnGoalId(base.c());
 			this.benefitsGrid.a(this.benefits);
-			FormattedTextPanel panel = base.h().a(590L);
+			object panel = base.h().GetRecordView(590L);
 			this.benefitsGrid.a(panel);
 		}
 	}

@@ -411,6 +411,12 @@ public partial class SyncItemRecord : RecordBase
         DataSetBase.RegisterRecordClass(DataSetBase.RecordType.SyncItemsTable, typeof(SyncItemRecord));
     }
 
+    /// <summary>Writes a step the program has reached to the trace output.</summary>
+    public static void LogCheckpoint(string text)
+    {
+        System.Diagnostics.Trace.WriteLine(text);
+    }
+
     /// <summary>
     /// The record type of the sync items.
     /// </summary>

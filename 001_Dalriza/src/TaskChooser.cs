@@ -13,11 +13,11 @@ public partial class TaskChooserPage : CloneDatabaseForm.ParentFormAccessor
     {
         base.InitializeControls();
         this.RegisterRecordGrid(this.GridControl);
-        this.GetRecordCollection().RegisterNonModifyControl(this.ReportStartingTimeControl);
+        this.GetRecordTypeCode().RegisterNonModifyControl(this.ReportStartingTimeControl);
         this.MultiSet = new GoalReviewSource();
         System.Collections.ArrayList userValidations = this.MultiSet.List();
-        userValidations.Add(TextFormatter.Format(StringDecoder.DecodeString(""), StringDecoder.DecodeString("") + SyncItemRecord.Separator + StringDecoder.DecodeString("")));
-        userValidations.Add(TextFormatter.Format(StringDecoder.DecodeString(""), StringDecoder.DecodeString("") + SyncItemRecord.Separator + StringDecoder.DecodeString("")));
+        userValidations.Add(TextFormatter.Format(StringDecoder.DecodeString(""), StringDecoder.DecodeString("") + System.Environment.NewLine + StringDecoder.DecodeString("")));
+        userValidations.Add(TextFormatter.Format(StringDecoder.DecodeString(""), StringDecoder.DecodeString("") + System.Environment.NewLine + StringDecoder.DecodeString("")));
         userValidations.Add(TextFormatter.Format(StringDecoder.DecodeString(""), StringDecoder.DecodeString("")));
         userValidations.Add(TextFormatter.Format(StringDecoder.DecodeString(""), StringDecoder.DecodeString("")));
         userValidations.Add(TextFormatter.Format(StringDecoder.DecodeString(""), StringDecoder.DecodeString("")));
@@ -57,14 +57,14 @@ public partial class TaskChooserPage : CloneDatabaseForm.ParentFormAccessor
     protected override void LoadData(bool dataAvailable)
     {
         base.LoadData(dataAvailable);
-        DBAccess();
+        GetRecordTypeCode();
         if (dataAvailable)
         {
-            RegisterRecordTable(((DataSetBase)this.GetDatabaseController()).GetRecordSource().GetTable());
-            this.mItemListAdoSqlProvider = new TaskRecordList(this.GetDatabaseController(), null);
-            this.mItemListAdoSqlProvider.FilterOnProjectId(this.GetProjectControl().GetCurrentActiveProjectId());
-            this.GridControl.SetAdoSqlProvider(this.mItemListAdoSqlProvider);
-            this.GridControl.InitializeDataSet(this.GetClock().GetCurrentTime(8000L));
+            RegisterRecordTable(this.GetClonedDatabase().TaskTable);
+            this.mItemListAdoSqlProvider = new TaskRecordList(this.GetClonedDatabase(), null);
+            this.mItemListAdoSqlProvider.FilterOnProjectId(this.GetRecordTypeCode().GetRecordTypeCode());
+            this.GridControl.SetRecordCollection(this.mItemListAdoSqlProvider);
+            this.GridControl.SetRecordView(this.GetDocument().GetRecordView(8000L));
         }
     }
     protected override void SaveData()
@@ -172,7 +172,7 @@ public partial class TaskChooserEntry : RecordBase, System.IComparable, IRecordG
     }
     public override bool HasPotentialParentInCollection()
     {
-        return RecordBase.AssignedValue(ParentId);
+        return RecordBase.IsSet(ParentId);
     }
     public override void SetParent(RecordBase rec)
     {
@@ -300,7 +300,7 @@ public partial class TaskChooserEntry : RecordBase, System.IComparable, IRecordG
             System.DateTime deadline = EarliestDeadline;
             System.DateTime today = System.DateTime.Today;
             System.TimeSpan remaining = deadline - today;
-            if (RecordBase.AssignedValue(deadline))
+            if (RecordBase.IsSet(deadline))
             {
                 if (deadline < today)
                 {
@@ -339,7 +339,7 @@ public partial class TaskChooserEntry : RecordBase, System.IComparable, IRecordG
     [RecurringCalendarEvent("LowestAncestorPriority")]
     public virtual string LowestAncestorPriority
     {
-        get { return RecordBase.FormatPriority(this.mLowestAncestorPriority); }
+        get { return System.Convert.ToString(RecordBase.PriorityToCellValue(this.mLowestAncestorPriority)); }
     }
     public virtual string Name
     {
@@ -424,12 +424,12 @@ public partial class TaskChooserEntry : RecordBase, System.IComparable, IRecordG
     {
         get
         {
-            if (ParentCollection != null)
+            if (OwningCollection != null)
             {
                 object pId = ParentId;
-                if (RecordBase.AssignedValue(pId))
+                if (RecordBase.IsSet(pId))
                 {
-                    return ParentCollection.FindRecordMatchingId(pId);
+                    return OwningCollection.FindRecordMatchingId(pId);
                 }
             }
             return null;
@@ -446,7 +446,7 @@ public partial class TaskChooserEntry : RecordBase, System.IComparable, IRecordG
         get
         {
             return string.Format(StringDecoder.DecodeString(""),
-                                 RecordBase.FormatPriority(this.mLowestAncestorPriority),
+                                 System.Convert.ToString(RecordBase.PriorityToCellValue(this.mLowestAncestorPriority)),
                                  this.mEntryScore.ToString(StringDecoder.DecodeString("")),
                                  this.mPriorityMultiplier.ToString(StringDecoder.DecodeString("")));
         }
@@ -593,8 +593,8 @@ public partial class TaskChooserEntry : RecordBase, System.IComparable, IRecordG
         }
         public int CompareDates(System.DateTime xDate, System.DateTime yDate, bool dir)
         {
-            if (RecordBase.AssignedValue(xDate) &&
-                RecordBase.AssignedValue(yDate))
+            if (RecordBase.IsSet(xDate) &&
+                RecordBase.IsSet(yDate))
             {
                 if (dir)
                 {
@@ -602,7 +602,7 @@ public partial class TaskChooserEntry : RecordBase, System.IComparable, IRecordG
                 }
                 return yDate.CompareTo(xDate);
             }
-            else if (RecordBase.AssignedValue(xDate))
+            else if (RecordBase.IsSet(xDate))
             {
                 if (dir)
                 {
@@ -610,7 +610,7 @@ public partial class TaskChooserEntry : RecordBase, System.IComparable, IRecordG
                 }
                 return 1;
             }
-            else if (RecordBase.AssignedValue(yDate))
+            else if (RecordBase.IsSet(yDate))
             {
                 if (dir)
                 {
@@ -629,9 +629,9 @@ public partial class TaskChooserEntry : RecordBase, System.IComparable, IRecordG
             {
                 if (dir)
                 {
-                    return x.Record.PriorityCompare(y.Record, false);
+                    return x.Record.GetPriority().CompareTo(y.Record.GetPriority());
                 }
-                return y.Record.PriorityCompare(x.Record, false);
+                return y.Record.GetPriority().CompareTo(x.Record.GetPriority());
             }
             else if (x.Record != null && x.Record.IsValid)
             {

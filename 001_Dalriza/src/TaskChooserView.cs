@@ -268,7 +268,7 @@ public partial class TaskChooserView : ChildView {
    }
 
    [CommandId(4375L)]
-   protected void UpdateTaskCommandState(ActivityGridPage command) {
+   protected void UpdateTaskCommandState(CommandEventArgs command) {
       if(command.GetTool() != null && !command.IsHandled()) {
          command.SetHandled(true);
          TaskChooserEntry entry = mTaskGrid.GetActiveRow(false) as TaskChooserEntry;
@@ -282,7 +282,7 @@ public partial class TaskChooserView : ChildView {
 
    [CommandId(4295047317L)]
    [CommandId(4295047305L)]
-   protected void DisableCommand(ActivityGridPage command) {
+   protected void DisableCommand(CommandEventArgs command) {
       if(command.GetTool() != null && !command.IsHandled()) {
          command.SetHandled(true);
          command.GetTool().Enabled = false;
@@ -290,7 +290,7 @@ public partial class TaskChooserView : ChildView {
    }
 
    [CommandId(4004L)]
-   protected void UpdateSelectedRowCommand(ActivityGridPage command) {
+   protected void UpdateSelectedRowCommand(CommandEventArgs command) {
       if(command.GetTool() != null && !command.IsHandled()) {
          command.SetHandled(true);
          command.GetTool().Enabled = taskGrid.GetActiveRow(false) != null;
@@ -298,7 +298,7 @@ public partial class TaskChooserView : ChildView {
    }
 
    [CommandId(4008L)]
-   protected void UpdateGridCommand(ActivityGridPage command) {
+   protected void UpdateGridCommand(CommandEventArgs command) {
       if(command.GetTool() != null && !command.IsHandled()) {
          command.SetHandled(true);
          command.GetTool().Enabled = taskGrid.HasData();
@@ -306,7 +306,7 @@ public partial class TaskChooserView : ChildView {
    }
 
    [CommandId(4377L)]
-   protected void UpdateGridCommandAlt(ActivityGridPage command) {
+   protected void UpdateGridCommandAlt(CommandEventArgs command) {
       if(command.GetTool() != null && !command.IsHandled()) {
          command.SetHandled(true);
          command.GetTool().Enabled = taskGrid.HasData();
@@ -314,7 +314,7 @@ public partial class TaskChooserView : ChildView {
    }
 
    [CommandId(4082L)]
-   protected void UpdateHasRelatedCommand(ActivityGridPage command) {
+   protected void UpdateHasRelatedCommand(CommandEventArgs command) {
       if(command.GetTool() != null && !command.IsHandled()) {
          command.SetHandled(true);
          ArrayList rows = taskGrid.GetSelectedRows(false);

@@ -18,7 +18,7 @@ public partial class TaskListView
 	private System.Windows.Forms.Panel toolbarPanel;
 	private UltraCheckEditor expandStateCheck;
 	private UltraCheckEditor groupByCheck;
-	private WishesFormBase viewEditor;
+	private ChartSelectorCombo viewEditor;
 	private System.Windows.Forms.Label viewLabel;
 	private UltraCheckEditor sortStateCheck;
 	private UltraCheckEditor filterStateCheck;
@@ -98,7 +98,7 @@ public partial class TaskListView
 		this.toolbarPanel = new System.Windows.Forms.Panel();
 		this.expandStateCheck = new UltraCheckEditor();
 		this.groupByCheck = new UltraCheckEditor();
-		this.viewEditor = new WishesFormBase();
+		this.viewEditor = new ChartSelectorCombo();
 		this.viewLabel = new System.Windows.Forms.Label();
 		this.sortStateCheck = new UltraCheckEditor();
 		this.filterStateCheck = new UltraCheckEditor();
@@ -164,7 +164,7 @@ public partial class TaskListView
 		// 
 		// viewEditor
 		// 
-		this.viewEditor.SetIsViewSelector(true);
+		this.viewEditor.SetSelectorMode(true);
 		this.viewEditor.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
 		this.viewEditor.Location = new System.Drawing.Point(48, 8);
 		this.viewEditor.Name = StringDecoder.DecodeString("7\u000C3?-\u001F>3.5(");

@@ -20,7 +20,7 @@ public class DetailTabJ : RecordDetailForm2.DetailFormHost
 	private System.Windows.Forms.Label label3;
 	private System.Windows.Forms.TextBox txtMileage;
 	private System.Windows.Forms.Label label4;
-	private TrackingRecord Desc;
+	private ActionTrackingBase Desc;
 	private System.Windows.Forms.Label label5;
 	private System.Windows.Forms.TextBox txtDateCreated;
 	private System.Windows.Forms.Label label6;
@@ -112,7 +112,7 @@ public class DetailTabJ : RecordDetailForm2.DetailFormHost
 		this.label3 = new System.Windows.Forms.Label();
 		this.txtMileage = new System.Windows.Forms.TextBox();
 		this.label4 = new System.Windows.Forms.Label();
-		this.Desc = new TrackingRecord();
+		this.Desc = new ActionTrackingBase();
 		this.label5 = new System.Windows.Forms.Label();
 		this.txtDateCreated = new System.Windows.Forms.TextBox();
 		this.label6 = new System.Windows.Forms.Label();

@@ -186,6 +186,20 @@ public partial class TaskRecord
 		return taskIndex + 1;
 	}
 
+	/// <summary>
+	/// The result area the task itself names (not one it takes from its project).
+	/// </summary>
+	public virtual ResultArea DirectResultArea
+	{
+		get
+		{
+			PlannerDatabase database = this.Database;
+			if (database == null || !RecordBase.IsValidId(this.ResultAreaId))
+				return null;
+			return database.GetCache().GetResultAreas().Find(this.ResultAreaId);
+		}
+	}
+
 	#region Child tasks
 
 	public virtual int GetChildTaskCount()

@@ -207,18 +207,18 @@ public partial class TeamRoleListView : ChildView
    {
       if (oParentSelected == true)
       {
-         ResultArea oRole = (ResultArea)recordCollection.FindMatchingRecord(oGoal.a());
+         ResultArea oRole = (ResultArea)recordCollection.FindMatchingRecord(oGoal.GetId());
 
          if (oRole != null)
          {
             isUnselected = false;
             this.ApplySortAndGrouping();
             alv.ShowRowNumbers = true;
-            this.SetMasterIdName(oGoal.a(), oRole.Name);
+            this.SetMasterIdName(oGoal.GetId(), oRole.Name);
             dropDownButton.Text = oRole.Name;
-            if (cez.DefaultResultAreaId == null || cez.DefaultResultAreaId.Equals(oGoal.a()) == false)
+            if (cez.DefaultResultAreaId == null || cez.DefaultResultAreaId.Equals(oGoal.GetId()) == false)
             {
-               cez.FilterOnResultAreaId(oGoal.a());
+               cez.FilterOnResultAreaId(oGoal.GetId());
                alv.RefreshRecordCollection(false);
             }
          }

@@ -21,7 +21,7 @@ public partial class TimeChartArea : RecordBase
         _cache_time_chart = null;
         _cache_result_area = null;
         _labelData = null;
-        database.GetTables().ReadTimeChartArea().InitializeRecord( this );
+        database.TableOf( DataSetBase.RecordType.TimeChartAreasTable ).InitializeRecord( this );
         if ( !RecordBase.IsValidId( TimeChartAreaId ) )
             TimeChartAreaId = Guid.NewGuid();
     }
@@ -34,7 +34,7 @@ public partial class TimeChartArea : RecordBase
         PlannerDatabase dr = record.Database;
         if ( dr != null )
         {
-            dr.GetTables().ReadTimeChartArea().CopyRecord( record, this );
+            dr.TableOf( DataSetBase.RecordType.TimeChartAreasTable ).DuplicateRecord( record, this );
             if ( !RecordBase.IsValidId( TimeChartAreaId ) )
                 TimeChartAreaId = Guid.NewGuid();
         }
@@ -95,12 +95,12 @@ public partial class TimeChartArea : RecordBase
 
     public static TimeChartBar GetTimeChartArea( DataSetBase db, Guid recordId )
     {
-        return db.GetTables().ReadTimeChartArea().GetRecord( (System.Object)recordId );
+        return (TimeChartBar)db.TableOf( DataSetBase.RecordType.TimeChartAreasTable )[recordId];
     }
 
     public static ArrayList SearchTimeChartAreas( DataSetBase db, RecordSelectCriteria where )
     {
-        return db.GetTables().ReadTimeChartArea().GetRecords( where );
+        return db.TableOf( DataSetBase.RecordType.TimeChartAreasTable ).Select( where );
     }
 
     public static object GetTimeChartAreaColumnValue( DataRow row )
@@ -151,7 +151,7 @@ public partial class TimeChartArea : RecordBase
         {
             PlannerDatabase dr = (PlannerDatabase)( (System.Collections.Hashtable)( dsx.ExtendedProperties ) )[StringDecoder.DecodeString( "\u001E;.;8;)?" )];
             if ( dr != null )
-                SetDatabaseTable( dr.GetTables().ReadTimeChartArea() );
+                SetDatabaseTable( dr.TableOf( DataSetBase.RecordType.TimeChartAreasTable ) );
         }
     }
 
@@ -184,7 +184,7 @@ public partial class TimeChartArea : RecordBase
             PlannerDatabase dr = Database;
             if ( ( dr != null ) )
             {
-                _cache_time_chart = dr.GetTables().ReadTimeChart().GetRecord( rid );
+                _cache_time_chart = (TimeChartRecord)dr.TableOf( DataSetBase.RecordType.TimeChartsTable )[rid];
                 _cache_time_chart_last_fk = rid;
             }
 
@@ -216,7 +216,7 @@ public partial class TimeChartArea : RecordBase
             PlannerDatabase dr = Database;
             if ( ( dr != null ) )
             {
-                _cache_result_area = dr.GetTables().ReadResultArea().GetRecord( rid );
+                _cache_result_area = (ResultArea)dr.MasterResultAreas[rid];
                 _cache_result_area_last_fk = rid;
             }
 
@@ -240,7 +240,7 @@ public partial class TimeChartArea : RecordBase
             PlannerDatabase dr = Database;
             if ( ( dr != null ) )
             {
-                _labelData = dr.GetTables().ReadLabelStyle().GetRecord( rid );
+                _labelData = (LabelStyle)dr.TableOf( DataSetBase.RecordType.LabelDataTable )[rid];
                 _labelDataLastFk = rid;
             }
 

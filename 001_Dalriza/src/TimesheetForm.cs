@@ -144,7 +144,7 @@ public partial class TimesheetForm : WizardForm2, ICommitmentHost
          pc.kui();
          
       // Update the end week
-      Document.b(dmr.AddDays(6));
+      Document.GetSettings().Store.SetValue("WeeklyPlanning.EndWeek", dmr.AddDays(6), true);
    }
 
    //------------------------------------------------------------------

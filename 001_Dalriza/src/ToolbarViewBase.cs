@@ -60,6 +60,19 @@ public abstract class ToolbarViewBase : BaseForm
 			childView.RouteCommand(new CommandArgs(id), CommandHandleCode.Execute, null);
 	}
 
+	private bool initialized;
+
+	/// <summary>Marks the window as set up (its constructor has finished).</summary>
+	public void SetInitialized(bool value)
+	{
+		initialized = value;
+	}
+
+	public bool IsInitialized
+	{
+		get { return initialized; }
+	}
+
 	/// <summary>
 	/// Called when the window's saved data is loaded: before the first showing, and (afterFirstShow)
 	/// when it has been shown.

@@ -10,15 +10,25 @@ public partial class ViewContext
 	private ReminderWindow reminderWindow;
 	private bool disableDatabaseMonitor;
 
-	/// <summary>The reminder manager of the model, loaded with the data file's reminders.</summary>
+	/// <summary>The reminder manager of the model, loaded with the data file's task and appointment reminders.</summary>
 	public ReminderManager GetReminderManager()
 	{
 		if (reminderManager == null)
 		{
 			reminderManager = new ReminderManager(this);
 			reminderManager.RefreshReminders();
+			reminderManager.RefreshAppointmentReminders();
+			// An appointment saved with a new reminder time is watched from then on.
+			if (GetDataStore() != null)
+				GetDataStore().AddDataChangedHandler(new System.EventHandler(OnRemindersDataChanged));
 		}
 		return reminderManager;
+	}
+
+	private void OnRemindersDataChanged(object sender, System.EventArgs e)
+	{
+		if (!disableDatabaseMonitor)
+			reminderManager.RefreshAppointmentReminders();
 	}
 
 	/// <summary>The data file the reminders are read from.</summary>
@@ -27,7 +37,7 @@ public partial class ViewContext
 		get { return GetDatabase(); }
 	}
 
-	/// <summary>While true, changes of the data file are not followed one by one (the reminders reload once afterwards).</summary>
+	/// <summary>While true, the reminders do not follow the changes of the data file one by one.</summary>
 	public bool DisableDatabaseMonitor
 	{
 		get { return disableDatabaseMonitor; }

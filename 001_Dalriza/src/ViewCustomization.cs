@@ -75,7 +75,7 @@ public partial class ViewCustomization : RecordBase {
 		if (copiedObjects == null) {
 			copiedObjects = new Hashtable();
 		}
-		RecordEditForm newRecord  = this.CopyShallow();
+		RecordBase newRecord  = this.CopyShallow();
 		this.CopyRelatedRecords((ViewCustomization) newRecord, copiedObjects);
 		return newRecord;
 	}

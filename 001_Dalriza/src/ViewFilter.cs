@@ -75,7 +75,7 @@ public partial class ViewFilter : RecordBase {
 		if (copiedObjects == null) {
 			copiedObjects = new Hashtable();
 		}
-		RecordEditForm newRecord  = this.CopyShallow();
+		RecordBase newRecord  = this.CopyShallow();
 		this.CopyRelatedRecords((ViewFilter) newRecord, copiedObjects);
 		return newRecord;
 	}

@@ -14,9 +14,9 @@ public partial class Wish : RecordBase
 
 	public Wish(DataSetBase database)
 	{
-		database.Tables().Wishes().InitializeRecord(this);
+		database.TableOf(DataSetBase.RecordType.WishesTable).InitializeRecord(this);
 		// assign an ID if the record was created on this side
-		if( ! RecordEditForm.IsSet(WishId) )
+		if( ! RecordBase.IsValidId(WishId) )
 		{
 			WishId = Guid.NewGuid();
 		}
@@ -27,9 +27,9 @@ public partial class Wish : RecordBase
         PlannerDatabase database = copyFromWish.Database;
         if (database != null)
         {
-            ((DataSetBase)database).Tables().Wishes().CopyProperties(copyFromWish, this);
+            ((DataSetBase)database).TableOf(DataSetBase.RecordType.WishesTable).DuplicateRecord(copyFromWish, this);
             // assign an ID if the record was created on this side
-            if (!RecordEditForm.IsSet(WishId))
+            if (!RecordBase.IsValidId(WishId))
             {
                 WishId = Guid.NewGuid();
             }
@@ -43,7 +43,7 @@ public partial class Wish : RecordBase
 	public Wish(DataRow row) : base(row)
 	{
 		// assign an ID if the record was created on this side
-		if( ! RecordEditForm.IsSet(WishId) )
+		if( ! RecordBase.IsValidId(WishId) )
 		{
 			WishId = Guid.NewGuid();
 		}
@@ -60,7 +60,7 @@ public partial class Wish : RecordBase
 		{
 			clonedWish = new Hashtable();
 		}
-		RecordEditForm newWish = CopyShallow();
+		RecordBase newWish = CopyShallow();
 
 		CopyDependentsDeep((ResultAreaWish)newWish, clonedWish);
 		return newWish;
@@ -88,12 +88,12 @@ public partial class Wish : RecordBase
 
     public static ResultAreaWish FindWishById(DataSetBase database, Guid recordId)
     {
-        return database.Tables().Wishes().Lookup(recordId);
+        return (ResultAreaWish)database.TableOf(DataSetBase.RecordType.WishesTable)[recordId];
     }
 
     public static ArrayList SelectWishes(DataSetBase database, RecordSelectCriteria criteria)
     {
-        return database.Tables().Wishes().Select(criteria);
+        return database.TableOf(DataSetBase.RecordType.WishesTable).Select(criteria);
     }
 
     public static object GetColumnValue(DataRow wishRow)
@@ -120,7 +120,7 @@ public partial class Wish : RecordBase
 
     public override bool HasPotentialParentInCollection()
 	{
-        return RecordEditForm.IsSet(ParentWishId);
+        return RecordBase.IsValidId(ParentWishId);
 	}
 
 	private void CopyDependentsDeep(ResultAreaWish copyFrom, Hashtable clonedWish)
@@ -131,9 +131,9 @@ public partial class Wish : RecordBase
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
 			criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\r3)2\u0013>"), RecordFilterOperator.Equal, RecordId);
 			ResultAreaWish copyTo;
-			foreach( ResultAreaWish child in ((DataSetBase)database).Tables().Wishes().Select(criteria))
+			foreach( ResultAreaWish child in ((DataSetBase)database).TableOf(DataSetBase.RecordType.WishesTable).Select(criteria))
 			{
-				copyTo = (ResultAreaWish)CloneDependentSchallow(child, StringDecoder.DecodeString("\n;(?4.\r3)2\u0013>"), clonedWish);
+				copyTo = (ResultAreaWish)CopyDeep(child, StringDecoder.DecodeString("\n;(?4.\r3)2\u0013>"), clonedWish);
 				if( copyTo != null)
 					copyTo.ParentWish = copyFrom;
 			}
@@ -197,7 +197,7 @@ public partial class Wish : RecordBase
 			if( database != null )
 			{
 				// set the table on this object from the pulled-out database
-				SetDatabaseTable(((DataSetBase)database).Tables().Wishes());
+				SetDatabaseTable(((DataSetBase)database).TableOf(DataSetBase.RecordType.WishesTable));
 			}
 		}
 	}
@@ -300,7 +300,7 @@ public partial class Wish : RecordBase
 			PlannerDatabase database = Database;
 			if (database != null)
 			{
-				m_ResultArea = ((DataSetBase)database).Tables().ResultAreas().Lookup(key);
+				m_ResultArea = (ResultArea)((DataSetBase)database).TableOf(DataSetBase.RecordType.ResultAreasTable)[key];
 				m_ResultAreaKey = key;
 			}
 			return m_ResultArea;
@@ -324,7 +324,7 @@ public partial class Wish : RecordBase
 			PlannerDatabase database = Database;
 			if (database != null)
 			{
-				m_MasterParentWish = ((DataSetBase)database).Tables().Wishes().Lookup(key);
+				m_MasterParentWish = (ResultAreaWish)((DataSetBase)database).TableOf(DataSetBase.RecordType.WishesTable)[key];
 				m_MasterParentWishKey = key;
 			}
 			return m_MasterParentWish;
@@ -502,7 +502,7 @@ public partial class Wish : RecordBase
 
 		public ChildWishCollection(Wish parentWish)
 		{
-			m_Database = parentWish.Database;
+			Database = parentWish.Database;
 			this.m_ParentWish = parentWish;
 		}
 
@@ -515,7 +515,7 @@ public partial class Wish : RecordBase
 
 		public override IRecordTable GetTable()
 		{
-			return m_Database.Tables().Wishes();
+			return Database.TableOf(DataSetBase.RecordType.WishesTable);
 		}
 
         protected override void AssociateRecord(GridRecord lto)

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using Dalriza.Record;
 using Dalriza.Achieve.BRANOLIO;
 
-public class WishCollection : WishCollectionBase
+public class WishCollection : ResultFilter
 {
 	private bool m_TypeOverride;
 	private MotivationType m_DefaultType;
@@ -15,7 +15,7 @@ public class WishCollection : WishCollectionBase
 		m_DefaultType = MotivationType.WantAndDontHave;
 	}
 
-	protected override void AdjustNewRecord(RecordEditForm AppRecord)
+	protected override void AdjustNewRecord(RecordBase AppRecord)
 	{
 		Wish _r = (Wish)AppRecord;
 		if( m_TypeOverride )

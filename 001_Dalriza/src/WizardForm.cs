@@ -14,7 +14,7 @@ public partial class WizardForm : WizardForm2
 
     public WizardForm(ViewContext view, object instance, Form masterForm) : base(view, false)
     {
-        SyncItemRecord.EnsureInitialized();
+        SyncItemRecord.Initialize();
         this.masterForm = masterForm;
         InitializeComponent();
 
@@ -40,7 +40,7 @@ public partial class WizardForm : WizardForm2
 
     protected override void OnLoad(EventArgs e)
     {
-        SyncItemRecord.EnsureInitialized();
+        SyncItemRecord.Initialize();
         base.OnLoad(e);
         SyncItemRecord.LogCheckpoint(StringDecoder.DecodeString(string.Empty));
     }

@@ -5,13 +5,22 @@ using Dalriza.Record;
 
 public partial class Appointment
 {
+    private ColoredLabelRecord m_label;
+    private object m_labelKey;
+    private Project3 m_masterProject;
+    private object m_masterProjectKey;
+    private TaskRecord m_associatedTask;
+    private object m_associatedTaskKey;
+    private RecurringAppointment m_recurrence;
+    private object m_recurrenceKey;
+
     public Appointment(DataSetBase dataSet)
     {
         m_label = null;
         m_masterProject = null;
         m_associatedTask = null;
         m_recurrence = null;
-        dataSet.RecordTables.Appointments.InitializeRecord(this);
+        dataSet.TableOf(DataSetBase.RecordType.AppointmentsTable).InitializeRecord(this);
         if (!RecordBase.IsValidId(AppointmentId))
         {
             AppointmentId = Guid.NewGuid();
@@ -27,7 +36,7 @@ public partial class Appointment
         PlannerDatabase database = source.Database;
         if (database != null)
         {
-            database.RecordTables.Appointments.CopyRecord(source, this);
+            database.TableOf(DataSetBase.RecordType.AppointmentsTable).DuplicateRecord(source, this);
             if (!RecordBase.IsValidId(AppointmentId))
             {
                 AppointmentId = Guid.NewGuid();
@@ -63,19 +72,19 @@ public partial class Appointment
         {
             copiedRecords = new Hashtable();
         }
-        RecordEditForm copy = CopyShallow();
+        RecordBase copy = CopyShallow();
         CopyChildren((Appointment)copy, copiedRecords);
         return copy;
     }
 
     public static Appointment FindAppointment(DataSetBase dataSet, Guid appointmentId)
     {
-        return dataSet.RecordTables.Appointments.Find(appointmentId);
+        return (Appointment)dataSet.TableOf(DataSetBase.RecordType.AppointmentsTable)[appointmentId];
     }
 
     public static ArrayList FindAppointments(DataSetBase dataSet, RecordSelectCriteria criteria)
     {
-        return dataSet.RecordTables.Appointments.Select(criteria);
+        return dataSet.TableOf(DataSetBase.RecordType.AppointmentsTable).Select(criteria);
     }
 
     public static object GetNullableValue(DataRow row)
@@ -110,7 +119,7 @@ public partial class Appointment
             PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
             if (database != null)
             {
-                SetDatabaseTable(database.RecordTables.AppointmentTable);
+                SetDatabaseTable(database.TableOf(DataSetBase.RecordType.AppointmentsTable));
             }
         }
     }
@@ -171,7 +180,7 @@ public partial class Appointment
             PlannerDatabase database = Database;
             if (database != null)
             {
-                m_label = database.RecordTables.Labels.Find(labelId);
+                m_label = (ColoredLabelRecord)database.TableOf(DataSetBase.RecordType.LabelsTable)[labelId];
                 m_labelKey = labelId;
             }
             return m_label;
@@ -195,7 +204,7 @@ public partial class Appointment
             PlannerDatabase database = Database;
             if (database != null)
             {
-                m_masterProject = database.RecordTables.Projects.Find(projectId);
+                m_masterProject = (Project3)database.MasterProjects[projectId];
                 m_masterProjectKey = projectId;
             }
             return m_masterProject;
@@ -219,7 +228,7 @@ public partial class Appointment
             PlannerDatabase database = Database;
             if (database != null)
             {
-                m_associatedTask = database.RecordTables.Tasks.Find(taskId);
+                m_associatedTask = (TaskRecord)database.MasterTasks[taskId];
                 m_associatedTaskKey = taskId;
             }
             return m_associatedTask;
@@ -243,7 +252,7 @@ public partial class Appointment
             PlannerDatabase database = Database;
             if (database != null)
             {
-                m_recurrence = database.RecordTables.Recurrences.Find(recurrenceId);
+                m_recurrence = (RecurringAppointment)database.TableOf(DataSetBase.RecordType.AppointmentRecurrenceTable)[recurrenceId];
                 m_recurrenceKey = recurrenceId;
             }
             return m_recurrence;

@@ -46,15 +46,15 @@ public class MissionStatementForm : RecordDetailForm.ParentFormAccessor
 
         if(on)
         {
-            ((DataSetBase)GetDatabase()).GetTables().GetGuidingPrinciples().Union(((DataSetBase)GetSession().GetDatabase()).GetTables().GetGuidingPrinciples(), GetOwnerId());
+            GetClonedDatabase().TableOf(DataSetBase.RecordType.GuidingPrinciplesTable).CopyFrom(GetDocument().GetDatabase().TableOf(DataSetBase.RecordType.GuidingPrinciplesTable), GetDetailRecordCriteria());
 
-            RegisterRecordTable(((DataSetBase)GetDatabase()).GetTables().GetGuidingPrinciples());
+            RegisterRecordTable(GetClonedDatabase().TableOf(DataSetBase.RecordType.GuidingPrinciplesTable));
 
-            policy = new GuidingPrincipleCollection(GetDatabase(), GetOwnerId());
-            policy.FilterOnResultAreaId(GetResultAreaId());
+            policy = new GuidingPrincipleCollection(GetClonedDatabase(), GetDetailRecordCriteria());
+            policy.FilterOnResultAreaId(GetRecord().ResultAreaId);
 
             ResponseTable.BindLayout(policy);
-            ResponseTable.BindLayout(GetSession().GetLayout(210L));
+            ResponseTable.BindLayout(GetDocument().GetRecordView(210L));
         }
     }
 

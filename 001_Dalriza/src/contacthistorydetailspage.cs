@@ -43,8 +43,8 @@ public partial class ContactHistoryDetailsPage : ContactHistoryForm.ContactHisto
 			return false;
 		}
 		// Check the start time now.
-		if (startTimeEditor.IsTimeValid() == false) {
-			DialogService.Show(StringDecoder.DecodeString(""), StringDecoder.DecodeString("\t.;(.z\u000E37?"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+		if (startTimeEditor.IsTime() == false) {
+			DialogHelper.ShowErrorMsg(StringDecoder.DecodeString(""), StringDecoder.DecodeString("\t.;(.z\u000E37?"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			startTimeEditor.Focus();
 			startTimeEditor.SelectAll();
 			return false;
@@ -53,8 +53,8 @@ public partial class ContactHistoryDetailsPage : ContactHistoryForm.ContactHisto
 		try {
 			DurationParser.Parse(durationComboEditor.Text, true);
 		}
-		catch (TimeChartArea ex) {
-			DialogService.Show(ex.Message, StringDecoder.DecodeString(""));
+		catch (FilterException ex) {
+			DialogHelper.ShowMessage(ex.Message, StringDecoder.DecodeString(""));
 			durationComboEditor.Focus();
 			durationComboEditor.SelectAll();
 			return false;

@@ -36,7 +36,7 @@ public partial class ImageRecord : RecordBase {
 				ImageId = Guid.NewGuid();
 			}
 		} else {
-			throw new System.ArgumentException(UILocalizer.GetString(UILocalizer.RecordDefaultConstructorCalled));
+			throw new System.ArgumentException(Localizer.GetString(Localizer.RecordDefaultConstructorCalled));
 		}
 	}
 
@@ -62,7 +62,7 @@ public partial class ImageRecord : RecordBase {
 		if(refMap == null) { // [TRN:8]
 			refMap = new Hashtable();
 		}
-		RecordEditForm record = CopyShallow();
+		RecordBase record = CopyShallow();
 		DuplicateRelatedRecords((ImageRecord)record, refMap);
 		return record;
 	}
@@ -205,7 +205,7 @@ public partial class CustomRecordView : RecordBase {
 				CustomRecordViewEntryId = Guid.NewGuid();
 			}
 		} else {
-			throw new System.ArgumentException(UILocalizer.GetString(UILocalizer.RecordDefaultConstructorCalled));
+			throw new System.ArgumentException(Localizer.GetString(Localizer.RecordDefaultConstructorCalled));
 		}
 	}
 
@@ -231,7 +231,7 @@ public partial class CustomRecordView : RecordBase {
 		if(refMap == null) { // [TRN:35]
 			refMap = new Hashtable();
 		}
-		RecordEditForm record = CopyShallow();
+		RecordBase record = CopyShallow();
 		DuplicateRelatedRecords((CustomRecordView)record, refMap);
 		return record;
 	}
@@ -345,7 +345,7 @@ public partial class CustomRecordView : RecordBase {
 
 	public override String RecordTypeDisplayName {
 		get {
-			return UILocalizer.GetString(UILocalizer.TitleTableViewEntry);
+			return Localizer.GetString(Localizer.TitleTableViewEntry);
 		}
 	}
 			
@@ -390,7 +390,7 @@ public partial class Layout : RecordBase {
 				LayoutId = Guid.NewGuid();
 			}
 		} else {
-			throw new System.ArgumentException(UILocalizer.GetString(UILocalizer.RecordDefaultConstructorCalled));
+			throw new System.ArgumentException(Localizer.GetString(Localizer.RecordDefaultConstructorCalled));
 		}
 	}
 
@@ -416,7 +416,7 @@ public partial class Layout : RecordBase {
 		if(refMap == null) { // [TRN:69]
 			refMap = new Hashtable();
 		}
-		RecordEditForm record = CopyShallow();
+		RecordBase record = CopyShallow();
 		DuplicateRelatedRecords((Layout)record, refMap);
 		return record;
 	}
@@ -559,7 +559,7 @@ public partial class LabelData : RecordBase {
 				LabelDataId = Guid.NewGuid();
 			}
 		} else {
-			throw new System.ArgumentException(UILocalizer.GetString(UILocalizer.RecordDefaultConstructorCalled));
+			throw new System.ArgumentException(Localizer.GetString(Localizer.RecordDefaultConstructorCalled));
 		}
 	}
 
@@ -585,7 +585,7 @@ public partial class LabelData : RecordBase {
 		if(refMap == null) { // [TRN:96]
 			refMap = new Hashtable();
 		}
-		RecordEditForm record = CopyShallow();
+		RecordBase record = CopyShallow();
 		DuplicateRelatedRecords((ColorStyle)record, refMap);
 		return record;
 	}
@@ -595,7 +595,7 @@ public partial class LabelData : RecordBase {
 	//
 
 	public static ColorStyle GetById(DataSetBase database, Guid labelDataId) {
-		return (LabelData)database.TableOf(DataSetBase.RecordType.LabelDataTable)[labelDataId];
+		return (ColorStyle)database.TableOf(DataSetBase.RecordType.LabelDataTable)[labelDataId];
 	}
 
 	//
@@ -727,7 +727,7 @@ public partial class Keyword : RecordBase {
 				KeywordId = Guid.NewGuid();
 			}
 		} else {
-			throw new System.ArgumentException(UILocalizer.GetString(UILocalizer.RecordDefaultConstructorCalled));
+			throw new System.ArgumentException(Localizer.GetString(Localizer.RecordDefaultConstructorCalled));
 		}
 	}
 
@@ -753,7 +753,7 @@ public partial class Keyword : RecordBase {
 		if(refMap == null) { // [TRN:123]
 			refMap = new Hashtable();
 		}
-		RecordEditForm record = CopyShallow();
+		RecordBase record = CopyShallow();
 		DuplicateRelatedRecords((Keyword)record, refMap);
 		return record;
 	}
@@ -898,7 +898,7 @@ public partial class Attachment2 : RecordBase {
 				AttachmentId = Guid.NewGuid();
 			}
 		} else {
-			throw new System.ArgumentException(UILocalizer.GetString(UILocalizer.RecordDefaultConstructorCalled));
+			throw new System.ArgumentException(Localizer.GetString(Localizer.RecordDefaultConstructorCalled));
 		}
 	}
 
@@ -925,7 +925,7 @@ public partial class Attachment2 : RecordBase {
 		if(refMap == null) { // [TRN:153]
 			refMap = new Hashtable();
 		}
-		RecordEditForm record = CopyShallow();
+		RecordBase record = CopyShallow();
 		DuplicateRelatedRecords((Attachment2)record, refMap);
 		return record;
 	}
@@ -1071,7 +1071,7 @@ public partial class Attachment2 : RecordBase {
 	
 	public override String RecordTypeDisplayName {
 		get {
-			return UILocalizer.GetString(UILocalizer.TitleNote);
+			return Localizer.GetString(Localizer.TitleNote);
 		}
 	}
 			

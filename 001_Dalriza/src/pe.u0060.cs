@@ -6,11 +6,11 @@ using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win;
 
 //------------------------------------------------------------------------
-public class GoalItemRecords:RecordCollectionBase
+public class GoalItemRecords:GoalChildCollection
 {
 	/// <summary>
-	/// Forwards both arguments unchanged to RecordFilterBase, so any handling of null arguments is
-	/// left to it.
+	/// The rewards of a goal: forwards both arguments unchanged to GoalChildCollection, on the goal
+	/// rewards table.
 	/// </summary>
-	public GoalItemRecords(PlannerDatabase database, RecordSelectCriteria criteria):base(database, criteria) {}
+	public GoalItemRecords(PlannerDatabase database, RecordSelectCriteria criteria):base(database, criteria, DataSetBase.RecordType.GoalRewardsTable) {}
 }

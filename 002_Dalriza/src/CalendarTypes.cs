@@ -70,6 +70,13 @@ public class EventId
 	{
 		return (id == null ? 0 : id.GetHashCode()) ^ instanceStartDate.GetHashCode();
 	}
+
+	/// <summary>The id, and the occurrence's date when there is one (so equal ids give equal texts).</summary>
+	public override string ToString()
+	{
+		string text = Convert.ToString(id);
+		return instanceStartDate == DateTime.MinValue ? text : text + "@" + instanceStartDate.ToString("yyyyMMdd");
+	}
 }
 
 /// <summary>What the header of a calendar day column shows: its text, bold or not.</summary>

@@ -391,6 +391,14 @@ public class CommandEventArgs
 		handled = value;
 	}
 
+	public bool IsHandled() {
+		return handled;
+	}
+
+	public void SetHandled(bool value) {
+		handled = value;
+	}
+
 	public bool IsDetailsEnabled() {
 		return handled;
 	}

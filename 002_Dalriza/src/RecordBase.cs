@@ -274,6 +274,15 @@ public abstract class RecordBase : DataRowRecord
 		return 0;
 	}
 
+	/// <summary>
+	/// The priority a row of the record is drawn with; records whose rows show more than their own
+	/// priority (outline rows with children) say so here.
+	/// </summary>
+	public virtual int GetDisplayAppearancePriority(bool useChildPriority, bool includeCancelledChildren)
+	{
+		return GetPriority();
+	}
+
 	public override bool GetExpansionState()
 	{
 		return expanded;
@@ -374,6 +383,27 @@ public abstract class RecordBase : DataRowRecord
 	{
 		return IsValidRecordId(id);
 	}
+
+	/// <summary>True for a value that is set: not null or DBNull, not the empty Guid, and a date within the valid range.</summary>
+	public static bool IsSet(object value)
+	{
+		if (value is DateTime)
+			return IsValidDate((DateTime)value);
+		return IsValidRecordId(value);
+	}
+
+	// The record classes test ids and dates for being set under these names as well.
+	public static bool HasValue(object value) { return IsSet(value); }
+	public static bool IdIsValid(object value) { return IsSet(value); }
+	public static bool IsKeyValueValid(object value) { return IsSet(value); }
+	public static bool IsValidGuid(object value) { return IsSet(value); }
+	public static bool IsIdentifier(object value) { return IsSet(value); }
+	public static bool IsRecordId(object value) { return IsSet(value); }
+	public static bool IsGuidDefined(object value) { return IsSet(value); }
+	public static bool IsValidKey(object value) { return IsSet(value); }
+	public static bool IsSpecified(object value) { return IsSet(value); }
+	public static bool IsNonEmptyGuid(object value) { return IsSet(value); }
+	public static bool isValidDbId(object value) { return IsSet(value); }
 
 	/// <summary>The highest priority number a record holds; it and above mean unprioritized.</summary>
 	public const int UnprioritizedValue = 100000;

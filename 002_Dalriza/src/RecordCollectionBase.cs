@@ -34,6 +34,46 @@ public abstract class RecordCollectionBase : CachedRecordCollection
 		set { database = value; }
 	}
 
+	private bool criteriaOwned;
+
+	/// <summary>
+	/// Adds a named criteria the records must meet as well (a filter the view or form sets). The
+	/// criteria the collection was made with may be shared, so the first filter puts it under a
+	/// criteria of the collection's own.
+	/// </summary>
+	public virtual void AddSelectCriteria(RecordSelectCriteria subCriteria)
+	{
+		if (!criteriaOwned)
+		{
+			RecordSelectCriteria own = new RecordSelectCriteria(true);
+			if (criteria != null)
+				own.AddCriteria(criteria);
+			criteria = own;
+			criteriaOwned = true;
+		}
+		criteria.AddCriteria(subCriteria);
+		InvalidateCache();
+	}
+
+	/// <summary>Removes the criteria of that name that AddSelectCriteria added.</summary>
+	public virtual void RemoveSelectCriteria(string name)
+	{
+		if (criteriaOwned)
+			criteria.SelectCriteriaRemove(name);
+		InvalidateCache();
+	}
+
+	/// <summary>Reads the records again on next use.</summary>
+	public void Refresh()
+	{
+		InvalidateCache();
+	}
+
+	/// <summary>A record added to the collection, after it took the values of the filters: derived collections set more.</summary>
+	protected virtual void AdjustNewRecord(RecordBase record)
+	{
+	}
+
 	/// <summary>The records as a new list.</summary>
 	public ArrayList ToArrayList()
 	{
@@ -44,6 +84,9 @@ public abstract class RecordCollectionBase : CachedRecordCollection
 	protected override void AssociateRecord(GridRecord record)
 	{
 		SetFilterFields(GetSelectCriteria(), record, false);
+		RecordBase newRecord = record as RecordBase;
+		if (newRecord != null)
+			AdjustNewRecord(newRecord);
 	}
 
 	/// <summary>Clears the fields the criteria's equality filters set, so that the record leaves the collection.</summary>

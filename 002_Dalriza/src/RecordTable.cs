@@ -118,6 +118,13 @@ public class RecordTable : IRecordTable
 			this.OnParentChildChanged(EventArgs.Empty);
 		}
 
+		/// <summary>Brings the records of the source table that meet the criteria into this table.</summary>
+		public void CopyRecords(RecordTable source, RecordSelectCriteria criteria)
+		{
+			foreach (GridRecord record in source.SelectBase(criteria))
+				ImportRecord(record, false);
+		}
+
 		public GridRecord ImportRecord(GridRecord record, bool newRecord)
 		{
 			RecordStrategy strategy = this.strategy;

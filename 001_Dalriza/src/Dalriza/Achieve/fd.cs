@@ -258,7 +258,7 @@ public partial class AppearanceStyles
     public static RecordInformationForm OpenOrActivateForm(ViewContext context, int formKind, object recordId, System.Type formType, bool requireRecordId, bool initialFlag)
     {
         // Without a required id, no form is looked up or created and null is returned.
-        if(requireRecordId && !RecordEditForm.HasValue(recordId))
+        if(requireRecordId && !RecordBase.HasValue(recordId))
             return null;
         RecordCollectionBase current;
         // These two form kinds need the current record collection to be ready. If it is not, it is
@@ -307,11 +307,11 @@ public partial class AppearanceStyles
 	{
 		// With a parent id, only that pool's resources are listed. Without one, every resource is
 		// listed.
-		if (RecordEditForm.HasValue(parentId))
+		if (RecordBase.HasValue(parentId))
 		{
 			// flag records whether the selected id has been seen in the list. With nothing
 			// selected it starts true, so nothing is appended later.
-			bool flag = !RecordEditForm.HasValue(selectedId);
+			bool flag = !RecordBase.HasValue(selectedId);
 			ResourceRecord2 pool = ((DataSetBase)database).HasParentRoot().GetResourceStore().FindResourcePool(parentId);
 			if (pool != null)
 			{
@@ -326,7 +326,7 @@ public partial class AppearanceStyles
 				}
 			}
 			// 選択状態なのにflagがおちたままだったら、読み込まれていないことになるので、あとたす。
-			if (RecordEditForm.HasValue(selectedId) && !flag)
+			if (RecordBase.HasValue(selectedId) && !flag)
 			{
 				// The selected resource is not in the pool, so it is looked up in the whole store
 				// and appended with a marker suffix. This lets the current value still be shown
@@ -345,7 +345,7 @@ public partial class AppearanceStyles
 		}
 		// Selection happens after all items are added, so an appended out-of-pool item can be
 		// matched too.
-		if (RecordEditForm.HasValue(selectedId))
+		if (RecordBase.HasValue(selectedId))
 		{
 			combo.SelectMatchingItem(selectedId, 0);
 		}

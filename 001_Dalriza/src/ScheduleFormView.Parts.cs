@@ -1,0 +1,39 @@
+/// <summary>
+/// The time charts view's construction and the view settings its designer part makes: its
+/// captions (one chart, the list of charts) and whether it may be docked.
+/// </summary>
+public partial class ScheduleFormView
+{
+	private bool isDockable;
+
+	public ScheduleFormView(ViewContext context) : base(context)
+	{
+		InitializeComponent();
+	}
+
+	/// <summary>The model of the view.</summary>
+	protected ViewContext Database
+	{
+		get { return GetViewContext(); }
+	}
+
+	public bool IsDockable
+	{
+		get { return isDockable; }
+	}
+
+	private void SetIsDockable(bool value)
+	{
+		isDockable = value;
+	}
+
+	private void SetCaption(string caption)
+	{
+		SetItemCaption(caption);
+	}
+
+	private void SetPluralCaption(string caption)
+	{
+		SetListCaption(caption);
+	}
+}
