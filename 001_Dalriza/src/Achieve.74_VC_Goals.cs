@@ -71,7 +71,7 @@ public class GoalSelectionPage : DateRangeForm.InformationFormHost
             {
                 if (goal.ProjectType == ProjectGoalType.Goal &&
                     !goal.IsCompleted() &&
-                    RecordBase.ToPriorityRange(goal.GetPriority(true, true)) == PriorityRange.None)
+                    RecordBase.ToPriorityRange(goal.GetPriority(true, true)) == PriorityRange.Unprioritized)
                 {
                     ProjectStatus goalStatus = goal.Status;
                     if(goalStatus != ProjectStatus.Proposed &&

@@ -3,14 +3,15 @@ using Dalriza;
 using Dalriza.Record;
 
 /// <summary>
-/// Passes database and criteria unchanged to RecordSelectBase; adds no behaviour of its own.
+/// The actions of a goal: passes database and criteria unchanged to GoalChildCollection, on the
+/// goal actions table; adds no behaviour of its own.
 /// </summary>
-public class ActionCollection : RecordCollectionBase
+public class ActionCollection : GoalChildCollection
 {
 	/// <summary>
 	/// Constructor.
 	/// </summary>
 	public ActionCollection(PlannerDatabase rh, Dalriza.Record.RecordSelectCriteria rsc)
-		: base(rh, rsc) {
+		: base(rh, rsc, DataSetBase.RecordType.GoalActionsTable) {
 	}
 }

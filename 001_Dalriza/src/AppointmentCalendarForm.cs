@@ -60,7 +60,7 @@ public partial class AppointmentCalendarForm : TimesheetForm.WeekPage
 	/// </summary>
 	[CommandId( ( long )Commands.EditCut )]
 	[CommandId( ( long )Commands.EditCopy )]
-	protected virtual void EditCutCopyUIH( ActivityGridPage args )
+	protected virtual void EditCutCopyUIH( CommandEventArgs args )
 	{
 		if( args.Item != null )
 		{
@@ -77,7 +77,7 @@ public partial class AppointmentCalendarForm : TimesheetForm.WeekPage
 	/// </summary>
 	[CommandId( ( long )Commands.EditDelete )]
 	[CommandId( ( long )Commands.FileOpen )]
-	protected virtual void EditDeleteUIH( ActivityGridPage args )
+	protected virtual void EditDeleteUIH( CommandEventArgs args )
 	{
 		if( args.Item != null )
 		{
@@ -93,7 +93,7 @@ public partial class AppointmentCalendarForm : TimesheetForm.WeekPage
 	/// Enables the open command when appointments are selected.
 	/// </summary>
 	[CommandId( ( long )Commands.FileOpenSelectedItems )]
-	protected virtual void FileOpenSelectedItemUIH( ActivityGridPage args )
+	protected virtual void FileOpenSelectedItemUIH( CommandEventArgs args )
 	{
 		if( args.Item != null )
 		{
@@ -109,7 +109,7 @@ public partial class AppointmentCalendarForm : TimesheetForm.WeekPage
 	/// </summary>
 	/// <param name="args"></param>
 	[CommandId( ( long )Commands.AppointmentIsMVP )]
-	protected virtual void AppointmentIsMVPUIH( ActivityGridPage args )
+	protected virtual void AppointmentIsMVPUIH( CommandEventArgs args )
 	{
 		if( args.Item != null )
 		{
@@ -137,13 +137,13 @@ public partial class AppointmentCalendarForm : TimesheetForm.WeekPage
 	[CommandId( ( long )Commands.WVTimeScale5Min ) ]
 	[CommandId( ( long )Commands.WVTimeScale6Min ) ]
 	[CommandId( ( long )Commands.WVTimeScale60Min ) ]
-	protected virtual void TimeDisplayIncrementUIH( ActivityGridPage args )
+	protected virtual void TimeDisplayIncrementUIH( CommandEventArgs args )
 	{
 		if( args.Item != null && args.Cancel == false )
 		{
 			args.Cancel = true;
 			args.Item.Enabled = true;
-			switch( ( Commands ) args.Item.CommandId )
+			switch( ( Commands ) args.Command.Id )
 			{
 				case Commands.WVTimeScale5Min:
 					args.Item.Checked = ( calendarView.GetTimeScale() == 5 );
@@ -179,7 +179,7 @@ public partial class AppointmentCalendarForm : TimesheetForm.WeekPage
 	[CommandId( ( long )Commands.AppointmentShowTimeAsFree )]
 	[CommandId( ( long )Commands.AppointmentShowTimeAsOutOfOffice )]
 	[CommandId( ( long )Commands.AppointmentShowTimeAsTentative ) ]
-	protected virtual void ShowTimeAsUIH( ActivityGridPage args )
+	protected virtual void ShowTimeAsUIH( CommandEventArgs args )
 	{
 		if( args.Item != null && args.Cancel == false )
 		{
@@ -191,7 +191,7 @@ public partial class AppointmentCalendarForm : TimesheetForm.WeekPage
 				CalendarAppointment appt = (CalendarAppointment)selection[0];
 
 				args.Item.Enabled = true;
-				switch((Commands)args.Item.CommandId)
+				switch((Commands)args.Command.Id)
 				{
 					case Commands.AppointmentShowTimeAsBusy:
 						args.Item.Checked = (appt.ShowTimeAs == ShowTimeAs.Busy);

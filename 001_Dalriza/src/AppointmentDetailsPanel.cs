@@ -217,7 +217,7 @@ public partial class AppointmentDetailsPanel : AppointmentForm2.AppointmentFormA
 		}
 		catch (Exception)
 		{
-			DialogService.ShowMessage(StringDecoder.DecodeString(""), StringDecoder.DecodeString(""), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			DialogHelper.ShowMessage(StringDecoder.DecodeString(""), StringDecoder.DecodeString(""), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			startDateEditor.Focus();
 			startDateEditor.SelectAll();
 
@@ -230,7 +230,7 @@ public partial class AppointmentDetailsPanel : AppointmentForm2.AppointmentFormA
 		}
 		catch (Exception)
 		{
-			DialogService.ShowMessage(StringDecoder.DecodeString(""), StringDecoder.DecodeString("\t.;(.z\u000E37?"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			DialogHelper.ShowMessage(StringDecoder.DecodeString(""), StringDecoder.DecodeString("\t.;(.z\u000E37?"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			startTimePicker.Focus();
 			startTimePicker.SelectAll();
 
@@ -249,7 +249,7 @@ public partial class AppointmentDetailsPanel : AppointmentForm2.AppointmentFormA
 		}
 		catch (Exception)
 		{
-			DialogService.ShowMessage(StringDecoder.DecodeString(""), StringDecoder.DecodeString("\u001F4>z\u001E;.?"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			DialogHelper.ShowMessage(StringDecoder.DecodeString(""), StringDecoder.DecodeString("\u001F4>z\u001E;.?"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			endDateEditor.Focus();
 			endDateEditor.SelectAll();
 
@@ -262,7 +262,7 @@ public partial class AppointmentDetailsPanel : AppointmentForm2.AppointmentFormA
 		}
 		catch (Exception)
 		{
-			DialogService.ShowMessage(StringDecoder.DecodeString(""), StringDecoder.DecodeString("\u001F4>z\u000E37?"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			DialogHelper.ShowMessage(StringDecoder.DecodeString(""), StringDecoder.DecodeString("\u001F4>z\u000E37?"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			endTimePicker.Focus();
 			endTimePicker.SelectAll();
 
@@ -272,7 +272,7 @@ public partial class AppointmentDetailsPanel : AppointmentForm2.AppointmentFormA
 
 		if (dtStartDateTime > dtEndDateTime)
 		{
-			DialogService.ShowMessage(StringDecoder.DecodeString(""), StringDecoder.DecodeString("\u001F4>z\u001E;.?"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			DialogHelper.ShowMessage(StringDecoder.DecodeString(""), StringDecoder.DecodeString("\u001F4>z\u001E;.?"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			if (dtStartDateTime.Date == dtEndDateTime.Date)  // break tie
 			{
 				endTimePicker.Focus();
@@ -400,7 +400,7 @@ public partial class AppointmentDetailsPanel : AppointmentForm2.AppointmentFormA
 			dialog.SetDocument(((DetailRecordControl)this).GetDocument());
 			dialog.SetProjects(projectSelector, true);
 			dialog.LoadProjects();
-			if (DialogService.ShowDialog(dialog, null) == DialogResult.OK && dialog.HasSelection())
+			if (DialogHelper.ShowDialog(dialog, null) == DialogResult.OK && dialog.HasSelection())
 			{
 				projectId = dialog.GetSelectedProjectId();
 				projectTextBox.Text = dialog.GetSelectedProjectName();

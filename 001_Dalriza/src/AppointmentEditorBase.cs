@@ -145,7 +145,7 @@ public partial class AppointmentEditorBase : TimesheetForm.WeekPage, FourthInfoT
 	}
 
 	protected virtual void EditTimeChart(object timeChartId, bool forceActiveView) {
-		if (RecordBase.a(timeChartId)) {
+		if (RecordBase.IsSet(timeChartId)) {
 			DialogLauncher.a(h(), 170, timeChartId, typeof(MasterForm), forceActiveView);
 		}
 	}

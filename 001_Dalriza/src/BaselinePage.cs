@@ -8,10 +8,10 @@ public class BaselinePage : GoalDetailForm.RecordPageBase
 	private IContainer components;
 	private System.Windows.Forms.Panel containerPanel;
 	private System.Windows.Forms.Panel limitingFactorPanel;
-	private TrackingRecord limitingFactorEditor;
+	private ActionTrackingBase limitingFactorEditor;
 	private System.Windows.Forms.Label limitingFactorLabel;
 	private System.Windows.Forms.Panel baselinePanel;
-	private TrackingRecord baselineEditor;
+	private ActionTrackingBase baselineEditor;
 	private System.Windows.Forms.Label baselineLabel;
 	private System.Windows.Forms.Panel obstaclesPanel;
 	private NoteItemView obstaclesGrid;
@@ -23,8 +23,8 @@ public class BaselinePage : GoalDetailForm.RecordPageBase
 		this.components = null;
 		this.InitializeComponent();
 		this.springLayout = new SpringLayout(this.components);
-		this.springLayout.a(SpringerOrientation.Vertical);
-		this.springLayout.a(this.containerPanel);
+		this.springLayout.SetOrientation(SpringerOrientation.Vertical);
+		this.springLayout.SetContainer(this.containerPanel);
 		this.springLayout.AddControl(this.baselinePanel, 1.0);
 		this.springLayout.AddControl(this.limitingFactorPanel, 1.0);
 		this.springLayout.AddControl(this.obstaclesPanel, 3.0);
@@ -39,26 +39,26 @@ public class BaselinePage : GoalDetailForm.RecordPageBase
 	protected override void LoadData(bool on)
 	{
 		base.LoadData(on);
-		ProjectRecord project = base.b();
-		ProjectGoal goal = project.lcb(true);
+		Project3 project = base.GetProject();
+		ProjectGoal goal = project.GetGoalRecord(true);
 		this.baselineEditor.Text = goal.Baseline;
 		this.limitingFactorEditor.Text = goal.LimitingFactor;
 		if (on)
 		{
-			((DataSetBase)base.g()).a().a().a(((DataSetBase)base.h().a()).a().a(), base.e());
-			this.RegisterRecordTable(((DataSetBase)base.g()).a().a());
+			base.g().TableOf(DataSetBase.RecordType.GoalObstaclesTable).CopyFrom(base.h().GetDatabase().TableOf(DataSetBase.RecordType.GoalObstaclesTable), base.e());
+			this.RegisterRecordTable(base.g().TableOf(DataSetBase.RecordType.GoalObstaclesTable));
 			this.obstacles = new ObstacleListView(base.g(), base.e());
 			this.obstacles.FilterOnGoalId(base.c());
 			this.obstaclesGrid.a(this.obstacles);
-			this.obstaclesGrid.a(base.h().a(500L));
+			this.obstaclesGrid.a(base.h().GetRecordView(500L));
 		}
 	}
 
 	protected override void SaveData()
 	{
 		base.SaveData();
-		ProjectRecord project = base.b();
-		ProjectGoal goal = project.lcb(true);
+		Project3 project = base.GetProject();
+		ProjectGoal goal = project.GetGoalRecord(true);
 		goal.Baseline = this.baselineEditor.Text;
 		goal.LimitingFactor = this.limitingFactorEditor.Text;
 		this.obstaclesGrid.UpdateData();
@@ -82,10 +82,10 @@ public class BaselinePage : GoalDetailForm.RecordPageBase
 	{
 		this.containerPanel = new System.Windows.Forms.Panel();
 		this.limitingFactorPanel = new System.Windows.Forms.Panel();
-		this.limitingFactorEditor = new TrackingRecord();
+		this.limitingFactorEditor = new ActionTrackingBase();
 		this.limitingFactorLabel = new System.Windows.Forms.Label();
 		this.baselinePanel = new System.Windows.Forms.Panel();
-		this.baselineEditor = new TrackingRecord();
+		this.baselineEditor = new ActionTrackingBase();
 		this.baselineLabel = new System.Windows.Forms.Label();
 		this.obstaclesPanel = new System.Windows.Forms.Panel();
 		this.obstaclesGrid = new NoteItemView();

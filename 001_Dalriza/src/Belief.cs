@@ -5,6 +5,9 @@ using Dalriza.Record;
 
 public partial class Belief : RecordBase
 {
+	/// <summary>The table of the records of this kind.</summary>
+	public const DataSetBase.RecordType TableName = DataSetBase.RecordType.GoalEmpoweringBeliefsTable;
+
 	private ProjectGoal fieldParentGoal = null;
 	private object fieldParentGoalKey;
 	private EmpoweringBelief fieldMasterParentBelief = null;
@@ -12,7 +15,7 @@ public partial class Belief : RecordBase
 
 	public Belief( DataSetBase db )
 	{
-		db.Get( TableName ).AddLoadedRecord( this );
+		db.TableOf( TableName ).InitializeRecord( this );
 
 		if( ! RecordBase.HasValue( BeliefId ) )
 			BeliefId = Guid.NewGuid();
@@ -22,7 +25,7 @@ public partial class Belief : RecordBase
 		PlannerDatabase db = copy.Database;
 		if( db != null )
 		{
-			db.Get( TableName ).AddLoadedRecord( copy , this );
+			db.TableOf( TableName ).DuplicateRecord( copy , this );
 
 			if( ! RecordBase.HasValue( BeliefId ) )
 				BeliefId = Guid.NewGuid();
@@ -72,12 +75,12 @@ public partial class Belief : RecordBase
 
 	public static EmpoweringBelief FindBeliefById( DataSetBase db, Guid key )
 	{
-		return (EmpoweringBelief) db.Get( TableName ).GetSingleRecord( key );
+		return (EmpoweringBelief) db.TableOf( TableName )[ key ];
 	}
 
 	public static ArrayList FindBeliefsByCriteria( DataSetBase db, RecordSelectCriteria criteria )
 	{
-		return db.Get( TableName ).SelectBase( criteria );
+		return db.TableOf( TableName ).SelectBase( criteria );
 	}
 
 	public static object ReadBeliefColumn( DataRow row  )
@@ -115,7 +118,7 @@ public partial class Belief : RecordBase
 
 			EmpoweringBelief containedByObject;
 
-			ArrayList array = db.Get( TableName ).SelectBase( criteria );
+			ArrayList array = db.TableOf( TableName ).SelectBase( criteria );
 			foreach( EmpoweringBelief newObject in array )
 			{
 				containedByObject = (EmpoweringBelief) doPropogateCopyDeep( newObject , StringDecoder.DecodeString( "\n;(?4.\u0018?63?<\u0013>" ), replacements );
@@ -185,7 +188,7 @@ public partial class Belief : RecordBase
 			PlannerDatabase database = (PlannerDatabase) set.ExtendedProperties[ StringDecoder.DecodeString( "\u001E;.;8;)?" ) ];
 			if( database != null )
 			{
-				this.SetDatabaseTable( database.Get( TableName ) );
+				this.SetDatabaseTable( database.TableOf( TableName ) );
 			}
 		}
 
@@ -276,7 +279,7 @@ public partial class Belief : RecordBase
 			PlannerDatabase db = Database;
 			if( db != null )
 			{
-				fieldParentGoal = (ProjectGoal) db.Get( ProjectGoal.TableName ).GetSingleRecord( key );
+				fieldParentGoal = (ProjectGoal) db.TableOf( DataSetBase.RecordType.GoalsTable )[ key ];
 				fieldParentGoalKey = key;
 			}
 			return fieldParentGoal;
@@ -300,7 +303,7 @@ public partial class Belief : RecordBase
 			PlannerDatabase db = Database;
 			if( db != null )
 			{
-				fieldMasterParentBelief = (EmpoweringBelief) db.Get( TableName ).GetSingleRecord( key );
+				fieldMasterParentBelief = (EmpoweringBelief) db.TableOf( TableName )[ key ];
 				parentIdCacheKey = key;
 			}
 			return fieldMasterParentBelief;

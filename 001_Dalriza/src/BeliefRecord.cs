@@ -8,7 +8,7 @@ using Dalriza.Record;
 public partial class BeliefRecord : RecordBase
    { public BeliefRecord( DataSetBase S )
      { S.a().a().a( this );
-       if( !RecordBase.a( BeliefId ) )
+       if( !RecordBase.IsSet( BeliefId ) )
          BeliefId = Guid.NewGuid();
      }
      
@@ -19,13 +19,13 @@ public partial class BeliefRecord : RecordBase
 
          ((DataSetBase)Db).a().a().a( T, this );
 
-         if( !RecordBase.a( BeliefId ) )
+         if( !RecordBase.IsSet( BeliefId ) )
             BeliefId = Guid.NewGuid();
      }
      
      public BeliefRecord( DataRow R )
        : base( R )
-     { if( !RecordBase.a( BeliefId ) )
+     { if( !RecordBase.IsSet( BeliefId ) )
          BeliefId = Guid.NewGuid();
      }
 
@@ -108,7 +108,7 @@ public partial class BeliefRecord : RecordBase
 
     public override bool HasPotentialParentInCollection()
     {
-       return RecordBase.a( ParentBeliefId );
+       return RecordBase.IsSet( ParentBeliefId );
     }
     
     private void CopyDeepHelper( BeliefView To, Hashtable H)
@@ -120,7 +120,7 @@ public partial class BeliefRecord : RecordBase
           Criteria.AddFilter( StringDecoder.DecodeString("\n;(?4.\u0018?63?<\u0013>"), RecordFilterOperator.Equal, this.RecordId );
 
           foreach( BeliefView C in ((DataSetBase)Db).a().a().a( Criteria ) )
-          {  BeliefView To2 = (BeliefView)base.a( C, StringDecoder.DecodeString("\n;(?4.\u0018?63?<\u0013>"), H);
+          {  BeliefView To2 = (BeliefView)base.CopyDeep( C, StringDecoder.DecodeString("\n;(?4.\u0018?63?<\u0013>"), H);
              if( To2 != null )
                 To2.MasterParentBelief = To;
           }

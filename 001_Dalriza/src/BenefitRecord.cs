@@ -8,7 +8,7 @@ using Dalriza.Record;
 public partial class BenefitRecord
    { public BenefitRecord( DataSetBase S )
      { S.a().a().a( this );
-       if( !RecordBase.a( BenefitId ) )
+       if( !RecordBase.IsSet( BenefitId ) )
          BenefitId = Guid.NewGuid();
      }
      
@@ -19,13 +19,13 @@ public partial class BenefitRecord
 
          ((DataSetBase)Db).a().a().a( T, this );
 
-         if( !RecordBase.a( BenefitId ) )
+         if( !RecordBase.IsSet( BenefitId ) )
             BenefitId = Guid.NewGuid();
      }
      
      public BenefitRecord( DataRow R )
        : base( R )
-     { if( !RecordBase.a( BenefitId ) )
+     { if( !RecordBase.IsSet( BenefitId ) )
          BenefitId = Guid.NewGuid();
      }
 
@@ -108,7 +108,7 @@ public partial class BenefitRecord
 
     public override bool HasPotentialParentInCollection()
     {
-       return RecordBase.a( ParentBenefitId );
+       return RecordBase.IsSet( ParentBenefitId );
     }
     
     private void CopyDeepHelper( BenefitView To, Hashtable H)

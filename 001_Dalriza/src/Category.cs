@@ -32,7 +32,7 @@ public class Category : CategoryBase
 		{
 			ProjectResource work_resource = traits.WorkResource;
 			ProjectResource personal_resource = traits.PersonalResource;
-			ArrayList rows = ((DataSetBase) host.GetDatabase()).GetTableAccessor().GetCategoryTable().Load(null);
+			ArrayList rows = host.GetDatabase().MasterCategories.Select(null);
 			foreach (Category category in rows)
 			{
 				if (category.WorkRelated)
@@ -55,7 +55,7 @@ public class Category : CategoryBase
 	{
 		Category category = host.GetDatabase().GetDefaultCategory();
 		if (category != null) {
-			ArrayList rows = ((DataSetBase) host.GetDatabase()).GetTableAccessor().GetResultAreaTable().Load(null);
+			ArrayList rows = host.GetDatabase().MasterResultAreas.Select(null);
 			foreach (ResultArea result_area in rows)
 			{
 				if (result_area.Category == null)

@@ -48,23 +48,31 @@ public partial class CategoryBase
 			ownerCriteria = new RecordSelectCriteria(true);
 			ownerCriteria.AddFilter(StringDecoder.DecodeString("\x0019;.?=5(#\x0013>"), StringDecoder.DecodeString("g"), owner.RecordId);
 		}
+		public override IRecordTable GetTable()
+		{
+			return database.MasterResultAreas;
+		}
+		public override RecordSelectCriteria GetSelectCriteria()
+		{
+			return ownerCriteria;
+		}
 		public ResultArea[] SelectResultAreas(RecordSelectCriteria criteria)
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
 			combined.AddCriteria(criteria);
 			combined.AddCriteria(ownerCriteria);
-			return database.a().a().a(combined);
+			return (ResultArea[])database.MasterResultAreas.Select(combined).ToArray(typeof(ResultArea));
 		}
 		public void RemoveResultArea(ResultArea resultArea)
 		{
 			this.CheckCache();
-			int index = jgw(resultArea);
+			int index = IndexOfRecord(resultArea);
 			if (index >= 0)
 				this.RemoveAt(index);
 		}
 		public bool ContainsResultArea(ResultArea resultArea)
 		{
-			return jgw(resultArea) >= 0;
+			return IndexOfRecord(resultArea) >= 0;
 		}
 		public void AssociateResultArea(ResultArea resultArea)
 		{

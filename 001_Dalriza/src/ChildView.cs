@@ -37,6 +37,30 @@ public class ChildView : UserControl
 		return context;
 	}
 
+	// The views reach their data file under this name too.
+	public ViewContext GetApp()
+	{
+		return context;
+	}
+
+	/// <summary>True while the view is in use: not disposed and showing a data file.</summary>
+	public bool IsViewValid
+	{
+		get { return !IsDisposed && context != null; }
+	}
+
+	private DirtyTracker viewSettings;
+
+	/// <summary>
+	/// The view's own settings (check box states such as group by and filters).
+	/// </summary>
+	protected DirtyTracker GetViewSettings()
+	{
+		if (viewSettings == null)
+			viewSettings = new DirtyTracker();
+		return viewSettings;
+	}
+
 	/// <summary>
 	/// The command context the view's commands are routed in.
 	/// </summary>
@@ -152,13 +176,22 @@ public class ChildView : UserControl
 	/// </summary>
 	public virtual RecordInformationForm OpenRecordForm(RecordBase record, bool newMode)
 	{
+		return OpenRecordForm(record, InformationFormId, newMode);
+	}
+
+	/// <summary>
+	/// Opens the information form of the given kind for the record (views whose rows hold records
+	/// of several kinds name the kind), or brings the open one to the front.
+	/// </summary>
+	protected RecordInformationForm OpenRecordForm(RecordBase record, int informationFormId, bool newMode)
+	{
 		object recordId = GetIFRecordId(record);
-		RecordInformationForm form = context != null && recordId != null ? context.FindOpenForm(InformationFormId, recordId) : null;
+		RecordInformationForm form = context != null && recordId != null ? context.FindOpenForm(informationFormId, recordId) : null;
 		if (form == null)
 		{
 			form = CreateInformationForm(recordId, record, newMode);
 			if (form != null && context != null && recordId != null)
-				context.RegisterOpenForm(InformationFormId, recordId, form);
+				context.RegisterOpenForm(informationFormId, recordId, form);
 		}
 		Form window = (object) form as Form;
 		if (window != null)
@@ -167,6 +200,17 @@ public class ChildView : UserControl
 			window.Activate();
 		}
 		return form;
+	}
+
+	private bool allowColorInRowCellAppearance = true;
+
+	/// <summary>
+	/// Whether the rows' status cells are colored by schedule (switched off for plain output).
+	/// </summary>
+	protected bool AllowColorInRowCellAppearance
+	{
+		get { return allowColorInRowCellAppearance; }
+		set { allowColorInRowCellAppearance = value; }
 	}
 
 	/// <summary>

@@ -11,9 +11,9 @@ public partial class Contact
 	#region Constructors
 
 	public Contact( DataSetBase database )
+		: base( database )
 	{
-		cachedMasterParentContact = null;
-		database.Tables.Contact.InvokeDefaultsFor( this );
+		_masterparentcontact = null;
 		if( !RecordHasValidNonTransientValue( ContactId ) )
 		{
 			ContactId = Guid.NewGuid();
@@ -21,15 +21,9 @@ public partial class Contact
 	}
 
 	public Contact( Contact sourceRecord )
+		: base( sourceRecord )
 	{
-		cachedMasterParentContact = null;
-		PlannerDatabase sourceDatabase = sourceRecord.Database;
-		if( sourceDatabase == null )
-		{
-			throw new ArgumentException( "A record must be attached to a table before copies can be made." );
-		}
-
-		sourceDatabase.Tables.Contact.CopyDataSetFor( sourceRecord, this );
+		_masterparentcontact = null;
 		if( !RecordHasValidNonTransientValue( ContactId ) )
 		{
 			ContactId = Guid.NewGuid();
@@ -39,7 +33,7 @@ public partial class Contact
 	public Contact( DataRow row )
 		: base( row )
 	{
-		cachedMasterParentContact = null;
+		_masterparentcontact = null;
 		if( !RecordHasValidNonTransientValue( ContactId ) )
 		{
 			ContactId = Guid.NewGuid();

@@ -24,7 +24,7 @@ public partial class ContactBase : RecordBase
 	/// <param name="db">Data set to hold record in.</param>
 	public ContactBase(DataSetBase db)
 	{
-		db.Tables.Contact.Add(this);
+		db.TableOf(DataSetBase.RecordType.ContactsTable).InitializeRecord(this);
 		if (ContactId == System.Guid.Empty)
 		{
 			ContactId = System.Guid.NewGuid();
@@ -40,7 +40,7 @@ public partial class ContactBase : RecordBase
 	{
 		if (ec.Database != null)
 		{
-			ec.Database.Tables.Contact.CopyTo(ec, this);
+			ec.Database.TableOf(DataSetBase.RecordType.ContactsTable).DuplicateRecord(ec, this);
 			if (ContactId == System.Guid.Empty)
 			{
 				ContactId = System.Guid.NewGuid();

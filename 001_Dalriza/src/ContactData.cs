@@ -10,28 +10,27 @@ using Dalriza.Record;
 public partial class Contact
 {
 	/// <summary>
-	/// Looks up one contact by its key through the database's contact procedures; the record comes
-	/// back as a Person2.
+	/// Looks up one contact by its key in the database's contact table; null unless the record is a
+	/// Person2.
 	/// </summary>
 	public static Person2 GetContactById(DataSetBase database, Guid contactId)
 	{
-		return database.GetProcedures().ContactProcedures.NewData(contactId);
+		return database.TableOf(DataSetBase.RecordType.ContactsTable)[contactId] as Person2;
 	}
 	
 	[CLSCompliant(false)]
 	public static Person2[] GetContacts(DataSetBase database, RecordSelectCriteria criteria)
 	{
-		return database.GetProcedures().ContactProcedures.SelectData(criteria);
+		return (Person2[])database.TableOf(DataSetBase.RecordType.ContactsTable).Select(criteria).ToArray(typeof(Person2));
 	}
 
 	/// <summary>
-	/// Property metadata is resolved by the contact procedures rather than by reflecting on this
-	/// type, so the names must match what those procedures expose.
+	/// The property of the contact with the name.
 	/// </summary>
 	public override PropertyInfo GetProperty(string name)
 	{
 		PlannerDatabase database = Database;
-		return database.GetProcedures().ContactProcedures.GetProperty(name);
+		return base.GetProperty(name);
 	}
 	
 	/// <summary>
@@ -40,7 +39,7 @@ public partial class Contact
 	public override PropertyInfo[] GetProperties(params string[] names)
 	{
 		PlannerDatabase database = Database;
-		return database.GetProcedures().ContactProcedures.GetProperty(names);
+		return base.GetProperties(names);
 	}
 
 	/// <summary>
@@ -100,7 +99,7 @@ public partial class Contact
 			PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 
 			if (database != null)
-				SetDatabaseTable(database.GetTables().ContactTable);
+				SetDatabaseTable(database.TableOf(DataSetBase.RecordType.ContactsTable));
 		}
 	}
 	
@@ -930,7 +929,7 @@ public partial class Contact
 	
 	#region - Relation Getter -
 	
-	public virtual Person2 MasterParentContact
+	public virtual Contact MasterParentContact
 	{
 		// Caches the parent contact together with the key it was loaded for, and reloads it when
 		// ParentContactId changes.
@@ -959,206 +958,24 @@ public partial class Contact
 		
 			if (database != null)
 			{
-				_masterparentcontact = database.GetProcedures().ContactProcedures.GetMasterParentContact(key);
+				_masterparentcontact = database.TableOf(DataSetBase.RecordType.ContactsTable)[key] as Contact;
 				_masterparentcontactkey = key;
 			}
 					
 			return _masterparentcontact;
 		}
+		set
+		{
+			// The contact is now filed under the given one (a copied contact under its copied parent).
+			ParentContactId = value != null ? value.ContactId : Guid.Empty;
+			_masterparentcontact = value;
+			_masterparentcontactkey = ParentContactId;
+		}
 	}
 	#endregion
 	
 	#endregion
 	
-	#region - Foreign Key Access - 
-	public virtual ProjectContactCollection ProjectContacts
-	{
-		// Each related collection is created once, on first use, and kept for the life of this
-		// contact.
-		get
-		{
-			if (_projectcontacts == null)
-			{
-				_projectcontacts = CreateProjectContactsCollection();
-			}
-			return _projectcontacts; // return collection of related records
-		}
-	}
-	/// <summary>
-	/// Virtual so a subclass can supply a derived collection type.
-	/// </summary>
-	protected virtual ProjectContactCollection CreateProjectContactsCollection()
-	{
-		return new ProjectContactCollection(this); 
-	}
-	
-	public virtual WorkResourceCollection WorkResources
-	{
-		get
-		{
-			if (_workresources == null)
-			{
-				_workresources = CreateWorkResourcesCollection();
-			}
-			return _workresources; // return collection of related records
-		}
-	}
-	protected virtual WorkResourceCollection CreateWorkResourcesCollection()
-	{
-		return new WorkResourceCollection(this); 
-	}
-	
-	public virtual TaskContactCollection TaskContacts
-	{
-		get
-		{
-			if (_taskcontacts == null)
-			{
-				_taskcontacts = CreateTaskContactsCollection();
-			}
-			return _taskcontacts; // return collection of related records
-		}
-	}
-	
-	protected virtual TaskContactCollection CreateTaskContactsCollection()
-	{
-		return new TaskContactCollection(this); 
-	}
-	
-	public virtual ChildContactCollection ChildContacts
-	{
-		get
-		{
-			if (_childcontacts == null)
-			{
-				_childcontacts = CreateChildContactsCollection();
-			}
-			return _childcontacts; // return collection of related records
-		}
-	}
-	
-	protected virtual ChildContactCollection CreateChildContactsCollection()
-	{
-		return new ChildContactCollection(this); 
-	}
-	public virtual AddressCollection Addresses
-	{
-		get
-		{
-			if (_addresses == null)
-			{
-				_addresses = CreateAddressesCollection();
-			}
-			return _addresses; // return collection of related records
-		}
-	}
-
-	protected virtual AddressCollection CreateAddressesCollection()
-	{
-		return new AddressCollection(this); 
-	}
-	
-	public virtual EmailAddressCollection EmailAddresses
-	{
-		get
-		{
-			if (_emailaddresses == null)
-			{
-				_emailaddresses = CreateEmailAddressesCollection();
-			}
-			return _emailaddresses; // return collection of related records
-		}
-	}
-	protected virtual EmailAddressCollection CreateEmailAddressesCollection()
-	{
-		return new EmailAddressCollection(this); 
-	}
-
-	public virtual PhoneNumberCollection PhoneNumbers
-	{
-		get
-		{
-			if (_phonenumbers == null)
-			{
-				_phonenumbers = CreatePhoneNumbersCollection();
-			}
-			return _phonenumbers; // return collection of related records
-		}
-	}
-
-	protected virtual PhoneNumberCollection CreatePhoneNumbersCollection()
-	{
-		return new PhoneNumberCollection(this); 
-	}
-
-	public virtual WebAddressCollection WebAddresses
-	{
-		get
-		{
-			if (_webaddresses == null)
-			{
-				_webaddresses = CreateWebAddressesCollection();
-			}
-			return _webaddresses; // return collection of related records
-		}
-	}
-
-	protected virtual WebAddressCollection CreateWebAddressesCollection()
-	{
-		return new WebAddressCollection(this); 
-	}
-	
-	public virtual ImportantDateCollection ImportantDates
-	{
-		get
-		{
-			if (_importantdates == null)
-			{
-				_importantdates = CreateImportantDatesCollection();
-			}
-			return _importantdates; // return collection of related records
-		}
-	}
-	protected virtual ImportantDateCollection CreateImportantDatesCollection()
-	{
-		return new ImportantDateCollection(this); 
-	}
-
-	public virtual DiscussionItemCollection DiscussionItems
-	{
-		get
-		{
-			if (_discussionitems == null)
-			{
-				_discussionitems = CreateDiscussionItemsCollection();
-			}
-			return _discussionitems; // return collection of related records
-		}
-	}
-
-	protected virtual DiscussionItemCollection CreateDiscussionItemsCollection()
-	{
-		return new DiscussionItemCollection(this); 
-	}
-
-	public virtual ContactHistoryEntryCollection ContactHistoryEntries
-	{
-		get
-		{
-			if (_contacthistoryentries == null)
-			{
-				_contacthistoryentries = CreateContactHistoryEntriesCollection();
-			}
-			return _contacthistoryentries; // return collection of related records
-		}
-	}
-
-	protected virtual ContactHistoryEntryCollection CreateContactHistoryEntriesCollection()
-	{
-		return new ContactHistoryEntryCollection(this); 
-	}
-
-	#endregion
 
 	#region - Collapse/Expand Logic -
 	
@@ -1213,440 +1030,4 @@ public partial class Contact
 		get { return (PlannerDatabase)DatabaseBase; }
 	}
 
-	#region - Related Record Collections -
-
-	public partial class ProjectContactCollection : RecordCollectionBase
-	{
-		/// <summary>
-		/// The criteria filter this collection to rows whose key equals this contact's RecordId,
-		/// which is read once here, so a later key change is not picked up.
-		/// </summary>
-		public ProjectContactCollection(Contact contact)
-		{
-			_database = contact.Database;
-			_contact = contact;
-			_criteria = new RecordSelectCriteria(true);
-			_criteria.AddFilter(StringDecoder.DecodeString("\u001954.;9.\u0013>"), StringDecoder.DecodeString("g"), _contact.RecordId);
-		}
-
-		/// <summary>
-		/// The caller's criteria and the owner filter are merged into a new criteria object, so
-		/// neither input is changed and results always stay limited to this contact.
-		/// </summary>
-		public ProjectContactRecord[] GetItems(RecordSelectCriteria criteria)
-		{
-			RecordSelectCriteria combined = new RecordSelectCriteria(true);
-			combined.AddCriteria(criteria);
-			combined.AddCriteria(_criteria);
-			return _database.GetProcedures().ProjectContactProcedures.SelectData(combined);
-		}
-
-		public void RemoveItem(ProjectContactRecord record)
-		{
-			// The cache is refreshed before the index lookup so the index matches current items; a
-			// record that is not found is ignored.
-			CheckCache();
-			int index = IndexOfItem(record);
-			if (index >= 0)
-				RemoveAt(index);
-		}
-
-		public bool ContainsItem(ProjectContactRecord record)
-		{
-			return IndexOfItem(record) >= 0;
-		}
-
-		public void AddItem(ProjectContactRecord record)
-		{
-			// The cache is invalidated after association so the next read picks up the new record.
-			AssociateRecord(record);
-			InvalidateCache();
-		}
-	}
-
-	public partial class WorkResourceCollection : RecordCollectionBase
-	{
-		public WorkResourceCollection(Contact contact)
-		{
-			_database = contact.Database;
-			_contact = contact;
-			_criteria = new RecordSelectCriteria(true);
-			_criteria.AddFilter(StringDecoder.DecodeString("\u001954.;9.\u0013>"), StringDecoder.DecodeString("g"), _contact.RecordId);
-		}
-
-		public Resource2[] GetItems(RecordSelectCriteria criteria)
-		{
-			RecordSelectCriteria combined = new RecordSelectCriteria(true);
-			combined.AddCriteria(criteria);
-			combined.AddCriteria(_criteria);
-			return _database.GetProcedures().WorkResourceProcedures.SelectData(combined);
-		}
-
-		public void RemoveItem(Resource2 record)
-		{
-			CheckCache();
-			int index = IndexOfItem(record);
-			if (index >= 0)
-				RemoveAt(index);
-		}
-
-		public bool ContainsItem(Resource2 record)
-		{
-			return IndexOfItem(record) >= 0;
-		}
-
-		public void AddItem(Resource2 record)
-		{
-			AssociateRecord(record);
-			InvalidateCache();
-		}
-	}
-
-	public partial class TaskContactCollection : RecordCollectionBase
-	{
-		public TaskContactCollection(Contact contact)
-		{
-			_database = contact.Database;
-			_contact = contact;
-			_criteria = new RecordSelectCriteria(true);
-			_criteria.AddFilter(StringDecoder.DecodeString("\u001954.;9.\u0013>"), StringDecoder.DecodeString("g"), _contact.RecordId);
-		}
-
-		public TaskContactRecord[] GetItems(RecordSelectCriteria criteria)
-		{
-			RecordSelectCriteria combined = new RecordSelectCriteria(true);
-			combined.AddCriteria(criteria);
-			combined.AddCriteria(_criteria);
-			return _database.GetProcedures().TaskContactProcedures.SelectData(combined);
-		}
-
-		public void RemoveItem(TaskContactRecord record)
-		{
-			CheckCache();
-			int index = IndexOfItem(record);
-			if (index >= 0)
-				RemoveAt(index);
-		}
-
-		public bool ContainsItem(TaskContactRecord record)
-		{
-			return IndexOfItem(record) >= 0;
-		}
-
-		public void AddItem(TaskContactRecord record)
-		{
-			AssociateRecord(record);
-			InvalidateCache();
-		}
-	}
-
-	public partial class ChildContactCollection : RecordCollectionBase
-	{
-		public ChildContactCollection(Contact contact)
-		{
-			_database = contact.Database;
-			_contact = contact;
-			_criteria = new RecordSelectCriteria(true);
-			// Child contacts are matched on the parent key column, not on the contact key used by
-			// the other collections.
-			_criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u001954.;9.\u0013>"), StringDecoder.DecodeString("g"), _contact.RecordId);
-		}
-
-		public Person2[] GetItems(RecordSelectCriteria criteria)
-		{
-			RecordSelectCriteria combined = new RecordSelectCriteria(true);
-			combined.AddCriteria(criteria);
-			combined.AddCriteria(_criteria);
-			// Children are selected through the contact procedures, since they are contacts
-			// themselves.
-			return _database.GetProcedures().ContactProcedures.SelectData(combined);
-		}
-
-		public void RemoveItem(Person2 record)
-		{
-			CheckCache();
-			int index = IndexOfItem(record);
-			if (index >= 0)
-				RemoveAt(index);
-		}
-
-		public bool ContainsItem(Person2 record)
-		{
-			return IndexOfItem(record) >= 0;
-		}
-
-		public void AddItem(Person2 record)
-		{
-			AssociateRecord(record);
-			InvalidateCache();
-		}
-	}
-
-	public partial class AddressCollection : RecordCollectionBase
-	{
-		public AddressCollection(Contact contact)
-		{
-			_database = contact.Database;
-			_contact = contact;
-			_criteria = new RecordSelectCriteria(true);
-			_criteria.AddFilter(StringDecoder.DecodeString("\u001954.;9.\u0013>"), StringDecoder.DecodeString("g"), _contact.RecordId);
-		}
-
-		public Address[] GetItems(RecordSelectCriteria criteria)
-		{
-			RecordSelectCriteria combined = new RecordSelectCriteria(true);
-			combined.AddCriteria(criteria);
-			combined.AddCriteria(_criteria);
-			return _database.GetProcedures().AddressProcedures.SelectData(combined);
-		}
-
-		public void RemoveItem(Address record)
-		{
-			CheckCache();
-			int index = IndexOfItem(record);
-			if (index >= 0)
-				RemoveAt(index);
-		}
-
-		public bool ContainsItem(Address record)
-		{
-			return IndexOfItem(record) >= 0;
-		}
-
-		public void AddItem(Address record)
-		{
-			AssociateRecord(record);
-			InvalidateCache();
-		}
-	}
-
-	public partial class EmailAddressCollection : RecordCollectionBase
-	{
-		public EmailAddressCollection(Contact contact)
-		{
-			_database = contact.Database;
-			_contact = contact;
-			_criteria = new RecordSelectCriteria(true);
-			_criteria.AddFilter(StringDecoder.DecodeString("\u001954.;9.\u0013>"), StringDecoder.DecodeString("g"), _contact.RecordId);
-		}
-
-		public Email[] GetItems(RecordSelectCriteria criteria)
-		{
-			RecordSelectCriteria combined = new RecordSelectCriteria(true);
-			combined.AddCriteria(criteria);
-			combined.AddCriteria(_criteria);
-			return _database.GetProcedures().EmailProcedures.SelectData(combined);
-		}
-
-		public void RemoveItem(Email record)
-		{
-			CheckCache();
-			int index = IndexOfItem(record);
-			if (index >= 0)
-				RemoveAt(index);
-		}
-
-		public bool ContainsItem(Email record)
-		{
-			return IndexOfItem(record) >= 0;
-		}
-
-		public void AddItem(Email record)
-		{
-			AssociateRecord(record);
-			InvalidateCache();
-		}
-	}
-
-	public partial class PhoneNumberCollection : RecordCollectionBase
-	{
-		public PhoneNumberCollection(Contact contact)
-		{
-			_database = contact.Database;
-			_contact = contact;
-			_criteria = new RecordSelectCriteria(true);
-			_criteria.AddFilter(StringDecoder.DecodeString("\u001954.;9.\u0013>"), StringDecoder.DecodeString("g"), _contact.RecordId);
-		}
-
-		public Phone[] GetItems(RecordSelectCriteria criteria)
-		{
-			RecordSelectCriteria combined = new RecordSelectCriteria(true);
-			combined.AddCriteria(criteria);
-			combined.AddCriteria(_criteria);
-			return _database.GetProcedures().PhoneProcedures.SelectData(combined);
-		}
-
-		public void RemoveItem(Phone record)
-		{
-			CheckCache();
-			int index = IndexOfItem(record);
-			if (index >= 0)
-				RemoveAt(index);
-		}
-
-		public bool ContainsItem(Phone record)
-		{
-			return IndexOfItem(record) >= 0;
-		}
-
-		public void AddItem(Phone record)
-		{
-			AssociateRecord(record);
-			InvalidateCache();
-		}
-	}
-
-	public partial class WebAddressCollection : RecordCollectionBase
-	{
-		public WebAddressCollection(Contact contact)
-		{
-			_database = contact.Database;
-			_contact = contact;
-			_criteria = new RecordSelectCriteria(true);
-			_criteria.AddFilter(StringDecoder.DecodeString("\u001954.;9.\u0013>"), StringDecoder.DecodeString("g"), _contact.RecordId);
-		}
-
-		public WebAddress[] GetItems(RecordSelectCriteria criteria)
-		{
-			RecordSelectCriteria combined = new RecordSelectCriteria(true);
-			combined.AddCriteria(criteria);
-			combined.AddCriteria(_criteria);
-			return _database.GetProcedures().WebAddressProcedures.SelectData(combined);
-		}
-
-		public void RemoveItem(WebAddress record)
-		{
-			CheckCache();
-			int index = IndexOfItem(record);
-			if (index >= 0)
-				RemoveAt(index);
-		}
-
-		public bool ContainsItem(WebAddress record)
-		{
-			return IndexOfItem(record) >= 0;
-		}
-
-		public void AddItem(WebAddress record)
-		{
-			AssociateRecord(record);
-			InvalidateCache();
-		}
-	}
-
-	public partial class ImportantDateCollection : RecordCollectionBase
-	{
-		public ImportantDateCollection(Contact contact)
-		{
-			_database = contact.Database;
-			_contact = contact;
-			_criteria = new RecordSelectCriteria(true);
-			_criteria.AddFilter(StringDecoder.DecodeString("\u001954.;9.\u0013>"), StringDecoder.DecodeString("g"), _contact.RecordId);
-		}
-
-		public Reminder[] GetItems(RecordSelectCriteria criteria)
-		{
-			RecordSelectCriteria combined = new RecordSelectCriteria(true);
-			combined.AddCriteria(criteria);
-			combined.AddCriteria(_criteria);
-			return _database.GetProcedures().ReminderProcedures.SelectData(combined);
-		}
-
-		public void RemoveItem(Reminder record)
-		{
-			CheckCache();
-			int index = IndexOfItem(record);
-			if (index >= 0)
-				RemoveAt(index);
-		}
-
-		public bool ContainsItem(Reminder record)
-		{
-			return IndexOfItem(record) >= 0;
-		}
-
-		public void AddItem(Reminder record)
-		{
-			AssociateRecord(record);
-			InvalidateCache();
-		}
-	}
-
-	public partial class DiscussionItemCollection : RecordCollectionBase
-	{
-		public DiscussionItemCollection(Contact contact)
-		{
-			_database = contact.Database;
-			_contact = contact;
-			_criteria = new RecordSelectCriteria(true);
-			_criteria.AddFilter(StringDecoder.DecodeString("\u001954.;9.\u0013>"), StringDecoder.DecodeString("g"), _contact.RecordId);
-		}
-
-		public ContactDiscussion[] GetItems(RecordSelectCriteria criteria)
-		{
-			RecordSelectCriteria combined = new RecordSelectCriteria(true);
-			combined.AddCriteria(criteria);
-			combined.AddCriteria(_criteria);
-			return _database.GetProcedures().ContactDiscussionProcedures.SelectData(combined);
-		}
-
-		public void RemoveItem(ContactDiscussion record)
-		{
-			CheckCache();
-			int index = IndexOfItem(record);
-			if (index >= 0)
-				RemoveAt(index);
-		}
-
-		public bool ContainsItem(ContactDiscussion record)
-		{
-			return IndexOfItem(record) >= 0;
-		}
-
-		public void AddItem(ContactDiscussion record)
-		{
-			AssociateRecord(record);
-			InvalidateCache();
-		}
-	}
-
-	public partial class ContactHistoryEntryCollection : RecordCollectionBase
-	{
-		public ContactHistoryEntryCollection(Contact contact)
-		{
-			_database = contact.Database;
-			_contact = contact;
-			_criteria = new RecordSelectCriteria(true);
-			_criteria.AddFilter(StringDecoder.DecodeString("\u001954.;9.\u0013>"), StringDecoder.DecodeString("g"), _contact.RecordId);
-		}
-
-		public HistoryEntry[] GetItems(RecordSelectCriteria criteria)
-		{
-			RecordSelectCriteria combined = new RecordSelectCriteria(true);
-			combined.AddCriteria(criteria);
-			combined.AddCriteria(_criteria);
-			return _database.GetProcedures().HistoryEntryProcedures.SelectData(combined);
-		}
-
-		public void RemoveItem(HistoryEntry record)
-		{
-			CheckCache();
-			int index = IndexOfItem(record);
-			if (index >= 0)
-				RemoveAt(index);
-		}
-
-		public bool ContainsItem(HistoryEntry record)
-		{
-			return IndexOfItem(record) >= 0;
-		}
-
-		public void AddItem(HistoryEntry record)
-		{
-			AssociateRecord(record);
-			InvalidateCache();
-		}
-	}
-
-	#endregion
 }

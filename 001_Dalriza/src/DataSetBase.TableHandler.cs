@@ -199,6 +199,19 @@ public abstract partial class DataSetBase
 			copy.AssociateRow(row);
 		}
 
+		/// <summary>
+		/// Points a record list at this table: a view over the table's rows that the criteria
+		/// (when given) filter.
+		/// </summary>
+		public void InitializeList(DataViewRecordList list, RecordSelectCriteria criteria)
+		{
+			if (criteria != null)
+			{
+				list.AddSelectCriteria(criteria);
+			}
+			list.SetDataView(new DataView(this.Table));
+		}
+
 		public virtual void HookMasterTables()
 		{
 		}

@@ -6,6 +6,14 @@ using System.Data;
 /// </summary>
 public partial class PlannerDatabase
 {
+	/// <summary>
+	/// The category that records without one of their own fall into: the general category.
+	/// </summary>
+	public Category GetDefaultCategory()
+	{
+		return (Category) this.MasterCategories[GeneralCategoryId];
+	}
+
 	public DataTableHandler MasterTasks
 	{
 		get { return this.TableOf(RecordType.TasksTable); }

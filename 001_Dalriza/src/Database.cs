@@ -488,6 +488,11 @@ public partial class PlannerDatabase : DataSetBase
 		RegisterRecordClass(RecordType.FormLayoutsTable, typeof(Layout));
 		RegisterRecordClass(RecordType.MasterKeywordsTable, typeof(Keyword));
 		RegisterRecordClass(RecordType.ProjectAttachmentsTable, typeof(Attachment2));
+		RegisterRecordClass(RecordType.ProjectPrioritiesTable, typeof(Priority2));
+		RegisterRecordClass(RecordType.ProjectCategoriesTable, typeof(ProjectCategory));
+		RegisterRecordClass(RecordType.ProjectStrategiesTable, typeof(ProjectStrategy));
+		RegisterRecordClass(RecordType.ProjectRisksTable, typeof(Risk));
+		RegisterRecordClass(RecordType.ProjectTeamRolesTable, typeof(ProjectTeamRole));
 	}
 
 	/// <summary>

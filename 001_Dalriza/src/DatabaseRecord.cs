@@ -17,8 +17,9 @@ public class DatabaseRecord : RecordBase
 	#region Constructors
 
 	//--------------------------------------------------------
-	public DatabaseRecord(DataSetBase database) : base(database)
+	public DatabaseRecord(DataSetBase database)
 	{
+		database.TableOf(DataSetBase.RecordType.ActiveSyncIDMappingTable).InitializeRecord(this);
 		DataColumn mappingIDColumn = ColumnForField("MappingID",false);
 		if (null != mappingIDColumn)
 		{
@@ -28,12 +29,12 @@ public class DatabaseRecord : RecordBase
 	}
 
 	//--------------------------------------------------------
-	public DatabaseRecord (DatabaseRecord r) : base(r)
+	public DatabaseRecord (DatabaseRecord r)
 	{
 		PlannerDatabase db=r.Database;
 		if ( null != db)
 		{
-			db.CollectionForType(r.GetType()).CopyInto(r,this);
+			db.TableOf(DataSetBase.RecordType.ActiveSyncIDMappingTable).DuplicateRecord(r,this);
 		
 			DataColumn mappingIDColumn = ColumnForField("MappingID",false);
 			if (null != mappingIDColumn)
@@ -95,13 +96,13 @@ public class DatabaseRecord : RecordBase
 	//--------------------------------------------------------
 	public static PlannerItem FindByMappingId(DataSetBase database, System.Guid mappingId)
 	{
-		return (PlannerItem)database.CollectionForType(typeof(DatabaseRecord)).FindByRecordId(mappingId);
+		return (PlannerItem)database.TableOf(DataSetBase.RecordType.ActiveSyncIDMappingTable)[mappingId];
 	}
 
 	//--------------------------------------------------------
 	public static ArrayList SelectRecords(DataSetBase database, RecordSelectCriteria criteria)
 	{
-		return database.CollectionForType(typeof(DatabaseRecord)).Select(criteria);
+		return database.TableOf(DataSetBase.RecordType.ActiveSyncIDMappingTable).Select(criteria);
 	}
 
 	//--------------------------------------------------------
@@ -140,13 +141,31 @@ public class DatabaseRecord : RecordBase
 		{
 			PlannerDatabase db = (PlannerDatabase)data.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if (null != db)
-				SetDatabaseTable(db.CollectionForType(typeof(DatabaseRecord)).Table);
+				SetDatabaseTable(db.TableOf(DataSetBase.RecordType.ActiveSyncIDMappingTable));
 		}
 	}
 
 	#endregion
 
 	#region Properties
+
+	//--------------------------------------------------------
+	/// <summary>The record's id, kept in its MappingID field.</summary>
+	public virtual System.Guid MappingID
+	{
+		get { return RecordFieldValues.GetGuid(this["MappingID"]); }
+		set { this["MappingID"] = value; }
+	}
+
+	//--------------------------------------------------------
+	/// <summary>The column of the record's row that holds the field; null when the row's table has none (the callers pass mustExist false).</summary>
+	private DataColumn ColumnForField(string field, bool mustExist)
+	{
+		DataRow row = DataRow;
+		if (row != null && row.Table.Columns.Contains(field))
+			return row.Table.Columns[field];
+		return null;
+	}
 
 	//--------------------------------------------------------
 	[RecurringCalendarEvent("RecordId")]

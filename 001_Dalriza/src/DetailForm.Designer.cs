@@ -93,7 +93,7 @@ public class DetailForm : RecordInformationForm {
       this.topDockArea = new UltraToolbarsDockArea();
       this.bottomDockArea = new UltraToolbarsDockArea();
       this.tabStrip = new ActiproSoftware.UIStudio.TabStrip.TabStrip();
-      this.generalTabPage = new ContactHistoryEntry();
+      this.generalTabPage = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
       ((System.ComponentModel.ISupportInitialize)(this.toolbarsManager)).BeginInit();
       ((System.ComponentModel.ISupportInitialize)(this.tabStrip)).BeginInit();
       this.tabStrip.SuspendLayout();
@@ -277,7 +277,7 @@ public class DetailForm : RecordInformationForm {
    private UltraToolbarsDockArea topDockArea;
    private UltraToolbarsDockArea bottomDockArea;
    private ActiproSoftware.UIStudio.TabStrip.TabStrip tabStrip;
-   private ContactHistoryEntry generalTabPage;
+   private ActiproSoftware.UIStudio.TabStrip.TabStripPage generalTabPage;
 
     #endregion Instance Variables
 

@@ -14,6 +14,9 @@ public class DetailInformationFormBase : UserControl, IDataEditor
 	private ArrayList recordTables = new ArrayList();
 	private int updateDepth;
 
+	/// <summary>The components of the tab's designer part; the tabs dispose them.</summary>
+	protected System.ComponentModel.IContainer components;
+
 	public RecordInformationForm InformationForm
 	{
 		get { return informationForm; }
@@ -166,6 +169,12 @@ public class DetailInformationFormBase : UserControl, IDataEditor
 		return informationForm != null ? informationForm.GetViewContext() : null;
 	}
 
+	// The tabs reach the data file under this name too.
+	public ViewContext GetSession()
+	{
+		return GetDocument();
+	}
+
 	public PlannerDatabase GetMainDatabase()
 	{
 		return informationForm != null ? informationForm.GetMainDatabase() : null;
@@ -184,6 +193,12 @@ public class DetailInformationFormBase : UserControl, IDataEditor
 	public object GetRecordId()
 	{
 		return informationForm != null ? informationForm.RecordId : null;
+	}
+
+	// The id of the record the tab shows, under the name the tabs use as their context.
+	public object GetContextId()
+	{
+		return GetRecordId();
 	}
 
 	/// <summary>

@@ -62,7 +62,7 @@ public class GoalEditForm : RecordMainForm.MainFormAccessor
 		_motivationTypeCombo.Items.Add(MotivationType.WantAndDontHave, ResultAreaWish.GetMotivationDescription(MotivationType.WantAndDontHave));
 		_motivationTypeCombo.Items.Add(MotivationType.WantAndHave, ResultAreaWish.GetMotivationDescription(MotivationType.WantAndHave));
 
-		_motivationTypeCombo.PopulateMetaTable();
+		_motivationTypeCombo.RefreshValueFromDisplayCache();
 #pragma warning restore 1029
 	}
 
@@ -81,14 +81,14 @@ public class GoalEditForm : RecordMainForm.MainFormAccessor
 		dream.Description = _descriptionField.Text;
 		dream.Purpose = _purposeField.Text;
 
-		if (_motivationTypeCombo.SelectedItem is MotivationType)
+		if (_motivationTypeCombo.GetSelectedValue() is MotivationType)
 		{
-			dream.Type = (MotivationType)_motivationTypeCombo.SelectedItem;
+			dream.Type = (MotivationType)_motivationTypeCombo.GetSelectedValue();
 		}
 
-		if (_resultAreaCombo.SelectedItem is Guid)
+		if (_resultAreaCombo.GetSelectedValue() is Guid)
 		{
-			dream.ResultAreaId = (Guid)_resultAreaCombo.SelectedItem;
+			dream.ResultAreaId = (Guid)_resultAreaCombo.GetSelectedValue();
 		}
 
 		dream.PriorityText = _priorityField.Text;
@@ -156,11 +156,11 @@ public class GoalEditForm : RecordMainForm.MainFormAccessor
 		TextLabel0 = new System.Windows.Forms.Label();
 		_titleField = new System.Windows.Forms.TextBox();
 		_motivationTypeCombo_label = new System.Windows.Forms.Label();
-		_resultAreaCombo = new WishesFormBase();
+		_resultAreaCombo = new ChartSelectorCombo();
 		this.TextLabel1 = new System.Windows.Forms.Label();
 		_priorityField = new System.Windows.Forms.TextBox();
 		this.TextLabel2 = new System.Windows.Forms.Label();
-		_motivationTypeCombo = new WishesFormBase();
+		_motivationTypeCombo = new ChartSelectorCombo();
 		_descriptionControls = new System.Windows.Forms.Panel();
 		_purposeControls = new System.Windows.Forms.Panel();
 		_purposeField = new ActionTrackingBase();
@@ -354,11 +354,11 @@ public class GoalEditForm : RecordMainForm.MainFormAccessor
 	private System.Windows.Forms.Label TextLabel0;
 	private System.Windows.Forms.TextBox _titleField;
 	private System.Windows.Forms.Label _motivationTypeCombo_label;
-	private WishesFormBase _resultAreaCombo;
+	private ChartSelectorCombo _resultAreaCombo;
 	private System.Windows.Forms.Label TextLabel1;
 	private System.Windows.Forms.TextBox _priorityField;
 	private System.Windows.Forms.Label TextLabel2;
-	private WishesFormBase _motivationTypeCombo;
+	private ChartSelectorCombo _motivationTypeCombo;
 	private System.Windows.Forms.Panel _descriptionControls;
 	private System.Windows.Forms.Panel _purposeControls;
 	private ActionTrackingBase _purposeField;

@@ -125,7 +125,7 @@ public partial class DreamTeamRole: RecordBase {
             ParentRoleFilter.AddFilter (StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equal, RecordId);
 
             foreach (RoleDetail child in database.a().a().a(ParentRoleFilter)) {
-                RoleDetail targetChild = (RoleDetail) base.a(child, StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), aCopyRegistryTable);
+                RoleDetail targetChild = (RoleDetail) base.CopyDeep(child, StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), aCopyRegistryTable);
                 if (targetChild != null) {
                     targetChild.MasterParentRole = aTargetObject;
                 }
@@ -487,7 +487,7 @@ public partial class DreamTeamRole: RecordBase {
         /// </summary>
         public override RecordSelectCriteria GetSelectCriteria() {
             RecordSelectCriteria ParentCriteria = new RecordSelectCriteria(true);
-            ParentCriteria.AddFilter (StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm) (ParentObject)).RecordId);
+            ParentCriteria.AddFilter (StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equal, ((RecordBase) (ParentObject)).RecordId);
             return ParentCriteria;
         }
 

@@ -15,7 +15,7 @@ public class RecordGridView : ChildView
 
     private IContainer components = null;
     private Panel m_pnlTop;
-    private ResultAreaForm m_btnResultAreas;
+    private MasterDropDownButton m_btnResultAreas;
     private UltraPopupControlContainer m_popupResultAreas;
     private UltraTree m_treeResultAreas;
     private Label m_lblResultArea;
@@ -30,7 +30,7 @@ public class RecordGridView : ChildView
     {
         return 6;
     }
-    public RecordGridView()
+    public RecordGridView(ViewContext context) : base(context)
     {
         InitializeComponent();
         m_grdData.Dock = DockStyle.Fill;
@@ -38,15 +38,15 @@ public class RecordGridView : ChildView
     public override void NewItem()
     {
         // Get the currently selected wish
-        ArrayList objSBUArr = SelectionService.GetSelectedCollection();
+        ArrayList objSBUArr = m_grdData.GetSelectedItems();
         ResultAreaWish objSelected = null;
         if (objSBUArr.Count > 0)
         {
             objSelected = (ResultAreaWish)objSBUArr[0];
         }
 
-        ResultAreaWish objNewEntity = new ResultAreaWish(GetViewContext().GetPoint());
-        ProjectTaskAppointment objNewInfo = new ProjectTaskAppointment(StringDecoder.DecodeString("\u0014?-z\r3)2"), objNewEntity);
+        ResultAreaWish objNewEntity = new ResultAreaWish(GetViewContext().GetDatabase());
+        NewRecordAction objNewInfo = new NewRecordAction(StringDecoder.DecodeString("\u0014?-z\r3)2"), objNewEntity);
 
         if (objSelected != null)
         {
@@ -54,8 +54,8 @@ public class RecordGridView : ChildView
             objNewEntity.ParentWishId = objSelected.ParentWishId;
         }
 
-        base.OpenNewEntityForm(objNewInfo);
-        RefreshData();
+        base.AddExecutedCommand(objNewInfo);
+        RefreshNow();
         OpenRecordForm(objNewEntity, true);
     }
     protected override RecordInformationForm CreateInformationForm(object key, RecordBase dataRecord, bool isAdd)
@@ -85,7 +85,7 @@ public class RecordGridView : ChildView
         this.components = new Container();
         Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
         this.m_pnlTop = new Panel();
-        this.m_btnResultAreas = new ResultAreaForm();
+        this.m_btnResultAreas = new MasterDropDownButton();
         this.m_popupResultAreas = new UltraPopupControlContainer(this.components);
         this.m_treeResultAreas = new UltraTree();
         this.m_lblResultArea = new Label();
@@ -158,7 +158,7 @@ public class RecordGridView : ChildView
         this.Controls.Add(this.m_grdData);
         this.Controls.Add(this.m_pnlTop);
         this.Name = StringDecoder.DecodeString("\r3)2\u00163).\u000C3?-");
-        this.SetItemsCaption(StringDecoder.DecodeString("\r3)2?)"));
+        this.SetListCaption(StringDecoder.DecodeString("\r3)2?)"));
         this.SetItemCaption(StringDecoder.DecodeString("\r3)2"));
         this.Size = new Size(560, 240);
         this.m_pnlTop.ResumeLayout(false);

@@ -5,12 +5,15 @@ using Dalriza.Record;
 
 public partial class Environment : RecordBase
 {
+	/// <summary>The table of the records of this kind.</summary>
+	public const DataSetBase.RecordType TableName = DataSetBase.RecordType.GoalEnvironmentTable;
+
 	private ProjectGoal fieldGoal = null;
 	private object fieldGoalKey;
 
 	public Environment( DataSetBase db )
 	{
-		db.Get( TableName ).AddLoadedRecord( this );
+		db.TableOf( TableName ).InitializeRecord( this );
 
 		if( ! RecordBase.HasValue( EnvironmentId ) )
 			EnvironmentId = Guid.NewGuid();
@@ -20,7 +23,7 @@ public partial class Environment : RecordBase
 		PlannerDatabase db = copy.Database;
 		if( db != null )
 		{
-			db.Get( TableName ).AddLoadedRecord( copy , this );
+			db.TableOf( TableName ).DuplicateRecord( copy , this );
 
 			if( ! RecordBase.HasValue( EnvironmentId ) )
 				EnvironmentId = Guid.NewGuid();
@@ -55,12 +58,12 @@ public partial class Environment : RecordBase
 
 	public static ChildEnvironment FindEnvironmentById( DataSetBase db, Guid key )
 	{
-		return (ChildEnvironment) db.Get( TableName ).GetSingleRecord( key );
+		return (ChildEnvironment) db.TableOf( TableName )[ key ];
 	}
 
 	public static ArrayList FindEnvironmentsByCriteria( DataSetBase db, RecordSelectCriteria criteria )
 	{
-		return db.Get( TableName ).SelectBase( criteria );
+		return db.TableOf( TableName ).SelectBase( criteria );
 	}
 
 	public static object ReadEnvironmentColumn( DataRow row  )
@@ -97,7 +100,7 @@ public partial class Environment : RecordBase
 			PlannerDatabase database = (PlannerDatabase) set.ExtendedProperties[ StringDecoder.DecodeString( "\u001E;.;8;)?" ) ];
 			if( database != null )
 			{
-				this.SetDatabaseTable( database.Get( TableName ) );
+				this.SetDatabaseTable( database.TableOf( TableName ) );
 			}
 		}
 
@@ -135,7 +138,7 @@ public partial class Environment : RecordBase
 			PlannerDatabase db = Database;
 			if( db != null )
 			{
-				fieldGoal = (ProjectGoal) db.Get( ProjectGoal.TableName ).GetSingleRecord( key );
+				fieldGoal = (ProjectGoal) db.TableOf( DataSetBase.RecordType.GoalsTable )[ key ];
 				fieldGoalKey = key;
 			}
 			return fieldGoal;

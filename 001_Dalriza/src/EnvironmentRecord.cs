@@ -8,7 +8,7 @@ using Dalriza.Record;
 public partial class EnvironmentRecord : RecordBase
    { public EnvironmentRecord( DataSetBase S )
      { S.a().a().a( this );
-       if( !RecordBase.a( EnvironmentId ) )
+       if( !RecordBase.IsSet( EnvironmentId ) )
          EnvironmentId = Guid.NewGuid();
      }
      
@@ -19,13 +19,13 @@ public partial class EnvironmentRecord : RecordBase
 
          ((DataSetBase)Db).a().a().a( T, this );
 
-         if( !RecordBase.a( EnvironmentId ) )
+         if( !RecordBase.IsSet( EnvironmentId ) )
             EnvironmentId = Guid.NewGuid();
      }
      
      public EnvironmentRecord( DataRow R )
        : base( R )
-     { if( !RecordBase.a( EnvironmentId ) )
+     { if( !RecordBase.IsSet( EnvironmentId ) )
          EnvironmentId = Guid.NewGuid();
      }
 

@@ -323,7 +323,7 @@ public partial class ProjectGridView : ChildView
         this.headerPanel = new System.Windows.Forms.Panel();
         this.viewSelectorCombo = new ChartSelectorCombo();
         this.titleLabel = new System.Windows.Forms.Label();
-        this.popupButton = new ResultAreaForm();
+        this.popupButton = new MasterDropDownButton();
         this.popupContainer = new Infragistics.Win.Misc.UltraPopupControlContainer(this.componentContainer);
         this.projectTree = new Infragistics.Win.UltraWinTree.UltraTree();
         this.captionLabel = new System.Windows.Forms.Label();
@@ -443,8 +443,8 @@ public partial class ProjectGridView : ChildView
         this.Controls.Add(this.notificationGrid);
         this.Controls.Add(this.headerPanel);
         this.Name = StringDecoder.DecodeString("\u001D5;6)\u000C3?-");
-        this.SetPluralRecordName(StringDecoder.DecodeString("\u001D5;6)"));
-        this.SetRecordName(StringDecoder.DecodeString("\u001D5;6"));
+        this.SetListCaption(StringDecoder.DecodeString("\u001D5;6)"));
+        this.SetItemCaption(StringDecoder.DecodeString("\u001D5;6"));
         this.Size = new System.Drawing.Size(608, 424);
         this.headerPanel.ResumeLayout(false);
         ((System.ComponentModel.ISupportInitialize)(this.viewSelectorCombo)).EndInit();
@@ -457,7 +457,7 @@ public partial class ProjectGridView : ChildView
     private System.ComponentModel.Container componentContainer;
     private System.Windows.Forms.Panel headerPanel;
     private NoteItemView notificationGrid;
-    private ResultAreaForm popupButton;
+    private MasterDropDownButton popupButton;
     private Infragistics.Win.Misc.UltraPopupControlContainer popupContainer;
     private Infragistics.Win.UltraWinTree.UltraTree projectTree;
     private System.Windows.Forms.Label captionLabel;

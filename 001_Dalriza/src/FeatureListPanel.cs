@@ -11,7 +11,7 @@ public partial class FeatureListPanel : WizardForm.WizardFormAccessor
 	public FeatureListPanel()
 	{
 		components = null;
-		SyncItemRecord.h();
+		SyncItemRecord.Initialize();
 		this.InitializeComponent();
 	}
 

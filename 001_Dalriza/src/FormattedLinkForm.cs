@@ -9,7 +9,7 @@ public class FormattedLinkForm : WizardForm.WizardFormAccessor {
 
 	public FormattedLinkForm() {
 		components = null;
-		SyncItemRecord.h();
+		SyncItemRecord.Initialize();
 		InitializeComponent();
 	}
 	protected override void Dispose(bool on) {

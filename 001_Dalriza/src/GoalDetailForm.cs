@@ -91,8 +91,7 @@ public class GoalDetailForm : RecordInformationForm
 		{
 			new GoalDetailsPage(), new GoalVisionPage(), new BaselinePage(), new StrategyPage(),
 			new GoalProjectsPage(), new ProjectSelectForm(), new GoalDetailForm2(), new GoalItemForm(),
-			new ItemListPage(), new SubItemPage(), new SplitGridPage(), new RecordGridPage(),
-			new ProjectRecordPage(), new NotesPage()
+			new ItemListPage(), new SubItemPage(), new ProjectRecordPage(), new NotesPage()
 		};
 		tabStrip.SuspendLayout();
 		SuspendLayout();
@@ -135,5 +134,8 @@ public class GoalDetailForm : RecordInformationForm
 		protected ViewContext h() { return GetDocument(); }
 		protected RecordSelectCriteria e() { return GetDetailRecordCriteria(); }
 		protected object c() { return GetRecordId(); }
+		protected object GetContextId() { return GetRecordId(); }
+		/// <summary>The goal record of the form's project (made when the project has none yet).</summary>
+		protected ProjectGoal b() { return GetProject().GetGoalRecord(true); }
 	}
 }

@@ -39,28 +39,28 @@ public class GoalDetailForm2 : GoalDetailForm.RecordPageBase
 		{
 			// Filtering.
 
-			((DataSetBase)GetClonedDatabase()).GoalLinks.Table.SelectRecords(((DataSetBase)GetDocument().Database).GoalLinks.Table, GetDetailRecordCriteria());
-			RegisterRecordTable(((DataSetBase)GetClonedDatabase()).GoalLinks.Table);
+			GetClonedDatabase().TableOf(DataSetBase.RecordType.GoalResourcesTable).CopyFrom(GetDocument().Database.TableOf(DataSetBase.RecordType.GoalResourcesTable), GetDetailRecordCriteria());
+			RegisterRecordTable(GetClonedDatabase().TableOf(DataSetBase.RecordType.GoalResourcesTable));
 
 			// Row transfer.
 
 			linkRecords = new GoalLinkRecords(GetClonedDatabase(), GetDetailRecordCriteria());
 			linkRecords.FilterOnGoalId(GetRecordId());
 			taskGrid.ControlRowTransfer = linkRecords;
-			FormattedLinkLabelPanel linkLayout = GetDocument().GetFieldLayout(550L);
+			DropTarget linkLayout = GetDocument().GetRecordView(550L);
 			taskGrid.FieldLayout = linkLayout;
 
 			// Filtering.
 
-			((DataSetBase)GetClonedDatabase()).GoalTasks.Table.SelectRecords(((DataSetBase)GetDocument().Database).GoalTasks.Table, GetDetailRecordCriteria());
-			RegisterRecordTable(((DataSetBase)GetClonedDatabase()).GoalTasks.Table);
+			GetClonedDatabase().TableOf(DataSetBase.RecordType.GoalEnvironmentTable).CopyFrom(GetDocument().Database.TableOf(DataSetBase.RecordType.GoalEnvironmentTable), GetDetailRecordCriteria());
+			RegisterRecordTable(GetClonedDatabase().TableOf(DataSetBase.RecordType.GoalEnvironmentTable));
 
 			// Row transfer.
 
 			taskRecords = new GoalTaskRecords(GetClonedDatabase(), GetDetailRecordCriteria());
 			taskRecords.FilterOnGoalId(GetRecordId());
 			linkGrid.ControlRowTransfer = taskRecords;
-			FormattedLinkLabelPanel taskLayout = GetDocument().GetFieldLayout(560L);
+			DropTarget taskLayout = GetDocument().GetRecordView(560L);
 			linkGrid.FieldLayout = taskLayout;
 		}
 	}

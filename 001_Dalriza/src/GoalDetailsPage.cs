@@ -8,7 +8,7 @@ using Infragistics.Win;
 using Dalriza.Command;
 using Infragistics.Win.UltraWinGrid;
 
-public class GoalDetailsPage : GoalDetailForm.RecordPageBase, ICommandRouter
+public class GoalDetailsPage : GoalDetailForm.RecordPageBase
 {
     public bool RouteCommand(CommandArgs sender, CommandHandleCode mode, object arg) {
         bool result = descriptor.Handle(this, sender, mode, arg);
@@ -19,8 +19,8 @@ public class GoalDetailsPage : GoalDetailForm.RecordPageBase, ICommandRouter
 		components = null;
 		this.InitializeComponent();
         layout = new SpringerLayout(components);
-        layout.a(SpringerOrientation.Vertical);
-        layout.a(contentPanel);
+        layout.SetOrientation(SpringerOrientation.Vertical);
+        layout.SetContainer(contentPanel);
         layout.AddControl(notePanel, 1);
         layout.AddControl(gridPanel, 3);
 	}
@@ -46,12 +46,12 @@ public class GoalDetailsPage : GoalDetailForm.RecordPageBase, ICommandRouter
             actualStartEditor.Value = record.ActualStartDate;
         }
         if (firstLoad) {
-            ((DataSetBase)GetClonedDatabase()).a().a().a(((DataSetBase)GetDocument().a()).a().a(), GetDetailRecordCriteria());
-            RegisterRecordTable((RecordTable)((DataSetBase)GetClonedDatabase()).a().a());
+            GetClonedDatabase().TableOf(DataSetBase.RecordType.GoalStepsTable).CopyFrom(GetDocument().GetDatabase().TableOf(DataSetBase.RecordType.GoalStepsTable), GetDetailRecordCriteria());
+            RegisterRecordTable(GetClonedDatabase().TableOf(DataSetBase.RecordType.GoalStepsTable));
             recordCollection = new ProjectRecordCollection(GetClonedDatabase(), GetDetailRecordCriteria());
             recordCollection.FilterOnGoalId(GetRecordId());
             recordGrid.SetRecordCollection(recordCollection);
-            RecordEditForm rcdView = GetDocument().a(510);
+            DropTarget rcdView = GetDocument().GetRecordView(510L);
             LoadProjectsField(rcdView);
             recordGrid.SetRecordView(rcdView);
         }
@@ -86,7 +86,7 @@ public class GoalDetailsPage : GoalDetailForm.RecordPageBase, ICommandRouter
             if (projectEntry != null) {
                 using (RecordEditDialog projectEntryView = new RecordEditDialog()) {
                     projectEntryView.a(projectEntry);
-                    if (DialogService.a(projectEntryView, (IWin32Window)null) == DialogResult.OK) {
+                    if (DialogHelper.ShowDialog(projectEntryView, (IWin32Window)null) == DialogResult.OK) {
                         projectEntryView.b(projectEntry);
                         recordGrid.Refresh();
                     }
@@ -97,9 +97,9 @@ public class GoalDetailsPage : GoalDetailForm.RecordPageBase, ICommandRouter
 
 	[CommandId(40000)]
 	protected void UpdateRowEnabledState(CommandEventArgs file) {
-		if (file.a() != null && !file.IsDetailsEnabled()) {
-			file.a(true);
-			file.a().Enabled = recordGrid.w();
+		if (file.GetTool() != null && !file.IsDetailsEnabled()) {
+			file.SetHandled(true);
+			file.GetTool().Enabled = recordGrid.w();
 		}
 	}
 
@@ -108,7 +108,7 @@ public class GoalDetailsPage : GoalDetailForm.RecordPageBase, ICommandRouter
 		gridPanel = new Panel();
 		recordGrid = new NoteItemView();
 		notePanel = new Panel();
-		strategyText = new DreamImpact();
+		strategyText = new ActionTrackingBase();
 		this.strategyLabel = new Label();
 		deadlineLabel = new Label();
 		deadlineEditor = new global::Infragistics.Win.UltraWinEditors.UltraDateTimeEditor();
@@ -248,7 +248,7 @@ public class GoalDetailsPage : GoalDetailForm.RecordPageBase, ICommandRouter
 
 	private Panel notePanel;
 
-	private DreamImpact strategyText;
+	private ActionTrackingBase strategyText;
 
 	private global::System.Windows.Forms.Label strategyLabel;
 

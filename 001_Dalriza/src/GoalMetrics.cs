@@ -55,10 +55,10 @@ public class StrategyPage : GoalDetailForm.RecordPageBase
 
 		if ( on )
 		{
-			((DataSetBase)this.GetClonedDatabase()).GetRecordTables().GetTable().CopyFrom(
-				((DataSetBase)this.GetDocument().GetDatabase()).GetRecordTables().GetTable(),
+			this.GetClonedDatabase().TableOf(DataSetBase.RecordType.GoalActionsTable).CopyFrom(
+				this.GetDocument().GetDatabase().TableOf(DataSetBase.RecordType.GoalActionsTable),
 				this.GetDetailRecordCriteria() );
-			RegisterRecordTable( ((DataSetBase)this.GetClonedDatabase()).GetRecordTables().GetTable() );
+			RegisterRecordTable( this.GetClonedDatabase().TableOf(DataSetBase.RecordType.GoalActionsTable) );
 
 			// Create the action collection
 			_actions = new ActionCollection( this.GetClonedDatabase(), this.GetDetailRecordCriteria() );
@@ -68,7 +68,7 @@ public class StrategyPage : GoalDetailForm.RecordPageBase
 			_metricsGrid.Bind( _actions );
 
 			// Sync the grid with the available fields
-			FormattedLinkLabelPanel criteria = this.GetDocument().CreateFieldCriteria( 520 );
+			DropTarget criteria = this.GetDocument().GetRecordView( 520L );
 			_metricsGrid.SyncFields( criteria );
 		}
 	}
@@ -103,7 +103,7 @@ public class StrategyPage : GoalDetailForm.RecordPageBase
 	{
 		if ( grid == this._metricsGrid )
 		{
-			GoalActionItem record = (GoalActionItem)this._metricsGrid.GetRow( row );
+			GoalAction record = (GoalAction)this._metricsGrid.GetRow( row );
 			if ( record != null )
 			{
 				using ( StrategyEditDialog definition = new StrategyEditDialog() )
@@ -194,6 +194,7 @@ public class StrategyPage : GoalDetailForm.RecordPageBase
 	#endregion
 }
 
+#if DUPLICATE_COPY // left out of the build: the empowering beliefs page (ItemListPage.cs) and the benefits page (SubItemPage.cs) of the goal form stand again here
 public class SplitGridPage : GoalDetailForm.RecordPageBase
 {
 	#region Members
@@ -516,6 +517,7 @@ public class RecordGridPage : GoalDetailForm.RecordPageBase
 
 	#endregion
 }
+#endif
 
 public class ProjectRecordPage : GoalDetailForm.RecordPageBase
 {
@@ -555,19 +557,19 @@ public class ProjectRecordPage : GoalDetailForm.RecordPageBase
 			RecordSelectCriteria selection = new RecordSelectCriteria( true );
 			selection.AddFilter( StringDecoder.DecodeString( "\u0015-4?(\u0013>" ), RecordFilterOperator.Equal, project.ProjectId );
 
-			((DataSetBase)this.GetClonedDatabase()).GetRecordTables().GetTable().CopyFrom(
-				((DataSetBase)this.GetDocument().GetDatabase()).GetRecordTables().GetTable(),
+			this.GetClonedDatabase().TableOf(DataSetBase.RecordType.MetricsTable).CopyFrom(
+				this.GetDocument().GetDatabase().TableOf(DataSetBase.RecordType.MetricsTable),
 				selection );
-			RegisterRecordTable( ((DataSetBase)this.GetClonedDatabase()).GetRecordTables().GetTable() );
-			RegisterDetailRecordType( 64, ((DataSetBase)this.GetClonedDatabase()).GetRecordTables().GetTable() );
+			RegisterRecordTable( this.GetClonedDatabase().TableOf(DataSetBase.RecordType.MetricsTable) );
+			RegisterDetailRecordType( 64, this.GetClonedDatabase().TableOf(DataSetBase.RecordType.MetricsTable) );
 
 			// Attach the metric collection to the grid
 			_metrics = new MetricCollection( this.GetClonedDatabase(), selection );
-			_metrics.FilterOnProjectId( project.ProjectId );
+			_metrics.ApplyOwnerFilter( project.ProjectId );
 			_metricsGrid.Bind( _metrics );
 
 			// Sync the grid with the available fields
-			FormattedLinkLabelPanel criteria = this.GetDocument().CreateFieldCriteria( 10030 );
+			DropTarget criteria = this.GetDocument().GetRecordView( 10030L );
 			_metricsGrid.SyncFields( criteria );
 		}
 	}
@@ -598,13 +600,13 @@ public class ProjectRecordPage : GoalDetailForm.RecordPageBase
 	{
 		if ( grid == this._metricsGrid )
 		{
-			RecordEditForm record = grid.GetRow( row );
+			RecordBase record = grid.GetRowRecord( row );
 			if ( record != null )
 			{
 				MetricTask task = record as MetricTask;
 				if ( task != null )
 				{
-					bool committed = ForceCommit( true );
+					bool committed = this.InformationForm.SaveRecord();
 					if ( committed )
 					{
 						AppearanceStyles.OpenOrActivateForm( this.GetDocument(), 250, task.RecordId, typeof( DetailRecordForm ), false );

@@ -335,7 +335,7 @@ public partial class GoalNavigationForm : TimesheetForm.WeekPage
 					enmStatus = objProject.Status;
 					if (enmStatus != ProjectStatus.Proposed
 						&& enmStatus != ProjectStatus.Postponed
-						&& RecordEditForm.GetPriorityRange(objProject.GetEffectivePriority(true,true)) == PriorityRange.High)
+						&& RecordBase.GetPriorityRange(objProject.GetEffectivePriority(true,true)) == PriorityRange.As)
 					{
 						m_objListDreams.Add(objProject);
 					}
@@ -371,7 +371,7 @@ public partial class GoalNavigationForm : TimesheetForm.WeekPage
 					enmStatus = objProject.Status;
 					if (enmStatus != ProjectStatus.Proposed
 						&& enmStatus != ProjectStatus.Postponed
-						&& RecordEditForm.GetPriorityRange(objProject.GetEffectivePriority(true,true)) == PriorityRange.High)
+						&& RecordBase.GetPriorityRange(objProject.GetEffectivePriority(true,true)) == PriorityRange.As)
 					{
 						m_objListGoals.Add(objProject);
 						LoadChildGoals(m_objListGoals,objProject);
@@ -398,7 +398,7 @@ public partial class GoalNavigationForm : TimesheetForm.WeekPage
 				enmStatus = objChild.Status;
 				if (enmStatus != ProjectStatus.Proposed
 					&& enmStatus != ProjectStatus.Postponed
-					&& RecordEditForm.GetPriorityRange(objChild.Priority) == PriorityRange.High)
+					&& RecordBase.GetPriorityRange(objChild.Priority) == PriorityRange.As)
 				{
 					objList.Add(objChild);
 					LoadChildGoals(objList,objChild);

@@ -103,7 +103,7 @@ public class GoalProjectsForm : DateRangeForm.InformationFormHost
 			{
 				if( ProjectGoalType.Goal != pta.ProjectType
 				|| true == pta.IsFinished()
-				|| RecordEditForm.GetPriorityRange( pta.GetEffectivePriority( true, true ) ) != PriorityRange.HighPriority )
+				|| RecordBase.GetPriorityRange( pta.GetEffectivePriority( true, true ) ) != PriorityRange.As )
 				{
 					// Not an active goal
 					continue;

@@ -20,12 +20,12 @@ public partial class GoalProjectsPage : GoalDetailForm.RecordPageBase
     protected override void LoadData(bool firstLoad) {
         base.LoadData(firstLoad);
         if (firstLoad) {
-            ((DataSetBase)GetClonedDatabase()).a().a().a(((DataSetBase)GetDocument().a()).a().a(), GetDetailRecordCriteria());
-            RegisterRecordTable((RecordTable)((DataSetBase)GetClonedDatabase()).a().a());
+            GetClonedDatabase().TableOf(DataSetBase.RecordType.GoalTeamTable).CopyFrom(GetDocument().GetDatabase().TableOf(DataSetBase.RecordType.GoalTeamTable), GetDetailRecordCriteria());
+            RegisterRecordTable(GetClonedDatabase().TableOf(DataSetBase.RecordType.GoalTeamTable));
             projectCollection = new GoalProjectCollection(GetClonedDatabase(), GetDetailRecordCriteria());
             projectCollection.FilterOnGoalId(GetRecordId());
             projectGrid.SetRecordCollection(projectCollection);
-            RecordEditForm rcdView = GetDocument().a(570);
+            DropTarget rcdView = GetDocument().GetRecordView(570L);
             projectGrid.SetRecordView(rcdView);
         }
     }

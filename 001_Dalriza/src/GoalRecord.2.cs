@@ -8,7 +8,7 @@ using Dalriza.Record;
   public partial class GoalRecord : RecordBase
    { public GoalRecord( DataSetBase S )
      { S.a().a().a( this );
-       if( !RecordBase.a( BeliefId ) )
+       if( !RecordBase.IsSet( BeliefId ) )
          BeliefId = Guid.NewGuid();
      }
      
@@ -19,13 +19,13 @@ using Dalriza.Record;
 
          ((DataSetBase)Db).a().a().a( T, this );
 
-         if( !RecordBase.a( BeliefId ) )
+         if( !RecordBase.IsSet( BeliefId ) )
             BeliefId = Guid.NewGuid();
      }
      
      public GoalRecord( DataRow R )
        : base( R )
-     { if( !RecordBase.a( BeliefId ) )
+     { if( !RecordBase.IsSet( BeliefId ) )
          BeliefId = Guid.NewGuid();
      }
 

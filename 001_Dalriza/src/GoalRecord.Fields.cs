@@ -3,7 +3,7 @@ using Dalriza.Achieve.BRANOLIO;
 
 // The fields of the goal record that the rest of GoalRecord, ProjectGoal and the goal form read but
 // no file declares: its id (field 0, the column GetColumnValueOrNull reads), its result area, the
-// texts, dates, priority, status and review schedule (by column).
+// texts (vision, purpose, strategy, baseline...), dates, priority, status and review schedule (by column).
 public partial class GoalRecord
 {
 	[FieldMapping("GoalId")]
@@ -46,6 +46,34 @@ public partial class GoalRecord
 	{
 		get { return this["Strategy"] as string ?? string.Empty; }
 		set { this["Strategy"] = value; }
+	}
+
+	[FieldMapping("Baseline")]
+	public virtual string Baseline
+	{
+		get { return this["Baseline"] as string ?? string.Empty; }
+		set { this["Baseline"] = value; }
+	}
+
+	[FieldMapping("LimitingFactor")]
+	public virtual string LimitingFactor
+	{
+		get { return this["LimitingFactor"] as string ?? string.Empty; }
+		set { this["LimitingFactor"] = value; }
+	}
+
+	[FieldMapping("KindOfPerson")]
+	public virtual string KindOfPerson
+	{
+		get { return this["KindOfPerson"] as string ?? string.Empty; }
+		set { this["KindOfPerson"] = value; }
+	}
+
+	[FieldMapping("ChangesRequired")]
+	public virtual string ChangesRequired
+	{
+		get { return this["ChangesRequired"] as string ?? string.Empty; }
+		set { this["ChangesRequired"] = value; }
 	}
 
 	[FieldMapping("Priority")]

@@ -138,7 +138,7 @@ public partial class GoalRecord : RecordBase
 	/// </summary>
 	public static ProjectGoal LoadGoal( DataSetBase database, Guid goalId )
 	{
-		return database.GoalTable.SelectRecord( goalId );
+		return database.TableOf(DataSetBase.RecordType.GoalsTable).SelectRecord( goalId );
 	}	//	LoadGoal()
 
 
@@ -148,7 +148,7 @@ public partial class GoalRecord : RecordBase
 	/// </summary>
 	public static ArrayList SelectGoals( DataSetBase database, RecordSelectCriteria criteria )
 	{
-		return database.GoalTable.SelectRecords( criteria );
+		return database.TableOf(DataSetBase.RecordType.GoalsTable).Select( criteria );
 	}	//	SelectGoals()
 
 
@@ -216,7 +216,7 @@ public partial class GoalRecord : RecordBase
 
 
 		//	Copy all the associated ChildObstacle objects.
-		foreach( ChildObstacle sourceNavigationProperty in database.ObstacleTable.SelectRecords( criteria ) )
+		foreach( ChildObstacle sourceNavigationProperty in database.TableOf(DataSetBase.RecordType.GoalObstaclesTable).Select( criteria ) )
 		{
 			//	Copy the child record.
 			ChildObstacle destinationNavigationProperty =
@@ -227,7 +227,7 @@ public partial class GoalRecord : RecordBase
 			{
 				destinationNavigationProperty.Goal = copy;
 			}	//	if( destinationNavigationProperty != null )
-		}	//	foreach( ChildObstacle sourceChild in database.ObstacleTable.SelectRecords( criteria ) )
+		}	//	foreach( ChildObstacle sourceChild in database.TableOf(DataSetBase.RecordType.GoalObstaclesTable).Select( criteria ) )
 
 
 
@@ -240,7 +240,7 @@ public partial class GoalRecord : RecordBase
 
 
 		//	Copy all the associated GoalResource objects.
-		foreach( GoalResource sourceNavigationProperty in database.GoalResourceTable.SelectRecords( criteria ) )
+		foreach( GoalResource sourceNavigationProperty in database.TableOf(DataSetBase.RecordType.GoalResourcesTable).Select( criteria ) )
 		{
 			//	Copy the child record.
 			GoalResource destinationNavigationProperty =
@@ -251,7 +251,7 @@ public partial class GoalRecord : RecordBase
 			{
 				destinationNavigationProperty.Goal = copy;
 			}	//	if( destinationNavigationProperty != null )
-		}	//	foreach( GoalResource sourceChild in database.GoalResourceTable.SelectRecords( criteria ) )
+		}	//	foreach( GoalResource sourceChild in database.TableOf(DataSetBase.RecordType.GoalResourcesTable).Select( criteria ) )
 
 
 
@@ -264,7 +264,7 @@ public partial class GoalRecord : RecordBase
 
 
 		//	Copy all the associated TeamRole2 objects.
-		foreach( TeamRole2 sourceNavigationProperty in database.GoalTeamMemberTable.SelectRecords( criteria ) )
+		foreach( TeamRole2 sourceNavigationProperty in database.TableOf(DataSetBase.RecordType.GoalTeamTable).Select( criteria ) )
 		{
 			//	Copy the child record.
 			TeamRole2 destinationNavigationProperty =
@@ -275,7 +275,7 @@ public partial class GoalRecord : RecordBase
 			{
 				destinationNavigationProperty.Goal = copy;
 			}	//	if( destinationNavigationProperty != null )
-		}	//	foreach( TeamRole2 sourceChild in database.GoalTeamMemberTable.SelectRecords( criteria ) )
+		}	//	foreach( TeamRole2 sourceChild in database.TableOf(DataSetBase.RecordType.GoalTeamTable).Select( criteria ) )
 
 
 
@@ -288,7 +288,7 @@ public partial class GoalRecord : RecordBase
 
 
 		//	Copy all the associated ChildEnvironment objects.
-		foreach( ChildEnvironment sourceNavigationProperty in database.GoalEnvironmentChangeTable.SelectRecords( criteria ) )
+		foreach( ChildEnvironment sourceNavigationProperty in database.TableOf(DataSetBase.RecordType.GoalEnvironmentTable).Select( criteria ) )
 		{
 			//	Copy the child record.
 			ChildEnvironment destinationNavigationProperty =
@@ -299,7 +299,7 @@ public partial class GoalRecord : RecordBase
 			{
 				destinationNavigationProperty.Goal = copy;
 			}	//	if( destinationNavigationProperty != null )
-		}	//	foreach( ChildEnvironment sourceChild in database.GoalEnvironmentChangeTable.SelectRecords( criteria ) )
+		}	//	foreach( ChildEnvironment sourceChild in database.TableOf(DataSetBase.RecordType.GoalEnvironmentTable).Select( criteria ) )
 
 
 
@@ -312,7 +312,7 @@ public partial class GoalRecord : RecordBase
 
 
 		//	Copy all the associated GoalStep objects.
-		foreach( GoalStep sourceNavigationProperty in database.StepTable.SelectRecords( criteria ) )
+		foreach( GoalStep sourceNavigationProperty in database.TableOf(DataSetBase.RecordType.GoalStepsTable).Select( criteria ) )
 		{
 			//	Copy the child record.
 			GoalStep destinationNavigationProperty =
@@ -323,7 +323,7 @@ public partial class GoalRecord : RecordBase
 			{
 				destinationNavigationProperty.Goal = copy;
 			}	//	if( destinationNavigationProperty != null )
-		}	//	foreach( GoalStep sourceChild in database.StepTable.SelectRecords( criteria ) )
+		}	//	foreach( GoalStep sourceChild in database.TableOf(DataSetBase.RecordType.GoalStepsTable).Select( criteria ) )
 
 
 
@@ -336,7 +336,7 @@ public partial class GoalRecord : RecordBase
 
 
 		//	Copy all the associated GoalAction objects.
-		foreach( GoalAction sourceNavigationProperty in database.ActionTable.SelectRecords( criteria ) )
+		foreach( GoalAction sourceNavigationProperty in database.TableOf(DataSetBase.RecordType.GoalActionsTable).Select( criteria ) )
 		{
 			//	Copy the child record.
 			GoalAction destinationNavigationProperty =
@@ -347,7 +347,7 @@ public partial class GoalRecord : RecordBase
 			{
 				destinationNavigationProperty.Goal = copy;
 			}	//	if( destinationNavigationProperty != null )
-		}	//	foreach( GoalAction sourceChild in database.ActionTable.SelectRecords( criteria ) )
+		}	//	foreach( GoalAction sourceChild in database.TableOf(DataSetBase.RecordType.GoalActionsTable).Select( criteria ) )
 
 
 
@@ -360,7 +360,7 @@ public partial class GoalRecord : RecordBase
 
 
 		//	Copy all the associated EmpoweringBelief objects.
-		foreach( EmpoweringBelief sourceNavigationProperty in database.EmpoweringBeliefTable.SelectRecords( criteria ) )
+		foreach( EmpoweringBelief sourceNavigationProperty in database.TableOf(DataSetBase.RecordType.GoalEmpoweringBeliefsTable).Select( criteria ) )
 		{
 			//	Copy the child record.
 			EmpoweringBelief destinationNavigationProperty =
@@ -371,7 +371,7 @@ public partial class GoalRecord : RecordBase
 			{
 				destinationNavigationProperty.ParentGoal = copy;
 			}	//	if( destinationNavigationProperty != null )
-		}	//	foreach( EmpoweringBelief sourceChild in database.EmpoweringBeliefTable.SelectRecords( criteria ) )
+		}	//	foreach( EmpoweringBelief sourceChild in database.TableOf(DataSetBase.RecordType.GoalEmpoweringBeliefsTable).Select( criteria ) )
 
 
 
@@ -384,7 +384,7 @@ public partial class GoalRecord : RecordBase
 
 
 		//	Copy all the associated ChildIntention objects.
-		foreach( ChildIntention sourceNavigationProperty in database.LimitingBeliefTable.SelectRecords( criteria ) )
+		foreach( ChildIntention sourceNavigationProperty in database.TableOf(DataSetBase.RecordType.GoalLimitingBeliefsTable).Select( criteria ) )
 		{
 			//	Copy the child record.
 			ChildIntention destinationNavigationProperty =
@@ -395,7 +395,7 @@ public partial class GoalRecord : RecordBase
 			{
 				destinationNavigationProperty.ParentGoal = copy;
 			}	//	if( destinationNavigationProperty != null )
-		}	//	foreach( ChildIntention sourceChild in database.LimitingBeliefTable.SelectRecords( criteria ) )
+		}	//	foreach( ChildIntention sourceChild in database.TableOf(DataSetBase.RecordType.GoalLimitingBeliefsTable).Select( criteria ) )
 
 
 
@@ -408,7 +408,7 @@ public partial class GoalRecord : RecordBase
 
 
 		//	Copy all the associated RewardRecord objects.
-		foreach( RewardRecord sourceNavigationProperty in database.RewardTable.SelectRecords( criteria ) )
+		foreach( RewardRecord sourceNavigationProperty in database.TableOf(DataSetBase.RecordType.GoalRewardsTable).Select( criteria ) )
 		{
 			//	Copy the child record.
 			RewardRecord destinationNavigationProperty =
@@ -419,7 +419,7 @@ public partial class GoalRecord : RecordBase
 			{
 				destinationNavigationProperty.MasterGoal = copy;
 			}	//	if( destinationNavigationProperty != null )
-		}	//	foreach( RewardRecord sourceChild in database.RewardTable.SelectRecords( criteria ) )
+		}	//	foreach( RewardRecord sourceChild in database.TableOf(DataSetBase.RecordType.GoalRewardsTable).Select( criteria ) )
 
 
 
@@ -432,7 +432,7 @@ public partial class GoalRecord : RecordBase
 
 
 		//	Copy all the associated BenefitRecord objects.
-		foreach( BenefitRecord sourceNavigationProperty in database.BenefitTable.SelectRecords( criteria ) )
+		foreach( BenefitRecord sourceNavigationProperty in database.TableOf(DataSetBase.RecordType.GoalBenefitsTable).Select( criteria ) )
 		{
 			//	Copy the child record.
 			BenefitRecord destinationNavigationProperty =
@@ -443,7 +443,7 @@ public partial class GoalRecord : RecordBase
 			{
 				destinationNavigationProperty.MasterGoal = copy;
 			}	//	if( destinationNavigationProperty != null )
-		}	//	foreach( BenefitRecord sourceChild in database.BenefitTable.SelectRecords( criteria ) )
+		}	//	foreach( BenefitRecord sourceChild in database.TableOf(DataSetBase.RecordType.GoalBenefitsTable).Select( criteria ) )
 
 
 
@@ -456,7 +456,7 @@ public partial class GoalRecord : RecordBase
 
 
 		//	Copy all the associated Assessment objects.
-		foreach( GoalProgressEntry sourceNavigationProperty in database.ProgressReviewEntryTable.SelectRecords( criteria ) )
+		foreach( GoalProgressEntry sourceNavigationProperty in database.TableOf(DataSetBase.RecordType.GoalProgressEntriesTable).Select( criteria ) )
 		{
 			//	Copy the child record.
 			GoalProgressEntry destinationNavigationProperty =
@@ -467,7 +467,7 @@ public partial class GoalRecord : RecordBase
 			{
 				destinationNavigationProperty.Goal = copy;
 			}	//	if( destinationNavigationProperty != null )
-		}	//	foreach( GoalProgressEntry sourceChild in database.ProgressReviewEntryTable.SelectRecords( criteria ) )
+		}	//	foreach( GoalProgressEntry sourceChild in database.TableOf(DataSetBase.RecordType.GoalProgressEntriesTable).Select( criteria ) )
 	}	//	CopyChildrenDeep()
 
 
@@ -484,7 +484,7 @@ public partial class GoalRecord : RecordBase
 				(PlannerDatabase)dataSet.ExtendedProperties[ StringDecoder.DecodeString( "\u001E;.;8;)?" ) ];
 			if( database != null )
 			{
-				SetDatabaseTable( database.GoalTable );
+				SetDatabaseTable( database.TableOf(DataSetBase.RecordType.GoalsTable) );
 			}	//	if( database != null )
 		}	//	if( dataSet != null )
 	}	//	InitializeDatabaseTable()
@@ -582,7 +582,7 @@ public partial class GoalRecord : RecordBase
 			if( database != null )
 			{
 				// Use the select method to read the associated record.
-				Project_cachedRecord = database.ProjectTable.SelectRecord( primaryKeyValue );
+				Project_cachedRecord = database.TableOf(DataSetBase.RecordType.ProjectsTable).SelectRecord( primaryKeyValue );
 
 				//	Cache the current primary key value,
 				//	so the next time we can check and make sure
@@ -1040,7 +1040,7 @@ public partial class GoalRecord : RecordBase
 		/// <returns>The table where the records are created.</returns>
 		public override IRecordTable GetTable()
 		{
-			return Database.ObstacleTable;
+			return Database.TableOf(DataSetBase.RecordType.GoalObstaclesTable);
 		}	//	GetTable()
 
 
@@ -1098,7 +1098,7 @@ public partial class GoalRecord : RecordBase
 		/// <returns>The table where the records are created.</returns>
 		public override IRecordTable GetTable()
 		{
-			return Database.GoalResourceTable;
+			return Database.TableOf(DataSetBase.RecordType.GoalResourcesTable);
 		}	//	GetTable()
 
 
@@ -1156,7 +1156,7 @@ public partial class GoalRecord : RecordBase
 		/// <returns>The table where the records are created.</returns>
 		public override IRecordTable GetTable()
 		{
-			return Database.GoalTeamMemberTable;
+			return Database.TableOf(DataSetBase.RecordType.GoalTeamTable);
 		}	//	GetTable()
 
 
@@ -1214,7 +1214,7 @@ public partial class GoalRecord : RecordBase
 		/// <returns>The table where the records are created.</returns>
 		public override IRecordTable GetTable()
 		{
-			return Database.GoalEnvironmentChangeTable;
+			return Database.TableOf(DataSetBase.RecordType.GoalEnvironmentTable);
 		}	//	GetTable()
 
 
@@ -1272,7 +1272,7 @@ public partial class GoalRecord : RecordBase
 		/// <returns>The table where the records are created.</returns>
 		public override IRecordTable GetTable()
 		{
-			return Database.StepTable;
+			return Database.TableOf(DataSetBase.RecordType.GoalStepsTable);
 		}	//	GetTable()
 
 
@@ -1330,7 +1330,7 @@ public partial class GoalRecord : RecordBase
 		/// <returns>The table where the records are created.</returns>
 		public override IRecordTable GetTable()
 		{
-			return Database.ActionTable;
+			return Database.TableOf(DataSetBase.RecordType.GoalActionsTable);
 		}	//	GetTable()
 
 
@@ -1388,7 +1388,7 @@ public partial class GoalRecord : RecordBase
 		/// <returns>The table where the records are created.</returns>
 		public override IRecordTable GetTable()
 		{
-			return Database.EmpoweringBeliefTable;
+			return Database.TableOf(DataSetBase.RecordType.GoalEmpoweringBeliefsTable);
 		}	//	GetTable()
 
 
@@ -1446,7 +1446,7 @@ public partial class GoalRecord : RecordBase
 		/// <returns>The table where the records are created.</returns>
 		public override IRecordTable GetTable()
 		{
-			return Database.LimitingBeliefTable;
+			return Database.TableOf(DataSetBase.RecordType.GoalLimitingBeliefsTable);
 		}	//	GetTable()
 
 
@@ -1504,7 +1504,7 @@ public partial class GoalRecord : RecordBase
 		/// <returns>The table where the records are created.</returns>
 		public override IRecordTable GetTable()
 		{
-			return Database.RewardTable;
+			return Database.TableOf(DataSetBase.RecordType.GoalRewardsTable);
 		}	//	GetTable()
 
 
@@ -1562,7 +1562,7 @@ public partial class GoalRecord : RecordBase
 		/// <returns>The table where the records are created.</returns>
 		public override IRecordTable GetTable()
 		{
-			return Database.BenefitTable;
+			return Database.TableOf(DataSetBase.RecordType.GoalBenefitsTable);
 		}	//	GetTable()
 
 
@@ -1620,7 +1620,7 @@ public partial class GoalRecord : RecordBase
 		/// <returns>The table where the records are created.</returns>
 		public override IRecordTable GetTable()
 		{
-			return Database.ProgressReviewEntryTable;
+			return Database.TableOf(DataSetBase.RecordType.GoalProgressEntriesTable);
 		}	//	GetTable()
 
 

@@ -5,13 +5,14 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win;
 
-public class GoalTaskRecords : RecordCollectionBase
+public class GoalTaskRecords : GoalChildCollection
 {
     /// <summary>
-    /// Only forwards the planner window and criteria, unchanged, to RecordSelectorBaseTwo.
+    /// The environment changes of a goal: only forwards the database and criteria, unchanged, to
+    /// GoalChildCollection, on the goal environment table.
     /// </summary>
     public GoalTaskRecords(PlannerDatabase mainForm, RecordSelectCriteria selectCriteria)
-        : base(mainForm, selectCriteria)
+        : base(mainForm, selectCriteria, DataSetBase.RecordType.GoalEnvironmentTable)
     {
     }
 }

@@ -11,8 +11,8 @@ public class GoalVisionPage : GoalDetailForm.RecordPageBase
 		components = null;
 		this.InitializeComponent();
 		layout = new SpringerLayout(components);
-		layout.a(SpringerOrientation.Vertical);
-		layout.a(this);
+		layout.SetOrientation(SpringerOrientation.Vertical);
+		layout.SetContainer(this);
 		layout.AddControl(visionPanel, 1);
 		layout.AddControl(kindPanel, 1);
 		layout.AddControl(changesPanel, 1);
@@ -53,13 +53,13 @@ public class GoalVisionPage : GoalDetailForm.RecordPageBase
 
 	private void InitializeComponent() {
 		visionPanel = new Panel();
-		visionText = new DreamImpact();
+		visionText = new ActionTrackingBase();
 		visionLabel = new global::System.Windows.Forms.Label();
 		kindPanel = new Panel();
-		kindText = new DreamImpact();
+		kindText = new ActionTrackingBase();
 		this.kindLabel = new global::System.Windows.Forms.Label();
 		changesPanel = new Panel();
-		changesText = new DreamImpact();
+		changesText = new ActionTrackingBase();
 		this.changesLabel = new global::System.Windows.Forms.Label();
 		visionPanel.SuspendLayout();
 		visionText.BeginInit();
@@ -157,19 +157,19 @@ public class GoalVisionPage : GoalDetailForm.RecordPageBase
 
 	private Panel visionPanel;
 
-	private DreamImpact visionText;
+	private ActionTrackingBase visionText;
 
 	private global::System.Windows.Forms.Label visionLabel;
 
 	private Panel kindPanel;
 
-	private DreamImpact kindText;
+	private ActionTrackingBase kindText;
 
 	private global::System.Windows.Forms.Label kindLabel;
 
 	private Panel changesPanel;
 
-	private DreamImpact changesText;
+	private ActionTrackingBase changesText;
 
 	private global::System.Windows.Forms.Label changesLabel;
 

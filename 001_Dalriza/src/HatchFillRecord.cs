@@ -35,7 +35,7 @@ public partial class HatchFillRecord : RecordBase {
 	/// <param name="labelDataId">A globally unique identifier (16-byte GUID) that identifies the record. (primary key)</param>		
 	/// <returns>The LabelData with the specified primary key, if it exists</returns>
 	public static LabelStyle FindById(DataSetBase database, Guid labelDataId) {
-		return (LabelStyle)database.InternalHandler.LabelDataHandler.GetByPrimaryKey(labelDataId);
+		return (LabelStyle)database.TableOf(DataSetBase.RecordType.LabelDataTable)[labelDataId];
 	}
 	
 	/// <summary>
@@ -45,8 +45,8 @@ public partial class HatchFillRecord : RecordBase {
 	/// <param name="selectCriteria">The object containing the record selection criteria.</param>		
 	/// <returns>An array of LabelData objects.</returns>
 	public static LabelStyle[] SelectByCriteria(DataSetBase database, RecordSelectCriteria selectCriteria) {
-		RecordTable dbTable = database.InternalHandler.LabelDataHandler;
-		return (LabelStyle[]) dbTable.Select(selectCriteria);
+		DataSetBase.DataTableHandler dbTable = database.TableOf(DataSetBase.RecordType.LabelDataTable);
+		return (LabelStyle[]) dbTable.Select(selectCriteria).ToArray(typeof(LabelStyle));
 	}
 	
 	/// <summary>
@@ -56,7 +56,7 @@ public partial class HatchFillRecord : RecordBase {
 	/// <returns>The PropertyInfo.</returns>
 	public override PropertyInfo GetProperty(string propertyName) {
 		PlannerDatabase database = this.Database;
-		return database.InternalHandler.LabelDataHandler.GetProperty(propertyName);
+		return database.TableOf(DataSetBase.RecordType.LabelDataTable).GetPropertyInfo(propertyName);
 	}
 	
 	/// <summary>
@@ -66,7 +66,7 @@ public partial class HatchFillRecord : RecordBase {
 	/// <returns>The PropertyInfo.</returns>
 	public override PropertyInfo[] GetProperties(params string[] propertyName) {
 		PlannerDatabase database = this.Database;
-		return database.InternalHandler.LabelDataHandler.GetProperties(propertyName);
+		return database.TableOf(DataSetBase.RecordType.LabelDataTable).GetPropertyInfo(propertyName);
 	}
 
 	/// <summary>
@@ -108,7 +108,7 @@ public partial class HatchFillRecord : RecordBase {
 		if (dataSet != null) {
 			PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if (database != null) {
-				SetDatabaseTable(database.InternalHandler.LabelDataHandler);
+				SetDatabaseTable(database.TableOf(DataSetBase.RecordType.LabelDataTable));
 			}
 		}
 	}

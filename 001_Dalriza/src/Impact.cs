@@ -14,7 +14,7 @@ public partial class Impact: RecordBase {
         ResultAreaInternal = null;
         
         aDatabase.a().a().a(this);
-        if (!RecordEditForm.a(ImpactId)) {
+        if (!RecordBase.IsSet(ImpactId)) {
             ImpactId = Guid.NewGuid();
         }
     }
@@ -30,7 +30,7 @@ public partial class Impact: RecordBase {
         PlannerDatabase aDatabase = aSourceObject.Database;
         if (aDatabase != null) {
             aDatabase.a().a().a(aSourceObject, this);
-            if (!RecordEditForm.a(ImpactId)) {
+            if (!RecordBase.IsSet(ImpactId)) {
                 ImpactId = Guid.NewGuid();
             }
         }
@@ -46,7 +46,7 @@ public partial class Impact: RecordBase {
         MasterDreamInternal = null;
         ResultAreaInternal = null;
         
-        if (!RecordEditForm.a(ImpactId)) {
+        if (!RecordBase.IsSet(ImpactId)) {
             ImpactId = Guid.NewGuid();
         }
     }

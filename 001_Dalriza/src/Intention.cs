@@ -5,12 +5,15 @@ using Dalriza.Record;
 
 public partial class Intention : RecordBase
 {
+	/// <summary>The table of the records of this kind.</summary>
+	public const DataSetBase.RecordType TableName = DataSetBase.RecordType.GoalLimitingBeliefsTable;
+
 	private ProjectGoal fieldParentGoal = null;
 	private object fieldParentGoalKey;
 
 	public Intention( DataSetBase db )
 	{
-		db.Get( TableName ).AddLoadedRecord( this );
+		db.TableOf( TableName ).InitializeRecord( this );
 
 		if( ! RecordBase.HasValue( BeliefId ) )
 			BeliefId = Guid.NewGuid();
@@ -20,7 +23,7 @@ public partial class Intention : RecordBase
 		PlannerDatabase db = copy.Database;
 		if( db != null )
 		{
-			db.Get( TableName ).AddLoadedRecord( copy , this );
+			db.TableOf( TableName ).DuplicateRecord( copy , this );
 
 			if( ! RecordBase.HasValue( BeliefId ) )
 				BeliefId = Guid.NewGuid();
@@ -55,12 +58,12 @@ public partial class Intention : RecordBase
 
 	public static ChildIntention FindIntentionById( DataSetBase db, Guid key )
 	{
-		return (ChildIntention) db.Get( TableName ).GetSingleRecord( key );
+		return (ChildIntention) db.TableOf( TableName )[ key ];
 	}
 
 	public static ArrayList FindIntentionsByCriteria( DataSetBase db, RecordSelectCriteria criteria )
 	{
-		return db.Get( TableName ).SelectBase( criteria );
+		return db.TableOf( TableName ).SelectBase( criteria );
 	}
 
 	public static object ReadIntentionColumn( DataRow row  )
@@ -97,7 +100,7 @@ public partial class Intention : RecordBase
 			PlannerDatabase database = (PlannerDatabase) set.ExtendedProperties[ StringDecoder.DecodeString( "\u001E;.;8;)?" ) ];
 			if( database != null )
 			{
-				this.SetDatabaseTable( database.Get( TableName ) );
+				this.SetDatabaseTable( database.TableOf( TableName ) );
 			}
 		}
 
@@ -135,7 +138,7 @@ public partial class Intention : RecordBase
 			PlannerDatabase db = Database;
 			if( db != null )
 			{
-				fieldParentGoal = (ProjectGoal) db.Get( ProjectGoal.TableName ).GetSingleRecord( key );
+				fieldParentGoal = (ProjectGoal) db.TableOf( DataSetBase.RecordType.GoalsTable )[ key ];
 				fieldParentGoalKey = key;
 			}
 			return fieldParentGoal;

@@ -360,9 +360,9 @@ public partial class IssueRecord : RecordBase {
         }
     }
     
-    public virtual IssueCollection Collection {
+    public virtual IssueList Collection {
         get {
-            return (IssueCollection)ParentCollection;
+            return (IssueList)ParentCollection;
         }
         set {
             ParentCollection = value;

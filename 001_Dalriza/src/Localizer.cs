@@ -17,8 +17,10 @@ public static class Localizer
 		{ "Error_AllRecordsNotCompatible", "The records are not all of the same kind." },
 	};
 
-	/// <summary>The key of the text a record's copy constructor gives when the source record has no database.</summary>
+	/// <summary>Keys of texts the generated record classes ask for (a copy of a record without a database; record type names).</summary>
 	public const string RecordDefaultConstructorCalled = "RecordDefaultConstructorCalled";
+	public const string TitleTableViewEntry = "TitleTableViewEntry";
+	public const string TitleNote = "TitleNote";
 
 	/// <summary>The language the texts are asked for in (0: the user interface's own).</summary>
 	public static int LanguageIndex

@@ -9,7 +9,7 @@ using Dalriza.Achieve.Model;
 public class LogoLinkForm : WizardForm.WizardFormAccessor
 {
     private LinkLabel infoLinkLabel;
-	private Phone m_gp;
+	private ResourceTextLabel m_gp;
     private Infragistics.Win.UltraWinEditors.UltraPictureBox logoPictureBox;
 	private System.ComponentModel.IContainer components;
 
@@ -43,7 +43,7 @@ public class LogoLinkForm : WizardForm.WizardFormAccessor
 	private void InitializeComponent()
 	{
         System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(LogoLinkForm));
-        this.m_gp = new Phone();
+        this.m_gp = new ResourceTextLabel();
         this.infoLinkLabel = new System.Windows.Forms.LinkLabel();
         this.logoPictureBox = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
         this.SuspendLayout();
@@ -102,6 +102,6 @@ public class LogoLinkForm : WizardForm.WizardFormAccessor
 
 	private void InfoLinkLabel_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 	{
-		FormLayoutRecord.IsDetailsEnabled().HandleCommand(StringDecoder.DecodeString("\u000E;)1)"));
+		WizardForm.TechSupportButton_Click(StringDecoder.DecodeString("\u000E;)1)"));
 	}
 }

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 
 
-public class ManagedResourceHolder : WizardForm.WizardFormAccessor
+public partial class ManagedResourceHolder : WizardForm.WizardFormAccessor
 {
 	public ManagedResourceHolder() : base()
 	{

@@ -30,6 +30,13 @@ public class MasterDropDownButton : UltraButton
 
 	public bool SupportThemes { get; set; }
 
+	/// <summary>Whether the button draws with the system's themes (SupportThemes, by its other name).</summary>
+	public DefaultableBoolean UseOsThemes
+	{
+		get { return SupportThemes ? DefaultableBoolean.True : DefaultableBoolean.False; }
+		set { SupportThemes = value != DefaultableBoolean.False; }
+	}
+
 	public bool WrapText { get; set; } = true;
 
 	protected override void OnClick(EventArgs e)

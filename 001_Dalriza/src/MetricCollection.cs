@@ -3,11 +3,11 @@ using Dalriza.Record;
 public partial class MetricCollection : RecordAdjusterBase {
     public MetricCollection(PlannerDatabase database, RecordSelectCriteria criteria) : base(database, criteria) {}
 
-    protected override void AdjustNewRecord(RecordEditForm record) {
+    protected override void AdjustNewRecord(RecordBase record) {
         // Records that are not a MetricTask throw InvalidCastException here.
         MetricTask task = (MetricTask)record;
         // An invalid owner is skipped, leaving the record's OwnerId unchanged.
-        if (RecordEditForm.IsValidOwner(GetOwner())) task.OwnerId = (System.Guid)GetOwner();
+        if (RecordBase.IsSet(GetOwner())) task.OwnerId = (System.Guid)GetOwner();
         base.AdjustNewRecord(record);
     }
 

@@ -132,7 +132,7 @@ public partial class MetricDetailForm : DetailRecordForm.DetailRecordTab
         }
         if (MetricTask.ParseNumber(autoIncreaseMinTextBox.Text) > MetricTask.ParseNumber(autoIncreaseMaxTextBox.Text))
         {
-            DialogService.ShowMessage(StringDecoder.DecodeString(""), StringDecoder.DecodeString("\u001F((5("), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            DialogHelper.ShowMessage(StringDecoder.DecodeString(""), StringDecoder.DecodeString("\u001F((5("), MessageBoxButtons.OK, MessageBoxIcon.Error);
             autoIncreaseMaxTextBox.Focus();
             autoIncreaseMaxTextBox.SelectAll();
             return false;
@@ -146,7 +146,7 @@ public partial class MetricDetailForm : DetailRecordForm.DetailRecordTab
         {
             return true;
         }
-        DialogService.ShowMessage(message, StringDecoder.DecodeString("\u001F((5("), MessageBoxButtons.OK, MessageBoxIcon.Error);
+        DialogHelper.ShowMessage(message, StringDecoder.DecodeString("\u001F((5("), MessageBoxButtons.OK, MessageBoxIcon.Error);
         textBox.Focus();
         textBox.SelectAll();
         return false;
@@ -271,7 +271,7 @@ public partial class MetricDetailForm : DetailRecordForm.DetailRecordTab
             using (MetricEntryDialog dialog = new MetricEntryDialog())
             {
                 dialog.Initialize(GetParentEditor().GetDatabase(), GetMetric().MetricId, DateTime.Now, type, questionTextBox.Text, hasObjectiveTargetCheckBox.Checked, objectiveTarget, contributionTargetType, defaultTarget, mondayTarget, tuesdayTarget, wednesdayTarget, thursdayTarget, fridayTarget, saturdayTarget, sundayTarget, autoIncreaseType, autoIncreaseAmount, autoIncreaseFrom, autoIncreaseMin, autoIncreaseMax, trackingEntries.Snapshot());
-                if (DialogService.ShowDialog(dialog, null) == DialogResult.OK)
+                if (DialogHelper.ShowDialog(dialog, null) == DialogResult.OK)
                 {
                     newEntryDateTime = dialog.GetEntryDateTime();
                     newEntryType = dialog.GetEntryType();

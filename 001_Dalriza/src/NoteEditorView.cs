@@ -528,16 +528,16 @@ public partial class NoteEditorView : ChildView
 	[CommandRange(4294997296L, 4294997326L)]
 	protected void ApplyTextAction(CommandEventArgs cmd)
 	{
-		if (cmd.a() != null && !(cmd.IsDetailsEnabled()))
+		if (cmd.GetTool() != null && !(cmd.IsDetailsEnabled()))
 		{
-			cmd.a(true);
+			cmd.SetHandled(true);
 			if (lastDocumentUpdated != null)
 			{
-				EnumBinder.a(cmd.a().a(), cmd.a(), this.noteText);
+				EnumBinder.a(cmd.GetTool().a(), cmd.GetTool(), this.noteText);
 			}
 			else
 			{
-				cmd.a().Enabled = false;
+				cmd.GetTool().Enabled = false;
 			}
 		}
 	}
@@ -552,7 +552,7 @@ public partial class NoteEditorView : ChildView
 			cmd.IsDetailsEnabled(true);
 			if (lastDocumentUpdated != null)
 			{
-				EnumBinder.a(cmd.a().a(), cmd, this.noteText);
+				EnumBinder.a(cmd.GetTool().a(), cmd, this.noteText);
 			}
 		}
 	}

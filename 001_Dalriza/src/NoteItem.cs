@@ -116,9 +116,9 @@ public partial class Note : RecordBase
             tempparaCmd.AddFilter(StringDecoder.DecodeString("\n;(?4.\u00145.?\u0013>"), RecordFilterOperator.Equal, RecordId);
             foreach (NoteListItem paRow in db.TableOf(DataSetBase.RecordType.NoteItemsTable).Select(tempparaCmd))
             {
-                NoteListItem paFind = (NoteListItem)GetMatchingRecordInHashtable(paRow, StringDecoder.DecodeString("\n;(?4.\u00145.?\u0013>"), paCopied);
+                NoteListItem paFind = paCopied[paRow.RecordId] as NoteListItem;
                 if (paFind != null)
-                    paFind.ParentNote = paRecord;
+                    paFind.ParentNoteId = paRecord.NoteItemId;
             }
         }
     }

@@ -13,7 +13,7 @@ public delegate void RecordGridHandler(object sender, RecordBase record);
 /// the program set on it (records, view layout, caption, what the user may do) and the events they
 /// handle: a row is opened (double click or Enter), a row is being styled, a row is activated.
 /// </summary>
-public class NoteItemView : RecordGrid
+public partial class NoteItemView : RecordGrid
 {
 	#region Event types
 
@@ -729,6 +729,13 @@ public class NoteItemView : RecordGrid
 	public bool AllowDragging { get { return GetRecordDragEnabled(); } set { SetRecordDragEnabled(value); } }
 	public bool RowSizing { get { return AllowUserToResizeRows; } set { AllowUserToResizeRows = value; } }
 	public void SetMultiSelect(bool value) { MultiSelect = value; }
+	public void SetAllowMultiSelect(bool value) { MultiSelect = value; }
+	public void SetAllowSorting(bool value) { SetSortingLocked(!value); }
+	/// <summary>Whether rows may be grouped by a column (the group-by box can be shown).</summary>
+	public void SetAllowGrouping(bool value) { DropTarget target = GetDropTarget(); if (target != null) target.SetGroupingEnabled(value); }
+	/// <summary>The group of layouts the grid's layout (SetLayoutKey) belongs to.</summary>
+	public void SetLayoutGroup(string group) { layoutGroup = group; }
+	private string layoutGroup;
 
 	public bool HasSelection()
 	{

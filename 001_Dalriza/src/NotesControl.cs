@@ -7,7 +7,7 @@ using TXTextControl;
 
 public class NotesControl: RecordDetailForm.RecordDetailPanel
 {
-	private RichTextEditor notesEditor;
+	private RecordTextEditor notesEditor;
 	private System.Windows.Forms.Panel editorPanel;
 	private System.ComponentModel.Container components = null;
 
@@ -39,7 +39,7 @@ public class NotesControl: RecordDetailForm.RecordDetailPanel
 	
 	private void InitializeComponent()
 	{
-		notesEditor = new RichTextEditor();
+		notesEditor = new RecordTextEditor();
 		editorPanel = new System.Windows.Forms.Panel();
 		editorPanel.SuspendLayout();
 		SuspendLayout();

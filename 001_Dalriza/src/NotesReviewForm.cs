@@ -46,32 +46,32 @@ public class NotesReviewForm : Form
 
     protected void LoadRecords()
     {
-        ArrayList allTasks = ((DataSetBase) this.viewContext.a()).a().a().a((RecordSelectCriteria) null);
+        ArrayList allTasks = this.viewContext.GetDatabase().TableOf(DataSetBase.RecordType.TasksTable).Select((RecordSelectCriteria) null);
         this.tasks.Clear();
         foreach (TaskRecord task in allTasks)
         {
             string notes = task.Notes;
-            if (this.viewContext.a().lat(notes))
+            if (this.viewContext.GetDatabase().ContainsMasterKeywords(notes))
             {
                 this.tasks.Add(task);
             }
         }
-        ArrayList allProjects = ((DataSetBase) this.viewContext.a()).a().a().a((RecordSelectCriteria) null);
+        ArrayList allProjects = this.viewContext.GetDatabase().TableOf(DataSetBase.RecordType.ProjectsTable).Select((RecordSelectCriteria) null);
         this.projects.Clear();
         foreach (Project3 project in allProjects)
         {
             string projectNotes = project.Notes;
-            if (this.viewContext.a().lat(projectNotes))
+            if (this.viewContext.GetDatabase().ContainsMasterKeywords(projectNotes))
             {
                 this.projects.Add(project);
             }
         }
-        ArrayList allContacts = ((DataSetBase) this.viewContext.a()).a().a().a((RecordSelectCriteria) null);
+        ArrayList allContacts = this.viewContext.GetDatabase().TableOf(DataSetBase.RecordType.ContactsTable).Select((RecordSelectCriteria) null);
         this.contacts.Clear();
         foreach (Contact contact in allContacts)
         {
             string contactNotes = contact.Notes;
-            if (this.viewContext.a().lat(contactNotes))
+            if (this.viewContext.GetDatabase().ContainsMasterKeywords(contactNotes))
             {
                 this.contacts.Add(contact);
             }

@@ -325,9 +325,9 @@ public partial class Objective
 
  public new static int IsDetailsEnabled { get { return 4; } }
 
- public virtual ObjectiveCollection Collection
+ public virtual ObjectiveList Collection
  {
-  get { return (ObjectiveCollection) base.ParentCollection; }
+  get { return (ObjectiveList) base.ParentCollection; }
   set { base.ParentCollection = value; }
  }
  

@@ -37,7 +37,7 @@ public partial class ObjectiveRecord : RecordBase {
     }        
     
     public override RecordBase CopyShallow() {
-        IProjectObjective copy = new IProjectObjective((IProjectObjective)(object)this);
+        ObjectiveRecord copy = new ObjectiveRecord((ObjectiveRecord)(object)this);
         return copy;
     }
     public override RecordBase CopyDeep(System.Collections.Hashtable referenceMap) {
@@ -47,7 +47,7 @@ public partial class ObjectiveRecord : RecordBase {
         
         RecordBase copy = CopyShallow();
         
-        CreateDeepCopyChildren((IProjectObjective)copy, referenceMap);            
+        CreateDeepCopyChildren((ObjectiveRecord)copy, referenceMap);            
         
 
         return copy;                
@@ -81,9 +81,9 @@ public partial class ObjectiveRecord : RecordBase {
             base.RestoreParentState(state);            
     }
     
-    public static IProjectObjective FindObjectiveById(DataSetBase database, System.Guid recordId) {
+    public static ObjectiveRecord FindObjectiveById(DataSetBase database, System.Guid recordId) {
         
-        return (IProjectObjective)database.RecordFinder.Find(recordId);
+        return (ObjectiveRecord)database.RecordFinder.Find(recordId);
     }
     
     public static System.Collections.ArrayList SelectObjectives(DataSetBase database, Dalriza.Record.RecordSelectCriteria criteria) {
@@ -117,7 +117,7 @@ public partial class ObjectiveRecord : RecordBase {
         return RecordBase.IsValid(ParentObjectiveId);
     }
     
-    void CreateDeepCopyChildren(IProjectObjective copyRecord, System.Collections.Hashtable referenceMap) {
+    void CreateDeepCopyChildren(ObjectiveRecord copyRecord, System.Collections.Hashtable referenceMap) {
         
         PlannerDatabase copyDatabase = Database;
         if (copyDatabase != null) {
@@ -126,9 +126,9 @@ public partial class ObjectiveRecord : RecordBase {
         selectCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId);
         
         System.Collections.ArrayList records = copyDatabase.RecordFinder.SelectRecordList(selectCriteria);
-        foreach (IProjectObjective record in records) {            
+        foreach (ObjectiveRecord record in records) {            
             
-            IProjectObjective copyChild = (IProjectObjective)base.CopyDeep(record, StringDecoder.DecodeString("\n;(?4.\u001580?9.3,?\u0013>"), referenceMap);
+            ObjectiveRecord copyChild = (ObjectiveRecord)base.CopyDeep(record, StringDecoder.DecodeString("\n;(?4.\u001580?9.3,?\u0013>"), referenceMap);
             if (copyChild != null)
                 copyChild.MasterParentObjective = copyRecord;
         }
@@ -231,7 +231,7 @@ public partial class ObjectiveRecord : RecordBase {
         return selectCriteria;
     }        
     
-    public virtual IProjectObjective ParentProjectObjective {
+    public virtual ObjectiveRecord ParentProjectObjective {
         get {
             RecordBase parentRecord = null;
             if ((HasPotentialParentInCollection())) {
@@ -245,7 +245,7 @@ public partial class ObjectiveRecord : RecordBase {
                 }
             } 
             
-            return (IProjectObjective)parentRecord;
+            return (ObjectiveRecord)parentRecord;
                         
         }
         set {
@@ -286,7 +286,7 @@ public partial class ObjectiveRecord : RecordBase {
         }
     }
     
-    public virtual IProjectObjective MasterParentObjective {
+    public virtual ObjectiveRecord MasterParentObjective {
         get {
             System.Object id = this.ParentObjectiveId;
             if (masterParentObjectiveField != null) {
@@ -300,7 +300,7 @@ public partial class ObjectiveRecord : RecordBase {
             }
             PlannerDatabase database = Database;
             if (database != null) {
-                masterParentObjectiveField = (IProjectObjective) (database.RecordFinder.Find(id));
+                masterParentObjectiveField = (ObjectiveRecord) (database.RecordFinder.Find(id));
                 masterParentObjectiveIdField = id;
             }
             return masterParentObjectiveField;
@@ -353,9 +353,9 @@ public partial class ObjectiveRecord : RecordBase {
         }
     }
     
-    public virtual ObjectiveCollection Collection {
+    public virtual ObjectiveList Collection {
         get {
-            return (ObjectiveCollection)ParentCollection;
+            return (ObjectiveList)ParentCollection;
         }
         set {
             ParentCollection = value;

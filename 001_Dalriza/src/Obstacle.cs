@@ -6,6 +6,9 @@ using Dalriza.Achieve.BRANOLIO;
 
 public partial class Obstacle : RecordBase
 {
+	/// <summary>The table of the records of this kind.</summary>
+	public const DataSetBase.RecordType TableName = DataSetBase.RecordType.GoalObstaclesTable;
+
 	private ProjectGoal fieldGoal = null;
 	private object fieldGoalKey;
 	private ChildObstacle fieldParentObstacle = null;
@@ -13,7 +16,7 @@ public partial class Obstacle : RecordBase
 
 	public Obstacle( DataSetBase db )
 	{
-		db.Get( TableName ).AddLoadedRecord( this );
+		db.TableOf( TableName ).InitializeRecord( this );
 
 		if( ! RecordBase.HasValue( ObstacleId ) )
 			ObstacleId = Guid.NewGuid();
@@ -23,7 +26,7 @@ public partial class Obstacle : RecordBase
 		PlannerDatabase db = copy.Database;
 		if( db != null )
 		{
-			db.Get( TableName ).AddLoadedRecord( copy , this );
+			db.TableOf( TableName ).DuplicateRecord( copy , this );
 
 			if( ! RecordBase.HasValue( ObstacleId ) )
 				ObstacleId = Guid.NewGuid();
@@ -58,12 +61,12 @@ public partial class Obstacle : RecordBase
 
 	public static ChildObstacle FindObstacleById( DataSetBase db, Guid key )
 	{
-		return (ChildObstacle) db.Get( TableName ).GetSingleRecord( key );
+		return (ChildObstacle) db.TableOf( TableName )[ key ];
 	}
 
 	public static ArrayList FindObstaclesByCriteria( DataSetBase db, RecordSelectCriteria criteria )
 	{
-		return db.Get( TableName ).SelectBase( criteria );
+		return db.TableOf( TableName ).SelectBase( criteria );
 	}
 
 	public static object ReadObstacleColumn( DataRow row  )
@@ -101,7 +104,7 @@ public partial class Obstacle : RecordBase
 
 			ChildObstacle containedByObject;
 
-			ArrayList array = db.Get( TableName ).SelectBase( criteria );
+			ArrayList array = db.TableOf( TableName ).SelectBase( criteria );
 			foreach( ChildObstacle newObject in array )
 			{
 				containedByObject = (ChildObstacle) doPropogateCopyDeep( newObject , StringDecoder.DecodeString( "\n;(?4.\u00158).;96?\u0013>" ), replacements );
@@ -172,7 +175,7 @@ public partial class Obstacle : RecordBase
 			PlannerDatabase database = (PlannerDatabase) set.ExtendedProperties[ StringDecoder.DecodeString( "\u001E;.;8;)?" ) ];
 			if( database != null )
 			{
-				this.SetDatabaseTable( database.Get( TableName ) );
+				this.SetDatabaseTable( database.TableOf( TableName ) );
 			}
 		}
 
@@ -267,7 +270,7 @@ public partial class Obstacle : RecordBase
 			PlannerDatabase db = Database;
 			if( db != null )
 			{
-				fieldGoal = (ProjectGoal) db.Get( ProjectGoal.TableName ).GetSingleRecord( key );
+				fieldGoal = (ProjectGoal) db.TableOf( DataSetBase.RecordType.GoalsTable )[ key ];
 				fieldGoalKey = key;
 			}
 			return fieldGoal;
@@ -291,7 +294,7 @@ public partial class Obstacle : RecordBase
 			PlannerDatabase db = Database;
 			if( db != null )
 			{
-				fieldParentObstacle = (ChildObstacle) db.Get( TableName ).GetSingleRecord( key );
+				fieldParentObstacle = (ChildObstacle) db.TableOf( TableName )[ key ];
 				parentIdCacheKey = key;
 			}
 			return fieldParentObstacle;

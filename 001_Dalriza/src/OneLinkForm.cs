@@ -8,7 +8,7 @@ using Dalriza.Achieve.Model;
 public class OneLinkForm : WizardForm.WizardFormAccessor
 {
     private LinkLabel infoLinkLabel;
-	private Phone m_gp;
+	private ResourceTextLabel m_gp;
 	private System.ComponentModel.IContainer components;
 
 	public OneLinkForm()
@@ -40,7 +40,7 @@ public class OneLinkForm : WizardForm.WizardFormAccessor
 	/// </summary>
 	private void InitializeComponent()
 	{
-        this.m_gp = new Phone();
+        this.m_gp = new ResourceTextLabel();
         this.infoLinkLabel = new System.Windows.Forms.LinkLabel();
         this.SuspendLayout();
         // 
@@ -85,6 +85,6 @@ public class OneLinkForm : WizardForm.WizardFormAccessor
 
 	private void InfoLinkLabel_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 	{
-		FormLayoutRecord.IsDetailsEnabled().HandleCommand(StringDecoder.DecodeString("\u000F)34=\n(35(3.3?)"));
+		WizardForm.TechSupportButton_Click(StringDecoder.DecodeString("\u000F)34=\n(35(3.3?)"));
 	}
 }

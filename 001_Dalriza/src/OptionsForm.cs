@@ -2017,7 +2017,7 @@ public partial class OptionsForm : System.Windows.Forms.Form
 
 	private void defaultPriorityEditor_Leave(object sender, System.EventArgs e)
 	{
-		defaultPriorityEditor.Text = RecordEditForm.a(RecordEditForm.a(defaultPriorityEditor.Text));
+		defaultPriorityEditor.Text = RecordBase.GetPriorityLabel(RecordBase.ParsePriority(defaultPriorityEditor.Text), false);
 	}
 
 	private void chkGeneralOption_CheckedChanged(object sender, System.EventArgs e)

@@ -437,22 +437,22 @@ public partial class OutlookTaskWrapper : System.IDisposable
                 break;
 
             case PriorityNameEncodingType.AfterDash:
-                if (RecordEditForm.GetPriorityRange(clue.Priority) != PriorityRange.Low)
-                    name.AppendFormat(Properties.Resources.OutlookDashedSuffixEncSectFmt, RecordEditForm.GetPriorityLabel(clue.Priority, preferences.GetUseLeadingZerosInPriority()));
+                if (RecordBase.GetPriorityRange(clue.Priority) != PriorityRange.Unprioritized)
+                    name.AppendFormat(Properties.Resources.OutlookDashedSuffixEncSectFmt, RecordBase.GetPriorityLabel(clue.Priority, preferences.GetUseLeadingZerosInPriority()));
                 break;
             case PriorityNameEncodingType.AfterParen:
-                if (RecordEditForm.GetPriorityRange(clue.Priority) != PriorityRange.Low)
-                    name.AppendFormat(Properties.Resources.OutlookParenSuffixEncSectFmt, RecordEditForm.GetPriorityLabel(clue.Priority, preferences.GetUseLeadingZerosInPriority()));
+                if (RecordBase.GetPriorityRange(clue.Priority) != PriorityRange.Unprioritized)
+                    name.AppendFormat(Properties.Resources.OutlookParenSuffixEncSectFmt, RecordBase.GetPriorityLabel(clue.Priority, preferences.GetUseLeadingZerosInPriority()));
                 break;
             case PriorityNameEncodingType.BeforeDash:
-                if (RecordEditForm.GetPriorityRange(clue.Priority) != PriorityRange.Low)
+                if (RecordBase.GetPriorityRange(clue.Priority) != PriorityRange.Unprioritized)
                     name.Insert(0, string.Format(Properties.Resources.OutlookDashedPrefixEncSectFmt,
-                        RecordEditForm.GetPriorityLabel(clue.Priority, preferences.GetUseLeadingZerosInPriority())));
+                        RecordBase.GetPriorityLabel(clue.Priority, preferences.GetUseLeadingZerosInPriority())));
                 break;
             case PriorityNameEncodingType.BeforeParen:
-                if (RecordEditForm.GetPriorityRange(clue.Priority) != PriorityRange.Low)
+                if (RecordBase.GetPriorityRange(clue.Priority) != PriorityRange.Unprioritized)
                     name.Insert(0, string.Format(Properties.Resources.OutlookParenPrefixEncSectFmt,
-                        RecordEditForm.GetPriorityLabel(clue.Priority, preferences.GetUseLeadingZerosInPriority())));
+                        RecordBase.GetPriorityLabel(clue.Priority, preferences.GetUseLeadingZerosInPriority())));
                 break;
         }
 
@@ -471,22 +471,22 @@ public partial class OutlookTaskWrapper : System.IDisposable
                 break;
 
             case PriorityNameEncodingType.AfterDash:
-                if (RecordEditForm.GetPriorityRange(action.Priority) != PriorityRange.Low)
-                    name.AppendFormat(Properties.Resources.OutlookDashedSuffixEncSectFmt, RecordEditForm.GetPriorityLabel(action.Priority, preferences.GetUseLeadingZerosInPriority()));
+                if (RecordBase.GetPriorityRange(action.Priority) != PriorityRange.Unprioritized)
+                    name.AppendFormat(Properties.Resources.OutlookDashedSuffixEncSectFmt, RecordBase.GetPriorityLabel(action.Priority, preferences.GetUseLeadingZerosInPriority()));
                 break;
             case PriorityNameEncodingType.AfterParen:
-                if (RecordEditForm.GetPriorityRange(action.Priority) != PriorityRange.Low)
-                    name.AppendFormat(Properties.Resources.OutlookParenSuffixEncSectFmt, RecordEditForm.GetPriorityLabel(action.Priority, preferences.GetUseLeadingZerosInPriority()));
+                if (RecordBase.GetPriorityRange(action.Priority) != PriorityRange.Unprioritized)
+                    name.AppendFormat(Properties.Resources.OutlookParenSuffixEncSectFmt, RecordBase.GetPriorityLabel(action.Priority, preferences.GetUseLeadingZerosInPriority()));
                 break;
             case PriorityNameEncodingType.BeforeDash:
-                if (RecordEditForm.GetPriorityRange(action.Priority) != PriorityRange.Low)
+                if (RecordBase.GetPriorityRange(action.Priority) != PriorityRange.Unprioritized)
                     name.Insert(0, string.Format(Properties.Resources.OutlookDashedPrefixEncSectFmt,
-                        RecordEditForm.GetPriorityLabel(action.Priority, preferences.GetUseLeadingZerosInPriority())));
+                        RecordBase.GetPriorityLabel(action.Priority, preferences.GetUseLeadingZerosInPriority())));
                 break;
             case PriorityNameEncodingType.BeforeParen:
-                if (RecordEditForm.GetPriorityRange(action.Priority) != PriorityRange.Low)
+                if (RecordBase.GetPriorityRange(action.Priority) != PriorityRange.Unprioritized)
                     name.Insert(0, string.Format(Properties.Resources.OutlookParenPrefixEncSectFmt,
-                        RecordEditForm.GetPriorityLabel(action.Priority, preferences.GetUseLeadingZerosInPriority())));
+                        RecordBase.GetPriorityLabel(action.Priority, preferences.GetUseLeadingZerosInPriority())));
                 break;
         }
 

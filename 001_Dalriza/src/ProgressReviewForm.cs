@@ -83,7 +83,7 @@ public partial class ProgressReviewForm : Form {
 
     foreach (Project3 project in projects) {
       status = project.Status;
-      if (RecordEditForm.a(project.Priority) == PriorityRange.VITAL)
+      if (RecordBase.GetPriorityRange(project.Priority) == PriorityRange.As)
         continue;
 
       goal = project.GetGoalRecord(false); 

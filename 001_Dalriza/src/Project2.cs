@@ -360,7 +360,7 @@ public partial class Project2 : ProjectRecord
 			// LabelData					
 			if( RecordBase.IsValidKey( LabelDataId ) )
 			{
-				RecordEditForm labelDataRecord = LabelDataRecord;
+				RecordBase labelDataRecord = LabelDataRecord;
 				labelDataRecord.CopyDeep(recordIndex);
 				duplicatedProject.LabelDataId = (System.Guid) labelDataRecord.RecordId;
 			}
@@ -607,7 +607,7 @@ public partial class Project2 : ProjectRecord
 		/// <param name="owner">The Project that owns this collection.</param>
 		public ChildProjectsCollection( Project2 owner)
 		{
-			this.m_database_0 = owner.Database;
+			this.database = owner.Database;
 	
 			m_master_0 = owner;
 		}
@@ -615,13 +615,13 @@ public partial class Project2 : ProjectRecord
 		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria()
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-			criteria.AddFilter( StringDecoder.DecodeString("\n;(?4.\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm) m_master_0).RecordId );
+			criteria.AddFilter( StringDecoder.DecodeString("\n;(?4.\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordBase) m_master_0).RecordId );
 			return criteria;
 		}
 
 		public override IRecordTable GetTable()
 		{
-			return this.m_database_0.GetTables().GetProjects();
+			return this.database.GetTables().GetProjects();
 		}	
 		#endregion
 
@@ -653,7 +653,7 @@ public partial class Project2 : ProjectRecord
 		/// <param name="owner">The Project that owns this collection.</param>
 		public ProjectObjectivesCollection( Project2 owner)
 		{
-			this.m_database_0 = owner.Database;
+			this.database = owner.Database;
 	
 			m_master_0 = owner;
 		}
@@ -661,13 +661,13 @@ public partial class Project2 : ProjectRecord
 		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria()
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm) m_master_0).RecordId );
+			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordBase) m_master_0).RecordId );
 			return criteria;
 		}
 
 		public override IRecordTable GetTable()
 		{
-			return this.m_database_0.GetTables().GetObjectives();
+			return this.database.GetTables().GetObjectives();
 		}	
 		#endregion
 
@@ -699,7 +699,7 @@ public partial class Project2 : ProjectRecord
 		/// <param name="owner">The Project that owns this collection.</param>
 		public ProjectPrioritiesCollection( Project2 owner)
 		{
-			this.m_database_0 = owner.Database;
+			this.database = owner.Database;
 	
 			m_master_0 = owner;
 		}
@@ -707,13 +707,13 @@ public partial class Project2 : ProjectRecord
 		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria()
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm) m_master_0).RecordId );
+			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordBase) m_master_0).RecordId );
 			return criteria;
 		}
 
 		public override IRecordTable GetTable()
 		{
-			return this.m_database_0.GetTables().GetNotes();
+			return this.database.GetTables().GetNotes();
 		}	
 		#endregion
 
@@ -745,7 +745,7 @@ public partial class Project2 : ProjectRecord
 		/// <param name="owner">The Project that owns this collection.</param>
 		public ProjectRisksCollection( Project2 owner)
 		{
-			this.m_database_0 = owner.Database;
+			this.database = owner.Database;
 	
 			m_master_0 = owner;
 		}
@@ -753,13 +753,13 @@ public partial class Project2 : ProjectRecord
 		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria()
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm) m_master_0).RecordId );
+			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordBase) m_master_0).RecordId );
 			return criteria;
 		}
 
 		public override IRecordTable GetTable()
 		{
-			return this.m_database_0.GetTables().GetItems();
+			return this.database.GetTables().GetItems();
 		}	
 		#endregion
 
@@ -791,7 +791,7 @@ public partial class Project2 : ProjectRecord
 		/// <param name="owner">The Project that owns this collection.</param>
 		public ProjectWorkResourcesCollection( Project2 owner)
 		{
-			this.m_database_0 = owner.Database;
+			this.database = owner.Database;
 	
 			m_master_0 = owner;
 		}
@@ -799,13 +799,13 @@ public partial class Project2 : ProjectRecord
 		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria()
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm) m_master_0).RecordId );
+			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordBase) m_master_0).RecordId );
 			return criteria;
 		}
 
 		public override IRecordTable GetTable()
 		{
-			return this.m_database_0.GetTables().GetScheduledPeriods();
+			return this.database.GetTables().GetScheduledPeriods();
 		}	
 		#endregion
 
@@ -837,7 +837,7 @@ public partial class Project2 : ProjectRecord
 		/// <param name="owner">The Project that owns this collection.</param>
 		public ProjectStakeholdersCollection( Project2 owner)
 		{
-			this.m_database_0 = owner.Database;
+			this.database = owner.Database;
 	
 			m_master_0 = owner;
 		}
@@ -845,13 +845,13 @@ public partial class Project2 : ProjectRecord
 		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria()
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm) m_master_0).RecordId );
+			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordBase) m_master_0).RecordId );
 			return criteria;
 		}
 
 		public override IRecordTable GetTable()
 		{
-			return this.m_database_0.GetTables().GetHeaders();
+			return this.database.GetTables().GetHeaders();
 		}	
 		#endregion
 
@@ -883,7 +883,7 @@ public partial class Project2 : ProjectRecord
 		/// <param name="owner">The Project that owns this collection.</param>
 		public ProjectIssuesCollection( Project2 owner)
 		{
-			this.m_database_0 = owner.Database;
+			this.database = owner.Database;
 	
 			m_master_0 = owner;
 		}
@@ -891,13 +891,13 @@ public partial class Project2 : ProjectRecord
 		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria()
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm) m_master_0).RecordId );
+			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordBase) m_master_0).RecordId );
 			return criteria;
 		}
 
 		public override IRecordTable GetTable()
 		{
-			return this.m_database_0.GetTables().GetIssues();
+			return this.database.GetTables().GetIssues();
 		}	
 		#endregion
 
@@ -929,7 +929,7 @@ public partial class Project2 : ProjectRecord
 		/// <param name="owner">The Project that owns this collection.</param>
 		public ProjectCategoriesCollection( Project2 owner)
 		{
-			this.m_database_0 = owner.Database;
+			this.database = owner.Database;
 	
 			m_master_0 = owner;
 		}
@@ -937,13 +937,13 @@ public partial class Project2 : ProjectRecord
 		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria()
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm) m_master_0).RecordId );
+			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordBase) m_master_0).RecordId );
 			return criteria;
 		}
 
 		public override IRecordTable GetTable()
 		{
-			return this.m_database_0.GetTables().GetCategories();
+			return this.database.GetTables().GetCategories();
 		}	
 		#endregion
 
@@ -975,7 +975,7 @@ public partial class Project2 : ProjectRecord
 		/// <param name="owner">The Project that owns this collection.</param>
 		public StrategiesCollection( Project2 owner)
 		{
-			this.m_database_0 = owner.Database;
+			this.database = owner.Database;
 	
 			m_master_0 = owner;
 		}
@@ -983,13 +983,13 @@ public partial class Project2 : ProjectRecord
 		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria()
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm) m_master_0).RecordId );
+			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordBase) m_master_0).RecordId );
 			return criteria;
 		}
 
 		public override IRecordTable GetTable()
 		{
-			return this.m_database_0.GetTables().GetStrategies();
+			return this.database.GetTables().GetStrategies();
 		}	
 		#endregion
 
@@ -1021,7 +1021,7 @@ public partial class Project2 : ProjectRecord
 		/// <param name="owner">The Project that owns this collection.</param>
 		public TeamRolesCollection( Project2 owner)
 		{
-			this.m_database_0 = owner.Database;
+			this.database = owner.Database;
 	
 			m_master_0 = owner;
 		}
@@ -1029,13 +1029,13 @@ public partial class Project2 : ProjectRecord
 		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria()
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm) m_master_0).RecordId );
+			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordBase) m_master_0).RecordId );
 			return criteria;
 		}
 
 		public override IRecordTable GetTable()
 		{
-			return this.m_database_0.GetTables().GetTeamRoles();
+			return this.database.GetTables().GetTeamRoles();
 		}	
 		#endregion
 
@@ -1067,7 +1067,7 @@ public partial class Project2 : ProjectRecord
 		/// <param name="owner">The Project that owns this collection.</param>
 		public ContactsCollection( Project2 owner)
 		{
-			this.m_database_0 = owner.Database;
+			this.database = owner.Database;
 	
 			m_master_0 = owner;
 		}
@@ -1075,13 +1075,13 @@ public partial class Project2 : ProjectRecord
 		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria()
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm) m_master_0).RecordId );
+			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordBase) m_master_0).RecordId );
 			return criteria;
 		}
 
 		public override IRecordTable GetTable()
 		{
-			return this.m_database_0.GetTables().GetContacts();
+			return this.database.GetTables().GetContacts();
 		}	
 		#endregion
 
@@ -1113,7 +1113,7 @@ public partial class Project2 : ProjectRecord
 		/// <param name="owner">The Project that owns this collection.</param>
 		public AttachmentsCollection( Project2 owner)
 		{
-			this.m_database_0 = owner.Database;
+			this.database = owner.Database;
 	
 			m_master_0 = owner;
 		}
@@ -1121,13 +1121,13 @@ public partial class Project2 : ProjectRecord
 		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria()
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm) m_master_0).RecordId );
+			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordBase) m_master_0).RecordId );
 			return criteria;
 		}
 
 		public override IRecordTable GetTable()
 		{
-			return this.m_database_0.GetTables().GetAttachments();
+			return this.database.GetTables().GetAttachments();
 		}	
 		#endregion
 
@@ -1159,7 +1159,7 @@ public partial class Project2 : ProjectRecord
 		/// <param name="owner">The Project that owns this collection.</param>
 		public TasksCollection( Project2 owner)
 		{
-			this.m_database_0 = owner.Database;
+			this.database = owner.Database;
 	
 			m_master_0 = owner;
 		}
@@ -1167,13 +1167,13 @@ public partial class Project2 : ProjectRecord
 		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria()
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm) m_master_0).RecordId );
+			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordBase) m_master_0).RecordId );
 			return criteria;
 		}
 
 		public override IRecordTable GetTable()
 		{
-			return this.m_database_0.GetTables().GetTasks();
+			return this.database.GetTables().GetTasks();
 		}	
 		#endregion
 
@@ -1205,7 +1205,7 @@ public partial class Project2 : ProjectRecord
 		/// <param name="owner">The Project that owns this collection.</param>
 		public GoalsCollection( Project2 owner)
 		{
-			this.m_database_0 = owner.Database;
+			this.database = owner.Database;
 	
 			m_master_0 = owner;
 		}
@@ -1213,13 +1213,13 @@ public partial class Project2 : ProjectRecord
 		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria()
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm) m_master_0).RecordId );
+			criteria.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, ((RecordBase) m_master_0).RecordId );
 			return criteria;
 		}
 
 		public override IRecordTable GetTable()
 		{
-			return this.m_database_0.GetTables().GetProjectGoals();
+			return this.database.GetTables().GetProjectGoals();
 		}	
 		#endregion
 

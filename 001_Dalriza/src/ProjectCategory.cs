@@ -7,7 +7,7 @@ public ProjectCategory (DataSetBase baseDatabase)
 {
 	subTableClone = null;
 	baseDatabase.HasParentRoot().a().a(this);
-	if(!RecordEditForm.a(CategoryId)) {
+	if(!RecordBase.IsSet(CategoryId)) {
 		CategoryId = Guid.NewGuid();
 	}
 }
@@ -18,7 +18,7 @@ public ProjectCategory (ProjectCategory original)
 	PlannerDatabase localDatabase = original.Database;
 	if(localDatabase != null) {
 		((DataSetBase)(localDatabase)).HasParentRoot().a().a(original, this);
-	if(!RecordEditForm.a(CategoryId)) {
+	if(!RecordBase.IsSet(CategoryId)) {
 		CategoryId = Guid.NewGuid();
 	}
 	}
@@ -30,7 +30,7 @@ public ProjectCategory (ProjectCategory original)
 public ProjectCategory (DataRow row) : base (row)
 {
 	subTableClone = null;
-	if(!RecordEditForm.a(CategoryId)) {
+	if(!RecordBase.IsSet(CategoryId)) {
 		CategoryId = Guid.NewGuid();
 	}
 }
@@ -47,7 +47,7 @@ public override RecordBase CopyDeep (Hashtable visitedNodes)
 		visitedNodes = new Hashtable ();
 	}
 
-	RecordEditForm clone = CopyShallow ();
+	RecordBase clone = CopyShallow ();
     CopyChildRecords ((ProjectCategory )clone, visitedNodes);	
 	return clone;
 }

@@ -9,7 +9,7 @@ public ProjectContact (DataSetBase baseDatabase)
 	subTableClone_1 = null;
 	subTableClone_2 = null;
 	baseDatabase.HasParentRoot().a().a(this);
-	if(!RecordEditForm.a(AssociationId)) {
+	if(!RecordBase.IsSet(AssociationId)) {
 		AssociationId = Guid.NewGuid();
 	}
 }
@@ -22,7 +22,7 @@ public ProjectContact (ProjectContact original)
 	PlannerDatabase localDatabase = original.Database;
 	if(localDatabase != null) {
 		((DataSetBase)(localDatabase)).HasParentRoot().a().a(original, this);
-	if(!RecordEditForm.a(AssociationId)) {
+	if(!RecordBase.IsSet(AssociationId)) {
 		AssociationId = Guid.NewGuid();
 	}
 	}
@@ -36,7 +36,7 @@ public ProjectContact (DataRow row) : base (row)
 	subTableClone = null;
 	subTableClone_1 = null;
 	subTableClone_2 = null;
-	if(!RecordEditForm.a(AssociationId)) {
+	if(!RecordBase.IsSet(AssociationId)) {
 		AssociationId = Guid.NewGuid();
 	}
 }
@@ -53,7 +53,7 @@ public override RecordBase CopyDeep (Hashtable visitedNodes)
 		visitedNodes = new Hashtable ();
 	}
 
-	RecordEditForm clone = CopyShallow ();
+	RecordBase clone = CopyShallow ();
     CopyChildRecords ((ProjectContact )clone, visitedNodes);	
 	return clone;
 }
@@ -109,7 +109,7 @@ public static object GetVersionedValueOrNull (DataRow row, DataRowVersion versio
 
 public override bool HasPotentialParentInCollection()
 {
-    return RecordEditForm.a(ParentProjectContactId);
+    return RecordBase.IsSet(ParentProjectContactId);
 }
 
 void CopyChildRecords (ProjectContact record, Hashtable visitedNodes) {
@@ -118,7 +118,7 @@ void CopyChildRecords (ProjectContact record, Hashtable visitedNodes) {
         RecordSelectCriteria criteria = new RecordSelectCriteria (true);
         criteria.AddFilter (StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), RecordFilterOperator.Equal, RecordId);
         foreach(ProjectContact child in ((DataSetBase)(localDatabase)).HasParentRoot().a().a(criteria)) {
-            ProjectContact newChild = (ProjectContact)base.a (child, StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), visitedNodes);
+            ProjectContact newChild = (ProjectContact)base.CopyDeep (child, StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), visitedNodes);
             if(newChild != null) {
                 newChild.MasterParentProjectContact = record;
             }

@@ -460,7 +460,7 @@ public class HeaderGridPage : RecordDetailForm4.ParentFormTab
         {
             ((DataSetBase)GetClonedDatabase()).Headers.Table.CopyRows(((DataSetBase)GetDocument().Database).Headers.Table, GetDetailRecordCriteria());
             RegisterRecordTable(((DataSetBase)GetClonedDatabase()).Headers.Table);
-            m_oHeaderView = new HeaderRecordSource(GetClonedDatabase(), GetDetailRecordCriteria());
+            m_oHeaderView = new StakeholderCollectionView(GetClonedDatabase(), GetDetailRecordCriteria());
             m_oHeaderView.FilterOnProjectId(GetRecordId());
             this.m_oheaderGrid.LoadDataView(m_oHeaderView);
             FormattedLinkLabelPanel oPopupMenu = GetDocument().GetContextMenu(3000L);
@@ -546,7 +546,7 @@ public class HeaderGridPage : RecordDetailForm4.ParentFormTab
     #region Private Fields
 
     private NoteItemView       m_oheaderGrid;
-    private HeaderRecordSource m_oHeaderView;
+    private StakeholderCollectionView m_oHeaderView;
     private IContainer       components;
 
     #endregion Private Fields 

@@ -147,7 +147,7 @@ public partial class ProjectGridForm : ChildView
 						planViewForm.LoadResultAreaTree(this.dsResultAreaMasters, true);
 						planViewForm.SetDialogText(BenefitRecord.Named(StringDecoder.DecodeString("\u001B\u0019\u0012\n(50?9.\u000C3?-\u0005\u0008?)/6.\u001B(?;\u001C5(\u0014?-\n(50?9.\u0016;8?6"), "Select Result Area"));
 						planViewForm.Text = BenefitRecord.Named(StringDecoder.DecodeString("\u001B\u0019\u0012\n(50?9.\u000C3?-\u0005\u0008?)/6.\u001B(?;\u001C5(\u0014?-\n(50?9.\u0019;*.354"), "Result Area");
-						if (DialogService.ShowFormDialog(planViewForm, null) == DialogResult.OK)
+						if (DialogHelper.ShowDialog(planViewForm, null) == DialogResult.OK)
 						{
 							if (planViewForm.HasSelection())
 							{

@@ -64,7 +64,7 @@ public class ProjectGridRecord : TaskChooserEntry
 				}
 				// Outside a critical context, a critical-range project is excluded unless it is
 				// already overdue.
-				if (!(on.Critical) && RecordBase.PriorityRange(ProjectTableEntry.GetPriority(true, true)) == Dalriza.Record.PriorityRange.Critical && !(ProjectTableEntry.ScheduleStatus == Dalriza.Achieve.PTA.ProjectScheduleStatus.Overdue)) {
+				if (!(on.Critical) && RecordBase.GetPriorityRange(ProjectTableEntry.GetPriority(true, true)) == Dalriza.Record.PriorityRange.As && !(ProjectTableEntry.ScheduleStatus == Dalriza.Achieve.PTA.ProjectScheduleStatus.Overdue)) {
 					return false;
 				}
 				// Any incomplete child project blocks selection. Outside a critical context, a
@@ -87,7 +87,7 @@ public class ProjectGridRecord : TaskChooserEntry
 					// range are tolerated.
 					foreach (TaskRecord childTask in ProjectTableEntry.Tasks) {
 						if (childTask.IsValid && !(childTask.Completed) && !(childTask.IsActionTask)) {
-							if (on.Critical || RecordBase.PriorityRange(childTask.GetPriority(false, false, true)) != Dalriza.Record.PriorityRange.Critical) {
+							if (on.Critical || RecordBase.GetPriorityRange(childTask.GetPriority(false, false, true)) != Dalriza.Record.PriorityRange.As) {
 								return false;
 							}
 						}

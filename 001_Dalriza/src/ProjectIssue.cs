@@ -8,7 +8,7 @@ public ProjectIssue (DataSetBase baseDatabase)
 	subTableClone = null;
 	subTableClone_1 = null;
 	baseDatabase.HasParentRoot().a().a(this);
-	if(!RecordEditForm.a(IssueId)) {
+	if(!RecordBase.IsSet(IssueId)) {
 		IssueId = Guid.NewGuid();
 	}
 }
@@ -20,7 +20,7 @@ public ProjectIssue (ProjectIssue original)
 	PlannerDatabase localDatabase = original.Database;
 	if(localDatabase != null) {
 		((DataSetBase)(localDatabase)).HasParentRoot().a().a(original, this);
-	if(!RecordEditForm.a(IssueId)) {
+	if(!RecordBase.IsSet(IssueId)) {
 		IssueId = Guid.NewGuid();
 	}
 	}
@@ -33,7 +33,7 @@ public ProjectIssue (DataRow row) : base (row)
 {
 	subTableClone = null;
 	subTableClone_1 = null;
-	if(!RecordEditForm.a(IssueId)) {
+	if(!RecordBase.IsSet(IssueId)) {
 		IssueId = Guid.NewGuid();
 	}
 }
@@ -50,7 +50,7 @@ public override RecordBase CopyDeep (Hashtable visitedNodes)
 		visitedNodes = new Hashtable ();
 	}
 
-	RecordEditForm clone = CopyShallow ();
+	RecordBase clone = CopyShallow ();
     CopyChildRecords ((Issue )clone, visitedNodes);	
 	return clone;
 }
@@ -106,7 +106,7 @@ public static object GetVersionedValueOrNull (DataRow row, DataRowVersion versio
 
 public override bool HasPotentialParentInCollection()
 {
-    return RecordEditForm.a(ParentIssueId);
+    return RecordBase.IsSet(ParentIssueId);
 }
 
 void CopyChildRecords (Issue record, Hashtable visitedNodes) {
@@ -115,7 +115,7 @@ void CopyChildRecords (Issue record, Hashtable visitedNodes) {
         RecordSelectCriteria criteria = new RecordSelectCriteria (true);
         criteria.AddFilter (StringDecoder.DecodeString("\n;(?4.\u0013))/?\u0013>"), RecordFilterOperator.Equal, RecordId);
         foreach(Issue child in ((DataSetBase)(localDatabase)).HasParentRoot().a().a(criteria)) {
-            Issue newChild = (Issue)base.a (child, StringDecoder.DecodeString("\n;(?4.\u0013))/?\u0013>"), visitedNodes);
+            Issue newChild = (Issue)base.CopyDeep (child, StringDecoder.DecodeString("\n;(?4.\u0013))/?\u0013>"), visitedNodes);
             if(newChild != null) {
                 newChild.MasterParentIssue = record;
             }
@@ -318,8 +318,8 @@ public static int GetIssueRecordTypeCode () {
 	return 9;
 }
 
-public virtual IssueCollection Collection {
-	get { return (IssueCollection)ParentCollection; }
+public virtual IssueList Collection {
+	get { return (IssueList)ParentCollection; }
 	set { ParentCollection = value; }
 }
 

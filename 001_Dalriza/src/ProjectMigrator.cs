@@ -27,7 +27,7 @@ public partial class ProjectMigrator
 		ImportSteps(db, arrListGoals);
 		ImportGoals(db, arrListDreams);
 
-		foreach (RecordEditForm dream in arrListDreams)
+		foreach (RecordBase dream in arrListDreams)
 		{
 			// Deleted only after both imports, because ImportDream reads child dreams and their
 			// goals while it walks the tree.
@@ -35,19 +35,19 @@ public partial class ProjectMigrator
 		}
 
 		ArrayList arrListProjectDependencies = db.RecordManager.ProjectDependencies.ExecuteReader(null);
-		foreach (RecordEditForm projectDependency in arrListProjectDependencies)
+		foreach (RecordBase projectDependency in arrListProjectDependencies)
 		{
 			projectDependency.DeleteRecord(false, false);
 		}
 
 		ArrayList arrListProjectTeamRoles = db.RecordManager.ProjectTeamRoles.ExecuteReader(null);
-		foreach (RecordEditForm projectTeamRole in arrListProjectTeamRoles)
+		foreach (RecordBase projectTeamRole in arrListProjectTeamRoles)
 		{
 			projectTeamRole.DeleteRecord(false, false);
 		}
 
 		ArrayList arrListPlannedResourceAssignments = db.RecordManager.PlannedResourceAssignments.ExecuteReader(null);
-		foreach (RecordEditForm plannedResourceAssignment in arrListPlannedResourceAssignments)
+		foreach (RecordBase plannedResourceAssignment in arrListPlannedResourceAssignments)
 		{
 			plannedResourceAssignment.DeleteRecord(false, false);
 		}

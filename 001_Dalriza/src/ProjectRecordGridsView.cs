@@ -45,11 +45,11 @@ public class ProjectRecordGridsView : TimesheetForm.WeekPage
 		{
 			mProjects = new DeletionCollection(GetMainDatabase(), null);
             mProjectsGrid.SetRecordCollection(mProjects);
-            mProjectsGrid.SetRecordView(GetDocument().GetViewById(7000L));
+            mProjectsGrid.SetRecordView(GetDocument().GetRecordView(7000L));
 
 			mTasks = new ProjectRecordCollection2(GetMainDatabase(), null);
             mTasksGrid.SetRecordCollection(mTasks);
-            mTasksGrid.SetRecordView(GetDocument().GetViewById(7010L));
+            mTasksGrid.SetRecordView(GetDocument().GetRecordView(7010L));
 			RefreshDetailRecords();
 		}
 	}
@@ -79,15 +79,15 @@ public class ProjectRecordGridsView : TimesheetForm.WeekPage
             Project3 p = (Project3)row.GetRecord();
             if (p != null && row.GetUltraGridRow().Cells.Exists(StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")))
             {
-                row.GetUltraGridRow().Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = Project3.GetStatusColor(p.GetStatus(), GetDocument());
+                row.GetUltraGridRow().Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = Project3.GetScheduleColor(p.ScheduleStatus, GetDocument());
             }
         }
         else if (grid == mTasksGrid)
         {
-            TaskRecord2 t = (TaskRecord2)row.GetRecord();
+            TaskRecord t = (TaskRecord)row.GetRecord();
             if (t != null && row.GetUltraGridRow().Cells.Exists(StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")))
             {
-                row.GetUltraGridRow().Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = TaskRecord2.GetStatusColor(t.GetStatus(), GetDocument());
+                row.GetUltraGridRow().Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = TaskRecord.GetScheduleColor(t.GetScheduleStatus(), GetDocument());
             }
         }
     }

@@ -43,7 +43,7 @@ public class ProjectRecordList : DataViewRecordList
 		// Then, place each record that has no parent, followed by its children
 		for(current = 0; current < count; current++)
 		{
-			RecordEditForm ret = (RecordEditForm)m_RawRecordList[current];
+			RecordBase ret = (RecordBase)m_RawRecordList[current];
 			
 			// Handle the highest level
 			if(this.GetParentRecord(ret) == null)

@@ -60,7 +60,7 @@ public partial class ProjectResourceEditor : RecordDetailForm2.DetailFormHost
 			teamRoles.FilterOnProjectId(GetRecordId());
 			this.opsFishbowlGrid.SetRecordCollection(teamRoles);
 
-			RecordEditForm view = GetDocument().GetRecordView(3060L);
+			DropTarget view = GetDocument().GetRecordView(3060L);
 			opsFishbowlGrid.SetRecordView(view);
 
 			// Resource assignments

@@ -36,16 +36,16 @@ public class ProjectSelectForm : GoalDetailForm.RecordPageBase
 			Project3 project = GetProject();
 			RecordSelectCriteria primaryCriteria = new RecordSelectCriteria(true);
 			primaryCriteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, project.ProjectId);
-			((DataSetBase)GetClonedDatabase()).Projects.Table.SelectRecords(((DataSetBase)GetDocument().Database).Projects.Table, primaryCriteria);
-			RegisterRecordTable(((DataSetBase)GetClonedDatabase()).Projects.Table);
-			RegisterDetailRecordType(12, ((DataSetBase)GetClonedDatabase()).Projects.Table);
+			GetClonedDatabase().TableOf(DataSetBase.RecordType.ProjectTeamRolesTable).CopyFrom(GetDocument().Database.TableOf(DataSetBase.RecordType.ProjectTeamRolesTable), primaryCriteria);
+			RegisterRecordTable(GetClonedDatabase().TableOf(DataSetBase.RecordType.ProjectTeamRolesTable));
+			RegisterDetailRecordType(12, GetClonedDatabase().TableOf(DataSetBase.RecordType.ProjectTeamRolesTable));
 
 			// Row transfer.
 
 			projectRecords = new ProjectRecordList2(GetClonedDatabase(), primaryCriteria);
 			projectRecords.FilterOnProjectId(project.ProjectId);
 			recordGrid.ControlRowTransfer = projectRecords;
-			FormattedLinkLabelPanel projectLayout = GetDocument().GetFieldLayout(3060L);
+			DropTarget projectLayout = GetDocument().GetRecordView(3060L);
 			recordGrid.FieldLayout = projectLayout;
 		}
 	}
@@ -123,13 +123,13 @@ public class ProjectSelectForm : GoalDetailForm.RecordPageBase
 	private void OnRecordGridRowOpen(object sender, NoteItemView.GridClickEventArgs e)
 	{
 		NoteItemView grid = (NoteItemView)sender;
-		RecordEditForm record = grid.GetRowDataAsRowInformation(e.Row);
+		RecordBase record = grid.GetRowDataAsRowInformation(e.Row) as RecordBase;
 		if (record != null)
 		{
 			TeamRole2 role = record as TeamRole2;
 			if (role != null)
 			{
-				OpenInformationForm(160, ((RecordEditForm)role).RecordId, GetRecordTypeCode(), GetDocument(), GetClonedDatabase(), typeof(DetailForm), false);
+				OpenInformationForm(160, role.RecordId, GetRecordTypeCode(), GetDocument(), GetClonedDatabase(), typeof(DetailForm), false);
 			}
 		}
 	}

@@ -466,11 +466,11 @@ public partial class ProjectStakeholder : RecordBase
 
 
   /// <summary>The collection in which this record is contained, or null.</summary>
-  public virtual HeaderRecordSource Collection
+  public virtual StakeholderCollectionView Collection
   {
     get
     {
-      return (HeaderRecordSource)this.ParentCollection;
+      return (StakeholderCollectionView)this.ParentCollection;
     }
     set
     {
@@ -617,7 +617,7 @@ public partial class ProjectStakeholder : RecordBase
     public override RecordSelectCriteria GetSelectCriteria()
     {
       RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-      criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\t.;1?256>?(\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm)m_parentProjectStakeholder).RecordId);
+      criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\t.;1?256>?(\u0013>"), RecordFilterOperator.Equal, ((RecordBase)m_parentProjectStakeholder).RecordId);
       return criteria;
     }
 

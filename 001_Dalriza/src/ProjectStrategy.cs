@@ -450,11 +450,11 @@ public partial class ProjectStrategy : RecordBase
 
 
   /// <summary>The collection in which this record is contained, or null.</summary>
-  public virtual StrategyCollection Collection
+  public virtual StrategyCollectionView Collection
   {
     get
     {
-      return (StrategyCollection)this.ParentCollection;
+      return (StrategyCollectionView)this.ParentCollection;
     }
     set
     {
@@ -601,7 +601,7 @@ public partial class ProjectStrategy : RecordBase
     public override RecordSelectCriteria GetSelectCriteria()
     {
       RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-      criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\t.(;.?=#\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm)m_parentProjectStrategy).RecordId);
+      criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\t.(;.?=#\u0013>"), RecordFilterOperator.Equal, ((RecordBase)m_parentProjectStrategy).RecordId);
       return criteria;
     }
 

@@ -178,7 +178,7 @@ public partial class ProjectTasksForm : TimesheetForm.WeekPage
 					resultAreaForm.SetPromptText(BenefitRecord.GetString(StringDecoder.DecodeString("\u001B\u0019\u0012\n(50?9.\u000C3?-\u0005\u0008?)/6.\u001B(?;\u001C5(\u0014?-\n(50?9.\u0016;8?6"), ""));
 					resultAreaForm.Text = BenefitRecord.GetString(StringDecoder.DecodeString("\u001B\u0019\u0012\n(50?9.\u000C3?-\u0005\u0008?)/6.\u001B(?;\u001C5(\u0014?-\n(50?9.\u0019;*.354"), "");
 
-					if(DialogService.ShowModalForm(resultAreaForm, null) == DialogResult.OK && resultAreaForm.IsResultAreaSelected())
+					if(DialogHelper.ShowDialog(resultAreaForm, null) == DialogResult.OK && resultAreaForm.IsResultAreaSelected())
 					{
 						item.ResultAreaId = resultAreaForm.GetSelectedResultAreaId();
 					}

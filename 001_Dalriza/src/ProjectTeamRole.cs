@@ -648,7 +648,7 @@ public partial class ProjectTeamRole : RecordBase
     public override RecordSelectCriteria GetSelectCriteria()
     {
       RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-      criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equal, ((RecordEditForm)m_parentProjectTeamRole).RecordId);
+      criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equal, ((RecordBase)m_parentProjectTeamRole).RecordId);
       return criteria;
     }
 

@@ -24,7 +24,7 @@ public partial class ResultAreaBase : RecordBase
     {
         database.a().a().a(this);
 
-        if (RecordEditForm.a(ResultAreaId) == false) {
+        if (RecordBase.IsSet(ResultAreaId) == false) {
             ResultAreaId = Guid.NewGuid();
         }
     }
@@ -36,7 +36,7 @@ public partial class ResultAreaBase : RecordBase
         {
             ((DataSetBase) database).a().a().a(original, this);
 
-            if (RecordEditForm.a(ResultAreaId) == false) {
+            if (RecordBase.IsSet(ResultAreaId) == false) {
                 ResultAreaId = Guid.NewGuid();
             }
         }
@@ -47,7 +47,7 @@ public partial class ResultAreaBase : RecordBase
 
     public ResultAreaBase(DataRow dataRow) : base(dataRow)
     {
-        if (RecordEditForm.a(ResultAreaId) == false) {
+        if (RecordBase.IsSet(ResultAreaId) == false) {
             ResultAreaId = Guid.NewGuid();
         }
     }
@@ -62,7 +62,7 @@ public partial class ResultAreaBase : RecordBase
         if (copies == null)
             copies = new Hashtable();
 
-        RecordEditForm instance = CopyShallow();
+        RecordBase instance = CopyShallow();
         CopyRelatedRecords((ResultArea) instance, copies);
 
         return instance;
@@ -108,7 +108,7 @@ public partial class ResultAreaBase : RecordBase
 
     public override bool HasPotentialParentInCollection()
     {
-        return RecordEditForm.a(ParentResultAreaId);
+        return RecordBase.IsSet(ParentResultAreaId);
     }
 
     #endregion
@@ -169,8 +169,8 @@ public partial class ResultAreaBase : RecordBase
                 }
 
                 // recursively copy any label
-                RecordEditForm label;
-                if (RecordEditForm.a(LabelDataId))
+                RecordBase label;
+                if (RecordBase.IsSet(LabelDataId))
                 {
                     label = LabelDataRecord;
                     label.CopyDeep(copies);
@@ -789,7 +789,7 @@ public class ResultArea : ResultAreaBase, IInformationFormHost {
         }
 
         foreach (TaskRecord task in Tasks) {
-            if (RecordEditForm.a(task.ProjectId) == false)
+            if (RecordBase.IsSet(task.ProjectId) == false)
                 on.Add(task);
         }
 
@@ -806,7 +806,7 @@ public class ResultArea : ResultAreaBase, IInformationFormHost {
 
     public Guid GetEffectiveResourceId()
     {
-        if (RecordEditForm.a(DefaultResourceId) == false) {
+        if (RecordBase.IsSet(DefaultResourceId) == false) {
             Category category = Category;
             if (category != null)
                 return category.GetResourceIdentifier();
@@ -875,7 +875,7 @@ public class ResultArea : ResultAreaBase, IInformationFormHost {
     }
 
     public virtual bool HasLabel {
-        get { return RecordEditForm.a(LabelDataId); }
+        get { return RecordBase.IsSet(LabelDataId); }
     }
 
     public override ColorStyle LabelDataRecord {
@@ -900,7 +900,7 @@ public class ResultArea : ResultAreaBase, IInformationFormHost {
         get
         {
             DateTime date = base.ModifiedDate;
-            if (RecordEditForm.a(date) == false)
+            if (RecordBase.IsSet(date) == false)
                 date = new DateTime(2005, 1, 1);            
             return date;
         }
@@ -922,7 +922,7 @@ public class CategoryBase : RecordBase {
     public CategoryBase(DataSetBase database) : base()
     {
         database.a().a().a(this);
-        if (RecordEditForm.a(CategoryId) == false) {
+        if (RecordBase.IsSet(CategoryId) == false) {
             CategoryId = Guid.NewGuid();
         }
     }
@@ -933,7 +933,7 @@ public class CategoryBase : RecordBase {
         if (database != null)
         {
             ((DataSetBase) database).a().a().a(original, this);
-            if (RecordEditForm.a(CategoryId) == false) {
+            if (RecordBase.IsSet(CategoryId) == false) {
                 CategoryId = Guid.NewGuid();
             }
         }
@@ -943,7 +943,7 @@ public class CategoryBase : RecordBase {
 
     public CategoryBase(DataRow dataRow) : base(dataRow)
     {
-        if (RecordEditForm.a(CategoryId) == false) {
+        if (RecordBase.IsSet(CategoryId) == false) {
             CategoryId = Guid.NewGuid();
         }
     }
@@ -958,7 +958,7 @@ public class CategoryBase : RecordBase {
         if (copies == null)
             copies = new Hashtable();
 
-        RecordEditForm instance = CopyShallow();
+        RecordBase instance = CopyShallow();
         CopyRelatedRecords((Category) instance, copies);
 
         return instance;
@@ -1158,7 +1158,7 @@ public class Category : CategoryBase {
         {
             foreach (ResultArea savedRelease in category.ResultAreas.a())
             {
-                if (RecordEditForm.a(savedRelease.ParentResultAreaId) == false)
+                if (RecordBase.IsSet(savedRelease.ParentResultAreaId) == false)
                     savedRelease.CategoryId = Guid.Empty;
             }
         }

@@ -56,7 +56,7 @@ public partial class RecordGridForm : RecordDetailForm2.DetailFormHost
 				using (RecordEditDialog3 dialog = new RecordEditDialog3())
 				{
 					dialog.LoadRecord(contact);
-					if (DialogService.ShowDialog(dialog, null) == DialogResult.OK)
+					if (DialogHelper.ShowDialog(dialog, null) == DialogResult.OK)
 					{
 						dialog.SaveRecord(contact);
 						contactsGrid.Refresh();

@@ -36,6 +36,12 @@ public class RecordInformationForm : InformationDialog
 		this.context = context;
 	}
 
+	/// <summary>A form on a record that exists.</summary>
+	public RecordInformationForm(ViewContext context)
+		: this(context, false)
+	{
+	}
+
 	/// <summary>A form opened from another (master) form on the data the master form edits.</summary>
 	public RecordInformationForm(RecordInformationForm masterForm, ViewContext context, PlannerDatabase database, bool readOnly)
 		: this(context, false)

@@ -47,4 +47,45 @@ public class RecordTextEditor : AutoLinkTextControl
 	{
 		Multiline = multiline;
 	}
+
+	/// <summary>Whether the editing shortcut keys (copy, paste, undo...) work.</summary>
+	public void EnableShortcuts(bool enable)
+	{
+		ShortcutsEnabled = enable;
+	}
+
+	private System.Windows.Forms.ContextMenu hiddenMenu;
+
+	/// <summary>Shows or hides the editor's context menu (cut, copy, paste, links).</summary>
+	public void EnableContextMenu(bool enable)
+	{
+		if (!enable && ContextMenu != null)
+		{
+			hiddenMenu = ContextMenu;
+			ContextMenu = null;
+		}
+		else if (enable && ContextMenu == null && hiddenMenu != null)
+		{
+			ContextMenu = hiddenMenu;
+		}
+	}
+
+	/// <summary>Whether the text can be changed.</summary>
+	public void SetEditable(bool editable)
+	{
+		ReadOnly = !editable;
+	}
+
+	private bool formattingEnabled = true;
+
+	/// <summary>Whether the text is kept formatted (rich text) or as plain text.</summary>
+	public void SetFormattingEnabled(bool enabled)
+	{
+		formattingEnabled = enabled;
+	}
+
+	public bool FormattingEnabled
+	{
+		get { return formattingEnabled; }
+	}
 }

@@ -217,13 +217,13 @@ public class ResultAreaForm : WizardForm2 {
   private ResultGridSecondaryForm step6Page;
   private ReturnOrSaveDialog step7Page;
   private ActiproSoftware.UIStudio.TabStrip.TabStrip tabStrip;
-  private ContactHistoryEntry step1Tab;
-  private ContactHistoryEntry step2Tab;
-  private ContactHistoryEntry step3Tab;
-  private ContactHistoryEntry step4Tab;
-  private ContactHistoryEntry step5Tab;
-  private ContactHistoryEntry step6Tab;
-  private ContactHistoryEntry step7Tab;
+  private ActiproSoftware.UIStudio.TabStrip.TabStripPage step1Tab;
+  private ActiproSoftware.UIStudio.TabStrip.TabStripPage step2Tab;
+  private ActiproSoftware.UIStudio.TabStrip.TabStripPage step3Tab;
+  private ActiproSoftware.UIStudio.TabStrip.TabStripPage step4Tab;
+  private ActiproSoftware.UIStudio.TabStrip.TabStripPage step5Tab;
+  private ActiproSoftware.UIStudio.TabStrip.TabStripPage step6Tab;
+  private ActiproSoftware.UIStudio.TabStrip.TabStripPage step7Tab;
 
   private object _resultAreaId;
   private ResultArea _resultArea;
@@ -259,13 +259,13 @@ public class ResultAreaForm : WizardForm2 {
     this.step4Page = new WishesQuaternaryForm();
     this.step2Page = new WishesSecondaryForm();
     this.tabStrip = new ActiproSoftware.UIStudio.TabStrip.TabStrip();
-    this.step1Tab = new ContactHistoryEntry();
-    this.step2Tab = new ContactHistoryEntry();
-    this.step3Tab = new ContactHistoryEntry();
-    this.step4Tab = new ContactHistoryEntry();
-    this.step5Tab = new ContactHistoryEntry();
-    this.step6Tab = new ContactHistoryEntry();
-    this.step7Tab = new ContactHistoryEntry();
+    this.step1Tab = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
+    this.step2Tab = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
+    this.step3Tab = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
+    this.step4Tab = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
+    this.step5Tab = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
+    this.step6Tab = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
+    this.step7Tab = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
 
     ((System.ComponentModel.ISupportInitialize)(this.toolbarsManager)).BeginInit();
     ((System.ComponentModel.ISupportInitialize)(this.tabStrip)).BeginInit();

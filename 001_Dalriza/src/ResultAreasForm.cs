@@ -9,7 +9,7 @@ using Dalriza.Achieve.Model;
 
 public class ResultAreasForm : WizardForm.WizardFormAccessor
 {
-	private Phone m_gp;
+	private ResourceTextLabel m_gp;
     private System.Windows.Forms.LinkLabel infoLinkLabel;
     private CheckBox chkbChildren;
     private CheckBox chkbHealthAndFitness;
@@ -182,7 +182,7 @@ public class ResultAreasForm : WizardForm.WizardFormAccessor
 	/// </summary>
 	private void InitializeComponent()
 	{
-        this.m_gp = new Phone();
+        this.m_gp = new ResourceTextLabel();
         this.infoLinkLabel = new System.Windows.Forms.LinkLabel();
         this.chkbRomance = new System.Windows.Forms.CheckBox();
         this.chkbChildren = new System.Windows.Forms.CheckBox();
@@ -417,7 +417,7 @@ public class ResultAreasForm : WizardForm.WizardFormAccessor
 	#endregion		
 	private void OutlookLinkLabel_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 	{
-		FormLayoutRecord.IsDetailsEnabled().HandleCommand(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;)"));
+		WizardForm.TechSupportButton_Click(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;)"));
     }
     private CheckBox chkbRomance;
 }

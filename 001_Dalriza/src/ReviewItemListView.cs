@@ -19,13 +19,13 @@ public partial class ReviewItemListView : ChildView
 	private Infragistics.Win.Misc.UltraButton clearFilterButton;
 	private Infragistics.Win.Misc.UltraButton filterButton;
 	private System.Windows.Forms.Label filterLabel;
-	private WishesFormBase viewEditor;
+	private ChartSelectorCombo viewEditor;
 	private System.Windows.Forms.Label viewLabel;
 	private UltraCheckEditor groupByCheckBox;
 	private System.Windows.Forms.Label quickFilterLabel;
-	private WishesFormBase quickFilterEditor;
+	private ChartSelectorCombo quickFilterEditor;
 	private Infragistics.Win.Misc.UltraButton goButton;
-	private RecordGrid itemGrid;
+	private NoteItemView itemGrid;
 
 	#endregion
 
@@ -51,7 +51,7 @@ public partial class ReviewItemListView : ChildView
 	public override void NewItem()
 	{
 		// See if any thing is selected
-		ArrayList tempaxSelected = SelectionService.GetSelectedRecords();
+		ArrayList tempaxSelected = itemGrid.GetSelectedItems();
 		ReviewItem tempaxActive = null;
 		if( tempaxSelected.Count > 0 )
 			tempaxActive = (ReviewItem) tempaxSelected[ 0 ];
@@ -59,7 +59,7 @@ public partial class ReviewItemListView : ChildView
 		// Create a new item
 		ReviewItem tempaloNewItem = new ReviewItem( GetViewContext().GetDatabase() );
 
-		ProjectTaskAppointment alcmdCommand = new ProjectTaskAppointment( StringDecoder.DecodeString( "\u0014?-z\u001C36?z\u0013.?7" ), tempaloNewItem );
+		NewRecordAction alcmdCommand = new NewRecordAction( StringDecoder.DecodeString( "\u0014?-z\u001C36?z\u0013.?7" ), tempaloNewItem );
 
 		if( tempaxActive != null )
 		{
@@ -152,13 +152,13 @@ public partial class ReviewItemListView : ChildView
 		this.clearFilterButton = new Infragistics.Win.Misc.UltraButton();
 		this.filterButton = new Infragistics.Win.Misc.UltraButton();
 		this.filterLabel = new System.Windows.Forms.Label();
-		this.viewEditor = new WishesFormBase();
+		this.viewEditor = new ChartSelectorCombo();
 		this.viewLabel = new System.Windows.Forms.Label();
 		this.groupByCheckBox = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
 		this.quickFilterLabel = new System.Windows.Forms.Label();
-		this.quickFilterEditor = new WishesFormBase();
+		this.quickFilterEditor = new ChartSelectorCombo();
 		this.goButton = new Infragistics.Win.Misc.UltraButton();
-		this.itemGrid = new RecordGrid();
+		this.itemGrid = new NoteItemView();
 		this.filterPanel.SuspendLayout();
 		this.filterInnerPanel.SuspendLayout();
 		((System.ComponentModel.ISupportInitialize)(this.viewEditor)).BeginInit();
@@ -230,7 +230,7 @@ public partial class ReviewItemListView : ChildView
 		// 
 		// viewEditor
 		// 
-		this.viewEditor.SetAutoComplete(true);
+		this.viewEditor.SetAutoSuggest(true);
 		this.viewEditor.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
 		this.viewEditor.Location = new System.Drawing.Point(48, 8);
 		this.viewEditor.Name = StringDecoder.DecodeString("7\u000C3?-\u001F>3.5(");
@@ -276,7 +276,7 @@ public partial class ReviewItemListView : ChildView
 		// 
 		// quickFilterEditor
 		// 
-		this.quickFilterEditor.SetAutoComplete(true);
+		this.quickFilterEditor.SetAutoSuggest(true);
 		this.quickFilterEditor.Location = new System.Drawing.Point(496, 8);
 		this.quickFilterEditor.Name = StringDecoder.DecodeString("7\u000B/391\u001C36.?(\u001F>3.5(");
 		this.quickFilterEditor.TabIndex = 6;

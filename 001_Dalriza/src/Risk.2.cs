@@ -372,11 +372,11 @@ public partial class Risk : RecordBase
         return 6;
     }
 
-    public virtual RiskCollection Collection
+    public virtual RiskList Collection
     {
         get
         {
-            return (RiskCollection)this.ParentCollection;
+            return (RiskList)this.ParentCollection;
         }
         set
         {

@@ -196,9 +196,9 @@ public partial class ScheduleModel
 	/// </summary>
 	public double GetPriorityFactor( int priority, bool isProject, int level, ref int specificPriority )
 	{
-		PriorityRange pr = RecordEditForm.GetRange( priority );
-		bool isSpecified = RecordEditForm.IsSpecial( priority );
-		int value = (int)RecordEditForm.GetValue( priority );
+		PriorityRange pr = RecordBase.GetPriorityRange( priority );
+		bool isSpecified = RecordBase.IsSpecial( priority );
+		int value = (int)RecordBase.GetValue( priority );
 
 		// specificPriority only grows. Callers pass it by ref through the whole project and area
 		// chain, so it ends as the highest specified priority seen.
@@ -253,7 +253,7 @@ public partial class ScheduleModel
 
 			int priority = parent.Priority;
 
-			if ( RecordEditForm.GetRange( priority ) != PriorityRange.Unprioritized )
+			if ( RecordBase.GetPriorityRange( priority ) != PriorityRange.Unprioritized )
 			{
 				specificPriority = Math.Max( specificPriority, priority );
 			}
@@ -305,7 +305,7 @@ public partial class ScheduleModel
 			}
 
 			int priority = area.Priority;
-			if ( RecordEditForm.GetRange( priority ) != PriorityRange.Unprioritized )
+			if ( RecordBase.GetPriorityRange( priority ) != PriorityRange.Unprioritized )
 			{
 				specificPriority = Math.Max( specificPriority, priority );
 			}

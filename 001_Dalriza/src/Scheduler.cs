@@ -635,7 +635,7 @@ public partial class LabelRecord : RecordBase
 		PlannerDatabase recDb = this.Database;
 		if ((recDb != null) && RecordBase.IsValidId (this.LabelDataId))
 		{
-			RecordEditForm labelData = this.LabelDataRecord;
+			RecordBase labelData = this.LabelDataRecord;
 			labelData.CopyDeep (trackedReferences);
 			dest.LabelDataId = (Guid)labelData.RecordId;
 		}
@@ -1332,7 +1332,7 @@ public partial class TimeChartAreaRecord : RecordBase
 		PlannerDatabase recDb = Database;
 		if ((recDb != null) && RecordBase.IsValidId (this.LabelDataId))
 		{
-			RecordEditForm labelData = this.LabelDataRecord;
+			RecordBase labelData = this.LabelDataRecord;
 			labelData.CopyDeep (trackedReferences);
 			dest.LabelDataId = (Guid)labelData.RecordId;
 		}

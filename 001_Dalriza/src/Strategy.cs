@@ -467,11 +467,11 @@ public partial class Strategy : RecordBase
         return 11;
     }
 
-    public virtual StrategyCollection Collection
+    public virtual StrategyCollectionView Collection
     {
         get
         {
-            return (StrategyCollection)this.ParentCollection;
+            return (StrategyCollectionView)this.ParentCollection;
         }
         set
         {

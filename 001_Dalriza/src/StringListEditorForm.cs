@@ -271,7 +271,7 @@ public partial class StringListEditorForm:Form {
         if (repository.ktw(true))
         {
             repository.a(false);
-            SyncItemRecord.a(StringDecoder.DecodeString(""),StringDecoder.DecodeString(""));
+            SyncItemRecord.ShowMessage(StringDecoder.DecodeString(""),StringDecoder.DecodeString(""));
             repository.a(repository.d());
             RefreshItems(-1);
         }

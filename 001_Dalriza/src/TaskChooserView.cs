@@ -22,7 +22,7 @@ public partial class TaskChooserView : ChildView {
    public override void  OnViewContainerDataLoaded(bool on) {
 		base.OnViewContainerDataLoaded(on);
       if(on) {
-         DirtyTracker current = GetCurrentViewContainer();
+         DirtyTracker current = GetViewSettings();
          if(!Object.ReferenceEquals(current, null)) {
             if(current.HasProperty(Dalriza.Achieve.App.TASKCHOOSERFULLTEXTOUTLININGKEY)) {
                bool checkval = current.GetBooleanProperty(Dalriza.Achieve.App.TASKCHOOSERFULLTEXTOUTLININGKEY);
@@ -718,7 +718,7 @@ public partial class TaskChooserView : ChildView {
    private void OnShowFewerClick(object sender, EventArgs e) {
       mDateFilter.StepBack();
       mDateFilter.SetSaveState(false);
-      mTaskGrid.RefreshRows();
+      mTaskGrid.RefreshRows(false);
       mTaskGrid.Focus();
       UpdateHeaderText();
    }
@@ -726,7 +726,7 @@ public partial class TaskChooserView : ChildView {
    private void OnShowMoreClick(object sender, EventArgs e) {
       mDateFilter.Tick();
       mDateFilter.SetSaveState(false);
-      mTaskGrid.RefreshRows();
+      mTaskGrid.RefreshRows(false);
       mTaskGrid.Focus();
       UpdateHeaderText();
    }
@@ -803,7 +803,7 @@ public partial class TaskChooserView : ChildView {
 
    private void OnViewOutlineCheckedChanged(object sender, EventArgs e) {
       SetFilterControlsVisible(mViewOutline.Checked);
-      DirtyTracker current = GetCurrentViewContainer();
+      DirtyTracker current = GetViewSettings();
       if(!Object.ReferenceEquals(current, null)) {
          current.SetProperty(Dalriza.Achieve.App.TASKCHOOSERFULLTEXTOUTLININGKEY, mViewOutline.Checked, true);
       }

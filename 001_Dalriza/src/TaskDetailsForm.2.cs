@@ -428,7 +428,7 @@ public class TaskDetailsForm : RecordDetailForm3.FormTabBase
 			picker.SetSelectedProjectId(projectId);
 			picker.SetProjectList(projectList, true);
 			picker.LoadProjects();
-			if (DialogService.ShowDialog(picker, null) == DialogResult.OK && picker.HasSelection())
+			if (DialogHelper.ShowDialog(picker, null) == DialogResult.OK && picker.HasSelection())
 			{
 				projectId = picker.GetSelectedProjectId();
 				projectNameBox.Text = picker.GetSelectedProjectName();

@@ -247,7 +247,7 @@ public class TaskEntry : TaskChooserEntry
 
     /// <summary>
     /// Passes only a valid record that meets the record filter, and then only if the context's g()
-    /// flag is set, the priority range is not c0, or the task is overdue, so an overdue task is
+    /// flag is set, the priority range is not Later, or the task is overdue, so an overdue task is
     /// never hidden by the range check alone.
     /// </summary>
     public override bool IsSelectable(FilterSettings filterOptions, ViewContext chooserSet)
@@ -255,7 +255,7 @@ public class TaskEntry : TaskChooserEntry
         return jci != null &&
             jci.IsValid &&
             jci.a(filterOptions) &&
-            (filterOptions.g() || RecordBase.a(jci.a(true, true, true)) != Dalriza.Record.PriorityRange.c0 || jci.b() == Dalriza.Achieve.PTA.TaskScheduleStatus.Overdue);
+            (filterOptions.g() || RecordBase.GetPriorityRange(jci.a(true, true, true)) != Dalriza.Record.PriorityRange.Later || jci.b() == Dalriza.Achieve.PTA.TaskScheduleStatus.Overdue);
     }
 
     /// <summary>
@@ -265,7 +265,7 @@ public class TaskEntry : TaskChooserEntry
     {
         return jci != null &&
             jci.IsValid &&
-            (filterOptions.g() || (RecordBase.a(jci.a(true, true, true)) != Dalriza.Record.PriorityRange.c0) || jci.b() == PTA.TaskScheduleStatus.Overdue);
+            (filterOptions.g() || (RecordBase.GetPriorityRange(jci.a(true, true, true)) != Dalriza.Record.PriorityRange.Later) || jci.b() == PTA.TaskScheduleStatus.Overdue);
     }
 
     /// <summary>
@@ -311,11 +311,11 @@ public class TaskEntry : TaskChooserEntry
 
     public override bool HasValidAncestorDeadline(Hashtable alreadyTraversed)
     {
-        // True whenever jcj passes the RecordBase.a check; the hashtable only stops a revisit of
+        // True whenever jcj passes the RecordBase.IsSet check; the hashtable only stops a revisit of
         // the same source jck.
-        if (RecordBase.a(jcj))
+        if (RecordBase.IsSet(jcj))
         {
-            if (RecordBase.a(jck))
+            if (RecordBase.IsSet(jck))
             {
                 // A source already in the table gives false, which stops loops when entries point
                 // back at each other.
@@ -817,7 +817,7 @@ public class TaskEntry : TaskChooserEntry
     {
         get
         {
-            return RecordBase.a(jcj);
+            return RecordBase.IsSet(jcj);
         }
     }
 }

@@ -9,7 +9,6 @@ public partial class TaskListView
 {
 	private DocumentOutlineModel outline;
 	private ImageList mvGridIconImages;
-	private DirtyTracker viewSettings;
 
 	public TaskListView(ViewContext context) : base(context)
 	{
@@ -43,50 +42,6 @@ public partial class TaskListView
 	public ViewContext GetAchieveForm()
 	{
 		return this.GetViewContext();
-	}
-
-	/// <summary>
-	/// The view's check box states (group by, result areas, tasks, goals, filters).
-	/// </summary>
-	protected DirtyTracker GetViewSettings()
-	{
-		if (this.viewSettings == null)
-			this.viewSettings = new DirtyTracker();
-		return this.viewSettings;
-	}
-
-	private bool allowColorInRowCellAppearance = true;
-
-	/// <summary>
-	/// Whether the rows' status cells are colored by schedule (switched off for plain output).
-	/// </summary>
-	protected bool AllowColorInRowCellAppearance
-	{
-		get { return this.allowColorInRowCellAppearance; }
-		set { this.allowColorInRowCellAppearance = value; }
-	}
-
-	/// <summary>
-	/// Opens the information form of the outline row's record (the form kind the row names).
-	/// </summary>
-	protected RecordInformationForm OpenRecordForm(RecordBase record, int informationFormId, bool newMode)
-	{
-		ViewContext context = this.GetViewContext();
-		object recordId = this.GetIFRecordId(record);
-		RecordInformationForm form = context != null && recordId != null ? context.FindOpenForm(informationFormId, recordId) : null;
-		if (form == null)
-		{
-			form = this.CreateInformationForm(recordId, record, newMode);
-			if (form != null && context != null && recordId != null)
-				context.RegisterOpenForm(informationFormId, recordId, form);
-		}
-		Form window = (object)form as Form;
-		if (window != null)
-		{
-			window.Show();
-			window.Activate();
-		}
-		return form;
 	}
 
 	/// <summary>

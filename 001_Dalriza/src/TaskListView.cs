@@ -405,9 +405,9 @@ public partial class TaskListView : ChildView
 			return;
 
 		string predecessorsKey = StringDecoder.DecodeString("\n(?>?9?))5()");
-		if (this.Grid.GetColumnSettings() != null && this.Grid.GetColumnSettings().Contains(predecessorsKey))
+		if (this.Grid.GetDropTarget() != null && this.Grid.GetDropTarget().GetColumnInfo(predecessorsKey) != null)
 		{
-			DocumentViewForm columnInfo = this.Grid.GetColumnSettings().Get(predecessorsKey);
+			ColumnInfo columnInfo = this.Grid.GetDropTarget().GetColumnInfo(predecessorsKey);
 			this.Grid.SetLinkMode(columnInfo != null && columnInfo.IsVisible());
 		}
 		else
@@ -428,11 +428,11 @@ public partial class TaskListView : ChildView
 
 		foreach (UltraGridColumn column in this.Grid.DisplayLayout.Bands[0].Columns)
 		{
-			DocumentViewForm columnInfo = NoteItemView.GetColumnInfo(column);
-			if (columnInfo != null && columnInfo.GetDataMember() == StringDecoder.DecodeString("\u001B))3=4??)"))
+			ColumnInfo columnInfo = NoteItemView.GetColumnTag(column);
+			if (columnInfo != null && columnInfo.GetKey() == StringDecoder.DecodeString("\u001B))3=4??)"))
 			{
 				ArrayList resourceNames = Resource2.GetResourceNames(this.GetAchieveForm());
-				this.Grid.SetAutoCompleteValues(column, resourceNames);
+				this.Grid.SetValueListItems(column, resourceNames);
 			}
 		}
 	}

@@ -88,14 +88,14 @@ public partial class TaskSchedulingForm : RecordDetailForm3.FormTabBase
 		}
 		catch (TimeChartArea ex)
 		{
-			DialogService.ShowMessage(ex.IsDetailsEnabled(), StringDecoder.DecodeString("\u001F((5("), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			DialogHelper.ShowMessage(ex.IsDetailsEnabled(), StringDecoder.DecodeString("\u001F((5("), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			firstValueBox.SelectAll();
 			firstValueBox.Focus();
 			return false;
 		}
 		catch (Exception ex)
 		{
-			DialogService.ShowMessage(ex.Message, StringDecoder.DecodeString("\u001F((5("), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			DialogHelper.ShowMessage(ex.Message, StringDecoder.DecodeString("\u001F((5("), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			firstValueBox.SelectAll();
 			firstValueBox.Focus();
 			return false;
@@ -107,14 +107,14 @@ public partial class TaskSchedulingForm : RecordDetailForm3.FormTabBase
 		}
 		catch (TimeChartArea ex)
 		{
-			DialogService.ShowMessage(ex.IsDetailsEnabled(), StringDecoder.DecodeString("\u001F((5("), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			DialogHelper.ShowMessage(ex.IsDetailsEnabled(), StringDecoder.DecodeString("\u001F((5("), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			secondValueBox.SelectAll();
 			secondValueBox.Focus();
 			return false;
 		}
 		catch (Exception ex)
 		{
-			DialogService.ShowMessage(ex.Message, StringDecoder.DecodeString("\u001F((5("), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			DialogHelper.ShowMessage(ex.Message, StringDecoder.DecodeString("\u001F((5("), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			secondValueBox.SelectAll();
 			secondValueBox.Focus();
 			return false;
@@ -126,14 +126,14 @@ public partial class TaskSchedulingForm : RecordDetailForm3.FormTabBase
 		}
 		catch (TimeChartArea ex)
 		{
-			DialogService.ShowMessage(ex.IsDetailsEnabled(), StringDecoder.DecodeString("\u001F((5("), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			DialogHelper.ShowMessage(ex.IsDetailsEnabled(), StringDecoder.DecodeString("\u001F((5("), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			thirdValueBox.SelectAll();
 			thirdValueBox.Focus();
 			return false;
 		}
 		catch (Exception ex)
 		{
-			DialogService.ShowMessage(ex.Message, StringDecoder.DecodeString("\u001F((5("), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			DialogHelper.ShowMessage(ex.Message, StringDecoder.DecodeString("\u001F((5("), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			thirdValueBox.SelectAll();
 			thirdValueBox.Focus();
 			return false;
@@ -242,7 +242,7 @@ public partial class TaskSchedulingForm : RecordDetailForm3.FormTabBase
 			{
 				if (ResourceAssignment2.ExistsAssignment(GetClonedDatabase(), base.GetInformationForm().TaskId, dialog.GetResourceId()))
 				{
-					DialogService.ShowMessage(StringDecoder.DecodeString(""), StringDecoder.DecodeString(""), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					DialogHelper.ShowMessage(StringDecoder.DecodeString(""), StringDecoder.DecodeString(""), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				}
 				else
 				{
@@ -270,7 +270,7 @@ public partial class TaskSchedulingForm : RecordDetailForm3.FormTabBase
 			{
 				if (ResourceAssignment2.ExistsAssignment(GetClonedDatabase(), base.GetInformationForm().TaskId, dialog.GetResourceId()))
 				{
-					DialogService.ShowMessage(StringDecoder.DecodeString(""), StringDecoder.DecodeString(""), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					DialogHelper.ShowMessage(StringDecoder.DecodeString(""), StringDecoder.DecodeString(""), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				}
 				else
 				{

@@ -211,7 +211,7 @@ public partial class TimeChartEditor : AppointmentEditorBase {
 		scheduleView.SetActiveTimeChart(timeChartCombo.f());
 		a().a(timeChartCombo.f());
 		timeChart.a(true);
-		if(RecordBase.a(timeChartCombo.f())){
+		if(RecordBase.IsSet(timeChartCombo.f())){
 			this.editButton.Enabled = true;
 		}else {
 			this.editButton.Enabled = false;

@@ -118,7 +118,7 @@ public partial class TimeChartForm : RecordTabbedForm.HostFormAccessor
 
   protected virtual void OpenTimeChartArea(ChartAreaSelectedEvent selection)
   {
-    this.OpenInformationForm(180, ((RecordEditForm)selection.a()).RecordId, base.GetRecordTypeCode(), this.h(), this.g(), typeof(ChartAreaForm), false);
+    this.OpenInformationForm(180, ((RecordBase)selection.a()).RecordId, base.GetRecordTypeCode(), this.h(), this.g(), typeof(ChartAreaForm), false);
   }
 
   private void InitializeComponent()

@@ -214,7 +214,7 @@ public class TimeChartForm : RecordFormBase {
     private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea m_TopDockArea;
     private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea m_BottomDockArea;
     private ActiproSoftware.UIStudio.TabStrip.TabStrip m_TabStrip;
-    private ContactHistoryEntry m_ChartTabPage;
+    private ActiproSoftware.UIStudio.TabStrip.TabStripPage m_ChartTabPage;
 
     /// <summary>
     /// Constructor.
@@ -298,7 +298,7 @@ public class TimeChartForm : RecordFormBase {
         this.m_TopDockArea = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
         this.m_BottomDockArea = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
         this.m_TabStrip = new ActiproSoftware.UIStudio.TabStrip.TabStrip();
-        this.m_ChartTabPage = new ContactHistoryEntry();
+        this.m_ChartTabPage = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
         ((ISupportInitialize)this.m_ToolbarsManager).BeginInit();
         ((ISupportInitialize)this.m_TabStrip).BeginInit();
         this.m_TabStrip.SuspendLayout();

@@ -7,7 +7,7 @@ using Dalriza.Achieve.Model;
 
 public class TwoLinksForm : WizardForm.WizardFormAccessor
 {
-	private Phone m_gp;
+	private ResourceTextLabel m_gp;
     private LinkLabel infoLinkLabel;
     private LinkLabel contactsLinkLabel;
 	private System.ComponentModel.IContainer components = null;
@@ -42,7 +42,7 @@ public class TwoLinksForm : WizardForm.WizardFormAccessor
 	/// </summary>
 	private void InitializeComponent()
 	{
-        this.m_gp = new Phone();
+        this.m_gp = new ResourceTextLabel();
         this.infoLinkLabel = new System.Windows.Forms.LinkLabel();
         this.contactsLinkLabel = new System.Windows.Forms.LinkLabel();
         this.SuspendLayout();
@@ -102,11 +102,11 @@ public class TwoLinksForm : WizardForm.WizardFormAccessor
 
 	private void InfoLinkLabel_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 	{
-		FormLayoutRecord.IsDetailsEnabled().HandleCommand(StringDecoder.DecodeString("\r??16#\t92?>/6?"));
+		WizardForm.TechSupportButton_Click(StringDecoder.DecodeString("\r??16#\t92?>/6?"));
 	}
 
 	private void ContactsLinkLabel_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 	{
-		FormLayoutRecord.IsDetailsEnabled().HandleCommand(StringDecoder.DecodeString("\r??16#\n6;4434=\r3 ;(>"));
+		WizardForm.TechSupportButton_Click(StringDecoder.DecodeString("\r??16#\n6;4434=\r3 ;(>"));
 	}
 }

@@ -1,24 +1,26 @@
+using System;
 using System.Collections;
+using System.Text.RegularExpressions;
+using Dalriza.Achieve.Model;
 
 /// <summary>
 /// What the planning wizards ask of the model: the column layouts of the grids by view id, the
-/// project the capture wizard works on, and a refresh of the views once a wizard has saved.
+/// project the capture wizard works on, the default result areas the getting started wizard adds
+/// or removes, and a refresh of the views once a wizard has saved.
 /// </summary>
 public partial class ViewContext
 {
 	private Hashtable recordViews = new Hashtable();
 	private Project3 currentProject;
 
-	/// <summary>The column layout of the grids of the view (made when first asked for, then kept with the changes the grids write back).</summary>
+	/// <summary>
+	/// The column layout kept for the grids of the view (null when none is kept: a grid then shows
+	/// the columns of its records; an empty layout would hide them all). The layouts are kept by the
+	/// view customisation, which is not in the build yet.
+	/// </summary>
 	public DropTarget GetRecordView(long viewId)
 	{
-		DropTarget view = recordViews[viewId] as DropTarget;
-		if (view == null)
-		{
-			view = new DropTarget();
-			recordViews[viewId] = view;
-		}
-		return view;
+		return recordViews[viewId] as DropTarget;
 	}
 
 	/// <summary>The project being worked on; with create, a new project of the data when there is none yet.</summary>
@@ -32,6 +34,48 @@ public partial class ViewContext
 			currentProject = project;
 		}
 		return currentProject;
+	}
+
+	/// <summary>The name a default result area has in the data: the words of its name apart ("HealthAndFitness": "Health And Fitness").</summary>
+	public static string GetDefaultResultAreaName(DefaultResultAreas area)
+	{
+		return Regex.Replace(area.ToString(), "(?<=[a-z])(?=[A-Z])", " ");
+	}
+
+	private ResultArea FindResultArea(string name)
+	{
+		foreach (ResultArea resultArea in new ResultAreaCollection(GetDatabase(), null))
+		{
+			if (string.Equals(resultArea.Name, name, StringComparison.OrdinalIgnoreCase))
+				return resultArea;
+		}
+		return null;
+	}
+
+	/// <summary>True when the data holds a result area with the default area's name.</summary>
+	public bool IsDefaultResultArea(DefaultResultAreas area)
+	{
+		return FindResultArea(GetDefaultResultAreaName(area)) != null;
+	}
+
+	/// <summary>Adds a result area with the default area's name, unless the data holds one.</summary>
+	public void AddDefaultResultArea(DefaultResultAreas area)
+	{
+		string name = GetDefaultResultAreaName(area);
+		if (FindResultArea(name) != null)
+			return;
+		ResultArea resultArea = new ResultArea(GetDatabase());
+		resultArea.BeginEdit();
+		resultArea.Name = name;
+		resultArea.EndEdit(true);
+	}
+
+	/// <summary>Deletes the result area with the default area's name, if the data holds one.</summary>
+	public void RemoveDefaultResultArea(DefaultResultAreas area)
+	{
+		ResultArea resultArea = FindResultArea(GetDefaultResultAreaName(area));
+		if (resultArea != null)
+			resultArea.DeleteRecord(false, false);
 	}
 
 	/// <summary>Tells the views that the data has changed (not while updates are suspended).</summary>

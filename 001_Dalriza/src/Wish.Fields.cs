@@ -41,6 +41,31 @@ public partial class Wish
 		set { this["Title"] = value; }
 	}
 
+	[FieldMapping("Description")]
+	public virtual string Description
+	{
+		get { return this["Description"] as string ?? string.Empty; }
+		set { this["Description"] = value; }
+	}
+
+	[FieldMapping("Purpose")]
+	public virtual string Purpose
+	{
+		get { return this["Purpose"] as string ?? string.Empty; }
+		set { this["Purpose"] = value; }
+	}
+
+	/// <summary>The priority as the pages show and take it: empty for none.</summary>
+	public virtual string PriorityText
+	{
+		get { return Priority >= 100000 ? string.Empty : Priority.ToString(); }
+		set
+		{
+			int priority;
+			Priority = value != null && int.TryParse(value.Trim(), out priority) && priority > 0 ? Math.Min(priority, 100000) : 100000;
+		}
+	}
+
 	[FieldMapping("Priority")]
 	public virtual int Priority
 	{

@@ -22,9 +22,10 @@ public partial class WizardForm : WizardForm2
         this.CommonInitialization();
     }
     /// <summary>
-    /// Inicia el ejecutable auxiliar ubicado en la carpeta de la aplicación, si existe.
+    /// Inicia el ejecutable auxiliar ubicado en la carpeta de la aplicación, si existe (with a help
+    /// topic, the topic is handed to it).
     /// </summary>
-    public static void TechSupportButton_Click()
+    public static void TechSupportButton_Click(string topic = null)
     {
         string targetExecutable = System.IO.Path.Combine(Application.StartupPath, StringDecoder.DecodeString("\u001B\n\u000F)?(\u0017;4/;6t*><"));
 
@@ -32,7 +33,7 @@ public partial class WizardForm : WizardForm2
         {
             try
             {
-                System.Diagnostics.Process.Start(targetExecutable);
+                System.Diagnostics.Process.Start(targetExecutable, topic ?? string.Empty);
             }
             catch { }
         }
@@ -221,6 +222,12 @@ public partial class WizardForm : WizardForm2
 
         public WizardFormAccessor()
         {
+        }
+
+        /// <summary>The document the page's data lands in.</summary>
+        protected ViewContext FrameWrk()
+        {
+            return GetDocument();
         }
     }
 }

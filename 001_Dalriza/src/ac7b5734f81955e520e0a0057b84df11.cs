@@ -93,7 +93,7 @@ public class ReturnOrSaveDialog : ResultAreaForm.ResultAreaPage
   }
 }
 
-public class RecordMainForm : RecordInformationForm, IRecordForm
+public class RecordMainForm : RecordInformationForm
 {
   private static AttributeCommandHandler ClassInfo = null;
   private System.ComponentModel.Container ownedComponents;
@@ -106,7 +106,7 @@ public class RecordMainForm : RecordInformationForm, IRecordForm
   Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea bottomDockArea;
   Infragistics.Win.UltraWinStatusBar.UltraStatusBar statusBar;
   ActiproSoftware.UIStudio.TabStrip.TabStrip tabStrip;
-  ContactHistoryEntry tabPageContainer;
+  ActiproSoftware.UIStudio.TabStrip.TabStripPage tabPageContainer;
 
   static RecordMainForm()
   {
@@ -128,7 +128,7 @@ public class RecordMainForm : RecordInformationForm, IRecordForm
 
     DetailRecordCriteria = recordCriteria;
 
-    RegisterMainRecordTable(((DataSetBase)recordOn.ParentDatabase).HasParentRoot().MainRecordTable, blockId);
+    RegisterMainRecordTable(recordOn.ParentDatabase.TableOf(DataSetBase.RecordType.WishesTable), blockId);
 
     CommonInitialization();
   }
@@ -226,7 +226,7 @@ public class RecordMainForm : RecordInformationForm, IRecordForm
     bottomDockArea = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
     statusBar = new Infragistics.Win.UltraWinStatusBar.UltraStatusBar();
     tabStrip = new ActiproSoftware.UIStudio.TabStrip.TabStrip();
-    tabPageContainer = new ContactHistoryEntry();
+    tabPageContainer = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
 
     ((System.ComponentModel.ISupportInitialize)(toolbarManager)).BeginInit();
     ((System.ComponentModel.ISupportInitialize)(tabStrip)).BeginInit();

@@ -1043,7 +1043,7 @@ public class RelatedRecordFinder : RecordPrioritizerBase, IRecordPrioritizer
 
         bool rankPrioritized = IsRankPrioritized(item);
         bool itemIsComplete = IsCompleted(item);
-        PriorityRange thisPriority = RecordEditForm.GetPriorityRange(GetPriority(item));
+        PriorityRange thisPriority = RecordBase.GetPriorityRange(GetPriority(item));
 
         ArrayList matchingNodes = new ArrayList(record1.Node.Parent.Children.Count);
         foreach (RecordNode node in record1.Node.Parent.Children)
@@ -1051,7 +1051,7 @@ public class RelatedRecordFinder : RecordPrioritizerBase, IRecordPrioritizer
             OutlineItem currNodeRef = node.Record;
 
             if (currNodeRef != record1 && AreRelated(record1, currNodeRef) &&
-                    thisPriority == RecordEditForm.GetPriorityRange(GetPriority(currNodeRef)) &&
+                    thisPriority == RecordBase.GetPriorityRange(GetPriority(currNodeRef)) &&
                     IsCompleted(currNodeRef) == itemIsComplete && IsRankPrioritized(currNodeRef) == rankPrioritized)
             {
                 bool matched = true;

@@ -75,7 +75,7 @@ public partial class TaskRecord
 {
   public override bool HasPotentialParentInCollection()
   {
-    return RecordEditForm.a(parentProjectId);
+    return RecordBase.IsSet(parentProjectId);
   }
   public override void BeginEdit()
   {
@@ -129,7 +129,7 @@ public partial class TaskRecord
         Project3 nextProject = projectRecord.ParentProject;
 
         TaskRecord potentialParent = this.GetParentProjects().a(projectRecord.ParentProjectId);
-        if (potentialParent == null && RecordEditForm.a(parentId))
+        if (potentialParent == null && RecordBase.IsSet(parentId))
           while (potentialParent == null && nextProject != null)
           {
             nextProject = nextProject.ParentProject;
@@ -144,11 +144,11 @@ public partial class TaskRecord
             }
           }
 
-        ((RecordEditForm)this).SetParent(potentialParent);
+        ((RecordBase)this).SetParent(potentialParent);
       }
       else
       {
-        ((RecordEditForm)this).SetParent(null);
+        ((RecordBase)this).SetParent(null);
       }
     }
   }
@@ -246,13 +246,13 @@ public partial class TaskRecord
   {
     get
     {
-      if (ParentCollection != null && RecordEditForm.a(parentProjectId))
+      if (ParentCollection != null && RecordBase.IsSet(parentProjectId))
         return ParentCollection.FindRecordMatchingId(parentProjectId);
       return null;
     }
     set
     {
-      ((RecordEditForm)this).SetParent(value);
+      ((RecordBase)this).SetParent(value);
     }
   }
   
@@ -354,7 +354,7 @@ public partial class TaskRecord
   {
     get
     {
-      return RecordEditForm.a(GetPriority());
+      return RecordBase.GetPriorityLabel(GetPriority(), false);
     }
     set
     {
@@ -375,11 +375,11 @@ public partial class TaskRecord
       {
         if(projectRecord.Focus)
           {
-            return RecordEditForm.a(projectRecord.GetPriority());
+            return RecordBase.GetPriorityLabel(projectRecord.GetPriority(), false);
           }else if(cachedLapPriority < 1){
             cachedLapPriority = projectRecord.GetEffectivePriority(true, true);
           }
-          return RecordEditForm.a(cachedLapPriority);
+          return RecordBase.GetPriorityLabel(cachedLapPriority, false);
       }else
         return string.Empty;
     }
@@ -583,15 +583,15 @@ public partial class TaskRecord
         }
         else
         {
-          switch (RecordEditForm.GetPriorityRange(priority))
+          switch (RecordBase.GetPriorityRange(priority))
           {
-            case PriorityRange.Critical:
+            case PriorityRange.As:
               categoryImportance = 80;
               break;
-            case PriorityRange.Urgent: 
+            case PriorityRange.Bs: 
               categoryImportance = 60;
               break;
-            case PriorityRange.Routine:
+            case PriorityRange.Cs:
               categoryImportance = 40;
               break;
             default:

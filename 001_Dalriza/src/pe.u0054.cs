@@ -5,10 +5,11 @@ using System.Net.Mail;
 using Microsoft.Office.Interop.Outlook;
 
 //------------------------------------------------------------------------
-public class GoalLinkRecords:RecordCollectionBase
+public class GoalLinkRecords:GoalChildCollection
 {
 	/// <summary>
-	/// Hands database and criteria unchanged to the base; this class adds nothing else.
+	/// The resources of a goal: hands database and criteria unchanged to the base, on the goal
+	/// resources table; this class adds nothing else.
 	/// </summary>
-	public GoalLinkRecords(PlannerDatabase database, RecordSelectCriteria criteria):base(database, criteria) {}
+	public GoalLinkRecords(PlannerDatabase database, RecordSelectCriteria criteria):base(database, criteria, DataSetBase.RecordType.GoalResourcesTable) {}
 }

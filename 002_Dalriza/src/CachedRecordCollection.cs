@@ -215,6 +215,11 @@ public abstract class CachedRecordCollection : ICollection
         return records;
     }
 
+    // The record classes select from their collections and look records up under these names too.
+    public ArrayList Select( RecordSelectCriteria aSelectCriteria ) { return SelectRecords( aSelectCriteria ); }
+    public ArrayList SelectBase( RecordSelectCriteria aSelectCriteria ) { return SelectRecords( aSelectCriteria ); }
+    public int IndexOf( GridRecord aRecord ) { return IndexOfRecord( aRecord ); }
+
 	public object SyncRoot
 	{
 		get

@@ -371,6 +371,15 @@ public class CommandEventArgs
 		get { return ValueControl; }
 	}
 
+	public IValueControl Item {
+		get { return ValueControl; }
+	}
+
+	public bool Cancel {
+		get { return handled; }
+		set { handled = value; }
+	}
+
 	public IValueControl PropertySet {
 		get { return ValueControl; }
 	}

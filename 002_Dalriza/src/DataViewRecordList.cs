@@ -64,6 +64,13 @@ public abstract class DataViewRecordList : RecordCollection
 		}
 	}
 
+	/// <summary>Fills the list from the data view the database gave it (nothing before it has one).</summary>
+	public void Initialize()
+	{
+		if (dataView != null)
+			SetDataView(dataView);
+	}
+
 	public virtual void AddSort(string fieldName, bool ascending)
 	{
 		userCriteria.AddSort(new Dalriza.Record.RecordSelectSort(fieldName, ascending));

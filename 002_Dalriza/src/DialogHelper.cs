@@ -30,6 +30,11 @@ public class DialogHelper
 		return MessageBox.Show(text, caption, buttons, icon);
 	}
 
+	public static DialogResult ShowMessage(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+	{
+		return ShowErrorMsg(text, caption, buttons, icon);
+	}
+
 	/// <summary>Fills rectangles with a two-colour gradient.</summary>
 	public class GradientPainter
 	{

@@ -8,7 +8,7 @@ using System.Reflection;
 /// table. Setting a field writes the row and marks the record dirty; the id is the row's
 /// primary key and the parent id lives in the table's parent column.
 /// </summary>
-public abstract class RecordBase : DataRowRecord
+public abstract partial class RecordBase : DataRowRecord
 {
 	private bool expanded;
 
@@ -269,9 +269,10 @@ public abstract class RecordBase : DataRowRecord
 		return false;
 	}
 
+	/// <summary>The record's priority number; a record type without priorities has none (UnprioritizedValue).</summary>
 	public virtual int GetPriority()
 	{
-		return 0;
+		return UnprioritizedValue;
 	}
 
 	/// <summary>
@@ -398,6 +399,7 @@ public abstract class RecordBase : DataRowRecord
 	public static bool IsKeyValueValid(object value) { return IsSet(value); }
 	public static bool IsValidGuid(object value) { return IsSet(value); }
 	public static bool IsIdentifier(object value) { return IsSet(value); }
+	public static bool RecordHasValidNonTransientValue(object value) { return IsSet(value); }
 	public static bool IsRecordId(object value) { return IsSet(value); }
 	public static bool IsGuidDefined(object value) { return IsSet(value); }
 	public static bool IsValidKey(object value) { return IsSet(value); }

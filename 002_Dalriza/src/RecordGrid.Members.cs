@@ -152,6 +152,12 @@ public partial class RecordGrid
 		return null;
 	}
 
+	/// <summary>The row that shows the record with the id (or the record itself).</summary>
+	public UltraGridRow FindRow(object recordOrId, RowsCollection rows, bool recursive)
+	{
+		return RowCollFindRecordRow(recordOrId, rows, recursive);
+	}
+
 	/// <summary>The row of the record, given as the record or as its id.</summary>
 	protected UltraGridRow RowCollFindRecordRow(object recordOrId, RowsCollection rows, bool recursive)
 	{

@@ -69,6 +69,18 @@ namespace Infragistics.Win
 
 		public void RemoveAt(int index) { items.RemoveAt(index); }
 		public bool Contains(ValueListItem item) { return items.Contains(item); }
+		/// <summary>Adds an item whose text is its data value's text.</summary>
+		public ValueListItem Add(object dataValue) { return Add(dataValue, dataValue != null ? dataValue.ToString() : string.Empty); }
+		/// <summary>True when an item has the data value.</summary>
+		public bool Contains(object dataValue)
+		{
+			foreach (ValueListItem item in items)
+			{
+				if (Equals(item.DataValue, dataValue))
+					return true;
+			}
+			return false;
+		}
 		public int IndexOf(ValueListItem item) { return items.IndexOf(item); }
 		public void Clear() { items.Clear(); }
 		public IEnumerator GetEnumerator() { return items.GetEnumerator(); }

@@ -171,7 +171,7 @@ public partial class AppearanceStyles
 	/// </summary>
 	public static void ApplyCellAppearance(ViewContext context, UltraGridRow row, int priority, bool isDeleted, bool emphasize, bool usePriorityColors, bool allowBold, bool isPendingPurge)
 	{
-		PriorityRange range = RecordEditForm.GetPriorityRange(priority);
+		PriorityRange range = RecordBase.GetPriorityRange(priority);
 		Appearance appearance = null;
 		// When the view hides deleted items, a deleted row is drawn as pending purge (grey italic)
 		// rather than struck through. This only shows when priority colours are on.
@@ -188,13 +188,13 @@ public partial class AppearanceStyles
 		if (usePriorityColors)
 		{
 			// Inside this branch isDeleted is always false, so only the plain and bold variants
-			// are reached. Here context must be non-null for the High to BelowNormal ranges.
+			// are reached. Here context must be non-null for the A to D ranges.
 			if (isDeleted == false && isPendingPurge == false)
 			{
 				Color color;
 				switch (range)
 				{
-					case PriorityRange.High:
+					case PriorityRange.As:
 						color = context.GetHighPriorityColor();
 						appearance = (emphasize == true && allowBold != false) ? (isDeleted ? AppearanceStyles.highBoldStrikeoutAppearance : AppearanceStyles.highBoldAppearance) : (isDeleted ? AppearanceStyles.highStrikeoutAppearance : AppearanceStyles.highAppearance);
 						// The colour comes from the view settings and is written onto the shared
@@ -203,26 +203,26 @@ public partial class AppearanceStyles
 						if (appearance.ForeColor != color)
 							appearance.ForeColor = color;
 						break;
-					case PriorityRange.AboveNormal:
+					case PriorityRange.Bs:
 						color = context.GetAboveNormalPriorityColor();
 						appearance = (emphasize == true && allowBold != false) ? (isDeleted ? AppearanceStyles.aboveNormalBoldStrikeoutAppearance : AppearanceStyles.aboveNormalBoldAppearance) : (isDeleted ? AppearanceStyles.aboveNormalStrikeoutAppearance : AppearanceStyles.aboveNormalAppearance);
 						if (appearance.ForeColor != color)
 							appearance.ForeColor = color;
 						break;
-					case PriorityRange.Normal:
+					case PriorityRange.Cs:
 						color = context.GetNormalPriorityColor();
 						appearance = (emphasize == true && allowBold != false) ? (isDeleted ? AppearanceStyles.normalBoldStrikeoutAppearance : AppearanceStyles.normalBoldAppearance) : (isDeleted ? AppearanceStyles.normalStrikeoutAppearance : AppearanceStyles.normalAppearance);
 						if (appearance.ForeColor != color)
 							appearance.ForeColor = color;
 						break;
-					case PriorityRange.BelowNormal:
+					case PriorityRange.Ds:
 						color = context.GetBelowNormalPriorityColor();
 						appearance = (emphasize == true && allowBold != false) ? (isDeleted ? AppearanceStyles.belowNormalBoldStrikeoutAppearance : AppearanceStyles.belowNormalBoldAppearance) : (isDeleted ? AppearanceStyles.belowNormalStrikeoutAppearance : AppearanceStyles.belowNormalAppearance);
 						if (appearance.ForeColor != color)
 							appearance.ForeColor = color;
 						break;
-					case PriorityRange.Low:
-						// Low priority uses Color.Empty, so the grid's inherited fore colour is
+					case PriorityRange.Unprioritized:
+						// No priority uses Color.Empty, so the grid's inherited fore colour is
 						// used.
 						color = AppearanceStyles.EmptyColor;
 						appearance = (emphasize == true && allowBold != false) ? (isDeleted ? AppearanceStyles.lowBoldStrikeoutAppearance : AppearanceStyles.lowBoldAppearance) : (isDeleted ? AppearanceStyles.lowStrikeoutAppearance : AppearanceStyles.lowAppearance);

@@ -13,5 +13,11 @@ namespace Dalriza.Record
 		Ds = 3,
 		/// <summary>None priority</summary>
 		Unprioritized = 4,
+		/// <summary>Put off until later</summary>
+		Later = 5,
+		/// <summary>To be reassessed</summary>
+		Reassess = 6,
+		/// <summary>Cancelled</summary>
+		Cancelled = 7,
 	}
 }

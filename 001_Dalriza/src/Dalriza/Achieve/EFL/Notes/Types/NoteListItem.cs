@@ -13,12 +13,12 @@ namespace Dalriza.Achieve.EFL.Notes.Types
 		public NoteListItem(PlannerDatabase otherDataRecord)
 			: base(otherDataRecord)
 		{
-            this.RecordTypeCode();
+            RecordTypeCode();
 		}
 		public NoteListItem(NoteListItem otherRecord)
 			: base(otherRecord)
 		{
-            this.RecordTypeCode();
+            RecordTypeCode();
 		}
         /// <summary>
         /// Unlike the other two constructors, this one does not call RecordTypeCode.
