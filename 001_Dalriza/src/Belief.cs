@@ -121,7 +121,7 @@ public partial class Belief : RecordBase
 			ArrayList array = db.TableOf( TableName ).SelectBase( criteria );
 			foreach( EmpoweringBelief newObject in array )
 			{
-				containedByObject = (EmpoweringBelief) doPropogateCopyDeep( newObject , StringDecoder.DecodeString( "\n;(?4.\u0018?63?<\u0013>" ), replacements );
+				containedByObject = (EmpoweringBelief) CopyDeep( newObject , StringDecoder.DecodeString( "\n;(?4.\u0018?63?<\u0013>" ), replacements );
 
 				if( containedByObject != null )
 					containedByObject.MasterParentBelief = targetObject;
@@ -494,7 +494,7 @@ public partial class Belief : RecordBase
 
 		public override IRecordTable GetTable()
 		{
-			return Database.Get( Belief.TableName );
+			return Database.TableOf( Belief.TableName );
 		}
 
 		protected override void AssociateRecord( GridRecord setRecord )

@@ -161,7 +161,7 @@ public partial class ContactBase : RecordBase
 			crit.AddFilter(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
 			foreach (Resource2 record in idb.Tables.WorkResourceIds.Select(crit))
 			{
-				Resource2 rc = (Resource2)base.GetDuplicateObject(record, ContactProperties.kContactId, duplicateHash);
+				Resource2 rc = (Resource2)base.CopyDeep(record, ContactProperties.kContactId, duplicateHash);
 				if (rc != null)
 				{
 					rc.Contact = c;
@@ -173,7 +173,7 @@ public partial class ContactBase : RecordBase
 
 			foreach (Contact record in idb.Tables.Contact.Select(crit))
 			{
-				Contact rc = (Contact)base.GetDuplicateObject(record, ContactProperties.kParentContactId, duplicateHash);
+				Contact rc = (Contact)base.CopyDeep(record, ContactProperties.kParentContactId, duplicateHash);
 				if (rc != null)
 				{
 					rc.MasterParentContact = c;
@@ -184,7 +184,7 @@ public partial class ContactBase : RecordBase
 			crit.AddFilter(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
 			foreach (Address record in idb.Tables.Address.Select(crit))
 			{
-				Address rc = (Address)base.GetDuplicateObject(record, ContactProperties.kContactId, duplicateHash);
+				Address rc = (Address)base.CopyDeep(record, ContactProperties.kContactId, duplicateHash);
 				if (rc != null)
 				{
 					rc.Contact = c;
@@ -195,7 +195,7 @@ public partial class ContactBase : RecordBase
 			crit.AddFilter(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
 			foreach (Email2 record in idb.Tables.EmailAddress.Select(crit))
 			{
-				Email2 rc = (Email2)base.GetDuplicateObject(record, ContactProperties.kContactId, duplicateHash);
+				Email2 rc = (Email2)base.CopyDeep(record, ContactProperties.kContactId, duplicateHash);
 				if (rc != null)
 				{
 					rc.Contact = c;
@@ -206,7 +206,7 @@ public partial class ContactBase : RecordBase
 			crit.AddFilter(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
 			foreach (Phone record in idb.Tables.PhoneNumber.Select(crit))
 			{
-				Phone rc = (Phone)base.GetDuplicateObject(record, ContactProperties.kContactId, duplicateHash);
+				Phone rc = (Phone)base.CopyDeep(record, ContactProperties.kContactId, duplicateHash);
 				if (rc != null)
 				{
 					rc.Contact = c;
@@ -217,7 +217,7 @@ public partial class ContactBase : RecordBase
 			crit.AddFilter(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
 			foreach (WebAddress record in idb.Tables.WebAddress.Select(crit))
 			{
-				WebAddress rc = (WebAddress)base.GetDuplicateObject(record, ContactProperties.kContactId, duplicateHash);
+				WebAddress rc = (WebAddress)base.CopyDeep(record, ContactProperties.kContactId, duplicateHash);
 				if (rc != null)
 				{
 					rc.Contact = c;
@@ -228,7 +228,7 @@ public partial class ContactBase : RecordBase
 			crit.AddFilter(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
 			foreach (ImportantDate record in idb.Tables.ContactImportantDateIds.Select(crit))
 			{
-				ImportantDate rc = (ImportantDate)base.GetDuplicateObject(record, ContactProperties.kContactId, duplicateHash);
+				ImportantDate rc = (ImportantDate)base.CopyDeep(record, ContactProperties.kContactId, duplicateHash);
 				if (rc != null)
 				{
 					rc.Contact = c;
@@ -239,7 +239,7 @@ public partial class ContactBase : RecordBase
 			crit.AddFilter(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
 			foreach (ContactDiscussion record in idb.Tables.ContactDiscussionId.Select(crit))
 			{
-				ContactDiscussion rc = (ContactDiscussion)base.GetDuplicateObject(record, ContactProperties.kContactId, duplicateHash);
+				ContactDiscussion rc = (ContactDiscussion)base.CopyDeep(record, ContactProperties.kContactId, duplicateHash);
 				if (rc != null)
 				{
 					rc.Contact = c;
@@ -250,7 +250,7 @@ public partial class ContactBase : RecordBase
 			crit.AddFilter(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
 			foreach (HistoryEntry record in idb.Tables.ContactContactHistoryIds.Select(crit))
 			{
-				HistoryEntry rc = (HistoryEntry)base.GetDuplicateObject(record, ContactProperties.kContactId, duplicateHash);
+				HistoryEntry rc = (HistoryEntry)base.CopyDeep(record, ContactProperties.kContactId, duplicateHash);
 				if (rc != null)
 				{
 					rc.Contact = c;

@@ -74,7 +74,7 @@ public class RecordGridView : ChildView
     protected override void UpdateVisualStyles()
     {
         base.UpdateVisualStyles();
-        GetViewContext().GetPoint().UpdateAppearance(m_pnlTop);
+        GetViewContext().StyleSet.ApplyToHeader(m_pnlTop);
     }
     protected override int InformationFormId
     {

@@ -282,7 +282,7 @@ public partial class ProjectGridView : ChildView
     protected override void UpdateVisualStyles()
     {
         base.UpdateVisualStyles();
-        this.ClientApplication.VisualStyleManager.ApplyHeaderStyle(this.headerPanel);
+        this.GetViewContext().StyleSet.ApplyToHeader(this.headerPanel);
     }
 
     protected override bool IsDeletingRecordWithChildren(RecordBase record)

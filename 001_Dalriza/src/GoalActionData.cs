@@ -227,7 +227,7 @@ public partial class GoalAction : global::RecordBase
 			System.Collections.ArrayList al1 = ((DataSetBase) db).Tables.GoalActions.Select(criteria1);
 			foreach (NestedGoalAction ce in al1)
 			{
-				NestedGoalAction cee = (NestedGoalAction) base.PerformDeepCopy(ce, StringDecoder.DecodeString("\n;(?4.\u001B9.354\u0013>"), prevCopy);
+				NestedGoalAction cee = (NestedGoalAction) base.CopyDeep(ce, StringDecoder.DecodeString("\n;(?4.\u001B9.354\u0013>"), prevCopy);
 				if (cee != null)
 				{
 					cee.ParentGoalAction = copyOfMe;
@@ -245,7 +245,7 @@ public partial class GoalAction : global::RecordBase
 				System.Collections.ArrayList al2 = ((DataSetBase) db).Tables.TrackingEntries.Select(criteria2);
 				foreach (TrackingEntry o in al2)
 				{
-					tr = (TrackingEntry) base.PerformDeepCopy(o, StringDecoder.DecodeString("\u001B9.354\u0013>"), prevCopy);
+					tr = (TrackingEntry) base.CopyDeep(o, StringDecoder.DecodeString("\u001B9.354\u0013>"), prevCopy);
 					if (tr != null)
 					{
 						tr.ActionId = copyOfMe.ActionId;

@@ -20,10 +20,10 @@ public partial class MetricGridForm:
     
     public override void NewItem()
     {
-        MetricTask metricTask = new MetricTask(this.n().a());
-        ProjectTaskAppointment command = new ProjectTaskAppointment(StringDecoder.DecodeString("\u0014?-z\u0017?.(39"), metricTask);
-        base.a(command);
-        base.d();
+        MetricTask metricTask = new MetricTask(this.GetViewContext().GetDatabase());
+        NewRecordAction command = new NewRecordAction(StringDecoder.DecodeString("\u0014?-z\u0017?.(39"), metricTask);
+        base.AddExecutedCommand(command);
+        base.RefreshNow();
         this.OpenRecordForm(metricTask, true);
     }
     
@@ -38,17 +38,17 @@ public partial class MetricGridForm:
         base.OnViewContainerDataLoaded(reload);
         if (!reload)
         {
-            DirtyTracker viewProperties = base.v();
+            DirtyTracker viewProperties = base.GetViewSettings();
             if (viewProperties != null)
             {
                 if (viewProperties.HasProperty(StringDecoder.DecodeString("\t*63..?(\n?(9?4.;=?")))
                 {
-                    this.csn = viewProperties.a(StringDecoder.DecodeString("\t*63..?(\n?(9?4.;=?"));
+                    this.csn = (double)viewProperties.GetProperty(StringDecoder.DecodeString("\t*63..?(\n?(9?4.;=?"));
                 }
                 
                 if (viewProperties.HasProperty(StringDecoder.DecodeString("\t25-\u0017?.(39\n?(<5(7;49?")))
                 {
-                    this.csj.Checked = viewProperties.a(StringDecoder.DecodeString("\t25-\u0017?.(39\n?(<5(7;49?"));
+                    this.csj.Checked = viewProperties.GetBool(StringDecoder.DecodeString("\t25-\u0017?.(39\n?(<5(7;49?"));
                 }
             }
             this.ApplySplitRatio();
@@ -78,7 +78,7 @@ public partial class MetricGridForm:
     protected override void SaveViewDataToDocument()
     {
         base.SaveViewDataToDocument();
-        DirtyTracker viewProperties = base.v();
+        DirtyTracker viewProperties = base.GetViewSettings();
         if (viewProperties != null)
         {
             viewProperties.SetProperty(StringDecoder.DecodeString("\t25-\u0017?.(39\n?(<5(7;49?"), this.csj.Checked, true);
@@ -114,7 +114,7 @@ public partial class MetricGridForm:
 
     protected override RecordInformationForm CreateInformationForm(object id, RecordBase form, bool isNew)
     {
-        return new DetailRecordForm(this.n(), (Guid)id, isNew);
+        return new DetailRecordForm(this.GetViewContext(), (Guid)id, isNew);
     }
 
     protected void ApplyGroupingView()
@@ -171,16 +171,16 @@ public partial class MetricGridForm:
     protected override void UpdateVisualStyles()
     {
         base.UpdateVisualStyles();
-        this.n().a().a(this.cry);
+        this.GetViewContext().StyleSet.ApplyToHeader(this.cry);
     }
     
     protected override void RowCellAppearanceHandler(object sender, NoteItemView.GridRowArgs args)
     {
         base.RowCellAppearanceHandler(sender, args);
-        MetricTask metricTask = (MetricTask)args.a();
+        MetricTask metricTask = (MetricTask)args.GetRecord();
         if (metricTask != null && args.a().Cells.Exists(StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")) && this.AllowColorInRowCellAppearance)
         {
-            args.a().Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = MetricTask.GetScheduleColor(metricTask.ScheduleStatus, this.n());
+            args.a().Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = MetricTask.GetScheduleColor(metricTask.ScheduleStatus, this.GetViewContext());
         }
     }
 
@@ -211,7 +211,7 @@ public partial class MetricGridForm:
         this.cry = new Panel();
         this.cse = new UltraCheckEditor();
         this.csd = new UltraCheckEditor();
-        this.csb = new WishesFormBase();
+        this.csb = new ChartSelectorCombo();
         this.csa = new Label();
         this.csj = new UltraCheckEditor();
         this.crz = new NoteItemView();
@@ -256,7 +256,7 @@ public partial class MetricGridForm:
         this.csd.Text = StringDecoder.DecodeString(",?");
         this.csd.UseMnemonics = true;
         this.csd.CheckedChanged += new EventHandler(this.OnGroupCheckedChanged);
-        this.csb.a(true);
+        this.csb.SetSelectorMode(true);
         this.csb.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
         this.csb.Location = new Point(56, 0);
         this.csb.Name = StringDecoder.DecodeString("7\u000C3?-\u001F>3.5(");
@@ -284,7 +284,7 @@ public partial class MetricGridForm:
         this.crz.AlphaBlendMode = AlphaBlendMode.Disabled;
         this.crz.B(true);
         this.crz.Dock = DockStyle.Fill;
-        this.crz.e(null);
+        this.crz.e((string)null);
         this.crz.Location = new Point(0, 0);
         this.crz.Name = StringDecoder.DecodeString("7\u0017?.(39\u001D(3>");
         this.crz.f(null);
@@ -323,8 +323,8 @@ public partial class MetricGridForm:
         base.Controls.Add(this.csg);
         base.Controls.Add(this.cry);
         base.Name = StringDecoder.DecodeString("\u0017?.(39)\u000C3?-");
-        this.c(StringDecoder.DecodeString("\u0017?.(39)"));
-        this.b(StringDecoder.DecodeString("\u0017?.(39"));
+        this.SetListCaption(StringDecoder.DecodeString("\u0017?.(39)"));
+        this.SetItemCaption(StringDecoder.DecodeString("\u0017?.(39"));
         base.Size = new Size(656, 488);
         this.cry.ResumeLayout(false);
         this.csb.EndInit();
@@ -348,7 +348,7 @@ public partial class MetricGridForm:
     
     private void OnRowActivated(object sender, EventArgs e)
     {
-        MetricTask data = this.crz.d(false) as MetricTask;
+        MetricTask data = this.crz.GetActiveRow(false) as MetricTask;
         this.csf.a(data);
     }
 

@@ -142,7 +142,7 @@ public partial class Objective : RecordBase
 
 			foreach ( Objective objective in records ) {
 
-				m = ( Objective ) base.CopyChild( objective, StringDecoder.DecodeString("\n;(?4.\u001580?9.3,?\u0013>"), copiedRecords );
+				m = ( Objective ) base.CopyDeep( objective, StringDecoder.DecodeString("\n;(?4.\u001580?9.3,?\u0013>"), copiedRecords );
 
 				if ( m != null ) {
 					m.MasterParentObjective = copy;

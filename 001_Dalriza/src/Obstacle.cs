@@ -107,7 +107,7 @@ public partial class Obstacle : RecordBase
 			ArrayList array = db.TableOf( TableName ).SelectBase( criteria );
 			foreach( ChildObstacle newObject in array )
 			{
-				containedByObject = (ChildObstacle) doPropogateCopyDeep( newObject , StringDecoder.DecodeString( "\n;(?4.\u00158).;96?\u0013>" ), replacements );
+				containedByObject = (ChildObstacle) CopyDeep( newObject , StringDecoder.DecodeString( "\n;(?4.\u00158).;96?\u0013>" ), replacements );
 
 				if( containedByObject != null )
 					containedByObject.ParentObstacle = targetObject;
@@ -463,7 +463,7 @@ public partial class Obstacle : RecordBase
 
 		public override IRecordTable GetTable()
 		{
-			return Database.Get( Obstacle.TableName );
+			return Database.TableOf( Obstacle.TableName );
 		}
 
 		protected override void AssociateRecord( GridRecord setRecord )

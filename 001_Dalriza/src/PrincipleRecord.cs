@@ -175,7 +175,7 @@ public partial class PrincipleRecord : RecordBase
             ArrayList children = database.AchieveCore.GuidingPrinciple.SelectBase(criteria);
             foreach (GuidingPrinciple childRecord in children)
             {
-                GuidingPrinciple copiedChildRecord = (GuidingPrinciple) CopyDeepChild(childRecord, StringDecoder.DecodeString("\n;(?4.\n(3493*6?\u0013>"), replacements);
+                GuidingPrinciple copiedChildRecord = (GuidingPrinciple) CopyDeep(childRecord, StringDecoder.DecodeString("\n;(?4.\n(3493*6?\u0013>"), replacements);
                 if (copiedChildRecord != null)
                 {
                     copiedChildRecord.MasterParentPrinciple = newParent;

@@ -16,7 +16,7 @@ public partial class ProjectStakeholder : RecordBase
   {
     m_masterProject = null;
     m_masterParentStakeholder = null;
-    database.ProjectStakeholderTable.Select(this);
+    database.ProjectStakeholderTable.InitializeRecord(this);
     if (!RecordBase.IsGuidDefined(this.StakeholderId))
     {
       this.StakeholderId = System.Guid.NewGuid();
@@ -33,7 +33,7 @@ public partial class ProjectStakeholder : RecordBase
     PlannerDatabase database = record.Database;
     if (database != null)
     {
-      database.ProjectStakeholderTable.Select(record, this);
+      database.ProjectStakeholderTable.DuplicateRecord(record, this);
       if (!RecordBase.IsGuidDefined(this.StakeholderId))
       {
         this.StakeholderId = System.Guid.NewGuid();
@@ -110,7 +110,7 @@ public partial class ProjectStakeholder : RecordBase
   /// <returns>The corresponding record or null if there is no match.</returns>
   public static ProjectStakeholder FindById(DataSetBase database, System.Guid key)
   {
-    return (ProjectStakeholder)database.ProjectStakeholderTable.Select(key);
+    return (ProjectStakeholder)database.ProjectStakeholderTable[key];
   }
 
   /// <summary>A static method that fills a list with all of the table's records that satisfy the specified criteria.</summary>
@@ -163,10 +163,10 @@ public partial class ProjectStakeholder : RecordBase
       foreach (ProjectStakeholder child in database.ProjectStakeholderTable.Select(criteria))
       {
         graphKey = StringDecoder.DecodeString("\n;(?4.\t.;1?256>?(\u0013>");
-        instance = (ProjectStakeholder)base.InitializeChild(child, graphKey, hashtable);
+        instance = (ProjectStakeholder)base.CopyDeep(child, graphKey, hashtable);
         if (instance != null)
         {
-          instance.MasterParentStakeholder = record;
+          instance.ParentStakeholderId = record.StakeholderId;
         }
       }
     }
@@ -369,7 +369,7 @@ public partial class ProjectStakeholder : RecordBase
       PlannerDatabase database = this.Database;
       if (database != null)
       {
-        m_masterProject = database.ProjectTable.Select(currentValue);
+        m_masterProject = (Project3)database.ProjectTable[currentValue];
         m_masterProjectId = currentValue;
       }
       return m_masterProject;
@@ -397,7 +397,7 @@ public partial class ProjectStakeholder : RecordBase
       PlannerDatabase database = this.Database;
       if (database != null)
       {
-        m_masterParentStakeholder = database.ProjectStakeholderTable.Select(currentValue);
+        m_masterParentStakeholder = (ProjectStakeholder)database.ProjectStakeholderTable[currentValue];
         m_masterParentStakeholderId = currentValue;
       }
       return m_masterParentStakeholder;

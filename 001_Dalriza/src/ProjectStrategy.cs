@@ -15,7 +15,7 @@ public partial class ProjectStrategy : RecordBase
   {
     m_masterProject = null;
     m_masterParentStrategy = null;
-    database.ProjectStrategyTable.Select(this);
+    database.ProjectStrategyTable.InitializeRecord(this);
     if (!RecordBase.IsGuidDefined(this.StrategyId))
     {
       this.StrategyId = System.Guid.NewGuid();
@@ -32,7 +32,7 @@ public partial class ProjectStrategy : RecordBase
     PlannerDatabase database = record.Database;
     if (database != null)
     {
-      database.ProjectStrategyTable.Select(record, this);
+      database.ProjectStrategyTable.DuplicateRecord(record, this);
       if (!RecordBase.IsGuidDefined(this.StrategyId))
       {
         this.StrategyId = System.Guid.NewGuid();
@@ -109,7 +109,7 @@ public partial class ProjectStrategy : RecordBase
   /// <returns>The corresponding record or null if there is no match.</returns>
   public static ProjectStrategy FindById(DataSetBase database, System.Guid key)
   {
-    return (ProjectStrategy)database.ProjectStrategyTable.Select(key);
+    return (ProjectStrategy)database.ProjectStrategyTable[key];
   }
 
   /// <summary>A static method that fills a list with all of the table's records that satisfy the specified criteria.</summary>
@@ -162,10 +162,10 @@ public partial class ProjectStrategy : RecordBase
       foreach (ProjectStrategy child in database.ProjectStrategyTable.Select(criteria))
       {
         graphKey = StringDecoder.DecodeString("\n;(?4.\t.(;.?=#\u0013>");
-        instance = (ProjectStrategy)base.InitializeChild(child, graphKey, hashtable);
+        instance = (ProjectStrategy)base.CopyDeep(child, graphKey, hashtable);
         if (instance != null)
         {
-          instance.MasterParentStrategy = record;
+          instance.ParentStrategyId = record.StrategyId;
         }
       }
     }
@@ -353,7 +353,7 @@ public partial class ProjectStrategy : RecordBase
       PlannerDatabase database = this.Database;
       if (database != null)
       {
-        m_masterProject = database.ProjectTable.Select(currentValue);
+        m_masterProject = (Project3)database.ProjectTable[currentValue];
         m_masterProjectId = currentValue;
       }
       return m_masterProject;
@@ -381,7 +381,7 @@ public partial class ProjectStrategy : RecordBase
       PlannerDatabase database = this.Database;
       if (database != null)
       {
-        m_masterParentStrategy = database.ProjectStrategyTable.Select(currentValue);
+        m_masterParentStrategy = (ProjectStrategy)database.ProjectStrategyTable[currentValue];
         m_masterParentStrategyId = currentValue;
       }
       return m_masterParentStrategy;

@@ -17,7 +17,7 @@ public partial class ProjectTeamRole : RecordBase
     m_masterProject = null;
     m_masterParentRole = null;
     m_masterWorkResource = null;
-    database.ProjectTeamRoleTable.Select(this);
+    database.ProjectTeamRoleTable.InitializeRecord(this);
     if (!RecordBase.IsGuidDefined(this.RoleId))
     {
       this.RoleId = System.Guid.NewGuid();
@@ -35,7 +35,7 @@ public partial class ProjectTeamRole : RecordBase
     PlannerDatabase database = record.Database;
     if (database != null)
     {
-      database.ProjectTeamRoleTable.Select(record, this);
+      database.ProjectTeamRoleTable.DuplicateRecord(record, this);
       if (!RecordBase.IsGuidDefined(this.RoleId))
       {
         this.RoleId = System.Guid.NewGuid();
@@ -65,7 +65,7 @@ public partial class ProjectTeamRole : RecordBase
   /// <returns>The new copy.</returns>
   public override RecordBase CopyShallow()
   {
-    TeamRole2 record = new TeamRole2((TeamRole2)this);
+    ProjectTeamRole record = new ProjectTeamRole((ProjectTeamRole)this);
     return record;
   }
 
@@ -80,7 +80,7 @@ public partial class ProjectTeamRole : RecordBase
       hashtable = new System.Collections.Hashtable();
     }
     RecordBase record = this.CopyShallow();
-    this.InitializeChildRelationships((TeamRole2)record, hashtable);
+    this.InitializeChildRelationships((ProjectTeamRole)record, hashtable);
     return record;
   }
 
@@ -111,9 +111,9 @@ public partial class ProjectTeamRole : RecordBase
   /// <param name="database">The database containing the data to be selected.</param>
   /// <param name="key">The record primary key.</param>
   /// <returns>The corresponding record or null if there is no match.</returns>
-  public static TeamRole2 FindById(DataSetBase database, System.Guid key)
+  public static ProjectTeamRole FindById(DataSetBase database, System.Guid key)
   {
-    return (TeamRole2)database.ProjectTeamRoleTable.Select(key);
+    return (ProjectTeamRole)database.ProjectTeamRoleTable[key];
   }
 
   /// <summary>A static method that fills a list with all of the table's records that satisfy the specified criteria.</summary>
@@ -153,7 +153,7 @@ public partial class ProjectTeamRole : RecordBase
   /// <summary>A method that copies child relationships.</summary>
   /// <param name="record">The copied record information is returned here.</param>
   /// <param name="hashtable">A table of records that have already been copied.</param>
-  private void InitializeChildRelationships(TeamRole2 record, System.Collections.Hashtable hashtable)
+  private void InitializeChildRelationships(ProjectTeamRole record, System.Collections.Hashtable hashtable)
   {
     // copy the ChildRoles relationships
     PlannerDatabase database = this.Database;
@@ -162,14 +162,14 @@ public partial class ProjectTeamRole : RecordBase
       RecordSelectCriteria criteria = new RecordSelectCriteria(true);
       criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equal, this.RecordId);
       string graphKey;
-      TeamRole2 instance;
-      foreach (TeamRole2 child in database.ProjectTeamRoleTable.Select(criteria))
+      ProjectTeamRole instance;
+      foreach (ProjectTeamRole child in database.ProjectTeamRoleTable.Select(criteria))
       {
         graphKey = StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>");
-        instance = (TeamRole2)base.InitializeChild(child, graphKey, hashtable);
+        instance = (ProjectTeamRole)base.CopyDeep(child, graphKey, hashtable);
         if (instance != null)
         {
-          instance.MasterParentRole = record;
+          instance.ParentRoleId = record.RoleId;
         }
       }
     }
@@ -305,7 +305,7 @@ public partial class ProjectTeamRole : RecordBase
 
   /// <summary>A property giving access to the record's parent.</summary>
   /// <remarks>Use this property when the record already belongs to the hierarchy and its parent must change.</remarks>
-  public virtual TeamRole2 ParentProjectTeamRole
+  public virtual ProjectTeamRole ParentProjectTeamRole
   {
     get
     {
@@ -372,7 +372,7 @@ public partial class ProjectTeamRole : RecordBase
       PlannerDatabase database = this.Database;
       if (database != null)
       {
-        m_masterProject = database.ProjectTable.Select(currentValue);
+        m_masterProject = (Project3)database.ProjectTable[currentValue];
         m_masterProjectId = currentValue;
       }
       return m_masterProject;
@@ -381,7 +381,7 @@ public partial class ProjectTeamRole : RecordBase
 
 
   /// <remarks>This method caches and returns the related record.</remarks>
-  public virtual TeamRole2 MasterParentRole
+  public virtual ProjectTeamRole MasterParentRole
   {
     get
     {
@@ -400,7 +400,7 @@ public partial class ProjectTeamRole : RecordBase
       PlannerDatabase database = this.Database;
       if (database != null)
       {
-        m_masterParentRole = database.ProjectTeamRoleTable.Select(currentValue);
+        m_masterParentRole = (ProjectTeamRole)database.ProjectTeamRoleTable[currentValue];
         m_masterParentRoleId = currentValue;
       }
       return m_masterParentRole;
@@ -428,7 +428,7 @@ public partial class ProjectTeamRole : RecordBase
       PlannerDatabase database = this.Database;
       if (database != null)
       {
-        m_masterWorkResource = database.WorkResourceTable.Select(currentValue);
+        m_masterWorkResource = (Resource2)database.WorkResourceTable[currentValue];
         m_masterWorkResourceId = currentValue;
       }
       return m_masterWorkResource;
@@ -663,7 +663,7 @@ public partial class ProjectTeamRole : RecordBase
     /// <param name="record">The record being added.</param>
     protected override void AssociateRecord(GridRecord record)
     {
-      TeamRole2 derivedRecord = (TeamRole2)record;
+      ProjectTeamRole derivedRecord = (ProjectTeamRole)record;
       derivedRecord.ParentRoleId = m_parentProjectTeamRole.RoleId;
       this.InvalidateCache();
     }

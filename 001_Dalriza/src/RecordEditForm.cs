@@ -125,7 +125,7 @@ public partial class ResultAreaBase : RecordBase
             TaskRecord referenceCheck;
             foreach (TaskRecord task in ((DataSetBase)database).a().a().a(criteria))
             {
-                referenceCheck = (TaskRecord) base.a(task, StringDecoder.DecodeString("\b?)/6.\u001B(?;\u0013>"), copies);
+                referenceCheck = (TaskRecord) base.CopyDeep(task, StringDecoder.DecodeString("\b?)/6.\u001B(?;\u0013>"), copies);
                 if (referenceCheck != null)
                     referenceCheck.DirectResultArea = instance;
             }
@@ -139,7 +139,7 @@ public partial class ResultAreaBase : RecordBase
                 criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\b?)/6.\u001B(?;\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId);
                 foreach (ResultArea child in ((DataSetBase)database).a().a().a(criteria))
                 {
-                    childArea = (ResultArea) base.a(child, StringDecoder.DecodeString("\n;(?4.\b?)/6.\u001B(?;\u0013>"), copies);
+                    childArea = (ResultArea) base.CopyDeep(child, StringDecoder.DecodeString("\n;(?4.\b?)/6.\u001B(?;\u0013>"), copies);
                     if (childArea != null)
                         childArea.ParentResultArea = instance;
                 }
@@ -147,7 +147,7 @@ public partial class ResultAreaBase : RecordBase
                 criteria.AddFilter(StringDecoder.DecodeString("\b?)/6.\u001B(?;\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId);
                 foreach (ResultAreaWish wish in ((DataSetBase)database).a().a().a(criteria))
                 {
-                    foundRecord = (ResultAreaWish) base.a(wish, StringDecoder.DecodeString("\b?)/6.\u001B(?;\u0013>"), copies);
+                    foundRecord = (ResultAreaWish) base.CopyDeep(wish, StringDecoder.DecodeString("\b?)/6.\u001B(?;\u0013>"), copies);
                     if (foundRecord != null)
                         foundRecord.ResultArea = instance;
                 }
@@ -155,7 +155,7 @@ public partial class ResultAreaBase : RecordBase
                 criteria.AddFilter(StringDecoder.DecodeString("\b?)/6.\u001B(?;\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId);
                 foreach (ImpactSummary summary in ((DataSetBase)database).a().a().a(criteria))
                 {
-                    criterion = (ImpactSummary) base.a(summary, StringDecoder.DecodeString("\b?)/6.\u001B(?;\u0013>"), copies);
+                    criterion = (ImpactSummary) base.CopyDeep(summary, StringDecoder.DecodeString("\b?)/6.\u001B(?;\u0013>"), copies);
                     if (criterion != null)
                         criterion.ResultArea = instance;
                 }
@@ -163,7 +163,7 @@ public partial class ResultAreaBase : RecordBase
                 criteria.AddFilter(StringDecoder.DecodeString("\b?)/6.\u001B(?;\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId);
                 foreach (RootGuidingPrinciple principle in ((DataSetBase)database).a().a().a(criteria))
                 {
-                    reference = (RootGuidingPrinciple) base.a(principle, StringDecoder.DecodeString("\b?)/6.\u001B(?;\u0013>"), copies);
+                    reference = (RootGuidingPrinciple) base.CopyDeep(principle, StringDecoder.DecodeString("\b?)/6.\u001B(?;\u0013>"), copies);
                     if (reference != null)
                         reference.ResultArea = instance;
                 }

@@ -219,7 +219,7 @@ public partial class Risk : RecordBase
             Risk childCopy;
             foreach (Risk child in ((DataSetBase)database).Risks.Select(criteria))
             {
-                childCopy = (Risk)CopyChildDeep(child, StringDecoder.DecodeString("\n;(?4.\u00083)1\u0013>"), refTable);
+                childCopy = (Risk)CopyDeep(child, StringDecoder.DecodeString("\n;(?4.\u00083)1\u0013>"), refTable);
                 if (childCopy != null)
                 {
                     childCopy.MasterParentRisk = copy;

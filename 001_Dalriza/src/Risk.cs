@@ -237,7 +237,7 @@ public partial class Risk : RecordBase
 
 			foreach ( ItemRecord Risk in records ) {
 
-				m = ( ItemRecord ) base.CopyChild( Risk, StringDecoder.DecodeString("\n;(?4.\u00083)1\u0013>"), copiedRecords );
+				m = ( ItemRecord ) base.CopyDeep( Risk, StringDecoder.DecodeString("\n;(?4.\u00083)1\u0013>"), copiedRecords );
 
 				if ( m != null ) {
 					m.MasterParentRisk = copy;

@@ -198,7 +198,7 @@ public partial class ScheduleModel
 	{
 		PriorityRange pr = RecordBase.GetPriorityRange( priority );
 		bool isSpecified = RecordBase.IsSpecial( priority );
-		int value = (int)RecordBase.GetValue( priority );
+		int value = (int)RecordBase.GetPriorityRank( priority );
 
 		// specificPriority only grows. Callers pass it by ref through the whole project and area
 		// chain, so it ends as the highest specified priority seen.

@@ -1001,7 +1001,7 @@ public partial class TimeChartRecord : RecordBase
 			criteria.AddFilter (TimeChartAreaColumnName.TimeChartId, RecordFilterOperator.Equal, RecordId);
 			foreach (TimeChartAreaEntry source in ((DataSetBase)recDb).RecordInfo.TimeChartAreaTable.GetRecords (criteria))
 			{
-				TimeChartAreaEntry copy = (TimeChartAreaEntry)base.GetCopy (source, TimeChartAreaColumnName.TimeChartId, trackedReferences);
+				TimeChartAreaEntry copy = (TimeChartAreaEntry)base.CopyDeep (source, TimeChartAreaColumnName.TimeChartId, trackedReferences);
 				if (copy != null)
 					copy.TimeChart = dest;
 			}

@@ -219,7 +219,7 @@ public partial class Stakeholder : RecordBase
             ProjectItem childCopy;
             foreach (ProjectItem child in ((DataSetBase)database).ProjectStakeholders.Select(criteria))
             {
-                childCopy = (ProjectItem)CopyChildDeep(child, StringDecoder.DecodeString("\n;(?4.\t.;1?256>?(\u0013>"), refTable);
+                childCopy = (ProjectItem)CopyDeep(child, StringDecoder.DecodeString("\n;(?4.\t.;1?256>?(\u0013>"), refTable);
                 if (childCopy != null)
                 {
                     childCopy.MasterParentStakeholder = copy;

@@ -219,7 +219,7 @@ public partial class Strategy : RecordBase
             StrategyEntity childCopy;
             foreach (StrategyEntity child in ((DataSetBase)database).Strategies.Select(criteria))
             {
-                childCopy = (StrategyEntity)CopyChildDeep(child, StringDecoder.DecodeString("\n;(?4.\t.(;.?=#\u0013>"), refTable);
+                childCopy = (StrategyEntity)CopyDeep(child, StringDecoder.DecodeString("\n;(?4.\t.(;.?=#\u0013>"), refTable);
                 if (childCopy != null)
                 {
                     childCopy.MasterParentStrategy = copy;

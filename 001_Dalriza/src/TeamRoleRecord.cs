@@ -176,7 +176,7 @@ public partial class TeamRoleRecord : RecordBase
             ArrayList children = database.AchieveCore.Role.SelectBase(criteria);
             foreach (TeamRole2 childRecord in children)
             {
-                TeamRole2 copiedChildRecord = (TeamRole2) CopyDeepChild(childRecord, StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), replacements);
+                TeamRole2 copiedChildRecord = (TeamRole2) CopyDeep(childRecord, StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), replacements);
                 if (copiedChildRecord != null)
                 {
                     copiedChildRecord.MasterParentRole = newParent;

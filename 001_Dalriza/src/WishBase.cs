@@ -73,7 +73,7 @@ public partial class WishBase : RecordBase
 			DreamEditData childCopy;
 			foreach (DreamEditData child in ((DataSetBase)database).Model.Wishes.Select(criteria))
 			{
-				childCopy = (DreamEditData)base.CopyChildRecord(child, StringDecoder.DecodeString("\n;(?4.\r3)2\u0013>"), htbl);
+				childCopy = (DreamEditData)base.CopyDeep(child, StringDecoder.DecodeString("\n;(?4.\r3)2\u0013>"), htbl);
 				if (childCopy != null)
 					childCopy.MasterParentWish = copy;
 			}

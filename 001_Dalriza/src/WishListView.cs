@@ -64,7 +64,7 @@ public class WishListView : ChildView
     protected override void UpdateVisualStyles()
     {
         base.UpdateVisualStyles();
-        GetViewContext().GetDatabase().ApplyVisualStyles(PanelFilters);
+        GetViewContext().StyleSet.ApplyToHeader(PanelFilters);
     }
 
     #endregion
