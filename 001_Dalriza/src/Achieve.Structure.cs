@@ -133,21 +133,21 @@ public partial class AppointmentForm {
 
 public partial class AppointmentRecord : RecordBase {
     public static Appointment GetAppointmentById(DataSetBase db, System.Guid recordId) {
-        return db.GetTables().GetAppointmentTable().Find(recordId);
+        return (Appointment)db.TableOf(DataSetBase.RecordType.AppointmentsTable)[recordId];
     }
 
     public static Appointment[] GetAppointmentsByCriteria(DataSetBase db, Dalriza.Record.RecordSelectCriteria criteria) {
-        return db.GetTables().GetAppointmentTable().Select(criteria);
+        return (Appointment[])db.TableOf(DataSetBase.RecordType.AppointmentsTable).Select(criteria).ToArray(typeof(Appointment));
     }
 
     public override System.Reflection.PropertyInfo GetProperty(string name) {
         PlannerDatabase db = Database;
-        return db.GetTables().GetAppointmentTable().GetProperty(name);
+        return db.TableOf(DataSetBase.RecordType.AppointmentsTable).GetPropertyInfo(name);
     }
 
     public override System.Reflection.PropertyInfo[] GetProperties(params string[] names) {
         PlannerDatabase db = Database;
-        return db.GetTables().GetAppointmentTable().GetProperties(names);
+        return db.TableOf(DataSetBase.RecordType.AppointmentsTable).GetPropertyInfo(names);
     }
 
     /// <summary>
@@ -179,7 +179,7 @@ public partial class AppointmentRecord : RecordBase {
         if (set != null) {
             PlannerDatabase db = (PlannerDatabase) ((System.Collections.Hashtable) set.ExtendedProperties)[StringDecoder.DecodeString("\u001E;.;8;)?")];
             if (db != null) {
-                SetDatabaseTable((RecordTable) db.GetTables().GetAppointmentTable());
+                SetDatabaseTable(db.TableOf(DataSetBase.RecordType.AppointmentsTable));
             }
         }
     }
@@ -627,7 +627,7 @@ public partial class AppointmentRecord : RecordBase {
             }
             PlannerDatabase db = Database;
             if (db != null) {
-                _label = db.GetTables().GetLabelTable().Find(dbParentId);
+                _label = (ColoredLabelRecord)db.TableOf(DataSetBase.RecordType.LabelsTable)[dbParentId];
                 _labelDbParentId = dbParentId;
             }
             return _label;
@@ -646,7 +646,7 @@ public partial class AppointmentRecord : RecordBase {
             }
             PlannerDatabase db = Database;
             if (db != null) {
-                _projectAppointment = db.GetTables().GetProjectTable().Find(dbParentId);
+                _projectAppointment = (Project3)db.MasterProjects[dbParentId];
                 _projectAppointmentDbParentId = dbParentId;
             }
             return _projectAppointment;
@@ -665,7 +665,7 @@ public partial class AppointmentRecord : RecordBase {
             }
             PlannerDatabase db = Database;
             if (db != null) {
-                _recurrenceAppointment = db.GetTables().GetRecurrenceTable().Find(dbParentId);
+                _recurrenceAppointment = (RecurringAppointment)db.TableOf(DataSetBase.RecordType.AppointmentRecurrenceTable)[dbParentId];
                 _recurrenceAppointmentDbParentId = dbParentId;
             }
             return _recurrenceAppointment;
@@ -721,8 +721,8 @@ public partial class Appointment : AppointmentRecord {
 
 
     public static new EventId GetRowValue(System.Data.DataRow row) {
-        PlannerDatabase db = DataSetBase.GetDatabase(row.Table.DataSet);
-        Appointment appointment = db.GetTables().GetAppointmentTable().GetRecord(row);
+        PlannerDatabase db = DataSetBase.GetRootFromDataSet(row.Table.DataSet);
+        Appointment appointment = (Appointment)db.TableOf(DataSetBase.RecordType.AppointmentsTable).GetRecordForRow(row);
         return new EventId(appointment.AppointmentId);
     }
 
@@ -1122,21 +1122,21 @@ public partial class TimeChartAppointment : CalendarAppointment {
 
 public partial class DeletionRecord : RecordBase {
     public static DeletionEntry GetDeletionById(DataSetBase db, System.Guid recordId) {
-        return db.GetTables().GetDeletionTable().Find(recordId);
+        return (DeletionEntry)db.TableOf(DataSetBase.RecordType.AppointmentRecurrenceDeletionsTable)[recordId];
     }
 
     public static DeletionEntry[] GetDeletionsByCriteria(DataSetBase db, Dalriza.Record.RecordSelectCriteria criteria) {
-        return db.GetTables().GetDeletionTable().Select(criteria);
+        return (DeletionEntry[])db.TableOf(DataSetBase.RecordType.AppointmentRecurrenceDeletionsTable).Select(criteria).ToArray(typeof(DeletionEntry));
     }
 
     public override System.Reflection.PropertyInfo GetProperty(string name) {
         PlannerDatabase db = Database;
-        return db.GetTables().GetDeletionTable().GetProperty(name);
+        return db.TableOf(DataSetBase.RecordType.AppointmentRecurrenceDeletionsTable).GetPropertyInfo(name);
     }
 
     public override System.Reflection.PropertyInfo[] GetProperties(params string[] names) {
         PlannerDatabase db = Database;
-        return db.GetTables().GetDeletionTable().GetProperties(names);
+        return db.TableOf(DataSetBase.RecordType.AppointmentRecurrenceDeletionsTable).GetPropertyInfo(names);
     }
 
     /// <summary>
@@ -1168,7 +1168,7 @@ public partial class DeletionRecord : RecordBase {
         if (set != null) {
             PlannerDatabase db = (PlannerDatabase) ((System.Collections.Hashtable) set.ExtendedProperties)[StringDecoder.DecodeString("\u001E;.;8;)?")];
             if (db != null) {
-                SetDatabaseTable((RecordTable) db.GetTables().GetDeletionTable());
+                SetDatabaseTable(db.TableOf(DataSetBase.RecordType.AppointmentRecurrenceDeletionsTable));
             }
         }
     }
@@ -1210,7 +1210,7 @@ public partial class DeletionRecord : RecordBase {
             }
             PlannerDatabase db = Database;
             if (db != null) {
-                _recurrence = db.GetTables().GetRecurrenceTable().Find(dbParentId);
+                _recurrence = (RecurringAppointment)db.TableOf(DataSetBase.RecordType.AppointmentRecurrenceTable)[dbParentId];
                 _recurrenceDbParentId = dbParentId;
             }
             return _recurrence;

@@ -20,6 +20,31 @@ public partial class AppointmentCalendarForm
 		Controls.Add(calendarView);
 	}
 
+	/// <summary>Fills a time chart picker with the time charts of the data file; the chart chosen stays chosen.</summary>
+	protected void FillTimeChartPicker(ChartSelectorCombo picker)
+	{
+		object chosen = picker.GetSelectedValue();
+		picker.Items.Clear();
+		if (GetMainDatabase() != null)
+		{
+			foreach (TimeChartRecord chart in new TimeChartList(GetMainDatabase(), null).ToArrayList())
+				picker.Items.Add(chart.RecordId, chart.RecordDisplayName);
+		}
+		if (chosen != null)
+			picker.SelectMatchingItem(chosen, 0);
+	}
+
+	/// <summary>Opens the appointment or event (an item of the scheduler) in its form.</summary>
+	protected virtual void OpenItem(object item)
+	{
+		TimeChartAppointment appointment = item as TimeChartAppointment;
+		AppointmentEvent calendarEvent = item as AppointmentEvent;
+		if (appointment != null)
+			OpenAppointment(appointment, false);
+		else if (calendarEvent != null)
+			OpenEvent(calendarEvent, false);
+	}
+
 	/// <summary>Opens the form of the appointment; with modifyMode a recurring one opens as its series.</summary>
 	protected virtual void ShowAppointmentInformationForm(EventId appointmentId, Appointment appointment, DateTime start, DateTime end, bool modifyMode)
 	{

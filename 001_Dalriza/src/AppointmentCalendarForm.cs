@@ -235,7 +235,7 @@ public partial class AppointmentCalendarForm : TimesheetForm.WeekPage
 		EditTimeChart( newTimeChart.TimeChartId );
 
 		// Create a command for the new TimeChart
-		ProjectTaskAppointment context = new ProjectTaskAppointment(
+		NewRecordAction context = new NewRecordAction(
 			StringDecoder.DecodeString( "\u0014?-z\u000E37?z\u00192;(." ),
 			newTimeChart );
 		base.CreateCommand( context );
@@ -263,7 +263,7 @@ public partial class AppointmentCalendarForm : TimesheetForm.WeekPage
 
 	private void OpenSelectedAppointment(object sender, EventArgs e)
 	{
-		base.OpenItem( ( ( IAppointmentBinding )appointmentView ).GetSelectedItem() );
+		this.OpenItem( ( ( IAppointmentBinding )appointmentView ).GetSelectedItem() );
 	}
 
 	#endregion Document event handlers

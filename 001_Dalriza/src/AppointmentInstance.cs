@@ -63,7 +63,7 @@ public class AppointmentInstance : CalendarEventBase
                 SetEndDate(m_evt.EndDateTime, true);
 
             if (IsRecurring)
-                AdjustInstanceDate(GetEventId().GetDate());
+                AdjustInstanceDate(GetEventId().InstanceStartDate);
 
             SetText(m_evt.Subject);
         }
@@ -187,7 +187,7 @@ public class AppointmentInstance : CalendarEventBase
         get
         {
             if (m_evt.IsValid)
-                return SubjectAppointment.BuildDisplayText(base.DisplayText, m_evt.MasterProject, m_evt.AssociatedTask, m_evt.Location);
+                return SubjectAppointment.FormatDisplayText(base.DisplayText, m_evt.MasterProject, m_evt.AssociatedTask, m_evt.Location);
 
             return String.Empty;
         }

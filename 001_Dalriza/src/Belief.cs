@@ -284,6 +284,10 @@ public partial class Belief : RecordBase
 			}
 			return fieldParentGoal;
 		}
+		set
+		{
+			GoalId = value != null ? value.GoalId : Guid.Empty;
+		}
 	}
 
 	public virtual EmpoweringBelief MasterParentBelief

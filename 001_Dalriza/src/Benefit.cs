@@ -206,6 +206,10 @@ public partial class Benefit:
 			}
 			return masterGoal;
 		}
+		set
+		{
+			GoalId = value != null ? value.GoalId : Guid.Empty;
+		}
 	}
 
 	public virtual BenefitRecord MasterParentBenefit {

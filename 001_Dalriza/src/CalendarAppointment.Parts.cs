@@ -20,6 +20,15 @@ public partial class ProjectAppointment
 {
 	// The project commitment the block schedules.
 	private TaskRecord project;
+
+	/// <summary>A new block of the commitment from start to end (to be placed on the calendar).</summary>
+	public ProjectAppointment(TaskRecord project, DateTime start, DateTime end) : base(new EventId(Guid.NewGuid(), start))
+	{
+		this.project = project;
+		SetStartDateTime(start, false);
+		SetEndDateTime(end, true);
+		Update();
+	}
 }
 
 public partial class ScheduleAppointment

@@ -77,7 +77,7 @@ using System.Windows.Forms;
             }
         }
 
-        public virtual HatchStyle HatchStyle {
+        public override HatchStyle HatchStyle {
             set {
                 HatchStyleText = value.ToString();
             }

@@ -200,6 +200,14 @@ public abstract partial class DataSetBase
 		}
 
 		/// <summary>
+		/// The record that stands for a row of this table.
+		/// </summary>
+		public GridRecord GetRecordForRow(DataRow row)
+		{
+			return this.GetBaseRecord(row, false);
+		}
+
+		/// <summary>
 		/// Points a record list at this table: a view over the table's rows that the criteria
 		/// (when given) filter.
 		/// </summary>

@@ -480,7 +480,7 @@ public partial class PlannerDatabase : DataSetBase
 		RegisterRecordClass(RecordType.AppointmentRecurrenceTable, typeof(RecurringAppointment));
 		RegisterRecordClass(RecordType.LabelsTable, typeof(ColoredLabelRecord));
 		RegisterRecordClass(RecordType.LabelDataTable, typeof(ColorStyle));
-		RegisterRecordClass(RecordType.TimeChartsTable, typeof(TimeChartRecord));
+		RegisterRecordClass(RecordType.TimeChartsTable, typeof(TimeChartEntry));
 		RegisterRecordClass(RecordType.TimeChartAreasTable, typeof(TimeChartBar));
 		RegisterRecordClass(RecordType.NoteItemsTable, typeof(NoteItem));
 		RegisterRecordClass(RecordType.ImagesTable, typeof(ImageRecord));

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinToolbars;
 
-public class DocumentViewForm : ToolbarDocumentForm, IModelViewContainer
+public partial class DocumentViewForm : ToolbarDocumentForm, IModelViewContainer
 {
     private System.ComponentModel.Container components;
     private UltraToolbarsManager ultraToolbarsManager;

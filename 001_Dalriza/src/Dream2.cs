@@ -22,7 +22,7 @@ public partial class Dream2 : RecordBase
 	{
 		_dreamResultArea = null;
 		_dreamMasterParent = null;
-		database.HasParentRoot.DreamRelator.InitializeRecord(this);
+		database.TableOf(DataSetBase.RecordType.DreamsTable).InitializeRecord(this);
 		// if DreamId has not been defined, structure hasn't been validated //
 		if(!RecordBase.IsValidId(DreamId))
 		{
@@ -42,7 +42,7 @@ public partial class Dream2 : RecordBase
 
 		if (tempDatabase != null)
 		{
-			((DataSetBase)tempDatabase).HasParentRoot.RecordCopier.CopyToNewObject(dreamSource, this);
+			((DataSetBase)tempDatabase).TableOf(DataSetBase.RecordType.DreamsTable).DuplicateRecord(dreamSource, this);
 		}
 		else
 		{
@@ -215,13 +215,13 @@ public partial class Dream2 : RecordBase
 	/// <summary></summary>
 	public static DreamGoal GetDreamById(DataSetBase database, Guid dreamId)
 	{
-		return database.HasParentRoot.DreamRelator.Select(dreamId);
+		return (DreamGoal)database.TableOf(DataSetBase.RecordType.DreamsTable)[dreamId];
 	}
 
 	/// <summary></summary>
 	public static ArrayList SelectDreams(DataSetBase database, RecordSelectCriteria criteria)
 	{
-		return database.HasParentRoot.DreamRelator.Select(criteria);
+		return database.TableOf(DataSetBase.RecordType.DreamsTable).Select(criteria);
 	}
 
 	/// <summary></summary>
@@ -268,7 +268,7 @@ public partial class Dream2 : RecordBase
 
 			criteria = new RecordSelectCriteria(true);
 			criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u001E(?;7\u0013>"), RecordFilterOperator.Equal, RecordId);
-			foreach (DreamGoal subDream in ((DataSetBase)database).HasParentRoot.DreamRelator.Select(criteria))
+			foreach (DreamGoal subDream in ((DataSetBase)database).TableOf(DataSetBase.RecordType.DreamsTable).Select(criteria))
 			{
 				DreamGoal newDream = (DreamGoal)base.CopyDeep(subDream, StringDecoder.DecodeString("\n;(?4.\u001E(?;7\u0013>"), hashtable);
 				if (newDream != null)
@@ -281,7 +281,7 @@ public partial class Dream2 : RecordBase
 
 			criteria = new RecordSelectCriteria(true);
 			criteria.AddFilter(StringDecoder.DecodeString("\u001E(?;7\u0013>"), RecordFilterOperator.Equal, RecordId);
-			foreach (ImpactSummary harvestImpact in ((DataSetBase)database).HasParentRoot.DreamImpactRelator.Select(criteria))
+			foreach (ImpactSummary harvestImpact in ((DataSetBase)database).TableOf(DataSetBase.RecordType.DreamImpactsTable).Select(criteria))
 			{
 				ImpactSummary newImpact = (ImpactSummary)base.CopyDeep(harvestImpact, StringDecoder.DecodeString("\u001E(?;7\u0013>"), hashtable);
 				if (newImpact != null)
@@ -294,7 +294,7 @@ public partial class Dream2 : RecordBase
 
 			criteria = new RecordSelectCriteria(true);
 			criteria.AddFilter(StringDecoder.DecodeString("\u001E(?;7\u0013>"), RecordFilterOperator.Equal, RecordId);
-			foreach (RoleDetail harvestTeamMember in ((DataSetBase)database).HasParentRoot.DreamTeamMemberRelator.Select(criteria))
+			foreach (RoleDetail harvestTeamMember in ((DataSetBase)database).TableOf(DataSetBase.RecordType.DreamTeamTable).Select(criteria))
 			{
 				RoleDetail newTeamMember = (RoleDetail)base.CopyDeep(harvestTeamMember, StringDecoder.DecodeString("\u001E(?;7\u0013>"), hashtable);
 				if (newTeamMember != null)
@@ -399,7 +399,7 @@ public partial class Dream2 : RecordBase
 			PlannerDatabase database = (PlannerDatabase) dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if (database != null)
 			{
-				SetDatabaseTable(((DataSetBase)database).HasParentRoot.DreamRelator);
+				SetDatabaseTable(((DataSetBase)database).TableOf(DataSetBase.RecordType.DreamsTable));
 			}
 		}
 	}
@@ -474,7 +474,7 @@ public partial class Dream2 : RecordBase
 		}
 		get
 		{
-			return _parentDream;
+			return MasterParentDream;
 		}
 	}
 
@@ -530,7 +530,7 @@ public partial class Dream2 : RecordBase
 			PlannerDatabase database = Database;
 			if (database != null)
 			{
-				_dreamResultArea = ((DataSetBase)database).HasParentRoot.ResultAreaRelator.Select(currentId);
+				_dreamResultArea = (ResultArea)((DataSetBase)database).TableOf(DataSetBase.RecordType.ResultAreasTable)[currentId];
 				_dreamResultAreaId = currentId;
 			}
 
@@ -561,7 +561,7 @@ public partial class Dream2 : RecordBase
 			PlannerDatabase tempDatabase = Database;
 			if (tempDatabase != null)
 			{
-				_dreamMasterParent = ((DataSetBase)tempDatabase).HasParentRoot.DreamRelator.Select(currentParentDreamId);
+				_dreamMasterParent = (DreamGoal)((DataSetBase)tempDatabase).TableOf(DataSetBase.RecordType.DreamsTable)[currentParentDreamId];
 				cachedMasterParentDreamId = currentParentDreamId;
 			}
 
@@ -769,7 +769,7 @@ public partial class Dream2 : RecordBase
 		/// <summary></summary>
 		public override IRecordTable GetTable()
 		{
-			return _database.HasParentRoot.DreamRelator;
+			return _database.TableOf(DataSetBase.RecordType.DreamsTable);
 		}
 
 		/// <summary></summary>
@@ -807,7 +807,7 @@ public partial class Dream2 : RecordBase
 		/// <summary></summary>
 		public override IRecordTable GetTable()
 		{
-			return _database.HasParentRoot.DreamImpactRelator;
+			return _database.TableOf(DataSetBase.RecordType.DreamImpactsTable);
 		}
 
 		/// <summary></summary>
@@ -845,7 +845,7 @@ public partial class Dream2 : RecordBase
 		/// <summary></summary>
 		public override IRecordTable GetTable()
 		{
-			return _database.HasParentRoot.DreamTeamMemberRelator;
+			return _database.TableOf(DataSetBase.RecordType.DreamTeamTable);
 		}
 
 		/// <summary></summary>

@@ -80,8 +80,8 @@ public class DreamGoal : Dream2
 		foreach (ImpactSummary impact in this.DreamImpacts)
 		{
 			stringBuilder.Append(impact.FormatSummary());
-			stringBuilder.Append(SyncItemRecord.LineSeparator);
-			stringBuilder.Append(SyncItemRecord.LineSeparator);
+			stringBuilder.Append(System.Environment.NewLine);
+			stringBuilder.Append(System.Environment.NewLine);
 		}
 		return stringBuilder.ToString();
 

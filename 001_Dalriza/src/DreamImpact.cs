@@ -3,7 +3,7 @@ using System.Collections;
 using System.Data;
 using Dalriza.Record;
 
-public class DreamImpact : RecordBase 
+public partial class DreamImpact : RecordBase 
 {
 	private GoalDream cachedMasterDream;
 	private object cachedMasterDreamId;
@@ -17,7 +17,7 @@ public class DreamImpact : RecordBase
 	{
 		cachedMasterDream = null;
 		cachedResultArea = null;
-		db.Tables.DreamImpact.InitializeNewRecord(this);
+		db.TableOf(DataSetBase.RecordType.DreamImpactsTable).InitializeRecord(this);
 		if (!RecordBase.IsValidId(ImpactId)) {
 			ImpactId = Guid.NewGuid();
 		}
@@ -29,7 +29,7 @@ public class DreamImpact : RecordBase
 		cachedResultArea = null;
 		DataSetBase db = (DataSetBase)source.Database;
 		if (db != null) {
-			db.Tables.DreamImpact.CopyRecord(source, this);
+			db.TableOf(DataSetBase.RecordType.DreamImpactsTable).DuplicateRecord(source, this);
 			if (!RecordBase.IsValidId(ImpactId)) {
 				ImpactId = Guid.NewGuid();
 			}
@@ -84,11 +84,11 @@ public class DreamImpact : RecordBase
 
     public static DreamImpactItem GetImpactById(DataSetBase db, Guid impactId)
 	{
-		return db.Tables.DreamImpact.SelectByPrimaryKey(impactId);
+		return (DreamImpactItem)db.TableOf(DataSetBase.RecordType.DreamImpactsTable)[impactId];
 	}
     public static ArrayList SelectImpacts(DataSetBase db, Dalriza.Record.RecordSelectCriteria criteria)
 	{
-		return db.Tables.DreamImpact.Select(criteria);
+		return db.TableOf(DataSetBase.RecordType.DreamImpactsTable).Select(criteria);
 	}
     public static object GetColumnValueOrNull(System.Data.DataRow record)
 	{
@@ -119,7 +119,7 @@ public class DreamImpact : RecordBase
 		{
 			PlannerDatabase db = (PlannerDatabase)ds.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if (db != null) {
-				this.SetDatabaseTable(((DataSetBase)db).Tables.DreamImpact);
+				this.SetDatabaseTable(((DataSetBase)db).TableOf(DataSetBase.RecordType.DreamImpactsTable));
 			}
 		}
 	}
@@ -141,7 +141,7 @@ public class DreamImpact : RecordBase
 				}
 			}
 			if (Database != null) {
-				cachedMasterDream = ((DataSetBase)Database).Tables.Dream.SelectByPrimaryKey(current);
+				cachedMasterDream = (GoalDream)((DataSetBase)Database).TableOf(DataSetBase.RecordType.DreamsTable)[current];
 				cachedMasterDreamId = current;
 			}
 			return cachedMasterDream;
@@ -163,7 +163,7 @@ public class DreamImpact : RecordBase
 				}
 			}
 			if (Database != null) {
-				cachedResultArea = ((DataSetBase)Database).Tables.ResultArea.SelectByPrimaryKey        (current);
+				cachedResultArea = (ResultArea)((DataSetBase)Database).TableOf(DataSetBase.RecordType.ResultAreasTable)[current];
 				cachedResultAreaId = current;
 			}
 			return cachedResultArea;

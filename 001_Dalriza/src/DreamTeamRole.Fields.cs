@@ -1,8 +1,9 @@
 using System;
+using Dalriza.Achieve;
 
 // The fields of the dream team role record that the rest of DreamTeamRole reads but no file
 // declares: its id (field 0, the column GetColumnValueOrNull reads), parent role, dream, work
-// resource, title and outline state (by column), the caches of its related records, and the owner
+// resource, title, priority, type and outline state (by column), the caches of its related records, and the owner
 // of its child role collection.
 public partial class DreamTeamRole
 {
@@ -47,6 +48,20 @@ public partial class DreamTeamRole
 	{
 		get { return this["Title"] as string ?? string.Empty; }
 		set { this["Title"] = value; }
+	}
+
+	[FieldMapping("Priority")]
+	public virtual int Priority
+	{
+		get { object o = this["Priority"]; return o is int ? Math.Min((int)o, 100000) : 100000; }
+		set { this["Priority"] = value; }
+	}
+
+	[FieldMapping("Type")]
+	public virtual TeamRoleType Type
+	{
+		get { object o = this[StringDecoder.DecodeString("\u000E#*?")]; return o is int ? (TeamRoleType)(int)o : default(TeamRoleType); }
+		set { this[StringDecoder.DecodeString("\u000E#*?")] = (int)value; }
 	}
 
 	[FieldMapping("IsExpanded")]

@@ -15,7 +15,7 @@ public partial class DreamTeamRole: RecordBase {
         MasterParentRoleInternal = null;
         WorkResourceInternal = null;
         
-        aDatabase.a().a().a(this);
+        aDatabase.TableOf(DataSetBase.RecordType.DreamTeamTable).InitializeRecord(this);
         if (!RecordBase.IsValidId(RoleId)) {
             RoleId = Guid.NewGuid();
         }
@@ -32,7 +32,7 @@ public partial class DreamTeamRole: RecordBase {
         // Copy properties
         PlannerDatabase aDatabase = aSourceObject.Database;
         if (aDatabase != null) {
-            aDatabase.a().a().a(aSourceObject, this);
+            aDatabase.TableOf(DataSetBase.RecordType.DreamTeamTable).DuplicateRecord(aSourceObject, this);
             if (!RecordBase.IsValidId(RoleId)) {
                 RoleId = Guid.NewGuid();
             }
@@ -81,14 +81,14 @@ public partial class DreamTeamRole: RecordBase {
     ///  Finds the DreamTeamRole record with the given ID.
     /// </summary>
     public static RoleDetail FindRole(DataSetBase aDatabase, Guid aId) {
-        return aDatabase.a().a().a(aId);
+        return (RoleDetail)aDatabase.TableOf(DataSetBase.RecordType.DreamTeamTable)[aId];
     }
     
     /// <summary>
     ///  Finds the DreamTeamRole records that satisfy the specified search criteria.
     /// </summary>
     public static ArrayList SelectRoles(DataSetBase aDatabase, RecordSelectCriteria aCriteria) {
-        return aDatabase.a().a().a(aCriteria);
+        return aDatabase.TableOf(DataSetBase.RecordType.DreamTeamTable).Select(aCriteria);
     }
     
     public override bool HasPotentialParentInCollection() {
@@ -124,7 +124,7 @@ public partial class DreamTeamRole: RecordBase {
             RecordSelectCriteria ParentRoleFilter = new RecordSelectCriteria(true);
             ParentRoleFilter.AddFilter (StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equal, RecordId);
 
-            foreach (RoleDetail child in database.a().a().a(ParentRoleFilter)) {
+            foreach (RoleDetail child in database.TableOf(DataSetBase.RecordType.DreamTeamTable).Select(ParentRoleFilter)) {
                 RoleDetail targetChild = (RoleDetail) base.CopyDeep(child, StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), aCopyRegistryTable);
                 if (targetChild != null) {
                     targetChild.MasterParentRole = aTargetObject;
@@ -197,7 +197,7 @@ public partial class DreamTeamRole: RecordBase {
         if (vDataSet != null) {
             PlannerDatabase vDatabase = (PlannerDatabase) ((Hashtable) vDataSet.ExtendedProperties)[StringDecoder.DecodeString("\u001E;.;8;)?")];
             if (vDatabase != null) {
-                SetDatabaseTable(vDatabase.a().a());
+                SetDatabaseTable(vDatabase.TableOf(DataSetBase.RecordType.DreamTeamTable));
             }
         }
     }
@@ -294,10 +294,13 @@ public partial class DreamTeamRole: RecordBase {
             }
             PlannerDatabase vDatabase = Database;
             if (vDatabase != null) {
-                DreamInternal = vDatabase.a().a().a(relationshipKey);
+                DreamInternal = (DreamGoal)vDatabase.TableOf(DataSetBase.RecordType.DreamsTable)[relationshipKey];
                 DreamIdInternal = relationshipKey;
             }
             return DreamInternal;
+        }
+        set {
+            DreamId = value != null ? value.DreamId : Guid.Empty;
         }
     }
     
@@ -317,10 +320,13 @@ public partial class DreamTeamRole: RecordBase {
             }
             PlannerDatabase vDatabase = Database;
             if (vDatabase != null) {
-                MasterParentRoleInternal = vDatabase.a().a().a(relationshipKey);
+                MasterParentRoleInternal = (RoleDetail)vDatabase.TableOf(DataSetBase.RecordType.DreamTeamTable)[relationshipKey];
                 MasterParentRoleIdInternal = relationshipKey;
             }
             return MasterParentRoleInternal;
+        }
+        set {
+            SetParent(value);
         }
     }
     
@@ -340,7 +346,7 @@ public partial class DreamTeamRole: RecordBase {
             }
             PlannerDatabase vDatabase = Database;
             if (vDatabase != null) {
-                WorkResourceInternal = vDatabase.a().a().a(relationshipKey);
+                WorkResourceInternal = (Resource2)vDatabase.TableOf(DataSetBase.RecordType.WorkResourcesTable)[relationshipKey];
                 WorkResourceIdInternal = relationshipKey;
             }
             return WorkResourceInternal;
@@ -495,7 +501,7 @@ public partial class DreamTeamRole: RecordBase {
         /// Returns a reference to the database table object for the child table.
         /// </summary>
         public override IRecordTable GetTable() {
-            return iDatabase.a().a();
+            return iDatabase.TableOf(DataSetBase.RecordType.DreamTeamTable);
         }
 
         /// <summary>

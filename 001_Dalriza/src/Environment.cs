@@ -143,6 +143,10 @@ public partial class Environment : RecordBase
 			}
 			return fieldGoal;
 		}
+		set
+		{
+			GoalId = value != null ? value.GoalId : Guid.Empty;
+		}
 	}
 
 	public override int RecordType

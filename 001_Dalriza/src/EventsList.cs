@@ -146,27 +146,27 @@ public partial class ProjectGridView : ChildView
 
     public override void NewItem()
     {
-        ArrayList projects = this.RecordGrid.GetSelectedRecords();
-        ProjectRecord parentProject = null;
+        ArrayList projects = this.RecordGrid.GetSelectedItems();
+        Project3 parentProject = null;
         if (projects.Count > 0)
         {
-            parentProject = (ProjectRecord)projects[0];
+            parentProject = (Project3)projects[0];
         }
 
         //
         //  Set up the new project so we have a primary ID, are associated so that we
         //  receive DB change events, have any defaults already initilized...
-        ProjectRecord project = new ProjectRecord(this.ClientApplication.Database);
+        Project3 project = new Project3(this.ClientApplication.Database);
         project.InAddTodoList = false;
-        FileItemLink newTextLocalization = new FileItemLink(StringDecoder.DecodeString("\u0014?-z\u001D5;6"), project);
+        NewRecordAction newTextLocalization = new NewRecordAction(StringDecoder.DecodeString("\u0014?-z\u001D5;6"), project);
         if (parentProject != null)
         {
             project.ResultAreaId = parentProject.ResultAreaId;
             project.ParentProjectId = parentProject.ParentProjectId;
         }
-        base.BeginCreateType(newTextLocalization);
+        base.AddExecutedCommand(newTextLocalization);
 
-        this.RefreshView();
+        this.RefreshNow();
 
         //
         //  Bring a new project form up...
@@ -189,17 +189,17 @@ public partial class ProjectGridView : ChildView
             //
             //  We need to set the default runtime properties for the project
             //  outline view for both the main and momentary instances.
-            CompletableGoalObstacle viewContainer = base.ModelViewContainer;
+            DirtyTracker viewContainer = base.GetViewSettings();
             if (
                 (viewContainer != null) &&
                 (viewContainer.HasProperty(MODEL_VIEW_CONTAINER_START_PROPERTY_ID))
                 )
             {
-                long startId = viewContainer.GetPropertyAsLong(MODEL_VIEW_CONTAINER_START_PROPERTY_ID);
+                long startId = System.Convert.ToInt64(viewContainer.GetProperty(MODEL_VIEW_CONTAINER_START_PROPERTY_ID));
 
                 if ((startId < 440) || (startId > 460))
                 {
-                    viewContainer.SetProperty(MODEL_VIEW_CONTAINER_START_PROPERTY_ID, 450L);
+                    viewContainer.SetProperty(MODEL_VIEW_CONTAINER_START_PROPERTY_ID, 450L, true);
                 }
             }
         }
@@ -233,7 +233,7 @@ public partial class ProjectGridView : ChildView
     protected override void GetRecordCellAppearancePriorityInfo(bool rowIsPriority, RecordBase record, long startViewId, ref int priority, ref bool strikeOutCell,
         ref bool changeCellToUnderlinedFont, ref bool useAlternateBackcolor, ref bool changeCellToUseItalicFont)
     {
-        ProjectRecord project = record as ProjectRecord;
+        Project3 project = record as Project3;
         if ((project != null) && (startViewId != 460))
         {
             if (rowIsPriority)
@@ -287,7 +287,7 @@ public partial class ProjectGridView : ChildView
 
     protected override bool IsDeletingRecordWithChildren(RecordBase record)
     {
-        ProjectRecord project = record as ProjectRecord;
+        Project3 project = record as Project3;
         if (project != null)
         {
             return ((project.ChildProjects.Count > 0) || (project.TaskCount > 0));

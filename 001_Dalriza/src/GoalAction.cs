@@ -22,26 +22,26 @@ public partial class GoalAction
 	/* ----------------------------- Returns a row in this table ----------------------------- */
 	public static GoalActionRecord FindGoalAction(DataSetBase database, Guid rowId)
 	{
-		return database.GetBranolioTables().GetGoalActionTable().FindById(rowId);
+		return (GoalActionRecord)database.TableOf(DataSetBase.RecordType.GoalActionsTable)[rowId];
 	}
 
 	public static GoalActionRecord[] FindGoalActions(DataSetBase database, eflib.Record.RecordSelectCriteria criteria)
 	{
-		return database.GetBranolioTables().GetGoalActionTable().FindRows(criteria);
+		return (GoalActionRecord[])database.TableOf(DataSetBase.RecordType.GoalActionsTable).Select(criteria).ToArray(typeof(GoalActionRecord));
 	}
 
 	public override PropertyInfo GetProperty(string propertyName)
 	{
 		PlannerDatabase database = this.Database;
 
-		return database.GetBranolioTables().GetGoalActionTable().GetProperty(propertyName);
+		return database.TableOf(DataSetBase.RecordType.GoalActionsTable).GetPropertyInfo(propertyName);
 	}
 
 	public override PropertyInfo[] GetProperties(params string[] propertyNames)
 	{
 		PlannerDatabase database = this.Database;
 
-		return database.GetBranolioTables().GetGoalActionTable().GetProperties(propertyNames);
+		return database.TableOf(DataSetBase.RecordType.GoalActionsTable).GetPropertyInfo(propertyNames);
 	}
 
 	/* ----------------------------- Common ----------------------------- */
@@ -145,12 +145,12 @@ public partial class GoalAction
 
 	public static string GoalActionTypeToText(GoalActionType type)
 	{
-		return ResourceAvailability.EnumToText(type);
+		return EnumNames.ToString(type);
 	}
 
 	public static GoalActionType ParseGoalActionType(string text)
 	{
-		return (GoalActionType)ResourceAvailability.TextToEnum(typeof(GoalActionType), text);
+		return (GoalActionType)EnumNames.GetValue(typeof(GoalActionType), text);
 	}
 
 	[FieldMapping("TypeText")]
@@ -186,12 +186,12 @@ public partial class GoalAction
 
 	public static string TrackStyleToText(GoalActionTrackingStyle trackingStyle)
 	{
-		return ResourceAvailability.EnumToText(trackingStyle);
+		return EnumNames.ToString(trackingStyle);
 	}
 
 	public static GoalActionTrackingStyle ParseTrackStyle(string text)
 	{
-		return (GoalActionTrackingStyle)ResourceAvailability.TextToEnum(typeof(GoalActionTrackingStyle), text);
+		return (GoalActionTrackingStyle)EnumNames.GetValue(typeof(GoalActionTrackingStyle), text);
 	}
 
 	[FieldMapping("TrackStyleText")]
@@ -251,12 +251,12 @@ public partial class GoalAction
 
 	public static string TrackVariableToText(ActionTrackVariable trackVariable)
 	{
-		return ResourceAvailability.EnumToText(trackVariable);
+		return EnumNames.ToString(trackVariable);
 	}
 
 	public static ActionTrackVariable ParseTrackVariable(string text)
 	{
-		return (ActionTrackVariable)ResourceAvailability.TextToEnum(typeof(ActionTrackVariable), text);
+		return (ActionTrackVariable)EnumNames.GetValue(typeof(ActionTrackVariable), text);
 	}
 
 	[RecurringCalendarEvent("TrackVariableText")]
@@ -313,7 +313,7 @@ public partial class GoalAction
 
 	/* ----------------------------- Nested types ----------------------------- */
 	public class ParentStateSnapshot:
-		TimeChartMainForm
+		ParentStateBase
 	{
 		private Guid goalId;
 
@@ -341,7 +341,7 @@ public partial class GoalAction
 	/// The child actions of a goal action.
 	/// </summary>
 	public partial class GoalActionChildren:
-		RecordEditorForm
+		RecordCollectionBase
 	{
 		private PlannerDatabase database;
 		private GoalAction owner;
@@ -360,20 +360,20 @@ public partial class GoalAction
 			eflib.Record.RecordSelectCriteria combinedCriteria = new eflib.Record.RecordSelectCriteria(true);
 			combinedCriteria.AddCriteria(criteria);
 			combinedCriteria.AddCriteria(ownerCriteria);
-			return database.GetBranolioTables().GetGoalActionTable().FindRows(combinedCriteria);
+			return (GoalActionRecord[])database.TableOf(DataSetBase.RecordType.GoalActionsTable).Select(combinedCriteria).ToArray(typeof(GoalActionRecord));
 		}
 
 		public void RemoveChild(GoalActionRecord child)
 		{
 			CheckCache();
-			int index = IndexOfChild(child);
+			int index = IndexOfRecord(child);
 			if (index>=0)
 				RemoveAt(index);
 		}
 
 		public bool ContainsChild(GoalActionRecord child)
 		{
-			return IndexOfChild(child)>=0;
+			return IndexOfRecord(child)>=0;
 		}
 
 		public void AddChild(GoalActionRecord child)
@@ -387,7 +387,7 @@ public partial class GoalAction
 	/// The tracking records of a goal action.
 	/// </summary>
 	public partial class GoalActionTrackingRecords:
-		RecordEditorForm
+		RecordCollectionBase
 	{
 		private PlannerDatabase database;
 		private GoalAction owner;
@@ -406,20 +406,20 @@ public partial class GoalAction
 			eflib.Record.RecordSelectCriteria combinedCriteria = new eflib.Record.RecordSelectCriteria(true);
 			combinedCriteria.AddCriteria(criteria);
 			combinedCriteria.AddCriteria(ownerCriteria);
-			return database.GetBranolioTables().GetTrackingRecordTable().FindRows(combinedCriteria);
+			return (TrackingRecordEntry[])database.TableOf(DataSetBase.RecordType.GoalActionTrackingTable).Select(combinedCriteria).ToArray(typeof(TrackingRecordEntry));
 		}
 
 		public void RemoveTrackingRecord(TrackingRecordEntry trackingRecord)
 		{
 			CheckCache();
-			int index = IndexOfTrackingRecord(trackingRecord);
+			int index = IndexOfRecord(trackingRecord);
 			if (index>=0)
 				RemoveAt(index);
 		}
 
 		public bool ContainsTrackingRecord(TrackingRecordEntry trackingRecord)
 		{
-			return IndexOfTrackingRecord(trackingRecord)>=0;
+			return IndexOfRecord(trackingRecord)>=0;
 		}
 
 		public void AddTrackingRecord(TrackingRecordEntry trackingRecord)

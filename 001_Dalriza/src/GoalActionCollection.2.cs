@@ -28,7 +28,7 @@ public class GoalActionCollection:
 	/// </param>
 	public GoalActionCollection(PlannerDatabase database, eflib.Record.RecordSelectCriteria recordSelectCriteria)
 	{
-		database.GetBranolioTables().GetGoalActionTable().AssociateControl(this, recordSelectCriteria);
+		database.TableOf(DataSetBase.RecordType.GoalActionsTable).AssociateControl(this, recordSelectCriteria);
 		Initialize();
 	}
 
@@ -113,6 +113,6 @@ public class GoalActionCollection:
 	}
 
 	public override IRecordTable DatabaseTable {
-		get { return database.GetBranolioTables().GetGoalActionTable(); }
+		get { return database.TableOf(DataSetBase.RecordType.GoalActionsTable); }
 	}
 }

@@ -26,7 +26,7 @@ public partial class GoalAction : global::RecordBase
 		DataSetBase database
        )
 	{
-		database.Tables.GoalActions.Register(this);
+		database.TableOf(DataSetBase.RecordType.GoalActionsTable).InitializeRecord(this);
 
 		if (!RecordBase.IsValidId(this.ActionId))
 		{
@@ -45,7 +45,7 @@ public partial class GoalAction : global::RecordBase
 		DataSetBase db = (DataSetBase) c.Database;
 		if (db != null)
 		{
-			db.Tables.GoalActions.Register(c, this);
+			db.TableOf(DataSetBase.RecordType.GoalActionsTable).DuplicateRecord(c, this);
 			if (!RecordBase.IsValidId(this.ActionId))
 			{
 				this.ActionId = System.Guid.NewGuid();
@@ -161,7 +161,7 @@ public partial class GoalAction : global::RecordBase
         System.Guid actionId
        )
 	{
-		return database.Tables.GoalActions.Find(actionId);
+		return (NestedGoalAction)database.TableOf(DataSetBase.RecordType.GoalActionsTable)[actionId];
 	}
 
 	/// <summary>
@@ -173,7 +173,7 @@ public partial class GoalAction : global::RecordBase
         RecordSelectCriteria criteria
        )
 	{
-		return database.Tables.GoalActions.Select(criteria);
+		return database.TableOf(DataSetBase.RecordType.GoalActionsTable).Select(criteria);
 	}
 
 	/// <summary>
@@ -224,7 +224,7 @@ public partial class GoalAction : global::RecordBase
 				RecordFilterOperator.Equal, 
 				this.RecordId);
 
-			System.Collections.ArrayList al1 = ((DataSetBase) db).Tables.GoalActions.Select(criteria1);
+			System.Collections.ArrayList al1 = ((DataSetBase) db).TableOf(DataSetBase.RecordType.GoalActionsTable).Select(criteria1);
 			foreach (NestedGoalAction ce in al1)
 			{
 				NestedGoalAction cee = (NestedGoalAction) base.CopyDeep(ce, StringDecoder.DecodeString("\n;(?4.\u001B9.354\u0013>"), prevCopy);
@@ -242,7 +242,7 @@ public partial class GoalAction : global::RecordBase
 					RecordFilterOperator.Equal, 
 					this.RecordId);
 
-				System.Collections.ArrayList al2 = ((DataSetBase) db).Tables.TrackingEntries.Select(criteria2);
+				System.Collections.ArrayList al2 = ((DataSetBase) db).TableOf(DataSetBase.RecordType.GoalActionTrackingTable).Select(criteria2);
 				foreach (TrackingEntry o in al2)
 				{
 					tr = (TrackingEntry) base.CopyDeep(o, StringDecoder.DecodeString("\u001B9.354\u0013>"), prevCopy);
@@ -269,7 +269,7 @@ public partial class GoalAction : global::RecordBase
 		PlannerDatabase db = this.Database;
 		if (db != null)
 		{
-			if (context.ContinueSearch && db.IsNotTopSearchableTable(((DataSetBase) db).Tables.GoalActions))
+			if (context.ContinueSearch && db.IsNotTopSearchableTable(((DataSetBase) db).TableOf(DataSetBase.RecordType.GoalActionsTable)))
 			{
 				RecordSelectCriteria criteria1 = new RecordSelectCriteria(true);
 				criteria1.AddFilter(
@@ -277,10 +277,10 @@ public partial class GoalAction : global::RecordBase
 					RecordFilterOperator.Equal, 
 					this.RecordId);
 
-				((DataSetBase) db).Tables.GoalActions.Search(criteria1, context, containmentRole, this, recordPath, resultSource);
+				((DataSetBase) db).TableOf(DataSetBase.RecordType.GoalActionsTable).Search(criteria1, context, containmentRole, this, recordPath, resultSource);
 			}
 
-			if (context.ContinueSearch && db.IsNotTopSearchableTable(((DataSetBase) db).Tables.TrackingEntries))
+			if (context.ContinueSearch && db.IsNotTopSearchableTable(((DataSetBase) db).TableOf(DataSetBase.RecordType.GoalActionTrackingTable)))
 			{
 				RecordSelectCriteria criteria2 = new RecordSelectCriteria(true);
 				criteria2.AddFilter(
@@ -288,7 +288,7 @@ public partial class GoalAction : global::RecordBase
 					RecordFilterOperator.Equal, 
 					this.RecordId);
 
-				((DataSetBase) db).Tables.TrackingEntries.Search(criteria2, context, containmentRole, this, recordPath, resultSource);
+				((DataSetBase) db).TableOf(DataSetBase.RecordType.GoalActionTrackingTable).Search(criteria2, context, containmentRole, this, recordPath, resultSource);
 			}
 		}
 	}
@@ -392,7 +392,7 @@ public partial class GoalAction : global::RecordBase
 			PlannerDatabase db = (PlannerDatabase)((System.Collections.Hashtable)DataSet.ExtendedProperties)[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if (db != null)
 			{
-				this.SetDatabaseTable(((DataSetBase) db).Tables.GoalActions);
+				this.SetDatabaseTable(((DataSetBase) db).TableOf(DataSetBase.RecordType.GoalActionsTable));
 			}
 		}
 	}
@@ -480,7 +480,7 @@ public partial class GoalAction : global::RecordBase
 				DataSetBase db = (DataSetBase) this.Database;
 				if (parent == null && db != null)
 				{
-					parent = db.Tables.GoalActions.Find(this.ParentId);
+					parent = (RecordBase)db.TableOf(DataSetBase.RecordType.GoalActionsTable)[this.ParentId];
 				}
 			}
 
@@ -576,11 +576,15 @@ public partial class GoalAction : global::RecordBase
 			PlannerDatabase db = this.Database;
 			if ( db != null )
 			{
-				cachedGoal = ((DataSetBase) db).Tables.ProjectGoals.Find(id);
+				cachedGoal = (ProjectGoal)((DataSetBase) db).TableOf(DataSetBase.RecordType.GoalsTable)[id];
 				cachedGoalId = id;
 			}
 
 			return cachedGoal;
+		}
+		set
+		{
+			GoalId = value != null ? value.GoalId : Guid.Empty;
 		}
 	}
 
@@ -607,7 +611,7 @@ public partial class GoalAction : global::RecordBase
 			PlannerDatabase db = this.Database;
 			if ( db != null )
 			{
-				cachedParentAction = ((DataSetBase) db).Tables.GoalActions.Find(id);
+				cachedParentAction = (NestedGoalAction)((DataSetBase) db).TableOf(DataSetBase.RecordType.GoalActionsTable)[id];
 				cachedParentActionId = id;
 			}
 

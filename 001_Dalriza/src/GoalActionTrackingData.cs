@@ -21,7 +21,7 @@ public partial class TrackingRecord : RecordBase
 		DataSetBase database
        )
 	{
-		database.Tables.TrackingEntries.Register(this);
+		database.TableOf(DataSetBase.RecordType.GoalActionTrackingTable).InitializeRecord(this);
 		if (!RecordBase.IsValidId(this.TrackingId))
 		{
 			this.TrackingId = System.Guid.NewGuid();
@@ -39,7 +39,7 @@ public partial class TrackingRecord : RecordBase
 		DataSetBase db = (DataSetBase) c.Database;
 		if (db != null)
 		{
-			db.Tables.TrackingEntries.Register(c, this);
+			db.TableOf(DataSetBase.RecordType.GoalActionTrackingTable).DuplicateRecord(c, this);
 			if (!RecordBase.IsValidId(this.TrackingId))
 			{
 				this.TrackingId = System.Guid.NewGuid();
@@ -125,7 +125,7 @@ public partial class TrackingRecord : RecordBase
         System.Guid trackingId
        )
 	{
-		return database.Tables.TrackingEntries.Find(trackingId);
+		return (TrackingEntry)database.TableOf(DataSetBase.RecordType.GoalActionTrackingTable)[trackingId];
 	}
 
 	/// <summary>
@@ -137,7 +137,7 @@ public partial class TrackingRecord : RecordBase
         RecordSelectCriteria criteria
        )
 	{
-		return database.Tables.TrackingEntries.Select(criteria);
+		return database.TableOf(DataSetBase.RecordType.GoalActionTrackingTable).Select(criteria);
 	}
 
 	/// <summary>
@@ -184,7 +184,7 @@ public partial class TrackingRecord : RecordBase
 			PlannerDatabase db = (PlannerDatabase)((System.Collections.Hashtable)DataSet.ExtendedProperties)[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if (db != null)
 			{
-				this.SetDatabaseTable(((DataSetBase) db).Tables.TrackingEntries);
+				this.SetDatabaseTable(((DataSetBase) db).TableOf(DataSetBase.RecordType.GoalActionTrackingTable));
 			}
 		}
 	}
@@ -212,7 +212,7 @@ public partial class TrackingRecord : RecordBase
 			PlannerDatabase db = this.Database;
 			if ( db != null )
 			{
-				cachedAction = ((DataSetBase) db).Tables.GoalActions.Find(id);
+				cachedAction = (NestedGoalAction)((DataSetBase) db).TableOf(DataSetBase.RecordType.GoalActionsTable)[id];
 				cachedActionId = id;
 			}
 

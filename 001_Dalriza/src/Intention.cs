@@ -143,6 +143,10 @@ public partial class Intention : RecordBase
 			}
 			return fieldParentGoal;
 		}
+		set
+		{
+			GoalId = value != null ? value.GoalId : Guid.Empty;
+		}
 	}
 
 	public override int RecordType

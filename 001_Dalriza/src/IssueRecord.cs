@@ -4,9 +4,9 @@ public partial class IssueRecord : RecordBase {
     public IssueRecord(DataSetBase database) {
         masterProjectField = null;
         masterParentIssueField = null;
-        database.TableRegistry.RegisterRecord(this);
+        database.TableOf(DataSetBase.RecordType.ProjectIssuesTable).InitializeRecord(this);
 
-        if (!RecordBase.IsValid(IssueId)) {
+        if (!RecordBase.IsValidId(IssueId)) {
             IssueId = System.Guid.NewGuid();
         }        
     }        
@@ -16,9 +16,9 @@ public partial class IssueRecord : RecordBase {
         masterParentIssueField = null;
         PlannerDatabase database = copyRecord.Database;
         if (database != null) {
-            database.TableRegistry.RegisterRecord(copyRecord, this);
+            database.TableOf(DataSetBase.RecordType.ProjectIssuesTable).DuplicateRecord(copyRecord, this);
 
-            if (!RecordBase.IsValid(IssueId)) {
+            if (!RecordBase.IsValidId(IssueId)) {
                 IssueId = System.Guid.NewGuid();
             }                    
         }
@@ -31,13 +31,13 @@ public partial class IssueRecord : RecordBase {
         
         masterProjectField = null;
         masterParentIssueField = null;
-        if (!RecordBase.IsValid(IssueId)) {
+        if (!RecordBase.IsValidId(IssueId)) {
             IssueId = System.Guid.NewGuid();
         }                                    
     }        
     
     public override RecordBase CopyShallow() {
-        IProjectIssue copy = new IProjectIssue((IProjectIssue)(object)this);
+        IssueRecord copy = new IssueRecord((IssueRecord)(object)this);
         return copy;
     }
     public override RecordBase CopyDeep(System.Collections.Hashtable referenceMap) {
@@ -47,7 +47,7 @@ public partial class IssueRecord : RecordBase {
         
         RecordBase copy = CopyShallow();
         
-        CreateDeepCopyChildren((IProjectIssue)copy, referenceMap);            
+        CreateDeepCopyChildren((IssueRecord)copy, referenceMap);            
         
 
         return copy;                
@@ -81,14 +81,14 @@ public partial class IssueRecord : RecordBase {
             base.RestoreParentState(state);            
     }
     
-    public static IProjectIssue FindIssueById(DataSetBase database, System.Guid recordId) {
+    public static IssueRecord FindIssueById(DataSetBase database, System.Guid recordId) {
         
-        return (IProjectIssue)database.RecordFinder.Find(recordId);
+        return (IssueRecord)database.TableOf(DataSetBase.RecordType.ProjectIssuesTable)[recordId];
     }
     
     public static System.Collections.ArrayList SelectIssues(DataSetBase database, Dalriza.Record.RecordSelectCriteria criteria) {
         
-        return database.RecordFinder.SelectRecordList(criteria);
+        return database.TableOf(DataSetBase.RecordType.ProjectIssuesTable).Select(criteria);
     }
     
     public static object GetNullableValue(System.Data.DataRow dataRow) {
@@ -114,10 +114,10 @@ public partial class IssueRecord : RecordBase {
 
     public override bool HasPotentialParentInCollection() {
         
-        return RecordBase.IsValid(ParentIssueId);
+        return RecordBase.IsValidId(ParentIssueId);
     }
     
-    void CreateDeepCopyChildren(IProjectIssue copyRecord, System.Collections.Hashtable referenceMap) {
+    void CreateDeepCopyChildren(IssueRecord copyRecord, System.Collections.Hashtable referenceMap) {
         
         PlannerDatabase copyDatabase = Database;
         if (copyDatabase != null) {
@@ -125,12 +125,12 @@ public partial class IssueRecord : RecordBase {
         Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
         selectCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u0013))/?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId);
         
-        System.Collections.ArrayList records = copyDatabase.RecordFinder.SelectRecordList(selectCriteria);
-        foreach (IProjectIssue record in records) {            
+        System.Collections.ArrayList records = copyDatabase.TableOf(DataSetBase.RecordType.ProjectIssuesTable).Select(selectCriteria);
+        foreach (IssueRecord record in records) {            
             
-            IProjectIssue copyChild = (IProjectIssue)base.CopyDeep(record, StringDecoder.DecodeString("\n;(?4.\u0013))/?\u0013>"), referenceMap);
+            IssueRecord copyChild = (IssueRecord)base.CopyDeep(record, StringDecoder.DecodeString("\n;(?4.\u0013))/?\u0013>"), referenceMap);
             if (copyChild != null)
-                copyChild.MasterParentIssue = copyRecord;
+                copyChild.ParentIssueId = copyRecord.IssueId;
         }
         }        
     }
@@ -139,11 +139,11 @@ public partial class IssueRecord : RecordBase {
         
         PlannerDatabase searchDatabase = Database;
         
-        if ((searchDatabase != null && searchControl.ContinueSearch && searchDatabase.IsNotTopSearchableTable(searchDatabase.TableRegistry.GetTable<IssueRecord>()))) {
+        if ((searchDatabase != null && searchControl.ContinueSearch && searchDatabase.IsNotTopSearchableTable(searchDatabase.TableOf(DataSetBase.RecordType.ProjectIssuesTable)))) {
             
             Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
             selectCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u0013))/?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId);
-            searchDatabase.RecordFinder.Search(selectCriteria, searchControl, pathName, this, referenceMap, searchCriteria);
+            searchDatabase.TableOf(DataSetBase.RecordType.ProjectIssuesTable).Search(selectCriteria, searchControl, pathName, this, referenceMap, searchCriteria);
         }                            
     }
 
@@ -203,7 +203,7 @@ public partial class IssueRecord : RecordBase {
         if (ds != null) {
             PlannerDatabase db = (PlannerDatabase)ds.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
             if (db != null) {
-                SetDatabaseTable(db.TableRegistry.GetTable<IssueRecord>());
+                SetDatabaseTable(db.TableOf(DataSetBase.RecordType.ProjectIssuesTable));
             }
         }
     }        
@@ -238,21 +238,21 @@ public partial class IssueRecord : RecordBase {
         return selectCriteria;
     }        
     
-    public virtual IProjectIssue ParentProjectIssue {
+    public virtual IssueRecord ParentProjectIssue {
         get {
             RecordBase parentRecord = null;
             if ((HasPotentialParentInCollection())) {
                 if (Collection != null) {
-                    parentRecord = Collection.GetParentRecord(this);
+                    parentRecord = (RecordBase)Collection.GetParentRecord(this);
                 }
                 
                 PlannerDatabase db = Database;
                 if (parentRecord == null && db != null) {
-                    parentRecord = db.RecordFinder.Find(ParentId);
+                    parentRecord = (RecordBase)db.TableOf(DataSetBase.RecordType.ProjectIssuesTable)[ParentId];
                 }
             } 
             
-            return (IProjectIssue)parentRecord;
+            return (IssueRecord)parentRecord;
                         
         }
         set {
@@ -272,7 +272,7 @@ public partial class IssueRecord : RecordBase {
         }
     }
     
-    public virtual ProjectRecord MasterProject {
+    public virtual Project3 MasterProject {
         get {
             System.Object id = this.ProjectId;
             if (masterProjectField != null) {
@@ -286,14 +286,14 @@ public partial class IssueRecord : RecordBase {
             }
             PlannerDatabase database = Database;
             if (database != null) {
-                masterProjectField = (ProjectRecord) (database.RecordFinder.Find(id));
+                masterProjectField = (Project3) (database.ProjectTable[id]);
                 masterProjectIdField = id;
             }
             return masterProjectField;
         }
     }
     
-    public virtual IProjectIssue MasterParentIssue {
+    public virtual IssueRecord MasterParentIssue {
         get {
             System.Object id = this.ParentIssueId;
             if (masterParentIssueField != null) {
@@ -307,7 +307,7 @@ public partial class IssueRecord : RecordBase {
             }
             PlannerDatabase database = Database;
             if (database != null) {
-                masterParentIssueField = (IProjectIssue) (database.RecordFinder.Find(id));
+                masterParentIssueField = (IssueRecord) (database.TableOf(DataSetBase.RecordType.ProjectIssuesTable)[id]);
                 masterParentIssueIdField = id;
             }
             return masterParentIssueField;

@@ -19,13 +19,13 @@ public partial class MetricBase : RecordBase
 	/// <summary>Returns the record whose primary key values are given.</summary>
 	public static MetricTask FindMetric(DataSetBase pDatabase, System.Guid pMetricId)
 	{
-		return pDatabase.a().a().a(pMetricId);
+		return (MetricTask)pDatabase.TableOf(DataSetBase.RecordType.MetricsTable)[pMetricId];
 	}
 
 	/// <summary>Returns the records matching the given criteria.</summary>
 	public static MetricTask[] FindMetrics(DataSetBase pDatabase, RecordSelectCriteria pSelectCriteria)
 	{
-		return pDatabase.a().a().a(pSelectCriteria);
+		return (MetricTask[])pDatabase.TableOf(DataSetBase.RecordType.MetricsTable).Select(pSelectCriteria).ToArray(typeof(MetricTask));
 	}
 
 	#endregion
@@ -35,13 +35,13 @@ public partial class MetricBase : RecordBase
 	public override PropertyInfo GetProperty(string pPropertyName)
 	{
 		PlannerDatabase database = Database;
-		return ((DataSetBase) database).a().a().a(pPropertyName);
+		return ((DataSetBase) database).TableOf(DataSetBase.RecordType.MetricsTable).GetPropertyInfo(pPropertyName);
 	}
 	
 	public override PropertyInfo[] GetProperties(params string[] pPropertyNames)
 	{
 		PlannerDatabase database = Database;
-		return ((DataSetBase) database).a().a().a(pPropertyNames);
+		return ((DataSetBase) database).TableOf(DataSetBase.RecordType.MetricsTable).GetPropertyInfo(pPropertyNames);
 	}
 	
 	#endregion
@@ -85,7 +85,7 @@ public partial class MetricBase : RecordBase
 
 			if (database != null)
 			{
-				SetDatabaseTable((RecordTable) ((DataSetBase) database).a().a());
+				SetDatabaseTable((RecordTable) ((DataSetBase) database).TableOf(DataSetBase.RecordType.MetricsTable));
 			}
 		}
 	}
@@ -197,8 +197,8 @@ public partial class MetricBase : RecordBase
 	}
 
 	public static System.String OwnerTypeToText(MetricOwnerType pMetricOwnerType)
-	{ return ResourceAvailability.a(pMetricOwnerType); }
-	public static Dalriza.Achieve.BRANOLIO.MetricOwnerType OwnerTypeFromText(System.String pMetricOwnerType) { return (MetricOwnerType) ResourceAvailability.a(typeof(MetricOwnerType), pMetricOwnerType); }
+	{ return EnumNames.ToString(pMetricOwnerType); }
+	public static Dalriza.Achieve.BRANOLIO.MetricOwnerType OwnerTypeFromText(System.String pMetricOwnerType) { return (MetricOwnerType) EnumNames.GetValue(typeof(MetricOwnerType), pMetricOwnerType); }
 
 	/// <summary>
 	/// The value of the MetricOwnerType enumeration in string form
@@ -366,8 +366,8 @@ public partial class MetricBase : RecordBase
 	}
 
 	public static System.String TypeToText(MetricType pMetricType)
-	{ return ResourceAvailability.a(pMetricType); }
-	public static Dalriza.Achieve.BRANOLIO.MetricType TypeFromText(System.String pMetricType) { return (MetricType) ResourceAvailability.a(typeof(MetricType), pMetricType); }
+	{ return EnumNames.ToString(pMetricType); }
+	public static Dalriza.Achieve.BRANOLIO.MetricType TypeFromText(System.String pMetricType) { return (MetricType) EnumNames.GetValue(typeof(MetricType), pMetricType); }
 
 	/// <summary>
 	/// The textual value of the Type property.
@@ -459,8 +459,8 @@ public partial class MetricBase : RecordBase
 		}
 	}
 
-	public static System.String ContributionTargetTypeToText(MetricContributionTargetType pMetricContributionTargetType) { return ResourceAvailability.a(pMetricContributionTargetType); }
-	public static Dalriza.Achieve.BRANOLIO.MetricContributionTargetType ContributionTargetTypeFromText(System.String pMetricContributionTargetType) { return (MetricContributionTargetType) ResourceAvailability.a(typeof(MetricContributionTargetType), pMetricContributionTargetType); }
+	public static System.String ContributionTargetTypeToText(MetricContributionTargetType pMetricContributionTargetType) { return EnumNames.ToString(pMetricContributionTargetType); }
+	public static Dalriza.Achieve.BRANOLIO.MetricContributionTargetType ContributionTargetTypeFromText(System.String pMetricContributionTargetType) { return (MetricContributionTargetType) EnumNames.GetValue(typeof(MetricContributionTargetType), pMetricContributionTargetType); }
 
 	[RecurringCalendarEvent("ContributionTargetTypeText")]
 	[FieldMapping("ContributionTargetTypeText")]
@@ -654,8 +654,8 @@ public partial class MetricBase : RecordBase
 		}
 	}
 
-	public static System.String AutoCTIncreaseTypeToText(MetricContributionTargetAutoIncreaseType pMetricContributionTargetAutoIncreaseType) { return ResourceAvailability.a(pMetricContributionTargetAutoIncreaseType); }
-	public static Dalriza.Achieve.BRANOLIO.MetricContributionTargetAutoIncreaseType AutoCTIncreaseTypeFromText(System.String pMetricContributionTargetAutoIncreaseType) { return (MetricContributionTargetAutoIncreaseType) ResourceAvailability.a(typeof(MetricContributionTargetAutoIncreaseType), pMetricContributionTargetAutoIncreaseType); }
+	public static System.String AutoCTIncreaseTypeToText(MetricContributionTargetAutoIncreaseType pMetricContributionTargetAutoIncreaseType) { return EnumNames.ToString(pMetricContributionTargetAutoIncreaseType); }
+	public static Dalriza.Achieve.BRANOLIO.MetricContributionTargetAutoIncreaseType AutoCTIncreaseTypeFromText(System.String pMetricContributionTargetAutoIncreaseType) { return (MetricContributionTargetAutoIncreaseType) EnumNames.GetValue(typeof(MetricContributionTargetAutoIncreaseType), pMetricContributionTargetAutoIncreaseType); }
 
 	[FieldMapping("AutoCTIncreaseTypeText")]
 	[RecurringCalendarEvent("AutoCTIncreaseTypeText")]
@@ -723,8 +723,8 @@ public partial class MetricBase : RecordBase
 		}
 	}
 
-	public static System.String AutoCTIncreaseFromToText(AutoContributionTargetIncreaseFrom pAutoContributionTargetIncreaseFrom) { return ResourceAvailability.a(pAutoContributionTargetIncreaseFrom); }
-	public static Dalriza.Achieve.BRANOLIO.AutoContributionTargetIncreaseFrom AutoCTIncreaseFromFromText(System.String pAutoContributionTargetIncreaseFrom) { return (AutoContributionTargetIncreaseFrom) ResourceAvailability.a(typeof(AutoContributionTargetIncreaseFrom), pAutoContributionTargetIncreaseFrom); }
+	public static System.String AutoCTIncreaseFromToText(AutoContributionTargetIncreaseFrom pAutoContributionTargetIncreaseFrom) { return EnumNames.ToString(pAutoContributionTargetIncreaseFrom); }
+	public static Dalriza.Achieve.BRANOLIO.AutoContributionTargetIncreaseFrom AutoCTIncreaseFromFromText(System.String pAutoContributionTargetIncreaseFrom) { return (AutoContributionTargetIncreaseFrom) EnumNames.GetValue(typeof(AutoContributionTargetIncreaseFrom), pAutoContributionTargetIncreaseFrom); }
 
 	[FieldMapping("AutoCTIncreaseFromText")]
 	[RecurringCalendarEvent("AutoCTIncreaseFromText")]
@@ -907,8 +907,8 @@ public partial class MetricBase : RecordBase
 	}
 
 	public static System.String RecurrencePatternToText(RecurrencePattern pRecurrencePattern)
-	{ return ResourceAvailability.a(pRecurrencePattern); }
-	public static Dalriza.Common.Recurrence.RecurrencePattern RecurrencePatternFromText(System.String pRecurrencePattern) { return (RecurrencePattern) ResourceAvailability.a(typeof(RecurrencePattern), pRecurrencePattern); }
+	{ return EnumNames.ToString(pRecurrencePattern); }
+	public static Dalriza.Common.Recurrence.RecurrencePattern RecurrencePatternFromText(System.String pRecurrencePattern) { return (RecurrencePattern) EnumNames.GetValue(typeof(RecurrencePattern), pRecurrencePattern); }
 
 	[RecurringCalendarEvent("RecurrencePatternText")]
 	[FieldMapping("RecurrencePatternText")]
@@ -1013,8 +1013,8 @@ public partial class MetricBase : RecordBase
 	}
 
 	public static System.String RecurrenceRangeToText(RecurrenceRange pRecurrenceRange)
-	{ return ResourceAvailability.a(pRecurrenceRange); }
-	public static Dalriza.Common.Recurrence.RecurrenceRange RecurrenceRangeFromText(System.String pRecurrenceRange) { return (RecurrenceRange) ResourceAvailability.a(typeof(RecurrenceRange), pRecurrenceRange); }
+	{ return EnumNames.ToString(pRecurrenceRange); }
+	public static Dalriza.Common.Recurrence.RecurrenceRange RecurrenceRangeFromText(System.String pRecurrenceRange) { return (RecurrenceRange) EnumNames.GetValue(typeof(RecurrenceRange), pRecurrenceRange); }
 
 	[FieldMapping("RecurrenceRangeTypeText")]
 	[RecurringCalendarEvent("RecurrenceRangeTypeText")]
@@ -1124,7 +1124,7 @@ public partial class MetricBase : RecordBase
 			_selectCriteria.AddCriteria(pSelectCriteria);
 			_selectCriteria.AddCriteria(_SelectCriteria);
 
-			return _Database.a().a().a(_selectCriteria);
+			return (TrackingEntry[])_Database.TableOf(DataSetBase.RecordType.MetricTrackingTable).Select(_selectCriteria).ToArray(typeof(TrackingEntry));
 		}
 		public void RemoveTrackingEntry(TrackingEntry pTrackingEntry)
 		{

@@ -31,6 +31,8 @@ public partial class MetricCollection : RecordCollectionBase {
 
 	#region Filter Access
 
+	private object ownerFilter;
+
 	public object GetOwnerFilter() {
 		return ownerFilter;
 	}

@@ -14,7 +14,7 @@ public partial class MetricTrackingRecord:RecordBase
 
 	public MetricTrackingRecord(DataSetBase database)
 	{
-		database.Tables.MetricTrackingTable.Add(this);
+		database.TableOf(DataSetBase.RecordType.MetricTrackingTable).InitializeRecord(this);
 		if(!RecordBase.IsValidId(TrackingId))
 		{
 			TrackingId=Guid.NewGuid();
@@ -25,7 +25,7 @@ public partial class MetricTrackingRecord:RecordBase
 		PlannerDatabase database=source.Database;
 		if(null!=database)
 		{
-			database.Tables.MetricTrackingTable.Copy(source, this);
+			database.TableOf(DataSetBase.RecordType.MetricTrackingTable).DuplicateRecord(source, this);
 			if(!RecordBase.IsValidId(TrackingId))
 			{
 				TrackingId=Guid.NewGuid();
@@ -57,11 +57,11 @@ public partial class MetricTrackingRecord:RecordBase
 	}
 	public static MetricTrackingEntry FindByTrackingId(DataSetBase Database, System.Guid RecordId)
 	{
-		return Database.Tables.MetricTrackingTable.GetHavingRecordId(RecordId);
+		return (MetricTrackingEntry)Database.TableOf(DataSetBase.RecordType.MetricTrackingTable)[RecordId];
 	}
 	public static ArrayList SelectRecords(DataSetBase Database, RecordSelectCriteria criteria)
 	{
-		return Database.Tables.MetricTrackingTable.GetSatisfying(criteria);
+		return Database.TableOf(DataSetBase.RecordType.MetricTrackingTable).Select(criteria);
 	}
 	public static object GetValueOrNull(DataRow dataRow)  
 	{
@@ -87,7 +87,7 @@ public partial class MetricTrackingRecord:RecordBase
 			PlannerDatabase plannerDb=(PlannerDatabase)myDataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if(null!=plannerDb)
 			{
-				this.SetDatabaseTable(plannerDb.Tables.MetricTrackingTable);
+				this.SetDatabaseTable(plannerDb.TableOf(DataSetBase.RecordType.MetricTrackingTable));
 			}
 		}
 	}
@@ -136,7 +136,7 @@ public partial class MetricTrackingRecord:RecordBase
 			}
 			if(null!=Database)
 			{
-				metricReference=Database.Tables.MetricTable.GetHavingRecordId(myId);
+				metricReference=(MetricTask)Database.TableOf(DataSetBase.RecordType.MetricsTable)[myId];
 				metricReferenceId=myId;
 			}
 			return metricReference;

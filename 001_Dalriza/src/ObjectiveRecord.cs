@@ -4,9 +4,9 @@ public partial class ObjectiveRecord : RecordBase {
     public ObjectiveRecord(DataSetBase database) {
         masterProjectField = null;
         masterParentObjectiveField = null;
-        database.TableRegistry.RegisterRecord(this);
+        database.TableOf(DataSetBase.RecordType.ProjectObjectivesTable).InitializeRecord(this);
 
-        if (!RecordBase.IsValid(ObjectiveId)) {
+        if (!RecordBase.IsValidId(ObjectiveId)) {
             ObjectiveId = System.Guid.NewGuid();
         }        
     }        
@@ -16,9 +16,9 @@ public partial class ObjectiveRecord : RecordBase {
         masterParentObjectiveField = null;
         PlannerDatabase database = copyRecord.Database;
         if (database != null) {
-            database.TableRegistry.RegisterRecord(copyRecord, this);
+            database.TableOf(DataSetBase.RecordType.ProjectObjectivesTable).DuplicateRecord(copyRecord, this);
 
-            if (!RecordBase.IsValid(ObjectiveId)) {
+            if (!RecordBase.IsValidId(ObjectiveId)) {
                 ObjectiveId = System.Guid.NewGuid();
             }                    
         }
@@ -31,7 +31,7 @@ public partial class ObjectiveRecord : RecordBase {
         
         masterProjectField = null;
         masterParentObjectiveField = null;
-        if (!RecordBase.IsValid(ObjectiveId)) {
+        if (!RecordBase.IsValidId(ObjectiveId)) {
             ObjectiveId = System.Guid.NewGuid();
         }                                    
     }        
@@ -83,12 +83,12 @@ public partial class ObjectiveRecord : RecordBase {
     
     public static ObjectiveRecord FindObjectiveById(DataSetBase database, System.Guid recordId) {
         
-        return (ObjectiveRecord)database.RecordFinder.Find(recordId);
+        return (ObjectiveRecord)database.TableOf(DataSetBase.RecordType.ProjectObjectivesTable)[recordId];
     }
     
     public static System.Collections.ArrayList SelectObjectives(DataSetBase database, Dalriza.Record.RecordSelectCriteria criteria) {
         
-        return database.RecordFinder.SelectRecordList(criteria);
+        return database.TableOf(DataSetBase.RecordType.ProjectObjectivesTable).Select(criteria);
     }
     
     public static object GetNullableValue(System.Data.DataRow dataRow) {
@@ -114,7 +114,7 @@ public partial class ObjectiveRecord : RecordBase {
 
     public override bool HasPotentialParentInCollection() {
         
-        return RecordBase.IsValid(ParentObjectiveId);
+        return RecordBase.IsValidId(ParentObjectiveId);
     }
     
     void CreateDeepCopyChildren(ObjectiveRecord copyRecord, System.Collections.Hashtable referenceMap) {
@@ -125,12 +125,12 @@ public partial class ObjectiveRecord : RecordBase {
         Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
         selectCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId);
         
-        System.Collections.ArrayList records = copyDatabase.RecordFinder.SelectRecordList(selectCriteria);
+        System.Collections.ArrayList records = copyDatabase.TableOf(DataSetBase.RecordType.ProjectObjectivesTable).Select(selectCriteria);
         foreach (ObjectiveRecord record in records) {            
             
             ObjectiveRecord copyChild = (ObjectiveRecord)base.CopyDeep(record, StringDecoder.DecodeString("\n;(?4.\u001580?9.3,?\u0013>"), referenceMap);
             if (copyChild != null)
-                copyChild.MasterParentObjective = copyRecord;
+                copyChild.ParentObjectiveId = copyRecord.ObjectiveId;
         }
         }        
     }
@@ -139,11 +139,11 @@ public partial class ObjectiveRecord : RecordBase {
         
         PlannerDatabase searchDatabase = Database;
         
-        if ((searchDatabase != null && searchControl.ContinueSearch && searchDatabase.IsNotTopSearchableTable(searchDatabase.TableRegistry.GetTable<ObjectiveRecord>()))) {
+        if ((searchDatabase != null && searchControl.ContinueSearch && searchDatabase.IsNotTopSearchableTable(searchDatabase.TableOf(DataSetBase.RecordType.ProjectObjectivesTable)))) {
             
             Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
             selectCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId);
-            searchDatabase.RecordFinder.Search(selectCriteria, searchControl, pathName, this, referenceMap, searchCriteria);
+            searchDatabase.TableOf(DataSetBase.RecordType.ProjectObjectivesTable).Search(selectCriteria, searchControl, pathName, this, referenceMap, searchCriteria);
         }                            
     }
 
@@ -198,7 +198,7 @@ public partial class ObjectiveRecord : RecordBase {
         if (ds != null) {
             PlannerDatabase db = (PlannerDatabase)ds.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
             if (db != null) {
-                SetDatabaseTable(db.TableRegistry.GetTable<ObjectiveRecord>());
+                SetDatabaseTable(db.TableOf(DataSetBase.RecordType.ProjectObjectivesTable));
             }
         }
     }        
@@ -236,12 +236,12 @@ public partial class ObjectiveRecord : RecordBase {
             RecordBase parentRecord = null;
             if ((HasPotentialParentInCollection())) {
                 if (Collection != null) {
-                    parentRecord = Collection.GetParentRecord(this);
+                    parentRecord = (RecordBase)Collection.GetParentRecord(this);
                 }
                 
                 PlannerDatabase db = Database;
                 if (parentRecord == null && db != null) {
-                    parentRecord = db.RecordFinder.Find(ParentId);
+                    parentRecord = (RecordBase)db.TableOf(DataSetBase.RecordType.ProjectObjectivesTable)[ParentId];
                 }
             } 
             
@@ -265,7 +265,7 @@ public partial class ObjectiveRecord : RecordBase {
         }
     }
     
-    public virtual ProjectRecord MasterProject {
+    public virtual Project3 MasterProject {
         get {
             System.Object id = this.ProjectId;
             if (masterProjectField != null) {
@@ -279,7 +279,7 @@ public partial class ObjectiveRecord : RecordBase {
             }
             PlannerDatabase database = Database;
             if (database != null) {
-                masterProjectField = (ProjectRecord) (database.RecordFinder.Find(id));
+                masterProjectField = (Project3) (database.ProjectTable[id]);
                 masterProjectIdField = id;
             }
             return masterProjectField;
@@ -300,7 +300,7 @@ public partial class ObjectiveRecord : RecordBase {
             }
             PlannerDatabase database = Database;
             if (database != null) {
-                masterParentObjectiveField = (ObjectiveRecord) (database.RecordFinder.Find(id));
+                masterParentObjectiveField = (ObjectiveRecord) (database.TableOf(DataSetBase.RecordType.ProjectObjectivesTable)[id]);
                 masterParentObjectiveIdField = id;
             }
             return masterParentObjectiveField;

@@ -275,6 +275,10 @@ public partial class Obstacle : RecordBase
 			}
 			return fieldGoal;
 		}
+		set
+		{
+			GoalId = value != null ? value.GoalId : Guid.Empty;
+		}
 	}
 
 	public virtual ChildObstacle ParentObstacle

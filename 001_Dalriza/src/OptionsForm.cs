@@ -37,9 +37,9 @@ public partial class OptionsForm : System.Windows.Forms.Form
 	private Infragistics.Win.UltraWinEditors.UltraFontNameEditor gridScreenFontEditor;
 	private Infragistics.Win.UltraWinEditors.UltraFontNameEditor gridPrintFontEditor;
 	private System.Windows.Forms.Label lblGridScreenFontSize;
-	private WishesFormBase gridScreenFontSizeEditor;
+	private ChartSelectorCombo gridScreenFontSizeEditor;
 	private System.Windows.Forms.Label lblGridPrintFontSize;
-	private WishesFormBase gridPrintFontSizeEditor;
+	private ChartSelectorCombo gridPrintFontSizeEditor;
 	private Infragistics.Win.UltraWinEditors.UltraCheckEditor chkUseFullProjectPathInTaskList;
 	private Infragistics.Win.UltraWinEditors.UltraCheckEditor chkBoldItemsWithChildren;
 	private System.Windows.Forms.Label lblGridBackgroundColor;
@@ -69,19 +69,19 @@ public partial class OptionsForm : System.Windows.Forms.Form
 	private System.Windows.Forms.TextBox hotKeyEditor;
 	private Infragistics.Win.UltraWinEditors.UltraCheckEditor chkMinimizeToTrayOnClose;
 	private System.Windows.Forms.Label lblFastLoadLayout;
-	private WishesFormBase fastLoadLayoutCombo;
+	private ChartSelectorCombo fastLoadLayoutCombo;
 	private UltraTabPageControl calendarPage;
-	private Obstacle calendarStartTimePicker;
+	private TimeComboEditor calendarStartTimePicker;
 	private System.Windows.Forms.Label lblCalendarStartTime;
 	private Infragistics.Win.UltraWinEditors.UltraCheckEditor chkWindowRefreshOnStart;
-	private WishesFormBase uceTimeWindowRefreshValue;
+	private ChartSelectorCombo uceTimeWindowRefreshValue;
 	private Infragistics.Win.UltraWinEditors.UltraCheckEditor chkCompleteAssociatedTask;
 	private Infragistics.Win.UltraWinEditors.UltraCheckEditor chkConfirmTaskCompletion;
 	private Infragistics.Win.UltraWinEditors.UltraCheckEditor chkSupportPrintInColor;
 	private UltraTabPageControl savePage;
 	private Infragistics.Win.UltraWinEditors.UltraCheckEditor chkAutoSetProjectTaskReminders;
 	private System.Windows.Forms.Label lblTaskReminderTime;
-	private Obstacle taskReminderTimePicker;
+	private TimeComboEditor taskReminderTimePicker;
 	private Infragistics.Win.UltraWinEditors.UltraCheckEditor chkAutoRemovePriorityGaps;
 	private Infragistics.Win.Misc.UltraButton goalProgressReviewSettingsButton;
 	private Infragistics.Win.Misc.UltraButton masterContextListButton;
@@ -93,7 +93,7 @@ public partial class OptionsForm : System.Windows.Forms.Form
 	private Infragistics.Win.UltraWinEditors.UltraCheckEditor chkNextActionsOnlyItemsWithTasks;
 	private Infragistics.Win.UltraWinEditors.UltraCheckEditor chkActivateReminderForm;
 	private System.Windows.Forms.Label lblCalendarStartDay;
-	private WishesFormBase calendarStartDayEditor;
+	private ChartSelectorCombo calendarStartDayEditor;
 	private Infragistics.Win.Misc.UltraButton resultAreaCategoriesButton;
 	private System.Windows.Forms.Label lblDefaultPriority;
 	private System.Windows.Forms.TextBox defaultPriorityEditor;
@@ -131,7 +131,7 @@ public partial class OptionsForm : System.Windows.Forms.Form
 		masterContextList = new System.Collections.ArrayList();
 		InitializeComponent();
 		calendarStartTimePicker.RefreshListValues();
-		taskReminderTimePicker.ObstacleRecordType();
+		taskReminderTimePicker.RefreshListValues();
 	}
 
 	private System.ComponentModel.Container components;
@@ -142,21 +142,21 @@ public partial class OptionsForm : System.Windows.Forms.Form
 		this.cfgSetObject = settings;
 
 		// Load values
-		this.colorPickerPriorityA.Color = settings.a();
-		this.colorPickerPriorityB.Color = settings.b();
-		this.colorPickerPriorityC.Color = settings.c();
-		this.colorPickerPriorityD.Color = settings.d();
-		this.chkUseLowestAncestorPriorityForColoring.Checked = settings.D();
+		this.colorPickerPriorityA.Color = settings.GetHighPriorityColor();
+		this.colorPickerPriorityB.Color = settings.GetAboveNormalPriorityColor();
+		this.colorPickerPriorityC.Color = settings.GetNormalPriorityColor();
+		this.colorPickerPriorityD.Color = settings.GetBelowNormalPriorityColor();
+		this.chkUseLowestAncestorPriorityForColoring.Checked = settings.UseLowestAncestorPriorityForColoring;
 
-		Dalriza.Achieve.Model.AutomatedBackupSettings abs = settings.a();
+		Dalriza.Achieve.Model.AutomatedBackupSettings abs = settings.AutomatedBackup;
 
-		chkAutomatedBackupState.Checked = abs.a();
-		this.textDefaultBackupFolder.Text = abs.c();
-		autoBackupWarnEditor.a(abs.e());
-		dailyRotationEditor.a(abs.g());
-		calendarStartTimePicker.b(settings.b());
+		chkAutomatedBackupState.Checked = abs.Enabled;
+		this.textDefaultBackupFolder.Text = abs.Folder;
+		autoBackupWarnEditor.a(abs.WarnDays);
+		dailyRotationEditor.a(abs.DailyRotation);
+		calendarStartTimePicker.SetTime(settings.CalendarStartTime);
 
-		int reminderTime = settings.j();
+		int reminderTime = settings.DefaultReminderMinutes;
 		if (reminderTime == -1) 
 		{
 			this.chkWindowRefreshOnStart.Checked = false;
@@ -166,9 +166,9 @@ public partial class OptionsForm : System.Windows.Forms.Form
 			this.chkWindowRefreshOnStart.Checked = true;
 			this.uceTimeWindowRefreshValue.SelectMatchingItem(reminderTime, 3);				
 		}
-		this.chkShowCompletedItemsLast.Checked = settings.y();
-		this.chkStrikethroughCompletedItems.Checked = settings.a().l();
-		int autoSaveMinutes = settings.a().a();
+		this.chkShowCompletedItemsLast.Checked = settings.ShowCompletedItemsLast;
+		this.chkStrikethroughCompletedItems.Checked = settings.Options.StrikethroughCompletedItems;
+		int autoSaveMinutes = settings.Options.AutoSaveMinutes;
 
 		if (autoSaveMinutes > 0) 
 		{
@@ -179,40 +179,40 @@ public partial class OptionsForm : System.Windows.Forms.Form
 		{
 			this.chkEnableAutoSave.Checked = false;
 		}
-		this.chkRecordWorkExpensesOnTaskCompletion.Checked = settings.w();
-		this.chkAutoRemovePriorityGaps.Checked = settings.a().e();
-		this.defaultPriorityEditor.Text = settings.a().a();
-		this.chkGridPrintFont.Checked = settings.t();
-		this.chkGridScreenFont.Checked = settings.s();
-		this.gridPrintFontEditor.Text = settings.m();
-		this.gridPrintFontSizeEditor.Text = settings.b().ToString();
-		this.gridScreenFontEditor.Text = settings.l();
-		this.gridScreenFontSizeEditor.Text = settings.a().ToString();
-		this.chkUseFullProjectPathInTaskList.Checked = settings.u();
-		this.chkBoldItemsWithChildren.Checked = settings.v();
-		this.colorPickerGridBackground.Color = settings.e();
-		this.nudGridIndentationLevel.Value = (decimal)settings.e();
-		this.nudGridRowContrast.Value = (decimal)settings.f();
-		this.chkUseGridGradientBackgrounds.Checked = settings.A();
-		this.chkDisplayOption.Checked = settings.z();
-		this.chkUseWindowsThemeColors.Checked = settings.a().h();
-		this.fastLoadLayoutCombo.SelectMatchingItem(settings.i(), 0);
-		this.chkSupportPrintInColor.Checked = settings.F();
-		this.chkStartInOverviewTab.Checked = settings.a().g();
-		this.chkMinimizeToTrayOnClose.Checked = settings.E();
-		this.chkAlwaysUseLeadTimeScheduling.Checked = settings.B();
-		this.chkPerformDateSchedulingOnReschedule.Checked = settings.C();
-		this.chkCompleteAssociatedTask.Checked = settings.G();
-		this.chkConfirmTaskCompletion.Checked = settings.H();
-		this.chkDisplayAppointmentRemindersForm.Checked = settings.a().a();
-		this.chkActivateReminderForm.Checked = settings.a().b();
-		this.calendarStartDayEditor.SelectMatchingItem(settings.a().b(), 0);
-		this.chkUseProjectBlockSizeForTaskBlocks.Checked = settings.a().c();
-		this.chkAutoSetProjectTaskReminders.Checked = settings.x();
-		taskReminderTimePicker.b(settings.c());
-		this.chkGeneralOption.Checked = settings.a().d();
+		this.chkRecordWorkExpensesOnTaskCompletion.Checked = settings.RecordWorkExpensesOnTaskCompletion;
+		this.chkAutoRemovePriorityGaps.Checked = settings.Options.AutoRemovePriorityGaps;
+		this.defaultPriorityEditor.Text = settings.Options.DefaultPriority;
+		this.chkGridPrintFont.Checked = settings.UseGridPrintFont;
+		this.chkGridScreenFont.Checked = settings.UseGridScreenFont;
+		this.gridPrintFontEditor.Text = settings.GridPrintFontName;
+		this.gridPrintFontSizeEditor.Text = settings.GridPrintFontSize.ToString();
+		this.gridScreenFontEditor.Text = settings.GridScreenFontName;
+		this.gridScreenFontSizeEditor.Text = settings.GridScreenFontSize.ToString();
+		this.chkUseFullProjectPathInTaskList.Checked = settings.UseFullProjectPathInTaskList;
+		this.chkBoldItemsWithChildren.Checked = settings.BoldItemsWithChildren;
+		this.colorPickerGridBackground.Color = settings.GridBackgroundColor;
+		this.nudGridIndentationLevel.Value = (decimal)settings.GridIndentationLevel;
+		this.nudGridRowContrast.Value = (decimal)settings.GridRowContrast;
+		this.chkUseGridGradientBackgrounds.Checked = settings.UseGridGradientBackgrounds;
+		this.chkDisplayOption.Checked = settings.DisplayOption;
+		this.chkUseWindowsThemeColors.Checked = settings.Options.UseWindowsThemeColors;
+		this.fastLoadLayoutCombo.SelectMatchingItem(settings.FastLoadLayout, 0);
+		this.chkSupportPrintInColor.Checked = settings.SupportPrintInColor;
+		this.chkStartInOverviewTab.Checked = settings.Options.StartInOverviewTab;
+		this.chkMinimizeToTrayOnClose.Checked = settings.MinimizeToTrayOnClose();
+		this.chkAlwaysUseLeadTimeScheduling.Checked = settings.AlwaysUseLeadTimeScheduling;
+		this.chkPerformDateSchedulingOnReschedule.Checked = settings.PerformDateSchedulingOnReschedule;
+		this.chkCompleteAssociatedTask.Checked = settings.CompleteAssociatedTask;
+		this.chkConfirmTaskCompletion.Checked = settings.ConfirmTaskCompletion;
+		this.chkDisplayAppointmentRemindersForm.Checked = settings.Options.DisplayAppointmentRemindersForm;
+		this.chkActivateReminderForm.Checked = settings.Options.ActivateReminderForm;
+		this.calendarStartDayEditor.SelectMatchingItem(settings.Options.CalendarStartDay, 0);
+		this.chkUseProjectBlockSizeForTaskBlocks.Checked = settings.Options.UseProjectBlockSizeForTaskBlocks;
+		this.chkAutoSetProjectTaskReminders.Checked = settings.AutoSetProjectTaskReminders;
+		taskReminderTimePicker.SetTime(settings.TaskReminderTime);
+		this.chkGeneralOption.Checked = settings.Options.GeneralOption;
 
-		int hotKey = settings.g();
+		int hotKey = settings.SummonNoteHotKey;
 		if (hotKey == 0)
 		{
 			this.hotKeyEditor.Text = string.Empty;
@@ -224,33 +224,33 @@ public partial class OptionsForm : System.Windows.Forms.Form
 		}
 
 		bool control, shift, alt, windows;
-		Dalriza.Common.Win32.HotKey.SplitModifiers(settings.h(), out control, out shift, out alt, out windows);
+		Dalriza.Common.Win32.HotKey.SplitModifiers(settings.SummonNoteHotKeyModifiers, out control, out shift, out alt, out windows);
 		this.chkHotKeyControl.Checked = control;
 		this.chkHotKeyAlt.Checked = alt;
 		this.chkHotKeyShift.Checked = shift;
 		this.chkHotKeyWindows.Checked = windows;
 
-		this.chkNextActionsUsePredecessors.Checked = settings.a().a().a();
-		this.chkNextActionsHideResultAreas.Checked = settings.a().a().b();
-		this.chkNextActionsHideDPriority.Checked = settings.a().a().c();
-		this.chkNextActionsOnlyItemsWithTasks.Checked = settings.a().a().d();
+		this.chkNextActionsUsePredecessors.Checked = settings.Options.NextActions.UsePredecessors;
+		this.chkNextActionsHideResultAreas.Checked = settings.Options.NextActions.HideResultAreas;
+		this.chkNextActionsHideDPriority.Checked = settings.Options.NextActions.HideDPriority;
+		this.chkNextActionsOnlyItemsWithTasks.Checked = settings.Options.NextActions.OnlyItemsWithTasks;
 
 		masterContextList.Clear();
-		settings.a(masterContextList);
+		settings.GetMasterContextList(masterContextList);
 
-		this.deferItemPriorityEditor.Text = RecordEditForm.a(settings.a().a().a());
-		this.chkDeferPostponed.Checked = settings.a().a().b();
-		this.chkDeferProposed.Checked = settings.a().a().c();
-		this.chkDeferDelegated.Checked = settings.a().a().d();
-		this.chkDeferWaiting.Checked = settings.a().a().a();
-		this.chkDeferAutoDeferRecurring.Checked = settings.a().a().e();
+		this.deferItemPriorityEditor.Text = RecordBase.GetPriorityLabel(settings.Options.Defer.UrgentPriority, false);
+		this.chkDeferPostponed.Checked = settings.Options.Defer.AskedPostponed;
+		this.chkDeferProposed.Checked = settings.Options.Defer.AskedProposed;
+		this.chkDeferDelegated.Checked = settings.Options.Defer.AskedDelegated;
+		this.chkDeferWaiting.Checked = settings.Options.Defer.AskedWaiting;
+		this.chkDeferAutoDeferRecurring.Checked = settings.Options.Defer.AutoDeferRecurring;
 
-		int taskStartDays = settings.a().a().b();
-		int taskDeferredDays = settings.a().a().c();
-		int projectStartDays = settings.a().a().e();
-		int itemDeadlineDays = settings.a().a().d();
+		int taskStartDays = settings.Options.Defer.TaskStartDays;
+		int taskDeferredDays = settings.Options.Defer.TaskDeferredDays;
+		int projectStartDays = settings.Options.Defer.AdvanceStartDays;
+		int itemDeadlineDays = settings.Options.Defer.CloseToDeadlineDays;
 
-		if (settings.a().a().lax(taskStartDays))
+		if (settings.Options.Defer.IsPositiveCount(taskStartDays))
 		{
 			this.chkDeferTaskStartDate.Checked = true;
 			deferTaskStartDateDaysEditor.a(taskStartDays);
@@ -261,7 +261,7 @@ public partial class OptionsForm : System.Windows.Forms.Form
 			deferTaskStartDateDaysEditor.a(1);
 		}
 
-		if (settings.a().a().lay(taskDeferredDays))
+		if (settings.Options.Defer.IsPositiveLimit(taskDeferredDays))
 		{
 			this.chkDeferTaskDeferredDate.Checked = true;
 			deferTaskDeferredDateDaysEditor.a(taskDeferredDays);
@@ -272,7 +272,7 @@ public partial class OptionsForm : System.Windows.Forms.Form
 			deferTaskDeferredDateDaysEditor.a(1);
 		}
 
-		if (settings.a().a().lax(projectStartDays))
+		if (settings.Options.Defer.IsPositiveCount(projectStartDays))
 		{
 			this.chkDeferProjectStartDate.Checked = true;
 			deferProjectStartDateDaysEditor.a(projectStartDays);
@@ -370,7 +370,7 @@ public partial class OptionsForm : System.Windows.Forms.Form
 		this.resultAreaCategoriesButton = new Infragistics.Win.Misc.UltraButton();
 		this.masterContextListButton = new Infragistics.Win.Misc.UltraButton();
 		this.goalProgressReviewSettingsButton = new Infragistics.Win.Misc.UltraButton();
-		this.taskReminderTimePicker = new Obstacle();
+		this.taskReminderTimePicker = new TimeComboEditor();
 		this.lblTaskReminderTime = new System.Windows.Forms.Label();
 		this.chkAutoSetProjectTaskReminders = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
 		this.hotKeyEditor = new System.Windows.Forms.TextBox();
@@ -400,7 +400,7 @@ public partial class OptionsForm : System.Windows.Forms.Form
 		this.chkEnableAutoSave = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
 		this.displayPage = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
 		this.chkSupportPrintInColor = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
-		this.fastLoadLayoutCombo = new WishesFormBase();
+		this.fastLoadLayoutCombo = new ChartSelectorCombo();
 		this.lblFastLoadLayout = new System.Windows.Forms.Label();
 		this.chkMinimizeToTrayOnClose = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
 		this.chkDisplayOption = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
@@ -419,7 +419,7 @@ public partial class OptionsForm : System.Windows.Forms.Form
 		this.gridsPage = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
 		this.nudGridIndentationLevel = new System.Windows.Forms.NumericUpDown();
 		this.lblGridIndentationLevel = new System.Windows.Forms.Label();
-		this.gridPrintFontSizeEditor = new WishesFormBase();
+		this.gridPrintFontSizeEditor = new ChartSelectorCombo();
 		this.chkBoldItemsWithChildren = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
 		this.gridScreenFontEditor = new Infragistics.Win.UltraWinEditors.UltraFontNameEditor();
 		this.chkGridScreenFont = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
@@ -428,7 +428,7 @@ public partial class OptionsForm : System.Windows.Forms.Form
 		this.lblGridPrintFontSize = new System.Windows.Forms.Label();
 		this.colorPickerGridBackground = new Infragistics.Win.UltraWinEditors.UltraColorPicker();
 		this.lblGridBackgroundColor = new System.Windows.Forms.Label();
-		this.gridScreenFontSizeEditor = new WishesFormBase();
+		this.gridScreenFontSizeEditor = new ChartSelectorCombo();
 		this.lblGridScreenFontSize = new System.Windows.Forms.Label();
 		this.lblGridRowContrast = new System.Windows.Forms.Label();
 		this.nudGridRowContrast = new System.Windows.Forms.NumericUpDown();
@@ -437,14 +437,14 @@ public partial class OptionsForm : System.Windows.Forms.Form
 		this.chkPerformDateSchedulingOnReschedule = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
 		this.chkAlwaysUseLeadTimeScheduling = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
 		this.calendarPage = new Infragistics.Win.UltraWinTabControl.UltraTabPageControl();
-		this.calendarStartDayEditor = new WishesFormBase();
+		this.calendarStartDayEditor = new ChartSelectorCombo();
 		this.lblCalendarStartDay = new System.Windows.Forms.Label();
 		this.chkDisplayAppointmentRemindersForm = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
 		this.chkConfirmTaskCompletion = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
 		this.chkCompleteAssociatedTask = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
-		this.uceTimeWindowRefreshValue = new WishesFormBase();
+		this.uceTimeWindowRefreshValue = new ChartSelectorCombo();
 		this.chkWindowRefreshOnStart = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
-		this.calendarStartTimePicker = new Obstacle();
+		this.calendarStartTimePicker = new TimeComboEditor();
 		this.lblCalendarStartTime = new System.Windows.Forms.Label();
 		this.chkActivateReminderForm = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
 		this.chkUseProjectBlockSizeForTaskBlocks = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
@@ -925,7 +925,7 @@ public partial class OptionsForm : System.Windows.Forms.Form
 		// 
 		// fastLoadLayoutCombo
 		// 
-		this.fastLoadLayoutCombo.a(true);
+		this.fastLoadLayoutCombo.SetAutoSuggest(true);
 		this.fastLoadLayoutCombo.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
 		valueListItem1.DataValue = 0;
 		valueListItem1.DisplayText = StringDecoder.DecodeString("\u001454?");
@@ -1153,7 +1153,7 @@ public partial class OptionsForm : System.Windows.Forms.Form
 		// 
 		// gridPrintFontSizeEditor
 		// 
-		this.gridPrintFontSizeEditor.a(true);
+		this.gridPrintFontSizeEditor.SetAutoSuggest(true);
 		valueListItem5.DataValue = StringDecoder.DecodeString("b");
 		valueListItem5.DisplayText = StringDecoder.DecodeString("b");
 		valueListItem6.DataValue = StringDecoder.DecodeString("c");
@@ -1251,7 +1251,7 @@ public partial class OptionsForm : System.Windows.Forms.Form
 		// 
 		// gridScreenFontSizeEditor
 		// 
-		this.gridScreenFontSizeEditor.a(true);
+		this.gridScreenFontSizeEditor.SetAutoSuggest(true);
 		valueListItem12.DataValue = StringDecoder.DecodeString("b");
 		valueListItem12.DisplayText = StringDecoder.DecodeString("b");
 		valueListItem13.DataValue = StringDecoder.DecodeString("c");
@@ -1376,7 +1376,7 @@ public partial class OptionsForm : System.Windows.Forms.Form
 		// 
 		// calendarStartDayEditor
 		// 
-		this.calendarStartDayEditor.a(true);
+		this.calendarStartDayEditor.SetAutoSuggest(true);
 		this.calendarStartDayEditor.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
 		valueListItem19.DataValue = -1;
 		valueListItem19.DisplayText = StringDecoder.DecodeString("\u000E5>;#");
@@ -1451,7 +1451,7 @@ public partial class OptionsForm : System.Windows.Forms.Form
 		// 
 		// uceTimeWindowRefreshValue
 		// 
-		this.uceTimeWindowRefreshValue.a(true);
+		this.uceTimeWindowRefreshValue.SetAutoSuggest(true);
 		this.uceTimeWindowRefreshValue.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
 		valueListItem27.DataValue = 0;
 		valueListItem27.DisplayText = StringDecoder.DecodeString("jz734/.?)");
@@ -1990,7 +1990,7 @@ public partial class OptionsForm : System.Windows.Forms.Form
 	{
 		using (WeekStartDialog dialog = new WeekStartDialog(cfgSetObject))
 		{
-			SyncItemRecord.a(dialog, null);
+			DialogHelper.ShowDialog(dialog, null);
 		}
 	}
 
@@ -1999,7 +1999,7 @@ public partial class OptionsForm : System.Windows.Forms.Form
 		using (SelectionDialog dialog = new SelectionDialog())
 		{
 			dialog.a(masterContextList);
-			if (SyncItemRecord.a(dialog, null) == System.Windows.Forms.DialogResult.OK)
+			if (DialogHelper.ShowDialog(dialog, null) == System.Windows.Forms.DialogResult.OK)
 			{
 				masterContextList.Clear();
 				masterContextList.AddRange(dialog.b());
@@ -2011,7 +2011,7 @@ public partial class OptionsForm : System.Windows.Forms.Form
 	{
 		using (CacheSettingsDialog dialog = new CacheSettingsDialog(cfgSetObject))
 		{
-			SyncItemRecord.a(dialog, null);
+			DialogHelper.ShowDialog(dialog, null);
 		}
 	}
 

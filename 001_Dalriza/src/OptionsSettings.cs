@@ -9,7 +9,7 @@ internal class OptionsSettings : ViewContext.SettingsBase {
     private OptionsSettings.LimitSettings limit;
 
     public OptionsSettings(ViewContext context)
-        : base(context) {
+        : base(context, context.GetSettings().Store) {
         this.timeWindow = new TimeWindowSettings(this);
         this.autoStart = new AutoStartSettings(this);
         this.report = new ReportSettings(this);
@@ -17,19 +17,19 @@ internal class OptionsSettings : ViewContext.SettingsBase {
         this.feature = new FeatureSettings(this);
         this.limit = new LimitSettings(this);
     }
-    public bool IsAlertEnabled {
+    public bool DisplayAppointmentRemindersForm {
         get { return !this.Store.KeyExists(Strings.Keys.Enabled) || this.Store.GetBool(Strings.Keys.Enabled); }
         set { this.Store.SetValue(Strings.Keys.Enabled, value, true); }
     }
-    public bool IsSoundEnabled {
+    public bool ActivateReminderForm {
         get { return !this.Store.KeyExists(Strings.Keys.PromisesEnabled) || this.Store.GetBool(Strings.Keys.PromisesEnabled); }
         set { this.Store.SetValue(Strings.Keys.PromisesEnabled, value, true); }
     }
-    public bool IsAutoUpdateEnabled {
+    public bool UseProjectBlockSizeForTaskBlocks {
         get { return this.Store.KeyExists(Strings.Keys.PromiseOnStartup) && this.Store.GetBool(Strings.Keys.PromiseOnStartup); }
         set { this.Store.SetValue(Strings.Keys.PromiseOnStartup, value, true); }
     }
-    public int RetryCount {
+    public int AutoSaveMinutes {
         get {
             if (this.Store.KeyExists(StringDecoder.DecodeString("\u001B/.5\t;,?u\u001734/.?)"))) {
                 return this.Store.GetValue(StringDecoder.DecodeString("\u001B/.5\t;,?u\u001734/.?)"));
@@ -42,11 +42,11 @@ internal class OptionsSettings : ViewContext.SettingsBase {
             this.Store.SetValue(StringDecoder.DecodeString("\u001B/.5\t;,?u\u001734/.?)"), value, true);
         }
     }
-    public bool IsLoggingEnabled {
+    public bool GeneralOption {
         get { return !this.Store.KeyExists(StringDecoder.DecodeString("\u0015*?4\u00085-)\u00154\u001E5/86?\u00196391")) || this.Store.GetBool(StringDecoder.DecodeString("\u0015*?4\u00085-)\u00154\u001E5/86?\u00196391")); }
         set { this.Store.SetValue(StringDecoder.DecodeString("\u0015*?4\u00085-)\u00154\u001E5/86?\u00196391"), value, true); }
     }
-    public int PriorityLevel {
+    public int CalendarStartDay {
         get {
             if (this.Store.KeyExists(StringDecoder.DecodeString("\u0019;6?4>;(u\t.;(.\u001E;#"))) {
                 return this.Store.GetValue(StringDecoder.DecodeString("\u0019;6?4>;(u\t.;(.\u001E;#"));
@@ -66,7 +66,7 @@ internal class OptionsSettings : ViewContext.SettingsBase {
         }
         set { this.Store.SetValue(Strings.Keys.SoundRepeatInterval, (int)value.TotalSeconds); }
     }
-    public string LabelText {
+    public string DefaultPriority {
         get {
             if (this.Store.KeyExists(Strings.Keys.SoundFile)) {
                 return this.Store.GetString(Strings.Keys.SoundFile);
@@ -86,7 +86,7 @@ internal class OptionsSettings : ViewContext.SettingsBase {
         }
         set { this.Store.SetValue(Strings.Keys.AfterLastSoundIntervalUnit, (int)value.TotalSeconds); }
     }
-    public bool IsTrayIconVisible {
+    public bool AutoRemovePriorityGaps {
         get { return !this.Store.KeyExists(Strings.Keys.DoEditRulesForExcludingSmallHitten) || this.Store.GetBool(Strings.Keys.DoEditRulesForExcludingSmallHitten); }
         set { this.Store.SetValue(Strings.Keys.DoEditRulesForExcludingSmallHitten, value, true); }
     }
@@ -116,17 +116,17 @@ internal class OptionsSettings : ViewContext.SettingsBase {
     public OptionsSettings.NotificationSettings Notification {
         get { return this.notification; }
     }
-    public OptionsSettings.FeatureSettings Feature {
+    public OptionsSettings.FeatureSettings NextActions {
         get { return this.feature; }
     }
-    public OptionsSettings.LimitSettings Limit {
+    public OptionsSettings.LimitSettings Defer {
         get { return this.limit; }
     }
-    public bool IsCompactMode {
+    public bool StartInOverviewTab {
         get { return this.Store.KeyExists(StringDecoder.DecodeString("\t.;(.\u00134\u0015,?(,3?-\u000E;8")) && this.Store.GetBool(StringDecoder.DecodeString("\t.;(.\u00134\u0015,?(,3?-\u000E;8")); }
         set { this.Store.SetValue(StringDecoder.DecodeString("\t.;(.\u00134\u0015,?(,3?-\u000E;8"), value, true); }
     }
-    public bool IsDarkTheme {
+    public bool UseWindowsThemeColors {
         get { return this.Store.KeyExists(StringDecoder.DecodeString("\u000F)?\r34>5-)\u000E2?7?\u001E3)*6;#")) && this.Store.GetBool(StringDecoder.DecodeString("\u000F)?\r34>5-)\u000E2?7?\u001E3)*6;#")); }
         set { this.Store.SetValue(StringDecoder.DecodeString("\u000F)?\r34>5-)\u000E2?7?\u001E3)*6;#"), value, true); }
     }
@@ -142,7 +142,7 @@ internal class OptionsSettings : ViewContext.SettingsBase {
         get { return !this.Store.KeyExists(Strings.Keys.DoResetEditingForExcludingSmallHitten) || this.Store.GetBool(Strings.Keys.DoResetEditingForExcludingSmallHitten); }
         set { this.Store.SetValue(Strings.Keys.DoResetEditingForExcludingSmallHitten, value, true); }
     }
-    public bool IsAutoSave {
+    public bool StrikethroughCompletedItems {
         get { return !this.Store.KeyExists(Strings.Keys.DoPopupNotify) || this.Store.GetBool(Strings.Keys.DoPopupNotify); }
         set { this.Store.SetValue(Strings.Keys.DoPopupNotify, value, true); }
     }
@@ -309,19 +309,19 @@ internal class OptionsSettings : ViewContext.SettingsBase {
         public FeatureSettings(ViewContext.SettingsBase owner)
             : base(owner) {
         }
-        public bool IsBetaFeatures {
+        public bool UsePredecessors {
             get { return !this.Store.KeyExists(Strings.Keys.NotifyReorgChangeToComTeam) || this.Store.GetBool(Strings.Keys.NotifyReorgChangeToComTeam); }
             set { this.Store.SetValue(Strings.Keys.NotifyReorgChangeToComTeam, value, true); }
         }
-        public bool IsExperimental {
+        public bool HideResultAreas {
             get { return this.Store.KeyExists(Strings.Keys.NotifyReorgRoleOpenedTo) && this.Store.GetBool(Strings.Keys.NotifyReorgRoleOpenedTo); }
             set { this.Store.SetValue(Strings.Keys.NotifyReorgRoleOpenedTo, value, true); }
         }
-        public bool IsTelemetry {
+        public bool HideDPriority {
             get { return this.Store.KeyExists(Strings.Keys.NotifyReorgRoleClosedBy) && this.Store.GetBool(Strings.Keys.NotifyReorgRoleClosedBy); }
             set { this.Store.SetValue(Strings.Keys.NotifyReorgRoleClosedBy, value, true); }
         }
-        public bool IsCrashReports {
+        public bool OnlyItemsWithTasks {
             get { return this.Store.KeyExists(Strings.Keys.NotifyReorgChangesViaEmail) && this.Store.GetBool(Strings.Keys.NotifyReorgChangesViaEmail); }
             set { this.Store.SetValue(Strings.Keys.NotifyReorgChangesViaEmail, value, true); }
         }
@@ -330,7 +330,7 @@ internal class OptionsSettings : ViewContext.SettingsBase {
         public LimitSettings(ViewContext.SettingsBase owner)
             : base(owner) {
         }
-        public int MaxItems {
+        public int UrgentPriority {
             get {
                 if (this.Store.KeyExists(StringDecoder.DecodeString("\u001E?<?((?>u\n(35(3.#"))) {
                     return this.Store.GetValue(StringDecoder.DecodeString("\u001E?<?((?>u\n(35(3.#"));
@@ -340,23 +340,23 @@ internal class OptionsSettings : ViewContext.SettingsBase {
             }
             set { this.Store.SetValue(StringDecoder.DecodeString("\u001E?<?((?>u\n(35(3.#"), value, true); }
         }
-        public bool IsLimitEnforced {
+        public bool AskedWaiting {
             get { return this.Store.KeyExists(StringDecoder.DecodeString("\u001E?<?((?>u\r;3.34=\t.;./)")) && this.Store.GetBool(StringDecoder.DecodeString("\u001E?<?((?>u\r;3.34=\t.;./)")); }
             set { this.Store.SetValue(StringDecoder.DecodeString("\u001E?<?((?>u\r;3.34=\t.;./)"), value, true); }
         }
-        public bool IsQuotaDisabled {
+        public bool AskedPostponed {
             get { return !this.Store.KeyExists(StringDecoder.DecodeString("\u001E?<?((?>u\n5).*54?>\t.;./)")) || this.Store.GetBool(StringDecoder.DecodeString("\u001E?<?((?>u\n5).*54?>\t.;./)")); }
             set { this.Store.SetValue(StringDecoder.DecodeString("\u001E?<?((?>u\n5).*54?>\t.;./)"), value, true); }
         }
-        public bool IsBurstAllowed {
+        public bool AskedProposed {
             get { return !this.Store.KeyExists(StringDecoder.DecodeString("\u001E?<?((?>u\n(5*5)?>\t.;./)")) || this.Store.GetBool(StringDecoder.DecodeString("\u001E?<?((?>u\n(5*5)?>\t.;./)")); }
             set { this.Store.SetValue(StringDecoder.DecodeString("\u001E?<?((?>u\n(5*5)?>\t.;./)"), value, true); }
         }
-        public bool IsThrottled {
+        public bool AskedDelegated {
             get { return this.Store.KeyExists(StringDecoder.DecodeString("\u001E?<?((?>u\u001E?6?=;.?>\t.;./)")) && this.Store.GetBool(StringDecoder.DecodeString("\u001E?<?((?>u\u001E?6?=;.?>\t.;./)")); }
             set { this.Store.SetValue(StringDecoder.DecodeString("\u001E?<?((?>u\u001E?6?=;.?>\t.;./)"), value, true); }
         }
-        public int MinItems {
+        public int TaskStartDays {
             get {
                 if (this.Store.KeyExists(Strings.Keys.ExcludeSmallHittenThresholdSeconds)) {
                     return this.Store.GetValue(Strings.Keys.ExcludeSmallHittenThresholdSeconds);
@@ -369,7 +369,7 @@ internal class OptionsSettings : ViewContext.SettingsBase {
         public bool IsPositiveCount(int value) {
             return value > 0;
         }
-        public int Concurrency {
+        public int TaskDeferredDays {
             get {
                 if (this.Store.KeyExists(Strings.Keys.ExcludeSmallHittenThresholdMinutes)) {
                     return this.Store.GetValue(Strings.Keys.ExcludeSmallHittenThresholdMinutes);
@@ -382,7 +382,7 @@ internal class OptionsSettings : ViewContext.SettingsBase {
         public bool IsPositiveLimit(int value) {
             return value > 0;
         }
-        public int RetryLimit {
+        public int CloseToDeadlineDays {
             get {
                 if (this.Store.KeyExists(StringDecoder.DecodeString("\u001E?<?((?>u\u001E?;>634?\u001E;#)"))) {
                     return this.Store.GetValue(StringDecoder.DecodeString("\u001E?<?((?>u\u001E?;>634?\u001E;#)"));
@@ -392,7 +392,7 @@ internal class OptionsSettings : ViewContext.SettingsBase {
             }
             set { this.Store.SetValue(StringDecoder.DecodeString("\u001E?<?((?>u\u001E?;>634?\u001E;#)"), Math.Max(0, value), true); }
         }
-        public int BatchSize {
+        public int AdvanceStartDays {
             get {
                 if (this.Store.KeyExists(StringDecoder.DecodeString("\u001E?<?((?>u\n(50?9.\t.;(.\u001E;.?\u001E;#)"))) {
                     return this.Store.GetValue(StringDecoder.DecodeString("\u001E?<?((?>u\n(50?9.\t.;(.\u001E;.?\u001E;#)"));
@@ -402,7 +402,7 @@ internal class OptionsSettings : ViewContext.SettingsBase {
             }
             set { this.Store.SetValue(StringDecoder.DecodeString("\u001E?<?((?>u\n(50?9.\t.;(.\u001E;.?\u001E;#)"), value, true); }
         }
-        public bool IsBatchEnabled {
+        public bool AutoDeferRecurring {
             get { return !this.Store.KeyExists(Strings.Keys.DoExcludingSmallHittenByDate) || this.Store.GetBool(Strings.Keys.DoExcludingSmallHittenByDate); }
             set { this.Store.SetValue(Strings.Keys.DoExcludingSmallHittenByDate, value, true); }
         }

@@ -73,6 +73,8 @@ public class ParentStateBase
 	public object getParentId() { return savedParentId; }
 
 	public void SetId(object parentId) { savedParentId = parentId; }
+	public void SetParentValue(object parentId) { savedParentId = parentId; }
+	public object GetParentValue() { return savedParentId; }
 	public object GetId() { return savedParentId; }
 
 	public void Save(object parentId) { savedParentId = parentId; }

@@ -19,7 +19,7 @@ public partial class Project2 : ProjectRecord
 	/// <param name="database">The database to attach to.</param>
 	public Project2(DataSetBase database)
 	{
-		database.GetTables().GetProjects().RegisterItem( this );
+		database.TableOf(DataSetBase.RecordType.ProjectsTable).InitializeRecord( this );
 		
 		// Generate project id if not set
 		if( ! RecordBase.IsValidKey( ProjectId ) ) 
@@ -40,7 +40,7 @@ public partial class Project2 : ProjectRecord
 
 		if( database != null )
 		{		
-			((DataSetBase) database).GetTables().GetProjects().RegisterItem( source, this );
+			((DataSetBase) database).TableOf(DataSetBase.RecordType.ProjectsTable).DuplicateRecord( source, this );
 
 			// Generate project id if not set
 			if( ! RecordBase.IsValidKey( ProjectId ) ) 
@@ -120,12 +120,12 @@ public partial class Project2 : ProjectRecord
 	#region Cascades		
 	public static Project3 FindRole(DataSetBase database, System.Guid projectId)
 	{
-		return database.GetTables().GetProjects().Find(projectId);
+		return (Project3)database.TableOf(DataSetBase.RecordType.ProjectsTable)[projectId];
 	}
 
 	public static System.Collections.ArrayList SelectRoles(DataSetBase database, RecordSelectCriteria criteria)
 	{
-		return database.GetTables().GetProjects().Select(criteria);
+		return database.TableOf(DataSetBase.RecordType.ProjectsTable).Select(criteria);
 	}
 
 	public static object GetNullableColumn(DataRow record)
@@ -164,13 +164,13 @@ public partial class Project2 : ProjectRecord
 			// Sub-Projects
 			RecordSelectCriteria criteriaInAnyProject = new RecordSelectCriteria(true);
 			criteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n;(?4.\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
-			foreach( Project3 originalRecord in ((DataSetBase) database).GetTables().GetProjects().Select( criteriaInAnyProject ) )
+			foreach( Project3 originalRecord in ((DataSetBase) database).TableOf(DataSetBase.RecordType.ProjectsTable).Select( criteriaInAnyProject ) )
 			{
 				// Syncs and returns the duplicated instance
-				Project3 duplicatedRecord = (Project3) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n;(?4.\n(50?9.\u0013>"), recordIndex);
+				Project3 duplicatedRecord = (Project3) this.CopyDeep(originalRecord, StringDecoder.DecodeString("\n;(?4.\n(50?9.\u0013>"), recordIndex);
 				if( duplicatedRecord != null )
 				{
-					duplicatedRecord.MasterParentProject = duplicatedProject;
+					duplicatedRecord[StringDecoder.DecodeString("\n;(?4.\n(50?9.\u0013>")] = duplicatedProject.RecordId;
 				}
 			}
 
@@ -178,182 +178,182 @@ public partial class Project2 : ProjectRecord
 			// Objectives
 			RecordSelectCriteria taskCriteriaInAnyProject = new RecordSelectCriteria(true);
 			taskCriteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
-			foreach( Objective originalRecord in ((DataSetBase) database).GetTables().GetObjectives().Select( taskCriteriaInAnyProject ) )
+			foreach( Objective originalRecord in ((DataSetBase) database).TableOf(DataSetBase.RecordType.ProjectObjectivesTable).Select( taskCriteriaInAnyProject ) )
 			{
 				// Syncs and returns the duplicated instance
-				Objective duplicatedRecord = (Objective) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
+				Objective duplicatedRecord = (Objective) this.CopyDeep(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
 				if( duplicatedRecord != null )
 				{
-					duplicatedRecord.MasterProject = duplicatedProject;
+					duplicatedRecord[StringDecoder.DecodeString("\n(50?9.\u0013>")] = duplicatedProject.RecordId;
 				}
 			}
 			
 			// Notes
 			RecordSelectCriteria attachmentCriteriaInAnyProject = new RecordSelectCriteria(true);
 			attachmentCriteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
-			foreach( Priority2 originalRecord in ((DataSetBase) database).GetTables().GetNotes().Select( attachmentCriteriaInAnyProject ) )
+			foreach( Priority2 originalRecord in ((DataSetBase) database).TableOf(DataSetBase.RecordType.ProjectPrioritiesTable).Select( attachmentCriteriaInAnyProject ) )
 			{
 				// Syncs and returns the duplicated instance
-				Priority2 duplicatedRecord = (Priority2) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
+				Priority2 duplicatedRecord = (Priority2) this.CopyDeep(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
 				if( duplicatedRecord != null )
 				{
-					duplicatedRecord.MasterProject = duplicatedProject;
+					duplicatedRecord[StringDecoder.DecodeString("\n(50?9.\u0013>")] = duplicatedProject.RecordId;
 				}
 			}
 			
 			// Items
 			RecordSelectCriteria contactCriteriaInAnyProject = new RecordSelectCriteria(true);
 			contactCriteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
-			foreach( ItemRecord originalRecord in ((DataSetBase) database).GetTables().GetItems().Select( contactCriteriaInAnyProject ) )
+			foreach( Risk originalRecord in ((DataSetBase) database).TableOf(DataSetBase.RecordType.ProjectRisksTable).Select( contactCriteriaInAnyProject ) )
 			{
 				// Syncs and returns the duplicated instance
-				ItemRecord duplicatedRecord = (ItemRecord) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
+				Risk duplicatedRecord = (Risk) this.CopyDeep(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
 				if( duplicatedRecord != null )
 				{
-					duplicatedRecord.MasterProject = duplicatedProject;
+					duplicatedRecord[StringDecoder.DecodeString("\n(50?9.\u0013>")] = duplicatedProject.RecordId;
 				}
 			}
 			
 			// Scheduled periods
 			RecordSelectCriteria goalCriteriaInAnyProject = new RecordSelectCriteria(true);
 			goalCriteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
-			foreach( ScheduledPeriod originalRecord in ((DataSetBase) database).GetTables().GetScheduledPeriods().Select( goalCriteriaInAnyProject ) )
+			foreach( ScheduledPeriod originalRecord in ((DataSetBase) database).TableOf(DataSetBase.RecordType.ProjectWorkResourcesTable).Select( goalCriteriaInAnyProject ) )
 			{
 				// Syncs and returns the duplicated instance
-				ScheduledPeriod duplicatedRecord = (ScheduledPeriod) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
+				ScheduledPeriod duplicatedRecord = (ScheduledPeriod) this.CopyDeep(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
 				if( duplicatedRecord != null )
 				{
-					duplicatedRecord.MasterProject = duplicatedProject;
+					duplicatedRecord[StringDecoder.DecodeString("\n(50?9.\u0013>")] = duplicatedProject.RecordId;
 				}
 			}
 			
 			// Headers
 			RecordSelectCriteria issueCriteriaInAnyProject = new RecordSelectCriteria(true);
 			issueCriteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
-			foreach( ProjectStakeholder originalRecord in ((DataSetBase) database).GetTables().GetHeaders().Select( issueCriteriaInAnyProject ) )
+			foreach( ProjectStakeholder originalRecord in ((DataSetBase) database).TableOf(DataSetBase.RecordType.ProjectStakeholdersTable).Select( issueCriteriaInAnyProject ) )
 			{
 				// Syncs and returns the duplicated instance
-				ProjectStakeholder duplicatedRecord = (ProjectStakeholder) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
+				ProjectStakeholder duplicatedRecord = (ProjectStakeholder) this.CopyDeep(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
 				if( duplicatedRecord != null )
 				{
-					duplicatedRecord.MasterProject = duplicatedProject;
+					duplicatedRecord[StringDecoder.DecodeString("\n(50?9.\u0013>")] = duplicatedProject.RecordId;
 				}
 			}
 			
 			// Issues
 			RecordSelectCriteria objectiveCriteriaInAnyProject = new RecordSelectCriteria(true);
 			objectiveCriteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
-			foreach( Issue originalRecord in ((DataSetBase) database).GetTables().GetIssues().Select( objectiveCriteriaInAnyProject ) )
+			foreach( Issue originalRecord in ((DataSetBase) database).TableOf(DataSetBase.RecordType.ProjectIssuesTable).Select( objectiveCriteriaInAnyProject ) )
 			{
 				// Syncs and returns the duplicated instance
-				Issue duplicatedRecord = (Issue) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
+				Issue duplicatedRecord = (Issue) this.CopyDeep(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
 				if( duplicatedRecord != null )
 				{
-					duplicatedRecord.MasterProject = duplicatedProject;
+					duplicatedRecord[StringDecoder.DecodeString("\n(50?9.\u0013>")] = duplicatedProject.RecordId;
 				}
 			}
 			
 			// Categories
 			RecordSelectCriteria priorityCriteriaInAnyProject = new RecordSelectCriteria(true);
 			priorityCriteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
-			foreach( ProjectCategory originalRecord in ((DataSetBase) database).GetTables().GetCategories().Select( priorityCriteriaInAnyProject ) )
+			foreach( ProjectCategory originalRecord in ((DataSetBase) database).TableOf(DataSetBase.RecordType.ProjectCategoriesTable).Select( priorityCriteriaInAnyProject ) )
 			{
 				// Syncs and returns the duplicated instance
-				ProjectCategory duplicatedRecord = (ProjectCategory) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
+				ProjectCategory duplicatedRecord = (ProjectCategory) this.CopyDeep(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
 				if( duplicatedRecord != null )
 				{
-					duplicatedRecord.MasterProject = duplicatedProject;
+					duplicatedRecord[StringDecoder.DecodeString("\n(50?9.\u0013>")] = duplicatedProject.RecordId;
 				}
 			}
 			
 			// Strategies
 			RecordSelectCriteria taskRoleCriteriaInAnyProject = new RecordSelectCriteria(true);
 			taskRoleCriteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
-			foreach( ProjectStrategy originalRecord in ((DataSetBase) database).GetTables().GetStrategies().Select( taskRoleCriteriaInAnyProject ) )
+			foreach( ProjectStrategy originalRecord in ((DataSetBase) database).TableOf(DataSetBase.RecordType.ProjectStrategiesTable).Select( taskRoleCriteriaInAnyProject ) )
 			{
 				// Syncs and returns the duplicated instance
-				ProjectStrategy duplicatedRecord = (ProjectStrategy) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
+				ProjectStrategy duplicatedRecord = (ProjectStrategy) this.CopyDeep(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
 				if( duplicatedRecord != null )
 				{
-					duplicatedRecord.Project = duplicatedProject;
+					duplicatedRecord[StringDecoder.DecodeString("\n(50?9.\u0013>")] = duplicatedProject.RecordId;
 				}
 			}
 			
 			// Team roles
 			RecordSelectCriteria workResourceCriteriaInAnyProject = new RecordSelectCriteria(true);
 			workResourceCriteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
-			foreach( TeamRole2 originalRecord in ((DataSetBase) database).GetTables().GetTeamRoles().Select( workResourceCriteriaInAnyProject ) )
+			foreach( ProjectTeamRole originalRecord in ((DataSetBase) database).TableOf(DataSetBase.RecordType.ProjectTeamRolesTable).Select( workResourceCriteriaInAnyProject ) )
 			{
 				// Syncs and returns the duplicated instance
-				TeamRole2 duplicatedRecord = (TeamRole2) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
+				ProjectTeamRole duplicatedRecord = (ProjectTeamRole) this.CopyDeep(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
 				if( duplicatedRecord != null )
 				{
-					duplicatedRecord.Project = duplicatedProject;
+					duplicatedRecord[StringDecoder.DecodeString("\n(50?9.\u0013>")] = duplicatedProject.RecordId;
 				}
 			}
 			
 			// Contacts
 			RecordSelectCriteria stakeholderCriteriaInAnyProject = new RecordSelectCriteria(true);
 			stakeholderCriteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
-			foreach( ProjectContact originalRecord in ((DataSetBase) database).GetTables().GetContacts().Select( stakeholderCriteriaInAnyProject ) )
+			foreach( ProjectContact originalRecord in ((DataSetBase) database).TableOf(DataSetBase.RecordType.ProjectContactsTable).Select( stakeholderCriteriaInAnyProject ) )
 			{
 				// Syncs and returns the duplicated instance
-				ProjectContact duplicatedRecord = (ProjectContact) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
+				ProjectContact duplicatedRecord = (ProjectContact) this.CopyDeep(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
 				if( duplicatedRecord != null )
 				{
-					duplicatedRecord.Project = duplicatedProject;
+					duplicatedRecord[StringDecoder.DecodeString("\n(50?9.\u0013>")] = duplicatedProject.RecordId;
 				}
 			}
 			
 			// Attachments
 			RecordSelectCriteria categoryCriteriaInAnyProject = new RecordSelectCriteria(true);
 			categoryCriteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
-			foreach( Attachment2 originalRecord in ((DataSetBase) database).GetTables().GetAttachments().Select( categoryCriteriaInAnyProject ) )
+			foreach( Attachment2 originalRecord in ((DataSetBase) database).TableOf(DataSetBase.RecordType.ProjectAttachmentsTable).Select( categoryCriteriaInAnyProject ) )
 			{
 				// Syncs and returns the duplicated instance
-				Attachment2 duplicatedRecord = (Attachment2) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
+				Attachment2 duplicatedRecord = (Attachment2) this.CopyDeep(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
 				if( duplicatedRecord != null )
 				{
-					duplicatedRecord.Project = duplicatedProject;
+					duplicatedRecord[StringDecoder.DecodeString("\n(50?9.\u0013>")] = duplicatedProject.RecordId;
 				}
 			}
 			
 			// Deliverables
 			RecordSelectCriteria strategyCriteriaInAnyProject = new RecordSelectCriteria(true);
 			strategyCriteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
-			foreach( Deliverable originalRecord in ((DataSetBase) database).GetTables().GetDeliverables().Select( strategyCriteriaInAnyProject ) )
+			foreach( ProjectTimeCommitment originalRecord in ((DataSetBase) database).TableOf(DataSetBase.RecordType.ProjectTimeCommitmentsTable).Select( strategyCriteriaInAnyProject ) )
 			{
 				// Syncs and returns the duplicated instance
-				Deliverable duplicatedRecord = (Deliverable) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
+				ProjectTimeCommitment duplicatedRecord = (ProjectTimeCommitment) this.CopyDeep(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
 				if( duplicatedRecord != null )
 				{
-					duplicatedRecord.Project = duplicatedProject;
+					duplicatedRecord[StringDecoder.DecodeString("\n(50?9.\u0013>")] = duplicatedProject.RecordId;
 				}
 			}
 			
 			// Tasks
 			RecordSelectCriteria teamRoleCriteriaInAnyProject = new RecordSelectCriteria(true);
 			teamRoleCriteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
-			foreach( TaskRecord originalRecord in ((DataSetBase) database).GetTables().GetTasks().Select( teamRoleCriteriaInAnyProject ) )
+			foreach( TaskRecord originalRecord in ((DataSetBase) database).TableOf(DataSetBase.RecordType.TasksTable).Select( teamRoleCriteriaInAnyProject ) )
 			{
 				// Syncs and returns the duplicated instance
-				TaskRecord duplicatedRecord = (TaskRecord) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
+				TaskRecord duplicatedRecord = (TaskRecord) this.CopyDeep(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
 				if( duplicatedRecord != null )
 				{
-					duplicatedRecord.Project = duplicatedProject;
+					duplicatedRecord[StringDecoder.DecodeString("\n(50?9.\u0013>")] = duplicatedProject.RecordId;
 				}
 			}
 			
 			// Goals
 			RecordSelectCriteria riskCriteriaInAnyProject = new RecordSelectCriteria(true);
 			riskCriteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
-			foreach( ProjectGoal originalRecord in ((DataSetBase) database).GetTables().GetProjectGoals().Select( riskCriteriaInAnyProject ) )
+			foreach( ProjectGoal originalRecord in ((DataSetBase) database).TableOf(DataSetBase.RecordType.GoalsTable).Select( riskCriteriaInAnyProject ) )
 			{
 				// Syncs and returns the duplicated instance
-				ProjectGoal duplicatedRecord = (ProjectGoal) this.SyncRelatedRecord(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
+				ProjectGoal duplicatedRecord = (ProjectGoal) this.CopyDeep(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
 				if( duplicatedRecord != null )
 				{
-					duplicatedRecord.Project = duplicatedProject;
+					duplicatedRecord[StringDecoder.DecodeString("\n(50?9.\u0013>")] = duplicatedProject.RecordId;
 				}
 			}
 			
@@ -456,7 +456,7 @@ public partial class Project2 : ProjectRecord
 			PlannerDatabase database = (PlannerDatabase) dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if( database != null )
 			{
-				SetDatabaseTable(((DataSetBase) database).GetTables().GetProjects());
+				SetDatabaseTable(((DataSetBase) database).TableOf(DataSetBase.RecordType.ProjectsTable));
 			}
 		}
 	}
@@ -621,7 +621,7 @@ public partial class Project2 : ProjectRecord
 
 		public override IRecordTable GetTable()
 		{
-			return this.database.GetTables().GetProjects();
+			return this.database.TableOf(DataSetBase.RecordType.ProjectsTable);
 		}	
 		#endregion
 
@@ -667,7 +667,7 @@ public partial class Project2 : ProjectRecord
 
 		public override IRecordTable GetTable()
 		{
-			return this.database.GetTables().GetObjectives();
+			return this.database.TableOf(DataSetBase.RecordType.ProjectObjectivesTable);
 		}	
 		#endregion
 
@@ -677,7 +677,7 @@ public partial class Project2 : ProjectRecord
 			Objective concreteRecord = (Objective) record;
 
 			// Attach to parent
-			concreteRecord.ProjectId = m_master_0.ProjectId;
+			concreteRecord[StringDecoder.DecodeString("\n(50?9.\u0013>")] = m_master_0.ProjectId;
 
 			InvalidateCache();
 		}		
@@ -713,7 +713,7 @@ public partial class Project2 : ProjectRecord
 
 		public override IRecordTable GetTable()
 		{
-			return this.database.GetTables().GetNotes();
+			return this.database.TableOf(DataSetBase.RecordType.ProjectPrioritiesTable);
 		}	
 		#endregion
 
@@ -723,7 +723,7 @@ public partial class Project2 : ProjectRecord
 			Priority2 concreteRecord = (Priority2) record;
 
 			// Attach to parent
-			concreteRecord.ProjectId = m_master_0.ProjectId;
+			concreteRecord[StringDecoder.DecodeString("\n(50?9.\u0013>")] = m_master_0.ProjectId;
 
 			InvalidateCache();
 		}		
@@ -759,17 +759,17 @@ public partial class Project2 : ProjectRecord
 
 		public override IRecordTable GetTable()
 		{
-			return this.database.GetTables().GetItems();
+			return this.database.TableOf(DataSetBase.RecordType.ProjectRisksTable);
 		}	
 		#endregion
 
 		#region Specialization
 		protected override void AssociateRecord(GridRecord record)
 		{
-			ItemRecord concreteRecord = (ItemRecord) record;
+			Risk concreteRecord = (Risk) record;
 
 			// Attach to parent
-			concreteRecord.ProjectId = m_master_0.ProjectId;
+			concreteRecord[StringDecoder.DecodeString("\n(50?9.\u0013>")] = m_master_0.ProjectId;
 
 			InvalidateCache();
 		}		
@@ -805,7 +805,7 @@ public partial class Project2 : ProjectRecord
 
 		public override IRecordTable GetTable()
 		{
-			return this.database.GetTables().GetScheduledPeriods();
+			return this.database.TableOf(DataSetBase.RecordType.ProjectWorkResourcesTable);
 		}	
 		#endregion
 
@@ -815,7 +815,7 @@ public partial class Project2 : ProjectRecord
 			ScheduledPeriod concreteRecord = (ScheduledPeriod) record;
 
 			// Attach to parent
-			concreteRecord.ProjectId = m_master_0.ProjectId;
+			concreteRecord[StringDecoder.DecodeString("\n(50?9.\u0013>")] = m_master_0.ProjectId;
 
 			InvalidateCache();
 		}		
@@ -851,7 +851,7 @@ public partial class Project2 : ProjectRecord
 
 		public override IRecordTable GetTable()
 		{
-			return this.database.GetTables().GetHeaders();
+			return this.database.TableOf(DataSetBase.RecordType.ProjectStakeholdersTable);
 		}	
 		#endregion
 
@@ -897,7 +897,7 @@ public partial class Project2 : ProjectRecord
 
 		public override IRecordTable GetTable()
 		{
-			return this.database.GetTables().GetIssues();
+			return this.database.TableOf(DataSetBase.RecordType.ProjectIssuesTable);
 		}	
 		#endregion
 
@@ -907,7 +907,7 @@ public partial class Project2 : ProjectRecord
 			Issue concreteRecord = (Issue) record;
 
 			// Attach to parent
-			concreteRecord.ProjectId = m_master_0.ProjectId;
+			concreteRecord[StringDecoder.DecodeString("\n(50?9.\u0013>")] = m_master_0.ProjectId;
 
 			InvalidateCache();
 		}		
@@ -943,7 +943,7 @@ public partial class Project2 : ProjectRecord
 
 		public override IRecordTable GetTable()
 		{
-			return this.database.GetTables().GetCategories();
+			return this.database.TableOf(DataSetBase.RecordType.ProjectCategoriesTable);
 		}	
 		#endregion
 
@@ -953,7 +953,7 @@ public partial class Project2 : ProjectRecord
 			ProjectCategory concreteRecord = (ProjectCategory) record;
 
 			// Attach to parent
-			concreteRecord.ProjectId = m_master_0.ProjectId;
+			concreteRecord[StringDecoder.DecodeString("\n(50?9.\u0013>")] = m_master_0.ProjectId;
 
 			InvalidateCache();
 		}		
@@ -989,7 +989,7 @@ public partial class Project2 : ProjectRecord
 
 		public override IRecordTable GetTable()
 		{
-			return this.database.GetTables().GetStrategies();
+			return this.database.TableOf(DataSetBase.RecordType.ProjectStrategiesTable);
 		}	
 		#endregion
 
@@ -1035,14 +1035,14 @@ public partial class Project2 : ProjectRecord
 
 		public override IRecordTable GetTable()
 		{
-			return this.database.GetTables().GetTeamRoles();
+			return this.database.TableOf(DataSetBase.RecordType.ProjectTeamRolesTable);
 		}	
 		#endregion
 
 		#region Specialization
 		protected override void AssociateRecord(GridRecord record)
 		{
-			TeamRole2 concreteRecord = (TeamRole2) record;
+			ProjectTeamRole concreteRecord = (ProjectTeamRole) record;
 
 			// Attach to parent
 			concreteRecord.ProjectId = m_master_0.ProjectId;
@@ -1081,7 +1081,7 @@ public partial class Project2 : ProjectRecord
 
 		public override IRecordTable GetTable()
 		{
-			return this.database.GetTables().GetContacts();
+			return this.database.TableOf(DataSetBase.RecordType.ProjectContactsTable);
 		}	
 		#endregion
 
@@ -1091,7 +1091,7 @@ public partial class Project2 : ProjectRecord
 			ProjectContact concreteRecord = (ProjectContact) record;
 
 			// Attach to parent
-			concreteRecord.ProjectId = m_master_0.ProjectId;
+			concreteRecord[StringDecoder.DecodeString("\n(50?9.\u0013>")] = m_master_0.ProjectId;
 
 			InvalidateCache();
 		}		
@@ -1127,7 +1127,7 @@ public partial class Project2 : ProjectRecord
 
 		public override IRecordTable GetTable()
 		{
-			return this.database.GetTables().GetAttachments();
+			return this.database.TableOf(DataSetBase.RecordType.ProjectAttachmentsTable);
 		}	
 		#endregion
 
@@ -1173,7 +1173,7 @@ public partial class Project2 : ProjectRecord
 
 		public override IRecordTable GetTable()
 		{
-			return this.database.GetTables().GetTasks();
+			return this.database.TableOf(DataSetBase.RecordType.TasksTable);
 		}	
 		#endregion
 
@@ -1219,7 +1219,7 @@ public partial class Project2 : ProjectRecord
 
 		public override IRecordTable GetTable()
 		{
-			return this.database.GetTables().GetProjectGoals();
+			return this.database.TableOf(DataSetBase.RecordType.GoalsTable);
 		}	
 		#endregion
 
@@ -1229,7 +1229,7 @@ public partial class Project2 : ProjectRecord
 			ProjectGoal concreteRecord = (ProjectGoal) record;
 
 			// Attach to parent
-			concreteRecord.ProjectId = m_master_0.ProjectId;
+			concreteRecord[StringDecoder.DecodeString("\n(50?9.\u0013>")] = m_master_0.ProjectId;
 
 			InvalidateCache();
 		}		
@@ -1485,7 +1485,7 @@ public partial class Project2 : ProjectRecord
 			PlannerDatabase database = Database;
 			if( database != null )
 			{
-				this.m_resultArea_0 = ( (DataSetBase) database).GetTables().GetResultAreas().Find(keyvar);
+				this.m_resultArea_0 = (ResultArea)( (DataSetBase) database).TableOf(DataSetBase.RecordType.ResultAreasTable)[keyvar];
 				this.m_resultArea_id_0 = keyvar;
 			}
 
@@ -1519,7 +1519,7 @@ public partial class Project2 : ProjectRecord
 			PlannerDatabase database = Database;
 			if( database != null )
 			{
-				this.m_parentProject_0 = ( (DataSetBase) database).GetTables().GetProjects().Find(keyvar);
+				this.m_parentProject_0 = (Project3)( (DataSetBase) database).TableOf(DataSetBase.RecordType.ProjectsTable)[keyvar];
 				this.m_parentProject_id_0 = keyvar;
 			}
 
@@ -1553,7 +1553,7 @@ public partial class Project2 : ProjectRecord
 			PlannerDatabase database = Database;
 			if( database != null )
 			{
-				this.m_defaultResourceId_0 = ( (DataSetBase) database).GetTables().GetResources().Find(keyvar);
+				this.m_defaultResourceId_0 = (Resource2)( (DataSetBase) database).TableOf(DataSetBase.RecordType.WorkResourcesTable)[keyvar];
 				this.m_defaultResourceId_id_0 = keyvar;
 			}
 
@@ -1587,7 +1587,7 @@ public partial class Project2 : ProjectRecord
 			PlannerDatabase database = Database;
 			if( database != null )
 			{
-				this.m_resourcePoolId_0 = ( (DataSetBase) database).GetTables().GetResourcePools().Find(keyvar);
+				this.m_resourcePoolId_0 = (ResourceRecord2)( (DataSetBase) database).TableOf(DataSetBase.RecordType.ResourcePoolsTable)[keyvar];
 				this.m_resourcePoolId_id_0 = keyvar;
 			}
 
@@ -1624,7 +1624,7 @@ public partial class Project2 : ProjectRecord
 			PlannerDatabase database = Database;
 			if( database != null )
 			{
-				this.m_labelDataId_0 = ( (DataSetBase) database).GetTables().GetColorStyles().Find(keyvar);
+				this.m_labelDataId_0 = (ColorStyle)( (DataSetBase) database).TableOf(DataSetBase.RecordType.LabelDataTable)[keyvar];
 				this.m_labelDataId_id_0 = keyvar;
 			}
 

@@ -783,7 +783,7 @@ public partial class Project3 : Project2, IRecordGridNotifications, IKeywordsEdi
 		  if (!shared_data.GetCompletedFlag())
 		  { // BEGIN if
 				if (goal_records.Count > 0)
-					shared_data.SetGoalValue(goal_records.GetByIndex(0) as ProjectGoal);
+					shared_data.SetGoalValue(goal_records[0] as ProjectGoal);
 				else
 				  shared_data.SetGoalValue(null);
 				
@@ -802,7 +802,7 @@ public partial class Project3 : Project2, IRecordGridNotifications, IKeywordsEdi
 		{ // BEGIN else
 		  ProjectGoal goal = null;
 		  if (goal_records.Count > 0)
-				goal = goal_records.GetByIndex(0) as ProjectGoal;
+				goal = goal_records[0] as ProjectGoal;
 	
 			if (goal == null)
 			{ // BEGIN if
@@ -927,7 +927,7 @@ public partial class Project3 : Project2, IRecordGridNotifications, IKeywordsEdi
 
 	public void SetTaskDates(DateTime the_date)
 	{ // BEGIN public void SetTaskDates
-		foreach (TaskRecord task in Tasks.GetAllTasks())
+		foreach (TaskRecord task in Tasks.CachedRecords)
 			if (task.IsScheduled)
 				task.SetBusyForDate(the_date, the_date);
 	} // END public void SetTaskDates
@@ -1051,12 +1051,12 @@ public partial class Project3 : Project2, IRecordGridNotifications, IKeywordsEdi
 	
 	public bool IsDeferredInHierarchy(ViewContext scoreboard, bool check_startdate)
 	{ // BEGIN public bool IsDeferredInHierarchy 
-  	bool result = IsDeferred(scoreboard, check_startdate);
+  	bool result = IsDeferred(scoreboard, check_startdate, TargetStartDate);
 
 		Project3 ancestor_project = ParentProject;
 		while (!result && ancestor_project != null)
 		{ // BEGIN while
-			result = ancestor_project.IsDeferred(scoreboard, check_startdate) || result;
+			result = ancestor_project.IsDeferred(scoreboard, check_startdate, ancestor_project.TargetStartDate) || result;
 			ancestor_project = ancestor_project.ParentProject;
 		} // END while		
 		
@@ -1169,7 +1169,7 @@ public partial class Project3 : Project2, IRecordGridNotifications, IKeywordsEdi
 			if (!child_task.IsScheduled)
 				continue;
 
-			next_status = child_task.ScheduleStatus;
+			next_status = child_task.GetScheduleStatus();
 
 			if (next_status == TaskScheduleStatus.Overdue)
 			{ // BEGIN if
@@ -1266,9 +1266,9 @@ public partial class Project3 : Project2, IRecordGridNotifications, IKeywordsEdi
 	{ // BEGIN protected void RefreshFromCache
 		pl.CheckCache();
 
-		if (pl.CacheVersion != GetSharedLong())
+		if (pl.TableRevision != GetSharedLong())
 		{ // BEGIN if
-			SetSharedLong(pl.CacheVersion);
+			SetSharedLong(pl.TableRevision);
 			SetSharedInt(-1);
 		} // END if
   	} // END protected void RefreshFromCache
@@ -1719,7 +1719,7 @@ public partial class Project3 : Project2, IRecordGridNotifications, IKeywordsEdi
 		} // END get
 		set
 		{ // BEGIN set
-      if (value.Value != base.EffortLeft.Value)
+      if (value.AbsoluteMinutes != base.EffortLeft.AbsoluteMinutes)
       { // BEGIN if
         base.EffortLeft = value;
         
@@ -1744,7 +1744,7 @@ public partial class Project3 : Project2, IRecordGridNotifications, IKeywordsEdi
 		} // END get
 		set
 		{ // BEGIN set
-      if (value.Value != base.ActualEffort.Value)
+      if (value.AbsoluteMinutes != base.ActualEffort.AbsoluteMinutes)
       { // BEGIN if
         base.ActualEffort = value;
       
@@ -1782,7 +1782,7 @@ public partial class Project3 : Project2, IRecordGridNotifications, IKeywordsEdi
 		get
 		{ // BEGIN get
 			if (IsCompletedFlagged())
-				return Project2.ProjectStatusToString(ProjectStatus.Completed);
+				return Project2.StatusToText(ProjectStatus.Completed);
 
 			return base.StatusText;
 		} // END get

@@ -5,9 +5,9 @@ public partial class ProjectContactRecord : RecordBase {
         projectField = null;
         contactField = null;
         masterParentProjectContactField = null;
-        database.TableRegistry.RegisterRecord(this);
+        database.TableOf(DataSetBase.RecordType.ProjectContactsTable).InitializeRecord(this);
 
-        if (!RecordBase.IsValid(AssociationId)) {
+        if (!RecordBase.IsValidId(AssociationId)) {
             AssociationId = System.Guid.NewGuid();
         }        
     }        
@@ -18,9 +18,9 @@ public partial class ProjectContactRecord : RecordBase {
         masterParentProjectContactField = null;
         PlannerDatabase database = copyRecord.Database;
         if (database != null) {
-            database.TableRegistry.RegisterRecord(copyRecord, this);
+            database.TableOf(DataSetBase.RecordType.ProjectContactsTable).DuplicateRecord(copyRecord, this);
 
-            if (!RecordBase.IsValid(AssociationId)) {
+            if (!RecordBase.IsValidId(AssociationId)) {
                 AssociationId = System.Guid.NewGuid();
             }                    
         }
@@ -34,13 +34,13 @@ public partial class ProjectContactRecord : RecordBase {
         projectField = null;
         contactField = null;
         masterParentProjectContactField = null;
-        if (!RecordBase.IsValid(AssociationId)) {
+        if (!RecordBase.IsValidId(AssociationId)) {
             AssociationId = System.Guid.NewGuid();
         }                                    
     }        
     
     public override RecordBase CopyShallow() {
-        TaskContact copy = new TaskContact((TaskContact)(object)this);
+        ProjectContactRecord copy = new ProjectContactRecord((ProjectContactRecord)(object)this);
         return copy;
     }
     public override RecordBase CopyDeep(System.Collections.Hashtable referenceMap) {
@@ -50,7 +50,7 @@ public partial class ProjectContactRecord : RecordBase {
         
         RecordBase copy = CopyShallow();
         
-        CreateDeepCopyChildren((TaskContact)copy, referenceMap);            
+        CreateDeepCopyChildren((ProjectContactRecord)copy, referenceMap);            
         
 
         return copy;                
@@ -84,14 +84,14 @@ public partial class ProjectContactRecord : RecordBase {
             base.RestoreParentState(state);            
     }
     
-    public static TaskContact FindProjectContactById(DataSetBase database, System.Guid recordId) {
+    public static ProjectContactRecord FindProjectContactById(DataSetBase database, System.Guid recordId) {
         
-        return (TaskContact)database.RecordFinder.Find(recordId);
+        return (ProjectContactRecord)database.TableOf(DataSetBase.RecordType.ProjectContactsTable)[recordId];
     }
     
     public static System.Collections.ArrayList SelectProjectContacts(DataSetBase database, Dalriza.Record.RecordSelectCriteria criteria) {
         
-        return database.RecordFinder.SelectRecordList(criteria);
+        return database.TableOf(DataSetBase.RecordType.ProjectContactsTable).Select(criteria);
     }
     
     public static object GetNullableValue(System.Data.DataRow dataRow) {
@@ -117,10 +117,10 @@ public partial class ProjectContactRecord : RecordBase {
 
     public override bool HasPotentialParentInCollection() {
         
-        return RecordBase.IsValid(ParentProjectContactId);
+        return RecordBase.IsValidId(ParentProjectContactId);
     }
     
-    void CreateDeepCopyChildren(TaskContact copyRecord, System.Collections.Hashtable referenceMap) {
+    void CreateDeepCopyChildren(ProjectContactRecord copyRecord, System.Collections.Hashtable referenceMap) {
         
         PlannerDatabase copyDatabase = Database;
         if (copyDatabase != null) {
@@ -128,12 +128,12 @@ public partial class ProjectContactRecord : RecordBase {
         Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
         selectCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId);
         
-        System.Collections.ArrayList records = copyDatabase.RecordFinder.SelectRecordList(selectCriteria);
-        foreach (TaskContact record in records) {            
+        System.Collections.ArrayList records = copyDatabase.TableOf(DataSetBase.RecordType.ProjectContactsTable).Select(selectCriteria);
+        foreach (ProjectContactRecord record in records) {            
             
-            TaskContact copyChild = (TaskContact)base.CopyDeep(record, StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), referenceMap);
+            ProjectContactRecord copyChild = (ProjectContactRecord)base.CopyDeep(record, StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), referenceMap);
             if (copyChild != null)
-                copyChild.MasterParentProjectContact = copyRecord;
+                copyChild.ParentProjectContactId = copyRecord.AssociationId;
         }
         }        
     }
@@ -142,11 +142,11 @@ public partial class ProjectContactRecord : RecordBase {
         
         PlannerDatabase searchDatabase = Database;
         
-        if ((searchDatabase != null && searchControl.ContinueSearch && searchDatabase.IsNotTopSearchableTable(searchDatabase.TableRegistry.GetTable<ProjectContactRecord>()))) {
+        if ((searchDatabase != null && searchControl.ContinueSearch && searchDatabase.IsNotTopSearchableTable(searchDatabase.TableOf(DataSetBase.RecordType.ProjectContactsTable)))) {
             
             Dalriza.Record.RecordSelectCriteria selectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
             selectCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId);
-            searchDatabase.RecordFinder.Search(selectCriteria, searchControl, pathName, this, referenceMap, searchCriteria);
+            searchDatabase.TableOf(DataSetBase.RecordType.ProjectContactsTable).Search(selectCriteria, searchControl, pathName, this, referenceMap, searchCriteria);
         }                            
     }
 
@@ -189,7 +189,7 @@ public partial class ProjectContactRecord : RecordBase {
         if (ds != null) {
             PlannerDatabase db = (PlannerDatabase)ds.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
             if (db != null) {
-                SetDatabaseTable(db.TableRegistry.GetTable<ProjectContactRecord>());
+                SetDatabaseTable(db.TableOf(DataSetBase.RecordType.ProjectContactsTable));
             }
         }
     }        
@@ -201,21 +201,21 @@ public partial class ProjectContactRecord : RecordBase {
             PropagateValues(parentRecord);            
     }
     
-    public virtual TaskContact ParentProjectContact {
+    public virtual ProjectContactRecord ParentProjectContact {
         get {
             RecordBase parentRecord = null;
             if ((HasPotentialParentInCollection())) {
                 if (Collection != null) {
-                    parentRecord = Collection.GetParentRecord(this);
+                    parentRecord = (RecordBase)Collection.GetParentRecord(this);
                 }
                 
                 PlannerDatabase db = Database;
                 if (parentRecord == null && db != null) {
-                    parentRecord = db.RecordFinder.Find(ParentId);
+                    parentRecord = (RecordBase)db.TableOf(DataSetBase.RecordType.ProjectContactsTable)[ParentId];
                 }
             } 
             
-            return (TaskContact)parentRecord;
+            return (ProjectContactRecord)parentRecord;
                         
         }
         set {
@@ -235,7 +235,7 @@ public partial class ProjectContactRecord : RecordBase {
         }
     }
     
-    public virtual ProjectRecord Project {
+    public virtual Project3 Project {
         get {
             System.Object id = this.ProjectId;
             if (projectField != null) {
@@ -249,7 +249,7 @@ public partial class ProjectContactRecord : RecordBase {
             }
             PlannerDatabase database = Database;
             if (database != null) {
-                projectField = (ProjectRecord) (database.RecordFinder.Find(id));
+                projectField = (Project3) (database.ProjectTable[id]);
                 projectIdField = id;
             }
             return projectField;
@@ -270,14 +270,14 @@ public partial class ProjectContactRecord : RecordBase {
             }
             PlannerDatabase database = Database;
             if (database != null) {
-                contactField = (PersonContact) (database.RecordFinder.Find(id));
+                contactField = (PersonContact) (database.MasterContacts[id]);
                 contactIdField = id;
             }
             return contactField;
         }
     }
     
-    public virtual TaskContact MasterParentProjectContact {
+    public virtual ProjectContactRecord MasterParentProjectContact {
         get {
             System.Object id = this.ParentProjectContactId;
             if (masterParentProjectContactField != null) {
@@ -291,7 +291,7 @@ public partial class ProjectContactRecord : RecordBase {
             }
             PlannerDatabase database = Database;
             if (database != null) {
-                masterParentProjectContactField = (TaskContact) (database.RecordFinder.Find(id));
+                masterParentProjectContactField = (ProjectContactRecord) (database.TableOf(DataSetBase.RecordType.ProjectContactsTable)[id]);
                 masterParentProjectContactIdField = id;
             }
             return masterParentProjectContactField;
@@ -344,9 +344,9 @@ public partial class ProjectContactRecord : RecordBase {
         }
     }
     
-    public virtual ProjectContactCollection Collection {
+    public virtual ProjectContactList Collection {
         get {
-            return (ProjectContactCollection)ParentCollection;
+            return (ProjectContactList)ParentCollection;
         }
         set {
             ParentCollection = value;

@@ -7,7 +7,7 @@ public ProjectIssue (DataSetBase baseDatabase)
 {
 	subTableClone = null;
 	subTableClone_1 = null;
-	baseDatabase.HasParentRoot().a().a(this);
+	baseDatabase.TableOf(DataSetBase.RecordType.ProjectIssuesTable).InitializeRecord(this);
 	if(!RecordBase.IsSet(IssueId)) {
 		IssueId = Guid.NewGuid();
 	}
@@ -19,7 +19,7 @@ public ProjectIssue (ProjectIssue original)
 	subTableClone_1 = null;
 	PlannerDatabase localDatabase = original.Database;
 	if(localDatabase != null) {
-		((DataSetBase)(localDatabase)).HasParentRoot().a().a(original, this);
+		((DataSetBase)(localDatabase)).TableOf(DataSetBase.RecordType.ProjectIssuesTable).DuplicateRecord(original, this);
 	if(!RecordBase.IsSet(IssueId)) {
 		IssueId = Guid.NewGuid();
 	}
@@ -40,7 +40,7 @@ public ProjectIssue (DataRow row) : base (row)
 
 public override RecordBase CopyShallow ()
 {
-	Issue clone = new Issue ((Issue)this);
+	ProjectIssue clone = new ProjectIssue ((ProjectIssue)this);
 	return clone;
 }
 
@@ -51,7 +51,7 @@ public override RecordBase CopyDeep (Hashtable visitedNodes)
 	}
 
 	RecordBase clone = CopyShallow ();
-    CopyChildRecords ((Issue )clone, visitedNodes);	
+    CopyChildRecords ((ProjectIssue )clone, visitedNodes);	
 	return clone;
 }
 
@@ -72,14 +72,14 @@ public override void RestoreParentState(object parentState)
 	}
 }
 
-public static Issue LoadIssue (DataSetBase baseDatabase, Guid id)
+public static ProjectIssue LoadIssue (DataSetBase baseDatabase, Guid id)
 {
-	return (Issue )((DataSetBase)(baseDatabase)).HasParentRoot().a().a(id);
+	return (ProjectIssue )((DataSetBase)(baseDatabase)).TableOf(DataSetBase.RecordType.ProjectIssuesTable)[id];
 }
 
 public static ArrayList FindIssues (DataSetBase baseDatabase, RecordSelectCriteria selectCriteria)
 {
-	return ((DataSetBase)(baseDatabase)).HasParentRoot().a().a(selectCriteria);
+	return ((DataSetBase)(baseDatabase)).TableOf(DataSetBase.RecordType.ProjectIssuesTable).Select(selectCriteria);
 }
 
 public static object GetValueOrNull (DataRow row)
@@ -109,15 +109,15 @@ public override bool HasPotentialParentInCollection()
     return RecordBase.IsSet(ParentIssueId);
 }
 
-void CopyChildRecords (Issue record, Hashtable visitedNodes) {
+void CopyChildRecords (ProjectIssue record, Hashtable visitedNodes) {
     PlannerDatabase localDatabase = Database;
     if(localDatabase != null) {
         RecordSelectCriteria criteria = new RecordSelectCriteria (true);
         criteria.AddFilter (StringDecoder.DecodeString("\n;(?4.\u0013))/?\u0013>"), RecordFilterOperator.Equal, RecordId);
-        foreach(Issue child in ((DataSetBase)(localDatabase)).HasParentRoot().a().a(criteria)) {
-            Issue newChild = (Issue)base.CopyDeep (child, StringDecoder.DecodeString("\n;(?4.\u0013))/?\u0013>"), visitedNodes);
+        foreach(ProjectIssue child in ((DataSetBase)(localDatabase)).TableOf(DataSetBase.RecordType.ProjectIssuesTable).Select(criteria)) {
+            ProjectIssue newChild = (ProjectIssue)base.CopyDeep (child, StringDecoder.DecodeString("\n;(?4.\u0013))/?\u0013>"), visitedNodes);
             if(newChild != null) {
-                newChild.MasterParentIssue = record;
+                newChild.ParentIssueId = record.IssueId;
             }
         }
 
@@ -179,7 +179,7 @@ protected override void InitializeDatabaseTable ()
 	if(localDataSet != null) {
 		PlannerDatabase database = (PlannerDatabase)localDataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 		if(database != null) {
-			SetDatabaseTable (((DataSetBase)(database)).HasParentRoot().a());
+			SetDatabaseTable (((DataSetBase)(database)).TableOf(DataSetBase.RecordType.ProjectIssuesTable));
 		}
 	}
 }
@@ -219,7 +219,8 @@ public override object RecordId {
 	set { IssueId = (Guid)value; }
 }
 
-public virtual Issue ParentProjectIssue {
+public virtual ProjectIssue ParentProjectIssue {
+	get { return MasterParentIssue; }
 	set { SetParent (value); }
 }
 
@@ -246,7 +247,7 @@ public virtual Project3 MasterProject {
 
 		PlannerDatabase localDatabase = Database;
 		if(localDatabase != null) {
-			subTableClone = (Project3)((DataSetBase)(localDatabase)).HasParentRoot().a().a(value);
+			subTableClone = (Project3)((DataSetBase)(localDatabase)).ProjectTable[value];
 			subTableCloneParentKey = value;
 		}
 
@@ -254,7 +255,7 @@ public virtual Project3 MasterProject {
 	}
 }
 
-public virtual Issue MasterParentIssue {
+public virtual ProjectIssue MasterParentIssue {
 	get {
 		object value = ParentIssueId;
 		if(subTableClone_1 != null) {
@@ -269,7 +270,7 @@ public virtual Issue MasterParentIssue {
 
 		PlannerDatabase localDatabase = Database;
 		if(localDatabase != null) {
-			subTableClone_1 = (Issue )((DataSetBase)(localDatabase)).HasParentRoot().a().a(value);
+			subTableClone_1 = (ProjectIssue )((DataSetBase)(localDatabase)).TableOf(DataSetBase.RecordType.ProjectIssuesTable)[value];
 			subTableClone_1ParentKey = value;
 		}
 
@@ -413,12 +414,12 @@ public override RecordSelectCriteria GetSelectCriteria ()
 
 public override IRecordTable GetTable ()
 {
-	return DatabaseSource.HasParentRoot().a();
+	return DatabaseSource.TableOf(DataSetBase.RecordType.ProjectIssuesTable);
 }
 
 protected override void AssociateRecord (GridRecord record)
 {
-	Issue record_3_cast = (Issue)record;
+	ProjectIssue record_3_cast = (ProjectIssue)record;
 	record_3_cast.ParentIssueId = ParentKV.IssueId;
 	InvalidateCache ();
 }

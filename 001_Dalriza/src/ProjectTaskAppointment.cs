@@ -99,7 +99,7 @@ public class ProjectTaskAppointment : CalendarAppointment
 		get
 		{
 			if (this.Task != null)
-				return this.Task.Sensitivity != TaskSensitivity.Normal;
+				return this.Task.Sensitivity != (int)TaskSensitivity.Normal;
 			else if (this.Project != null)
 				return this.Project.Sensitivity != ProjectSensitivity.Normal;
 			else

@@ -9,7 +9,7 @@ public partial class Task : TaskRecord {
 		cachedDirectResultArea = null;
 		cachedMasterParentTask = null;
 		
-		ds.PublicDbTableAdapters.TaskTableAdapter.Attach( this );
+		ds.TableOf(DataSetBase.RecordType.TasksTable).InitializeRecord( this );
 		
 		if ( ! RecordBase.IsRecordId( TaskId ) ) {
 			TaskId = System.Guid.NewGuid();
@@ -26,7 +26,7 @@ public partial class Task : TaskRecord {
 		if ( ds == null )
 			throw new System.ArgumentException( Constants.NullDatabaseMessage );
 		else {
-			ds.PublicDbTableAdapters.TaskTableAdapter.Attach( prototype, this );
+			ds.TableOf(DataSetBase.RecordType.TasksTable).DuplicateRecord( prototype, this );
 		
 			if ( ! RecordBase.IsRecordId( TaskId ) ) {
 				TaskId = System.Guid.NewGuid();
@@ -108,11 +108,11 @@ public partial class Task : TaskRecord {
 	}
 	
 	public static Task LoadTask( DataSetBase ds, System.Guid key ) {
-		return ds.PublicDbTableAdapters.TaskTableAdapter.Find( key );
+		return (Task) ds.TableOf(DataSetBase.RecordType.TasksTable)[ key ];
 	}
 	
 	public static System.Collections.ArrayList SelectTasks( DataSetBase ds, Dalriza.Record.RecordSelectCriteria criteria ) {
-		return ds.PublicDbTableAdapters.TaskTableAdapter.Select( criteria );
+		return ds.TableOf(DataSetBase.RecordType.TasksTable).Select( criteria );
 	}
 
 	public static object ReadTaskIdColumn( DataRow source ) {
@@ -142,60 +142,60 @@ public partial class Task : TaskRecord {
 			// Propagate ChildTask
 			Dalriza.Record.RecordSelectCriteria ChildTaskFilter = new Dalriza.Record.RecordSelectCriteria( true );
 			ChildTaskFilter.AddFilter( StringDecoder.DecodeString( "\n;(?4.\u000E;)1\u0013>" ), Dalriza.Record.RecordFilterOperator.Equal, RecordId );
-			foreach ( Task childTask in ds.PublicDbTableAdapters.TaskTableAdapter.Select( ChildTaskFilter ) ) {
-				Task ChildTask = (Task) PropagateRecord( childTask, StringDecoder.DecodeString( "\n;(?4.\u000E;)1\u0013>" ), recordStateTracker );
+			foreach ( Task childTask in ds.TableOf(DataSetBase.RecordType.TasksTable).Select( ChildTaskFilter ) ) {
+				Task ChildTask = (Task) CopyDeep( childTask, StringDecoder.DecodeString( "\n;(?4.\u000E;)1\u0013>" ), recordStateTracker );
 				if ( ChildTask != null ) {
-					ChildTask.MasterParentTask = copy;
+					ChildTask[StringDecoder.DecodeString( "\n;(?4.\u000E;)1\u0013>" )] = copy.RecordId;
 				}
 			}
 							
 			// Propagate DependentTaskDependency
 			Dalriza.Record.RecordSelectCriteria TaskDependencyFilter = new Dalriza.Record.RecordSelectCriteria( true );
 			TaskDependencyFilter.AddFilter( StringDecoder.DecodeString( "\u001E?*?4>?4.\u000E;)1\u0013>" ), Dalriza.Record.RecordFilterOperator.Equal, RecordId );
-			foreach ( TaskDependency taskDependency in ds.PublicDbTableAdapters.TaskDependencyTableAdapter.Select( TaskDependencyFilter ) ) {
-				TaskDependency TaskDependency = (TaskDependency) PropagateRecord( taskDependency, StringDecoder.DecodeString( "\u001E?*?4>?4.\u000E;)1\u0013>" ), recordStateTracker );
+			foreach ( TaskDependency taskDependency in ds.TableOf(DataSetBase.RecordType.TaskDependenciesTable).Select( TaskDependencyFilter ) ) {
+				TaskDependency TaskDependency = (TaskDependency) CopyDeep( taskDependency, StringDecoder.DecodeString( "\u001E?*?4>?4.\u000E;)1\u0013>" ), recordStateTracker );
 				if ( TaskDependency != null ) {
-					TaskDependency.DependentTask = copy;
+					TaskDependency[StringDecoder.DecodeString( "\u001E?*?4>?4.\u000E;)1\u0013>" )] = copy.RecordId;
 				}
 			}
 							
 			// Propagate ProviderTaskDependency
 			Dalriza.Record.RecordSelectCriteria TaskDependency1Filter = new Dalriza.Record.RecordSelectCriteria( true );
 			TaskDependency1Filter.AddFilter( StringDecoder.DecodeString( "\n(5,3>?(\u000E;)1\u0013>" ), Dalriza.Record.RecordFilterOperator.Equal, RecordId );
-			foreach ( TaskDependency taskDependency1 in ds.PublicDbTableAdapters.TaskDependencyTableAdapter.Select( TaskDependency1Filter ) ) {
-				TaskDependency TaskDependency1 = (TaskDependency) PropagateRecord( taskDependency1, StringDecoder.DecodeString( "\n(5,3>?(\u000E;)1\u0013>" ), recordStateTracker );
+			foreach ( TaskDependency taskDependency1 in ds.TableOf(DataSetBase.RecordType.TaskDependenciesTable).Select( TaskDependency1Filter ) ) {
+				TaskDependency TaskDependency1 = (TaskDependency) CopyDeep( taskDependency1, StringDecoder.DecodeString( "\n(5,3>?(\u000E;)1\u0013>" ), recordStateTracker );
 				if ( TaskDependency1 != null ) {
-					TaskDependency1.ProviderTask = copy;
+					TaskDependency1[StringDecoder.DecodeString( "\n(5,3>?(\u000E;)1\u0013>" )] = copy.RecordId;
 				}
 			}
 							
 			// Propagate TaskWorkResource
 			Dalriza.Record.RecordSelectCriteria TaskWorkResourceFilter = new Dalriza.Record.RecordSelectCriteria( true );
 			TaskWorkResourceFilter.AddFilter( StringDecoder.DecodeString( "\u000E;)1\u0013>" ), Dalriza.Record.RecordFilterOperator.Equal, RecordId );
-			foreach ( ResourceAssignment taskWorkResource in ds.PublicDbTableAdapters.TaskWorkResourceTableAdapter.Select( TaskWorkResourceFilter ) ) {
-				ResourceAssignment TaskWorkResource = (ResourceAssignment) PropagateRecord( taskWorkResource, StringDecoder.DecodeString( "\u000E;)1\u0013>" ), recordStateTracker );
+			foreach ( ResourceAssignment taskWorkResource in ds.TableOf(DataSetBase.RecordType.TaskWorkResourcesTable).Select( TaskWorkResourceFilter ) ) {
+				ResourceAssignment TaskWorkResource = (ResourceAssignment) CopyDeep( taskWorkResource, StringDecoder.DecodeString( "\u000E;)1\u0013>" ), recordStateTracker );
 				if ( TaskWorkResource != null ) {
-					TaskWorkResource.MasterTask = copy;
+					TaskWorkResource[StringDecoder.DecodeString( "\u000E;)1\u0013>" )] = copy.RecordId;
 				}
 			}
 							
 			// Propagate TaskContact
 			Dalriza.Record.RecordSelectCriteria TaskContactFilter = new Dalriza.Record.RecordSelectCriteria( true );
 			TaskContactFilter.AddFilter( StringDecoder.DecodeString( "\u000E;)1\u0013>" ), Dalriza.Record.RecordFilterOperator.Equal, RecordId );
-			foreach ( ProjectContact2 taskContact in ds.PublicDbTableAdapters.TaskContactTableAdapter.Select( TaskContactFilter ) ) {
-				ProjectContact2 TaskContact = (ProjectContact2) PropagateRecord( taskContact, StringDecoder.DecodeString( "\u000E;)1\u0013>" ), recordStateTracker );
+			foreach ( ProjectContact2 taskContact in ds.TableOf(DataSetBase.RecordType.TaskContactsTable).Select( TaskContactFilter ) ) {
+				ProjectContact2 TaskContact = (ProjectContact2) CopyDeep( taskContact, StringDecoder.DecodeString( "\u000E;)1\u0013>" ), recordStateTracker );
 				if ( TaskContact != null ) {
-					TaskContact.Task = copy;
+					TaskContact[StringDecoder.DecodeString( "\u000E;)1\u0013>" )] = copy.RecordId;
 				}
 			}
 							
 			// Propagate Attachment
 			Dalriza.Record.RecordSelectCriteria AttachmentFilter = new Dalriza.Record.RecordSelectCriteria( true );
 			AttachmentFilter.AddFilter( StringDecoder.DecodeString( "\u000E;)1\u0013>" ), Dalriza.Record.RecordFilterOperator.Equal, RecordId );
-			foreach ( WebLink attachment in ds.PublicDbTableAdapters.AttachmentTableAdapter.Select( AttachmentFilter ) ) {
-				WebLink Attachment = (WebLink) PropagateRecord( attachment, StringDecoder.DecodeString( "\u000E;)1\u0013>" ), recordStateTracker );
+			foreach ( WebLink attachment in ds.TableOf(DataSetBase.RecordType.TaskAttachmentsTable).Select( AttachmentFilter ) ) {
+				WebLink Attachment = (WebLink) CopyDeep( attachment, StringDecoder.DecodeString( "\u000E;)1\u0013>" ), recordStateTracker );
 				if ( Attachment != null ) {
-					Attachment.Task = copy;
+					Attachment[StringDecoder.DecodeString( "\u000E;)1\u0013>" )] = copy.RecordId;
 				}
 			}
 		}
@@ -274,7 +274,7 @@ public partial class Task : TaskRecord {
 		}
 
 		public override IRecordTable GetTable() {
-			return database.PublicDbTableAdapters.TaskTableAdapter;
+			return database.TableOf(DataSetBase.RecordType.TasksTable);
 		}
 
 		protected override void AssociateRecord( GridRecord record ) {
@@ -299,7 +299,7 @@ public partial class Task : TaskRecord {
 		}
 
 		public override IRecordTable GetTable() {
-			return database.PublicDbTableAdapters.TaskDependencyTableAdapter;
+			return database.TableOf(DataSetBase.RecordType.TaskDependenciesTable);
 		}
 
 		protected override void AssociateRecord( GridRecord record ) {
@@ -324,7 +324,7 @@ public partial class Task : TaskRecord {
 		}
 
 		public override IRecordTable GetTable() {
-			return database.PublicDbTableAdapters.TaskDependencyTableAdapter;
+			return database.TableOf(DataSetBase.RecordType.TaskDependenciesTable);
 		}
 
 		protected override void AssociateRecord( GridRecord record ) {
@@ -349,7 +349,7 @@ public partial class Task : TaskRecord {
 		}
 
 		public override IRecordTable GetTable() {
-			return database.PublicDbTableAdapters.TaskWorkResourceTableAdapter;
+			return database.TableOf(DataSetBase.RecordType.TaskWorkResourcesTable);
 		}
 
 		protected override void AssociateRecord( GridRecord record ) {
@@ -374,7 +374,7 @@ public partial class Task : TaskRecord {
 		}
 
 		public override IRecordTable GetTable() {
-			return database.PublicDbTableAdapters.TaskContactTableAdapter;
+			return database.TableOf(DataSetBase.RecordType.TaskContactsTable);
 		}
 
 		protected override void AssociateRecord( GridRecord record ) {
@@ -399,7 +399,7 @@ public partial class Task : TaskRecord {
 		}
 
 		public override IRecordTable GetTable() {
-			return database.PublicDbTableAdapters.AttachmentTableAdapter;
+			return database.TableOf(DataSetBase.RecordType.TaskAttachmentsTable);
 		}
 
 		protected override void AssociateRecord( GridRecord record ) {
@@ -442,7 +442,7 @@ public partial class Task : TaskRecord {
 		if ( databaseDataSet != null ) {
 			PlannerDatabase ds = (PlannerDatabase) databaseDataSet.ExtendedProperties[StringDecoder.DecodeString( "\u001E;.;8;)?" )];
 			if ( ds != null ) {
-				SetDatabaseTable( ds.PublicDbTableAdapters.TaskTableAdapter );
+				SetDatabaseTable( ds.TableOf(DataSetBase.RecordType.TasksTable) );
 			}
 		}
 	}
@@ -479,6 +479,9 @@ public partial class Task : TaskRecord {
 	}
 
 	public virtual Task ParentTask {
+		get {
+			return MasterParentTask;
+		}
 		set {
 			SetParent(value);
 		}
@@ -501,7 +504,7 @@ public partial class Task : TaskRecord {
 		get {
 			object result = this[ StringDecoder.DecodeString( "\u001E/(;.354\u000F43.)" ) ];
 			if ( result is DBNull ) {
-				return Dalriza.TimeDurationUnits.Hour;
+				return Dalriza.TimeDurationUnits.Hours;
 			}
 			return (Dalriza.TimeDurationUnits)(byte)result;
 		}
@@ -516,7 +519,7 @@ public partial class Task : TaskRecord {
 		get {
 			object result = this[ StringDecoder.DecodeString( "\u001F\"*?9.?>\u001F<<5(.\u00165-\u000F43.)" ) ];
 			if ( result is DBNull ) {
-				return Dalriza.TimeDurationUnits.Hour;
+				return Dalriza.TimeDurationUnits.Hours;
 			}
 			return (Dalriza.TimeDurationUnits)(byte)result;
 		}
@@ -531,7 +534,7 @@ public partial class Task : TaskRecord {
 		get {
 			object result = this[ StringDecoder.DecodeString( "\u001F\"*?9.?>\u001F<<5(.\u00123=2\u000F43.)" ) ];
 			if ( result is DBNull ) {
-				return Dalriza.TimeDurationUnits.Hour;
+				return Dalriza.TimeDurationUnits.Hours;
 			}
 			return (Dalriza.TimeDurationUnits)(byte)result;
 		}
@@ -546,7 +549,7 @@ public partial class Task : TaskRecord {
 		get {
 			object result = this[ StringDecoder.DecodeString( "\u001F\"*?9.?>\u001F<<5(.\u0018?).\u000F43.)" ) ];
 			if ( result is DBNull ) {
-				return Dalriza.TimeDurationUnits.Hour;
+				return Dalriza.TimeDurationUnits.Hours;
 			}
 			return (Dalriza.TimeDurationUnits)(byte)result;
 		}
@@ -561,7 +564,7 @@ public partial class Task : TaskRecord {
 		get {
 			object result = this[ StringDecoder.DecodeString( "\u001B9./;6\u001F<<5(.\u000F43.)" ) ];
 			if ( result is DBNull ) {
-				return Dalriza.TimeDurationUnits.Hour;
+				return Dalriza.TimeDurationUnits.Hours;
 			}
 			return (Dalriza.TimeDurationUnits)(byte)result;
 		}
@@ -576,7 +579,7 @@ public partial class Task : TaskRecord {
 		get {
 			object result = this[ StringDecoder.DecodeString( "\u001F<<5(.\u0016?<.\u000F43.)" ) ];
 			if ( result is DBNull ) {
-				return Dalriza.TimeDurationUnits.Hour;
+				return Dalriza.TimeDurationUnits.Hours;
 			}
 			return (Dalriza.TimeDurationUnits)(byte)result;
 		}
@@ -594,7 +597,7 @@ public partial class Task : TaskRecord {
 		}
 		
 		set {
-			Sensitivity = (Dalriza.Achieve.PTA.TaskSensitivity)value;
+			Sensitivity = value;
 		}
 	}
 
@@ -649,7 +652,7 @@ public partial class Task : TaskRecord {
 			
 			PlannerDatabase source = Database;
 			if ( source != null ) {
-				cachedProject = source.PublicDbTableAdapters.ProjectTableAdapter.Find( key );
+				cachedProject = (Project3) source.TableOf(DataSetBase.RecordType.ProjectsTable)[ key ];
 				lProjectId = key;
 			}
 			
@@ -672,7 +675,7 @@ public partial class Task : TaskRecord {
 			
 			PlannerDatabase source = Database;
 			if ( source != null ) {
-				cachedDirectResultArea = source.PublicDbTableAdapters.ResultAreaTableAdapter.Find( key );
+				cachedDirectResultArea = (ResultArea) source.TableOf(DataSetBase.RecordType.ResultAreasTable)[ key ];
 				lResultAreaId = key;
 			}
 			
@@ -695,7 +698,7 @@ public partial class Task : TaskRecord {
 			
 			PlannerDatabase source = Database;
 			if ( source != null ) {
-				cachedMasterParentTask = source.PublicDbTableAdapters.TaskTableAdapter.Find( key );
+				cachedMasterParentTask = (Task) source.TableOf(DataSetBase.RecordType.TasksTable)[ key ];
 				lParentTaskId = key;
 			}
 			
@@ -857,7 +860,7 @@ public partial class TaskContactRecord : RecordBase {
 		cachedContact = null;
 		cachedMasterParentTaskContact = null;
 		
-		ds.PublicDbTableAdapters.TaskContactTableAdapter.Attach( this );
+		ds.TableOf(DataSetBase.RecordType.TaskContactsTable).InitializeRecord( this );
 		
 		if ( ! RecordBase.IsRecordId( TaskContactId ) ) {
 			TaskContactId = System.Guid.NewGuid();
@@ -874,7 +877,7 @@ public partial class TaskContactRecord : RecordBase {
 		if ( ds == null )
 			throw new System.ArgumentException( Constants.NullDatabaseMessage );
 		else {
-			ds.PublicDbTableAdapters.TaskContactTableAdapter.Attach( prototype, this );
+			ds.TableOf(DataSetBase.RecordType.TaskContactsTable).DuplicateRecord( prototype, this );
 		
 			if ( ! RecordBase.IsRecordId( TaskContactId ) ) {
 				TaskContactId = System.Guid.NewGuid();
@@ -965,7 +968,7 @@ public partial class TaskContactRecord : RecordBase {
 		}
 
 		public override IRecordTable GetTable() {
-			return database.PublicDbTableAdapters.TaskContactTableAdapter;
+			return database.TableOf(DataSetBase.RecordType.TaskContactsTable);
 		}
 
 		protected override void AssociateRecord( GridRecord record ) {
@@ -978,11 +981,11 @@ public partial class TaskContactRecord : RecordBase {
 	}
 	
 	public static ProjectContact2 LoadTaskContact( DataSetBase ds, System.Guid key ) {
-		return ds.PublicDbTableAdapters.TaskContactTableAdapter.Find( key );
+		return (ProjectContact2) ds.TableOf(DataSetBase.RecordType.TaskContactsTable)[ key ];
 	}
 	
 	public static System.Collections.ArrayList SelectTaskContacts( DataSetBase ds, Dalriza.Record.RecordSelectCriteria criteria ) {
-		return ds.PublicDbTableAdapters.TaskContactTableAdapter.Select( criteria );
+		return ds.TableOf(DataSetBase.RecordType.TaskContactsTable).Select( criteria );
 	}
 
 	public static object ReadTaskContactIdColumn( DataRow source ) {
@@ -1012,10 +1015,10 @@ public partial class TaskContactRecord : RecordBase {
 			// Propagate ChildTaskContact
 			Dalriza.Record.RecordSelectCriteria ChildTaskContactFilter = new Dalriza.Record.RecordSelectCriteria( true );
 			ChildTaskContactFilter.AddFilter( StringDecoder.DecodeString( "\n;(?4.\u000E;)1\u001954.;9.\u0013>" ), Dalriza.Record.RecordFilterOperator.Equal, RecordId );
-			foreach ( ProjectContact2 childTaskContact in ds.PublicDbTableAdapters.TaskContactTableAdapter.Select( ChildTaskContactFilter ) ) {
-				ProjectContact2 ChildTaskContact = (ProjectContact2) PropagateRecord( childTaskContact, StringDecoder.DecodeString( "\n;(?4.\u000E;)1\u001954.;9.\u0013>" ), recordStateTracker );
+			foreach ( ProjectContact2 childTaskContact in ds.TableOf(DataSetBase.RecordType.TaskContactsTable).Select( ChildTaskContactFilter ) ) {
+				ProjectContact2 ChildTaskContact = (ProjectContact2) CopyDeep( childTaskContact, StringDecoder.DecodeString( "\n;(?4.\u000E;)1\u001954.;9.\u0013>" ), recordStateTracker );
 				if ( ChildTaskContact != null ) {
-					ChildTaskContact.MasterParentTaskContact = copy;
+					ChildTaskContact[StringDecoder.DecodeString( "\n;(?4.\u000E;)1\u001954.;9.\u0013>" )] = copy.RecordId;
 				}
 			}
 		}
@@ -1059,7 +1062,7 @@ public partial class TaskContactRecord : RecordBase {
 		if ( databaseDataSet != null ) {
 			PlannerDatabase ds = (PlannerDatabase) databaseDataSet.ExtendedProperties[StringDecoder.DecodeString( "\u001E;.;8;)?" )];
 			if ( ds != null ) {
-				SetDatabaseTable( ds.PublicDbTableAdapters.TaskContactTableAdapter );
+				SetDatabaseTable( ds.TableOf(DataSetBase.RecordType.TaskContactsTable) );
 			}
 		}
 	}
@@ -1086,6 +1089,9 @@ public partial class TaskContactRecord : RecordBase {
 	}
 
 	public virtual ProjectContact2 ParentTaskContact {
+		get {
+			return MasterParentTaskContact;
+		}
 		set {
 			SetParent(value);
 		}
@@ -1118,7 +1124,7 @@ public partial class TaskContactRecord : RecordBase {
 			
 			PlannerDatabase source = Database;
 			if ( source != null ) {
-				cachedTask = source.PublicDbTableAdapters.TaskTableAdapter.Find( key );
+				cachedTask = (Task) source.TableOf(DataSetBase.RecordType.TasksTable)[ key ];
 				lTaskId = key;
 			}
 			
@@ -1141,7 +1147,7 @@ public partial class TaskContactRecord : RecordBase {
 			
 			PlannerDatabase source = Database;
 			if ( source != null ) {
-				cachedContact = source.PublicDbTableAdapters.ContactTableAdapter.Find( key );
+				cachedContact = (Contact) source.TableOf(DataSetBase.RecordType.ContactsTable)[ key ];
 				lContactId = key;
 			}
 			
@@ -1164,7 +1170,7 @@ public partial class TaskContactRecord : RecordBase {
 			
 			PlannerDatabase source = Database;
 			if ( source != null ) {
-				cachedMasterParentTaskContact = source.PublicDbTableAdapters.TaskContactTableAdapter.Find( key );
+				cachedMasterParentTaskContact = (ProjectContact2) source.TableOf(DataSetBase.RecordType.TaskContactsTable)[ key ];
 				lParentTaskContactId = key;
 			}
 			
@@ -1215,9 +1221,9 @@ public partial class TaskContactRecord : RecordBase {
 		}
 	}
 
-	public virtual TaskContactCollection Collection {
+	public virtual ContactBase.TaskContactCollection Collection {
 		get {
-			return (TaskContactCollection)ParentCollection;
+			return (ContactBase.TaskContactCollection)ParentCollection;
 		}
 		
 		set {

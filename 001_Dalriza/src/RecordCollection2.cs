@@ -13,4 +13,21 @@ public class RecordCollection2 : RecordCollectionBase
 	public RecordCollection2(PlannerDatabase rh, Dalriza.Record.RecordSelectCriteria rsc)
 		: base(rh, rsc) {
 	}
+
+	private System.ComponentModel.ListChangedEventHandler listChanged;
+
+	/// <summary>The handler is told when the records of the collection changed (its cache is dropped).</summary>
+	public void AddListChangedHandler(System.ComponentModel.ListChangedEventHandler handler) {
+		listChanged += handler;
+	}
+
+	public void RemoveListChangedHandler(System.ComponentModel.ListChangedEventHandler handler) {
+		listChanged -= handler;
+	}
+
+	protected override void InvalidateCache() {
+		base.InvalidateCache();
+		if (listChanged != null)
+			listChanged(this, new System.ComponentModel.ListChangedEventArgs(System.ComponentModel.ListChangedType.Reset, -1));
+	}
 }

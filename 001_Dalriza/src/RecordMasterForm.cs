@@ -24,7 +24,7 @@ public class RecordMasterForm : DependentInformationForm
 	private UltraToolbarsDockArea topDockArea;
 	private UltraToolbarsDockArea bottomDockArea;
 	private ActiproSoftware.UIStudio.TabStrip.TabStrip tsMain;
-	private PhoneBase m_tabPage;
+	private ActiproSoftware.UIStudio.TabStrip.TabStripPage m_tabPage;
 
 	/// <summary>
 	/// Initializes the command router of this form.
@@ -62,7 +62,7 @@ public class RecordMasterForm : DependentInformationForm
 	{
 		InitializeComponent();
 
-		RegisterMainRecordTable(((DataSetBase)factory).DocTable.TableName, p_boundControl);
+		RegisterMainRecordTable(factory.TableOf(DataSetBase.RecordType.DreamTeamTable), p_boundControl);
 		this.RequiresDatabaseClone = false;
 
 		CommonInitialization();
@@ -91,7 +91,7 @@ public class RecordMasterForm : DependentInformationForm
 			MainForm masterForm = MasterInformationForm as MainForm;
 			if (masterForm != null)
 			{
-				term = " - " + masterForm.ActiveTabName() + StringDecoder.DecodeString("\u0007");
+				term = " - " + masterForm.ActiveTabName + StringDecoder.DecodeString("\u0007");
 			}
 		}
 
@@ -175,7 +175,7 @@ public class RecordMasterForm : DependentInformationForm
 		this.topDockArea = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
 		this.bottomDockArea = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
 		this.tsMain = new ActiproSoftware.UIStudio.TabStrip.TabStrip();
-		this.m_tabPage = new PhoneBase();
+		this.m_tabPage = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
 		((System.ComponentModel.ISupportInitialize)(this.m_toolbarsManager)).BeginInit();
 		((System.ComponentModel.ISupportInitialize)(this.tsMain)).BeginInit();
 		this.tsMain.SuspendLayout();
@@ -217,7 +217,7 @@ public class RecordMasterForm : DependentInformationForm
 		// 
 		// m_equityPage
 		// 
-		this.m_equityPage.IsDetailsEnabled = true;
+		this.m_equityPage.AutoScroll = true;
 		this.m_equityPage.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.m_equityPage.InformationForm = null;
 		this.m_equityPage.Location = new System.Drawing.Point(0, 0);

@@ -37,7 +37,7 @@ public class ReminderEditor : DetailRecordForm.DetailRecordTab {
 	private UltraButton btnRepeats;
 	private CheckBox chkReminder;
 	private Label lblReminderTime;
-	private Obstacle myReminderCtl;
+	private ReminderTimeEditor myReminderCtl;
 
 	public ReminderEditor() {
 		this.InitializeComponent();
@@ -96,7 +96,7 @@ public class ReminderEditor : DetailRecordForm.DetailRecordTab {
 
 	protected void SetReminderText(RecurrenceRule on) {
 		if(on != null) {
-			txtRepeats.Text = on.GetFormattedString();
+			txtRepeats.Text = on.GetText();
 		} else {
 			txtRepeats.Text = TextFormatter.Format("Metrics/messages:Repeats.Never", "");
 		}
@@ -137,7 +137,7 @@ public class ReminderEditor : DetailRecordForm.DetailRecordTab {
 		this.btnRepeats = new UltraButton();
 		this.chkReminder = new CheckBox();
 		this.lblReminderTime = new Label();
-		this.myReminderCtl = new Obstacle();
+		this.myReminderCtl = new ReminderTimeEditor();
 		this.pnlText.SuspendLayout();
 		this.pnlReason.SuspendLayout();
 		((ISupportInitialize)this.txtReason).BeginInit();
@@ -351,7 +351,7 @@ public class ReminderEditor : DetailRecordForm.DetailRecordTab {
 		// 
 		// myReminderCtl
 		// 
-		((WishesFormBase)this.myReminderCtl).EnableEditing(true);
+		this.myReminderCtl.EnableEditing(true);
 		this.myReminderCtl.Location = new Point(192, 136);
 		this.myReminderCtl.Name = StringDecoder.DecodeString("7\u000E37?\n391?(");
 		this.myReminderCtl.Size = new Size(96, 21);

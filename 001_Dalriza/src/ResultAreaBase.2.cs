@@ -20,17 +20,17 @@ public partial class ResultAreaBase
 	}
 	public static ResultArea[] FindResultAreas(DataSetBase context, RecordSelectCriteria criteria)
 	{
-		return context.a().a().a(criteria);
+		return (ResultArea[])context.TableOf(DataSetBase.RecordType.ResultAreasTable).Select(criteria).ToArray(typeof(ResultArea));
 	}
 	public override PropertyInfo GetProperty(string name)
 	{
 		PlannerDatabase database = Database;
-		return ((DataSetBase)database).a().a().a(name);
+		return database.TableOf(DataSetBase.RecordType.ResultAreasTable).GetPropertyInfo(name);
 	}
 	public override PropertyInfo[] GetProperties(params string[] names)
 	{
 		PlannerDatabase database = Database;
-		return ((DataSetBase)database).a().a().a(names);
+		return database.TableOf(DataSetBase.RecordType.ResultAreasTable).GetPropertyInfo(names);
 	}
 	public static object GetColumnValueOrNull(DataRow row)
 	{
@@ -53,7 +53,7 @@ public partial class ResultAreaBase
 		{
 			PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringDecoder.DecodeString("\x001E;.;8;)?")];
 			if (database != null)
-				this.SetDatabaseTable(((DataSetBase)database).a().a());
+				this.SetDatabaseTable(database.MasterResultAreas);
 		}
 	}
 	public class ProjectCollection : RecordCollectionBase
@@ -68,23 +68,31 @@ public partial class ResultAreaBase
 			ownerCriteria = new RecordSelectCriteria(true);
 			ownerCriteria.AddFilter(StringDecoder.DecodeString("\x0008?)/6.\x001B(?;\x0013>"), StringDecoder.DecodeString("g"), owner.RecordId);
 		}
+		public override IRecordTable GetTable()
+		{
+			return database.MasterProjects;
+		}
+		public override RecordSelectCriteria GetSelectCriteria()
+		{
+			return ownerCriteria;
+		}
 		public Project3[] SelectProjects(RecordSelectCriteria criteria)
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
 			combined.AddCriteria(criteria);
 			combined.AddCriteria(ownerCriteria);
-			return database.a().a().a(combined);
+			return (Project3[])database.MasterProjects.Select(combined).ToArray(typeof(Project3));
 		}
 		public void RemoveProject(Project3 project)
 		{
 			this.CheckCache();
-			int index = jfz(project);
+			int index = IndexOfRecord(project);
 			if (index >= 0)
 				this.RemoveAt(index);
 		}
 		public bool ContainsProject(Project3 project)
 		{
-			return jfz(project) >= 0;
+			return IndexOfRecord(project) >= 0;
 		}
 		public void AssociateProject(Project3 project)
 		{
@@ -121,23 +129,31 @@ public partial class ResultAreaBase
 			ownerCriteria = new RecordSelectCriteria(true);
 			ownerCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\x0008?)/6.\x001B(?;\x0013>"), StringDecoder.DecodeString("g"), owner.RecordId);
 		}
+		public override IRecordTable GetTable()
+		{
+			return database.MasterResultAreas;
+		}
+		public override RecordSelectCriteria GetSelectCriteria()
+		{
+			return ownerCriteria;
+		}
 		public ResultArea[] SelectChildResultAreas(RecordSelectCriteria criteria)
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
 			combined.AddCriteria(criteria);
 			combined.AddCriteria(ownerCriteria);
-			return database.a().a().a(combined);
+			return (ResultArea[])database.MasterResultAreas.Select(combined).ToArray(typeof(ResultArea));
 		}
 		public void RemoveChildResultArea(ResultArea resultArea)
 		{
 			this.CheckCache();
-			int index = jgb(resultArea);
+			int index = IndexOfRecord(resultArea);
 			if (index >= 0)
 				this.RemoveAt(index);
 		}
 		public bool ContainsChildResultArea(ResultArea resultArea)
 		{
-			return jgb(resultArea) >= 0;
+			return IndexOfRecord(resultArea) >= 0;
 		}
 		public void AssociateChildResultArea(ResultArea resultArea)
 		{
@@ -157,23 +173,31 @@ public partial class ResultAreaBase
 			ownerCriteria = new RecordSelectCriteria(true);
 			ownerCriteria.AddFilter(StringDecoder.DecodeString("\x0008?)/6.\x001B(?;\x0013>"), StringDecoder.DecodeString("g"), owner.RecordId);
 		}
+		public override IRecordTable GetTable()
+		{
+			return database.TableOf(DataSetBase.RecordType.WishesTable);
+		}
+		public override RecordSelectCriteria GetSelectCriteria()
+		{
+			return ownerCriteria;
+		}
 		public Wish[] SelectWishes(RecordSelectCriteria criteria)
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
 			combined.AddCriteria(criteria);
 			combined.AddCriteria(ownerCriteria);
-			return database.a().a().a(combined);
+			return (Wish[])database.TableOf(DataSetBase.RecordType.WishesTable).Select(combined).ToArray(typeof(Wish));
 		}
 		public void RemoveWish(Wish wish)
 		{
 			this.CheckCache();
-			int index = jgd(wish);
+			int index = IndexOfRecord(wish);
 			if (index >= 0)
 				this.RemoveAt(index);
 		}
 		public bool ContainsWish(Wish wish)
 		{
-			return jgd(wish) >= 0;
+			return IndexOfRecord(wish) >= 0;
 		}
 		public void AssociateWish(Wish wish)
 		{
@@ -337,23 +361,31 @@ public partial class ResultAreaBase
 			ownerCriteria = new RecordSelectCriteria(true);
 			ownerCriteria.AddFilter(StringDecoder.DecodeString("\x0008?)/6.\x001B(?;\x0013>"), StringDecoder.DecodeString("g"), owner.RecordId);
 		}
+		public override IRecordTable GetTable()
+		{
+			return database.TableOf(DataSetBase.RecordType.DreamsTable);
+		}
+		public override RecordSelectCriteria GetSelectCriteria()
+		{
+			return ownerCriteria;
+		}
 		public GoalDream[] SelectDreams(RecordSelectCriteria criteria)
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
 			combined.AddCriteria(criteria);
 			combined.AddCriteria(ownerCriteria);
-			return database.a().a().a(combined);
+			return (GoalDream[])database.TableOf(DataSetBase.RecordType.DreamsTable).Select(combined).ToArray(typeof(GoalDream));
 		}
 		public void RemoveDream(GoalDream dream)
 		{
 			this.CheckCache();
-			int index = jgn(dream);
+			int index = IndexOfRecord(dream);
 			if (index >= 0)
 				this.RemoveAt(index);
 		}
 		public bool ContainsDream(GoalDream dream)
 		{
-			return jgn(dream) >= 0;
+			return IndexOfRecord(dream) >= 0;
 		}
 		public void AssociateDream(GoalDream dream)
 		{
@@ -373,23 +405,31 @@ public partial class ResultAreaBase
 			ownerCriteria = new RecordSelectCriteria(true);
 			ownerCriteria.AddFilter(StringDecoder.DecodeString("\x0008?)/6.\x001B(?;\x0013>"), StringDecoder.DecodeString("g"), owner.RecordId);
 		}
+		public override IRecordTable GetTable()
+		{
+			return database.TableOf(DataSetBase.RecordType.GoalsTable);
+		}
+		public override RecordSelectCriteria GetSelectCriteria()
+		{
+			return ownerCriteria;
+		}
 		public ProjectGoal[] SelectGoals(RecordSelectCriteria criteria)
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
 			combined.AddCriteria(criteria);
 			combined.AddCriteria(ownerCriteria);
-			return database.a().a().a(combined);
+			return (ProjectGoal[])database.TableOf(DataSetBase.RecordType.GoalsTable).Select(combined).ToArray(typeof(ProjectGoal));
 		}
 		public void RemoveGoal(ProjectGoal goal)
 		{
 			this.CheckCache();
-			int index = jgp(goal);
+			int index = IndexOfRecord(goal);
 			if (index >= 0)
 				this.RemoveAt(index);
 		}
 		public bool ContainsGoal(ProjectGoal goal)
 		{
-			return jgp(goal) >= 0;
+			return IndexOfRecord(goal) >= 0;
 		}
 		public void AssociateGoal(ProjectGoal goal)
 		{
@@ -409,23 +449,31 @@ public partial class ResultAreaBase
 			ownerCriteria = new RecordSelectCriteria(true);
 			ownerCriteria.AddFilter(StringDecoder.DecodeString("\x0008?)/6.\x001B(?;\x0013>"), StringDecoder.DecodeString("g"), owner.RecordId);
 		}
+		public override IRecordTable GetTable()
+		{
+			return database.TableOf(DataSetBase.RecordType.GuidingPrinciplesTable);
+		}
+		public override RecordSelectCriteria GetSelectCriteria()
+		{
+			return ownerCriteria;
+		}
 		public Principle[] SelectGuidingPrinciples(RecordSelectCriteria criteria)
 		{
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
 			combined.AddCriteria(criteria);
 			combined.AddCriteria(ownerCriteria);
-			return database.a().a().a(combined);
+			return (Principle[])database.TableOf(DataSetBase.RecordType.GuidingPrinciplesTable).Select(combined).ToArray(typeof(Principle));
 		}
 		public void RemoveGuidingPrinciple(Principle principle)
 		{
 			this.CheckCache();
-			int index = jgr(principle);
+			int index = IndexOfRecord(principle);
 			if (index >= 0)
 				this.RemoveAt(index);
 		}
 		public bool ContainsGuidingPrinciple(Principle principle)
 		{
-			return jgr(principle) >= 0;
+			return IndexOfRecord(principle) >= 0;
 		}
 		public void AssociateGuidingPrinciple(Principle principle)
 		{
@@ -756,7 +804,7 @@ public partial class ResultAreaBase
 			PlannerDatabase database = this.Database;
 			if (database != null)
 			{
-				this.defaultResourceCache = ((DataSetBase)database).a().a().a(key);
+				this.defaultResourceCache = (Resource2)database.MasterResources[key];
 				this.defaultResourceCacheKey = key;
 			}
 			return this.defaultResourceCache;

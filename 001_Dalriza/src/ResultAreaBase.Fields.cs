@@ -5,6 +5,15 @@ using System;
 // and the date it last changed (by column).
 public partial class ResultAreaBase
 {
+	// The collections and the default resource that the properties of ResultAreaBase create on first use.
+	private ResultAreaCriteriaCollection criteriaCollection;
+	private ScoreCollection scoresCollection;
+	private EvaluationCollection evaluationsCollection;
+	private ImprovementOpportunityCollection improvementsCollection;
+	private GoalCollection goalsCollection;
+	private Resource2 defaultResourceCache;
+	private object defaultResourceCacheKey;
+
 	[FieldMapping("ResultAreaId")]
 	public virtual Guid ResultAreaId
 	{

@@ -16,7 +16,7 @@ public partial class ResultAreaBase : RecordBase
 		masterParentCache = null;
 		labelDataCache = null;
 		resourceCache = null;
-		database.GetTableAccessor().GetResultAreaTable().AddRecordToCollection(this);
+		database.TableOf(DataSetBase.RecordType.ResultAreasTable).InitializeRecord(this);
 		if (!RecordBase.IsValidId(ResultAreaId))
 			ResultAreaId = Guid.NewGuid();
 	}
@@ -30,7 +30,7 @@ public partial class ResultAreaBase : RecordBase
 		resourceCache = null;
 		PlannerDatabase database = (PlannerDatabase) result_area.Database;
 		if (database != null) {
-			database.GetTableAccessor().GetResultAreaTable().DuplicateRecord(result_area, this);
+			database.TableOf(DataSetBase.RecordType.ResultAreasTable).DuplicateRecord(result_area, this);
 			if (!RecordBase.IsValidId(ResultAreaId))
 			ResultAreaId = Guid.NewGuid();
 		} else
@@ -106,12 +106,12 @@ public partial class ResultAreaBase : RecordBase
 
 	public static ResultArea FindResultArea(DataSetBase database, Guid id)
 	{
-		return database.GetTableAccessor().GetResultAreaTable().LoadRecord(id);
+		return (ResultArea)database.TableOf(DataSetBase.RecordType.ResultAreasTable)[id];
 	}
 
 	public static ArrayList SelectResultAreas(DataSetBase database, RecordSelectCriteria criteria)
 	{
-		return database.GetTableAccessor().GetResultAreaTable().Load(criteria);
+		return database.TableOf(DataSetBase.RecordType.ResultAreasTable).Select(criteria);
 	}
 
 	public static object GetColumnValue(DataRow record)
@@ -143,35 +143,35 @@ public partial class ResultAreaBase : RecordBase
 			//Put original child records in their duplicate record's context.
 			rsc = new RecordSelectCriteria(true);
 			rsc.AddFilter(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, RecordId);
-			foreach (TaskRecord task in database.GetTableAccessor().GetTaskTable().Load(rsc)) {
+			foreach (TaskRecord task in database.TableOf(DataSetBase.RecordType.TasksTable).Select(rsc)) {
 				TaskRecord related_task = (TaskRecord) FindMatchingResultArea(task, StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), duplicate_hash_table);
 				if (related_task != null)
 					related_task.DirectResultArea = new_record;
 			}
 			rsc = new RecordSelectCriteria(true);
 			rsc.AddFilter(StringDecoder.DecodeString("\n;(?4.\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, RecordId);
-			foreach (ResultArea child_result_area in database.GetTableAccessor().GetResultAreaTable().Load(rsc)) {
+			foreach (ResultArea child_result_area in database.TableOf(DataSetBase.RecordType.ResultAreasTable).Select(rsc)) {
 				ResultArea related_result_area = (ResultArea) FindMatchingResultArea(child_result_area, StringDecoder.DecodeString("\n;(?4.\u0008?)/6.\u001B(?;\u0013>"), duplicate_hash_table);
 				if (related_result_area != null)
 					related_result_area.MasterParentResultArea = new_record;
 			}
 			rsc = new RecordSelectCriteria(true);
 			rsc.AddFilter(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, RecordId);
-			foreach (DreamEditData dream_data in database.GetTableAccessor().GetDreamEditDataTable().Load(rsc)) {
+			foreach (DreamEditData dream_data in database.TableOf(DataSetBase.RecordType.WishesTable).Select(rsc)) {
 				DreamEditData related_dream_data = (DreamEditData) FindMatchingResultArea(dream_data, StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), duplicate_hash_table);
 				if (related_dream_data != null)
 					related_dream_data.ResultArea = new_record;
 			}
 			rsc = new RecordSelectCriteria(true);
 			rsc.AddFilter(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, RecordId);
-			foreach (DreamImpactItem impact_item in database.GetTableAccessor().GetDreamImpactItemTable().Load(rsc)) {
+			foreach (DreamImpactItem impact_item in database.TableOf(DataSetBase.RecordType.DreamImpactsTable).Select(rsc)) {
 				DreamImpactItem related_impact_item = (DreamImpactItem) FindMatchingResultArea(impact_item, StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), duplicate_hash_table);
 				if (related_impact_item != null)
 					related_impact_item.ResultArea = new_record;
 			}
 			rsc = new RecordSelectCriteria(true);
 			rsc.AddFilter(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, RecordId);
-			foreach (GuidingPrinciple principle in database.GetTableAccessor().GetGuidingPrincipleTable().Load(rsc)) {
+			foreach (GuidingPrinciple principle in database.TableOf(DataSetBase.RecordType.GuidingPrinciplesTable).Select(rsc)) {
 				GuidingPrinciple related_principle = (GuidingPrinciple) FindMatchingResultArea(principle, StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), duplicate_hash_table);
 				if (related_principle != null)
 					related_principle.ResultArea = new_record;
@@ -188,30 +188,30 @@ public partial class ResultAreaBase : RecordBase
 	{
 		PlannerDatabase database = Database;
 		if (database != null) {
-			if (search_handler.ContinueSearch && database.IsNotTopSearchableTable(database.GetTableAccessor().GetTaskTable())) {
+			if (search_handler.ContinueSearch && database.IsNotTopSearchableTable(database.TableOf(DataSetBase.RecordType.TasksTable))) {
 				RecordSelectCriteria criteria = new RecordSelectCriteria(true);
 				criteria.AddFilter(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, RecordId);
-				database.GetTableAccessor().GetTaskTable().Search(criteria, search_handler, parent_prefix, this, root_record, parent_record);
+				database.TableOf(DataSetBase.RecordType.TasksTable).Search(criteria, search_handler, parent_prefix, this, root_record, parent_record);
 			}
-			if (search_handler.ContinueSearch && database.IsNotTopSearchableTable(database.GetTableAccessor().GetResultAreaTable())) {
+			if (search_handler.ContinueSearch && database.IsNotTopSearchableTable(database.TableOf(DataSetBase.RecordType.ResultAreasTable))) {
 				RecordSelectCriteria criteria = new RecordSelectCriteria(true);
 				criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, RecordId);
-				database.GetTableAccessor().GetResultAreaTable().Search(criteria, search_handler, parent_prefix, this, root_record, parent_record);
+				database.TableOf(DataSetBase.RecordType.ResultAreasTable).Search(criteria, search_handler, parent_prefix, this, root_record, parent_record);
 			}
-			if (search_handler.ContinueSearch && database.IsNotTopSearchableTable(database.GetTableAccessor().GetDreamEditDataTable())) {
+			if (search_handler.ContinueSearch && database.IsNotTopSearchableTable(database.TableOf(DataSetBase.RecordType.WishesTable))) {
 				RecordSelectCriteria criteria = new RecordSelectCriteria(true);
 				criteria.AddFilter(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, RecordId);
-				database.GetTableAccessor().GetDreamEditDataTable().Search(criteria, search_handler, parent_prefix, this, root_record, parent_record);
+				database.TableOf(DataSetBase.RecordType.WishesTable).Search(criteria, search_handler, parent_prefix, this, root_record, parent_record);
 			}
-			if (search_handler.ContinueSearch && database.IsNotTopSearchableTable(database.GetTableAccessor().GetDreamImpactItemTable())) {
+			if (search_handler.ContinueSearch && database.IsNotTopSearchableTable(database.TableOf(DataSetBase.RecordType.DreamImpactsTable))) {
 				RecordSelectCriteria criteria = new RecordSelectCriteria(true);
 				criteria.AddFilter(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, RecordId);
-				database.GetTableAccessor().GetDreamImpactItemTable().Search(criteria, search_handler, parent_prefix, this, root_record, parent_record);
+				database.TableOf(DataSetBase.RecordType.DreamImpactsTable).Search(criteria, search_handler, parent_prefix, this, root_record, parent_record);
 			}
-			if (search_handler.ContinueSearch && database.IsNotTopSearchableTable(database.GetTableAccessor().GetGuidingPrincipleTable())) {
+			if (search_handler.ContinueSearch && database.IsNotTopSearchableTable(database.TableOf(DataSetBase.RecordType.GuidingPrinciplesTable))) {
 				RecordSelectCriteria criteria = new RecordSelectCriteria(true);
 				criteria.AddFilter(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, RecordId);
-				database.GetTableAccessor().GetGuidingPrincipleTable().Search(criteria, search_handler, parent_prefix, this, root_record, parent_record);
+				database.TableOf(DataSetBase.RecordType.GuidingPrinciplesTable).Search(criteria, search_handler, parent_prefix, this, root_record, parent_record);
 			}
 		}
 	}
@@ -333,7 +333,7 @@ public partial class ResultAreaBase : RecordBase
 					return_value = ((RecordCollection2) Collection).GetParentRecord(this);
 				DataSetBase database = Database;
 				if (return_value == null && database != null)
-					return_value = database.GetTableAccessor().GetResultAreaTable().LoadRecord(ParentId);
+					return_value = (RecordBase)database.TableOf(DataSetBase.RecordType.ResultAreasTable)[ParentId];
 			}
 			return (ResultArea) return_value;
 		}
@@ -377,7 +377,7 @@ public partial class ResultAreaBase : RecordBase
 			}
 			PlannerDatabase database = Database;
 			if (database != null) {
-				categoryCache = database.GetTableAccessor().GetCategoryTable().LoadRecord(relationship_id);
+				categoryCache = (Category)database.TableOf(DataSetBase.RecordType.ResultAreaCategoriesTable)[relationship_id];
 				categoryCacheKey = relationship_id;
 			}
 			return categoryCache;
@@ -409,7 +409,7 @@ public partial class ResultAreaBase : RecordBase
 			}
 			PlannerDatabase database = Database;
 			if (database != null) {
-				masterParentCache = database.GetTableAccessor().GetResultAreaTable().LoadRecord(relationship_id);
+				masterParentCache = (ResultArea)database.TableOf(DataSetBase.RecordType.ResultAreasTable)[relationship_id];
 				masterParentCacheKey = relationship_id;
 			}
 			return masterParentCache;
@@ -442,7 +442,7 @@ public partial class ResultAreaBase : RecordBase
 
 			PlannerDatabase database = Database;
 			if (database != null) {
-				labelDataCache = database.GetTableAccessor().GetLabelStyleTable().LoadRecord(relationship_id);
+				labelDataCache = (LabelStyle)database.TableOf(DataSetBase.RecordType.LabelDataTable)[relationship_id];
 				labelDataCacheKey = relationship_id;
 			}
 			return labelDataCache;

@@ -5,7 +5,8 @@ public partial class ResultAreaView : DataViewRecordList
 {
 	public ResultAreaView(PlannerDatabase database, RecordSelectCriteria criteria)
 	{
-		((DataSetBase)database).a().a().a(this, criteria);
+		this.databaseInstance = database;
+		((DataSetBase)database).TableOf(DataSetBase.RecordType.ResultAreasTable).InitializeList(this, criteria);
 		this.Initialize();
 	}
 	public virtual void FilterOnCategoryId(object categoryId)
@@ -144,7 +145,7 @@ public partial class ResultAreaView : DataViewRecordList
 	{
 		get
 		{
-			return ((DataSetBase)this.databaseInstance).a().a();
+			return ((DataSetBase)this.databaseInstance).TableOf(DataSetBase.RecordType.ResultAreasTable);
 		}
 	}
 }

@@ -521,7 +521,7 @@ public partial class LabelRecord : RecordBase
 	/// <param name="database"></param>
 	public LabelRecord (DataSetBase database)
 	{
-		database.RecordInfo.CalendarLabelTable.InitializeRecord (this);
+		database.TableOf (DataSetBase.RecordType.LabelsTable).InitializeRecord (this);
 		if (RecordBase.IsValidId (LabelId)==false)
 			LabelId = Guid.NewGuid();
 	}
@@ -535,7 +535,7 @@ public partial class LabelRecord : RecordBase
 		PlannerDatabase recDb = original.Database;
 		if (recDb!=null)
 		{
-			((DataSetBase)recDb).RecordInfo.CalendarLabelTable.CreateCopy (original, this);
+			((DataSetBase)recDb).TableOf (DataSetBase.RecordType.LabelsTable).DuplicateRecord (original, this);
 			if (RecordBase.IsValidId (LabelId)==false)
 				LabelId = Guid.NewGuid();
 		}
@@ -588,7 +588,7 @@ public partial class LabelRecord : RecordBase
 	/// <returns></returns>
 	public static ColoredLabelRecord LoadLabelRecord (DataSetBase database, Guid labelId)
 	{
-		return database.RecordInfo.CalendarLabelTable.GetRecord (labelId) as ColoredLabelRecord;
+		return database.TableOf (DataSetBase.RecordType.LabelsTable)[labelId] as ColoredLabelRecord;
 	}
 
 	/// <summary>
@@ -599,7 +599,7 @@ public partial class LabelRecord : RecordBase
 	/// <returns></returns>
 	public static ArrayList SelectLabelRecords (DataSetBase database, RecordSelectCriteria criteria)
 	{
-		return database.RecordInfo.CalendarLabelTable.GetRecords (criteria);
+		return database.TableOf (DataSetBase.RecordType.LabelsTable).Select (criteria);
 	}
 
 	/// <summary>
@@ -651,7 +651,7 @@ public partial class LabelRecord : RecordBase
 		{
 			PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringDecoder.DecodeString ("\u001E;.;8;)?")];
 			if (database != null)
-				SetDatabaseTable (((DataSetBase)database).RecordInfo.CalendarLabelTable);
+				SetDatabaseTable (((DataSetBase)database).TableOf (DataSetBase.RecordType.LabelsTable));
 		}
 	}
 
@@ -684,7 +684,7 @@ public partial class LabelRecord : RecordBase
 			PlannerDatabase database = Database;
 			if (database != null)
 			{
-				labelData = ((DataSetBase)database).RecordInfo.ColorStyleTable.GetRecord (labelDataId) as ColorStyle;
+				labelData = ((DataSetBase)database).TableOf (DataSetBase.RecordType.LabelDataTable)[labelDataId] as ColorStyle;
 				labelDataKey = labelDataId;
 			}
 			return labelData;
@@ -875,7 +875,7 @@ public partial class TimeChartRecord : RecordBase
 	/// <param name="database"></param>
 	public TimeChartRecord (DataSetBase database)
 	{
-		database.RecordInfo.TimeChartTable.InitializeRecord (this);
+		database.TableOf (DataSetBase.RecordType.TimeChartsTable).InitializeRecord (this);
 		if (RecordBase.IsValidId (TimeChartId)==false)
 			TimeChartId = Guid.NewGuid();
 	}
@@ -889,7 +889,7 @@ public partial class TimeChartRecord : RecordBase
 		PlannerDatabase recDb = original.Database;
 		if (recDb!=null)
 		{
-			((DataSetBase)recDb).RecordInfo.TimeChartTable.CreateCopy (original, this);
+			((DataSetBase)recDb).TableOf (DataSetBase.RecordType.TimeChartsTable).DuplicateRecord (original, this);
 			if (RecordBase.IsValidId (TimeChartId)==false)
 				TimeChartId = Guid.NewGuid();
 		}
@@ -942,7 +942,7 @@ public partial class TimeChartRecord : RecordBase
 	/// <returns></returns>
 	public static TimeChartEntry FindRole (DataSetBase database, Guid timeChartId)
 	{
-		return database.RecordInfo.TimeChartTable.GetRecord (timeChartId) as TimeChartEntry;
+		return database.TableOf (DataSetBase.RecordType.TimeChartsTable)[timeChartId] as TimeChartEntry;
 	}
 
 	/// <summary>
@@ -953,7 +953,7 @@ public partial class TimeChartRecord : RecordBase
 	/// <returns></returns>
 	public static ArrayList SelectRoles (DataSetBase database, RecordSelectCriteria criteria)
 	{
-		return database.RecordInfo.TimeChartTable.GetRecords (criteria);
+		return database.TableOf (DataSetBase.RecordType.TimeChartsTable).Select (criteria);
 	}
 
 	/// <summary>
@@ -999,7 +999,7 @@ public partial class TimeChartRecord : RecordBase
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria (true);
 			criteria.AddFilter (TimeChartAreaColumnName.TimeChartId, RecordFilterOperator.Equal, RecordId);
-			foreach (TimeChartAreaEntry source in ((DataSetBase)recDb).RecordInfo.TimeChartAreaTable.GetRecords (criteria))
+			foreach (TimeChartAreaEntry source in ((DataSetBase)recDb).TableOf (DataSetBase.RecordType.TimeChartAreasTable).Select (criteria))
 			{
 				TimeChartAreaEntry copy = (TimeChartAreaEntry)base.CopyDeep (source, TimeChartAreaColumnName.TimeChartId, trackedReferences);
 				if (copy != null)
@@ -1018,7 +1018,7 @@ public partial class TimeChartRecord : RecordBase
 		{
 			PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringDecoder.DecodeString ("\u001E;.;8;)?")];
 			if (database != null)
-				SetDatabaseTable (((DataSetBase)database).RecordInfo.TimeChartTable);
+				SetDatabaseTable (((DataSetBase)database).TableOf (DataSetBase.RecordType.TimeChartsTable));
 		}
 	}
 
@@ -1145,7 +1145,7 @@ public partial class TimeChartRecord : RecordBase
 		/// <returns></returns>
 		public override IRecordTable GetTable()
 		{
-			return ((DataSetBase)Database).RecordInfo.TimeChartAreaTable;
+			return ((DataSetBase)Database).TableOf (DataSetBase.RecordType.TimeChartAreasTable);
 		}
 
 		/// <summary>
@@ -1218,7 +1218,7 @@ public partial class TimeChartAreaRecord : RecordBase
 	/// <param name="database"></param>
 	public TimeChartAreaRecord (DataSetBase database)
 	{
-		database.RecordInfo.TimeChartAreaTable.InitializeRecord (this);
+		database.TableOf (DataSetBase.RecordType.TimeChartAreasTable).InitializeRecord (this);
 		if (RecordBase.IsValidId (TimeChartAreaId)==false)
 			TimeChartAreaId = Guid.NewGuid();
     }
@@ -1232,7 +1232,7 @@ public partial class TimeChartAreaRecord : RecordBase
 		PlannerDatabase recDb = original.Database;
 		if (recDb!=null)
 		{
-			((DataSetBase)recDb).RecordInfo.TimeChartAreaTable.CreateCopy (original, this);
+			((DataSetBase)recDb).TableOf (DataSetBase.RecordType.TimeChartAreasTable).DuplicateRecord (original, this);
 			if (RecordBase.IsValidId (TimeChartAreaId)==false)
 				TimeChartAreaId = Guid.NewGuid();
 		}
@@ -1285,7 +1285,7 @@ public partial class TimeChartAreaRecord : RecordBase
 	/// <returns></returns>
 	public static TimeChartAreaEntry LoadTimeChartArea (DataSetBase database, Guid timeChartAreaId)
 	{
-		return database.RecordInfo.TimeChartAreaTable.GetRecord (timeChartAreaId) as TimeChartAreaEntry;
+		return database.TableOf (DataSetBase.RecordType.TimeChartAreasTable)[timeChartAreaId] as TimeChartAreaEntry;
 	}
 
 	/// <summary>
@@ -1296,7 +1296,7 @@ public partial class TimeChartAreaRecord : RecordBase
 	/// <returns></returns>
 	public static ArrayList SelectTimeChartAreas (DataSetBase database, RecordSelectCriteria criteria)
 	{
-		return database.RecordInfo.TimeChartAreaTable.GetRecords (criteria);
+		return database.TableOf (DataSetBase.RecordType.TimeChartAreasTable).Select (criteria);
 	}
 
 	/// <summary>
@@ -1348,7 +1348,7 @@ public partial class TimeChartAreaRecord : RecordBase
 		{
 			PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringDecoder.DecodeString ("\u001E;.;8;)?")];
 			if (database != null)
-				SetDatabaseTable (((DataSetBase)database).RecordInfo.TimeChartAreaTable);
+				SetDatabaseTable (((DataSetBase)database).TableOf (DataSetBase.RecordType.TimeChartAreasTable));
 		}
 	}
 
@@ -1391,7 +1391,7 @@ public partial class TimeChartAreaRecord : RecordBase
 			PlannerDatabase database = Database;
 			if (database != null)
 			{
-				timeChart = ((DataSetBase)database).RecordInfo.TimeChartTable.GetRecord (timeChartId) as TimeChartEntry;
+				timeChart = ((DataSetBase)database).TableOf (DataSetBase.RecordType.TimeChartsTable)[timeChartId] as TimeChartEntry;
 				timeChartKey = timeChartId;
 			}
 			return timeChart;
@@ -1422,7 +1422,7 @@ public partial class TimeChartAreaRecord : RecordBase
 			PlannerDatabase database = Database;
 			if (database != null)
 			{
-				resultArea = ((DataSetBase)database).RecordInfo.ResultAreaTable.GetRecord (resultAreaId) as ResultArea;
+				resultArea = ((DataSetBase)database).TableOf (DataSetBase.RecordType.ResultAreasTable)[resultAreaId] as ResultArea;
 				resultAreaKey = resultAreaId;
 			}
 			return resultArea;
@@ -1448,7 +1448,7 @@ public partial class TimeChartAreaRecord : RecordBase
 			PlannerDatabase database = Database;
 			if (database != null)
 			{
-				labelData = ((DataSetBase)database).RecordInfo.ColorStyleTable.GetRecord (labelDataId) as ColorStyle;
+				labelData = ((DataSetBase)database).TableOf (DataSetBase.RecordType.LabelDataTable)[labelDataId] as ColorStyle;
 				labelDataKey = labelDataId;
 			}
 			return labelData;

@@ -2,34 +2,34 @@ using System.Data;
 
 /// <summary>A class that represents a single instance of a Strategy (Portfolio level entry which supports multiple levels and a hierarchy).</summary>
 public partial class Strategy {
-    private Project3 _project;
-    private object _projectId;
-    private Strategy _masterParentStrategy;
-    private object _masterParentStrategyId;
-    private Strategy.ChildStrategyCollection _childStrategies;
+    private Project3 project;
+    private object projectKey;
+    private Strategy masterParentStrategy;
+    private object masterParentStrategyKey;
+    private Strategy.ChildStrategyCollection childStrategies;
 
 
 
     /// <summary>Returns the strategy record with the specified id.</summary>
     public static Strategy GetStrategyById(DataSetBase context, System.Guid id) {
-        return context.a().a().a((object)id);
+        return (Strategy)context.ProjectStrategyTable[id];
     }
 
     /// <summary>Returns the strategy records that match the specified criteria.</summary>
     public static Strategy[] GetStrategies(DataSetBase context, Dalriza.Record.RecordSelectCriteria select) {
-        return context.a().a().a(select);
+        return (Strategy[])context.ProjectStrategyTable.Select(select).ToArray(typeof(Strategy));
     }
 
     /// <summary>Gets information about the specified property.</summary>
     public override System.Reflection.PropertyInfo GetProperty(string propertyName) {
         PlannerDatabase database = this.Database;
-        return ((DataSetBase)database).a().a().a(propertyName);
+        return base.GetProperty(propertyName);
     }
 
     /// <summary>Gets information about the specified properties.</summary>
     public override System.Reflection.PropertyInfo[] GetProperties(params string[] propertyNames) {
         PlannerDatabase database = this.Database;
-        return ((DataSetBase)database).a().a().a(propertyNames);
+        return base.GetProperties(propertyNames);
     }
 
     /// <summary>Gets the id value for the specified data row.</summary>
@@ -191,17 +191,17 @@ public partial class Strategy {
             Dalriza.Record.RecordSelectCriteria piggyback = new Dalriza.Record.RecordSelectCriteria(true);
             piggyback.AddCriteria(select);
             piggyback.AddCriteria(this._select);
-            return this.database.a().a().a(piggyback);
+            return (Strategy[])this.database.ProjectStrategyTable.Select(piggyback).ToArray(typeof(Strategy));
         }
 
         public void RemoveChildStrategy(Strategy record) {
             this.CheckCache();
-            int index = this.joe(record);
+            int index = this.IndexOfRecord(record);
             if (index >= 0) this.RemoveAt(index);
         }
 
         public bool ContainsChildStrategy(Strategy record) {
-            return (this.joe(record) >= 0);
+            return (this.IndexOfRecord(record) >= 0);
         }
 
         public void AddChildStrategy(Strategy record) {

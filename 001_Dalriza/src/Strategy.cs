@@ -23,7 +23,7 @@ public partial class Strategy : RecordBase
 		PlannerDatabase database = obj.Database;
 		if(database != null)
 		{
-			((DataSetBase)database).Strategies.GenerateUUID(obj, this);
+			((DataSetBase)database).ProjectStrategyTable.DuplicateRecord(obj, this);
 
 			// Force a UUID to be generated (if it has not already been done so)
 			if (!RecordBase.IsValidId(StrategyId)) 
@@ -49,7 +49,7 @@ public partial class Strategy : RecordBase
 		masterParentStrategy = null;
 
 		// Invoke the methods for the UUID and any other derived record strategies
-		database.Strategies.GenerateUUID (this);
+		database.ProjectStrategyTable.InitializeRecord (this);
 
 		// Force a UUID to be generated (if it has not already been done so)
 		if (!RecordBase.IsValidId(StrategyId)) 
@@ -83,7 +83,7 @@ public partial class Strategy : RecordBase
     /// </summary>
     public override RecordBase CopyShallow()
     {
-        StrategyEntity copy = new StrategyEntity((StrategyEntity)this);
+        Strategy copy = new Strategy((Strategy)this);
 
         return copy;
     }
@@ -109,7 +109,7 @@ public partial class Strategy : RecordBase
         copy = CopyShallow();
 
     	// Copy the child strategies and hook them up to the copy
-   		SyncStrategyRelationshipWithChildren((StrategyEntity)copy, refTable);
+   		SyncStrategyRelationshipWithChildren((Strategy)copy, refTable);
 
         return copy;
     }
@@ -171,14 +171,14 @@ public partial class Strategy : RecordBase
         }
     }
 
-    public static StrategyEntity FindStrategyById(DataSetBase database, Guid id)
+    public static Strategy FindStrategyById(DataSetBase database, Guid id)
     {
-        return database.Strategies.FindById(id);
+        return (Strategy)database.ProjectStrategyTable[id];
     }
 
     public static ArrayList FindStrategiesByCriteria(DataSetBase database, RecordSelectCriteria criteria)
     {
-        return database.Strategies.Select(criteria);
+        return database.ProjectStrategyTable.Select(criteria);
     }
 
     public static object ReadNullableStrategyColumn(DataRow row)
@@ -209,20 +209,20 @@ public partial class Strategy : RecordBase
     /// <summary>
     /// Copies the child strategies of this record and points them at the given copy
     /// </summary>
-    private void SyncStrategyRelationshipWithChildren(StrategyEntity copy, Hashtable refTable)
+    private void SyncStrategyRelationshipWithChildren(Strategy copy, Hashtable refTable)
     {
         PlannerDatabase database = Database;
         if (database != null)
         {
             RecordSelectCriteria criteria = new RecordSelectCriteria(true);
             criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\t.(;.?=#\u0013>"), RecordFilterOperator.Equal, RecordId);
-            StrategyEntity childCopy;
-            foreach (StrategyEntity child in ((DataSetBase)database).Strategies.Select(criteria))
+            Strategy childCopy;
+            foreach (Strategy child in ((DataSetBase)database).ProjectStrategyTable.Select(criteria))
             {
-                childCopy = (StrategyEntity)CopyDeep(child, StringDecoder.DecodeString("\n;(?4.\t.(;.?=#\u0013>"), refTable);
+                childCopy = (Strategy)CopyDeep(child, StringDecoder.DecodeString("\n;(?4.\t.(;.?=#\u0013>"), refTable);
                 if (childCopy != null)
                 {
-                    childCopy.MasterParentStrategy = copy;
+                    childCopy.ParentStrategyId = copy.StrategyId;
                 }
             }
         }
@@ -231,11 +231,11 @@ public partial class Strategy : RecordBase
     protected override void DeepSearchHelper(ISearchCriteria state, string valueType, object actualParent, object matchedObject)
     {
         PlannerDatabase database = Database;
-        if (database != null && state.ContinueSearch && database.IsNotTopSearchableTable(((DataSetBase)database).Strategies))
+        if (database != null && state.ContinueSearch && database.IsNotTopSearchableTable(((DataSetBase)database).ProjectStrategyTable))
         {
             RecordSelectCriteria criteria = new RecordSelectCriteria(true);
             criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\t.(;.?=#\u0013>"), RecordFilterOperator.Equal, RecordId);
-            ((DataSetBase)database).Strategies.Search(criteria, state, valueType, this, actualParent, matchedObject);
+            ((DataSetBase)database).ProjectStrategyTable.Search(criteria, state, valueType, this, actualParent, matchedObject);
         }
     }
 
@@ -294,7 +294,7 @@ public partial class Strategy : RecordBase
             PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
             if (database != null)
             {
-                SetDatabaseTable(((DataSetBase)database).Strategies);
+                SetDatabaseTable(((DataSetBase)database).ProjectStrategyTable);
             }
         }
     }
@@ -328,7 +328,7 @@ public partial class Strategy : RecordBase
         return criteria;
     }
 
-    public virtual StrategyEntity ParentProjectStrategy
+    public virtual Strategy ParentProjectStrategy
     {
         get
         {
@@ -337,15 +337,15 @@ public partial class Strategy : RecordBase
             {
                 if (Collection != null)
                 {
-                    parent = ((RecordCollection2)Collection).GetParentRecord(this);
+                    parent = (RecordBase)Collection.GetParentRecord(this);
                 }
                 DataSetBase database = (DataSetBase)Database;
                 if (parent == null && database != null)
                 {
-                    parent = database.Strategies.FindById(ParentId);
+                    parent = (RecordBase)database.ProjectStrategyTable[ParentId];
                 }
             }
-            return (StrategyEntity)parent;
+            return (Strategy)parent;
         }
         set
         {
@@ -386,14 +386,14 @@ public partial class Strategy : RecordBase
             PlannerDatabase database = Database;
             if (database != null)
             {
-                project = ((DataSetBase)database).Projects.FindById(key);
+                project = (Project3)((DataSetBase)database).ProjectTable[key];
                 projectKey = key;
             }
             return project;
         }
     }
 
-    public virtual StrategyEntity MasterParentStrategy
+    public virtual Strategy MasterParentStrategy
     {
         get
         {
@@ -410,14 +410,14 @@ public partial class Strategy : RecordBase
             PlannerDatabase database = Database;
             if (database != null)
             {
-                masterParentStrategy = ((DataSetBase)database).Strategies.FindById(key);
+                masterParentStrategy = (Strategy)((DataSetBase)database).ProjectStrategyTable[key];
                 masterParentStrategyKey = key;
             }
             return masterParentStrategy;
         }
     }
 
-    public virtual StrategyChildCollection ChildStrategies
+    public virtual ChildStrategyCollection ChildStrategies
     {
         get
         {
@@ -429,9 +429,9 @@ public partial class Strategy : RecordBase
         }
     }
 
-    protected virtual StrategyChildCollection CreateChildStrategiesCollection()
+    protected virtual ChildStrategyCollection CreateChildStrategiesCollection()
     {
-        return new StrategyChildCollection(this);
+        return new ChildStrategyCollection(this);
     }
 
     [PropertyMapping("Title")]

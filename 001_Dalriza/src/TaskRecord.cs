@@ -61,7 +61,7 @@ public partial class TaskRecord : RecordBase
 /// <returns>A PTA_TASK record, or null if there is no matching
 /// record within the given database managed table</returns>
 public static TaskRecord GetTaskById(DataSetBase recordDatabase, Guid primaryKeyValue) {
-	return recordDatabase.a().a().a((object)primaryKeyValue);
+	return (TaskRecord)recordDatabase.TableOf(DataSetBase.RecordType.TasksTable)[primaryKeyValue];
 }
 
 /// <summary>
@@ -75,7 +75,7 @@ public static TaskRecord GetTaskById(DataSetBase recordDatabase, Guid primaryKey
 /// <returns>An array of one or more PTA_TASK records
 /// objects that match the given select criteria</returns>
 public static TaskRecord[] GetTasksByCriteria(DataSetBase recordDatabase, RecordSelectCriteria recordSelectCriteria) {
-	return recordDatabase.a().a().a(recordSelectCriteria);
+	return (TaskRecord[])recordDatabase.TableOf(DataSetBase.RecordType.TasksTable).Select(recordSelectCriteria).ToArray(typeof(TaskRecord));
 }
 #endregion
 
@@ -85,7 +85,7 @@ public static TaskRecord[] GetTasksByCriteria(DataSetBase recordDatabase, Record
 /// </summary>
 public override System.Reflection.PropertyInfo GetProperty(string propertyName) {
 	PlannerDatabase theRecordset = Database;
-	return ((DataSetBase)theRecordset).a().a().a(propertyName);
+	return base.GetProperty(propertyName);
 }
 
 /// <summary>
@@ -93,7 +93,7 @@ public override System.Reflection.PropertyInfo GetProperty(string propertyName) 
 /// </summary>
 public override System.Reflection.PropertyInfo[] GetProperties(params string[] excludePropertyNames) {
 	PlannerDatabase theRecordset = Database;
-	return ((DataSetBase)theRecordset).a().a().a(excludePropertyNames);
+	return base.GetProperties(excludePropertyNames);
 }
 #endregion
 #endregion
@@ -159,7 +159,7 @@ protected override void InitializeDatabaseTable()
 		PlannerDatabase Database = (PlannerDatabase)dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 		if (Database != null)
 		{
-			SetDatabaseTable(((DataSetBase)Database).a().a());
+			SetDatabaseTable(((DataSetBase)Database).TableOf(DataSetBase.RecordType.TasksTable));
 		}
 	}
 }
@@ -363,7 +363,7 @@ public virtual Duration Duration
 	}
 	set
 	{
-		this[10] = value.a();
+		this[10] = value.AbsoluteMinutes;
 	}
 }
 /// <summary>
@@ -399,7 +399,7 @@ public virtual string DurationText
 {
 	get
 	{
-		return Duration.a(DurationUnits);
+		return Duration.ToString(DurationUnits);
 	}
 	set
 	{
@@ -431,7 +431,7 @@ public virtual Duration ExpectedEffortLow
 	}
 	set
 	{
-		this[11] = value.a();
+		this[11] = value.AbsoluteMinutes;
 	}
 }
 /// <summary>
@@ -465,7 +465,7 @@ public virtual string ExpectedEffortLowText
 {
 	get
 	{
-		return ExpectedEffortLow.a(ExpectedEffortLowUnits);
+		return ExpectedEffortLow.ToString(ExpectedEffortLowUnits);
 	}
 	set
 	{
@@ -497,7 +497,7 @@ public virtual Duration ExpectedEffortHigh
 	}
 	set
 	{
-		this[12] = value.a();
+		this[12] = value.AbsoluteMinutes;
 	}
 }
 /// <summary>
@@ -531,7 +531,7 @@ public virtual string ExpectedEffortHighText
 {
 	get
 	{
-		return ExpectedEffortHigh.a(ExpectedEffortHighUnits);
+		return ExpectedEffortHigh.ToString(ExpectedEffortHighUnits);
 	}
 	set
 	{
@@ -563,7 +563,7 @@ public virtual Duration ExpectedEffortBest
 	}
 	set
 	{
-		this[13] = value.a();
+		this[13] = value.AbsoluteMinutes;
 	}
 }
 /// <summary>
@@ -597,7 +597,7 @@ public virtual string ExpectedEffortBestText
 {
 	get
 	{
-		return ExpectedEffortBest.a(ExpectedEffortBestUnits);
+		return ExpectedEffortBest.ToString(ExpectedEffortBestUnits);
 	}
 	set
 	{
@@ -629,7 +629,7 @@ public virtual Duration ActualEffort
 	}
 	set
 	{
-		this[14] = value.a();
+		this[14] = value.AbsoluteMinutes;
 	}
 }
 /// <summary>
@@ -663,7 +663,7 @@ public virtual string ActualEffortText
 {
 	get
 	{
-		return ActualEffort.a(ActualEffortUnits);
+		return ActualEffort.ToString(ActualEffortUnits);
 	}
 	set
 	{
@@ -695,7 +695,7 @@ public virtual Duration EffortLeft
 	}
 	set
 	{
-		this[15] = value.a();
+		this[15] = value.AbsoluteMinutes;
 	}
 }
 /// <summary>
@@ -729,7 +729,7 @@ public virtual string EffortLeftText
 {
 	get
 	{
-		return EffortLeft.a(EffortLeftUnits);
+		return EffortLeft.ToString(EffortLeftUnits);
 	}
 	set
 	{
@@ -981,14 +981,14 @@ public virtual int StatusAsint
 		/// </summary>
 		/// <param name="TaskStatusValue"></param>
 		public static string StatusToText(TaskStatus TaskStatusValue) {
-			return ResourceAvailability.a(TaskStatusValue);
+			return TaskRecord.DescriptionOf(TaskStatusValue);
 		}
 		/// <summary>
 		/// See <see cref="StatusText"/>.
 		/// </summary>
 		/// <param name="displayText"></param>
 		public static TaskStatus StatusFromText(string displayText) {
-			return (TaskStatus)ResourceAvailability.a(typeof(TaskStatus), displayText);
+			return (TaskStatus)TaskRecord.ValueOfDescription(typeof(TaskStatus), displayText);
 		}
 /// <summary>
 /// Unlike the Status property, this property works
@@ -1162,14 +1162,14 @@ public virtual int ConstraintTypeAsint
 		/// </summary>
 		/// <param name="TaskConstraintTypeValue"></param>
 		public static string ConstraintTypeToText(TaskConstraintType TaskConstraintTypeValue) {
-			return ResourceAvailability.a(TaskConstraintTypeValue);
+			return TaskRecord.DescriptionOf(TaskConstraintTypeValue);
 		}
 		/// <summary>
 		/// See <see cref="ConstraintTypeText"/>.
 		/// </summary>
 		/// <param name="displayText"></param>
 		public static TaskConstraintType ConstraintTypeFromText(string displayText) {
-			return (TaskConstraintType)ResourceAvailability.a(typeof(TaskConstraintType), displayText);
+			return (TaskConstraintType)TaskRecord.ValueOfDescription(typeof(TaskConstraintType), displayText);
 		}
 /// <summary>
 /// Unlike the ConstraintType property, this property works
@@ -1327,7 +1327,7 @@ public virtual Project3 Project
 		PlannerDatabase theRecordset = Database;
 		if (theRecordset != null)
 		{
-			hhs = ((DataSetBase)theRecordset).a().a().a(foreignKeyValue);
+			hhs = (Project3)((DataSetBase)theRecordset).TableOf(DataSetBase.RecordType.ProjectsTable)[foreignKeyValue];
 			hht = foreignKeyValue;
 		}
 		return hhs;
@@ -1350,7 +1350,7 @@ public virtual TaskRecord MasterParentTask
 		PlannerDatabase theRecordset = Database;
 		if (theRecordset != null)
 		{
-			hhu = ((DataSetBase)theRecordset).a().a().a(foreignKeyValue);
+			hhu = (TaskRecord)((DataSetBase)theRecordset).TableOf(DataSetBase.RecordType.TasksTable)[foreignKeyValue];
 			hhv = foreignKeyValue;
 		}
 		return hhu;
@@ -1585,7 +1585,7 @@ public virtual PlannerDatabase Database
 		/// parent record is to be restored</param>
 		public virtual void RestoreState(TaskRecord record) {
 			record.ParentTaskId = (Guid)base.a();
-			record.ProjectId = _ProjectId;
+			record.ProjectId = (Guid)_ProjectId;
 		}
 
 		private object _ProjectId;
@@ -1618,8 +1618,8 @@ public virtual PlannerDatabase Database
 		public TaskRecord[] SelectChildTasks(RecordSelectCriteria additionalSelectCriteria) {
 			RecordSelectCriteria actualSelectCriteria = new RecordSelectCriteria(true);
 			actualSelectCriteria.AddCriteria(additionalSelectCriteria);
-			actualSelectCriteria.j(hjz);
-			return hjx.a().a().a(actualSelectCriteria);
+			actualSelectCriteria.AddCriteria(hjz);
+			return (TaskRecord[])hjx.TableOf(DataSetBase.RecordType.TasksTable).Select(actualSelectCriteria).ToArray(typeof(TaskRecord));
 		}
 
 		/// <summary>
@@ -1629,7 +1629,7 @@ public virtual PlannerDatabase Database
 		/// <param name="item">The child record whose association is to be removed</param>
 		public void RemoveChildTask(TaskRecord item) {
 			CheckCache();
-			int itemIndex = jpi(item);
+			int itemIndex = IndexOfRecord(item);
 			if (itemIndex >= 0) {
 				RemoveAt(itemIndex);
 			}
@@ -1643,7 +1643,7 @@ public virtual PlannerDatabase Database
 		/// <returns><c>True</c> if the given record is a member of the
 		/// collection, <c>false</c> otherwise</returns>
 		public bool ContainsChildTask(TaskRecord item) {
-			return jpi(item) >= 0;
+			return IndexOfRecord(item) >= 0;
 		}
 
 		/// <summary>
@@ -1685,8 +1685,8 @@ public virtual PlannerDatabase Database
 		public TaskDependency2[] SelectDependentDependencies(RecordSelectCriteria additionalSelectCriteria) {
 			RecordSelectCriteria actualSelectCriteria = new RecordSelectCriteria(true);
 			actualSelectCriteria.AddCriteria(additionalSelectCriteria);
-			actualSelectCriteria.j(hkc);
-			return hka.a().a().a(actualSelectCriteria);
+			actualSelectCriteria.AddCriteria(hkc);
+			return (TaskDependency2[])hka.TableOf(DataSetBase.RecordType.TaskDependenciesTable).Select(actualSelectCriteria).ToArray(typeof(TaskDependency2));
 		}
 
 		/// <summary>
@@ -1696,7 +1696,7 @@ public virtual PlannerDatabase Database
 		/// <param name="item">The child record whose association is to be removed</param>
 		public void RemoveDependentDependency(TaskDependency2 item) {
 			CheckCache();
-			int itemIndex = jpk(item);
+			int itemIndex = IndexOfRecord(item);
 			if (itemIndex >= 0) {
 				RemoveAt(itemIndex);
 			}
@@ -1710,7 +1710,7 @@ public virtual PlannerDatabase Database
 		/// <returns><c>True</c> if the given record is a member of the
 		/// collection, <c>false</c> otherwise</returns>
 		public bool ContainsDependentDependency(TaskDependency2 item) {
-			return jpk(item) >= 0;
+			return IndexOfRecord(item) >= 0;
 		}
 
 		/// <summary>
@@ -1752,8 +1752,8 @@ public virtual PlannerDatabase Database
 		public TaskDependency2[] SelectProviderDependencies(RecordSelectCriteria additionalSelectCriteria) {
 			RecordSelectCriteria actualSelectCriteria = new RecordSelectCriteria(true);
 			actualSelectCriteria.AddCriteria(additionalSelectCriteria);
-			actualSelectCriteria.j(hkf);
-			return hkd.a().a().a(actualSelectCriteria);
+			actualSelectCriteria.AddCriteria(hkf);
+			return (TaskDependency2[])hkd.TableOf(DataSetBase.RecordType.TaskDependenciesTable).Select(actualSelectCriteria).ToArray(typeof(TaskDependency2));
 		}
 
 		/// <summary>
@@ -1763,7 +1763,7 @@ public virtual PlannerDatabase Database
 		/// <param name="item">The child record whose association is to be removed</param>
 		public void RemoveProviderDependency(TaskDependency2 item) {
 			CheckCache();
-			int itemIndex = jpm(item);
+			int itemIndex = IndexOfRecord(item);
 			if (itemIndex >= 0) {
 				RemoveAt(itemIndex);
 			}
@@ -1777,7 +1777,7 @@ public virtual PlannerDatabase Database
 		/// <returns><c>True</c> if the given record is a member of the
 		/// collection, <c>false</c> otherwise</returns>
 		public bool ContainsProviderDependency(TaskDependency2 item) {
-			return jpm(item) >= 0;
+			return IndexOfRecord(item) >= 0;
 		}
 
 		/// <summary>
@@ -1819,8 +1819,8 @@ public virtual PlannerDatabase Database
 		public ResourceAssignment2[] SelectTaskWorkResources(RecordSelectCriteria additionalSelectCriteria) {
 			RecordSelectCriteria actualSelectCriteria = new RecordSelectCriteria(true);
 			actualSelectCriteria.AddCriteria(additionalSelectCriteria);
-			actualSelectCriteria.j(hki);
-			return hkg.a().a().a(actualSelectCriteria);
+			actualSelectCriteria.AddCriteria(hki);
+			return (ResourceAssignment2[])hkg.TableOf(DataSetBase.RecordType.TaskWorkResourcesTable).Select(actualSelectCriteria).ToArray(typeof(ResourceAssignment2));
 		}
 
 		/// <summary>
@@ -1830,7 +1830,7 @@ public virtual PlannerDatabase Database
 		/// <param name="item">The child record whose association is to be removed</param>
 		public void RemoveTaskWorkResource(ResourceAssignment2 item) {
 			CheckCache();
-			int itemIndex = jpo(item);
+			int itemIndex = IndexOfRecord(item);
 			if (itemIndex >= 0) {
 				RemoveAt(itemIndex);
 			}
@@ -1844,7 +1844,7 @@ public virtual PlannerDatabase Database
 		/// <returns><c>True</c> if the given record is a member of the
 		/// collection, <c>false</c> otherwise</returns>
 		public bool ContainsTaskWorkResource(ResourceAssignment2 item) {
-			return jpo(item) >= 0;
+			return IndexOfRecord(item) >= 0;
 		}
 
 		/// <summary>
@@ -1886,8 +1886,8 @@ public virtual PlannerDatabase Database
 		public TaskContactRecord[] SelectTaskContacts(RecordSelectCriteria additionalSelectCriteria) {
 			RecordSelectCriteria actualSelectCriteria = new RecordSelectCriteria(true);
 			actualSelectCriteria.AddCriteria(additionalSelectCriteria);
-			actualSelectCriteria.j(hkl);
-			return hkj.a().a().a(actualSelectCriteria);
+			actualSelectCriteria.AddCriteria(hkl);
+			return (TaskContactRecord[])hkj.TableOf(DataSetBase.RecordType.TaskContactsTable).Select(actualSelectCriteria).ToArray(typeof(TaskContactRecord));
 		}
 
 		/// <summary>
@@ -1897,7 +1897,7 @@ public virtual PlannerDatabase Database
 		/// <param name="item">The child record whose association is to be removed</param>
 		public void RemoveTaskContact(TaskContactRecord item) {
 			CheckCache();
-			int itemIndex = jpq(item);
+			int itemIndex = IndexOfRecord(item);
 			if (itemIndex >= 0) {
 				RemoveAt(itemIndex);
 			}
@@ -1911,7 +1911,7 @@ public virtual PlannerDatabase Database
 		/// <returns><c>True</c> if the given record is a member of the
 		/// collection, <c>false</c> otherwise</returns>
 		public bool ContainsTaskContact(TaskContactRecord item) {
-			return jpq(item) >= 0;
+			return IndexOfRecord(item) >= 0;
 		}
 
 		/// <summary>

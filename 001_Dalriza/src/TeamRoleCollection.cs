@@ -18,7 +18,8 @@ public class TeamRoleCollection : DataViewRecordList
 
    public TeamRoleCollection(PlannerDatabase oDataset, RecordSelectCriteria oCriteria)
    {
-      oDataset.a().a().a(this, oCriteria);
+      this.database = oDataset;
+      oDataset.TableOf(DataSetBase.RecordType.GoalTeamTable).InitializeList(this, oCriteria);
 
       this.Initialize();
    }
@@ -172,7 +173,7 @@ public class TeamRoleCollection : DataViewRecordList
    {
       get
       {
-         return this.database.a().a();
+         return this.database.TableOf(DataSetBase.RecordType.GoalTeamTable);
       }
    }
 }

@@ -18,7 +18,7 @@ public class TeamRoleDetailForm : RecordMasterForm.MasterFormHost
 	private System.Windows.Forms.Label lblTitle;
 	private System.Windows.Forms.TextBox txtTitle;
 	private System.Windows.Forms.Label lblType;
-	private MetricDetailForm comboType;
+	private ChartSelectorCombo comboType;
 	private System.Windows.Forms.Label lblPriority;
 	private System.Windows.Forms.TextBox txtPriorityOrder;
 	private System.Windows.Forms.CheckBox chkIsCurrent;
@@ -26,15 +26,15 @@ public class TeamRoleDetailForm : RecordMasterForm.MasterFormHost
 	private System.Windows.Forms.TextBox txtCandidates;
 	private System.Windows.Forms.Panel m_panNewTeamRole;
 	private System.Windows.Forms.Panel m_panTeamMemberEffective;
-	private DreamImpact edtIdealCandidate;
+	private ActionTrackingBase edtIdealCandidate;
 	private System.Windows.Forms.Label lblIdealCandidate;
 	private System.Windows.Forms.Panel m_panRemainingEntries;
-	private DreamImpact txtDescription;
+	private ActionTrackingBase txtDescription;
 	private System.Windows.Forms.Label lblDescription;
 	private System.Windows.Forms.Label lblPersonName;
-	private MetricDetailForm cboNextLeaderPromotable;
+	private ChartSelectorCombo cboNextLeaderPromotable;
 	private System.Windows.Forms.Label lblResourceFilter;
-	private MetricDetailForm cboResourceFilter;
+	private ChartSelectorCombo cboResourceFilter;
 	private System.ComponentModel.IContainer m_components;
 	private SpringerLayout m_layout;
 
@@ -75,9 +75,9 @@ public class TeamRoleDetailForm : RecordMasterForm.MasterFormHost
 
 		TeamRoleRecord row = RowData;
 		row.Title = txtTitle.Text;
-		if (comboType.SelectedItem != null)
+		if (comboType.GetSelectedValue() != null)
 		{
-			row.Type = (TeamRoleType)comboType.SelectedItem;
+			row.Type = (TeamRoleType)comboType.GetSelectedValue();
 		}
 		row.Description = txtDescription.Text;
 		row.IdealCandidate = edtIdealCandidate.Text;
@@ -131,7 +131,7 @@ public class TeamRoleDetailForm : RecordMasterForm.MasterFormHost
 		this.lblTitle = new System.Windows.Forms.Label();
 		this.txtTitle = new System.Windows.Forms.TextBox();
 		this.lblType = new System.Windows.Forms.Label();
-		this.comboType = new MetricDetailForm();
+		this.comboType = new ChartSelectorCombo();
 		this.lblPriority = new System.Windows.Forms.Label();
 		this.txtPriorityOrder = new System.Windows.Forms.TextBox();
 		this.chkIsCurrent = new System.Windows.Forms.CheckBox();
@@ -139,15 +139,15 @@ public class TeamRoleDetailForm : RecordMasterForm.MasterFormHost
 		this.txtCandidates = new System.Windows.Forms.TextBox();
 		this.m_panNewTeamRole = new System.Windows.Forms.Panel();
 		this.m_panTeamMemberEffective = new System.Windows.Forms.Panel();
-		this.edtIdealCandidate = new DreamImpact();
+		this.edtIdealCandidate = new ActionTrackingBase();
 		this.lblIdealCandidate = new System.Windows.Forms.Label();
 		this.m_panRemainingEntries = new System.Windows.Forms.Panel();
-		this.txtDescription = new DreamImpact();
+		this.txtDescription = new ActionTrackingBase();
 		this.lblDescription = new System.Windows.Forms.Label();
 		this.lblPersonName = new System.Windows.Forms.Label();
-		this.cboNextLeaderPromotable = new MetricDetailForm();
+		this.cboNextLeaderPromotable = new ChartSelectorCombo();
 		this.lblResourceFilter = new System.Windows.Forms.Label();
-		this.cboResourceFilter = new MetricDetailForm();
+		this.cboResourceFilter = new ChartSelectorCombo();
 		((System.ComponentModel.ISupportInitialize)(this.comboType)).BeginInit();
 		this.m_panNewTeamRole.SuspendLayout();
 		this.m_panTeamMemberEffective.SuspendLayout();

@@ -370,6 +370,10 @@ public partial class TeamRoleRecord : RecordBase
             }
             return goalChild;
         }
+        set
+        {
+            GoalId = value != null ? value.GoalId : Guid.Empty;
+        }
     }
     private object goalChildKeyUsed = null;
     private ProjectGoal goalChild = null;

@@ -13,4 +13,19 @@ public partial class TimeChartEditForm
 	{
 		get { return appointmentView; }
 	}
+
+	/// <summary>Fills the picker with the time charts; the choice made meanwhile is not taken as the user's.</summary>
+	private void LoadTimeChartPicker()
+	{
+		bool suppressed = m_SuppressSelectionEvents;
+		m_SuppressSelectionEvents = true;
+		try
+		{
+			FillTimeChartPicker(m_ChartSelector);
+		}
+		finally
+		{
+			m_SuppressSelectionEvents = suppressed;
+		}
+	}
 }

@@ -22,15 +22,15 @@ public partial class TimeChartForm : RecordTabbedForm.HostFormAccessor
   {
     base.LoadData(isNew);
     this.GetRecordInformationForm();
-    resultAreaTreeLoader = new ResultAreaCollection(this.f(), null);
+    resultAreaTreeLoader = new ResultAreaCollection(this.GetMainDatabase(), null);
     LoadResultAreaTree();
     if (isNew)
     {
-      ((DataSetBase)this.g()).HasParentRoot().a().a(((DataSetBase)this.h().a()).HasParentRoot().a(), this.e());
-      RegisterRecordTable(((DataSetBase)this.g()).HasParentRoot().a());
-      RegisterDetailRecordType(58, ((DataSetBase)this.g()).HasParentRoot().a());
-      selectedChartAreas.SetDatabase(this.g(), this.c());
-      timeDisplayController.a(true);
+      ((DataSetBase)this.GetClonedDatabase()).TableOf(DataSetBase.RecordType.TimeChartAreasTable).CopyFrom(((DataSetBase)this.GetDocument().MainDatabase).TableOf(DataSetBase.RecordType.TimeChartAreasTable), this.GetDetailRecordCriteria());
+      RegisterRecordTable(((DataSetBase)this.GetClonedDatabase()).TableOf(DataSetBase.RecordType.TimeChartAreasTable));
+      RegisterDetailRecordType(58, ((DataSetBase)this.GetClonedDatabase()).TableOf(DataSetBase.RecordType.TimeChartAreasTable));
+      selectedChartAreas.SetDatabase(this.GetClonedDatabase(), this.GetRecordId());
+      timeDisplayController.TimeChanged(true);
     }
   }
   
@@ -47,7 +47,7 @@ public partial class TimeChartForm : RecordTabbedForm.HostFormAccessor
   }
 
   [CommandId(25001L)]
-  protected virtual void OpenSelectedTimeChartAreasUIH(ActivityGridPage state)
+  protected virtual void OpenSelectedTimeChartAreasUIH(CommandEventArgs state)
   {
     if (state.Item != null && !state.Handled)
     {
@@ -62,32 +62,32 @@ public partial class TimeChartForm : RecordTabbedForm.HostFormAccessor
   [CommandId(20004L)]
   [CommandId(20002L)]
   [CommandId(20003L)]
-  protected virtual void TimeDisplayIncrementUIH(ActivityGridPage state)
+  protected virtual void TimeDisplayIncrementUIH(CommandEventArgs state)
   {
     if (state.Item != null && !state.Handled)
     {
       state.Handled = true;
       state.Item.Enabled = true;
-      long command = (long)(Dalriza.Achieve.Commands)state.Item.a();
+      long command = (long)(Dalriza.Achieve.Commands)state.Command.Id;
       switch (command)
       {
         case 20000L:
-          state.Item.Checked = this.timeDisplayController.G() == 5;
+          state.Item.Checked = this.timeDisplayController.GetTimeScale() == 5;
           break;
         case 20001L:
-          state.Item.Checked = this.timeDisplayController.G() == 6;
+          state.Item.Checked = this.timeDisplayController.GetTimeScale() == 6;
           break;
         case 20002L:
-          state.Item.Checked = this.timeDisplayController.G() == 10;
+          state.Item.Checked = this.timeDisplayController.GetTimeScale() == 10;
           break;
         case 20003L:
-          state.Item.Checked = this.timeDisplayController.G() == 15;
+          state.Item.Checked = this.timeDisplayController.GetTimeScale() == 15;
           break;
         case 20004L:
-          state.Item.Checked = this.timeDisplayController.G() == 30;
+          state.Item.Checked = this.timeDisplayController.GetTimeScale() == 30;
           break;
         case 20005L:
-          state.Item.Checked = this.timeDisplayController.G() == 60;
+          state.Item.Checked = this.timeDisplayController.GetTimeScale() == 60;
           break;
         default:
           break;
@@ -97,7 +97,7 @@ public partial class TimeChartForm : RecordTabbedForm.HostFormAccessor
 
   protected virtual void SetTMAResultArea(Guid resultAreaId)
   {
-    selectedChartAreas.a(resultAreaId);
+    selectedChartAreas.SetNewAreaResultAreaId(resultAreaId);
     selectedChartAreas.SetSelectedTimeChartAreasResultAreaId(resultAreaId);
   }
 
@@ -118,7 +118,7 @@ public partial class TimeChartForm : RecordTabbedForm.HostFormAccessor
 
   protected virtual void OpenTimeChartArea(ChartAreaSelectedEvent selection)
   {
-    this.OpenInformationForm(180, ((RecordBase)selection.a()).RecordId, base.GetRecordTypeCode(), this.h(), this.g(), typeof(ChartAreaForm), false);
+    this.OpenInformationForm(180, ((RecordBase)selection.a()).RecordId, base.GetRecordTypeCode(), this.GetDocument(), this.GetClonedDatabase(), typeof(ChartAreaForm), false);
   }
 
   private void InitializeComponent()
@@ -129,7 +129,7 @@ public partial class TimeChartForm : RecordTabbedForm.HostFormAccessor
     Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();
     this.toolbarPanel = new System.Windows.Forms.Panel();
     this.titleLabel = new System.Windows.Forms.Label();
-    this.chartAreaButton = new ResultAreaForm();
+    this.chartAreaButton = new Infragistics.Win.Misc.UltraDropDownButton();
     this.popupContainer = new Infragistics.Win.Misc.UltraPopupControlContainer(this.components);
     this.areaTree = new Infragistics.Win.UltraWinTree.UltraTree();
     this.headerLabel = new System.Windows.Forms.Label();
@@ -234,14 +234,14 @@ public partial class TimeChartForm : RecordTabbedForm.HostFormAccessor
 
   private void OnTimeDisplayChanged(object sender, EventArgs e)
   {
-    timeDisplayController.a(true);
+    timeDisplayController.TimeChanged(true);
   }
 
   private void OnSelectedAreaChanged(object sender, EventArgs e)
   {
-    if (selectedChartAreas.a() != null)
+    if (selectedChartAreas.GetSelectedItem() != null)
     {
-      base.a(selectedChartAreas.a());
+      this.ShowResultAreaOf(selectedChartAreas.GetSelectedItem());
     }
   }
 

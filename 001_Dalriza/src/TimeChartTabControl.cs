@@ -196,13 +196,12 @@ public partial class TimeChartEditForm : AppointmentCalendarForm {
     }
 }
 
-#if DUPLICATE_COPY // left out of the build: TimeChartForm.cs holds the TimeChartForm that RecordTabbedForm creates
 /// <summary>
 /// Record window that shows a time chart on a single tab.
 /// </summary>
-public class TimeChartForm : RecordFormBase {
+public class ChartAreaForm : RecordFormBase {
 
-    private static AttributeCommandHandler s_FormInfo = new AttributeCommandHandler(typeof(TimeChartForm), (MethodInvokeHandler)null, (AttributeCommandHandler)null);
+    private static AttributeCommandHandler s_FormInfo = new AttributeCommandHandler(typeof(ChartAreaForm), (MethodInvokeHandler)null, (AttributeCommandHandler)null);
 
     private System.ComponentModel.Container components;
     private Infragistics.Win.UltraWinStatusBar.UltraStatusBar m_StatusBar;
@@ -219,10 +218,10 @@ public class TimeChartForm : RecordFormBase {
     /// <summary>
     /// Constructor.
     /// </summary>
-    public TimeChartForm(RecordFormBase parentForm, ViewContext controlHost, PlannerDatabase database, object record, bool isReadOnly)
+    public ChartAreaForm(RecordFormBase parentForm, ViewContext controlHost, PlannerDatabase database, object record, bool isReadOnly)
         : base(parentForm, controlHost, database, isReadOnly) {
         InitializeComponent();
-        RegisterMainRecordTable(((DataSetBase)database).GetSchema().GetMainTable(), record);
+        RegisterMainRecordTable(((DataSetBase)database).TableOf(DataSetBase.RecordType.TimeChartAreasTable), record);
         RequiresDatabaseClone = false;
         CommonInitialization();
     }
@@ -238,9 +237,9 @@ public class TimeChartForm : RecordFormBase {
         TimeChartBar record = TimeChartArea;
         string parentCaption = string.Empty;
         if (record != null) {
-            MasterForm masterForm = MasterInformationForm as MasterForm;
+            RecordTabbedForm masterForm = MasterInformationForm as RecordTabbedForm;
             if (masterForm != null) {
-                parentCaption = string.Concat(StringDecoder.DecodeString("z\u0001"), masterForm.GetCaption(), StringDecoder.DecodeString("\u0007"));
+                parentCaption = string.Concat(StringDecoder.DecodeString("z\u0001"), masterForm.GetTabCaption(), StringDecoder.DecodeString("\u0007"));
             }
         }
         string currentCaption = CurrentCaption;
@@ -335,7 +334,7 @@ public class TimeChartForm : RecordFormBase {
         //
         // m_ChartTabContent
         //
-        this.m_ChartTabContent.SetActive(true);
+        this.m_ChartTabContent.SetAppearanceEnabled(true);
         this.m_ChartTabContent.Dock = DockStyle.Fill;
         this.m_ChartTabContent.InformationForm = null;
         this.m_ChartTabContent.Location = new Point(0, 0);
@@ -435,8 +434,8 @@ public class TimeChartForm : RecordFormBase {
     /// </summary>
     public class ChartFormPart : ChildFormBase {
 
-        protected TimeChartForm GetRecordForm() {
-            return (TimeChartForm)InformationForm;
+        protected ChartAreaForm GetRecordForm() {
+            return (ChartAreaForm)InformationForm;
         }
 
         protected TimeChartBar GetTimeChartRecord() {
@@ -447,12 +446,11 @@ public class TimeChartForm : RecordFormBase {
         }
     }
 }
-#endif
 
 /// <summary>
 /// Tab content that shows the time chart record.
 /// </summary>
-public partial class ChartTabContent : TimeChartForm.ChartFormPart {
+public partial class ChartTabContent : ChartAreaForm.ChartFormPart {
 
     public ChartTabContent() {
         components = null;

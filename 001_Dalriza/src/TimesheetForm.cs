@@ -17,6 +17,11 @@ public partial class TimesheetForm : WizardForm2, ICommitmentHost
       public TimesheetForm GetRecordTypeCode() { return (TimesheetForm)base.InformationForm; }
 
       protected TimesheetForm GetSchedule() { return GetRecordTypeCode(); }
+
+      private System.Collections.ArrayList executedCommands = new System.Collections.ArrayList();
+
+      // Keeps a command the page carried out (a new record) among the page's undoable commands.
+      protected void CreateCommand(ExpansionBatch command) { if (command != null) executedCommands.Add(command); }
    }
 
    //------------------------------------------------------------------

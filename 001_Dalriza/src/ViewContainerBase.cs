@@ -20,7 +20,7 @@ public abstract class ViewContainerBase : ToolbarViewBase
     #region -- overwritten from BaseViewContainer --
     
     #region -- RestoreLayout --
-    public virtual void RestoreLayout( LayoutInfo layoutData )
+    public virtual void RestoreLayout( ContainerLayoutData layoutData )
     {
 	    if (layoutData != null && layoutData.Object is DirtyTracker)
 	        this.containerData = (DirtyTracker)layoutData.Object;
@@ -105,7 +105,7 @@ public abstract class ViewContainerBase : ToolbarViewBase
 	
 	protected BeliefCollectionType GetRecordId()
 	{
-		for ( GoalDream parent = this; parent != null; parent = parent.ParentViewContainer )
+		for ( IViewContainer parent = this as IViewContainer; parent != null; parent = parent.ParentViewContainer )
 		{
 			if ( parent is BeliefCollectionType )
 				return (BeliefCollectionType)parent;

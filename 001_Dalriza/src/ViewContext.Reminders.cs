@@ -25,6 +25,16 @@ public partial class ViewContext
 		return reminderManager;
 	}
 
+	/// <summary>The times changed (the clock or the calendar's): the reminders are read again, so they fall due at the new times.</summary>
+	public void RefreshTimes()
+	{
+		if (reminderManager != null)
+		{
+			reminderManager.RefreshReminders();
+			reminderManager.RefreshAppointmentReminders();
+		}
+	}
+
 	private void OnRemindersDataChanged(object sender, System.EventArgs e)
 	{
 		if (!disableDatabaseMonitor)

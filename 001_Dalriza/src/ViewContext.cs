@@ -463,6 +463,12 @@ public partial class ViewContext
 			this.context = context;
 		}
 
+		/// <summary>Settings kept in an existing store (the program's settings store).</summary>
+		public SettingsBase(ViewContext context, SettingsStore store) : this(context)
+		{
+			this.store = store;
+		}
+
 		protected ViewContext Context
 		{
 			get { return context; }

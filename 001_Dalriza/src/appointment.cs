@@ -13,6 +13,12 @@ public partial class Appointment
     private object m_associatedTaskKey;
     private RecurringAppointment m_recurrence;
     private object m_recurrenceKey;
+    private static System.Drawing.Color _free;
+    private static System.Drawing.Color _busy;
+    private static System.Drawing.Color _outOfOffice;
+    private static System.Drawing.Color _tentativeForeColor;
+    private static System.Drawing.Color _tentativeBackColor;
+    private static System.Drawing.Drawing2D.HatchStyle _tentativeStyle;
 
     public Appointment(DataSetBase dataSet)
     {
@@ -256,6 +262,13 @@ public partial class Appointment
                 m_recurrenceKey = recurrenceId;
             }
             return m_recurrence;
+        }
+        set
+        {
+            // The appointment joins the series (or, with null, leaves it).
+            RecurrenceId = value != null ? value.RecurrenceId : Guid.Empty;
+            m_recurrence = value;
+            m_recurrenceKey = RecurrenceId;
         }
     }
 

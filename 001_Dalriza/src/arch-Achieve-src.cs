@@ -13,7 +13,7 @@ public partial class ObstacleListView : DataViewRecordList
 {
 	public ObstacleListView(PlannerDatabase database, RecordSelectCriteria selectCriteria)
 	{
-		database.GetTables().GetObstacleTable().InitializeView(this, selectCriteria);
+		database.TableOf(DataSetBase.RecordType.GoalObstaclesTable).InitializeList(this, selectCriteria);
 		Initialize();
 	}
 
@@ -123,7 +123,7 @@ public partial class ObstacleListView : DataViewRecordList
 	{
 		get
 		{
-			return _database.GetTables().GetObstacleTable();
+			return _database.TableOf(DataSetBase.RecordType.GoalObstaclesTable);
 		}
 	}
 }
@@ -137,12 +137,12 @@ public partial class JournalEntry : RecordBase
 {
 	public static DatedJournalEntry FindJournalEntryById(DataSetBase database, Guid entryId)
 	{
-		return database.GetTables().GetJournalEntryTable().GetJournalEntryById(entryId);
+		return (DatedJournalEntry)database.TableOf(DataSetBase.RecordType.GoalProgressEntriesTable)[entryId];
 	}
 
 	public static DatedJournalEntry[] FindJournalEntriesByCriteria(DataSetBase database, RecordSelectCriteria selectCriteria)
 	{
-		return database.GetTables().GetJournalEntryTable().GetJournalEntriesByCriteria(selectCriteria);
+		return (DatedJournalEntry[])database.TableOf(DataSetBase.RecordType.GoalProgressEntriesTable).Select(selectCriteria).ToArray(typeof(DatedJournalEntry));
 	}
 
 	/// <summary>
@@ -151,7 +151,7 @@ public partial class JournalEntry : RecordBase
 	public override System.Reflection.PropertyInfo GetProperty(string propertyName)
 	{
 		PlannerDatabase database = Database;
-		return database.GetTables().GetJournalEntryTable().GetProperty(propertyName);
+		return database.TableOf(DataSetBase.RecordType.GoalProgressEntriesTable).GetPropertyInfo(propertyName);
 	}
 
 	/// <summary>
@@ -160,7 +160,7 @@ public partial class JournalEntry : RecordBase
 	public override System.Reflection.PropertyInfo[] GetProperties(params string[] propertyNames)
 	{
 		PlannerDatabase database = Database;
-		return database.GetTables().GetJournalEntryTable().GetProperties(propertyNames);
+		return database.TableOf(DataSetBase.RecordType.GoalProgressEntriesTable).GetPropertyInfo(propertyNames);
 	}
 
 	public static object ReadEntryKeyOrNull(DataRow record)
@@ -189,7 +189,7 @@ public partial class JournalEntry : RecordBase
 			var database = (PlannerDatabase) dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if (database != null)
 			{
-				SetDatabaseTable(database.GetTables().GetJournalEntryTable());
+				SetDatabaseTable(database.TableOf(DataSetBase.RecordType.GoalProgressEntriesTable));
 			}
 		}
 	}
@@ -251,10 +251,14 @@ public partial class JournalEntry : RecordBase
 			PlannerDatabase database = Database;
 			if (database != null)
 			{
-				_goal = database.GetTables().GetGoalTable().GetGoalById(goalId);
+				_goal = (ProjectGoal)database.TableOf(DataSetBase.RecordType.GoalsTable)[goalId];
 				_goalId = goalId;
 			}
             return _goal;
+		}
+		set
+		{
+			GoalId = value != null ? value.GoalId : Guid.Empty;
 		}
 	}
 
@@ -344,12 +348,12 @@ public partial class GoalResource : RecordBase
 {
 	public static GoalResourceRecord FindResourceById(DataSetBase database, Guid resourceId)
 	{
-		return database.GetTables().GetGoalResourceTable().GetGoalResourceById(resourceId);
+		return (GoalResourceRecord)database.TableOf(DataSetBase.RecordType.GoalResourcesTable)[resourceId];
 	}
 
 	public static GoalResourceRecord[] FindResourcesByCriteria(DataSetBase database, RecordSelectCriteria selectCriteria)
 	{
-		return database.GetTables().GetGoalResourceTable().GetGoalResourceByCriteria(selectCriteria);
+		return (GoalResourceRecord[])database.TableOf(DataSetBase.RecordType.GoalResourcesTable).Select(selectCriteria).ToArray(typeof(GoalResourceRecord));
 	}
 
 	/// <summary>
@@ -358,7 +362,7 @@ public partial class GoalResource : RecordBase
 	public override System.Reflection.PropertyInfo GetProperty(string propertyName)
 	{
 		PlannerDatabase database = Database;
-		return database.GetTables().GetGoalResourceTable().GetProperty(propertyName);
+		return database.TableOf(DataSetBase.RecordType.GoalResourcesTable).GetPropertyInfo(propertyName);
 	}
 
 	/// <summary>
@@ -367,7 +371,7 @@ public partial class GoalResource : RecordBase
 	public override System.Reflection.PropertyInfo[] GetProperties(params string[] propertyNames)
 	{
 		PlannerDatabase database = Database;
-		return database.GetTables().GetGoalResourceTable().GetProperties(propertyNames);
+		return database.TableOf(DataSetBase.RecordType.GoalResourcesTable).GetPropertyInfo(propertyNames);
 	}
 
 	public static object ReadResourceKeyOrNull(DataRow record)
@@ -406,7 +410,7 @@ public partial class GoalResource : RecordBase
 			var database = (PlannerDatabase) dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if (database != null)
 			{
-				SetDatabaseTable(database.GetTables().GetGoalResourceTable());
+				SetDatabaseTable(database.TableOf(DataSetBase.RecordType.GoalResourcesTable));
 			}
 		}
 	}
@@ -516,10 +520,14 @@ public partial class GoalResource : RecordBase
 			PlannerDatabase database = Database;
 			if (database != null)
 			{
-				_goal = database.GetTables().GetGoalTable().GetGoalById(goalId);
+				_goal = (ProjectGoal)database.TableOf(DataSetBase.RecordType.GoalsTable)[goalId];
 				_goalId = goalId;
 			}
             return _goal;
+		}
+		set
+		{
+			GoalId = value != null ? value.GoalId : Guid.Empty;
 		}
 	}
     public override int RecordType
@@ -620,12 +628,12 @@ public partial class Reward : RecordBase
 
 	public static RewardRecord FindRewardById(DataSetBase database, Guid rewardId)
 	{
-		return database.GetTables().GetRewardTable().GetRewardById(rewardId);
+		return (RewardRecord)database.TableOf(DataSetBase.RecordType.GoalRewardsTable)[rewardId];
 	}
 
 	public static RewardRecord[] FindRewardsByCriteria(DataSetBase database, RecordSelectCriteria selectCriteria)
 	{
-		return database.GetTables().GetRewardTable().GetRewardByCriteria(selectCriteria);
+		return (RewardRecord[])database.TableOf(DataSetBase.RecordType.GoalRewardsTable).Select(selectCriteria).ToArray(typeof(RewardRecord));
 	}
 
 	/// <summary>
@@ -634,7 +642,7 @@ public partial class Reward : RecordBase
 	public override System.Reflection.PropertyInfo GetProperty(string propertyName)
 	{
 		PlannerDatabase database = Database;
-		return database.GetTables().GetRewardTable().GetProperty(propertyName);
+		return database.TableOf(DataSetBase.RecordType.GoalRewardsTable).GetPropertyInfo(propertyName);
 	}
 
 	/// <summary>
@@ -643,7 +651,7 @@ public partial class Reward : RecordBase
 	public override System.Reflection.PropertyInfo[] GetProperties(params string[] propertyNames)
 	{
 		PlannerDatabase database = Database;
-		return database.GetTables().GetRewardTable().GetProperties(propertyNames);
+		return database.TableOf(DataSetBase.RecordType.GoalRewardsTable).GetPropertyInfo(propertyNames);
 	}
 
 	public static object ReadRewardKeyOrNull(DataRow record)
@@ -688,7 +696,7 @@ public partial class Reward : RecordBase
 			var database = (PlannerDatabase) dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if (database != null)
 			{
-				SetDatabaseTable(database.GetTables().GetRewardTable());
+				SetDatabaseTable(database.TableOf(DataSetBase.RecordType.GoalRewardsTable));
 			}
 		}
 	}
@@ -845,10 +853,14 @@ public partial class Reward : RecordBase
 			PlannerDatabase database = Database;
 			if (database != null)
 			{
-				_masterGoal = database.GetTables().GetGoalTable().GetGoalById(goalId);
+				_masterGoal = (ProjectGoal)database.TableOf(DataSetBase.RecordType.GoalsTable)[goalId];
 				_goalId = goalId;
 			}
             return _masterGoal;
+		}
+		set
+		{
+			GoalId = value != null ? value.GoalId : Guid.Empty;
 		}
 	}
 	/// <summary>
@@ -871,7 +883,7 @@ public partial class Reward : RecordBase
 			PlannerDatabase database = Database;
 			if (database != null)
 			{
-				_masterParentReward = database.GetTables().GetRewardTable().GetRewardById(parentRewardId);
+				_masterParentReward = (RewardRecord)database.TableOf(DataSetBase.RecordType.GoalRewardsTable)[parentRewardId];
 				_parentRewardId = parentRewardId;
 			}
             return _masterParentReward;
@@ -1018,7 +1030,7 @@ public partial class Reward : RecordBase
 	        RecordSelectCriteria selectCriteria = new RecordSelectCriteria(true);
 	        selectCriteria.AddCriteria(additionalSelectCriteria);
 	        selectCriteria.AddCriteria(_additionalSelectCriteria);
-	        return _database.GetTables().GetRewardTable().GetRewardByCriteria(selectCriteria);
+	        return (RewardRecord[])_database.TableOf(DataSetBase.RecordType.GoalRewardsTable).Select(selectCriteria).ToArray(typeof(RewardRecord));
 	    }
 
 	    /// <summary>
@@ -1027,7 +1039,7 @@ public partial class Reward : RecordBase
 	    public void RemoveRecord(RewardRecord reward)
 	    {
 			CheckCache();
-			var i = ItemIndex(reward);
+			var i = IndexOfRecord(reward);
 			if (i >= 0)
 			{
 				RemoveAt(i);
@@ -1039,7 +1051,7 @@ public partial class Reward : RecordBase
 		/// </summary>
 		public bool ContainsRecord(RewardRecord reward)
 	    {
-	        return ItemIndex(reward) >= 0;
+	        return IndexOfRecord(reward) >= 0;
 		}
 
 		public void AddRecord(RewardRecord newReward)
@@ -1094,7 +1106,7 @@ public partial class RewardListView : DataViewRecordList
 {
 	public RewardListView(PlannerDatabase database, RecordSelectCriteria selectCriteria)
 	{
-		database.GetTables().GetRewardTable().InitializeView(this, selectCriteria);
+		database.TableOf(DataSetBase.RecordType.GoalRewardsTable).InitializeList(this, selectCriteria);
 		Initialize();
 	}
 
@@ -1204,7 +1216,7 @@ public partial class RewardListView : DataViewRecordList
 	{
 		get
 		{
-			return _database.GetTables().GetRewardTable();
+			return _database.TableOf(DataSetBase.RecordType.GoalRewardsTable);
 		}
 	}
 }
@@ -1218,12 +1230,12 @@ public partial class Step : RecordBase
 {
 	public static StepRecord FindStepById(DataSetBase database, Guid stepId)
 	{
-		return database.GetTables().GetStepTable().GetStepById(stepId);
+		return (StepRecord)database.TableOf(DataSetBase.RecordType.GoalStepsTable)[stepId];
 	}
 
 	public static StepRecord[] FindStepsByCriteria(DataSetBase database, RecordSelectCriteria selectCriteria)
 	{
-		return database.GetTables().GetStepTable().GetStepByCriteria(selectCriteria);
+		return (StepRecord[])database.TableOf(DataSetBase.RecordType.GoalStepsTable).Select(selectCriteria).ToArray(typeof(StepRecord));
 	}
 
 	/// <summary>
@@ -1232,7 +1244,7 @@ public partial class Step : RecordBase
 	public override System.Reflection.PropertyInfo GetProperty(string propertyName)
 	{
 		PlannerDatabase database = Database;
-		return database.GetTables().GetStepTable().GetProperty(propertyName);
+		return database.TableOf(DataSetBase.RecordType.GoalStepsTable).GetPropertyInfo(propertyName);
 	}
 
 	/// <summary>
@@ -1241,7 +1253,7 @@ public partial class Step : RecordBase
 	public override System.Reflection.PropertyInfo[] GetProperties(params string[] propertyNames)
 	{
 		PlannerDatabase database = Database;
-		return database.GetTables().GetStepTable().GetProperties(propertyNames);
+		return database.TableOf(DataSetBase.RecordType.GoalStepsTable).GetPropertyInfo(propertyNames);
 	}
 
 	public static object ReadStepKeyOrNull(DataRow record)
@@ -1286,7 +1298,7 @@ public partial class Step : RecordBase
 			var database = (PlannerDatabase) dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if (database != null)
 			{
-				SetDatabaseTable(database.GetTables().GetStepTable());
+				SetDatabaseTable(database.TableOf(DataSetBase.RecordType.GoalStepsTable));
 			}
 		}
 	}
@@ -1452,10 +1464,14 @@ public partial class Step : RecordBase
 			PlannerDatabase database = Database;
 			if (database != null)
 			{
-				_goal = database.GetTables().GetGoalTable().GetGoalById(goalId);
+				_goal = (ProjectGoal)database.TableOf(DataSetBase.RecordType.GoalsTable)[goalId];
 				_goalId = goalId;
 			}
             return _goal;
+		}
+		set
+		{
+			GoalId = value != null ? value.GoalId : Guid.Empty;
 		}
 	}
 	/// <summary>
@@ -1478,7 +1494,7 @@ public partial class Step : RecordBase
 			PlannerDatabase database = Database;
 			if (database != null)
 			{
-				_parentStep = database.GetTables().GetStepTable().GetStepById(parentStepId);
+				_parentStep = (StepRecord)database.TableOf(DataSetBase.RecordType.GoalStepsTable)[parentStepId];
 				_parentStepId = parentStepId;
 			}
             return _parentStep;
@@ -1504,7 +1520,7 @@ public partial class Step : RecordBase
 			PlannerDatabase database = Database;
 			if (database != null)
 			{
-				_project = database.GetTables().GetProjectTable().GetProjectById(projectId);
+				_project = (Project3)database.TableOf(DataSetBase.RecordType.ProjectsTable)[projectId];
 				_projectId = projectId;
 			}
             return _project;
@@ -1631,7 +1647,7 @@ public partial class Step : RecordBase
 	        RecordSelectCriteria selectCriteria = new RecordSelectCriteria(true);
 	        selectCriteria.AddCriteria(additionalSelectCriteria);
 	        selectCriteria.AddCriteria(_additionalSelectCriteria);
-	        return _database.GetTables().GetStepTable().GetStepByCriteria(selectCriteria);
+	        return (StepRecord[])_database.TableOf(DataSetBase.RecordType.GoalStepsTable).Select(selectCriteria).ToArray(typeof(StepRecord));
 	    }
 
 	    /// <summary>
@@ -1640,7 +1656,7 @@ public partial class Step : RecordBase
 	    public void RemoveRecord(StepRecord step)
 	    {
 			CheckCache();
-			var i = ItemIndex(step);
+			var i = IndexOfRecord(step);
 			if (i >= 0)
 			{
 				RemoveAt(i);
@@ -1652,7 +1668,7 @@ public partial class Step : RecordBase
 		/// </summary>
 		public bool ContainsRecord(StepRecord step)
 	    {
-	        return ItemIndex(step) >= 0;
+	        return IndexOfRecord(step) >= 0;
 		}
 
 		public void AddRecord(StepRecord newStep)
@@ -1743,7 +1759,7 @@ public partial class StepListView : DataViewRecordList
 {
 	public StepListView(PlannerDatabase database, RecordSelectCriteria selectCriteria)
 	{
-		database.GetTables().GetStepTable().InitializeView(this, selectCriteria);
+		database.TableOf(DataSetBase.RecordType.GoalStepsTable).InitializeList(this, selectCriteria);
 		Initialize();
 	}
 
@@ -1881,7 +1897,7 @@ public partial class StepListView : DataViewRecordList
 	{
 		get
 		{
-			return _database.GetTables().GetStepTable();
+			return _database.TableOf(DataSetBase.RecordType.GoalStepsTable);
 		}
 	}
 }

@@ -173,10 +173,10 @@ public partial class TaskRecord
   }
   public virtual void RefreshScheduledTime(IAppointmentBinding schedule)
   {
-    scheduledTime.Reset();
+    scheduledTime.Clear();
     if ((timeCommitmentProject != null))
     {
-      Guid commitmentGuid = timeCommitmentProject.ProjectTimeCommitmentId;
+      Guid commitmentGuid = (Guid)timeCommitmentProject.RecordId;
       DateTime startDateTime = this.StartOfTheWeek;
       DateTime endDateTime = startDateTime.AddDays(6);
       ArrayList appointmentCollection = schedule.GetAppointmentsInRange(startDateTime, endDateTime);
@@ -184,7 +184,7 @@ public partial class TaskRecord
       {
         if (appointment.AppointmentPTCTag.Equals(commitmentGuid))
         {
-          scheduledTime.b(new Duration(appointment.GetDuration()));
+          scheduledTime.Add(new Duration(appointment.GetDuration()));
         }
       }
     }
@@ -427,12 +427,12 @@ public partial class TaskRecord
   {
     get
     {
-      return timeCommitment.a(timeUnits);   
+      return timeCommitment.ToString(timeUnits);   
     }
     set
     {
       TimeDurationUnits commitmentUnits;
-      this.SetTimeCommitment(Duration.a( value, out commitmentUnits, false, true));
+      this.SetTimeCommitment(Duration.Parse( value, out commitmentUnits, false, true));
       this.SetTimeUnits(commitmentUnits);        
     }
   }
@@ -451,12 +451,13 @@ public partial class TaskRecord
   [RecurringCalendarEvent("Deadline")]
   public virtual DateTime Deadline
   {
+    get
+    {
+      return RecordFieldValues.GetDate(this[9]);
+    }
     set
     {
-      if (projectRecord != null && projectRecord.IsValid)
-      {
-        projectRecord.Deadline = value;
-      }
+      this[9] = RecordFieldValues.SetDate(value);
     }
   }
   
@@ -632,7 +633,7 @@ public partial class TaskRecord
   {
     get
     {
-      return timeCommitment.HasValue();
+      return timeCommitment.HasValue;
     }
   }
 
@@ -647,7 +648,7 @@ public partial class TaskRecord
   {
     get
     {
-      return TimeRemaining.a(TimeDurationUnits.Minutes, 2);       
+      return TimeRemaining.ToString(TimeDurationUnits.Minutes, 2);       
     }
   }
   

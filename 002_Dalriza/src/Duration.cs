@@ -706,6 +706,11 @@ public struct Duration {
 		}
 	}
 
+	/// <summary>The total amount of minutes of this time duration.</summary>
+	public int GetTotalMinutes() {
+		return TotalMinutes;
+	}
+
 	/// <summary>
 	/// Gets or sets the total amount of minutes of this time duration.
 	/// </summary>

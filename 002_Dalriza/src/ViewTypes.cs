@@ -18,6 +18,8 @@ public class ContainerLayoutData
 {
 	public ArrayList ViewNames = new ArrayList();
 	public string ActiveViewName;
+	/// <summary>The data a container keeps with its layout (its view container data).</summary>
+	public object Object;
 }
 
 /// <summary>A dialog that shows information about the data being edited.</summary>

@@ -1,0 +1,20 @@
+/// <summary>
+/// The parts of the goals view (window 7) that the rest of ProjectGridView uses but no file
+/// declares: its goals grid, its model, and the name its start view (all, open or completed goals)
+/// is kept under in the view's settings.
+/// </summary>
+public partial class ProjectGridView
+{
+	private const string MODEL_VIEW_CONTAINER_START_PROPERTY_ID = "StartViewId";
+
+	/// <summary>The grid of the goals.</summary>
+	protected NoteItemView RecordGrid
+	{
+		get { return notificationGrid; }
+	}
+
+	protected ViewContext ClientApplication
+	{
+		get { return GetViewContext(); }
+	}
+}

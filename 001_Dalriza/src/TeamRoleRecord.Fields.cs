@@ -1,0 +1,42 @@
+using System;
+
+// The key fields of the goal team role record that the rest of TeamRoleRecord reads but no file
+// declares: its id (field 0, the column GetColumnValueOrNull reads), its parent role and its goal
+// (by column), title and outline state.
+public partial class TeamRoleRecord
+{
+	[FieldMapping("RoleId")]
+	public virtual Guid RoleId
+	{
+		get { return RecordFieldValues.GetGuid(this[0]); }
+		set { this[0] = value; }
+	}
+
+	[FieldMapping("ParentRoleId")]
+	public virtual Guid ParentRoleId
+	{
+		get { return RecordFieldValues.GetGuid(this[StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>")]); }
+		set { this[StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>")] = RecordFieldValues.SetGuid(value); }
+	}
+
+	[FieldMapping("GoalId")]
+	public virtual Guid GoalId
+	{
+		get { return RecordFieldValues.GetGuid(this[StringDecoder.DecodeString("\u001D5;6\u0013>")]); }
+		set { this[StringDecoder.DecodeString("\u001D5;6\u0013>")] = RecordFieldValues.SetGuid(value); }
+	}
+
+	[FieldMapping("Title")]
+	public virtual string Title
+	{
+		get { return this["Title"] as string ?? string.Empty; }
+		set { this["Title"] = value; }
+	}
+
+	[FieldMapping("IsExpanded")]
+	public virtual bool IsExpanded
+	{
+		get { object o = this["IsExpanded"]; return o is bool ? (bool)o : true; }
+		set { this["IsExpanded"] = value; }
+	}
+}
