@@ -11,16 +11,16 @@ using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinToolbars;
 
-public class ScheduleItem:TimeChartArea {
-	public ScheduleItem(PlannerDatabase @this):base((DataSetBase) @this) {
+public class ScheduleItem:TimeChartBar {
+	public ScheduleItem(PlannerDatabase @this):base(@this) {
 		InitializeInstance();
 	}
 
-	public ScheduleItem(ScheduleItem @this):base((TimeChartArea) @this) {
+	public ScheduleItem(ScheduleItem @this):base((TimeChartBar) @this) {
 		InitializeInstance();
 	}
 
-	public ScheduleItem(DataRowView @this):base(@this) {
+	public ScheduleItem(DataRowView @this):base(@this.Row) {
 		InitializeInstance();
 	}
 
@@ -54,7 +54,7 @@ public class ScheduleItem:TimeChartArea {
 		else {
 			ResultArea presultArea=ResultArea;
 			if (presultArea!=null) {
-				return presultArea.GetLabelBrush();
+				return presultArea.CreateLabelBrush();
 			}
 		}
 		return (Brush) Brushes.White.Clone();

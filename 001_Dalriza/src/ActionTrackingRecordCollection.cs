@@ -15,26 +15,26 @@ public partial class TrackingRecord
 	/* ----------------------------- Returns a row in this table ----------------------------- */
 	public static TrackingRecordEntry FindTrackingRecordById(DataSetBase database, Guid rowId)
 	{
-		return database.GetBranolioTables().GetTrackingRecordTable().FindById(rowId);
+		return (TrackingRecordEntry)database.TableOf(DataSetBase.RecordType.GoalActionTrackingTable)[rowId];
 	}
 
 	public static TrackingRecordEntry[] FindTrackingRecordsBy(DataSetBase database, eflib.Record.RecordSelectCriteria criteria)
 	{
-		return database.GetBranolioTables().GetTrackingRecordTable().FindRows(criteria);
+		return (TrackingRecordEntry[])database.TableOf(DataSetBase.RecordType.GoalActionTrackingTable).Select(criteria).ToArray(typeof(TrackingRecordEntry));
 	}
 
 	public override PropertyInfo GetProperty(string propertyName)
 	{
 		PlannerDatabase database = this.Database;
 
-		return database.GetBranolioTables().GetTrackingRecordTable().GetProperty(propertyName);
+		return database.TableOf(DataSetBase.RecordType.GoalActionTrackingTable).GetPropertyInfo(propertyName);
 	}
 
 	public override PropertyInfo[] GetProperties(params string[] propertyNames)
 	{
 		PlannerDatabase database = this.Database;
 
-		return database.GetBranolioTables().GetTrackingRecordTable().GetProperties(propertyNames);
+		return database.TableOf(DataSetBase.RecordType.GoalActionTrackingTable).GetPropertyInfo(propertyNames);
 	}
 
 	/* ----------------------------- Common ----------------------------- */

@@ -40,3 +40,13 @@ public partial class Appointment
 		get { return _outOfOffice; }
 	}
 }
+
+public partial class Appointment
+{
+	/// <summary>The priority as shown and typed on the appointment page ("B5"; empty for none).</summary>
+	public virtual string PriorityText
+	{
+		get { return RecordBase.GetPriorityLabel(Priority, false); }
+		set { Priority = RecordBase.ParsePriority(value); }
+	}
+}

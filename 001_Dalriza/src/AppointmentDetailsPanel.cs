@@ -93,7 +93,7 @@ public partial class AppointmentDetailsPanel : AppointmentForm2.AppointmentFormA
 			RecurringAppointment erEvent = evEvent.GetRecurrence();
 			if (erEvent != null)
 			{
-				RecurrenceRule slice = erEvent.MainSlice;
+				RecurrenceRule slice = erEvent.GetKindCode();
 				DisplayRecurrence(slice);
 				recurrenceTextBox.Text = slice.Format();
 			}

@@ -72,7 +72,7 @@ public class AppointmentForm2 : DependentInformationForm
 		criteria.AddFilter(StringDecoder.DecodeString("\u001B**534.7?4.\u0013>"), StringDecoder.DecodeString("g"), appointment.AppointmentId);
 		DetailRecordCriteria = criteria;
 
-		RegisterMainRecordTable(((DataSetBase)parent.AppContext).MainDataSet.AppointmentTable, appointment.AppointmentId);
+		RegisterMainRecordTable(((DataSetBase)parent.MainDatabase).TableOf(DataSetBase.RecordType.AppointmentsTable), appointment.AppointmentId);
          
 		this.appointment = appointment;
 		occurrenceStart = dt1;
@@ -310,7 +310,7 @@ public class AppointmentForm2 : DependentInformationForm
 		// 
 		// detailsPanel
 		// 
-		((DetailRecordControl)this.detailsPanel).IsDetailsEnabled = true;
+		this.detailsPanel.SetAppearanceEnabled(true);
 		this.detailsPanel.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.detailsPanel.InformationForm = null;
 		this.detailsPanel.Location = new System.Drawing.Point(0, 0);

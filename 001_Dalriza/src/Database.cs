@@ -481,7 +481,7 @@ public partial class PlannerDatabase : DataSetBase
 		RegisterRecordClass(RecordType.LabelsTable, typeof(ColoredLabelRecord));
 		RegisterRecordClass(RecordType.LabelDataTable, typeof(ColorStyle));
 		RegisterRecordClass(RecordType.TimeChartsTable, typeof(TimeChartEntry));
-		RegisterRecordClass(RecordType.TimeChartAreasTable, typeof(TimeChartBar));
+		RegisterRecordClass(RecordType.TimeChartAreasTable, typeof(ScheduleItem));
 		RegisterRecordClass(RecordType.NoteItemsTable, typeof(NoteItem));
 		RegisterRecordClass(RecordType.ImagesTable, typeof(ImageRecord));
 		RegisterRecordClass(RecordType.CustomRecordViewsTable, typeof(CustomRecordView));

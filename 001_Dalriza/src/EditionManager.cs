@@ -39,6 +39,12 @@ public sealed class EditionManager
 		return LicenseInfo.GetCurrent().IsLicensed();
 	}
 
+	/// <summary>Whether the edition holds the goal module, which the goal and metric forms need.</summary>
+	public bool IsReady()
+	{
+		return Features.AllowsGoals();
+	}
+
 	/// <summary>The features the edition allows.</summary>
 	public static EditionFeatures Features
 	{

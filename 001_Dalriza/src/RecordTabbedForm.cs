@@ -40,7 +40,7 @@ public class RecordTabbedForm : RecordInformationForm {
         //indicate which record id we're working with
         //(need this to support related searching)
         this.RegisterMainRecordTable(((DataSetBase)
-          hostForm.MainDatabase).HasParentRoot().EquipmentMaster, mainRecordId);
+          hostForm.MainDatabase).TableOf(DataSetBase.RecordType.TimeChartsTable), mainRecordId);
 
         this.RequiresDatabaseClone = true;
 
@@ -77,13 +77,13 @@ public class RecordTabbedForm : RecordInformationForm {
     protected override PlannerDatabase CloneDatabase() {
         PlannerDatabase cloneDb = base.CloneDatabase();
 
-        ((DataSetBase)cloneDb).HasParentRoot().EquipmentMaster.Refresh(
-          ((DataSetBase)MainDatabase).HasParentRoot().EquipmentMaster, null);
-        this.RegisterRecordTable(((DataSetBase)cloneDb).HasParentRoot().EquipmentMaster);
+        ((DataSetBase)cloneDb).TableOf(DataSetBase.RecordType.TimeChartsTable).CopyFrom(
+          ((DataSetBase)MainDatabase).TableOf(DataSetBase.RecordType.TimeChartsTable), null);
+        this.RegisterRecordTable(((DataSetBase)cloneDb).TableOf(DataSetBase.RecordType.TimeChartsTable));
 
-        ((DataSetBase)cloneDb).HasParentRoot().EquipmentMaster.Refresh(
-          ((DataSetBase)MainDatabase).HasParentRoot().EquipmentMaster, null);
-        this.RegisterRecordTable(((DataSetBase)cloneDb).HasParentRoot().EquipmentMaster);
+        ((DataSetBase)cloneDb).TableOf(DataSetBase.RecordType.TimeChartAreasTable).CopyFrom(
+          ((DataSetBase)MainDatabase).TableOf(DataSetBase.RecordType.TimeChartAreasTable), null);
+        this.RegisterRecordTable(((DataSetBase)cloneDb).TableOf(DataSetBase.RecordType.TimeChartAreasTable));
 
         return cloneDb;
     }

@@ -1581,7 +1581,7 @@ public class TimeChartAreaEntry : TimeChartAreaRecord
 		{
 			ResultArea area = this.ResultArea;
 			if (area!=null)
-				return area.GetLabelBrush();
+				return area.CreateLabelBrush();
 		}
 
 		return (System.Drawing.Brush)System.Drawing.Brushes.White.Clone();

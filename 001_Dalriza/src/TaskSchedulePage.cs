@@ -98,9 +98,9 @@ public partial class TaskSchedulePage :
 		if (initialLoad)
 		{
 			// Load new data
-			((DataSetBase)GetDatabase()).GetTables().GetTaskResourceTable().CopyFrom(
-				((DataSetBase)GetSession().GetDatabase()).GetTables().GetTaskResourceTable(), GetStyle());
-			RegisterRecordTable(((DataSetBase)GetDatabase()).GetTables().GetTaskResourceTable());
+			((DataSetBase)GetClonedDatabase()).TableOf(DataSetBase.RecordType.TaskWorkResourcesTable).CopyFrom(
+				((DataSetBase)GetSession().GetDatabase()).TableOf(DataSetBase.RecordType.TaskWorkResourcesTable), GetDetailRecordCriteria());
+			RegisterRecordTable(((DataSetBase)GetClonedDatabase()).TableOf(DataSetBase.RecordType.TaskWorkResourcesTable));
 			taskFilter =
 				new TaskFilter(GetDatabase(), GetStyle());
 

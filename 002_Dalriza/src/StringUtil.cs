@@ -3,6 +3,13 @@ using System;
 /// <summary>String helpers.</summary>
 public class StringUtil
 {
+	/// <summary>The text of the numbered string table (not in the tree): the resource text under the
+	/// number's key when there is one, else the number itself.</summary>
+	public static string GetString(int id)
+	{
+		return Localizer.GetString(id.ToString(System.Globalization.CultureInfo.InvariantCulture));
+	}
+
 	public static bool IsNullOrEmpty(string text)
 	{
 		return String.IsNullOrEmpty(text);

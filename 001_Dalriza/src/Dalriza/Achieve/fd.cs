@@ -260,15 +260,15 @@ public partial class AppearanceStyles
         // Without a required id, no form is looked up or created and null is returned.
         if(requireRecordId && !RecordBase.HasValue(recordId))
             return null;
-        RecordCollectionBase current;
-        // These two form kinds need the current record collection to be ready. If it is not, it is
-        // cleared and no form opens.
+        EditionManager current;
+        // The goal form (80) and the metric form (250) need the goal module of the edition. Without
+        // it the reference is given back and no form opens.
         if(formKind == 80 || formKind == 250)
         {
-            current = RecordCollectionBase.GetCurrent();
+            current = EditionManager.Get();
             if(current.IsReady() == false)
             {
-                RecordCollectionBase.ClearCurrent();
+                EditionManager.ReleaseReference();
                 return null;
             }
         }
