@@ -51,7 +51,7 @@ using System.Windows.Forms;
           HatchStyle     = rEntry.HatchStyle;
         }
         
-        public virtual void AddToLabelPicker(LabelPicker rSampler, string sText, object oTag)
+        public virtual void AddToLabelPicker(LabelComboEditor rSampler, string sText, object oTag)
         {
             if ( IsHatch )
                 rSampler.AddLabel(sText, oTag, ForeColor, BackColor, base.HatchStyle);

@@ -1635,4 +1635,9 @@ public partial class GoalRecord : RecordBase
 			InvalidateCache();
 		}	//	AssociateRecord()
 	}	//	class ProgressEntryCollection
+
+	public class GoalRecordMarker
+	{
+		public GoalRecordMarker(){}
+	}
 }	//	class GoalRecord

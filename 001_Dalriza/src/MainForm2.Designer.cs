@@ -143,6 +143,7 @@ public partial class MainForm2
 		AddCommand(toolsMenu, Commands.ToolsGettingStartedWizard, "&Getting Started Wizard...");
 		AddCommand(toolsMenu, Commands.ToolsOutlookSynchronization, "&Mail Client Synchronization...");
 		AddCommand(toolsMenu, Commands.ToolsActiveSync, "&Handheld Synchronization...");
+		AddCommand(toolsMenu, Commands.ToolsOptions, "&Options...");
 		PopupMenuTool helpMenu = AddMenu("HelpMenu", "&Help");
 		AddCommand(helpMenu, Commands.HelpContents, "&Contents");
 		AddCommand(helpMenu, Commands.HelpSendFeedback, "Send &Feedback...");
@@ -301,6 +302,17 @@ public partial class MainForm2
 	protected void ToolsQuickTaskEntry(CommandArgs args)
 	{
 		GetDetailRecordCriteria();
+	}
+
+	/// <summary>The Options dialog: it shows the model's settings, and OK writes them back.</summary>
+	[Execute((long) Commands.ToolsOptions)]
+	protected void ToolsOptions(CommandArgs args)
+	{
+		using (OptionsForm form = new OptionsForm())
+		{
+			form.LoadSettings(GetModel());
+			DialogHelper.ShowDialog(form, this);
+		}
 	}
 
 	[Execute((long) Commands.FileExit)]

@@ -29,7 +29,7 @@ public partial class OptionsForm2 : Form
 
 	private Label dateLabel;
 
-	private WishesTertiaryForm dateEditor;
+	private DateTimeEditor2 dateEditor;
 
 	private UltraButton lookupButton;
 
@@ -39,7 +39,7 @@ public partial class OptionsForm2 : Form
 
 	private TextBox secondFieldTextBox;
 
-	private WishesFormBase lookupComboEditor;
+	private ChartSelectorCombo lookupComboEditor;
 
 	private UltraButton actionButton;
 
@@ -47,7 +47,7 @@ public partial class OptionsForm2 : Form
 
 	private ViewContext viewContext = null;
 
-	private ImpactSummary layoutState = new ImpactSummary();
+	private WindowBoundsTracker layoutState;
 
 	private static bool hasSavedBounds;
 
@@ -75,8 +75,10 @@ public partial class OptionsForm2 : Form
 	public OptionsForm2(MainForm2 owner, ViewContext context)
 	{
 		InitializeComponent();
+		layoutState = new WindowBoundsTracker(this);
 		this.viewContext = context;
 		this.kce = owner;
+		FillContexts();
 		if (owner != null)
 		{
 			owner.Closed += OnOwnerClosed;
@@ -86,9 +88,9 @@ public partial class OptionsForm2 : Form
 
 	protected override void OnClosed(EventArgs e)
 	{
-		hasSavedBounds = layoutState.a();
-		savedLocation = layoutState.a();
-		savedSize = layoutState.a();
+		hasSavedBounds = layoutState.HasBounds;
+		savedLocation = layoutState.Location;
+		savedSize = layoutState.Size;
 		base.OnClosed(e);
 		savedFirstChecked = firstCheckBox.Checked;
 		savedThirdChecked = thirdCheckBox.Checked;
@@ -170,12 +172,12 @@ public partial class OptionsForm2 : Form
 		this.firstFieldLabel = new Label();
 		this.firstFieldTextBox = new TextBox();
 		this.dateLabel = new Label();
-		this.dateEditor = new WishesTertiaryForm();
+		this.dateEditor = new DateTimeEditor2();
 		this.lookupButton = new UltraButton();
 		this.secondCheckBox = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
 		this.secondFieldLabel = new Label();
 		this.secondFieldTextBox = new TextBox();
-		this.lookupComboEditor = new WishesFormBase();
+		this.lookupComboEditor = new ChartSelectorCombo();
 		this.actionButton = new UltraButton();
 		((System.ComponentModel.ISupportInitialize)(dateEditor)).BeginInit();
 		((System.ComponentModel.ISupportInitialize)(lookupComboEditor)).BeginInit();
@@ -256,10 +258,10 @@ public partial class OptionsForm2 : Form
 		this.dateLabel.TabIndex = 6;
 		this.dateLabel.Text = StringDecoder.DecodeString("|\u001E?;>634?`");
 		this.dateLabel.TextAlign = ContentAlignment.MiddleLeft;
-		this.dateEditor.b(false);
+		this.dateEditor.ShowCheckBox = true;
 		this.dateEditor.Anchor = AnchorStyles.Left | AnchorStyles.Bottom;
 		this.dateEditor.DateTime = new DateTime(2001, 1, 1, 0, 0, 0, 0);
-		this.dateEditor.a(true);
+		this.dateEditor.Value = null;
 		this.dateEditor.Location = new Point(400, 200);
 		this.dateEditor.Name = StringDecoder.DecodeString("7\u001E?;>634?\u001F>3.5(");
 		this.dateEditor.NullText = StringDecoder.DecodeString("\u001454?");
@@ -293,8 +295,8 @@ public partial class OptionsForm2 : Form
 		this.secondFieldTextBox.TabIndex = 5;
 		this.secondFieldTextBox.Text = StringDecoder.DecodeString("");
 		this.lookupComboEditor.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Bottom);
-		this.lookupComboEditor.AutoComplete = true;
-		this.lookupComboEditor.a(true);
+		this.lookupComboEditor.AutoCompleteList = true;
+		this.lookupComboEditor.SetAutoSuggest(true);
 		this.lookupComboEditor.Location = new Point(88, 232);
 		this.lookupComboEditor.MaxDropDownItems = 16;
 		this.lookupComboEditor.Name = StringDecoder.DecodeString("7\u001954.?\".\u001F>3.5(");
@@ -349,17 +351,17 @@ public partial class OptionsForm2 : Form
 
 	private void OnLookupButtonClick(object sender, EventArgs e)
 	{
-		this.lookupComboEditor.Text = this.viewContext.kpj(this.lookupComboEditor.Text);
+		this.lookupComboEditor.Text = this.viewContext.FindMasterContext(this.lookupComboEditor.Text);
 	}
 
 	private void OnActionButtonClick(object sender, EventArgs e)
 	{
-		this.kce.a();
+		new CloneDatabaseForm(this.viewContext, null).Show();
 	}
 
 	private void OnOwnerClosing(object sender, CancelEventArgs e)
 	{
-		DialogResult dialogResult = SyncItemRecord.a(StringDecoder.DecodeString(""), StringDecoder.DecodeString(""), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+		DialogResult dialogResult = MessageBox.Show(StringDecoder.DecodeString(""), StringDecoder.DecodeString(""), MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
 		if (dialogResult == DialogResult.No)
 		{
 			e.Cancel = true;

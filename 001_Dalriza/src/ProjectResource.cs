@@ -2,7 +2,7 @@ using System;
 using System.Data;
 
 public class ProjectResource :
-	ResourceDetail
+	Resource
 {
 	public ProjectResource(PlannerDatabase database) : base((DataSetBase) database)
 	{
@@ -197,7 +197,7 @@ public class ProjectResource :
 		}
 	}
 
-	public class ResourceSnapshot : ResourceDetail.ResourceStub
+	public class ResourceSnapshot : Resource.ResourceMarker
 	{
 		public ResourceSnapshot() : base()
 		{

@@ -8,12 +8,12 @@ public partial class ProjectTimeCommitment {
     private object _resourceCacheId;
 
     /// <summary>Returns the time commitment record with the specified id.</summary>
-    public static ProjectTimeCommitmentRecord GetProjectTimeCommitmentById(DataSetBase context, System.Guid id) {
+    public static ProjectTimeCommitment GetProjectTimeCommitmentById(DataSetBase context, System.Guid id) {
         return context.a().a().a((object)id);
     }
 
     /// <summary>Returns the time commitment records that match the specified criteria.</summary>
-    public static ProjectTimeCommitmentRecord[] GetProjectTimeCommitments(DataSetBase context, Dalriza.Record.RecordSelectCriteria select) {
+    public static ProjectTimeCommitment[] GetProjectTimeCommitments(DataSetBase context, Dalriza.Record.RecordSelectCriteria select) {
         return context.a().a().a(select);
     }
 

@@ -64,7 +64,7 @@ public partial class ProjectTimeCommitment : RecordBase {
 	/// </summary>
 	/// <returns></returns>
 	public override RecordBase CopyShallow() {
-		Deliverable newRecord = new Deliverable((Deliverable) this);
+		ProjectTimeCommitment newRecord = new ProjectTimeCommitment((ProjectTimeCommitment) this);
 		return newRecord;
 	}
 	
@@ -79,12 +79,12 @@ public partial class ProjectTimeCommitment : RecordBase {
 			copiedObjects = new Hashtable();
 		}
 		RecordBase newRecord  = this.CopyShallow();
-		this.CopyRelatedRecords((Deliverable) newRecord, copiedObjects);
+		this.CopyRelatedRecords((ProjectTimeCommitment) newRecord, copiedObjects);
 		return newRecord;
 	}
 
-	public static Deliverable LoadById(DataSetBase database, Guid recordId) {
-		return (Deliverable) database.GetTables().GetProjectTimeCommitmentTable().FindRecord(recordId);
+	public static ProjectTimeCommitment LoadById(DataSetBase database, Guid recordId) {
+		return (ProjectTimeCommitment) database.GetTables().GetProjectTimeCommitmentTable().FindRecord(recordId);
 	}
 	public static ArrayList SelectRecords(DataSetBase database, RecordSelectCriteria selectCriteria) {
 		return database.GetTables().GetProjectTimeCommitmentTable().SelectRecords(selectCriteria);
@@ -106,7 +106,7 @@ public partial class ProjectTimeCommitment : RecordBase {
 		return value;
 	}
 
-	private void CopyRelatedRecords(Deliverable newRecord, Hashtable copiedRelationships) {
+	private void CopyRelatedRecords(ProjectTimeCommitment newRecord, Hashtable copiedRelationships) {
 	}
 
 	protected override void InitializeDatabaseTable() {
@@ -190,9 +190,9 @@ public partial class ProjectTimeCommitment : RecordBase {
 		return 16;
 	}
 
-	public virtual ProjectTimeCommitmentCollection Collection {
+	public virtual ProjectCommitmentCollection Collection {
 		get {
-			return (ProjectTimeCommitmentCollection) this.ParentCollection;
+			return (ProjectCommitmentCollection) this.ParentCollection;
 		}
 		set {
 			this.ParentCollection = value;

@@ -24,7 +24,7 @@ public partial class Task : TaskRecord {
 		
 		PlannerDatabase ds = prototype.Database;
 		if ( ds == null )
-			throw new System.ArgumentException( Constants.NullDatabaseMessage );
+			throw new System.ArgumentException( Localizer.GetString( Localizer.RecordDefaultConstructorCalled ) );
 		else {
 			ds.TableOf(DataSetBase.RecordType.TasksTable).DuplicateRecord( prototype, this );
 		
@@ -875,7 +875,7 @@ public partial class TaskContactRecord : RecordBase {
 		
 		PlannerDatabase ds = prototype.Database;
 		if ( ds == null )
-			throw new System.ArgumentException( Constants.NullDatabaseMessage );
+			throw new System.ArgumentException( Localizer.GetString( Localizer.RecordDefaultConstructorCalled ) );
 		else {
 			ds.TableOf(DataSetBase.RecordType.TaskContactsTable).DuplicateRecord( prototype, this );
 		

@@ -75,6 +75,17 @@ public partial class SyncItemRecord
 		return ErrorHandler.IsDebugMode();
 	}
 
+	/// <summary>The program's name as the synchronization's messages show it.</summary>
+	public static string ApplicationName
+	{
+		get { return System.Windows.Forms.Application.ProductName; }
+	}
+
+	public static DialogResult ShowMessageBox( string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton )
+	{
+		return MessageBox.Show( text, caption, buttons, icon, defaultButton );
+	}
+
 	public static DialogResult ShowMessage( string text, string caption )
 	{
 		return MessageBox.Show( text, caption );

@@ -16,24 +16,24 @@ public partial class SyncItemRecord : RecordBase
 
     public static SyncItemRecord FindByGuid( DataSetBase database, Guid id )
     {
-        return database.a().a().a( (object) id );
+        return (SyncItemRecord) database.TableOf( DataSetBase.RecordType.SyncItemsTable )[ (object) id ];
     }
 
     public static SyncItemRecord[] FindByCriteria( DataSetBase database, RecordSelectCriteria criteria )
     {
-        return database.a().a().a( criteria );
+        return (SyncItemRecord[]) database.TableOf( DataSetBase.RecordType.SyncItemsTable ).Select( criteria ).ToArray( typeof( SyncItemRecord ) );
     }
 
     public override PropertyInfo GetProperty( string name )
     {
         PlannerDatabase database = this.Database;
-        return ((DataSetBase) database).a().a().a( name );
+        return ((DataSetBase) database).TableOf( DataSetBase.RecordType.SyncItemsTable ).GetPropertyInfo( name );
     }
 
     public override PropertyInfo[] GetProperties( params string[] names )
     {
         PlannerDatabase database = this.Database;
-        return ((DataSetBase) database).a().a().a( names );
+        return ((DataSetBase) database).TableOf( DataSetBase.RecordType.SyncItemsTable ).GetPropertyInfo( names );
     }
 
     /// <summary>
@@ -81,7 +81,7 @@ public partial class SyncItemRecord : RecordBase
         {
             PlannerDatabase activeDatabase = (PlannerDatabase) dataSet.ExtendedProperties[ StringDecoder.DecodeString( "\u001E;.;8;)?" ) ];
             if( activeDatabase != null )
-                this.SetDatabaseTable( (RecordTable) ((DataSetBase) activeDatabase).a().a() );
+                this.SetDatabaseTable( (RecordTable) ((DataSetBase) activeDatabase).TableOf( DataSetBase.RecordType.SyncItemsTable ) );
         }
 	}
 
@@ -137,8 +137,8 @@ public partial class SyncItemRecord : RecordBase
 		set{ this.SyncItemType = (Dalriza.Achieve.Sync.SyncItemType) ((int) value); }
 	}
 	
-	public static string SyncItemTypeToText( Dalriza.Achieve.Sync.SyncItemType value ) { return ResourceAvailability.a( (Enum) value ); }
-	public static Dalriza.Achieve.Sync.SyncItemType ParseSyncItemType( string value ) { return (Dalriza.Achieve.Sync.SyncItemType) ResourceAvailability.a( typeof( Dalriza.Achieve.Sync.SyncItemType ), value ); }
+	public static string SyncItemTypeToText( Dalriza.Achieve.Sync.SyncItemType value ) { return EnumNames.ToString( (Enum) value ); }
+	public static Dalriza.Achieve.Sync.SyncItemType ParseSyncItemType( string value ) { return (Dalriza.Achieve.Sync.SyncItemType) EnumNames.GetValue( typeof( Dalriza.Achieve.Sync.SyncItemType ), value ); }
 	
 	/// <summary>
 	/// Text view through ResourceAvailability; setting text parses it back into the enum, and the
@@ -280,8 +280,8 @@ public partial class SyncItemRecord : RecordBase
 		set{ this.SyncDirection = (Dalriza.Achieve.Sync.SyncDirection) ((int) value); }
 	}
 	
-	public static string SyncDirectionToText( Dalriza.Achieve.Sync.SyncDirection value ) { return ResourceAvailability.a( (Enum) value ); }
-	public static Dalriza.Achieve.Sync.SyncDirection ParseSyncDirection( string value ) { return (Dalriza.Achieve.Sync.SyncDirection) ResourceAvailability.a( typeof( Dalriza.Achieve.Sync.SyncDirection ), value ); }
+	public static string SyncDirectionToText( Dalriza.Achieve.Sync.SyncDirection value ) { return EnumNames.ToString( (Enum) value ); }
+	public static Dalriza.Achieve.Sync.SyncDirection ParseSyncDirection( string value ) { return (Dalriza.Achieve.Sync.SyncDirection) EnumNames.GetValue( typeof( Dalriza.Achieve.Sync.SyncDirection ), value ); }
 	
 	[FieldMapping("SyncDirectionText")]
 	[RecurringCalendarEvent("SyncDirectionText")]

@@ -23,14 +23,14 @@ public class TaskContact :
 	{
 	}
 
-	public void CopyFrom(ContactSource source)
+	public void CopyFrom(ProjectContact2 source)
 	{
 		Association = source.Association;
 		ContactId = source.ContactId;
 		Name = source.Name;
 
 		PlannerDatabase database = Database;
-		foreach (ContactSource childSource in source.ChildTaskContacts)
+		foreach (ProjectContact2 childSource in source.ChildTaskContacts)
 		{
 			TaskContact child = new TaskContact(database);
 			child.ProjectId = ProjectId;

@@ -253,6 +253,19 @@ public partial class ViewContext
 		}
 	}
 
+	/// <summary>The first context of the master context list that starts with the text (any case); the text itself when none does.</summary>
+	public string FindMasterContext(string text)
+	{
+		ArrayList contexts = new ArrayList();
+		GetMasterContextList(contexts);
+		foreach (string context in contexts)
+		{
+			if (text.Length > 0 && context.StartsWith(text, StringComparison.CurrentCultureIgnoreCase))
+				return context;
+		}
+		return text;
+	}
+
 	public void SetMasterContextList(ICollection contexts)
 	{
 		ArrayList names = new ArrayList();

@@ -13,7 +13,7 @@ public class WeekStartDialog : Form
 	private UltraCheckEditor optionCheckEditor;
 	private Label descriptionLabel;
 	private Label valueLabel;
-	private Obstacle valueEditor;
+	private TimeComboEditor valueEditor;
 	private Label weekStartLabel;
 	private RadioButton sundayRadio;
 	private RadioButton mondayRadio;
@@ -29,7 +29,7 @@ public class WeekStartDialog : Form
 	public WeekStartDialog( ViewContext on )
 	{
 		this.InitializeComponent();
-		valueEditor.ObstacleRecordType();
+		valueEditor.RefreshListValues();
 		context = on;
 		this.LoadSettings();
 	}
@@ -38,8 +38,8 @@ public class WeekStartDialog : Form
 
 	protected void LoadSettings()
 	{
-		optionCheckEditor.Checked = context.a().a().a();
-		valueEditor.b(context.a().a().a());
+		optionCheckEditor.Checked = context.Options.TimeWindow.IsWindowActive;
+		valueEditor.SetTime(context.Options.TimeWindow.StartTime);
 		mondayRadio.Checked = false;
 		tuesdayRadio.Checked = false;
 		this.wednesdayRadio.Checked = false;
@@ -47,7 +47,7 @@ public class WeekStartDialog : Form
 		this.fridayRadio.Checked = false;
 		this.saturdayRadio.Checked = false;
 		sundayRadio.Checked = false;
-		switch(context.a().a().a())
+		switch(context.Options.TimeWindow.StartDay)
 		{
 			case System.DayOfWeek.Monday:
 				mondayRadio.Checked = true;
@@ -82,36 +82,36 @@ public class WeekStartDialog : Form
 
 	protected void SaveSettings()
 	{
-		context.a().a().a(optionCheckEditor.Checked);
-		context.a().a().a(valueEditor.c());
-		context.a().a().a(DayOfWeek.Sunday);  
+		context.Options.TimeWindow.IsWindowActive = optionCheckEditor.Checked;
+		context.Options.TimeWindow.StartTime = valueEditor.GetTime();
+		context.Options.TimeWindow.StartDay = DayOfWeek.Sunday;  
 		if (mondayRadio.Checked)
 		{
-			context.a().a().a(DayOfWeek.Monday);  
+			context.Options.TimeWindow.StartDay = DayOfWeek.Monday;  
 		}
 		else if (tuesdayRadio.Checked)
 		{
-			context.a().a().a(DayOfWeek.Tuesday);  
+			context.Options.TimeWindow.StartDay = DayOfWeek.Tuesday;  
 		}
 		else if (this.wednesdayRadio.Checked)
 		{
-			context.a().a().a(DayOfWeek.Wednesday);  
+			context.Options.TimeWindow.StartDay = DayOfWeek.Wednesday;  
 		}
 		else if (this.thursdayRadio.Checked)
 		{
-			context.a().a().a(DayOfWeek.Thursday);  
+			context.Options.TimeWindow.StartDay = DayOfWeek.Thursday;  
 		}
 		else if (this.fridayRadio.Checked)
 		{
-			context.a().a().a(DayOfWeek.Friday);  
+			context.Options.TimeWindow.StartDay = DayOfWeek.Friday;  
 		}
 		else if (this.saturdayRadio.Checked)
 		{
-			context.a().a().a(DayOfWeek.Saturday);  
+			context.Options.TimeWindow.StartDay = DayOfWeek.Saturday;  
 		}
 		else if (sundayRadio.Checked)
 		{
-			context.a().a().a(DayOfWeek.Sunday);  
+			context.Options.TimeWindow.StartDay = DayOfWeek.Sunday;  
 		}
 	}
 	
@@ -129,7 +129,7 @@ public class WeekStartDialog : Form
 		this.optionCheckEditor = new UltraCheckEditor();
 		this.descriptionLabel = new Label();
 		this.valueLabel = new Label();
-		this.valueEditor = new Obstacle();
+		this.valueEditor = new TimeComboEditor();
 		this.weekStartLabel = new Label();
 		this.sundayRadio = new RadioButton();
 		this.mondayRadio = new RadioButton();

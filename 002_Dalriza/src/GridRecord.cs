@@ -177,6 +177,12 @@ public abstract class GridRecord
 		}
 	}
 
+	/// <summary>True while a batch of field changes (BeginRecordDataUpdate) is open.</summary>
+	public bool IsInRecordDataUpdate()
+	{
+		return updateDepth > 0;
+	}
+
 	public virtual ExpansionBatch DeleteRecord(bool undeletable, bool force)
 	{
 		return null;

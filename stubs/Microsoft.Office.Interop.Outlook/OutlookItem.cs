@@ -140,7 +140,26 @@ namespace Microsoft.Office.Interop.Outlook
 
     public class MailItem : OutlookItem
     {
-        internal MailItem(MAPIFolder folder) : base(folder) { }
+        internal MailItem(MAPIFolder folder) : base(folder)
+        {
+            SenderName = To = string.Empty;
+            MessageClass = "IPM.Note";
+            FlagDueBy = NoDate;
+        }
+
+        /// <summary>The date the store keeps for "no date".</summary>
+        internal static readonly DateTime NoDate = new DateTime(4501, 1, 1);
+
+        public string SenderName { get; set; }
+
+        /// <summary>The recipients' names, separated by "; ".</summary>
+        public string To { get; set; }
+
+        /// <summary>"IPM.Note" for a plain mail; "IPM.Note.&lt;form&gt;" for a mail of a custom form.</summary>
+        public string MessageClass { get; set; }
+
+        /// <summary>The follow-up flag's due date; NoDate when the mail has none.</summary>
+        public DateTime FlagDueBy { get; set; }
 
         /// <summary>Moves the mail to another folder and returns it.</summary>
         public MailItem Move(MAPIFolder DestFldr)
