@@ -216,7 +216,7 @@ public partial class ResultGridForm : ResultAreaForm.ResultAreaPage
     return true;
   }
 
-  protected override void GetRecordCellAppearancePriorityInfo(RecordEditForm record, long columnIndex, ref int priority, ref bool indeterminatePriority, ref bool lowestPriority, ref bool highestPriority)
+  protected override void GetRecordCellAppearancePriorityInfo(RecordBase record, long columnIndex, ref int priority, ref bool indeterminatePriority, ref bool lowestPriority, ref bool highestPriority)
   {
     var wish = record as ResultAreaWish;
 
@@ -312,7 +312,7 @@ public partial class ResultGridSecondaryForm : ResultAreaForm.ResultAreaPage
     return true;
   }
 
-  protected override void GetRecordCellAppearancePriorityInfo(RecordEditForm record, long columnIndex, ref int priority, ref bool indeterminatePriority, ref bool lowestPriority, ref bool highestPriority)
+  protected override void GetRecordCellAppearancePriorityInfo(RecordBase record, long columnIndex, ref int priority, ref bool indeterminatePriority, ref bool lowestPriority, ref bool highestPriority)
   {
     var wish = record as ResultAreaWish;
 
@@ -413,5 +413,148 @@ public class WishesQuaternaryForm : WishesFormBase
     {
       return GetRecordTypeCode().GetWantAndHaveFilter();
     }
+  }
+}
+
+// The designer parts of the wizard's pages: the controls their code uses.
+public partial class WishesFormBase
+{
+  private System.ComponentModel.Container ownedComponents;
+  private Infragistics.Win.UltraWinEditors.UltraComboEditor resultList;
+  private Label descriptionLabel;
+  private ActionTrackingBase questionControl;
+  private NoteItemView wishGrid;
+
+  private void InitializeComponent()
+  {
+    resultList = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
+    descriptionLabel = new Label();
+    questionControl = new ActionTrackingBase();
+    wishGrid = new NoteItemView();
+    SuspendLayout();
+
+    resultList.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+    resultList.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
+    resultList.Location = new System.Drawing.Point(8, 8);
+    resultList.Name = "resultList";
+    resultList.Size = new System.Drawing.Size(456, 21);
+    resultList.TabIndex = 0;
+    resultList.SelectedValueChanged += new System.EventHandler(ResultList_SelectedValueChanged);
+
+    descriptionLabel.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+    descriptionLabel.Location = new System.Drawing.Point(8, 36);
+    descriptionLabel.Name = "descriptionLabel";
+    descriptionLabel.Size = new System.Drawing.Size(456, 48);
+    descriptionLabel.TabIndex = 1;
+
+    questionControl.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+    questionControl.Location = new System.Drawing.Point(8, 92);
+    questionControl.Multiline = true;
+    questionControl.Name = "questionControl";
+    questionControl.ReadOnly = true;
+    questionControl.ScrollBars = ScrollBars.Vertical;
+    questionControl.Size = new System.Drawing.Size(456, 64);
+    questionControl.TabIndex = 2;
+    questionControl.TabStop = false;
+
+    wishGrid.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+    wishGrid.Location = new System.Drawing.Point(8, 164);
+    wishGrid.Name = "wishGrid";
+    wishGrid.Size = new System.Drawing.Size(456, 188);
+    wishGrid.TabIndex = 3;
+
+    Controls.Add(wishGrid);
+    Controls.Add(questionControl);
+    Controls.Add(descriptionLabel);
+    Controls.Add(resultList);
+    Name = "WishesFormBase";
+    Size = new System.Drawing.Size(472, 360);
+    ResumeLayout(false);
+  }
+}
+
+public partial class ResultGridForm
+{
+  private System.ComponentModel.Container ownedComponents;
+  private Infragistics.Win.UltraWinEditors.UltraComboEditor resultList;
+  private Label descriptionLabel;
+  private NoteItemView resultGrid;
+
+  private void InitializeComponent()
+  {
+    resultList = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
+    descriptionLabel = new Label();
+    resultGrid = new NoteItemView();
+    SuspendLayout();
+
+    resultList.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+    resultList.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
+    resultList.Location = new System.Drawing.Point(8, 8);
+    resultList.Name = "resultList";
+    resultList.Size = new System.Drawing.Size(456, 21);
+    resultList.TabIndex = 0;
+    resultList.SelectedValueChanged += new System.EventHandler(ResultList_SelectedValueChanged);
+
+    descriptionLabel.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+    descriptionLabel.Location = new System.Drawing.Point(8, 36);
+    descriptionLabel.Name = "descriptionLabel";
+    descriptionLabel.Size = new System.Drawing.Size(456, 48);
+    descriptionLabel.TabIndex = 1;
+
+    resultGrid.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+    resultGrid.Location = new System.Drawing.Point(8, 92);
+    resultGrid.Name = "resultGrid";
+    resultGrid.Size = new System.Drawing.Size(456, 244);
+    resultGrid.TabIndex = 2;
+
+    Controls.Add(resultGrid);
+    Controls.Add(descriptionLabel);
+    Controls.Add(resultList);
+    Name = "ResultGridForm";
+    Size = new System.Drawing.Size(472, 344);
+    ResumeLayout(false);
+  }
+}
+
+public partial class ResultGridSecondaryForm
+{
+  private System.ComponentModel.Container ownedComponents;
+  private Infragistics.Win.UltraWinEditors.UltraComboEditor resultList;
+  private Label descriptionLabel;
+  private NoteItemView resultGrid;
+
+  private void InitializeComponent()
+  {
+    resultList = new Infragistics.Win.UltraWinEditors.UltraComboEditor();
+    descriptionLabel = new Label();
+    resultGrid = new NoteItemView();
+    SuspendLayout();
+
+    resultList.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+    resultList.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
+    resultList.Location = new System.Drawing.Point(8, 8);
+    resultList.Name = "resultList";
+    resultList.Size = new System.Drawing.Size(472, 21);
+    resultList.TabIndex = 0;
+    resultList.SelectedValueChanged += new System.EventHandler(ResultList_SelectedValueChanged);
+
+    descriptionLabel.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+    descriptionLabel.Location = new System.Drawing.Point(8, 36);
+    descriptionLabel.Name = "descriptionLabel";
+    descriptionLabel.Size = new System.Drawing.Size(472, 48);
+    descriptionLabel.TabIndex = 1;
+
+    resultGrid.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+    resultGrid.Location = new System.Drawing.Point(8, 92);
+    resultGrid.Name = "resultGrid";
+    resultGrid.Size = new System.Drawing.Size(472, 244);
+    resultGrid.TabIndex = 2;
+
+    Controls.Add(resultGrid);
+    Controls.Add(descriptionLabel);
+    Controls.Add(resultList);
+    Name = "ResultGridSecondaryForm";
+    Size = new System.Drawing.Size(488, 344);
+    ResumeLayout(false);
   }
 }

@@ -163,11 +163,11 @@ public class GoalSelectionPage : DateRangeForm.InformationFormHost
     {
         this.m_labelGoalsHeading = new System.Windows.Forms.Label();
         this.m_labelGoalName = new System.Windows.Forms.Label();
-        this.m_textGoalName = new TrackingRecord();
+        this.m_textGoalName = new ActionTrackingBase();
         this.m_labelGoalDescription = new System.Windows.Forms.Label();
-        this.m_textGoalDescription = new TrackingRecord();
+        this.m_textGoalDescription = new ActionTrackingBase();
         this.m_labelNotes = new System.Windows.Forms.Label();
-        this.m_textNotes = new TrackingRecord();
+        this.m_textNotes = new ActionTrackingBase();
         this.m_buttonGoToRelatedGoal = new Infragistics.Win.Misc.UltraButton();
         this.m_wingGoalGrid = new NoteItemView();
         this.m_labelAddReplaceInstructions = new System.Windows.Forms.Label();
@@ -178,7 +178,7 @@ public class GoalSelectionPage : DateRangeForm.InformationFormHost
         this.m_labelTimePeriod = new System.Windows.Forms.Label();
         this.m_textTimePeriod = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
         this.m_checkAutomatic = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
-        this.m_labelHint = new TrackingRecord();
+        this.m_labelHint = new ActionTrackingBase();
         ((System.ComponentModel.ISupportInitialize)(this.m_textGoalName)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.m_textGoalDescription)).BeginInit();
         ((System.ComponentModel.ISupportInitialize)(this.m_textNotes)).BeginInit();
@@ -476,12 +476,12 @@ as a step to the VC task.";
     private System.ComponentModel.Container   m_resources       = null;
    
     private System.Windows.Forms.Label m_labelGoalsHeading;
-    protected TrackingRecord m_textGoalName;
+    protected ActionTrackingBase m_textGoalName;
     private System.Windows.Forms.Label m_labelGoalName;
     private System.Windows.Forms.Label m_labelGoalDescription;
-    protected TrackingRecord m_textGoalDescription;
+    protected ActionTrackingBase m_textGoalDescription;
     private System.Windows.Forms.Label m_labelNotes;
-    protected TrackingRecord m_textNotes;
+    protected ActionTrackingBase m_textNotes;
     private Infragistics.Win.Misc.UltraButton m_buttonGoToRelatedGoal;
     private System.Windows.Forms.Label m_labelAddReplaceInstructions;
     private NoteItemView m_wingGoalGrid;
@@ -494,7 +494,7 @@ as a step to the VC task.";
     private System.Windows.Forms.Label m_labelTimePeriod;
     private Infragistics.Win.UltraWinEditors.UltraTextEditor m_textTimePeriod;
     private UltraCheckEditor m_checkAutomatic;
-    private TrackingRecord m_labelHint;
+    private ActionTrackingBase m_labelHint;
 
     #endregion Data members
 }

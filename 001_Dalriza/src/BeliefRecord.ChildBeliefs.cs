@@ -18,7 +18,7 @@ public partial class BeliefRecord
 		public override RecordSelectCriteria GetSelectCriteria()
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-			criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u0018?63?<\u0013>"), RecordFilterOperator.Equal, this.owner.BeliefId);
+			criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u0018?63?<\u0013>"), RecordFilterOperator.Equal, this.owner.RecordId);
 			return criteria;
 		}
 

@@ -28,27 +28,27 @@ using System.Windows.Forms;
             this.HatchStyleText = source.HatchStyleText;
         }
 
-        public virtual void ToLabelSampler(ProjectGoal rSampler)
+        public virtual void ToLabelSampler(HatchPreviewControl rSampler)
         {
-            rSampler.setForeColor(ForeColor);
+            rSampler.SetForeColor(ForeColor);
             rSampler.SetUseBaseValues(IsHatch);
-            rSampler.setBackColor(BackColor);
-            rSampler.setHatchStyle(base.HatchStyle);
+            rSampler.SetBackColor(BackColor);
+            rSampler.SetHatchStyle(base.HatchStyle);
         }
 
-        public virtual void FromLabelSampler(ProjectGoal rSampler)
+        public virtual void FromLabelSampler(HatchPreviewControl rSampler)
         {
-            ForeColor = rSampler.RecordTypeId();
-            IsHatch = rSampler.getIsHatch();
-            BackColor = rSampler.AlwaysEditable();
-            HatchStyle = rSampler.getHatchStyle();
+            ForeColor = rSampler.GetForeColor();
+            IsHatch = rSampler.GetIsHatch();
+            BackColor = rSampler.GetBackColor();
+            HatchStyle = rSampler.GetHatchStyle();
         }
 
-        public virtual void FromLabelPickerEntry(GoalRecord rEntry) {
-          ForeColor      = rEntry.ForeColor;
-          IsHatch        = rEntry.IsHatch;
-          BackColor      = rEntry.BackColor;            
-          HatchStyle     = rEntry.HatchStyle;
+        public virtual void FromLabelPickerEntry(HatchPreviewControl rEntry) {
+          ForeColor      = rEntry.GetForeColor();
+          IsHatch        = rEntry.GetIsHatch();
+          BackColor      = rEntry.GetBackColor();            
+          HatchStyle     = rEntry.GetHatchStyle();
         }
         
         public virtual void AddToLabelPicker(LabelComboEditor rSampler, string sText, object oTag)

@@ -90,7 +90,7 @@ public partial class Contact
 
 	static public ArrayList SelectContacts( DataSetBase database, RecordSelectCriteria selectCriteria )
 	{
-		return database.Tables.Contact.SelectBase( selectCriteria );
+		return database.TableOf(DataSetBase.RecordType.ContactsTable).SelectBase( selectCriteria );
 	}
 
 	static public object GetValueOrNull( DataRow resultRow )
@@ -124,21 +124,21 @@ public partial class Contact
 			// ProjectResource.Contact Foreign Key Resolution
 			selector = new RecordSelectCriteria( true );
 			selector.AddFilter( StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
-			foreach( ProjectResource currentProjectResource in masterDatabase.Tables.ProjectResource.SelectBase( selector ) )
+			foreach( ProjectResource currentProjectResource in masterDatabase.TableOf(DataSetBase.RecordType.WorkResourcesTable).SelectBase( selector ) )
 			{
-				ProjectResource Copy_currentProjectResource = (ProjectResource) SelectByPrimaryKey_Existing( currentProjectResource, StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), equivalences );
+				ProjectResource Copy_currentProjectResource = (ProjectResource) CopyDeep( currentProjectResource, StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), equivalences );
 				if( null != Copy_currentProjectResource )
 				{
-					Copy_currentProjectResource.Contact = copy;
+					Copy_currentProjectResource[ StringDecoder.DecodeString( "\u001954.;9.\u0013>" ) ] = copy.RecordId;
 				}
 			}
 
 			// Contact.MasterParentContact Foreign Key Resolution
 			selector = new RecordSelectCriteria( true );
 			selector.AddFilter( StringDecoder.DecodeString( "\n;(?4.\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
-			foreach( PersonContact currentChildContact in masterDatabase.Tables.Contact.SelectBase( selector ) )
+			foreach( PersonContact currentChildContact in masterDatabase.TableOf(DataSetBase.RecordType.ContactsTable).SelectBase( selector ) )
 			{
-				PersonContact Copy_currentChildContact = (PersonContact) SelectByPrimaryKey_Existing( currentChildContact, StringDecoder.DecodeString( "\n;(?4.\u001954.;9.\u0013>" ), equivalences );
+				PersonContact Copy_currentChildContact = (PersonContact) CopyDeep( currentChildContact, StringDecoder.DecodeString( "\n;(?4.\u001954.;9.\u0013>" ), equivalences );
 				if( null != Copy_currentChildContact )
 				{
 					Copy_currentChildContact.MasterParentContact = copy;
@@ -148,45 +148,45 @@ public partial class Contact
 			// ContactAddress.Contact Foreign Key Resolution
 			selector = new RecordSelectCriteria( true );
 			selector.AddFilter( StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
-			foreach( Address currentContactAddress in masterDatabase.Tables.ContactAddress.SelectBase( selector ) )
+			foreach( Address currentContactAddress in masterDatabase.TableOf(DataSetBase.RecordType.ContactAddressTable).SelectBase( selector ) )
 			{
-				Address Copy_currentContactAddress = (Address) SelectByPrimaryKey_Existing( currentContactAddress, StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), equivalences );
+				Address Copy_currentContactAddress = (Address) CopyDeep( currentContactAddress, StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), equivalences );
 				if( null != Copy_currentContactAddress )
 				{
-					Copy_currentContactAddress.Contact = copy;
+					Copy_currentContactAddress[ StringDecoder.DecodeString( "\u001954.;9.\u0013>" ) ] = copy.RecordId;
 				}
 			}
 
 			// ContactEmail.Contact Foreign Key Resolution
 			selector = new RecordSelectCriteria( true );
 			selector.AddFilter( StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
-			foreach( EmailRecord currentContactEmail in masterDatabase.Tables.ContactEmail.SelectBase( selector ) )
+			foreach( EmailRecord currentContactEmail in masterDatabase.TableOf(DataSetBase.RecordType.ContactEmailTable).SelectBase( selector ) )
 			{
-				EmailRecord Copy_currentContactEmail = (EmailRecord) SelectByPrimaryKey_Existing( currentContactEmail, StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), equivalences );
+				EmailRecord Copy_currentContactEmail = (EmailRecord) CopyDeep( currentContactEmail, StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), equivalences );
 				if( null != Copy_currentContactEmail )
 				{
-					Copy_currentContactEmail.Contact = copy;
+					Copy_currentContactEmail[ StringDecoder.DecodeString( "\u001954.;9.\u0013>" ) ] = copy.RecordId;
 				}
 			}
 
 			// ContactPhone.Contact Foreign Key Resolution
 			selector = new RecordSelectCriteria( true );
 			selector.AddFilter( StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
-			foreach( Phone currentContactPhone in masterDatabase.Tables.ContactPhone.SelectBase( selector ) )
+			foreach( Phone currentContactPhone in masterDatabase.TableOf(DataSetBase.RecordType.ContactPhonesTable).SelectBase( selector ) )
 			{
-				Phone Copy_currentContactPhone = (Phone) SelectByPrimaryKey_Existing( currentContactPhone, StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), equivalences );
+				Phone Copy_currentContactPhone = (Phone) CopyDeep( currentContactPhone, StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), equivalences );
 				if( null != Copy_currentContactPhone )
 				{
-					Copy_currentContactPhone.Contact = copy;
+					Copy_currentContactPhone[ StringDecoder.DecodeString( "\u001954.;9.\u0013>" ) ] = copy.RecordId;
 				}
 			}
 
 			// ContactWeb.Contact Foreign Key Resolution
 			selector = new RecordSelectCriteria( true );
 			selector.AddFilter( StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
-			foreach( WebAddress currentContactWeb in masterDatabase.Tables.ContactWeb.SelectBase( selector ) )
+			foreach( WebAddress currentContactWeb in masterDatabase.TableOf(DataSetBase.RecordType.ContactWebTable).SelectBase( selector ) )
 			{
-				WebAddress Copy_currentContactWeb = (WebAddress) SelectByPrimaryKey_Existing( currentContactWeb, StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), equivalences );
+				WebAddress Copy_currentContactWeb = (WebAddress) CopyDeep( currentContactWeb, StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), equivalences );
 				if( null != Copy_currentContactWeb )
 				{
 					Copy_currentContactWeb.Contact = copy;
@@ -196,33 +196,33 @@ public partial class Contact
 			// ContactDate.Contact Foreign Key Resolution
 			selector = new RecordSelectCriteria( true );
 			selector.AddFilter( StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
-			foreach( DateRecordItem currentContactDate in masterDatabase.Tables.ContactDate.SelectBase( selector ) )
+			foreach( DateRecordItem currentContactDate in masterDatabase.TableOf(DataSetBase.RecordType.ContactImportantDatesTable).SelectBase( selector ) )
 			{
-				DateRecordItem Copy_currentContactDate = (DateRecordItem) SelectByPrimaryKey_Existing( currentContactDate, StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), equivalences );
+				DateRecordItem Copy_currentContactDate = (DateRecordItem) CopyDeep( currentContactDate, StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), equivalences );
 				if( null != Copy_currentContactDate )
 				{
-					Copy_currentContactDate.Contact = copy;
+					Copy_currentContactDate[ StringDecoder.DecodeString( "\u001954.;9.\u0013>" ) ] = copy.RecordId;
 				}
 			}
 
 			// DiscussionItem.Contact Foreign Key Resolution
 			selector = new RecordSelectCriteria( true );
 			selector.AddFilter( StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
-			foreach( ContactDiscussionRecord currentDiscussionItem in masterDatabase.Tables.DiscussionItem.SelectBase( selector ) )
+			foreach( ContactDiscussion currentDiscussionItem in masterDatabase.TableOf(DataSetBase.RecordType.ContactDiscussionsTable).SelectBase( selector ) )
 			{
-				ContactDiscussionRecord Copy_currentDiscussionItem = (ContactDiscussionRecord) SelectByPrimaryKey_Existing( currentDiscussionItem, StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), equivalences );
+				ContactDiscussion Copy_currentDiscussionItem = (ContactDiscussion) CopyDeep( currentDiscussionItem, StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), equivalences );
 				if( null != Copy_currentDiscussionItem )
 				{
-					Copy_currentDiscussionItem.Contact = copy;
+					Copy_currentDiscussionItem[ StringDecoder.DecodeString( "\u001954.;9.\u0013>" ) ] = copy.RecordId;
 				}
 			}
 
 			// ContactHistoryEntry.Contact Foreign Key Resolution
 			selector = new RecordSelectCriteria( true );
 			selector.AddFilter( StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
-			foreach( HistoryEntry currentContactHistoryEntry in masterDatabase.Tables.ContactHistoryEntry.SelectBase( selector ) )
+			foreach( HistoryEntry currentContactHistoryEntry in masterDatabase.TableOf(DataSetBase.RecordType.ContactHistoryTable).SelectBase( selector ) )
 			{
-				HistoryEntry Copy_currentContactHistoryEntry = (HistoryEntry) SelectByPrimaryKey_Existing( currentContactHistoryEntry, StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), equivalences );
+				HistoryEntry Copy_currentContactHistoryEntry = (HistoryEntry) CopyDeep( currentContactHistoryEntry, StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), equivalences );
 				if( null != Copy_currentContactHistoryEntry )
 				{
 					Copy_currentContactHistoryEntry.Contact = copy;
@@ -241,85 +241,85 @@ public partial class Contact
 		PlannerDatabase masterDatabase = Database;
 		if( masterDatabase != null )
 		{
-			if( ( deepSearchRequest.ContinueSearch ) && masterDatabase.IsNotTopSearchableTable( masterDatabase.Tables.ProjectResource ) )
+			if( ( deepSearchRequest.ContinueSearch ) && masterDatabase.IsNotTopSearchableTable( masterDatabase.TableOf(DataSetBase.RecordType.WorkResourcesTable) ) )
 			{
 				RecordSelectCriteria selector;
 
 				selector = new RecordSelectCriteria( true );
 				selector.AddFilter( StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
-				masterDatabase.Tables.ProjectResource.Search( selector, deepSearchRequest, keywords, this, contextObject, activeObject );
+				masterDatabase.TableOf(DataSetBase.RecordType.WorkResourcesTable).Search( selector, deepSearchRequest, keywords, this, contextObject, activeObject );
 			}
 
-			if( ( deepSearchRequest.ContinueSearch ) && masterDatabase.IsNotTopSearchableTable( masterDatabase.Tables.Contact ) )
+			if( ( deepSearchRequest.ContinueSearch ) && masterDatabase.IsNotTopSearchableTable( masterDatabase.TableOf(DataSetBase.RecordType.ContactsTable) ) )
 			{
 				RecordSelectCriteria selector;
 
 				selector = new RecordSelectCriteria( true );
 				selector.AddFilter( StringDecoder.DecodeString( "\n;(?4.\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
-				masterDatabase.Tables.Contact.Search( selector, deepSearchRequest, keywords, this, contextObject, activeObject );
+				masterDatabase.TableOf(DataSetBase.RecordType.ContactsTable).Search( selector, deepSearchRequest, keywords, this, contextObject, activeObject );
 			}
 
-			if( ( deepSearchRequest.ContinueSearch ) && masterDatabase.IsNotTopSearchableTable( masterDatabase.Tables.ContactAddress ) )
+			if( ( deepSearchRequest.ContinueSearch ) && masterDatabase.IsNotTopSearchableTable( masterDatabase.TableOf(DataSetBase.RecordType.ContactAddressTable) ) )
 			{
 				RecordSelectCriteria selector;
 
 				selector = new RecordSelectCriteria( true );
 				selector.AddFilter( StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
-				masterDatabase.Tables.ContactAddress.Search( selector, deepSearchRequest, keywords, this, contextObject, activeObject );
+				masterDatabase.TableOf(DataSetBase.RecordType.ContactAddressTable).Search( selector, deepSearchRequest, keywords, this, contextObject, activeObject );
 			}
 
-			if( ( deepSearchRequest.ContinueSearch ) && masterDatabase.IsNotTopSearchableTable( masterDatabase.Tables.ContactEmail ) )
+			if( ( deepSearchRequest.ContinueSearch ) && masterDatabase.IsNotTopSearchableTable( masterDatabase.TableOf(DataSetBase.RecordType.ContactEmailTable) ) )
 			{
 				RecordSelectCriteria selector;
 
 				selector = new RecordSelectCriteria( true );
 				selector.AddFilter( StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
-				masterDatabase.Tables.ContactEmail.Search( selector, deepSearchRequest, keywords, this, contextObject, activeObject );
+				masterDatabase.TableOf(DataSetBase.RecordType.ContactEmailTable).Search( selector, deepSearchRequest, keywords, this, contextObject, activeObject );
 			}
 
-			if( ( deepSearchRequest.ContinueSearch ) && masterDatabase.IsNotTopSearchableTable( masterDatabase.Tables.ContactPhone ) )
+			if( ( deepSearchRequest.ContinueSearch ) && masterDatabase.IsNotTopSearchableTable( masterDatabase.TableOf(DataSetBase.RecordType.ContactPhonesTable) ) )
 			{
 				RecordSelectCriteria selector;
 
 				selector = new RecordSelectCriteria( true );
 				selector.AddFilter( StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
-				masterDatabase.Tables.ContactPhone.Search( selector, deepSearchRequest, keywords, this, contextObject, activeObject );
+				masterDatabase.TableOf(DataSetBase.RecordType.ContactPhonesTable).Search( selector, deepSearchRequest, keywords, this, contextObject, activeObject );
 			}
 
-			if( ( deepSearchRequest.ContinueSearch ) && masterDatabase.IsNotTopSearchableTable( masterDatabase.Tables.ContactWeb ) )
+			if( ( deepSearchRequest.ContinueSearch ) && masterDatabase.IsNotTopSearchableTable( masterDatabase.TableOf(DataSetBase.RecordType.ContactWebTable) ) )
 			{
 				RecordSelectCriteria selector;
 
 				selector = new RecordSelectCriteria( true );
 				selector.AddFilter( StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
-				masterDatabase.Tables.ContactWeb.Search( selector, deepSearchRequest, keywords, this, contextObject, activeObject );
+				masterDatabase.TableOf(DataSetBase.RecordType.ContactWebTable).Search( selector, deepSearchRequest, keywords, this, contextObject, activeObject );
 			}
 
-			if( ( deepSearchRequest.ContinueSearch ) && masterDatabase.IsNotTopSearchableTable( masterDatabase.Tables.ContactDate ) )
+			if( ( deepSearchRequest.ContinueSearch ) && masterDatabase.IsNotTopSearchableTable( masterDatabase.TableOf(DataSetBase.RecordType.ContactImportantDatesTable) ) )
 			{
 				RecordSelectCriteria selector;
 
 				selector = new RecordSelectCriteria( true );
 				selector.AddFilter( StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
-				masterDatabase.Tables.ContactDate.Search( selector, deepSearchRequest, keywords, this, contextObject, activeObject );
+				masterDatabase.TableOf(DataSetBase.RecordType.ContactImportantDatesTable).Search( selector, deepSearchRequest, keywords, this, contextObject, activeObject );
 			}
 
-			if( ( deepSearchRequest.ContinueSearch ) && masterDatabase.IsNotTopSearchableTable( masterDatabase.Tables.DiscussionItem ) )
+			if( ( deepSearchRequest.ContinueSearch ) && masterDatabase.IsNotTopSearchableTable( masterDatabase.TableOf(DataSetBase.RecordType.ContactDiscussionsTable) ) )
 			{
 				RecordSelectCriteria selector;
 
 				selector = new RecordSelectCriteria( true );
 				selector.AddFilter( StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
-				masterDatabase.Tables.DiscussionItem.Search( selector, deepSearchRequest, keywords, this, contextObject, activeObject );
+				masterDatabase.TableOf(DataSetBase.RecordType.ContactDiscussionsTable).Search( selector, deepSearchRequest, keywords, this, contextObject, activeObject );
 			}
 
-			if( ( deepSearchRequest.ContinueSearch ) && masterDatabase.IsNotTopSearchableTable( masterDatabase.Tables.ContactHistoryEntry ) )
+			if( ( deepSearchRequest.ContinueSearch ) && masterDatabase.IsNotTopSearchableTable( masterDatabase.TableOf(DataSetBase.RecordType.ContactHistoryTable) ) )
 			{
 				RecordSelectCriteria selector;
 
 				selector = new RecordSelectCriteria( true );
 				selector.AddFilter( StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
-				masterDatabase.Tables.ContactHistoryEntry.Search( selector, deepSearchRequest, keywords, this, contextObject, activeObject );
+				masterDatabase.TableOf(DataSetBase.RecordType.ContactHistoryTable).Search( selector, deepSearchRequest, keywords, this, contextObject, activeObject );
 			}
 		}
 	}

@@ -1,4 +1,7 @@
 using Dalriza.Achieve.CRM;
+using System.ComponentModel;
+using System.Text;
+using Dalriza.Record;
 
 [
 ColumnName("FirstName"), 
@@ -63,11 +66,139 @@ public partial class Contact : ContactBase, IInformationFormHost
 	#endregion
 
 
+	/// <summary>
+	/// Only the first phone of the given type is updated. If there is none, a new one is added only
+	/// when the number is not null, so an empty number never creates a row.
+	/// </summary>
+	public void SetPhoneNumber(PhoneType phoneType, string number)
+	{
+		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
+		criteria.AddFilter(StringDecoder.DecodeString("\u000E#*?"), StringDecoder.DecodeString("g"), (int)phoneType);
+
+		Phone[] phones = PhoneNumbers.GetItems(criteria);
+
+		if (phones.Length > 0)
+		{
+			// An existing phone is overwritten even with an empty number; it is never removed.
+			phones[0].Text = number;
+		}
+		else
+		{
+			if (!ResourceAssociation.IsNull(number))
+			{
+				Phone phone = new Phone(Database);
+				phone.Name = ResourceAvailability.ValueOf(phoneType);
+				phone.Type = phoneType;
+				phone.Text = number;
+				PhoneNumbers.AddItem(phone);
+			}
+		}
+	}
+
+	//
+	// FullName
+	//
+	[ExtendedProperty]
+	[Browsable(true)]		
+	[ReadOnly(false)]
+	[Category("Data")]		
+	[Description("The full name of the contact.")]
+	public virtual string FullName
+	{
+		// Non-empty parts are joined with spaces, for example "Dr John Smith Jr". A trailing space
+		// remains when Suffix is empty, as in "John Smith ".
+		get
+		{
+			StringBuilder fullName = new StringBuilder();
+			if (Title.Length > 0)
+			{
+				fullName.Append(Title); 
+				fullName.Append(" ");
+			}					
+				
+			if (FirstName.Length > 0)
+			{					
+				fullName.Append(FirstName);
+				fullName.Append(" ");
+			}
+				
+			if (MiddleName.Length > 0)
+			{
+				fullName.Append(MiddleName);
+				fullName.Append(" ");
+			}
+
+			if (LastName.Length > 0)
+			{
+				fullName.Append(LastName);
+				fullName.Append(" ");
+			}
+		
+			if (Suffix.Length > 0)
+			{
+				fullName.Append(Suffix);
+			}
+
+			return fullName.ToString();
+		
+		}
+	}
+
+	//
+	// FullNameLastFirst
+	//		
+	
+	[ExtendedProperty]
+	[Browsable(true)]		
+	[ReadOnly(false)]
+	[Category("Data")]		
+	[Description("The full name of the contact.")]
+	public virtual string FullNameLastFirst
+	{
+		get
+		{
+			StringBuilder fullName = new StringBuilder();
+
+			if (LastName.Length > 0)
+			{
+				fullName.Append(LastName);
+			}
+		
+			if (Suffix.Length > 0)
+			{
+				fullName.Append(" ");
+				fullName.Append(Suffix);
+			}
+			// The comma is always written, so with only a first name "Ann" the result is ",  Ann".
+			fullName.Append(", ");
+
+			if (Title.Length > 0)
+			{
+				fullName.Append(" ");
+				fullName.Append(Title); 
+			}					
+				
+			if (FirstName.Length > 0)
+			{		
+				fullName.Append(" ");
+				fullName.Append(FirstName);
+			}
+				
+			if (MiddleName.Length > 0)
+			{
+				fullName.Append(" ");
+				fullName.Append(MiddleName);
+			}
+
+			return fullName.ToString();
+		}
+	}
+
 	#region Methods for retrieving phone numbers, addresses and web addresses
 	public string GetPhoneNumberText(Dalriza.Achieve.CRM.PhoneType state)
 	{
 		Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-		recordSelectCriteria.AddFilter(PhoneNumberProperties.p1_0_0_0_0.a0, Dalriza.Record.RecordFilterOperator.Equal, (int)state);
+		recordSelectCriteria.AddFilter(StringDecoder.DecodeString("\u000E#*?"), Dalriza.Record.RecordFilterOperator.Equal, (int)state);
 		System.Collections.ArrayList array = this.PhoneNumbers.Select(recordSelectCriteria);
 		if (array.Count > 0)
 		{
@@ -80,7 +211,7 @@ public partial class Contact : ContactBase, IInformationFormHost
 	public Phone GetPhoneNumber(Dalriza.Achieve.CRM.PhoneType state)
 	{
 		Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-		recordSelectCriteria.AddFilter(PhoneNumberProperties.p1_0_0_0_0.a0, Dalriza.Record.RecordFilterOperator.Equal, (int)state);
+		recordSelectCriteria.AddFilter(StringDecoder.DecodeString("\u000E#*?"), Dalriza.Record.RecordFilterOperator.Equal, (int)state);
 		System.Collections.ArrayList array = this.PhoneNumbers.Select(recordSelectCriteria);
 		if (array.Count > 0)
 		{
@@ -93,7 +224,7 @@ public partial class Contact : ContactBase, IInformationFormHost
 	public string GetAddressText(Dalriza.Achieve.CRM.AddressType state)
 	{
 		Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-		recordSelectCriteria.AddFilter(AddressProperties.p1_0_0_0_0.a0, Dalriza.Record.RecordFilterOperator.Equal, (int)state);
+		recordSelectCriteria.AddFilter(StringDecoder.DecodeString("\u000E#*?"), Dalriza.Record.RecordFilterOperator.Equal, (int)state);
 		System.Collections.ArrayList array = this.Addresses.Select(recordSelectCriteria);
 		if (array.Count > 0)
 		{
@@ -106,7 +237,7 @@ public partial class Contact : ContactBase, IInformationFormHost
 	public string GetWebAddressText(string webAddressType)
 	{
 		Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-		recordSelectCriteria.AddFilter(WebAddressProperties.kWebAddressType, Dalriza.Record.RecordFilterOperator.Equal, webAddressType);
+		recordSelectCriteria.AddFilter(StringDecoder.DecodeString("\u0014;7?"), Dalriza.Record.RecordFilterOperator.Equal, webAddressType);
 		System.Collections.ArrayList array = this.WebAddresses.Select(recordSelectCriteria);
 		if (array.Count > 0)
 		{
@@ -119,7 +250,7 @@ public partial class Contact : ContactBase, IInformationFormHost
 	public EmailRecord GetEmailAddress(Dalriza.Achieve.CRM.EmailType state)
 	{
 		Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
-		recordSelectCriteria.AddFilter(EmailAddressProperties.p1_0_0_0_0.a0, Dalriza.Record.RecordFilterOperator.Equal, (int)state);
+		recordSelectCriteria.AddFilter(StringDecoder.DecodeString("\u000E#*?"), Dalriza.Record.RecordFilterOperator.Equal, (int)state);
 		System.Collections.ArrayList array = this.EmailAddresses.Select(recordSelectCriteria);
 		if (array.Count > 0)
 		{
@@ -188,10 +319,10 @@ public partial class Contact : ContactBase, IInformationFormHost
 
 	public void SetRecurringImportantDate(System.DateTime value)
 	{
-		ImportantDate name = null;
-		foreach (ImportantDate ctdat in this.ImportantDates)
+		DateRecordItem name = null;
+		foreach (DateRecordItem ctdat in this.ImportantDates)
 		{
-			if (ctdat.Name.ToLower().Equals(TextFormatter.Format(ImportantDateProperties.p1_0_0_0_0.k0, ContactPropertiesStrings.kstrBusinessAnniversary).ToLower()))
+			if (ctdat.Name.ToLower().Equals(TextFormatter.Format(StringDecoder.DecodeString("\u001B\u0019\u0012\u001954.;9.\u0005\u001B443,?();(#"), StringDecoder.DecodeString("\u001B443,?();(#")).ToLower()))
 			{
 				name = ctdat;
 				break;
@@ -201,9 +332,9 @@ public partial class Contact : ContactBase, IInformationFormHost
 		{
 			if (name == null)
 			{
-				name = new ImportantDate(this.Database);
+				name = new DateRecordItem(this.Database);
 				name.ContactId = this.ContactId;
-				name.Name = TextFormatter.Format(ImportantDateProperties.p1_0_0_0_0.k0, ContactPropertiesStrings.kstrBusinessAnniversary);
+				name.Name = TextFormatter.Format(StringDecoder.DecodeString("\u001B\u0019\u0012\u001954.;9.\u0005\u001B443,?();(#"), StringDecoder.DecodeString("\u001B443,?();(#"));
 			}
 			name.IsRecurring = true;
 			name.Date = value;
@@ -212,7 +343,7 @@ public partial class Contact : ContactBase, IInformationFormHost
 		{
 			if (name != null)
 			{
-				((RecordBase)name).SetActive(false);
+				((RecordBase)name).DeleteRecord(false, false);
 			}
 		}
 	}
@@ -220,10 +351,10 @@ public partial class Contact : ContactBase, IInformationFormHost
 
 	public void SetSecondRecurringImportantDate(System.DateTime value)
 	{
-		ImportantDate name = null;
-		foreach (ImportantDate ctdat in this.ImportantDates)
+		DateRecordItem name = null;
+		foreach (DateRecordItem ctdat in this.ImportantDates)
 		{
-			if (ctdat.Name.ToLower().Equals(TextFormatter.Format(ImportantDateProperties.p1_0_0_0_0.k0, ContactPropertiesStrings.kstrBusinessBirthday).ToLower()))
+			if (ctdat.Name.ToLower().Equals(TextFormatter.Format("CRM.CompanyInfo.RecordTypeDisplayName", StringDecoder.DecodeString("\u00183(.2>;#")).ToLower()))
 			{
 				name = ctdat;
 				break;
@@ -233,9 +364,9 @@ public partial class Contact : ContactBase, IInformationFormHost
 		{
 			if (name == null)
 			{
-				name = new ImportantDate(this.Database);
+				name = new DateRecordItem(this.Database);
 				name.ContactId = this.ContactId;
-				name.Name = TextFormatter.Format(ImportantDateProperties.p1_0_0_0_0.k0, ContactPropertiesStrings.kstrBusinessBirthday);
+				name.Name = TextFormatter.Format("CRM.CompanyInfo.RecordTypeDisplayName", StringDecoder.DecodeString("\u00183(.2>;#"));
 			}
 			name.IsRecurring = true;
 			name.Date = value;
@@ -244,7 +375,7 @@ public partial class Contact : ContactBase, IInformationFormHost
 		{
 			if (name != null)
 			{
-				((RecordBase)name).SetActive(false);
+				((RecordBase)name).DeleteRecord(false, false);
 			}
 		}
 	}

@@ -28,7 +28,7 @@ public partial class Contact
 				PlannerDatabase database = Database;
 				if (parent == null && database != null)
 				{
-					parent = database.Tables.Contact.SelectByPrimaryKey(ParentId);
+					parent = (RecordBase)database.TableOf(DataSetBase.RecordType.ContactsTable)[ParentId];
 				}
 			}
 			return (PersonContact) parent;

@@ -48,7 +48,7 @@ public partial class ContactBase : RecordBase
 		}
 		else
 		{
-			throw new System.ArgumentException(strings.Text);
+			throw new System.ArgumentException(StringDecoder.DecodeString(""));
 		}
 	}
 
@@ -97,13 +97,13 @@ public partial class ContactBase : RecordBase
 
 	public static Contact LoadContact(DataSetBase db, System.Guid guid)
 	{
-		return db.Tables.Contact.GetRecord(guid);
+		return (Contact)db.TableOf(DataSetBase.RecordType.ContactsTable)[guid];
 	}
 
 
 	public static System.Collections.ArrayList LoadContacts(DataSetBase db, Dalriza.Record.RecordSelectCriteria crit)
 	{
-		return db.Tables.Contact.Select(crit);
+		return db.TableOf(DataSetBase.RecordType.ContactsTable).Select(crit);
 	}
 
 
@@ -159,19 +159,19 @@ public partial class ContactBase : RecordBase
 
 			crit = new Dalriza.Record.RecordSelectCriteria(true);
 			crit.AddFilter(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
-			foreach (Resource2 record in idb.Tables.WorkResourceIds.Select(crit))
+			foreach (Resource2 record in idb.TableOf(DataSetBase.RecordType.WorkResourcesTable).Select(crit))
 			{
 				Resource2 rc = (Resource2)base.CopyDeep(record, ContactProperties.kContactId, duplicateHash);
 				if (rc != null)
 				{
-					rc.Contact = c;
+					rc[ContactProperties.kContactId] = c.RecordId;
 				}
 			}
 
 			crit = new Dalriza.Record.RecordSelectCriteria(true);
 			crit.AddFilter(ContactProperties.kParentContactId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
 
-			foreach (Contact record in idb.Tables.Contact.Select(crit))
+			foreach (Contact record in idb.TableOf(DataSetBase.RecordType.ContactsTable).Select(crit))
 			{
 				Contact rc = (Contact)base.CopyDeep(record, ContactProperties.kParentContactId, duplicateHash);
 				if (rc != null)
@@ -182,40 +182,40 @@ public partial class ContactBase : RecordBase
 
 			crit = new Dalriza.Record.RecordSelectCriteria(true);
 			crit.AddFilter(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
-			foreach (Address record in idb.Tables.Address.Select(crit))
+			foreach (Address record in idb.TableOf(DataSetBase.RecordType.ContactAddressTable).Select(crit))
 			{
 				Address rc = (Address)base.CopyDeep(record, ContactProperties.kContactId, duplicateHash);
 				if (rc != null)
 				{
-					rc.Contact = c;
+					rc[ContactProperties.kContactId] = c.RecordId;
 				}
 			}
 
 			crit = new Dalriza.Record.RecordSelectCriteria(true);
 			crit.AddFilter(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
-			foreach (Email2 record in idb.Tables.EmailAddress.Select(crit))
+			foreach (EmailRecord record in idb.TableOf(DataSetBase.RecordType.ContactEmailTable).Select(crit))
 			{
-				Email2 rc = (Email2)base.CopyDeep(record, ContactProperties.kContactId, duplicateHash);
+				EmailRecord rc = (EmailRecord)base.CopyDeep(record, ContactProperties.kContactId, duplicateHash);
 				if (rc != null)
 				{
-					rc.Contact = c;
+					rc[ContactProperties.kContactId] = c.RecordId;
 				}
 			}
 
 			crit = new Dalriza.Record.RecordSelectCriteria(true);
 			crit.AddFilter(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
-			foreach (Phone record in idb.Tables.PhoneNumber.Select(crit))
+			foreach (Phone record in idb.TableOf(DataSetBase.RecordType.ContactPhonesTable).Select(crit))
 			{
 				Phone rc = (Phone)base.CopyDeep(record, ContactProperties.kContactId, duplicateHash);
 				if (rc != null)
 				{
-					rc.Contact = c;
+					rc[ContactProperties.kContactId] = c.RecordId;
 				}
 			}
 
 			crit = new Dalriza.Record.RecordSelectCriteria(true);
 			crit.AddFilter(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
-			foreach (WebAddress record in idb.Tables.WebAddress.Select(crit))
+			foreach (WebAddress record in idb.TableOf(DataSetBase.RecordType.ContactWebTable).Select(crit))
 			{
 				WebAddress rc = (WebAddress)base.CopyDeep(record, ContactProperties.kContactId, duplicateHash);
 				if (rc != null)
@@ -226,29 +226,29 @@ public partial class ContactBase : RecordBase
 
 			crit = new Dalriza.Record.RecordSelectCriteria(true);
 			crit.AddFilter(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
-			foreach (ImportantDate record in idb.Tables.ContactImportantDateIds.Select(crit))
+			foreach (DateRecordItem record in idb.TableOf(DataSetBase.RecordType.ContactImportantDatesTable).Select(crit))
 			{
-				ImportantDate rc = (ImportantDate)base.CopyDeep(record, ContactProperties.kContactId, duplicateHash);
+				DateRecordItem rc = (DateRecordItem)base.CopyDeep(record, ContactProperties.kContactId, duplicateHash);
 				if (rc != null)
 				{
-					rc.Contact = c;
+					rc[ContactProperties.kContactId] = c.RecordId;
 				}
 			}
 
 			crit = new Dalriza.Record.RecordSelectCriteria(true);
 			crit.AddFilter(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
-			foreach (ContactDiscussion record in idb.Tables.ContactDiscussionId.Select(crit))
+			foreach (ContactDiscussion record in idb.TableOf(DataSetBase.RecordType.ContactDiscussionsTable).Select(crit))
 			{
 				ContactDiscussion rc = (ContactDiscussion)base.CopyDeep(record, ContactProperties.kContactId, duplicateHash);
 				if (rc != null)
 				{
-					rc.Contact = c;
+					rc[ContactProperties.kContactId] = c.RecordId;
 				}
 			}
 
 			crit = new Dalriza.Record.RecordSelectCriteria(true);
 			crit.AddFilter(ContactProperties.kContactId, Dalriza.Record.RecordFilterOperator.Equal, RecordId);
-			foreach (HistoryEntry record in idb.Tables.ContactContactHistoryIds.Select(crit))
+			foreach (HistoryEntry record in idb.TableOf(DataSetBase.RecordType.ContactHistoryTable).Select(crit))
 			{
 				HistoryEntry rc = (HistoryEntry)base.CopyDeep(record, ContactProperties.kContactId, duplicateHash);
 				if (rc != null)
@@ -257,18 +257,6 @@ public partial class ContactBase : RecordBase
 				}
 			}
 		}
-	}
-
-
-	public override void SetExpansionState(bool state)
-	{
-		this.IsExpanded = state;
-	}
-
-
-	public override bool GetExpansionState()
-	{
-		return this.IsExpanded;
 	}
 
 
@@ -293,20 +281,6 @@ public partial class ContactBase : RecordBase
 	}
 
 
-	protected override void InitializeDatabaseTable()
-	{
-		System.Data.DataSet set = (base.DataSet);
-		if (set != null)
-		{
-			PlannerDatabase db = (PlannerDatabase)(((System.Collections.Hashtable)(set.ExtendedProperties))[PlannerDatabase.PropertyDatabaseName]);
-			if (db != null)
-			{
-				this.SetDatabaseTable(db.Tables.Contact);
-			}
-		}
-	}
-
-
 	#endregion
 
 
@@ -322,54 +296,6 @@ public partial class ContactBase : RecordBase
 			this.ContactId = (System.Guid)value;
 		}
 	}
-
-	/// <summary>
-	/// Sets the parent of the contact.
-	/// </summary>
-	public virtual Contact ParentContact
-	{
-		set
-		{
-			SetParent((RecordBase)value);
-		}
-	}
-
-	/// <summary>
-	/// Returns the database enabled 'hidden' parent for this record.
-	/// </summary>
-	public override RecordBase ParentRecord
-	{
-		get
-		{
-			return this.ParentContact;
-		}
-	}
-
-	/// <summary>
-	/// Returns the database enabled 'hidden' parent id for this record.
-	/// </summary>
-	public override object ParentId
-	{
-		get
-		{
-			return this.ParentContactId;
-		}
-	}
-
-
-	[PropertyMapping("Type")]
-	public virtual int TypeAsint
-	{
-		get
-		{
-			return (int)Type;
-		}
-		set
-		{
-			Type = (Dalriza.Achieve.CRM.ContactType)value;
-		}
-	}
-
 
 	/// <summary>
 	/// Returns the parent contact, cached by the parent contact id.
@@ -394,7 +320,7 @@ public partial class ContactBase : RecordBase
 			PlannerDatabase db = Database;
 			if (db != null)
 			{
-				stdMasterParentContact = db.Tables.Contact.GetRecord(id);
+				stdMasterParentContact = (Contact)db.TableOf(DataSetBase.RecordType.ContactsTable)[id];
 				stdMasterParentContactId = id;
 			}
 			return stdMasterParentContact;
@@ -612,32 +538,6 @@ public partial class ContactBase : RecordBase
 
 
 	/// <summary>
-	/// Name level expansion item of the contact, based on the LastName property.
-	/// </summary>
-	[PropertyMapping("LastName")]
-	public virtual NameLevelExpansionItem NameLevelExpansionCombo
-	{
-		get
-		{
-			return new NameLevelExpansionItem(this);
-		}
-		set
-		{
-			if (value != null)
-			{
-				LastName = value.Name;
-				IsExpanded = value.IsExpanded;
-			}
-			else
-			{
-				LastName = System.String.Empty;
-				IsExpanded = true;
-			}
-		}
-	}
-
-
-	/// <summary>
 	/// Returns the type of reocrd so users can identify the type of record.
 	/// </summary>
 	public override int RecordType
@@ -690,24 +590,6 @@ public partial class ContactBase : RecordBase
 	}
 
 
-	public override string RecordTypeDisplayName
-	{
-		get
-		{
-			return strings.Text;
-		}
-	}
-
-
-	public override string RecordDisplayName
-	{
-		get
-		{
-			return NameLevelExpansionCombo.Name;
-		}
-	}
-
-
 	public class NameLevelExpansionBase
 	{
 		public NameLevelExpansionBase()
@@ -738,7 +620,7 @@ public partial class ContactBase : RecordBase
 
 		public override IRecordTable GetTable()
 		{
-			return this.database.Tables.ProjectContactIds;
+			return this.database.TableOf(DataSetBase.RecordType.ProjectContactsTable);
 		}
 
 
@@ -773,7 +655,7 @@ public partial class ContactBase : RecordBase
 
 		public override IRecordTable GetTable()
 		{
-			return this.database.Tables.WorkResourceIds;
+			return this.database.TableOf(DataSetBase.RecordType.WorkResourcesTable);
 		}
 
 
@@ -808,7 +690,7 @@ public partial class ContactBase : RecordBase
 
 		public override IRecordTable GetTable()
 		{
-			return this.database.Tables.ContactTaskContactIds;
+			return this.database.TableOf(DataSetBase.RecordType.TaskContactsTable);
 		}
 
 
@@ -843,7 +725,7 @@ public partial class ContactBase : RecordBase
 
 		public override IRecordTable GetTable()
 		{
-			return this.database.Tables.Contact;
+			return this.database.TableOf(DataSetBase.RecordType.ContactsTable);
 		}
 
 
@@ -878,7 +760,7 @@ public partial class ContactBase : RecordBase
 
 		public override IRecordTable GetTable()
 		{
-			return this.database.Tables.Address;
+			return this.database.TableOf(DataSetBase.RecordType.ContactAddressTable);
 		}
 
 
@@ -913,13 +795,13 @@ public partial class ContactBase : RecordBase
 
 		public override IRecordTable GetTable()
 		{
-			return this.database.Tables.EmailAddress;
+			return this.database.TableOf(DataSetBase.RecordType.ContactEmailTable);
 		}
 
 
 		protected override void AssociateRecord(GridRecord record)
 		{
-			Email2 stdEmailAddress = (Email2)record;
+			EmailRecord stdEmailAddress = (EmailRecord)record;
 			stdEmailAddress.ContactId = parentContactItem.ContactId;
 			InvalidateCache();
 		}
@@ -948,7 +830,7 @@ public partial class ContactBase : RecordBase
 
 		public override IRecordTable GetTable()
 		{
-			return this.database.Tables.PhoneNumber;
+			return this.database.TableOf(DataSetBase.RecordType.ContactPhonesTable);
 		}
 
 
@@ -957,6 +839,18 @@ public partial class ContactBase : RecordBase
 			Phone stdPhoneNumber = (Phone)record;
 			stdPhoneNumber.ContactId = parentContactItem.ContactId;
 			InvalidateCache();
+		}
+
+
+		/// <summary>The contact's phone numbers that the criteria select.</summary>
+		public Phone[] GetItems(Dalriza.Record.RecordSelectCriteria criteria)
+		{
+			return (Phone[])Select(criteria).ToArray(typeof(Phone));
+		}
+
+		public void AddItem(Phone phone)
+		{
+			AddRecord(phone);
 		}
 	}
 
@@ -983,7 +877,7 @@ public partial class ContactBase : RecordBase
 
 		public override IRecordTable GetTable()
 		{
-			return this.database.Tables.WebAddress;
+			return this.database.TableOf(DataSetBase.RecordType.ContactWebTable);
 		}
 
 
@@ -1018,13 +912,13 @@ public partial class ContactBase : RecordBase
 
 		public override IRecordTable GetTable()
 		{
-			return this.database.Tables.ContactImportantDateIds;
+			return this.database.TableOf(DataSetBase.RecordType.ContactImportantDatesTable);
 		}
 
 
 		protected override void AssociateRecord(GridRecord record)
 		{
-			ImportantDate stdContactImportantDateId = (ImportantDate)record;
+			DateRecordItem stdContactImportantDateId = (DateRecordItem)record;
 			stdContactImportantDateId.ContactId = parentContactItem.ContactId;
 			InvalidateCache();
 		}
@@ -1053,7 +947,7 @@ public partial class ContactBase : RecordBase
 
 		public override IRecordTable GetTable()
 		{
-			return this.database.Tables.ContactDiscussionId;
+			return this.database.TableOf(DataSetBase.RecordType.ContactDiscussionsTable);
 		}
 
 
@@ -1088,7 +982,7 @@ public partial class ContactBase : RecordBase
 
 		public override IRecordTable GetTable()
 		{
-			return this.database.Tables.ContactContactHistoryIds;
+			return this.database.TableOf(DataSetBase.RecordType.ContactHistoryTable);
 		}
 
 

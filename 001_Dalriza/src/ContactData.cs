@@ -11,17 +11,17 @@ public partial class Contact
 {
 	/// <summary>
 	/// Looks up one contact by its key in the database's contact table; null unless the record is a
-	/// Person2.
+	/// PersonContact.
 	/// </summary>
-	public static Person2 GetContactById(DataSetBase database, Guid contactId)
+	public static PersonContact GetContactById(DataSetBase database, Guid contactId)
 	{
-		return database.TableOf(DataSetBase.RecordType.ContactsTable)[contactId] as Person2;
+		return database.TableOf(DataSetBase.RecordType.ContactsTable)[contactId] as PersonContact;
 	}
 	
 	[CLSCompliant(false)]
-	public static Person2[] GetContacts(DataSetBase database, RecordSelectCriteria criteria)
+	public static PersonContact[] GetContacts(DataSetBase database, RecordSelectCriteria criteria)
 	{
-		return (Person2[])database.TableOf(DataSetBase.RecordType.ContactsTable).Select(criteria).ToArray(typeof(Person2));
+		return (PersonContact[])database.TableOf(DataSetBase.RecordType.ContactsTable).Select(criteria).ToArray(typeof(PersonContact));
 	}
 
 	/// <summary>
@@ -984,9 +984,9 @@ public partial class Contact
 	/// and the expansion flag.
 	/// </summary>
 	[Browsable(false),Category("Data"),Dalriza.Record.Property("LastName"),ReadOnly(false)]
-	public virtual NameLevelExpansion NameLevelExpansionCombo
+	public virtual NameLevelExpansionItem NameLevelExpansionCombo
 	{
-		get { return new NameLevelExpansion(this); }
+		get { return new NameLevelExpansionItem(this); }
 		// A null value resets the row to an empty last name and expanded, matching the getters'
 		// defaults for null columns.
 		set

@@ -106,6 +106,19 @@ public abstract partial class DataSetBase
         table.Columns.Add(column);
         column = new DataColumn(StringDecoder.DecodeString("\u001C6;="), typeof(int));
         table.Columns.Add(column);
+        table.Columns.Add(new DataColumn("Subject", typeof(string)));
+        table.Columns.Add(new DataColumn("Date", typeof(DateTime)));
+        column = new DataColumn("HasDate", typeof(bool));
+        column.DefaultValue = false;
+        table.Columns.Add(column);
+        table.Columns.Add(new DataColumn("NoteText", typeof(string)));
+        table.Columns.Add(new DataColumn("Title", typeof(string)));
+        column = new DataColumn("Expanded", typeof(bool));
+        column.DefaultValue = true;
+        table.Columns.Add(column);
+        column = new DataColumn("Priority", typeof(int));
+        column.DefaultValue = 0;
+        table.Columns.Add(column);
         table.PrimaryKey = new DataColumn[] { table.Columns[0] };
         this.DataSet.Tables.Add(table);
     }

@@ -470,9 +470,8 @@ public partial class PlannerDatabase : DataSetBase
 		RegisterRecordClass(RecordType.TasksTable, typeof(TaskRecord));
 		RegisterRecordClass(RecordType.TaskDependenciesTable, typeof(TaskDependency));
 		RegisterRecordClass(RecordType.ProjectsTable, typeof(Project3));
-		RegisterRecordClass(RecordType.ContactsTable, typeof(Contact));
+		RegisterRecordClass(RecordType.ContactsTable, typeof(PersonContact));
 		RegisterRecordClass(RecordType.ContactHistoryTable, typeof(HistoryEntry));
-		RegisterRecordClass(RecordType.NoteItemsTable, typeof(Dalriza.Achieve.EFL.Notes.Types.NoteListItem));
 		RegisterRecordClass(RecordType.ResourcePoolAndResourceIdAssociationTable, typeof(PoolResourceAssociation));
 		RegisterRecordClass(RecordType.ResourcePoolsTable, typeof(ResourceRecord2));
 		RegisterRecordClass(RecordType.WorkResourcesTable, typeof(Resource2));

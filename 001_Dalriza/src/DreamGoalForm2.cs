@@ -101,11 +101,11 @@ public class DreamGoalForm2 : DateRangeForm.InformationFormHost
 	{
 		this.titleLabel = new System.Windows.Forms.Label();
 		this.descriptionLabel = new System.Windows.Forms.Label();
-		this.descriptionEditor = new DreamImpact();
+		this.descriptionEditor = new ActionTrackingBase();
 		this.detailsLabel = new System.Windows.Forms.Label();
-		this.detailsEditor = new DreamImpact();
+		this.detailsEditor = new ActionTrackingBase();
 		this.actionsLabel = new System.Windows.Forms.Label();
-		this.actionsEditor = new DreamImpact();
+		this.actionsEditor = new ActionTrackingBase();
 		this.openGoalButton = new Infragistics.Win.Misc.UltraButton();
 		this.goalGrid = new NoteItemView();
 		this.summaryLabel = new System.Windows.Forms.Label();
@@ -266,11 +266,11 @@ public class DreamGoalForm2 : DateRangeForm.InformationFormHost
 	private GoalRecordCollection goalCollection;
 	private System.Windows.Forms.Label titleLabel;
 	private System.Windows.Forms.Label descriptionLabel;
-	private DreamImpact descriptionEditor;
+	private ActionTrackingBase descriptionEditor;
 	private System.Windows.Forms.Label detailsLabel;
-	private DreamImpact detailsEditor;
+	private ActionTrackingBase detailsEditor;
 	private System.Windows.Forms.Label actionsLabel;
-	private DreamImpact actionsEditor;
+	private ActionTrackingBase actionsEditor;
 	private Infragistics.Win.Misc.UltraButton openGoalButton;
 	private NoteItemView goalGrid;
 	private System.Windows.Forms.Label summaryLabel;

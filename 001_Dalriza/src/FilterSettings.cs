@@ -9,7 +9,7 @@ using Dalriza.Achieve.PTA.TaskChooser;
 /// range, for specified priorities, by rank and by result area importance), what it shows, how it
 /// sorts and groups the entries, and its date filter.
 /// </summary>
-public class FilterSettings
+public partial class FilterSettings
 {
 	private double[] priorityWeights = new double[] { 8d, 4d, 2d, 1d, 1d };
 	private double specialWeight = 2d;
@@ -389,6 +389,7 @@ public class FilterSettings
 		iconPunch = source.iconPunch;
 		heightPunches = source.heightPunches;
 		slideIntoHub = source.slideIntoHub;
+		CopyScoringFrom(source);
 		if (withViewState)
 			MergeFrom(source);
 	}

@@ -117,82 +117,82 @@ public partial class FilterSettingsForm : Form
 		if (copy)
 		{
 			this.filterSettings = new FilterSettings();
-			this.filterSettings.a(settings, true);
+			this.filterSettings.CopyFrom(settings, true);
 		}
 		else
 		{
 			this.filterSettings = settings;
 		}
-		this.factorEditor1.a(settings.g());
-		this.factorEditor2.a(settings.h());
-		this.factorEditor3.a(settings.o());
-		this.factorEditor4.a(settings.r());
-		this.factorEditor5.a(settings.q());
-		this.factorEditor6.a(settings.p());
-		this.factorEditor7.a(settings.s());
-		this.optionCheckEditor1.Checked = settings.l();
-		this.optionCheckEditor2.Checked = settings.n();
-		this.maxEntriesEditor.a(settings.a());
-		this.filterCheckBox1.Checked = settings.c();
-		this.filterCheckBox2.Checked = settings.d();
-		this.filterCheckBox3.Checked = settings.e();
-		this.filterCheckBox4.Checked = settings.f();
-		this.filterCheckBox5.Checked = !settings.g();
-		this.filterCheckBox6.Checked = settings.h();
-		this.filterCheckBox8.Checked = settings.i();
-		this.filterCheckBox7.Checked = settings.j();
-		this.filterCheckBox12.Checked = settings.k();
-		this.filterCheckBox9.Checked = settings.o();
-		this.filterCheckBox11.Checked = settings.q();
-		this.filterCheckBox13.Checked = settings.w();
-		this.filterCheckBox10.Checked = settings.p();
-		this.filterCheckBox14.Checked = settings.v();
-		this.categoryFilterCombo.SelectMatchingItem((object) settings.a(), 0);
-		this.optionCheckBox.Checked = settings.x();
+		this.factorEditor1.a(settings.GeneralActionLevel);
+		this.factorEditor2.a(settings.GeneralGoalPriority);
+		this.factorEditor3.a(settings.StatusScoreFactors.InProgressScoreFactor);
+		this.factorEditor4.a(settings.StartDateScoreFactors.DeadlineScoreFactor);
+		this.factorEditor5.a(settings.StartDateScoreFactors.OverdueScoreFactor);
+		this.factorEditor6.a(settings.StartDateScoreFactors.StartDateScoreFactor);
+		this.factorEditor7.a(settings.StatusScoreFactors.FocusScoreFactor);
+		this.optionCheckEditor1.Checked = settings.UseActivePriorities;
+		this.optionCheckEditor2.Checked = settings.IncludeTeamProjects();
+		this.maxEntriesEditor.a(settings.MaximumEntries);
+		this.filterCheckBox1.Checked = settings.ShowTasks;
+		this.filterCheckBox2.Checked = settings.ShowSelfTaskList;
+		this.filterCheckBox3.Checked = settings.ShowOnlyHighestPriority;
+		this.filterCheckBox4.Checked = settings.ShowDeferred;
+		this.filterCheckBox5.Checked = !settings.Critical;
+		this.filterCheckBox6.Checked = settings.ProjectOrTask;
+		this.filterCheckBox8.Checked = settings.IsMyTask;
+		this.filterCheckBox7.Checked = settings.ShowCompleted;
+		this.filterCheckBox12.Checked = settings.ShowWaiting;
+		this.filterCheckBox9.Checked = settings.ShowDelegated;
+		this.filterCheckBox11.Checked = settings.ShowPostponed;
+		this.filterCheckBox13.Checked = settings.ShowProposed;
+		this.filterCheckBox10.Checked = settings.ShowUnscheduled;
+		this.filterCheckBox14.Checked = settings.ScoreCountUpUsed;
+		this.categoryFilterCombo.SelectMatchingItem((object) settings.ResultAreaCategory, 0);
+		this.optionCheckBox.Checked = settings.ShowInProgress;
 		this.UpdateSummary();
 	}
 
 	public void SaveFilter(FilterSettings target)
 	{
 		FilterSettings settings = this.filterSettings;
-		settings.g(this.factorEditor1.b());
-		settings.h(this.factorEditor2.b());
-		settings.o(this.factorEditor3.b());
-		settings.r(this.factorEditor4.b());
-		settings.q(this.factorEditor5.b());
-		settings.p(this.factorEditor6.b());
-		settings.s(this.factorEditor7.b());
-		settings.m(this.optionCheckEditor2.Checked);
-		settings.k(this.optionCheckEditor1.Checked);
-		settings.a(System.Math.Max(1, this.maxEntriesEditor.a()));
-		settings.b(this.filterCheckBox1.Checked);
-		settings.c(this.filterCheckBox2.Checked);
-		settings.d(this.filterCheckBox3.Checked);
-		settings.e(this.filterCheckBox4.Checked);
-		settings.f(!this.filterCheckBox5.Checked);
-		settings.g(this.filterCheckBox6.Checked);
-		settings.h(this.filterCheckBox8.Checked);
-		settings.i(this.filterCheckBox7.Checked);
-		settings.j(this.filterCheckBox12.Checked);
+		settings.GeneralActionLevel = this.factorEditor1.b();
+		settings.GeneralGoalPriority = this.factorEditor2.b();
+		settings.StatusScoreFactors.InProgressScoreFactor = this.factorEditor3.b();
+		settings.StartDateScoreFactors.DeadlineScoreFactor = this.factorEditor4.b();
+		settings.StartDateScoreFactors.OverdueScoreFactor = this.factorEditor5.b();
+		settings.StartDateScoreFactors.StartDateScoreFactor = this.factorEditor6.b();
+		settings.StatusScoreFactors.FocusScoreFactor = this.factorEditor7.b();
+		settings.SetIncludeTeamProjects(this.optionCheckEditor2.Checked);
+		settings.UseActivePriorities = this.optionCheckEditor1.Checked;
+		settings.MaximumEntries = System.Math.Max(1, this.maxEntriesEditor.a());
+		settings.ShowTasks = this.filterCheckBox1.Checked;
+		settings.ShowSelfTaskList = this.filterCheckBox2.Checked;
+		settings.ShowOnlyHighestPriority = this.filterCheckBox3.Checked;
+		settings.ShowDeferred = this.filterCheckBox4.Checked;
+		settings.Critical = !this.filterCheckBox5.Checked;
+		settings.ProjectOrTask = this.filterCheckBox6.Checked;
+		settings.IsMyTask = this.filterCheckBox8.Checked;
+		settings.ShowCompleted = this.filterCheckBox7.Checked;
+		settings.ShowWaiting = this.filterCheckBox12.Checked;
 		if (this.categoryFilterCombo.e())
 		{
-			settings.a((Dalriza.Achieve.PTA.TaskChooser.TaskChooserResultAreaCategoryFilter) this.categoryFilterCombo.f());
+			settings.ResultAreaCategory = (Dalriza.Achieve.PTA.TaskChooser.TaskChooserResultAreaCategoryFilter) this.categoryFilterCombo.f();
 		}
-		settings.n(this.filterCheckBox9.Checked);
-		settings.p(this.filterCheckBox11.Checked);
-		settings.u(this.filterCheckBox13.Checked);
-		settings.o(this.filterCheckBox10.Checked);
-		settings.t(this.filterCheckBox14.Checked);
-		settings.v(this.optionCheckBox.Checked);
+		settings.ShowDelegated = this.filterCheckBox9.Checked;
+		settings.ShowPostponed = this.filterCheckBox11.Checked;
+		settings.ShowProposed = this.filterCheckBox13.Checked;
+		settings.ShowUnscheduled = this.filterCheckBox10.Checked;
+		settings.ScoreCountUpUsed = this.filterCheckBox14.Checked;
+		settings.ShowInProgress = this.optionCheckBox.Checked;
 		if (target != settings)
 		{
-			target.a(settings, true);
+			target.CopyFrom(settings, true);
 		}
 	}
 
 	protected void UpdateSummary()
 	{
-		this.summaryTextBox.Text = this.filterSettings.lda();
+		this.summaryTextBox.Text = this.filterSettings.GetSummary();
 	}
 
 	protected override void Dispose(bool disposing)
@@ -613,7 +613,7 @@ public partial class FilterSettingsForm : Form
 
 	private void OnDefaultsButtonClick(object sender, EventArgs e)
 	{
-		FilterSettings defaults = this.viewContext.a(this.contextId, true);
+		FilterSettings defaults = new FilterSettings();
 		this.LoadFilter(this.contextId, this.viewContext, defaults, true);
 	}
 
@@ -622,7 +622,7 @@ public partial class FilterSettingsForm : Form
 		using (WeightsDialog dialog = new WeightsDialog())
 		{
 			dialog.LoadWeights(this.contextId, this.viewContext, this.filterSettings);
-			if (SyncItemRecord.a(dialog, null) == DialogResult.OK)
+			if (DialogHelper.ShowDialog(dialog, null) == DialogResult.OK)
 			{
 				dialog.SaveWeights();
 			}

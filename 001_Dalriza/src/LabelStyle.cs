@@ -63,7 +63,7 @@ public class LabelStyle : HatchFillRecord
 		HatchStyleText = _source.HatchStyleText ;
 	}
 
-	public virtual void ToLabelSampler ( ProjectGoal _toSampler )
+	public virtual void ToLabelSampler ( HatchPreviewControl _toSampler )
 	{
 		_toSampler.SetForeColor (
 			this.ForeColor ) ;
@@ -75,7 +75,7 @@ public class LabelStyle : HatchFillRecord
 			this.HatchStyle	) ;
 	}
 
-	public virtual void FromLabelSampler ( ProjectGoal _toSampler )
+	public virtual void FromLabelSampler ( HatchPreviewControl _toSampler )
 	{
 		this.ForeColor = _toSampler.GetForeColor() ;
 		this.IsHatch = _toSampler.GetIsHatch() ;
@@ -83,7 +83,7 @@ public class LabelStyle : HatchFillRecord
 		this.HatchStyle = _toSampler.GetHatchStyle () ;
 	}
 
-	public virtual void FromLabelPickerEntry ( DreamGoal _picker )
+	public virtual void FromLabelPickerEntry ( HatchPreviewControl _picker )
 	{
 		this.ForeColor = _picker.GetForeColor() ;
 		this.IsHatch = _picker.GetIsHatch() ;
@@ -92,7 +92,7 @@ public class LabelStyle : HatchFillRecord
 	}
 
 	public virtual void AddToLabelPicker ( 
-									TeamRoleCollection		_toPicker ,
+									LabelComboEditor		_toPicker ,
 									string	_or ,
 									object	_add ) 
 	{

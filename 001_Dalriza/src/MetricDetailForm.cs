@@ -58,8 +58,8 @@ public partial class MetricDetailForm : DetailRecordForm.DetailRecordTab
         RefreshContributionFields();
         if (loadRecords)
         {
-            ((DataSetBase)GetClonedDatabase()).GetTables().GetTrackingEntries().Fill(((DataSetBase)GetDocument().GetDatabase()).GetTables().GetTrackingEntries(), GetDetailRecordCriteria());
-            RegisterRecordTable((RecordTable)((DataSetBase)GetClonedDatabase()).GetTables().GetTrackingEntries());
+            GetClonedDatabase().TableOf(DataSetBase.RecordType.MetricTrackingTable).CopyFrom(GetDocument().GetDatabase().TableOf(DataSetBase.RecordType.MetricTrackingTable), GetDetailRecordCriteria());
+            RegisterRecordTable(GetClonedDatabase().TableOf(DataSetBase.RecordType.MetricTrackingTable));
             trackingEntries = new MetricRecordCollection(GetClonedDatabase(), GetDetailRecordCriteria());
             trackingEntries.FilterOnMetricId(GetRecordId());
             trackingEntries.AddListChangedHandler(new ListChangedEventHandler(OnTrackingEntriesListChanged));
@@ -300,5 +300,170 @@ public partial class MetricDetailForm : DetailRecordForm.DetailRecordTab
         {
             RefreshDisplayedValue();
         }
+    }
+}
+
+// The designer part of the page: the controls its code uses.
+public partial class MetricDetailForm
+{
+    private CheckBox activeCheckBox;
+    private TextBox questionTextBox;
+    private TextBox unitsTextBox;
+    private ChartSelectorCombo typeComboEditor;
+    private CheckBox hasObjectiveTargetCheckBox;
+    private TextBox objectiveTargetTextBox;
+    private ChartSelectorCombo contributionTargetTypeComboEditor;
+    private TextBox defaultContributionTargetTextBox;
+    private TextBox mondayTargetTextBox;
+    private TextBox tuesdayTargetTextBox;
+    private TextBox wednesdayTargetTextBox;
+    private TextBox thursdayTargetTextBox;
+    private TextBox fridayTargetTextBox;
+    private TextBox saturdayTargetTextBox;
+    private TextBox sundayTargetTextBox;
+    private ChartSelectorCombo autoIncreaseTypeComboEditor;
+    private TextBox autoIncreaseAmountTextBox;
+    private ChartSelectorCombo autoIncreaseFromComboEditor;
+    private TextBox autoIncreaseMinTextBox;
+    private TextBox autoIncreaseMaxTextBox;
+    private Label currentValueLabel;
+    private NoteItemView trackingGrid;
+
+    private void InitializeComponent()
+    {
+        activeCheckBox = new CheckBox();
+        questionTextBox = new TextBox();
+        unitsTextBox = new TextBox();
+        typeComboEditor = new ChartSelectorCombo();
+        hasObjectiveTargetCheckBox = new CheckBox();
+        objectiveTargetTextBox = new TextBox();
+        contributionTargetTypeComboEditor = new ChartSelectorCombo();
+        defaultContributionTargetTextBox = new TextBox();
+        mondayTargetTextBox = new TextBox();
+        tuesdayTargetTextBox = new TextBox();
+        wednesdayTargetTextBox = new TextBox();
+        thursdayTargetTextBox = new TextBox();
+        fridayTargetTextBox = new TextBox();
+        saturdayTargetTextBox = new TextBox();
+        sundayTargetTextBox = new TextBox();
+        autoIncreaseTypeComboEditor = new ChartSelectorCombo();
+        autoIncreaseAmountTextBox = new TextBox();
+        autoIncreaseFromComboEditor = new ChartSelectorCombo();
+        autoIncreaseMinTextBox = new TextBox();
+        autoIncreaseMaxTextBox = new TextBox();
+        currentValueLabel = new Label();
+        trackingGrid = new NoteItemView();
+        SuspendLayout();
+
+        activeCheckBox.Location = new System.Drawing.Point(8, 8);
+        activeCheckBox.Name = "activeCheckBox";
+        activeCheckBox.Size = new System.Drawing.Size(20, 20);
+        activeCheckBox.TabIndex = 0;
+
+        questionTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+        questionTextBox.Location = new System.Drawing.Point(36, 8);
+        questionTextBox.Name = "questionTextBox";
+        questionTextBox.Size = new System.Drawing.Size(420, 20);
+        questionTextBox.TabIndex = 1;
+
+        unitsTextBox.Location = new System.Drawing.Point(8, 36);
+        unitsTextBox.Name = "unitsTextBox";
+        unitsTextBox.Size = new System.Drawing.Size(120, 20);
+        unitsTextBox.TabIndex = 2;
+
+        typeComboEditor.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
+        typeComboEditor.Location = new System.Drawing.Point(136, 36);
+        typeComboEditor.Name = "typeComboEditor";
+        typeComboEditor.Size = new System.Drawing.Size(160, 21);
+        typeComboEditor.TabIndex = 3;
+        typeComboEditor.SelectionChanged += new EventHandler(OnTypeChanged);
+
+        currentValueLabel.Location = new System.Drawing.Point(304, 36);
+        currentValueLabel.Name = "currentValueLabel";
+        currentValueLabel.Size = new System.Drawing.Size(152, 21);
+        currentValueLabel.TabIndex = 4;
+
+        hasObjectiveTargetCheckBox.Location = new System.Drawing.Point(8, 64);
+        hasObjectiveTargetCheckBox.Name = "hasObjectiveTargetCheckBox";
+        hasObjectiveTargetCheckBox.Size = new System.Drawing.Size(20, 20);
+        hasObjectiveTargetCheckBox.TabIndex = 5;
+
+        objectiveTargetTextBox.Location = new System.Drawing.Point(36, 64);
+        objectiveTargetTextBox.Name = "objectiveTargetTextBox";
+        objectiveTargetTextBox.Size = new System.Drawing.Size(92, 20);
+        objectiveTargetTextBox.TabIndex = 6;
+
+        contributionTargetTypeComboEditor.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
+        contributionTargetTypeComboEditor.Location = new System.Drawing.Point(136, 64);
+        contributionTargetTypeComboEditor.Name = "contributionTargetTypeComboEditor";
+        contributionTargetTypeComboEditor.Size = new System.Drawing.Size(160, 21);
+        contributionTargetTypeComboEditor.TabIndex = 7;
+        contributionTargetTypeComboEditor.SelectionChanged += new EventHandler(OnContributionTargetTypeChanged);
+
+        defaultContributionTargetTextBox.Location = new System.Drawing.Point(304, 64);
+        defaultContributionTargetTextBox.Name = "defaultContributionTargetTextBox";
+        defaultContributionTargetTextBox.Size = new System.Drawing.Size(92, 20);
+        defaultContributionTargetTextBox.TabIndex = 8;
+
+        TextBox[] weekdayTextBoxes = { mondayTargetTextBox, tuesdayTargetTextBox, wednesdayTargetTextBox, thursdayTargetTextBox, fridayTargetTextBox, saturdayTargetTextBox, sundayTargetTextBox };
+        for (int i = 0; i < weekdayTextBoxes.Length; i++)
+        {
+            weekdayTextBoxes[i].Location = new System.Drawing.Point(8 + i * 64, 92);
+            weekdayTextBoxes[i].Size = new System.Drawing.Size(56, 20);
+            weekdayTextBoxes[i].TabIndex = 9 + i;
+        }
+
+        autoIncreaseTypeComboEditor.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
+        autoIncreaseTypeComboEditor.Location = new System.Drawing.Point(8, 120);
+        autoIncreaseTypeComboEditor.Name = "autoIncreaseTypeComboEditor";
+        autoIncreaseTypeComboEditor.Size = new System.Drawing.Size(120, 21);
+        autoIncreaseTypeComboEditor.TabIndex = 16;
+
+        autoIncreaseAmountTextBox.Location = new System.Drawing.Point(136, 120);
+        autoIncreaseAmountTextBox.Name = "autoIncreaseAmountTextBox";
+        autoIncreaseAmountTextBox.Size = new System.Drawing.Size(64, 20);
+        autoIncreaseAmountTextBox.TabIndex = 17;
+
+        autoIncreaseFromComboEditor.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
+        autoIncreaseFromComboEditor.Location = new System.Drawing.Point(208, 120);
+        autoIncreaseFromComboEditor.Name = "autoIncreaseFromComboEditor";
+        autoIncreaseFromComboEditor.Size = new System.Drawing.Size(120, 21);
+        autoIncreaseFromComboEditor.TabIndex = 18;
+
+        autoIncreaseMinTextBox.Location = new System.Drawing.Point(336, 120);
+        autoIncreaseMinTextBox.Name = "autoIncreaseMinTextBox";
+        autoIncreaseMinTextBox.Size = new System.Drawing.Size(56, 20);
+        autoIncreaseMinTextBox.TabIndex = 19;
+
+        autoIncreaseMaxTextBox.Location = new System.Drawing.Point(400, 120);
+        autoIncreaseMaxTextBox.Name = "autoIncreaseMaxTextBox";
+        autoIncreaseMaxTextBox.Size = new System.Drawing.Size(56, 20);
+        autoIncreaseMaxTextBox.TabIndex = 20;
+
+        trackingGrid.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+        trackingGrid.Location = new System.Drawing.Point(8, 148);
+        trackingGrid.Name = "trackingGrid";
+        trackingGrid.Size = new System.Drawing.Size(448, 200);
+        trackingGrid.TabIndex = 21;
+
+        Controls.Add(trackingGrid);
+        Controls.AddRange(weekdayTextBoxes);
+        Controls.Add(autoIncreaseMaxTextBox);
+        Controls.Add(autoIncreaseMinTextBox);
+        Controls.Add(autoIncreaseFromComboEditor);
+        Controls.Add(autoIncreaseAmountTextBox);
+        Controls.Add(autoIncreaseTypeComboEditor);
+        Controls.Add(defaultContributionTargetTextBox);
+        Controls.Add(contributionTargetTypeComboEditor);
+        Controls.Add(objectiveTargetTextBox);
+        Controls.Add(hasObjectiveTargetCheckBox);
+        Controls.Add(currentValueLabel);
+        Controls.Add(typeComboEditor);
+        Controls.Add(unitsTextBox);
+        Controls.Add(questionTextBox);
+        Controls.Add(activeCheckBox);
+        Name = "MetricDetailForm";
+        Size = new System.Drawing.Size(464, 356);
+        ResumeLayout(false);
     }
 }

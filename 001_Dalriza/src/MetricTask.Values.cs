@@ -44,4 +44,10 @@ public partial class MetricTask
 	{
 		return ToDisplayString(GetCurrentValue(type, metric, null));
 	}
+
+	/// <summary>Overdue once the metric's reminder to track it has come due; else on schedule.</summary>
+	public MetricScheduleStatus ScheduleStatus
+	{
+		get { return HasReminder && GetReminderTime() <= System.DateTime.Now ? MetricScheduleStatus.Overdue : MetricScheduleStatus.OnSchedule; }
+	}
 }

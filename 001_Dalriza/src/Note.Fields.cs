@@ -3,7 +3,7 @@ using Dalriza.Achieve.EFL;
 
 /// <summary>
 /// The fields of a note: its id (0), the note it is filed under (1) and its flag (2) by the
-/// columns of the note table; its title, expanded state and priority by name.
+/// columns of the note table; its title, expanded state, priority, subject, date and text by name.
 /// </summary>
 public partial class Note
 {
@@ -68,5 +68,46 @@ public partial class Note
 			return dbValue is int ? (int)dbValue : 0;
 		}
 		set { this["Priority"] = value; }
+	}
+
+	public virtual string Subject
+	{
+		get
+		{
+			object dbValue = this["Subject"];
+			return dbValue as string;
+		}
+		set { this["Subject"] = value; }
+	}
+
+	public virtual DateTime Date
+	{
+		get
+		{
+			object dbValue = this["Date"];
+			return dbValue is DateTime ? (DateTime)dbValue : DateTime.MinValue;
+		}
+		set { this["Date"] = value; }
+	}
+
+	public virtual bool HasDate
+	{
+		get
+		{
+			object dbValue = this["HasDate"];
+			return dbValue is bool && (bool)dbValue;
+		}
+		set { this["HasDate"] = value; }
+	}
+
+	/// <summary>The note's text without formatting.</summary>
+	public virtual string NoteText
+	{
+		get
+		{
+			object dbValue = this["NoteText"];
+			return dbValue as string;
+		}
+		set { this["NoteText"] = value; }
 	}
 }

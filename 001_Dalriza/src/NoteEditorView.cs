@@ -80,22 +80,22 @@ public partial class NoteEditorView : ChildView
 		{
 			lastDocumentUpdated = null;
 			RefreshEditorState();
-			alv.Focus();
+			grid.Focus();
 		}
 		else
 		{
-			DirtyTracker document = s();
+			DirtyTracker document = GetViewSettings();
 			if (document != null)
 			{
 				if (document.HasProperty(StringDecoder.DecodeString("\u00145.?\u001F>3.5(\u0012?3=2.\n?(9?4.;=?")))
 				{
-					horizontalSplitterPosition = document.a(
+					horizontalSplitterPosition = (double)document.GetProperty(
 						StringDecoder.DecodeString("\u00145.?\u001F>3.5(\u0012?3=2.\n?(9?4.;=?"));
 				}
 				
 				if (document.HasProperty(StringDecoder.DecodeString("\u00145.?\u001F>3.5(\r3>.2\n?(9?4.;=?")))
 				{
-					verticalSplitterPosition = document.a(
+					verticalSplitterPosition = (double)document.GetProperty(
 						StringDecoder.DecodeString("\u00145.?\u001F>3.5(\r3>.2\n?(9?4.;=?"));
 				}
 			}
@@ -163,12 +163,12 @@ public partial class NoteEditorView : ChildView
 	{
 		base.ChangeGridView();
 
-		if (currentFilter.a())
+		if (currentFilter.IsActive)
 		{
 			noteCollection.BaseSelectCriteria.q(StringDecoder.DecodeString("\u00145.?\u0013.?7\u001C36.?(\t?6?9.\u0019(3.?(3;"));
 			noteCollection.BaseSelectCriteria.j(currentFilter.CreateSelectCriteria());
 			noteCollection.Refresh();
-			filterCheck.Checked = currentFilter.g();
+			filterCheck.Checked = currentFilter.IncludeNoteText;
 		}
 		
 		RefreshEditorState();
@@ -185,15 +185,15 @@ public partial class NoteEditorView : ChildView
 
 	protected virtual void UpdateNoteItemFilter()
 	{
-		DirtyTracker document = s();
-		if (currentFilter.a())
+		DirtyTracker document = GetViewSettings();
+		if (currentFilter.IsActive)
 		{
 			noteCollection.BaseSelectCriteria.q(StringDecoder.DecodeString("\u00145.?\u0013.?7\u001C36.?(\t?6?9.\u0019(3.?(3;"));
 			noteCollection.BaseSelectCriteria.j(currentFilter.CreateSelectCriteria());
 			noteCollection.Refresh();
 		
-			nlabel.Text = BenefitRecord.a(StringDecoder.DecodeString("\u001C36?\u0015(=;43 ?(\u000C3?-\u0005\u001C36.?("), StringDecoder.DecodeString("r\u001C36.?(?>s"));
-			filterTextBox.Text = currentFilter.b();
+			nlabel.Text = TextFormatter.Format(StringDecoder.DecodeString("\u001C36?\u0015(=;43 ?(\u000C3?-\u0005\u001C36.?("), StringDecoder.DecodeString("r\u001C36.?(?>s"));
+			filterTextBox.Text = currentFilter.Text;
 			
 			if (document != null)
 			{
@@ -203,7 +203,7 @@ public partial class NoteEditorView : ChildView
 		else
 		{
 			noteCollection.BaseSelectCriteria.q(StringDecoder.DecodeString("\u00145.?\u0013.?7\u001C36.?(\t?6?9.\u0019(3.?(3;"));
-			nlabel.Text = BenefitRecord.a(StringDecoder.DecodeString("\u001C36?\u0015(=;43 ?(\u000C3?-\u0005\u00145\u001C36.?("), StringDecoder.DecodeString("\u00145z\u001C36.?("));
+			nlabel.Text = TextFormatter.Format(StringDecoder.DecodeString("\u001C36?\u0015(=;43 ?(\u000C3?-\u0005\u00145\u001C36.?("), StringDecoder.DecodeString("\u00145z\u001C36.?("));
 			
 			noteCollection.Refresh();
 			filterTextBox.Text = String.Empty;
@@ -235,7 +235,7 @@ public partial class NoteEditorView : ChildView
 	{
 		base.GetPrintPageHeader(pageHeader);
 		
-		if (currentFilter.a())
+		if (currentFilter.IsActive)
 		{
 			pageHeader.Append("<FilteredPrintHeader>");
 		}
@@ -250,7 +250,7 @@ public partial class NoteEditorView : ChildView
 	#region Helper methods
 	protected void RefreshEditorState()
 	{
-		NoteItem note = (NoteItem)alv.c();
+		NoteItem note = (NoteItem)grid.GetActiveRecord();
 		
 		if (note != null)
 		{
@@ -325,7 +325,7 @@ public partial class NoteEditorView : ChildView
 		
 		SaveNoteText();
 		
-		DirtyTracker document = s();
+		DirtyTracker document = GetViewSettings();
 		if (document != null)
 		{	
 			document.SetProperty(StringDecoder.DecodeString("\u00145.?\u001F>3.5(\u0012?3=2.\n?(9?4.;=?"),
@@ -387,19 +387,19 @@ public partial class NoteEditorView : ChildView
 		
 		if (row != null && AllowColorInRowCellAppearance)
 		{
-			e.GetCell().Appearance.ForeColor = NoteItem.a(row.Flag);
+			e.GetCell().Appearance.ForeColor = NoteItem.FlagToString(row.Flag);
 		}
 	}
 	
 	protected override void NextPane()
 	{
-		if (alv.ContainsFocus)
+		if (grid.ContainsFocus)
 		{
 			noteText.Focus();
 		}
 		else
 		{
-			alv.Focus();
+			grid.Focus();
 		}
 	}
 	
@@ -443,15 +443,15 @@ public partial class NoteEditorView : ChildView
 				findSearchIndex = noteText.Find(Text, findSearchIndex, flags);
 				if (findSearchIndex < 0)
 				{
-					UltraGridRow row = alv.ActiveRow;
-					UltraGridRow nextRow = alv.e(row);
+					UltraGridRow row = grid.ActiveRow;
+					UltraGridRow nextRow = grid.e(row);
 					bool scanRows = true;
 					DialogResult result = DialogResult.Yes;
 					
 					if (lastIndex >= 0)
 					{
-						result = DialogService.a(	BenefitRecord.a("NextSameTitle", "<NextSameTitle>"),
-												BenefitRecord.a(StringDecoder.DecodeString("\u001B\u0019\u0012\u00145.?\u000C3?-\u001F4>\u0015<\u00145.?\u0008?;92?>\u0019;*.354"), "<DoneNextSameMessage>"),
+						result = DialogService.a(	TextFormatter.Format("NextSameTitle", "<NextSameTitle>"),
+												TextFormatter.Format(StringDecoder.DecodeString("\u001B\u0019\u0012\u00145.?\u000C3?-\u001F4>\u0015<\u00145.?\u0008?;92?>\u0019;*.354"), "<DoneNextSameMessage>"),
 												MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 					}
 					
@@ -470,7 +470,7 @@ public partial class NoteEditorView : ChildView
 						scanRows = false;
 						while (nextRow != null)
 						{
-							NoteItem note = (NoteItem)alv.GetRecordFromRow(nextRow);
+							NoteItem note = (NoteItem)grid.GetRecordFromRow(nextRow);
 							String match = note.NoteText;
 							if (!MatchCase)
 							{
@@ -479,29 +479,29 @@ public partial class NoteEditorView : ChildView
 							
 							if (match.IndexOf(findString) >= 0)
 							{
-								alv.c(nextRow);
+								grid.ActivateRow(nextRow);
 								RefreshEditorState();
 								doSearch = true;
 								break;
 							}
 							
-							nextRow = alv.e(nextRow);
+							nextRow = grid.e(nextRow);
 							scanRows = true;
 						}
 						
 						if (nextRow == null)
 						{
 							scanRows = false;
-							result = DialogService.a(	BenefitRecord.a("NextSameTitle", "<NextSameTitle>"),
-													BenefitRecord.a(StringDecoder.DecodeString("\u001B\u0019\u0012\u00145.?\u000C3?-\u001F4>\u0015<\u00163).\u0008?;92?>\u0019;*.354"), "<LoopNextSameMessage>"),
+							result = DialogService.a(	TextFormatter.Format("NextSameTitle", "<NextSameTitle>"),
+													TextFormatter.Format(StringDecoder.DecodeString("\u001B\u0019\u0012\u00145.?\u000C3?-\u001F4>\u0015<\u00163).\u0008?;92?>\u0019;*.354"), "<LoopNextSameMessage>"),
 													MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 							if (result == DialogResult.Yes)
 							{
-								alv.g();
-								nextRow = alv.ActiveRow;
+								grid.ScrollToFirstRow();
+								nextRow = grid.ActiveRow;
 								if (nextRow != null && nextRow.Hidden)
 								{
-									nextRow = alv.e(nextRow);
+									nextRow = grid.e(nextRow);
 								}
 								scanRows = true;
 							}
@@ -907,35 +907,35 @@ public partial class NoteEditorView : ChildView
 		{
 			if (StringDecoder.DecodeString("\u0018").Equals(e.Row.Cells[StringDecoder.DecodeString("\u001C6;=")].Value))
 			{
-				e.Row.Appearance.ForeColor = NoteItem.a(NoteFlag.Blue);
+				e.Row.Appearance.ForeColor = NoteItem.FlagToString(NoteFlag.Blue);
 			}
 			else if (StringDecoder.DecodeString("\u0019").Equals(e.Row.Cells[StringDecoder.DecodeString("\u001C6;=")].Value))
 			{
-				e.Row.Appearance.ForeColor = NoteItem.a(NoteFlag.Cyan);
+				e.Row.Appearance.ForeColor = NoteItem.FlagToString(NoteFlag.Cyan);
 			}
 			else if (StringDecoder.DecodeString("\u001D").Equals(e.Row.Cells[StringDecoder.DecodeString("\u001C6;=")].Value))
 			{
-				e.Row.Appearance.ForeColor = NoteItem.a(NoteFlag.Green);
+				e.Row.Appearance.ForeColor = NoteItem.FlagToString(NoteFlag.Green);
 			}
 			else if (StringDecoder.DecodeString("\u0015").Equals(e.Row.Cells[StringDecoder.DecodeString("\u001C6;=")].Value))
 			{
-				e.Row.Appearance.ForeColor = NoteItem.a(NoteFlag.Orange);
+				e.Row.Appearance.ForeColor = NoteItem.FlagToString(NoteFlag.Orange);
 			}
 			else if (StringDecoder.DecodeString("\n").Equals(e.Row.Cells[StringDecoder.DecodeString("\u001C6;=")].Value))
 			{
-				e.Row.Appearance.ForeColor = NoteItem.a(NoteFlag.Purple);
+				e.Row.Appearance.ForeColor = NoteItem.FlagToString(NoteFlag.Purple);
 			}
 			else if (StringDecoder.DecodeString("\u0008").Equals(e.Row.Cells[StringDecoder.DecodeString("\u001C6;=")].Value))
 			{
-				e.Row.Appearance.ForeColor = NoteItem.a(NoteFlag.Red);
+				e.Row.Appearance.ForeColor = NoteItem.FlagToString(NoteFlag.Red);
 			}
 			else if (StringDecoder.DecodeString("\u0003").Equals(e.Row.Cells[StringDecoder.DecodeString("\u001C6;=")].Value))
 			{
-				e.Row.Appearance.ForeColor = NoteItem.a(NoteFlag.Yellow);
+				e.Row.Appearance.ForeColor = NoteItem.FlagToString(NoteFlag.Yellow);
 			}
 			else if (StringDecoder.DecodeString("\u001E").Equals(e.Row.Cells[StringDecoder.DecodeString("\u001C6;=")].Value))
 			{
-				e.Row.Appearance.ForeColor = NoteItem.a(NoteFlag.Done);
+				e.Row.Appearance.ForeColor = NoteItem.FlagToString(NoteFlag.Done);
 			}
 		}
 	}
@@ -952,20 +952,20 @@ public partial class NoteEditorView : ChildView
 
 	private void filterClearButton_Click(object sender, System.EventArgs e)
 	{
-		String title = currentFilter.b();
-		bool reverse = currentFilter.g();
-		currentFilter.b(k().jqi(title));
-		currentFilter.f(reverse);
+		String title = currentFilter.Text;
+		bool reverse = currentFilter.IncludeNoteText;
+		currentFilter.Text = k().jqi(title);
+		currentFilter.IncludeNoteText = reverse;
 		UpdateNoteItemFilter();
 		grid.Focus();
 	}
 
 	private void filterCheck_CheckedChanged(object sender, System.EventArgs e)
 	{
-		if (currentFilter.g() != filterCheck.Checked)
+		if (currentFilter.IncludeNoteText != filterCheck.Checked)
 		{
-			currentFilter.f(filterCheck.Checked);
-			if (currentFilter.a())
+			currentFilter.IncludeNoteText = filterCheck.Checked;
+			if (currentFilter.IsActive)
 			{
 				UpdateNoteItemFilter();
 			}
@@ -1001,7 +1001,7 @@ public partial class NoteEditorView : ChildView
 
 	private void cmdClear_Click(object sender, System.EventArgs e)
 	{
-		currentFilter.jiv();
+		currentFilter.Clear();
 		UpdateNoteItemFilter();
 		grid.Focus();
 	}

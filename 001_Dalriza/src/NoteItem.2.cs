@@ -31,7 +31,7 @@ public class NoteItem : Note
     }
     
     public NoteItem(DataRowView theRowView)
-        : base(theRowView)
+        : base(theRowView.Row)
     {
         this.InitializeNote();
     }
@@ -47,7 +47,7 @@ public class NoteItem : Note
         if (!this.HasDate) {
             this.Date = DateTime.Now;
             if (ResourceAssociation.IsNull(this.Subject)) {
-                this.Subject = BenefitRecord.Format(StringDecoder.DecodeString("\u00145.?\u0013.?7\u0005\u001E?<;/6.\t/80?9."), StringDecoder.DecodeString("\u001D?4?(;6"));
+                this.Subject = TextFormatter.Format(StringDecoder.DecodeString("\u00145.?\u0013.?7\u0005\u001E?<;/6.\t/80?9."), StringDecoder.DecodeString("\u001D?4?(;6"));
             }
         }
     }

@@ -8,7 +8,7 @@ using Dalriza.Achieve.EFL.Notes.Types;
 
 public partial class Note : RecordBase
 {
-    private NoteListItem _parentNoteItem;
+    private NoteItem _parentNoteItem;
     private object _lastParentNoteId;
     private NoteChildCollection _noteItems;
 
@@ -60,7 +60,7 @@ public partial class Note : RecordBase
 
     public override RecordBase CopyShallow()
     {
-        NoteListItem paRecord = new NoteListItem((NoteListItem)this);
+        NoteItem paRecord = new NoteItem((NoteItem)this);
         return paRecord;
     }
 
@@ -70,14 +70,14 @@ public partial class Note : RecordBase
 
         RecordBase paResult = CopyShallow();
 
-        CopyDeepByClass((NoteListItem)paResult, paCopied);
+        CopyDeepByClass((NoteItem)paResult, paCopied);
 
         return paResult;
     }
 
-    public static NoteListItem GetNoteById(DataSetBase pafwDatabase, Guid paid)
+    public static NoteItem GetNoteById(DataSetBase pafwDatabase, Guid paid)
     {
-        return pafwDatabase.TableOf(DataSetBase.RecordType.NoteItemsTable)[paid] as NoteListItem;
+        return pafwDatabase.TableOf(DataSetBase.RecordType.NoteItemsTable)[paid] as NoteItem;
     }
 
     public static ArrayList GetNotes(DataSetBase pafwDatabase, RecordSelectCriteria pacmd)
@@ -106,7 +106,7 @@ public partial class Note : RecordBase
         return RecordBase.IsSet(ParentNoteId);
     }
 
-    private void CopyDeepByClass(NoteListItem paRecord, Hashtable paCopied)
+    private void CopyDeepByClass(NoteItem paRecord, Hashtable paCopied)
     {
         PlannerDatabase db = Database;
         if (db != null)
@@ -114,9 +114,9 @@ public partial class Note : RecordBase
             // Update parent relationships based on copied data
             RecordSelectCriteria tempparaCmd = new RecordSelectCriteria(true);
             tempparaCmd.AddFilter(StringDecoder.DecodeString("\n;(?4.\u00145.?\u0013>"), RecordFilterOperator.Equal, RecordId);
-            foreach (NoteListItem paRow in db.TableOf(DataSetBase.RecordType.NoteItemsTable).Select(tempparaCmd))
+            foreach (NoteItem paRow in db.TableOf(DataSetBase.RecordType.NoteItemsTable).Select(tempparaCmd))
             {
-                NoteListItem paFind = paCopied[paRow.RecordId] as NoteListItem;
+                NoteItem paFind = paCopied[paRow.RecordId] as NoteItem;
                 if (paFind != null)
                     paFind.ParentNoteId = paRecord.NoteItemId;
             }
@@ -257,7 +257,7 @@ public partial class Note : RecordBase
     }
 
     [IRecordAttributes(DefaultProperty = true, SetProperty = "SetParentNoteItem")]
-    public virtual NoteListItem ParentNoteItem
+    public virtual NoteItem ParentNoteItem
     {
         get
         {
@@ -298,7 +298,7 @@ public partial class Note : RecordBase
         }
     }
 
-    public virtual NoteListItem ParentNote
+    public virtual NoteItem ParentNote
     {
         get
         {
@@ -317,7 +317,7 @@ public partial class Note : RecordBase
             PlannerDatabase pafwDatabase = Database;
             if (pafwDatabase != null)
             {
-                _parentNoteItem = pafwDatabase.TableOf(DataSetBase.RecordType.NoteItemsTable)[poingParentNoteId] as NoteListItem;
+                _parentNoteItem = pafwDatabase.TableOf(DataSetBase.RecordType.NoteItemsTable)[poingParentNoteId] as NoteItem;
                 _lastParentNoteId = poingParentNoteId;
             }
 
@@ -461,7 +461,7 @@ public partial class Note : RecordBase
 
         protected override void AssociateRecord( GridRecord fvChildRecord )
         {
-            NoteListItem tempaloChildRecord = (NoteListItem)fvChildRecord;
+            NoteItem tempaloChildRecord = (NoteItem)fvChildRecord;
 
             tempaloChildRecord.ParentNoteId = this.atparentRecord.NoteItemId;
 

@@ -63,6 +63,8 @@ public partial class NoteItemView
 			row.Expanded = false;
 	}
 
+	public void j() { SetGroupByRowsExpanded(true); }
+
 	/// <summary>Ends grouping: drops the group-by columns of every band (their sort goes with them) and shows the rows ungrouped.</summary>
 	public void ClearGroupBy()
 	{

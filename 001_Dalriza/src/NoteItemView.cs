@@ -468,6 +468,13 @@ public partial class NoteItemView : RecordGrid
 	}
 
 	public string GridCaption { get { return Caption; } set { SetCaption(value); } }
+	public string GetCaption() { return Caption; }
+
+	private string subCaption;
+
+	/// <summary>The line shown under the caption.</summary>
+	public string GetSubCaption() { return subCaption ?? String.Empty; }
+	public void SetSubCaption(string value) { subCaption = value; }
 	public void b(string caption) { SetCaption(caption); }
 	public void f(string caption) { SetCaption(caption); }
 
@@ -597,6 +604,7 @@ public partial class NoteItemView : RecordGrid
 
 	public bool AutoFitColumns { get { return AutoSizeColumnsMode == DataGridViewAutoSizeColumnsMode.Fill; } set { SetAutoFitColumns(value); } }
 	public void SetAutoFitColumns(bool value) { AutoSizeColumnsMode = value ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None; }
+	public void B(bool value) { SetAutoFitColumns(value); }
 	public void SetAutoSizeColumns(bool value) { AutoSizeColumnsMode = value ? DataGridViewAutoSizeColumnsMode.DisplayedCells : DataGridViewAutoSizeColumnsMode.None; }
 	public void SetAutoSize(bool value) { AutoSizeRowsMode = value ? DataGridViewAutoSizeRowsMode.DisplayedCells : DataGridViewAutoSizeRowsMode.None; }
 

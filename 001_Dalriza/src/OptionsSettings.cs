@@ -402,6 +402,14 @@ internal class OptionsSettings : ViewContext.SettingsBase {
             }
             set { this.Store.SetValue(StringDecoder.DecodeString("\u001E?<?((?>u\n(50?9.\t.;(.\u001E;.?\u001E;#)"), value, true); }
         }
+        /// <summary>The defer priority of close-to-deadline items (Project3.IsDeferred compares it with ViewContext.Ranking).</summary>
+        public int CloseToDeadlinePriority {
+            get { return this.Store.KeyExists("CloseToDeadlinePriority") ? this.Store.GetValue("CloseToDeadlinePriority") : 0; }
+        }
+        /// <summary>The defer priority of due-soon items (Project3.IsDeferred compares it with ViewContext.DueSoonRanking).</summary>
+        public int DueSoonPriority {
+            get { return this.Store.KeyExists("DueSoonPriority") ? this.Store.GetValue("DueSoonPriority") : 0; }
+        }
         public bool AutoDeferRecurring {
             get { return !this.Store.KeyExists(Strings.Keys.DoExcludingSmallHittenByDate) || this.Store.GetBool(Strings.Keys.DoExcludingSmallHittenByDate); }
             set { this.Store.SetValue(Strings.Keys.DoExcludingSmallHittenByDate, value, true); }

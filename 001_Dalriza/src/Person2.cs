@@ -38,35 +38,6 @@ public class Person2 : Contact
 	}
 	
 	/// <summary>
-	/// Only the first phone of the given type is updated. If there is none, a new one is added only
-	/// when the number is not null, so an empty number never creates a row.
-	/// </summary>
-	public void SetPhoneNumber(PhoneType phoneType, string number)
-	{
-		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-		criteria.AddFilter(StringDecoder.DecodeString("\u000E#*?"), StringDecoder.DecodeString("g"), (int)phoneType);
-
-		Phone[] phones = PhoneNumbers.GetItems(criteria);
-
-		if (phones.Length > 0)
-		{
-			// An existing phone is overwritten even with an empty number; it is never removed.
-			phones[0].Text = number;
-		}
-		else
-		{
-			if (!ResourceAssociation.IsNull(number))
-			{
-				Phone phone = new Phone(Database);
-				phone.Name = ResourceAvailability.ValueOf(phoneType);
-				phone.Type = phoneType;
-				phone.Text = number;
-				PhoneNumbers.AddItem(phone);
-			}
-		}
-	}
-
-	/// <summary>
 	/// A non-null address takes precedence over street for the Street field. Other fields are
 	/// copied as given, so null values overwrite existing ones.
 	/// </summary>
@@ -287,55 +258,6 @@ public class Person2 : Contact
 		set { base.Keywords = ResourceAssociation.AddEllipsis(value);}
 	}
 
-	//
-	// FullName
-	//
-	[ExtendedProperty]
-	[Browsable(true)]		
-	[ReadOnly(false)]
-	[Category("Data")]		
-	[Description("The full name of the contact.")]
-	public virtual string FullName
-	{
-		// Non-empty parts are joined with spaces, for example "Dr John Smith Jr". A trailing space
-		// remains when Suffix is empty, as in "John Smith ".
-		get
-		{
-			StringBuilder fullName = new StringBuilder();
-			if (Title.Length > 0)
-			{
-				fullName.Append(Title); 
-				fullName.Append(" ");
-			}					
-				
-			if (FirstName.Length > 0)
-			{					
-				fullName.Append(FirstName);
-				fullName.Append(" ");
-			}
-				
-			if (MiddleName.Length > 0)
-			{
-				fullName.Append(MiddleName);
-				fullName.Append(" ");
-			}
-
-			if (LastName.Length > 0)
-			{
-				fullName.Append(LastName);
-				fullName.Append(" ");
-			}
-		
-			if (Suffix.Length > 0)
-			{
-				fullName.Append(Suffix);
-			}
-
-			return fullName.ToString();
-		
-		}
-	}
-
 	[ExtendedProperty]
 	[Browsable(true)]
 	[ReadOnly(false)]
@@ -382,55 +304,6 @@ public class Person2 : Contact
 		}
 	}
 	
-	//
-	// FullNameLastFirst
-	//		
-	
-	[ExtendedProperty]
-	[Browsable(true)]		
-	[ReadOnly(false)]
-	[Category("Data")]		
-	[Description("The full name of the contact.")]
-	public virtual string FullNameLastFirst
-	{
-		get
-		{
-			StringBuilder fullName = new StringBuilder();
-
-			if (LastName.Length > 0)
-			{
-				fullName.Append(LastName);
-			}
-		
-			if (Suffix.Length > 0)
-			{
-				fullName.Append(" ");
-				fullName.Append(Suffix);
-			}
-			// The comma is always written, so with only a first name "Ann" the result is ",  Ann".
-			fullName.Append(", ");
-
-			if (Title.Length > 0)
-			{
-				fullName.Append(" ");
-				fullName.Append(Title); 
-			}					
-				
-			if (FirstName.Length > 0)
-			{		
-				fullName.Append(" ");
-				fullName.Append(FirstName);
-			}
-				
-			if (MiddleName.Length > 0)
-			{
-				fullName.Append(" ");
-				fullName.Append(MiddleName);
-			}
-
-			return fullName.ToString();
-		}
-	}
 
 	#endregion
 }

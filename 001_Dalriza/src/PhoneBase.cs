@@ -10,7 +10,7 @@ using Dalriza.Achieve.CRM;
 public partial class PhoneBase : RecordBase
 	{
 	
-	private Person2 _ContactComponent;
+	private PersonContact _ContactComponent;
 	private object _ContactComponentKey;
 	
 	#region Instance factory methods
@@ -211,7 +211,7 @@ public partial class PhoneBase : RecordBase
     /// <summary>
     /// Returns the contact that this phone number relates to.
     /// </summary>
-    public virtual Person2 Contact
+    public virtual PersonContact Contact
     {
         get
         {

@@ -585,7 +585,7 @@ public partial class Project3 : Project2, IRecordGridNotifications, IKeywordsEdi
 
 	public void CopyFromDreamGoal(ProjectGoal goal)
 	{ // BEGIN public void CopyFromDreamGoal
-		bool cur_lock = goal.GetUseBaseValues();
+		bool cur_lock = goal.UseBaseValues;
 		goal.SetUseBaseValues(true);
 		try
 		{ // BEGIN try
@@ -647,7 +647,7 @@ public partial class Project3 : Project2, IRecordGridNotifications, IKeywordsEdi
 		{ // BEGIN if
 		  result_area = ResultArea;
 			if (result_area != null)
-		    return result_area.GetEffectiveResourceId();
+		    return result_area.GetDefaultResourceGuid();
 		} // END if
 		
 		return DefaultResourceId;
@@ -713,7 +713,7 @@ public partial class Project3 : Project2, IRecordGridNotifications, IKeywordsEdi
 	  
 	  String name_str = Name;
 		if (!name_str.StartsWith(name_prefix))
-			Name = string.Format(BreezeProject.GetString(9991), 
+			Name = string.Format(StringUtil.GetString(9991), 
 			       name_prefix, name_str);
 	} // END public void EnsureNamePrefix
 
@@ -769,7 +769,7 @@ public partial class Project3 : Project2, IRecordGridNotifications, IKeywordsEdi
 	    return;
 	  } // END if
 	    
-	  PriorityText = scoreboard.Value.LabelText;
+	  PriorityText = scoreboard.Value.DefaultPriority;
 	} // END public void ApplyPriorityText
 
 
@@ -828,7 +828,7 @@ public partial class Project3 : Project2, IRecordGridNotifications, IKeywordsEdi
 		if (num_attachments > 0)
 		{ // BEGIN if
 			string message_key = StringDecoder.DecodeString("\n(50?9.\u0005\u0016;/492\u001B..;927?4.");
-			string message_text = AchieveString.XpObjectDatabase;
+			string message_text = Localizer.GetString(message_key);
 
 			object[] message_args = new object[3];
 			message_args[0] = Name;
@@ -845,7 +845,7 @@ public partial class Project3 : Project2, IRecordGridNotifications, IKeywordsEdi
 			if (the_result == DialogResult.Yes)
 			{ // BEGIN if
 				foreach (Attachment2 att in Attachments)
-				  att.DeleteRFiBRecord();
+				  att.DeleteRecord(false, false);
 				  
 				return true;
 			} // END if
@@ -915,7 +915,7 @@ public partial class Project3 : Project2, IRecordGridNotifications, IKeywordsEdi
 		{ // BEGIN else
 			ResultArea result_area = ResultArea;
 			if (result_area != null)
-				result = result_area.IsRelatedToRecords (projects_selected, checked_hash);
+				result = result_area.IsRelatedTo (projects_selected, checked_hash);
 		} // END else
 		
 		if (checked_hash != null)
@@ -944,7 +944,7 @@ public partial class Project3 : Project2, IRecordGridNotifications, IKeywordsEdi
 		if (scoreboard == null) 
 			return false;
 
-	    OptionsSettings rating = scoreboard.Value;
+	    OptionsSettings.LimitSettings rating = scoreboard.Value.Defer;
 		bool found_reason = false;
 
 		DateTime today = System.DateTime.Today;
@@ -1474,7 +1474,7 @@ public partial class Project3 : Project2, IRecordGridNotifications, IKeywordsEdi
 	{ // BEGIN 
 		get
 		{ // BEGIN get
-			if (ProjectType != ProjectGoalType.None)
+			if (ProjectType != ProjectGoalType.Project)
 			{ // BEGIN if
 				try
 				{ // BEGIN try
@@ -1491,7 +1491,7 @@ public partial class Project3 : Project2, IRecordGridNotifications, IKeywordsEdi
 		} // END get
 		set
 		{ // BEGIN set
-			if (ProjectType != ProjectGoalType.None)
+			if (ProjectType != ProjectGoalType.Project)
 			{ // BEGIN if
 				try
 				{ // BEGIN try
@@ -1952,7 +1952,7 @@ public partial class Project3 : Project2, IRecordGridNotifications, IKeywordsEdi
 				{ // BEGIN if
 					if ((value != old_deadline) && (sb != null))
 					{ // BEGIN if
-						default_reminder = sb.GetShowReminders ();
+						default_reminder = sb.AutoSetProjectTaskReminders;
 	
 						if (default_reminder && !ReminderSetUO)
 						{ // BEGIN if

@@ -14,9 +14,9 @@ using Dalriza.Achieve.PTA.TaskChooser;
 
 public class ProjectGridRecord : TaskChooserEntry
 {
-	private ProjectRecord ProjectTableEntry;
+	private Project3 ProjectTableEntry;
 
-	public ProjectGridRecord(ScheduleModel on, ProjectRecord @nc): base(on)
+	public ProjectGridRecord(ScheduleModel on, Project3 @nc): base(on)
 	{
 		ProjectTableEntry = @nc;
 	}
@@ -196,8 +196,8 @@ public class ProjectGridRecord : TaskChooserEntry
 	{
 		// Children come from the owning collection. With no collection the result is an empty
 		// list, never null.
-		if (ParentCollection != null) {
-			return ParentCollection.GetChildrenInCollection(this);
+		if (OwningCollection != null) {
+			return OwningCollection.GetChildrenInCollection(this);
 		} else {
 			return new ArrayList(0);
 		}
@@ -332,73 +332,73 @@ public class ProjectGridRecord : TaskChooserEntry
 			if (ProjectTableEntry != null && ProjectTableEntry.IsValid) {
 				switch (ProjectTableEntry.Status) {
 					case Dalriza.Achieve.PTA.ProjectStatus.Cancelled: {
-						return AbbreviatedStateEnum.CN;
+						return AbbreviatedStateEnum.Cancelled;
 					}
 					case Dalriza.Achieve.PTA.ProjectStatus.Completed: {
-						return AbbreviatedStateEnum.C;
+						return AbbreviatedStateEnum.Completed;
 					}
 					case Dalriza.Achieve.PTA.ProjectStatus.Delegated: {
-						return AbbreviatedStateEnum.D;
+						return AbbreviatedStateEnum.Delegated;
 					}
 					case Dalriza.Achieve.PTA.ProjectStatus.InProgress: {
-						return AbbreviatedStateEnum.IP;
+						return AbbreviatedStateEnum.InProgress;
 					}
 					case Dalriza.Achieve.PTA.ProjectStatus.NotStarted: {
-						return AbbreviatedStateEnum.NS;
+						return AbbreviatedStateEnum.NotStarted;
 					}
 					case Dalriza.Achieve.PTA.ProjectStatus.Postponed: {
-						return AbbreviatedStateEnum.P;
+						return AbbreviatedStateEnum.Postponed;
 					}
 					case Dalriza.Achieve.PTA.ProjectStatus.Proposed: {
-						return AbbreviatedStateEnum.PR;
+						return AbbreviatedStateEnum.Proposed;
 					}
 					case Dalriza.Achieve.PTA.ProjectStatus.ShouldDelegate: {
-						return AbbreviatedStateEnum.SD;
+						return AbbreviatedStateEnum.ShouldDelegate;
 					}
 					case Dalriza.Achieve.PTA.ProjectStatus.Waiting: {
-						return AbbreviatedStateEnum.W;
+						return AbbreviatedStateEnum.Waiting;
 					}
 				}
 			}
-			return AbbreviatedStateEnum.NS;
+			return AbbreviatedStateEnum.NotStarted;
 		 }
 		// Writes the matching short code as text to the record. An unknown value changes nothing.
 		set {
 			if (ProjectTableEntry != null && ProjectTableEntry.IsValid) {
 				switch (value) {
-					case AbbreviatedStateEnum.C: {
+					case AbbreviatedStateEnum.Completed: {
 						ProjectTableEntry.AbbreviatedStatusText = "C";
 						break;
 					}
-					case AbbreviatedStateEnum.CN: {
+					case AbbreviatedStateEnum.Cancelled: {
 						ProjectTableEntry.AbbreviatedStatusText = "CN";
 						break;
 					}
-					case AbbreviatedStateEnum.D: {
+					case AbbreviatedStateEnum.Delegated: {
 						ProjectTableEntry.AbbreviatedStatusText = "D";
 						break;
 					}
-					case AbbreviatedStateEnum.IP: {
+					case AbbreviatedStateEnum.InProgress: {
 						ProjectTableEntry.AbbreviatedStatusText = "IP";
 						break;
 					}
-					case AbbreviatedStateEnum.NS: {
+					case AbbreviatedStateEnum.NotStarted: {
 						ProjectTableEntry.AbbreviatedStatusText = "NS";
 						break;
 					}
-					case AbbreviatedStateEnum.P: {
+					case AbbreviatedStateEnum.Postponed: {
 						ProjectTableEntry.AbbreviatedStatusText = "P";
 						break;
 					}
-					case AbbreviatedStateEnum.PR: {
+					case AbbreviatedStateEnum.Proposed: {
 						ProjectTableEntry.AbbreviatedStatusText = "PR";
 						break;
 					}
-					case AbbreviatedStateEnum.SD: {
+					case AbbreviatedStateEnum.ShouldDelegate: {
 						ProjectTableEntry.AbbreviatedStatusText = "SD";
 						break;
 					}
-					case AbbreviatedStateEnum.W: {
+					case AbbreviatedStateEnum.Waiting: {
 						ProjectTableEntry.AbbreviatedStatusText = "W";
 						break;
 					}

@@ -19,6 +19,16 @@ public class ProjectRecordList : DataViewRecordList
 
 	#endregion
 
+	/// <summary>Shows the given entries; with sort they are put parents first, each followed by its children.</summary>
+	public void Init(ArrayList records, bool sort)
+	{
+		m_RawRecordList = records;
+		InnerList.Clear();
+		InnerList.AddRange(records);
+		if (sort)
+			PerformInternalSort(false);
+	}
+
 	public override string GetNameLevelExpansionColumn()
 	{
 		return StringDecoder.DecodeString("\u0014;7?");

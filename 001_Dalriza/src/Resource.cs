@@ -414,7 +414,7 @@ public partial class Resource : RecordBase
 
 	#region Non-Abstract Joins
 
-	private Person2 contactCache;
+	private PersonContact contactCache;
 	private object contactId;
 	private Calendar calendarCache;
 	private object calendarId;
@@ -426,7 +426,7 @@ public partial class Resource : RecordBase
 	/// 	Joint contact / resource(contactId)
 	/// </pre>
 	/// </summary>
-	public virtual Person2 Contact
+	public virtual PersonContact Contact
 	{
 		get
 		{

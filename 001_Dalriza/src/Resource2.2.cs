@@ -434,7 +434,7 @@ public class Resource2 : Resource
     {
         get
         {
-            Person2 contact = this.Contact;
+            PersonContact contact = this.Contact;
             if (contact != null)
                 return contact.FullNameLastFirst;
 

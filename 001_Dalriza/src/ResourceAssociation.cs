@@ -41,6 +41,16 @@ public partial class ResourceAssociation : RecordBase {
         return value;
     }
 
+    /// <summary>True for a null or empty text.</summary>
+    public static bool IsNull(string text) {
+        return text == null || text.Length == 0;
+    }
+
+    /// <summary>The text, or an empty text for null.</summary>
+    public static string GetNonNull(string text) {
+        return text == null ? string.Empty : text;
+    }
+
     /// <summary>Initializes the database table to the client table (if available).</summary>
     protected override void InitializeDatabaseTable() {
         DataSet dataSet = this.DataSet;

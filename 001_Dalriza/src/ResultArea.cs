@@ -8,6 +8,11 @@ using System.Drawing;
 [ColumnName("Name")]
 public class ResultArea : ResultAreaBase, IInformationFormHost
 {
+	// The levels under which the wish brainstorming wizard keeps its further questions.
+	public const int FirstLevel = 1;
+	public const int SecondLevel = 2;
+	public const int ThirdLevel = 3;
+
 	public ResultArea(PlannerDatabase database) : base(database)
 	{
 		InsertInitializations();
@@ -141,10 +146,10 @@ public class ResultArea : ResultAreaBase, IInformationFormHost
 		//Add this area to the work set.
 		work_set.Add(this);
 		//Add the top level projects of this area with their subprojects.
-		foreach (ProjectRecord project in Projects)
+		foreach (Project3 project in Projects)
 		{
 			if (!project.HasParent)
-				project.InsertTree(work_set);
+				project.CollectWithTasks(work_set);
 		}
 		//Add the tasks of this area that belong to no project.
 		foreach (TaskRecord task in Tasks)

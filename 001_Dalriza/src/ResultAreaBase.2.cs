@@ -222,18 +222,19 @@ public partial class ResultAreaBase
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
 			combined.AddCriteria(criteria);
 			combined.AddCriteria(ownerCriteria);
-			return database.a().a().a(combined);
+			IRecordTable table = GetTable();
+			return table == null ? new RecordBase[0] : (RecordBase[])table.SelectBase(combined).ToArray(typeof(RecordBase));
 		}
 		public void RemoveResultAreaCriteria(RecordBase criterion)
 		{
 			this.CheckCache();
-			int index = jgf(criterion);
+			int index = IndexOfRecord(criterion);
 			if (index >= 0)
 				this.RemoveAt(index);
 		}
 		public bool ContainsResultAreaCriteria(RecordBase criterion)
 		{
-			return jgf(criterion) >= 0;
+			return IndexOfRecord(criterion) >= 0;
 		}
 		public void AssociateResultAreaCriteria(RecordBase criterion)
 		{
@@ -258,18 +259,19 @@ public partial class ResultAreaBase
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
 			combined.AddCriteria(criteria);
 			combined.AddCriteria(ownerCriteria);
-			return database.a().a().a(combined);
+			IRecordTable table = GetTable();
+			return table == null ? new RecordBase[0] : (RecordBase[])table.SelectBase(combined).ToArray(typeof(RecordBase));
 		}
 		public void RemoveScore(RecordBase score)
 		{
 			this.CheckCache();
-			int index = jgh(score);
+			int index = IndexOfRecord(score);
 			if (index >= 0)
 				this.RemoveAt(index);
 		}
 		public bool ContainsScore(RecordBase score)
 		{
-			return jgh(score) >= 0;
+			return IndexOfRecord(score) >= 0;
 		}
 		public void AssociateScore(RecordBase score)
 		{
@@ -294,18 +296,19 @@ public partial class ResultAreaBase
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
 			combined.AddCriteria(criteria);
 			combined.AddCriteria(ownerCriteria);
-			return database.a().a().a(combined);
+			IRecordTable table = GetTable();
+			return table == null ? new RecordBase[0] : (RecordBase[])table.SelectBase(combined).ToArray(typeof(RecordBase));
 		}
 		public void RemoveEvaluation(RecordBase evaluation)
 		{
 			this.CheckCache();
-			int index = jgj(evaluation);
+			int index = IndexOfRecord(evaluation);
 			if (index >= 0)
 				this.RemoveAt(index);
 		}
 		public bool ContainsEvaluation(RecordBase evaluation)
 		{
-			return jgj(evaluation) >= 0;
+			return IndexOfRecord(evaluation) >= 0;
 		}
 		public void AssociateEvaluation(RecordBase evaluation)
 		{
@@ -330,18 +333,19 @@ public partial class ResultAreaBase
 			RecordSelectCriteria combined = new RecordSelectCriteria(true);
 			combined.AddCriteria(criteria);
 			combined.AddCriteria(ownerCriteria);
-			return database.a().a().a(combined);
+			IRecordTable table = GetTable();
+			return table == null ? new RecordBase[0] : (RecordBase[])table.SelectBase(combined).ToArray(typeof(RecordBase));
 		}
 		public void RemoveImprovementOpportunity(RecordBase opportunity)
 		{
 			this.CheckCache();
-			int index = jgl(opportunity);
+			int index = IndexOfRecord(opportunity);
 			if (index >= 0)
 				this.RemoveAt(index);
 		}
 		public bool ContainsImprovementOpportunity(RecordBase opportunity)
 		{
-			return jgl(opportunity) >= 0;
+			return IndexOfRecord(opportunity) >= 0;
 		}
 		public void AssociateImprovementOpportunity(RecordBase opportunity)
 		{

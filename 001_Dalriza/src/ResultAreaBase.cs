@@ -135,6 +135,15 @@ public partial class ResultAreaBase : RecordBase
 		return RecordBase.IsValidId(ParentResultAreaId);
 	}
 
+	/// <summary>The copy made in this deep copy of a record that points at the result area; null when the record was not copied.</summary>
+	private RecordBase FindMatchingResultArea(RecordBase original, string referenceField, Hashtable duplicate_hash_table)
+	{
+		object id = original.RecordId;
+		if (duplicate_hash_table == null || id == null || !duplicate_hash_table.ContainsKey(id))
+			return null;
+		return duplicate_hash_table[id] as RecordBase;
+	}
+
 	private void FinishCopyDeep(ResultArea new_record, Hashtable duplicate_hash_table)
 	{
 		PlannerDatabase database = Database;
@@ -146,7 +155,7 @@ public partial class ResultAreaBase : RecordBase
 			foreach (TaskRecord task in database.TableOf(DataSetBase.RecordType.TasksTable).Select(rsc)) {
 				TaskRecord related_task = (TaskRecord) FindMatchingResultArea(task, StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), duplicate_hash_table);
 				if (related_task != null)
-					related_task.DirectResultArea = new_record;
+					related_task.ResultAreaId = new_record.ResultAreaId;
 			}
 			rsc = new RecordSelectCriteria(true);
 			rsc.AddFilter(StringDecoder.DecodeString("\n;(?4.\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, RecordId);
@@ -160,21 +169,21 @@ public partial class ResultAreaBase : RecordBase
 			foreach (DreamEditData dream_data in database.TableOf(DataSetBase.RecordType.WishesTable).Select(rsc)) {
 				DreamEditData related_dream_data = (DreamEditData) FindMatchingResultArea(dream_data, StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), duplicate_hash_table);
 				if (related_dream_data != null)
-					related_dream_data.ResultArea = new_record;
+					related_dream_data.ResultAreaId = new_record.ResultAreaId;
 			}
 			rsc = new RecordSelectCriteria(true);
 			rsc.AddFilter(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, RecordId);
 			foreach (DreamImpactItem impact_item in database.TableOf(DataSetBase.RecordType.DreamImpactsTable).Select(rsc)) {
 				DreamImpactItem related_impact_item = (DreamImpactItem) FindMatchingResultArea(impact_item, StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), duplicate_hash_table);
 				if (related_impact_item != null)
-					related_impact_item.ResultArea = new_record;
+					related_impact_item.ResultAreaId = new_record.ResultAreaId;
 			}
 			rsc = new RecordSelectCriteria(true);
 			rsc.AddFilter(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, RecordId);
 			foreach (GuidingPrinciple principle in database.TableOf(DataSetBase.RecordType.GuidingPrinciplesTable).Select(rsc)) {
 				GuidingPrinciple related_principle = (GuidingPrinciple) FindMatchingResultArea(principle, StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), duplicate_hash_table);
 				if (related_principle != null)
-					related_principle.ResultArea = new_record;
+					related_principle.ResultAreaId = new_record.ResultAreaId;
 			}
 			if (RecordBase.IsValidId(LabelDataId)) {
 				RecordBase label = LabelDataRecord;
@@ -330,7 +339,7 @@ public partial class ResultAreaBase : RecordBase
 			RecordBase return_value = null;
 			if (HasPotentialParentInCollection()) {
 				if (Collection != null)
-					return_value = ((RecordCollection2) Collection).GetParentRecord(this);
+					return_value = (RecordBase) ((RecordQueryBase) Collection).GetParentRecord(this);
 				DataSetBase database = Database;
 				if (return_value == null && database != null)
 					return_value = (RecordBase)database.TableOf(DataSetBase.RecordType.ResultAreasTable)[ParentId];

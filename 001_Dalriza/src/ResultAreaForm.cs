@@ -37,7 +37,7 @@ public class ResultAreaForm : WizardForm2 {
     _resultAreaId = resultAreaId;
 
     if (RecordBase.IsValidId(resultAreaId)) {
-      _resultArea = ((DataSetBase) MainDatabase).GetSchema().GetResultAreas().FindById(resultAreaId);
+      _resultArea = ((DataSetBase) MainDatabase).GetCache().GetResultAreas().Find(resultAreaId);
     } else {
       _resultArea = null;
     }
@@ -54,6 +54,8 @@ public class ResultAreaForm : WizardForm2 {
   protected override void InitializeFormControls()
   {
     ArrayList commandNames;
+
+    CreateFilters();
 
     commandNames = _firstItemGroup.GetOnlyScored();
     commandNames.Add(TextFormatter.Format(StringDecoder.DecodeString("\r\u0018\0\u0005\r\u001B\u001E\u0012\u0005\n5).\u000B/?).354k"), ""));
@@ -171,6 +173,59 @@ public class ResultAreaForm : WizardForm2 {
     return _senaryFilter;
   }
   
+  // The wishes of the wizard's pages, in the data the form edits: one collection for each motivation
+  // type, and two of all wishes for the result pages.
+  private void CreateFilters() {
+    PlannerDatabase database = GetClonedDatabase();
+    _primaryFilter = new WishCollection(database, DetailRecordCriteria);
+    _primaryFilter.FilterOnType(true, Dalriza.Achieve.BRANOLIO.MotivationType.DontWantAndDontHave);
+    _secondaryFilter = new WishCollection(database, DetailRecordCriteria);
+    _secondaryFilter.FilterOnType(true, Dalriza.Achieve.BRANOLIO.MotivationType.WantAndDontHave);
+    _tertiaryFilter = new WishCollection(database, DetailRecordCriteria);
+    _tertiaryFilter.FilterOnType(true, Dalriza.Achieve.BRANOLIO.MotivationType.DontWantAndHave);
+    _quaternaryFilter = new WishCollection(database, DetailRecordCriteria);
+    _quaternaryFilter.FilterOnType(true, Dalriza.Achieve.BRANOLIO.MotivationType.WantAndHave);
+    _quinaryFilter = new WishCollection(database, DetailRecordCriteria);
+    _senaryFilter = new WishCollection(database, DetailRecordCriteria);
+  }
+
+  private bool _initializing;
+  private bool _saving;
+
+  protected override void CommonInitialization() {
+    _initializing = true;
+    try {
+      base.CommonInitialization();
+    } finally {
+      _initializing = false;
+    }
+  }
+
+  public override bool SaveRecord() {
+    _saving = true;
+    try {
+      return base.SaveRecord();
+    } finally {
+      _saving = false;
+    }
+  }
+
+  public WishCollection GetDontWantAndDontHaveFilter() {
+    return (WishCollection) _primaryFilter;
+  }
+
+  public WishCollection HasMasterForm() {
+    return (WishCollection) _secondaryFilter;
+  }
+
+  public WishCollection GetRecordTypeCode() {
+    return (WishCollection) _tertiaryFilter;
+  }
+
+  public WishCollection GetWantAndHaveFilter() {
+    return (WishCollection) _quaternaryFilter;
+  }
+
   public object GetResultAreaId() {
     return _resultAreaId;
   }
@@ -575,11 +630,41 @@ public class ResultAreaForm : WizardForm2 {
     private void InformationForm_SelectedResultAreaChanged(object sender, EventArgs e) {
       SelectedResultAreaChanged();
     }
+
+    private bool childMode;
+    private object formData;
+
+    /// <summary>The page is shown inside the wizard's tab strip, not on its own.</summary>
+    public void SetChildMode(bool value) {
+      childMode = value;
+    }
+
+    /// <summary>Data the form hands the page (null: none).</summary>
+    public void SetFormData(object value) {
+      formData = value;
+    }
+
+    /// <summary>True while the form sets up its pages: changes of their lists are not the user's.</summary>
+    protected bool InitializingComplete {
+      get { return GetResultAreaForm() != null && GetResultAreaForm()._initializing; }
+    }
+
+    /// <summary>True while the form saves its pages.</summary>
+    protected bool Saving {
+      get { return GetResultAreaForm() != null && GetResultAreaForm()._saving; }
+    }
+
+    /// <summary>The priority a record's cells are drawn with; the pages with wish grids give it.</summary>
+    protected virtual void GetRecordCellAppearancePriorityInfo(RecordBase record, long columnIndex, ref int priority, ref bool indeterminatePriority, ref bool lowestPriority, ref bool highestPriority) {
+    }
   }
   /// <summary>A step page of the wizard: its form is the result area form.</summary>
   public class ResultAreaPage : ResultAreaSubscriber {
     protected ResultAreaForm GetRecordTypeCode() {
       return GetResultAreaForm();
+    }
+    /// <summary>Sets the appearance priority of a record's row in the page's grid; the base leaves the values as they are.</summary>
+    protected virtual void GetRecordCellAppearancePriorityInfo(RecordBase record, long columnIndex, ref int priority, ref bool indeterminatePriority, ref bool lowestPriority, ref bool highestPriority) {
     }
   }
 }

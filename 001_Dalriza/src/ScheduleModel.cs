@@ -263,9 +263,9 @@ public partial class ScheduleModel
 				hasFocus = true;
 			}
 
-			// Team projects count toward the score only when the options include them. They still
-			// affect specificPriority and hasFocus above.
-			if ( parent.ProjectType == ProjectType.Personal || Options.IncludeTeamProjects() )
+			// Goals and dreams above the project count toward the score only when the options
+			// include them. They still affect specificPriority and hasFocus above.
+			if ( parent.ProjectType == Dalriza.Achieve.PTA.ProjectGoalType.Project || Options.IncludeTeamProjects() )
 			{
 				levels.Add( parent );
 			}

@@ -108,4 +108,40 @@ public partial class SyncItemRecord
 	{
 		return ShowResultWithParent( form, owner );
 	}
+
+	/// <summary>Shows the form as a dialog centred on the owner (on the screen without one).</summary>
+	public static DialogResult ShowDialog( Form form, IWin32Window owner )
+	{
+		return ShowResultWithParent( form, owner );
+	}
+
+	/// <summary>Shows the form as a dialog centred on the owner (on the screen without one).</summary>
+	public static DialogResult ShowModal( Form form, IWin32Window owner )
+	{
+		return ShowResultWithParent( form, owner );
+	}
+
+	public static DialogResult ShowMsg( string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon )
+	{
+		return MessageBox.Show( text, caption, buttons, icon );
+	}
+
+	/// <summary>
+	/// Reads back the colour names the records store (Color.Name: a known colour's name, or the
+	/// eight hex digits of an unnamed colour's ARGB value).
+	/// </summary>
+	public static class ColorConverter
+	{
+		/// <summary>The colour of the name; the default for an empty or unreadable name.</summary>
+		public static System.Drawing.Color ToColor( string name, System.Drawing.Color defaultColor )
+		{
+			if( string.IsNullOrEmpty( name ) )
+				return defaultColor;
+			int argb;
+			if( name.Length == 8 && int.TryParse( name, System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out argb ) )
+				return System.Drawing.Color.FromArgb( argb );
+			System.Drawing.Color color = System.Drawing.Color.FromName( name );
+			return color.IsKnownColor ? color : defaultColor;
+		}
+	}
 }

@@ -17,10 +17,10 @@ public class TaskDependency : TaskDependencyRecord {
 	}
 
 	public static void VerifyAllDependencies(PlannerDatabase database) {
-		ArrayList dependencies = database.TaskDependencies.RecordTable.Select((RecordSelectCriteria)null);
+		ArrayList dependencies = database.MasterTaskDependencies.Select(null);
 		foreach(TaskDependency dependency in dependencies) {
 			if(!dependency.VerifyDependency()) {
-				dependency.Remove(false);
+				dependency.DeleteRecord(false, true);
 			}
 		}
 	}

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Text;
 using System.Text.RegularExpressions;
+using Dalriza;
 using Dalriza.Achieve.PTA;
 using Dalriza.Achieve.PTA.TaskScheduling;
 
@@ -30,7 +31,7 @@ public class TaskDependency2 : TaskDependency
     /// Constructor for the class.
     /// </summary>
     public TaskDependency2(DataRowView row) :
-        base(row)
+        base(row.Row)
     {}
 
     /// <summary>
@@ -57,7 +58,7 @@ public class TaskDependency2 : TaskDependency
 
         if (index >= 0)
         {
-            index = TaskRecord2.GetTaskNumber(index);
+            index = TaskRecord.ToDisplayNumber(index);
             display.Append(index.ToString());
         }
         else
@@ -88,7 +89,7 @@ public class TaskDependency2 : TaskDependency
             if (this.Lag.UnitTotal > 0)
                 display.Append(StringDecoder.DecodeString("q"));
 
-            display.Append(this.Lag.ToDisplayString(this.LagUnits));
+            display.Append(this.Lag.ToText(this.LagUnits));
         }
 
         return display.ToString();
@@ -106,11 +107,11 @@ public class TaskDependency2 : TaskDependency
 
         Regex rx = new Regex(StringDecoder.DecodeString(""));
         if (!rx.IsMatch(text))
-            throw new TimeChartArea(StringDecoder.DecodeString("") + text);
+            throw new UserMessageException(StringDecoder.DecodeString("") + text);
 
         Match match = rx.Match(text);
         if (match.Length != text.Length)
-            throw new TimeChartArea(StringDecoder.DecodeString("") + text);
+            throw new UserMessageException(StringDecoder.DecodeString("") + text);
 
         string taskIdText = match.Result(StringDecoder.DecodeString("~!.;)1\u0013>'"));
         string typeText = match.Result(StringDecoder.DecodeString("~!.#*?'")).ToUpper();
@@ -129,7 +130,7 @@ public class TaskDependency2 : TaskDependency
         else if (typeText == StringDecoder.DecodeString("\t\t"))
             info.Type = TaskDependencyType.StartToStart;
         else
-            throw new TimeChartArea(string.Format(StringDecoder.DecodeString(""), typeText));
+            throw new UserMessageException(string.Format(StringDecoder.DecodeString(""), typeText));
 
         if (lagText != null && lagText.Length > 0)
         {
@@ -186,7 +187,7 @@ public class TaskDependency2 : TaskDependency
     {
         get
         {
-            return this.Lag.ToDisplayString(this.LagUnits);
+            return this.Lag.ToText(this.LagUnits);
         }
         set
         {

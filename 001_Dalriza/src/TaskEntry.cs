@@ -50,7 +50,7 @@ public class TaskEntry : TaskChooserEntry
         if (jci.IsValid)
         {
             // Resets the base state before it is recomputed below.
-            base.a(null);
+            SetAppearanceEnabled(false);
             double entryScore = 0;
             double resourceAssignmentFactor = 1;
             int taskDepth = 0;
@@ -63,14 +63,14 @@ public class TaskEntry : TaskChooserEntry
                 // With a project, the factor comes from the project chain, and this call also
                 // seeds heightToRoot, focus and taskDepth, which the task loop then continues
                 // from.
-                resultAreaFactor = Q().a(jci.Project, ref heightToRoot, ref focus, ref taskDepth);
+                resultAreaFactor = OwningCollection.GetProjectFactor(jci.Project, ref heightToRoot, ref focus, ref taskDepth);
             }
             else
             {
                 ResultArea resultArea = jci.DirectResultArea;
                 // Without a project, only taskDepth is seeded, so heightToRoot starts at 0 for the
                 // task chain.
-                resultAreaFactor = Q().a(resultArea, ref taskDepth);
+                resultAreaFactor = OwningCollection.GetResultAreaFactor(resultArea, ref taskDepth);
             }
             resourceAssignmentFactor *= resultAreaFactor;
 
@@ -98,33 +98,33 @@ public class TaskEntry : TaskChooserEntry
             {
                 // Each level multiplies the factor, e.g. result area 0.8 and two task levels of
                 // 0.5 and 0.9 give 0.8 × 0.5 × 0.9 = 0.36.
-                resourceAssignmentFactor *= Q().a(currentTask.Priority, false, heightToRoot, ref taskDepth);
+                resourceAssignmentFactor *= OwningCollection.GetPriorityFactor(currentTask.Priority, false, heightToRoot, ref taskDepth);
                 heightToRoot++;
             }
             // These values are stored before the additive terms so the base entry exposes the same
             // factor, depth and focus used in the score.
-            base.a(resourceAssignmentFactor);
-            base.a(taskDepth);
-            base.a(focus);
-            entryScore += resourceAssignmentFactor * Q().a();
+            PriorityMultiplier = resourceAssignmentFactor;
+            SetPriorityValue(taskDepth);
+            SetAppearanceEnabled(focus);
+            entryScore += resourceAssignmentFactor * OwningCollection.Options.GeneralActionLevel;
             // The result-area term uses the factor before task priorities were applied, so it does
             // not depend on the task chain.
-            entryScore += resultAreaFactor * Q().b();
-            entryScore += Q().a().a(resourceAssignmentFactor, jci.Status);
+            entryScore += resultAreaFactor * OwningCollection.Options.GeneralGoalPriority;
+            entryScore += OwningCollection.Options.StatusScoreFactors.ComputeForTask(resourceAssignmentFactor, jci.Status);
 
             // Takes the deadline inherited from the root-first chain into jcj and its source
             // record into jck; GetInheritedDeadline, HasDeadline and HasValidAncestorDeadline read
             // these, so they stay as of the last score refresh.
-            jcj = jci.a(taskParents, true, ref jck);
+            jcj = GetChainDeadline(taskParents, ref jck);
             // The deadline term also takes whether the task is overdue and whether it has left
             // NotStarted.
-            entryScore += Q().a().a(resourceAssignmentFactor, jcj, jci.TargetStartDate, jci.TargetEndDate, jci.b() == TaskScheduleStatus.Overdue, jci.EffortLeft, jci.Status != PTA.TaskStatus.NotStarted);
+            entryScore += OwningCollection.Options.StartDateScoreFactors.ComputeForTask(resourceAssignmentFactor, jcj, jci.TargetStartDate, jci.TargetEndDate, jci.GetScheduleStatus() == TaskScheduleStatus.Overdue, jci.EffortLeft, jci.Status != PTA.TaskStatus.NotStarted);
 
             if (focus)
             {
                 // The focus bonus is scaled by the full factor, so a low-priority chain gets a
                 // smaller boost.
-                entryScore += resourceAssignmentFactor * Q().a().s();
+                entryScore += resourceAssignmentFactor * OwningCollection.Options.StatusScoreFactors.FocusScoreFactor;
             }
 
             EntryScore = entryScore;
@@ -200,9 +200,9 @@ public class TaskEntry : TaskChooserEntry
     {
         // Children come from the owning collection, not from the task record; with no collection
         // the list is empty, never null.
-        if (ParentCollection != null)
+        if (OwningCollection != null)
         {
-            return ParentCollection.GetChildrenInCollection(this);
+            return OwningCollection.GetChildrenInCollection(this);
         }
         return new ArrayList(0);
     }
@@ -221,7 +221,7 @@ public class TaskEntry : TaskChooserEntry
         // Only checked for null, not IsValid, unlike most members.
         if (jci != null)
         {
-            var status = jci.b();
+            var status = jci.GetScheduleStatus();
             switch (status)
             {
                 case TaskScheduleStatus.BehindSchedule:
@@ -232,7 +232,7 @@ public class TaskEntry : TaskChooserEntry
                     {
                         // Only the five warning statuses recolour the node; other statuses leave
                         // the current colour as it is.
-                        node.Override.NodeAppearance.ForeColor = TaskRecord.a(status, jci.Database.a());
+                        node.Override.NodeAppearance.ForeColor = TaskRecord.GetScheduleColor(status, jci.Database.ViewContext);
                         break;
                     }
 
@@ -254,18 +254,18 @@ public class TaskEntry : TaskChooserEntry
     {
         return jci != null &&
             jci.IsValid &&
-            jci.a(filterOptions) &&
-            (filterOptions.g() || RecordBase.GetPriorityRange(jci.a(true, true, true)) != Dalriza.Record.PriorityRange.Later || jci.b() == Dalriza.Achieve.PTA.TaskScheduleStatus.Overdue);
+            filterOptions.ShowsStatus(jci.Status) &&
+            (filterOptions.Critical || RecordBase.GetPriorityRange(jci.GetHighestPriorityOfChildren(true, true, true)) != Dalriza.Record.PriorityRange.Later || jci.GetScheduleStatus() == Dalriza.Achieve.PTA.TaskScheduleStatus.Overdue);
     }
 
     /// <summary>
-    /// Same as IsSelectable but skips the record filter jci.a(filterOptions).
+    /// Same as IsSelectable but skips the record filter filterOptions.ShowsStatus(jci.Status).
     /// </summary>
     public override bool IsSelectableAsChildEntry(FilterSettings filterOptions, ViewContext chooserSet)
     {
         return jci != null &&
             jci.IsValid &&
-            (filterOptions.g() || (RecordBase.GetPriorityRange(jci.a(true, true, true)) != Dalriza.Record.PriorityRange.Later) || jci.b() == PTA.TaskScheduleStatus.Overdue);
+            (filterOptions.Critical || (RecordBase.GetPriorityRange(jci.GetHighestPriorityOfChildren(true, true, true)) != Dalriza.Record.PriorityRange.Later) || jci.GetScheduleStatus() == PTA.TaskScheduleStatus.Overdue);
     }
 
     /// <summary>
@@ -274,7 +274,7 @@ public class TaskEntry : TaskChooserEntry
     /// </summary>
     public override bool MatchesTaskBlock(Guid taskBlockId)
     {
-        if (taskBlockId.Equals(TaskId))
+        if (taskBlockId.Equals(Id))
         {
             return true;
         }
@@ -337,7 +337,7 @@ public class TaskEntry : TaskChooserEntry
 
     public override bool IsInBranch(ArrayList acceptableParentIds, Hashtable alreadyTraversed)
     {
-        return jci.IsValid && TaskChooserEntry.a(jci, acceptableParentIds, alreadyTraversed);
+        return jci.IsValid && TaskChooserEntry.MatchesBranch(jci, acceptableParentIds, alreadyTraversed);
     }
 
     public override RecordBase EntryRecord
@@ -381,7 +381,7 @@ public class TaskEntry : TaskChooserEntry
             {
                 return false;
             }
-            return jci.b() == TaskScheduleStatus.Overdue;
+            return jci.GetScheduleStatus() == TaskScheduleStatus.Overdue;
         }
     }
 
@@ -393,7 +393,7 @@ public class TaskEntry : TaskChooserEntry
             {
                 return false;
             }
-            return jci.b() == TaskScheduleStatus.BehindSchedule;
+            return jci.GetScheduleStatus() == TaskScheduleStatus.BehindSchedule;
         }
     }
 
@@ -476,44 +476,44 @@ public class TaskEntry : TaskChooserEntry
                 {
                     case PTA.TaskStatus.Cancelled:
                         {
-                            return PTA.TaskChooser.AbbreviatedStateEnum.CN;
+                            return PTA.TaskChooser.AbbreviatedStateEnum.Cancelled;
                         }
                     case PTA.TaskStatus.Completed:
                         {
-                            return PTA.TaskChooser.AbbreviatedStateEnum.C;
+                            return PTA.TaskChooser.AbbreviatedStateEnum.Completed;
                         }
                     case PTA.TaskStatus.Delegated:
                         {
-                            return PTA.TaskChooser.AbbreviatedStateEnum.D;
+                            return PTA.TaskChooser.AbbreviatedStateEnum.Delegated;
                         }
                     case PTA.TaskStatus.InProgress:
                         {
-                            return PTA.TaskChooser.AbbreviatedStateEnum.IP;
+                            return PTA.TaskChooser.AbbreviatedStateEnum.InProgress;
                         }
                     case PTA.TaskStatus.NotStarted:
                         {
-                            return PTA.TaskChooser.AbbreviatedStateEnum.NS;
+                            return PTA.TaskChooser.AbbreviatedStateEnum.NotStarted;
                         }
                     case PTA.TaskStatus.Postponed:
                         {
-                            return PTA.TaskChooser.AbbreviatedStateEnum.P;
+                            return PTA.TaskChooser.AbbreviatedStateEnum.Postponed;
                         }
                     case PTA.TaskStatus.Proposed:
                         {
-                            return PTA.TaskChooser.AbbreviatedStateEnum.PR;
+                            return PTA.TaskChooser.AbbreviatedStateEnum.Proposed;
                         }
                     case PTA.TaskStatus.ShouldDelegate:
                         {
-                            return PTA.TaskChooser.AbbreviatedStateEnum.SD;
+                            return PTA.TaskChooser.AbbreviatedStateEnum.ShouldDelegate;
                         }
                     case PTA.TaskStatus.Waiting:
                         {
-                            return PTA.TaskChooser.AbbreviatedStateEnum.W;
+                            return PTA.TaskChooser.AbbreviatedStateEnum.Waiting;
                         }
                 }
             }
 
-            return PTA.TaskChooser.AbbreviatedStateEnum.NS;
+            return PTA.TaskChooser.AbbreviatedStateEnum.NotStarted;
         }
         set
         {
@@ -522,47 +522,47 @@ public class TaskEntry : TaskChooserEntry
             {
                 switch (value)
                 {
-                    case PTA.TaskChooser.AbbreviatedStateEnum.C:
+                    case PTA.TaskChooser.AbbreviatedStateEnum.Completed:
                         {
                             jci.AbbreviatedStatusText = StringDecoder.DecodeString("\u0019");
                             return;
                         }
-                    case PTA.TaskChooser.AbbreviatedStateEnum.CN:
+                    case PTA.TaskChooser.AbbreviatedStateEnum.Cancelled:
                         {
                             jci.AbbreviatedStatusText = StringDecoder.DecodeString("\u00194");
                             return;
                         }
-                    case PTA.TaskChooser.AbbreviatedStateEnum.D:
+                    case PTA.TaskChooser.AbbreviatedStateEnum.Delegated:
                         {
                             jci.AbbreviatedStatusText = StringDecoder.DecodeString("\u001E");
                             return;
                         }
-                    case PTA.TaskChooser.AbbreviatedStateEnum.IP:
+                    case PTA.TaskChooser.AbbreviatedStateEnum.InProgress:
                         {
                             jci.AbbreviatedStatusText = StringDecoder.DecodeString("\u0013\n");
                             return;
                         }
-                    case PTA.TaskChooser.AbbreviatedStateEnum.NS:
+                    case PTA.TaskChooser.AbbreviatedStateEnum.NotStarted:
                         {
                             jci.AbbreviatedStatusText = StringDecoder.DecodeString("\u0014\t");
                             return;
                         }
-                    case PTA.TaskChooser.AbbreviatedStateEnum.P:
+                    case PTA.TaskChooser.AbbreviatedStateEnum.Postponed:
                         {
                             jci.AbbreviatedStatusText = StringDecoder.DecodeString("\n");
                             return;
                         }
-                    case PTA.TaskChooser.AbbreviatedStateEnum.PR:
+                    case PTA.TaskChooser.AbbreviatedStateEnum.Proposed:
                         {
                             jci.AbbreviatedStatusText = StringDecoder.DecodeString("\n\u0008");
                             return;
                         }
-                    case PTA.TaskChooser.AbbreviatedStateEnum.SD:
+                    case PTA.TaskChooser.AbbreviatedStateEnum.ShouldDelegate:
                         {
                             jci.AbbreviatedStatusText = StringDecoder.DecodeString("\t\u001E");
                             return;
                         }
-                    case PTA.TaskChooser.AbbreviatedStateEnum.W:
+                    case PTA.TaskChooser.AbbreviatedStateEnum.Waiting:
                         {
                             jci.AbbreviatedStatusText = StringDecoder.DecodeString("\r");
                             return;
@@ -780,7 +780,7 @@ public class TaskEntry : TaskChooserEntry
                 if (project != null)
                 {
                     // Only for a task with a project; tasks without one use the base text.
-                    return project.a(true, true, true);
+                    return project.BuildPathName(true, true, true);
                 }
             }
             return base.FullProjectNameWithResultAreas;
@@ -805,6 +805,22 @@ public class TaskEntry : TaskChooserEntry
                 jci.TaskResourceAssignmentText = value;
             }
         }
+    }
+
+    /// <summary>The earliest deadline set on the chain, and the record it comes from (null for none).</summary>
+    private static DateTime GetChainDeadline(ArrayList chain, ref object source)
+    {
+        DateTime earliest = DateTime.MinValue;
+        source = null;
+        foreach (TaskRecord task in chain)
+        {
+            if (task.HasDeadline && (source == null || task.Deadline < earliest))
+            {
+                earliest = task.Deadline;
+                source = task;
+            }
+        }
+        return earliest;
     }
 
     public DateTime GetInheritedDeadline()

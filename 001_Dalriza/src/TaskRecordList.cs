@@ -21,7 +21,8 @@ public partial class TaskRecordList : DataViewRecordList
 	/// by this instance</param>
 	public TaskRecordList(PlannerDatabase Database, RecordSelectCriteria initialSelectCriteria) 
 	{
-		((DataSetBase)Database).a().a().a(this, initialSelectCriteria);
+		hkm = Database;
+		Database.TableOf(DataSetBase.RecordType.TasksTable).InitializeList(this, initialSelectCriteria);
 		Initialize();
 	}
 		
@@ -62,7 +63,7 @@ public partial class TaskRecordList : DataViewRecordList
 	/// <returns>The generated Record class type that should be used
 	/// to instantiate records</returns>
 	protected override System.Type GetRecordComponentType() {
-		return typeof(TaskRecord2);
+		return typeof(TaskRecord);
 	}
 	/// <summary>
 	/// See <see cref="Dalriza.Record.RecordCollection.HasNameLevelExpansionColumn"/>.
@@ -149,7 +150,7 @@ public partial class TaskRecordList : DataViewRecordList
 	{
 		get
 		{
-			return ((DataSetBase)hkm).a().a();
+			return hkm.TableOf(DataSetBase.RecordType.TasksTable);
 		}
 	}
 }

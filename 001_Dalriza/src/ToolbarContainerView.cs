@@ -23,7 +23,7 @@ public class ToolbarContainerView : ToolbarViewBase, IFindObjectDisplay
 
     public bool ShowFindObject(object findObject)
     {
-        NoteListItem item = findObject as NoteListItem;
+        NoteItem item = findObject as NoteItem;
         if (item != null)
         {
             noteView.SelectById(item.NoteItemId);

@@ -192,8 +192,8 @@ public partial class TaskRecord
   }
   public override ArrayList GetChildRecords()
   {
-    if (ParentCollection != null)
-      return ParentCollection.GetChildrenInCollection(this);
+    if (GetParentProjects() != null)
+      return GetParentProjects().GetChildrenInCollection(this);
     else
       return new ArrayList (0);
   }
@@ -246,8 +246,8 @@ public partial class TaskRecord
   {
     get
     {
-      if (ParentCollection != null && RecordBase.IsSet(parentProjectId))
-        return ParentCollection.FindRecordMatchingId(parentProjectId);
+      if (GetParentProjects() != null && RecordBase.IsSet(parentProjectId))
+        return GetParentProjects().FindRecordMatchingId(parentProjectId);
       return null;
     }
     set
@@ -307,7 +307,7 @@ public partial class TaskRecord
     {
       timeCommitment = duration;
 
-      if (!(base.b()))
+      if (!(base.IsInRecordDataUpdate()))
         kuf();
 
 
@@ -471,7 +471,7 @@ public partial class TaskRecord
     if (expansionLevel != value)
     {
       expansionLevel = value;
-      if (!(base.b()))
+      if (!(base.IsInRecordDataUpdate()))
         kug();
 
       OnDataChanged();

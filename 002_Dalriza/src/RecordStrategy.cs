@@ -8,7 +8,7 @@ using Dalriza.Record;
 /// Makes and keeps the records of a database's tables: one main record object per data row,
 /// created on first use, and the selection of records by criteria.
 /// </summary>
-public class RecordStrategy
+public partial class RecordStrategy
 {
 	/// <summary>Per-table record settings a table hands back to its strategy.</summary>
 	public class RecordDescriptor

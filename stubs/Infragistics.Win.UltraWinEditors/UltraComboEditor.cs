@@ -55,6 +55,17 @@ namespace Infragistics.Win.UltraWinEditors
             }
         }
 
+        /// <summary>The data value of the selected item; null when no item is selected.</summary>
+        public object SelectedItemValue
+        {
+            get
+            {
+                Sync();
+                ValueListItem item = SelectedItem as ValueListItem;
+                return item != null ? item.DataValue : null;
+            }
+        }
+
         /// <summary>Selects the first item from startIndex on whose data value equals the value; false when none does.</summary>
         public bool SelectMatchingItem(object value, int startIndex)
         {

@@ -38,6 +38,19 @@ namespace Dalriza.Tests
             return form.FindViewContainer((int) id) != null;
         }
 
+        // Runs the body on a single-threaded apartment thread, as the program's Main does (the dock
+        // manager takes drag and drop only there).
+        static void RunSta(Action body)
+        {
+            Exception failure = null;
+            var thread = new System.Threading.Thread(() => { try { body(); } catch (Exception e) { failure = e; } });
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (failure != null)
+                throw new Exception(failure.Message, failure);
+        }
+
         [Fact]
         public void StartOpensTheDefaultWindowsOverANewDataFile()
         {
@@ -45,16 +58,19 @@ namespace Dalriza.Tests
             LicenseManager.CurrentContext = new KeyedContext();
             try
             {
-                using (MainForm2 form = Show(Program.CreateMainForm()))
+                RunSta(() =>
                 {
-                    Assert.True(form.IsMdiContainer);
-                    Assert.True(IsOpen(form, DocumentViewContainerId.HomeOverview));
-                    Assert.True(IsOpen(form, DocumentViewContainerId.MasterOutline));
-                    Assert.True(IsOpen(form, DocumentViewContainerId.Projects));
-                    Assert.True(IsOpen(form, DocumentViewContainerId.Tasks));
-                    Assert.True(IsOpen(form, DocumentViewContainerId.WeekSchedule));
-                    form.Close(true);
-                }
+                    using (MainForm2 form = Show(Program.CreateMainForm()))
+                    {
+                        Assert.True(form.IsMdiContainer);
+                        Assert.True(IsOpen(form, DocumentViewContainerId.HomeOverview));
+                        Assert.True(IsOpen(form, DocumentViewContainerId.MasterOutline));
+                        Assert.True(IsOpen(form, DocumentViewContainerId.Projects));
+                        Assert.True(IsOpen(form, DocumentViewContainerId.Tasks));
+                        Assert.True(IsOpen(form, DocumentViewContainerId.WeekSchedule));
+                        form.Close(true);
+                    }
+                });
             }
             finally
             {

@@ -1,0 +1,16 @@
+using System;
+
+/// <summary>The key field of a phone number that names its contact.</summary>
+public partial class PhoneBase
+{
+	/// <summary>The contact the record belongs to.</summary>
+	public virtual Guid ContactId
+	{
+		get
+		{
+			object dbValue = this[StringDecoder.DecodeString("\u001954.;9.\u0013>")];
+			return dbValue is Guid ? (Guid)dbValue : Guid.Empty;
+		}
+		set { this[StringDecoder.DecodeString("\u001954.;9.\u0013>")] = value; }
+	}
+}
