@@ -281,6 +281,20 @@ public partial class ContactBase : RecordBase
 	}
 
 
+	protected override void InitializeDatabaseTable()
+	{
+		System.Data.DataSet set = (base.DataSet);
+		if (set != null)
+		{
+			PlannerDatabase db = (PlannerDatabase)(((System.Collections.Hashtable)(set.ExtendedProperties))[StringDecoder.DecodeString("\u001E;.;8;)?")]);
+			if (db != null)
+			{
+				this.SetDatabaseTable(db.TableOf(DataSetBase.RecordType.ContactsTable));
+			}
+		}
+	}
+
+
 	#endregion
 
 

@@ -59,7 +59,7 @@ public class PersonContact : Contact, IInformationFormHost
 	{
 		value = RecordId;
 		edid = 130;
-		type = typeof(ContactInformationForm);
+		type = typeof(ContactForm);
 	}
 
 	#endregion IDisplayableRecord members
@@ -228,7 +228,7 @@ public class PersonContact : Contact, IInformationFormHost
 		{
 			//lets delete it
 			if (pImportantDate != null)
-				pImportantDate.Delete(false);
+				pImportantDate.DeleteRecord(false, false);
 		}
 	}
 
@@ -263,7 +263,7 @@ public class PersonContact : Contact, IInformationFormHost
 		{
 			//lets delete it
 			if (pImportantDate != null)
-				pImportantDate.Delete(false);
+				pImportantDate.DeleteRecord(false, false);
 		}
 	}
 

@@ -38,7 +38,7 @@ public partial class RecordDetailsForm : RecordEditorForm.EditorFormBase
         base.LoadData (initial);
 
         Hashtable ht = new Hashtable ();
-        NoteItem[] affected_records = ((DataSetBase)GetMainDatabase()).EflTables().NoteItems().GetRecords(null);
+        NoteItem[] affected_records = (NoteItem[])((DataSetBase)GetMainDatabase()).TableOf(DataSetBase.RecordType.NoteItemsTable).Select(null).ToArray(typeof(NoteItem));
         subjectCombo.Items.Clear ();
         foreach (NoteItem a in affected_records)
         {
@@ -87,7 +87,7 @@ public partial class RecordDetailsForm : RecordEditorForm.EditorFormBase
     }
     private void OnKeywordsEditor_AfterItemsLoaded(object sender, EventArgs e)
     {
-        keywordsBox.Text = GetDocument().EnsureATrailingSeparator (keywordsBox.Text);
+        keywordsBox.Text = KeywordFilter.EnsureATrailingSeparator (keywordsBox.Text);
     }
 
     // ** Data

@@ -11,6 +11,62 @@ public partial class ScheduleModel
 	/// <summary>Fires after the data under the model changed.</summary>
 	public event EventHandler<ResultAreaForm2> ModelUpdated;
 
+	/// <summary>A model over the open tasks of the context's data (none without data), ranked by options.</summary>
+	public ScheduleModel( ViewContext context, FilterSettings options )
+	{
+		this.context = context;
+		this.prefs = options;
+		this.idIndex = new Hashtable();
+		this.items = new ArrayList();
+		this.allItems = new ArrayList();
+		PlannerDatabase database = context != null ? context.GetDatabase() : null;
+		if ( database != null )
+		{
+			this.state = new TaskRecordList( database, null );
+		}
+	}
+
+	/// <summary>Rebuilds the entries and shows them in every view the model made.</summary>
+	public void SetSaveState( bool force )
+	{
+		RebuildAll( force );
+		foreach ( ProjectRecordList view in allItems )
+		{
+			view.Init( items, true );
+		}
+	}
+
+	/// <summary>Drops every entry so the next rebuild makes them anew.</summary>
+	public void RebuildEntries()
+	{
+		if ( idIndex != null )
+		{
+			idIndex.Clear();
+		}
+	}
+
+	/// <summary>Takes back the last count-up period of Tick.</summary>
+	public void StepBack()
+	{
+		if ( countUps > 0 )
+		{
+			countUps--;
+			scoreCountUps -= 5;
+			if ( prefs.ScoreCountUpUsed && prefs.IsScoreCountUpTimerRunning && timeToBeAdded >= tsScoreCountUp )
+			{
+				timeToBeAdded = timeToBeAdded.Subtract( tsScoreCountUp );
+			}
+		}
+	}
+
+	/// <summary>The entries of the branch of an entry: its ancestors, root first, then the entry.</summary>
+	public ArrayList GetBranchEntries( TaskChooserEntry entry )
+	{
+		ArrayList branch = GetAncestors( entry );
+		branch.Add( entry );
+		return branch;
+	}
+
 	public void RebuildAll()
 	{
 		RebuildAll( false );

@@ -71,6 +71,18 @@ public partial class TaskChooserEntry
 	{
 		private FilterSettings mTcFilter;
 	}
+
+	/// <summary>
+	/// Refuses a grouping that names no column of the entries (an empty grouping groups nothing).
+	/// </summary>
+	public static void ValidateCategory(FilterSettings settings)
+	{
+		string category = settings.GetCategoryToGroupBy();
+		if (category.Length > 0 && typeof(TaskChooserEntry).GetProperty(category) == null)
+		{
+			throw new UserMessageException(string.Format("There is no column \"{0}\" to group by.", category));
+		}
+	}
 }
 
 public partial class ScheduleModel

@@ -37,4 +37,38 @@ public partial class TaskChooserView
 	private UltraButton toolTextBox;
 	private UltraButton uccTaskStyleCombo;
 	private Label uelFilter;
+	private Size mExpandedCueHolderSize;
+	private int mCueControlTop;
+	private EventHandler mActiveEntryChanged;
+	private bool mSuspendEvents;
+
+	public TaskChooserView(ViewContext context) : base(context)
+	{
+		InitializeComponent();
+		mExpandedCueHolderSize = mCueHolderPanel.Size;
+		mCueControlTop = uccTaskStyleCombo.Top;
+		mDateFilter = new ScheduleModel(context, new FilterSettings());
+		mTaskGrid.SetRecordCollection(mDateFilter.CreateView());
+		mDateFilter.SetSaveState(true);
+	}
+
+	/// <summary>The id the chooser's settings are stored under.</summary>
+	private long GetIdentifier()
+	{
+		return GetCommandContextId();
+	}
+
+	/// <summary>Shows the grouping of the settings in the mode box, without taking it as an edit.</summary>
+	private void UpdateModeCombobox(FilterSettings setting)
+	{
+		mSuspendEvents = true;
+		try
+		{
+			mModeCombo.Text = setting.GetCategoryToGroupBy();
+		}
+		finally
+		{
+			mSuspendEvents = false;
+		}
+	}
 }

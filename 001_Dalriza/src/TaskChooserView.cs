@@ -144,7 +144,7 @@ public partial class TaskChooserView : ChildView {
    }
 
    protected override void ShowGridHelpTips() {
-     if (GetApp() != null && !Object.ReferenceEquals(taskGrid, null) && !taskGrid.IsDisposed && mDateFilter != null)
+     if (GetApp() != null && !Object.ReferenceEquals(mTaskGrid, null) && !mTaskGrid.IsDisposed && mDateFilter != null)
      {
        StringBuilder sb = new StringBuilder();
        if (mDateFilter.Options.MultipleInstancesShowing())
@@ -152,18 +152,18 @@ public partial class TaskChooserView : ChildView {
        if (mDateFilter.Options.RecurrenceInstancesFiltered())
          sb.Append(StringDecoder.DecodeString("r\u001954.?\".z\u001C36.?(?>sz"));
        if (mDateFilter.Options.IsUnscheduled())
-         sb.AppendFormat("{0}" + Environment.NewLine + Environment.NewLine, mDateFilter.Options.GetCustomLabelPeriod());
+         sb.AppendFormat("{0}" + System.Environment.NewLine + System.Environment.NewLine, mDateFilter.Options.GetCustomLabelPeriod());
 
        if (sb.Length > 0) {
-         taskGrid.SetNonEmptyGridEmptyCaption(sb.ToString());
-         taskGrid.SetEmptyGridEmptyCaption(sb.ToString()); 
+         mTaskGrid.SetNonEmptyGridEmptyCaption(sb.ToString());
+         mTaskGrid.SetEmptyGridEmptyCaption(sb.ToString()); 
        }
        else if (GetApp().CuesCurrentlyVisible()) {
-         taskGrid.SetNonEmptyGridEmptyCaption(StringDecoder.DecodeString("z"));
-         taskGrid.SetEmptyGridEmptyCaption(StringDecoder.DecodeString("z"));
+         mTaskGrid.SetNonEmptyGridEmptyCaption(StringDecoder.DecodeString("z"));
+         mTaskGrid.SetEmptyGridEmptyCaption(StringDecoder.DecodeString("z"));
        }
        else {
-         taskGrid.CleanCaption();
+         mTaskGrid.CleanCaption();
        }
      }
    }
@@ -237,25 +237,25 @@ public partial class TaskChooserView : ChildView {
 
    protected void ApplyGroupByDeadlineView() {
       if(mDateFilter.Options.GetDateFilterType() == Dalriza.Achieve.PTA.TaskChooserDateFilterType.GroupByDeadline) {
-       bool optimize = taskGrid.DisplayLayout.ViewStyleBand == ViewStyleBand.OutlookGroupBy;
+       bool optimize = mTaskGrid.DisplayLayout.ViewStyleBand == ViewStyleBand.OutlookGroupBy;
        string column = StringDecoder.DecodeString("\u001E?;>634?\t.;./)");
-       taskGrid.DisplayLayout.Bands[0].Columns[column].Header.Caption = StringDecoder.DecodeString("\u001E?;>634?");
-       taskGrid.DisplayLayout.ViewStyleBand = ViewStyleBand.OutlookGroupBy;
-       taskGrid.DisplayLayout.GroupByBox.Hidden = true;
+       mTaskGrid.DisplayLayout.Bands[0].Columns[column].Header.Caption = StringDecoder.DecodeString("\u001E?;>634?");
+       mTaskGrid.DisplayLayout.ViewStyleBand = ViewStyleBand.OutlookGroupBy;
+       mTaskGrid.DisplayLayout.GroupByBox.Hidden = true;
          try {
-            if(!taskGrid.DisplayLayout.Bands[0].SortedColumns.Exists(column)) {
-               taskGrid.DisplayLayout.Bands[0].SortedColumns.Add(column, false, true);                 
+            if(!mTaskGrid.DisplayLayout.Bands[0].SortedColumns.Exists(column)) {
+               mTaskGrid.DisplayLayout.Bands[0].SortedColumns.Add(column, false, true);                 
             }
          } catch {
          }
          if(!optimize)
-            taskGrid.CollapseAll();
+            mTaskGrid.CollapseAll();
       } else {
-         if(taskGrid.DisplayLayout.ViewStyleBand != ViewStyleBand.Vertical) {
-            taskGrid.DisplayLayout.ViewStyleBand = ViewStyleBand.Vertical;
+         if(mTaskGrid.DisplayLayout.ViewStyleBand != ViewStyleBand.Vertical) {
+            mTaskGrid.DisplayLayout.ViewStyleBand = ViewStyleBand.Vertical;
          }
-         if(taskGrid.DisplayLayout.Bands[0].SortedColumns.Exists(StringDecoder.DecodeString("\u001E?;>634?\t.;./)"))) {
-            taskGrid.DisplayLayout.Bands[0].SortedColumns.Remove(StringDecoder.DecodeString("\u001E?;>634?\t.;./)"));
+         if(mTaskGrid.DisplayLayout.Bands[0].SortedColumns.Exists(StringDecoder.DecodeString("\u001E?;>634?\t.;./)"))) {
+            mTaskGrid.DisplayLayout.Bands[0].SortedColumns.Remove(StringDecoder.DecodeString("\u001E?;>634?\t.;./)"));
          }
       }
    }
@@ -293,7 +293,7 @@ public partial class TaskChooserView : ChildView {
    protected void UpdateSelectedRowCommand(CommandEventArgs command) {
       if(command.GetTool() != null && !command.IsHandled()) {
          command.SetHandled(true);
-         command.GetTool().Enabled = taskGrid.GetActiveRow(false) != null;
+         command.GetTool().Enabled = mTaskGrid.GetActiveRow(false) != null;
       }
    }
 
@@ -301,7 +301,7 @@ public partial class TaskChooserView : ChildView {
    protected void UpdateGridCommand(CommandEventArgs command) {
       if(command.GetTool() != null && !command.IsHandled()) {
          command.SetHandled(true);
-         command.GetTool().Enabled = taskGrid.HasData();
+         command.GetTool().Enabled = mTaskGrid.HasData();
       }
    }
 
@@ -309,7 +309,7 @@ public partial class TaskChooserView : ChildView {
    protected void UpdateGridCommandAlt(CommandEventArgs command) {
       if(command.GetTool() != null && !command.IsHandled()) {
          command.SetHandled(true);
-         command.GetTool().Enabled = taskGrid.HasData();
+         command.GetTool().Enabled = mTaskGrid.HasData();
       }
    }
 
@@ -317,7 +317,7 @@ public partial class TaskChooserView : ChildView {
    protected void UpdateHasRelatedCommand(CommandEventArgs command) {
       if(command.GetTool() != null && !command.IsHandled()) {
          command.SetHandled(true);
-         ArrayList rows = taskGrid.GetSelectedRows(false);
+         ArrayList rows = mTaskGrid.GetSelectedRows(false);
          command.GetTool().Enabled = false;
          foreach(TaskChooserEntry entry in rows) {
             if(GetApp().HasRelatedItems(entry.EntryRecord)) {

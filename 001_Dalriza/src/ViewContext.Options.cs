@@ -143,13 +143,14 @@ public partial class ViewContext
 
 	public int GridIndentationLevel
 	{
-		get { return GetOption("GridIndentationLevel", 16); }
+		// The Options dialog takes 1 to 5 (its own default 1).
+		get { return GetOption("GridIndentationLevel", 1); }
 		set { SetOption("GridIndentationLevel", value); }
 	}
 
 	public int GridRowContrast
 	{
-		get { return GetOption("GridRowContrast", 0); }
+		get { return GetOption("GridRowContrast", 1); }
 		set { SetOption("GridRowContrast", value); }
 	}
 
