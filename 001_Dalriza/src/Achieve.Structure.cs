@@ -123,8 +123,8 @@ public partial class AppointmentForm {
         }
     }
 
-    private void m_ResultsGrid_RecolorRow(object sender, TimeChartRecord e) {
-        Project3 project = e.IsDetailsEnabled() as Project3;
+    private void m_ResultsGrid_RecolorRow(object sender, BindingInfo e) {
+        Project3 project = e.GetRecord() as Project3;
         if (project != null) {
             ProjectGridForm.ApplyEffort(this.GetDocument(), project);
         }

@@ -32,7 +32,7 @@ public partial class BusyAppointment:CalendarAppointment {
 
 	public override Brush CreateBackgroundBrush() {
 		if (GetSource()!=null) {
-			return GetSource().CreateBrush();
+			return GetSource().GetLabelBrush();
 		}
 		else {
 			return Brushes.White.Clone() as Brush;

@@ -417,6 +417,11 @@ public class ChildView : UserControl
 	{
 	}
 
+	/// <summary>A new row's record was inserted into one of the view's grids: the view may fill it and pick the column to edit.</summary>
+	protected virtual void RecordInsertedHandler(object sender, BindingInfo e)
+	{
+	}
+
 	protected virtual void InitializeGridIconImages(NoteItemView grid)
 	{
 	}
@@ -446,6 +451,7 @@ public class ChildView : UserControl
 			if (grid != null)
 			{
 				grid.RowCellAppearance += new NoteItemView.GridRowHandler(RowCellAppearanceHandler);
+				grid.AddRecordState(new ModelEventHandler(RecordInsertedHandler));
 				grid.RowOpen += delegate(object sender, NoteItemView.GridClickEventArgs args) { OpenRecordRow(args.Row, args.Action); };
 				InitializeGridIconImages(grid);
 			}

@@ -25,7 +25,7 @@ using Dalriza.Record;
     #endregion
     }
 
-    public class GoalCollection : TextFormatter
+    public class GoalCollection : RecordCollectionBase
     { public GoalCollection( PlannerDatabase Db, RecordSelectCriteria SC)
         : base( Db, SC )
       {}

@@ -201,6 +201,12 @@ public class DetailInformationFormBase : UserControl, IDataEditor
 		return GetRecordId();
 	}
 
+	/// <summary>The information form the tab is shown in.</summary>
+	public RecordInformationForm GetHost()
+	{
+		return informationForm;
+	}
+
 	/// <summary>
 	/// Opens the dependent form of the kind (formType) on the record, or brings the one open on it to
 	/// the front. formType takes (master form, context, data, record id[, read-only]).

@@ -23,7 +23,7 @@ public partial class DiscussionRecord
 
         public override IRecordTable GetTable()
         {
-            return database.ContactDiscussion.Table;
+            return database.TableOf(DataSetBase.RecordType.ContactDiscussionsTable);
         }
 
         protected override void AssociateRecord(GridRecord record)

@@ -108,7 +108,7 @@ public partial class DiscussionRecord : RecordBase
             PlannerDatabase database = Database;
             if (database != null)
             {
-                cachedContact = database.Contact.Select(key);
+                cachedContact = (Contact)database.TableOf(DataSetBase.RecordType.ContactsTable)[key];
                 cachedContactId = key;
             }
 
@@ -135,7 +135,7 @@ public partial class DiscussionRecord : RecordBase
             PlannerDatabase database = Database;
             if (database != null)
             {
-                cachedMasterParent = database.ContactDiscussion.Select(key);
+                cachedMasterParent = (ContactDiscussion)database.TableOf(DataSetBase.RecordType.ContactDiscussionsTable)[key];
                 cachedMasterParentId = key;
             }
 
@@ -251,8 +251,8 @@ public partial class DiscussionRecord : RecordBase
     {
         cachedContact = null;
         cachedMasterParent = null;
-        database.ContactDiscussion.InitializeNewRecord(this);
-        if (!ValueTest(DiscussionId))
+        database.TableOf(DataSetBase.RecordType.ContactDiscussionsTable).InitializeRecord(this);
+        if (!RecordBase.IsSet(DiscussionId))
         {
             DiscussionId = Guid.NewGuid();
         }
@@ -265,8 +265,8 @@ public partial class DiscussionRecord : RecordBase
         PlannerDatabase database = source.Database;
         if (database != null)
         {
-            database.ContactDiscussion.CopyRecord(source, this);
-            if (!ValueTest(DiscussionId))
+            database.TableOf(DataSetBase.RecordType.ContactDiscussionsTable).DuplicateRecord(source, this);
+            if (!RecordBase.IsSet(DiscussionId))
             {
                 DiscussionId = Guid.NewGuid();
             }
@@ -282,7 +282,7 @@ public partial class DiscussionRecord : RecordBase
     {
         cachedContact = null;
         cachedMasterParent = null;
-        if (!ValueTest(DiscussionId))
+        if (!RecordBase.IsSet(DiscussionId))
         {
             DiscussionId = Guid.NewGuid();
         }
@@ -326,12 +326,12 @@ public partial class DiscussionRecord : RecordBase
 
     public static ContactDiscussion Select(DataSetBase database, Guid key)
     {
-        return database.ContactDiscussion.Select(key);
+        return (ContactDiscussion)database.TableOf(DataSetBase.RecordType.ContactDiscussionsTable)[key];
     }
 
     public static ArrayList SelectRecords(DataSetBase database, RecordSelectCriteria criteria)
     {
-        return database.ContactDiscussion.SelectRecords(criteria);
+        return database.TableOf(DataSetBase.RecordType.ContactDiscussionsTable).Select(criteria);
     }
 
     public static object GetDiscussionId(DataRow row)
@@ -362,7 +362,7 @@ public partial class DiscussionRecord : RecordBase
 
     public override bool HasPotentialParentInCollection()
     {
-        return ValueTest(ParentContactDiscussionId);
+        return RecordBase.IsSet(ParentContactDiscussionId);
     }
 
     private void CopyMembers(ContactDiscussion destination, Hashtable copiedRecords)
@@ -372,10 +372,10 @@ public partial class DiscussionRecord : RecordBase
         {
             RecordSelectCriteria criteria = new RecordSelectCriteria(true);
             criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u001954.;9.\u001E3)9/))354\u0013>"), RecordFilterOperator.Equal, RecordId);
-            ArrayList copyChildren = databaseBase.ContactDiscussion.SelectRecords(criteria);
+            ArrayList copyChildren = databaseBase.TableOf(DataSetBase.RecordType.ContactDiscussionsTable).Select(criteria);
             foreach (ContactDiscussion child in copyChildren)
             {
-                ContactDiscussion record = (ContactDiscussion)CopyRelatedRecord(child, StringDecoder.DecodeString("\n;(?4.\u001954.;9.\u001E3)9/))354\u0013>"), copiedRecords);
+                ContactDiscussion record = (ContactDiscussion)base.CopyDeep(child, StringDecoder.DecodeString("\n;(?4.\u001954.;9.\u001E3)9/))354\u0013>"), copiedRecords);
                 if (record != null)
                 {
                     record.MasterParentDiscussion = destination;
@@ -446,7 +446,7 @@ public partial class DiscussionRecord : RecordBase
             PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
             if (database != null)
             {
-                SetDatabaseTable(database.ContactDiscussion);
+                SetDatabaseTable(database.TableOf(DataSetBase.RecordType.ContactDiscussionsTable));
             }
         }
     }

@@ -281,12 +281,12 @@ public partial class Dream2 : RecordBase
 
 			criteria = new RecordSelectCriteria(true);
 			criteria.AddFilter(StringDecoder.DecodeString("\u001E(?;7\u0013>"), RecordFilterOperator.Equal, RecordId);
-			foreach (ImpactSummary harvestImpact in ((DataSetBase)database).TableOf(DataSetBase.RecordType.DreamImpactsTable).Select(criteria))
+			foreach (DreamImpactItem harvestImpact in ((DataSetBase)database).TableOf(DataSetBase.RecordType.DreamImpactsTable).Select(criteria))
 			{
-				ImpactSummary newImpact = (ImpactSummary)base.CopyDeep(harvestImpact, StringDecoder.DecodeString("\u001E(?;7\u0013>"), hashtable);
+				DreamImpactItem newImpact = (DreamImpactItem)base.CopyDeep(harvestImpact, StringDecoder.DecodeString("\u001E(?;7\u0013>"), hashtable);
 				if (newImpact != null)
 				{
-					newImpact.MasterDream = dream;
+					newImpact.DreamId = dream.DreamId;
 				}
 			}
 
@@ -813,7 +813,7 @@ public partial class Dream2 : RecordBase
 		/// <summary></summary>
 		protected override void AssociateRecord(GridRecord record)
 		{
-			ImpactSummary impact = (ImpactSummary)record;
+			DreamImpactItem impact = (DreamImpactItem)record;
 			impact.DreamId = _dream.DreamId;
 			InvalidateCache();
 		}

@@ -273,7 +273,7 @@ public partial class ProjectGridView : ChildView
         {
             this.RecordGrid.DisplayLayout.GroupByBox.Hidden = true;
             this.RecordGrid.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
-            this.RecordGrid.RefreshGrouping();
+            this.RecordGrid.RefreshViewSort(true);
             return;
         }
         this.RecordGrid.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.Vertical;

@@ -20,7 +20,7 @@ public partial class GoalActionRecord:
 	}
 
 	public GoalActionRecord(DataRowView drv):
-		base(drv)
+		base(drv.Row)
 	{
 		InitializeComponent();
 	}
@@ -42,7 +42,7 @@ public partial class GoalActionRecord:
 			return;
 		}
 
-		GoalActionRecord parentGoalAction = this.ParentGoalAction;
+		GoalActionRecord parentGoalAction = (GoalActionRecord)this.ParentRecord;
 		if (parentGoalAction!=null) {
 			parentGoalAction.UncompleteUpwards(child);
 		}
@@ -52,7 +52,7 @@ public partial class GoalActionRecord:
 	{
 		base.ParentChanged();
 
-		GoalActionRecord parentGoalAction = ParentGoalAction;
+		GoalActionRecord parentGoalAction = (GoalActionRecord)ParentRecord;
 
 		if ((parentGoalAction!=null) && !IsCompleted)
 			parentGoalAction.UncompleteUpwards(this);

@@ -68,7 +68,7 @@ public class GoalDream : Dream2
 		{
 			// Propagate to master record by recursing upwards
 			//  through the GoalDream hierarchy
-			GoalDream master = ParentDream;
+			GoalDream master = (GoalDream)ParentRecord;
 			if (master != null)
 				master.ReopenAncestors(me);
 		}

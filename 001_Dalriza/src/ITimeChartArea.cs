@@ -9,9 +9,12 @@ using Dalriza.Record;
 /// </summary>
 public partial class ITimeChartArea : DataViewRecordList
 {
+	private object defaultParentNoteId;
+
 	public ITimeChartArea(PlannerDatabase parentDatabase, RecordSelectCriteria selectCriteria)
 	{
-		((DataSetBase)parentDatabase).GetData().GetNotesRepository().Initialize(this, selectCriteria);
+		this.database = parentDatabase;
+		((DataSetBase)parentDatabase).TableOf(DataSetBase.RecordType.NoteItemsTable).InitializeList(this, selectCriteria);
 		this.Initialize();
 	}
 
@@ -75,7 +78,7 @@ public partial class ITimeChartArea : DataViewRecordList
 	
 	public override IRecordTable DatabaseTable {
 		get {
-			return ((DataSetBase)database).GetData().GetNotesRepository();
+			return ((DataSetBase)database).TableOf(DataSetBase.RecordType.NoteItemsTable);
 		}
 	}
 }

@@ -212,7 +212,7 @@ public partial class MetricDetailForm : DetailRecordForm.DetailRecordTab
         RefreshContributionFields();
     }
 
-    private void OnTrackingEntryInitializing(object sender, TimeChartRecord e)
+    private void OnTrackingEntryInitializing(object sender, BindingInfo e)
     {
         TrackingEntry entry = e.GetRecord() as TrackingEntry;
         if (entry != null)

@@ -65,6 +65,8 @@ public partial class NoteItemView
 
 	public void j() { SetGroupByRowsExpanded(true); }
 
+	public void CollapseAll() { SetGroupByRowsExpanded(false); }
+
 	/// <summary>Ends grouping: drops the group-by columns of every band (their sort goes with them) and shows the rows ungrouped.</summary>
 	public void ClearGroupBy()
 	{

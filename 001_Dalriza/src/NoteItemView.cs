@@ -493,11 +493,34 @@ public partial class NoteItemView : RecordGrid
 
 	public string NoDataText { get { return emptyText; } set { SetEmptyText(value); } }
 
+	private string nonEmptyText;
+
+	/// <summary>The note shown under the rows while the grid has rows (the empty text shows while it has none).</summary>
+	public void SetNonEmptyGridEmptyCaption(string text)
+	{
+		nonEmptyText = text;
+		Invalidate();
+	}
+
+	public void SetEmptyGridEmptyCaption(string text) { SetEmptyText(text); }
+
+	/// <summary>Takes away both notes.</summary>
+	public void CleanCaption()
+	{
+		nonEmptyText = null;
+		SetEmptyText(null);
+	}
+
+	/// <summary>True when the grid shows rows.</summary>
+	public bool HasData() { return Rows.Count > 0; }
+
 	protected override void OnPaint(PaintEventArgs e)
 	{
 		base.OnPaint(e);
 		if (!String.IsNullOrEmpty(emptyText) && Rows.Count == 0)
 			TextRenderer.DrawText(e.Graphics, emptyText, Font, DisplayRectangle, SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.WordBreak);
+		else if (!String.IsNullOrEmpty(nonEmptyText) && Rows.Count > 0)
+			TextRenderer.DrawText(e.Graphics, nonEmptyText, Font, DisplayRectangle, SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.Bottom | TextFormatFlags.WordBreak);
 	}
 
 	/// <summary>Shows the help text as the grid's tool tip; null takes it away.</summary>

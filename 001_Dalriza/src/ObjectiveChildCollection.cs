@@ -2,9 +2,11 @@ public partial class Objective
 {
 	public partial class ObjectiveChildCollection : RecordCollectionBase 
 	{
+		private Objective m_ParentObjective;
+
 		public ObjectiveChildCollection( Objective record )
 		{
-			m_Database = record.Database;
+			Database = record.Database;
 			m_ParentObjective = record;
 		}
 
@@ -17,7 +19,7 @@ public partial class Objective
 
 		public override IRecordTable GetTable() 
 		{
-			return m_Database.Microcosms.Objectives;
+			return Database.TableOf(DataSetBase.RecordType.ProjectObjectivesTable);
 		}
 
 		protected override void AssociateRecord(GridRecord record)

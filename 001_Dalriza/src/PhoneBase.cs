@@ -17,12 +17,12 @@ public partial class PhoneBase : RecordBase
 	
 	public static Phone FetchPhone( DataSetBase database, System.Guid key )
 	{
-		return database.ContactPhones.GetComponentFromKey( key );
+		return (Phone) database.TableOf(DataSetBase.RecordType.ContactPhonesTable)[ key ];
 	}
 	
 	public static Phone[] FetchPhones( DataSetBase database, RecordSelectCriteria criteria )
 	{
-		return database.ContactPhones.GetComponentsFromCriteria( criteria );
+		return (Phone[]) database.TableOf(DataSetBase.RecordType.ContactPhonesTable).Select( criteria ).ToArray( typeof( Phone ) );
 	}
     
 	#endregion Instance factory methods
@@ -32,13 +32,13 @@ public partial class PhoneBase : RecordBase
 	public override System.Reflection.PropertyInfo GetProperty( string name )
 	{
 		PlannerDatabase db = Database;
-		return db.ContactPhones.GetProperty( name );
+		return db.TableOf(DataSetBase.RecordType.ContactPhonesTable).GetPropertyInfo( name );
 	}
 
 	public override System.Reflection.PropertyInfo[] GetProperties( params string[] names )
 	{
 		PlannerDatabase db = Database;
-		return db.ContactPhones.GetProperties( names );
+		return db.TableOf(DataSetBase.RecordType.ContactPhonesTable).GetPropertyInfo( names );
 	}
 
 	#endregion -- property lookup --
@@ -113,12 +113,12 @@ public partial class PhoneBase : RecordBase
 
 	public static string TypeToText( PhoneType value )
 	{
-		return ResourceAvailability.GetValueString( value );
+		return ResourceAvailability.ValueOf( value );
 	}
 	
 	public static PhoneType TypeFromText(string value)
     {
-		return (PhoneType)ResourceAvailability.GetStringValue(typeof(PhoneType), value);
+		return (PhoneType)ResourceAvailability.Parse(typeof(PhoneType), value);
 	}
 	
 	[FieldMapping( "TypeText" )]
@@ -229,7 +229,7 @@ public partial class PhoneBase : RecordBase
             PlannerDatabase db = this.Database;
             if ( db != null )
             {
-                _ContactComponent = db.Contacts.GetComponentFromKey( keyValue );
+                _ContactComponent = (PersonContact) db.TableOf(DataSetBase.RecordType.ContactsTable)[ keyValue ];
                 _ContactComponentKey = keyValue;
             }	
             return _ContactComponent;
@@ -250,7 +250,7 @@ public partial class PhoneBase : RecordBase
 	    {
 				PlannerDatabase db = ( PlannerDatabase )dataSet.ExtendedProperties[ StringDecoder.DecodeString( "\u001E;.;8;)?" ) ];
 				if ( db != null )
-				SetDatabaseTable( db.TableManager.ContactPhones );
+				SetDatabaseTable( db.TableOf(DataSetBase.RecordType.ContactPhonesTable) );
 	    }
 	}
 		

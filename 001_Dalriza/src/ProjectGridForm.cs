@@ -119,7 +119,7 @@ public partial class ProjectGridForm : ChildView
 		}
 	}
 
-	protected override void RecordInsertedHandler(object sender, TimeChartRecord e)
+	protected override void RecordInsertedHandler(object sender, BindingInfo e)
 	{
 		Project3 p = e.GetRecord() as Project3;
 		if (p != null)

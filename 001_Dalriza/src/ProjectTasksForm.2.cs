@@ -121,9 +121,9 @@ public partial class ProjectTasksForm : TimesheetForm.WeekPage
 	}
 
 	#region EVENT HANDLERS
-	private void TaskListBeginEditGridRowCallback(object sender, TimeChartRecord e)
+	private void TaskListBeginEditGridRowCallback(object sender, BindingInfo e)
 	{
-		TaskRecord item = e.IsDetailsEnabled() as TaskRecord;
+		TaskRecord item = e.GetRecord() as TaskRecord;
 		if(item != null)
 		{
 			// Get parent task of this task (if it has parent)
@@ -133,20 +133,20 @@ public partial class ProjectTasksForm : TimesheetForm.WeekPage
 			if(parentTask != null && parentTask.ChildTasks.Count == 1)
 			{
 				item.PriorityText = StringDecoder.DecodeString("\u001Bk");
-				if(e.GetChangedColumn() == null)
-					e.SetChangedColumn(StringDecoder.DecodeString("\u0014;7?"));
+				if(e.GetIgnoredColumn() == null)
+					e.SetIgnoredColumn(StringDecoder.DecodeString("\u0014;7?"));
 			}
 
 			// Apply the default effort units of this task
 			TaskRecordControl.ApplyDefaultEffortUnits(GetDocument(), item);
-			if(e.GetChangedColumn() == null)
-				e.SetChangedColumn(StringDecoder.DecodeString("\n(35(3.#\u000E?\"."));
+			if(e.GetIgnoredColumn() == null)
+				e.SetIgnoredColumn(StringDecoder.DecodeString("\n(35(3.#\u000E?\"."));
 		}
 	}
 
-	private void ProjectListBeginEditGridRowCallBack(object sender, TimeChartRecord e)
+	private void ProjectListBeginEditGridRowCallBack(object sender, BindingInfo e)
 	{
-		Project3 item = e.IsDetailsEnabled() as Project3;
+		Project3 item = e.GetRecord() as Project3;
 		if(item != null)
 		{
 			// Get parent project of this project (if it has parent)
@@ -156,14 +156,14 @@ public partial class ProjectTasksForm : TimesheetForm.WeekPage
 			if(parentProject != null && parentProject.ChildProjects.Count == 1)
 			{
 				item.PriorityText = StringDecoder.DecodeString("\u001Bk");
-				if(e.GetChangedColumn() == null)
-					e.SetChangedColumn(StringDecoder.DecodeString("\u0014;7?"));
+				if(e.GetIgnoredColumn() == null)
+					e.SetIgnoredColumn(StringDecoder.DecodeString("\u0014;7?"));
 			}
 
 			// Apply the effort of this project
 			ProjectGridForm.ApplyEffort(GetDocument(), item);
-			if(e.GetChangedColumn() == null)
-				e.SetChangedColumn(StringDecoder.DecodeString("\n(35(3.#\u000E?\"."));
+			if(e.GetIgnoredColumn() == null)
+				e.SetIgnoredColumn(StringDecoder.DecodeString("\n(35(3.#\u000E?\"."));
 
 			// A project without parent gets a result area chosen by the user
 			if(parentProject == null)

@@ -378,6 +378,17 @@ public partial class RecordEditorForm2 : global::RecordFormBase
       return (TaskRecord)GetOwner().Record;
     }
 
+    /// <summary>The data the page edits (the form's copy of the data file).</summary>
+    protected PlannerDatabase GetDatabase()
+    {
+      return GetClonedDatabase();
+    }
+
+    protected object GetTaskId()
+    {
+      return GetRecordId();
+    }
+
     public RecordFormBase()
     {
     }

@@ -72,6 +72,12 @@ public class RecordInformationForm : InformationDialog
 		return context != null ? context.GetDatabase() : null;
 	}
 
+	// The tabs reach the main data under this name too (they copy from it into the data they edit).
+	public PlannerDatabase GetDatabase()
+	{
+		return GetMainDatabase();
+	}
+
 	/// <summary>The data the tabs edit: the copy made for a form that asks for one (RequiresDatabaseClone), else the main data.</summary>
 	public PlannerDatabase GetClonedDatabase()
 	{

@@ -17,12 +17,12 @@ public partial class ReminderBase : RecordBase
 	
 	public static Reminder FetchReminder( DataSetBase database, System.Guid key )
 	{
-		return database.ContactDates.GetComponentFromKey( key );
+		return (Reminder) database.TableOf(DataSetBase.RecordType.ContactImportantDatesTable)[ key ];
 	}
 	
 	public static Reminder[] FetchReminders( DataSetBase database, RecordSelectCriteria criteria )
 	{
-		return database.ContactDates.GetComponentsFromCriteria( criteria );
+		return (Reminder[]) database.TableOf(DataSetBase.RecordType.ContactImportantDatesTable).Select( criteria ).ToArray( typeof( Reminder ) );
 	}
     
 	#endregion Instance factory methods
@@ -32,13 +32,13 @@ public partial class ReminderBase : RecordBase
 	public override System.Reflection.PropertyInfo GetProperty( string name )
 	{
 		PlannerDatabase db = Database;
-		return db.ContactDates.GetProperty( name );
+		return db.TableOf(DataSetBase.RecordType.ContactImportantDatesTable).GetPropertyInfo( name );
 	}
 
 	public override System.Reflection.PropertyInfo[] GetProperties( params string[] names )
 	{
 		PlannerDatabase db = Database;
-		return db.ContactDates.GetProperties( names );
+		return db.TableOf(DataSetBase.RecordType.ContactImportantDatesTable).GetPropertyInfo( names );
 	}
 
 	#endregion -- property lookup --
@@ -274,7 +274,7 @@ public partial class ReminderBase : RecordBase
             PlannerDatabase db = this.Database;
             if ( db != null )
             {
-                _ContactComponent = db.Contacts.GetComponentFromKey( keyValue );
+                _ContactComponent = (Person2) db.TableOf(DataSetBase.RecordType.ContactsTable)[ keyValue ];
                 _ContactComponentKey = keyValue;
             }	
             return _ContactComponent;
@@ -295,7 +295,7 @@ public partial class ReminderBase : RecordBase
 	    {
 				PlannerDatabase db = ( PlannerDatabase )dataSet.ExtendedProperties[ StringDecoder.DecodeString( "\u001E;.;8;)?" ) ];
 				if ( db != null )
-				SetDatabaseTable( db.TableManager.ContactDates );
+				SetDatabaseTable( db.TableOf(DataSetBase.RecordType.ContactImportantDatesTable) );
 	    }
 	}
 		

@@ -30,13 +30,21 @@ public class ResourceCollection2 : RecordCollectionBase
 
     public Resource2 FindResourceByName(string resourceName)
     {
-        foreach (Resource2 resource in this.InnerList)
+        foreach (Resource2 resource in this.CachedRecords)
         {
             if (resource.ResourceName == resourceName)
                 return resource;
         }
 
         return null;
+    }
+
+    /// <summary>A new resource record, added to the collection.</summary>
+    protected virtual RecordBase AddNew()
+    {
+        Resource2 resource = new Resource2(Database);
+        AddRecord(resource);
+        return resource;
     }
 
     public virtual IResourceInitializer Initializer

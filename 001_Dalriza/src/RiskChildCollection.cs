@@ -2,9 +2,11 @@ public partial class Risk
 {
 	public partial class RiskChildCollection : RecordCollectionBase 
 	{
+		private Risk m_ParentRisk;
+
 		public RiskChildCollection( Risk record )
 		{
-			m_Database = record.Database;
+			Database = record.Database;
 			m_ParentRisk = record;
 		}
 
@@ -17,12 +19,12 @@ public partial class Risk
 
 		public override IRecordTable GetTable() 
 		{
-			return m_Database.Microcosms.Risks;
+			return Database.TableOf(DataSetBase.RecordType.ProjectRisksTable);
 		}
 
 		protected override void AssociateRecord(GridRecord record)
 		{
-			ItemRecord Risk = (ItemRecord) record;
+			Risk Risk = (Risk) record;
 			Risk.ParentRiskId = m_ParentRisk.RiskId;
 			InvalidateCache();
 		}

@@ -317,7 +317,7 @@ public partial class TaskChooserView : ChildView {
    protected void UpdateHasRelatedCommand(CommandEventArgs command) {
       if(command.GetTool() != null && !command.IsHandled()) {
          command.SetHandled(true);
-         ArrayList rows = mTaskGrid.GetSelectedRows(false);
+         ArrayList rows = mTaskGrid.GetSelectedRecords(false);
          command.GetTool().Enabled = false;
          foreach(TaskChooserEntry entry in rows) {
             if(GetApp().HasRelatedItems(entry.EntryRecord)) {

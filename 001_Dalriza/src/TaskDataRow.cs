@@ -13,7 +13,7 @@ public class TaskDataRow : ResourceAvailability, IComparable
 
 	public TaskDataRow(TaskDataRow xi) : base((ResourceAvailability) xi) {}
 
-	public TaskDataRow(DataRowView xi) : base(xi) {}
+	public TaskDataRow(DataRowView xi) : base(xi.Row) {}
 
 	//++------------------------------------------------------------------++
 	//|                                                                    |

@@ -6,9 +6,9 @@ using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win;
 
 /// <summary>
-/// Unlike the other views this derives from TextFormatter, forwarding both arguments unchanged.
+/// The collection of intention records; adds nothing beyond this constructor, forwarding both arguments unchanged.
 /// </summary>
-public class ViewContainerValidator : TextFormatter
+public class ViewContainerValidator : RecordCollectionBase
 {
     public ViewContainerValidator(PlannerDatabase mainForm, RecordSelectCriteria selectCriteria)
         : base(mainForm, selectCriteria)

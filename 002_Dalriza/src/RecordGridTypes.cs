@@ -273,6 +273,13 @@ public class BindingInfo : EventArgs
 	/// <summary>Says that a handler completed the record; the grid then keeps it no longer pending.</summary>
 	public void Complete() { completed = true; }
 	public bool IsCompleted() { return completed; }
+
+	// The names the views' record-inserted handlers use: the new record, the column to edit, and
+	// marking the record as completed by the handler.
+	public GridRecord GetRecord() { return record; }
+	public string GetIgnoredColumn() { return label; }
+	public void SetIgnoredColumn(string columnKey) { label = columnKey; }
+	public void SetHandled(bool value) { completed = value; }
 }
 
 /// <summary>The scroll position of a grid (first row shown) and its active row, to be put back after a change.</summary>
