@@ -40,15 +40,15 @@ public class GoalSelectionPage : DateRangeForm.InformationFormHost
 
         if (loadRecord)
         {
-            RegisterRecordTable(((DataSetBase)GetSession()).GetData().GetProjects());
-            m_goalSource = new GoalActionCollection(GetSession(), null);
+            RegisterRecordTable(GetMainDatabase().TableOf(DataSetBase.RecordType.ProjectsTable));
+            m_goalSource = new GoalActionCollection(GetMainDatabase(), null);
             m_wingGoalGrid.SetDataBinding(m_goalSource);
-            m_wingGoalGrid.SetSortOrder(GetApplication().GetSetting(520L));
+            m_wingGoalGrid.SetRecordView(GetApplication().GetRecordView(520L));
         }
         
-        if (((InformationFormBase.FormHost)this).GetCurrentItem() == null) 
+        if (Questions == null) 
         {
-            SetCurrentItem(new EntryCollectionBase(m_goalList));
+            Questions = new CollectionDataSource(m_goalList);
             CurrentItemNumber = 0;
         }
         SelectedGoalChanged();
@@ -64,14 +64,14 @@ public class GoalSelectionPage : DateRangeForm.InformationFormHost
             selection.AddFilter(StringDecoder.DecodeString("\u0013)\u001957*6?.?>"), RecordFilterOperator.Equal, false);
             selection.AddSort(StringDecoder.DecodeString("\n(35(3.#"), true);
         
-            ArrayList goalList = ((DataSetBase)GetSession()).GetData().GetProjects().LoadProjects(selection);        
+            ArrayList goalList = GetMainDatabase().TableOf(DataSetBase.RecordType.ProjectsTable).Select(selection);        
             m_goalList = new ArrayList(goalList.Count);
      
             foreach(ProjectRecord goal in goalList)
             {
                 if (goal.ProjectType == ProjectGoalType.Goal &&
-                    !goal.IsCompleted() &&
-                    RecordBase.ToPriorityRange(goal.GetPriority(true, true)) == PriorityRange.Unprioritized)
+                    !goal.IsCompleted &&
+                    RecordBase.ToPriorityRange(((Project3)goal).GetEffectivePriority(true, true)) == PriorityRange.Unprioritized)
                 {
                     ProjectStatus goalStatus = goal.Status;
                     if(goalStatus != ProjectStatus.Proposed &&
@@ -86,7 +86,7 @@ public class GoalSelectionPage : DateRangeForm.InformationFormHost
                                 if (type == ProjectGoalType.Goal ||
                                     type == ProjectGoalType.Dream)
                                 {
-                                    if (!child.IsCompleted())
+                                    if (!child.IsCompleted)
                                     {
                                         hasActiveGoal = true;
                                         break;
@@ -127,7 +127,7 @@ public class GoalSelectionPage : DateRangeForm.InformationFormHost
         if (m_checkAutomatic.Checked && m_goalList.Count > CurrentItemNumber)
         {
             ProjectRecord goal = (ProjectRecord) m_goalList[CurrentItemNumber];
-            GoalNavigator.SelectGoal(GetApplication(), goal.ProjectId);
+            ResultAreaNavigator.NavigateTo(GetApplication(), goal.ProjectId);
         }
 
         return base.NextItem();
@@ -151,7 +151,7 @@ public class GoalSelectionPage : DateRangeForm.InformationFormHost
     {
         get
         {
-            return GetApplication().GetCurrentItemName();
+            return base.ToolbarItemName;
         }
     }
 
@@ -462,7 +462,7 @@ as a step to the VC task.";
         {
             ProjectRecord goal = (ProjectRecord) m_goalList[CurrentItemNumber];
 
-            DialogLauncher.Launch(GetApplication(), 80, goal.ProjectId, typeof(GoalDetailForm), false);
+            AppearanceStyles.OpenOrActivateForm(GetApplication(), 80, goal.ProjectId, typeof(GoalDetailForm), false);
         }
     }
 

@@ -7,6 +7,12 @@ public class FilteredRecordCollection2 : GoalCollection
 	public FilteredRecordCollection2(PlannerDatabase database, Dalriza.Record.RecordSelectCriteria criteria) : base(database, criteria)
 	{
 	}
+
+	/// <summary>Orders the records by the field (applies on the next Refresh).</summary>
+	public void AddSort(string fieldName, bool ascending)
+	{
+		criteria.AddSort(fieldName, ascending);
+	}
 }
 
 public class BeliefCollectionType : BeliefCollection {

@@ -60,7 +60,7 @@ public partial class AddressRecord : RecordBase
             PlannerDatabase database = Database;
             if (database != null)
             {
-                cachedContact = database.Contact.Select(key);
+                cachedContact = (Contact)database.TableOf(DataSetBase.RecordType.ContactsTable)[key];
                 cachedContactId = key;
             }
 
@@ -121,8 +121,8 @@ public partial class AddressRecord : RecordBase
     public AddressRecord(DataSetBase database)
     {
         cachedContact = null;
-        database.Address.InitializeNewRecord(this);
-        if (!ValueTest(AddressId))
+        database.TableOf(DataSetBase.RecordType.ContactAddressTable).InitializeRecord(this);
+        if (!RecordBase.IsSet(AddressId))
         {
             AddressId = Guid.NewGuid();
         }
@@ -134,8 +134,8 @@ public partial class AddressRecord : RecordBase
         PlannerDatabase database = source.Database;
         if (database != null)
         {
-            database.Address.CopyRecord(source, this);
-            if (!ValueTest(AddressId))
+            database.TableOf(DataSetBase.RecordType.ContactAddressTable).DuplicateRecord(source, this);
+            if (!RecordBase.IsSet(AddressId))
             {
                 AddressId = Guid.NewGuid();
             }
@@ -150,7 +150,7 @@ public partial class AddressRecord : RecordBase
         : base(row)
     {
         cachedContact = null;
-        if (!ValueTest(AddressId))
+        if (!RecordBase.IsSet(AddressId))
         {
             AddressId = Guid.NewGuid();
         }
@@ -176,12 +176,12 @@ public partial class AddressRecord : RecordBase
 
     public static Address LoadById(DataSetBase database, Guid key)
     {
-        return database.Address.Select(key);
+        return (Address)database.TableOf(DataSetBase.RecordType.ContactAddressTable)[key];
     }
 
     public static ArrayList SelectRecords(DataSetBase database, RecordSelectCriteria criteria)
     {
-        return database.Address.SelectRecords(criteria);
+        return database.TableOf(DataSetBase.RecordType.ContactAddressTable).Select(criteria);
     }
 
     public static object GetNullableValue(DataRow row)
@@ -222,7 +222,7 @@ public partial class AddressRecord : RecordBase
             PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
             if (database != null)
             {
-                SetDatabaseTable(database.Address);
+                SetDatabaseTable(database.TableOf(DataSetBase.RecordType.ContactAddressTable));
             }
         }
     }

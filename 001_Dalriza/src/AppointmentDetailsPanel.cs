@@ -410,7 +410,7 @@ public partial class AppointmentDetailsPanel : AppointmentForm2.AppointmentFormA
 
 	private void OnKeywordsButtonClick(object sender, EventArgs e)
 	{
-		keywordsTextBox.Text = ((DetailRecordControl)this).GetDocument().EditKeywords(keywordsTextBox.Text);
+		keywordsTextBox.Text = ((DetailRecordControl)this).GetDocument().FormatKeywordText(keywordsTextBox.Text);
 	}
 }
 #endregion

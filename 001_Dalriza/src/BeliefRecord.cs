@@ -7,7 +7,7 @@ using Dalriza.Record;
 
 public partial class BeliefRecord : RecordBase
    { public BeliefRecord( DataSetBase S )
-     { S.a().a().a( this );
+     { S.TableOf(DataSetBase.RecordType.GoalEmpoweringBeliefsTable).InitializeRecord( this );
        if( !RecordBase.IsSet( BeliefId ) )
          BeliefId = Guid.NewGuid();
      }
@@ -17,7 +17,7 @@ public partial class BeliefRecord : RecordBase
          if( Db == null )
            throw new ArgumentException( StringDecoder.DecodeString(@"") );
 
-         ((DataSetBase)Db).a().a().a( T, this );
+         ((DataSetBase)Db).TableOf(DataSetBase.RecordType.GoalEmpoweringBeliefsTable).DuplicateRecord( T, this );
 
          if( !RecordBase.IsSet( BeliefId ) )
             BeliefId = Guid.NewGuid();
@@ -79,12 +79,12 @@ public partial class BeliefRecord : RecordBase
      
      public static new BeliefView FindBeliefById( DataSetBase S, Guid Key )
      {
-        return S.a().a().a( (object)Key );
+        return (BeliefView)S.TableOf(DataSetBase.RecordType.GoalEmpoweringBeliefsTable)[ Key ];
      }
 
      public static new System.Collections.ArrayList FindBeliefs( DataSetBase S, RecordSelectCriteria Criteria )
      {
-        return S.a().a().a( Criteria );
+        return S.TableOf(DataSetBase.RecordType.GoalEmpoweringBeliefsTable).Select( Criteria );
      }
 
     public static new object GetBeliefDataValue( DataRow T )
@@ -119,10 +119,10 @@ public partial class BeliefRecord : RecordBase
           RecordSelectCriteria Criteria = new RecordSelectCriteria( true );
           Criteria.AddFilter( StringDecoder.DecodeString("\n;(?4.\u0018?63?<\u0013>"), RecordFilterOperator.Equal, this.RecordId );
 
-          foreach( BeliefView C in ((DataSetBase)Db).a().a().a( Criteria ) )
+          foreach( BeliefView C in ((DataSetBase)Db).TableOf(DataSetBase.RecordType.GoalEmpoweringBeliefsTable).Select( Criteria ) )
           {  BeliefView To2 = (BeliefView)base.CopyDeep( C, StringDecoder.DecodeString("\n;(?4.\u0018?63?<\u0013>"), H);
              if( To2 != null )
-                To2.MasterParentBelief = To;
+                To2[StringDecoder.DecodeString("\n;(?4.\u0018?63?<\u0013>")] = To.RecordId;
           }
        }
      }
@@ -130,11 +130,11 @@ public partial class BeliefRecord : RecordBase
      protected override void DeepSearchHelper( ISearchCriteria m, string Caption, object FirstLoad, object PreviousLoad )
      {    
        PlannerDatabase Db = this.Database;
-       if( Db != null && m.ContinueSearch && Db.IsNotTopSearchableTable( ((DataSetBase)Db).a().a() ) )
+       if( Db != null && m.ContinueSearch && Db.IsNotTopSearchableTable( ((DataSetBase)Db).TableOf(DataSetBase.RecordType.GoalEmpoweringBeliefsTable) ) )
        {
           RecordSelectCriteria Criteria = new RecordSelectCriteria( true );
           Criteria.AddFilter( StringDecoder.DecodeString("\n;(?4.\u0018?63?<\u0013>"), RecordFilterOperator.Equal, this.RecordId );
-          ((DataSetBase)Db).a().a().Search( Criteria, m, Caption, this, FirstLoad, PreviousLoad );
+          ((DataSetBase)Db).TableOf(DataSetBase.RecordType.GoalEmpoweringBeliefsTable).Search( Criteria, m, Caption, this, FirstLoad, PreviousLoad );
        }
      }
 
@@ -187,7 +187,7 @@ public partial class BeliefRecord : RecordBase
        if( S != null)
        { PlannerDatabase E = (PlannerDatabase)S.ExtendedProperties[ StringDecoder.DecodeString("\u001E;.;8;)?") ];
          if( E != null)
-            this.SetDatabaseTable( ((DataSetBase)E).a().a() );
+            this.SetDatabaseTable( ((DataSetBase)E).TableOf(DataSetBase.RecordType.GoalEmpoweringBeliefsTable) );
        }
      }
 
@@ -224,7 +224,7 @@ public partial class BeliefRecord : RecordBase
 
             DataSetBase D = this.Database;
             if( T == null && D != null )
-               T = D.a().a().a( this.ParentId );
+               T = (RecordBase)D.TableOf(DataSetBase.RecordType.GoalEmpoweringBeliefsTable)[ this.ParentId ];
          }
          return (BeliefView) T; 
        }
@@ -253,7 +253,7 @@ public partial class BeliefRecord : RecordBase
          }
          PlannerDatabase D = this.Database;
          if( D != null )
-         {  cachedParentGoal = ((DataSetBase)D).a().a().a( N );
+         {  cachedParentGoal = (ProjectGoal)((DataSetBase)D).TableOf(DataSetBase.RecordType.GoalsTable)[ N ];
             cachedParentGoalKey = N;
          }   
          return cachedParentGoal;
@@ -272,7 +272,7 @@ public partial class BeliefRecord : RecordBase
          }
          PlannerDatabase D = this.Database;
          if( D != null)
-         {  cachedMasterParentBelief = ((DataSetBase)D).a().a().a( N );
+         {  cachedMasterParentBelief = (BeliefView)((DataSetBase)D).TableOf(DataSetBase.RecordType.GoalEmpoweringBeliefsTable)[ N ];
             cachedMasterParentBeliefKey = N;
          }
          return cachedMasterParentBelief;
@@ -369,12 +369,12 @@ public partial class BeliefRecord : RecordBase
        }
 
        public virtual void SaveState( BeliefRecord P )
-       {  base.a( P.ParentBeliefId );
+       {  base.SaveState( P.ParentBeliefId );
           savedGoalId = P.GoalId;
        }
 
        public virtual void RestoreState( BeliefRecord P )
-       {  P.ParentBeliefId = (System.Guid)base.a();
+       {  P.ParentBeliefId = (System.Guid)base.RestoreState();
           P.GoalId = savedGoalId;
        }
     }

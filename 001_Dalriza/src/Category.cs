@@ -27,7 +27,7 @@ public class Category : CategoryBase
 	static public void SyncDefaultResources(ViewContext host)
 	{
 		host.BeginProgress();
-		ResourceFilter traits = host.GetResourceFilter();
+		PersonRecord traits = host.GetCurrentPerson();
 		if (traits != null)
 		{
 			ProjectResource work_resource = traits.WorkResource;

@@ -451,6 +451,7 @@ public class ChildView : UserControl
 			if (grid != null)
 			{
 				grid.RowCellAppearance += new NoteItemView.GridRowHandler(RowCellAppearanceHandler);
+				grid.AddRecordClosing(new CancelEventHandler(RecordInsertingHandler));
 				grid.AddRecordState(new ModelEventHandler(RecordInsertedHandler));
 				grid.RowOpen += delegate(object sender, NoteItemView.GridClickEventArgs args) { OpenRecordRow(args.Row, args.Action); };
 				InitializeGridIconImages(grid);

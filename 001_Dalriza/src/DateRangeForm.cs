@@ -526,5 +526,30 @@ public class DateRangeForm : WizardForm2
         public InformationFormHost()
         {
         }
+
+        /// <summary>The form the page is on: it keeps the page's non-modifying controls out of its undo steps.</summary>
+        protected RecordInformationForm GetUndoManager()
+        {
+            return base.InformationForm;
+        }
+
+        // Some pages reach the same form under this name.
+        protected RecordInformationForm IsDetailsEnabled()
+        {
+            return GetUndoManager();
+        }
+
+        /// <summary>The program context of the wizard (settings, record views, forms).</summary>
+        protected ViewContext GetApplication()
+        {
+            return GetDocument();
+        }
+
+        /// <summary>The page moved to another goal: the wizard's item buttons take the page's item name.</summary>
+        protected void SelectedGoalChanged()
+        {
+            if (base.InformationForm is WizardForm2)
+                SetPageToolbarItemName(ToolbarItemName);
+        }
     }
 }

@@ -45,15 +45,15 @@ public class DreamGoalForm2 : DateRangeForm.InformationFormHost
 
 		if(on)
 		{
-			RegisterRecordTable((RecordTable)((DataSetBase)GetMainDatabase()).GetGoalData().GetTable());
+			RegisterRecordTable(GetMainDatabase().TableOf(DataSetBase.RecordType.GoalsTable));
 			goalCollection = new GoalRecordCollection(GetMainDatabase(), null);
 			goalGrid.SetRecordCollection(goalCollection);
 			goalGrid.SetRecordView(GetDocument().GetRecordView(520L));
 		}
 
-		if(((WizardForm.WizardPage)this).IsDetailsEnabled() == null)
+		if(Questions == null)
 		{
-			ItemSource(new ReasonBase(goals));
+			Questions = new CollectionDataSource(goals);
 			CurrentItemNumber = 0;
 			return;
 		}
@@ -93,7 +93,7 @@ public class DreamGoalForm2 : DateRangeForm.InformationFormHost
 	{
 		get
 		{
-			return GetDocument().GetGoalToolbarName();
+			return base.ToolbarItemName;
 		}
 	}
 
@@ -257,7 +257,7 @@ public class DreamGoalForm2 : DateRangeForm.InformationFormHost
 		if(CurrentItemNumber >= 0 && CurrentItemNumber < goals.Count)
 		{
 			ProjectGoal goal = (ProjectGoal)goals[CurrentItemNumber];
-			AssignmentCodes.OpenItemForm(GetDocument(), 80, goal.GoalId, typeof(GoalForm));
+			AppearanceStyles.OpenOrActivateForm(GetDocument(), 80, goal.GoalId, typeof(GoalDetailForm), false);
 		}
 	}
 

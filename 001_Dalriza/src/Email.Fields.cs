@@ -7,6 +7,12 @@ using Dalriza.Achieve.CRM;
 /// </summary>
 public partial class Email
 {
+	/// <summary>The name of the record kind, as lists and searches show it.</summary>
+	public static string DisplayIdText
+	{
+		get { return StringDecoder.DecodeString("\u001F7;36"); }
+	}
+
 	/// <summary>The column names of the contact e-mail table.</summary>
 	public static class Columns
 	{

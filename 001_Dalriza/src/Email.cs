@@ -24,7 +24,7 @@ public partial class Email : RecordBase
 
 	public Email( DataSetBase database )
 	{
-		database.RecordOperations.EmailHistory.InitializeBase( this );
+		database.TableOf(DataSetBase.RecordType.ContactEmailTable).InitializeRecord( this );
 		if( !RecordBase.IsKeyValueValid( EmailId ) )
 		{
 			EmailId = Guid.NewGuid();
@@ -38,7 +38,7 @@ public partial class Email : RecordBase
 		{
 			throw new System.ArgumentException( Dalriza.Achieve.Framework.EncodingLookup.LookupText( Dalriza.Achieve.Framework.IdEncoding.Class_Called_On_Deleted_Record));
 		}
-		database.RecordOperations.EmailHistory.DuplicateBase( source, this );	   
+		database.TableOf(DataSetBase.RecordType.ContactEmailTable).DuplicateRecord( source, this );	   
 		if( !RecordBase.IsKeyValueValid( EmailId ) )
 		{
 			EmailId = Guid.NewGuid();
@@ -99,7 +99,7 @@ public partial class Email : RecordBase
 	/// <returns>The manufactured element</returns>
 	public static EmailRecord FindEmailById( DataSetBase database, System.Guid myId)
 	{
-		return database.RecordOperations.EmailHistory.SelectOneRecordFromDatabase( myId);
+		return (EmailRecord)database.TableOf(DataSetBase.RecordType.ContactEmailTable)[ myId];
 	}
 
 	/// <summary>
@@ -110,7 +110,7 @@ public partial class Email : RecordBase
 	/// <returns>An array list of the manufactured Email data elements</returns>
 	public static System.Collections.ArrayList SelectEmails( DataSetBase database, RecordSelectCriteria queryFilter)
 	{
-		return database.RecordOperations.EmailHistory.SelectRecordsFromDatabase( queryFilter);
+		return database.TableOf(DataSetBase.RecordType.ContactEmailTable).Select( queryFilter);
 	}
 
 	public static object GetEmailRowValue( System.Data.DataRow row )
@@ -142,10 +142,10 @@ public partial class Email : RecordBase
 		DataSet dataSet = DataSet;
 		if( dataSet != null)
 		{
-			PlannerDatabase temp = (PlannerDatabase)dataSet.ExtendedProperties[Partition.DatabaseTag];
+			PlannerDatabase temp = (PlannerDatabase)dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if ( temp != null )
 			{
-				SetDatabaseTable( temp.EmailHistoryTableData);
+				SetDatabaseTable( temp.TableOf(DataSetBase.RecordType.ContactEmailTable));
 			}
 		}
 	}
@@ -188,7 +188,7 @@ public partial class Email : RecordBase
 			PlannerDatabase myDatabase = (PlannerDatabase)Database;
 			if( myDatabase != null)
 			{
-				contactLazyLoad = myDatabase.RecordOperations.Contact.SelectOneRecordFromDatabase( keyValue);
+				contactLazyLoad = (PersonContact)myDatabase.TableOf(DataSetBase.RecordType.ContactsTable)[ keyValue];
 				currentContactKey = keyValue;
 			}
 

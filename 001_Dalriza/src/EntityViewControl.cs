@@ -185,8 +185,8 @@ public class ToolbarHostView : ToolbarViewBase
         RegisterToolbarsManager(toolbarsManager1);
 
         ToolBase objMenuWish = toolbarsManager1.Tools[StringDecoder.DecodeString("\r3)2\u001B9.354)\u001954,?(.\u000E5\u001E(?;7")];
-        objMenuWish.SharedProps.Caption = objMenuWish.SharedProps.Caption.Replace(StringDecoder.DecodeString("\u001E(?;7"), iPoint.GetEntityName());
-        objMenuWish.SharedProps.CustomizerCaption = objMenuWish.SharedProps.CustomizerCaption.Replace(StringDecoder.DecodeString("\u001E(?;7"), iPoint.GetEntityName());
+        objMenuWish.SharedProps.Caption = objMenuWish.SharedProps.Caption.Replace(StringDecoder.DecodeString("\u001E(?;7"), iPoint.GetSingularTerm());
+        objMenuWish.SharedProps.CustomizerCaption = objMenuWish.SharedProps.CustomizerCaption.Replace(StringDecoder.DecodeString("\u001E(?;7"), iPoint.GetSingularTerm());
     }
     protected override ChildView CreateChildView(ViewContext iPoint)
     {

@@ -23,4 +23,18 @@ public static class EnumBinder
 	{
 		Bind(combo, enumType);
 	}
+
+	/// <summary>
+	/// Adds an item for each value of the enumeration (to the items the list has): the enum value as
+	/// data, as text the value's LocalizedDescription, or its name where it has none.
+	/// </summary>
+	public static void AddCustomizedItems(UltraComboEditor combo, Type enumType)
+	{
+		foreach (object value in Enum.GetValues(enumType))
+		{
+			string name = Enum.GetName(enumType, value);
+			LocalizedDescriptionAttribute description = (LocalizedDescriptionAttribute)Attribute.GetCustomAttribute(enumType.GetField(name), typeof(LocalizedDescriptionAttribute));
+			combo.Items.Add(value, description != null ? description.Description : name);
+		}
+	}
 }

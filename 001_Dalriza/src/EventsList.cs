@@ -260,7 +260,7 @@ public partial class ProjectGridView : ChildView
         bool isGrouped = false;
         if (this.isTitleColumnEnabled)
         {
-            this.RecordGrid.DisplayLayout.Bands[0].Columns[groupByColumn].Header.Caption = this.ClientApplication.GetGroupByCaption();
+            this.RecordGrid.DisplayLayout.Bands[0].Columns[groupByColumn].Header.Caption = this.ClientApplication.GetSingularTerm();
             this.RecordGrid.DisplayLayout.Bands[0].SortedColumns.Add(groupByColumn, false, true);
             isGrouped = true;
         }

@@ -28,7 +28,8 @@ public class GoalActionCollection:
 	/// </param>
 	public GoalActionCollection(PlannerDatabase database, eflib.Record.RecordSelectCriteria recordSelectCriteria)
 	{
-		database.TableOf(DataSetBase.RecordType.GoalActionsTable).AssociateControl(this, recordSelectCriteria);
+		this.database = database;
+		database.TableOf(DataSetBase.RecordType.GoalActionsTable).InitializeList(this, recordSelectCriteria);
 		Initialize();
 	}
 

@@ -473,7 +473,7 @@ public partial class GoalAction : global::RecordBase
 				// Check if the parent record is contained in the same grid-view collection.
 				if (this.Collection != null)
 				{
-					parent = ((RecordCollection2)this.Collection).GetParentRecord(this);
+					parent = (RecordBase)this.Collection.GetParentRecord(this);
 				}
 
 				// Otherwise check if our database has the record.

@@ -31,4 +31,18 @@ public class GoalChildCollection : RecordCollectionBase
 			AddSelectCriteria(filter);
 		}
 	}
+
+	/// <summary>The record's parent when it is among the collection's own records, otherwise null.</summary>
+	public RecordBase GetParentRecord(GridRecord record)
+	{
+		object parentId = record.ParentId;
+		if (parentId == null)
+			return null;
+		foreach (GridRecord candidate in GetCachedRecords())
+		{
+			if (parentId.Equals(candidate.RecordId))
+				return candidate as RecordBase;
+		}
+		return null;
+	}
 }

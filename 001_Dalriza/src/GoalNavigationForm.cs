@@ -104,8 +104,8 @@ public partial class GoalNavigationForm : TimesheetForm.WeekPage
 	protected override string ToolbarItemName
 	{
 		get { return String.Format("Event '{0}' {1}",
-							CurrentForm.GetItemName(),
-							CurrentForm.GetItemDatesIndicator()); }
+							GetItemName(),
+							GetItemDatesIndicator()); }
 	}
 #endregion // Overridden Properties
 
@@ -242,14 +242,14 @@ public partial class GoalNavigationForm : TimesheetForm.WeekPage
 	{
 		// Load the control and all base data.
 		base.LoadData(blnInitialLoad);
-		RecordCollectionBase objCollection = RecordCollectionBase.GetDefault();
-		m_blnEnabled = objCollection.IsEnabled();
+		EditionManager objCollection = EditionManager.Get();
+		m_blnEnabled = objCollection.IsReady();
 		base.GetRecordTypeCode();
 
 		if (blnInitialLoad)
 		{
-			RegisterRecordTable(((DataSetBase)GetMainDatabase()).HasParentRoot().GetProjects());
-			RegisterRecordTable(((DataSetBase)GetMainDatabase()).HasParentRoot().GetProjects());
+			RegisterRecordTable(GetMainDatabase().TableOf(DataSetBase.RecordType.ProjectsTable));
+			RegisterRecordTable(GetMainDatabase().TableOf(DataSetBase.RecordType.ProjectsTable));
 
 			GetRecordTypeCode();
 		}
@@ -325,12 +325,12 @@ public partial class GoalNavigationForm : TimesheetForm.WeekPage
 			RecordSelectCriteria objSelect = new RecordSelectCriteria(true);
 			objSelect.AddFilter(StringDecoder.DecodeString("\n(50?9.\u000E#*?"),RecordFilterOperator.Equal,2);
 			objSelect.AddSort(StringDecoder.DecodeString("\n(35(3.#"),true);
-			ArrayList objProjects = ((DataSetBase)GetMainDatabase()).HasParentRoot().GetProjects().GetFilteredRecordCollection(objSelect);
+			ArrayList objProjects = GetMainDatabase().TableOf(DataSetBase.RecordType.ProjectsTable).Select(objSelect);
 			m_objListDreams = new ArrayList(objProjects.Count);
 			ProjectStatus enmStatus;
 			foreach (Project3 objProject in objProjects)
 			{
-				if (objProject.ProjectType == ProjectGoalType.Dream && !objProject.IsFinished())
+				if (objProject.ProjectType == ProjectGoalType.Dream && !objProject.IsFinished)
 				{
 					enmStatus = objProject.Status;
 					if (enmStatus != ProjectStatus.Proposed
@@ -361,12 +361,12 @@ public partial class GoalNavigationForm : TimesheetForm.WeekPage
 			objSelect.AddFilter(StringDecoder.DecodeString("\n;(?4.\n(50?9.\u0013>"),RecordFilterOperator.Equal,guidDreamId);
 			m_guidDreamId = guidDreamId;
 			objSelect.AddSort(StringDecoder.DecodeString("\n(35(3.#"),true);
-			ArrayList objProjects = ((DataSetBase)GetMainDatabase()).HasParentRoot().GetProjects().GetFilteredRecordCollection(objSelect);
+			ArrayList objProjects = GetMainDatabase().TableOf(DataSetBase.RecordType.ProjectsTable).Select(objSelect);
 			m_objListGoals = new ArrayList(objProjects.Count);
 			ProjectStatus enmStatus;
 			foreach (Project3 objProject in objProjects)
 			{
-				if (objProject.ProjectType == ProjectGoalType.Goal && !objProject.IsFinished())
+				if (objProject.ProjectType == ProjectGoalType.Goal && !objProject.IsFinished)
 				{
 					enmStatus = objProject.Status;
 					if (enmStatus != ProjectStatus.Proposed
@@ -389,11 +389,12 @@ public partial class GoalNavigationForm : TimesheetForm.WeekPage
 		RecordSelectCriteria objSelect = new RecordSelectCriteria(true);
 		objSelect.AddFilter(StringDecoder.DecodeString("\n(50?9.\u000E#*?"),RecordFilterOperator.Equal,1);
 		objSelect.AddSort(StringDecoder.DecodeString("\n(35(3.#"),true);
-		ArrayList objChildren = objParent.ChildProjects.GetFilteredRecordCollection(objSelect);
+		objSelect.AddCriteria(objParent.ChildProjects.GetSelectCriteria());
+		ArrayList objChildren = GetMainDatabase().TableOf(DataSetBase.RecordType.ProjectsTable).Select(objSelect);
 		ProjectStatus enmStatus;
 		foreach (Project3 objChild in objChildren)
 		{
-			if (objChild.ProjectType == ProjectGoalType.Goal && !objChild.IsFinished())
+			if (objChild.ProjectType == ProjectGoalType.Goal && !objChild.IsFinished)
 			{
 				enmStatus = objChild.Status;
 				if (enmStatus != ProjectStatus.Proposed
@@ -736,4 +737,78 @@ public partial class GoalNavigationForm : TimesheetForm.WeekPage
 		this.ResumeLayout(false);
 	}
 	#endregion  // Windows Form Designer generated code
+
+	#region Current dream and goal
+	/// <summary>The program context of the wizard the page is on.</summary>
+	private ViewContext CurrentForm
+	{
+		get { return GetDocument(); }
+	}
+
+	/// <summary>The heading of the page.</summary>
+	private Label HeaderLabel
+	{
+		get { return m_lblMainHeader; }
+	}
+
+	private Project3 CurrentDream
+	{
+		get { return m_intDreamCounter >= 0 && m_intDreamCounter < m_objListDreams.Count ? (Project3)m_objListDreams[m_intDreamCounter] : null; }
+	}
+
+	private Project3 CurrentGoal
+	{
+		get { return m_intGoalCounter >= 0 && m_intGoalCounter < m_objListGoals.Count ? (Project3)m_objListGoals[m_intGoalCounter] : null; }
+	}
+
+	/// <summary>
+	/// Shows the dream at the dream counter (past the last dream: none, with the goals under no dream)
+	/// and the goal at the goal counter among the dream's goals.
+	/// </summary>
+	private void FillInformation()
+	{
+		Project3 dream = CurrentDream;
+		Guid dreamId = dream != null ? dream.ProjectId : Guid.Empty;
+		if (dreamId != m_guidDreamId)
+		{
+			m_objListGoals = new ArrayList();
+			m_guidDreamId = dreamId;
+			LoadGoals(dreamId);
+		}
+		if (m_intDreamCounter <= m_objListDreams.Count && m_intGoalCounter >= m_objListGoals.Count)
+			m_intGoalCounter = Math.Max(0, m_objListGoals.Count - 1);
+
+		Project3 goal = CurrentGoal;
+		m_edtMain.Text = dream != null ? dream.Name : String.Empty;
+		m_edtMainDescription.Text = dream != null ? dream.Description : String.Empty;
+		m_edtSub.Text = goal != null ? goal.Name : String.Empty;
+		m_edtSubDescription.Text = goal != null ? goal.Description : String.Empty;
+		m_btnMainOpen.Enabled = dream != null;
+		m_btnSubOpen.Enabled = goal != null;
+	}
+
+	/// <summary>The name of the goal shown, else of the dream.</summary>
+	private string GetItemName()
+	{
+		Project3 item = CurrentGoal ?? CurrentDream;
+		return item != null ? item.Name : String.Empty;
+	}
+
+	/// <summary>The target end date of the goal (else dream) shown; empty when it has none.</summary>
+	private string GetItemDatesIndicator()
+	{
+		Project3 item = CurrentGoal ?? CurrentDream;
+		return item != null && item.TargetEndDate != DateTime.MinValue ? item.TargetEndDate.ToShortDateString() : String.Empty;
+	}
+	#endregion
+}
+
+/// <summary>Takes the user from a planning wizard to a dream or goal: its form opens (or comes to the front).</summary>
+public static class ResultAreaNavigator
+{
+	public static void NavigateTo(ViewContext context, Guid projectId)
+	{
+		if (projectId != Guid.Empty)
+			AppearanceStyles.OpenOrActivateForm(context, 80, projectId, typeof(GoalDetailForm), false);
+	}
 }

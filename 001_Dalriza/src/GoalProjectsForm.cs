@@ -57,7 +57,7 @@ public class GoalProjectsForm : DateRangeForm.InformationFormHost
 		if( on )
 		{
 			// Provide the form with access to the record table.
-			RegisterRecordTable( ( ( DataSetBase )GetMainDatabase() ).HasParentRoot().RecordTable );
+			RegisterRecordTable( GetMainDatabase().TableOf( DataSetBase.RecordType.ProjectsTable ) );
 
 			// Load class data.
 			goalDataSource = new ActionCollection( GetMainDatabase(), null );
@@ -65,13 +65,13 @@ public class GoalProjectsForm : DateRangeForm.InformationFormHost
 			// Initialize controls.
 			goalGrid.Initialize( goalDataSource );
 
-			goalGrid.EnsureSelectedRow( GetDocument().GetColorValue( 520L ) );
+			goalGrid.SetRecordView( GetDocument().GetRecordView( 520L ) );
 		}
 
 		// We should always have item data.
-		if( null == ( ( WizardForm2.WizardPage )this ).GetRecordTypeCode() )
+		if( null == Questions )
 		{
-			SetItemData( new CollectionDataSource( goalList ) );
+			Questions = new CollectionDataSource( goalList );
 
 			CurrentItemNumber = 0;
 		}
@@ -84,7 +84,7 @@ public class GoalProjectsForm : DateRangeForm.InformationFormHost
 	/// </summary>
 	protected new void GetRecordTypeCode()
 	{
-		if( RecordCollectionBase.GetActiveFile().IsHome() )
+		if( EditionManager.Get().IsReady() )
 		{
 			// Select only the active goals.
 			RecordSelectCriteria criteria = new RecordSelectCriteria( true );
@@ -95,14 +95,14 @@ public class GoalProjectsForm : DateRangeForm.InformationFormHost
 				RecordFilterOperator.Equal, false ); 
 			criteria.AddSort( StringDecoder.DecodeString( "\n(35(3.#" ), true );
 			
-			ArrayList ptas = ( ( DataSetBase )GetMainDatabase() ).HasParentRoot().RecordTable.SelectAsList( criteria );
+			ArrayList ptas = GetMainDatabase().TableOf( DataSetBase.RecordType.ProjectsTable ).Select( criteria );
 			
 			this.goalList = new ArrayList( ptas.Count );
 
 			foreach( Project3 pta in ptas )
 			{
 				if( ProjectGoalType.Goal != pta.ProjectType
-				|| true == pta.IsFinished()
+				|| true == pta.IsFinished
 				|| RecordBase.GetPriorityRange( pta.GetEffectivePriority( true, true ) ) != PriorityRange.As )
 				{
 					// Not an active goal
@@ -128,7 +128,7 @@ public class GoalProjectsForm : DateRangeForm.InformationFormHost
 						{
 							case ProjectGoalType.Goal:
 							case ProjectGoalType.Dream:
-								if( true != pta2.IsFinished() )
+								if( true != pta2.IsFinished )
 								{
 									hasActiveChildren = true;
 								}
@@ -199,7 +199,7 @@ public class GoalProjectsForm : DateRangeForm.InformationFormHost
 		{
 			// Open the goal
 			Project3 goal = ( Project3 )goalList[ CurrentItemNumber ];
-			ResultAreaNavigator.ShowGoalForm( GetDocument(), goal.ProjectId );
+			AppearanceStyles.OpenOrActivateForm( GetDocument(), 80, goal.ProjectId, typeof( GoalDetailForm ), false );
 		}
 
 		return base.NextItem();
@@ -240,7 +240,7 @@ public class GoalProjectsForm : DateRangeForm.InformationFormHost
 	{
 		get
 		{
-			return GetDocument().GetToolbarName();
+			return base.ToolbarItemName;
 		}
 	}
 

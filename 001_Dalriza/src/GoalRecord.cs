@@ -47,7 +47,7 @@ public partial class GoalRecord : RecordBase
 	/// <param name="database">The Database in which to create the Goal.</param>
 	public GoalRecord( DataSetBase database )
 	{
-		database.DatabaseObjectImplementor.OnRecordCreated( this );
+		database.TableOf(DataSetBase.RecordType.GoalsTable).InitializeRecord( this );
 
 		if( GoalId == Guid.Empty )
 		{
@@ -69,7 +69,7 @@ public partial class GoalRecord : RecordBase
 			throw( new ArgumentException( AchieveText.GetString( AchieveText.TextId.NotSupportedRecordDoesNotBelongToDatabaseError ) ) );
 		}	//	if( database == null )
 
-		((DataSetBase)database).DatabaseObjectImplementor.OnRecordCreated( copy, this );
+		((DataSetBase)database).TableOf(DataSetBase.RecordType.GoalsTable).DuplicateRecord( copy, this );
 
 		if( GoalId == Guid.Empty )
 		{
@@ -138,7 +138,7 @@ public partial class GoalRecord : RecordBase
 	/// </summary>
 	public static ProjectGoal LoadGoal( DataSetBase database, Guid goalId )
 	{
-		return database.TableOf(DataSetBase.RecordType.GoalsTable).SelectRecord( goalId );
+		return (ProjectGoal)database.TableOf(DataSetBase.RecordType.GoalsTable)[ goalId ];
 	}	//	LoadGoal()
 
 
@@ -321,7 +321,7 @@ public partial class GoalRecord : RecordBase
 			//	If the copy isn't null, set the destination record's navigation property.
 			if( destinationNavigationProperty != null )
 			{
-				destinationNavigationProperty.Goal = copy;
+				destinationNavigationProperty[StringDecoder.DecodeString( "\u001D5;6\u0013>" )] = copy.RecordId;
 			}	//	if( destinationNavigationProperty != null )
 		}	//	foreach( GoalStep sourceChild in database.TableOf(DataSetBase.RecordType.GoalStepsTable).Select( criteria ) )
 
@@ -441,7 +441,7 @@ public partial class GoalRecord : RecordBase
 			//	If the copy isn't null, set the destination record's navigation property.
 			if( destinationNavigationProperty != null )
 			{
-				destinationNavigationProperty.MasterGoal = copy;
+				destinationNavigationProperty[StringDecoder.DecodeString( "\u001D5;6\u0013>" )] = copy.RecordId;
 			}	//	if( destinationNavigationProperty != null )
 		}	//	foreach( BenefitRecord sourceChild in database.TableOf(DataSetBase.RecordType.GoalBenefitsTable).Select( criteria ) )
 
@@ -465,7 +465,7 @@ public partial class GoalRecord : RecordBase
 			//	If the copy isn't null, set the destination record's navigation property.
 			if( destinationNavigationProperty != null )
 			{
-				destinationNavigationProperty.Goal = copy;
+				destinationNavigationProperty[StringDecoder.DecodeString( "\u001D5;6\u0013>" )] = copy.RecordId;
 			}	//	if( destinationNavigationProperty != null )
 		}	//	foreach( GoalProgressEntry sourceChild in database.TableOf(DataSetBase.RecordType.GoalProgressEntriesTable).Select( criteria ) )
 	}	//	CopyChildrenDeep()
@@ -582,7 +582,7 @@ public partial class GoalRecord : RecordBase
 			if( database != null )
 			{
 				// Use the select method to read the associated record.
-				Project_cachedRecord = database.TableOf(DataSetBase.RecordType.ProjectsTable).SelectRecord( primaryKeyValue );
+				Project_cachedRecord = (Project3)database.TableOf(DataSetBase.RecordType.ProjectsTable)[ primaryKeyValue ];
 
 				//	Cache the current primary key value,
 				//	so the next time we can check and make sure

@@ -445,6 +445,8 @@ public partial class MetricDetailForm
         trackingGrid.Name = "trackingGrid";
         trackingGrid.Size = new System.Drawing.Size(448, 200);
         trackingGrid.TabIndex = 21;
+        trackingGrid.AddRecordClosing(new CancelEventHandler(OnTrackingEntryAdding));
+        trackingGrid.AddRecordState(new ModelEventHandler(OnTrackingEntryInitializing));
 
         Controls.Add(trackingGrid);
         Controls.AddRange(weekdayTextBoxes);

@@ -35,6 +35,14 @@ public class PlannerItem : DatabaseRecord
 
 	#endregion
 
+	//--------------------------------------------------------
+	/// <summary>The mapped item's id, kept in its APId field (the name the undo entry reads).</summary>
+	public virtual System.Guid APId
+	{
+		get { return RecordFieldValues.GetGuid(this["APId"]); }
+		set { this["APId"] = value; }
+	}
+
 	#region Undo and Redo
 
 	//--------------------------------------------------------

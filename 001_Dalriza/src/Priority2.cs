@@ -10,8 +10,8 @@ public partial class Priority2 : RecordBase
 	public Priority2( DataSetBase database )
 	{
 		m_MasterProject = null;
-		database.Microcosms.Priorities.Add( this );
-		if ( !IsRecordIdValid( PriorityId ) ) {
+		database.TableOf(DataSetBase.RecordType.ProjectPrioritiesTable).InitializeRecord( this );
+		if ( !IsValidId( PriorityId ) ) {
 			PriorityId = System.Guid.NewGuid() ;
 		}
 	}
@@ -23,8 +23,8 @@ public partial class Priority2 : RecordBase
 		DataSetBase database = ( DataSetBase ) priority.Database;
 		if ( database != null ) {
 
-			database.Microcosms.Priorities.CreateDeepCopy( priority, this );
-			if ( !IsRecordIdValid( PriorityId ) ) {
+			database.TableOf(DataSetBase.RecordType.ProjectPrioritiesTable).DuplicateRecord( priority, this );
+			if ( !IsValidId( PriorityId ) ) {
 				PriorityId = System.Guid.NewGuid() ;
 			}
 		}
@@ -35,7 +35,7 @@ public partial class Priority2 : RecordBase
 	public Priority2( DataRow dataRow ) : base( dataRow )
 	{
 		m_MasterProject = null;
-		if ( !IsRecordIdValid( PriorityId ) ) {
+		if ( !IsValidId( PriorityId ) ) {
 			PriorityId = System.Guid.NewGuid() ;
 		}
 	}
@@ -74,7 +74,7 @@ public partial class Priority2 : RecordBase
 
 			PlannerDatabase database = Database;
 			if ( database != null ) {
-				m_MasterProject = database.Microcosms.Projects.Find( projectId );
+				m_MasterProject = (Project3) database.TableOf(DataSetBase.RecordType.ProjectsTable)[ projectId ];
 				m_lastProjectId = projectId;
 			}
 			return m_MasterProject;
@@ -131,13 +131,13 @@ public partial class Priority2 : RecordBase
 
 	public static Priority2 GetPriorityById ( DataSetBase database, System.Guid id ) 
 	{
-		return database.Microcosms.Priorities.Find( id );
+		return (Priority2) database.TableOf(DataSetBase.RecordType.ProjectPrioritiesTable)[ id ];
 	}
 
 
 	public static System.Collections.ArrayList GetPriorities ( DataSetBase database, Dalriza.Record.RecordSelectCriteria criteria ) 
 	{
-		return database.Microcosms.Priorities.Select( criteria );
+		return database.TableOf(DataSetBase.RecordType.ProjectPrioritiesTable).Select( criteria );
 	}
 
 
@@ -177,7 +177,7 @@ public partial class Priority2 : RecordBase
 
 			PlannerDatabase database = ( PlannerDatabase ) dataSet.ExtendedProperties[ StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if ( database != null ) {
-				SetDatabaseTable( database.Microcosms.Priorities );
+				SetDatabaseTable( database.TableOf(DataSetBase.RecordType.ProjectPrioritiesTable) );
 			}
 		}
 

@@ -6,7 +6,7 @@ public partial class ProjectCategory : RecordBase {
 public ProjectCategory (DataSetBase baseDatabase)
 {
 	subTableClone = null;
-	baseDatabase.HasParentRoot().a().a(this);
+	baseDatabase.TableOf(DataSetBase.RecordType.ProjectCategoriesTable).InitializeRecord(this);
 	if(!RecordBase.IsSet(CategoryId)) {
 		CategoryId = Guid.NewGuid();
 	}
@@ -17,7 +17,7 @@ public ProjectCategory (ProjectCategory original)
 	subTableClone = null;
 	PlannerDatabase localDatabase = original.Database;
 	if(localDatabase != null) {
-		((DataSetBase)(localDatabase)).HasParentRoot().a().a(original, this);
+		((DataSetBase)(localDatabase)).TableOf(DataSetBase.RecordType.ProjectCategoriesTable).DuplicateRecord(original, this);
 	if(!RecordBase.IsSet(CategoryId)) {
 		CategoryId = Guid.NewGuid();
 	}
@@ -54,12 +54,12 @@ public override RecordBase CopyDeep (Hashtable visitedNodes)
 
 public static ProjectCategory LoadCategory (DataSetBase baseDatabase, Guid id)
 {
-	return (ProjectCategory )((DataSetBase)(baseDatabase)).HasParentRoot().a().a(id);
+	return (ProjectCategory )((DataSetBase)(baseDatabase)).TableOf(DataSetBase.RecordType.ProjectCategoriesTable)[id];
 }
 
 public static ArrayList FindCategories (DataSetBase baseDatabase, RecordSelectCriteria selectCriteria)
 {
-	return ((DataSetBase)(baseDatabase)).HasParentRoot().a().a(selectCriteria);
+	return ((DataSetBase)(baseDatabase)).TableOf(DataSetBase.RecordType.ProjectCategoriesTable).Select(selectCriteria);
 }
 
 public static object GetValueOrNull (DataRow row)
@@ -93,7 +93,7 @@ protected override void InitializeDatabaseTable ()
 	if(localDataSet != null) {
 		PlannerDatabase database = (PlannerDatabase)localDataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 		if(database != null) {
-			SetDatabaseTable (((DataSetBase)(database)).HasParentRoot().a());
+			SetDatabaseTable (((DataSetBase)(database)).TableOf(DataSetBase.RecordType.ProjectCategoriesTable));
 		}
 	}
 }
@@ -119,7 +119,7 @@ public virtual Project3 MasterProject {
 
 		PlannerDatabase localDatabase = Database;
 		if(localDatabase != null) {
-			subTableClone = (Project3)((DataSetBase)(localDatabase)).HasParentRoot().a().a(value);
+			subTableClone = (Project3)((DataSetBase)(localDatabase)).TableOf(DataSetBase.RecordType.ProjectsTable)[value];
 			subTableCloneParentKey = value;
 		}
 

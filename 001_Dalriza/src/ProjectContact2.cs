@@ -90,8 +90,8 @@ public class ProjectContact2: TaskContactRecord
 			// A linked contact is first taken from this record, and only if that yields null is it
 			// looked up by id in the parent root's contact store.
 			Contact contact = this.Contact;
-			if (contact == null && Database.HasParentRoot()) {
-				contact = (Contact)this.Database.GetParentRoot ().GetContactStore ().GetContacts ().FindById (this.ContactId);
+			if (contact == null && Database.HasParentRoot) {
+				contact = (Contact)this.Database.RootDatabase.TableOf(DataSetBase.RecordType.ContactsTable)[this.ContactId];
 			}
 			if (contact != null) {
 				string newName = contact.FullName;

@@ -40,6 +40,17 @@ public partial class ProjectContactRecord
 		set { this[StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>")] = RecordFieldValues.SetGuid(value); }
 	}
 
+	[FieldMapping("Association")]
+	public virtual string Association
+	{
+		get
+		{
+			object value = this["Association"];
+			return value is DBNull ? String.Empty : (string)value;
+		}
+		set { this["Association"] = value; }
+	}
+
 	[FieldMapping("IsExpanded")]
 	public virtual bool IsExpanded
 	{

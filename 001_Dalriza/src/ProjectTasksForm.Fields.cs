@@ -28,6 +28,8 @@ public partial class ProjectTasksForm
 		this.taskGrid.Dock = DockStyle.Fill;
 		this.taskGrid.TabIndex = 0;
 		this.taskGrid.AfterCellActivate += new System.EventHandler(this.RefreshTaskGridCallBack);
+		this.taskGrid.AddRecordState(new ModelEventHandler(this.TaskListBeginEditGridRowCallback));
+		this.projectGrid.AddRecordState(new ModelEventHandler(this.ProjectListBeginEditGridRowCallBack));
 		this.projectGrid.Dock = DockStyle.Fill;
 		this.projectGrid.TabIndex = 0;
 		this.leftPanel.Controls.Add(this.taskGrid);

@@ -9,24 +9,24 @@ public partial class ProjectTimeCommitment {
 
     /// <summary>Returns the time commitment record with the specified id.</summary>
     public static ProjectTimeCommitment GetProjectTimeCommitmentById(DataSetBase context, System.Guid id) {
-        return context.a().a().a((object)id);
+        return (ProjectTimeCommitment) context.TableOf(DataSetBase.RecordType.ProjectTimeCommitmentsTable)[(object)id];
     }
 
     /// <summary>Returns the time commitment records that match the specified criteria.</summary>
     public static ProjectTimeCommitment[] GetProjectTimeCommitments(DataSetBase context, Dalriza.Record.RecordSelectCriteria select) {
-        return context.a().a().a(select);
+        return (ProjectTimeCommitment[]) context.TableOf(DataSetBase.RecordType.ProjectTimeCommitmentsTable).Select(select).ToArray(typeof(ProjectTimeCommitment));
     }
 
     /// <summary>Gets information about the specified property.</summary>
     public override System.Reflection.PropertyInfo GetProperty(string propertyName) {
         PlannerDatabase database = this.Database;
-        return ((DataSetBase)database).a().a().a(propertyName);
+        return ((DataSetBase)database).TableOf(DataSetBase.RecordType.ProjectTimeCommitmentsTable).GetPropertyInfo(propertyName);
     }
 
     /// <summary>Gets information about the specified properties.</summary>
     public override System.Reflection.PropertyInfo[] GetProperties(params string[] propertyNames) {
         PlannerDatabase database = this.Database;
-        return ((DataSetBase)database).a().a().a(propertyNames);
+        return ((DataSetBase)database).TableOf(DataSetBase.RecordType.ProjectTimeCommitmentsTable).GetPropertyInfo(propertyNames);
     }
 
     /// <summary>Gets the id value for the specified data row.</summary>
@@ -60,7 +60,7 @@ public partial class ProjectTimeCommitment {
             if (!(value is System.DBNull)) minutes = (int)value;
             return new Duration(minutes);
         }
-        set { this[4] = value.a(); }
+        set { this[4] = value.RecordTypeId(); }
     }
 
 
@@ -68,9 +68,9 @@ public partial class ProjectTimeCommitment {
     [RecurringCalendarEvent("TimeCommitmentText")]
     [FieldMapping("TimeCommitmentText")]
     public virtual string TimeCommitmentText {
-        get { return this.TimeCommitment.a(this.TimeCommitmentUnits); }
+        get { return this.TimeCommitment.ToText(this.TimeCommitmentUnits); }
         set {
-            Dalriza.Achieve.PTA.TimeDurationUnits units;
+            Dalriza.TimeDurationUnits units;
             Duration duration = Duration.Parse(value, out units);
             this.TimeCommitmentUnits = units;
             this.TimeCommitment = duration;

@@ -17,7 +17,7 @@ public partial class ProjectTimeCommitment : RecordBase {
 	/// </summary>
 	/// <param name="database"></param>
 	public ProjectTimeCommitment(DataSetBase database) : base() {
-		database.GetTables().GetProjectTimeCommitmentTable().AddRecord(this);
+		database.TableOf(DataSetBase.RecordType.ProjectTimeCommitmentsTable).InitializeRecord(this);
 		if (!RecordBase.IsValidId(ProjectTimeCommitmentId)) {
 			
 			ProjectTimeCommitmentId = Guid.NewGuid();
@@ -33,7 +33,7 @@ public partial class ProjectTimeCommitment : RecordBase {
 	public ProjectTimeCommitment(ProjectTimeCommitment sourceRecord) : base() {
 		PlannerDatabase database = sourceRecord.Database;
 		if (database != null) {
-			database.GetTables().GetProjectTimeCommitmentTable().CopyRecord(sourceRecord, this);
+			database.TableOf(DataSetBase.RecordType.ProjectTimeCommitmentsTable).DuplicateRecord(sourceRecord, this);
 			if (!RecordBase.IsValidId(ProjectTimeCommitmentId)) {
 				
 				ProjectTimeCommitmentId = Guid.NewGuid();
@@ -84,10 +84,10 @@ public partial class ProjectTimeCommitment : RecordBase {
 	}
 
 	public static ProjectTimeCommitment LoadById(DataSetBase database, Guid recordId) {
-		return (ProjectTimeCommitment) database.GetTables().GetProjectTimeCommitmentTable().FindRecord(recordId);
+		return (ProjectTimeCommitment) database.TableOf(DataSetBase.RecordType.ProjectTimeCommitmentsTable)[recordId];
 	}
 	public static ArrayList SelectRecords(DataSetBase database, RecordSelectCriteria selectCriteria) {
-		return database.GetTables().GetProjectTimeCommitmentTable().SelectRecords(selectCriteria);
+		return database.TableOf(DataSetBase.RecordType.ProjectTimeCommitmentsTable).Select(selectCriteria);
 	}
 
 	public static object ReadNullableValue(DataRow dataRow) {
@@ -114,7 +114,7 @@ public partial class ProjectTimeCommitment : RecordBase {
 		if (dataSet != null) {
 			PlannerDatabase database = (PlannerDatabase) dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if (database != null) {
-				SetDatabaseTable(database.GetTables().GetProjectTimeCommitmentTable());
+				SetDatabaseTable(database.TableOf(DataSetBase.RecordType.ProjectTimeCommitmentsTable));
 			}
 		}
 	}
@@ -154,7 +154,7 @@ public partial class ProjectTimeCommitment : RecordBase {
 			}
 			PlannerDatabase database = Database;
 			if (database != null) {
-				project = database.GetTables().GetProjectTable().FindRecord(key);
+				project = (Project3) database.TableOf(DataSetBase.RecordType.ProjectsTable)[key];
 				projectKey = key;
 			}
 			return project;
@@ -173,7 +173,7 @@ public partial class ProjectTimeCommitment : RecordBase {
 			}
 			PlannerDatabase database = Database;
 			if (database != null) {
-				resource = database.GetTables().GetResourceTable().FindRecord(key);
+				resource = (Resource2) database.TableOf(DataSetBase.RecordType.WorkResourcesTable)[key];
 				resourceKey = key;
 			}
 			return resource;

@@ -12,17 +12,17 @@ public partial class RecordView : RecordBase
 	/// Looks up one saved view by its entry id through the given context's provider, not through
 	/// this record's own database.
 	/// </summary>
-	public static RecordView FindRecord(DataSetBase context, System.Guid entryId) { return context.DataProvider.RecordViewTable.ByEntryid(entryId); }
-	public static RecordView[] FindRecords(DataSetBase context, Dalriza.Record.RecordSelectCriteria rsc) { return context.DataProvider.RecordViewTable.Select(rsc);}	
+	public static RecordView FindRecord(DataSetBase context, System.Guid entryId) { return (RecordView) context.TableOf(DataSetBase.RecordType.RecordViewCustomizationsTable)[entryId]; }
+	public static RecordView[] FindRecords(DataSetBase context, Dalriza.Record.RecordSelectCriteria rsc) { return (RecordView[]) context.TableOf(DataSetBase.RecordType.RecordViewCustomizationsTable).Select(rsc).ToArray(typeof(RecordView));}	
 
 	#region RecordView Methods (generic)
 	public override global::System.Reflection.PropertyInfo GetProperty(string propertyName)
 	{
-		return Database.DataProvider.RecordViewTable.Columns(propertyName);
+		return Database.TableOf(DataSetBase.RecordType.RecordViewCustomizationsTable).GetPropertyInfo(propertyName);
 	}
 	public override global::System.Reflection.PropertyInfo[] GetProperties(params string[] propertyNames)
 	{
-		return Database.DataProvider.RecordViewTable.Columns(propertyNames);
+		return Database.TableOf(DataSetBase.RecordType.RecordViewCustomizationsTable).GetPropertyInfo(propertyNames);
 	}
 	/// <summary>
 	/// Reads the key column of a raw row and turns DBNull into null, so callers can use a plain
@@ -75,7 +75,7 @@ public partial class RecordView : RecordBase
 					(PlannerDatabase)extendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 				if( localDatabaseSource != null )
 				{
-					SetDatabaseTable(localDatabaseSource.DataProvider.RecordViewTable);
+					SetDatabaseTable(localDatabaseSource.TableOf(DataSetBase.RecordType.RecordViewCustomizationsTable));
 				}
 			}
 		}
@@ -221,7 +221,7 @@ public partial class RecordView : RecordBase
 			Dalriza.Record.RecordSelectCriteria combined = new Dalriza.Record.RecordSelectCriteria(true);
 			combined.AddCriteria(filter);
 			combined.AddCriteria(criteria);
-			return database.DataProvider.RecordViewFieldTable.Select(combined);
+			return (RecordViewField[]) database.TableOf(DataSetBase.RecordType.RecordViewFieldCustomizationsTable).Select(combined).ToArray(typeof(RecordViewField));
 		}
 		public void RemoveRecord(RecordViewField record)
 		{

@@ -11,17 +11,17 @@ public partial class RecordViewField : RecordBase
 	/// <summary>
 	/// Looks up one field setting by its entry id through the given context's provider.
 	/// </summary>
-	public static RecordViewField FindRecord(DataSetBase context, System.Guid entryId) { return context.DataProvider.RecordViewFieldTable.ByEntryid(entryId); }
-	public static RecordViewField[] FindRecords(DataSetBase context, Dalriza.Record.RecordSelectCriteria rsc) { return context.DataProvider.RecordViewFieldTable.Select(rsc);}	
+	public static RecordViewField FindRecord(DataSetBase context, System.Guid entryId) { return (RecordViewField) context.TableOf(DataSetBase.RecordType.RecordViewFieldCustomizationsTable)[entryId]; }
+	public static RecordViewField[] FindRecords(DataSetBase context, Dalriza.Record.RecordSelectCriteria rsc) { return (RecordViewField[]) context.TableOf(DataSetBase.RecordType.RecordViewFieldCustomizationsTable).Select(rsc).ToArray(typeof(RecordViewField));}	
 
 	#region RecordViewField Methods (generic)
 	public override global::System.Reflection.PropertyInfo GetProperty(string propertyName)
 	{
-		return Database.DataProvider.RecordViewFieldTable.Columns(propertyName);
+		return Database.TableOf(DataSetBase.RecordType.RecordViewFieldCustomizationsTable).GetPropertyInfo(propertyName);
 	}
 	public override global::System.Reflection.PropertyInfo[] GetProperties(params string[] propertyNames)
 	{
-		return Database.DataProvider.RecordViewFieldTable.Columns(propertyNames);
+		return Database.TableOf(DataSetBase.RecordType.RecordViewFieldCustomizationsTable).GetPropertyInfo(propertyNames);
 	}
 	/// <summary>
 	/// Reads the key column of a raw row and maps DBNull to null.
@@ -70,7 +70,7 @@ public partial class RecordViewField : RecordBase
 					(PlannerDatabase)extendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 				if( localDatabaseSource != null )
 				{
-					SetDatabaseTable(localDatabaseSource.DataProvider.RecordViewFieldTable);
+					SetDatabaseTable(localDatabaseSource.TableOf(DataSetBase.RecordType.RecordViewFieldCustomizationsTable));
 				}
 			}
 		}
@@ -315,7 +315,7 @@ public partial class RecordViewField : RecordBase
 			PlannerDatabase _hostDatabase = this.Database;
 			if (_hostDatabase != null)
 			{
-				recordViewCustomizationCache = _hostDatabase.DataProvider.RecordViewTable.ByEntryid(_joinAttributeValue);
+				recordViewCustomizationCache = (RecordView) _hostDatabase.TableOf(DataSetBase.RecordType.RecordViewCustomizationsTable)[_joinAttributeValue];
 				recordViewCustomizationId = _joinAttributeValue; 
 			}
 			return recordViewCustomizationCache;

@@ -12,4 +12,11 @@ public partial class Resource
 		}
 		set { this[StringDecoder.DecodeString("\u001954.;9.\u0013>")] = value; }
 	}
+
+	/// <summary>The calendar link, under the plain column name the calendar records use for their key.</summary>
+	public virtual Guid CalendarId
+	{
+		get { return RecordFieldValues.GetGuid(this[Calendar.CalendarIdColumn]); }
+		set { this[Calendar.CalendarIdColumn] = RecordFieldValues.SetGuid(value); }
+	}
 }

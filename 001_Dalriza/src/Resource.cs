@@ -11,17 +11,17 @@ public partial class Resource : RecordBase
 	/// <summary>
 	/// Looks up one resource by its resource id through the given context's provider.
 	/// </summary>
-	public static Resource2 FindRecord(DataSetBase context, System.Guid entryId) { return context.DataProvider.ResourceTable.ByResourceid(entryId); }
-	public static Resource2[] FindRecords(DataSetBase context, Dalriza.Record.RecordSelectCriteria rsc) { return context.DataProvider.ResourceTable.Select(rsc);}	
+	public static Resource2 FindRecord(DataSetBase context, System.Guid entryId) { return (Resource2) context.TableOf(DataSetBase.RecordType.WorkResourcesTable)[entryId]; }
+	public static Resource2[] FindRecords(DataSetBase context, Dalriza.Record.RecordSelectCriteria rsc) { return (Resource2[]) context.TableOf(DataSetBase.RecordType.WorkResourcesTable).Select(rsc).ToArray(typeof(Resource2));}	
 
 	#region Resource Methods (generic)
 	public override global::System.Reflection.PropertyInfo GetProperty(string propertyName)
 	{
-		return Database.DataProvider.ResourceTable.Columns(propertyName);
+		return Database.TableOf(DataSetBase.RecordType.WorkResourcesTable).GetPropertyInfo(propertyName);
 	}
 	public override global::System.Reflection.PropertyInfo[] GetProperties(params string[] propertyNames)
 	{
-		return Database.DataProvider.ResourceTable.Columns(propertyNames);
+		return Database.TableOf(DataSetBase.RecordType.WorkResourcesTable).GetPropertyInfo(propertyNames);
 	}
 	public static object GetColumnValueOrNull(DataRow source)
 	{
@@ -64,7 +64,7 @@ public partial class Resource : RecordBase
 					(PlannerDatabase)extendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 				if( localDatabaseSource != null )
 				{
-					SetDatabaseTable(localDatabaseSource.DataProvider.ResourceTable);
+					SetDatabaseTable(localDatabaseSource.TableOf(DataSetBase.RecordType.WorkResourcesTable));
 				}
 			}
 		}
@@ -450,7 +450,7 @@ public partial class Resource : RecordBase
 			PlannerDatabase _hostDatabase = this.Database;
 			if (_hostDatabase != null)
 			{
-				contactCache = _hostDatabase.DataProvider.ContactTable.ByContactid(_joinAttributeValue);
+				contactCache = (PersonContact) _hostDatabase.TableOf(DataSetBase.RecordType.ContactsTable)[_joinAttributeValue];
 				contactId = _joinAttributeValue; 
 			}
 			return contactCache;
@@ -486,7 +486,7 @@ public partial class Resource : RecordBase
 			PlannerDatabase _hostDatabase = this.Database;
 			if (_hostDatabase != null)
 			{
-				calendarCache = _hostDatabase.DataProvider.CalendarTable.ByCalendarid(_joinAttributeValue);
+				calendarCache = (Calendar) _hostDatabase.TableOf(DataSetBase.RecordType.ResourceCalendarsTable)[_joinAttributeValue];
 				calendarId = _joinAttributeValue; 
 			}
 			return calendarCache;
@@ -532,7 +532,7 @@ public partial class Resource : RecordBase
 			Dalriza.Record.RecordSelectCriteria combined = new Dalriza.Record.RecordSelectCriteria(true);
 			combined.AddCriteria(filter);
 			combined.AddCriteria(criteria);
-			return database.DataProvider.ProjectTeamRoleTable.Select(combined);
+			return (ProjectTeamRole[]) database.TableOf(DataSetBase.RecordType.ProjectTeamRolesTable).Select(combined).ToArray(typeof(ProjectTeamRole));
 		}
 		public void RemoveRecord(ProjectTeamRole record)
 		{
@@ -580,7 +580,7 @@ public partial class Resource : RecordBase
 			Dalriza.Record.RecordSelectCriteria combined = new Dalriza.Record.RecordSelectCriteria(true);
 			combined.AddCriteria(filter);
 			combined.AddCriteria(criteria);
-			return database.DataProvider.ResourceAvailabilityTable.Select(combined);
+			return (TaskDataRow[]) database.TableOf(DataSetBase.RecordType.ResourceAvailabilityTable).Select(combined).ToArray(typeof(TaskDataRow));
 		}
 		public void RemoveRecord(TaskDataRow record)
 		{
@@ -661,7 +661,7 @@ public partial class Resource : RecordBase
 			Dalriza.Record.RecordSelectCriteria combined = new Dalriza.Record.RecordSelectCriteria(true);
 			combined.AddCriteria(filter);
 			combined.AddCriteria(criteria);
-			return database.DataProvider.TaskWorkResourceTable.Select(combined);
+			return (ResourceAssignment2[]) database.TableOf(DataSetBase.RecordType.TaskWorkResourcesTable).Select(combined).ToArray(typeof(ResourceAssignment2));
 		}
 		public void RemoveRecord(ResourceAssignment2 record)
 		{

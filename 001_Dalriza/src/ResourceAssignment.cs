@@ -16,7 +16,7 @@ public class ResourceAssignment : TaskAssignment, IComparable {
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
 		criteria.AddFilter(StringDecoder.DecodeString("\u000E;)1\u0013>"), RecordFilterOperator.Equal, taskId);
 		criteria.AddFilter(StringDecoder.DecodeString("\u0008?)5/(9?\u0013>"), RecordFilterOperator.Equal, resourceId);
-		return database.TaskAssignments.RecordTable.Select(criteria).Count > 0;
+		return database.TableOf(DataSetBase.RecordType.TaskWorkResourcesTable).Select(criteria).Count > 0;
 	}
 
 	public int CompareTo(object obj) {
@@ -31,8 +31,8 @@ public class ResourceAssignment : TaskAssignment, IComparable {
 	public virtual bool VerifyResourceExists() {
 		Resource2 resource = null;
 		PlannerDatabase database = this.Database;
-		if(database.HasParentRoot()) {
-			resource = database.GetParentRoot().Resources.RecordTable.Find(this.ResourceId);
+		if(database.HasParentRoot) {
+			resource = (Resource2) database.RootDatabase.TableOf(DataSetBase.RecordType.WorkResourcesTable)[this.ResourceId];
 		}
 		else {
 			resource = this.MasterResource;
@@ -58,8 +58,8 @@ public class ResourceAssignment : TaskAssignment, IComparable {
 		get {
 			Resource2 resource = null;
 			PlannerDatabase database = this.Database;
-			if(database.HasParentRoot()) {
-				resource = database.GetParentRoot().Resources.RecordTable.Find(this.ResourceId);
+			if(database.HasParentRoot) {
+				resource = (Resource2) database.RootDatabase.TableOf(DataSetBase.RecordType.WorkResourcesTable)[this.ResourceId];
 			}
 			else {
 				resource = this.MasterResource;
@@ -75,10 +75,10 @@ public class ResourceAssignment : TaskAssignment, IComparable {
 	[RecurringCalendarEvent("AssignmentText")]
 	public virtual string AssignmentText {
 		get {
-			return FormatNumber(this.Assignment);
+			return ResourceAssignment2.FormatAssignment(this.Assignment);
 		}
 		set {
-			this.Assignment = ParseNumber(value);
+			this.Assignment = ResourceAssignment2.ParseAssignmentValue(value);
 		}
 	}
 

@@ -7,24 +7,24 @@ public partial class ResourceAssociation : RecordBase {
 
     /// <summary>Returns the resource assignment with the specified id.</summary>
     public static ResourceAssignment GetResourceAssociationById(DataSetBase context, System.Guid id) {
-        return context.a().a().a((object)id);
+        return (ResourceAssignment) context.TableOf(DataSetBase.RecordType.ProjectWorkResourcesTable)[(object)id];
     }
 
     /// <summary>Returns the resource assignments that match the specified criteria.</summary>
     public static ResourceAssignment[] GetResourceAssociations(DataSetBase context, Dalriza.Record.RecordSelectCriteria select) {
-        return context.a().a().a(select);
+        return (ResourceAssignment[]) context.TableOf(DataSetBase.RecordType.ProjectWorkResourcesTable).Select(select).ToArray(typeof(ResourceAssignment));
     }
 
     /// <summary>Gets information about the specified property.</summary>
     public override System.Reflection.PropertyInfo GetProperty(string propertyName) {
         PlannerDatabase database = this.Database;
-        return ((DataSetBase)database).a().a().a(propertyName);
+        return ((DataSetBase)database).TableOf(DataSetBase.RecordType.ProjectWorkResourcesTable).GetPropertyInfo(propertyName);
     }
 
     /// <summary>Gets information about the specified properties.</summary>
     public override System.Reflection.PropertyInfo[] GetProperties(params string[] propertyNames) {
         PlannerDatabase database = this.Database;
-        return ((DataSetBase)database).a().a().a(propertyNames);
+        return ((DataSetBase)database).TableOf(DataSetBase.RecordType.ProjectWorkResourcesTable).GetPropertyInfo(propertyNames);
     }
 
     /// <summary>Gets the id value for the specified data row.</summary>
@@ -57,7 +57,7 @@ public partial class ResourceAssociation : RecordBase {
         if (ReferenceEquals(dataSet, null) == false) {
             PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
             if (ReferenceEquals(database, null) == false) {
-                base.SetDatabaseTable(((DataSetBase)database).a().a());
+                base.SetDatabaseTable(((DataSetBase)database).TableOf(DataSetBase.RecordType.ProjectWorkResourcesTable));
             }
         }
     }
@@ -140,7 +140,7 @@ public partial class ResourceAssociation : RecordBase {
             }
             PlannerDatabase database = this.Database;
             if (ReferenceEquals(database, null) == false) {
-                this._masterProject = ((DataSetBase)database).a().a().a(projectId);
+                this._masterProject = (Project3) ((DataSetBase)database).TableOf(DataSetBase.RecordType.ProjectsTable)[projectId];
                 this._masterProjectId = projectId;
             }
             return this._masterProject;

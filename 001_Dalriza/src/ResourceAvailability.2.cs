@@ -12,17 +12,17 @@ public partial class ResourceAvailability
 	/// Looks up one availability period by its availability id through the given context's
 	/// provider.
 	/// </summary>
-	public static TaskDataRow FindRecord(DataSetBase context, System.Guid entryId) { return context.DataProvider.ResourceAvailabilityTable.ByAvailabilityid(entryId); }
-	public static TaskDataRow[] FindRecords(DataSetBase context, Dalriza.Record.RecordSelectCriteria rsc) { return context.DataProvider.ResourceAvailabilityTable.Select(rsc);}	
+	public static TaskDataRow FindRecord(DataSetBase context, System.Guid entryId) { return (TaskDataRow) context.TableOf(DataSetBase.RecordType.ResourceAvailabilityTable)[entryId]; }
+	public static TaskDataRow[] FindRecords(DataSetBase context, Dalriza.Record.RecordSelectCriteria rsc) { return (TaskDataRow[]) context.TableOf(DataSetBase.RecordType.ResourceAvailabilityTable).Select(rsc).ToArray(typeof(TaskDataRow));}	
 
 	#region ResourceAvailability Methods (generic)
 	public override global::System.Reflection.PropertyInfo GetProperty(string propertyName)
 	{
-		return Database.DataProvider.ResourceAvailabilityTable.Columns(propertyName);
+		return Database.TableOf(DataSetBase.RecordType.ResourceAvailabilityTable).GetPropertyInfo(propertyName);
 	}
 	public override global::System.Reflection.PropertyInfo[] GetProperties(params string[] propertyNames)
 	{
-		return Database.DataProvider.ResourceAvailabilityTable.Columns(propertyNames);
+		return Database.TableOf(DataSetBase.RecordType.ResourceAvailabilityTable).GetPropertyInfo(propertyNames);
 	}
 	public static object GetColumnValueOrNull(DataRow source)
 	{
@@ -67,7 +67,7 @@ public partial class ResourceAvailability
 					(PlannerDatabase)extendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 				if( localDatabaseSource != null )
 				{
-					SetDatabaseTable(localDatabaseSource.DataProvider.ResourceAvailabilityTable);
+					SetDatabaseTable(localDatabaseSource.TableOf(DataSetBase.RecordType.ResourceAvailabilityTable));
 				}
 			}
 		}
@@ -182,7 +182,7 @@ public partial class ResourceAvailability
 			PlannerDatabase _hostDatabase = this.Database;
 			if (_hostDatabase != null)
 			{
-				masterResourceCache = _hostDatabase.DataProvider.ResourceTable.ByResourceid(_joinAttributeValue);
+				masterResourceCache = (Resource2) _hostDatabase.TableOf(DataSetBase.RecordType.WorkResourcesTable)[_joinAttributeValue];
 				masterResourceId = _joinAttributeValue; 
 			}
 			return masterResourceCache;

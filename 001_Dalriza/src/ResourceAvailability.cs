@@ -14,7 +14,7 @@ public partial class ResourceAvailability : RecordBase {
 	/// </summary>
 	/// <param name="database"></param>
 	public ResourceAvailability(DataSetBase database) : base() {
-		database.GetTables().GetResourceAvailabilityTable().AddRecord(this);
+		database.TableOf(DataSetBase.RecordType.ResourceAvailabilityTable).InitializeRecord(this);
 		if (!RecordBase.IsValidId(AvailabilityId)) {
 			
 			AvailabilityId = Guid.NewGuid();
@@ -30,7 +30,7 @@ public partial class ResourceAvailability : RecordBase {
 	public ResourceAvailability(ResourceAvailability sourceRecord) : base() {
 		PlannerDatabase database = sourceRecord.Database;
 		if (database != null) {
-			database.GetTables().GetResourceAvailabilityTable().CopyRecord(sourceRecord, this);
+			database.TableOf(DataSetBase.RecordType.ResourceAvailabilityTable).DuplicateRecord(sourceRecord, this);
 			if (!RecordBase.IsValidId(AvailabilityId)) {
 				
 				AvailabilityId = Guid.NewGuid();
@@ -81,10 +81,10 @@ public partial class ResourceAvailability : RecordBase {
 	}
 
 	public static TaskSchedule LoadById(DataSetBase database, Guid recordId) {
-		return (TaskSchedule) database.GetTables().GetResourceAvailabilityTable().FindRecord(recordId);
+		return (TaskSchedule) database.TableOf(DataSetBase.RecordType.ResourceAvailabilityTable)[recordId];
 	}
 	public static ArrayList SelectRecords(DataSetBase database, RecordSelectCriteria selectCriteria) {
-		return database.GetTables().GetResourceAvailabilityTable().SelectRecords(selectCriteria);
+		return database.TableOf(DataSetBase.RecordType.ResourceAvailabilityTable).Select(selectCriteria);
 	}
 
 	public static object ReadNullableValue(DataRow dataRow) {

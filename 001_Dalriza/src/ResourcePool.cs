@@ -11,17 +11,17 @@ public partial class ResourcePool : RecordBase
 	/// <summary>
 	/// Looks up one pool by its pool id through the given context's provider.
 	/// </summary>
-	public static ResourceRecord2 FindRecord(DataSetBase context, System.Guid entryId) { return context.DataProvider.ResourcePoolTable.ByPoolid(entryId); }
-	public static ResourceRecord2[] FindRecords(DataSetBase context, Dalriza.Record.RecordSelectCriteria rsc) { return context.DataProvider.ResourcePoolTable.Select(rsc);}	
+	public static ResourceRecord2 FindRecord(DataSetBase context, System.Guid entryId) { return (ResourceRecord2) context.TableOf(DataSetBase.RecordType.ResourcePoolsTable)[entryId]; }
+	public static ResourceRecord2[] FindRecords(DataSetBase context, Dalriza.Record.RecordSelectCriteria rsc) { return (ResourceRecord2[]) context.TableOf(DataSetBase.RecordType.ResourcePoolsTable).Select(rsc).ToArray(typeof(ResourceRecord2));}	
 
 	#region ResourcePool Methods (generic)
 	public override global::System.Reflection.PropertyInfo GetProperty(string propertyName)
 	{
-		return Database.DataProvider.ResourcePoolTable.Columns(propertyName);
+		return Database.TableOf(DataSetBase.RecordType.ResourcePoolsTable).GetPropertyInfo(propertyName);
 	}
 	public override global::System.Reflection.PropertyInfo[] GetProperties(params string[] propertyNames)
 	{
-		return Database.DataProvider.ResourcePoolTable.Columns(propertyNames);
+		return Database.TableOf(DataSetBase.RecordType.ResourcePoolsTable).GetPropertyInfo(propertyNames);
 	}
 	public static object GetColumnValueOrNull(DataRow source)
 	{
@@ -107,7 +107,7 @@ public partial class ResourcePool : RecordBase
 					(PlannerDatabase)extendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 				if( localDatabaseSource != null )
 				{
-					SetDatabaseTable(localDatabaseSource.DataProvider.ResourcePoolTable);
+					SetDatabaseTable(localDatabaseSource.TableOf(DataSetBase.RecordType.ResourcePoolsTable));
 				}
 			}
 		}
@@ -225,7 +225,7 @@ public partial class ResourcePool : RecordBase
 			Dalriza.Record.RecordSelectCriteria combined = new Dalriza.Record.RecordSelectCriteria(true);
 			combined.AddCriteria(filter);
 			combined.AddCriteria(criteria);
-			return database.DataProvider.ProjectTable.Select(combined);
+			return (Project3[]) database.TableOf(DataSetBase.RecordType.ProjectsTable).Select(combined).ToArray(typeof(Project3));
 		}
 		public void RemoveRecord(Project3 record)
 		{

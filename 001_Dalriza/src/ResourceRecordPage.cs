@@ -143,8 +143,8 @@ public class ResourceRecordPage : TimesheetForm.WeekPage
         if (pForceLoad)
         {
             selectedItems = new System.Collections.ArrayList();
-            ResourceFilter filter = this.Session.GetResourceFilter();
-            filter.FillBriefDetail(selectedItems);
+            PersonRecord filter = this.Session.GetCurrentPerson();
+            filter.CollectResources(selectedItems);
 
             this.ShowActiveCheck.Checked = this.Session.UserProfileData.TaskChooserData.ShowActive;
             this.ShowInactiveCheck.Checked = this.Session.UserProfileData.TaskChooserData.ShowInactive;

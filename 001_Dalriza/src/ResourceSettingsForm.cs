@@ -101,7 +101,7 @@ using System.Windows.Forms;
       if (on)
       {
         m_resources = new ArrayList();
-        ResourceAssignment2 assignment = GetDocument().GetResourceAssignment();
+        PersonRecord assignment = GetDocument().GetCurrentPerson();
         assignment.CollectResources(m_resources);
         m_checkWorkResources.Checked = GetDocument().Settings.ResourceOptions.ShowWorkResources;
         m_checkPersonalResources.Checked = GetDocument().Settings.ResourceOptions.ShowPersonalResources;

@@ -32,25 +32,25 @@ using Dalriza.Common.Layout;
         
         RegisterRecordGrid(m_gridResultAreas);
         RegisterRecordGrid(m_gridAppliesTo);
-        RecordEditor.RegisterNonModifyControl(m_displayName);
-        RecordEditor.RegisterNonModifyControl(m_displayDescription);
-        RecordEditor.RegisterNonModifyControl(m_missionStatement);
+        GetRecordTypeCode().RegisterNonModifyControl(m_displayName);
+        GetRecordTypeCode().RegisterNonModifyControl(m_displayDescription);
+        GetRecordTypeCode().RegisterNonModifyControl(m_missionStatement);
       }
       
         protected override void LoadData(bool on){
             base.LoadData(on);
             GetRecordTypeCode();
             if (on){
-                RegisterRecordTable(GetMainDatabase().RecordTables.ResultAreaTable);
-                m_resultAreaFilter = new ParentCollection2(GetMainDatabase(), null);
-                m_gridResultAreas.ApplyFilter(m_resultAreaFilter);
-                m_gridResultAreas.EnsureLoadRecords(GetDocument().GetTabInfo(210));
+                RegisterRecordTable(GetMainDatabase().TableOf(DataSetBase.RecordType.ResultAreasTable));
+                m_resultAreaFilter = new ResultAreaCollection(GetMainDatabase(), null);
+                m_gridResultAreas.SetRecordCollection(m_resultAreaFilter);
+                m_gridResultAreas.SetRecordView(GetDocument().GetRecordView(210));
                 m_missionProjectsDisplayFilter = new ProjectCollection2(GetMainDatabase(), null);
-                m_gridAppliesTo.ApplyFilter(m_missionProjectsDisplayFilter);
-                m_gridAppliesTo.EnsureLoadRecords(GetDocument().GetTabInfo(7000));
+                m_gridAppliesTo.SetRecordCollection(m_missionProjectsDisplayFilter);
+                m_gridAppliesTo.SetRecordView(GetDocument().GetRecordView(7000));
             }
-            if (CurrentRecord == null){
-                CurrentItem = new CollectionDataSource(RecordEditor.AllRecords);
+            if (Questions == null){
+                Questions = new CollectionDataSource(m_resultAreaFilter);
                 CurrentItemNumber = 0;
             }else
                 SelectedResultAreaChanged();
@@ -61,7 +61,7 @@ using Dalriza.Common.Layout;
 
             m_focusControl.Focus();
             if (m_recordMission != null){              
-                m_recordMission.MissionStatement = m_missionStatement.FormattedText;
+                m_recordMission.MissionStatement = m_missionStatement.Text;
                 RecordEditor.UpdateRecord(m_recordMission, m_checkLocal.Checked);
             }
             m_gridResultAreas.UpdateData();
@@ -90,7 +90,32 @@ using Dalriza.Common.Layout;
 
         protected override string ToolbarItemName{
             get{
-                return GetDocument().ResultAreaTitle;
+                return GetDocument().GetPluralTerm();
+            }
+        }
+
+        private ResultAreaCollection m_resultAreaFilter;
+        private System.Collections.ICollection m_missionProjectsDisplayFilter;
+        private ResultArea m_recordMission;
+
+        /// <summary>
+        /// Shows the result area at the item counter: its name, description and mission statement,
+        /// and the projects it holds in the applies-to grid.
+        /// </summary>
+        private void SelectedResultAreaChanged()
+        {
+            CollectionDataSource areas = Questions as CollectionDataSource;
+            int index = CurrentItemNumber;
+            ResultArea resultArea = areas != null && index >= 0 && index < areas.Count ? areas[index] as ResultArea : null;
+            m_recordMission = null;
+            m_displayName.Text = resultArea != null ? resultArea.Name : String.Empty;
+            m_displayDescription.Text = resultArea != null ? resultArea.Description : String.Empty;
+            m_missionStatement.Text = resultArea != null ? resultArea.MissionStatement : String.Empty;
+            m_recordMission = resultArea;
+            if (resultArea != null)
+            {
+                m_missionProjectsDisplayFilter = resultArea.Projects;
+                m_gridAppliesTo.SetRecordCollection(m_missionProjectsDisplayFilter);
             }
         }
 
@@ -98,7 +123,7 @@ using Dalriza.Common.Layout;
         {
           if(m_recordMission != null)
           {
-            m_recordMission.MissionStatement = m_missionStatement.FormattedText;
+            m_recordMission.MissionStatement = m_missionStatement.Text;
           }
         }
 
@@ -135,8 +160,17 @@ using Dalriza.Common.Layout;
 
           if (theProject != null && theHelper.Row.Cells.Exists(StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")))
           {
-            theHelper.Row.Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = Project3.GetScheduleColor(theProject.GetScheduleStatus(), GetDocument());
+            theHelper.Row.Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = Project3.GetScheduleColor(theProject.ScheduleStatus, GetDocument());
           }
         }
       }
     }
+
+/// <summary>The projects of the data file that match the criteria (all of them without criteria).</summary>
+public class ProjectCollection2 : DataViewRecordList
+{
+    public ProjectCollection2(PlannerDatabase database, Dalriza.Record.RecordSelectCriteria criteria)
+    {
+        database.TableOf(DataSetBase.RecordType.ProjectsTable).InitializeList(this, criteria);
+    }
+}

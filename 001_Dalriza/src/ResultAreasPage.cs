@@ -57,5 +57,22 @@ public partial class ResultAreasPage : DetailInformationFormBase
         base.Dispose( disposing );
     }
 
+    // The result areas of the data file, asked for and added by their default names.
+    private ResultAreaProfile Profile
+    {
+        get { return new ResultAreaProfile( GetDocument() ); }
+    }
+
+    private struct ResultAreaProfile
+    {
+        private readonly ViewContext context;
+
+        public ResultAreaProfile( ViewContext context ) { this.context = context; }
+
+        public bool HasResultArea( Dalriza.Achieve.Model.DefaultResultAreas area ) { return context.IsDefaultResultArea( area ); }
+
+        public void AddResultArea( Dalriza.Achieve.Model.DefaultResultAreas area ) { context.AddDefaultResultArea( area ); }
+    }
+
 
 }

@@ -18,6 +18,20 @@ public class ResultFilter : RecordCollectionBase
 		m_FilteredType = MotivationType.WantAndDontHave;
 	}
 
+	/// <summary>The record's parent when it is among the collection's own records, otherwise null.</summary>
+	public RecordBase GetParentRecord(GridRecord record)
+	{
+		object parentId = record.ParentId;
+		if (parentId == null)
+			return null;
+		foreach (GridRecord candidate in GetCachedRecords())
+		{
+			if (parentId.Equals(candidate.RecordId))
+				return candidate as RecordBase;
+		}
+		return null;
+	}
+
 	public virtual void FilterOnType(bool filter, MotivationType type)
 	{
 		RemoveSelectCriteria(FilterOnType_Id);

@@ -16,14 +16,14 @@ public partial class Risk : RecordBase
     /// Copy constructor
     /// </summary>
     public Risk(Risk obj)
-    {masterProject = null;
-		masterParentRisk = null;
+    {masterProjectCache = null;
+		masterParentRiskCache = null;
 
 		// Check to see if where getting a UUID
 		PlannerDatabase database = obj.Database;
 		if(database != null)
 		{
-			((DataSetBase)database).Risks.GenerateUUID(obj, this);
+			((DataSetBase)database).TableOf(DataSetBase.RecordType.ProjectRisksTable).DuplicateRecord(obj, this);
 
 			// Force a UUID to be generated (if it has not already been done so)
 			if (!RecordBase.IsValidId(RiskId)) 
@@ -45,11 +45,11 @@ public partial class Risk : RecordBase
     /// </summary>
     public Risk(DataSetBase database)
     {
-		masterProject = null;
-		masterParentRisk = null;
+		masterProjectCache = null;
+		masterParentRiskCache = null;
 
 		// Invoke the methods for the UUID and any other derived record strategies
-		database.Risks.GenerateUUID (this);
+		database.TableOf(DataSetBase.RecordType.ProjectRisksTable).InitializeRecord(this);
 
 		// Force a UUID to be generated (if it has not already been done so)
 		if (!RecordBase.IsValidId(RiskId)) 
@@ -66,8 +66,8 @@ public partial class Risk : RecordBase
     /// </summary>
     public Risk(DataRow row) : base(row)
     {
-		masterProject = null;
-		masterParentRisk = null;
+		masterProjectCache = null;
+		masterParentRiskCache = null;
 
 		// Force a UUID to be generated (if it has not already been done so)
 		if (!RecordBase.IsValidId(RiskId)) 
@@ -173,12 +173,12 @@ public partial class Risk : RecordBase
 
     public static Risk FindRiskById(DataSetBase database, Guid id)
     {
-        return database.Risks.FindById(id);
+        return (Risk) database.TableOf(DataSetBase.RecordType.ProjectRisksTable)[id];
     }
 
     public static ArrayList FindRisksByCriteria(DataSetBase database, RecordSelectCriteria criteria)
     {
-        return database.Risks.Select(criteria);
+        return database.TableOf(DataSetBase.RecordType.ProjectRisksTable).Select(criteria);
     }
 
     public static object ReadNullableRiskColumn(DataRow row)
@@ -217,12 +217,12 @@ public partial class Risk : RecordBase
             RecordSelectCriteria criteria = new RecordSelectCriteria(true);
             criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u00083)1\u0013>"), RecordFilterOperator.Equal, RecordId);
             Risk childCopy;
-            foreach (Risk child in ((DataSetBase)database).Risks.Select(criteria))
+            foreach (Risk child in ((DataSetBase)database).TableOf(DataSetBase.RecordType.ProjectRisksTable).Select(criteria))
             {
                 childCopy = (Risk)CopyDeep(child, StringDecoder.DecodeString("\n;(?4.\u00083)1\u0013>"), refTable);
                 if (childCopy != null)
                 {
-                    childCopy.MasterParentRisk = copy;
+                    childCopy.ParentRiskId = copy.RiskId;
                 }
             }
         }
@@ -231,11 +231,11 @@ public partial class Risk : RecordBase
     protected override void DeepSearchHelper(ISearchCriteria state, string valueType, object actualParent, object matchedObject)
     {
         PlannerDatabase database = Database;
-        if (database != null && state.ContinueSearch && database.IsNotTopSearchableTable(((DataSetBase)database).Risks))
+        if (database != null && state.ContinueSearch && database.IsNotTopSearchableTable(((DataSetBase)database).TableOf(DataSetBase.RecordType.ProjectRisksTable)))
         {
             RecordSelectCriteria criteria = new RecordSelectCriteria(true);
             criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u00083)1\u0013>"), RecordFilterOperator.Equal, RecordId);
-            ((DataSetBase)database).Risks.Search(criteria, state, valueType, this, actualParent, matchedObject);
+            ((DataSetBase)database).TableOf(DataSetBase.RecordType.ProjectRisksTable).Search(criteria, state, valueType, this, actualParent, matchedObject);
         }
     }
 
@@ -318,12 +318,12 @@ public partial class Risk : RecordBase
             {
                 if (Collection != null)
                 {
-                    parent = ((RecordCollection2)Collection).GetParentRecord(this);
+                    parent = (RecordBase)Collection.GetParentRecord(this);
                 }
                 DataSetBase database = (DataSetBase)Database;
                 if (parent == null && database != null)
                 {
-                    parent = database.Risks.FindById(ParentId);
+                    parent = (RecordBase) database.TableOf(DataSetBase.RecordType.ProjectRisksTable)[ParentId];
                 }
             }
             return (Risk)parent;
@@ -353,9 +353,9 @@ public partial class Risk : RecordBase
 
 
 
-    protected virtual RiskChildCollection CreateChildRisksCollection()
+    protected virtual ChildRiskCollection CreateChildRisksCollection()
     {
-        return new RiskChildCollection(this);
+        return new ChildRiskCollection(this);
     }
 
 

@@ -13,26 +13,26 @@ public partial class Risk
 
  public static Risk GetRiskById(DataSetBase database, System.Guid riskId)
  {
-  return database.Tables.Risks.SelectForRecordId(riskId);
+  return (Risk) database.TableOf(DataSetBase.RecordType.ProjectRisksTable)[riskId];
  }
 
  public static Risk[] GetRisksByCriteria(DataSetBase database, Dalriza.Record.RecordSelectCriteria selectCriteria)
  {
-  return database.Tables.Risks.SelectForCriteria(selectCriteria);
+  return (Risk[]) database.TableOf(DataSetBase.RecordType.ProjectRisksTable).Select(selectCriteria).ToArray(typeof(Risk));
  }
 
  public override PropertyInfo GetProperty(System.String propertyName)
  {
   PlannerDatabase database = this.Database;
 
-  return database.Tables.Risks.GetProperty(propertyName);
+  return database.TableOf(DataSetBase.RecordType.ProjectRisksTable).GetPropertyInfo(propertyName);
  }
 
  public override PropertyInfo[] GetProperties(params System.String[] propertyNames)
  {
   PlannerDatabase database = this.Database;
 
-  return database.Tables.Risks.GetProperties(propertyNames);
+  return database.TableOf(DataSetBase.RecordType.ProjectRisksTable).GetPropertyInfo(propertyNames);
  }
 
  public static System.Object ReadNullableValue(DataRow row)
@@ -72,7 +72,7 @@ public partial class Risk
 
    if (database != null)
    {
-    this.SetDatabaseTable(database.Tables.Risks);
+    this.SetDatabaseTable(database.TableOf(DataSetBase.RecordType.ProjectRisksTable));
    }
   }
  }
@@ -303,7 +303,7 @@ public partial class Risk
 
    if (database != null)
    {
-    this.masterProjectCache = database.Tables.Projects.SelectForRecordId(fieldValue);
+    this.masterProjectCache = (Project3) database.TableOf(DataSetBase.RecordType.ProjectsTable)[fieldValue];
     this.masterProjectKey = fieldValue;
    }
 
@@ -334,7 +334,7 @@ public partial class Risk
 
    if (database != null)
    {
-    this.masterParentRiskCache = database.Tables.Risks.SelectForRecordId(fieldValue2);
+    this.masterParentRiskCache = (Risk) database.TableOf(DataSetBase.RecordType.ProjectRisksTable)[fieldValue2];
     this.masterParentRiskKey = fieldValue2;
    }
    
@@ -425,14 +425,14 @@ public partial class Risk
    combinedCriteria.AddCriteria(selectCriteria);
    combinedCriteria.AddCriteria(this.parentCriteria);
 
-   return this.database.Tables.Risks.SelectForCriteria(combinedCriteria);
+   return (Risk[]) this.database.TableOf(DataSetBase.RecordType.ProjectRisksTable).Select(combinedCriteria).ToArray(typeof(Risk));
   }
 
   public void RemoveRisk(Risk risk)
   {
    this.CheckCache();
 
-   int index = this.IndexOfRisk(risk);
+   int index = this.IndexOfRecord(risk);
 
    if (index >= 0)
    {
@@ -442,7 +442,7 @@ public partial class Risk
 
   public bool ContainsRisk(Risk risk)
   {
-   return this.IndexOfRisk(risk) >= 0;
+   return this.IndexOfRecord(risk) >= 0;
   }
 
   public void AddRisk(Risk risk)
@@ -457,7 +457,7 @@ public partial class RiskList : DataViewRecordList
 {
  public RiskList(PlannerDatabase database, Dalriza.Record.RecordSelectCriteria customSelectCriteria)
  {
-  database.Tables.Risks.AssociateRecords(this, customSelectCriteria);
+  database.TableOf(DataSetBase.RecordType.ProjectRisksTable).InitializeList(this, customSelectCriteria);
 
   this.Initialize();
  }
@@ -543,6 +543,6 @@ public partial class RiskList : DataViewRecordList
  
  public override IRecordTable DatabaseTable
  {
-  get { return this.database.Tables.Risks; }
+  get { return this.database.TableOf(DataSetBase.RecordType.ProjectRisksTable); }
  }
 }

@@ -8,15 +8,15 @@ public class StrategyCollectionView : DataViewRecordList {
 
     /// <summary>Initializes an instance of this class.</summary>
     public StrategyCollectionView(PlannerDatabase database, Dalriza.Record.RecordSelectCriteria select) {
-        ((DataSetBase)database).a().a().a(this, select);
+        database.TableOf(DataSetBase.RecordType.ProjectStrategiesTable).InitializeList(this, select);
         this.Initialize();
     }
 
     /// <summary>Filters the collection based on project Id.</summary>
     public virtual void FilterOnProjectId(object projectId) {
-        this.RemoveSelectCriteria(this.GetFieldReference(StrategyTable.ProjectIdField));
+        this.RemoveSelectCriteria(StringDecoder.DecodeString("\n(50?9.\u0013>"));
         if (ReferenceEquals(projectId, null) == false) {
-            Dalriza.Record.RecordSelectCriteria select = new Dalriza.Record.RecordSelectCriteria(this.GetFieldReference(StrategyTable.ProjectIdField), true);
+            Dalriza.Record.RecordSelectCriteria select = new Dalriza.Record.RecordSelectCriteria(StringDecoder.DecodeString("\n(50?9.\u0013>"), true);
             select.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), StringDecoder.DecodeString("g"), projectId);
             this.AddSelectCriteria(select);
         }
@@ -75,5 +75,5 @@ public class StrategyCollectionView : DataViewRecordList {
     public override IRecordDatabase DatabaseBase { get { return this._database; } }
 
     /// <summary>Gets the database table.</summary>
-    public override IRecordTable DatabaseTable { get { return ((DataSetBase)this._database).a().a(); } }
+    public override IRecordTable DatabaseTable { get { return this._database.TableOf(DataSetBase.RecordType.ProjectStrategiesTable); } }
 }

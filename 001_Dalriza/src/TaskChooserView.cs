@@ -320,7 +320,7 @@ public partial class TaskChooserView : ChildView {
          ArrayList rows = mTaskGrid.GetSelectedRecords(false);
          command.GetTool().Enabled = false;
          foreach(TaskChooserEntry entry in rows) {
-            if(GetApp().HasRelatedItems(entry.EntryRecord)) {
+            if(GetApp().CanEdit(entry.EntryRecord)) {
                command.GetTool().Enabled = true;
                break;
             }

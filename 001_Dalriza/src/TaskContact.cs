@@ -44,7 +44,7 @@ public class TaskContact :
 		base.PerformConsistencyCheck();
 
         // Synchronize the name if we reference a contact
-		if (RecordBase.IsValid(ContactId))
+		if (RecordBase.IsValidId(ContactId))
 		{
 			string name = Name;
 		}
@@ -54,15 +54,15 @@ public class TaskContact :
 	{
 		get
 		{
-			if (!RecordBase.IsValid(ContactId))
+			if (!RecordBase.IsValidId(ContactId))
 			{
 				return base.Name;
 			}
 
 			PersonContact contact = Contact;
-			if (contact == null && ((DataSetBase)Database).HasParentDatabase())
+			if (contact == null && ((DataSetBase)Database).HasParentRoot)
 			{
-				contact = ((DataSetBase)((DataSetBase)Database).GetParentDatabase()).GetTables().GetContactTable().Find((object)ContactId);
+				contact = (PersonContact) ((DataSetBase)((DataSetBase)Database).RootDatabase).TableOf(DataSetBase.RecordType.ContactsTable)[(object)ContactId];
 			}
             
             // Now show who the contact is, if we have one
@@ -77,7 +77,7 @@ public class TaskContact :
 		}
 		set
 		{
-			if (!RecordBase.IsValid(ContactId))
+			if (!RecordBase.IsValidId(ContactId))
 			{
 				base.Name = value;
 			}
@@ -93,7 +93,7 @@ public class TaskContact :
 		set
 		{
 			base.ContactId = value;
-            if (RecordBase.IsValid(value))
+            if (RecordBase.IsValidId(value))
             {
                 // Re-establish new contact name
                 PerformConsistencyCheck();
@@ -107,7 +107,7 @@ public class TaskContact :
 	/// <returns></returns>
 	public new bool RecordTypeCode()
 	{
-		return RecordBase.IsValid(ContactId);
+		return RecordBase.IsValidId(ContactId);
 	}
 
 	public class TaskContactSnapshot : ProjectContactRecord.ProjectContactMarker

@@ -87,7 +87,7 @@ public partial class TaskGeneralPage :
 
 	private void KeywordsFriendlyButton_Click(object sender, System.EventArgs e)
 	{
-		keywordsField.Text = this.GetSession().FormatKeywords(keywordsField.Text);
+		keywordsField.Text = this.GetSession().FormatKeywordText(keywordsField.Text);
 	}
 
 	private void Rem_Set_Check_Box_CheckedChanged(object sender, System.EventArgs e)

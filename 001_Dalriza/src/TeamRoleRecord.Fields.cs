@@ -39,4 +39,22 @@ public partial class TeamRoleRecord
 		get { object o = this["IsExpanded"]; return o is bool ? (bool)o : true; }
 		set { this["IsExpanded"] = value; }
 	}
+
+	[FieldMapping("Type")]
+	public virtual Dalriza.Achieve.TeamRoleType Type
+	{
+		get
+		{
+			object value = this[StringDecoder.DecodeString("\u000E#*?")];
+			return value is DBNull ? Dalriza.Achieve.TeamRoleType.Other : (Dalriza.Achieve.TeamRoleType)(int)value;
+		}
+		set { this[StringDecoder.DecodeString("\u000E#*?")] = (int)value; }
+	}
+
+	[FieldMapping("WorkResourceId")]
+	public virtual Guid WorkResourceId
+	{
+		get { return RecordFieldValues.GetGuid(this[StringDecoder.DecodeString("\r5(1\u0008?)5/(9?\u0013>")]); }
+		set { this[StringDecoder.DecodeString("\r5(1\u0008?)5/(9?\u0013>")] = RecordFieldValues.SetGuid(value); }
+	}
 }

@@ -9,10 +9,10 @@ public partial class TeamRoleRecord : RecordBase
     /// <summary>Constructor. Use to create new records.</summary>
     public TeamRoleRecord(DataSetBase database)
     {
-        database.AchieveCore.Role.AddRecord(this);
+        database.TableOf(DataSetBase.RecordType.GoalTeamTable).InitializeRecord(this);
 
         // Initialize record to default values.
-        if (!IsKeyAssigned(RoleId))
+        if (!IsValidId(RoleId))
         {
             RoleId = System.Guid.NewGuid();
         }
@@ -25,11 +25,11 @@ public partial class TeamRoleRecord : RecordBase
 
         if (database != null)
         {
-            database.AchieveCore.Role.AddRecord(roleRecord, this);
+            database.TableOf(DataSetBase.RecordType.GoalTeamTable).DuplicateRecord(roleRecord, this);
             // Note: identity generation is handled by the addition of the record to the table.
 
             // Initialize primary keys
-            if (!IsKeyAssigned(RoleId))
+            if (!IsValidId(RoleId))
             {
                 RoleId = System.Guid.NewGuid();
             }
@@ -44,7 +44,7 @@ public partial class TeamRoleRecord : RecordBase
     public TeamRoleRecord(DataRow dr) : base(dr)
     {
         // Initialize record to default values.
-        if (!IsKeyAssigned(RoleId))
+        if (!IsValidId(RoleId))
         {
             RoleId = System.Guid.NewGuid();
         }
@@ -106,7 +106,7 @@ public partial class TeamRoleRecord : RecordBase
     /// </summary>
     public static TeamRole2 LoadTeamRoleById(DataSetBase database, System.Guid key)
     {
-        return database.AchieveCore.Role.FindBase(key);
+        return database.TableOf(DataSetBase.RecordType.GoalTeamTable)[key];
     }
 
     /// <summary>
@@ -114,7 +114,7 @@ public partial class TeamRoleRecord : RecordBase
     /// </summary>
     public static ArrayList SelectTeamRoles(DataSetBase database, RecordSelectCriteria criteria)
     {
-        return database.AchieveCore.Role.SelectBase(criteria);
+        return database.TableOf(DataSetBase.RecordType.GoalTeamTable).Select(criteria);
     }
 
     // -- Static helpers.
@@ -154,7 +154,7 @@ public partial class TeamRoleRecord : RecordBase
     /// </summary>
     public override bool HasPotentialParentInCollection()
     {
-        if (!IsKeyAssigned(ParentRoleId))
+        if (!IsValidId(ParentRoleId))
         {
             return false;
         }
@@ -173,7 +173,7 @@ public partial class TeamRoleRecord : RecordBase
         {
             RecordSelectCriteria criteria = new RecordSelectCriteria(true);
             criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equal, RecordId);
-            ArrayList children = database.AchieveCore.Role.SelectBase(criteria);
+            ArrayList children = database.TableOf(DataSetBase.RecordType.GoalTeamTable).Select(criteria);
             foreach (TeamRole2 childRecord in children)
             {
                 TeamRole2 copiedChildRecord = (TeamRole2) CopyDeep(childRecord, StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), replacements);
@@ -195,11 +195,11 @@ public partial class TeamRoleRecord : RecordBase
         {
             if (search.ContinueSearch)
             {
-                if (database.IsNotTopSearchableTable(database.AchieveCore.Role)) // avoid circular references.
+                if (database.IsNotTopSearchableTable(database.TableOf(DataSetBase.RecordType.GoalTeamTable))) // avoid circular references.
                 {
                     RecordSelectCriteria criteria = new RecordSelectCriteria(true);
                     criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), RecordFilterOperator.Equal, RecordId);
-                    database.AchieveCore.Role.Search(criteria, search, path, this, linksFrom, currentHasLinksTo);
+                    database.TableOf(DataSetBase.RecordType.GoalTeamTable).Search(criteria, search, path, this, linksFrom, currentHasLinksTo);
                 }
             }
         }
@@ -260,7 +260,7 @@ public partial class TeamRoleRecord : RecordBase
             PlannerDatabase database = (PlannerDatabase) dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
             if (database != null)
             {
-                SetDatabaseTable(database.AchieveCore.Role);
+                SetDatabaseTable(database.TableOf(DataSetBase.RecordType.GoalTeamTable));
             }
         }
     }
@@ -307,7 +307,7 @@ public partial class TeamRoleRecord : RecordBase
                 DataSetBase db = this.Database;
                 if (retVal == null && db != null)
                 {
-                    retVal = db.AchieveCore.Role.FindBase(ParentId);
+                    retVal = db.TableOf(DataSetBase.RecordType.GoalTeamTable)[ParentId];
                 }
             }
             return (TeamRole2) retVal;
@@ -365,7 +365,7 @@ public partial class TeamRoleRecord : RecordBase
             PlannerDatabase db = Database;
             if (db != null)
             {
-                goalChild = (ProjectGoal) db.AchieveCore.Goal.FindBase(keyVal);
+                goalChild = (ProjectGoal) db.TableOf(DataSetBase.RecordType.GoalsTable)[keyVal];
                 goalChildKeyUsed = keyVal;
             }
             return goalChild;
@@ -396,7 +396,7 @@ public partial class TeamRoleRecord : RecordBase
             PlannerDatabase db = Database;
             if (db != null)
             {
-                masterParentRoleChild = (TeamRole2) db.AchieveCore.Role.FindBase(keyVal);
+                masterParentRoleChild = (TeamRole2) db.TableOf(DataSetBase.RecordType.GoalTeamTable)[keyVal];
                 masterParentRoleChildKeyUsed = keyVal;
             }
             return masterParentRoleChild;
@@ -430,7 +430,7 @@ public partial class TeamRoleRecord : RecordBase
             PlannerDatabase db = Database;
             if (db != null)
             {
-                workResourceChild = (ProjectResource) db.HRPlanningNA.WorkResource.FindBase(keyVal);
+                workResourceChild = (ProjectResource) db.TableOf(DataSetBase.RecordType.WorkResourcesTable)[keyVal];
                 workResourceChildKeyUsed = keyVal;
             }
             return workResourceChild;

@@ -18,7 +18,7 @@ public partial class ViewContext
 }
 
 /// <summary>The colours of the views' parts.</summary>
-public class ViewStyleSet
+public partial class ViewStyleSet
 {
 	/// <summary>Colours a header row: a dark back, its labels in light text.</summary>
 	public void ApplyToHeader(Control header)

@@ -19,7 +19,7 @@ public partial class WishBase : RecordBase
 
 	public WishBase(DataSetBase database)
 	{
-		database.Model.Transaction.Register(this);
+		database.TableOf(DataSetBase.RecordType.WishesTable).InitializeRecord(this);
 		if (!RecordBase.IsValidId(WishId))
 			WishId = Guid.NewGuid();
 	}
@@ -29,12 +29,12 @@ public partial class WishBase : RecordBase
 		PlannerDatabase database = copyFrom.Database;
 		if (database != null)
 		{
-			((DataSetBase)database).Model.Transaction.Register(copyFrom, this);
+			((DataSetBase)database).TableOf(DataSetBase.RecordType.WishesTable).DuplicateRecord(copyFrom, this);
 			if (!RecordBase.IsValidId(WishId))
 				WishId = Guid.NewGuid();
 		}
 		else
-			throw new System.ArgumentException(Database_NullInConstructorExceptionMessage);
+			throw new System.ArgumentException(Localizer.GetString(Localizer.RecordDefaultConstructorCalled));
 	}
 
 	public WishBase(System.Data.DataRow dr) : base(dr)
@@ -71,7 +71,7 @@ public partial class WishBase : RecordBase
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
 			criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\r3)2\u0013>"), RecordFilterOperator.Equal, RecordId);
 			DreamEditData childCopy;
-			foreach (DreamEditData child in ((DataSetBase)database).Model.Wishes.Select(criteria))
+			foreach (DreamEditData child in ((DataSetBase)database).TableOf(DataSetBase.RecordType.WishesTable).Select(criteria))
 			{
 				childCopy = (DreamEditData)base.CopyDeep(child, StringDecoder.DecodeString("\n;(?4.\r3)2\u0013>"), htbl);
 				if (childCopy != null)
@@ -100,11 +100,11 @@ public partial class WishBase : RecordBase
 	protected override void DeepSearchHelper(ISearchCriteria searchType, string captionAdd, object matches, object eventHandlerInstance)
 	{
 		PlannerDatabase database = Database;
-		if (database != null && searchType.ContinueSearch && database.IsNotTopSearchableTable(((DataSetBase)database).Model.Wishes))
+		if (database != null && searchType.ContinueSearch && database.IsNotTopSearchableTable(((DataSetBase)database).TableOf(DataSetBase.RecordType.WishesTable)))
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
 			criteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\r3)2\u0013>"), RecordFilterOperator.Equal, RecordId);
-			((DataSetBase)database).Model.Wishes.Search(criteria, searchType, captionAdd, this, matches, eventHandlerInstance);
+			((DataSetBase)database).TableOf(DataSetBase.RecordType.WishesTable).Search(criteria, searchType, captionAdd, this, matches, eventHandlerInstance);
 		}
 	}
 
@@ -134,12 +134,12 @@ public partial class WishBase : RecordBase
 
 	public static DreamEditData FindWish(DataSetBase database, Guid id)
 	{
-		return database.Model.Wishes.Find(id);
+		return (DreamEditData) database.TableOf(DataSetBase.RecordType.WishesTable)[id];
 	}
 
 	public static ArrayList SelectWishes(DataSetBase database, RecordSelectCriteria criteria)
 	{
-		return database.Model.Wishes.Select(criteria);
+		return database.TableOf(DataSetBase.RecordType.WishesTable).Select(criteria);
 	}
 
 	public static object GetColumnValue(DataRow row)
@@ -220,7 +220,7 @@ public partial class WishBase : RecordBase
 		{
 			PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if (database != null)
-				SetDatabaseTable(((DataSetBase)database).Model.Wishes);
+				SetDatabaseTable(((DataSetBase)database).TableOf(DataSetBase.RecordType.WishesTable));
 		}
 	}
 
@@ -274,10 +274,10 @@ public partial class WishBase : RecordBase
 			if (HasPotentialParentInCollection())
 			{
 				if (Collection != null)
-					parent = ((RecordCollection2)Collection).GetParentRecord(this);
+					parent = Collection.GetParentRecord(this);
 				DataSetBase database = Database;
 				if (parent == null && database != null)
-					parent = database.Model.Wishes.Find(ParentId);
+					parent = (RecordBase) database.TableOf(DataSetBase.RecordType.WishesTable)[ParentId];
 			}
 			return (DreamEditData)parent;
 		}
@@ -316,7 +316,7 @@ public partial class WishBase : RecordBase
 			PlannerDatabase database = Database;
 			if (database != null)
 			{
-				m_resultArea = ((DataSetBase)database).Model.ResultAreas.Find(id);
+				m_resultArea = (ResultArea) ((DataSetBase)database).TableOf(DataSetBase.RecordType.ResultAreasTable)[id];
 				m_resultAreaId = id;
 			}
 			return m_resultArea;
@@ -338,7 +338,7 @@ public partial class WishBase : RecordBase
 			PlannerDatabase database = Database;
 			if (database != null)
 			{
-				m_masterParentWish = ((DataSetBase)database).Model.Wishes.Find(id);
+				m_masterParentWish = (DreamEditData) ((DataSetBase)database).TableOf(DataSetBase.RecordType.WishesTable)[id];
 				m_masterParentWishId = id;
 			}
 			return m_masterParentWish;

@@ -30,7 +30,7 @@ public partial class RecordDetailPanel:RecordEditForm.RecordEditFormPart  {
 		Hashtable pfolders=new Hashtable();
 		Hashtable ptypes=new Hashtable();
 
-		FileItem[] porganizers=((DataSetBase) GetMainDatabase()).Tables.Organizers.SearchAll((Dalriza.Record.RecordSelectCriteria) null);
+		FileItem[] porganizers=(FileItem[]) ((DataSetBase) GetMainDatabase()).TableOf(DataSetBase.RecordType.FileItemsTable).Select((Dalriza.Record.RecordSelectCriteria) null).ToArray(typeof(FileItem));
 
 		locationitemComboBox.Items.Clear();
 		folderComboBox.Items.Clear();

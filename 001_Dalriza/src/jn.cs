@@ -31,13 +31,13 @@ public partial class ProjectContact
             Dalriza.Record.RecordSelectCriteria localRecordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
             localRecordSelectCriteria.AddCriteria(recordSelectCriteria);
             localRecordSelectCriteria.AddCriteria(gxv);
-            return gxt.a().a().a(localRecordSelectCriteria);
+            return (ProjectContact[])gxt.TableOf(DataSetBase.RecordType.ProjectContactsTable).Select(localRecordSelectCriteria).ToArray(typeof(ProjectContact));
         }
 
         public void RemoveChild(ProjectContact assocRecord)
         {
             CheckCache();
-            int assocIndex = jno(assocRecord);
+            int assocIndex = IndexOfRecord(assocRecord);
             if (assocIndex >= 0)
             {
                 RemoveAt(assocIndex);
@@ -46,7 +46,7 @@ public partial class ProjectContact
 
         public bool ContainsChild(ProjectContact assocRecord)
         {
-            return jno(assocRecord) >= 0;
+            return IndexOfRecord(assocRecord) >= 0;
         }
 
         public void AddChild(ProjectContact assocRecord)
@@ -60,22 +60,22 @@ public partial class ProjectContact
 
     public static ProjectContact FindRecord(DataSetBase database, System.Guid AssociationId)
     {
-        return database.a().a().a(AssociationId);
+        return (ProjectContact)database.TableOf(DataSetBase.RecordType.ProjectContactsTable)[AssociationId];
     }
 
     public static ProjectContact[] FindRecord(DataSetBase database, RecordSelectCriteria recordSelectCriteria)
     {
-        return database.a().a().a(recordSelectCriteria);
+        return (ProjectContact[])database.TableOf(DataSetBase.RecordType.ProjectContactsTable).Select(recordSelectCriteria).ToArray(typeof(ProjectContact));
     }
 
     public override System.Reflection.PropertyInfo GetProperty(string serializationName)
     {
-        return ((DataSetBase)(Database)).a().a().a(serializationName);
+        return ((DataSetBase)(Database)).TableOf(DataSetBase.RecordType.ProjectContactsTable).GetPropertyInfo(serializationName);
     }
 
     public override System.Reflection.PropertyInfo[] GetProperties(params string[] serializationNames)
     {
-        return ((DataSetBase)(Database)).a().a().a(serializationNames);
+        return ((DataSetBase)(Database)).TableOf(DataSetBase.RecordType.ProjectContactsTable).GetPropertyInfo(serializationNames);
     }
 
     public static object GetColumnValue(System.Data.DataRow row)
@@ -114,7 +114,7 @@ public partial class ProjectContact
             PlannerDatabase database = (PlannerDatabase)(dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")]);
             if (database != null)
             {
-                SetDatabaseTable(((DataSetBase)database).a().a());
+                SetDatabaseTable(((DataSetBase)database).TableOf(DataSetBase.RecordType.ProjectContactsTable));
             }
         }
     }
@@ -226,7 +226,7 @@ public partial class ProjectContact
             PlannerDatabase Database = this.Database;
             if (Database != null)
             {
-                gxg = ((DataSetBase)Database).a().a().a(key);
+                gxg = (Project3)((DataSetBase)Database).TableOf(DataSetBase.RecordType.ProjectsTable)[key];
                 gxh = key;
             }
             return gxg;
@@ -250,7 +250,7 @@ public partial class ProjectContact
             PlannerDatabase Database = this.Database;
             if (Database != null)
             {
-                gxi = ((DataSetBase)Database).a().a().a(key);
+                gxi = (Person2)((DataSetBase)Database).TableOf(DataSetBase.RecordType.ContactsTable)[key];
                 gxj = key;
             }
             return gxi;
@@ -274,7 +274,7 @@ public partial class ProjectContact
             PlannerDatabase Database = this.Database;
             if (Database != null)
             {
-                gxk = ((DataSetBase)Database).a().a().a(key);
+                gxk = (ProjectContact)((DataSetBase)Database).TableOf(DataSetBase.RecordType.ProjectContactsTable)[key];
                 gxl = key;
             }
             return gxk;
@@ -340,7 +340,8 @@ public partial class ProjectContactList : DataViewRecordList
     public ProjectContactList(PlannerDatabase database, RecordSelectCriteria recordSelectCriteria)
         : base()
     {
-        ((DataSetBase)database).a().a().a(this, recordSelectCriteria);
+        gxw = database;
+        ((DataSetBase)database).TableOf(DataSetBase.RecordType.ProjectContactsTable).InitializeList(this, recordSelectCriteria);
         this.Initialize();
     }
 
@@ -469,7 +470,7 @@ public partial class ProjectContactList : DataViewRecordList
     {
         get
         {
-            return ((DataSetBase)(gxw)).a().a();
+            return ((DataSetBase)(gxw)).TableOf(DataSetBase.RecordType.ProjectContactsTable);
         }
     }
 }

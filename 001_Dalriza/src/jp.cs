@@ -55,13 +55,13 @@ public partial class Issue : RecordBase
             Dalriza.Record.RecordSelectCriteria localRecordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
             localRecordSelectCriteria.AddCriteria(recordSelectCriteria);
             localRecordSelectCriteria.AddCriteria(gyo);
-            return gym.a().a().a(localRecordSelectCriteria);
+            return (Issue[])gym.TableOf(DataSetBase.RecordType.ProjectIssuesTable).Select(localRecordSelectCriteria).ToArray(typeof(Issue));
         }
 
         public void RemoveChild(Issue assocRecord)
         {
             CheckCache();
-            int assocIndex = jnr(assocRecord);
+            int assocIndex = IndexOfRecord(assocRecord);
             if (assocIndex >= 0)
             {
                 RemoveAt(assocIndex);
@@ -70,7 +70,7 @@ public partial class Issue : RecordBase
 
         public bool ContainsChild(Issue assocRecord)
         {
-            return jnr(assocRecord) >= 0;
+            return IndexOfRecord(assocRecord) >= 0;
         }
 
         public void AddChild(Issue assocRecord)
@@ -98,22 +98,22 @@ public partial class Issue : RecordBase
 
     public static Issue FindRecord(DataSetBase database, System.Guid issueId)
     {
-        return database.a().a().a(issueId);
+        return (Issue)database.TableOf(DataSetBase.RecordType.ProjectIssuesTable)[issueId];
     }
 
     public static Issue[] FindRecord(DataSetBase database, RecordSelectCriteria recordSelectCriteria)
     {
-        return database.a().a().a(recordSelectCriteria);
+        return (Issue[])database.TableOf(DataSetBase.RecordType.ProjectIssuesTable).Select(recordSelectCriteria).ToArray(typeof(Issue));
     }
 
     public override System.Reflection.PropertyInfo GetProperty(string serializationName)
     {
-        return ((DataSetBase)(Database)).a().a().a(serializationName);
+        return ((DataSetBase)(Database)).TableOf(DataSetBase.RecordType.ProjectIssuesTable).GetPropertyInfo(serializationName);
     }
 
     public override System.Reflection.PropertyInfo[] GetProperties(params string[] serializationNames)
     {
-        return ((DataSetBase)(Database)).a().a().a(serializationNames);
+        return ((DataSetBase)(Database)).TableOf(DataSetBase.RecordType.ProjectIssuesTable).GetPropertyInfo(serializationNames);
     }
 
     public static object GetColumnValue(System.Data.DataRow row)
@@ -170,7 +170,7 @@ public partial class Issue : RecordBase
             PlannerDatabase database = (PlannerDatabase)(dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")]);
             if (database != null)
             {
-                SetDatabaseTable(((DataSetBase)database).a().a());
+                SetDatabaseTable(((DataSetBase)database).TableOf(DataSetBase.RecordType.ProjectIssuesTable));
             }
         }
     }
@@ -359,7 +359,7 @@ public partial class Issue : RecordBase
             PlannerDatabase Database = this.Database;
             if (Database != null)
             {
-                gxy = ((DataSetBase)Database).a().a().a(key);
+                gxy = (Project3)((DataSetBase)Database).TableOf(DataSetBase.RecordType.ProjectsTable)[key];
                 gxz = key;
             }
             return gxy;
@@ -383,7 +383,7 @@ public partial class Issue : RecordBase
             PlannerDatabase Database = this.Database;
             if (Database != null)
             {
-                gya = ((DataSetBase)Database).a().a().a(key);
+                gya = (Issue)((DataSetBase)Database).TableOf(DataSetBase.RecordType.ProjectIssuesTable)[key];
                 gyb = key;
             }
             return gya;
@@ -473,7 +473,8 @@ public partial class IssueList : DataViewRecordList
     public IssueList(PlannerDatabase database, RecordSelectCriteria recordSelectCriteria)
         : base()
     {
-        ((DataSetBase)database).a().a().a(this, recordSelectCriteria);
+        gyp = database;
+        ((DataSetBase)database).TableOf(DataSetBase.RecordType.ProjectIssuesTable).InitializeList(this, recordSelectCriteria);
         this.Initialize();
     }
 
@@ -577,7 +578,7 @@ public partial class IssueList : DataViewRecordList
     {
         get
         {
-            return ((DataSetBase)(gyp)).a().a();
+            return ((DataSetBase)(gyp)).TableOf(DataSetBase.RecordType.ProjectIssuesTable);
         }
     }
 }

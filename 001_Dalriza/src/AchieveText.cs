@@ -1,0 +1,30 @@
+using System.Resources;
+
+/// <summary>
+/// The program's message texts by id, read from its "AchieveText" resources; a text that is not
+/// there is given by the id's name.
+/// </summary>
+public static class AchieveText
+{
+	public enum TextId
+	{
+		NotSupportedRecordDoesNotBelongToDatabaseError,
+		OperationNotSupported
+	}
+
+	private static readonly ResourceManager resources = new ResourceManager("AchieveText", typeof(AchieveText).Assembly);
+
+	public static string GetString(TextId id)
+	{
+		string name = id.ToString();
+		string text = null;
+		try
+		{
+			text = resources.GetString(name);
+		}
+		catch (MissingManifestResourceException)
+		{
+		}
+		return text ?? name;
+	}
+}

@@ -1,0 +1,68 @@
+using System;
+using Dalriza.Record;
+
+// The stored keys of a project contact that ProjectContact (jn.cs) and the contact's collections read and set
+// (the id in field 0, the project, contact and parent by column), the caches of its related records, and the
+// values its child collection and its list keep.
+public partial class ProjectContact
+{
+	private Project3 gxg;
+	private object gxh;
+	private Person2 gxi;
+	private object gxj;
+	private ProjectContact gxk;
+	private object gxl;
+
+	[FieldMapping("AssociationId")]
+	public virtual Guid AssociationId
+	{
+		get { return RecordFieldValues.GetGuid(this[0]); }
+		set { this[0] = value; }
+	}
+
+	[FieldMapping("ProjectId")]
+	public virtual Guid ProjectId
+	{
+		get { return RecordFieldValues.GetGuid(this[StringDecoder.DecodeString("\n(50?9.\u0013>")]); }
+		set { this[StringDecoder.DecodeString("\n(50?9.\u0013>")] = RecordFieldValues.SetGuid(value); }
+	}
+
+	[FieldMapping("ContactId")]
+	public virtual Guid ContactId
+	{
+		get { return RecordFieldValues.GetGuid(this[StringDecoder.DecodeString("\u001954.;9.\u0013>")]); }
+		set { this[StringDecoder.DecodeString("\u001954.;9.\u0013>")] = RecordFieldValues.SetGuid(value); }
+	}
+
+	[FieldMapping("ParentProjectContactId")]
+	public virtual Guid ParentProjectContactId
+	{
+		get { return RecordFieldValues.GetGuid(this[StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>")]); }
+		set { this[StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>")] = RecordFieldValues.SetGuid(value); }
+	}
+
+	public partial class ChildProjectContactCollection
+	{
+		private PlannerDatabase gxt;
+		private ProjectContact gxu;
+		private RecordSelectCriteria gxv;
+
+		public override RecordSelectCriteria GetSelectCriteria()
+		{
+			return gxv;
+		}
+
+		public override IRecordTable GetTable()
+		{
+			return gxt.TableOf(DataSetBase.RecordType.ProjectContactsTable);
+		}
+	}
+}
+
+public partial class ProjectContactList
+{
+	private PlannerDatabase gxw;
+	private object gxx;
+	private object b;
+	private object c;
+}

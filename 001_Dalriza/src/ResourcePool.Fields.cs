@@ -1,0 +1,33 @@
+using System;
+
+// The constructors and the key field of a resource pool that ResourcePool and ResourceRecord2
+// use but nobody declares (key column as ResourcePool reads it from its rows).
+public partial class ResourcePool
+{
+	public ResourcePool(PlannerDatabase database)
+	{
+		database.TableOf(DataSetBase.RecordType.ResourcePoolsTable).InitializeRecord(this);
+		if (!RecordBase.IsRecordId(PoolId))
+			PoolId = Guid.NewGuid();
+	}
+
+	public ResourcePool(ResourcePool source)
+	{
+		PlannerDatabase database = source.Database;
+		if (database == null)
+			throw new ArgumentException(Localizer.GetString(Localizer.RecordDefaultConstructorCalled));
+		database.TableOf(DataSetBase.RecordType.ResourcePoolsTable).DuplicateRecord(source, this);
+		if (!RecordBase.IsRecordId(PoolId))
+			PoolId = Guid.NewGuid();
+	}
+
+	public ResourcePool(System.Data.DataRow row) : base(row)
+	{
+	}
+
+	public virtual Guid PoolId
+	{
+		get { return RecordFieldValues.GetGuid(this[StringDecoder.DecodeString("\n556\u0013>")]); }
+		set { this[StringDecoder.DecodeString("\n556\u0013>")] = RecordFieldValues.SetGuid(value); }
+	}
+}
