@@ -25,23 +25,23 @@ public partial class Objective
  }
 
 
- public static ObjectiveRecord[] GetObjectivesByCriteria(DataSetBase database, Dalriza.Record.RecordSelectCriteria selectCriteria)
+ public static Objective[] GetObjectivesByCriteria(DataSetBase database, Dalriza.Record.RecordSelectCriteria selectCriteria)
  {
-  return database.Tables.Objectives.SelectForCriteria(selectCriteria);
+  return (Objective[]) database.TableOf(DataSetBase.RecordType.ProjectObjectivesTable).Select(selectCriteria).ToArray(typeof(Objective));
  }
 
  public override PropertyInfo GetProperty(System.String propertyName)
  {
   PlannerDatabase database = this.Database;
 
-  return database.Tables.Objectives.GetProperty(propertyName);
+  return database.TableOf(DataSetBase.RecordType.ProjectObjectivesTable).GetPropertyInfo(propertyName);
  }
 
  public override PropertyInfo[] GetProperties(params System.String[] propertyNames)
  {
   PlannerDatabase database = this.Database;
 
-  return database.Tables.Objectives.GetProperties(propertyNames);
+  return database.TableOf(DataSetBase.RecordType.ProjectObjectivesTable).GetPropertyInfo(propertyNames);
  }
 
  public static System.Object ReadNullableValue(DataRow row)
@@ -81,7 +81,7 @@ public partial class Objective
 
    if (database != null)
    {
-    this.SetDatabaseTable(database.Tables.Objectives);
+    this.SetDatabaseTable(database.TableOf(DataSetBase.RecordType.ProjectObjectivesTable));
    }
   }
  }
@@ -239,7 +239,7 @@ public partial class Objective
 
    if (database != null)
    {
-    this.masterProjectCache = database.Tables.Projects.SelectForRecordId(fieldValue);
+    this.masterProjectCache = (Project3) database.TableOf(DataSetBase.RecordType.ProjectsTable)[fieldValue];
     this.masterProjectKey = fieldValue;
    }
 
@@ -247,7 +247,7 @@ public partial class Objective
   }
  }
  
- public virtual ObjectiveRecord MasterParentObjective
+ public virtual Objective MasterParentObjective
  {
   get 
   {
@@ -270,7 +270,7 @@ public partial class Objective
 
    if (database != null)
    {
-    this.masterParentObjectiveCache = database.Tables.Objectives.SelectForRecordId(fieldValue2);
+    this.masterParentObjectiveCache = (Objective) database.TableOf(DataSetBase.RecordType.ProjectObjectivesTable)[fieldValue2];
     this.masterParentObjectiveKey = fieldValue2;
    }
    
@@ -367,21 +367,21 @@ public partial class Objective
    this.parentCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u001580?9.3,?\u0013>"), StringDecoder.DecodeString("g"), this.parentObjective.RecordId);
   }
 
-  public ObjectiveRecord[] FindObjectives(Dalriza.Record.RecordSelectCriteria selectCriteria)
+  public Objective[] FindObjectives(Dalriza.Record.RecordSelectCriteria selectCriteria)
   {
    Dalriza.Record.RecordSelectCriteria combinedCriteria = new Dalriza.Record.RecordSelectCriteria(true);
 
    combinedCriteria.AddCriteria(selectCriteria);
    combinedCriteria.AddCriteria(this.parentCriteria);
 
-   return this.database.Tables.Objectives.SelectForCriteria(combinedCriteria);
+   return (Objective[]) this.database.TableOf(DataSetBase.RecordType.ProjectObjectivesTable).Select(combinedCriteria).ToArray(typeof(Objective));
   }
 
-  public void RemoveObjective(ObjectiveRecord objective)
+  public void RemoveObjective(Objective objective)
   {
    this.CheckCache();
 
-   int index = this.IndexOfObjective(objective);
+   int index = this.IndexOfRecord(objective);
 
    if (index >= 0)
    {
@@ -389,12 +389,12 @@ public partial class Objective
    }
   }
 
-  public bool ContainsObjective(ObjectiveRecord objective)
+  public bool ContainsObjective(Objective objective)
   {
-   return this.IndexOfObjective(objective) >= 0;
+   return this.IndexOfRecord(objective) >= 0;
   }
 
-  public void AddObjective(ObjectiveRecord objective)
+  public void AddObjective(Objective objective)
   {
    this.AssociateRecord(objective);
    this.InvalidateCache();
@@ -406,7 +406,7 @@ public partial class ObjectiveList : DataViewRecordList
 {
  public ObjectiveList(PlannerDatabase database, Dalriza.Record.RecordSelectCriteria customSelectCriteria)
  {
-  database.Tables.Objectives.AssociateRecords(this, customSelectCriteria);
+  database.TableOf(DataSetBase.RecordType.ProjectObjectivesTable).InitializeList(this, customSelectCriteria);
 
   this.Initialize();
  }
@@ -454,7 +454,7 @@ public partial class ObjectiveList : DataViewRecordList
 
  protected override System.Type GetRecordComponentType()
  {
-  return typeof(ObjectiveRecord);
+  return typeof(Objective);
  }
 
  public override System.Boolean HasNameLevelExpansionColumn
@@ -492,6 +492,6 @@ public partial class ObjectiveList : DataViewRecordList
  
  public override IRecordTable DatabaseTable
  {
-  get { return this.database.Tables.Objectives; }
+  get { return this.database.TableOf(DataSetBase.RecordType.ProjectObjectivesTable); }
  }
 }

@@ -11,10 +11,10 @@ public partial class Objective : RecordBase
 
 	public Objective(DataSetBase database)
 	{
-		m_MasterProject = null;
-		m_MasterParentObjective = null;
-		database.Microcosms.Objectives.Add( this );
-		if ( !IsRecordIdValid( ObjectiveId ) ) {
+		masterProjectCache = null;
+		masterParentObjectiveCache = null;
+		database.TableOf(DataSetBase.RecordType.ProjectObjectivesTable).InitializeRecord( this );
+		if ( !IsValidId( ObjectiveId ) ) {
 			ObjectiveId = System.Guid.NewGuid() ;
 		}
 	}
@@ -22,12 +22,12 @@ public partial class Objective : RecordBase
 
 	public Objective( Objective objective )
 	{
-		m_MasterProject = null;
-		m_MasterParentObjective = null;
+		masterProjectCache = null;
+		masterParentObjectiveCache = null;
 		DataSetBase database = ( DataSetBase ) objective.Database;
 		if ( database != null ) {
-			database.Microcosms.Objectives.CreateDeepCopy( objective, this );
-			if ( !IsRecordIdValid( ObjectiveId ) ) {
+			database.TableOf(DataSetBase.RecordType.ProjectObjectivesTable).DuplicateRecord( objective, this );
+			if ( !IsValidId( ObjectiveId ) ) {
 				ObjectiveId = System.Guid.NewGuid() ;
 			}
 		}
@@ -37,9 +37,9 @@ public partial class Objective : RecordBase
 
 	public Objective( DataRow dataRow ) : base( dataRow )
 	{
-		m_MasterProject = null;
-		m_MasterParentObjective = null;
-		if ( !IsRecordIdValid( ObjectiveId ) ) {
+		masterProjectCache = null;
+		masterParentObjectiveCache = null;
+		if ( !IsValidId( ObjectiveId ) ) {
 			ObjectiveId = System.Guid.NewGuid() ;
 		}
 	}
@@ -80,9 +80,9 @@ public partial class Objective : RecordBase
 
 
 
-	protected virtual ObjectiveChildCollection CreateChildObjectivesCollection() 
+	protected virtual ChildObjectiveCollection CreateChildObjectivesCollection() 
 	{
-		return new ObjectiveChildCollection( this );
+		return new ChildObjectiveCollection( this );
 	}
 
 
@@ -126,7 +126,7 @@ public partial class Objective : RecordBase
 
 
 	public override bool HasPotentialParentInCollection() {
-		return IsRecordIdValid( ParentObjectiveId );
+		return IsValidId( ParentObjectiveId );
 	}
 
 
@@ -137,7 +137,7 @@ public partial class Objective : RecordBase
 
 			Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
 			criteria.AddFilter( StringDecoder.DecodeString("\n;(?4.\u001580?9.3,?\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, RecordId );
-			System.Collections.ArrayList records = database.Microcosms.Objectives.Select( criteria );
+			System.Collections.ArrayList records = database.TableOf(DataSetBase.RecordType.ProjectObjectivesTable).Select( criteria );
 			Objective m;
 
 			foreach ( Objective objective in records ) {
@@ -145,7 +145,7 @@ public partial class Objective : RecordBase
 				m = ( Objective ) base.CopyDeep( objective, StringDecoder.DecodeString("\n;(?4.\u001580?9.3,?\u0013>"), copiedRecords );
 
 				if ( m != null ) {
-					m.MasterParentObjective = copy;
+					m.ParentObjectiveId = copy.ObjectiveId;
 				}
 			}
 		}
@@ -154,13 +154,13 @@ public partial class Objective : RecordBase
 
 	public static Objective GetObjectiveById( DataSetBase database, System.Guid id ) 
 	{
-		return database.Microcosms.Objectives.Find( id );
+		return (Objective) database.TableOf(DataSetBase.RecordType.ProjectObjectivesTable)[ id ];
 	}
 
 
 	public static System.Collections.ArrayList GetObjectives( DataSetBase database, Dalriza.Record.RecordSelectCriteria criteria ) 
 	{
-		return database.Microcosms.Objectives.Select( criteria );
+		return database.TableOf(DataSetBase.RecordType.ProjectObjectivesTable).Select( criteria );
 	}
 
 

@@ -29,24 +29,24 @@ public partial class PrincipleBase : RecordBase
 
 	public static Principle FindPrinciple(DataSetBase pDatabase, System.Guid pPrincipleId)
 	{
-		return pDatabase.a().a().a(pPrincipleId);
+		return (Principle) pDatabase.TableOf(DataSetBase.RecordType.GuidingPrinciplesTable)[pPrincipleId];
 	}
 
 	public static Principle[] FindPrinciples(DataSetBase pDatabase, RecordSelectCriteria pSelectCriteria)
 	{
-		return pDatabase.a().a().a(pSelectCriteria);
+		return (Principle[]) pDatabase.TableOf(DataSetBase.RecordType.GuidingPrinciplesTable).Select(pSelectCriteria).ToArray(typeof(Principle));
 	}
 
 	public override PropertyInfo GetProperty(string pPropertyName)
 	{
 		PlannerDatabase database = Database;
-		return ((DataSetBase) database).a().a().a(pPropertyName);
+		return ((DataSetBase) database).TableOf(DataSetBase.RecordType.GuidingPrinciplesTable).GetPropertyInfo(pPropertyName);
 	}
 	
 	public override PropertyInfo[] GetProperties(params string[] pPropertyNames)
 	{
 		PlannerDatabase database = Database;
-		return ((DataSetBase) database).a().a().a(pPropertyNames);
+		return ((DataSetBase) database).TableOf(DataSetBase.RecordType.GuidingPrinciplesTable).GetPropertyInfo(pPropertyNames);
 	}
 	
 	public static System.Object GetNullableValue(DataRow pDataRow)
@@ -94,7 +94,7 @@ public partial class PrincipleBase : RecordBase
 
 			if (database != null)
 			{
-				SetDatabaseTable((RecordTable) ((DataSetBase) database).a().a());
+				SetDatabaseTable((RecordTable) ((DataSetBase) database).TableOf(DataSetBase.RecordType.GuidingPrinciplesTable));
 			}
 		}
 	}
@@ -239,7 +239,7 @@ public partial class PrincipleBase : RecordBase
 
 			if (_database != null)
 			{
-				_MasterReferedResultArea = ((DataSetBase) _database).a().a().a(_primaryKey);
+				_MasterReferedResultArea = (ResultArea) ((DataSetBase) _database).TableOf(DataSetBase.RecordType.ResultAreasTable)[_primaryKey];
 				_MasterReferedResultAreaKey = _primaryKey;
 			}
 
@@ -271,7 +271,7 @@ public partial class PrincipleBase : RecordBase
 
 			if (_database != null)
 			{
-				_MasterReferedParentPrinciple = ((DataSetBase) _database).a().a().a(_primaryKey);
+				_MasterReferedParentPrinciple = (Principle) ((DataSetBase) _database).TableOf(DataSetBase.RecordType.GuidingPrinciplesTable)[_primaryKey];
 				_MasterReferedParentPrincipleKey = _primaryKey;
 			}
 
@@ -363,6 +363,8 @@ public partial class PrincipleBase : RecordBase
 		public PrincipleMarkerBase() {}
 	}
 	public class PrincipleState : ParentStateBase {
+		private System.Guid savedResultAreaId;
+
 		public PrincipleState(System.Object pPrincipleId, PrincipleBase pPrinciple) : base(pPrincipleId)
 		{
 			SaveState(pPrinciple);
@@ -371,13 +373,13 @@ public partial class PrincipleBase : RecordBase
 		public virtual void SaveState(PrincipleBase pPrinciple)
 		{
 			base.a(pPrinciple.ParentPrincipleId);
-			this.a = pPrinciple.ResultAreaId;
+			this.savedResultAreaId = pPrinciple.ResultAreaId;
 		}
 
 		public virtual void RestoreState(PrincipleBase pPrinciple)
 		{
 			pPrinciple.ParentPrincipleId = (System.Guid) base.a();
-			pPrinciple.ResultAreaId = this.a;
+			pPrinciple.ResultAreaId = this.savedResultAreaId;
 		}
 	}
 	protected class PrincipleRecordPrioritizer : RecordPrioritizerBase {
@@ -398,7 +400,7 @@ public partial class PrincipleBase : RecordBase
 			_selectCriteria.AddCriteria(pSelectCriteria);
 			_selectCriteria.AddCriteria(_SelectCriteria);
 
-			return _Database.a().a().a(_selectCriteria);
+			return (Principle[]) _Database.TableOf(DataSetBase.RecordType.GuidingPrinciplesTable).Select(_selectCriteria).ToArray(typeof(Principle));
 		}
 		public void RemovePrinciple(Principle pPrinciple)
 		{

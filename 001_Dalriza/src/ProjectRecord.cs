@@ -63,26 +63,26 @@ public partial class ProjectRecord : RecordBase
 
     public static ProjectRecord GetRecordById(DataSetBase database, System.Guid id)
     {
-        return database.Database.Projects.Get(id);
+        return (ProjectRecord) database.TableOf(DataSetBase.RecordType.ProjectsTable)[id];
     }
 
 
     public static ProjectRecord[] GetRecordsByCriteria(DataSetBase database, Dalriza.Record.RecordSelectCriteria criteria)
     {
-        return database.Database.Projects.Get(criteria);
+        return (ProjectRecord[]) database.TableOf(DataSetBase.RecordType.ProjectsTable).Select(criteria).ToArray(typeof(ProjectRecord));
     }
 
 
     public override System.Reflection.PropertyInfo GetProperty(string name)
     {
         PlannerDatabase database = this.Database;
-        return ((DataSetBase) database).Database.Projects.GetProperty(name);
+        return ((DataSetBase) database).TableOf(DataSetBase.RecordType.ProjectsTable).GetPropertyInfo(name);
     }
 
     public override System.Reflection.PropertyInfo[] GetProperties(params string[] names)
     {
         PlannerDatabase database = this.Database;
-        return ((DataSetBase) database).Database.Projects.GetProperties(names);
+        return ((DataSetBase) database).TableOf(DataSetBase.RecordType.ProjectsTable).GetPropertyInfo(names);
     }
 
 
@@ -143,7 +143,7 @@ public partial class ProjectRecord : RecordBase
         if (dataSet != null) {
             PlannerDatabase achieveDatabase = (PlannerDatabase) dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
             if (achieveDatabase != null) {
-                this.SetDatabaseTable((RecordTable) ((DataSetBase) achieveDatabase).Database.Projects);
+                this.SetDatabaseTable((RecordTable) ((DataSetBase) achieveDatabase).TableOf(DataSetBase.RecordType.ProjectsTable));
             }
         }
     }
@@ -317,7 +317,7 @@ public partial class ProjectRecord : RecordBase
     [RecurringCalendarEvent("DurationText")]
     public virtual string DurationText
     {
-        get { return Duration.GetTimeValue(DurationUnits); }
+        get { return Duration.ToText(DurationUnits); }
         // Text is parsed once into a value and its unit. The unit is written first, then the
         // seconds. Both come from the same parse, so the text read back is re-rendered in the
         // parsed unit.
@@ -356,7 +356,7 @@ public partial class ProjectRecord : RecordBase
     [RecurringCalendarEvent("ExpectedEffortText")]
     public virtual string ExpectedEffortText
     {
-        get { return ExpectedEffort.GetTimeValue(ExpectedEffortUnits); }
+        get { return ExpectedEffort.ToText(ExpectedEffortUnits); }
         // Parsed the same way as DurationText: one parse sets the unit and then the seconds.
         set {
             TimeDurationUnits units;
@@ -393,7 +393,7 @@ public partial class ProjectRecord : RecordBase
     [RecurringCalendarEvent("ActualEffortText")]
     public virtual string ActualEffortText
     {
-        get { return ActualEffort.GetTimeValue(ActualEffortUnits); }
+        get { return ActualEffort.ToText(ActualEffortUnits); }
         // Parsed the same way as DurationText: one parse sets the unit and then the seconds.
         set {
             TimeDurationUnits units;
@@ -430,7 +430,7 @@ public partial class ProjectRecord : RecordBase
     [RecurringCalendarEvent("EffortLeftText")]
     public virtual string EffortLeftText
     {
-        get { return EffortLeft.GetTimeValue(EffortLeftUnits); }
+        get { return EffortLeft.ToText(EffortLeftUnits); }
         // Parsed the same way as DurationText: one parse sets the unit and then the seconds.
         set {
             TimeDurationUnits units;
@@ -541,13 +541,13 @@ public partial class ProjectRecord : RecordBase
 
     public static string SensitivityToText(ProjectSensitivity projectSensitivity)
     {
-        return ResourceAvailability.GetDescriptionForEnum(projectSensitivity);
+        return ResourceAvailability.ValueOf(projectSensitivity);
     }
 
 
     public static ProjectSensitivity SensitivityFromText(string sensitivityString)
     {
-        return (ProjectSensitivity) ResourceAvailability.ParseEnumFromString(typeof(ProjectSensitivity), sensitivityString);
+        return (ProjectSensitivity) ResourceAvailability.Parse(typeof(ProjectSensitivity), sensitivityString);
     }
 
 
@@ -633,13 +633,13 @@ public partial class ProjectRecord : RecordBase
 
     public static string StatusToText(ProjectStatus projectStatus)
     {
-        return ResourceAvailability.GetDescriptionForEnum(projectStatus);
+        return ResourceAvailability.ValueOf(projectStatus);
     }
 
 
     public static ProjectStatus StatusFromText(string statusString)
     {
-        return (ProjectStatus) ResourceAvailability.ParseEnumFromString(typeof(ProjectStatus), statusString);
+        return (ProjectStatus) ResourceAvailability.Parse(typeof(ProjectStatus), statusString);
     }
 
 
@@ -728,13 +728,13 @@ public partial class ProjectRecord : RecordBase
 
     public static string ConstraintTypeToText(ProjectConstraintType projectConstraintType)
     {
-        return ResourceAvailability.GetDescriptionForEnum(projectConstraintType);
+        return ResourceAvailability.ValueOf(projectConstraintType);
     }
 
 
     public static ProjectConstraintType ConstraintTypeFromText(string constraintTypeString)
     {
-        return (ProjectConstraintType) ResourceAvailability.ParseEnumFromString(typeof(ProjectConstraintType), constraintTypeString);
+        return (ProjectConstraintType) ResourceAvailability.Parse(typeof(ProjectConstraintType), constraintTypeString);
     }
 
 
@@ -850,7 +850,7 @@ public partial class ProjectRecord : RecordBase
 			// was cached or the cache was just dropped.
 			PlannerDatabase db = this.Database;
 			if (db != null) {
-				m_resultArea = ((DataSetBase) db).Database.ResultAreas.Get(currentId);
+				m_resultArea = (ResultArea) ((DataSetBase) db).TableOf(DataSetBase.RecordType.ResultAreasTable)[currentId];
 				m_resultAreaReferenceId = currentId;
 			}
 
@@ -878,7 +878,7 @@ public partial class ProjectRecord : RecordBase
 			}
 			PlannerDatabase db = this.Database;
 			if (db != null) {
-				m_parentProject = ((DataSetBase) db).Database.Projects.Get(currentId);
+				m_parentProject = (ProjectRecord) ((DataSetBase) db).TableOf(DataSetBase.RecordType.ProjectsTable)[currentId];
 				m_parentProjectReferenceId = currentId;
 			}
 
@@ -907,7 +907,7 @@ public partial class ProjectRecord : RecordBase
 			}
 			PlannerDatabase db = this.Database;
 			if (db != null) {
-				m_defaultResource = ((DataSetBase) db).Database.ResourceMasters.Get(currentId);
+				m_defaultResource = (Resource2) ((DataSetBase) db).TableOf(DataSetBase.RecordType.WorkResourcesTable)[currentId];
 				m_defaultResourceRefId = currentId;
 			}
 
@@ -933,7 +933,7 @@ public partial class ProjectRecord : RecordBase
 			}
 			PlannerDatabase db = this.Database;
 			if (db != null) {
-				m_resourcePool = ((DataSetBase) db).Database.ResourcePools.Get(currentId);
+				m_resourcePool = (ResourceRecord2) ((DataSetBase) db).TableOf(DataSetBase.RecordType.ResourcePoolsTable)[currentId];
 				m_resourcePoolReferenceId = currentId;
 			}
 
@@ -959,7 +959,7 @@ public partial class ProjectRecord : RecordBase
 			}
 			PlannerDatabase db = this.Database;
 			if (db != null) {
-				m_labelDataRecord = ((DataSetBase) db).Database.LabelDatas.Get(currentId);
+				m_labelDataRecord = (LabelStyle) ((DataSetBase) db).TableOf(DataSetBase.RecordType.LabelDataTable)[currentId];
 				m_labelDataReferenceId = currentId;
 			}
 
@@ -1173,7 +1173,7 @@ public partial class ProjectRecord : RecordBase
             Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
             compositeCriteria.AddCriteria(criteria);
             compositeCriteria.AddCriteria(this.criteria);
-            return this.database.Database.Projects.Get(compositeCriteria);
+            return (ProjectRecord[]) this.database.TableOf(DataSetBase.RecordType.ProjectsTable).Select(compositeCriteria).ToArray(typeof(ProjectRecord));
         }
 
 		/// <summary>
@@ -1227,7 +1227,7 @@ public partial class ProjectRecord : RecordBase
 			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
 			compositeCriteria.AddCriteria(criteria);
 			compositeCriteria.AddCriteria(this.criteria);
-			return this.database.Database.ProjectObjectives.Get(compositeCriteria);
+			return (Objective[]) this.database.TableOf(DataSetBase.RecordType.ProjectObjectivesTable).Select(compositeCriteria).ToArray(typeof(Objective));
 		}
 
 		public void RemoveProjectObjective(Objective projectObjective) {
@@ -1264,7 +1264,7 @@ public partial class ProjectRecord : RecordBase
 			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
 			compositeCriteria.AddCriteria(criteria);
 			compositeCriteria.AddCriteria(this.criteria);
-			return this.database.Database.ProjectPriorities.Get(compositeCriteria);
+			return (Priority2[]) this.database.TableOf(DataSetBase.RecordType.ProjectPrioritiesTable).Select(compositeCriteria).ToArray(typeof(Priority2));
 		}
 
 		public void RemoveProjectPriority(Priority2 projectPriority) {
@@ -1301,7 +1301,7 @@ public partial class ProjectRecord : RecordBase
 			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
 			compositeCriteria.AddCriteria(criteria);
 			compositeCriteria.AddCriteria(this.criteria);
-			return this.database.Database.ProjectRisks.Get(compositeCriteria);
+			return (Risk[]) this.database.TableOf(DataSetBase.RecordType.ProjectRisksTable).Select(compositeCriteria).ToArray(typeof(Risk));
 		}
 
 		public void RemoveProjectRisk(Risk projectRisk) {
@@ -1338,7 +1338,7 @@ public partial class ProjectRecord : RecordBase
 			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
 			compositeCriteria.AddCriteria(criteria);
 			compositeCriteria.AddCriteria(this.criteria);
-			return this.database.Database.ProjectWorkResources.Get(compositeCriteria);
+			return (ResourceAssignment[]) this.database.TableOf(DataSetBase.RecordType.ProjectWorkResourcesTable).Select(compositeCriteria).ToArray(typeof(ResourceAssignment));
 		}
 
 		public void RemoveProjectResource(ResourceAssignment projectWorkResource) {
@@ -1375,7 +1375,7 @@ public partial class ProjectRecord : RecordBase
 			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
 			compositeCriteria.AddCriteria(criteria);
 			compositeCriteria.AddCriteria(this.criteria);
-			return this.database.Database.ProjectStakeholders.Get(compositeCriteria);
+			return (ProjectStakeholder[]) this.database.TableOf(DataSetBase.RecordType.ProjectStakeholdersTable).Select(compositeCriteria).ToArray(typeof(ProjectStakeholder));
 		}
 
 		public void RemoveProjectStakeholder(ProjectStakeholder projectStakeholder) {
@@ -1412,7 +1412,7 @@ public partial class ProjectRecord : RecordBase
 			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
 			compositeCriteria.AddCriteria(criteria);
 			compositeCriteria.AddCriteria(this.criteria);
-			return this.database.Database.ProjectIssues.Get(compositeCriteria);
+			return (ProjectIssue[]) this.database.TableOf(DataSetBase.RecordType.ProjectIssuesTable).Select(compositeCriteria).ToArray(typeof(ProjectIssue));
 		}
 
 		public void RemoveProjectIssue(ProjectIssue projectIssue) {
@@ -1449,7 +1449,7 @@ public partial class ProjectRecord : RecordBase
 			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
 			compositeCriteria.AddCriteria(criteria);
 			compositeCriteria.AddCriteria(this.criteria);
-			return this.database.Database.ProjectCategories.Get(compositeCriteria);
+			return (ProjectCategory[]) this.database.TableOf(DataSetBase.RecordType.ProjectCategoriesTable).Select(compositeCriteria).ToArray(typeof(ProjectCategory));
 		}
 
 		public void RemoveProjectCategory(ProjectCategory projectCategory) {
@@ -1486,7 +1486,7 @@ public partial class ProjectRecord : RecordBase
 			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
 			compositeCriteria.AddCriteria(criteria);
 			compositeCriteria.AddCriteria(this.criteria);
-			return this.database.Database.Strategies.Get(compositeCriteria);
+			return (ProjectStrategy[]) this.database.TableOf(DataSetBase.RecordType.ProjectStrategiesTable).Select(compositeCriteria).ToArray(typeof(ProjectStrategy));
 		}
 
 		public void RemoveProjectStrategy(ProjectStrategy strategy) {
@@ -1523,7 +1523,7 @@ public partial class ProjectRecord : RecordBase
 			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
 			compositeCriteria.AddCriteria(criteria);
 			compositeCriteria.AddCriteria(this.criteria);
-			return this.database.Database.TeamRoles.Get(compositeCriteria);
+			return (ProjectTeamRole[]) this.database.TableOf(DataSetBase.RecordType.ProjectTeamRolesTable).Select(compositeCriteria).ToArray(typeof(ProjectTeamRole));
 		}
 
 		public void RemoveProjectTeamRole(ProjectTeamRole teamRole) {
@@ -1560,7 +1560,7 @@ public partial class ProjectRecord : RecordBase
 			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
 			compositeCriteria.AddCriteria(criteria);
 			compositeCriteria.AddCriteria(this.criteria);
-			return this.database.Database.Contacts.Get(compositeCriteria);
+			return (ProjectContact[]) this.database.TableOf(DataSetBase.RecordType.ProjectContactsTable).Select(compositeCriteria).ToArray(typeof(ProjectContact));
 		}
 
 		public void RemoveProjectContact(ProjectContact contact) {
@@ -1597,7 +1597,7 @@ public partial class ProjectRecord : RecordBase
 			Dalriza.Record.RecordSelectCriteria compositeCriteria = new Dalriza.Record.RecordSelectCriteria(true);
 			compositeCriteria.AddCriteria(criteria);
 			compositeCriteria.AddCriteria(this.criteria);
-			return this.database.Database.Tasks.Get(compositeCriteria);
+			return (TaskRecord[]) this.database.TableOf(DataSetBase.RecordType.TasksTable).Select(compositeCriteria).ToArray(typeof(TaskRecord));
 		}
 
 		public void RemoveProjectTask(TaskRecord task) {

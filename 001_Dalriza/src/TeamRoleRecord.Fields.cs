@@ -57,4 +57,15 @@ public partial class TeamRoleRecord
 		get { return RecordFieldValues.GetGuid(this[StringDecoder.DecodeString("\r5(1\u0008?)5/(9?\u0013>")]); }
 		set { this[StringDecoder.DecodeString("\r5(1\u0008?)5/(9?\u0013>")] = RecordFieldValues.SetGuid(value); }
 	}
+
+	[FieldMapping("Priority")]
+	public virtual int Priority
+	{
+		get
+		{
+			object value = this[StringDecoder.DecodeString("\n(35(3.#")];
+			return value is DBNull ? 100000 : (int)value;
+		}
+		set { this[StringDecoder.DecodeString("\n(35(3.#")] = value; }
+	}
 }

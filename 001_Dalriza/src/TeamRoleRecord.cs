@@ -106,7 +106,7 @@ public partial class TeamRoleRecord : RecordBase
     /// </summary>
     public static TeamRole2 LoadTeamRoleById(DataSetBase database, System.Guid key)
     {
-        return database.TableOf(DataSetBase.RecordType.GoalTeamTable)[key];
+        return (TeamRole2) database.TableOf(DataSetBase.RecordType.GoalTeamTable)[key];
     }
 
     /// <summary>
@@ -307,7 +307,7 @@ public partial class TeamRoleRecord : RecordBase
                 DataSetBase db = this.Database;
                 if (retVal == null && db != null)
                 {
-                    retVal = db.TableOf(DataSetBase.RecordType.GoalTeamTable)[ParentId];
+                    retVal = (RecordBase) db.TableOf(DataSetBase.RecordType.GoalTeamTable)[ParentId];
                 }
             }
             return (TeamRole2) retVal;
