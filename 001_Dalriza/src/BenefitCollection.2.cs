@@ -6,7 +6,7 @@ using eflib = Dalriza;
 /// that match a specified criteria, but does not provide editing capabilities.
 /// </summary>
 public class BenefitCollection:
-	FileItemRecord
+	DataViewRecordList
 {
 	/* ----------------------------- Fields ----------------------------- */
 	private PlannerDatabase database;
@@ -28,7 +28,8 @@ public class BenefitCollection:
 	/// </param>
 	public BenefitCollection(PlannerDatabase database, eflib.Record.RecordSelectCriteria recordSelectCriteria)
 	{
-		database.GetBranolioTables().GetBenefitTable().AssociateControl(this, recordSelectCriteria);
+		this.database = database;
+		database.TableOf(DataSetBase.RecordType.GoalBenefitsTable).InitializeList(this, recordSelectCriteria);
 		Initialize();
 	}
 
@@ -118,6 +119,6 @@ public class BenefitCollection:
 	}
 
 	public override IRecordTable DatabaseTable {
-		get { return database.GetBranolioTables().GetBenefitTable(); }
+		get { return database.TableOf(DataSetBase.RecordType.GoalBenefitsTable); }
 	}
 }

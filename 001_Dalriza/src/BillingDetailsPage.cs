@@ -25,7 +25,7 @@ public partial class BillingDetailsPage :
 		companyTextBox.Text = task.Company;
 		descriptionEditor.Text = task.Description;
 		DateTime created = task.DateCreated;
-		if (RecordBase.IsValid(created))
+		if (RecordBase.IsValidDate(created))
 		{	// Created date is valid - we just show it
 			createdTextBox.Text = created.ToString(StringDecoder.DecodeString("="));
 		}
@@ -33,8 +33,8 @@ public partial class BillingDetailsPage :
 		{
 			createdTextBox.Text = String.Empty;
 		}
-		DateTime completed = task.GetDateCompleted();
-		if (RecordBase.IsValid(completed))
+		DateTime completed = task.CompletedDate;
+		if (RecordBase.IsValidDate(completed))
 		{	// Date is valid - we just show it
 			completedTextBox.Text = completed.ToString(StringDecoder.DecodeString("="));
 		}

@@ -30,8 +30,8 @@ public class Category : CategoryBase
 		PersonRecord traits = host.GetCurrentPerson();
 		if (traits != null)
 		{
-			ProjectResource work_resource = traits.WorkResource;
-			ProjectResource personal_resource = traits.PersonalResource;
+			Resource2 work_resource = traits.WorkResource;
+			Resource2 personal_resource = traits.PersonalResource;
 			ArrayList rows = host.GetDatabase().MasterCategories.Select(null);
 			foreach (Category category in rows)
 			{

@@ -81,6 +81,17 @@ public class ChartSelectorCombo : UltraComboEditor
 		return HasSelectedItem();
 	}
 
+	/// <summary>Whether an item with a data value is chosen.</summary>
+	public bool HasSelectedValue()
+	{
+		return GetSelectedValue() != null;
+	}
+
+	public void SetAutoCompleteEnabled(bool value)
+	{
+		AutoCompleteList = value;
+	}
+
 	private bool includeAllItem;
 
 	/// <summary>Adds (or removes) a first item with no value, which a filter box takes for "all".</summary>

@@ -124,9 +124,9 @@ public partial class Contact
 			// ProjectResource.Contact Foreign Key Resolution
 			selector = new RecordSelectCriteria( true );
 			selector.AddFilter( StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), RecordFilterOperator.Equal, RecordId );
-			foreach( ProjectResource currentProjectResource in masterDatabase.TableOf(DataSetBase.RecordType.WorkResourcesTable).SelectBase( selector ) )
+			foreach( Resource2 currentProjectResource in masterDatabase.TableOf(DataSetBase.RecordType.WorkResourcesTable).SelectBase( selector ) )
 			{
-				ProjectResource Copy_currentProjectResource = (ProjectResource) CopyDeep( currentProjectResource, StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), equivalences );
+				Resource2 Copy_currentProjectResource = (Resource2) CopyDeep( currentProjectResource, StringDecoder.DecodeString( "\u001954.;9.\u0013>" ), equivalences );
 				if( null != Copy_currentProjectResource )
 				{
 					Copy_currentProjectResource[ StringDecoder.DecodeString( "\u001954.;9.\u0013>" ) ] = copy.RecordId;

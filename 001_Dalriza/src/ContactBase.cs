@@ -762,6 +762,17 @@ public partial class ContactBase : RecordBase
 			parentContactItem = parent;
 		}
 
+		/// <summary>The contact's records of this collection that the criteria select.</summary>
+		public Address[] GetItems(Dalriza.Record.RecordSelectCriteria criteria)
+		{
+			return (Address[])Select(criteria).ToArray(typeof(Address));
+		}
+
+		public void AddItem(Address item)
+		{
+			AddRecord(item);
+		}
+
 
 		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria()
 		{
@@ -795,6 +806,17 @@ public partial class ContactBase : RecordBase
 		{
 			database = parent.Database;
 			parentContactItem = parent;
+		}
+
+		/// <summary>The contact's records of this collection that the criteria select.</summary>
+		public Email[] GetItems(Dalriza.Record.RecordSelectCriteria criteria)
+		{
+			return (Email[])Select(criteria).ToArray(typeof(Email));
+		}
+
+		public void AddItem(Email item)
+		{
+			AddRecord(item);
 		}
 
 
@@ -877,6 +899,17 @@ public partial class ContactBase : RecordBase
 		{
 			database = parent.Database;
 			parentContactItem = parent;
+		}
+
+		/// <summary>The contact's records of this collection that the criteria select.</summary>
+		public WebAddress[] GetItems(Dalriza.Record.RecordSelectCriteria criteria)
+		{
+			return (WebAddress[])Select(criteria).ToArray(typeof(WebAddress));
+		}
+
+		public void AddItem(WebAddress item)
+		{
+			AddRecord(item);
 		}
 
 

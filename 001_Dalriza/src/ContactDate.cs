@@ -24,7 +24,7 @@ public partial class DateRecord : RecordBase
 
 	public DateRecord( DataSetBase database )
 	{
-		database.RecordOperations.ContactDate.InitializeBase( this );
+		database.TableOf(DataSetBase.RecordType.ContactImportantDatesTable).InitializeRecord( this );
 		if( !RecordBase.IsKeyValueValid( DateId ) )
 		{
 			DateId = Guid.NewGuid();
@@ -38,7 +38,7 @@ public partial class DateRecord : RecordBase
 		{
 			throw new System.ArgumentException( Dalriza.Achieve.Framework.EncodingLookup.LookupText( Dalriza.Achieve.Framework.IdEncoding.Class_Called_On_Deleted_Record));
 		}
-		database.RecordOperations.ContactDate.DuplicateBase( source, this );	   
+		database.TableOf(DataSetBase.RecordType.ContactImportantDatesTable).DuplicateRecord( source, this );	   
 		if( !RecordBase.IsKeyValueValid( DateId ) )
 		{
 			DateId = Guid.NewGuid();
@@ -99,7 +99,7 @@ public partial class DateRecord : RecordBase
 	/// <returns>The manufactured element</returns>
 	public static DateRecordItem FindDateRecordById( DataSetBase database, System.Guid myId)
 	{
-		return database.RecordOperations.ContactDate.SelectOneRecordFromDatabase( myId);
+		return (DateRecordItem)database.TableOf(DataSetBase.RecordType.ContactImportantDatesTable)[ myId];
 	}
 
 	/// <summary>
@@ -110,7 +110,7 @@ public partial class DateRecord : RecordBase
 	/// <returns>An array list of the manufactured DateRecord data elements</returns>
 	public static System.Collections.ArrayList SelectDateRecords( DataSetBase database, RecordSelectCriteria queryFilter)
 	{
-		return database.RecordOperations.ContactDate.SelectRecordsFromDatabase( queryFilter);
+		return database.TableOf(DataSetBase.RecordType.ContactImportantDatesTable).Select( queryFilter);
 	}
 
 	public static object GetDateRecordRowValue( System.Data.DataRow row )
@@ -142,10 +142,10 @@ public partial class DateRecord : RecordBase
 		DataSet dataSet = DataSet;
 		if( dataSet != null)
 		{
-			PlannerDatabase temp = (PlannerDatabase)dataSet.ExtendedProperties[Partition.DatabaseTag];
+			PlannerDatabase temp = (PlannerDatabase)dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if ( temp != null )
 			{
-				SetDatabaseTable( temp.ContactDateTableData);
+				SetDatabaseTable( temp.TableOf(DataSetBase.RecordType.ContactImportantDatesTable));
 			}
 		}
 	}
@@ -174,7 +174,7 @@ public partial class DateRecord : RecordBase
 			PlannerDatabase myDatabase = (PlannerDatabase)Database;
 			if( myDatabase != null)
 			{
-				contactLazyLoad = myDatabase.RecordOperations.Contact.SelectOneRecordFromDatabase( keyValue);
+				contactLazyLoad = (PersonContact)myDatabase.TableOf(DataSetBase.RecordType.ContactsTable)[ keyValue];
 				currentContactKey = keyValue;
 			}
 

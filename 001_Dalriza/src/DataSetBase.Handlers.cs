@@ -672,7 +672,7 @@ public abstract partial class DataSetBase
 	{
 		public TableHandler66(DataSetBase owner)
 			: base(owner, DataSetBase.RecordType.MetricTrackingTable, "MetricTracking",
-				new string[] { StringDecoder.DecodeString("\u000E(;9134=\u0013>"), StringDecoder.DecodeString("\u0017?.(39\u0013>"), StringDecoder.DecodeString("\u000E#*?"), StringDecoder.DecodeString("\u000C;6/?"), "Target" })
+				new string[] { StringDecoder.DecodeString("\u000E(;9134=\u0013>"), StringDecoder.DecodeString("\u0017?.(39\u0013>"), StringDecoder.DecodeString("\u000E#*?"), StringDecoder.DecodeString("\u000C;6/?"), "Target", StringDecoder.DecodeString("\u001F4.(#\u001E;.?\u000E37?") })
 		{
 		}
 	}

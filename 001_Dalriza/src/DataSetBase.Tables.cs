@@ -12,6 +12,11 @@ public abstract partial class DataSetBase
         table.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
         DataColumn column = new DataColumn(StringDecoder.DecodeString("\u000F)?(\u0013>"), typeof(Guid));
         table.Columns.Add(column);
+        table.Columns.Add(new DataColumn("FirstName", typeof(string)));
+        table.Columns.Add(new DataColumn("LastName", typeof(string)));
+        table.Columns.Add(new DataColumn(StringDecoder.DecodeString("\u0008?)5/(9?\u0014;7?"), typeof(string)));
+        table.Columns.Add(new DataColumn(StringDecoder.DecodeString("\r5(1\u0008?)5/(9?\u0013>"), typeof(Guid)));
+        table.Columns.Add(new DataColumn("PersonalResourceId", typeof(Guid)));
         table.PrimaryKey = new DataColumn[] { table.Columns[0] };
         this.DataSet.Tables.Add(table);
     }
@@ -282,6 +287,8 @@ public abstract partial class DataSetBase
         column = new DataColumn(StringDecoder.DecodeString("\u000C;6/?"), typeof(double));
         table.Columns.Add(column);
         column = new DataColumn("Target", typeof(double));
+        table.Columns.Add(column);
+        column = new DataColumn(StringDecoder.DecodeString("\u001F4.(#\u001E;.?\u000E37?"), typeof(DateTime));
         table.Columns.Add(column);
         table.PrimaryKey = new DataColumn[] { table.Columns[0] };
         this.DataSet.Tables.Add(table);

@@ -50,6 +50,6 @@ public class GettingStartedHelpPage : WizardForm.WizardFormAccessor
 
 	private void OnLinkClicked(object sender, Infragistics.Win.FormattedLinkLabel.LinkClickedEventArgs e)
 	{
-		this.GetRecordTypeCode().Document.kpc();
+		WizardForm.TechSupportButton_Click();
 	}
 }

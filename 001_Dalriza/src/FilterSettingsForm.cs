@@ -38,7 +38,7 @@ public partial class FilterSettingsForm : Form
 
 	private Label categoryFilterLabel;
 
-	private WishesFormBase categoryFilterCombo;
+	private ChartSelectorCombo categoryFilterCombo;
 
 	private CheckBox filterCheckBox5;
 
@@ -107,7 +107,7 @@ public partial class FilterSettingsForm : Form
 	public FilterSettingsForm()
 	{
 		this.InitializeComponent();
-		ComboBinder.a(this.categoryFilterCombo, typeof(Dalriza.Achieve.PTA.TaskChooser.TaskChooserResultAreaCategoryFilter));
+		EnumBinder.AddCustomizedItems(this.categoryFilterCombo, typeof(Dalriza.Achieve.PTA.TaskChooser.TaskChooserResultAreaCategoryFilter));
 	}
 
 	public void LoadFilter(long id, ViewContext context, FilterSettings settings, bool copy)
@@ -174,9 +174,9 @@ public partial class FilterSettingsForm : Form
 		settings.IsMyTask = this.filterCheckBox8.Checked;
 		settings.ShowCompleted = this.filterCheckBox7.Checked;
 		settings.ShowWaiting = this.filterCheckBox12.Checked;
-		if (this.categoryFilterCombo.e())
+		if (this.categoryFilterCombo.HasSelectedValue())
 		{
-			settings.ResultAreaCategory = (Dalriza.Achieve.PTA.TaskChooser.TaskChooserResultAreaCategoryFilter) this.categoryFilterCombo.f();
+			settings.ResultAreaCategory = (Dalriza.Achieve.PTA.TaskChooser.TaskChooserResultAreaCategoryFilter) this.categoryFilterCombo.GetSelectedValue();
 		}
 		settings.ShowDelegated = this.filterCheckBox9.Checked;
 		settings.ShowPostponed = this.filterCheckBox11.Checked;
@@ -227,7 +227,7 @@ public partial class FilterSettingsForm : Form
 		this.filterGroupBox = new UltraGroupBox();
 		this.filterCheckBox6 = new CheckBox();
 		this.filterCheckBox5 = new CheckBox();
-		this.categoryFilterCombo = new WishesFormBase();
+		this.categoryFilterCombo = new ChartSelectorCombo();
 		this.categoryFilterLabel = new Label();
 		this.filterCheckBox3 = new CheckBox();
 		this.filterCheckBox2 = new CheckBox();
@@ -433,7 +433,7 @@ public partial class FilterSettingsForm : Form
 		this.filterCheckBox5.TabIndex = 11;
 		this.filterCheckBox5.Text = StringDecoder.DecodeString("");
 		this.categoryFilterCombo.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-		this.categoryFilterCombo.a(true);
+		this.categoryFilterCombo.SetAutoCompleteEnabled(true);
 		this.categoryFilterCombo.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
 		this.categoryFilterCombo.Location = new Point(272, 24);
 		this.categoryFilterCombo.Name = StringDecoder.DecodeString("7\u0008?)/6.\u001B(?;\u0019;.?=5(#\u001F>3.5(");

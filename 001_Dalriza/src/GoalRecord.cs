@@ -595,6 +595,13 @@ public partial class GoalRecord : RecordBase
 			// Return the associated record.
 			return Project_cachedRecord;
 		}	//	get
+		set
+		{
+			if( value != null )
+				ProjectId = value.ProjectId;
+			Project_cachedRecord = value;
+			Project_priorCachedRecordId = ProjectId;
+		}	//	set
 	}	//	Project
 
 

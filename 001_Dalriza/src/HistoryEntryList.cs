@@ -17,7 +17,7 @@ public class HistoryEntryList : DataViewRecordList
 		//
 		// Create the collection.
 		//
-		database.TableManager.ContactHistoryEntries.FillRecordCollection( this, criteria );
+		database.TableOf(DataSetBase.RecordType.ContactHistoryTable).InitializeList( this, criteria );
 		Initialize();
 	}
 
@@ -33,7 +33,7 @@ public class HistoryEntryList : DataViewRecordList
 		if ( value != null )
 		{
 			RecordSelectCriteria filter = new RecordSelectCriteria( "", true );
-			filter.Equals( "ContactId", StringDecoder.DecodeString( "g" ), value );
+			filter.AddFilter( "ContactId", StringDecoder.DecodeString( "g" ), value );
 			this.AddSelectCriteria( filter );
 		}
 		this.DefaultContactId = value;
@@ -49,7 +49,7 @@ public class HistoryEntryList : DataViewRecordList
 		if ( value != null )
 		{
 			RecordSelectCriteria filter = new RecordSelectCriteria( StringDecoder.DecodeString( "\u0005\u0005\u0017;).?(\u0005\n;(?4.\u00123).5(#\u001F4.(#\u0013>" ), true );
-			filter.Equals( "ParentHistoryEntryId", StringDecoder.DecodeString( "g" ), value );
+			filter.AddFilter( "ParentHistoryEntryId", StringDecoder.DecodeString( "g" ), value );
 			this.AddSelectCriteria( filter );
 		}
 		this.DefaultParentHistoryEntryId = value;
@@ -150,7 +150,7 @@ public class HistoryEntryList : DataViewRecordList
 	{
 		get
 		{
-			return m_Database.TableManager.ContactHistoryEntries;
+			return m_Database.TableOf(DataSetBase.RecordType.ContactHistoryTable);
 		}
 	}
 	

@@ -13,7 +13,7 @@ public partial class Impact: RecordBase {
         MasterDreamInternal = null;
         ResultAreaInternal = null;
         
-        aDatabase.a().a().a(this);
+        aDatabase.TableOf(DataSetBase.RecordType.DreamImpactsTable).InitializeRecord(this);
         if (!RecordBase.IsSet(ImpactId)) {
             ImpactId = Guid.NewGuid();
         }
@@ -29,7 +29,7 @@ public partial class Impact: RecordBase {
         // Copy properties
         PlannerDatabase aDatabase = aSourceObject.Database;
         if (aDatabase != null) {
-            aDatabase.a().a().a(aSourceObject, this);
+            aDatabase.TableOf(DataSetBase.RecordType.DreamImpactsTable).DuplicateRecord(aSourceObject, this);
             if (!RecordBase.IsSet(ImpactId)) {
                 ImpactId = Guid.NewGuid();
             }
@@ -77,14 +77,14 @@ public partial class Impact: RecordBase {
     ///  Finds the Impact record with the given ID.
     /// </summary>
     public static ImpactSummary FindImpact(DataSetBase aDatabase, Guid aId) {
-        return aDatabase.a().a().a(aId);
+        return (ImpactSummary) aDatabase.TableOf(DataSetBase.RecordType.DreamImpactsTable)[aId];
     }
     
     /// <summary>
     ///  Finds the Impact records that satisfy the specified search criteria.
     /// </summary>
     public static ArrayList SelectImpacts(DataSetBase aDatabase, RecordSelectCriteria aCriteria) {
-        return aDatabase.a().a().a(aCriteria);
+        return aDatabase.TableOf(DataSetBase.RecordType.DreamImpactsTable).Select(aCriteria);
     }
     
     /// <summary>
@@ -122,7 +122,7 @@ public partial class Impact: RecordBase {
         if (vDataSet != null) {
             PlannerDatabase vDatabase = (PlannerDatabase) ((Hashtable) vDataSet.ExtendedProperties)[StringDecoder.DecodeString("\u001E;.;8;)?")];
             if (vDatabase != null) {
-                SetDatabaseTable(vDatabase.a().a());
+                SetDatabaseTable(vDatabase.TableOf(DataSetBase.RecordType.DreamImpactsTable));
             }
         }
     }
@@ -156,7 +156,7 @@ public partial class Impact: RecordBase {
             }
             PlannerDatabase vDatabase = Database;
             if (vDatabase != null) {
-                MasterDreamInternal = vDatabase.a().a().a(relationshipKey);
+                MasterDreamInternal = (DreamGoal) vDatabase.TableOf(DataSetBase.RecordType.DreamsTable)[relationshipKey];
                 MasterDreamIdInternal = relationshipKey;
             }
             return MasterDreamInternal;
@@ -179,7 +179,7 @@ public partial class Impact: RecordBase {
             }
             PlannerDatabase vDatabase = Database;
             if (vDatabase != null) {
-                ResultAreaInternal = vDatabase.a().a().a(relationshipKey);
+                ResultAreaInternal = (ResultArea) vDatabase.TableOf(DataSetBase.RecordType.ResultAreasTable)[relationshipKey];
                 ResultAreaIdInternal = relationshipKey;
             }
             return ResultAreaInternal;

@@ -1,6 +1,6 @@
 using Dalriza;
 
-public class ImpactSummary: Impact {
+public partial class ImpactSummary: Impact {
     
     /// <summary>
     /// Initializes a new instance of the ImpactSummary class.
@@ -31,15 +31,15 @@ public class ImpactSummary: Impact {
     public string FormatSummary() {
         return string.Format ("{0} {1} {2} {3} {4} {5} {6} {7} {8} {9} {10}", 
                               this.ResultAreaName, 
-                              SyncItemRecord.a,
+                              System.Environment.NewLine,
                               this.Impact, 
-                              SyncItemRecord.a,
+                              System.Environment.NewLine,
                               this.Value,
-                              SyncItemRecord.a,
+                              System.Environment.NewLine,
                               this.Positive,
-                              SyncItemRecord.a,
+                              System.Environment.NewLine,
                               this.Reason,
-                              SyncItemRecord.a,
+                              System.Environment.NewLine,
                               this.Mitigation);
     }
 

@@ -214,7 +214,7 @@ public partial class MetricDetailForm : DetailRecordForm.DetailRecordTab
 
     private void OnTrackingEntryInitializing(object sender, BindingInfo e)
     {
-        TrackingEntry entry = e.GetRecord() as TrackingEntry;
+        MetricTrackingEntry entry = e.GetRecord() as MetricTrackingEntry;
         if (entry != null)
         {
             entry.BeginEdit();
@@ -296,7 +296,7 @@ public partial class MetricDetailForm : DetailRecordForm.DetailRecordTab
 
     private void OnTypeChanged(object sender, EventArgs e)
     {
-        if (!IsDetailsEnabled())
+        if (!IsDisposed)
         {
             RefreshDisplayedValue();
         }

@@ -50,7 +50,7 @@ public partial class MetricTask:
         {
             if (throwOnError)
             {
-                throw new ReviewItemListView(StringDecoder.DecodeString("#paRq#hF\\[`A9\u007fW\\]`D$;8\u000BAKM@!#"), string.Empty, null);
+                throw new UserMessageException(StringDecoder.DecodeString("#paRq#hF\\[`A9\u007fW\\]`D$;8\u000BAKM@!#"), string.Empty);
             }
             return 0.0;
         }
@@ -80,7 +80,7 @@ public partial class MetricTask:
             {
                 if (prorateTarget)
                 {
-                    return a(date, targetStart, targetEnd, targetPeriod, targetValue);
+                    return GetProratedTarget(date, targetStart, targetEnd, targetPeriod, targetValue);
                 }
                 return targetValue;
             }
@@ -144,7 +144,7 @@ public partial class MetricTask:
                 if (latestEntry != null)
                 {
                     double num2 = latestEntry.Value;
-                    if (autoIncreaseFrom == AutoContributionTargetIncreaseFrom.Target)
+                    if (autoIncreaseFrom == AutoContributionTargetIncreaseFrom.LastContributionTarget)
                     {
                         num2 = latestEntry.Target;
                     }
@@ -170,7 +170,7 @@ public partial class MetricTask:
 
     public static string GetOwnerName(PlannerDatabase database, Guid ownerId, MetricOwnerType ownerType)
     {
-        Project3 project = ((DataSetBase)database).HasParentRoot().a().a((object)ownerId);
+        Project3 project = (Project3) ((DataSetBase)database).TableOf(DataSetBase.RecordType.ProjectsTable)[ownerId];
         if (project != null)
         {
             return project.Name;
@@ -201,13 +201,17 @@ public partial class MetricTask:
     public bool TryGetNextDateInRange(DateTime start, DateTime end, ref DateTime next)
     {
         RecurrenceRule rule = this.GetRecordTypeCode();
-        return rule.a(this.cpy, start, end, ref next);
+        DateTime found = DateTime.MinValue;
+        if (!rule.GetNextDate(start, ref found) || found > end)
+            return false;
+        next = found;
+        return true;
     }
     
     public bool TryGetNextDate(ref DateTime next)
     {
         RecurrenceRule rule = this.GetRecordTypeCode();
-        return rule.a(DateTime.MaxValue, ref next);
+        return rule.GetNextDate(rule.RangeStart, ref next);
     }
     
     public void RefreshReminder()
@@ -282,7 +286,7 @@ public partial class MetricTask:
     {
         get
         {
-            return this.ktn();
+            return this.GetLastOccurrenceDate();
         }
     }
     
@@ -292,13 +296,13 @@ public partial class MetricTask:
         if (this.HasRecurrence)
         {
             RecurrenceRule rule = new RecurrenceRule(this.RecurrenceStart);
-            rule.a(this.RecurrencePattern);
-            rule.f(this.RecurrencePeriod);
-            rule.g(this.RecurrenceData1);
-            rule.h(this.RecurrenceData2);
-            rule.a(this.RecurrenceRangeType);
-            rule.i(this.RecurrenceRangePeriod);
-            rule.c(this.RecurrenceRangeEnd);
+            rule.RecurrencePattern = this.RecurrencePattern;
+            rule.Period = this.RecurrencePeriod;
+            rule.Data1 = this.RecurrenceData1;
+            rule.Data2 = this.RecurrenceData2;
+            rule.RangeType = this.RecurrenceRangeType;
+            rule.RangePeriod = this.RecurrenceRangePeriod;
+            rule.RangeEnd = this.RecurrenceRangeEnd;
             return rule;
         }
         return null;
@@ -310,14 +314,14 @@ public partial class MetricTask:
         if (rule != null)
         {
             this.HasRecurrence = true;
-            this.RecurrenceStart = rule.a();
-            this.RecurrencePattern = rule.a();
-            this.RecurrencePeriod = rule.a();
-            this.RecurrenceData1 = rule.b();
-            this.RecurrenceData2 = rule.c();
-            this.RecurrenceRangeType = rule.a();
-            this.RecurrenceRangePeriod = rule.d();
-            this.RecurrenceRangeEnd = rule.b();
+            this.RecurrenceStart = rule.RangeStart;
+            this.RecurrencePattern = rule.RecurrencePattern;
+            this.RecurrencePeriod = rule.Period;
+            this.RecurrenceData1 = rule.Data1;
+            this.RecurrenceData2 = rule.Data2;
+            this.RecurrenceRangeType = rule.RangeType;
+            this.RecurrenceRangePeriod = rule.RangePeriod;
+            this.RecurrenceRangeEnd = rule.RangeEnd;
             return;
         }
         this.HasRecurrence = false;

@@ -3,7 +3,7 @@ using Dalriza.Achieve.BRANOLIO;
 
 /// <summary>
 /// The columns of a metric tracking entry that its other part (MetricTrackingEntry.cs) reads but
-/// does not declare: its id, its metric, the kind of entry, the value tracked and the target.
+/// does not declare: its id, its metric, the kind of entry, the value tracked, the target and when it was tracked.
 /// </summary>
 public partial class MetricTrackingRecord
 {
@@ -35,5 +35,12 @@ public partial class MetricTrackingRecord
 	{
 		get { object value = this[4]; return value is double ? (double)value : 0d; }
 		set { this[4] = value; }
+	}
+
+	/// <summary>When the entry was tracked (the column the metric's history sorts by).</summary>
+	public virtual DateTime EntryDateTime
+	{
+		get { return RecordFieldValues.GetDate(this[StringDecoder.DecodeString("\u001F4.(#\u001E;.?\u000E37?")]); }
+		set { this[StringDecoder.DecodeString("\u001F4.(#\u001E;.?\u000E37?")] = RecordFieldValues.SetDate(value); }
 	}
 }

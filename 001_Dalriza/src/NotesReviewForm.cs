@@ -121,7 +121,7 @@ public class NotesReviewForm : Form
 
     protected void ShowNotes(string notes)
     {
-        string text = AppearanceStyles.b(notes);
+        string text = AssignmentCodes.StripRtfToText(notes);
         this.textOriginal.Text = text.Substring(0, Math.Min(text.Length, 0x2710));
         this.sanitizedNotes = this.NormalizeNotes(text);
         this.textSanitized.Text = this.sanitizedNotes.Substring(0, Math.Min(this.sanitizedNotes.Length, 0x2710));

@@ -22,7 +22,7 @@ public class Person2 : Contact
 	}
 			
 	public Person2(System.Data.DataRowView rowView)
-		: base(rowView)
+		: base(rowView.Row)
 	{
 		InitializeContact();
 	}
@@ -172,7 +172,7 @@ public class Person2 : Contact
 
 		if (adds.Length > 0)
 		{
-			return adds[0].IsDetailsEnabled();
+			return adds[0].FormatAddress();
 		}
 		else
 		{
@@ -254,8 +254,8 @@ public class Person2 : Contact
 	public override string Keywords
 	{
 		get { return base.Keywords;}
-		// The keywords value passes through ResourceAssociation.AddEllipsis before it is stored.
-		set { base.Keywords = ResourceAssociation.AddEllipsis(value);}
+		// The keywords value passes through KeywordFilter.Normalize before it is stored.
+		set { base.Keywords = KeywordFilter.Normalize(value);}
 	}
 
 	[ExtendedProperty]
@@ -294,10 +294,10 @@ public class Person2 : Contact
 			foreach (Email email in EmailAddresses)
 			{
 				if (ResourceAssociation.IsNull(primaryEmail))
-					primaryEmail = email.IsDetailsEnabled();
+					primaryEmail = email.Text;
 
 				if (email.IsPrimary)
-					return email.IsDetailsEnabled();
+					return email.Text;
 			}
 
 			return primaryEmail;

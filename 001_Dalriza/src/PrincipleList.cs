@@ -13,7 +13,7 @@ public partial class PrincipleList : DataViewRecordList
 
 	public PrincipleList(PlannerDatabase pDatabase, RecordSelectCriteria pRecordSelectCriteria)
 	{
-		((DataSetBase) pDatabase).a().a().a(this, pRecordSelectCriteria);
+		pDatabase.TableOf(DataSetBase.RecordType.GuidingPrinciplesTable).InitializeList(this, pRecordSelectCriteria);
 		Initialize(); 
 	}
 
@@ -91,7 +91,7 @@ public partial class PrincipleList : DataViewRecordList
 
 	public override IRecordTable DatabaseTable
 	{
-		get { return ((DataSetBase) _Database).a().a(); }
+		get { return ((DataSetBase) _Database).TableOf(DataSetBase.RecordType.GuidingPrinciplesTable); }
 	}
 
 	#endregion

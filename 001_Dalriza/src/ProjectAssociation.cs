@@ -14,7 +14,7 @@ public partial class ProjectAssociation : RecordBase {
 	/// </summary>
 	/// <param name="database"></param>
 	public ProjectAssociation(DataSetBase database) : base() {
-		database.GetTables().GetProjectAssociationTable().AddRecord(this);
+		database.TableOf(DataSetBase.RecordType.ProjectWorkResourcesTable).InitializeRecord(this);
 		if (!RecordBase.IsValidId(AssociationId)) {
 			
 			AssociationId = Guid.NewGuid();
@@ -30,7 +30,7 @@ public partial class ProjectAssociation : RecordBase {
 	public ProjectAssociation(ProjectAssociation sourceRecord) : base() {
 		PlannerDatabase database = sourceRecord.Database;
 		if (database != null) {
-			database.GetTables().GetProjectAssociationTable().CopyRecord(sourceRecord, this);
+			database.TableOf(DataSetBase.RecordType.ProjectWorkResourcesTable).DuplicateRecord(sourceRecord, this);
 			if (!RecordBase.IsValidId(AssociationId)) {
 				
 				AssociationId = Guid.NewGuid();
@@ -81,10 +81,10 @@ public partial class ProjectAssociation : RecordBase {
 	}
 
 	public static ScheduledPeriod LoadById(DataSetBase database, Guid recordId) {
-		return (ScheduledPeriod) database.GetTables().GetProjectAssociationTable().FindRecord(recordId);
+		return (ScheduledPeriod) database.TableOf(DataSetBase.RecordType.ProjectWorkResourcesTable)[recordId];
 	}
 	public static ArrayList SelectRecords(DataSetBase database, RecordSelectCriteria selectCriteria) {
-		return database.GetTables().GetProjectAssociationTable().SelectRecords(selectCriteria);
+		return database.TableOf(DataSetBase.RecordType.ProjectWorkResourcesTable).Select(selectCriteria);
 	}
 
 	public static object ReadNullableValue(DataRow dataRow) {
@@ -111,7 +111,7 @@ public partial class ProjectAssociation : RecordBase {
 		if (dataSet != null) {
 			PlannerDatabase database = (PlannerDatabase) dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if (database != null) {
-				SetDatabaseTable(database.GetTables().GetProjectAssociationTable());
+				SetDatabaseTable(database.TableOf(DataSetBase.RecordType.ProjectWorkResourcesTable));
 			}
 		}
 	}
@@ -138,7 +138,7 @@ public partial class ProjectAssociation : RecordBase {
 			}
 			PlannerDatabase database = Database;
 			if (database != null) {
-				masterProject = database.GetTables().GetProjectTable().FindRecord(key);
+				masterProject = (Project3)database.TableOf(DataSetBase.RecordType.ProjectsTable)[key];
 				masterProjectKey = key;
 			}
 			return masterProject;
@@ -155,9 +155,9 @@ public partial class ProjectAssociation : RecordBase {
 		return 7;
 	}
 
-	public virtual ProjectAssociationCollection Collection {
+	public virtual DataViewRecordList Collection {
 		get {
-			return (ProjectAssociationCollection) this.ParentCollection;
+			return (DataViewRecordList) this.ParentCollection;
 		}
 		set {
 			this.ParentCollection = value;

@@ -12,6 +12,7 @@ public partial class ProjectContact
 	private object gxj;
 	private ProjectContact gxk;
 	private object gxl;
+	private ProjectContactChildCollection child;
 
 	[FieldMapping("AssociationId")]
 	public virtual Guid AssociationId
@@ -65,4 +66,18 @@ public partial class ProjectContactList
 	private object gxx;
 	private object b;
 	private object c;
+}
+
+public partial class ProjectContact
+{
+	public partial class ProjectContactChildCollection
+	{
+		private PlannerDatabase DatabaseSource;
+		private ProjectContact ParentKV;
+	}
+
+	public partial class ProjectContactParentState
+	{
+		private Guid ProjectId;
+	}
 }

@@ -5,10 +5,10 @@ using Dalriza.Record;
 public partial class ProjectContact : RecordBase {
 public ProjectContact (DataSetBase baseDatabase)
 {
-	subTableClone = null;
-	subTableClone_1 = null;
-	subTableClone_2 = null;
-	baseDatabase.HasParentRoot().a().a(this);
+	gxg = null;
+	gxi = null;
+	gxk = null;
+	baseDatabase.TableOf(DataSetBase.RecordType.ProjectContactsTable).InitializeRecord(this);
 	if(!RecordBase.IsSet(AssociationId)) {
 		AssociationId = Guid.NewGuid();
 	}
@@ -16,12 +16,12 @@ public ProjectContact (DataSetBase baseDatabase)
 
 public ProjectContact (ProjectContact original)
 {
-	subTableClone = null;
-	subTableClone_1 = null;
-	subTableClone_2 = null;
+	gxg = null;
+	gxi = null;
+	gxk = null;
 	PlannerDatabase localDatabase = original.Database;
 	if(localDatabase != null) {
-		((DataSetBase)(localDatabase)).HasParentRoot().a().a(original, this);
+		((DataSetBase)(localDatabase)).TableOf(DataSetBase.RecordType.ProjectContactsTable).DuplicateRecord(original, this);
 	if(!RecordBase.IsSet(AssociationId)) {
 		AssociationId = Guid.NewGuid();
 	}
@@ -33,9 +33,9 @@ public ProjectContact (ProjectContact original)
 
 public ProjectContact (DataRow row) : base (row)
 {
-	subTableClone = null;
-	subTableClone_1 = null;
-	subTableClone_2 = null;
+	gxg = null;
+	gxi = null;
+	gxk = null;
 	if(!RecordBase.IsSet(AssociationId)) {
 		AssociationId = Guid.NewGuid();
 	}
@@ -77,12 +77,12 @@ public override void RestoreParentState(object parentState)
 
 public static ProjectContact LoadProjectContact (DataSetBase baseDatabase, Guid id)
 {
-	return (ProjectContact )((DataSetBase)(baseDatabase)).HasParentRoot().a().a(id);
+	return (ProjectContact )((DataSetBase)(baseDatabase)).TableOf(DataSetBase.RecordType.ProjectContactsTable)[id];
 }
 
 public static ArrayList FindProjectContacts (DataSetBase baseDatabase, RecordSelectCriteria selectCriteria)
 {
-	return ((DataSetBase)(baseDatabase)).HasParentRoot().a().a(selectCriteria);
+	return ((DataSetBase)(baseDatabase)).TableOf(DataSetBase.RecordType.ProjectContactsTable).Select(selectCriteria);
 }
 
 public static object GetValueOrNull (DataRow row)
@@ -117,10 +117,10 @@ void CopyChildRecords (ProjectContact record, Hashtable visitedNodes) {
     if(localDatabase != null) {
         RecordSelectCriteria criteria = new RecordSelectCriteria (true);
         criteria.AddFilter (StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), RecordFilterOperator.Equal, RecordId);
-        foreach(ProjectContact child in ((DataSetBase)(localDatabase)).HasParentRoot().a().a(criteria)) {
+        foreach(ProjectContact child in ((DataSetBase)(localDatabase)).TableOf(DataSetBase.RecordType.ProjectContactsTable).Select(criteria)) {
             ProjectContact newChild = (ProjectContact)base.CopyDeep (child, StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), visitedNodes);
             if(newChild != null) {
-                newChild.MasterParentProjectContact = record;
+                newChild.ParentProjectContactId = record.AssociationId;
             }
         }
 
@@ -171,6 +171,7 @@ protected override void ParentChanged()
 
 
 public virtual ProjectContact ParentProjectContact {
+	get { return HasPotentialParentInCollection() ? MasterParentProjectContact : null; }
 	set { SetParent (value); }
 }
 
@@ -254,7 +255,7 @@ public override RecordSelectCriteria GetSelectCriteria ()
 
 public override IRecordTable GetTable ()
 {
-	return DatabaseSource.HasParentRoot().a();
+	return DatabaseSource.TableOf(DataSetBase.RecordType.ProjectContactsTable);
 }
 
 protected override void AssociateRecord (GridRecord record)

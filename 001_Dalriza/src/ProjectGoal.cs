@@ -162,7 +162,7 @@ public class ProjectGoal : GoalRecord
 		{
 			//	Output a line header.
 			output.AppendFormat( "<w:p><w:r><w:t xml:space=\"preserve\">{0}{1}</w:t></w:r></w:p>",
-				Title, XmlUtility.Escape( System.Environment.NewLine ) );
+				Title, System.Security.SecurityElement.Escape( System.Environment.NewLine ) );
 
 			//	Output all of the note text.
 			foreach( GoalProgressEntry entry in Entries )
@@ -170,13 +170,13 @@ public class ProjectGoal : GoalRecord
 				if( entry.HasValues() )
 				{
 					output.AppendFormat( "<w:p><w:r><w:t xml:space=\"preserve\">{0} {1}{2}</w:t></w:r></w:p>",
-						entry.Date.ToShortDateString(), entry.Text, XmlUtility.Escape( System.Environment.NewLine ) );
+						entry.Date.ToShortDateString(), entry.Text, System.Security.SecurityElement.Escape( System.Environment.NewLine ) );
 				}	//	if( entry.HasValues() )
 			}	//	foreach( GoalProgressEntry entry in Entries )
 
 			//	Add blank lines after the entries.
-			output.Append( XmlUtility.Escape( System.Environment.NewLine ) );
-			output.Append( XmlUtility.Escape( System.Environment.NewLine ) );
+			output.Append( System.Security.SecurityElement.Escape( System.Environment.NewLine ) );
+			output.Append( System.Security.SecurityElement.Escape( System.Environment.NewLine ) );
 		}	//	if( anyEntries )
 	}	//	AppendProgressReport()
 
@@ -294,7 +294,7 @@ public class ProjectGoal : GoalRecord
 	{
 		get
 		{
-			return GlobalFunctions.HasDate( Deadline );
+			return RecordBase.IsValidDate( Deadline );
 		}
 	}	//	HasDeadline
 
@@ -331,7 +331,7 @@ public class ProjectGoal : GoalRecord
 	{
 		get
 		{
-			return GlobalFunctions.HasDate( TargetStartDate );
+			return RecordBase.IsValidDate( TargetStartDate );
 		}
 	}	//	HasTargetStartDate
 
@@ -368,7 +368,7 @@ public class ProjectGoal : GoalRecord
 	{
 		get
 		{
-			return GlobalFunctions.HasDate( ActualStartDate );
+			return RecordBase.IsValidDate( ActualStartDate );
 		}
 	}	//	HasActualStartDate
 
@@ -491,7 +491,7 @@ public class ProjectGoal : GoalRecord
 	{
 		get
 		{
-			return GlobalFunctions.HasDate( DateCompleted );
+			return RecordBase.IsValidDate( DateCompleted );
 		}
 	}	//	HasDateCompleted
 

@@ -145,8 +145,8 @@ public partial class ProjectGridForm : ChildView
 					using (ResultAreaDialog planViewForm = new ResultAreaDialog())
 					{
 						planViewForm.LoadResultAreaTree(this.dsResultAreaMasters, true);
-						planViewForm.SetDialogText(BenefitRecord.Named(StringDecoder.DecodeString("\u001B\u0019\u0012\n(50?9.\u000C3?-\u0005\u0008?)/6.\u001B(?;\u001C5(\u0014?-\n(50?9.\u0016;8?6"), "Select Result Area"));
-						planViewForm.Text = BenefitRecord.Named(StringDecoder.DecodeString("\u001B\u0019\u0012\n(50?9.\u000C3?-\u0005\u0008?)/6.\u001B(?;\u001C5(\u0014?-\n(50?9.\u0019;*.354"), "Result Area");
+						planViewForm.SetDialogText(TextFormatter.Format(StringDecoder.DecodeString("\u001B\u0019\u0012\n(50?9.\u000C3?-\u0005\u0008?)/6.\u001B(?;\u001C5(\u0014?-\n(50?9.\u0016;8?6"), "Select Result Area"));
+						planViewForm.Text = TextFormatter.Format(StringDecoder.DecodeString("\u001B\u0019\u0012\n(50?9.\u000C3?-\u0005\u0008?)/6.\u001B(?;\u001C5(\u0014?-\n(50?9.\u0019;*.354"), "Result Area");
 						if (DialogHelper.ShowDialog(planViewForm, null) == DialogResult.OK)
 						{
 							if (planViewForm.HasSelection())

@@ -10,6 +10,7 @@ public class ProjectRecordList : DataViewRecordList
 	#region Private variables
 
 	private ArrayList m_RawRecordList;
+	private Hashtable m_ChildRecords = new Hashtable();
 	#endregion
 
 	#region Constructor stuff
@@ -82,6 +83,47 @@ public class ProjectRecordList : DataViewRecordList
 		return false;
 	}
 
+	/// <summary>Maps each parent of the shown entries to its children, in the order of the entries.</summary>
+	private void RebuildParentChildMappings()
+	{
+		m_ChildRecords.Clear();
+		foreach (RecordBase record in m_RawRecordList)
+		{
+			GridRecord parent = GetParentRecord(record);
+			if (parent == null)
+				continue;
+			ArrayList children = (ArrayList)m_ChildRecords[parent];
+			if (children == null)
+				m_ChildRecords[parent] = children = new ArrayList();
+			children.Add(record);
+		}
+	}
+
+	/// <summary>Places the children of the parent (each followed by its own) from the position on; true when the order changed.</summary>
+	private bool AddChildRecords(GridRecord parent, ArrayList list, ref int position)
+	{
+		ArrayList children = (ArrayList)m_ChildRecords[parent];
+		if (children == null)
+			return false;
+		bool changed = false;
+		foreach (GridRecord child in children)
+		{
+			if (list[position] != child)
+			{
+				list[position] = child;
+				changed = true;
+			}
+			position++;
+			if (AddChildRecords(child, list, ref position))
+				changed = true;
+		}
+		return changed;
+	}
+
+	private void GenerateResetEvent()
+	{
+		OnListChanged(Reset);
+	}
 	
 	protected override Type GetRecordComponentType()
 	{

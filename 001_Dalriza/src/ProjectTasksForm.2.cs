@@ -175,8 +175,8 @@ public partial class ProjectTasksForm : TimesheetForm.WeekPage
 						resultAreaTree = new ResultAreaRecordCollection(GetMainDatabase(), null);
 					}
 					resultAreaForm.LoadResultAreaTree(resultAreaTree, true);
-					resultAreaForm.SetPromptText(BenefitRecord.GetString(StringDecoder.DecodeString("\u001B\u0019\u0012\n(50?9.\u000C3?-\u0005\u0008?)/6.\u001B(?;\u001C5(\u0014?-\n(50?9.\u0016;8?6"), ""));
-					resultAreaForm.Text = BenefitRecord.GetString(StringDecoder.DecodeString("\u001B\u0019\u0012\n(50?9.\u000C3?-\u0005\u0008?)/6.\u001B(?;\u001C5(\u0014?-\n(50?9.\u0019;*.354"), "");
+					resultAreaForm.SetPromptText(TextFormatter.Format(StringDecoder.DecodeString("\u001B\u0019\u0012\n(50?9.\u000C3?-\u0005\u0008?)/6.\u001B(?;\u001C5(\u0014?-\n(50?9.\u0016;8?6"), ""));
+					resultAreaForm.Text = TextFormatter.Format(StringDecoder.DecodeString("\u001B\u0019\u0012\n(50?9.\u000C3?-\u0005\u0008?)/6.\u001B(?;\u001C5(\u0014?-\n(50?9.\u0019;*.354"), "");
 
 					if(DialogHelper.ShowDialog(resultAreaForm, null) == DialogResult.OK && resultAreaForm.IsResultAreaSelected())
 					{

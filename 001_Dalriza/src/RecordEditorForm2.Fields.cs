@@ -25,4 +25,5 @@ public partial class RecordEditorForm2
 	private Infragistics.Win.UltraWinToolbars.UltraToolbarsManager toolbarsManager;
 	private Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea topDockArea;
 	private bool isLoaded;
+	private Dalriza.Achieve.PTA.TaskStatus initialState;
 }

@@ -16,10 +16,10 @@ public partial class RecordEditorForm2 : global::RecordFormBase
     Dalriza.Record.RecordSelectCriteria recordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
     recordSelectCriteria.AddFilter(StringDecoder.DecodeString("\u000E;)1\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, key);
     DetailRecordCriteria = recordSelectCriteria;
-    RegisterMainRecordTable(((DataSetBase)host.GetDatabase()).GetSchema().GetTable(), key);
+    RegisterMainRecordTable(((DataSetBase)host.GetDatabase()).TableOf(DataSetBase.RecordType.TasksTable), key);
     RequiresDatabaseClone = true;
     CommonInitialization();
-    initialState = GetRecord().GetState();
+    initialState = GetRecord().Status;
   }
 
   public override void ViewAttachments()

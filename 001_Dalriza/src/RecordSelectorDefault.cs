@@ -1,10 +1,10 @@
 using System.Windows.Forms;
 
 /// <summary>
-/// Adds nothing of its own: all behaviour comes from BaseDataStore, given the same database and
+/// Adds nothing of its own: all behaviour comes from RecordCollectionBase, given the same database and
 /// criteria unchanged.
 /// </summary>
-public class RecordSelectorDefault : BaseDataStore {
+public class RecordSelectorDefault : RecordCollectionBase {
     // Constructors we have to ReDfine them cause we call them from our base class and it doesnt
     // inherit the constructors.
 

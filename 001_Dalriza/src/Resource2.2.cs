@@ -245,6 +245,16 @@ public class Resource2 : Resource
         return capacity;
     }
 
+    /// <summary>The names of all work resources, sorted (the choices of a resource column).</summary>
+    public static ArrayList GetResourceNames(ViewContext context)
+    {
+        ArrayList names = new ArrayList();
+        foreach (Resource2 resource in ((DataSetBase)context.GetDatabase()).TableOf(DataSetBase.RecordType.WorkResourcesTable).Select((RecordSelectCriteria)null))
+            names.Add(resource.ResourceName);
+        names.Sort();
+        return names;
+    }
+
     /// <summary>
     /// Throws if another resource already uses the provided name.
     /// </summary>
@@ -254,13 +264,13 @@ public class Resource2 : Resource
         {
             RecordSelectCriteria criteria = new RecordSelectCriteria(true);
             criteria.AddFilter(StringDecoder.DecodeString("\u0008?)5/(9?\u0014;7?"), StringDecoder.DecodeString("g"), name);
-            Resource2[] matches = this.Database.DatabaseBroker.MasterResourceCollection.Select(criteria);
+            Resource2[] matches = (Resource2[]) this.Database.TableOf(DataSetBase.RecordType.WorkResourcesTable).Select(criteria).ToArray(typeof(Resource2));
             if (matches.Length > 0)
             {
                 foreach (Resource2 match in matches)
                 {
                     if (!match.ResourceId.Equals(this.ResourceId))
-                        throw new TimeChartArea(string.Format(StringDecoder.DecodeString(""), name));
+                        throw new UserMessageException(string.Format(StringDecoder.DecodeString(""), name));
                 }
             }
         }
@@ -279,7 +289,7 @@ public class Resource2 : Resource
             calendar = new Calendar(this.Database);
             calendar.Name = this.ResourceName;
             calendar.AddRecord();
-            this.Calendar = calendar;
+            this.CalendarId = calendar.CalendarId;
         }
 
         return calendar;
@@ -438,7 +448,7 @@ public class Resource2 : Resource
             if (contact != null)
                 return contact.FullNameLastFirst;
 
-            return BenefitRecord.GetLocalizedString(StringDecoder.DecodeString("\u0008?)5/(9?\u001E;.;\u0005\u00145\u001954.;9."), StringDecoder.DecodeString("\u001454?"));
+            return TextFormatter.Format(StringDecoder.DecodeString("\u0008?)5/(9?\u001E;.;\u0005\u00145\u001954.;9."), StringDecoder.DecodeString("\u001454?"));
         }
     }
 

@@ -49,7 +49,7 @@ public class ResourceAssignment2 : TaskAssignment, IComparable
         RecordSelectCriteria sc = new RecordSelectCriteria(true);
         sc.AddFilter(StringDecoder.DecodeString("\u000E;)1\u0013>"), StringDecoder.DecodeString("g"), taskId);
         sc.AddFilter(StringDecoder.DecodeString("\u0008?)5/(9?\u0013>"), StringDecoder.DecodeString("g"), masterResourceId);
-        return (database.DatabaseBroker.DependencyCollection.Select(sc).Length > 0);
+        return (database.TableOf(DataSetBase.RecordType.TaskWorkResourcesTable).Select(sc).Count > 0);
     }
      
     public static AssignmentDefinition ParseAssignment(string text, PlannerDatabase Database)
@@ -64,14 +64,14 @@ public class ResourceAssignment2 : TaskAssignment, IComparable
 
         // validate the format.
         if (!rx.IsMatch(text))
-            throw new TimeChartArea("The format is invalid:" + text);
+            throw new UserMessageException("The format is invalid:" + text);
 
         // retrieve the matches.
         Match mres = rx.Match(text);
 
         // make sure the entire input string is actually matched.
         if (mres.Length != text.Length)
-            throw new TimeChartArea("The format is invalid:" + text);
+            throw new UserMessageException("The format is invalid:" + text);
 
         // pluck out the pieces...
         string MasterResourceName = mres.Result(@"$1").Trim();
@@ -82,10 +82,10 @@ public class ResourceAssignment2 : TaskAssignment, IComparable
         RecordSelectCriteria sc = new RecordSelectCriteria(true);
         sc.AddFilter(StringDecoder.DecodeString("\u0008?)5/(9?\u0014;7?"), StringDecoder.DecodeString("g"), MasterResourceName);
 
-        Resource2[] matchingResources = Database.DatabaseBroker.MasterResourceCollection.Select(sc);
+        Resource2[] matchingResources = (Resource2[]) Database.TableOf(DataSetBase.RecordType.WorkResourcesTable).Select(sc).ToArray(typeof(Resource2));
 
         if (matchingResources.Length == 0)
-            throw new InvalidRecordRow(MasterResourceName, string.Format(StringDecoder.DecodeString(""), MasterResourceName));
+            throw new UserMessageException(MasterResourceName, string.Format(StringDecoder.DecodeString(""), MasterResourceName));
 
         // Set the resource id we first matched.
         newRes.ResourceId = matchingResources[0].ResourceId;
@@ -145,9 +145,9 @@ public class ResourceAssignment2 : TaskAssignment, IComparable
     {
         Resource2 resource = null;
         PlannerDatabase database = this.Database;
-        if (database.IsEssenceDatabase)
+        if (database.HasParentRoot)
         {
-            resource = database.EssenceDatabase.DatabaseBroker.MasterResourceCollection.FindRecordById(this.ResourceId);
+            resource = (Resource2) database.RootDatabase.TableOf(DataSetBase.RecordType.WorkResourcesTable)[this.ResourceId];
         }
         else
         {
@@ -167,7 +167,7 @@ public class ResourceAssignment2 : TaskAssignment, IComparable
     {
         if (assignment < 0)
         {
-            return BenefitRecord.GetLocalizedString(StringDecoder.DecodeString("\u000E;)1\r5(1\u0008?)5/(9?\u001B))3=47?4.\u0005\u000C;(3;86?"), StringDecoder.DecodeString("\u000C;(3;86?"));
+            return TextFormatter.Format(StringDecoder.DecodeString("\u000E;)1\r5(1\u0008?)5/(9?\u001B))3=47?4.\u0005\u000C;(3;86?"), StringDecoder.DecodeString("\u000C;(3;86?"));
         }
 
         return AssignmentCodes.ToEffortString(assignment, 1);
@@ -178,7 +178,7 @@ public class ResourceAssignment2 : TaskAssignment, IComparable
         if (text == null)
             return -1;
 
-        string shareable1 = BenefitRecord.GetLocalizedString(StringDecoder.DecodeString("\u000E;)1\r5(1\u0008?)5/(9?\u001B))3=47?4.\u0005\u000C;(3;86?"), StringDecoder.DecodeString("\u000C;(3;86?")).ToLower();
+        string shareable1 = TextFormatter.Format(StringDecoder.DecodeString("\u000E;)1\r5(1\u0008?)5/(9?\u001B))3=47?4.\u0005\u000C;(3;86?"), StringDecoder.DecodeString("\u000C;(3;86?")).ToLower();
         string shareable2 = text.Trim().ToLower();
         if (shareable2.Length == 0 || shareable2.StartsWith(StringDecoder.DecodeString(",;(")) || shareable2 == shareable1)
             return -1;
@@ -212,9 +212,9 @@ public class ResourceAssignment2 : TaskAssignment, IComparable
         {
             Resource2 resource = null;
             PlannerDatabase database = this.Database;
-            if (database.IsEssenceDatabase)
+            if (database.HasParentRoot)
             {
-                resource = database.EssenceDatabase.DatabaseBroker.MasterResourceCollection.FindRecordById(this.ResourceId);
+                resource = (Resource2) database.RootDatabase.TableOf(DataSetBase.RecordType.WorkResourcesTable)[this.ResourceId];
             }
             else
             {

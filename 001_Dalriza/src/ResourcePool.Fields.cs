@@ -30,4 +30,14 @@ public partial class ResourcePool
 		get { return RecordFieldValues.GetGuid(this[StringDecoder.DecodeString("\n556\u0013>")]); }
 		set { this[StringDecoder.DecodeString("\n556\u0013>")] = RecordFieldValues.SetGuid(value); }
 	}
+
+	/// <summary>
+	/// Decides during a merge copy whether a detail record hung under parentField is copied
+	/// (alreadyCopied false) or its existing copy reused (alreadyCopied true). Pools copy all
+	/// their details; a derived record may refuse some.
+	/// </summary>
+	protected virtual bool ProcessDetailRecordCopy(string parentField, RecordBase detail, bool alreadyCopied)
+	{
+		return detail != null;
+	}
 }

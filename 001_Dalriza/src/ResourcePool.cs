@@ -65,9 +65,9 @@ public partial class ResourcePool : RecordBase
 
 			rsc = new RecordSelectCriteria(true);
 			rsc.AddFilter(StringDecoder.DecodeString("\n556\u0013>"), StringDecoder.DecodeString("g"), (object) this.RecordId);
-			foreach( ResourcePoolAllocation current in database.DataProvider.ResourcePoolAllocationTable.Select(rsc) )
+			foreach( PoolResourceAssociation current in database.TableOf(DataSetBase.RecordType.ResourcePoolAndResourceIdAssociationTable).Select(rsc) )
 			{
-				ResourcePoolAllocation newRecordValue = null;
+				PoolResourceAssociation newRecordValue = null;
 				if( !registry.ContainsKey(current.RecordId) )
 				{
 					// This is the first sighting of the allocation. It is deep-copied only if
@@ -75,7 +75,7 @@ public partial class ResourcePool : RecordBase
 					// lookup can reuse it.
 					if( ProcessDetailRecordCopy(StringDecoder.DecodeString("\n556\u0013>"),current,false) )
 					{
-						newRecordValue = (ResourcePoolAllocation)current.CopyDeep(registry);
+						newRecordValue = (PoolResourceAssociation)current.CopyDeep(registry);
 						registry[current.RecordId] = newRecordValue;
 					}
 				}
@@ -83,14 +83,14 @@ public partial class ResourcePool : RecordBase
 				{
 					// The allocation was already copied elsewhere. The existing copy is reused
 					// only if ProcessDetailRecordCopy allows it for a shared record.
-					newRecordValue = (ResourcePoolAllocation)registry[current.RecordId];
+					newRecordValue = (PoolResourceAssociation)registry[current.RecordId];
 				}
 
 				if( null != newRecordValue )
 				{
 					// Repoints the copy at the new pool. Copies the check refused leave
 					// newRecordValue null and are skipped.
-					newRecordValue.MasterResourcePool = newRecord;
+					newRecordValue[StringDecoder.DecodeString("\n556\u0013>")] = newRecord.RecordId;
 				}
 			}
 		}

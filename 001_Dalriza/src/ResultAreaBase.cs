@@ -180,8 +180,8 @@ public partial class ResultAreaBase : RecordBase
 			}
 			rsc = new RecordSelectCriteria(true);
 			rsc.AddFilter(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), RecordFilterOperator.Equal, RecordId);
-			foreach (GuidingPrinciple principle in database.TableOf(DataSetBase.RecordType.GuidingPrinciplesTable).Select(rsc)) {
-				GuidingPrinciple related_principle = (GuidingPrinciple) FindMatchingResultArea(principle, StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), duplicate_hash_table);
+			foreach (Principle principle in database.TableOf(DataSetBase.RecordType.GuidingPrinciplesTable).Select(rsc)) {
+				Principle related_principle = (Principle) FindMatchingResultArea(principle, StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), duplicate_hash_table);
 				if (related_principle != null)
 					related_principle.ResultAreaId = new_record.ResultAreaId;
 			}
@@ -467,7 +467,7 @@ public partial class ResultAreaBase : RecordBase
 
 	//DefaultResource identifies the related record Resource using the local DefaultResourceId value
 	private object resourceCacheKey = null;
-	private ProjectResource resourceCache = null;
+	private Resource2 resourceCache = null;
 
 	//public and private Projects implement HasMany
 	private ProjectCollection projectsCollection = null;

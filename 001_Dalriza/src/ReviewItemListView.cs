@@ -126,7 +126,7 @@ public partial class ReviewItemListView : ChildView
 	protected override void UpdateVisualStyles() 
 	{
 		base.UpdateVisualStyles();
-		GetViewContext().GetDatabase().ApplyAppearance( filterPanel );
+		GetViewContext().StyleSet.ApplyToHeader( filterPanel );
 	}
 
 	protected override int InformationFormId

@@ -28,6 +28,13 @@ public partial class Risk
 		set { this[StringDecoder.DecodeString("\n(50?9.\u0013>")] = RecordFieldValues.SetGuid(value); }
 	}
 
+	/// <summary>The priority as the risk pages show and take it.</summary>
+	public virtual string PriorityText
+	{
+		get { return RecordBase.GetPriorityLabel(this.Priority, false); }
+		set { this.Priority = RecordBase.ParsePriority(value); }
+	}
+
 	public partial class ChildRiskCollection
 	{
 		private Risk parentRisk;

@@ -20,7 +20,7 @@ public class ScheduledPeriod : ProjectAssociation, IComparable
         crit.AddFilter(StringDecoder.DecodeString("\u001954).(;34?>"), RecordFilterOperator.Equal, 0);
         crit.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, blockId);
         crit.AddFilter(StringDecoder.DecodeString("\u0008?)5/(9?\u0013>"), RecordFilterOperator.Equal, scheduledBy);
-        return db.Tasks().List.Select(crit).Count > 0;
+        return db.TableOf(DataSetBase.RecordType.ProjectWorkResourcesTable).Select(crit).Count > 0;
     }
 
     public override int Assignment
@@ -42,7 +42,7 @@ public class ScheduledPeriod : ProjectAssociation, IComparable
             {
                 // Resources are looked up in the parent root dataset, not in this record's own
                 // dataset.
-                Resource2 resource = ((DataSetBase)((DataSetBase)Database).HasParentRoot()).Resources().List.Find(resourceId);
+                Resource2 resource = (Resource2)((DataSetBase)Database).RootDatabase.TableOf(DataSetBase.RecordType.WorkResourcesTable)[resourceId];
                 if (resource != null)
                     return resource.ResourceName;
             }

@@ -63,6 +63,9 @@ public partial class SyncItemRecord
 		return this.HasLastSyncDate;
 	}
 
+	/// <summary>The line break the notes and summaries are joined and split with.</summary>
+	public static readonly string a = System.Environment.NewLine;
+
 	/// <summary>The name under which the program's side of a sync conflict is shown.</summary>
 	public static string AchieveLinkValue
 	{

@@ -18,9 +18,9 @@ public partial class TaskChooserView
 {
 	private ScheduleModel mDateFilter;
 	private Panel mCueHolderPanel;
-	private WishesFormBase mDateFilterCombo;
+	private ChartSelectorCombo mDateFilterCombo;
 	private Label mDateFilterLabel;
-	private WishesFormBase mDateViewCombo;
+	private ChartSelectorCombo mDateViewCombo;
 	private Label mFilterStatusLabel;
 	private WishesPrimaryForm mModeCombo;
 	private Label mProjectLabel;
@@ -30,7 +30,7 @@ public partial class TaskChooserView
 	private UltraButton mShowMoreButton;
 	private NoteItemView mTaskGrid;
 	private TextBox mTextViewBtn;
-	private WishesFormBase mViewCombo;
+	private ChartSelectorCombo mViewCombo;
 	private Label mViewLabel;
 	private UltraCheckEditor mViewOutline;
 	private Panel mViewPanel;

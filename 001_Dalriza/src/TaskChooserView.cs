@@ -395,7 +395,7 @@ public partial class TaskChooserView : ChildView {
       mTaskGrid = new NoteItemView();
       mCueHolderPanel = new Panel();
       mModeCombo = new WishesPrimaryForm();
-      mDateViewCombo = new WishesFormBase();
+      mDateViewCombo = new ChartSelectorCombo();
       toolTextBox = new UltraButton();
       mTextViewBtn = new TextBox();
       uccTaskStyleCombo = new UltraButton();
@@ -403,12 +403,12 @@ public partial class TaskChooserView : ChildView {
       mProjectLabel = new Label();
       mViewPanel = new Panel();
       mFilterStatusLabel = new Label();
-      mDateFilterCombo = new WishesFormBase();
+      mDateFilterCombo = new ChartSelectorCombo();
       mShowFewerButton = new UltraButton();
       mShowMoreButton = new UltraButton();
       mSettingsButton = new UltraButton();
       mViewLabel = new Label();
-      mViewCombo = new WishesFormBase();
+      mViewCombo = new ChartSelectorCombo();
       mDateFilterLabel = new Label();
       mViewOutline = new UltraCheckEditor();
       uelFilter = new Label();

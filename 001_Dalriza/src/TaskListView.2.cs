@@ -382,7 +382,7 @@ public partial class TaskListView
 		if (column == null)
 			return;
 
-		DocumentViewForm columnInfo = column.Tag as DocumentViewForm;
+		ColumnInfo columnInfo = column.Tag as ColumnInfo;
 		if (columnInfo == null || columnInfo.GetKey() != StringDecoder.DecodeString("\n(?>?9?))5()"))
 			return;
 

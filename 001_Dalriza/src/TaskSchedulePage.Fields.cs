@@ -7,4 +7,5 @@ public partial class TaskSchedulePage
 	private SpringLayout ExpectedCostFields;
 	private SpringLayout ExpectedEffortFields;
 	private SpringLayout PercentComplete_Container;
+	private TaskAssignmentCollection taskFilter;
 }

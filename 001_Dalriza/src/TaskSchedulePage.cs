@@ -102,13 +102,13 @@ public partial class TaskSchedulePage :
 				((DataSetBase)GetSession().GetDatabase()).TableOf(DataSetBase.RecordType.TaskWorkResourcesTable), GetDetailRecordCriteria());
 			RegisterRecordTable(((DataSetBase)GetClonedDatabase()).TableOf(DataSetBase.RecordType.TaskWorkResourcesTable));
 			taskFilter =
-				new TaskFilter(GetDatabase(), GetStyle());
+				new TaskAssignmentCollection(GetDatabase(), GetDetailRecordCriteria());
 
             // Bind data view to control
 			taskFilter.FilterOnTaskId(GetTaskId());
-			taskResourceGrid.SetFilter(taskFilter);
+			taskResourceGrid.SetRecordCollection(taskFilter);
 
-			taskResourceGrid.ApplySettings(GetSession().GetSetting(6000L));
+			taskResourceGrid.SetRecordView(GetSession().GetRecordView(6000L));
 		}
 
 		if (task.IsSummary)

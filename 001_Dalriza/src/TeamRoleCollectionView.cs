@@ -9,15 +9,16 @@ public class TeamRoleCollectionView : DataViewRecordList {
 
     /// <summary>Initializes an instance of this class.</summary>
     public TeamRoleCollectionView(PlannerDatabase database, Dalriza.Record.RecordSelectCriteria select) {
-        ((DataSetBase)database).a().a().a(this, select);
+        this._database = database;
+        database.TableOf(DataSetBase.RecordType.ProjectTeamRolesTable).InitializeList(this, select);
         this.Initialize();
     }
 
     /// <summary>Filters the collection based on project Id.</summary>
     public virtual void FilterOnProjectId(object projectId) {
-        this.RemoveSelectCriteria(this.GetFieldReference(TeamRoleTable.ProjectIdField));
+        this.RemoveSelectCriteria(StringDecoder.DecodeString("\n(50?9.\u0013>"));
         if (ReferenceEquals(projectId, null) == false) {
-            Dalriza.Record.RecordSelectCriteria select = new Dalriza.Record.RecordSelectCriteria(this.GetFieldReference(TeamRoleTable.ProjectIdField), true);
+            Dalriza.Record.RecordSelectCriteria select = new Dalriza.Record.RecordSelectCriteria(StringDecoder.DecodeString("\n(50?9.\u0013>"), true);
             select.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), StringDecoder.DecodeString("g"), projectId);
             this.AddSelectCriteria(select);
         }
@@ -27,9 +28,9 @@ public class TeamRoleCollectionView : DataViewRecordList {
 
     /// <summary>Filters the collection based on parent Team Role Id.</summary>
     public virtual void FilterOnParentRoleId(object parentRoleId) {
-        this.RemoveSelectCriteria(this.GetFieldReference(TeamRoleTable.ParentRoleIdField));
+        this.RemoveSelectCriteria(StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"));
         if (ReferenceEquals(parentRoleId, null) == false) {
-            Dalriza.Record.RecordSelectCriteria select = new Dalriza.Record.RecordSelectCriteria(this.GetFieldReference(TeamRoleTable.ParentRoleIdField), true);
+            Dalriza.Record.RecordSelectCriteria select = new Dalriza.Record.RecordSelectCriteria(StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), true);
             select.AddFilter(StringDecoder.DecodeString("\n;(?4.\u000856?\u0013>"), StringDecoder.DecodeString("g"), parentRoleId);
             this.AddSelectCriteria(select);
         }
@@ -39,9 +40,9 @@ public class TeamRoleCollectionView : DataViewRecordList {
 
     /// <summary>Filters the collection based on work resource id.</summary>
     public virtual void FilterOnWorkResourceId(object workResourceId) {
-        this.RemoveSelectCriteria(this.GetFieldReference(TeamRoleTable.WorkResourceIdField));
+        this.RemoveSelectCriteria(StringDecoder.DecodeString("\r5(1\u0008?)5/(9?\u0013>"));
         if (ReferenceEquals(workResourceId, null) == false) {
-            Dalriza.Record.RecordSelectCriteria select = new Dalriza.Record.RecordSelectCriteria(this.GetFieldReference(TeamRoleTable.WorkResourceIdField), true);
+            Dalriza.Record.RecordSelectCriteria select = new Dalriza.Record.RecordSelectCriteria(StringDecoder.DecodeString("\r5(1\u0008?)5/(9?\u0013>"), true);
             select.AddFilter(StringDecoder.DecodeString("\r5(1\u0008?)5/(9?\u0013>"), StringDecoder.DecodeString("g"), workResourceId);
             this.AddSelectCriteria(select);
         }
@@ -94,5 +95,5 @@ public class TeamRoleCollectionView : DataViewRecordList {
     public override IRecordDatabase DatabaseBase { get { return this._database; } }
 
     /// <summary>Gets the database table.</summary>
-    public override IRecordTable DatabaseTable { get { return ((DataSetBase)this._database).a().a(); } }
+    public override IRecordTable DatabaseTable { get { return this._database.TableOf(DataSetBase.RecordType.ProjectTeamRolesTable); } }
 }

@@ -48,7 +48,7 @@ public class TeamRoleDetailForm : RecordMasterForm.MasterFormHost
 
 		m_layout = new SpringerLayout(m_components);
 		m_layout.Orientation = SpringerOrientation.Vertical;
-		m_layout.AddFillControl(m_panNewTeamRole);
+		m_layout.SetHeaderPanel(m_panNewTeamRole);
 		m_layout.AddControl(m_panRemainingEntries, 1.0);
 		m_layout.AddControl(m_panTeamMemberEffective, 1.0);
 
@@ -60,7 +60,7 @@ public class TeamRoleDetailForm : RecordMasterForm.MasterFormHost
 		base.InitializeControls();
 
 		// Initialize data-table-bound controls
-		EnumBinder.PopulateComboBoxFromEnumLabel(comboType, typeof(TeamRoleType));
+		EnumBinder.AddCustomizedItems(comboType, typeof(TeamRoleType));
 	}
 
 

@@ -68,4 +68,46 @@ public partial class TeamRoleRecord
 		}
 		set { this[StringDecoder.DecodeString("\n(35(3.#")] = value; }
 	}
+
+	[FieldMapping("Description")]
+	public virtual string Description
+	{
+		get { return this[StringDecoder.DecodeString("\u001E?)9(3*.354")] as string ?? string.Empty; }
+		set { this[StringDecoder.DecodeString("\u001E?)9(3*.354")] = value; }
+	}
+
+	/// <summary>The priority as the role form shows and takes it.</summary>
+	public virtual string PriorityText
+	{
+		get { return RecordBase.GetPriorityLabel(this.Priority, false); }
+		set { this.Priority = RecordBase.ParsePriority(value); }
+	}
+
+	[FieldMapping("IdealCandidate")]
+	public virtual string IdealCandidate
+	{
+		get { return this[StringDecoder.DecodeString("\u0013>?;6\u0019;4>3>;.?")] as string ?? string.Empty; }
+		set { this[StringDecoder.DecodeString("\u0013>?;6\u0019;4>3>;.?")] = value; }
+	}
+
+	[FieldMapping("Candidates")]
+	public virtual string Candidates
+	{
+		get { return this[StringDecoder.DecodeString("\u0019;4>3>;.?)")] as string ?? string.Empty; }
+		set { this[StringDecoder.DecodeString("\u0019;4>3>;.?)")] = value; }
+	}
+
+	[FieldMapping("IsFilled")]
+	public virtual bool IsFilled
+	{
+		get { object o = this[StringDecoder.DecodeString("\u0013)\u001C366?>")]; return o is bool && (bool)o; }
+		set { this[StringDecoder.DecodeString("\u0013)\u001C366?>")] = value; }
+	}
+
+	[FieldMapping("PersonName")]
+	public virtual string PersonName
+	{
+		get { return this[StringDecoder.DecodeString("\n?()54\u0014;7?")] as string ?? string.Empty; }
+		set { this[StringDecoder.DecodeString("\n?()54\u0014;7?")] = value; }
+	}
 }

@@ -413,7 +413,7 @@ public partial class TeamRoleRecord : RecordBase
     private TeamRole2 masterParentRoleChild = null;
 
     /// <summary>Gets the foreign key for WorkResourceId to WorkResource.</summary>
-    public virtual ProjectResource WorkResource
+    public virtual Resource2 WorkResource
     {
         get
         {
@@ -430,14 +430,14 @@ public partial class TeamRoleRecord : RecordBase
             PlannerDatabase db = Database;
             if (db != null)
             {
-                workResourceChild = (ProjectResource) db.TableOf(DataSetBase.RecordType.WorkResourcesTable)[keyVal];
+                workResourceChild = (Resource2) db.TableOf(DataSetBase.RecordType.WorkResourcesTable)[keyVal];
                 workResourceChildKeyUsed = keyVal;
             }
             return workResourceChild;
         }
     }
     private object workResourceChildKeyUsed = null;
-    private ProjectResource workResourceChild = null;
+    private Resource2 workResourceChild = null;
 
     /// <summary>Child Roles property - children are those records that specify me as their key parent.</summary>
     public virtual TeamRoleChildCollection ChildRoles

@@ -27,7 +27,7 @@ public partial class TimeChart
 
         public override IRecordTable GetTable()
         {
-            return database == null ? null : ((DataSetBase)database).GetTables().ReadTimeChartArea();
+            return database == null ? null : database.TableOf(DataSetBase.RecordType.TimeChartAreasTable);
         }
     }
 }

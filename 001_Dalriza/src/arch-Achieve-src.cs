@@ -394,12 +394,12 @@ public partial class GoalResource : RecordBase
 
 	public static string FormatTypeName(GoalResourceType goalResourceType)
 	{
-		return ResourceAvailability.UnmangleName(goalResourceType);
+		return ResourceAvailability.ValueOf(goalResourceType);
 	}
 
 	public static GoalResourceType ParseTypeName(string columnText)
 	{
-		return (GoalResourceType)ResourceAvailability.MangleName(typeof(GoalResourceType), columnText);
+		return (GoalResourceType)ResourceAvailability.Parse(typeof(GoalResourceType), columnText);
 	}
 
 	protected override void InitializeDatabaseTable()
@@ -1728,12 +1728,12 @@ public partial class StepRecord : Step
 	{
 		get
 		{
-			Project3 project = Project;
+			Project3 project = base.Project;
 			if (project != null)
 			{
 				return project.Name;
 			}
-			return BenefitRecord.GetString(StringDecoder.DecodeString("\u001D5;6\t.?*\u0005\n(50?9.\u0014;7?\u001454?"), StringDecoder.DecodeString("\u001454?"));
+			return TextFormatter.Format(StringDecoder.DecodeString("\u001D5;6\t.?*\u0005\n(50?9.\u0014;7?\u001454?"), StringDecoder.DecodeString("\u001454?"));
 		}
 	}
 

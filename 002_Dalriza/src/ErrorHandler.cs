@@ -36,7 +36,7 @@ public class ErrorHandler
 	public static void ReportException(Exception ex, string context)
 	{
 		Trace.WriteLine(context + ": " + ex);
-		MessageBox.Show(context + Environment.NewLine + ex.Message, Application.ProductName,
+		MessageBox.Show(context + System.Environment.NewLine + ex.Message, Application.ProductName,
 			MessageBoxButtons.OK, MessageBoxIcon.Error);
 	}
 
@@ -49,6 +49,6 @@ public class ErrorHandler
 	public void SendFeedback(string report)
 	{
 		string path = Path.Combine(Application.UserAppDataPath, "feedback.txt");
-		File.AppendAllText(path, report + Environment.NewLine);
+		File.AppendAllText(path, report + System.Environment.NewLine);
 	}
 }

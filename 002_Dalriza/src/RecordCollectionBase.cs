@@ -117,7 +117,7 @@ public abstract class RecordCollectionBase : CachedRecordCollection
 	{
 		if (selectCriteria == null || !selectCriteria.MatchAll)
 			return;
-		foreach (RecordSelectFilter filter in selectCriteria.Filters)
+		foreach (Dalriza.Record.RecordSelectFilter filter in selectCriteria.Filters)
 		{
 			if (filter.Operator == RecordFilterOperator.Equal)
 				record[filter.FieldName] = clear ? DBNull.Value : filter.Value;

@@ -78,7 +78,7 @@ public partial class RecordGrid:
         IRecordPrioritizer iph=GetRecordPrioritizer(fromRecord);
         if(iph==null)return null;
         if(!iph.AreRelated(fromRecord, toNewRecord))return null;
-        CompositeAction iqe=new CompositeAction (StringDecoder.a ("\n(35(3.3 ;.354"));
+        CompositeAction iqe=new CompositeAction (StringDecoder.DecodeString ("\n(35(3.3 ;.354"));
         // Records-loaded is raised before the insert and row-activated in the finally, so
         // listeners always see the pair, even when InsertBefore throws.
         RaiseRecordsLoaded (EventArgs.Empty);
@@ -94,7 +94,7 @@ public partial class RecordGrid:
         IRecordPrioritizer iqh=GetRecordPrioritizer(fromRecord);
         if(iqh==null)return null;
         if(!iqh.AreRelated(fromRecord, toNewRecord))return null;
-        CompositeAction iri=new CompositeAction (StringDecoder.a ("\n(35(3.3 ;.354"));
+        CompositeAction iri=new CompositeAction (StringDecoder.DecodeString ("\n(35(3.3 ;.354"));
         RaiseRecordsLoaded (EventArgs.Empty);
         try{toNewRecord.InsertAfter(fromRecord, iri);}
         finally{RaiseRowActivated(EventArgs.Empty);}
@@ -614,7 +614,7 @@ public partial class RecordGrid:
     if(column.ValueList==null)
     {
       // A null key is treated as empty, so the list name is only the fixed suffix.
-      string vlKey = (column.Key ?? String.Empty)+StringDecoder.a ("\u000C\u0016");
+      string vlKey = (column.Key ?? String.Empty)+StringDecoder.DecodeString ("\u000C\u0016");
       list = GetOrCreateValueList(vlKey, base.DisplayLayout);
       // Newly created lists sort ascending.
       list.SortStyle=ValueListSortStyle.Ascending;

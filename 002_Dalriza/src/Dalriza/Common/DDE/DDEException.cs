@@ -108,7 +108,7 @@ namespace Dalriza.Common.DDE
 			get
 			{	
 				string ddeMessage = string.Format("DDE exception. Application: [{0}] Topic: [{1}]", this.mApplication, this.mTopic);
-				return base.Message + Environment.NewLine + ddeMessage;
+				return base.Message + System.Environment.NewLine + ddeMessage;
 			}
 		}
 	}
