@@ -32,7 +32,7 @@ public partial class AppointmentDetailsPanel
 	// The project chosen, the projects offered, the length kept when the start moves, and
 	// whether the end is being set from the start.
 	private object projectId;
-	private DeletionCollection projectSelector;
+	private ProjectCollection2 projectSelector;
 	private TimeSpan appointmentDuration;
 	private bool updatingEndDate;
 

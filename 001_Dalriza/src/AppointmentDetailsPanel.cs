@@ -17,11 +17,11 @@ public partial class AppointmentDetailsPanel : AppointmentForm2.AppointmentFormA
 
 		if (base.GetRecordId().BreaksRecurrence)
 		{
-			recurrenceTextBox.Text = BenefitRecord.LoadString(StringDecoder.DecodeString(""), "Recurrence not current");
+			recurrenceTextBox.Text = TextFormatter.Format(StringDecoder.DecodeString(""), "Recurrence not current");
 		}
 		else
 		{
-			recurrenceTextBox.Text = BenefitRecord.LoadString(StringDecoder.DecodeString(""), "None");
+			recurrenceTextBox.Text = TextFormatter.Format(StringDecoder.DecodeString(""), "None");
 		}
 	}
 
@@ -42,18 +42,18 @@ public partial class AppointmentDetailsPanel : AppointmentForm2.AppointmentFormA
 		labelCombo.Items.Clear();
 		labelCombo.AddLabel(StringDecoder.DecodeString("f\u001454?d"), System.Guid.Empty, System.Drawing.Color.White);
 		reminderCombo.SelectMatchingItem(15, 0);
-		StyledLabel[] labels = ((DataSetBase)((DetailRecordControl)this).GetMainDatabase()).MainDataSet.LabelTable.GetRecords(null);
+		System.Collections.ArrayList labels = ((DataSetBase)((DetailRecordControl)this).GetMainDatabase()).TableOf(DataSetBase.RecordType.LabelsTable).Select(null);
          
-		foreach (StyledLabel label in labels)
+		foreach (ColoredLabelRecord label in labels)
 		{
-			if (label.IsDetailsEnabled)
+			if (label.LabelIsHatch)
 			{
 				labelCombo.AddLabel(label.Name, label.LabelId,
-					label.ForeColor, label.BackColor, label.HatchStyle);
+					label.LabelForeColor, label.LabelBackColor, label.LabelHatchStyle);
 			}
 			else
 			{
-				labelCombo.AddLabel(label.Name, label.LabelId, label.ForeColor);
+				labelCombo.AddLabel(label.Name, label.LabelId, label.LabelForeColor);
 			}
 		}
 	}
@@ -116,7 +116,7 @@ public partial class AppointmentDetailsPanel : AppointmentForm2.AppointmentFormA
 		priorityTextBox.Text = evEvent.PriorityText;
 
 		projectId = evEvent.ProjectId;
-		Project3 project = ((DataSetBase)((DetailRecordControl)this).GetMainDatabase()).MainDataSet.ProjectTable.GetRecord(projectId);
+		Project3 project = (Project3)((DataSetBase)((DetailRecordControl)this).GetMainDatabase()).ProjectTable[projectId];
 		if (project != null)
 		{
 			projectTextBox.Text = project.Name;
@@ -389,7 +389,7 @@ public partial class AppointmentDetailsPanel : AppointmentForm2.AppointmentFormA
 	{
 		if (projectSelector == null)
 		{
-			projectSelector = new DeletionCollection(((DetailRecordControl)this).GetMainDatabase(), null);
+			projectSelector = new ProjectCollection2(((DetailRecordControl)this).GetMainDatabase(), null);
 			projectSelector.AddSort(StringDecoder.DecodeString("\u0014;7?"), true);
 			projectSelector.Refresh();
 		}

@@ -97,6 +97,20 @@ public class AppointmentForm2 : DependentInformationForm
 		session.IsDetailsEnabled();
 	}
 
+	private int loadDataDepth;
+
+	/// <summary>Marks the start of a change the form's own code makes (the details panel keeping its time boxes in step); calls nest.</summary>
+	public void BeginLoadData()
+	{
+		loadDataDepth++;
+	}
+
+	public void EndLoadData()
+	{
+		if (loadDataDepth > 0)
+			loadDataDepth--;
+	}
+
 	protected override void Dispose(bool disposing)
 	{
 		if(disposing)

@@ -5,6 +5,19 @@ using System;
 // column).
 public partial class Benefit
 {
+	// The constructors the leaf BenefitRecord calls.
+	protected Benefit()
+	{
+	}
+
+	protected Benefit(System.Data.DataRow row) : base(row)
+	{
+	}
+
+	protected Benefit(System.Data.DataRowView row) : base(row)
+	{
+	}
+
 	[FieldMapping("BenefitId")]
 	public virtual Guid BenefitId
 	{

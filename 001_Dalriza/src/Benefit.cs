@@ -35,26 +35,26 @@ public partial class Benefit:
 	/* ----------------------------- Returns a row in this table ----------------------------- */
 	public static BenefitRecord FindBenefit(DataSetBase database, Guid rowId)
 	{
-		return database.GetBranolioTables().GetBenefitTable().FindById(rowId);
+		return (BenefitRecord)database.TableOf(DataSetBase.RecordType.GoalBenefitsTable)[rowId];
 	}
 
 	public static BenefitRecord[] FindBenefits(DataSetBase database, eflib.Record.RecordSelectCriteria criteria)
 	{
-		return database.GetBranolioTables().GetBenefitTable().FindRows(criteria);
+		return (BenefitRecord[])database.TableOf(DataSetBase.RecordType.GoalBenefitsTable).Select(criteria).ToArray(typeof(BenefitRecord));
 	}
 
 	public override PropertyInfo GetProperty(string propertyName)
 	{
 		PlannerDatabase database = this.Database;
 
-		return database.GetBranolioTables().GetBenefitTable().GetProperty(propertyName);
+		return database.TableOf(DataSetBase.RecordType.GoalBenefitsTable).GetPropertyInfo(propertyName);
 	}
 
 	public override PropertyInfo[] GetProperties(params string[] propertyNames)
 	{
 		PlannerDatabase database = this.Database;
 
-		return database.GetBranolioTables().GetBenefitTable().GetProperties(propertyNames);
+		return database.TableOf(DataSetBase.RecordType.GoalBenefitsTable).GetPropertyInfo(propertyNames);
 	}
 
 	/* ----------------------------- Common ----------------------------- */
@@ -100,7 +100,7 @@ public partial class Benefit:
 		if (ds!=null) {
 			PlannerDatabase database = (PlannerDatabase)ds.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if (database!=null) 
-				SetDatabaseTable(database.GetBranolioTables().GetBenefitTable());
+				SetDatabaseTable(database.TableOf(DataSetBase.RecordType.GoalBenefitsTable));
 		}
 	}
 
@@ -201,7 +201,7 @@ public partial class Benefit:
 			}
 			PlannerDatabase database = Database;
 			if (database!=null) {
-				masterGoal = database.GetBranolioTables().GetGoalTable().FindById(key);
+				masterGoal = (ProjectGoal)database.TableOf(DataSetBase.RecordType.GoalsTable)[key];
 				masterGoalKey = key;
 			}
 			return masterGoal;
@@ -223,7 +223,7 @@ public partial class Benefit:
 			}
 			PlannerDatabase database = Database;
 			if (database!=null) {
-				masterParentBenefit = database.GetBranolioTables().GetBenefitTable().FindById(key);
+				masterParentBenefit = (BenefitRecord)database.TableOf(DataSetBase.RecordType.GoalBenefitsTable)[key];
 				masterParentBenefitKey = key;
 			}
 			return masterParentBenefit;
@@ -244,8 +244,8 @@ public partial class Benefit:
 	}
 
 	[PropertyMapping("Title")]
-	public virtual BenefitNameLevelItem NameLevelExpansionCombo {
-		get { return new BenefitNameLevelItem(this); }
+	public virtual BenefitRecord.BenefitExpansionCombo NameLevelExpansionCombo {
+		get { return new BenefitRecord.BenefitExpansionCombo((BenefitRecord)this); }
 		set {
 			if (value!=null) {
 				Title = value.Name;
@@ -266,8 +266,8 @@ public partial class Benefit:
 		return 48;
 	}
 
-	public virtual ActionRecordCollection Collection {
-		get { return (ActionRecordCollection)this.ParentCollection; }
+	public virtual Achieve.ActionRecordCollection Collection {
+		get { return (Achieve.ActionRecordCollection)this.ParentCollection; }
 		set { this.ParentCollection = value; }
 	}
 
@@ -281,7 +281,7 @@ public partial class Benefit:
 
 	/* ----------------------------- Nested types ----------------------------- */
 	public class BenefitState:
-		TimeChartMainForm
+		ParentStateBase
 	{
 		private Guid goalId;
 
@@ -293,13 +293,13 @@ public partial class Benefit:
 
 		public virtual void SaveState(Benefit benefit)
 		{
-			base.SetParentValue(benefit.ParentBenefitId);
+			base.BaseParentState = benefit.ParentBenefitId;
 			goalId = benefit.GoalId;
 		}
 
 		public virtual void RestoreState(Benefit benefit)
 		{
-			benefit.ParentBenefitId = (Guid)base.GetParentValue();
+			benefit.ParentBenefitId = (Guid)base.BaseParentState;
 			benefit.GoalId = goalId;
 		}
 	}
@@ -308,7 +308,7 @@ public partial class Benefit:
 	/// A prioritization strategy for benefits.
 	/// </summary>
 	protected class BenefitPrioritizer:
-		TimeChartAppointment
+		RecordPrioritizerBase
 	{
 		public BenefitPrioritizer()
 		{
@@ -319,7 +319,7 @@ public partial class Benefit:
 	/// The child benefits of a benefit.
 	/// </summary>
 	public partial class BenefitChildren:
-		RecordEditorForm
+		RecordCollectionBase
 	{
 		private PlannerDatabase database;
 		private Benefit owner;
@@ -338,20 +338,20 @@ public partial class Benefit:
 			eflib.Record.RecordSelectCriteria combinedCriteria = new eflib.Record.RecordSelectCriteria(true);
 			combinedCriteria.AddCriteria(criteria);
 			combinedCriteria.AddCriteria(ownerCriteria);
-			return database.GetBranolioTables().GetBenefitTable().FindRows(combinedCriteria);
+			return (BenefitRecord[])database.TableOf(DataSetBase.RecordType.GoalBenefitsTable).Select(combinedCriteria).ToArray(typeof(BenefitRecord));
 		}
 
 		public void RemoveBenefitChild(BenefitRecord child)
 		{
 			CheckCache();
-			int index = IndexOfBenefitChild(child);
+			int index = IndexOf(child);
 			if (index>=0)
 				RemoveAt(index);
 		}
 
 		public bool ContainsBenefitChild(BenefitRecord child)
 		{
-			return IndexOfBenefitChild(child)>=0;
+			return IndexOf(child)>=0;
 		}
 
 		public void AddBenefitChild(BenefitRecord child)

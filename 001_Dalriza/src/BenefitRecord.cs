@@ -7,7 +7,7 @@ using Dalriza.Record;
 
 public partial class BenefitRecord
    { public BenefitRecord( DataSetBase S )
-     { S.a().a().a( this );
+     { S.TableOf(DataSetBase.RecordType.GoalBenefitsTable).InitializeRecord( this );
        if( !RecordBase.IsSet( BenefitId ) )
          BenefitId = Guid.NewGuid();
      }
@@ -17,7 +17,7 @@ public partial class BenefitRecord
          if( Db == null )
            throw new ArgumentException( StringDecoder.DecodeString(@"") );
 
-         ((DataSetBase)Db).a().a().a( T, this );
+         ((DataSetBase)Db).TableOf(DataSetBase.RecordType.GoalBenefitsTable).DuplicateRecord( T, this );
 
          if( !RecordBase.IsSet( BenefitId ) )
             BenefitId = Guid.NewGuid();
@@ -79,12 +79,12 @@ public partial class BenefitRecord
      
      public static new BenefitView FindBenefitById( DataSetBase S, Guid Key )
      {
-        return S.a().a().a( (object)Key );
+        return (BenefitView)S.TableOf(DataSetBase.RecordType.GoalBenefitsTable)[ (object)Key ];
      }
 
      public static new System.Collections.ArrayList FindBenefits( DataSetBase S, RecordSelectCriteria Criteria )
      {
-        return S.a().a().a( Criteria );
+        return S.TableOf(DataSetBase.RecordType.GoalBenefitsTable).Select( Criteria );
      }
 
     public static new object GetBenefitDataValue( DataRow T )
@@ -119,10 +119,10 @@ public partial class BenefitRecord
           RecordSelectCriteria Criteria = new RecordSelectCriteria( true );
           Criteria.AddFilter( StringDecoder.DecodeString("\n;(?4.\u0018?4?<3.\u0013>"), RecordFilterOperator.Equal, this.RecordId );
 
-          foreach( BenefitView C in ((DataSetBase)Db).a().a().a( Criteria ) )
-          {  BenefitView To2 = (BenefitView)base.a( C, StringDecoder.DecodeString("\n;(?4.\u0018?4?<3.\u0013>"), H);
+          foreach( BenefitView C in ((DataSetBase)Db).TableOf(DataSetBase.RecordType.GoalBenefitsTable).Select( Criteria ) )
+          {  BenefitView To2 = (BenefitView)base.CopyDeep( C, StringDecoder.DecodeString("\n;(?4.\u0018?4?<3.\u0013>"), H);
              if( To2 != null )
-                To2.MasterParentBenefit = To;
+                To2.ParentBenefitId = To.BenefitId;
           }
        }
      }
@@ -130,11 +130,11 @@ public partial class BenefitRecord
      protected override void DeepSearchHelper( ISearchCriteria m, string Caption, object FirstLoad, object PreviousLoad )
      {    
        PlannerDatabase Db = this.Database;
-       if( Db != null && m.ContinueSearch && Db.IsNotTopSearchableTable( ((DataSetBase)Db).a().a() ) )
+       if( Db != null && m.ContinueSearch && Db.IsNotTopSearchableTable( ((DataSetBase)Db).TableOf(DataSetBase.RecordType.GoalBenefitsTable) ) )
        {
           RecordSelectCriteria Criteria = new RecordSelectCriteria( true );
           Criteria.AddFilter( StringDecoder.DecodeString("\n;(?4.\u0018?4?<3.\u0013>"), RecordFilterOperator.Equal, this.RecordId );
-          ((DataSetBase)Db).a().a().Search( Criteria, m, Caption, this, FirstLoad, PreviousLoad );
+          ((DataSetBase)Db).TableOf(DataSetBase.RecordType.GoalBenefitsTable).Search( Criteria, m, Caption, this, FirstLoad, PreviousLoad );
        }
      }
 
@@ -192,7 +192,7 @@ public partial class BenefitRecord
        if( S != null)
        { PlannerDatabase E = (PlannerDatabase)S.ExtendedProperties[ StringDecoder.DecodeString("\u001E;.;8;)?") ];
          if( E != null)
-            this.SetDatabaseTable( ((DataSetBase)E).a().a() );
+            this.SetDatabaseTable( ((DataSetBase)E).TableOf(DataSetBase.RecordType.GoalBenefitsTable) );
        }
      }
 
@@ -230,7 +230,7 @@ public partial class BenefitRecord
 
             DataSetBase D = this.Database;
             if( T == null && D != null )
-               T = D.a().a().a( this.ParentId );
+               T = (RecordBase)D.TableOf(DataSetBase.RecordType.GoalBenefitsTable)[ this.ParentId ];
          }
          return (BenefitView) T; 
        }
@@ -259,7 +259,7 @@ public partial class BenefitRecord
          }
          PlannerDatabase D = this.Database;
          if( D != null )
-         {  cachedMasterGoal = ((DataSetBase)D).a().a().a( N );
+         {  cachedMasterGoal = (ProjectGoal)((DataSetBase)D).TableOf(DataSetBase.RecordType.GoalsTable)[ N ];
             cachedMasterGoalKey = N;
          }   
          return cachedMasterGoal;
@@ -278,7 +278,7 @@ public partial class BenefitRecord
          }
          PlannerDatabase D = this.Database;
          if( D != null)
-         {  cachedMasterParentBenefit = ((DataSetBase)D).a().a().a( N );
+         {  cachedMasterParentBenefit = (BenefitView)((DataSetBase)D).TableOf(DataSetBase.RecordType.GoalBenefitsTable)[ N ];
             cachedMasterParentBenefitKey = N;
          }
          return cachedMasterParentBenefit;
@@ -375,12 +375,12 @@ public partial class BenefitRecord
        }
 
        public virtual void SaveState( BenefitRecord P )
-       {  base.a( P.ParentBenefitId );
+       {  base.BaseParentState = P.ParentBenefitId;
           savedGoalId = P.GoalId;
        }
 
        public virtual void RestoreState( BenefitRecord P )
-       {  P.ParentBenefitId = (System.Guid)base.a();
+       {  P.ParentBenefitId = (System.Guid)base.BaseParentState;
           P.GoalId = savedGoalId;
        }
     }

@@ -27,7 +27,7 @@ public class DetailForm : RecordInformationForm {
 
    public DetailForm(RecordInformationForm masterForm, ViewContext context, PlannerDatabase database, object key, bool readOnly) : base(masterForm, context, database, readOnly) {
       InitializeComponent();
-      RegisterMainRecordTable(database.HasParentRoot().a(), key);
+      RegisterMainRecordTable(database.TableOf(DataSetBase.RecordType.GoalTeamTable), key);
       RequiresDatabaseClone = false;
    	CommonInitialization();
    }

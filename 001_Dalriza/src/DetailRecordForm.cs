@@ -28,6 +28,16 @@ public class DetailRecordForm : RecordInformationForm
 		CommonInitialization();
 	}
 
+	/// <summary>Marks the data the form edits as changed (or unchanged).</summary>
+	public void SetDirty(bool dirty)
+	{
+		DataSetBase data = (DataSetBase)GetClonedDatabase();
+		if (dirty)
+			data.SetDirty();
+		else
+			data.ClearDirty();
+	}
+
 	protected override void InitializeFormControls()
 	{
 		AddStandardMenus(true, -1, true, true, false, true);

@@ -209,17 +209,17 @@ public partial class ProjectGridView : ChildView
 
     protected override void InitializeGridIconImages(NoteItemView recordGrid)
     {
-        Appointment requestor = this.ViewContainer as Appointment;
+        MainForm2 requestor = this.GetParentView() as MainForm2;
         if (requestor == null)
         {
             return;
         }
-        recordGrid.SetCustomIcon(ProjectRecord.ATTACHMENT_ICON, requestor.GetGridCellNotificationImage(GridCellNotificationImages.Attachment));
-        recordGrid.SetCustomIcon(ProjectRecord.RECURRANCE_ICON, requestor.GetGridCellNotificationImage(GridCellNotificationImages.Recurrence));
-        recordGrid.SetCustomIcon(ProjectRecord.NOTE_ICON, requestor.GetGridCellNotificationImage(GridCellNotificationImages.Notes));
-        recordGrid.SetCustomIcon(ProjectRecord.GOAL_ICON, requestor.GetGridCellNotificationImage(GridCellNotificationImages.Goal));
-        recordGrid.SetCustomIcon(ProjectRecord.DREAM_ICON, requestor.GetGridCellNotificationImage(GridCellNotificationImages.Dream));
-        recordGrid.SetCustomIcon(ProjectRecord.EMAIL_ICON, requestor.GetGridCellNotificationImage(GridCellNotificationImages.Email));
+        recordGrid.SetCustomIcon(Project3.attachmentIconId, requestor.GetGridCellImage(GridCellNotificationImages.Attachment));
+        recordGrid.SetCustomIcon(Project3.recurrenceIconId, requestor.GetGridCellImage(GridCellNotificationImages.Recurrence));
+        recordGrid.SetCustomIcon(Project3.notesIconId, requestor.GetGridCellImage(GridCellNotificationImages.Notes));
+        recordGrid.SetCustomIcon(Project3.goalIconId, requestor.GetGridCellImage(GridCellNotificationImages.Goal));
+        recordGrid.SetCustomIcon(Project3.dreamIconId, requestor.GetGridCellImage(GridCellNotificationImages.Dream));
+        recordGrid.SetCustomIcon(Project3.deferredIconId, requestor.GetGridCellImage(GridCellNotificationImages.Email));
     }
 
 
@@ -238,7 +238,7 @@ public partial class ProjectGridView : ChildView
         {
             if (rowIsPriority)
             {
-                priority = project.GetOutlinePriority(false, false);
+                priority = project.GetEffectivePriority(false, false);
             }
             else
             {

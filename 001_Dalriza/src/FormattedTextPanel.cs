@@ -42,9 +42,9 @@ public partial class FormattedTextPanel : Forms2.DisposableBase
         // 
         _instructionsLabel.Anchor = ( (System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right) ) );
         _instructionsLabel.Location = new System.Drawing.Point( 8, 8 );
-        _instructionsLabel.Name = StringLookup.GetString( 0 );
+        _instructionsLabel.Name = StringUtil.GetString( 0 );
         _instructionsLabel.Size = new System.Drawing.Size( 766, 472 );
-        StatusBarHelper.SetStatusBarText( _instructionsLabel, StringLookup.GetString( 4 ) );
+        StatusBarHelper.SetStatusBarText( _instructionsLabel, StringUtil.GetString( 4 ) );
         _instructionsLabel.TabIndex = 0;
         _instructionsLabel.TabStop = true;
         _instructionsLabel.Value =
@@ -58,7 +58,7 @@ public partial class FormattedTextPanel : Forms2.DisposableBase
         Location = new System.Drawing.Point( 8, 8 );
         Name = StringDecoder.DecodeString( "\u001D\t\0\u0005\t;,?\u001E;.;\n;=?" );
         Size = new System.Drawing.Size( 776, 480 );
-        StatusBarHelper.SetStatusBarText( this, StringLookup.GetString( 4 ) );
+        StatusBarHelper.SetStatusBarText( this, StringUtil.GetString( 4 ) );
         ResumeLayout( false );
     }
 
@@ -73,4 +73,5 @@ public partial class FormattedTextPanel : Forms2.DisposableBase
     #endregion
 
 	private UltraFormattedLinkLabel _instructionsLabel;
+	private Image _backgroundImage;
 }

@@ -272,7 +272,7 @@ public partial class NoteEditorView : ChildView
 				noteText.ResetContents();
 				noteText.Selection.Text  = String.Empty;
 				noteText.Selection.FontName  = StringDecoder.DecodeString("\u001B(3;6");
-				noteText.Selection.FontSize = DialogService.ColorLookup.a(9.0f);
+				noteText.Selection.FontSize = DialogService.ColorLookup.ConvertFrom(9.0f);
 			}
 			noteText.ClearUndo();
 			
@@ -283,7 +283,7 @@ public partial class NoteEditorView : ChildView
 				{
 					try
 					{
-						noteText.a(note.Notes);
+						noteText.SetNotes(note.Notes);
 					}
 					catch
 					{

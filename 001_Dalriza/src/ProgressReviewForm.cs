@@ -91,7 +91,7 @@ public partial class ProgressReviewForm : Form {
         continue;
 
       schedule = goal.ProgressReviewSchedule; 
-      if (schedule == GoalReviewSchedule.NoEvaluation)
+      if (schedule == GoalReviewSchedule.None)
         continue;
       if (!this.showAll && (schedule != GoalReviewSchedule.Daily))
         continue;
@@ -570,14 +570,14 @@ public partial class ProgressReviewForm : Form {
 
 	private void settingsButton_Click(object sender, EventArgs e) {
 		using (WeekStartDialog dlg = new WeekStartDialog(this.context)) {
-			SyncItemRecord.a(dlg, null);
+			SyncItemRecord.ShowDialog(dlg, null);
 			}
 		}	
 
 	private void changeDateButton_Click(object sender, EventArgs e) {
     using (WishesQuaternaryForm dlg = new WishesQuaternaryForm()) {
       dlg.a(this.reviewDate);
-      if ((SyncItemRecord.a(dlg, null) == DialogResult.OK) && (this.reviewDate != dlg.a())) {
+      if ((SyncItemRecord.ShowDialog(dlg, null) == DialogResult.OK) && (this.reviewDate != dlg.a())) {
         this.SetDate(dlg.a());
         bool startAll = (dlg.a().DayOfWeek == context.a().a().a());
 

@@ -7,6 +7,29 @@ using Dalriza.Achieve.PTA;
 // move of a recurring project's occurrence to a new deadline.
 public partial class ProjectRecord
 {
+	/// <summary>True when a new deadline is passed on to the scheduled tasks (the option to reschedule dates).</summary>
+	public bool RecomputeChildDeadlines
+	{
+		get
+		{
+			PlannerDatabase database = this.Database;
+			ViewContext sb = database != null ? database.ViewContext : null;
+			return sb != null && sb.PerformDateSchedulingOnReschedule;
+		}
+	}
+
+	/// <summary>The date the record was completed on (not valid while it is open).</summary>
+	public DateTime GetCompletedOn()
+	{
+		return CompletedDate;
+	}
+
+	/// <summary>Completes the record on the given date; the record's CompletedDate setter brings the status along.</summary>
+	public void SetCompleteWithSynchronize(DateTime date)
+	{
+		CompletedDate = date;
+	}
+
 	/// <summary>The date of the occurrence of its recurrence this project stands for.</summary>
 	[FieldMapping("RecurrenceInstance")]
 	public virtual DateTime RecurrenceInstance
@@ -38,6 +61,13 @@ public partial class ProjectRecord
 		get { object o = this["LeadTime"]; return o is int ? (int)o : -1; }
 		set { this["LeadTime"] = value; }
 	}
+
+	/// <summary>The lead time as text for the outline grid; empty when none is set.</summary>
+	public virtual string LeadTimeText
+	{
+		get { return LeadTime > -1 ? LeadTime.ToString() : string.Empty; }
+		set { LeadTime = value == null || value.Trim().Length == 0 ? -1 : int.Parse(value.Trim()); }
+	}
 }
 
 public partial class Project3
@@ -51,16 +81,6 @@ public partial class Project3
 	public bool IsDelegated
 	{
 		get { return Status == ProjectStatus.Delegated; }
-	}
-
-	/// <summary>True when a new deadline is passed on to the scheduled tasks (the option to reschedule dates).</summary>
-	protected bool RecomputeChildDeadlines
-	{
-		get
-		{
-			ViewContext sb = Scoreboard;
-			return sb != null && sb.PerformDateSchedulingOnReschedule;
-		}
 	}
 
 	/// <summary>
@@ -140,5 +160,17 @@ public partial class Project3
 			SetStartedStatus();
 
 		PerformConsistencyCheck();
+	}
+
+	/// <summary>Lets the user edit the project's recurrence in the recurrence dialog and stores the result (none when removed).</summary>
+	public void SetRecurrence(ViewContext context)
+	{
+		RecurrenceRule rule = Recurrence ?? new RecurrenceRule(DateTime.Today);
+		using (ReminderDialog dialog = new ReminderDialog(rule))
+		{
+			dialog.ShowEditors(true);
+			if (DialogHelper.ShowDialog(dialog, null) == System.Windows.Forms.DialogResult.OK)
+				BinRecurrenceData = dialog.IsNew() ? null : rule.ToBinary();
+		}
 	}
 }

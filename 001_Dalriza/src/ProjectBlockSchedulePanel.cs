@@ -164,8 +164,8 @@ public partial class ProjectBlockSchedulePanel : AppointmentCalendarForm
 			if(pass.GetDefaultIntervalSize() != null)
 				intervalSizePicker.SelectMatchingItem(pass.GetDefaultIntervalSize().GetValue(), intervalSizePicker.HasSelectedItem() ? intervalSizePicker.GetSelectedIndex() : 3);
 		
-			projectNameTextBox.Text = pass.GetName();
-			projectDescTextBox.Text = pass.GetDescription();
+			projectNameTextBox.Text = pass.GetProjectName();
+			projectDescTextBox.Text = pass.Description;
 			timeRemainingTextBox.Text = pass.TimeRemainingText;
 
 			if(pass.HasUnscheduledTime)
@@ -259,7 +259,7 @@ public partial class ProjectBlockSchedulePanel : AppointmentCalendarForm
 		Guid tmpTag = commitment.SaveToDatabase();
 
 		// Attach PTC tag to appointment	
-		appt.GetAppointment().ProjectId = commitment.GetProjectId();
+		appt.GetAppointment().ProjectId = commitment.ProjectId;
 		appt.GetAppointment().IsMVP = commitment.IsMVP;
 		appt.GetAppointment().PTCTag = tmpTag;
 		appt.GetAppointment().IsPrivate = commitment.GetIsPrivate();

@@ -11,7 +11,7 @@ public partial class RecordEntry : RecordBase {
 	/// </summary>
 	/// <param name="database"></param>
 	public RecordEntry(DataSetBase database) : base() {
-		database.GetTables().GetRecordEntryTable().AddRecord(this);
+		database.TableOf(DataSetBase.RecordType.RecordViewCategoryCustomizationsTable).InitializeRecord(this);
 		if (!RecordBase.IsValidId(EntryId)) {
 			
 			EntryId = Guid.NewGuid();
@@ -27,7 +27,7 @@ public partial class RecordEntry : RecordBase {
 	public RecordEntry(RecordEntry sourceRecord) : base() {
 		PlannerDatabase database = sourceRecord.Database;
 		if (database != null) {
-			database.GetTables().GetRecordEntryTable().CopyRecord(sourceRecord, this);
+			database.TableOf(DataSetBase.RecordType.RecordViewCategoryCustomizationsTable).DuplicateRecord(sourceRecord, this);
 			if (!RecordBase.IsValidId(EntryId)) {
 				
 				EntryId = Guid.NewGuid();
@@ -58,7 +58,7 @@ public partial class RecordEntry : RecordBase {
 	/// </summary>
 	/// <returns></returns>
 	public override RecordBase CopyShallow() {
-		RecordEntryItem newRecord = new RecordEntryItem((RecordEntryItem) this);
+		RecordEntry newRecord = new RecordEntry((RecordEntry) this);
 		return newRecord;
 	}
 	
@@ -73,15 +73,15 @@ public partial class RecordEntry : RecordBase {
 			copiedObjects = new Hashtable();
 		}
 		RecordBase newRecord  = this.CopyShallow();
-		this.CopyRelatedRecords((RecordEntryItem) newRecord, copiedObjects);
+		this.CopyRelatedRecords((RecordEntry) newRecord, copiedObjects);
 		return newRecord;
 	}
 
-	public static RecordEntryItem LoadById(DataSetBase database, Guid recordId) {
-		return (RecordEntryItem) database.GetTables().GetRecordEntryTable().FindRecord(recordId);
+	public static RecordEntry LoadById(DataSetBase database, Guid recordId) {
+		return (RecordEntry) database.TableOf(DataSetBase.RecordType.RecordViewCategoryCustomizationsTable)[recordId];
 	}
 	public static ArrayList SelectRecords(DataSetBase database, RecordSelectCriteria selectCriteria) {
-		return database.GetTables().GetRecordEntryTable().SelectRecords(selectCriteria);
+		return database.TableOf(DataSetBase.RecordType.RecordViewCategoryCustomizationsTable).SelectBase(selectCriteria);
 	}
 
 	public static object ReadNullableValue(DataRow dataRow) {
@@ -107,7 +107,7 @@ public partial class RecordEntry : RecordBase {
 		base.PerformMergeConsistencyCheck();
 	}
 
-	private void CopyRelatedRecords(RecordEntryItem newRecord, Hashtable copiedRelationships) {
+	private void CopyRelatedRecords(RecordEntry newRecord, Hashtable copiedRelationships) {
 	}
 
 	protected override void InitializeDatabaseTable() {
@@ -115,7 +115,7 @@ public partial class RecordEntry : RecordBase {
 		if (dataSet != null) {
 			PlannerDatabase database = (PlannerDatabase) dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if (database != null) {
-				SetDatabaseTable(database.GetTables().GetRecordEntryTable());
+				SetDatabaseTable(database.TableOf(DataSetBase.RecordType.RecordViewCategoryCustomizationsTable));
 			}
 		}
 	}

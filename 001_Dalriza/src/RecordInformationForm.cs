@@ -150,6 +150,28 @@ public class RecordInformationForm : InformationDialog
 		record = null;
 	}
 
+	private ArrayList recordTables = new ArrayList();
+
+	/// <summary>Registers a table of the form's data whose records the form edits.</summary>
+	protected void RegisterRecordTable(RecordTable table)
+	{
+		if (table != null && !recordTables.Contains(table))
+			recordTables.Add(table);
+	}
+
+	private bool saveOnClose = true;
+
+	/// <summary>Whether closing the form saves it (on by default).</summary>
+	public void SetSaveOnClose(bool value)
+	{
+		saveOnClose = value;
+	}
+
+	protected bool SaveOnClose
+	{
+		get { return saveOnClose; }
+	}
+
 	#endregion
 
 	#region Tabs

@@ -53,6 +53,25 @@ public class RecurrenceRule
 		}
 	}
 
+	/// <summary>Writes the rule in the binary form CreateInstance reads.</summary>
+	public byte[] ToBinary()
+	{
+		using (MemoryStream stream = new MemoryStream())
+		using (BinaryWriter writer = new BinaryWriter(stream))
+		{
+			writer.Write(rangeStart.Ticks);
+			writer.Write((int)pattern);
+			writer.Write(period);
+			writer.Write(data1);
+			writer.Write(data2);
+			writer.Write((int)rangeType);
+			writer.Write(rangePeriod);
+			writer.Write(rangeEnd.Ticks);
+			writer.Flush();
+			return stream.ToArray();
+		}
+	}
+
 	public RecurrencePattern RecurrencePattern
 	{
 		get { return pattern; }

@@ -17,7 +17,7 @@ public partial class StepRecord
     private object cachedParentStepId;
     private ProjectRecord cachedProject;
     private object cachedProjectId;
-    private ChildStepCollection childStepsCollection;
+    private StepChildCollection childStepsCollection;
 
     /// <summary>
     //  Creates a new database step which is related to a particular database
@@ -28,7 +28,7 @@ public partial class StepRecord
         cachedParentStep = null;
         cachedProject = null;
 
-        database.Model.CreateRecord(this);
+        database.TableOf(DataSetBase.RecordType.GoalStepsTable).InitializeRecord(this);
 
 
         if (!RecordBase.IsGuidValue(this.StepId))
@@ -52,7 +52,7 @@ public partial class StepRecord
         if (database != null)
         {
             //Register ourselves with the model to cause the creation event to fire.
-            database.Model.CreateRecord(step, this);
+            database.TableOf(DataSetBase.RecordType.GoalStepsTable).DuplicateRecord(step, this);
 
             if (!RecordBase.IsGuidValue(this.StepId))
             {
@@ -150,12 +150,12 @@ public partial class StepRecord
     /// </summary>
     public static GoalStep FindStepById(DataSetBase database, Guid id)
     {
-        return (database.RecordContainer.StepTable.GetNamedElement(id));
+        return ((GoalStep)database.TableOf(DataSetBase.RecordType.GoalStepsTable)[id]);
     }
 
     public static ArrayList FindStepsByCriteria(DataSetBase database, RecordSelectCriteria selectCriteria)
     {
-        return (database.RecordContainer.StepTable.SelectBase(selectCriteria));
+        return (database.TableOf(DataSetBase.RecordType.GoalStepsTable).Select(selectCriteria));
     }
 
     public static object GetColumnValue(DataRow datarow)
@@ -212,9 +212,9 @@ public partial class StepRecord
             RecordSelectCriteria databaseStepSelectStatement = new RecordSelectCriteria(true);
             databaseStepSelectStatement.AddFilter(PARENT_STEP_ID_COLUMN, RecordFilterOperator.Equal, this.RecordId);
 
-            foreach (GoalStep origStep in database.RecordContainer.StepTable.SelectBase(databaseStepSelectStatement))
+            foreach (GoalStep origStep in database.TableOf(DataSetBase.RecordType.GoalStepsTable).Select(databaseStepSelectStatement))
             {
-                GoalStep duplicateStep = (GoalStep)(this.UpdateChildCollectionWithNewDeepCopy(origStep, PARENT_STEP_ID_COLUMN, allWorkingCopies));
+                GoalStep duplicateStep = (GoalStep)(this.CopyDeep(origStep, PARENT_STEP_ID_COLUMN, allWorkingCopies));
                 if (duplicateStep != null)
                 {
                     duplicateStep.ParentGoalStep = copyOfThis;
@@ -233,11 +233,11 @@ public partial class StepRecord
 
         if (database != null)
         {
-            if ((searchInstance.ContinueSearch) && (database.IsNotTopSearchableTable(database.RecordContainer.StepTable)))
+            if ((searchInstance.ContinueSearch) && (database.IsNotTopSearchableTable(database.TableOf(DataSetBase.RecordType.GoalStepsTable))))
             {
                 RecordSelectCriteria databaseStepSelectStatement = new RecordSelectCriteria(true);
                 databaseStepSelectStatement.AddFilter(PARENT_STEP_ID_COLUMN, RecordFilterOperator.Equal, this.RecordId);
-                database.RecordContainer.StepTable.Search(databaseStepSelectStatement, searchInstance, childRelationshipDescription, this, navigationItem, queryValueProvider);
+                database.TableOf(DataSetBase.RecordType.GoalStepsTable).Search(databaseStepSelectStatement, searchInstance, childRelationshipDescription, this, navigationItem, queryValueProvider);
             }
         }
     }
@@ -306,7 +306,7 @@ public partial class StepRecord
             PlannerDatabase database = (PlannerDatabase)dataSet.ExtendedProperties[DATABASE_PROPERTY_KEY];
             if (database != null)
             {
-                this.SetDatabaseTable(database.RecordContainer.StepTable);
+                this.SetDatabaseTable(database.TableOf(DataSetBase.RecordType.GoalStepsTable));
             }
         }
     }
@@ -359,12 +359,12 @@ public partial class StepRecord
             {
                 if (this.Collection != null)
                 {
-                    parent = ((RecordCollection2)this.Collection).GetParentRecord(this);
+                    parent = (RecordBase)this.Collection.GetParentRecord(this);
                 }
                 DataSetBase database = this.Database;
                 if ((parent == null) && (database != null))
                 {
-                    parent = database.RecordContainer.StepTable.GetNamedElement(this.ParentId);
+                    parent = (RecordBase)database.TableOf(DataSetBase.RecordType.GoalStepsTable)[this.ParentId];
                 }
             }
             return ((GoalStep)parent);
@@ -408,7 +408,7 @@ public partial class StepRecord
             PlannerDatabase database = this.Database;
             if (database != null)
             {
-                this.cachedGoal = database.RecordContainer.GoalTable.GetNamedElement(goalId);
+                this.cachedGoal = (ProjectGoal)database.TableOf(DataSetBase.RecordType.GoalsTable)[goalId];
                 this.cachedGoalId = goalId;
             }
             return (this.cachedGoal);
@@ -432,7 +432,7 @@ public partial class StepRecord
             PlannerDatabase database = this.Database;
             if (database != null)
             {
-                this.cachedParentStep = database.RecordContainer.StepTable.GetNamedElement(parentStepId);
+                this.cachedParentStep = (GoalStep)database.TableOf(DataSetBase.RecordType.GoalStepsTable)[parentStepId];
                 this.cachedParentStepId = parentStepId;
             }
             return (this.cachedParentStep);
@@ -456,14 +456,14 @@ public partial class StepRecord
             PlannerDatabase database = this.Database;
             if (database != null)
             {
-                this.cachedProject = database.RecordContainer.ProjectTable.GetNamedElement(projectId);
+                this.cachedProject = (ProjectRecord)database.TableOf(DataSetBase.RecordType.ProjectsTable)[projectId];
                 this.cachedProjectId = projectId;
             }
             return (this.cachedProject);
         }
     }
 
-    public virtual ChildStepCollection ChildSteps
+    public virtual StepChildCollection ChildSteps
     {
         get
         {
@@ -475,9 +475,9 @@ public partial class StepRecord
         }
     }
 
-    protected virtual ChildStepCollection CreateChildStepsCollection()
+    protected virtual StepChildCollection CreateChildStepsCollection()
     {
-        return (new ChildStepCollection(this));
+        return (new StepChildCollection(this));
     }
 
     #endregion
@@ -485,11 +485,11 @@ public partial class StepRecord
     #region Record properties
 
     [PropertyMapping("Title")]
-    public virtual StepNameExpansion NameLevelExpansionCombo
+    public virtual StepNameCombo NameLevelExpansionCombo
     {
         get
         {
-            return (new StepNameExpansion(this));
+            return (new StepNameCombo(this));
         }
         set
         {
@@ -647,5 +647,19 @@ public class StepList : RecordCollectionBase
     public StepList(PlannerDatabase database, RecordSelectCriteria selectCriteria)
         : base(database, selectCriteria)
     {
+    }
+
+    /// <summary>The record's parent when it is among the collection's own records, otherwise null.</summary>
+    public RecordBase GetParentRecord(GridRecord record)
+    {
+        object parentId = record.ParentId;
+        if (parentId == null)
+            return null;
+        foreach (GridRecord candidate in GetCachedRecords())
+        {
+            if (parentId.Equals(candidate.RecordId))
+                return candidate as RecordBase;
+        }
+        return null;
     }
 }

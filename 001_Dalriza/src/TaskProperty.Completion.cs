@@ -328,6 +328,6 @@ public class DetailTabJ : RecordDetailForm2.DetailFormHost
 
 	private void	button1_Click(object sender, EventArgs e)
 	{
-		if(this.GetCurrentRecord()!=null)	this.GetCurrentRecord().SetCompleteWithSynchronize(base.GetParentForm().TabLastModified());
+		if(this.GetCurrentRecord()!=null)	this.GetCurrentRecord().SetCompleteWithSynchronize(base.GetParentForm().TabLastModified);
 	}
 }

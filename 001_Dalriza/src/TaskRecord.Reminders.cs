@@ -138,4 +138,16 @@ public partial class TaskRecord
 			return newDeadline.Date + options.TaskReminderTime.TimeOfDay;
 		return newDeadline;
 	}
+
+	/// <summary>Lets the user edit the task's recurrence in the recurrence dialog and stores the result (none when removed).</summary>
+	public void SetTaskRecurrence(ViewContext context)
+	{
+		RecurrenceRule rule = RecurrenceRule.CreateInstance(BinRecurrenceData) ?? new RecurrenceRule(DateTime.Today);
+		using (ReminderDialog dialog = new ReminderDialog(rule))
+		{
+			dialog.ShowEditors(true);
+			if (DialogHelper.ShowDialog(dialog, null) == System.Windows.Forms.DialogResult.OK)
+				BinRecurrenceData = dialog.IsNew() ? null : rule.ToBinary();
+		}
+	}
 }

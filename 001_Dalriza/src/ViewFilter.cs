@@ -6,7 +6,7 @@ using Dalriza.Record;
 
 public partial class ViewFilter : RecordBase {
 
-	private ViewCustomization recordView = null;
+	private RecordView recordView = null;
 	private object recordViewKey;
 
 	/// <summary>
@@ -14,7 +14,7 @@ public partial class ViewFilter : RecordBase {
 	/// </summary>
 	/// <param name="database"></param>
 	public ViewFilter(DataSetBase database) : base() {
-		database.GetTables().GetViewFilterTable().AddRecord(this);
+		database.TableOf(DataSetBase.RecordType.RecordViewFilterCustomizationsTable).InitializeRecord(this);
 		if (!RecordBase.IsValidId(FilterId)) {
 			
 			FilterId = Guid.NewGuid();
@@ -30,7 +30,7 @@ public partial class ViewFilter : RecordBase {
 	public ViewFilter(ViewFilter sourceRecord) : base() {
 		PlannerDatabase database = sourceRecord.Database;
 		if (database != null) {
-			database.GetTables().GetViewFilterTable().CopyRecord(sourceRecord, this);
+			database.TableOf(DataSetBase.RecordType.RecordViewFilterCustomizationsTable).DuplicateRecord(sourceRecord, this);
 			if (!RecordBase.IsValidId(FilterId)) {
 				
 				FilterId = Guid.NewGuid();
@@ -81,10 +81,10 @@ public partial class ViewFilter : RecordBase {
 	}
 
 	public static ViewFilter LoadById(DataSetBase database, Guid recordId) {
-		return (ViewFilter) database.GetTables().GetViewFilterTable().FindRecord(recordId);
+		return (ViewFilter) database.TableOf(DataSetBase.RecordType.RecordViewFilterCustomizationsTable)[recordId];
 	}
 	public static ArrayList SelectRecords(DataSetBase database, RecordSelectCriteria selectCriteria) {
-		return database.GetTables().GetViewFilterTable().SelectRecords(selectCriteria);
+		return database.TableOf(DataSetBase.RecordType.RecordViewFilterCustomizationsTable).SelectBase(selectCriteria);
 	}
 
 	public static object ReadNullableValue(DataRow dataRow) {
@@ -111,7 +111,7 @@ public partial class ViewFilter : RecordBase {
 		if (dataSet != null) {
 			PlannerDatabase database = (PlannerDatabase) dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 			if (database != null) {
-				SetDatabaseTable(database.GetTables().GetViewFilterTable());
+				SetDatabaseTable(database.TableOf(DataSetBase.RecordType.RecordViewFilterCustomizationsTable));
 			}
 		}
 	}
@@ -132,11 +132,11 @@ public partial class ViewFilter : RecordBase {
 			return (int) LogicalOperator;
 		}
 		set {
-			LogicalOperator = (RecordGridFilters.RGFilterLogicalOperator) value;
+			LogicalOperator = (Dalriza.Record.RecordGridFilters.RGFilterLogicalOperator) value;
 		}
 	}
 
-	public virtual ViewCustomization RecordView {
+	public virtual RecordView RecordView {
 		get {
 			object key = RecordViewId;
 			if (recordView != null) {
@@ -148,7 +148,7 @@ public partial class ViewFilter : RecordBase {
 			}
 			PlannerDatabase database = Database;
 			if (database != null) {
-				recordView = database.GetTables().GetViewCustomizationTable().FindRecord(key);
+				recordView = (RecordView) database.TableOf(DataSetBase.RecordType.RecordViewCustomizationsTable)[key];
 				recordViewKey = key;
 			}
 			return recordView;

@@ -8,14 +8,6 @@ using System.Windows.Forms;
 /// </summary>
 public partial class WizardForm2
 {
-    private bool saveOnClose = true;
-
-    /// <summary>Whether closing the form saves it (on by default; the daily wizard turns it off).</summary>
-    public void SetSaveOnClose(bool value)
-    {
-        saveOnClose = value;
-    }
-
     /// <summary>The page of the selected tab (the registered page that sits on it).</summary>
     protected DetailInformationFormBase ActiveFormPage
     {
@@ -101,7 +93,7 @@ public partial class WizardForm2
         DialogResult answer = VerifyClose();
         if (answer == DialogResult.Cancel)
             e.Cancel = true;
-        else if (answer == DialogResult.Yes && saveOnClose && !Save())
+        else if (answer == DialogResult.Yes && SaveOnClose && !Save())
             e.Cancel = true;
     }
 }

@@ -178,6 +178,11 @@ public partial class RewardListView
 
 public partial class Step
 {
+	// For the leaf StepRecord's constructors, which register the record themselves.
+	protected Step()
+	{
+	}
+
 	public Step(PlannerDatabase database)
 	{
 		database.TableOf(DataSetBase.RecordType.GoalStepsTable).InitializeRecord(this);

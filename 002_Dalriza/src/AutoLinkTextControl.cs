@@ -704,6 +704,23 @@ public class AutoLinkTextControl : TextControl
 		get { return pendingText != null; }
 	}
 
+	/// <summary>
+	/// Empties the control: its text, its links and any text waiting to be loaded.
+	/// </summary>
+	public void ResetContents()
+	{
+		pendingText = null;
+		Clear();
+	}
+
+	/// <summary>
+	/// Shows the notes of a record (as saved by the control).
+	/// </summary>
+	public void SetNotes( string notes )
+	{
+		DocumentText = notes;
+	}
+
 	private void OnLoadTimerTick( object sender, EventArgs e )
 	{
 		try

@@ -27,5 +27,29 @@ namespace Infragistics.Win.Misc
 
     public class UltraLabel : Label
     {
+        private Infragistics.Win.Appearance appearance;
+
+        /// <summary>The label's appearance: its colours and font are applied to the label when set.</summary>
+        public Infragistics.Win.Appearance Appearance
+        {
+            get { return appearance; }
+            set
+            {
+                appearance = value;
+                if (value == null)
+                    return;
+                if (!value.ForeColor.IsEmpty)
+                    ForeColor = value.ForeColor;
+                if (!value.BackColor.IsEmpty)
+                    BackColor = value.BackColor;
+            }
+        }
+
+        /// <summary>Whether long text wraps onto further lines; otherwise it stays on one line.</summary>
+        public bool WrapText
+        {
+            get { return !AutoEllipsis; }
+            set { AutoEllipsis = !value; }
+        }
     }
 }

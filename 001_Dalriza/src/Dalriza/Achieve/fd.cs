@@ -303,7 +303,7 @@ public partial class AppearanceStyles
 		return Path.Combine(Path.Combine(Application.StartupPath, StringDecoder.DecodeString("\u0008?*5(.\u000E?7*6;.?)")), fileName);
 	}
 
-	public static void PopulateResourceCombo(WishesFormBase combo, PlannerDatabase database, object parentId, object selectedId)
+	public static void PopulateResourceCombo(UltraComboEditor combo, PlannerDatabase database, object parentId, object selectedId)
 	{
 		// With a parent id, only that pool's resources are listed. Without one, every resource is
 		// listed.
@@ -312,7 +312,7 @@ public partial class AppearanceStyles
 			// flag records whether the selected id has been seen in the list. With nothing
 			// selected it starts true, so nothing is appended later.
 			bool flag = !RecordBase.HasValue(selectedId);
-			ResourceRecord2 pool = ((DataSetBase)database).HasParentRoot().GetResourceStore().FindResourcePool(parentId);
+			ResourceRecord2 pool = (ResourceRecord2) ((DataSetBase)database).TableOf(DataSetBase.RecordType.ResourcePoolsTable)[parentId];
 			if (pool != null)
 			{
 				foreach (Resource2 resource in pool.Resources)
@@ -331,14 +331,14 @@ public partial class AppearanceStyles
 				// The selected resource is not in the pool, so it is looked up in the whole store
 				// and appended with a marker suffix. This lets the current value still be shown
 				// and selected. If it is not found at all, nothing is added.
-				Resource2 selectedResource = ((DataSetBase)database).HasParentRoot().GetResourceStore().FindResource(selectedId);
+				Resource2 selectedResource = (Resource2) ((DataSetBase)database).TableOf(DataSetBase.RecordType.WorkResourcesTable)[selectedId];
 				if(selectedResource != null)
 					((UltraComboEditor)combo).Items.Add(selectedId, selectedResource.ResourceName + StringDecoder.DecodeString("p"));
 			}
 		}
 		else
 		{
-			foreach (Resource2 resource2 in ((DataSetBase)database).HasParentRoot().GetResourceStore().SelectResources(null))
+			foreach (Resource2 resource2 in ((DataSetBase)database).TableOf(DataSetBase.RecordType.WorkResourcesTable).GetAllTableRecords())
 			{
 				((UltraComboEditor)combo).Items.Add(resource2.ResourceId, resource2.ResourceName);
 			}
