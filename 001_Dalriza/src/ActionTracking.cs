@@ -102,6 +102,12 @@ public class ActionTrackingBase : TextBox, System.ComponentModel.ISupportInitial
 		set { SetScrollBars(value); }
 	}
 
+	public ScrollBars ShowScrollbars
+	{
+		get { return ScrollBars; }
+		set { SetScrollBars(value); }
+	}
+
 	/// <summary>Shows the scroll bars; a multi-line editor for any but None.</summary>
 	public void SetScrollBars(ScrollBars value)
 	{

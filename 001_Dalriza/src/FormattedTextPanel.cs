@@ -67,7 +67,7 @@ public partial class FormattedTextPanel : Forms2.DisposableBase
 
     private void _instructionsLabel_LinkClicked( object sender, Infragistics.Win.FormattedLinkLabel.LinkClickedEventArgs e )
     {
-        MainForm.Document.ExecuteDefaultAction();
+        WizardForm.TechSupportButton_Click();
     }
 
     #endregion

@@ -20,8 +20,8 @@ public partial class ProjectMigrator
 		// imported.
 		halProjectIDList = new Hashtable();
 
-		ArrayList arrListGoals = db.RecordManager.Goals.ExecuteReader(null);
-		ArrayList arrListDreams = db.RecordManager.Dreams.ExecuteReader(null);
+		ArrayList arrListGoals = db.TableOf(DataSetBase.RecordType.GoalsTable).Select(null);
+		ArrayList arrListDreams = db.TableOf(DataSetBase.RecordType.DreamsTable).Select(null);
 		// Goals are imported before dreams. Dreams and goals are still needed while both imports
 		// run, so every delete below comes after them.
 		ImportSteps(db, arrListGoals);
@@ -96,7 +96,7 @@ public partial class ProjectMigrator
 	
 		loaProject = new Project3(db);
 		loaProject.DontAssignToUnfiledObjectsView = false; 
-		CellColorApplier.AssignNewRecordToView(db.HasParentRoot(), loaProject, true);
+		CellColorApplier.AssignNewRecordToView(db.HasParentRoot, loaProject, true);
 	
 		loaProject.Dream = dream;
 		loaProject.ParentProject = parentProject;
@@ -107,7 +107,7 @@ public partial class ProjectMigrator
 		RecordSelectCriteria selectCriteriaGoals = new RecordSelectCriteria(true);
 		selectCriteriaGoals.AddFilter(StringDecoder.DecodeString("\n;(?4.\u001E(?;7\u0013>"), RecordFilterOperator.Equal, dream.DreamId);
 
-		ArrayList arrListGoals = db.RecordManager.Dreams.ExecuteReader(selectCriteriaGoals);
+		ArrayList arrListGoals = db.TableOf(DataSetBase.RecordType.DreamsTable).Select(selectCriteriaGoals);
 
 		if (arrListGoals != null)
 		{
@@ -120,7 +120,7 @@ public partial class ProjectMigrator
 		RecordSelectCriteria selectCriteriaSteps = new RecordSelectCriteria(true);
 		selectCriteriaSteps.AddFilter(StringDecoder.DecodeString("\u001E(?;7\u0013>"), RecordFilterOperator.Equal, dream.DreamId);
 
-		ArrayList arrListSteps = db.RecordManager.Goals.ExecuteReader(selectCriteriaSteps);
+		ArrayList arrListSteps = db.TableOf(DataSetBase.RecordType.GoalsTable).Select(selectCriteriaSteps);
 
 		if (arrListSteps != null)
 		{
@@ -138,7 +138,7 @@ public partial class ProjectMigrator
 
 	protected static void ImportStep(PlannerDatabase db, ProjectGoal goal, Project3 parentProject)
 	{
-		ArrayList arrListSteps = goal.Steps.GetRecords();
+		ArrayList arrListSteps = goal.Steps.ToArrayList();
 		// Every step in the tree takes its completed state from the project, so a completed
 		// project gives completed tasks at every depth.
 		bool lfbCompleted = parentProject.IsCompleted;
@@ -159,7 +159,7 @@ public partial class ProjectMigrator
 
 		if (parentProject != null)
 		{
-			loaProject = step.Project;
+			loaProject = (Project3) step.Project;
 
 			// With ReuseStepProjects false, an existing project on a step is ignored and the step
 			// always becomes a task.
@@ -197,7 +197,7 @@ public partial class ProjectMigrator
 		RecordSelectCriteria selectCriteriaDreamTeam = new RecordSelectCriteria(true);
 		selectCriteriaDreamTeam.AddFilter(StringDecoder.DecodeString("\u0015-4?(\u0013>"), RecordFilterOperator.Equal, dream.DreamId);
 
-		ArrayList arrListDreamTeam = db.RecordManager.MetricTasks.ExecuteReader(selectCriteriaDreamTeam);
+		ArrayList arrListDreamTeam = db.TableOf(DataSetBase.RecordType.MetricsTable).Select(selectCriteriaDreamTeam);
 
 		foreach (MetricTask metricTask in arrListDreamTeam)
 		{
@@ -212,7 +212,7 @@ public partial class ProjectMigrator
 		RecordSelectCriteria selectCriteriaGoalTeam = new RecordSelectCriteria(true);
 		selectCriteriaGoalTeam.AddFilter(StringDecoder.DecodeString("\u0015-4?(\u0013>"), RecordFilterOperator.Equal, goal.GoalId);
 
-		ArrayList arrListGoalTeam = db.RecordManager.MetricTasks.ExecuteReader(selectCriteriaGoalTeam);
+		ArrayList arrListGoalTeam = db.TableOf(DataSetBase.RecordType.MetricsTable).Select(selectCriteriaGoalTeam);
 
 		foreach (MetricTask metricTask in arrListGoalTeam)
 		{
@@ -225,7 +225,7 @@ public partial class ProjectMigrator
 		RecordSelectCriteria selectCriteriaDreamTeam = new RecordSelectCriteria(true);
 		selectCriteriaDreamTeam.AddFilter(StringDecoder.DecodeString("\u001E(?;7\u0013>"), RecordFilterOperator.Equal, dream.DreamId);
 
-		ArrayList arrListDreamTeam = db.RecordManager.RoleDetails.ExecuteReader(selectCriteriaDreamTeam);
+		ArrayList arrListDreamTeam = db.TableOf(DataSetBase.RecordType.DreamTeamTable).Select(selectCriteriaDreamTeam);
 
 		foreach (RoleDetail dreamTeam in arrListDreamTeam)
 		{
@@ -237,9 +237,9 @@ public partial class ProjectMigrator
 		}
 	}
 
-	protected static void ImportTeam(PlannerDatabase db, RoleDetail dreamTeam, Project3 loaProject, TeamRole2 parentProjectTeamRole)
+	protected static void ImportTeam(PlannerDatabase db, RoleDetail dreamTeam, Project3 loaProject, ProjectTeamRole parentProjectTeamRole)
 	{
-		TeamRole2 loProjectTeamRole = TeamRole2.ImportFrom(db, dreamTeam);
+		ProjectTeamRole loProjectTeamRole = ProjectTeamRole.ImportFrom(db, dreamTeam);
 
 		// Only a root role is linked to the project directly. A child role reaches the project
 		// through its parent role.
@@ -263,7 +263,7 @@ public partial class ProjectMigrator
 		RecordSelectCriteria selectCriteriaGoalTeam = new RecordSelectCriteria(true);
 		selectCriteriaGoalTeam.AddFilter(StringDecoder.DecodeString("\u001D5;6\u0013>"), RecordFilterOperator.Equal, goal.GoalId);
 
-		ArrayList arrListGoalTeam = db.RecordManager.GoalTeamRoles.ExecuteReader(selectCriteriaGoalTeam);
+		ArrayList arrListGoalTeam = db.TableOf(DataSetBase.RecordType.GoalTeamTable).Select(selectCriteriaGoalTeam);
 		
 		foreach (TeamRoleRecord goalTeam in arrListGoalTeam)
 		{
@@ -274,9 +274,9 @@ public partial class ProjectMigrator
 		}
 	}
 
-	protected static void ImportTeam(PlannerDatabase db, TeamRoleRecord goalTeam, Project3 loaProject, TeamRole2 parentProjectTeamRole)
+	protected static void ImportTeam(PlannerDatabase db, TeamRoleRecord goalTeam, Project3 loaProject, ProjectTeamRole parentProjectTeamRole)
 	{
-		TeamRole2 loProjectTeamRole = TeamRole2.ImportFrom(db, goalTeam);
+		ProjectTeamRole loProjectTeamRole = ProjectTeamRole.ImportFrom(db, goalTeam);
 
 		if (parentProjectTeamRole != null)
 		{

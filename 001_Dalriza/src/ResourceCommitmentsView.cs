@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
+using Dalriza;
 using Dalriza.Achieve.PTA;
 using Dalriza.Common;
 using Infragistics.Win.UltraWinGrid;
@@ -44,9 +45,9 @@ public class ResourceCommitmentsView : TimesheetForm.WeekPage
 			person.CollectResources(mResources);
 		}
 
-		if (((WizardForm.WizardPage)this).IsDetailsEnabled() == null)
+		if (((WizardForm.WizardPage)this).Questions == null)
 		{
-			this.ItemSource(new ReasonBase(mResources));
+			this.Questions = new CollectionDataSource(mResources);
 			CurrentItemNumber = 0;
 			return;
 		}
@@ -90,10 +91,10 @@ public class ResourceCommitmentsView : TimesheetForm.WeekPage
 			mDescriptionEditor.Text = resource.Description;
 
 			Duration availableEffort = resource.GetAvailableEffortForWeek(base.GetSchedule().GetCurrentWeek());
-			mAvailableTimeEditor.Text = availableEffort.Format(TimeDurationUnits.Hours, 2);
+			mAvailableTimeEditor.Text = availableEffort.ToString(TimeDurationUnits.Hours, 2);
 
 			ProjectCommitmentCollection commitments = base.GetSchedule().GetProjectTimeCommitments(resource);
-			mCommitmentsGrid.SetRecordCollection(commitments, true);
+			mCommitmentsGrid.SetRecordCollection(commitments);
 			mCommitmentsGrid.SetRecordView(mCommitmentsView);
 			commitments.AddCommittedChangedHandler(new EventHandler(this.UpdateTotals));
 			commitments.AddAvailableChangedHandler(new EventHandler(this.UpdateTotals));
@@ -109,7 +110,7 @@ public class ResourceCommitmentsView : TimesheetForm.WeekPage
 		mTotalCommittedEditor.Text = string.Empty;
 		mTimeLeftEditor.Text = string.Empty;
 		mPercentLeftEditor.Text = string.Empty;
-		mCommitmentsGrid.SetRecordCollection(mEmptyCommitments, true);
+		mCommitmentsGrid.SetRecordCollection(mEmptyCommitments);
 	}
 
 	protected override void Dispose(bool disposing)
@@ -128,9 +129,9 @@ public class ResourceCommitmentsView : TimesheetForm.WeekPage
 		if (grid == mCommitmentsGrid)
 		{
 			ProjectTimeCommitment commitment = row.GetRecord() as ProjectTimeCommitment;
-			if (commitment != null && commitment.GetProject() != null && row.GetUltraGridRow().Cells.Exists(StringDecoder.DecodeString("\t92?>/6?\t.;./)")))
+			if (commitment != null && commitment.Project != null && row.GetUltraGridRow().Cells.Exists(StringDecoder.DecodeString("\t92?>/6?\t.;./)")))
 			{
-				row.GetUltraGridRow().Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)")].Appearance.ForeColor = Project3.GetStatusColor(commitment.GetProject().GetStatus(), GetDocument());
+				row.GetUltraGridRow().Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)")].Appearance.ForeColor = Project3.GetScheduleColor(commitment.Project.ScheduleStatus, GetDocument());
 			}
 		}
 	}
@@ -139,7 +140,7 @@ public class ResourceCommitmentsView : TimesheetForm.WeekPage
 	{
 		get
 		{
-			return BenefitRecord.GetLocalizedString(StringDecoder.DecodeString("\r\n\0\u0005\u0008?)5/(9?\u0013.?7\u0014;7?"), StringDecoder.DecodeString("\u0008?)5/(9?"));
+			return TextFormatter.Format(StringDecoder.DecodeString("\r\n\0\u0005\u0008?)5/(9?\u0013.?7\u0014;7?"), StringDecoder.DecodeString("\u0008?)5/(9?"));
 		}
 	}
 
@@ -157,7 +158,7 @@ public class ResourceCommitmentsView : TimesheetForm.WeekPage
 		this.mAvailableTimeLabel = new System.Windows.Forms.Label();
 		this.mAvailableTimeEditor = new System.Windows.Forms.TextBox();
 		this.mDescriptionLabel = new System.Windows.Forms.Label();
-		this.mDescriptionEditor = new DreamImpact();
+		this.mDescriptionEditor = new ActionTrackingBase();
 		this.mCommitmentsGrid = new NoteItemView();
 		this.mTimeLeftLabel = new System.Windows.Forms.Label();
 		this.mPercentLeftLabel = new System.Windows.Forms.Label();
@@ -426,8 +427,8 @@ public class ResourceCommitmentsView : TimesheetForm.WeekPage
 		ProjectCommitmentCollection commitments = (ProjectCommitmentCollection)sender;
 		Duration committed = commitments.GetTotalCommitted();
 		Duration available = commitments.GetTotalAvailable();
-		mAvailableTimeEditor.Text = available.Format(TimeDurationUnits.Hours);
-		mTotalCommittedEditor.Text = committed.Format(TimeDurationUnits.Hours, 2);
+		mAvailableTimeEditor.Text = available.ToString(TimeDurationUnits.Hours);
+		mTotalCommittedEditor.Text = committed.ToString(TimeDurationUnits.Hours, 2);
 
 		Duration timeLeft = new Duration(available.GetValue() - committed.GetValue());
 		double percentLeft = 0d;
@@ -436,13 +437,13 @@ public class ResourceCommitmentsView : TimesheetForm.WeekPage
 			percentLeft = (double)timeLeft.GetValue() / (double)available.GetValue();
 		}
 
-		mTimeLeftEditor.Text = timeLeft.Format(TimeDurationUnits.Hours, 2);
+		mTimeLeftEditor.Text = timeLeft.ToString(TimeDurationUnits.Hours, 2);
 		if (timeLeft.GetValue() < 0)
 			mTimeLeftEditor.Appearance.ForeColor = Color.Red;
 		else
 			mTimeLeftEditor.Appearance.ForeColor = Color.Black;
 
-		string percentText = AssignmentCodes.FormatNumber(AssignmentCodes.ToPercentage(Math.Abs(percentLeft)), 1);
+		string percentText = AssignmentCodes.ToEffortString(BasisPointConverter.RatioToBasisPoints(Math.Abs(percentLeft)), 1);
 		if (percentLeft >= 0d)
 		{
 			mPercentLeftEditor.Text = percentText;
@@ -476,7 +477,7 @@ public class ResourceCommitmentsView : TimesheetForm.WeekPage
 	private System.Windows.Forms.Label mAvailableTimeLabel;
 	private System.Windows.Forms.TextBox mAvailableTimeEditor;
 	private System.Windows.Forms.Label mDescriptionLabel;
-	private DreamImpact mDescriptionEditor;
+	private ActionTrackingBase mDescriptionEditor;
 	private NoteItemView mCommitmentsGrid;
 	private System.Windows.Forms.Label mTimeLeftLabel;
 	private System.Windows.Forms.Label mPercentLeftLabel;

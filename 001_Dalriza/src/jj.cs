@@ -16,22 +16,22 @@ public partial class CategoryRecord : RecordBase
 
     public static CategoryRecord FindRecord(DataSetBase database, System.Guid categoryId)
     {
-        return database.a().a().a(categoryId);
+        return (CategoryRecord) database.TableOf(DataSetBase.RecordType.ProjectCategoriesTable)[categoryId];
     }
 
     public static CategoryRecord[] FindRecord(DataSetBase database, RecordSelectCriteria recordSelectCriteria)
     {
-        return database.a().a().a(recordSelectCriteria);
+        return (CategoryRecord[]) database.TableOf(DataSetBase.RecordType.ProjectCategoriesTable).Select(recordSelectCriteria).ToArray(typeof(CategoryRecord));
     }
 
     public override System.Reflection.PropertyInfo GetProperty(string serializationName)
     {
-        return ((DataSetBase)(Database)).a().a().a(serializationName);
+        return ((DataSetBase)(Database)).TableOf(DataSetBase.RecordType.ProjectCategoriesTable).GetPropertyInfo(serializationName);
     }
 
     public override System.Reflection.PropertyInfo[] GetProperties(params string[] serializationNames)
     {
-        return ((DataSetBase)(Database)).a().a().a(serializationNames);
+        return ((DataSetBase)(Database)).TableOf(DataSetBase.RecordType.ProjectCategoriesTable).GetPropertyInfo(serializationNames);
     }
 
     public static object GetColumnValue(System.Data.DataRow row)
@@ -68,7 +68,7 @@ public partial class CategoryRecord : RecordBase
             PlannerDatabase database = (PlannerDatabase)(dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")]);
             if (database != null)
             {
-                SetDatabaseTable(((DataSetBase)database).a().a());
+                SetDatabaseTable(((DataSetBase)database).TableOf(DataSetBase.RecordType.ProjectCategoriesTable));
             }
         }
     }
@@ -126,7 +126,7 @@ public partial class CategoryRecord : RecordBase
             PlannerDatabase Database = this.Database;
             if (Database != null)
             {
-                gwy = ((DataSetBase)Database).a().a().a(key);
+                gwy = (Project3) ((DataSetBase)Database).TableOf(DataSetBase.RecordType.ProjectsTable)[key];
                 gwz = key;
             }
             return gwy;
@@ -168,7 +168,7 @@ public partial class ProjectList : DataViewRecordList
     public ProjectList(PlannerDatabase database, RecordSelectCriteria recordSelectCriteria)
         : base()
     {
-        ((DataSetBase)database).a().a().a(this, recordSelectCriteria);
+        ((DataSetBase)database).TableOf(DataSetBase.RecordType.ProjectsTable).InitializeList(this, recordSelectCriteria);
         this.Initialize();
     }
 
@@ -347,7 +347,38 @@ public partial class ProjectList : DataViewRecordList
     {
         get
         {
-            return ((DataSetBase)(gxe)).a().a();
+            return ((DataSetBase)(gxe)).TableOf(DataSetBase.RecordType.ProjectsTable);
         }
     }
+}
+
+
+// Fields of the category record and the project list above, read there but declared nowhere
+// (key and project columns as ProjectCategory reads them; list defaults as the Default* properties keep them).
+public partial class CategoryRecord
+{
+	private Project3 gwy;
+	private object gwz;
+
+	public virtual Guid CategoryId
+	{
+		get { return RecordFieldValues.GetGuid(this[StringDecoder.DecodeString("\u0019;.?=5(#\u0013>")]); }
+		set { this[StringDecoder.DecodeString("\u0019;.?=5(#\u0013>")] = RecordFieldValues.SetGuid(value); }
+	}
+
+	public virtual Guid ProjectId
+	{
+		get { return RecordFieldValues.GetGuid(this[StringDecoder.DecodeString("\n(50?9.\u0013>")]); }
+		set { this[StringDecoder.DecodeString("\n(50?9.\u0013>")] = RecordFieldValues.SetGuid(value); }
+	}
+}
+
+public partial class ProjectList
+{
+	private PlannerDatabase gxe;
+	private object gxf;
+	private object b;
+	private object c;
+	private object d;
+	private object e;
 }
