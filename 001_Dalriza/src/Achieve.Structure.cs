@@ -1,3 +1,5 @@
+using Dalriza.Common.Layout;
+
 public partial class AppointmentForm {
     /// <summary>
     /// Initializes a new instance of the form.
@@ -30,34 +32,34 @@ public partial class AppointmentForm {
         RegisterRecordGrid(m_AppointmentsGrid);
         RegisterRecordGrid(m_ResultsGrid);
 
-        base.GetResultAreaManager().RegisterNonModifyControl(turtleIcon);
-        base.GetResultAreaManager().RegisterNonModifyControl(m_TitleLabel);
-        base.GetResultAreaManager().RegisterNonModifyControl(m_MissionStatementEditor);
+        base.GetRecordTypeCode().RegisterNonModifyControl(turtleIcon);
+        base.GetRecordTypeCode().RegisterNonModifyControl(m_TitleLabel);
+        base.GetRecordTypeCode().RegisterNonModifyControl(m_MissionStatementEditor);
     }
 
     #endregion
 
     protected override void LoadData(bool on) {
         base.LoadData(on);
-        base.GetResultAreaManager();
+        base.GetRecordTypeCode();
 
         switch (on) {
             case true: {
-                RegisterRecordTable((RecordTable) GetMainDatabase().GetTables().GetResultAreaTable());
+                RegisterRecordTable((RecordTable) GetMainDatabase().TableOf(DataSetBase.RecordType.ResultAreasTable));
 
-                m_Appointments = new AppointmentCollection(GetMainDatabase(), null);
+                m_Appointments = new ResultAreaCollection(GetMainDatabase(), null);
                 m_AppointmentsGrid.SetRecordCollection(m_Appointments);
                 m_AppointmentsGrid.SetRecordView(this.GetDocument().GetRecordView(210L));
 
-                m_Results = new DeletionCollection(GetMainDatabase(), null);
+                m_Results = new ProjectCollection2(GetMainDatabase(), null);
                 m_ResultsGrid.SetRecordCollection(m_Results);
                 m_ResultsGrid.SetRecordView(this.GetDocument().GetRecordView(7000L));
                 break;
             }
         }
 
-        if (((WizardForm.WizardPage) this).IsDetailsEnabled() == null) {
-            this.ItemSource(new ReasonBase(base.GetResultAreaManager().GetOwner()));
+        if (((WizardForm.WizardPage) this).Questions == null) {
+            this.Questions = new CollectionDataSource(m_Appointments);
             CurrentItemNumber = 0;
         } else {
             SelectedResultAreaChanged();
@@ -68,8 +70,8 @@ public partial class AppointmentForm {
         base.SaveData();
 
         if (m_SelectedArea != null) {
-            m_SelectedArea.MissionStatement = m_MissionStatementEditor.GetContent();
-            base.GetResultAreaManager().SetAreaActive(m_SelectedArea, m_ActiveCheckBox.Checked);
+            m_SelectedArea.MissionStatement = m_MissionStatementEditor.Text;
+            base.GetRecordTypeCode().SetFocusArea(m_SelectedArea, m_ActiveCheckBox.Checked);
         }
 
         m_AppointmentsGrid.UpdateData();
@@ -96,7 +98,7 @@ public partial class AppointmentForm {
         if (grid == m_ResultsGrid) {
             Project3 project = (Project3) row.GetListObject();
             if (project != null && row.GetGridRow().Cells.Exists(StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\"."))) {
-                row.GetGridRow().Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = Project3.GetStateColor(project.GetState(), this.GetDocument());
+                row.GetGridRow().Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = Project3.GetScheduleColor(project.ScheduleStatus, this.GetDocument());
             }
         }
     }
@@ -107,19 +109,19 @@ public partial class AppointmentForm {
     /// </summary>
     protected override string ToolbarItemName {
         get {
-            return this.GetDocument().GetName();
+            return this.GetDocument().GetPluralTerm();
         }
     }
 
     private void m_TextChangeComponent_TextChanged(object sender, System.EventArgs e) {
         if (m_SelectedArea != null) {
-            m_SelectedArea.MissionStatement = m_MissionStatementEditor.GetContent();
+            m_SelectedArea.MissionStatement = m_MissionStatementEditor.Text;
         }
     }
 
     private void m_CheckChangeComponent_CheckChanged(object sender, System.EventArgs e) {
         if (m_SelectedArea != null) {
-            base.GetResultAreaManager().SetAreaActive(m_SelectedArea, m_ActiveCheckBox.Checked);
+            base.GetRecordTypeCode().SetFocusArea(m_SelectedArea, m_ActiveCheckBox.Checked);
         }
     }
 
@@ -372,11 +374,11 @@ public partial class AppointmentRecord : RecordBase {
     }
 
     public static string ShowTimeAsToText(Dalriza.Achieve.DWP.ShowTimeAs value) {
-        return ResourceAvailability.GetEnumText(value);
+        return ResourceAvailability.ValueOf(value);
     }
 
     public static Dalriza.Achieve.DWP.ShowTimeAs ShowTimeAsFromText(string value) {
-        return (Dalriza.Achieve.DWP.ShowTimeAs) ResourceAvailability.ParseEnumText(typeof(Dalriza.Achieve.DWP.ShowTimeAs), value);
+        return (Dalriza.Achieve.DWP.ShowTimeAs) ResourceAvailability.Parse(typeof(Dalriza.Achieve.DWP.ShowTimeAs), value);
     }
 
     [FieldMapping("ShowTimeAsText")]
@@ -755,7 +757,7 @@ public partial class Appointment : AppointmentRecord {
         }
         Project3 project = MasterProject;
         if (project != null && project.HasLabel) {
-            return project.CreateLabelBrush();
+            return project.LabelDataRecord.CreateBrush();
         }
         return ((System.Drawing.Brush) System.Drawing.Brushes.White.Clone());
     }
@@ -941,7 +943,7 @@ public partial class Appointment : AppointmentRecord {
             return base.Keywords;
         }
         set {
-            base.Keywords = ResourceAssociation.ParseKeywords(value);
+            base.Keywords = KeywordFilter.Normalize(value);
         }
     }
 

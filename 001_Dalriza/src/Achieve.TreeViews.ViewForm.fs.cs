@@ -30,7 +30,7 @@ public partial class TimeChartInfoForm:ChildView {
 
 	private void InitializeComponent() {
 		this.iactivityCriteria=new System.Windows.Forms.Panel();
-		this.monthComboEditor=new MetricDetailForm();
+		this.monthComboEditor=new ChartSelectorCombo();
 		this.monthLabel=new System.Windows.Forms.Label();
 		this.forEveryDropDown=new NoteItemView();
 		((System.Windows.Forms.Control) (this.iactivityCriteria)).SuspendLayout();
@@ -69,11 +69,11 @@ public partial class TimeChartInfoForm:ChildView {
 		// 
 		// forEveryDropDown
 		// 
-		this.forEveryDropDown.SetParentDockWindow((string) null);
+		this.forEveryDropDown.SetLayoutKey((string) null);
 		this.forEveryDropDown.Location=new System.Drawing.Point(232,56);
 		this.forEveryDropDown.Name=StringDecoder.DecodeString("7\u000E37?\u00192;(.\u001D(3>");
-		this.forEveryDropDown.setSplitterDockWindow((string) null);
-		this.forEveryDropDown.Popup(true);
+		this.forEveryDropDown.SetCaption((string) null);
+		this.forEveryDropDown.SetShowGroupByBox(true);
 		this.forEveryDropDown.ShowRowNumbers=true;
 		this.forEveryDropDown.Size=new System.Drawing.Size(320,120);
 		this.forEveryDropDown.SupportsPrioritization=false;
@@ -83,10 +83,10 @@ public partial class TimeChartInfoForm:ChildView {
 		// 
 		base.Controls.Add(this.forEveryDropDown);
 		base.Controls.Add(this.iactivityCriteria);
-		this.ApplyToolbarsManager(true);
+		this.AllowColorInRowCellAppearance=true;
 		base.Name=StringDecoder.DecodeString("\u000E37?\u00192;(.\u000C3?-");
-		this.InitializeDialogBox(StringDecoder.DecodeString("\u000E37?\u00192;(.)"));
-		this.SetSettingsKey(StringDecoder.DecodeString("\u000E37?\u00192;(."));
+		this.SetListCaption(StringDecoder.DecodeString("\u000E37?\u00192;(.)"));
+		this.SetItemCaption(StringDecoder.DecodeString("\u000E37?\u00192;(."));
 		base.Size=new System.Drawing.Size(560,240);
 		((System.Windows.Forms.Control) (this.iactivityCriteria)).ResumeLayout(false);
 		((System.ComponentModel.ISupportInitialize) (this.monthComboEditor)).EndInit();

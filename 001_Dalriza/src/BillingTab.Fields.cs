@@ -16,4 +16,5 @@ public partial class BillingTab
 	private System.Windows.Forms.Label headerLabel;
 	private System.Windows.Forms.TextBox mileageBox;
 	private System.Windows.Forms.Label mileageLabel;
+	private RecordTextEditor notesEditor;
 }

@@ -92,6 +92,15 @@ public class ChartSelectorCombo : UltraComboEditor
 		AutoCompleteList = value;
 	}
 
+	/// <summary>How typed text matches the items it is completed from.</summary>
+	public Dalriza.Common.AutoCompleteMatching MatchStyle { get; set; }
+
+	/// <summary>The most items the list shows at once while suggesting.</summary>
+	public void SetMaxSuggestions(int count)
+	{
+		MaxDropDownItems = count;
+	}
+
 	private bool includeAllItem;
 
 	/// <summary>Adds (or removes) a first item with no value, which a filter box takes for "all".</summary>
@@ -116,6 +125,21 @@ public class ChartSelectorCombo : UltraComboEditor
 	public bool IsValueInList()
 	{
 		return SelectedItem is ValueListItem;
+	}
+
+	private bool limitToList;
+
+	/// <summary>Typed text must name an item: on leaving the box, text that names none is undone.</summary>
+	public void SetLimitToList(bool value)
+	{
+		limitToList = value;
+	}
+
+	protected override void OnValidating(System.ComponentModel.CancelEventArgs e)
+	{
+		if (limitToList && Text.Length > 0 && FindStringExact(Text) < 0)
+			Text = SelectedItem != null ? GetItemText(SelectedItem) : string.Empty;
+		base.OnValidating(e);
 	}
 
 	/// <summary>Typing completes from the items (AutoCompleteList).</summary>

@@ -22,7 +22,7 @@ public partial class ContactsTab : RecordEditorForm2.RecordFormBase
     base.SaveData();
     ((UltraGridBase)contactsGrid).UpdateData();
     ArrayList snapshot = ((RecordCollection2)contacts).Snapshot();
-    foreach (ContactSource contact in snapshot)
+    foreach (ProjectContact2 contact in snapshot)
     {
       contact.VerifyContact();
     }

@@ -487,6 +487,7 @@ public partial class PlannerDatabase : DataSetBase
 		RegisterRecordClass(RecordType.FormLayoutsTable, typeof(Layout));
 		RegisterRecordClass(RecordType.MasterKeywordsTable, typeof(Keyword));
 		RegisterRecordClass(RecordType.ProjectAttachmentsTable, typeof(Attachment2));
+		RegisterRecordClass(RecordType.TaskAttachmentsTable, typeof(WebLink));
 		RegisterRecordClass(RecordType.ProjectPrioritiesTable, typeof(Priority2));
 		RegisterRecordClass(RecordType.ProjectCategoriesTable, typeof(ProjectCategory));
 		RegisterRecordClass(RecordType.ProjectStrategiesTable, typeof(ProjectStrategy));

@@ -154,6 +154,12 @@ public class DetailInformationFormBase : UserControl, IDataEditor
 		updateDepth++;
 	}
 
+	/// <summary>Whether the tab is filling its controls from the data just now (between BeginDataUpdate and EndDataUpdate).</summary>
+	protected bool IsBindingData
+	{
+		get { return updateDepth > 0; }
+	}
+
 	public void EndDataUpdate()
 	{
 		if (updateDepth > 0)
@@ -266,6 +272,12 @@ public class DetailInformationFormBase : UserControl, IDataEditor
 /// <summary>A tab of a DependentInformationForm.</summary>
 public class DetailRecordControl : DetailInformationFormBase
 {
+	/// <summary>Whether the tab's details can be edited (the designer parts set it; false disables the tab).</summary>
+	public bool IsDetailsEnabled
+	{
+		get { return Enabled; }
+		set { Enabled = value; }
+	}
 }
 
 /// <summary>A tab of a RecordFormBase form.</summary>

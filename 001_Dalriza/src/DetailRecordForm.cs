@@ -5,7 +5,7 @@ using Infragistics.Win.UltraWinStatusBar;
 using Infragistics.Win.UltraWinToolbars;
 
 /// <summary>
-/// The information form of a metric (form id 250): the metric, its targets and tracked entries,
+/// The information form of a metric (form id 250): the metric with its targets and tracked entries,
 /// and its reminder, one page a tab.
 /// </summary>
 public class DetailRecordForm : RecordInformationForm
@@ -88,7 +88,7 @@ public class DetailRecordForm : RecordInformationForm
 		toolbarsManager = new UltraToolbarsManager(components);
 		statusBar = new UltraStatusBar();
 		tabStrip = new TabStrip();
-		pages = new DetailRecordTab[] { new MetricEditor(), new MetricDetailForm(), new ReminderEditor() };
+		pages = new DetailRecordTab[] { new MetricDetailForm(), new ReminderEditor() };
 		tabStrip.SuspendLayout();
 		SuspendLayout();
 		toolbarsManager.DockWithinContainer = this;

@@ -37,4 +37,11 @@ public static class EnumBinder
 			combo.Items.Add(value, description != null ? description.Description : name);
 		}
 	}
+
+	/// <summary>Adds an item for each record: the record's id as data, as text the value of its column.</summary>
+	public static void LoadEditor(UltraComboEditor combo, Array records, string textColumn)
+	{
+		foreach (RecordBase record in records)
+			combo.Items.Add(record.RecordId, Convert.ToString(record[textColumn]));
+	}
 }

@@ -13,6 +13,19 @@ public partial class ProjectGridView
 		get { return notificationGrid; }
 	}
 
+	private ResultAreaCollection resultAreaMasters;
+
+	/// <summary>The result areas the view's master list (its popup tree) offers.</summary>
+	private ResultAreaCollection m_customerReferenceRecordFilter
+	{
+		get
+		{
+			if (resultAreaMasters == null)
+				resultAreaMasters = new ResultAreaCollection(ClientApplication.Database, null);
+			return resultAreaMasters;
+		}
+	}
+
 	protected ViewContext ClientApplication
 	{
 		get { return GetViewContext(); }

@@ -25,4 +25,10 @@ public partial class GoalAction
 		get { return RecordFieldValues.GetGuid(this[StringDecoder.DecodeString("\n;(?4.\u001B9.354\u0013>")]); }
 		set { this[StringDecoder.DecodeString("\n;(?4.\u001B9.354\u0013>")] = RecordFieldValues.SetGuid(value); }
 	}
+
+	/// <summary>The priority as a label (range letter and rank), as the progress review lists the actions.</summary>
+	public virtual string PriorityText
+	{
+		get { return RecordBase.GetPriorityLabel(this.Priority, false); }
+	}
 }

@@ -235,6 +235,14 @@ public class GoalDetailsPage : GoalDetailForm.RecordPageBase
 		base.ResumeLayout(false);
 	}
 
+    // The steps view always holds the column of the step's project (the ProjectName field).
+    private void LoadProjectsField(object recordView) {
+        DropTarget view = recordView as DropTarget;
+        if (view != null && view.GetColumnInfo("ProjectName") == null) {
+            view.AddColumn(new ColumnInfo("ProjectName"));
+        }
+    }
+
     private void OnRecordViewChanged(object sender, LabelRecord e) {
         LoadProjectsField(recordGrid.RecordView);
         recordGrid.RefreshRecordView();

@@ -811,4 +811,57 @@ public static class ResultAreaNavigator
 		if (projectId != Guid.Empty)
 			AppearanceStyles.OpenOrActivateForm(context, 80, projectId, typeof(GoalDetailForm), false);
 	}
+
+	/// <summary>
+	/// Shows a result area's vision story: the image files named by the rows of the images table that
+	/// the result area owns, one after the other.
+	/// </summary>
+	public static void Navigate(RecordTable images, object resultAreaId)
+	{
+		string ownerColumn = StringDecoder.DecodeString("\u0015-4?(\u0013>");
+		using (Form viewer = new Form())
+		{
+			FlowLayoutPanel story = new FlowLayoutPanel();
+			story.Dock = DockStyle.Fill;
+			story.AutoScroll = true;
+			foreach (System.Data.DataRow row in images.Table.Rows)
+			{
+				if (row.RowState == System.Data.DataRowState.Deleted || !Equals(row[ownerColumn], resultAreaId))
+					continue;
+				foreach (object value in row.ItemArray)
+				{
+					string path = value as string;
+					if (String.IsNullOrEmpty(path) || !System.IO.File.Exists(path))
+						continue;
+					try
+					{
+						PictureBox picture = new PictureBox();
+						picture.Image = System.Drawing.Image.FromFile(path);
+						picture.SizeMode = PictureBoxSizeMode.Zoom;
+						picture.Size = new System.Drawing.Size(240, 180);
+						story.Controls.Add(picture);
+					}
+					catch (OutOfMemoryException)
+					{
+						// Not an image file.
+					}
+				}
+			}
+			viewer.Controls.Add(story);
+			viewer.ClientSize = new System.Drawing.Size(520, 400);
+			viewer.StartPosition = FormStartPosition.CenterParent;
+			DialogHelper.ShowDialog(viewer, null);
+			foreach (Control picture in story.Controls)
+				((PictureBox)picture).Image.Dispose();
+		}
+	}
+
+	private static readonly System.Collections.Hashtable lastResultAreas = new System.Collections.Hashtable();
+
+	/// <summary>Remembers, per data file, the result area the weekly planning wizard left last.</summary>
+	public static void SetLastResultArea(ViewContext context, object resultAreaId)
+	{
+		if (context != null)
+			lastResultAreas[context] = resultAreaId;
+	}
 }

@@ -7,11 +7,12 @@ using System.Data;
 /// </summary>
 public class GoalProgressEntry : RecordBase
 {
-	public const string EntryIdColumn = "ProgressEntryId";
-	public const string GoalIdColumn = "GoalId";
-	public const string DateColumn = "Date";
-	public const string ScoreColumn = "Score";
-	public const string TextColumn = "Text";
+	// The columns as the table builder names them.
+	public static readonly string EntryIdColumn = StringDecoder.DecodeString("\u001F4.(#\u0013>");
+	public static readonly string GoalIdColumn = StringDecoder.DecodeString("\u001D5;6\u0013>");
+	public static readonly string DateColumn = StringDecoder.DecodeString("\u001E;.?");
+	public static readonly string ScoreColumn = StringDecoder.DecodeString("\t95(?");
+	public static readonly string TextColumn = StringDecoder.DecodeString("\u000E?\".");
 
 	public GoalProgressEntry(PlannerDatabase database)
 	{
@@ -64,10 +65,10 @@ public class GoalProgressEntry : RecordBase
 		set { this[DateColumn] = value; }
 	}
 
-	/// <summary>The score given to the goal (0: none given).</summary>
+	/// <summary>The score given to the goal (0: none given); the column holds a byte.</summary>
 	public int Score
 	{
-		get { return this[ScoreColumn] is int ? (int)this[ScoreColumn] : 0; }
+		get { object o = this[ScoreColumn]; return o == null || o is DBNull ? 0 : Convert.ToInt32(o); }
 		set { this[ScoreColumn] = value; }
 	}
 

@@ -17,6 +17,11 @@ public partial class GoalProjectsPage : GoalDetailForm.RecordPageBase
         projectGrid.a(new RecordGridHandler(a));
     }
 
+    // A project row of the goal was committed: the grid shows its new values.
+    private void a(object sender, RecordBase record) {
+        projectGrid.Refresh();
+    }
+
     protected override void LoadData(bool firstLoad) {
         base.LoadData(firstLoad);
         if (firstLoad) {

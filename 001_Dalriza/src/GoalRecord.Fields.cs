@@ -152,4 +152,16 @@ public partial class GoalRecord
 		get { object o = this["ProgressReviewSchedule"]; return o is int ? (GoalReviewSchedule)(int)o : default(GoalReviewSchedule); }
 		set { this["ProgressReviewSchedule"] = (int)value; }
 	}
+
+	/// <summary>Whether the goal is on the scorecard (the goals table's scorecard column).</summary>
+	public virtual bool Scorecard
+	{
+		get { return RecordFieldValues.GetBool(this[StringDecoder.DecodeString("\t95(?9;(>")]); }
+	}
+
+	/// <summary>The priority as a label (range letter and rank), as the progress review shows it.</summary>
+	public virtual string PriorityText
+	{
+		get { return RecordBase.GetPriorityLabel(this.Priority, false); }
+	}
 }

@@ -41,8 +41,8 @@ public class IdealVisionControl: RecordDetailForm.RecordDetailPanel
 		{
 			RecordSelectCriteria criteria = new RecordSelectCriteria(true);
 			criteria.AddFilter(StringDecoder.DecodeString("\u0015-4?(\u0013>"), RecordFilterOperator.Equal, row.ResultAreaId);
-			((DataSetBase)GetClonedDatabase()).GetResultAreaVisionStory().GetTable().Fill(((DataSetBase)GetDocument().GetDatabase()).GetResultAreaVisionStory().GetTable(), criteria);
-			RegisterRecordTable(((DataSetBase)GetClonedDatabase()).GetResultAreaVisionStory().GetTable());
+			((DataSetBase)GetClonedDatabase()).TableOf(DataSetBase.RecordType.ImagesTable).CopyFrom(((DataSetBase)GetDocument().GetDatabase()).TableOf(DataSetBase.RecordType.ImagesTable), criteria);
+			RegisterRecordTable(((DataSetBase)GetClonedDatabase()).TableOf(DataSetBase.RecordType.ImagesTable));
 		}
 
 		outerExperienceEditor.Text = row.IdealVisionOuterExperience;
@@ -201,6 +201,6 @@ public class IdealVisionControl: RecordDetailForm.RecordDetailPanel
 
 	private void SeeOuterClicked(object sender, EventArgs e)
 	{
-		ResultAreaNavigator.Navigate(((DataSetBase)GetClonedDatabase()).GetResultAreaVisionStory().GetTable(), GetRecordInformationForm().ResultAreaId);
+		ResultAreaNavigator.Navigate(((DataSetBase)GetClonedDatabase()).TableOf(DataSetBase.RecordType.ImagesTable), GetRecordInformationForm().ResultAreaId);
 	}
 }

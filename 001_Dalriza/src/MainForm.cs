@@ -48,13 +48,13 @@ public class MainForm : DependentInformationForm
 	private UltraToolbarsDockArea BottomDockArea;
 	private UltraStatusBar statusBar;
 	private ActiproSoftware.UIStudio.TabStrip.TabStrip tabStrip;
-	private PhoneBase PrimaryTabPage;
-	private PhoneBase SecondaryTabPage;
-	private PhoneBase ThirdTabPage;
-	private PhoneBase FourthTabPage;
-	private PhoneBase FifthTabPage;
-	private PhoneBase SixthTabPage;
-	private PhoneBase SeventhTabPage;
+	private ActiproSoftware.UIStudio.TabStrip.TabStripPage PrimaryTabPage;
+	private ActiproSoftware.UIStudio.TabStrip.TabStripPage SecondaryTabPage;
+	private ActiproSoftware.UIStudio.TabStrip.TabStripPage ThirdTabPage;
+	private ActiproSoftware.UIStudio.TabStrip.TabStripPage FourthTabPage;
+	private ActiproSoftware.UIStudio.TabStrip.TabStripPage FifthTabPage;
+	private ActiproSoftware.UIStudio.TabStrip.TabStripPage SixthTabPage;
+	private ActiproSoftware.UIStudio.TabStrip.TabStripPage SeventhTabPage;
 	#endregion
 	#region Static Members
 	static MainForm ()
@@ -70,9 +70,9 @@ public class MainForm : DependentInformationForm
 		{
 		InitializeComponent ();
 		RecordSelectCriteria criteria = new RecordSelectCriteria (true);
-		criteria.Add (StringDecoder.DecodeString ("\u001E(?;7\u0013>"), StringDecoder.DecodeString ("g"), StartingRecord);
+		criteria.AddFilter (StringDecoder.DecodeString ("\u001E(?;7\u0013>"), StringDecoder.DecodeString ("g"), StartingRecord);
 		DetailRecordCriteria = criteria;
-		RegisterMainRecordTable (((DataSetBase) FormParent.Database).RecordTable.Table, StartingRecord);
+		RegisterMainRecordTable (((DataSetBase) FormParent.Database).TableOf (DataSetBase.RecordType.DreamsTable), StartingRecord);
 		RequiresDatabaseClone = true;
 		CommonInitialization ();
 		}
@@ -82,7 +82,7 @@ public class MainForm : DependentInformationForm
 	#region Command Routing
 	public override bool RouteCommand (CommandArgs Command, CommandHandleCode HandleCode, object Parameter)
 		{
-		bool Handled = Behavior.RouteCommand (this, Command, HandleCode, Parameter);
+		bool Handled = Behavior.Handle (this, Command, HandleCode, Parameter);
 		if (!Handled)
 			Handled = base.RouteCommand (Command, HandleCode, Parameter);
 		return Handled;
@@ -112,7 +112,7 @@ public class MainForm : DependentInformationForm
 	protected override void UpdateCaption ()
 		{
 		string OldCaption = CurrentCaption;
-		string NewCaption = string.Format ("{0} - {1}", PrimaryTab.GetMainForm, Document.DocumentName);
+		string NewCaption = string.Format ("{0} - {1}", GetRecord.Name, Document.DocumentName);
 		if (OldCaption != NewCaption)
 			this.Text = NewCaption;
 		base.UpdateCaption ();
@@ -133,7 +133,7 @@ public class MainForm : DependentInformationForm
 	#region Accessor Methods
 	public string ActiveTabName
 		{
-		get { return PrimaryTab.GetMainForm; }
+		get { return GetRecord.Name; }
 		}
 
 	protected override UltraToolbarsManager ToolbarsManager
@@ -195,13 +195,13 @@ public class MainForm : DependentInformationForm
         this.BottomDockArea = new UltraToolbarsDockArea ();
         this.statusBar = new UltraStatusBar ();
         this.tabStrip = new ActiproSoftware.UIStudio.TabStrip.TabStrip ();
-        this.PrimaryTabPage = new PhoneBase ();
-        this.SecondaryTabPage = new PhoneBase ();
-        this.ThirdTabPage = new PhoneBase ();
-        this.FourthTabPage = new PhoneBase ();
-        this.FifthTabPage = new PhoneBase ();
-        this.SixthTabPage = new PhoneBase ();
-        this.SeventhTabPage = new PhoneBase ();
+        this.PrimaryTabPage = new ActiproSoftware.UIStudio.TabStrip.TabStripPage ();
+        this.SecondaryTabPage = new ActiproSoftware.UIStudio.TabStrip.TabStripPage ();
+        this.ThirdTabPage = new ActiproSoftware.UIStudio.TabStrip.TabStripPage ();
+        this.FourthTabPage = new ActiproSoftware.UIStudio.TabStrip.TabStripPage ();
+        this.FifthTabPage = new ActiproSoftware.UIStudio.TabStrip.TabStripPage ();
+        this.SixthTabPage = new ActiproSoftware.UIStudio.TabStrip.TabStripPage ();
+        this.SeventhTabPage = new ActiproSoftware.UIStudio.TabStrip.TabStripPage ();
         ((System.ComponentModel.ISupportInitialize)(this.toolbarsManager)).BeginInit ();
         ((System.ComponentModel.ISupportInitialize)(this.tabStrip)).BeginInit ();
         this.tabStrip.SuspendLayout ();

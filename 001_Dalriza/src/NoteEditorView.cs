@@ -25,7 +25,7 @@ public partial class NoteEditorView : ChildView
 	private UltraCheckEditor horizontalCheck;
 	private UltraButton cmdChange;
 	private Label nlabel;
-	private MetricDetailForm notePosition;
+	private ChartSelectorCombo notePosition;
 	private Label npolabel;
 	private UltraButton cmdClear;
 	private NoteItemView grid;
@@ -36,7 +36,7 @@ public partial class NoteEditorView : ChildView
 	private Infragistics.Win.UltraWinDataSource.UltraDataSource ultraDataSource1;
 	private Infragistics.Win.UltraWinGrid.UltraDropDown noteTypeDropDown;
 
-	private NoteFilter currentFilter;
+	private NoteFilter currentFilter = new NoteFilter();
 	private NoteItem lastDocumentUpdated;
 	private double horizontalSplitterPosition;
 	private double verticalSplitterPosition;
@@ -165,15 +165,15 @@ public partial class NoteEditorView : ChildView
 
 		if (currentFilter.IsActive)
 		{
-			noteCollection.BaseSelectCriteria.q(StringDecoder.DecodeString("\u00145.?\u0013.?7\u001C36.?(\t?6?9.\u0019(3.?(3;"));
-			noteCollection.BaseSelectCriteria.j(currentFilter.CreateSelectCriteria());
+			noteCollection.BaseSelectCriteria.SelectCriteriaRemove(StringDecoder.DecodeString("\u00145.?\u0013.?7\u001C36.?(\t?6?9.\u0019(3.?(3;"));
+			noteCollection.BaseSelectCriteria.AddCriteria(currentFilter.CreateSelectCriteria());
 			noteCollection.Refresh();
 			filterCheck.Checked = currentFilter.IncludeNoteText;
 		}
 		
 		RefreshEditorState();
 		
-		if (e() == 1080)
+		if (GetCurrentRecordViewId() == 1080)
 		{
 			SetSplitOrientation(true);
 		}
@@ -188,8 +188,8 @@ public partial class NoteEditorView : ChildView
 		DirtyTracker document = GetViewSettings();
 		if (currentFilter.IsActive)
 		{
-			noteCollection.BaseSelectCriteria.q(StringDecoder.DecodeString("\u00145.?\u0013.?7\u001C36.?(\t?6?9.\u0019(3.?(3;"));
-			noteCollection.BaseSelectCriteria.j(currentFilter.CreateSelectCriteria());
+			noteCollection.BaseSelectCriteria.SelectCriteriaRemove(StringDecoder.DecodeString("\u00145.?\u0013.?7\u001C36.?(\t?6?9.\u0019(3.?(3;"));
+			noteCollection.BaseSelectCriteria.AddCriteria(currentFilter.CreateSelectCriteria());
 			noteCollection.Refresh();
 		
 			nlabel.Text = TextFormatter.Format(StringDecoder.DecodeString("\u001C36?\u0015(=;43 ?(\u000C3?-\u0005\u001C36.?("), StringDecoder.DecodeString("r\u001C36.?(?>s"));
@@ -202,7 +202,7 @@ public partial class NoteEditorView : ChildView
 		}
 		else
 		{
-			noteCollection.BaseSelectCriteria.q(StringDecoder.DecodeString("\u00145.?\u0013.?7\u001C36.?(\t?6?9.\u0019(3.?(3;"));
+			noteCollection.BaseSelectCriteria.SelectCriteriaRemove(StringDecoder.DecodeString("\u00145.?\u0013.?7\u001C36.?(\t?6?9.\u0019(3.?(3;"));
 			nlabel.Text = TextFormatter.Format(StringDecoder.DecodeString("\u001C36?\u0015(=;43 ?(\u000C3?-\u0005\u00145\u001C36.?("), StringDecoder.DecodeString("\u00145z\u001C36.?("));
 			
 			noteCollection.Refresh();
@@ -279,7 +279,7 @@ public partial class NoteEditorView : ChildView
 			if (note != null)
 			{
 				noteText.Enabled = true;
-				if (!ResourceAssociation.b(note.Notes))
+				if (!ResourceAssociation.IsNull(note.Notes))
 				{
 					try
 					{
@@ -309,7 +309,7 @@ public partial class NoteEditorView : ChildView
 				if (!lastDocumentUpdated.Notes.Equals(notes))
 				{
 					lastDocumentUpdated.Notes = notes;
-					UpdateDocumentViews(this, DocumentChangeLevel.Content);
+					GetViewContext().UpdateAllViews();
 				}
 			}
 		}
@@ -405,7 +405,7 @@ public partial class NoteEditorView : ChildView
 	
 	protected override void FindNextTextMatch(string Text, bool MatchCase, bool NextMatch)
 	{
-		bool doSearch = !ResourceAssociation.a(Text);
+		bool doSearch = !ResourceAssociation.IsNull(Text);
 		String findString = null;
 		
 		if (MatchCase)
@@ -450,8 +450,8 @@ public partial class NoteEditorView : ChildView
 					
 					if (lastIndex >= 0)
 					{
-						result = DialogService.a(	TextFormatter.Format("NextSameTitle", "<NextSameTitle>"),
-												TextFormatter.Format(StringDecoder.DecodeString("\u001B\u0019\u0012\u00145.?\u000C3?-\u001F4>\u0015<\u00145.?\u0008?;92?>\u0019;*.354"), "<DoneNextSameMessage>"),
+						result = SyncItemRecord.ShowMessageBox(	TextFormatter.Format(StringDecoder.DecodeString("\u001B\u0019\u0012\u00145.?\u000C3?-\u001F4>\u0015<\u00145.?\u0008?;92?>\u0019;*.354"), "<DoneNextSameMessage>"),
+												TextFormatter.Format("NextSameTitle", "<NextSameTitle>"),
 												MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 					}
 					
@@ -492,8 +492,8 @@ public partial class NoteEditorView : ChildView
 						if (nextRow == null)
 						{
 							scanRows = false;
-							result = DialogService.a(	TextFormatter.Format("NextSameTitle", "<NextSameTitle>"),
-													TextFormatter.Format(StringDecoder.DecodeString("\u001B\u0019\u0012\u00145.?\u000C3?-\u001F4>\u0015<\u00163).\u0008?;92?>\u0019;*.354"), "<LoopNextSameMessage>"),
+							result = SyncItemRecord.ShowMessageBox(	TextFormatter.Format(StringDecoder.DecodeString("\u001B\u0019\u0012\u00145.?\u000C3?-\u001F4>\u0015<\u00163).\u0008?;92?>\u0019;*.354"), "<LoopNextSameMessage>"),
+													TextFormatter.Format("NextSameTitle", "<NextSameTitle>"),
 													MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 							if (result == DialogResult.Yes)
 							{
@@ -521,7 +521,7 @@ public partial class NoteEditorView : ChildView
 	{
 		if (lastDocumentUpdated != null)
 		{
-			EnumBinder.a( cmd.a(), this.noteText );
+			NoteTextFormatter.Execute(cmd.Id, this.noteText);
 		}
 	}
 
@@ -533,7 +533,7 @@ public partial class NoteEditorView : ChildView
 			cmd.SetHandled(true);
 			if (lastDocumentUpdated != null)
 			{
-				EnumBinder.a(cmd.GetTool().a(), cmd.GetTool(), this.noteText);
+				NoteTextFormatter.UpdateTool(cmd.Command.Id, cmd.GetTool(), this.noteText);
 			}
 			else
 			{
@@ -552,7 +552,7 @@ public partial class NoteEditorView : ChildView
 			cmd.IsDetailsEnabled(true);
 			if (lastDocumentUpdated != null)
 			{
-				EnumBinder.a(cmd.GetTool().a(), cmd, this.noteText);
+				NoteTextFormatter.ApplyToolValue(cmd.Command.Id, cmd.GetTool(), this.noteText);
 			}
 		}
 	}
@@ -596,7 +596,7 @@ public partial class NoteEditorView : ChildView
 		this.horizontalCheck = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
 		this.cmdChange = new Infragistics.Win.Misc.UltraButton();
 		this.nlabel = new System.Windows.Forms.Label();
-		this.notePosition = new MetricDetailForm();
+		this.notePosition = new ChartSelectorCombo();
 		this.npolabel = new System.Windows.Forms.Label();
 		this.cmdClear = new Infragistics.Win.Misc.UltraButton();
 		this.grid = new NoteItemView();
@@ -792,7 +792,7 @@ public partial class NoteEditorView : ChildView
 		// 
 		// notePosition
 		// 
-		this.notePosition.a(true);
+		this.notePosition.SetAutoCompleteEnabled(true);
 		this.notePosition.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
 		this.notePosition.Location = new System.Drawing.Point(56, 0);
 		this.notePosition.Name = StringDecoder.DecodeString("7\u000C3?-\u001F>3.5(");
@@ -857,8 +857,8 @@ public partial class NoteEditorView : ChildView
 		// 
 		// noteText
 		// 
-		this.noteText.a(true);
-		this.noteText.b(true);
+		this.noteText.AutoLinkEnabled = true;
+		this.noteText.LinkOpensBrowser = true;
 		this.noteText.BorderStyle = TXTextControl.BorderStyle.FixedSingle;
 		this.noteText.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.noteText.Font = new System.Drawing.Font(StringDecoder.DecodeString("\u001B(3;6"), 8.150944F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
@@ -954,7 +954,7 @@ public partial class NoteEditorView : ChildView
 	{
 		String title = currentFilter.Text;
 		bool reverse = currentFilter.IncludeNoteText;
-		currentFilter.Text = k().jqi(title);
+		currentFilter.Text = GetViewContext().FormatKeywordText(title);
 		currentFilter.IncludeNoteText = reverse;
 		UpdateNoteItemFilter();
 		grid.Focus();
@@ -986,11 +986,11 @@ public partial class NoteEditorView : ChildView
 	{
 		using (FilterDialog2 filterForm = new FilterDialog2())
 		{	
-			filterForm.a(currentFilter, k());
+			filterForm.LoadFilter(currentFilter);
 			
 			if (filterForm.ShowDialog() == DialogResult.OK)
 			{
-				filterForm.a(currentFilter);
+				filterForm.SaveFilter(currentFilter);
 				
 				UpdateNoteItemFilter();
 			}

@@ -9,28 +9,28 @@ using Dalriza.Record;
 
 public partial class PriorityLevel : RecordBase
 {
- public static PriorityLevelRecord GetPriorityLevelById(DataSetBase database, System.Guid priorityId)
+ public static Priority2 GetPriorityLevelById(DataSetBase database, System.Guid priorityId)
  {
-  return database.Tables.Priorities.SelectForRecordId(priorityId);
+  return (Priority2) database.TableOf(DataSetBase.RecordType.ProjectPrioritiesTable)[priorityId];
  }
 
- public static PriorityLevelRecord[] GetPriorityLevelsByCriteria(DataSetBase database, Dalriza.Record.RecordSelectCriteria selectCriteria)
+ public static Priority2[] GetPriorityLevelsByCriteria(DataSetBase database, Dalriza.Record.RecordSelectCriteria selectCriteria)
  {
-  return database.Tables.Priorities.SelectForCriteria(selectCriteria);
+  return (Priority2[]) database.TableOf(DataSetBase.RecordType.ProjectPrioritiesTable).Select(selectCriteria).ToArray(typeof(Priority2));
  }
 
  public override PropertyInfo GetProperty(System.String propertyName)
  {
   PlannerDatabase database = this.Database;
 
-  return database.Tables.Priorities.GetProperty(propertyName);
+  return database.TableOf(DataSetBase.RecordType.ProjectPrioritiesTable).GetPropertyInfo(propertyName);
  }
 
  public override PropertyInfo[] GetProperties(params System.String[] propertyNames)
  {
   PlannerDatabase database = this.Database;
 
-  return database.Tables.Priorities.GetProperties(propertyNames);
+  return database.TableOf(DataSetBase.RecordType.ProjectPrioritiesTable).GetPropertyInfo(propertyNames);
  }
 
  public static System.Object ReadNullableValue(DataRow row)
@@ -67,7 +67,7 @@ public partial class PriorityLevel : RecordBase
 
    if (database != null)
    {
-    this.SetDatabaseTable(database.Tables.Priorities);
+    this.SetDatabaseTable(database.TableOf(DataSetBase.RecordType.ProjectPrioritiesTable));
    }
   }
  }
@@ -159,7 +159,7 @@ public partial class PriorityLevel : RecordBase
 
    if (database != null)
    {
-    this.masterProjectCache = database.Tables.Projects.SelectForRecordId(fieldValue);
+    this.masterProjectCache = (Project3) database.TableOf(DataSetBase.RecordType.ProjectsTable)[fieldValue];
     this.masterProjectKey = fieldValue;
    }
 
@@ -175,9 +175,9 @@ public partial class PriorityLevel : RecordBase
 
  public new static int IsDetailsEnabled { get { return 5; } }
 
- public virtual PriorityLevelCollection Collection
+ public virtual PriorityCollection Collection
  {
-  get { return (PriorityLevelCollection) base.ParentCollection; }
+  get { return (PriorityCollection) base.ParentCollection; }
   set { base.ParentCollection = value; }
  }
  

@@ -25,7 +25,7 @@ public partial class ProgressReviewForm : Form {
 	private Label strategyLabel;
 	private ActionTrackingBase strategyEditor;
 	private Label dateLabel;
-	private WishesTertiaryForm dateEditor;
+	private DateTimeEditor2 dateEditor;
 	private Label scoreLabel;
 	private ActionTracking scoreEditor;
 	private Label commentsLabel;
@@ -74,7 +74,7 @@ public partial class ProgressReviewForm : Form {
     criteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u000E#*?"), RecordFilterOperator.GT, 0);
     criteria.AddSort(StringDecoder.DecodeString("\n(35(3.#"), true);
 
-    ProjectCollection2 projects = new ProjectCollection2(context.a(), criteria);
+    ProjectCollection2 projects = new ProjectCollection2(context.GetDatabase(), criteria);
 
     this.goals.Clear();
     ProjectStatus status;
@@ -128,9 +128,9 @@ public partial class ProgressReviewForm : Form {
       RecordSelectCriteria criteria = new RecordSelectCriteria(true);
       criteria.AddSort(StringDecoder.DecodeString("\n(35(3.#"), true);
 
-      ArrayList actions = goal.Actions.a(criteria);
+      ArrayList actions = goal.Actions.SelectRecords(criteria);
       StringBuilder builder = new StringBuilder();
-      foreach (GoalActionItem action in actions) {
+      foreach (GoalAction action in actions) {
         builder.AppendFormat(StringDecoder.DecodeString("0`%d(\"0%d%d"), action.PriorityText, action.Title, SyncItemRecord.a);
         }
 			this.actionsEditor.Text = builder.ToString();
@@ -194,6 +194,59 @@ public partial class ProgressReviewForm : Form {
       }
     }
 
+	// The progress entries the review reads and writes for a goal on the review day: the score
+	// entry (a score with the comments) and the win entry (the win's text; an entry with no score,
+	// so the scores the chart and the report read leave it out).
+
+	/// <summary>The goal's score entry of the review day; a new one when asked (create) and there is none.</summary>
+	protected GoalProgressEntry FindScoreAssessment(ProjectGoal goal, bool create) {
+		return this.FindAssessment(goal, true, create);
+		}
+
+	/// <summary>The goal's win entry of the review day; a new one when asked (create) and there is none.</summary>
+	protected GoalProgressEntry FindWinAssessment(ProjectGoal goal, bool create) {
+		return this.FindAssessment(goal, false, create);
+		}
+
+	private GoalProgressEntry FindAssessment(ProjectGoal goal, bool scored, bool create) {
+		foreach (GoalProgressEntry entry in goal.ProgressEntries) {
+			if (entry.Date.Date == this.reviewDate && (entry.Score > 0) == scored)
+				return entry;
+			}
+		if (!create)
+			return null;
+		GoalProgressEntry added = new GoalProgressEntry(goal.Database);
+		added.Date = this.reviewDate;
+		goal.ProgressEntries.AddRecord(added);
+		return added;
+		}
+
+	/// <summary>
+	/// Keeps what the review shows for the current goal: a score (with the comments) in the day's
+	/// score entry and a win in the day's win entry; no score or no win removes that entry.
+	/// </summary>
+	protected void SaveCurrent() {
+		if (this.currentIndex < 0 || this.currentIndex >= this.goals.Count)
+			return;
+		ProjectGoal goal = (ProjectGoal) this.goals[this.currentIndex];
+
+		int score = Math.Min(this.scoreEditor.a(), byte.MaxValue);
+		GoalProgressEntry entry = this.FindScoreAssessment(goal, score > 0);
+		if (score > 0) {
+			entry.Score = score;
+			entry.Text = this.commentsEditor.Text;
+			} else if (entry != null) {
+			entry.DeleteRecord(false, false);
+			}
+
+		bool hasWin = this.winEditor.Text.Trim().Length > 0;
+		entry = this.FindWinAssessment(goal, hasWin);
+		if (hasWin)
+			entry.Text = this.winEditor.Text;
+		else if (entry != null)
+			entry.DeleteRecord(false, false);
+		}
+
 	protected override void Dispose( bool disposing ) {
 		if( disposing ) {
 			if(components != null){
@@ -204,9 +257,9 @@ public partial class ProgressReviewForm : Form {
         }
 	private void InitializeComponent() {
 		this.components = new System.ComponentModel.Container();
-		UltraToolTipInfo info1 = new UltraToolTipInfo(SyncItemRecord.f, ToolTipImage.Default, null, DefaultableBoolean.Default);
-		UltraToolTipInfo info2 = new UltraToolTipInfo(SyncItemRecord.X, ToolTipImage.Default, null, DefaultableBoolean.Default);
-		UltraToolTipInfo info3 = new UltraToolTipInfo(SyncItemRecord.W, ToolTipImage.Default, null, DefaultableBoolean.Default);
+		UltraToolTipInfo info1 = new UltraToolTipInfo(string.Empty, ToolTipImage.Default, null, DefaultableBoolean.Default);
+		UltraToolTipInfo info2 = new UltraToolTipInfo(string.Empty, ToolTipImage.Default, null, DefaultableBoolean.Default);
+		UltraToolTipInfo info3 = new UltraToolTipInfo(string.Empty, ToolTipImage.Default, null, DefaultableBoolean.Default);
 		System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(ProgressReviewForm));
 		this.headerLabel = new System.Windows.Forms.Label();
 		this.goalLabel = new System.Windows.Forms.Label();
@@ -217,7 +270,7 @@ public partial class ProgressReviewForm : Form {
 		this.strategyLabel = new System.Windows.Forms.Label();
 		this.strategyEditor = new ActionTrackingBase();
 		this.dateLabel = new System.Windows.Forms.Label();
-		this.dateEditor = new WishesTertiaryForm();
+		this.dateEditor = new DateTimeEditor2();
 		this.scoreLabel = new System.Windows.Forms.Label();
 		this.scoreEditor = new ActionTracking();
 		this.commentsLabel = new System.Windows.Forms.Label();
@@ -339,7 +392,7 @@ public partial class ProgressReviewForm : Form {
 		// 
 		// dateEditor
 		// 
-		this.dateEditor.a(true);
+		this.dateEditor.SetFlatStyle(true);
 		this.dateEditor.DropDownButtonDisplayStyle = Infragistics.Win.ButtonDisplayStyle.Always;
 		this.dateEditor.Location = new System.Drawing.Point(40, 368);
 		this.dateEditor.Name = StringDecoder.DecodeString("7\u001E;.?\u001F>3.5(");
@@ -575,11 +628,11 @@ public partial class ProgressReviewForm : Form {
 		}	
 
 	private void changeDateButton_Click(object sender, EventArgs e) {
-    using (WishesQuaternaryForm dlg = new WishesQuaternaryForm()) {
-      dlg.a(this.reviewDate);
-      if ((SyncItemRecord.ShowDialog(dlg, null) == DialogResult.OK) && (this.reviewDate != dlg.a())) {
-        this.SetDate(dlg.a());
-        bool startAll = (dlg.a().DayOfWeek == context.a().a().a());
+    using (ReviewDateDialog dlg = new ReviewDateDialog()) {
+      dlg.Date = this.reviewDate;
+      if ((SyncItemRecord.ShowDialog(dlg, null) == DialogResult.OK) && (this.reviewDate != dlg.Date)) {
+        this.SetDate(dlg.Date);
+        bool startAll = (dlg.Date.DayOfWeek == context.Options.TimeWindow.StartDay);
 
         if (startAll != showAllCheckBox.Checked)
           showAllCheckBox.Checked = startAll;

@@ -12,6 +12,9 @@ public partial class Project3
 	private static int scheduleVersion;
 	private static Hashtable ancestorCache;
 
+	/// <summary>Whether the new goal is being added to the to-do list (the goals view sets it off on a new goal; nothing in the tree reads it yet).</summary>
+	public bool InAddTodoList { get; set; }
+
 	/// <summary>The priority as the grids show and take it.</summary>
 	public virtual string PriorityText
 	{

@@ -76,6 +76,23 @@ public class ProjectContact2: TaskContactRecord
 	}
 	#endregion // Constructors
 
+	/// <summary>
+	/// Drops the link to a contact that exists no more (neither here nor in the parent root),
+	/// keeping the name last stored.
+	/// </summary>
+	public void VerifyContact () {
+		if (ContactId == System.Guid.Empty) {
+			return;
+		}
+		Contact contact = this.Contact;
+		if (contact == null && Database.HasParentRoot) {
+			contact = (Contact)this.Database.RootDatabase.TableOf(DataSetBase.RecordType.ContactsTable)[this.ContactId];
+		}
+		if (contact == null) {
+			ContactId = System.Guid.Empty;
+		}
+	}
+
 	#region Properties
 	/// <summary>
 	/// Name of the contact.

@@ -30,13 +30,13 @@ public class RecordGridPage2 : RecordDetailForm4.ParentFormTab
         base.LoadData(oIsFocusedForm);
         if (oIsFocusedForm)
         {
-            ((DataSetBase)GetClonedDatabase()).Issues.Table.CopyRows(((DataSetBase)GetDocument().Database).Issues.Table, GetDetailRecordCriteria());
-            RegisterRecordTable(((DataSetBase)GetClonedDatabase()).Issues.Table);
+            GetClonedDatabase().TableOf(DataSetBase.RecordType.ProjectIssuesTable).CopyFrom(GetDocument().GetDatabase().TableOf(DataSetBase.RecordType.ProjectIssuesTable), GetDetailRecordCriteria());
+            RegisterRecordTable(GetClonedDatabase().TableOf(DataSetBase.RecordType.ProjectIssuesTable));
             m_oTaskMilestoneView = new IssueList(GetClonedDatabase(), GetDetailRecordCriteria());
             m_oTaskMilestoneView.FilterOnProjectId(GetRecordId());
             this.m_otaskMilestoneGrid.LoadDataView(m_oTaskMilestoneView);
-            FormattedLinkLabelPanel oPopupMenu = GetDocument().GetContextMenu(3080L);
-            m_otaskMilestoneGrid.SetContextMenu(oPopupMenu);
+            DropTarget oPopupMenu = GetDocument().GetRecordView(3080L);
+            m_otaskMilestoneGrid.SetRecordView(oPopupMenu);
         }
     }
 
@@ -153,23 +153,23 @@ public class PurposeGridPage : RecordDetailForm4.ParentFormTab
     protected override void LoadData( bool oIsFocusedForm )
     {
         base.LoadData(oIsFocusedForm);
-        this.GetProject();
-        this.m_otextPurpose.Text = GetProject().Purpose;
+        this.GetRecordInformationForm();
+        this.m_otextPurpose.Text = GetRecordInformationForm().Purpose;
         if (oIsFocusedForm)
         {
-            ((DataSetBase)GetClonedDatabase()).Objectives.Table.CopyRows(((DataSetBase)GetDocument().Database).Objectives.Table, GetDetailRecordCriteria());
-            RegisterRecordTable(((DataSetBase)GetClonedDatabase()).Objectives.Table);
+            GetClonedDatabase().TableOf(DataSetBase.RecordType.ProjectObjectivesTable).CopyFrom(GetDocument().GetDatabase().TableOf(DataSetBase.RecordType.ProjectObjectivesTable), GetDetailRecordCriteria());
+            RegisterRecordTable(GetClonedDatabase().TableOf(DataSetBase.RecordType.ProjectObjectivesTable));
             m_oTaskMilestoneView = new ObjectiveList(GetClonedDatabase(), GetDetailRecordCriteria());
             m_oTaskMilestoneView.FilterOnProjectId(this.GetRecordId());
             m_otaskMilestoneGrid.LoadDataView(m_oTaskMilestoneView);
-            m_otaskMilestoneGrid.SetContextMenu(GetDocument().GetContextMenu(3010L));
+            m_otaskMilestoneGrid.SetRecordView(GetDocument().GetRecordView(3010L));
         }
     }
 
     protected override void SaveData(  )
     {
         base.SaveData();
-        Project3 oProject = this.GetProject();
+        Project3 oProject = this.GetRecordInformationForm();
         oProject.Purpose = m_otextPurpose.Text;
         m_otaskMilestoneGrid.UpdateData();
     }
@@ -339,13 +339,13 @@ public class ItemGridPage : RecordDetailForm4.ParentFormTab
         base.LoadData(oIsFocusedForm);
         if (oIsFocusedForm)
         {
-            ((DataSetBase)GetClonedDatabase()).Items.Table.CopyRows(((DataSetBase)GetDocument().Database).Items.Table, GetDetailRecordCriteria());
-            RegisterRecordTable(((DataSetBase)GetClonedDatabase()).Items.Table);
+            GetClonedDatabase().TableOf(DataSetBase.RecordType.ProjectRisksTable).CopyFrom(GetDocument().GetDatabase().TableOf(DataSetBase.RecordType.ProjectRisksTable), GetDetailRecordCriteria());
+            RegisterRecordTable(GetClonedDatabase().TableOf(DataSetBase.RecordType.ProjectRisksTable));
             m_oItemView = new RiskList(GetClonedDatabase(), GetDetailRecordCriteria());
             m_oItemView.FilterOnProjectId(GetRecordId());
             this.m_oitemGrid.LoadDataView(m_oItemView);
-            FormattedLinkLabelPanel oPopupMenu = GetDocument().GetContextMenu(3020L);
-            m_oitemGrid.SetContextMenu(oPopupMenu);
+            DropTarget oPopupMenu = GetDocument().GetRecordView(3020L);
+            m_oitemGrid.SetRecordView(oPopupMenu);
         }
     }
 
@@ -458,13 +458,13 @@ public class HeaderGridPage : RecordDetailForm4.ParentFormTab
         base.LoadData(oIsFocusedForm);
         if (oIsFocusedForm)
         {
-            ((DataSetBase)GetClonedDatabase()).Headers.Table.CopyRows(((DataSetBase)GetDocument().Database).Headers.Table, GetDetailRecordCriteria());
-            RegisterRecordTable(((DataSetBase)GetClonedDatabase()).Headers.Table);
+            GetClonedDatabase().TableOf(DataSetBase.RecordType.ProjectStakeholdersTable).CopyFrom(GetDocument().GetDatabase().TableOf(DataSetBase.RecordType.ProjectStakeholdersTable), GetDetailRecordCriteria());
+            RegisterRecordTable(GetClonedDatabase().TableOf(DataSetBase.RecordType.ProjectStakeholdersTable));
             m_oHeaderView = new StakeholderCollectionView(GetClonedDatabase(), GetDetailRecordCriteria());
             m_oHeaderView.FilterOnProjectId(GetRecordId());
             this.m_oheaderGrid.LoadDataView(m_oHeaderView);
-            FormattedLinkLabelPanel oPopupMenu = GetDocument().GetContextMenu(3000L);
-            m_oheaderGrid.SetContextMenu(oPopupMenu);
+            DropTarget oPopupMenu = GetDocument().GetRecordView(3000L);
+            m_oheaderGrid.SetRecordView(oPopupMenu);
         }
     }
 
@@ -582,30 +582,30 @@ public class StrategyPage2 : RecordDetailForm4.ParentFormTab
     protected override void LoadData(bool oIsFocusedForm)
     {
         base.LoadData(oIsFocusedForm);
-        this.GetProject();
-        this.m_otextStrategy.Text = GetProject().Strategy;
+        this.GetRecordInformationForm();
+        this.m_otextStrategy.Text = GetRecordInformationForm().Strategy;
         if (oIsFocusedForm)
         {
-            ((DataSetBase)GetClonedDatabase()).Strategies.Table.CopyRows(((DataSetBase)GetDocument().Database).Strategies.Table, GetDetailRecordCriteria());
-            RegisterRecordTable(((DataSetBase)GetClonedDatabase()).Strategies.Table);
+            GetClonedDatabase().TableOf(DataSetBase.RecordType.ProjectStrategiesTable).CopyFrom(GetDocument().GetDatabase().TableOf(DataSetBase.RecordType.ProjectStrategiesTable), GetDetailRecordCriteria());
+            RegisterRecordTable(GetClonedDatabase().TableOf(DataSetBase.RecordType.ProjectStrategiesTable));
             m_oSubprojectView = new StrategyCollectionView(GetClonedDatabase(), GetDetailRecordCriteria());
             m_oSubprojectView.FilterOnProjectId(GetRecordId());
             m_osubprojectGrid.LoadDataView(m_oSubprojectView);
-            m_osubprojectGrid.SetContextMenu(GetDocument().GetContextMenu(3040L));
+            m_osubprojectGrid.SetRecordView(GetDocument().GetRecordView(3040L));
 
-            ((DataSetBase)GetClonedDatabase()).Priorities.Table.CopyRows(((DataSetBase)GetDocument().Database).Priorities.Table, GetDetailRecordCriteria());
-            RegisterRecordTable(((DataSetBase)GetClonedDatabase()).Priorities.Table);
+            GetClonedDatabase().TableOf(DataSetBase.RecordType.ProjectPrioritiesTable).CopyFrom(GetDocument().GetDatabase().TableOf(DataSetBase.RecordType.ProjectPrioritiesTable), GetDetailRecordCriteria());
+            RegisterRecordTable(GetClonedDatabase().TableOf(DataSetBase.RecordType.ProjectPrioritiesTable));
             m_oTaskView = new PriorityCollection(GetClonedDatabase(), GetDetailRecordCriteria());
             m_oTaskView.FilterOnProjectId(GetRecordId());
             this.m_otaskGrid.LoadDataView(m_oTaskView);
-            m_otaskGrid.SetContextMenu(GetDocument().GetContextMenu(3050L));
+            m_otaskGrid.SetRecordView(GetDocument().GetRecordView(3050L));
         }
     }
 
     protected override void SaveData()
     {
         base.SaveData();
-        Project3 oProject = this.GetProject();
+        Project3 oProject = this.GetRecordInformationForm();
         oProject.Strategy = m_otextStrategy.Text;
         m_osubprojectGrid.UpdateData();
         m_otaskGrid.UpdateData();

@@ -102,7 +102,7 @@ public partial class ProjectGridForm : ChildView
 				this.uvsPlanViews.RefreshRecordCollection(false);
 			}
 
-			this.uvsPlanViews.FilterBySelectedMasters(true);
+			this.uvsPlanViews.IsFiltered(true);
 		}
 	}
 
@@ -114,7 +114,7 @@ public partial class ProjectGridForm : ChildView
 		{
 			if (AllowColorInRowCellAppearance)
 			{
-				row.GetUltraGridRow().Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = Project3.TranslatePriorityIdToColor(project.GetPriorityId(), this.GetViewContext());
+				row.GetUltraGridRow().Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = Project3.GetScheduleColor(project.ScheduleStatus, this.GetViewContext());
 			}
 		}
 	}
@@ -139,19 +139,19 @@ public partial class ProjectGridForm : ChildView
 
 			if ((parentProject == null) && (SelectedResultAreaId == null))
 			{
-				bool showResultAreaSelectionPrompt = this.uvsPlanViews.GetRecordInsertMode() == RecordGridInsertMode.NotInsertable || !ListMasters || this.dsProjectsStarter.Count == 0;
+				bool showResultAreaSelectionPrompt = !this.uvsPlanViews.AllowAdd() || !ListMasters || this.dsProjectsStarter.Count == 0;
 				if (showResultAreaSelectionPrompt)
 				{
 					using (ResultAreaDialog planViewForm = new ResultAreaDialog())
 					{
 						planViewForm.LoadResultAreaTree(this.dsResultAreaMasters, true);
-						planViewForm.SetDialogText(TextFormatter.Format(StringDecoder.DecodeString("\u001B\u0019\u0012\n(50?9.\u000C3?-\u0005\u0008?)/6.\u001B(?;\u001C5(\u0014?-\n(50?9.\u0016;8?6"), "Select Result Area"));
+						planViewForm.SetPromptText(TextFormatter.Format(StringDecoder.DecodeString("\u001B\u0019\u0012\n(50?9.\u000C3?-\u0005\u0008?)/6.\u001B(?;\u001C5(\u0014?-\n(50?9.\u0016;8?6"), "Select Result Area"));
 						planViewForm.Text = TextFormatter.Format(StringDecoder.DecodeString("\u001B\u0019\u0012\n(50?9.\u000C3?-\u0005\u0008?)/6.\u001B(?;\u001C5(\u0014?-\n(50?9.\u0019;*.354"), "Result Area");
 						if (DialogHelper.ShowDialog(planViewForm, null) == DialogResult.OK)
 						{
-							if (planViewForm.HasSelection())
+							if (planViewForm.IsResultAreaSelected())
 							{
-								p.ResultAreaId = planViewForm.GetId();
+								p.ResultAreaId = planViewForm.GetSelectedResultAreaId();
 							}
 						}
 					}
@@ -171,7 +171,7 @@ public partial class ProjectGridForm : ChildView
 		if (clsCSD.GetCommandTarget() != null && !clsCSD.IsDetailsEnabled())
 		{
 			clsCSD.IsDetailsEnabled(true);
-			clsCSD.GetCommandTarget().Enabled = this.uvsPlanViews.HasActiveRecords;
+			clsCSD.GetCommandTarget().Enabled = this.uvsPlanViews.HasSelectionOrActiveRow();
 		}
 	}
 
@@ -181,7 +181,7 @@ public partial class ProjectGridForm : ChildView
 		if (clsCSD.GetCommandTarget() != null && !clsCSD.IsDetailsEnabled())
 		{
 			clsCSD.IsDetailsEnabled(true);
-			clsCSD.GetCommandTarget().Enabled = this.uvsPlanViews.HasActiveRecords;
+			clsCSD.GetCommandTarget().Enabled = this.uvsPlanViews.HasSelectionOrActiveRow();
 		}
 	}
 
@@ -191,7 +191,7 @@ public partial class ProjectGridForm : ChildView
 		if (clsCSD.GetCommandTarget() != null && !clsCSD.IsDetailsEnabled())
 		{
 			clsCSD.IsDetailsEnabled(true);
-			clsCSD.GetCommandTarget().Enabled = this.uvsPlanViews.HasActiveRecords && Session.GetInstance().HasActiveUser();
+			clsCSD.GetCommandTarget().Enabled = this.uvsPlanViews.HasSelectionOrActiveRow() && this.GetViewContext().HasActiveUser();
 		}
 	}
 
@@ -201,7 +201,7 @@ public partial class ProjectGridForm : ChildView
 		if (clsCSD.GetCommandTarget() != null && !clsCSD.IsDetailsEnabled())
 		{
 			clsCSD.IsDetailsEnabled(true);
-			clsCSD.GetCommandTarget().Enabled = this.uvsPlanViews.HasActiveRecords;
+			clsCSD.GetCommandTarget().Enabled = this.uvsPlanViews.HasSelectionOrActiveRow();
 		}
 	}
 
@@ -211,7 +211,7 @@ public partial class ProjectGridForm : ChildView
 		if (clsCSD.GetCommandTarget() != null && !clsCSD.IsDetailsEnabled())
 		{
 			clsCSD.IsDetailsEnabled(true);
-			clsCSD.GetCommandTarget().Enabled = this.uvsPlanViews.HasActiveRecords;
+			clsCSD.GetCommandTarget().Enabled = this.uvsPlanViews.HasSelectionOrActiveRow();
 		}
 	}
 
@@ -221,7 +221,7 @@ public partial class ProjectGridForm : ChildView
 		if (clsCSD.GetCommandTarget() != null && !clsCSD.IsDetailsEnabled())
 		{
 			clsCSD.IsDetailsEnabled(true);
-			clsCSD.GetCommandTarget().Enabled = this.uvsPlanViews.HasActiveRecords;
+			clsCSD.GetCommandTarget().Enabled = this.uvsPlanViews.HasSelectionOrActiveRow();
 		}
 	}
 
@@ -253,7 +253,7 @@ public partial class ProjectGridForm : ChildView
 		Infragistics.Win.UltraWinDataSource.UltraDataColumn ultraDataColumn2 = new Infragistics.Win.UltraWinDataSource.UltraDataColumn(StringDecoder.DecodeString("\u001E?)9(3*.354"));
 		this.pnlInfo = new System.Windows.Forms.Panel();
 		this.chkResultAreasList = new Infragistics.Win.UltraWinEditors.UltraCheckEditor();
-		this.cmbResultArea = new MetricDetailForm();
+		this.cmbResultArea = new ChartSelectorCombo();
 		this.lblFrom = new System.Windows.Forms.Label();
 		this.btnResultAreas = new MasterDropDownButton();
 		this.popupMaster = new Infragistics.Win.Misc.UltraPopupControlContainer(this.components);
@@ -262,6 +262,9 @@ public partial class ProjectGridForm : ChildView
 		this.grdProjects = new NoteItemView();
 		this.ddValueList = new Infragistics.Win.UltraWinGrid.UltraDropDown();
 		this.dsValueList = new Infragistics.Win.UltraWinDataSource.UltraDataSource();
+		this.uvsPlanViews = this.grdProjects;
+		this.dsResultAreaMasters = new ResultAreaRecordCollection(this.GetViewContext().GetDatabase(), null);
+		this.dsProjectsStarter = new ProjectGridForm.ProjectList(this.GetViewContext().GetDatabase(), null);
 		this.pnlInfo.SuspendLayout();
 		((System.ComponentModel.ISupportInitialize)(this.cmbResultArea)).BeginInit();
 		((System.ComponentModel.ISupportInitialize)(this.trResultAreas)).BeginInit();
@@ -380,6 +383,7 @@ public partial class ProjectGridForm : ChildView
 		this.grdProjects.Size = new System.Drawing.Size(320, 120);
 		this.grdProjects.TabIndex = 0;
 		this.grdProjects.InitializeLayout += new Infragistics.Win.UltraWinGrid.InitializeLayoutEventHandler(this.HandleGridInitializeLayout);
+		this.grdProjects.SetRecordCollection(this.dsProjectsStarter);
 		// 
 		// ddValueList
 		// 
@@ -448,8 +452,8 @@ public partial class ProjectGridForm : ChildView
 		this.Controls.Add(this.trResultAreas);
 		this.Controls.Add(this.pnlInfo);
 		this.Name = StringDecoder.DecodeString("\n(50?9.\u000C3?-");
-		this.SetPermission(StringDecoder.DecodeString("\n(50?9.)"));
-		this.SetTitle(StringDecoder.DecodeString("\n(50?9."));
+		this.SetListCaption(StringDecoder.DecodeString("\n(50?9.)"));
+		this.SetItemCaption(StringDecoder.DecodeString("\n(50?9."));
 		this.Size = new System.Drawing.Size(616, 240);
 		this.pnlInfo.ResumeLayout(false);
 		((System.ComponentModel.ISupportInitialize)(this.cmbResultArea)).EndInit();
@@ -488,7 +492,7 @@ public partial class ProjectGridForm : ChildView
 	private System.ComponentModel.Container components;
 	private System.Windows.Forms.Panel pnlInfo;
 	private Infragistics.Win.UltraWinEditors.UltraCheckEditor chkResultAreasList;
-	private MetricDetailForm cmbResultArea;
+	private ChartSelectorCombo cmbResultArea;
 	private System.Windows.Forms.Label lblFrom;
 	private MasterDropDownButton btnResultAreas;
 	private Infragistics.Win.Misc.UltraPopupControlContainer popupMaster;

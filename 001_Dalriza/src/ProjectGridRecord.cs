@@ -50,7 +50,7 @@ public class ProjectGridRecord : TaskChooserEntry
 			// check according to the settings
 			if (ProjectTableEntry != null && ProjectTableEntry.IsValid) {
 				Dalriza.Achieve.PTA.ProjectGoalType goalType = ProjectTableEntry.ProjectType;
-				if (goalType == Dalriza.Achieve.PTA.ProjectGoalType.Outcome) {
+				if (goalType == Dalriza.Achieve.PTA.ProjectGoalType.Project) {
 					if (!on.ProjectOrTask) {
 						return false;
 					}
@@ -64,14 +64,14 @@ public class ProjectGridRecord : TaskChooserEntry
 				}
 				// Outside a critical context, a critical-range project is excluded unless it is
 				// already overdue.
-				if (!(on.Critical) && RecordBase.GetPriorityRange(ProjectTableEntry.GetPriority(true, true)) == Dalriza.Record.PriorityRange.As && !(ProjectTableEntry.ScheduleStatus == Dalriza.Achieve.PTA.ProjectScheduleStatus.Overdue)) {
+				if (!(on.Critical) && RecordBase.GetPriorityRange(ProjectTableEntry.GetEffectivePriority(true, true)) == Dalriza.Record.PriorityRange.As && !(ProjectTableEntry.ScheduleStatus == Dalriza.Achieve.PTA.ProjectScheduleStatus.Overdue)) {
 					return false;
 				}
 				// Any incomplete child project blocks selection. Outside a critical context, a
 				// child marked Future is tolerated.
 				if (ProjectTableEntry.ChildProjects.Count > 0) {
 					foreach (ProjectRecord childProject in ProjectTableEntry.ChildProjects) {
-						if (!(childProject.Completed)) {
+						if (!(childProject.IsCompleted)) {
 							if (on.Critical || !(childProject.Future)) {
 								return false;
 							}
@@ -86,7 +86,7 @@ public class ProjectGridRecord : TaskChooserEntry
 					// such task blocks. Otherwise only tasks whose priority falls in the critical
 					// range are tolerated.
 					foreach (TaskRecord childTask in ProjectTableEntry.Tasks) {
-						if (childTask.IsValid && !(childTask.Completed) && !(childTask.IsActionTask)) {
+						if (childTask.IsValid && !(childTask.IsCompleted) && !(childTask.IsActionTask)) {
 							if (on.Critical || RecordBase.GetPriorityRange(childTask.GetPriority(false, false, true)) != Dalriza.Record.PriorityRange.As) {
 								return false;
 							}
@@ -117,26 +117,26 @@ public class ProjectGridRecord : TaskChooserEntry
 	public override void RefreshScore()
 	{
 		if (ProjectTableEntry.IsValid) {
-			base.SetScoreText((string)null);
+			SetAppearanceEnabled(false);
 			double score = 0.0;
 			int goalPriority = 0;
 			int deadlineFound = 0;
 			bool hasChildren = false;
 			// goalPriority, hasChildren and deadlineFound are filled by this call. deadlineFound
 			// then feeds NoteActionLevel.
-			double priorityScore = ScoringSpecification.ComputeProjectPriorityScore(ProjectTableEntry, ref goalPriority, ref hasChildren, ref deadlineFound);
-			NoteProjectPriority(priorityScore);
-			NoteActionLevel(deadlineFound);
-			score += priorityScore * ScoringSpecification.GeneralActionLevel;
-			score += priorityScore * ScoringSpecification.GeneralGoalPriority;
+			double priorityScore = OwningCollection.GetProjectFactor(ProjectTableEntry, ref goalPriority, ref hasChildren, ref deadlineFound);
+			PriorityMultiplier = priorityScore;
+			SetPriorityValue(deadlineFound);
+			score += priorityScore * OwningCollection.Options.GeneralActionLevel;
+			score += priorityScore * OwningCollection.Options.GeneralGoalPriority;
 			// we will give a bonus for goal status, too
-			score += ScoringSpecification.StatusScoreFactors.ComputeForProject(priorityScore, ProjectTableEntry.Status);
+			score += OwningCollection.Options.StatusScoreFactors.ComputeForProject(priorityScore, ProjectTableEntry.Status);
 			System.DateTime useDate = ProjectTableEntry.GetUseDate() ;
 			// Started means any status other than NotStarted. Overdue is passed as a flag taken
 			// from ScheduleStatus.
-			score += ScoringSpecification.StartDateScoreFactors.ComputeForProject(priorityScore, useDate, ProjectTableEntry.TargetStartDate, ProjectTableEntry.TargetEndDate, ProjectTableEntry.ScheduleStatus == Dalriza.Achieve.PTA.ProjectScheduleStatus.Overdue, ProjectTableEntry.EffortLeft, (ProjectTableEntry.Status != Dalriza.Achieve.PTA.ProjectStatus.NotStarted));
+			score += OwningCollection.Options.StartDateScoreFactors.ComputeForProject(priorityScore, useDate, ProjectTableEntry.TargetStartDate, ProjectTableEntry.TargetEndDate, ProjectTableEntry.ScheduleStatus == Dalriza.Achieve.PTA.ProjectScheduleStatus.Overdue, ProjectTableEntry.EffortLeft, (ProjectTableEntry.Status != Dalriza.Achieve.PTA.ProjectStatus.NotStarted));
 			if (hasChildren) {
-				score += priorityScore * ScoringSpecification.StatusScoreFactors.ParentOfActiveBranchScoreFactor;
+				score += priorityScore * OwningCollection.Options.StatusScoreFactors.ParentOfActiveBranchScoreFactor;
 			}
 			EntryScore = score;
 		} else {
@@ -225,14 +225,14 @@ public class ProjectGridRecord : TaskChooserEntry
 				case Dalriza.Achieve.PTA.ProjectScheduleStatus.BehindSchedule:
 				case Dalriza.Achieve.PTA.ProjectScheduleStatus.CloseToDeadline:
 				case Dalriza.Achieve.PTA.ProjectScheduleStatus.DueSoon: {
-					on.Override.NodeAppearance.ForeColor = ProjectRecord.GetColorForTypeWithPalette(c, ProjectTableEntry.Database.HeaderColorScheme);
+					on.Override.NodeAppearance.ForeColor = Project3.GetScheduleColor(c, null);
 					break; }
 			}
 		}
 	}
 	public override bool IsInBranch(ArrayList on, Hashtable c)
 	{
-		return ProjectTableEntry.IsValid && TaskChooserEntry.IsInBranch(ProjectTableEntry, on, c);
+		return ProjectTableEntry.IsValid && TaskChooserEntry.MatchesBranch(ProjectTableEntry, on, c);
 	}
 
 	public override RecordBase EntryRecord {
@@ -540,7 +540,7 @@ public class ProjectGridRecord : TaskChooserEntry
 			if (!ProjectTableEntry.IsValid) {
 				return base.FullProjectName;
 			}
-			return ProjectTableEntry.GetFullProjectName(false, false);
+			return ProjectTableEntry.GetHierarchyPath(false, false);
 		}
 	}
 	
@@ -549,7 +549,7 @@ public class ProjectGridRecord : TaskChooserEntry
 			if (!ProjectTableEntry.IsValid) {
 				return base.FullProjectNameWithResultAreas;
 			}
-			return ProjectTableEntry.GetFullProjectName(true, true, true);
+			return ProjectTableEntry.BuildPathName(true, true, true);
 		}
 	}
 	

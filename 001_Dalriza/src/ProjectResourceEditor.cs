@@ -21,9 +21,9 @@ public partial class ProjectResourceEditor : RecordDetailForm2.DetailFormHost
 	private Infragistics.Win.Misc.UltraButton editResourceButton;
 	private System.Windows.Forms.Button poolsButton;
 	private NoteItemView opsFishbowlFieldGrid;
-	private MetricDetailForm poOpsFishbowlResource;
+	private ChartSelectorCombo poOpsFishbowlResource;
 	private System.Windows.Forms.Label resourceLabel;
-	private MetricDetailForm poOpsFishbowl;
+	private ChartSelectorCombo poOpsFishbowl;
 	private System.Windows.Forms.Label poolLabel;
 
 	public ProjectResourceEditor()
@@ -54,8 +54,8 @@ public partial class ProjectResourceEditor : RecordDetailForm2.DetailFormHost
 		if (init)
 		{
 			// Team roles
-			((DataSetBase)GetClonedDatabase()).GetTeamRoles().GetTable().LoadFrom(((DataSetBase)GetDocument().GetDatabase()).GetTeamRoles().GetTable(), GetDetailRecordCriteria());
-			RegisterRecordTable((RecordTable)((DataSetBase)GetClonedDatabase()).GetTeamRoles().GetTable());
+			((DataSetBase)GetClonedDatabase()).TableOf(DataSetBase.RecordType.ProjectTeamRolesTable).CopyFrom(((DataSetBase)GetDocument().GetDatabase()).TableOf(DataSetBase.RecordType.ProjectTeamRolesTable), GetDetailRecordCriteria());
+			RegisterRecordTable((RecordTable)((DataSetBase)GetClonedDatabase()).TableOf(DataSetBase.RecordType.ProjectTeamRolesTable));
 			teamRoles = new TeamRoleCollectionView(GetClonedDatabase(), GetDetailRecordCriteria());
 			teamRoles.FilterOnProjectId(GetRecordId());
 			this.opsFishbowlGrid.SetRecordCollection(teamRoles);
@@ -64,8 +64,8 @@ public partial class ProjectResourceEditor : RecordDetailForm2.DetailFormHost
 			opsFishbowlGrid.SetRecordView(view);
 
 			// Resource assignments
-			((DataSetBase)GetClonedDatabase()).GetResourceAssignments().GetTable().LoadFrom(((DataSetBase)GetDocument().GetDatabase()).GetResourceAssignments().GetTable(), GetDetailRecordCriteria());
-			RegisterRecordTable((RecordTable)((DataSetBase)GetClonedDatabase()).GetResourceAssignments().GetTable());
+			((DataSetBase)GetClonedDatabase()).TableOf(DataSetBase.RecordType.ProjectWorkResourcesTable).CopyFrom(((DataSetBase)GetDocument().GetDatabase()).TableOf(DataSetBase.RecordType.ProjectWorkResourcesTable), GetDetailRecordCriteria());
+			RegisterRecordTable((RecordTable)((DataSetBase)GetClonedDatabase()).TableOf(DataSetBase.RecordType.ProjectWorkResourcesTable));
 			resourceAssignments = new ResourceAssignmentList(GetClonedDatabase(), GetDetailRecordCriteria());
 			resourceAssignments.FilterOnProjectId(GetRecordId());
 			this.opsFishbowlFieldGrid.SetRecordCollection(resourceAssignments);
@@ -80,10 +80,10 @@ public partial class ProjectResourceEditor : RecordDetailForm2.DetailFormHost
 
 	protected virtual void LoadPoolData()
 	{
-		object pool = poOpsFishbowl.GetValue();
+		object pool = poOpsFishbowl.GetSelectedValue();
 		poOpsFishbowl.Items.Clear();
 		poOpsFishbowl.Items.Add(Guid.Empty,StringDecoder.DecodeString("f\u001454?d"));
-		EnumBinder.LoadEditor(poOpsFishbowl,(Array)((DataSetBase)GetMainDatabase()).GetResourcePools().GetTable().Select((RecordSelectCriteria)null),StringDecoder.DecodeString("\u0014;7?"));
+		EnumBinder.LoadEditor(poOpsFishbowl,((DataSetBase)GetMainDatabase()).TableOf(DataSetBase.RecordType.ResourcePoolsTable).Select((RecordSelectCriteria)null).ToArray(typeof(RecordBase)),StringDecoder.DecodeString("\u0014;7?"));
 
 		if (pool != null) 
 			poOpsFishbowl.SelectMatchingItem(pool, 0);
@@ -98,11 +98,11 @@ public partial class ProjectResourceEditor : RecordDetailForm2.DetailFormHost
 
 		ProjectRecord opt = GetCurrentRecord();
 
-		if (poOpsFishbowl.IsItemSelected())
-			opt.ResourcePoolId = (Guid)poOpsFishbowl.GetValue();
+		if (poOpsFishbowl.HasSelectedItem())
+			opt.ResourcePoolId = (Guid)poOpsFishbowl.GetSelectedValue();
 
-		if (poOpsFishbowlResource.IsItemSelected())
-			opt.DefaultResourceId = (Guid)poOpsFishbowlResource.GetValue();
+		if (poOpsFishbowlResource.HasSelectedItem())
+			opt.DefaultResourceId = (Guid)poOpsFishbowlResource.GetSelectedValue();
 
 		opsFishbowlGrid.UpdateData();
 		opsFishbowlFieldGrid.UpdateData();
@@ -126,9 +126,9 @@ public partial class ProjectResourceEditor : RecordDetailForm2.DetailFormHost
 		this.editResourceButton = new Infragistics.Win.Misc.UltraButton();
 		this.poolsButton = new System.Windows.Forms.Button();
 		this.opsFishbowlFieldGrid = new NoteItemView();
-		this.poOpsFishbowlResource = new MetricDetailForm();
+		this.poOpsFishbowlResource = new ChartSelectorCombo();
 		this.resourceLabel = new System.Windows.Forms.Label();
-		this.poOpsFishbowl = new MetricDetailForm();
+		this.poOpsFishbowl = new ChartSelectorCombo();
 		this.poolLabel = new System.Windows.Forms.Label();
 		((System.ComponentModel.ISupportInitialize)(this.opsFishbowlGrid)).BeginInit();
 		this.gridPanel.SuspendLayout();
@@ -222,7 +222,7 @@ public partial class ProjectResourceEditor : RecordDetailForm2.DetailFormHost
 		// poOpsFishbowlResource
 		// 
 		this.poOpsFishbowlResource.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-		this.poOpsFishbowlResource.SetLimitToList(true);
+		this.poOpsFishbowlResource.SetAutoCompleteEnabled(true);
 		this.poOpsFishbowlResource.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
 		this.poOpsFishbowlResource.Location = new System.Drawing.Point(104, 40);
 		this.poOpsFishbowlResource.Name = StringDecoder.DecodeString("7\u001E?<;/6.\u0008?)5/(9?\u001F>3.5(");
@@ -243,7 +243,7 @@ public partial class ProjectResourceEditor : RecordDetailForm2.DetailFormHost
 		// poOpsFishbowl
 		// 
 		this.poOpsFishbowl.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-		this.poOpsFishbowl.SetLimitToList(true);
+		this.poOpsFishbowl.SetAutoCompleteEnabled(true);
 		this.poOpsFishbowl.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
 		this.poOpsFishbowl.Location = new System.Drawing.Point(104, 8);
 		this.poOpsFishbowl.Name = StringDecoder.DecodeString("7\u0008?)5/(9?\n556\u001F>3.5(");
@@ -292,7 +292,7 @@ public partial class ProjectResourceEditor : RecordDetailForm2.DetailFormHost
 		}
 	}
 
-	private void OpsFishbowlGrid_RecordChanged(object sender, LabelRecord record)
+	private void OpsFishbowlGrid_RecordChanged(object sender, RecordBase record)
 	{
 		LoadPoolData();
 	}
@@ -302,7 +302,7 @@ public partial class ProjectResourceEditor : RecordDetailForm2.DetailFormHost
 		if (IsLoadingData() || IsDetailsEnabled())
 			return;
 
-		LoadResourceData(poOpsFishbowl.GetValue(),poOpsFishbowlResource.GetValue());
+		LoadResourceData(poOpsFishbowl.GetSelectedValue(),poOpsFishbowlResource.GetSelectedValue());
 	}
 
 	private void ActivityResource_ItemChange(object sender, System.EventArgs e)
@@ -310,7 +310,7 @@ public partial class ProjectResourceEditor : RecordDetailForm2.DetailFormHost
 		if (IsLoadingData() || IsDetailsEnabled())
 			return;
 
-		LoadResourceData(poOpsFishbowl.GetValue(),poOpsFishbowlResource.GetValue());
+		LoadResourceData(poOpsFishbowl.GetSelectedValue(),poOpsFishbowlResource.GetSelectedValue());
 	}
 	#endregion
 

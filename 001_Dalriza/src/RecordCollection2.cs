@@ -25,6 +25,11 @@ public class RecordCollection2 : RecordCollectionBase
 		listChanged -= handler;
 	}
 
+	/// <summary>The records of the collection as they are now.</summary>
+	public System.Collections.ArrayList Snapshot() {
+		return ToArrayList();
+	}
+
 	protected override void InvalidateCache() {
 		base.InvalidateCache();
 		if (listChanged != null)

@@ -20,17 +20,17 @@ public class RecordDetailForm2 : RecordFormBase {
         m_initialized = false;
         InitializeComponent();
 
-        mainForm.knf();
+        mainForm.BeginLoad();
 
         var filter = new RecordSelectCriteria(true);
         filter.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, MapId);
         DetailRecordCriteria = filter;
-        RegisterMainRecordTable(((DataSetBase)mainForm.a()).a().a(), MapId);
+        RegisterMainRecordTable(((DataSetBase)mainForm.GetDatabase()).TableOf(DataSetBase.RecordType.ProjectsTable), MapId);
 
         RequiresDatabaseClone = true;
 
         CommonInitialization();
-        _lastReadRecordTable = GetRecord().a();
+        _lastReadRecordTable = GetRecord().Status;
     }
 
     public override void ViewAttachments() { SetActiveTab(_Tabs_Attachments); }
@@ -62,7 +62,7 @@ public class RecordDetailForm2 : RecordFormBase {
 
     protected override void UpdateCaption() {
         string oldCaption = CurrentCaption;
-        string newCaption = _Tabs_General.b() + StringDecoder.DecodeString("");
+        string newCaption = _Tabs_General.GetCurrentRecord() + StringDecoder.DecodeString("");
         if (oldCaption != newCaption) Text = newCaption;
         base.UpdateCaption();
     }
@@ -76,17 +76,17 @@ public class RecordDetailForm2 : RecordFormBase {
     }
 
     [CommandId(1503L)]
-    protected void UpdateItemEnabled(ActivityGridPage state) {
-        if (state.Tool != null && !state.Handled) {
+    protected void UpdateItemEnabled(CommandEventArgs state) {
+        if (state.Item != null && !state.Handled) {
             state.Handled = true;
-            state.Tool.Enabled = Document.kmg(GetRecord());
+            state.Item.Enabled = Document.CanEdit(GetRecord());
         }
     }
     #endregion
     #region Form Properties
 
-    public string TabCaption { get { return _Tabs_General.b(); } }
-    public System.DateTime TabLastModified { get { return _Tabs_General.c(); } }
+    public string TabCaption { get { return _Tabs_General.GetCurrentRecord(); } }
+    public System.DateTime TabLastModified { get { return _Tabs_General.GetFinishDate(); } }
 
     override protected UltraToolbarsManager ToolbarsManager { get { return m_toolbarsManager; } }
     override protected Infragistics.Win.UltraWinStatusBar.UltraStatusBar StatusBar { get { return m_StatusBar; } }
@@ -114,15 +114,15 @@ public class RecordDetailForm2 : RecordFormBase {
     private ActiproSoftware.UIStudio.TabStrip.TabStripPage _Tabs_Detail_Page;
     private DetailTab _Tabs_Detail;
     private ActiproSoftware.UIStudio.TabStrip.TabStripPage _Tabs_Vision_Page;
-    private VisionPage _Tabs_Vision;
+    private VisionStatementEditor _Tabs_Vision;
     private ActiproSoftware.UIStudio.TabStrip.TabStripPage _Tabs_DetailC_Page;
     private DetailTabC _Tabs_DetailC;
     private ActiproSoftware.UIStudio.TabStrip.TabStripPage _Tabs_DetailE_Page;
     private DetailTabE _Tabs_DetailE;
     private ActiproSoftware.UIStudio.TabStrip.TabStripPage _Tabs_DetailF_Page;
-    private DetailTabF _Tabs_DetailF;
+    private ProjectResourceEditor _Tabs_DetailF;
     private ActiproSoftware.UIStudio.TabStrip.TabStripPage _Tabs_DetailG_Page;
-    private DetailTabG _Tabs_DetailG;
+    private RecordGridForm _Tabs_DetailG;
     private ActiproSoftware.UIStudio.TabStrip.TabStripPage _Tabs_DetailH_Page;
     private DetailTabH _Tabs_DetailH;
     private ActiproSoftware.UIStudio.TabStrip.TabStripPage _Tabs_Attachments_Page;
@@ -164,15 +164,15 @@ public class RecordDetailForm2 : RecordFormBase {
         this._Tabs_Detail_Page = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
         this._Tabs_Detail = new DetailTab();
         this._Tabs_Vision_Page = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
-        this._Tabs_Vision = new VisionPage();
+        this._Tabs_Vision = new VisionStatementEditor();
         this._Tabs_DetailC_Page = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
         this._Tabs_DetailC = new DetailTabC();
         this._Tabs_DetailE_Page = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
         this._Tabs_DetailE = new DetailTabE();
         this._Tabs_DetailF_Page = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
-        this._Tabs_DetailF = new DetailTabF();
+        this._Tabs_DetailF = new ProjectResourceEditor();
         this._Tabs_DetailG_Page = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
-        this._Tabs_DetailG = new DetailTabG();
+        this._Tabs_DetailG = new RecordGridForm();
         this._Tabs_DetailH_Page = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
         this._Tabs_DetailH = new DetailTabH();
         this._Tabs_Attachments_Page = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
@@ -303,7 +303,7 @@ public class RecordDetailForm2 : RecordFormBase {
         //
         //_Tabs_General
         //
-        this._Tabs_General.a(true);
+        this._Tabs_General.SetAppearanceEnabled(true);
         this._Tabs_General.Dock = System.Windows.Forms.DockStyle.Fill;
         this._Tabs_General.InformationForm = null;
         this._Tabs_General.Location = new System.Drawing.Point(0, 0);
@@ -324,7 +324,7 @@ public class RecordDetailForm2 : RecordFormBase {
         //
         //_Tabs_DetailB
         //
-        this._Tabs_DetailB.a(true);
+        this._Tabs_DetailB.SetAppearanceEnabled(true);
         this._Tabs_DetailB.Dock = System.Windows.Forms.DockStyle.Fill;
         this._Tabs_DetailB.InformationForm = null;
         this._Tabs_DetailB.Location = new System.Drawing.Point(0, 0);
@@ -345,7 +345,7 @@ public class RecordDetailForm2 : RecordFormBase {
         //
         //_Tabs_Detail
         //
-        this._Tabs_Detail.a(true);
+        this._Tabs_Detail.SetAppearanceEnabled(true);
         this._Tabs_Detail.Dock = System.Windows.Forms.DockStyle.Fill;
         this._Tabs_Detail.InformationForm = null;
         this._Tabs_Detail.Location = new System.Drawing.Point(0, 0);
@@ -366,7 +366,7 @@ public class RecordDetailForm2 : RecordFormBase {
         //
         //_Tabs_Vision
         //
-        this._Tabs_Vision.a(true);
+        this._Tabs_Vision.SetAppearanceEnabled(true);
         this._Tabs_Vision.Dock = System.Windows.Forms.DockStyle.Fill;
         this._Tabs_Vision.InformationForm = null;
         this._Tabs_Vision.Location = new System.Drawing.Point(0, 0);
@@ -387,7 +387,7 @@ public class RecordDetailForm2 : RecordFormBase {
         //
         //_Tabs_DetailC
         //
-        this._Tabs_DetailC.a(true);
+        this._Tabs_DetailC.SetAppearanceEnabled(true);
         this._Tabs_DetailC.Dock = System.Windows.Forms.DockStyle.Fill;
         this._Tabs_DetailC.InformationForm = null;
         this._Tabs_DetailC.Location = new System.Drawing.Point(0, 0);
@@ -408,7 +408,7 @@ public class RecordDetailForm2 : RecordFormBase {
         //
         //_Tabs_DetailE
         //
-        this._Tabs_DetailE.a(true);
+        this._Tabs_DetailE.SetAppearanceEnabled(true);
         this._Tabs_DetailE.Dock = System.Windows.Forms.DockStyle.Fill;
         this._Tabs_DetailE.InformationForm = null;
         this._Tabs_DetailE.Location = new System.Drawing.Point(0, 0);
@@ -429,7 +429,7 @@ public class RecordDetailForm2 : RecordFormBase {
         //
         //_Tabs_DetailF
         //
-        this._Tabs_DetailF.a(true);
+        this._Tabs_DetailF.SetAppearanceEnabled(true);
         this._Tabs_DetailF.Dock = System.Windows.Forms.DockStyle.Fill;
         this._Tabs_DetailF.InformationForm = null;
         this._Tabs_DetailF.Location = new System.Drawing.Point(0, 0);
@@ -450,7 +450,7 @@ public class RecordDetailForm2 : RecordFormBase {
         //
         //_Tabs_DetailG
         //
-        this._Tabs_DetailG.a(true);
+        this._Tabs_DetailG.SetAppearanceEnabled(true);
         this._Tabs_DetailG.Dock = System.Windows.Forms.DockStyle.Fill;
         this._Tabs_DetailG.InformationForm = null;
         this._Tabs_DetailG.Location = new System.Drawing.Point(0, 0);
@@ -471,7 +471,7 @@ public class RecordDetailForm2 : RecordFormBase {
         //
         //_Tabs_DetailH
         //
-        this._Tabs_DetailH.a(true);
+        this._Tabs_DetailH.SetAppearanceEnabled(true);
         this._Tabs_DetailH.Dock = System.Windows.Forms.DockStyle.Fill;
         this._Tabs_DetailH.InformationForm = null;
         this._Tabs_DetailH.Location = new System.Drawing.Point(0, 0);
@@ -492,7 +492,7 @@ public class RecordDetailForm2 : RecordFormBase {
         //
         //_Tabs_Attachments
         //
-        this._Tabs_Attachments.a(true);
+        this._Tabs_Attachments.SetAppearanceEnabled(true);
         this._Tabs_Attachments.Dock = System.Windows.Forms.DockStyle.Fill;
         this._Tabs_Attachments.InformationForm = null;
         this._Tabs_Attachments.Location = new System.Drawing.Point(0, 0);
@@ -513,7 +513,7 @@ public class RecordDetailForm2 : RecordFormBase {
         //
         //_Tabs_DetailJ
         //
-        this._Tabs_DetailJ.a(true);
+        this._Tabs_DetailJ.SetAppearanceEnabled(true);
         this._Tabs_DetailJ.Dock = System.Windows.Forms.DockStyle.Fill;
         this._Tabs_DetailJ.InformationForm = null;
         this._Tabs_DetailJ.Location = new System.Drawing.Point(0, 0);

@@ -36,6 +36,7 @@ public partial class RecordDetailForm3 : RecordInformationForm {
     private AttachmentsPanel _attachments;
     private ActiproSoftware.UIStudio.TabStrip.TabStripPage _notesPage;
     private bool _inHeader;
+    private Dalriza.Achieve.PTA.TaskStatus _startingTab;
 
 
 
@@ -45,7 +46,7 @@ public partial class RecordDetailForm3 : RecordInformationForm {
         _inHeader = false;
         InitializeComponent();
 
-        parent.SetMasterIndex();
+        parent.BeginLoad();
 
         Dalriza.Record.RecordSelectCriteria detailCriteria =
                              new Dalriza.Record.RecordSelectCriteria(true);
@@ -53,11 +54,11 @@ public partial class RecordDetailForm3 : RecordInformationForm {
 
         DetailRecordCriteria = detailCriteria;
 
-        RegisterMainRecordTable(((DataSetBase)parent.GetDataSet()).HasParentRoot().GetMainTable(), recordId);
+        RegisterMainRecordTable(((DataSetBase)parent.GetDatabase()).TableOf(DataSetBase.RecordType.TasksTable), recordId);
         RequiresDatabaseClone = true;
 
         CommonInitialization();
-        _startingTab = HasMasterForm().GetStartingTab();
+        _startingTab = HasMasterForm().Status;
     }
 
 
@@ -94,11 +95,11 @@ public partial class RecordDetailForm3 : RecordInformationForm {
 
 
     [CommandId(4082)]
-    protected void SetToolAvailability(ActivityGridPage e) {
-        if (e.Source != null) {
-            if (!e.Working) {
-                e.Working = true;
-                e.Source.Enabled = Document.IsEditable(HasMasterForm());
+    protected void SetToolAvailability(CommandEventArgs e) {
+        if (e.ValueControl != null) {
+            if (!e.Handled) {
+                e.Handled = true;
+                e.ValueControl.Enabled = Document.CanEdit(HasMasterForm());
             }
         }
     }
@@ -415,6 +416,9 @@ public partial class RecordDetailForm3 : RecordInformationForm {
         }
         protected TaskRecord GetRecordInformationForm() {
             return (this.GetRecordTypeCode().HasMasterForm());
+        }
+        protected TaskRecord GetRecord() {
+            return GetRecordInformationForm();
         }
         public RecordDetailFormPanel() {        }
     }

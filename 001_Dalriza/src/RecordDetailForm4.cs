@@ -17,14 +17,14 @@ public partial class RecordDetailForm4 : RecordInformationForm {
             base(parent, bAdd) {
         this.stateFlag = false;
         this.InitializeComponent();
-        parent.krc();
+        parent.BeginLoad();
         Dalriza.Record.RecordSelectCriteria sl = new Dalriza.Record.RecordSelectCriteria(true);
         sl.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), Dalriza.Record.RecordFilterOperator.Equal, key);
         this.DetailRecordCriteria = sl;
-        this.RegisterMainRecordTable(((DataSetBase)(parent.a())).HasParentRoot().a(), key);
+        this.RegisterMainRecordTable(((DataSetBase)(parent.GetDatabase())).TableOf(DataSetBase.RecordType.ProjectsTable), key);
         this.RequiresDatabaseClone = true;
         this.CommonInitialization();
-        this.recordTypeCode = this.GetRecord().GetRecordTypeCode();
+        this.recordTypeCode = this.GetRecord().Status;
     }
     public override void ViewAttachments() {
         this.SetActiveTab(this.attachmentsControl);
@@ -51,7 +51,7 @@ public partial class RecordDetailForm4 : RecordInformationForm {
     protected override void UpdateCaption() {
         string cur = CurrentCaption;
         string newVal = null;
-        newVal = this.detailControl.b()+"";
+        newVal = this.detailControl.GetTitle()+"";
         if ((cur != newVal)) {
             this.Text = newVal;
         }
@@ -64,19 +64,19 @@ public partial class RecordDetailForm4 : RecordInformationForm {
         base.Dispose(disposing);
     }
     [CommandId(1503)]
-    protected void RefreshTabEnabled(ActivityGridPage page) {
-        if (page.a() != null && !page.a()) {
-            page.a(true);
-            page.a().Enabled = Document.kqd(this.GetRecord());
+    protected void RefreshTabEnabled(CommandEventArgs page) {
+        if (page.Item != null && !page.Handled) {
+            page.Handled = true;
+            page.Item.Enabled = Document.CanEdit(this.GetRecord());
         }
     }
     
     public string GetTabTitle() {
-        return this.detailControl.b();
+        return this.detailControl.GetTitle();
     }
     
     public System.DateTime GetTabLastModified() {
-        return this.detailControl.c();
+        return this.detailControl.GetLastModified();
     }
     
     protected override Infragistics.Win.UltraWinToolbars.UltraToolbarsManager ToolbarsManager {
@@ -138,7 +138,7 @@ public partial class RecordDetailForm4 : RecordInformationForm {
         this.workspacePanel = new System.Windows.Forms.Panel();
         this.tabStrip1 = new ActiproSoftware.UIStudio.TabStrip.TabStrip();
         this.detailTabPage = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
-        this.detailControl = new jr();
+        this.detailControl = new ProjectGeneralPage();
         this.headerTabPage = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
         this.headerGridPage = new HeaderGridPage();
         this.purposeTabPage = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
@@ -150,15 +150,15 @@ public partial class RecordDetailForm4 : RecordInformationForm {
         this.strategyTabPage = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
         this.strategyPage = new StrategyPage2();
         this.tab6Page = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
-        this.tab6Control = new jE();
+        this.tab6Control = new ProjectResourcesPage();
         this.tab7Page = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
-        this.tab7Control = new jp();
+        this.tab7Control = new ProjectContactsPage();
         this.recordTabPage = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
         this.recordGridPage = new RecordGridPage2();
         this.attachmentsTabPage = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
-        this.attachmentsControl = new jn();
+        this.attachmentsControl = new ProjectAttachmentsPage();
         this.tab10Page = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
-        this.tab10Control = new jq();
+        this.tab10Control = new ProjectNotesPage();
         this.leftDockAreaTool = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
         this.rightDockAreaTool = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
         this.topDockAreaTool = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();

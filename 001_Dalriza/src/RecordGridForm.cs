@@ -29,7 +29,7 @@ public partial class RecordGridForm : RecordDetailForm2.DetailFormHost
 		base.SaveData();
 		contactsGrid.UpdateData();
 		ArrayList contacts = contactRecords.Snapshot();
-		foreach (ContactRecord contact in contacts)
+		foreach (ProjectContact contact in contacts)
 		{
 			contact.VerifyContact();
 		}
@@ -50,7 +50,7 @@ public partial class RecordGridForm : RecordDetailForm2.DetailFormHost
 	{
 		if (grid == contactsGrid)
 		{
-			ContactRecord contact = (ContactRecord)contactsGrid.GetRecordFromRow(row);
+			ProjectContact contact = (ProjectContact)contactsGrid.GetRecordFromRow(row);
 			if (contact != null)
 			{
 				using (RecordEditDialog3 dialog = new RecordEditDialog3())

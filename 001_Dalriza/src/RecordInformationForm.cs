@@ -356,6 +356,20 @@ public class RecordInformationForm : InformationDialog
 	{
 	}
 
+	private Hashtable textPanels = new Hashtable();
+
+	/// <summary>The form's text panel of the id (a tab's preview of its grid's record): made on the first call, the same one after.</summary>
+	public FormattedTextPanel GetTextPanel(long panelId)
+	{
+		FormattedTextPanel panel = textPanels[panelId] as FormattedTextPanel;
+		if (panel == null)
+		{
+			panel = new FormattedTextPanel();
+			textPanels[panelId] = panel;
+		}
+		return panel;
+	}
+
 	private static Hashtable commandHandlers = new Hashtable();
 
 	/// <summary>

@@ -26,6 +26,11 @@ public class RecordTextEditor : AutoLinkTextControl
 		DocumentText = text;
 	}
 
+	public void SetContent(string text)
+	{
+		DocumentText = text;
+	}
+
 	public string GetText()
 	{
 		return DocumentText;

@@ -62,7 +62,7 @@ using Dalriza.Common.Layout;
             m_focusControl.Focus();
             if (m_recordMission != null){              
                 m_recordMission.MissionStatement = m_missionStatement.Text;
-                RecordEditor.UpdateRecord(m_recordMission, m_checkLocal.Checked);
+                GetRecordTypeCode().SetFocusArea(m_recordMission, m_checkLocal.Checked);
             }
             m_gridResultAreas.UpdateData();
             m_gridAppliesTo.UpdateData();
@@ -131,7 +131,7 @@ using Dalriza.Common.Layout;
         {
           if(m_recordMission != null)
           {
-            RecordEditor.UpdateRecord(m_recordMission, m_checkLocal.Checked);
+            GetRecordTypeCode().SetFocusArea(m_recordMission, m_checkLocal.Checked);
           }
         }
 

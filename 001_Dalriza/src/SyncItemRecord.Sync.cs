@@ -66,6 +66,12 @@ public partial class SyncItemRecord
 	/// <summary>The line break the notes and summaries are joined and split with.</summary>
 	public static readonly string a = System.Environment.NewLine;
 
+	/// <summary>What follows the key's first character in the text the search key is looked for in: the line break above.</summary>
+	public static string SearchKeySuffix
+	{
+		get { return a; }
+	}
+
 	/// <summary>The name under which the program's side of a sync conflict is shown.</summary>
 	public static string AchieveLinkValue
 	{

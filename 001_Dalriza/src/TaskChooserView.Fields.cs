@@ -22,7 +22,7 @@ public partial class TaskChooserView
 	private Label mDateFilterLabel;
 	private ChartSelectorCombo mDateViewCombo;
 	private Label mFilterStatusLabel;
-	private WishesPrimaryForm mModeCombo;
+	private ChartSelectorCombo mModeCombo;
 	private Label mProjectLabel;
 	private UltraLabel mProjectNameLabel;
 	private UltraButton mSettingsButton;
@@ -41,6 +41,7 @@ public partial class TaskChooserView
 	private int mCueControlTop;
 	private EventHandler mActiveEntryChanged;
 	private bool mSuspendEvents;
+	private static AttributeCommandHandler commandHandlers;
 
 	public TaskChooserView(ViewContext context) : base(context)
 	{
@@ -50,6 +51,15 @@ public partial class TaskChooserView
 		mDateFilter = new ScheduleModel(context, new FilterSettings());
 		mTaskGrid.SetRecordCollection(mDateFilter.CreateView());
 		mDateFilter.SetSaveState(true);
+	}
+
+	/// <summary>Another view of the date box chosen: the chooser's settings are to be saved anew.</summary>
+	private void OnDateViewSelectionChanged(object sender, EventArgs e)
+	{
+		if (mSuspendEvents || mDateFilter == null)
+			return;
+		mDateFilter.SetSaveState(false);
+		UpdateHeaderText();
 	}
 
 	/// <summary>The id the chooser's settings are stored under.</summary>

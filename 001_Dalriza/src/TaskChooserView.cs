@@ -101,7 +101,7 @@ public partial class TaskChooserView : ChildView {
    {
      base.RowCellAppearanceHandler(sender, appdata);
 
-     TaskChooserEntry ugridrow = (TaskChooserEntry)appdata.GetRow();
+     TaskChooserEntry ugridrow = (TaskChooserEntry)appdata.GetRecord();
      if (!Object.ReferenceEquals(ugridrow, null))
      {
        if (ugridrow.IsProject)
@@ -109,7 +109,7 @@ public partial class TaskChooserView : ChildView {
          Project3 tp = ugridrow.EntryRecord as Project3;
          if (!Object.ReferenceEquals(tp, null) && appdata.GetRow().Cells.Exists(StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")) && AllowColorInRowCellAppearance)
          {
-           appdata.GetRow().Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = Project3.GetScheduleColor(tp.GetStoredScheduleStatus(), GetApp());
+           appdata.GetRow().Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = Project3.GetScheduleColor(tp.ScheduleStatus, GetApp());
          }
        }
        else
@@ -117,7 +117,7 @@ public partial class TaskChooserView : ChildView {
          TaskRecord task = ugridrow.EntryRecord as TaskRecord;
          if (!Object.ReferenceEquals(task, null) && appdata.GetRow().Cells.Exists(StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")) && AllowColorInRowCellAppearance)
          {
-           appdata.GetRow().Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = TaskRecord.GetEntryPhasedForeColor(task.EntryPhase, GetApp());
+           appdata.GetRow().Cells[StringDecoder.DecodeString("\t92?>/6?\t.;./)\u000E?\".")].Appearance.ForeColor = TaskRecord.GetScheduleColor(task.GetScheduleStatus(), GetApp());
          }
        }
      }
@@ -394,7 +394,7 @@ public partial class TaskChooserView : ChildView {
       Infragistics.Win.Appearance checkAppearance = new Infragistics.Win.Appearance();
       mTaskGrid = new NoteItemView();
       mCueHolderPanel = new Panel();
-      mModeCombo = new WishesPrimaryForm();
+      mModeCombo = new ChartSelectorCombo();
       mDateViewCombo = new ChartSelectorCombo();
       toolTextBox = new UltraButton();
       mTextViewBtn = new TextBox();
@@ -747,7 +747,7 @@ public partial class TaskChooserView : ChildView {
    }
 
    private void OnViewContainerValidating(object sender, CancelEventArgs e) {
-      if(!ViewContainerValidator.Validate(ViewContainer)) {
+      if(!ViewContainerValidator.Validate(GetParentView())) {
          e.Cancel = true;
       }
    }

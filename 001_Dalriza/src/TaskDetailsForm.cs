@@ -23,7 +23,7 @@ public partial class TaskDetailsForm : RecordDetailForm3.RecordDetailFormPanel {
 		base.InitializeControls();
 
 		this.cboConstraintType.Items.Clear();
-		ComboBinder.LoadConstraintCombo(this.cboConstraintType, typeof(TaskConstraintType));
+		EnumBinder.AddCustomizedItems(this.cboConstraintType, typeof(TaskConstraintType));
 		this.cboConstraintType.RemoveMatchingItems(TaskConstraintType.AsLateAsPossible);
 		this.cboConstraintType.RemoveMatchingItems(TaskConstraintType.FinishNoEarlier);
 		this.cboConstraintType.RemoveMatchingItems(TaskConstraintType.MustEndOn);
@@ -55,14 +55,14 @@ public partial class TaskDetailsForm : RecordDetailForm3.RecordDetailFormPanel {
 		this.txtWBS.Text = t.WBS;
 
 		if(fLoadData) {
-			this.GetClonedDatabase().TaskAssignments.RecordTable.CopyFrom(this.GetDocument().GetDatabase().TaskAssignments.RecordTable, this.GetDetailRecordCriteria());
-			this.RegisterRecordTable(this.GetClonedDatabase().TaskAssignments.RecordTable);
+			this.GetClonedDatabase().TableOf(DataSetBase.RecordType.TaskWorkResourcesTable).CopyFrom(this.GetDocument().GetDatabase().TableOf(DataSetBase.RecordType.TaskWorkResourcesTable), this.GetDetailRecordCriteria());
+			this.RegisterRecordTable(this.GetClonedDatabase().TableOf(DataSetBase.RecordType.TaskWorkResourcesTable));
 
 			this.taskAssignments = new TaskAssignmentCollection(this.GetClonedDatabase(), this.GetDetailRecordCriteria());
 			this.taskAssignments.FilterOnTaskId(this.GetRecordId());
 			
 			this.assignmentsGrid.Source = this.taskAssignments;
-			this.assignmentsGrid.LoadRecords(this.GetDocument().CreateRecordCache(6000L));
+			this.assignmentsGrid.LoadRecords(this.GetDocument().GetRecordView(6000L));
 		}
 
 		if(t.IsSummary) {
@@ -116,7 +116,7 @@ public partial class TaskDetailsForm : RecordDetailForm3.RecordDetailFormPanel {
 			using(EditTaskAssignmentFrm frm = new EditTaskAssignmentFrm()) {
 
 				frm.LoadResourceData(this.GetMainDatabase(), ta.ResourceId, resourcePoolId);
-				frm.PageNumber = ta.Assignment;
+				frm.TabPageIndex = ta.Assignment;
 
 				if(frm.ShowDialog() != DialogResult.OK) {
 					return;
@@ -144,7 +144,7 @@ public partial class TaskDetailsForm : RecordDetailForm3.RecordDetailFormPanel {
 		using(EditTaskAssignmentFrm frm = new EditTaskAssignmentFrm()) {
 
 			frm.LoadResourceData(this.GetMainDatabase(), null, resourcePoolId);
-			frm.PageNumber = -1;
+			frm.TabPageIndex = -1;
 
 			if(frm.ShowDialog() != DialogResult.OK || !RecordBase.IsValidId(frm.PageNumber)) {
 				return;

@@ -21,13 +21,13 @@ public partial class TaskGeneralPage :
 		projectField.Text = task.ProjectName;
         chkbxFocus.Checked = task.Focus;
 		deadline = task.Deadline;
-		Deadline_DTP.SetDate(deadline, RecordBase.IsValid(deadline));
+		Deadline_DTP.SetDate(deadline, RecordBase.IsValidDate(deadline));
 		deadlineLeadTimeField.Text = task.GetDeadlineLeadTimeText(false);
 		deadlineLeadTimeSourceField.SelectMatchingItem(task.DeadlineLeadTimeSource, 0);
 		Rem_Set_Check_Box.Checked = task.ReminderSet;
 		HaveReminderAlertEnabled = task.ReminderSetUO;
 		DateTime reminderTime = task.ReminderDateTime;
-		if (RecordBase.IsValid(reminderTime))
+		if (RecordBase.IsValidDate(reminderTime))
 		{
 			Rem_Time_NE.SetDate(reminderTime, true);
 			Schedule_Reminder_Field.SetTime(reminderTime);
@@ -38,12 +38,12 @@ public partial class TaskGeneralPage :
 			Schedule_Reminder_Field.SetTime(this.GetSession().GetNow());
 		}
 		projectId = task.ProjectId;
-		HaveTaskPrivate.Checked = task.Sensitivity == Dalriza.Achieve.PTA.TaskSensitivity.Private;
+		HaveTaskPrivate.Checked = (Dalriza.Achieve.PTA.TaskSensitivity)task.Sensitivity == Dalriza.Achieve.PTA.TaskSensitivity.Private;
 		statusField.SelectMatchingItem(task.Status, 0);
 		Dalriza.Achieve.PTA.TaskScheduleStatus status = task.GetScheduleStatus();
 		Express_LBL.ForeColor = System.Drawing.Color.Black;
 		Express_LBL.Text = task.ScheduleStatusText;
-		Express_LBL.ForeColor = TaskRecord.GetScheduleStatusColor(status, this.GetSession());
+		Express_LBL.ForeColor = TaskRecord.GetScheduleColor(status, this.GetSession());
 		if (task.ParentTask != null)
 		{
 			parentTaskField.Text = task.ParentTask.Name;
@@ -92,7 +92,7 @@ public partial class TaskGeneralPage :
 
 	private void Rem_Set_Check_Box_CheckedChanged(object sender, System.EventArgs e)
 	{
-		if (!base.GetOwner())
+		if (!base.IsBindingData)
 		{
 			if (!Rem_Set_Check_Box.Checked)
 			{

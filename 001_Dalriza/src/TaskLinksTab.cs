@@ -18,12 +18,12 @@ public partial class TaskLinksTab : RecordEditorForm2.RecordFormBase
     base.LoadData(loading);
     if (loading)
     {
-      ((DataSetBase)GetDatabase()).GetSchema().GetTable().AddTableCriteria(((DataSetBase)GetHost().GetDatabase()).GetSchema().GetTable(), GetCriteria());
-      RegisterRecordTable(((DataSetBase)GetDatabase()).GetSchema().GetTable());
-      attachments = new AttachmentCollection(GetDatabase(), GetCriteria());
+      ((DataSetBase)GetDatabase()).TableOf(DataSetBase.RecordType.TaskAttachmentsTable).CopyFrom(((DataSetBase)GetHost().GetDatabase()).TableOf(DataSetBase.RecordType.TaskAttachmentsTable), GetDetailRecordCriteria());
+      RegisterRecordTable(((DataSetBase)GetDatabase()).TableOf(DataSetBase.RecordType.TaskAttachmentsTable));
+      attachments = new AttachmentCollection(GetDatabase(), GetDetailRecordCriteria());
       attachments.FilterOnTaskId(GetTaskId());
       attachmentsGrid.SetDataSource(attachments);
-      FormattedTextPanel previewPanel = GetHost().GetPanel(6020L);
+      FormattedTextPanel previewPanel = GetHost().GetTextPanel(6020L);
       attachmentsGrid.SetPreviewPanel(previewPanel);
     }
   }
@@ -48,7 +48,7 @@ public partial class TaskLinksTab : RecordEditorForm2.RecordFormBase
   {
     if (grid == attachmentsGrid)
     {
-      AttachmentRecord attachment = (AttachmentRecord)attachmentsGrid.GetRowItem(row);
+      TaskAttachmentRecord attachment = (TaskAttachmentRecord)attachmentsGrid.GetRowItem(row);
       if (attachment != null)
       {
         attachment.Open();
@@ -145,7 +145,7 @@ public partial class TaskLinksTab : RecordEditorForm2.RecordFormBase
   private void OnOpenButtonClick(object sender, EventArgs e)
   {
     ArrayList selectedItems = attachmentsGrid.GetSelectedItems();
-    foreach (AttachmentRecord attachment in selectedItems)
+    foreach (TaskAttachmentRecord attachment in selectedItems)
     {
       attachment.Open();
     }
@@ -174,7 +174,7 @@ public partial class TaskLinksTab : RecordEditorForm2.RecordFormBase
       NoteItemView grid = sender as NoteItemView;
       if (grid != null)
       {
-        AttachmentRecord attachment = grid.GetRowItem(e.Cell.Row) as AttachmentRecord;
+        TaskAttachmentRecord attachment = grid.GetRowItem(e.Cell.Row) as TaskAttachmentRecord;
         if (attachment != null)
         {
           ArrayList items = new ArrayList();

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 /// </summary>
 public partial class GeneralTab : RecordDetailForm2.DetailFormHost
 {
-	private IContainerInfo	_ContainerInfo=null;
+	private System.ComponentModel.IContainer	_ContainerInfo=null;
 	private	bool			_ScheduleAsActivity=false;
 
 	public GeneralTab() : base()
@@ -38,7 +38,7 @@ public partial class GeneralTab : RecordDetailForm2.DetailFormHost
 
 	private void	_Label7_Click(object sender, EventArgs e)
 	{
-		ximComboBox1.Text=this.GetHost().LookupViewName(ximComboBox1.Text);
+		ximComboBox1.Text=this.GetDocument().ExpandCategoryText(ximComboBox1.Text);
 	}
 	
 	private void XIDateChanged(object sender, EventArgs e)

@@ -30,12 +30,12 @@ public class DetailTabH : RecordDetailForm2.DetailFormHost
 
 		if(on)
 		{
-			((DataSetBase)this.GetStore()).Reporting().Issues().LoadData(((DataSetBase)this.GetHost().GetDatabase()).Reporting().Issues(),this.GetSession());
-			RegisterRecordTable(((DataSetBase)this.GetStore()).Reporting().Issues());
+			((DataSetBase)this.GetClonedDatabase()).TableOf(DataSetBase.RecordType.ProjectIssuesTable).CopyFrom(((DataSetBase)this.GetHost().GetDatabase()).TableOf(DataSetBase.RecordType.ProjectIssuesTable),this.GetDetailRecordCriteria());
+			RegisterRecordTable(((DataSetBase)this.GetClonedDatabase()).TableOf(DataSetBase.RecordType.ProjectIssuesTable));
 
-			taskOutcomesView=new IssueList(this.GetStore(),this.GetSession());
+			taskOutcomesView=new IssueList(this.GetClonedDatabase(),this.GetDetailRecordCriteria());
 
-			taskOutcomesView.FilterOnProjectId(this.GetTargetProjectId());
+			taskOutcomesView.FilterOnProjectId(this.GetRecordId());
 
 			grid.SetItems(taskOutcomesView);
 

@@ -13,7 +13,7 @@ using Dalriza.Achieve;
 /// <summary>
 /// Page for editing a team role.
 /// </summary>
-public class TeamRoleDetailForm : RecordMasterForm.MasterFormHost
+public partial class TeamRoleDetailForm : RecordMasterForm.MasterFormHost
 {
 	private System.Windows.Forms.Label lblTitle;
 	private System.Windows.Forms.TextBox txtTitle;

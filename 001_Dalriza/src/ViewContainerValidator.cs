@@ -14,4 +14,10 @@ public class ViewContainerValidator : RecordCollectionBase
         : base(mainForm, selectCriteria)
     {
     }
+
+    /// <summary>Whether the view's window may be left: the control being edited in it takes its value (none: true).</summary>
+    public static bool Validate(Form viewContainer)
+    {
+        return viewContainer == null || viewContainer.Validate();
+    }
 }

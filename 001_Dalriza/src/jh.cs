@@ -30,7 +30,7 @@ public partial class RecordDetailForm3 {
         Dalriza.Record.RecordSelectCriteria cq=new Dalriza.Record.RecordSelectCriteria(true);
         cq.AddFilter(StringDecoder.DecodeString("\u000E;)1\u0013>"),StringDecoder.DecodeString("g"),co);
         DetailRecordCriteria=cq;
-        RegisterMainRecordTable(((DataSetBase)cd.a()).a().a(),co);
+        RegisterMainRecordTable(((DataSetBase)cd.GetDatabase()).TableOf(DataSetBase.RecordType.TasksTable),co);
         RequiresDatabaseClone=true;
         CommonInitialization();
     }
@@ -41,7 +41,7 @@ public partial class RecordDetailForm3 {
 		
         rv=CurrentCaption;
         
-        val = String.Concat(overviewForm.IsDetailsEnabled(), StringDecoder.DecodeString(""));
+        val = String.Concat(_header.GetRecordTypeCode(), StringDecoder.DecodeString(""));
         if (rv!=val) {
             this.Text=val;
         }
@@ -62,27 +62,27 @@ public partial class RecordDetailForm3 {
     protected void ProcessRecordEstablished(CommandEventArgs e){
         if(e.ValueControl != null && !e.IsDetailsEnabled()){
             e.IsDetailsEnabled(true);
-            e.ValueControl.Enabled=Document.jqv(HasMasterForm());
+            e.ValueControl.Enabled=Document.CanEdit(HasMasterForm());
         }
     }
 
     public string GetTitle() {
-        return overviewForm.IsDetailsEnabled();
+        return _header.GetRecordTypeCode();
     }
 
     protected override Infragistics.Win.UltraWinToolbars.UltraToolbarsManager ToolbarsManager {
         get{
-            return toolbarsManager;
+            return _tbManager;
         }
     }
     protected override Infragistics.Win.UltraWinStatusBar.UltraStatusBar StatusBar{
         get{
-            return statusBar;
+            return _statusBar;
         }
     }
     protected override ActiproSoftware.UIStudio.TabStrip.TabStrip TabStrip{
         get{
-            return tabStrip;
+            return _tabstrip;
         }
     }
     protected override int ApplicationFormId{
@@ -125,7 +125,7 @@ public partial class RecordGridTab : RecordDetailForm3.FormTabBase {
 
     public RecordGridTab() {
         // This call is required by the Windows Form Designer.       
-        components2 = null;
+        components = null;
         InitializeComponent();
     }
 
@@ -141,7 +141,7 @@ public partial class RecordGridTab : RecordDetailForm3.FormTabBase {
 
         
         copy=(ArrayList) contacts.Snapshot();
-        foreach (ContactRow item in copy)
+        foreach (ProjectContact2 item in copy)
         {
             item.VerifyContact();
         }        
@@ -153,8 +153,8 @@ public partial class RecordGridTab : RecordDetailForm3.FormTabBase {
     }
     protected override void Dispose( bool disposing ) {
         if( disposing ) {
-            if (components2 != null) {
-                components2.Dispose();
+            if (components != null) {
+                components.Dispose();
             }
         }
         base.Dispose( disposing );
@@ -207,7 +207,7 @@ public partial class BillingTab : RecordDetailForm3.FormTabBase {
     public BillingTab()
 	{
 		// This call is required by the Windows Form Designer.       
-		components3=null;
+		components=null;
 		InitializeComponent();
     }
 
@@ -222,7 +222,7 @@ public partial class BillingTab : RecordDetailForm3.FormTabBase {
 		billingInfoBox.Text = job.BillingInformation;
 		mileageBox.Text = job.Mileage;
 		companyBox.Text = job.Company;
-		notesEditor.a(job.Notes);
+		notesEditor.SetText(job.Notes);
 	}
 
    protected override void SaveData(){
@@ -232,7 +232,7 @@ public partial class BillingTab : RecordDetailForm3.FormTabBase {
 		job.BillingInformation = billingInfoBox.Text;
 		job.Mileage = mileageBox.Text;
 		job.Company = companyBox.Text;
-		job.Notes= notesEditor.c();
+		job.Notes= notesEditor.GetText();
     }
     protected override bool ValidateData() {
         if (!base.ValidateData()) return false;
@@ -240,8 +240,8 @@ public partial class BillingTab : RecordDetailForm3.FormTabBase {
     }
     protected override void Dispose( bool disposing ) {
     if( disposing ) {
-        if (components3 != null) {
-        components3.Dispose();
+        if (components != null) {
+        components.Dispose();
         }
     }
     base.Dispose( disposing );
@@ -261,7 +261,7 @@ public partial class BillingTab : RecordDetailForm3.FormTabBase {
 		this.mileageLabel = new System.Windows.Forms.Label();
 		this.mileageBox = new System.Windows.Forms.TextBox();
 		this.bottomDockArea = new System.Windows.Forms.Label();
-		this.notesEditor = new NotesEditor();
+		this.notesEditor = new RecordTextEditor();
 		this.SuspendLayout();
 		// 
 		// headerLabel

@@ -10,6 +10,7 @@ namespace Infragistics.Win.UltraWinEditors
     {
         private bool isNull;
         private string nullText = string.Empty;
+        private bool readOnly;
 
         public UltraDateTimeEditor()
         {
@@ -39,6 +40,16 @@ namespace Infragistics.Win.UltraWinEditors
         {
             get { return nullText; }
             set { nullText = value ?? string.Empty; ShowNull(); }
+        }
+
+        /// <summary>When the drop-down button shows; a date picker always shows its button, so the setting is only kept.</summary>
+        public ButtonDisplayStyle DropDownButtonDisplayStyle { get; set; }
+
+        /// <summary>Whether the user may not change the date; a date picker has no read-only mode, so it takes no input (is disabled) while code still sets the date.</summary>
+        public bool ReadOnly
+        {
+            get { return readOnly; }
+            set { readOnly = value; Enabled = !value; }
         }
 
         public void BeginInit() { }

@@ -54,7 +54,7 @@ namespace Dalriza.Tests
         public void UninstallSurveyOpensTheSurveyOnlyWithoutTheMarkerFile()
         {
             const string exe = "004_UninstallSurvey/bin/Debug/UninstallSurvey.exe";
-            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
+            string folder = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData),
                 "UninstallSurvey", "Achieve");
             string marker = Path.Combine(folder, "areg.dat");
             bool folderExisted = Directory.Exists(folder);

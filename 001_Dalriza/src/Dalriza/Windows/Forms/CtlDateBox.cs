@@ -36,6 +36,13 @@ namespace Dalriza.Windows.Forms
 				Checked = hasDate;
 		}
 
+		/// <summary>Shows the moment (a time field shows its time of day).</summary>
+		public void SetTime(DateTime time)
+		{
+			if (time >= MinDate && time <= MaxDate)
+				Value = time;
+		}
+
 		/// <summary>Whether a date is shown (always, unless Nullable and cleared).</summary>
 		public bool HasDate
 		{
