@@ -11,7 +11,9 @@ dotnet build Dalriza.slnx -nologo -v q
 export MONO_IOMAP=all
 runner=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
 status=0
-xvfb-run -a mono "$runner" tests/Dalriza.Tests/bin/Debug/Dalriza.Tests.dll -noshadow -xml /tmp/dalriza-tests.xml "$@" || status=$?
+rm -f /tmp/dalriza-tests.xml
+# One test at a time: Windows Forms and the drawing library under Mono take one thread only.
+xvfb-run -a mono "$runner" tests/Dalriza.Tests/bin/Debug/Dalriza.Tests.dll -noshadow -parallel none -xml /tmp/dalriza-tests.xml "$@" || status=$?
 total=$(grep -o 'total="[0-9]*"' /tmp/dalriza-tests.xml | head -1 | grep -o '[0-9]*')
 failed=$(grep -o 'failed="[0-9]*"' /tmp/dalriza-tests.xml | head -1 | grep -o '[0-9]*')
 skipped=$(grep -o 'skipped="[0-9]*"' /tmp/dalriza-tests.xml | head -1 | grep -o '[0-9]*')

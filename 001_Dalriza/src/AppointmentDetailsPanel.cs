@@ -68,7 +68,12 @@ public partial class AppointmentDetailsPanel : AppointmentForm2.AppointmentFormA
 		locationTextBox.Text = evEvent.Location;
 
 		DateTime dtStartDateTime = DateTime.Now;
-		if (evEvent.HasStartDateTime)
+		// An occurrence of a series shows its own times.
+		if (GetIsOccurrence())
+		{
+			dtStartDateTime = GetDocument();
+		}
+		else if (evEvent.HasStartDateTime)
 		{
 			dtStartDateTime = evEvent.StartDateTime;
 		}
@@ -78,7 +83,11 @@ public partial class AppointmentDetailsPanel : AppointmentForm2.AppointmentFormA
 		allDayCheckBox.Checked = evEvent.IsAllDayEvent;
 
 		DateTime dtEndDateTime = dtStartDateTime.AddHours(1);
-		if (evEvent.HasEndDateTime)
+		if (GetIsOccurrence())
+		{
+			dtEndDateTime = GetOccurrenceEnd();
+		}
+		else if (evEvent.HasEndDateTime)
 		{
 			dtEndDateTime = evEvent.EndDateTime;
 		}

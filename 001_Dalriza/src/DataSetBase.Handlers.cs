@@ -87,8 +87,16 @@ public abstract partial class DataSetBase
 	{
 		public TableHandler01(DataSetBase owner)
 			: base(owner, DataSetBase.RecordType.AppointmentsTable, StringDecoder.DecodeString("\u001B**534.7?4.)"),
-				new string[] { StringDecoder.DecodeString("\u001B**534.7?4.\u0013>"), "Subject", "Location", "Keywords", "IsAllDayEvent", "StartDateTime", null, "Priority", null, "MeetingId", "HasReminder", "ReminderTime", "ReminderSound", "ShowTimeAs", "BillingInformation", "CompanyText", "MileageInformation", "Notes", null, "ActualWorkTime", "EvaluationScore", "EvaluationNotes", "IsMVP", "IsRecurring", "BreaksRecurrence", null, "RecurrenceDate", "IsForeign", "IsPrivate", null, "LastExpiredReminder", "DateModified" })
+				new string[] { StringDecoder.DecodeString("\u001B**534.7?4.\u0013>"), "Subject", "Location", "Keywords", "IsAllDayEvent", "StartDateTime", null, "Priority", StringDecoder.DecodeString("\u0016;8?6\u0013>"), "MeetingId", "HasReminder", "ReminderTime", "ReminderSound", "ShowTimeAs", "BillingInformation", "CompanyText", "MileageInformation", "Notes", null, "ActualWorkTime", "EvaluationScore", "EvaluationNotes", "IsMVP", "IsRecurring", "BreaksRecurrence", StringDecoder.DecodeString("\u0008?9/((?49?\u0013>"), "RecurrenceDate", "IsForeign", "IsPrivate", null, "LastExpiredReminder", "DateModified" })
 		{
+		}
+
+		// The end time (field 6) is the column after the start time; its name is not in the tree.
+		protected override System.Data.DataColumn BuildDataColumnMappingTable(System.Data.DataTable table, int dataField)
+		{
+			if (dataField == 6 && table != null && table.Columns.Count > 6)
+				return table.Columns[6];
+			return base.BuildDataColumnMappingTable(table, dataField);
 		}
 	}
 
@@ -105,7 +113,7 @@ public abstract partial class DataSetBase
 	{
 		public TableHandler03(DataSetBase owner)
 			: base(owner, DataSetBase.RecordType.AppointmentRecurrenceDeletionsTable, StringDecoder.DecodeString("\u001B**534.7?4.\u0008?9/((?49?\u001E?6?.354)"),
-				null)
+				new string[] { StringDecoder.DecodeString("\u001E?6?.354\u0013>"), StringDecoder.DecodeString("\u0008?9/((?49?\u0013>"), StringDecoder.DecodeString("\u001E;.?") })
 		{
 		}
 	}
@@ -114,8 +122,9 @@ public abstract partial class DataSetBase
 	{
 		public TableHandler04(DataSetBase owner)
 			: base(owner, DataSetBase.RecordType.ProjectsTable, StringDecoder.DecodeString("\n(50?9.)"),
-				new string[] { StringDecoder.DecodeString("\n(50?9.\u0013>"), null, "Name", "Priority", "Description", "Purpose", "Strategy", "ActualStartDate", "PlannedStartDate", "ScheduledStartDate", "TargetEndDate", "CompletedDate", "Deadline", "Duration", "ExpectedEffort", "ActualEffort", "EffortLeft", "ExpectedCostLow", "ExpectedCostHigh", "ActualCost", "IdealVision", "SufficientVision", null, "Expanded", "Sensitivity", "Assigned", "BillingInformation", "Company", "Mileage", "Status", "PercentCompleted", "DateCreated", "DateModified", "Notes", "EffortDriven", "ConstraintType", "ConstraintDate", null, null, "IsForeign", "IsCompleted", "Keywords", null, "Place", "AssignedTo", "ProjectBlockSize" })
+				new string[] { StringDecoder.DecodeString("\n(50?9.\u0013>"), "ParentProjectId", "Name", "Priority", "Description", "Purpose", "Strategy", "ActualStartDate", "PlannedStartDate", "ScheduledStartDate", "TargetEndDate", "CompletedDate", "Deadline", "Duration", "ExpectedEffort", "ActualEffort", "EffortLeft", "ExpectedCostLow", "ExpectedCostHigh", "ActualCost", "IdealVision", "SufficientVision", null, "Expanded", "Sensitivity", "Assigned", "BillingInformation", "Company", "Mileage", "Status", "PercentCompleted", "DateCreated", "DateModified", "Notes", "EffortDriven", "ConstraintType", "ConstraintDate", null, null, "IsForeign", "IsCompleted", "Keywords", null, "Place", "AssignedTo", "ProjectBlockSize" })
 		{
+			SetParentColumn("ParentProjectId");
 		}
 	}
 
@@ -267,8 +276,9 @@ public abstract partial class DataSetBase
 	{
 		public TableHandler21(DataSetBase owner)
 			: base(owner, DataSetBase.RecordType.TasksTable, StringDecoder.DecodeString("\u000E;)1)"),
-				new string[] { StringDecoder.DecodeString("\u000E;)1\u0013>"), null, "Name", "Priority", "Description", "ActualStartDate", "TargetStartDate", "TargetEndDate", "CompletedDate", "Deadline", "Duration", "ExpectedEffortLow", "ExpectedEffortHigh", "ExpectedEffortBest", "ActualEffort", "EffortLeft", "ExpectedCostLow", "ExpectedCostHigh", "ActualCost", null, "Expanded", "Sensitivity", "Assigned", "BillingInformation", "Company", "Mileage", "Status", "PercentCompleted", "DateCreated", "DateModified", "Notes", "IsMilestone", "EffortDriven", "ConstraintType", "ConstraintDate", "IsForeign", "IsCompleted", "Keywords", "WBS", "Place" })
+				new string[] { StringDecoder.DecodeString("\u000E;)1\u0013>"), "ParentTaskId", "Name", "Priority", "Description", "ActualStartDate", "TargetStartDate", "TargetEndDate", "CompletedDate", "Deadline", "Duration", "ExpectedEffortLow", "ExpectedEffortHigh", "ExpectedEffortBest", "ActualEffort", "EffortLeft", "ExpectedCostLow", "ExpectedCostHigh", "ActualCost", null, "Expanded", "Sensitivity", "Assigned", "BillingInformation", "Company", "Mileage", "Status", "PercentCompleted", "DateCreated", "DateModified", "Notes", "IsMilestone", "EffortDriven", "ConstraintType", "ConstraintDate", "IsForeign", "IsCompleted", "Keywords", "WBS", "Place" })
 		{
+			SetParentColumn("ParentTaskId");
 		}
 	}
 
@@ -348,12 +358,12 @@ public abstract partial class DataSetBase
 	{
 		public TableHandler30(DataSetBase owner)
 			: base(owner, DataSetBase.RecordType.WishesTable, StringDecoder.DecodeString("\r3)2?)"),
-				null)
+				new string[] { StringDecoder.DecodeString("\r3)2\u0013>") })
 		{
 		}
 	}
 
-	public class TableHandler31 : DataTableHandler
+	public class TableHandler31 : OrdinalTableHandler
 	{
 		public TableHandler31(DataSetBase owner)
 			: base(owner, DataSetBase.RecordType.DreamsTable, StringDecoder.DecodeString("\u001E(?;7)"),
@@ -380,7 +390,7 @@ public abstract partial class DataSetBase
 		}
 	}
 
-	public class TableHandler34 : DataTableHandler
+	public class TableHandler34 : OrdinalTableHandler
 	{
 		public TableHandler34(DataSetBase owner)
 			: base(owner, DataSetBase.RecordType.GoalsTable, StringDecoder.DecodeString("\u001D5;6)"),
@@ -506,7 +516,7 @@ public abstract partial class DataSetBase
 		}
 	}
 
-	public class TableHandler48 : DataTableHandler
+	public class TableHandler48 : OrdinalTableHandler
 	{
 		public TableHandler48(DataSetBase owner)
 			: base(owner, DataSetBase.RecordType.ContactsTable, StringDecoder.DecodeString("\u001954.;9.)"),
@@ -533,7 +543,7 @@ public abstract partial class DataSetBase
 		}
 	}
 
-	public class TableHandler51 : DataTableHandler
+	public class TableHandler51 : OrdinalTableHandler
 	{
 		public TableHandler51(DataSetBase owner)
 			: base(owner, DataSetBase.RecordType.ContactPhonesTable, StringDecoder.DecodeString("\u001954.;9.\n254?)"),
@@ -569,7 +579,7 @@ public abstract partial class DataSetBase
 		}
 	}
 
-	public class TableHandler55 : DataTableHandler
+	public class TableHandler55 : OrdinalTableHandler
 	{
 		public TableHandler55(DataSetBase owner)
 			: base(owner, DataSetBase.RecordType.ContactHistoryTable, StringDecoder.DecodeString("\u001954.;9.\u00123).5(#"),

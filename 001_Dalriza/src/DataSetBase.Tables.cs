@@ -62,6 +62,15 @@ public abstract partial class DataSetBase
         table.Columns.Add(column);
         column = new DataColumn("LabelDataId", typeof(Guid));
         table.Columns.Add(column);
+        // The area's weekday, text and times (TimeChartArea.Fields.cs, TimeChartArea.Times.cs).
+        table.Columns.Add(new DataColumn("Weekday", typeof(int)));
+        table.Columns.Add(new DataColumn("Text", typeof(string)));
+        table.Columns.Add(new DataColumn("Description", typeof(string)));
+        table.Columns.Add(new DataColumn("StartTime", typeof(DateTime)));
+        table.Columns.Add(new DataColumn("Duration", typeof(long)));
+        column = new DataColumn("WeekOffset", typeof(int));
+        column.DefaultValue = 0;
+        table.Columns.Add(column);
         table.PrimaryKey = new DataColumn[] { table.Columns[0] };
         this.DataSet.Tables.Add(table);
     }
@@ -124,6 +133,7 @@ public abstract partial class DataSetBase
         column = new DataColumn("Priority", typeof(int));
         column.DefaultValue = 0;
         table.Columns.Add(column);
+        table.Columns.Add(new DataColumn("Notes", typeof(string)));
         table.PrimaryKey = new DataColumn[] { table.Columns[0] };
         this.DataSet.Tables.Add(table);
     }

@@ -472,11 +472,17 @@ public partial class PlannerDatabase : DataSetBase
 		RegisterRecordClass(RecordType.ProjectsTable, typeof(Project3));
 		RegisterRecordClass(RecordType.ContactsTable, typeof(PersonContact));
 		RegisterRecordClass(RecordType.ContactHistoryTable, typeof(HistoryEntry));
+		RegisterRecordClass(RecordType.ContactAddressTable, typeof(Address));
+		RegisterRecordClass(RecordType.ContactEmailTable, typeof(Email));
+		RegisterRecordClass(RecordType.ResourceAvailabilityTable, typeof(TaskDataRow));
+		RegisterRecordClass(RecordType.FileItemsTable, typeof(ReviewItem));
 		RegisterRecordClass(RecordType.ResourcePoolAndResourceIdAssociationTable, typeof(PoolResourceAssociation));
 		RegisterRecordClass(RecordType.ResourcePoolsTable, typeof(ResourceRecord2));
+		RegisterRecordClass(RecordType.ProjectTimeCommitmentsTable, typeof(ProjectTimeCommitment));
 		RegisterRecordClass(RecordType.WorkResourcesTable, typeof(Resource2));
 		RegisterRecordClass(RecordType.AppointmentsTable, typeof(Appointment));
 		RegisterRecordClass(RecordType.AppointmentRecurrenceTable, typeof(RecurringAppointment));
+		RegisterRecordClass(RecordType.AppointmentRecurrenceDeletionsTable, typeof(DeletionEntry));
 		RegisterRecordClass(RecordType.LabelsTable, typeof(ColoredLabelRecord));
 		RegisterRecordClass(RecordType.LabelDataTable, typeof(ColorStyle));
 		RegisterRecordClass(RecordType.TimeChartsTable, typeof(TimeChartEntry));
@@ -493,6 +499,12 @@ public partial class PlannerDatabase : DataSetBase
 		RegisterRecordClass(RecordType.ProjectStrategiesTable, typeof(ProjectStrategy));
 		RegisterRecordClass(RecordType.ProjectRisksTable, typeof(Risk));
 		RegisterRecordClass(RecordType.ProjectTeamRolesTable, typeof(ProjectTeamRole));
+		RegisterRecordClass(RecordType.MetricsTable, typeof(MetricTask));
+		RegisterRecordClass(RecordType.MetricTrackingTable, typeof(MetricTrackingEntry));
+		RegisterRecordClass(RecordType.GoalProgressEntriesTable, typeof(GoalProgressEntry));
+		RegisterRecordClass(RecordType.GoalsTable, typeof(ProjectGoal));
+		RegisterRecordClass(RecordType.DreamsTable, typeof(GoalDream));
+		RegisterRecordClass(RecordType.WishesTable, typeof(ResultAreaWish));
 	}
 
 	/// <summary>

@@ -21,7 +21,7 @@ public class GoalDetailForm : RecordInformationForm
 	{
 		InitializeComponent();
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-		criteria.AddFilter(StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, key);
+		criteria.AddFilter(StringDecoder.DecodeString("\u001D5;6\u0013>"), RecordFilterOperator.Equal, key);
 		DetailRecordCriteria = criteria;
 		RegisterMainRecordTable(parent.GetDatabase().MasterProjects, key);
 		RequiresDatabaseClone = true;

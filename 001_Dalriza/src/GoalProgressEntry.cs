@@ -65,10 +65,10 @@ public class GoalProgressEntry : RecordBase
 		set { this[DateColumn] = value; }
 	}
 
-	/// <summary>The score given to the goal (0: none given); the column holds a byte.</summary>
-	public int Score
+	/// <summary>The score given to the goal (0: none given), a byte as the column holds it.</summary>
+	public byte Score
 	{
-		get { object o = this[ScoreColumn]; return o == null || o is DBNull ? 0 : Convert.ToInt32(o); }
+		get { object o = this[ScoreColumn]; return o == null || o is DBNull ? (byte)0 : Convert.ToByte(o); }
 		set { this[ScoreColumn] = value; }
 	}
 

@@ -17,7 +17,7 @@ public partial class LogWriter2 {
             FlushLog();
             if (null != m_Writer) {
                 DateTime oDT = DateTime.Now;
-                m_Writer.WriteLine(string.Format(Localizer.GetString("ComposingStatus"), oDT.ToShortDateString(), oDT.ToLongTimeString(), strStatus));
+                m_Writer.WriteLine(string.Format(TextFormatter.Format("ComposingStatus", "{0} {1} {2}"), oDT.ToShortDateString(), oDT.ToLongTimeString(), strStatus));
                 m_Writer.Flush();
             }
         }

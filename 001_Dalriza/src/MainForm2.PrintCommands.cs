@@ -12,6 +12,8 @@ public partial class MainForm2
 	[Execute((long) Commands.FilePrintPreview)]
 	protected void FilePrintPreview(CommandArgs args)
 	{
+		if (PrintScheduleRange())
+			return;
 		UltraGrid grid = FindActiveGrid();
 		if (grid != null)
 			grid.PrintPreview();
@@ -20,6 +22,8 @@ public partial class MainForm2
 	[Execute((long) Commands.FilePrint)]
 	protected void FilePrint(CommandArgs args)
 	{
+		if (PrintScheduleRange())
+			return;
 		UltraGrid grid = FindActiveGrid();
 		if (grid == null)
 			return;

@@ -2,7 +2,7 @@ using System;
 using Commands = Dalriza.Achieve.Commands;
 using DocumentViewContainerId = Dalriza.Achieve.Model.DocumentViewContainerId;
 
-/// <summary>The main window's commands of the week schedule (its day count, today) and of the reminders window.</summary>
+/// <summary>The main window's commands of the week schedule (its day count, today, printing a range) and of the reminders window.</summary>
 public partial class MainForm2
 {
 	[Execute((long)Commands.View1Day)]
@@ -65,6 +65,23 @@ public partial class MainForm2
 	public static Dalriza.Achieve.DWP.ShowTimeAs GetShowTimeAs(Commands id)
 	{
 		return (Dalriza.Achieve.DWP.ShowTimeAs)(id - Commands.AppointmentShowTimeAsFree);
+	}
+
+	/// <summary>
+	/// With the week schedule the active window, the print commands ask for the date range of its
+	/// calendar to print (the range report form); false when another window is active.
+	/// </summary>
+	private bool PrintScheduleRange()
+	{
+		WeekScheduleView view = ActiveMdiChild as WeekScheduleView;
+		if (view == null)
+			return false;
+		using (RangeReportForm report = new RangeReportForm())
+		{
+			report.LoadSchedule(view.GetCalendar(), null);
+			report.ShowDialog(this);
+		}
+		return true;
 	}
 
 	[Execute((long)Commands.ViewRemindersForm)]

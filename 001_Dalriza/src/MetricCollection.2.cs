@@ -7,6 +7,11 @@ public partial class MetricCollection : RecordCollectionBase {
 	public MetricCollection(PlannerDatabase db, Dalriza.Record.RecordSelectCriteria critter) : base (db, critter) {
 	}
 
+	/// <summary>The metrics.</summary>
+	public override IRecordTable GetTable() {
+		return Database.TableOf(DataSetBase.RecordType.MetricsTable);
+	}
+
 	public void ApplyOwnerFilter(object owner) {
 		RemoveSelectCriteria(StringDecoder.DecodeString("\u0005\u0005\u0015-4?(\u001C36.?(\u0019(3.?(3;\u0014;7?"));
 

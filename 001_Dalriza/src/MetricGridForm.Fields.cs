@@ -27,6 +27,7 @@ public partial class MetricGridForm
 	public MetricGridForm(ViewContext context) : base(context)
 	{
 		InitializeComponent();
+		crz.SetRecordCollection(new MetricCollection(context.GetDatabase(), null));
 	}
 
 	/// <summary>The view's metrics grid.</summary>

@@ -11,4 +11,9 @@ public class MetricHistory : RecordCollectionBase {
     /// </summary>
     public MetricHistory(PlannerDatabase database, Dalriza.Record.RecordSelectCriteria criteria) : base(database, criteria) {
     }
+
+    /// <summary>The tracked entries of the metrics.</summary>
+    public override IRecordTable GetTable() {
+        return Database.TableOf(DataSetBase.RecordType.MetricTrackingTable);
+    }
 }

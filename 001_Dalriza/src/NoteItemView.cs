@@ -228,11 +228,12 @@ public partial class NoteItemView : RecordGrid
 
 	#region Records
 
-	/// <summary>Shows the records (a record collection or any list); with SelectFirstRow the first row becomes active.</summary>
+	/// <summary>Shows the records (a record collection or any list); with SelectFirstRow the first row becomes active.
+	/// A collection that is no list (a cached record collection) is shown through a list of its records.</summary>
 	public void SetRecordCollection(object source)
 	{
 		records = source;
-		DataSource = source;
+		DataSource = source is ICollection && !(source is IList) ? new ArrayList((ICollection)source) : source;
 		ApplySortColumn();
 		if (selectFirstRow && Rows.Count > 0 && ActiveRow == null)
 			ActiveRow = Rows[0];

@@ -680,7 +680,7 @@ public class OutlineModel
 						AddNode(node, m_sorter);
 					}
 					node.ApplyVisibility(m_filter, false);
-					if (node.IsSelected)
+					if (node.IsVisible)
 					{
 						// Additions outside the zoomed subtree change nothing on screen, so no
 						// event is raised.
@@ -723,7 +723,7 @@ public class OutlineModel
 						AddNode(node, m_sorter);
 					}
 					node.ApplyVisibility(m_filter, false);
-					if (node.IsSelected)
+					if (node.IsVisible)
 					{
 						OnOutlineChanged(new OutlineChangedEventArgs(OutlineChangeType.NodeAdded, node));
 					}

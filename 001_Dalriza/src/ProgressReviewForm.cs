@@ -233,7 +233,7 @@ public partial class ProgressReviewForm : Form {
 		int score = Math.Min(this.scoreEditor.a(), byte.MaxValue);
 		GoalProgressEntry entry = this.FindScoreAssessment(goal, score > 0);
 		if (score > 0) {
-			entry.Score = score;
+			entry.Score = (byte) score;
 			entry.Text = this.commentsEditor.Text;
 			} else if (entry != null) {
 			entry.DeleteRecord(false, false);

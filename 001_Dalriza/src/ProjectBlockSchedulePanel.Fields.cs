@@ -37,4 +37,9 @@ public partial class ProjectBlockSchedulePanel
 	private bool wasInDropMode;
 	/// <summary>Set while the time chart picker's text is being read, so its change is not taken as a choice.</summary>
 	private bool inGetText;
+
+	public ProjectBlockSchedulePanel()
+	{
+		InitializeComponent();
+	}
 }

@@ -18,6 +18,17 @@ public partial class Resource
 			return cachedRecords.BinarySearch(value, comparer);
 		}
 
+		/// <summary>The resource's availability edits (its owner filter over the availability table).</summary>
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria()
+		{
+			return criteria;
+		}
+
+		public override IRecordTable GetTable()
+		{
+			return database != null ? database.TableOf(DataSetBase.RecordType.ResourceAvailabilityTable) : null;
+		}
+
 		public TaskDataRow GetRecordAt(int index)
 		{
 			return (TaskDataRow) this[index];

@@ -17,6 +17,10 @@ public class ResourceDataProvider : RecordCollectionBase {
         : base(records, criteria) {
     }
 
+    public override IRecordTable GetTable() {
+        return Database != null ? Database.TableOf(DataSetBase.RecordType.TimeChartAreasTable) : null;
+    }
+
     /// <summary>
     /// Keeps only the areas of the time chart with the given id.
     /// </summary>

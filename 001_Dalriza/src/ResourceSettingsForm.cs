@@ -30,7 +30,7 @@ using System.Windows.Forms;
       column.ToolTipText = StringDecoder.DecodeString("");
       columnSet.AddColumn(column);
       
-      column = new ColumnDefinition(new Guid(StringDecoder.DecodeString("")), StringDecoder.DecodeString("\u000E;)1\u00195/4.\u000E?\"."), 7.0, 10.0, 7.0);
+      column = new ColumnDefinition(Guid.Empty, StringDecoder.DecodeString("\u000E;)1\u00195/4.\u000E?\"."), 7.0, 10.0, 7.0);
       column.Caption = StringDecoder.DecodeString("\u000E;)1)");
       column.ToolTipText = StringDecoder.DecodeString("");
       columnSet.AddColumn(column);
@@ -40,12 +40,12 @@ using System.Windows.Forms;
       column.ToolTipText = StringDecoder.DecodeString("");
       columnSet.AddColumn(column);
       
-      column = new ColumnDefinition(new Guid(StringDecoder.DecodeString("")), StringDecoder.DecodeString("\u000E37?\u00195773.7?4.\u000E?\"."), 11.0, 11.0, 11.0);
+      column = new ColumnDefinition(Guid.Empty, StringDecoder.DecodeString("\u000E37?\u00195773.7?4.\u000E?\"."), 11.0, 11.0, 11.0);
       column.Caption = StringDecoder.DecodeString("\u000E37?z\u00195773.?>");
       column.ToolTipText = StringDecoder.DecodeString("");
       columnSet.AddColumn(column);
       
-      column = new ColumnDefinition(new Guid(StringDecoder.DecodeString("")), StringDecoder.DecodeString("\n?(9?4.;=?\u000E?\"."), 5.0, 7.0, 7.0);
+      column = new ColumnDefinition(Guid.Empty, StringDecoder.DecodeString("\n?(9?4.;=?\u000E?\"."), 5.0, 7.0, 7.0);
       column.Caption = StringDecoder.DecodeString("\u000E37?z\u007F");
       column.ToolTipText = StringDecoder.DecodeString("");
       columnSet.AddColumn(column);

@@ -173,4 +173,9 @@ public class ProjectCollection2 : DataViewRecordList
     {
         database.TableOf(DataSetBase.RecordType.ProjectsTable).InitializeList(this, criteria);
     }
+
+    protected override System.Type GetRecordComponentType()
+    {
+        return typeof(Project3);
+    }
 }

@@ -51,7 +51,32 @@ public partial class TaskListView
 	{
 		if (this.outline.IsBusy || this.outlineGrid == null)
 			return;
-		this.outlineGrid.SetRecordCollection(this.outline.GetRecords());
+		this.outlineGrid.SetRecordCollection(new OutlineRows(this.outline, this.outline.GetRecords()));
+	}
+
+	/// <summary>
+	/// The outline's rows as the grid binds them: an outline of parents and children whose columns
+	/// are the outline's fields, which every kind of row (result area, goal, project, task) answers.
+	/// </summary>
+	private class OutlineRows : RecordCollection
+	{
+		private OutlineModel model;
+
+		public OutlineRows(OutlineModel model, System.Collections.ICollection rows)
+		{
+			this.model = model;
+			InnerList.AddRange(rows);
+		}
+
+		public override bool SupportsParentChildRelationships
+		{
+			get { return true; }
+		}
+
+		protected override System.ComponentModel.PropertyDescriptorCollection GetInitialItemProperties(System.ComponentModel.PropertyDescriptor[] listAccessors)
+		{
+			return this.model.BuildColumnDescriptors(listAccessors);
+		}
 	}
 
 	protected override void Dispose(bool disposing)

@@ -20,7 +20,7 @@ public partial class ViewContext
 			reminderManager.RefreshAppointmentReminders();
 			// An appointment saved with a new reminder time is watched from then on.
 			if (GetDataStore() != null)
-				GetDataStore().AddDataChangedHandler(new System.EventHandler(OnRemindersDataChanged));
+				GetDataStore().TableOf(DataSetBase.RecordType.AppointmentsTable).DataChanged += new System.EventHandler(OnRemindersDataChanged);
 		}
 		return reminderManager;
 	}

@@ -355,8 +355,8 @@ public partial class ViewContext : IImportAppointmentProcessor, IImportEmailProc
 
 	/// <summary>
 	/// A mail client contact met by the import: a paired one that changed there since the last
-	/// synchronization is copied into the program's contact; an unpaired one becomes a contact
-	/// of the program.
+	/// synchronization is copied into the program's contact (any other paired one is left to the
+	/// export); an unpaired one becomes a contact of the program.
 	/// </summary>
 	public SyncItemResultStatus ProcessImportContact(ContactWrapper contact, OutlookPreferences preferences, ref bool shouldCommit)
 	{
@@ -365,12 +365,12 @@ public partial class ViewContext : IImportAppointmentProcessor, IImportEmailProc
 
 		string entryId = contact.EntryId;
 		SyncSchedule mapping = FindSyncItem(SyncItemType.Contact, entryId);
-		syncHandled[entryId] = true;
 		if (mapping != null)
 		{
 			Contact record = dataStore.MasterContacts[mapping.InternalItemId] as Contact;
 			if (record == null || contact.LastModificationTime <= mapping.LastExternalItemModificationDate || !preferences.GetReimportContactChanges())
 				return SyncItemResultStatus.NoChange;
+			syncHandled[entryId] = true;
 			contact.CopyToRecord(record);
 			mapping.LastExternalItemModificationDate = contact.LastModificationTime;
 			mapping.LastSyncDate = DateTime.Now;
@@ -395,13 +395,13 @@ public partial class ViewContext : IImportAppointmentProcessor, IImportEmailProc
 		return result;
 	}
 
-	/// <summary>Exports a contact of the program that the import did not meet: paired ones are updated, unpaired ones are created in the mail client.</summary>
+	/// <summary>Exports a contact of the program that the import did not take: paired ones changed since the last synchronization are updated, unpaired ones are created in the mail client.</summary>
 	public void CreateContact(DateHelper handler, OutlookPreferences preferences, Contact record, ref bool shouldCommit)
 	{
 		SyncSchedule mapping = FindSyncItem(SyncItemType.Contact, (Guid) record.RecordId);
 		if (mapping != null)
 		{
-			if (syncHandled.ContainsKey(mapping.ExternalItemId))
+			if (syncHandled.ContainsKey(mapping.ExternalItemId) || record.DateModified <= mapping.LastSyncDate)
 				return;
 			using (ContactWrapper contact = handler.GetContactById(mapping.ExternalItemId, false))
 			{

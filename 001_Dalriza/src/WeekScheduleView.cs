@@ -42,7 +42,7 @@ public class WeekScheduleView : RecordTableWindow
 		UpdateHeader();
 		// Appointments saved elsewhere (their form, a sync) show at once.
 		if (database != null)
-			database.AddDataChangedHandler(new EventHandler(OnDataChanged));
+			database.TableOf(DataSetBase.RecordType.AppointmentsTable).DataChanged += new EventHandler(OnDataChanged);
 	}
 
 	private void OnDataChanged(object sender, EventArgs e)
@@ -181,7 +181,7 @@ public class WeekScheduleView : RecordTableWindow
 		{
 			PlannerDatabase database = GetViewContext() != null ? GetViewContext().GetDatabase() : null;
 			if (database != null)
-				database.RemoveDataChangedHandler(new EventHandler(OnDataChanged));
+				database.TableOf(DataSetBase.RecordType.AppointmentsTable).DataChanged -= new EventHandler(OnDataChanged);
 			schedule.Dispose();
 			schedule = null;
 		}

@@ -9,6 +9,11 @@ public class AppointmentCollection : AppointmentListBase
 	{
 	}
 
+	public override IRecordTable GetTable()
+	{
+		return Database != null ? Database.TableOf(DataSetBase.RecordType.AppointmentsTable) : null;
+	}
+
 	public virtual ArrayList FastSelect(DateTime dtStart, DateTime dtEnd, bool bAllDay, bool bRecurring)
 	{
 		var arrSchedules = new ArrayList();

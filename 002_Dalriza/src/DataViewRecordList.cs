@@ -10,7 +10,7 @@ using System.ComponentModel;
 public abstract class DataViewRecordList : RecordCollection
 {
 	protected DataColumn[] PrimaryKeyColumns;
-	protected virtual GridRecord CreateRecord(DataRowView row) { return (GridRecord)Activator.CreateInstance(GetRecordComponentType(), row.Row); }		
+	protected virtual GridRecord CreateRecord(DataRowView row) { return (GridRecord)Activator.CreateInstance(GetRecordComponentType(), System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new object[] { row.Row }, null); }		
 
 	protected DataView dataView = null;
 

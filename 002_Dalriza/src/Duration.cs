@@ -824,8 +824,8 @@ public struct Duration {
 		}
 	}
 
-	/// <summary>Scales the duration by a ratio (1.0 keeps it).</summary>
-	public void ScaleByPercentage(double percentage) {
+	/// <summary>Scales the duration by a percentage in basis points (10000 keeps it).</summary>
+	public void ScaleByPercentage(int percentage) {
 		ApplyMultiplier(percentage);
 	}
 

@@ -118,9 +118,14 @@ public class RecordTable : IRecordTable
 			this.OnParentChildChanged(EventArgs.Empty);
 		}
 
-		/// <summary>Brings the records of the source table that meet the criteria into this table.</summary>
+		/// <summary>
+		/// Brings the records of the source table that meet the criteria into this table. A table
+		/// holds its own records already (a form's copy of the data is the data itself): nothing is copied.
+		/// </summary>
 		public void CopyRecords(RecordTable source, RecordSelectCriteria criteria)
 		{
+			if (source == this)
+				return;
 			foreach (GridRecord record in source.SelectBase(criteria))
 				ImportRecord(record, false);
 		}

@@ -15,7 +15,7 @@ namespace Infragistics.Win.UltraWinStatusBar
 
         public override string Text
         {
-            get { return label.Text; }
+            get { return label.Text ?? string.Empty; }
             set { label.Text = value; }
         }
     }

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Dalriza.Command;
@@ -174,6 +175,54 @@ namespace Dalriza.Tests
                 form.Close();
                 Assert.False(form.IsDisposed);
                 Assert.False(form.Visible);
+                form.Close(true);
+            }
+        }
+
+        [Fact]
+        public void TheFileCommandsSaveTheDataFileAndReopenItFromTheRecentFiles()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "MainWindow-" + Guid.NewGuid().ToString("N") + ".xml");
+            ViewContext context = new ViewContext();
+            context.GetDataStore().SaveAs(path);
+            using (MainForm2 form = Show(new MainForm2(context)))
+            {
+                new Project3(context.GetDatabase()).Name = "Garden";
+                form.RouteCommand(new CommandArgs((long) Commands.FileSave), CommandHandleCode.Execute, null);
+                form.RouteCommand(new CommandArgs((long) Commands.FileNew), CommandHandleCode.Execute, null);
+                Assert.Equal(0, context.GetDataTable(DataSetBase.RecordType.ProjectsTable).Rows.Count);
+
+                FindItem(form, "&1 " + path).PerformClick();
+                Assert.Equal("Garden", new Project3(context.GetDataTable(DataSetBase.RecordType.ProjectsTable).Rows[0]).Name);
+                // The projects window opened again, on the data read.
+                ToolbarHostForm2 projects = (ToolbarHostForm2) form.FindViewContainer((int) DocumentViewContainerId.Projects);
+                Assert.Equal(1, ((RecordGridChildView) projects.GetHostedView()).GetGrid().Rows.Count);
+                form.Close(true);
+            }
+            File.Delete(path);
+        }
+
+        [Theory]
+        [InlineData(Commands.FileNewProject, typeof(RecordDetailForm4))]
+        [InlineData(Commands.FileNewTask, typeof(RecordDetailForm3))]
+        [InlineData(Commands.FileNewContact, typeof(ContactForm))]
+        [InlineData(Commands.FileNewResource, typeof(ResourceInformationForm))]
+        [InlineData(Commands.FileNewNote, typeof(RecordEditorForm))]
+        [InlineData(Commands.FileNewDream, typeof(MainForm))]
+        public void ANewRecordCommandOpensTheFormOfTheNewRecord(Commands command, Type formType)
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(new MainForm2(context)))
+            {
+                form.RouteCommand(new CommandArgs((long) command), CommandHandleCode.Execute, null);
+                Form opened = null;
+                foreach (Form open in Application.OpenForms)
+                    if (open.GetType() == formType)
+                        opened = open;
+                Assert.NotNull(opened);
+                object id = ((RecordInformationForm) (object) opened).RecordId;
+                Assert.Same(opened, context.FindOpenForm(MainForm2.GetNewRecordFormId(command), id));
+                opened.Close();
                 form.Close(true);
             }
         }

@@ -1,0 +1,287 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using Dalriza.Command;
+using Dalriza.Record;
+using Xunit;
+using Commands = Dalriza.Achieve.Commands;
+using DocumentViewContainerId = Dalriza.Achieve.Model.DocumentViewContainerId;
+
+namespace Dalriza.Tests
+{
+    // Contacts and their history, resources, links and files, and notes: each job from the main
+    // window's command over its window and form to the data file.
+    public class ContactJobsTests : IDisposable
+    {
+        readonly string folder = Path.Combine(Path.GetTempPath(), "ContactJobsTests-" + Guid.NewGuid().ToString("N"));
+
+        public ContactJobsTests()
+        {
+            Directory.CreateDirectory(folder);
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(folder, true);
+        }
+
+        static MainForm2 Show(ViewContext context = null)
+        {
+            var form = new MainForm2(context ?? new ViewContext());
+            form.WindowState = FormWindowState.Normal;
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        // Runs the window's command and returns the view the window hosts.
+        static T Open<T>(MainForm2 form, Commands command, DocumentViewContainerId id) where T : ChildView
+        {
+            Assert.True(form.RouteCommand(new CommandArgs((long) command), CommandHandleCode.Execute, null));
+            var window = (ToolbarViewBase) form.FindViewContainer((int) id);
+            Application.DoEvents();
+            return (T) window.GetView();
+        }
+
+        static PlannerDatabase Reopen(string path)
+        {
+            var db = new PlannerDatabase();
+            db.Open(path);
+            return db;
+        }
+
+        [Fact]
+        public void AContactWithTwoAddressesIsSoAfterSaveAndReopen()
+        {
+            string path = Path.Combine(folder, "contacts.xml");
+            using (MainForm2 form = Show())
+            {
+                var view = Open<ContactInformationView>(form, Commands.ViewGotoContacts, DocumentViewContainerId.Contacts);
+                PlannerDatabase db = view.GetViewContext().GetDatabase();
+                var contact = new PersonContact(db);
+                contact.FirstName = "Ann";
+                contact.LastName = "Lee";
+                foreach (string street in new[] { "1 Main St", "2 Side St" })
+                {
+                    var address = new Address(db);
+                    address.Street = street;
+                    contact.Addresses.AddItem(address);
+                }
+                var contactForm = (Form) (object) view.OpenRecordForm(contact, false);
+                Assert.IsType<ContactForm>(contactForm);
+                contactForm.Close();
+                db.SaveAs(path);
+                form.Close(true);
+                Guid id = contact.ContactId;
+
+                var reopened = (PersonContact) Reopen(path).TableOf(DataSetBase.RecordType.ContactsTable)[id];
+                Assert.Equal("Ann", reopened.FirstName);
+                Address[] addresses = reopened.Addresses.GetItems(null);
+                Assert.Equal(new[] { "1 Main St", "2 Side St" }, Array.ConvertAll(addresses, a => a.Street).OrderBy(s => s));
+            }
+        }
+        [Fact]
+        public void AHistoryEntryIsListedUnderItsContact()
+        {
+            var db = new PlannerDatabase();
+            db.New();
+            var ann = new PersonContact(db);
+            var bob = new PersonContact(db);
+            foreach (var entry in new[] { Tuple.Create(ann, "Call", 3), Tuple.Create(ann, "Visit", 1), Tuple.Create(bob, "Mail", 2) })
+            {
+                var history = new HistoryEntry(db);
+                history.Subject = entry.Item2;
+                history.StartDateTime = new DateTime(2026, 3, entry.Item3);
+                entry.Item1.ContactHistoryEntries.AddRecord(history);
+            }
+            var listed = ann.ContactHistoryEntries.Cast<HistoryEntry>().OrderBy(h => h.StartDateTime).Select(h => h.Subject);
+            Assert.Equal(new[] { "Visit", "Call" }, listed);
+        }
+
+        [Fact]
+        public void AResourceIsNotAvailableOnTheDaysOfANilAvailability()
+        {
+            using (MainForm2 form = Show())
+            {
+                Assert.True(form.RouteCommand(new CommandArgs((long) Commands.ViewGotoResources), CommandHandleCode.Execute, null));
+                var window = (ResourcesView) form.FindViewContainer((int) DocumentViewContainerId.Resources);
+                PlannerDatabase db = window.GetViewContext().GetDatabase();
+                var resource = new Resource2(db);
+                resource.ResourceName = "Ann";
+                var monday = new DateTime(2026, 3, 2);
+                var off = new ResourceAvailability(db);
+                off.ResourceId = resource.ResourceId;
+                off.StartDate = monday;
+                off.EndDate = monday.AddDays(2);
+                off.Availability = 0;
+
+                Assert.True(resource.GetAvailableEffort(monday.AddDays(1)).IsZero);
+                Assert.False(resource.GetAvailableEffort(monday.AddDays(3)).IsZero);
+                Assert.Equal(monday.AddDays(2), resource.GetNextAvailableFutureWorkDate(monday.AddDays(-3)));
+                using (var resourceForm = new ResourceInformationForm(window.GetViewContext(), resource.RecordId, false))
+                    resourceForm.Show();
+                form.Close(true);
+            }
+        }
+
+        [Fact]
+        public void ANewLinkOrFileOpensItsFormAndIsSaved()
+        {
+            string path = Path.Combine(folder, "files.xml");
+            using (MainForm2 form = Show())
+            {
+                var view = Open<ReviewItemListView>(form, Commands.ViewGotoFileOrganizer, DocumentViewContainerId.FileOrganizer);
+                PlannerDatabase db = view.GetViewContext().GetDatabase();
+                view.NewItem();
+                var item = (FileItem) db.TableOf(DataSetBase.RecordType.FileItemsTable).Select(null)[0];
+                item.Location = "http://www.example.org/plan.htm";
+                Assert.NotNull(view.GetViewContext().FindOpenForm(210, item.RecordId));
+                db.SaveAs(path);
+                form.Close(true);
+                Assert.Equal("http://www.example.org/plan.htm",
+                    ((FileItem) Reopen(path).TableOf(DataSetBase.RecordType.FileItemsTable).Select(null)[0]).Location);
+            }
+        }
+
+        [Fact]
+        public void AResourcesUnitsAndAnAvailabilityInMinutesSetTheDaysEffort()
+        {
+            var db = new PlannerDatabase();
+            db.New();
+            var resource = new Resource2(db);
+            resource.MaxUnits = 5000;
+            var tuesday = new DateTime(2026, 3, 3);
+            Assert.Equal(240, resource.GetAvailableEffort(tuesday.AddDays(1)).UnitTotal);
+
+            var availability = new ResourceAvailability(db);
+            availability.ResourceId = resource.ResourceId;
+            availability.StartDate = tuesday;
+            availability.EndDate = tuesday;
+            availability.Availability = 120;
+            Assert.Equal(60, resource.GetAvailableEffort(tuesday).UnitTotal);
+        }
+
+        [Fact]
+        public void ANewLinkOrFileTakesTheFolderOfTheSelectedOne()
+        {
+            using (MainForm2 form = Show())
+            {
+                var view = Open<ReviewItemListView>(form, Commands.ViewGotoFileOrganizer, DocumentViewContainerId.FileOrganizer);
+                var table = view.GetViewContext().GetDatabase().TableOf(DataSetBase.RecordType.FileItemsTable);
+                view.NewItem();
+                var first = (ReviewItem) table.Select(null)[0];
+                first.Folder = "Taxes";
+                Assert.Equal(DateTime.Today.AddMonths(6), first.ReviewDate);
+                Assert.True(Find<NoteItemView>(view).SelectRecord(first));
+                view.NewItem();
+                var second = (ReviewItem) table.Select(null).Cast<ReviewItem>().Single(item => item != first);
+                Assert.Equal("Taxes", second.Folder);
+                form.Close(true);
+            }
+        }
+
+        [Fact]
+        public void ANotesTextAndLinkAreSoAfterSaveAndReopen()
+        {
+            string path = Path.Combine(folder, "notes.xml");
+            var context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                PlannerDatabase db = context.GetDatabase();
+                var note = new NoteItem(db);
+                var view = Open<NoteEditorView>(form, Commands.ViewGotoNotes, DocumentViewContainerId.Notes);
+                var grid = Find<NoteItemView>(view);
+                Assert.True(grid.SelectRecord(note));
+                var text = Find<AutoLinkTextControl>(view);
+                text.Focus();
+                text.Selection.Text = "See ";
+                text.HypertextLinks.Add(new TXTextControl.HypertextLink("the plan", "http://www.example.org/plan.htm"));
+                grid.Focus();
+                Application.DoEvents();
+                db.SaveAs(path);
+                form.Close(true);
+
+                var reopened = (NoteItem) Reopen(path).TableOf(DataSetBase.RecordType.NoteItemsTable)[note.NoteItemId];
+                Assert.Equal("See the plan", reopened.NoteText.Trim());
+                text = new AutoLinkTextControl();
+                text.CreateControl();
+                text.SetNotes(reopened.Notes);
+                Assert.Equal("http://www.example.org/plan.htm", text.HypertextLinks.Cast<TXTextControl.HypertextLink>().Single().Target);
+            }
+        }
+
+        [Fact]
+        public void AWebLinkClickedInANoteReachesTheShellAFileLinkDoesNot()
+        {
+            var context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                var note = new NoteItem(context.GetDatabase());
+                var view = Open<NoteEditorView>(form, Commands.ViewGotoNotes, DocumentViewContainerId.Notes);
+                Assert.True(Find<NoteItemView>(view).SelectRecord(note));
+                var text = Find<AutoLinkTextControl>(view);
+                var web = new TXTextControl.HypertextLink("the plan", "www.example.org/plan.htm");
+                var file = new TXTextControl.HypertextLink("the file", "file:///tmp/plan.txt");
+                text.HypertextLinks.Add(web);
+                text.Selection.Text = " and ";
+                text.HypertextLinks.Add(file);
+
+                string[] handed = AddressesHandedToShell(() => { Click(text, web); Click(text, file); });
+                Assert.Equal(new[] { "http://www.example.org/plan.htm" }, handed);
+                form.Close(true);
+            }
+        }
+
+        static void Click(TXTextControl.TextControl text, TXTextControl.HypertextLink link)
+        {
+            System.Drawing.Point at = text.GetPositionFromCharIndex(link.Start);
+            typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(text, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X + 1, at.Y + 1, 0) });
+        }
+
+        // Mono cannot hand an address to the shell on this machine; with its process log switched
+        // on it writes each address it was handed, which is read here from the process's output.
+        [DllImport("__Internal")] static extern void mono_trace_set_level_string(string level);
+        [DllImport("__Internal")] static extern void mono_trace_set_mask_string(string mask);
+        [DllImport("libc")] static extern int dup(int fd);
+        [DllImport("libc")] static extern int dup2(int fd, int fd2);
+        [DllImport("libc")] static extern int open(string path, int flags, int mode);
+        [DllImport("libc")] static extern int close(int fd);
+
+        string[] AddressesHandedToShell(Action act)
+        {
+            const string prefix = "process_create: Couldn't find executable ";
+            string log = Path.Combine(folder, "shell.log");
+            int fd = open(log, 0x41, 420), stdout = dup(1), stderr = dup(2);
+            dup2(fd, 1);
+            dup2(fd, 2);
+            mono_trace_set_mask_string("io-layer-process");
+            mono_trace_set_level_string("debug");
+            try
+            {
+                act();
+            }
+            finally
+            {
+                mono_trace_set_level_string("error");
+                dup2(stdout, 1);
+                dup2(stderr, 2);
+                close(fd);
+            }
+            return File.ReadAllLines(log).Where(l => l.Contains(prefix)).Select(l => l.Substring(l.IndexOf(prefix) + prefix.Length).Trim()).ToArray();
+        }
+
+        static T Find<T>(Control parent) where T : Control
+        {
+            foreach (Control child in parent.Controls)
+            {
+                T found = child as T ?? Find<T>(child);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+    }
+}

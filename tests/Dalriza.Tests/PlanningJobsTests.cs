@@ -1,0 +1,335 @@
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using Dalriza.Command;
+using Infragistics.Win.UltraWinDock;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+using Commands = Dalriza.Achieve.Commands;
+using DocumentViewContainerId = Dalriza.Achieve.Model.DocumentViewContainerId;
+
+namespace Dalriza.Tests
+{
+    // The planning jobs of the main window: the master outline, projects, tasks, quick task entry
+    // and the task chooser.
+    [Collection("LicenseManager.CurrentContext")]
+    public class PlanningJobsTests
+    {
+        // A licence context of the test's own that holds a saved key for the dock manager.
+        class KeyedContext : LicenseContext
+        {
+            public override string GetSavedLicenseKey(Type type, Assembly resourceAssembly)
+            {
+                return type == typeof(UltraDockManager) ? "test-key" : null;
+            }
+        }
+
+        // Runs the body with a dock manager licence on a single-threaded apartment thread, as Main does.
+        static void RunKeyed(Action body)
+        {
+            LicenseContext old = LicenseManager.CurrentContext;
+            LicenseManager.CurrentContext = new KeyedContext();
+            Exception failure = null;
+            var thread = new System.Threading.Thread(() => { try { body(); } catch (Exception e) { failure = e; } });
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            LicenseManager.CurrentContext = old;
+            if (failure != null)
+                throw new Exception(failure.ToString(), failure);
+        }
+
+        static MainForm2 Show(ViewContext context)
+        {
+            var form = new MainForm2(context);
+            form.WindowState = FormWindowState.Normal;
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        static Form Open(MainForm2 form, Commands command)
+        {
+            form.RouteCommand(new CommandArgs((long) command), CommandHandleCode.Execute, null);
+            Application.DoEvents();
+            return form.FindViewContainer((int) MainForm2.GetViewContainerId(command));
+        }
+
+        static TaskRecord NewTask(PlannerDatabase db, string name, string priority, Guid projectId)
+        {
+            var task = new TaskRecord(db);
+            task.BeginEdit();
+            task.Name = name;
+            task.Priority = RecordBase.ParsePriority(priority);
+            if (projectId != Guid.Empty)
+                task.ProjectId = projectId;
+            task.EndEdit(true);
+            return task;
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T) owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        static UltraGridRow RowOf(NoteItemView grid, Guid id)
+        {
+            return grid.FindRow((object) id, grid.Rows, true);
+        }
+
+        static ArrayList Listed(ScheduleModel model)
+        {
+            model.SetSaveState(true);
+            var ids = new ArrayList();
+            foreach (TaskChooserEntry entry in model.CreateView())
+                ids.Add(entry.Id);
+            return ids;
+        }
+
+        // Master outline.
+
+        [Fact]
+        public void ATaskAddedInAProjectShowsUnderItInTheMasterOutline()
+        {
+            RunKeyed(() =>
+            {
+                var context = new ViewContext();
+                using (MainForm2 form = Show(context))
+                {
+                    var outline = (ObjectFinderContainer) Open(form, Commands.ViewGotoMasterOutline);
+                    PlannerDatabase db = context.GetDatabase();
+                    var project = new Project3(db);
+                    project.Name = "House";
+                    TaskRecord task = NewTask(db, "Paint the door", "A", project.ProjectId);
+                    Application.DoEvents();
+
+                    RecordNode node = outline.FinderView().Outline.FindFirstNodeForRecord(task.TaskId);
+                    Assert.Equal((object) project.ProjectId, node.Parent.Record.GetRecord().RecordId);
+                    Assert.True(outline.ShowFindObject(task));
+                    form.Close(true);
+                }
+            });
+        }
+
+        [Fact]
+        public void IndentPutsATaskUnderTheTaskAboveAndOutdentTakesItBack()
+        {
+            RunKeyed(() =>
+            {
+                var context = new ViewContext();
+                using (MainForm2 form = Show(context))
+                {
+                    TaskListView view = ((ObjectFinderContainer) Open(form, Commands.ViewGotoMasterOutline)).FinderView();
+                    PlannerDatabase db = context.GetDatabase();
+                    var project = new Project3(db);
+                    TaskRecord first = NewTask(db, "Buy paint", "A", project.ProjectId);
+                    TaskRecord second = NewTask(db, "Paint the door", "A", project.ProjectId);
+                    Application.DoEvents();
+
+                    view.Grid.ActiveRow = RowOf(view.Grid, second.TaskId);
+
+                    view.Grid.Indent(null);
+                    Assert.Equal(first.TaskId, second.ParentTaskId);
+                    Application.DoEvents();
+                    view.Grid.ActiveRow = RowOf(view.Grid, second.TaskId);
+                    view.Grid.Outdent(null);
+                    Assert.Equal(Guid.Empty, second.ParentTaskId);
+                    Assert.Equal(project.ProjectId, second.ProjectId);
+                    form.Close(true);
+                }
+            });
+        }
+
+        // Projects.
+
+        [Fact]
+        public void ANewProjectShowsInTheProjectsWindow()
+        {
+            RunKeyed(() =>
+            {
+                var context = new ViewContext();
+                using (MainForm2 form = Show(context))
+                {
+                    var window = (ToolbarHostForm2) Open(form, Commands.ViewGotoProjects);
+                    var project = new Project3(context.GetDatabase());
+                    project.Name = "Garden";
+                    Application.DoEvents();
+
+                    form.ShowProjectItem(project.ProjectId);
+                    DataGridView grid = window.GetHostedView().GetGrid();
+                    Assert.Equal(project.ProjectId, ((DataRowView) grid.SelectedRows[0].DataBoundItem)["ProjectId"]);
+                    form.Close(true);
+                }
+            });
+        }
+
+        [Fact]
+        public void TheProjectFormOpensOnceForAProject()
+        {
+            RunKeyed(() =>
+            {
+                var context = new ViewContext();
+                using (MainForm2 form = Show(context))
+                {
+                    var project = new Project3(context.GetDatabase());
+                    project.Name = "Garden";
+                    form.OpenFindObject(null, project);
+                    RecordInformationForm opened = context.FindOpenForm(20, project.ProjectId);
+                    Assert.IsType<RecordDetailForm4>(opened);
+                    form.OpenFindObject(null, project);
+                    Assert.Same(opened, context.FindOpenForm(20, project.ProjectId));
+                    opened.Close();
+                    opened.Dispose();
+                    form.Close(true);
+                }
+            });
+        }
+
+        // Tasks.
+
+        [Fact]
+        public void CompletingATaskInTheOutlineMarksItDoneInTheTasksList()
+        {
+            RunKeyed(() =>
+            {
+                var context = new ViewContext();
+                using (MainForm2 form = Show(context))
+                {
+                    TaskListView outline = ((ObjectFinderContainer) Open(form, Commands.ViewGotoMasterOutline)).FinderView();
+                    var tasks = (MainToolbarForm) Open(form, Commands.ViewGotoTasks);
+                    TaskRecord task = NewTask(context.GetDatabase(), "Call the plumber", "B", Guid.Empty);
+                    Application.DoEvents();
+
+                    RowOf(outline.Grid, task.TaskId).Cells["Complete"].Value = true;
+                    Application.DoEvents();
+
+                    form.ShowTaskItemById(task.TaskId);
+                    DataRowView shown = (DataRowView) tasks.GetChildView().GetGrid().SelectedRows[0].DataBoundItem;
+                    Assert.Equal(true, shown["IsCompleted"]);
+                    Assert.Equal(Dalriza.Achieve.PTA.TaskStatus.Completed, task.Status);
+                    form.Close(true);
+                }
+            });
+        }
+
+        [Fact]
+        public void ClearingTheCompletionReopensTheTask()
+        {
+            var db = new PlannerDatabase();
+            db.New();
+            TaskRecord task = NewTask(db, "Call the plumber", "B", Guid.Empty);
+            task.CompletionBox = true;
+            Assert.True(task.HasCompletedDate);
+
+            task.CompletionBox = false;
+
+            Assert.False(task.IsCompleted);
+            Assert.NotEqual(Dalriza.Achieve.PTA.TaskStatus.Completed, task.Status);
+            Assert.Equal(0, task.PercentCompleted);
+            Assert.False(task.HasCompletedDate);
+        }
+
+        // Quick task entry.
+
+        static OptionsForm2 OpenQuickEntry(MainForm2 form, string text, bool oneTaskALine)
+        {
+            form.RouteCommand(new CommandArgs((long) Commands.ToolsQuickTaskEntry), CommandHandleCode.Execute, null);
+            OptionsForm2 entry = null;
+            foreach (Form open in Application.OpenForms)
+                entry = open as OptionsForm2 ?? entry;
+            Field<Infragistics.Win.UltraWinEditors.UltraCheckEditor>(entry, "firstCheckBox").Checked = oneTaskALine;
+            Field<TextBox>(entry, "bodyTextBox").Text = text;
+            return entry;
+        }
+
+        static DataRow[] TasksNamed(ViewContext context, string name)
+        {
+            return context.GetDatabase().TableOf(DataSetBase.RecordType.TasksTable).DataTable.Select("Name = '" + name + "'");
+        }
+
+        [Fact]
+        public void QuickTaskEntryAddsATaskToTheTasksList()
+        {
+            RunKeyed(() =>
+            {
+                var context = new ViewContext();
+                using (MainForm2 form = Show(context))
+                using (OptionsForm2 entry = OpenQuickEntry(form, "Buy paint", true))
+                {
+                    Field<TextBox>(entry, "firstFieldTextBox").Text = "A2";
+                    Field<Infragistics.Win.Misc.UltraButton>(entry, "acceptButton").PerformClick();
+
+                    DataRow[] tasks = TasksNamed(context, "Buy paint");
+                    Assert.Single(tasks);
+                    Assert.Equal(RecordBase.ParsePriority("A2"), tasks[0]["Priority"]);
+                    Assert.Equal(string.Empty, Field<TextBox>(entry, "bodyTextBox").Text);
+                    entry.Dispose();
+                    form.Close(true);
+                }
+            });
+        }
+
+        [Fact]
+        public void QuickEntryMakesOneTaskALineOnlyWhenSoChecked()
+        {
+            RunKeyed(() =>
+            {
+                var context = new ViewContext();
+                using (MainForm2 form = Show(context))
+                {
+                    using (OptionsForm2 entry = OpenQuickEntry(form, "Sand\r\n\r\nVarnish", true))
+                        Field<Infragistics.Win.Misc.UltraButton>(entry, "acceptButton").PerformClick();
+                    using (OptionsForm2 entry = OpenQuickEntry(form, "Oil\r\nWax", false))
+                        Field<Infragistics.Win.Misc.UltraButton>(entry, "acceptButton").PerformClick();
+
+                    Assert.Single(TasksNamed(context, "Sand"));
+                    Assert.Single(TasksNamed(context, "Varnish"));
+                    Assert.Single(TasksNamed(context, "Oil\r\nWax"));
+                    form.Close(true);
+                }
+            });
+        }
+
+        // Task chooser.
+
+        [Fact]
+        public void TheTaskChooserRanksTheOpenTasksByTheirWeights()
+        {
+            RunKeyed(() =>
+            {
+                var context = new ViewContext();
+                using (MainForm2 form = Show(context))
+                {
+                    var chooser = (DockedToolbarForm) Open(form, Commands.ViewGotoTaskChooser);
+                    PlannerDatabase db = context.GetDatabase();
+                    TaskRecord low = NewTask(db, "Sort the mail", "C", Guid.Empty);
+                    TaskRecord high = NewTask(db, "File the taxes", "A", Guid.Empty);
+                    TaskRecord done = NewTask(db, "Done already", "A", Guid.Empty);
+                    done.CompletionBox = true;
+
+                    ArrayList listed = Listed(((TaskChooserView) chooser.GetView()).GetViewState());
+                    Assert.Equal(new object[] { high.TaskId, low.TaskId }, listed.ToArray());
+                    form.Close(true);
+                }
+            });
+        }
+
+        [Fact]
+        public void TheChooserLeavesOutTasksOfAStatusSwitchedOff()
+        {
+            var context = new ViewContext();
+            var model = new ScheduleModel(context, new FilterSettings());
+            TaskRecord waiting = NewTask(context.GetDatabase(), "Hear from the bank", "A", Guid.Empty);
+            waiting.Status = Dalriza.Achieve.PTA.TaskStatus.Waiting;
+            Assert.Contains((object) waiting.TaskId, Listed(model).ToArray());
+
+            model.Options.ShowWaiting = false;
+            model.RebuildEntries();
+
+            Assert.DoesNotContain((object) waiting.TaskId, Listed(model).ToArray());
+        }
+    }
+}

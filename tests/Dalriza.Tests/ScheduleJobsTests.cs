@@ -1,0 +1,281 @@
+using System;
+using System.Collections;
+using System.Windows.Forms;
+using Dalriza.Command;
+using Dalriza.Common.Recurrence;
+using Xunit;
+using Commands = Dalriza.Achieve.Commands;
+using DocumentViewContainerId = Dalriza.Achieve.Model.DocumentViewContainerId;
+
+namespace Dalriza.Tests
+{
+    // The week schedule and its appointments, the calendar's range report, the time charts and
+    // the reminders, run from the main window over the data file.
+    public class ScheduleJobsTests
+    {
+        static readonly DateTime Monday = new DateTime(2026, 1, 5);
+
+        static MainForm2 Show(ViewContext context)
+        {
+            MainForm2 form = new MainForm2(context);
+            form.WindowState = FormWindowState.Normal;
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        static void Run(MainForm2 form, Commands command)
+        {
+            Assert.True(form.RouteCommand(new CommandArgs((long) command), CommandHandleCode.Execute, null));
+        }
+
+        static WeekScheduleView OpenSchedule(MainForm2 form)
+        {
+            Run(form, Commands.ViewGotoWeeklySchedule);
+            return (WeekScheduleView) form.FindViewContainer((int) DocumentViewContainerId.WeekSchedule);
+        }
+
+        static Appointment NewAppointment(PlannerDatabase db, DateTime start, int hours)
+        {
+            Appointment appointment = new Appointment(db);
+            appointment.Subject = "Review";
+            appointment.StartDateTime = start;
+            appointment.EndDateTime = start.AddHours(hours);
+            return appointment;
+        }
+
+        static Appointment NewWeekly(PlannerDatabase db, DateTime start)
+        {
+            Appointment appointment = NewAppointment(db, start, 1);
+            RecurringAppointment series = new RecurringAppointment(db);
+            series.ApplyPattern(new RecurrenceRule(start));
+            appointment.RecurrenceRecord = series;
+            appointment.IsRecurring = true;
+            return appointment;
+        }
+
+        static ArrayList Starts(ArrayList occurrences)
+        {
+            ArrayList starts = new ArrayList();
+            foreach (CalendarAppointment occurrence in occurrences)
+                starts.Add(occurrence.GetStartDateTime());
+            return starts;
+        }
+
+        [Fact]
+        public void AWeeklyAppointmentShowsEachWeekButNotOnADeletedOccurrence()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                WeekScheduleView view = OpenSchedule(form);
+                Appointment appointment = NewWeekly(context.GetDatabase(), Monday.AddHours(9));
+                appointment.DeleteAppointmentOccurrence(Monday.AddDays(7), false);
+                view.ShowWeek(Monday);
+
+                ArrayList starts = Starts(view.GetSchedule().GetAppointmentsInRange(Monday, Monday.AddDays(20)));
+                Assert.Equal(new ArrayList { Monday.AddHours(9), Monday.AddDays(14).AddHours(9) }, starts);
+                form.Close(true);
+            }
+        }
+        static T OpenForm<T>() where T : Form
+        {
+            foreach (Form open in Application.OpenForms)
+            {
+                if (open is T)
+                    return (T) open;
+            }
+            return null;
+        }
+
+        static void SetText(Control owner, string field, string text)
+        {
+            ((Control) owner.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner)).Text = text;
+        }
+
+        [Fact]
+        public void AnAppointmentSavedFromItsFormIsInTheCalendar()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                WeekScheduleView view = OpenSchedule(form);
+                Run(form, Commands.FileNewAppointment);
+                AppointmentForm2 edit = OpenForm<AppointmentForm2>();
+                SetText(FindPanel(edit), "subjectTextBox", "Dentist");
+                Assert.True(edit.SaveRecord());
+                edit.Close();
+
+                DateTime start = view.GetWeekStart();
+                ArrayList shown = view.GetSchedule().GetAppointmentsInRange(start, start.AddDays(6));
+                Assert.Equal("Dentist", ((TimeChartAppointment) Assert.Single(shown)).GetAppointment().Subject);
+                form.Close(true);
+            }
+        }
+
+        [Fact]
+        public void AnOccurrenceSavedFromTheFormLeavesItsSeriesOnThatDayOnly()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                WeekScheduleView view = OpenSchedule(form);
+                Appointment series = NewWeekly(context.GetDatabase(), Monday.AddHours(9));
+                ScheduleView schedule = view.GetSchedule();
+                TimeChartAppointment second = (TimeChartAppointment) schedule.GetAppointmentsInRange(Monday.AddDays(7), Monday.AddDays(7))[0];
+                AppointmentForm2 edit = schedule.OpenAppointmentForm(second.GetAppointmentId(), series, second.GetStartDateTime(), second.GetEndDateTime(), false);
+                SetText(FindPanel(edit), "subjectTextBox", "Moved");
+                Assert.True(edit.SaveRecord());
+                edit.Close();
+                schedule.UpdateData();
+
+                ArrayList subjects = new ArrayList();
+                foreach (TimeChartAppointment shown in schedule.GetAppointmentsInRange(Monday, Monday.AddDays(20)))
+                    subjects.Add(shown.GetStartDateTime().Day + " " + shown.GetAppointment().Subject);
+                Assert.Equal(new ArrayList { "5 Review", "12 Moved", "19 Review" }, subjects);
+                form.Close(true);
+            }
+        }
+
+        [Fact]
+        public void ASeriesAndItsDeletedDayAreKeptInTheDataFile()
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "schedule-" + Guid.NewGuid().ToString("N") + ".xml");
+            PlannerDatabase db = new PlannerDatabase();
+            db.New();
+            Appointment appointment = NewWeekly(db, Monday.AddHours(9));
+            appointment.DeleteAppointmentOccurrence(Monday.AddDays(7), false);
+            db.SaveAs(path);
+
+            PlannerDatabase reopened = new PlannerDatabase();
+            reopened.Open(path);
+            System.IO.File.Delete(path);
+            Appointment read = (Appointment) reopened.TableOf(DataSetBase.RecordType.AppointmentsTable)[appointment.AppointmentId];
+            Assert.Equal(Monday.AddHours(10), read.EndDateTime);
+            Assert.True(read.RecurrenceRecord.HasExceptionOn(Monday.AddDays(7)));
+            Assert.False(read.RecurrenceRecord.HasExceptionOn(Monday.AddDays(14)));
+        }
+
+        [Fact]
+        public void PrintingTheScheduleAsksForTheRangeOfItsCalendar()
+        {
+            using (MainForm2 form = Show(new ViewContext()))
+            {
+                OpenSchedule(form).Activate();
+                Run(form, Commands.View3Days);
+                int offered = 0;
+                Timer timer = new Timer { Interval = 50 };
+                timer.Tick += delegate
+                {
+                    RangeReportForm report = OpenForm<RangeReportForm>();
+                    if (report == null)
+                        return;
+                    timer.Stop();
+                    offered = report.GetDayCount();
+                    report.Close();
+                };
+                timer.Start();
+                Run(form, Commands.FilePrint);
+                timer.Dispose();
+                Assert.Equal(3, offered);
+                form.Close(true);
+            }
+        }
+
+        static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        static ScheduleItem NewArea(PlannerDatabase db, TimeChartEntry chart, DayOfWeek day, int hour, int hours)
+        {
+            ScheduleItem area = new ScheduleItem(db);
+            area.TimeChartId = chart.TimeChartId;
+            area.Weekday = day;
+            area.StartTime = new DateTime(2000, 1, 1, hour, 0, 0);
+            area.Duration = TimeSpan.FromHours(hours);
+            return area;
+        }
+
+        [Fact]
+        public void ATimeChartsAreasSumToTheHoursSet()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                Run(form, Commands.ViewGotoTimeCharts);
+                ToolbarContainerForm charts = (ToolbarContainerForm) form.FindViewContainer((int) DocumentViewContainerId.TimeCharts);
+                PlannerDatabase db = context.GetDatabase();
+                TimeChartEntry chart = new TimeChartEntry(db);
+                NewArea(db, chart, DayOfWeek.Monday, 9, 3);
+                NewArea(db, chart, DayOfWeek.Wednesday, 14, 2);
+
+                ScheduleFormView view = (ScheduleFormView) Field(charts, "m_detail_page");
+                RecordTabbedForm chartForm = (RecordTabbedForm) view.OpenRecordForm(chart, false);
+                TimeChartAreaView areas = (TimeChartAreaView) Field(Field(chartForm, "tabSearch"), "selectedChartAreas");
+                TimeSpan total = TimeSpan.Zero;
+                foreach (CalendarAppointment area in areas.GetTimeChartAreasInRange(Monday, Monday.AddDays(6)))
+                    total += area.GetEndDateTime() - area.GetStartDateTime();
+                Assert.Equal(TimeSpan.FromHours(5), total);
+                chartForm.Close();
+                form.Close(true);
+            }
+        }
+
+        static Appointment WithReminder(PlannerDatabase db, DateTime start)
+        {
+            Appointment appointment = NewAppointment(db, start, 1);
+            appointment.HasReminder = true;
+            appointment.ReminderTime = 15;
+            return appointment;
+        }
+
+        [Fact]
+        public void AnAppointmentsReminderFallsDueAtItsTime()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                Appointment appointment = WithReminder(context.GetDatabase(), DateTime.Now.AddHours(2));
+                ReminderScheduler scheduler = (ReminderScheduler) Field(context.GetReminderManager(), "_reminderManager");
+                DateTime due = appointment.StartDateTime.AddMinutes(-15);
+
+                scheduler.CheckDue(due.AddMinutes(-1));
+                Assert.Null(context.ShowScheduler(false));
+                scheduler.CheckDue(due);
+                ReminderManager.AppointmentReminder shown = (ReminderManager.AppointmentReminder) Assert.Single(context.ShowScheduler(false).GetReminders());
+                Assert.Equal(appointment.AppointmentId, shown.Appointment.AppointmentId);
+                context.ShowScheduler(false).Close();
+                form.Close(true);
+            }
+        }
+
+        [Fact]
+        public void TheRemindersCommandListsOnlyTheRemindersThatHaveFallenDue()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                Appointment past = WithReminder(context.GetDatabase(), DateTime.Now.AddMinutes(5));
+                WithReminder(context.GetDatabase(), DateTime.Now.AddDays(1));
+                Run(form, Commands.ViewRemindersForm);
+
+                ReminderManager.AppointmentReminder shown = (ReminderManager.AppointmentReminder) Assert.Single(context.ShowScheduler(false).GetReminders());
+                Assert.Equal(past.AppointmentId, shown.Appointment.AppointmentId);
+                context.ShowScheduler(false).Close();
+                form.Close(true);
+            }
+        }
+
+        static AppointmentDetailsPanel FindPanel(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                AppointmentDetailsPanel found = control as AppointmentDetailsPanel ?? FindPanel(control);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+    }
+}

@@ -1,0 +1,381 @@
+using System;
+using System.Collections;
+using System.Windows.Forms;
+using Dalriza.Command;
+using Xunit;
+using Outlook = Microsoft.Office.Interop.Outlook;
+using Commands = Dalriza.Achieve.Commands;
+
+namespace Dalriza.Tests
+{
+    // Mail client and handheld sync, printing and reports, help and feedback, run from the main window.
+    public class SyncJobsTests
+    {
+        static MainForm2 Show(ViewContext context)
+        {
+            MainForm2 form = new MainForm2(context);
+            form.WindowState = FormWindowState.Normal;
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        static void Run(MainForm2 form, Commands command)
+        {
+            Assert.True(form.RouteCommand(new CommandArgs((long) command), CommandHandleCode.Execute, null));
+        }
+
+        // The open forms (other test classes show forms on their threads at the same time).
+        static Form[] OpenForms()
+        {
+            while (true)
+            {
+                try
+                {
+                    Form[] forms = new Form[Application.OpenForms.Count];
+                    ((ICollection) Application.OpenForms).CopyTo(forms, 0);
+                    return forms;
+                }
+                catch (ArgumentException) { }
+                catch (InvalidOperationException) { }
+            }
+        }
+
+        // Runs step each time this thread's message loop is idle (Application.Idle is raised for every
+        // thread) until it returns true; returns the handler, for removing it early.
+        static EventHandler OnIdle(Func<bool> step)
+        {
+            var thread = System.Threading.Thread.CurrentThread;
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                if (System.Threading.Thread.CurrentThread == thread && step())
+                    Application.Idle -= idle;
+            };
+            Application.Idle += idle;
+            return idle;
+        }
+
+        // Acts on the first form of the type (and text) once the modal loop that shows it is idle.
+        static void WhenShown<T>(Action<T> act, string text = null) where T : Form
+        {
+            OnIdle(() =>
+            {
+                foreach (Form open in OpenForms())
+                {
+                    T found = open as T;
+                    if (found != null && found.Visible && !found.InvokeRequired && (text == null || found.Text == text))
+                    {
+                        act(found);
+                        return true;
+                    }
+                }
+                return false;
+            });
+        }
+
+        static Outlook.MAPIFolder Folder(Outlook.OlDefaultFolders kind)
+        {
+            return new Outlook.Application().Session.GetDefaultFolder(kind);
+        }
+
+        static ViewContext NewContext()
+        {
+            ViewContext context = new ViewContext();
+            context.GetSettings().SetShowShortcutKeys(true);
+            return context;
+        }
+
+        // Runs the mail client sync the way the Tools command does, pressing its Sync button.
+        static void Sync(MainForm2 form)
+        {
+            WhenShown<SyncProgressForm>(sync => { ((Button) sync.AcceptButton).PerformClick(); sync.Close(); });
+            Run(form, Commands.ToolsOutlookSynchronization);
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T) owner.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
+        }
+
+        [Fact]
+        public void AnAppointmentGoesToTheMailClientAndOneFromThereComesBack()
+        {
+            ViewContext context = NewContext();
+            PlannerDatabase db = context.GetDatabase();
+            Appointment mine = new Appointment(db);
+            mine.Subject = "Planner review " + Guid.NewGuid();
+            mine.StartDateTime = DateTime.Today.AddDays(2).AddHours(9);
+            mine.EndDateTime = mine.StartDateTime.AddHours(1);
+            Outlook.AppointmentItem theirs = (Outlook.AppointmentItem) Folder(Outlook.OlDefaultFolders.olFolderCalendar).Items.Add(Outlook.OlItemType.olAppointmentItem);
+            theirs.Subject = "Mail client lunch " + Guid.NewGuid();
+            theirs.Start = DateTime.Today.AddDays(3).AddHours(12);
+            theirs.End = theirs.Start.AddHours(1);
+            theirs.Save();
+
+            using (MainForm2 form = Show(context))
+            {
+                Sync(form);
+                form.Close(true);
+            }
+
+            bool exported = false;
+            foreach (Outlook.AppointmentItem item in Folder(Outlook.OlDefaultFolders.olFolderCalendar).Items)
+                exported |= item.Subject == mine.Subject && item.Start == mine.StartDateTime;
+            Assert.True(exported);
+            bool imported = false;
+            foreach (Appointment record in db.TableOf(DataSetBase.RecordType.AppointmentsTable).Select(null))
+                imported |= record.Subject == theirs.Subject && record.StartDateTime == theirs.Start;
+            Assert.True(imported);
+            string log = System.IO.File.ReadAllText(context.GetOutlookPreferences().GetLogger().GetLogFileName());
+            Assert.Contains("Exported appointment " + mine.Subject, log);
+            Assert.Contains("Imported appointment " + theirs.Subject, log);
+        }
+
+        [Fact]
+        public void AContactGoesBothWaysAndALaterChangeInTheProgramFollows()
+        {
+            ViewContext context = NewContext();
+            Contact mine = new Contact(context.GetDatabase());
+            mine.LastName = "Lovelace " + Guid.NewGuid();
+            Outlook.ContactItem theirs = (Outlook.ContactItem) Folder(Outlook.OlDefaultFolders.olFolderContacts).Items.Add(Outlook.OlItemType.olContactItem);
+            theirs.LastName = "Hopper " + Guid.NewGuid();
+            theirs.Save();
+            using (MainForm2 form = Show(context))
+            {
+                Sync(form);
+                System.Threading.Thread.Sleep(20);
+                mine.JobTitle = "Analyst";
+                Sync(form);
+                form.Close(true);
+            }
+            Outlook.ContactItem exported = null;
+            foreach (Outlook.ContactItem item in Folder(Outlook.OlDefaultFolders.olFolderContacts).Items)
+                exported = item.LastName == mine.LastName ? item : exported;
+            Assert.Equal("Analyst", exported.JobTitle);
+            bool imported = false;
+            foreach (Contact record in context.GetDatabase().TableOf(DataSetBase.RecordType.ContactsTable).Select(null))
+                imported |= record.LastName == theirs.LastName;
+            Assert.True(imported);
+        }
+
+        [Fact]
+        public void ATaskChangedOnBothSidesRaisesTheConflictFormAndTakesItsChoice()
+        {
+            ViewContext context = NewContext();
+            TaskRecord task = new TaskRecord(context.GetDatabase());
+            task.Name = "Draft " + Guid.NewGuid();
+            using (MainForm2 form = Show(context))
+            {
+                Sync(form);
+                Outlook.TaskItem item = null;
+                foreach (Outlook.TaskItem each in Folder(Outlook.OlDefaultFolders.olFolderTasks).Items)
+                    if (each.Subject.Contains(task.Name)) item = each;
+                Assert.NotNull(item);
+                System.Threading.Thread.Sleep(20);
+                task.Name = "Draft changed here";
+                task.DateModified = DateTime.Now;
+                item.Subject = "Draft changed there";
+                item.Save();
+
+                string details = null;
+                WhenShown<OutlookSyncConflictForm>(conflict =>
+                {
+                    details = conflict.Controls.Count.ToString();
+                    Field<RadioButton>(conflict, "radioUseOutlookData").Checked = true;
+                    Field<Button>(conflict, "buttonOk").PerformClick();
+                });
+                Sync(form);
+                form.Close(true);
+                Assert.NotNull(details);
+                Assert.Equal("Draft changed there", task.Name);
+            }
+        }
+
+        // Answers every message box of this thread with Yes until the returned handler is removed from Application.Idle.
+        static EventHandler AnswerMessageBoxes()
+        {
+            return OnIdle(() =>
+            {
+                foreach (Form open in OpenForms())
+                    if (open.GetType().Name == "MessageBoxForm" && open.Visible && !open.InvokeRequired)
+                        open.DialogResult = DialogResult.Yes;
+                return false;
+            });
+        }
+
+        class FormContext : System.Threading.SynchronizationContext
+        {
+            readonly Form form;
+
+            public FormContext(Form form) { this.form = form; }
+
+            public override void Send(System.Threading.SendOrPostCallback d, object state) { form.Invoke(d, state); }
+        }
+
+        // Opens the handheld sync window by its command, lets setup act on it, presses Start and has
+        // the device's sync service (on its own thread) talk to the program's server.
+        static void Handheld(ViewContext context, Action<SyncForm> setup, Action<HandheldSyncService.SyncServiceClient> device)
+        {
+            EventHandler answer = AnswerMessageBoxes();
+            try
+            {
+                using (MainForm2 form = Show(context))
+                {
+                    Run(form, Commands.ToolsActiveSync);
+                    SyncForm sync = null;
+                    foreach (Form open in OpenForms())
+                        sync = open as SyncForm ?? sync;
+                    setup(sync);
+                    // Mono marshals WinForms' own Send to the first thread that used it; hand requests to this test's thread.
+                    var context0 = System.Threading.SynchronizationContext.Current;
+                    System.Threading.SynchronizationContext.SetSynchronizationContext(new FormContext(sync));
+                    Field<Button>(sync, "m_btnStart").PerformClick();
+                    System.Threading.SynchronizationContext.SetSynchronizationContext(context0);
+                    // No handheld desktop window to find here: the server is switched on as StartSync does after finding it.
+                    ActiveSyncServer server = Field<ActiveSyncServer>(sync, "m_server");
+                    server.Enabled = true;
+                    try
+                    {
+                        var thread = new System.Threading.Thread(() =>
+                        {
+                            using (var service = new HandheldSyncService.SyncServiceClient(ActiveSyncServer.SyncServiceId))
+                            {
+                                device(service);
+                                service.Send(HandheldSyncService.SyncServiceClient.End, "");
+                            }
+                        });
+                        thread.Start();
+                        while (thread.IsAlive)
+                            Application.DoEvents();
+                    }
+                    finally
+                    {
+                        server.Enabled = false;
+                    }
+                    sync.Close();
+                    form.Close(true);
+                }
+            }
+            finally
+            {
+                Application.Idle -= answer;
+            }
+        }
+
+        [Fact]
+        public void AHandheldRequestReachesTheProgramsServerAndIsAnswered()
+        {
+            ViewContext context = NewContext();
+            TaskRecord task = new TaskRecord(context.GetDatabase());
+            task.Name = "Call the bank";
+            string full = null;
+            Handheld(context, sync => { }, service =>
+            {
+                full = service.Send(HandheldSyncService.SyncServiceClient.FullSync, "");
+                service.Send(HandheldSyncService.SyncServiceClient.Update, "<item id=\"" + task.TaskId + "\" name=\"Call the bank today\" done=\"true\"/>");
+            });
+            Assert.Contains("name=\"Call the bank\"", full);
+            Assert.Equal("Call the bank today", task.Name);
+            Assert.True(task.IsCompleted);
+        }
+
+        [Fact]
+        public void AHandheldDeleteDeletesTheTaskWhenTheBoxIsTicked()
+        {
+            ViewContext context = NewContext();
+            TaskRecord task = new TaskRecord(context.GetDatabase());
+            Handheld(context, sync => Field<CheckBox>(sync, "m_chkDeleteRecords").Checked = true,
+                service => service.Send(HandheldSyncService.SyncServiceClient.Delete, task.TaskId.ToString()));
+            Assert.Null(context.GetDatabase().TableOf(DataSetBase.RecordType.TasksTable)[task.TaskId]);
+            Assert.True(context.GetDatabase().GetSettings().GetDeleteSyncedRecords());
+        }
+
+        [Fact]
+        public void AHandheldDeleteOtherwiseKeepsTheTaskUnsentUntilTheHistoryIsReset()
+        {
+            ViewContext context = NewContext();
+            TaskRecord task = new TaskRecord(context.GetDatabase());
+            task.Name = "Water the plants";
+            string afterDelete = null, afterReset = null;
+            Handheld(context, sync => { }, service =>
+            {
+                service.Send(HandheldSyncService.SyncServiceClient.Delete, task.TaskId.ToString());
+                afterDelete = service.Send(HandheldSyncService.SyncServiceClient.FullSync, "");
+            });
+            Handheld(context, sync => Field<Button>(sync, "m_btnReset").PerformClick(),
+                service => afterReset = service.Send(HandheldSyncService.SyncServiceClient.FullSync, ""));
+            Assert.NotNull(context.GetDatabase().TableOf(DataSetBase.RecordType.TasksTable)[task.TaskId]);
+            Assert.DoesNotContain(task.Name, afterDelete);
+            Assert.Contains(task.Name, afterReset);
+        }
+
+        [Fact]
+        public void PrintPreviewOfTheContactsWindowHoldsItsRows()
+        {
+            ViewContext context = NewContext();
+            for (int i = 0; i < 70; i++)
+                new Contact(context.GetDatabase()).LastName = "Contact " + i;
+            using (MainForm2 form = Show(context))
+            {
+                Run(form, Commands.ViewGotoContacts);
+                Application.DoEvents();
+                int pages = -1;
+                WhenShown<Form>(preview =>
+                {
+                    pages = preview.Controls[0].Controls.Count;
+                    preview.Close();
+                }, "Print Preview");
+                Run(form, Commands.FilePrintPreview);
+                form.Close(true);
+                Assert.Equal(2, pages);
+            }
+        }
+
+        [Fact]
+        public void FeedbackSentFromTheHelpMenuIsKeptWithItsSubjectAndText()
+        {
+            string kept = System.IO.Path.Combine(Application.UserAppDataPath, "feedback.txt");
+            long before = System.IO.File.Exists(kept) ? new System.IO.FileInfo(kept).Length : 0;
+            string subject = "Week view " + Guid.NewGuid();
+            using (MainForm2 form = Show(NewContext()))
+            {
+                WhenShown<FeedbackForm>(feedback =>
+                {
+                    Field<TextBox>(feedback, "subjectTextBox").Text = subject;
+                    Field<TextBox>(feedback, "descriptionTextBox").Text = "Please add a year view.";
+                    Field<Button>(feedback, "sendButton").PerformClick();
+                });
+                Run(form, Commands.HelpSendFeedback);
+                form.Close(true);
+            }
+            string added = System.IO.File.ReadAllText(kept).Substring((int) before);
+            Assert.Contains(subject, added);
+            Assert.Contains("Please add a year view.", added);
+        }
+
+        [Fact]
+        public void BuyItNowHandsTheOrderPageToTheShell()
+        {
+            var heard = new System.IO.StringWriter();
+            var listener = new System.Diagnostics.TextWriterTraceListener(heard);
+            System.Diagnostics.Trace.Listeners.Add(listener);
+            EventHandler answer = AnswerMessageBoxes();
+            try
+            {
+                using (MainForm2 form = Show(NewContext()))
+                {
+                    Run(form, Commands.HelpBuyItNow);
+                    form.Close(true);
+                }
+            }
+            finally
+            {
+                Application.Idle -= answer;
+                System.Diagnostics.Trace.Listeners.Remove(listener);
+            }
+            // Mono hands no address on to a browser; the program reports the failure with the address it handed over.
+            Assert.Contains(MainForm2.BuyItNowAddress + ":", heard.ToString());
+        }
+    }
+}
