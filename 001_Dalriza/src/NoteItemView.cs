@@ -263,6 +263,12 @@ public partial class NoteItemView : RecordGrid
 			SetRecordCollection(value);
 	}
 
+	/// <summary>A view layout (none kept: null) leaves the records shown as they are.</summary>
+	public void a(DropTarget value)
+	{
+		SetRecordView(value);
+	}
+
 	/// <summary>Reads the records again.</summary>
 	public void RefreshRecordCollection(bool reinitialize)
 	{

@@ -1,7 +1,7 @@
 using Dalriza.Record;
 
 /// <summary>
-/// Adds no members; both arguments pass unchanged to BatchRecordSelectorBase.
+/// The result areas of the data that meet the criteria (all with none).
 /// </summary>
 public class ResultAreaCollection : RecordCollectionBase 
 {
@@ -11,5 +11,11 @@ public class ResultAreaCollection : RecordCollectionBase
   public ResultAreaCollection(PlannerDatabase publisher, RecordSelectCriteria recordSelector) 
     : base( publisher, recordSelector) 
   {
+  }
+
+  /// <summary>The result areas are the records of the result areas table.</summary>
+  public override IRecordTable GetTable()
+  {
+    return database == null ? null : database.TableOf(DataSetBase.RecordType.ResultAreasTable);
   }
 }

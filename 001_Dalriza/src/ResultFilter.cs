@@ -63,6 +63,12 @@ public class ResultFilter : RecordCollectionBase
 		base.AdjustNewRecord (newRecord);
 	}
 
+	/// <summary>The wishes are read from the wishes table.</summary>
+	public override IRecordTable GetTable()
+	{
+		return database.TableOf(DataSetBase.RecordType.WishesTable);
+	}
+
 	public bool IsFilteredOnType
 	{
 		get { return m_FilterOnType; }

@@ -350,6 +350,7 @@ public partial class SyncForm : System.Windows.Forms.Form
 			if (m_server != null)
 			{
 				m_server.ActiveSyncMessageReceived2(new ObjectEventHandler(OnActiveSyncMessage));
+				m_server.Enabled = false;
 				m_server = null;
 			}
 

@@ -4,6 +4,7 @@ using System.Text;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Dalriza.Achieve.Model;
+using Commands = Dalriza.Achieve.Commands;
 
 
 /// <summary>
@@ -664,6 +665,101 @@ public partial class TaskListView : ChildView
 			command.SetHandled(true);
 			command.GetTool().Enabled = this.Grid.HasSelection();
 		}
+	}
+
+	#endregion
+
+	#region Execute
+
+	[Execute((long) Commands.ActionsIndent)]
+	protected void ExecuteIndentCommand(CommandArgs args)
+	{
+		this.Grid.Indent(null);
+	}
+
+	[Execute((long) Commands.ActionsOutdent)]
+	protected void ExecuteOutdentCommand(CommandArgs args)
+	{
+		this.Grid.Outdent(null);
+	}
+
+	[Execute((long) Commands.ActionsMoveUp)]
+	protected void ExecuteMoveUpCommand(CommandArgs args)
+	{
+		this.Grid.MoveRowUp(null);
+	}
+
+	[Execute((long) Commands.ActionsMoveDown)]
+	protected void ExecuteMoveDownCommand(CommandArgs args)
+	{
+		this.Grid.MoveRowDown(null);
+	}
+
+	[ExecuteRange((long) Commands.ActionsExpandToLevel1, (long) Commands.ActionsExpandToLevel9)]
+	protected void ExecuteExpandToLevelCommand(CommandArgs args)
+	{
+		this.Grid.ExpandToLevel((int) (args.Id - (long) Commands.ActionsExpandToLevel1) + 1, false);
+	}
+
+	[Execute((long) Commands.ViewZoomIn)]
+	protected void ExecuteZoomInCommand(CommandArgs args)
+	{
+		OutlineItem item = this.Grid.GetSelectedRecord(false) as OutlineItem;
+		if (item != null)
+			this.Outline.Zoom(item.Node);
+	}
+
+	[Execute((long) Commands.ViewZoomOut)]
+	protected void ExecuteZoomOutCommand(CommandArgs args)
+	{
+		this.Outline.ZoomOut();
+	}
+
+	[Execute((long) Commands.ViewClearZoom)]
+	protected void ExecuteClearZoomCommand(CommandArgs args)
+	{
+		this.Outline.Zoom(null);
+	}
+
+	[Execute((long) Commands.OutlineActionsViewItem)]
+	protected void ExecuteViewItemCommand(CommandArgs args)
+	{
+		InformationRecord record = this.Grid.GetSelectedRecord(false) as InformationRecord;
+		if (record != null)
+			record.ViewDetailItem(this.GetMainForm() as MainForm2);
+	}
+
+	[Execute((long) Commands.OutlineActionsViewTasks)]
+	protected void ExecuteViewTasksCommand(CommandArgs args)
+	{
+		InformationRecord record = this.Grid.GetSelectedRecord(false) as InformationRecord;
+		if (record != null)
+			record.ViewTasks(this.GetMainForm() as MainForm2);
+	}
+
+	[Execute((long) Commands.OutlineActionsViewAttachments)]
+	protected void ExecuteViewAttachmentsCommand(CommandArgs args)
+	{
+		OutlineItem item = this.Grid.GetSelectedRecord(false) as OutlineItem;
+		if (item != null)
+			item.ViewAttachments();
+	}
+
+	[Execute((long) Commands.ActionsScheduleBlock)]
+	[Execute((long) Commands.OutlineScheduleBlock)]
+	protected void ExecuteScheduleBlockCommand(CommandArgs args)
+	{
+		InformationRecord record = this.Grid.GetSelectedRecord(false) as InformationRecord;
+		if (record != null)
+			record.ScheduleBlock(this.GetMainForm() as MainForm2);
+	}
+
+	[Execute((long) Commands.ActionsSetRecurrence)]
+	protected void ExecuteRecurrenceCommand(CommandArgs args)
+	{
+		OutlineItem item = this.Grid.GetSelectedRecord(false) as OutlineItem;
+		if (item != null)
+			item.SetRecurrence(this.GetAchieveForm());
 	}
 
 	#endregion

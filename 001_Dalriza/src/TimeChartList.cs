@@ -6,4 +6,10 @@ public class TimeChartList : RecordCollectionBase
         : base( database, where )
     {
     }
+
+    /// <summary>The time charts are the records of the time charts table.</summary>
+    public override IRecordTable GetTable()
+    {
+        return database == null ? null : database.TableOf( DataSetBase.RecordType.TimeChartsTable );
+    }
 }

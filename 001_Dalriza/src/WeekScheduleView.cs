@@ -32,6 +32,7 @@ public class WeekScheduleView : RecordTableWindow
 		calendar.Dock = DockStyle.Fill;
 		calendar.SetEventStore(schedule);
 		calendar.SetColumnCount(dayCount);
+		calendar.AddEventActivatedHandler(new CalendarEventHandler(OnEventActivated));
 		Controls.Add(calendar);
 
 		header = new Label();
@@ -43,6 +44,14 @@ public class WeekScheduleView : RecordTableWindow
 		// Appointments saved elsewhere (their form, a sync) show at once.
 		if (database != null)
 			database.TableOf(DataSetBase.RecordType.AppointmentsTable).DataChanged += new EventHandler(OnDataChanged);
+	}
+
+	// An event double-clicked in the calendar opens in its form.
+	private void OnEventActivated(object sender, CalendarEventArgs e)
+	{
+		AppointmentEvent occurrence = e.Event as AppointmentEvent;
+		if (occurrence != null)
+			schedule.OpenAppointmentForm(occurrence.GetEventId(), occurrence.Appointment, occurrence.GetStartDate(), occurrence.GetEndDate(), false);
 	}
 
 	private void OnDataChanged(object sender, EventArgs e)

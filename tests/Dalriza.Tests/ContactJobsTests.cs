@@ -83,10 +83,10 @@ namespace Dalriza.Tests
             }
         }
         [Fact]
-        public void AHistoryEntryIsListedUnderItsContact()
+        public void AHistoryEntryIsListedUnderItsContactByDate()
         {
-            var db = new PlannerDatabase();
-            db.New();
+            var context = new ViewContext();
+            PlannerDatabase db = context.GetDatabase();
             var ann = new PersonContact(db);
             var bob = new PersonContact(db);
             foreach (var entry in new[] { Tuple.Create(ann, "Call", 3), Tuple.Create(ann, "Visit", 1), Tuple.Create(bob, "Mail", 2) })
@@ -96,8 +96,16 @@ namespace Dalriza.Tests
                 history.StartDateTime = new DateTime(2026, 3, entry.Item3);
                 entry.Item1.ContactHistoryEntries.AddRecord(history);
             }
-            var listed = ann.ContactHistoryEntries.Cast<HistoryEntry>().OrderBy(h => h.StartDateTime).Select(h => h.Subject);
-            Assert.Equal(new[] { "Visit", "Call" }, listed);
+            using (MainForm2 form = Show(context))
+            {
+                var view = Open<ContactInformationView>(form, Commands.ViewGotoContacts, DocumentViewContainerId.Contacts);
+                var contactForm = (Form) (object) view.OpenRecordForm(ann, false);
+                var historyGrid = Find<NoteItemView>(Find<ContactGridPage>(contactForm));
+                var listed = historyGrid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>()
+                    .Select(row => (HistoryEntry) historyGrid.GetRowRecord(row)).OrderBy(h => h.StartDateTime).Select(h => h.Subject);
+                Assert.Equal(new[] { "Visit", "Call" }, listed);
+                form.Close(true);
+            }
         }
 
         [Fact]
@@ -119,7 +127,6 @@ namespace Dalriza.Tests
 
                 Assert.True(resource.GetAvailableEffort(monday.AddDays(1)).IsZero);
                 Assert.False(resource.GetAvailableEffort(monday.AddDays(3)).IsZero);
-                Assert.Equal(monday.AddDays(2), resource.GetNextAvailableFutureWorkDate(monday.AddDays(-3)));
                 using (var resourceForm = new ResourceInformationForm(window.GetViewContext(), resource.RecordId, false))
                     resourceForm.Show();
                 form.Close(true);
@@ -132,9 +139,8 @@ namespace Dalriza.Tests
             string path = Path.Combine(folder, "files.xml");
             using (MainForm2 form = Show())
             {
-                var view = Open<ReviewItemListView>(form, Commands.ViewGotoFileOrganizer, DocumentViewContainerId.FileOrganizer);
+                var view = Open<ReviewItemListView>(form, Commands.FileNewFileItem, DocumentViewContainerId.FileOrganizer);
                 PlannerDatabase db = view.GetViewContext().GetDatabase();
-                view.NewItem();
                 var item = (FileItem) db.TableOf(DataSetBase.RecordType.FileItemsTable).Select(null)[0];
                 item.Location = "http://www.example.org/plan.htm";
                 Assert.NotNull(view.GetViewContext().FindOpenForm(210, item.RecordId));

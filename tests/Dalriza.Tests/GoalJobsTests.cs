@@ -1,9 +1,9 @@
 using System;
-using System.Collections;
 using System.ComponentModel;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using Dalriza.Achieve.BRANOLIO;
 using Dalriza.Command;
 using Xunit;
 using Commands = Dalriza.Achieve.Commands;
@@ -47,15 +47,16 @@ namespace Dalriza.Tests
             return null;
         }
 
-        static T Find<T>(Control parent) where T : Control
+        // The controls of the type inside the control, in order.
+        static System.Collections.Generic.IEnumerable<T> All<T>(Control parent) where T : Control
         {
             foreach (Control control in parent.Controls)
             {
-                T found = control as T ?? Find<T>(control);
-                if (found != null)
-                    return found;
+                if (control is T)
+                    yield return (T) control;
+                foreach (T found in All<T>(control))
+                    yield return found;
             }
-            return null;
         }
 
         [Fact]
@@ -68,7 +69,7 @@ namespace Dalriza.Tests
                 Run(main, Commands.FileNewResultArea);
                 RecordDetailForm form = OpenForm<RecordDetailForm>();
                 Assert.NotNull(form);
-                Find<RecordTextEditor>(form).Value = "Serve the town";
+                System.Linq.Enumerable.First(All<RecordTextEditor>(form)).Value = "Serve the town";
                 Assert.True(form.SaveRecord());
                 Guid id = (Guid) form.RecordId;
                 form.Close();
@@ -83,52 +84,91 @@ namespace Dalriza.Tests
             File.Delete(path);
         }
 
-        [Fact]
-        public void ANewWishOpensTheWishForm()
+        static ResultAreaWish Wish(PlannerDatabase db, ResultArea area, MotivationType type)
         {
+            ResultAreaWish wish = new ResultAreaWish(db);
+            wish.ResultAreaId = (Guid) area.RecordId;
+            wish.Type = type;
+            return wish;
+        }
+
+        // The motivation page of form 40 shows each wish of the area in the grid of its type only.
+        [Fact]
+        public void AResultAreasWishesShowInTheQuadrantOfTheirType()
+        {
+            ViewContext context = new ViewContext();
+            ResultArea area = new ResultArea(context.GetDatabase());
+            Wish(context.GetDatabase(), area, MotivationType.WantAndHave);
+            Wish(context.GetDatabase(), new ResultArea(context.GetDatabase()), MotivationType.WantAndHave);
+            using (MainForm2 main = Show(context))
+            {
+                Run(main, Commands.ViewGotoResultAreas);
+                WishViewHost window = (WishViewHost) main.FindViewContainer((int) DocumentViewContainerId.ResultAreas);
+                RecordInformationForm form = window.GetGridView().OpenRecordForm(area, false);
+                int rows = 0, grids = 0;
+                foreach (DetailInformationFormBase tab in form.GetTabs())
+                    if (tab is MotivationQuadrantScreen)
+                        foreach (NoteItemView grid in All<NoteItemView>(tab))
+                        {
+                            grids++;
+                            rows += grid.Rows.Count;
+                        }
+                Assert.Equal(4, grids);
+                Assert.Equal(1, rows);
+                form.Close();
+                main.Close(true);
+            }
+        }
+
+        [Fact]
+        public void ANewWishIsSavedToTheDataFile()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "GoalJobs-" + Guid.NewGuid().ToString("N") + ".xml");
             ViewContext context = new ViewContext();
             using (MainForm2 main = Show(context))
             {
                 Run(main, Commands.FileNewWish);
                 RecordMainForm form = OpenForm<RecordMainForm>();
-                Assert.NotNull(form);
                 Assert.True(form.SaveRecord());
+                Guid id = (Guid) form.RecordId;
                 form.Close();
+                context.GetDatabase().SaveAs(path);
                 main.Close(true);
+
+                PlannerDatabase reopened = new PlannerDatabase();
+                reopened.Open(path);
+                Assert.IsType<ResultAreaWish>(reopened.TableOf(DataSetBase.RecordType.WishesTable).GetBaseRecordWithId(id));
             }
+            File.Delete(path);
         }
 
+        // The wizard (110) holds the chosen area's wishes, one list a motivation type.
         [Fact]
-        public void DebugCols()
-        {
-            var db = new ViewContext().GetDatabase();
-            string r = "";
-            foreach (System.Data.DataTable t in db.DataSet.Tables)
-            {
-                if (!t.TableName.StartsWith("Goal") && !t.TableName.StartsWith("Dream") && !t.TableName.StartsWith("Project")) continue;
-                r += "\n" + t.TableName + ":";
-                foreach (System.Data.DataColumn c in t.Columns) r += c.ColumnName + ",";
-            }
-            File.WriteAllText("/tmp/j13a/cols.txt", r);
-        }
-
-        [Fact]
-        public void TheWizardOpens()
+        public void TheWishWizardSortsTheAreasWishesByMotivation()
         {
             ViewContext context = new ViewContext();
+            ResultArea area = new ResultArea(context.GetDatabase());
+            Wish(context.GetDatabase(), area, MotivationType.WantAndHave);
+            Wish(context.GetDatabase(), area, MotivationType.WantAndHave);
+            Wish(context.GetDatabase(), area, MotivationType.DontWantAndHave);
+            Wish(context.GetDatabase(), new ResultArea(context.GetDatabase()), MotivationType.WantAndHave);
             using (MainForm2 main = Show(context))
             {
                 Run(main, Commands.ToolsWishBrainstormingWizard);
-                ResultAreaForm form = OpenForm<ResultAreaForm>();
-                Assert.NotNull(form);
-                Assert.True(form.SaveRecord());
-                form.Close();
+                ResultAreaForm wizard = OpenForm<ResultAreaForm>();
+                wizard.FilterOnResultAreaId(area.RecordId);
+                Assert.Equal(area.RecordId, wizard.GetSelectedResultArea().RecordId);
+                Assert.Equal(2, wizard.GetWantAndHaveFilter().Count);
+                Assert.Equal(1, wizard.GetRecordTypeCode().Count);
+                Assert.Equal(0, wizard.HasMasterForm().Count);
+                wizard.Close();
                 main.Close(true);
             }
         }
 
+        // Behind the goal module check, with a licence of the test's own: a goal opens in form 80.
         [Fact]
-        public void ANewGoalOpensTheGoalForm()
+        public void AGoalOpensTheGoalFormAndHoldsItsProjects()
         {
             LicenseContext old = LicenseManager.CurrentContext;
             LicenseManager.CurrentContext = new KeyedContext();
@@ -139,9 +179,18 @@ namespace Dalriza.Tests
                 {
                     Run(main, Commands.FileNewGoal);
                     GoalDetailForm form = OpenForm<GoalDetailForm>();
-                    Assert.NotNull(form);
+                    Project3 goal = (Project3) form.Record;
+                    goal.SetGoalType(true);
                     Assert.True(form.SaveRecord());
                     form.Close();
+
+                    Project3 project = new Project3(context.GetDatabase());
+                    project.ParentProjectId = (Guid) goal.RecordId;
+                    Assert.Single(goal.ChildProjects);
+
+                    RecordInformationForm again = new ProjectNode(null, goal).CreateInformationForm(context, (Guid) goal.RecordId, false);
+                    Assert.IsType<GoalDetailForm>(again);
+                    again.Dispose();
                     main.Close(true);
                 }
             }
@@ -152,13 +201,29 @@ namespace Dalriza.Tests
         }
 
         [Fact]
-        public void WithoutALicenceAGoalNodeOpensTheProjectForm()
+        public void ANewDreamIsSavedFromTheDreamForm()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 main = Show(context))
+            {
+                Run(main, Commands.FileNewDream);
+                MainForm form = OpenForm<MainForm>();
+                Assert.True(form.SaveRecord());
+                Assert.IsType<GoalDream>(context.GetDatabase().TableOf(DataSetBase.RecordType.DreamsTable).GetBaseRecordWithId(form.RecordId));
+                form.Close();
+                main.Close(true);
+            }
+        }
+
+        // Without a licence the check refuses the goal module: a goal opens in the project form.
+        [Fact]
+        public void WithoutALicenceAGoalOpensInTheProjectForm()
         {
             ViewContext context = new ViewContext();
             Project3 goal = new Project3(context.GetDatabase());
             goal.SetGoalType(false);
-            ProjectNode node = new ProjectNode(null, goal);
-            RecordInformationForm form = node.CreateInformationForm(context, (Guid) goal.RecordId, false);
+            Assert.False(EditionManager.Features.AllowsGoals());
+            RecordInformationForm form = new ProjectNode(null, goal).CreateInformationForm(context, (Guid) goal.RecordId, false);
             Assert.IsType<RecordDetailForm4>(form);
             form.Dispose();
         }

@@ -203,25 +203,23 @@ namespace Dalriza.Tests
         }
 
         [Theory]
-        [InlineData(Commands.FileNewProject, typeof(RecordDetailForm4))]
-        [InlineData(Commands.FileNewTask, typeof(RecordDetailForm3))]
-        [InlineData(Commands.FileNewContact, typeof(ContactForm))]
-        [InlineData(Commands.FileNewResource, typeof(ResourceInformationForm))]
-        [InlineData(Commands.FileNewNote, typeof(RecordEditorForm))]
-        [InlineData(Commands.FileNewDream, typeof(MainForm))]
-        public void ANewRecordCommandOpensTheFormOfTheNewRecord(Commands command, Type formType)
+        [InlineData(Commands.FileNewProject, DataSetBase.RecordType.ProjectsTable, typeof(RecordDetailForm4))]
+        [InlineData(Commands.FileNewTask, DataSetBase.RecordType.TasksTable, typeof(RecordDetailForm3))]
+        [InlineData(Commands.FileNewContact, DataSetBase.RecordType.ContactsTable, typeof(ContactForm))]
+        [InlineData(Commands.FileNewResource, DataSetBase.RecordType.WorkResourcesTable, typeof(ResourceInformationForm))]
+        [InlineData(Commands.FileNewNote, DataSetBase.RecordType.NoteItemsTable, typeof(RecordEditorForm))]
+        [InlineData(Commands.FileNewDream, DataSetBase.RecordType.DreamsTable, typeof(MainForm))]
+        public void ANewRecordCommandOpensTheFormOfTheNewRecord(Commands command, DataSetBase.RecordType table, Type formType)
         {
             ViewContext context = new ViewContext();
             using (MainForm2 form = Show(new MainForm2(context)))
             {
                 form.RouteCommand(new CommandArgs((long) command), CommandHandleCode.Execute, null);
-                Form opened = null;
-                foreach (Form open in Application.OpenForms)
-                    if (open.GetType() == formType)
-                        opened = open;
-                Assert.NotNull(opened);
-                object id = ((RecordInformationForm) (object) opened).RecordId;
-                Assert.Same(opened, context.FindOpenForm(MainForm2.GetNewRecordFormId(command), id));
+                System.Data.DataTable rows = context.GetDataTable(table);
+                Assert.Equal(1, rows.Rows.Count);
+                Form opened = (Form) (object) context.FindOpenForm(MainForm2.GetNewRecordFormId(command), rows.Rows[0][rows.PrimaryKey[0]]);
+                Assert.IsType(formType, opened);
+                Assert.True(opened.Visible);
                 opened.Close();
                 form.Close(true);
             }

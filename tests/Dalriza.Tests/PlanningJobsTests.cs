@@ -42,13 +42,21 @@ namespace Dalriza.Tests
                 throw new Exception(failure.ToString(), failure);
         }
 
-        static MainForm2 Show(ViewContext context)
+        // Shows the main window over a new data file, runs the body on it and closes it.
+        static void RunMain(Action<ViewContext, MainForm2> body)
         {
-            var form = new MainForm2(context);
-            form.WindowState = FormWindowState.Normal;
-            form.Show();
-            Application.DoEvents();
-            return form;
+            RunKeyed(() =>
+            {
+                var context = new ViewContext();
+                using (var form = new MainForm2(context))
+                {
+                    form.WindowState = FormWindowState.Normal;
+                    form.Show();
+                    Application.DoEvents();
+                    body(context, form);
+                    form.Close(true);
+                }
+            });
         }
 
         static Form Open(MainForm2 form, Commands command)
@@ -94,52 +102,109 @@ namespace Dalriza.Tests
         [Fact]
         public void ATaskAddedInAProjectShowsUnderItInTheMasterOutline()
         {
-            RunKeyed(() =>
+            RunMain((context, form) =>
             {
-                var context = new ViewContext();
-                using (MainForm2 form = Show(context))
-                {
-                    var outline = (ObjectFinderContainer) Open(form, Commands.ViewGotoMasterOutline);
-                    PlannerDatabase db = context.GetDatabase();
-                    var project = new Project3(db);
-                    project.Name = "House";
-                    TaskRecord task = NewTask(db, "Paint the door", "A", project.ProjectId);
-                    Application.DoEvents();
+                var outline = (ObjectFinderContainer) Open(form, Commands.ViewGotoMasterOutline);
+                PlannerDatabase db = context.GetDatabase();
+                var project = new Project3(db);
+                project.Name = "House";
+                TaskRecord task = NewTask(db, "Paint the door", "A", project.ProjectId);
+                Application.DoEvents();
 
-                    RecordNode node = outline.FinderView().Outline.FindFirstNodeForRecord(task.TaskId);
-                    Assert.Equal((object) project.ProjectId, node.Parent.Record.GetRecord().RecordId);
-                    Assert.True(outline.ShowFindObject(task));
-                    form.Close(true);
-                }
+                RecordNode node = outline.FinderView().Outline.FindFirstNodeForRecord(task.TaskId);
+                Assert.Equal((object) project.ProjectId, node.Parent.Record.GetRecord().RecordId);
+                Assert.True(outline.ShowFindObject(task));
             });
         }
 
         [Fact]
         public void IndentPutsATaskUnderTheTaskAboveAndOutdentTakesItBack()
         {
-            RunKeyed(() =>
+            RunMain((context, form) =>
             {
-                var context = new ViewContext();
-                using (MainForm2 form = Show(context))
-                {
-                    TaskListView view = ((ObjectFinderContainer) Open(form, Commands.ViewGotoMasterOutline)).FinderView();
-                    PlannerDatabase db = context.GetDatabase();
-                    var project = new Project3(db);
-                    TaskRecord first = NewTask(db, "Buy paint", "A", project.ProjectId);
-                    TaskRecord second = NewTask(db, "Paint the door", "A", project.ProjectId);
-                    Application.DoEvents();
+                TaskListView view = ((ObjectFinderContainer) Open(form, Commands.ViewGotoMasterOutline)).FinderView();
+                PlannerDatabase db = context.GetDatabase();
+                var project = new Project3(db);
+                TaskRecord first = NewTask(db, "Buy paint", "A", project.ProjectId);
+                TaskRecord second = NewTask(db, "Paint the door", "A", project.ProjectId);
+                Application.DoEvents();
 
-                    view.Grid.ActiveRow = RowOf(view.Grid, second.TaskId);
+                view.Grid.ActiveRow = RowOf(view.Grid, second.TaskId);
+                view.Grid.Indent(null);
+                Assert.Equal(first.TaskId, second.ParentTaskId);
+                Application.DoEvents();
+                view.Grid.ActiveRow = RowOf(view.Grid, second.TaskId);
+                view.Grid.Outdent(null);
+                Assert.Equal(Guid.Empty, second.ParentTaskId);
+                Assert.Equal(project.ProjectId, second.ProjectId);
+            });
+        }
 
-                    view.Grid.Indent(null);
-                    Assert.Equal(first.TaskId, second.ParentTaskId);
-                    Application.DoEvents();
-                    view.Grid.ActiveRow = RowOf(view.Grid, second.TaskId);
-                    view.Grid.Outdent(null);
-                    Assert.Equal(Guid.Empty, second.ParentTaskId);
-                    Assert.Equal(project.ProjectId, second.ProjectId);
-                    form.Close(true);
-                }
+        static bool Route(MainForm2 form, Commands command)
+        {
+            bool handled = form.RouteCommand(new CommandArgs((long) command), CommandHandleCode.Execute, null);
+            Application.DoEvents();
+            return handled;
+        }
+
+        [Fact]
+        public void TheOutlineCommandsOfTheMainWindowIndentTheActiveRowAndExpandToALevel()
+        {
+            RunMain((context, form) =>
+            {
+                TaskListView view = ((ObjectFinderContainer) Open(form, Commands.ViewGotoMasterOutline)).FinderView();
+                PlannerDatabase db = context.GetDatabase();
+                var project = new Project3(db);
+                TaskRecord first = NewTask(db, "Buy paint", "A", project.ProjectId);
+                TaskRecord second = NewTask(db, "Paint the door", "A", project.ProjectId);
+                Application.DoEvents();
+
+                view.Grid.ActiveRow = RowOf(view.Grid, second.TaskId);
+                Assert.True(Route(form, Commands.ActionsIndent));
+                Assert.Equal(first.TaskId, second.ParentTaskId);
+
+                RecordBase projectRow = view.Outline.FindFirstNodeForRecord(project.ProjectId).Record;
+                Route(form, Commands.ActionsExpandToLevel1);
+                Assert.False(projectRow.GetExpansionState());
+                Route(form, Commands.ActionsExpandToLevel2);
+                Assert.True(projectRow.GetExpansionState());
+            });
+        }
+
+        [Fact]
+        public void ViewTasksFromTheOutlineShowsTheTaskInTheTasksWindow()
+        {
+            RunMain((context, form) =>
+            {
+                TaskListView view = ((ObjectFinderContainer) Open(form, Commands.ViewGotoMasterOutline)).FinderView();
+                TaskRecord task = NewTask(context.GetDatabase(), "Call the plumber", "B", Guid.Empty);
+                Application.DoEvents();
+                view.Grid.ActiveRow = RowOf(view.Grid, task.TaskId);
+
+                Route(form, Commands.OutlineActionsViewTasks);
+
+                var tasks = (MainToolbarForm) form.ActiveMdiChild;
+                DataRowView shown = (DataRowView) tasks.GetChildView().GetGrid().SelectedRows[0].DataBoundItem;
+                Assert.Equal(task.TaskId, shown["TaskId"]);
+            });
+        }
+
+        [Fact]
+        public void AnOutlineCommandGoesOnlyToTheActiveWindow()
+        {
+            RunMain((context, form) =>
+            {
+                TaskListView view = ((ObjectFinderContainer) Open(form, Commands.ViewGotoMasterOutline)).FinderView();
+                PlannerDatabase db = context.GetDatabase();
+                var project = new Project3(db);
+                NewTask(db, "Buy paint", "A", project.ProjectId);
+                TaskRecord second = NewTask(db, "Paint the door", "A", project.ProjectId);
+                Application.DoEvents();
+                view.Grid.ActiveRow = RowOf(view.Grid, second.TaskId);
+
+                Open(form, Commands.ViewGotoTasks);
+                Assert.False(Route(form, Commands.ActionsIndent));
+                Assert.Equal(Guid.Empty, second.ParentTaskId);
             });
         }
 
@@ -148,43 +213,33 @@ namespace Dalriza.Tests
         [Fact]
         public void ANewProjectShowsInTheProjectsWindow()
         {
-            RunKeyed(() =>
+            RunMain((context, form) =>
             {
-                var context = new ViewContext();
-                using (MainForm2 form = Show(context))
-                {
-                    var window = (ToolbarHostForm2) Open(form, Commands.ViewGotoProjects);
-                    var project = new Project3(context.GetDatabase());
-                    project.Name = "Garden";
-                    Application.DoEvents();
+                var window = (ToolbarHostForm2) Open(form, Commands.ViewGotoProjects);
+                var project = new Project3(context.GetDatabase());
+                project.Name = "Garden";
+                Application.DoEvents();
 
-                    form.ShowProjectItem(project.ProjectId);
-                    DataGridView grid = window.GetHostedView().GetGrid();
-                    Assert.Equal(project.ProjectId, ((DataRowView) grid.SelectedRows[0].DataBoundItem)["ProjectId"]);
-                    form.Close(true);
-                }
+                form.ShowProjectItem(project.ProjectId);
+                DataGridView grid = window.GetHostedView().GetGrid();
+                Assert.Equal(project.ProjectId, ((DataRowView) grid.SelectedRows[0].DataBoundItem)["ProjectId"]);
             });
         }
 
         [Fact]
         public void TheProjectFormOpensOnceForAProject()
         {
-            RunKeyed(() =>
+            RunMain((context, form) =>
             {
-                var context = new ViewContext();
-                using (MainForm2 form = Show(context))
-                {
-                    var project = new Project3(context.GetDatabase());
-                    project.Name = "Garden";
-                    form.OpenFindObject(null, project);
-                    RecordInformationForm opened = context.FindOpenForm(20, project.ProjectId);
-                    Assert.IsType<RecordDetailForm4>(opened);
-                    form.OpenFindObject(null, project);
-                    Assert.Same(opened, context.FindOpenForm(20, project.ProjectId));
-                    opened.Close();
-                    opened.Dispose();
-                    form.Close(true);
-                }
+                var project = new Project3(context.GetDatabase());
+                project.Name = "Garden";
+                form.OpenFindObject(null, project);
+                RecordInformationForm opened = context.FindOpenForm(20, project.ProjectId);
+                Assert.IsType<RecordDetailForm4>(opened);
+                form.OpenFindObject(null, project);
+                Assert.Same(opened, context.FindOpenForm(20, project.ProjectId));
+                opened.Close();
+                opened.Dispose();
             });
         }
 
@@ -193,25 +248,37 @@ namespace Dalriza.Tests
         [Fact]
         public void CompletingATaskInTheOutlineMarksItDoneInTheTasksList()
         {
-            RunKeyed(() =>
+            RunMain((context, form) =>
             {
-                var context = new ViewContext();
-                using (MainForm2 form = Show(context))
-                {
-                    TaskListView outline = ((ObjectFinderContainer) Open(form, Commands.ViewGotoMasterOutline)).FinderView();
-                    var tasks = (MainToolbarForm) Open(form, Commands.ViewGotoTasks);
-                    TaskRecord task = NewTask(context.GetDatabase(), "Call the plumber", "B", Guid.Empty);
-                    Application.DoEvents();
+                TaskListView outline = ((ObjectFinderContainer) Open(form, Commands.ViewGotoMasterOutline)).FinderView();
+                var tasks = (MainToolbarForm) Open(form, Commands.ViewGotoTasks);
+                TaskRecord task = NewTask(context.GetDatabase(), "Call the plumber", "B", Guid.Empty);
+                Application.DoEvents();
 
-                    RowOf(outline.Grid, task.TaskId).Cells["Complete"].Value = true;
-                    Application.DoEvents();
+                RowOf(outline.Grid, task.TaskId).Cells["Complete"].Value = true;
+                Application.DoEvents();
 
-                    form.ShowTaskItemById(task.TaskId);
-                    DataRowView shown = (DataRowView) tasks.GetChildView().GetGrid().SelectedRows[0].DataBoundItem;
-                    Assert.Equal(true, shown["IsCompleted"]);
-                    Assert.Equal(Dalriza.Achieve.PTA.TaskStatus.Completed, task.Status);
-                    form.Close(true);
-                }
+                form.ShowTaskItemById(task.TaskId);
+                DataRowView shown = (DataRowView) tasks.GetChildView().GetGrid().SelectedRows[0].DataBoundItem;
+                Assert.Equal(true, shown["IsCompleted"]);
+                Assert.Equal(Dalriza.Achieve.PTA.TaskStatus.Completed, task.Status);
+            });
+        }
+
+        [Fact]
+        public void TheTaskFormOpensFromTheOutlineOverTheTask()
+        {
+            RunMain((context, form) =>
+            {
+                TaskListView outline = ((ObjectFinderContainer) Open(form, Commands.ViewGotoMasterOutline)).FinderView();
+                TaskRecord task = NewTask(context.GetDatabase(), "Call the plumber", "B", Guid.Empty);
+                Application.DoEvents();
+
+                RecordInformationForm opened = outline.OpenRecordForm(outline.Outline.FindFirstNodeForRecord(task.TaskId).Record, false);
+                Assert.IsType<RecordDetailForm3>(opened);
+                Assert.Equal((object) task.TaskId, opened.Record.RecordId);
+                opened.Close();
+                opened.Dispose();
             });
         }
 
@@ -253,10 +320,8 @@ namespace Dalriza.Tests
         [Fact]
         public void QuickTaskEntryAddsATaskToTheTasksList()
         {
-            RunKeyed(() =>
+            RunMain((context, form) =>
             {
-                var context = new ViewContext();
-                using (MainForm2 form = Show(context))
                 using (OptionsForm2 entry = OpenQuickEntry(form, "Buy paint", true))
                 {
                     Field<TextBox>(entry, "firstFieldTextBox").Text = "A2";
@@ -266,8 +331,6 @@ namespace Dalriza.Tests
                     Assert.Single(tasks);
                     Assert.Equal(RecordBase.ParsePriority("A2"), tasks[0]["Priority"]);
                     Assert.Equal(string.Empty, Field<TextBox>(entry, "bodyTextBox").Text);
-                    entry.Dispose();
-                    form.Close(true);
                 }
             });
         }
@@ -275,21 +338,16 @@ namespace Dalriza.Tests
         [Fact]
         public void QuickEntryMakesOneTaskALineOnlyWhenSoChecked()
         {
-            RunKeyed(() =>
+            RunMain((context, form) =>
             {
-                var context = new ViewContext();
-                using (MainForm2 form = Show(context))
-                {
-                    using (OptionsForm2 entry = OpenQuickEntry(form, "Sand\r\n\r\nVarnish", true))
-                        Field<Infragistics.Win.Misc.UltraButton>(entry, "acceptButton").PerformClick();
-                    using (OptionsForm2 entry = OpenQuickEntry(form, "Oil\r\nWax", false))
-                        Field<Infragistics.Win.Misc.UltraButton>(entry, "acceptButton").PerformClick();
+                using (OptionsForm2 entry = OpenQuickEntry(form, "Sand\r\n\r\nVarnish", true))
+                    Field<Infragistics.Win.Misc.UltraButton>(entry, "acceptButton").PerformClick();
+                using (OptionsForm2 entry = OpenQuickEntry(form, "Oil\r\nWax", false))
+                    Field<Infragistics.Win.Misc.UltraButton>(entry, "acceptButton").PerformClick();
 
-                    Assert.Single(TasksNamed(context, "Sand"));
-                    Assert.Single(TasksNamed(context, "Varnish"));
-                    Assert.Single(TasksNamed(context, "Oil\r\nWax"));
-                    form.Close(true);
-                }
+                Assert.Single(TasksNamed(context, "Sand"));
+                Assert.Single(TasksNamed(context, "Varnish"));
+                Assert.Single(TasksNamed(context, "Oil\r\nWax"));
             });
         }
 
@@ -298,27 +356,22 @@ namespace Dalriza.Tests
         [Fact]
         public void TheTaskChooserRanksTheOpenTasksByTheirWeights()
         {
-            RunKeyed(() =>
+            RunMain((context, form) =>
             {
-                var context = new ViewContext();
-                using (MainForm2 form = Show(context))
-                {
-                    var chooser = (DockedToolbarForm) Open(form, Commands.ViewGotoTaskChooser);
-                    PlannerDatabase db = context.GetDatabase();
-                    TaskRecord low = NewTask(db, "Sort the mail", "C", Guid.Empty);
-                    TaskRecord high = NewTask(db, "File the taxes", "A", Guid.Empty);
-                    TaskRecord done = NewTask(db, "Done already", "A", Guid.Empty);
-                    done.CompletionBox = true;
+                var chooser = (DockedToolbarForm) Open(form, Commands.ViewGotoTaskChooser);
+                PlannerDatabase db = context.GetDatabase();
+                TaskRecord low = NewTask(db, "Sort the mail", "C", Guid.Empty);
+                TaskRecord high = NewTask(db, "File the taxes", "A", Guid.Empty);
+                TaskRecord done = NewTask(db, "Done already", "A", Guid.Empty);
+                done.CompletionBox = true;
 
-                    ArrayList listed = Listed(((TaskChooserView) chooser.GetView()).GetViewState());
-                    Assert.Equal(new object[] { high.TaskId, low.TaskId }, listed.ToArray());
-                    form.Close(true);
-                }
+                ArrayList listed = Listed(((TaskChooserView) chooser.GetView()).GetViewState());
+                Assert.Equal(new object[] { high.TaskId, low.TaskId }, listed.ToArray());
             });
         }
 
         [Fact]
-        public void TheChooserLeavesOutTasksOfAStatusSwitchedOff()
+        public void TheChooserLeavesOutTasksOfAStatusSwitchedOffInItsSettings()
         {
             var context = new ViewContext();
             var model = new ScheduleModel(context, new FilterSettings());
@@ -326,7 +379,12 @@ namespace Dalriza.Tests
             waiting.Status = Dalriza.Achieve.PTA.TaskStatus.Waiting;
             Assert.Contains((object) waiting.TaskId, Listed(model).ToArray());
 
-            model.Options.ShowWaiting = false;
+            using (var settings = new FilterSettingsForm())
+            {
+                settings.LoadFilter(0, context, model.Options, true);
+                Field<CheckBox>(settings, "filterCheckBox12").Checked = false;
+                settings.SaveFilter(model.Options);
+            }
             model.RebuildEntries();
 
             Assert.DoesNotContain((object) waiting.TaskId, Listed(model).ToArray());

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using Dalriza.Command;
-using Dalriza.Common.Recurrence;
 using Xunit;
 using Commands = Dalriza.Achieve.Commands;
 using DocumentViewContainerId = Dalriza.Achieve.Model.DocumentViewContainerId;
@@ -54,14 +53,6 @@ namespace Dalriza.Tests
             return appointment;
         }
 
-        static ArrayList Starts(ArrayList occurrences)
-        {
-            ArrayList starts = new ArrayList();
-            foreach (CalendarAppointment occurrence in occurrences)
-                starts.Add(occurrence.GetStartDateTime());
-            return starts;
-        }
-
         [Fact]
         public void AWeeklyAppointmentShowsEachWeekButNotOnADeletedOccurrence()
         {
@@ -73,11 +64,14 @@ namespace Dalriza.Tests
                 appointment.DeleteAppointmentOccurrence(Monday.AddDays(7), false);
                 view.ShowWeek(Monday);
 
-                ArrayList starts = Starts(view.GetSchedule().GetAppointmentsInRange(Monday, Monday.AddDays(20)));
-                Assert.Equal(new ArrayList { Monday.AddHours(9), Monday.AddDays(14).AddHours(9) }, starts);
+                ArrayList shown = view.GetSchedule().GetAppointmentsInRange(Monday, Monday.AddDays(20));
+                Assert.Equal(2, shown.Count);
+                Assert.Equal(Monday.AddHours(9), ((CalendarAppointment) shown[0]).GetStartDateTime());
+                Assert.Equal(Monday.AddDays(14).AddHours(9), ((CalendarAppointment) shown[1]).GetStartDateTime());
                 form.Close(true);
             }
         }
+
         static T OpenForm<T>() where T : Form
         {
             foreach (Form open in Application.OpenForms)
@@ -86,11 +80,6 @@ namespace Dalriza.Tests
                     return (T) open;
             }
             return null;
-        }
-
-        static void SetText(Control owner, string field, string text)
-        {
-            ((Control) owner.GetType().GetField(field, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner)).Text = text;
         }
 
         [Fact]
@@ -102,13 +91,66 @@ namespace Dalriza.Tests
                 WeekScheduleView view = OpenSchedule(form);
                 Run(form, Commands.FileNewAppointment);
                 AppointmentForm2 edit = OpenForm<AppointmentForm2>();
-                SetText(FindPanel(edit), "subjectTextBox", "Dentist");
+                ((Control) Field(FindPanel(edit), "subjectTextBox")).Text = "Dentist";
                 Assert.True(edit.SaveRecord());
                 edit.Close();
 
                 DateTime start = view.GetWeekStart();
                 ArrayList shown = view.GetSchedule().GetAppointmentsInRange(start, start.AddDays(6));
                 Assert.Equal("Dentist", ((TimeChartAppointment) Assert.Single(shown)).GetAppointment().Subject);
+                form.Close(true);
+            }
+        }
+
+        [Fact]
+        public void AnAppointmentMadeWhileAProjectIsShownBelongsToIt()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                Project3 project = new Project3(context.GetDatabase());
+                form.ShowWeekScheduleItem(project);
+                Run(form, Commands.FileNewAppointment);
+                AppointmentForm2 edit = OpenForm<AppointmentForm2>();
+                Assert.True(edit.SaveRecord());
+                edit.Close();
+
+                Appointment made = (Appointment) Assert.Single(context.GetDatabase().TableOf(DataSetBase.RecordType.AppointmentsTable).Select(null));
+                Assert.Equal((object) project.ProjectId, made.ProjectId);
+                form.Close(true);
+            }
+        }
+
+        [Fact]
+        public void AnEventDoubleClickedInTheCalendarOpensInItsForm()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                WeekScheduleView view = OpenSchedule(form);
+                Appointment appointment = NewAppointment(context.GetDatabase(), Monday, 24);
+                appointment.IsAllDayEvent = true;
+                ICalendarEvent shown = (ICalendarEvent) Assert.Single(view.GetSchedule().GetEventsInRange(Monday, Monday));
+                view.GetCalendar().ItemDoubleClicked(new ControllerItem(new CalendarEventUI(shown), CalendarEventUI.HitTestResult.Text), System.Drawing.Point.Empty, false);
+
+                AppointmentForm2 edit = OpenForm<AppointmentForm2>();
+                Assert.Equal(appointment.AppointmentId, edit.RecordId);
+                edit.Close();
+                form.Close(true);
+            }
+        }
+
+        [Fact]
+        public void AShowAsCommandSetsTheSelectedAppointmentsState()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                WeekScheduleView view = OpenSchedule(form);
+                Appointment appointment = NewAppointment(context.GetDatabase(), Monday.AddHours(9), 1);
+                view.GetSchedule().SelectAppointment((CalendarAppointment) view.GetSchedule().GetAppointmentsInRange(Monday, Monday)[0], false);
+                Run(form, Commands.AppointmentShowTimeAsOutOfOffice);
+                Assert.Equal(Dalriza.Achieve.DWP.ShowTimeAs.OutOfOffice, appointment.ShowTimeAs);
                 form.Close(true);
             }
         }
@@ -124,7 +166,7 @@ namespace Dalriza.Tests
                 ScheduleView schedule = view.GetSchedule();
                 TimeChartAppointment second = (TimeChartAppointment) schedule.GetAppointmentsInRange(Monday.AddDays(7), Monday.AddDays(7))[0];
                 AppointmentForm2 edit = schedule.OpenAppointmentForm(second.GetAppointmentId(), series, second.GetStartDateTime(), second.GetEndDateTime(), false);
-                SetText(FindPanel(edit), "subjectTextBox", "Moved");
+                ((Control) Field(FindPanel(edit), "subjectTextBox")).Text = "Moved";
                 Assert.True(edit.SaveRecord());
                 edit.Close();
                 schedule.UpdateData();

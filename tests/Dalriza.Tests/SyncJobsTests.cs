@@ -1,5 +1,7 @@
 using System;
 using System.Collections;
+using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using Dalriza.Command;
 using Xunit;
@@ -45,11 +47,11 @@ namespace Dalriza.Tests
         // thread) until it returns true; returns the handler, for removing it early.
         static EventHandler OnIdle(Func<bool> step)
         {
-            var thread = System.Threading.Thread.CurrentThread;
+            var thread = Thread.CurrentThread;
             EventHandler idle = null;
             idle = (s, e) =>
             {
-                if (System.Threading.Thread.CurrentThread == thread && step())
+                if (Thread.CurrentThread == thread && step())
                     Application.Idle -= idle;
             };
             Application.Idle += idle;
@@ -127,7 +129,7 @@ namespace Dalriza.Tests
             foreach (Appointment record in db.TableOf(DataSetBase.RecordType.AppointmentsTable).Select(null))
                 imported |= record.Subject == theirs.Subject && record.StartDateTime == theirs.Start;
             Assert.True(imported);
-            string log = System.IO.File.ReadAllText(context.GetOutlookPreferences().GetLogger().GetLogFileName());
+            string log = File.ReadAllText(context.GetOutlookPreferences().GetLogger().GetLogFileName());
             Assert.Contains("Exported appointment " + mine.Subject, log);
             Assert.Contains("Imported appointment " + theirs.Subject, log);
         }
@@ -144,7 +146,7 @@ namespace Dalriza.Tests
             using (MainForm2 form = Show(context))
             {
                 Sync(form);
-                System.Threading.Thread.Sleep(20);
+                Thread.Sleep(20);
                 mine.JobTitle = "Analyst";
                 Sync(form);
                 form.Close(true);
@@ -172,22 +174,22 @@ namespace Dalriza.Tests
                 foreach (Outlook.TaskItem each in Folder(Outlook.OlDefaultFolders.olFolderTasks).Items)
                     if (each.Subject.Contains(task.Name)) item = each;
                 Assert.NotNull(item);
-                System.Threading.Thread.Sleep(20);
+                Thread.Sleep(20);
                 task.Name = "Draft changed here";
                 task.DateModified = DateTime.Now;
                 item.Subject = "Draft changed there";
                 item.Save();
 
-                string details = null;
+                bool raised = false;
                 WhenShown<OutlookSyncConflictForm>(conflict =>
                 {
-                    details = conflict.Controls.Count.ToString();
+                    raised = true;
                     Field<RadioButton>(conflict, "radioUseOutlookData").Checked = true;
                     Field<Button>(conflict, "buttonOk").PerformClick();
                 });
                 Sync(form);
                 form.Close(true);
-                Assert.NotNull(details);
+                Assert.True(raised);
                 Assert.Equal("Draft changed there", task.Name);
             }
         }
@@ -204,13 +206,11 @@ namespace Dalriza.Tests
             });
         }
 
-        class FormContext : System.Threading.SynchronizationContext
+        class FormContext : SynchronizationContext
         {
             readonly Form form;
-
             public FormContext(Form form) { this.form = form; }
-
-            public override void Send(System.Threading.SendOrPostCallback d, object state) { form.Invoke(d, state); }
+            public override void Send(SendOrPostCallback d, object state) { form.Invoke(d, state); }
         }
 
         // Opens the handheld sync window by its command, lets setup act on it, presses Start and has
@@ -228,16 +228,15 @@ namespace Dalriza.Tests
                         sync = open as SyncForm ?? sync;
                     setup(sync);
                     // Mono marshals WinForms' own Send to the first thread that used it; hand requests to this test's thread.
-                    var context0 = System.Threading.SynchronizationContext.Current;
-                    System.Threading.SynchronizationContext.SetSynchronizationContext(new FormContext(sync));
+                    var context0 = SynchronizationContext.Current;
+                    SynchronizationContext.SetSynchronizationContext(new FormContext(sync));
                     Field<Button>(sync, "m_btnStart").PerformClick();
-                    System.Threading.SynchronizationContext.SetSynchronizationContext(context0);
+                    SynchronizationContext.SetSynchronizationContext(context0);
                     // No handheld desktop window to find here: the server is switched on as StartSync does after finding it.
-                    ActiveSyncServer server = Field<ActiveSyncServer>(sync, "m_server");
-                    server.Enabled = true;
                     try
                     {
-                        var thread = new System.Threading.Thread(() =>
+                        Field<ActiveSyncServer>(sync, "m_server").Enabled = true;
+                        var thread = new Thread(() =>
                         {
                             using (var service = new HandheldSyncService.SyncServiceClient(ActiveSyncServer.SyncServiceId))
                             {
@@ -251,9 +250,9 @@ namespace Dalriza.Tests
                     }
                     finally
                     {
-                        server.Enabled = false;
+                        sync.Close();
+                        sync.Dispose();
                     }
-                    sync.Close();
                     form.Close(true);
                 }
             }
@@ -333,10 +332,36 @@ namespace Dalriza.Tests
         }
 
         [Fact]
+        public void WithoutAPrinterPrintWritesTheGridsPageToTheFileChosen()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "print-" + Guid.NewGuid().ToString("N") + ".png");
+            ViewContext context = NewContext();
+            new Contact(context.GetDatabase()).LastName = "Babbage";
+            using (MainForm2 form = Show(context))
+            {
+                Run(form, Commands.ViewGotoContacts);
+                WhenShown<Form>(dialog =>
+                {
+                    foreach (Control control in dialog.Controls)
+                        if (control is ComboBox && control.Text == "Print.png")
+                            control.Text = file;
+                    foreach (Control control in dialog.Controls)
+                        if (control is Button && control.Text == "Save")
+                            ((Button) control).PerformClick();
+                }, "Print to File");
+                Run(form, Commands.FilePrint);
+                form.Close(true);
+            }
+            using (var page = new System.Drawing.Bitmap(file))
+                Assert.True(page.Height > 0);
+            File.Delete(file);
+        }
+
+        [Fact]
         public void FeedbackSentFromTheHelpMenuIsKeptWithItsSubjectAndText()
         {
-            string kept = System.IO.Path.Combine(Application.UserAppDataPath, "feedback.txt");
-            long before = System.IO.File.Exists(kept) ? new System.IO.FileInfo(kept).Length : 0;
+            string kept = Path.Combine(Application.UserAppDataPath, "feedback.txt");
+            long before = File.Exists(kept) ? new FileInfo(kept).Length : 0;
             string subject = "Week view " + Guid.NewGuid();
             using (MainForm2 form = Show(NewContext()))
             {
@@ -349,7 +374,7 @@ namespace Dalriza.Tests
                 Run(form, Commands.HelpSendFeedback);
                 form.Close(true);
             }
-            string added = System.IO.File.ReadAllText(kept).Substring((int) before);
+            string added = File.ReadAllText(kept).Substring((int) before);
             Assert.Contains(subject, added);
             Assert.Contains("Please add a year view.", added);
         }
@@ -357,7 +382,7 @@ namespace Dalriza.Tests
         [Fact]
         public void BuyItNowHandsTheOrderPageToTheShell()
         {
-            var heard = new System.IO.StringWriter();
+            var heard = new StringWriter();
             var listener = new System.Diagnostics.TextWriterTraceListener(heard);
             System.Diagnostics.Trace.Listeners.Add(listener);
             EventHandler answer = AnswerMessageBoxes();

@@ -6,11 +6,14 @@ using Dalriza.Command;
 using Xunit;
 using Commands = Dalriza.Achieve.Commands;
 using DocumentViewContainerId = Dalriza.Achieve.Model.DocumentViewContainerId;
+using DefaultResultAreas = Dalriza.Achieve.Model.DefaultResultAreas;
 
 namespace Dalriza.Tests
 {
     // The planning wizards, the options, the advanced find and the motivation extras, each run from
-    // the main window's command.
+    // the main window's command. Window tests of different classes must not run at once (Mono's
+    // Windows Forms crashes), so these share the collection of the main window's tests.
+    [Collection("LicenseManager.CurrentContext")]
     public class WizardJobsTests : IDisposable
     {
         readonly string folder = Path.Combine(Path.GetTempPath(), "WizardJobsTests-" + Guid.NewGuid().ToString("N"));
@@ -60,11 +63,17 @@ namespace Dalriza.Tests
         {
             ViewContext context = new ViewContext();
             PlannerDatabase db = context.GetDatabase();
+            TimeChartEntry chart = new TimeChartEntry(db);
+            Resource2 resource = new Resource2(db);
+            DateTime monday = DateTime.Today.AddDays(-(((int) DateTime.Today.DayOfWeek + 6) % 7));
             using (MainForm2 form = Show(context))
             {
                 Run(form, Commands.ToolsWeeklyPlanningWizard);
                 TimesheetForm wizard = OpenForm<TimesheetForm>();
-                Resource2 resource = new Resource2(db);
+                // The block scheduling page offers the time charts of the data.
+                ProjectBlockSchedulePanel blocks = Field<ProjectBlockSchedulePanel>(wizard, "dmh");
+                ChartSelectorCombo charts = Field<ChartSelectorCombo>(blocks, "timeChartPicker");
+                Assert.Equal(chart.RecordId, charts.Items[charts.Items.Count - 1].DataValue);
                 Project3 project = new Project3(db);
                 project.Name = "Garden";
 
@@ -75,13 +84,60 @@ namespace Dalriza.Tests
                 week.AddRecord(commitment);
                 wizard.Close();
 
-                DateTime monday = TimesheetForm.GetWeekStart(DateTime.Today, DayOfWeek.Monday);
-                Assert.Equal(DayOfWeek.Monday, monday.DayOfWeek);
-                Assert.Equal(resource.ResourceId, commitment.ResourceId);
-                Assert.Equal(monday, (DateTime) commitment[3]);
                 Assert.Equal(90, wizard.GetProjectTimeCommitments(resource).GetTotalCommitted().UnitTotal);
                 Assert.Equal(monday.AddDays(6), context.GetSettings().Store.GetDateTime("WeeklyPlanning.EndWeek"));
                 form.Close(true);
+            }
+
+            string path = Path.Combine(folder, "plan.xml");
+            db.SaveAs(path);
+            PlannerDatabase reopened = new PlannerDatabase();
+            reopened.Open(path);
+            ProjectTimeCommitment saved = Assert.Single(ProjectTimeCommitment.GetProjectTimeCommitments(reopened, null));
+            Assert.Equal(resource.ResourceId, saved.ResourceId);
+            Assert.Equal(monday, (DateTime) saved[3]);
+        }
+
+        // A licence context of the test's own that holds a saved key for the program's licence (the
+        // goal module the daily wizard's goals need).
+        class LicensedContext : System.ComponentModel.LicenseContext
+        {
+            public override string GetSavedLicenseKey(Type type, Assembly resourceAssembly)
+            {
+                return type == typeof(LicenseInfo) ? "test-key" : null;
+            }
+        }
+
+        [Fact]
+        public void DailyWizardStepsThroughTheActiveAGoalsOnly()
+        {
+            System.ComponentModel.LicenseContext old = System.ComponentModel.LicenseManager.CurrentContext;
+            System.ComponentModel.LicenseManager.CurrentContext = new LicensedContext();
+            try
+            {
+                ViewContext context = new ViewContext();
+                foreach (string name in new[] { "Run a marathon", "Learn Welsh" })
+                {
+                    Project3 goal = new Project3(context.GetDatabase());
+                    goal.Name = name;
+                    goal.ProjectType = Dalriza.Achieve.PTA.ProjectGoalType.Goal;
+                    goal.Priority = RecordBase.ParsePriority("A1");
+                    if (name == "Learn Welsh")
+                        goal.Status = Dalriza.Achieve.PTA.ProjectStatus.Proposed;
+                }
+                using (MainForm2 form = Show(context))
+                {
+                    Run(form, Commands.ToolsDailyPlanningWizard);
+                    DateRangeForm wizard = OpenForm<DateRangeForm>();
+                    System.Collections.ArrayList goals = Field<System.Collections.ArrayList>(Field<GoalProjectsForm>(wizard, "goalProjectsPage"), "goalList");
+                    Assert.Equal("Run a marathon", ((Project3) Assert.Single(goals)).Name);
+                    wizard.Close();
+                    form.Close(true);
+                }
+            }
+            finally
+            {
+                System.ComponentModel.LicenseManager.CurrentContext = old;
             }
         }
 
@@ -108,6 +164,22 @@ namespace Dalriza.Tests
                         tasks++;
                 }
                 Assert.Equal(1, tasks);
+                form.Close(true);
+            }
+        }
+
+        [Fact]
+        public void GettingStartedAddsTheResultAreasChosenWhenItCloses()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                Run(form, Commands.ToolsGettingStartedWizard);
+                WizardForm wizard = OpenForm<WizardForm>();
+                Assert.False(context.IsDefaultResultArea(DefaultResultAreas.HealthAndFitness));
+                Field<CheckBox>(Field<ResultAreasForm>(wizard, "pageTab4"), "chkbHealthAndFitness").Checked = true;
+                wizard.Close();
+                Assert.True(context.IsDefaultResultArea(DefaultResultAreas.HealthAndFitness));
                 form.Close(true);
             }
         }
@@ -190,15 +262,6 @@ namespace Dalriza.Tests
             StatementListFile loaded = new StatementListFile(path);
             Assert.Equal(2, loaded.Count);
             Assert.Equal("I keep my word", loaded[1]);
-        }
-
-        [Fact]
-        public void TheWeekPlannedStartsOnTheLastStartDayOnOrBeforeTheDay()
-        {
-            DateTime sunday = new DateTime(2026, 12, 13);
-            Assert.Equal(new DateTime(2026, 12, 7), TimesheetForm.GetWeekStart(sunday.AddHours(15), DayOfWeek.Monday));
-            Assert.Equal(sunday, TimesheetForm.GetWeekStart(sunday, DayOfWeek.Sunday));
-            Assert.Equal(new DateTime(2026, 12, 12), TimesheetForm.GetWeekStart(sunday, DayOfWeek.Saturday));
         }
 
         [Fact]

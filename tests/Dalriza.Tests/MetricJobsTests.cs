@@ -1,0 +1,283 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Dalriza.Achieve.BRANOLIO;
+using Dalriza.Achieve.PTA;
+using Dalriza.Command;
+using Infragistics.Win.UltraWinChart;
+using Infragistics.Win.UltraWinListView;
+using Xunit;
+using Commands = Dalriza.Achieve.Commands;
+using DocumentViewContainerId = Dalriza.Achieve.Model.DocumentViewContainerId;
+
+namespace Dalriza.Tests
+{
+    // Issue 13, jobs 4-6 from the main window: the life plan window, the metrics window with its
+    // metric form, the goal progress review and the results chart.
+    [Collection("LicenseManager.CurrentContext")]
+    public class MetricJobsTests
+    {
+        // A licence context of the test's own that holds a saved key for the chart.
+        class KeyedContext : LicenseContext
+        {
+            public override string GetSavedLicenseKey(Type type, Assembly resourceAssembly)
+            {
+                return type == typeof(UltraChart) ? "test-key" : null;
+            }
+        }
+
+        static MainForm2 Show(ViewContext context)
+        {
+            MainForm2 form = new MainForm2(context);
+            form.WindowState = FormWindowState.Normal;
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        static void Run(MainForm2 form, Commands id)
+        {
+            form.RouteCommand(new CommandArgs((long) id), CommandHandleCode.Execute, null);
+            Application.DoEvents();
+        }
+
+        static T OpenForm<T>() where T : Form
+        {
+            foreach (Form form in Application.OpenForms)
+                if (form is T)
+                    return (T) form;
+            return null;
+        }
+
+        static T Find<T>(Control parent) where T : Control
+        {
+            foreach (Control control in parent.Controls)
+            {
+                T found = control as T ?? Find<T>(control);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        static Project3 NewGoal(PlannerDatabase db, string name)
+        {
+            Project3 goal = new Project3(db);
+            goal.Name = name;
+            goal.ProjectType = ProjectGoalType.Goal;
+            return goal;
+        }
+
+        static MetricTrackingEntry Track(MetricTask metric, int day, MetricTrackingEntryType type, double value)
+        {
+            MetricTrackingEntry entry = new MetricTrackingEntry(metric.Database);
+            entry.MetricId = metric.MetricId;
+            entry.EntryDateTime = new DateTime(2026, 3, day);
+            entry.Type = type;
+            entry.Value = value;
+            return entry;
+        }
+
+        // Job 4: the life plan window writes each result area with its mission and its goals.
+        [Fact]
+        public void TheLifePlanShowsEachResultAreaWithItsMissionAndGoals()
+        {
+            ViewContext context = new ViewContext();
+            PlannerDatabase db = context.GetDatabase();
+            ResultArea area = new ResultArea(db);
+            area.Name = "Health";
+            area.MissionStatement = "Stay fit";
+            NewGoal(db, "Run a marathon").ResultAreaId = (Guid) area.RecordId;
+            Project3 project = new Project3(db);
+            project.Name = "Buy shoes";
+            project.ResultAreaId = (Guid) area.RecordId;
+            using (MainForm2 main = Show(context))
+            {
+                Run(main, Commands.ViewGotoLifePlan);
+                Control window = (Control) main.FindViewContainer((int) DocumentViewContainerId.LifePlan);
+                string plan = Find<RichTextBox>(window).Text;
+                Assert.Contains("Health", plan);
+                Assert.Contains("Stay fit", plan);
+                Assert.Contains("- Run a marathon", plan);
+                Assert.DoesNotContain("Buy shoes", plan);
+                main.Close(true);
+            }
+        }
+
+        // Job 5: a new metric from the command opens metric form 250 and is saved into the data;
+        // its form shows the value its tracked entries reach, and so does the data file.
+        [Fact]
+        public void ANewMetricIsSavedAndItsTrackedEntriesSum()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "MetricJobs-" + Guid.NewGuid().ToString("N") + ".xml");
+            ViewContext context = new ViewContext();
+            PlannerDatabase db = context.GetDatabase();
+            Guid id;
+            using (MainForm2 main = Show(context))
+            {
+                Run(main, Commands.FileNewMetric);
+                DetailRecordForm form = OpenForm<DetailRecordForm>();
+                Assert.True(form.SaveRecord());
+                form.Close();
+                id = (Guid) form.RecordId;
+                MetricTask metric = MetricBase.FindMetric(db, id);
+                Track(metric, 2, MetricTrackingEntryType.Cumulative, 3);
+                Track(metric, 3, MetricTrackingEntryType.Cumulative, 4);
+
+                ToolbarViewBase window = (ToolbarViewBase) main.FindViewContainer((int) DocumentViewContainerId.Metrics);
+                RecordInformationForm opened = window.GetView().OpenRecordForm(metric, false);
+                Assert.Equal("7", opened.Controls.Find("currentValueLabel", true)[0].Text);
+                opened.Close();
+                db.SaveAs(path);
+                main.Close(true);
+            }
+            PlannerDatabase reopened = new PlannerDatabase();
+            reopened.Open(path);
+            Assert.Equal(7d, MetricBase.FindMetric(reopened, id).ComputeValue());
+            File.Delete(path);
+        }
+
+        // The metrics window lists the metrics of the data.
+        [Fact]
+        public void TheMetricsWindowListsTheMetrics()
+        {
+            ViewContext context = new ViewContext();
+            new MetricTask(context.GetDatabase()).Title = "Miles run";
+            using (MainForm2 main = Show(context))
+            {
+                Run(main, Commands.ViewGotoMetrics);
+                Control window = (Control) main.FindViewContainer((int) DocumentViewContainerId.Metrics);
+                Assert.Equal(1, Find<NoteItemView>(window).Rows.Count);
+                main.Close(true);
+            }
+        }
+
+        // A cumulative metric adds its entries up in the order they were tracked, a new total
+        // starting the sum again from its value; a total metric stands at its latest entry.
+        [Fact]
+        public void ANewTotalEntryRestartsTheSumInDateOrder()
+        {
+            MetricTask metric = new MetricTask(new ViewContext().GetDatabase());
+            Track(metric, 4, MetricTrackingEntryType.Cumulative, 2);
+            Track(metric, 3, MetricTrackingEntryType.NewTotal, 10);
+            Track(metric, 1, MetricTrackingEntryType.Cumulative, 5);
+            Assert.Equal(12d, metric.ComputeValue());
+            Assert.Equal(2d, MetricTask.GetCurrentValue(MetricType.Total, metric, null));
+        }
+
+        // An automatic contribution target grows by a share of the latest target tracked up to
+        // the day, within the maximum.
+        [Fact]
+        public void AnAutomaticTargetGrowsFromTheLatestTargetWithinTheMaximum()
+        {
+            MetricTask metric = new MetricTask(new ViewContext().GetDatabase());
+            MetricTrackingEntry entry = Track(metric, 2, MetricTrackingEntryType.Cumulative, 9);
+            entry.Target = 10;
+            System.Collections.ArrayList entries = new System.Collections.ArrayList { entry, Track(metric, 9, MetricTrackingEntryType.Cumulative, 1) };
+            Func<double, double> target = max => MetricTask.GetContributionTarget(new DateTime(2026, 3, 5), metric.MetricId, MetricType.Cumulative, false, 0, false,
+                DateTime.MinValue, DateTime.MaxValue, 0, MetricContributionTargetType.Automatic, 5, 0, 0, 0, 0, 0, 0, 0,
+                MetricContributionTargetAutoIncreaseType.Percentage, 20, AutoContributionTargetIncreaseFrom.LastContributionTarget, 0, max, entries);
+            Assert.Equal(12d, target(100));
+            Assert.Equal(11d, target(11));
+        }
+
+        // A prorated total target is spread evenly over its period.
+        [Fact]
+        public void AProratedTotalTargetIsSpreadOverItsPeriod()
+        {
+            DateTime start = new DateTime(2026, 3, 1);
+            double target = MetricTask.GetContributionTarget(start.AddDays(5), Guid.Empty, MetricType.Total, true, 100, true,
+                start, start.AddDays(10), 10, MetricContributionTargetType.None, 0, 0, 0, 0, 0, 0, 0, 0,
+                MetricContributionTargetAutoIncreaseType.None, 0, AutoContributionTargetIncreaseFrom.LastContributionTarget, 0, 0, null);
+            Assert.Equal(50d, target);
+        }
+
+        // Job 6: the scores the progress review gives a goal on two days are the points the
+        // results chart draws for it.
+        [Fact]
+        public void TheResultsChartDrawsTheScoresOfTheProgressReview()
+        {
+            ViewContext context = new ViewContext();
+            Project3 goal = NewGoal(context.GetDatabase(), "Learn Spanish");
+            goal.GetGoalRecord(true).ProgressReviewSchedule = GoalReviewSchedule.Daily;
+            Review(context, DateTime.Today.AddDays(-2), "7");
+            Review(context, DateTime.Today.AddDays(-1), "4");
+
+            LicenseContext old = LicenseManager.CurrentContext;
+            LicenseManager.CurrentContext = new KeyedContext();
+            try
+            {
+                using (MainForm2 main = Show(context))
+                {
+                    Run(main, Commands.ToolsGoalProgress);
+                    ResultsChartForm chart = OpenForm<ResultsChartForm>();
+                    UltraListViewItem item = Find<UltraListView>(chart).Items[0];
+                    item.Focused = true;
+                    item.Selected = true;
+                    DataTable points = (DataTable) Find<UltraChart>(chart).DataSource;
+                    Assert.Equal(2, points.Rows.Count);
+                    Assert.Equal(7, points.Rows[0][1]);
+                    Assert.Equal(4, points.Rows[1][1]);
+                    chart.Close();
+                    main.Close(true);
+                }
+            }
+            finally
+            {
+                LicenseManager.CurrentContext = old;
+            }
+        }
+
+        // A score of 0 on a day the goal had a score takes that day's score away.
+        [Fact]
+        public void AReviewWithoutAScoreRemovesTheDaysScore()
+        {
+            ViewContext context = new ViewContext();
+            ProjectGoal goal = NewGoal(context.GetDatabase(), "Read more").GetGoalRecord(true);
+            goal.ProgressReviewSchedule = GoalReviewSchedule.Daily;
+            Review(context, DateTime.Today, "6");
+            Assert.Equal(1, goal.ProgressEntries.Count);
+            Review(context, DateTime.Today, "0");
+            Assert.Equal(0, goal.ProgressEntries.Count);
+        }
+
+        // A completed goal leaves the review for good: its review schedule is cleared.
+        [Fact]
+        public void ACompletedGoalLeavesTheReview()
+        {
+            ViewContext context = new ViewContext();
+            Project3 project = NewGoal(context.GetDatabase(), "Paint the fence");
+            project.GetGoalRecord(true).ProgressReviewSchedule = GoalReviewSchedule.Daily;
+            project.Status = ProjectStatus.Completed;
+            new ProgressReviewForm(context, false, DateTime.Today).Dispose();
+            Assert.Equal(GoalReviewSchedule.None, project.GetGoalRecord(false).ProgressReviewSchedule);
+        }
+
+        // Without a licence key for the chart the results chart does not open.
+        [Fact]
+        public void WithoutALicenceKeyTheResultsChartDoesNotOpen()
+        {
+            using (MainForm2 main = Show(new ViewContext()))
+            {
+                Exception refused = Xunit.Record.Exception(() => Run(main, Commands.ToolsGoalProgress));
+                Assert.IsType<LicenseException>(refused.InnerException ?? refused);
+                Assert.Null(OpenForm<ResultsChartForm>());
+                main.Close(true);
+            }
+        }
+
+        static void Review(ViewContext context, DateTime day, string score)
+        {
+            using (ProgressReviewForm review = new ProgressReviewForm(context, false, day))
+            {
+                review.Show();
+                Find<ActionTracking>(review).Text = score;
+                review.AcceptButton.PerformClick();
+                review.Close();
+            }
+        }
+    }
+}
