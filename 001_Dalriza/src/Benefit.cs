@@ -321,6 +321,8 @@ public partial class Benefit:
 	public partial class BenefitChildren:
 		RecordCollectionBase
 	{
+		public override IRecordTable GetTable() { return database == null ? null : database.TableOf(DataSetBase.RecordType.GoalBenefitsTable); }
+		public override eflib.Record.RecordSelectCriteria GetSelectCriteria() { return ownerCriteria; }
 		private PlannerDatabase database;
 		private Benefit owner;
 		private eflib.Record.RecordSelectCriteria ownerCriteria;

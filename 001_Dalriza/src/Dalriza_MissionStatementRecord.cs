@@ -29,4 +29,5 @@ using Dalriza.Record;
     { public GoalCollection( PlannerDatabase Db, RecordSelectCriteria SC)
         : base( Db, SC )
       {}
+      public override IRecordTable GetTable() { return database == null ? null : database.TableOf(DataSetBase.RecordType.GoalsTable); }
     }

@@ -227,7 +227,7 @@ public abstract partial class DataSetBase
 		}
 	}
 
-	public class TableHandler16 : DataTableHandler
+	public class TableHandler16 : OrdinalTableHandler
 	{
 		public TableHandler16(DataSetBase owner)
 			: base(owner, DataSetBase.RecordType.ResourcePoolsTable, StringDecoder.DecodeString("\u0008?)5/(9?\n556)"),
@@ -381,7 +381,7 @@ public abstract partial class DataSetBase
 		}
 	}
 
-	public class TableHandler33 : DataTableHandler
+	public class TableHandler33 : OrdinalTableHandler
 	{
 		public TableHandler33(DataSetBase owner)
 			: base(owner, DataSetBase.RecordType.DreamTeamTable, StringDecoder.DecodeString("\u001E(?;7\u000E?;7"),
@@ -399,7 +399,7 @@ public abstract partial class DataSetBase
 		}
 	}
 
-	public class TableHandler35 : DataTableHandler
+	public class TableHandler35 : OrdinalTableHandler
 	{
 		public TableHandler35(DataSetBase owner)
 			: base(owner, DataSetBase.RecordType.GoalObstaclesTable, StringDecoder.DecodeString("\u001D5;6\u00158).;96?)"),
@@ -408,7 +408,7 @@ public abstract partial class DataSetBase
 		}
 	}
 
-	public class TableHandler36 : DataTableHandler
+	public class TableHandler36 : OrdinalTableHandler
 	{
 		public TableHandler36(DataSetBase owner)
 			: base(owner, DataSetBase.RecordType.GoalResourcesTable, StringDecoder.DecodeString("\u001D5;6\u0008?)5/(9?)"),
@@ -417,7 +417,7 @@ public abstract partial class DataSetBase
 		}
 	}
 
-	public class TableHandler37 : DataTableHandler
+	public class TableHandler37 : OrdinalTableHandler
 	{
 		public TableHandler37(DataSetBase owner)
 			: base(owner, DataSetBase.RecordType.GoalTeamTable, StringDecoder.DecodeString("\u001D5;6\u000E?;7"),
@@ -426,7 +426,7 @@ public abstract partial class DataSetBase
 		}
 	}
 
-	public class TableHandler38 : DataTableHandler
+	public class TableHandler38 : OrdinalTableHandler
 	{
 		public TableHandler38(DataSetBase owner)
 			: base(owner, DataSetBase.RecordType.GoalEnvironmentTable, StringDecoder.DecodeString("\u001D5;6\u001F4,3(547?4."),
@@ -435,11 +435,11 @@ public abstract partial class DataSetBase
 		}
 	}
 
-	public class TableHandler39 : DataTableHandler
+	public class TableHandler39 : OrdinalTableHandler
 	{
 		public TableHandler39(DataSetBase owner)
 			: base(owner, DataSetBase.RecordType.GoalStepsTable, StringDecoder.DecodeString("\u001D5;6\t.?*)"),
-				new string[] { StringDecoder.DecodeString("\t.?*\u0013>"), null, "Title", "Description", "Priority", null, "Priority", null, "IsExpanded", "Deadline", "DateCompleted", "IsCompleted" })
+				null)
 		{
 		}
 	}
@@ -462,7 +462,7 @@ public abstract partial class DataSetBase
 		}
 	}
 
-	public class SzTable : DataTableHandler
+	public class SzTable : OrdinalTableHandler
 	{
 		public SzTable(DataSetBase owner)
 			: base(owner, DataSetBase.RecordType.GuidingPrinciplesTable, StringDecoder.DecodeString("\u001D/3>34=\n(3493*6?)"),
@@ -480,7 +480,7 @@ public abstract partial class DataSetBase
 		}
 	}
 
-	public class TableHandler44 : DataTableHandler
+	public class TableHandler44 : OrdinalTableHandler
 	{
 		public TableHandler44(DataSetBase owner)
 			: base(owner, DataSetBase.RecordType.GoalLimitingBeliefsTable, StringDecoder.DecodeString("\u001D5;6\u0016373.34=\u0018?63?<)"),
@@ -489,11 +489,11 @@ public abstract partial class DataSetBase
 		}
 	}
 
-	public class TableHandler45 : DataTableHandler
+	public class TableHandler45 : OrdinalTableHandler
 	{
 		public TableHandler45(DataSetBase owner)
 			: base(owner, DataSetBase.RecordType.GoalRewardsTable, StringDecoder.DecodeString("\u001D5;6\u0008?-;(>)"),
-				new string[] { StringDecoder.DecodeString("\u0008?-;(>\u0013>"), null, "Title", "Description", "Priority", "IsExpanded" })
+				null)
 		{
 		}
 	}

@@ -505,6 +505,26 @@ public partial class PlannerDatabase : DataSetBase
 		RegisterRecordClass(RecordType.GoalsTable, typeof(ProjectGoal));
 		RegisterRecordClass(RecordType.DreamsTable, typeof(GoalDream));
 		RegisterRecordClass(RecordType.WishesTable, typeof(ResultAreaWish));
+		RegisterRecordClass(RecordType.ProjectStakeholdersTable, typeof(ProjectStakeholder));
+		RegisterRecordClass(RecordType.ProjectContactsTable, typeof(ProjectContact));
+		RegisterRecordClass(RecordType.TaskWorkResourcesTable, typeof(ResourceAssignment2));
+		RegisterRecordClass(RecordType.TaskContactsTable, typeof(ProjectContact2));
+		RegisterRecordClass(RecordType.DreamTeamTable, typeof(RoleDetail));
+		RegisterRecordClass(RecordType.GoalObstaclesTable, typeof(ChildObstacle));
+		RegisterRecordClass(RecordType.GoalResourcesTable, typeof(GoalResourceRecord));
+		RegisterRecordClass(RecordType.GoalTeamTable, typeof(TeamRole2));
+		RegisterRecordClass(RecordType.GoalEnvironmentTable, typeof(ChildEnvironment));
+		RegisterRecordClass(RecordType.GoalStepsTable, typeof(GoalStep));
+		RegisterRecordClass(RecordType.GuidingPrinciplesTable, typeof(Principle));
+		RegisterRecordClass(RecordType.GoalLimitingBeliefsTable, typeof(ChildIntention));
+		RegisterRecordClass(RecordType.GoalRewardsTable, typeof(RewardRecord));
+		RegisterRecordClass(RecordType.GoalBenefitsTable, typeof(BenefitView));
+		RegisterRecordClass(RecordType.ContactPhonesTable, typeof(Phone));
+		RegisterRecordClass(RecordType.ContactWebTable, typeof(WebAddress));
+		RegisterRecordClass(RecordType.ContactDiscussionsTable, typeof(ContactDiscussion));
+		RegisterRecordClass(RecordType.ResourceCalendarsTable, typeof(Calendar));
+		RegisterRecordClass(RecordType.RecordViewFilterCustomizationsTable, typeof(ViewFilter));
+		RegisterRecordClass(RecordType.RecordViewCategoryCustomizationsTable, typeof(RecordEntry));
 	}
 
 	/// <summary>

@@ -343,6 +343,8 @@ public partial class GoalAction
 	public partial class GoalActionChildren:
 		RecordCollectionBase
 	{
+		public override IRecordTable GetTable() { return database == null ? null : database.TableOf(DataSetBase.RecordType.GoalActionsTable); }
+		public override eflib.Record.RecordSelectCriteria GetSelectCriteria() { return ownerCriteria; }
 		private PlannerDatabase database;
 		private GoalAction owner;
 		private eflib.Record.RecordSelectCriteria ownerCriteria;
@@ -389,6 +391,8 @@ public partial class GoalAction
 	public partial class GoalActionTrackingRecords:
 		RecordCollectionBase
 	{
+		public override IRecordTable GetTable() { return database == null ? null : database.TableOf(DataSetBase.RecordType.GoalActionTrackingTable); }
+		public override eflib.Record.RecordSelectCriteria GetSelectCriteria() { return ownerCriteria; }
 		private PlannerDatabase database;
 		private GoalAction owner;
 		private eflib.Record.RecordSelectCriteria ownerCriteria;

@@ -5,6 +5,7 @@ using Dalriza.Record;
 /// </summary>
 public class GuidingPrincipleCollection : RecordCollectionBase
 {
+    public override IRecordTable GetTable() { return database == null ? null : database.TableOf(DataSetBase.RecordType.GuidingPrinciplesTable); }
     /// <summary>Create a record colleciton.</summary>
     public GuidingPrincipleCollection(PlannerDatabase database, RecordSelectCriteria criteria) : base(database, criteria)
     {

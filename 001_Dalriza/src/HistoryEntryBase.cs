@@ -545,6 +545,8 @@ public partial class HistoryEntryBase : RecordBase
 
 	public class HistoryEntryChildren : RecordCollectionBase
 	{
+		public override IRecordTable GetTable() { return database == null ? null : database.TableOf(DataSetBase.RecordType.ContactHistoryTable); }
+		public override RecordSelectCriteria GetSelectCriteria() { return parentCriteria; }
 		private PlannerDatabase database;
 		private HistoryEntryBase owner;
 		private RecordSelectCriteria parentCriteria;

@@ -1110,6 +1110,8 @@ public partial class MetricBase : RecordBase
 		public MetricMarker() {}
 	}
 	public partial class TrackingEntryCollection : RecordCollectionBase {
+		public override IRecordTable GetTable() { return _Database == null ? null : _Database.TableOf(DataSetBase.RecordType.MetricTrackingTable); }
+		public override RecordSelectCriteria GetSelectCriteria() { return _SelectCriteria; }
 		public TrackingEntryCollection(MetricBase pMetric)
 		{
 			_Database = pMetric.Database;

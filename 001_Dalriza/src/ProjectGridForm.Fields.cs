@@ -26,6 +26,11 @@ public partial class ProjectGridForm
 			database.TableOf(DataSetBase.RecordType.ProjectsTable).InitializeList(this, criteria);
 		}
 
+		protected override Type GetRecordComponentType()
+		{
+			return typeof(Project3);
+		}
+
 		/// <summary>The result area the list is narrowed to (null: all projects).</summary>
 		public object DefaultResultAreaId
 		{

@@ -1150,6 +1150,8 @@ public partial class ProjectRecord : RecordBase
 
 	public partial class ChildProjectCollection : RecordCollectionBase
 	{
+		public override IRecordTable GetTable() { return database == null ? null : database.TableOf(DataSetBase.RecordType.ProjectsTable); }
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria() { return criteria; }
 		private PlannerDatabase database;
 		private ProjectRecord m_parentProject;
 		private Dalriza.Record.RecordSelectCriteria criteria;
@@ -1207,6 +1209,8 @@ public partial class ProjectRecord : RecordBase
 
 	public partial class ProjectObjectiveCollection : RecordCollectionBase
 	{
+		public override IRecordTable GetTable() { return database == null ? null : database.TableOf(DataSetBase.RecordType.ProjectObjectivesTable); }
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria() { return criteria; }
 		private PlannerDatabase database;
 		private ProjectRecord m_parentProject;
 		private Dalriza.Record.RecordSelectCriteria criteria;
@@ -1249,6 +1253,8 @@ public partial class ProjectRecord : RecordBase
 	}
 	public partial class ProjectPriorityCollection : RecordCollectionBase
 	{
+		public override IRecordTable GetTable() { return database == null ? null : database.TableOf(DataSetBase.RecordType.ProjectPrioritiesTable); }
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria() { return criteria; }
 		private PlannerDatabase database;
 		private ProjectRecord m_parentProject;
 		private Dalriza.Record.RecordSelectCriteria criteria;
@@ -1286,6 +1292,8 @@ public partial class ProjectRecord : RecordBase
 	}
 	public partial class ProjectRiskCollection : RecordCollectionBase
 	{
+		public override IRecordTable GetTable() { return database == null ? null : database.TableOf(DataSetBase.RecordType.ProjectRisksTable); }
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria() { return criteria; }
 		private PlannerDatabase database;
 		private ProjectRecord m_parentProject;
 		private Dalriza.Record.RecordSelectCriteria criteria;
@@ -1323,6 +1331,8 @@ public partial class ProjectRecord : RecordBase
 	}
 	public partial class ProjectResourceCollection : RecordCollectionBase
 	{
+		public override IRecordTable GetTable() { return database == null ? null : database.TableOf(DataSetBase.RecordType.ProjectWorkResourcesTable); }
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria() { return criteria; }
 		private PlannerDatabase database;
 		private ProjectRecord m_parentProject;
 		private Dalriza.Record.RecordSelectCriteria criteria;
@@ -1360,6 +1370,8 @@ public partial class ProjectRecord : RecordBase
 	}
 	public partial class ProjectStakeholderCollection : RecordCollectionBase
 	{
+		public override IRecordTable GetTable() { return database == null ? null : database.TableOf(DataSetBase.RecordType.ProjectStakeholdersTable); }
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria() { return criteria; }
 		private PlannerDatabase database;
 		private ProjectRecord m_parentProject;
 		private Dalriza.Record.RecordSelectCriteria criteria;
@@ -1397,6 +1409,8 @@ public partial class ProjectRecord : RecordBase
 	}
 	public partial class ProjectIssueCollection : RecordCollectionBase
 	{
+		public override IRecordTable GetTable() { return database == null ? null : database.TableOf(DataSetBase.RecordType.ProjectIssuesTable); }
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria() { return criteria; }
 		private PlannerDatabase database;
 		private ProjectRecord m_parentProject;
 		private Dalriza.Record.RecordSelectCriteria criteria;
@@ -1434,6 +1448,8 @@ public partial class ProjectRecord : RecordBase
 	}
 	public partial class ProjectCategoryCollection : RecordCollectionBase
 	{
+		public override IRecordTable GetTable() { return database == null ? null : database.TableOf(DataSetBase.RecordType.ProjectCategoriesTable); }
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria() { return criteria; }
 		private PlannerDatabase database;
 		private ProjectRecord m_parentProject;
 		private Dalriza.Record.RecordSelectCriteria criteria;
@@ -1471,6 +1487,8 @@ public partial class ProjectRecord : RecordBase
 	}
 	public partial class ProjectStrategyCollection : RecordCollectionBase
 	{
+		public override IRecordTable GetTable() { return database == null ? null : database.TableOf(DataSetBase.RecordType.ProjectStrategiesTable); }
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria() { return criteria; }
 		private PlannerDatabase database;
 		private ProjectRecord m_parentProject;
 		private Dalriza.Record.RecordSelectCriteria criteria;
@@ -1508,6 +1526,8 @@ public partial class ProjectRecord : RecordBase
 	}
 	public partial class ProjectTeamRoleCollection : RecordCollectionBase
 	{
+		public override IRecordTable GetTable() { return database == null ? null : database.TableOf(DataSetBase.RecordType.ProjectTeamRolesTable); }
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria() { return criteria; }
 		private PlannerDatabase database;
 		private ProjectRecord m_parentProject;
 		private Dalriza.Record.RecordSelectCriteria criteria;
@@ -1545,6 +1565,8 @@ public partial class ProjectRecord : RecordBase
 	}
 	public partial class ProjectContactCollection : RecordCollectionBase
 	{
+		public override IRecordTable GetTable() { return database == null ? null : database.TableOf(DataSetBase.RecordType.ProjectContactsTable); }
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria() { return criteria; }
 		private PlannerDatabase database;
 		private ProjectRecord m_parentProject;
 		private Dalriza.Record.RecordSelectCriteria criteria;
@@ -1582,6 +1604,8 @@ public partial class ProjectRecord : RecordBase
 	}
 	public partial class ProjectTaskCollection : RecordCollectionBase
 	{
+		public override IRecordTable GetTable() { return database == null ? null : database.TableOf(DataSetBase.RecordType.TasksTable); }
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria() { return criteria; }
 		private PlannerDatabase database;
 		private ProjectRecord m_parentProject;
 		private Dalriza.Record.RecordSelectCriteria criteria;

@@ -199,6 +199,8 @@ public partial class RecordView : RecordBase
 
 	public partial class FieldCustomizationCollection : RecordCollectionBase
 	{
+		public override IRecordTable GetTable() { return database == null ? null : database.TableOf(DataSetBase.RecordType.RecordViewFieldCustomizationsTable); }
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria() { return criteria; }
 		private PlannerDatabase database;
 		private RecordView owner;
 		private Dalriza.Record.RecordSelectCriteria criteria;

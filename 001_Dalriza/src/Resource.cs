@@ -511,6 +511,8 @@ public partial class Resource : RecordBase
 
 	public partial class ProjectTeamRoleCollection : RecordCollectionBase
 	{
+		public override IRecordTable GetTable() { return database == null ? null : database.TableOf(DataSetBase.RecordType.ProjectTeamRolesTable); }
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria() { return criteria; }
 		private PlannerDatabase database;
 		private Resource owner;
 		private Dalriza.Record.RecordSelectCriteria criteria;
@@ -640,6 +642,8 @@ public partial class Resource : RecordBase
 
 	public partial class TaskWorkResourceCollection : RecordCollectionBase
 	{
+		public override IRecordTable GetTable() { return database == null ? null : database.TableOf(DataSetBase.RecordType.TaskWorkResourcesTable); }
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria() { return criteria; }
 		private PlannerDatabase database;
 		private Resource owner;
 		private Dalriza.Record.RecordSelectCriteria criteria;

@@ -206,6 +206,8 @@ public partial class ResourcePool : RecordBase
 
 	public partial class ProjectsUsingPoolCollection : RecordCollectionBase
 	{
+		public override IRecordTable GetTable() { return database == null ? null : database.TableOf(DataSetBase.RecordType.ProjectsTable); }
+		public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria() { return criteria; }
 		private PlannerDatabase database;
 		private ResourcePool owner;
 		private Dalriza.Record.RecordSelectCriteria criteria;

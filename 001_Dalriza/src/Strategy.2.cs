@@ -176,6 +176,8 @@ public partial class Strategy {
 
     [System.Reflection.DefaultMemberAttribute("Item")]
     public class ChildStrategyCollection : RecordCollectionBase {
+        public override IRecordTable GetTable() { return database == null ? null : database.TableOf(DataSetBase.RecordType.ProjectStrategiesTable); }
+        public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria() { return _select; }
         private PlannerDatabase database;
         private Strategy strategyRecord;
         private Dalriza.Record.RecordSelectCriteria _select;

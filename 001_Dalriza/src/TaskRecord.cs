@@ -1597,6 +1597,8 @@ public virtual PlannerDatabase Database
 	[DefaultMemberAttribute("Item")] 
 	public partial class ChildTasksCollection : RecordCollectionBase 
 	{
+		public override IRecordTable GetTable() { return hjx == null ? null : hjx.TableOf(DataSetBase.RecordType.TasksTable); }
+		public override RecordSelectCriteria GetSelectCriteria() { return hjz; }
 		/// <summary>
 		/// Initializes a new instance of the <see cref="ChildTasksCollection"/> class.
 		/// </summary>
@@ -1664,6 +1666,8 @@ public virtual PlannerDatabase Database
 	[DefaultMemberAttribute("Item")] 
 	public partial class DependentTaskDependenciesCollection : RecordCollectionBase 
 	{
+		public override IRecordTable GetTable() { return hka == null ? null : hka.TableOf(DataSetBase.RecordType.TaskDependenciesTable); }
+		public override RecordSelectCriteria GetSelectCriteria() { return hkc; }
 		/// <summary>
 		/// Initializes a new instance of the <see cref="DependentTaskDependenciesCollection"/> class.
 		/// </summary>
@@ -1731,6 +1735,8 @@ public virtual PlannerDatabase Database
 	[DefaultMemberAttribute("Item")] 
 	public partial class ProviderTaskDependenciesCollection : RecordCollectionBase 
 	{
+		public override IRecordTable GetTable() { return hkd == null ? null : hkd.TableOf(DataSetBase.RecordType.TaskDependenciesTable); }
+		public override RecordSelectCriteria GetSelectCriteria() { return hkf; }
 		/// <summary>
 		/// Initializes a new instance of the <see cref="ProviderTaskDependenciesCollection"/> class.
 		/// </summary>
@@ -1798,6 +1804,8 @@ public virtual PlannerDatabase Database
 	[DefaultMemberAttribute("Item")] 
 	public partial class TaskWorkResourcesCollection : RecordCollectionBase 
 	{
+		public override IRecordTable GetTable() { return hkg == null ? null : hkg.TableOf(DataSetBase.RecordType.TaskWorkResourcesTable); }
+		public override RecordSelectCriteria GetSelectCriteria() { return hki; }
 		/// <summary>
 		/// Initializes a new instance of the <see cref="TaskWorkResourcesCollection"/> class.
 		/// </summary>
@@ -1865,6 +1873,8 @@ public virtual PlannerDatabase Database
 	[DefaultMemberAttribute("Item")] 
 	public partial class TaskContactsCollection : RecordCollectionBase 
 	{
+		public override IRecordTable GetTable() { return hkj == null ? null : hkj.TableOf(DataSetBase.RecordType.TaskContactsTable); }
+		public override RecordSelectCriteria GetSelectCriteria() { return hkl; }
 		/// <summary>
 		/// Initializes a new instance of the <see cref="TaskContactsCollection"/> class.
 		/// </summary>

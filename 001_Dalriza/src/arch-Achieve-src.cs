@@ -1011,6 +1011,8 @@ public partial class Reward : RecordBase
 	[DefaultMember("Item")]
 	public partial class RewardChildCollection : RecordCollectionBase
 	{
+		public override IRecordTable GetTable() { return _database == null ? null : _database.TableOf(DataSetBase.RecordType.GoalRewardsTable); }
+		public override RecordSelectCriteria GetSelectCriteria() { return _additionalSelectCriteria; }
 		/// <summary>
 		/// Constructs a new collection of child Reward records.
 		/// </summary>
@@ -1628,6 +1630,8 @@ public partial class Step : RecordBase
 	[DefaultMember("Item")]
 	public partial class StepChildCollection : RecordCollectionBase
 	{
+		public override IRecordTable GetTable() { return _database == null ? null : _database.TableOf(DataSetBase.RecordType.GoalStepsTable); }
+		public override RecordSelectCriteria GetSelectCriteria() { return _additionalSelectCriteria; }
 		/// <summary>
 		/// Constructs a new collection of child Step records.
 		/// </summary>
