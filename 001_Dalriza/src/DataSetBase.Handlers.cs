@@ -372,7 +372,7 @@ public abstract partial class DataSetBase
 		}
 	}
 
-	public class TableHandler32 : DataTableHandler
+	public class TableHandler32 : OrdinalTableHandler
 	{
 		public TableHandler32(DataSetBase owner)
 			: base(owner, DataSetBase.RecordType.DreamImpactsTable, StringDecoder.DecodeString("\u001E(?;7\u00137*;9.)"),

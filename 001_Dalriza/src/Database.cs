@@ -505,10 +505,12 @@ public partial class PlannerDatabase : DataSetBase
 		RegisterRecordClass(RecordType.GoalsTable, typeof(ProjectGoal));
 		RegisterRecordClass(RecordType.DreamsTable, typeof(GoalDream));
 		RegisterRecordClass(RecordType.WishesTable, typeof(ResultAreaWish));
+		RegisterRecordClass(RecordType.ProjectObjectivesTable, typeof(Objective));
 		RegisterRecordClass(RecordType.ProjectStakeholdersTable, typeof(ProjectStakeholder));
 		RegisterRecordClass(RecordType.ProjectContactsTable, typeof(ProjectContact));
 		RegisterRecordClass(RecordType.TaskWorkResourcesTable, typeof(ResourceAssignment2));
 		RegisterRecordClass(RecordType.TaskContactsTable, typeof(ProjectContact2));
+		RegisterRecordClass(RecordType.DreamImpactsTable, typeof(DreamImpactItem));
 		RegisterRecordClass(RecordType.DreamTeamTable, typeof(RoleDetail));
 		RegisterRecordClass(RecordType.GoalObstaclesTable, typeof(ChildObstacle));
 		RegisterRecordClass(RecordType.GoalResourcesTable, typeof(GoalResourceRecord));
@@ -521,10 +523,14 @@ public partial class PlannerDatabase : DataSetBase
 		RegisterRecordClass(RecordType.GoalBenefitsTable, typeof(BenefitView));
 		RegisterRecordClass(RecordType.ContactPhonesTable, typeof(Phone));
 		RegisterRecordClass(RecordType.ContactWebTable, typeof(WebAddress));
+		RegisterRecordClass(RecordType.ContactImportantDatesTable, typeof(DateRecordItem));
 		RegisterRecordClass(RecordType.ContactDiscussionsTable, typeof(ContactDiscussion));
 		RegisterRecordClass(RecordType.ResourceCalendarsTable, typeof(Calendar));
 		RegisterRecordClass(RecordType.RecordViewFilterCustomizationsTable, typeof(ViewFilter));
 		RegisterRecordClass(RecordType.RecordViewCategoryCustomizationsTable, typeof(RecordEntry));
+		RegisterRecordClass(RecordType.RecordViewCustomizationsTable, typeof(RecordView));
+		RegisterRecordClass(RecordType.RecordViewFieldCustomizationsTable, typeof(RecordViewField));
+		RegisterRecordClass(RecordType.ActiveSyncIDMappingTable, typeof(PlannerItem));
 	}
 
 	/// <summary>

@@ -8,6 +8,10 @@ using Dalriza.Record;
 
 public partial class RecordView : RecordBase
 {
+	public RecordView(DataRow row) : base(row)
+	{
+	}
+
 	/// <summary>
 	/// Looks up one saved view by its entry id through the given context's provider, not through
 	/// this record's own database.

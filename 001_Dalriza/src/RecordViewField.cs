@@ -8,6 +8,10 @@ using Dalriza.Record;
 
 public partial class RecordViewField : RecordBase
 {
+	public RecordViewField(DataRow row) : base(row)
+	{
+	}
+
 	/// <summary>
 	/// Looks up one field setting by its entry id through the given context's provider.
 	/// </summary>
