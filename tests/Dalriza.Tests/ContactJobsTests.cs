@@ -8,6 +8,7 @@ using Dalriza.Record;
 using Xunit;
 using Commands = Dalriza.Achieve.Commands;
 using DocumentViewContainerId = Dalriza.Achieve.Model.DocumentViewContainerId;
+using static Dalriza.Tests.WindowTestHelpers;
 
 namespace Dalriza.Tests
 {
@@ -279,15 +280,5 @@ namespace Dalriza.Tests
             return File.ReadAllLines(log).Where(l => l.Contains(prefix)).Select(l => l.Substring(l.IndexOf(prefix) + prefix.Length).Trim()).ToArray();
         }
 
-        static T Find<T>(Control parent) where T : Control
-        {
-            foreach (Control child in parent.Controls)
-            {
-                T found = child as T ?? Find<T>(child);
-                if (found != null)
-                    return found;
-            }
-            return null;
-        }
     }
 }

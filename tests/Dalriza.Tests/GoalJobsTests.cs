@@ -8,6 +8,7 @@ using Dalriza.Command;
 using Xunit;
 using Commands = Dalriza.Achieve.Commands;
 using DocumentViewContainerId = Dalriza.Achieve.Model.DocumentViewContainerId;
+using static Dalriza.Tests.WindowTestHelpers;
 
 namespace Dalriza.Tests
 {
@@ -24,27 +25,10 @@ namespace Dalriza.Tests
             }
         }
 
-        static MainForm2 Show(ViewContext context)
-        {
-            MainForm2 form = new MainForm2(context);
-            form.WindowState = FormWindowState.Normal;
-            form.Show();
-            Application.DoEvents();
-            return form;
-        }
-
         static void Run(MainForm2 form, Commands id)
         {
             form.RouteCommand(new CommandArgs((long) id), CommandHandleCode.Execute, null);
             Application.DoEvents();
-        }
-
-        static T OpenForm<T>() where T : Form
-        {
-            foreach (Form form in Application.OpenForms)
-                if (form is T)
-                    return (T) form;
-            return null;
         }
 
         // The controls of the type inside the control, in order.

@@ -12,6 +12,7 @@ using Infragistics.Win.UltraWinListView;
 using Xunit;
 using Commands = Dalriza.Achieve.Commands;
 using DocumentViewContainerId = Dalriza.Achieve.Model.DocumentViewContainerId;
+using static Dalriza.Tests.WindowTestHelpers;
 
 namespace Dalriza.Tests
 {
@@ -29,38 +30,10 @@ namespace Dalriza.Tests
             }
         }
 
-        static MainForm2 Show(ViewContext context)
-        {
-            MainForm2 form = new MainForm2(context);
-            form.WindowState = FormWindowState.Normal;
-            form.Show();
-            Application.DoEvents();
-            return form;
-        }
-
         static void Run(MainForm2 form, Commands id)
         {
             form.RouteCommand(new CommandArgs((long) id), CommandHandleCode.Execute, null);
             Application.DoEvents();
-        }
-
-        static T OpenForm<T>() where T : Form
-        {
-            foreach (Form form in Application.OpenForms)
-                if (form is T)
-                    return (T) form;
-            return null;
-        }
-
-        static T Find<T>(Control parent) where T : Control
-        {
-            foreach (Control control in parent.Controls)
-            {
-                T found = control as T ?? Find<T>(control);
-                if (found != null)
-                    return found;
-            }
-            return null;
         }
 
         static Project3 NewGoal(PlannerDatabase db, string name)

@@ -5,6 +5,7 @@ using Dalriza.Command;
 using Xunit;
 using Commands = Dalriza.Achieve.Commands;
 using DocumentViewContainerId = Dalriza.Achieve.Model.DocumentViewContainerId;
+using static Dalriza.Tests.WindowTestHelpers;
 
 namespace Dalriza.Tests
 {
@@ -13,15 +14,6 @@ namespace Dalriza.Tests
     public class ScheduleJobsTests
     {
         static readonly DateTime Monday = new DateTime(2026, 1, 5);
-
-        static MainForm2 Show(ViewContext context)
-        {
-            MainForm2 form = new MainForm2(context);
-            form.WindowState = FormWindowState.Normal;
-            form.Show();
-            Application.DoEvents();
-            return form;
-        }
 
         static void Run(MainForm2 form, Commands command)
         {
@@ -70,16 +62,6 @@ namespace Dalriza.Tests
                 Assert.Equal(Monday.AddDays(14).AddHours(9), ((CalendarAppointment) shown[1]).GetStartDateTime());
                 form.Close(true);
             }
-        }
-
-        static T OpenForm<T>() where T : Form
-        {
-            foreach (Form open in Application.OpenForms)
-            {
-                if (open is T)
-                    return (T) open;
-            }
-            return null;
         }
 
         [Fact]

@@ -7,21 +7,13 @@ using Dalriza.Command;
 using Xunit;
 using Outlook = Microsoft.Office.Interop.Outlook;
 using Commands = Dalriza.Achieve.Commands;
+using static Dalriza.Tests.WindowTestHelpers;
 
 namespace Dalriza.Tests
 {
     // Mail client and handheld sync, printing and reports, help and feedback, run from the main window.
     public class SyncJobsTests
     {
-        static MainForm2 Show(ViewContext context)
-        {
-            MainForm2 form = new MainForm2(context);
-            form.WindowState = FormWindowState.Normal;
-            form.Show();
-            Application.DoEvents();
-            return form;
-        }
-
         static void Run(MainForm2 form, Commands command)
         {
             Assert.True(form.RouteCommand(new CommandArgs((long) command), CommandHandleCode.Execute, null));

@@ -7,6 +7,7 @@ using Xunit;
 using Commands = Dalriza.Achieve.Commands;
 using DocumentViewContainerId = Dalriza.Achieve.Model.DocumentViewContainerId;
 using DefaultResultAreas = Dalriza.Achieve.Model.DefaultResultAreas;
+using static Dalriza.Tests.WindowTestHelpers;
 
 namespace Dalriza.Tests
 {
@@ -28,29 +29,10 @@ namespace Dalriza.Tests
             Directory.Delete(folder, true);
         }
 
-        static MainForm2 Show(ViewContext context)
-        {
-            MainForm2 form = new MainForm2(context);
-            form.WindowState = FormWindowState.Normal;
-            form.Show();
-            Application.DoEvents();
-            return form;
-        }
-
         static void Run(MainForm2 form, Commands command)
         {
             form.RouteCommand(new CommandArgs((long) command), CommandHandleCode.Execute, null);
             Application.DoEvents();
-        }
-
-        static T OpenForm<T>() where T : Form
-        {
-            foreach (Form open in Application.OpenForms)
-            {
-                if (open is T)
-                    return (T) open;
-            }
-            return null;
         }
 
         static T Field<T>(object owner, string name)
