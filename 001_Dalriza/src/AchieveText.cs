@@ -16,7 +16,12 @@ public static class AchieveText
 
 	public static string GetString(TextId id)
 	{
-		string name = id.ToString();
+		return Lookup(resources, id.ToString());
+	}
+
+	/// <summary>The text of the name in the resources, or the name where they hold none.</summary>
+	internal static string Lookup(ResourceManager resources, string name)
+	{
 		string text = null;
 		try
 		{

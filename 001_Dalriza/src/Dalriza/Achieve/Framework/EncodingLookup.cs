@@ -18,16 +18,7 @@ namespace Dalriza.Achieve.Framework
 
 		public static string LookupText(IdEncoding id)
 		{
-			string name = id.ToString();
-			string text = null;
-			try
-			{
-				text = resources.GetString(name);
-			}
-			catch (MissingManifestResourceException)
-			{
-			}
-			return text ?? name;
+			return AchieveText.Lookup(resources, id.ToString());
 		}
 	}
 }
