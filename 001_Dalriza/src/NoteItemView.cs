@@ -229,11 +229,11 @@ public partial class NoteItemView : RecordGrid
 	#region Records
 
 	/// <summary>Shows the records (a record collection or any list); with SelectFirstRow the first row becomes active.
-	/// A collection that is no list (a cached record collection) is shown through a list of its records.</summary>
+	/// A record collection that is no list is shown live, through a store over it.</summary>
 	public void SetRecordCollection(object source)
 	{
 		records = source;
-		DataSource = source is ICollection && !(source is IList) ? new ArrayList((ICollection)source) : source;
+		DataSource = source is RecordCollectionBase && !(source is IList) ? new RecordGrid.CollectionStore((RecordCollectionBase)source) : source;
 		ApplySortColumn();
 		if (selectFirstRow && Rows.Count > 0 && ActiveRow == null)
 			ActiveRow = Rows[0];

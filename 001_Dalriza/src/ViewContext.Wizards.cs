@@ -14,13 +14,13 @@ public partial class ViewContext
 	private Project3 currentProject;
 
 	/// <summary>
-	/// The column layout kept for the grids of the view (null when none is kept: a grid then shows
-	/// the columns of its records; an empty layout would hide them all). The layouts are kept by the
-	/// view customisation, which is not in the build yet.
+	/// The column layout kept for the grids of the view; the tree holds no definition of the views,
+	/// so a view none is kept for is the plain one: the fields of the grid's records.
 	/// </summary>
 	public DropTarget GetRecordView(long viewId)
 	{
-		return recordViews[viewId] as DropTarget;
+		DropTarget view = recordViews[viewId] as DropTarget;
+		return view != null ? view : DropTarget.ForRecordFields();
 	}
 
 	/// <summary>The project being worked on; with create, a new project of the data when there is none yet.</summary>

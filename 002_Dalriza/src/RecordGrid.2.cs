@@ -765,7 +765,18 @@ public partial class RecordGrid : Infragistics.Win.UltraWinGrid.UltraGrid
         this.ClearColumnKeys();
         this.autoSizeRows = false;
 
-        if (this.dropTarget != null)
+        // A grid given no view, or the plain view kept for a view the tree has no definition of,
+        // lists the fields of its records' table.
+        if (this.dropTarget == null && this.GetRecordFieldTable() != null)
+        {
+            this.dropTarget = DropTarget.ForRecordFields();
+        }
+        if (this.dropTarget != null && this.dropTarget.IsRecordFieldsView())
+        {
+            this.AddRecordFieldColumns(this.dropTarget, layout);
+        }
+
+        if (this.dropTarget != null && !(this.dropTarget.IsRecordFieldsView() && this.dropTarget.GetColumns().Count == 0))
         {
             if (this.dropTarget.HasRowSizing())
             {

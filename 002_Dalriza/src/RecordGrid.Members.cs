@@ -80,11 +80,158 @@ public partial class RecordGrid
 		IBindingList oldList = dataManager as IBindingList;
 		if (oldList != null)
 			oldList.ListChanged -= new ListChangedEventHandler(HandleDataSourceChanged);
+		if (followedTable != null)
+			followedTable.RecordChanged -= new global::RecordChangedHandler(HandleStoreTableChanged);
 		dataManager = DataSource as RecordCollection;
+		// A list over a data view hears of its table's changes through the view; any other store
+		// is told here when records join or leave its table.
+		followedTable = dataManager is DataViewRecordList || dataManager == null ? null : dataManager.GetTable() as RecordTable;
+		if (followedTable != null)
+			followedTable.RecordChanged += new global::RecordChangedHandler(HandleStoreTableChanged);
+		base.OnDataSourceChanged(e);
+		// After the grid control's own binding, so that the rows have followed a change when the
+		// grid is refreshed for it.
 		IBindingList newList = dataManager as IBindingList;
 		if (newList != null)
 			newList.ListChanged += new ListChangedEventHandler(HandleDataSourceChanged);
-		base.OnDataSourceChanged(e);
+	}
+
+	private RecordTable followedTable;
+
+	/// <summary>The table of the grid's records: the store's, else the first record's.</summary>
+	protected System.Data.DataTable GetRecordFieldTable()
+	{
+		IRecordTable table = dataManager != null ? dataManager.GetTable() : null;
+		if (table != null && table.Table != null)
+			return table.Table;
+		IList list = DataSource == null ? null : ListBindingHelper.GetList(DataSource, DataMember) as IList;
+		DataRowRecord record = list != null && list.Count > 0 ? list[0] as DataRowRecord : null;
+		return record != null && record.DataRow != null ? record.DataRow.Table : null;
+	}
+
+	/// <summary>
+	/// Puts the fields of the records' table that the grid shows (all but keys and the ordinal)
+	/// before the columns the view names, captioned by their words; the view then is complete.
+	/// </summary>
+	protected void AddRecordFieldColumns(DropTarget view, UltraGridLayout layout)
+	{
+		System.Data.DataTable table = GetRecordFieldTable();
+		if (table == null || layout.Bands[0].Columns.Count == 0)
+			return;
+		RecordTable recordTable = dataManager != null ? dataManager.GetTable() as RecordTable : null;
+		ArrayList fields = new ArrayList();
+		foreach (System.Data.DataColumn column in table.Columns)
+		{
+			if (column.DataType == typeof(Guid) || column.DataType == typeof(byte[]))
+				continue;
+			if (recordTable != null && recordTable.GetOrdinalColumn() == column)
+				continue;
+			System.Reflection.PropertyInfo property = recordTable != null ? recordTable.GetPropertyInfo(column.ColumnName) : null;
+			string key = property != null ? property.Name : column.ColumnName;
+			if (!layout.Bands[0].Columns.Exists(key) || view.GetColumnInfo(key) != null)
+				continue;
+			ColumnInfo info = new ColumnInfo(key);
+			info.SetCaption(System.Text.RegularExpressions.Regex.Replace(key, "(?<=[a-z])(?=[A-Z])", " "));
+			fields.Add(info);
+		}
+		view.InsertColumns(0, fields);
+		view.SetRecordFieldsView(false);
+	}
+
+	/// <summary>A record joined or left the store's table (or a change moved it in or out of the store): the store's bound lists read it again.</summary>
+	private void HandleStoreTableChanged(object sender, RecordChangedArgs e)
+	{
+		if (dataManager == null || IsDisposed)
+			return;
+		if (dataManager.Count != ((DataGridView)this).Rows.Count)
+			dataManager.ForceListChanged(RecordCollection.Reset);
+		else
+			Invalidate();
+	}
+
+	/// <summary>
+	/// The live list of a record collection that is no list itself (a record's child collection, a
+	/// collection of a table's records): its records as the collection reads them, new records made
+	/// for its table and given to it, records removed through it.
+	/// </summary>
+	public class CollectionStore : RecordCollection
+	{
+		private readonly RecordCollectionBase source;
+
+		public CollectionStore(RecordCollectionBase source)
+		{
+			this.source = source;
+			RecordTable table = source.GetTable() as RecordTable;
+			if (table != null)
+				Database = table.Database as PlannerDatabase;
+		}
+
+		/// <summary>The collection shown.</summary>
+		public RecordCollectionBase Source
+		{
+			get { return source; }
+		}
+
+		public override IRecordTable GetTable()
+		{
+			return source.GetTable();
+		}
+
+		public override RecordSelectCriteria GetSelectCriteria()
+		{
+			return source.GetSelectCriteria();
+		}
+
+		/// <summary>Reads again when the collection's own cache was dropped (a filter changed, a record was given to it).</summary>
+		public override bool VerifyTableRevision()
+		{
+			if (cacheValid && !source.CacheValid)
+				InvalidateCache();
+			return base.VerifyTableRevision();
+		}
+
+		protected override long GetRecords()
+		{
+			ArrayList records = source.GetCachedRecords();
+			InnerList.Clear();
+			itemHash.Clear();
+			foreach (GridRecord record in records)
+			{
+				InnerList.Add(record);
+				if (record.RecordId != null)
+					itemHash[record.RecordId] = record;
+			}
+			cachedRecords = InnerList;
+			return GetTable() != null ? GetTable().TableRevision : cacheRevision;
+		}
+
+		protected override Type GetRecordComponentType()
+		{
+			RecordTable table = GetTable() as RecordTable;
+			return table != null && table.RecordClass != null ? table.RecordClass : typeof(GridRecord);
+		}
+
+		/// <summary>A new record of the table's record class, given to the collection.</summary>
+		public override GridRecord AddNewRecord(bool fireListChanged)
+		{
+			GridRecord record = (GridRecord)Activator.CreateInstance(GetRecordComponentType(), new object[] { Database });
+			CheckCache();
+			InnerList.Add(record);
+			AdjustNewRecord(record);
+			if (fireListChanged)
+				OnListChanged(new ListChangedEventArgs(ListChangedType.ItemAdded, InnerList.Count - 1));
+			return record;
+		}
+
+		protected override void AssociateRecord(GridRecord record)
+		{
+			source.AddRecord(record);
+		}
+
+		protected override void BreakAssociation(GridRecord record)
+		{
+			source.RemoveRecord(record);
+		}
 	}
 
 	/// <summary>The record that was added and is not yet committed (null for none).</summary>

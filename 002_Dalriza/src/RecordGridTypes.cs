@@ -23,9 +23,29 @@ public class DropTarget
 	private bool showGroupByBox;
 	private bool active = true;
 
+	private bool recordFieldsView;
+
+	/// <summary>The plain view: the fields of the records' table, which the grid puts in when it is bound.</summary>
+	public static DropTarget ForRecordFields()
+	{
+		DropTarget view = new DropTarget();
+		view.recordFieldsView = true;
+		view.SetAutoFitColumns(true);
+		return view;
+	}
+
+	/// <summary>True while the plain view waits for its record fields.</summary>
+	public bool IsRecordFieldsView() { return recordFieldsView; }
+	public void SetRecordFieldsView(bool value) { recordFieldsView = value; }
+
 	public void AddColumn(ColumnInfo column)
 	{
 		columns.Add(column);
+	}
+
+	public void InsertColumns(int index, ICollection added)
+	{
+		columns.InsertRange(index, added);
 	}
 
 	/// <summary>The columns in display order.</summary>

@@ -362,6 +362,12 @@ public class RecordTable : IRecordTable
 		{
 			return this.ordinalColumn;
 		}
+
+		/// <summary>The class of the table's records.</summary>
+		public Type RecordClass
+		{
+			get { return this.recordType; }
+		}
 	#endregion
 
 	#region Indexing functions

@@ -329,16 +329,19 @@ namespace Infragistics.Win.UltraWinGrid
 				OnClickCellButton(new CellEventArgs(cell));
 		}
 
+		// The column events follow the user's sizing and moving (with the mouse), not the layout's own settings.
 		protected override void OnColumnWidthChanged(DataGridViewColumnEventArgs e)
 		{
 			base.OnColumnWidthChanged(e);
-			OnAfterColPosChanged(new AfterColPosChangedEventArgs(PosChanged.Sized));
+			if (Control.MouseButtons != MouseButtons.None)
+				OnAfterColPosChanged(new AfterColPosChangedEventArgs(PosChanged.Sized));
 		}
 
 		protected override void OnColumnDisplayIndexChanged(DataGridViewColumnEventArgs e)
 		{
 			base.OnColumnDisplayIndexChanged(e);
-			OnAfterColPosChanged(new AfterColPosChangedEventArgs(PosChanged.Moved));
+			if (Control.MouseButtons != MouseButtons.None)
+				OnAfterColPosChanged(new AfterColPosChangedEventArgs(PosChanged.Moved));
 		}
 
 		/// <summary>A value the cell could not take: the handler decides, then the error event shows it.</summary>

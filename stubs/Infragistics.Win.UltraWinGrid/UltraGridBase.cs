@@ -88,6 +88,36 @@ namespace Infragistics.Win.UltraWinGrid
 			RebuildRows();
 		}
 
+		private IBindingList boundList;
+
+		/// <summary>Follows the bound list's changes: an item added, removed or moved there makes the rows stale (not every runtime's grid raises its rows events for them).</summary>
+		protected override void OnDataSourceChanged(EventArgs e)
+		{
+			FollowBoundList();
+			base.OnDataSourceChanged(e);
+		}
+
+		protected override void OnDataMemberChanged(EventArgs e)
+		{
+			FollowBoundList();
+			base.OnDataMemberChanged(e);
+		}
+
+		private void FollowBoundList()
+		{
+			if (boundList != null)
+				boundList.ListChanged -= new ListChangedEventHandler(HandleBoundListChanged);
+			boundList = DataSource == null ? null : ListBindingHelper.GetList(DataSource, DataMember) as IBindingList;
+			if (boundList != null)
+				boundList.ListChanged += new ListChangedEventHandler(HandleBoundListChanged);
+		}
+
+		private void HandleBoundListChanged(object sender, ListChangedEventArgs e)
+		{
+			if (e.ListChangedType != ListChangedType.ItemChanged)
+				rowsDirty = true;
+		}
+
 		protected override void OnRowsAdded(DataGridViewRowsAddedEventArgs e)
 		{
 			base.OnRowsAdded(e);
