@@ -121,6 +121,7 @@ public class ContactInformationView : ChildView
 		// ea__eventList
 		// 
 		this.ea__eventList.SetConfiguration( null );
+		this.ea__eventList.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.ea__eventList.Location = new System.Drawing.Point(232, 56);
 		this.ea__eventList.Name = StringDecoder.DecodeString( "7\u001954.;9.\u001D(3>" );
 		this.ea__eventList.SetLayoutName( null );

@@ -1128,7 +1128,8 @@ public partial class RecordGrid:
   }
   public RecordCollection Store()
   {
-    return dataManager;
+    // The grid control binds (and lays itself out) before it tells that its data source changed.
+    return dataManager != null && dataManager == DataSource ? dataManager : DataSource as RecordCollection;
   }
   public ISelectionManager SelectionManager()
   {

@@ -101,7 +101,7 @@ public partial class RecordGrid
 	/// <summary>The table of the grid's records: the store's, else the first record's.</summary>
 	protected System.Data.DataTable GetRecordFieldTable()
 	{
-		IRecordTable table = dataManager != null ? dataManager.GetTable() : null;
+		IRecordTable table = Store() != null ? Store().GetTable() : null;
 		if (table != null && table.Table != null)
 			return table.Table;
 		IList list = DataSource == null ? null : ListBindingHelper.GetList(DataSource, DataMember) as IList;
@@ -118,7 +118,7 @@ public partial class RecordGrid
 		System.Data.DataTable table = GetRecordFieldTable();
 		if (table == null || layout.Bands[0].Columns.Count == 0)
 			return;
-		RecordTable recordTable = dataManager != null ? dataManager.GetTable() as RecordTable : null;
+		RecordTable recordTable = Store() != null ? Store().GetTable() as RecordTable : null;
 		ArrayList fields = new ArrayList();
 		foreach (System.Data.DataColumn column in table.Columns)
 		{
@@ -129,6 +129,9 @@ public partial class RecordGrid
 			System.Reflection.PropertyInfo property = recordTable != null ? recordTable.GetPropertyInfo(column.ColumnName) : null;
 			string key = property != null ? property.Name : column.ColumnName;
 			if (!layout.Bands[0].Columns.Exists(key) || view.GetColumnInfo(key) != null)
+				continue;
+			Type type = layout.Bands[0].Columns[key].DataType;
+			if (type == typeof(Guid) || type == typeof(Guid?) || type == typeof(object))
 				continue;
 			ColumnInfo info = new ColumnInfo(key);
 			info.SetCaption(System.Text.RegularExpressions.Regex.Replace(key, "(?<=[a-z])(?=[A-Z])", " "));

@@ -30,7 +30,6 @@ public class DropTarget
 	{
 		DropTarget view = new DropTarget();
 		view.recordFieldsView = true;
-		view.SetAutoFitColumns(true);
 		return view;
 	}
 

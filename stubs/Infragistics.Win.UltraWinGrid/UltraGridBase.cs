@@ -75,9 +75,16 @@ namespace Infragistics.Win.UltraWinGrid
 		protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
 		{
 			base.OnDataBindingComplete(e);
+			InitializeLayoutForSource();
+			RebuildRows();
+		}
+
+		/// <summary>Raises InitializeLayout once a new data source has given the grid its columns (the runtime's grid does not always say that binding completed).</summary>
+		private void InitializeLayoutForSource()
+		{
 			SyncColumns();
 			object source = DataSource == null ? null : new DictionaryEntry(DataSource, DataMember);
-			if (source != null && !source.Equals(layoutSource))
+			if (source != null && !source.Equals(layoutSource) && base.Columns.Count > 0)
 			{
 				layoutSource = source;
 				inInitializeLayout = true;
@@ -85,7 +92,12 @@ namespace Infragistics.Win.UltraWinGrid
 				finally { inInitializeLayout = false; }
 				OnLayoutChanged();
 			}
-			RebuildRows();
+		}
+
+		protected override void OnBindingContextChanged(EventArgs e)
+		{
+			base.OnBindingContextChanged(e);
+			InitializeLayoutForSource();
 		}
 
 		private IBindingList boundList;
@@ -95,6 +107,7 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 			FollowBoundList();
 			base.OnDataSourceChanged(e);
+			InitializeLayoutForSource();
 		}
 
 		protected override void OnDataMemberChanged(EventArgs e)

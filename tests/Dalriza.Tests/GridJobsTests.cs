@@ -54,5 +54,6 @@ namespace Dalriza.Tests
                 File.Delete(path);
             }
         }
+
     }
 }
