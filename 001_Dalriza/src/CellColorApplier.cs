@@ -7,6 +7,28 @@ public class CellColorApplier : RecordGridChildView
 	{
 	}
 
+	/// <summary>A project's row opens project form 20.</summary>
+	protected override int InformationFormId
+	{
+		get { return 20; }
+	}
+
+	protected override RecordInformationForm CreateInformationForm(object recordId, RecordBase record, bool newMode)
+	{
+		return new RecordDetailForm4(GetViewContext(), recordId, newMode);
+	}
+
+	/// <summary>A project's row shows its priority; completed projects are struck out.</summary>
+	protected override void GetRecordCellAppearancePriorityInfo(bool isActive, RecordBase record, long id, ref int appearancePriority, ref bool checkInUseState, ref bool checkInReviewState, ref bool checkInAuditState, ref bool checkItemState)
+	{
+		Project3 project = record as Project3;
+		if (project != null)
+		{
+			appearancePriority = project.Priority;
+			checkInUseState = project.IsCompleted;
+		}
+	}
+
 	/// <summary>
 	/// Colors a project row's status cell by the project's schedule (plain when colors are off).
 	/// </summary>

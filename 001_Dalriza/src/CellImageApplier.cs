@@ -9,6 +9,28 @@ public class CellImageApplier : RecordGridChildView
 	{
 	}
 
+	/// <summary>A task's row opens task form 120.</summary>
+	protected override int InformationFormId
+	{
+		get { return 120; }
+	}
+
+	protected override RecordInformationForm CreateInformationForm(object recordId, RecordBase record, bool newMode)
+	{
+		return new RecordDetailForm3(GetViewContext(), recordId, newMode);
+	}
+
+	/// <summary>A task's row shows its priority; completed tasks are struck out.</summary>
+	protected override void GetRecordCellAppearancePriorityInfo(bool isActive, RecordBase record, long id, ref int appearancePriority, ref bool checkInUseState, ref bool checkInReviewState, ref bool checkInAuditState, ref bool checkItemState)
+	{
+		TaskRecord task = record as TaskRecord;
+		if (task != null)
+		{
+			appearancePriority = task.Priority;
+			checkInUseState = task.IsCompleted;
+		}
+	}
+
 	/// <summary>
 	/// Colors a task row's status cell by the task's schedule (plain when colors are off).
 	/// </summary>

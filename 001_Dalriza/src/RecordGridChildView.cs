@@ -1,60 +1,46 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
+using Dalriza.Record;
+using Infragistics.Win.UltraWinGrid;
 
 /// <summary>
-/// A child view that lists the records of one table of the data file in a grid and selects them
-/// by id.
+/// A child view that lists the records of one table of the data file in the program's record
+/// grid, selects them by id, opens a row's form (double click or Enter) and colours the rows by
+/// their priority.
 /// </summary>
 public class RecordGridChildView : ChildView
 {
-	private DataGridView grid;
-	private DataView rows;
+	private NoteItemView grid;
+	private TableRecords records;
 
 	public RecordGridChildView(ViewContext context, DataSetBase.RecordType recordType) : base(context)
 	{
-		grid = new DataGridView();
+		grid = new NoteItemView();
 		grid.Dock = DockStyle.Fill;
-		grid.ReadOnly = true;
-		grid.AllowUserToAddRows = false;
-		grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-		DataTable table = context != null ? context.GetDataTable(recordType) : null;
-		if (table != null)
+		if (context != null && context.GetDatabase() != null)
 		{
-			rows = new DataView(table);
-			grid.DataSource = rows;
+			records = new TableRecords(context.GetDatabase(), recordType);
+			grid.SetRecordCollection(records);
 		}
 		Controls.Add(grid);
 	}
 
-	public DataGridView GetGrid()
+	public NoteItemView GetGrid()
 	{
 		return grid;
 	}
 
 	/// <summary>
-	/// Selects the row whose primary key is the id; false when no row has it.
+	/// Selects the row of the record with the id; false when no shown row has it.
 	/// </summary>
 	public override bool SelectById(object id)
 	{
-		if (rows == null || id == null)
+		UltraGridRow row = id != null ? grid.FindRow(id, grid.Rows, true) : null;
+		if (row == null || row.Hidden)
 			return false;
-		DataColumn[] key = rows.Table.PrimaryKey;
-		if (key.Length != 1)
-			return false;
-		foreach (DataGridViewRow row in grid.Rows)
-		{
-			DataRowView item = row.DataBoundItem as DataRowView;
-			if (item != null && id.Equals(item.Row[key[0]]))
-			{
-				grid.ClearSelection();
-				row.Selected = true;
-				if (row.Cells.Count > 0 && row.Visible)
-					grid.CurrentCell = row.Cells[0];
-				return true;
-			}
-		}
-		return false;
+		grid.SelectRow(row);
+		return true;
 	}
 
 	/// <summary>
@@ -62,16 +48,11 @@ public class RecordGridChildView : ChildView
 	/// </summary>
 	public void ShowRowsOf(object id)
 	{
-		if (rows == null)
-			return;
-		CurrencyManager manager = (CurrencyManager) BindingContext[grid.DataSource];
-		manager.SuspendBinding();
-		foreach (DataGridViewRow row in grid.Rows)
+		foreach (UltraGridRow row in grid.Rows)
 		{
-			DataRowView item = row.DataBoundItem as DataRowView;
-			row.Visible = id == null || (item != null && RefersTo(item.Row, id));
+			DataRowRecord record = grid.GetRecord(row) as DataRowRecord;
+			row.Hidden = id != null && (record == null || record.DataRow == null || !RefersTo(record.DataRow, id));
 		}
-		manager.ResumeBinding();
 	}
 
 	private static bool RefersTo(DataRow row, object id)
@@ -82,5 +63,41 @@ public class RecordGridChildView : ChildView
 				return true;
 		}
 		return false;
+	}
+
+	/// <summary>An opened row opens the information form of its record.</summary>
+	protected override void OpenRecordRow(UltraGridRow row, NoteItemView.GridClickEventArgs.RowOpenAction rowOpenAction)
+	{
+		RecordBase record = grid.GetRowRecord(row);
+		if (record != null)
+			OpenRecordForm(record, false);
+	}
+
+	/// <summary>A row takes the appearance of its record's priority (the option's colours), struck out when completed.</summary>
+	protected override void RowCellAppearanceHandler(object sender, NoteItemView.GridRowArgs e)
+	{
+		RecordBase record = e.GetRecord() as RecordBase;
+		if (record == null)
+			return;
+		int priority = 0;
+		bool strikeOut = false, emphasize = false, alternate = false, italic = false;
+		GetRecordCellAppearancePriorityInfo(true, record, 0, ref priority, ref strikeOut, ref emphasize, ref alternate, ref italic);
+		AppearanceStyles.ApplyCellAppearance(GetViewContext(), e.GetRow(), priority, strikeOut, emphasize, AllowColorInRowCellAppearance, true, false);
+	}
+
+	/// <summary>The records of one table of the data file.</summary>
+	private class TableRecords : RecordCollectionBase
+	{
+		private readonly DataSetBase.RecordType recordType;
+
+		public TableRecords(PlannerDatabase database, DataSetBase.RecordType recordType) : base(database, null)
+		{
+			this.recordType = recordType;
+		}
+
+		public override IRecordTable GetTable()
+		{
+			return database != null ? database.TableOf(recordType) : null;
+		}
 	}
 }

@@ -55,5 +55,35 @@ namespace Dalriza.Tests
             }
         }
 
+        // Point 4: the tasks window's grid is the program's record grid: a new task shows at once,
+        // takes its priority's colour, print preview finds the grid, and opening the row opens
+        // task form 120.
+        [Fact]
+        public void TheTasksWindowListsANewTaskColoursItPrintsItAndOpensItsForm()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 main = Show(context))
+            {
+                Run(main, Commands.ViewGotoTasks);
+                MainToolbarForm window = (MainToolbarForm) main.FindViewContainer((int) DocumentViewContainerId.Tasks);
+                NoteItemView grid = window.GetChildView().GetGrid();
+                TaskRecord task = new TaskRecord(context.GetDatabase());
+                task.BeginEdit();
+                task.Name = "Write report";
+                task.Priority = RecordBase.ParsePriority("A");
+                task.EndEdit(true);
+                Application.DoEvents();
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal("Name", grid.DisplayLayout.Bands[0].Columns["Name"].Header.Caption);
+                Assert.True(grid.DisplayLayout.Bands[0].Columns["RecordId"].Hidden);
+                grid.RefreshRows(false);
+                Assert.Equal(context.GetHighPriorityColor(), grid.Rows[0].CellAppearance.ForeColor);
+                Assert.Same(grid, main.FindActiveGrid());
+                grid.SelectRow(grid.Rows[0]);
+                grid.SelectCurrentRows();
+                Assert.IsType<RecordDetailForm3>(context.FindOpenForm(120, task.TaskId));
+                main.Close(true);
+            }
+        }
     }
 }

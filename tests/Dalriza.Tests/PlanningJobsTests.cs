@@ -184,8 +184,8 @@ namespace Dalriza.Tests
                 Route(form, Commands.OutlineActionsViewTasks);
 
                 var tasks = (MainToolbarForm) form.ActiveMdiChild;
-                DataRowView shown = (DataRowView) tasks.GetChildView().GetGrid().SelectedRows[0].DataBoundItem;
-                Assert.Equal(task.TaskId, shown["TaskId"]);
+                TaskRecord shown = (TaskRecord) tasks.GetChildView().GetGrid().SelectedRows[0].DataBoundItem;
+                Assert.Equal(task.TaskId, shown.TaskId);
             });
         }
 
@@ -222,7 +222,7 @@ namespace Dalriza.Tests
 
                 form.ShowProjectItem(project.ProjectId);
                 DataGridView grid = window.GetHostedView().GetGrid();
-                Assert.Equal(project.ProjectId, ((DataRowView) grid.SelectedRows[0].DataBoundItem)["ProjectId"]);
+                Assert.Equal(project.ProjectId, ((Project3) grid.SelectedRows[0].DataBoundItem).ProjectId);
             });
         }
 
@@ -259,8 +259,8 @@ namespace Dalriza.Tests
                 Application.DoEvents();
 
                 form.ShowTaskItemById(task.TaskId);
-                DataRowView shown = (DataRowView) tasks.GetChildView().GetGrid().SelectedRows[0].DataBoundItem;
-                Assert.Equal(true, shown["IsCompleted"]);
+                TaskRecord shown = (TaskRecord) tasks.GetChildView().GetGrid().SelectedRows[0].DataBoundItem;
+                Assert.True(shown.IsCompleted);
                 Assert.Equal(Dalriza.Achieve.PTA.TaskStatus.Completed, task.Status);
             });
         }
