@@ -431,9 +431,12 @@ public class ChildView : UserControl
 	{
 	}
 
-	/// <summary>A row of one of the view's grids was opened (double click or Enter).</summary>
+	/// <summary>A row of one of the view's grids was opened (double click or Enter): the information form of its record opens.</summary>
 	protected virtual void OpenRecordRow(Infragistics.Win.UltraWinGrid.UltraGridRow row, NoteItemView.GridClickEventArgs.RowOpenAction rowOpenAction)
 	{
+		RecordBase record = row != null ? row.ListObject as RecordBase : null;
+		if (record != null)
+			OpenRecordForm(record, false);
 	}
 
 	/// <summary>Connects the view's grids (at any depth) to the hooks above once the view loads.</summary>

@@ -58,6 +58,13 @@ public class RecordGridView : ChildView
         RefreshNow();
         OpenRecordForm(objNewEntity, true);
     }
+    /// <summary>The grid lists the wishes of the data.</summary>
+    public override void OnViewContainerDataLoaded(bool afterFirstShow)
+    {
+        base.OnViewContainerDataLoaded(afterFirstShow);
+        m_grdData.SetRecordCollection(new WishCollection(GetViewContext().GetDatabase(), null));
+    }
+
     protected override RecordInformationForm CreateInformationForm(object key, RecordBase dataRecord, bool isAdd)
     {
         return new RecordMainForm(GetViewContext(), (Guid)key, isAdd);

@@ -30,4 +30,24 @@ public partial class ProjectGridView
 	{
 		get { return GetViewContext(); }
 	}
+
+	/// <summary>The goals of the data: the projects whose type is goal (a goal added here is one).</summary>
+	private class GoalCollection : RecordCollectionBase
+	{
+		public GoalCollection(PlannerDatabase database) : base(database, GoalCriteria())
+		{
+		}
+
+		public override IRecordTable GetTable()
+		{
+			return database != null ? database.TableOf(DataSetBase.RecordType.ProjectsTable) : null;
+		}
+
+		private static Dalriza.Record.RecordSelectCriteria GoalCriteria()
+		{
+			Dalriza.Record.RecordSelectCriteria criteria = new Dalriza.Record.RecordSelectCriteria(true);
+			criteria.AddFilter("ProjectType", Dalriza.Record.RecordFilterOperator.Equal, (int)Dalriza.Achieve.PTA.ProjectGoalType.Goal);
+			return criteria;
+		}
+	}
 }

@@ -205,6 +205,7 @@ public partial class ProjectGridView : ChildView
         }
 
         base.OnViewContainerDataLoaded(fWasAlreadyOpen);
+        this.RecordGrid.SetRecordCollection(new GoalCollection(this.ClientApplication.Database));
     }
 
     protected override void InitializeGridIconImages(NoteItemView recordGrid)

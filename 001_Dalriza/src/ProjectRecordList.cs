@@ -28,6 +28,7 @@ public class ProjectRecordList : DataViewRecordList
 		InnerList.AddRange(records);
 		if (sort)
 			PerformInternalSort(false);
+		OnListChanged(Reset);
 	}
 
 	public override string GetNameLevelExpansionColumn()

@@ -6,8 +6,7 @@ using Infragistics.Win.UltraWinGrid;
 
 /// <summary>
 /// A child view that lists the records of one table of the data file in the program's record
-/// grid, selects them by id, opens a row's form (double click or Enter) and colours the rows by
-/// their priority.
+/// grid, selects them by id and colours the rows by their priority.
 /// </summary>
 public class RecordGridChildView : ChildView
 {
@@ -63,14 +62,6 @@ public class RecordGridChildView : ChildView
 				return true;
 		}
 		return false;
-	}
-
-	/// <summary>An opened row opens the information form of its record.</summary>
-	protected override void OpenRecordRow(UltraGridRow row, NoteItemView.GridClickEventArgs.RowOpenAction rowOpenAction)
-	{
-		RecordBase record = grid.GetRowRecord(row);
-		if (record != null)
-			OpenRecordForm(record, false);
 	}
 
 	/// <summary>A row takes the appearance of its record's priority (the option's colours), struck out when completed.</summary>

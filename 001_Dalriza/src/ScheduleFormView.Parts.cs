@@ -11,6 +11,13 @@ public partial class ScheduleFormView
 		InitializeComponent();
 	}
 
+	/// <summary>The grid lists the time charts of the data.</summary>
+	public override void OnViewContainerDataLoaded(bool afterFirstShow)
+	{
+		base.OnViewContainerDataLoaded(afterFirstShow);
+		workspace.SetRecordCollection(new TimeChartList(Database.GetDatabase(), null));
+	}
+
 	/// <summary>The model of the view.</summary>
 	protected ViewContext Database
 	{

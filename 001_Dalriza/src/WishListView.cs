@@ -54,6 +54,14 @@ public class WishListView : ChildView
         OpenRecordForm(newrec, true);
     }
 
+    /// <summary>The grid lists the result areas of the data.</summary>
+    public override void OnViewContainerDataLoaded(bool afterFirstShow)
+    {
+        base.OnViewContainerDataLoaded(afterFirstShow);
+        _wishesGrid.SetRecordCollection(new ResultAreaCollection(GetViewContext().GetDatabase(), null));
+        _wishesGrid.Visible = true;
+    }
+
     protected override RecordInformationForm CreateInformationForm(object recordId, RecordBase formregEntry, bool newRecord)
     {
         return new RecordDetailForm(GetViewContext(), (Guid)recordId, newRecord);

@@ -111,7 +111,8 @@ public partial class RecordGrid
 
 	/// <summary>
 	/// Puts the fields of the records' table that the grid shows (all but keys and the ordinal)
-	/// before the columns the view names, captioned by their words; the view then is complete.
+	/// before the columns the view names, captioned by their words and as wide as their captions;
+	/// the view then is complete.
 	/// </summary>
 	protected void AddRecordFieldColumns(DropTarget view, UltraGridLayout layout)
 	{
@@ -135,6 +136,9 @@ public partial class RecordGrid
 				continue;
 			ColumnInfo info = new ColumnInfo(key);
 			info.SetCaption(System.Text.RegularExpressions.Regex.Replace(key, "(?<=[a-z])(?=[A-Z])", " "));
+			// At least as wide as the caption (in characters), so a grid that fits its columns stays readable.
+			info.SetMinWidth(info.GetCaption().Length + 2);
+			info.SetWidth(info.GetCaption().Length + 6);
 			fields.Add(info);
 		}
 		view.InsertColumns(0, fields);

@@ -97,6 +97,7 @@ namespace Infragistics.Win.UltraWinGrid
 		protected override void OnBindingContextChanged(EventArgs e)
 		{
 			base.OnBindingContextChanged(e);
+			FollowBoundList();
 			InitializeLayoutForSource();
 		}
 
@@ -116,13 +117,21 @@ namespace Infragistics.Win.UltraWinGrid
 			base.OnDataMemberChanged(e);
 		}
 
+		private CurrencyManager boundManager;
+
+		/// <summary>Follows the list's changes, and the binding's (a list that is read again as a whole).</summary>
 		private void FollowBoundList()
 		{
 			if (boundList != null)
 				boundList.ListChanged -= new ListChangedEventHandler(HandleBoundListChanged);
+			if (boundManager != null)
+				boundManager.ListChanged -= new ListChangedEventHandler(HandleBoundListChanged);
 			boundList = DataSource == null ? null : ListBindingHelper.GetList(DataSource, DataMember) as IBindingList;
+			boundManager = DataSource == null || BindingContext == null ? null : BindingContext[DataSource, DataMember] as CurrencyManager;
 			if (boundList != null)
 				boundList.ListChanged += new ListChangedEventHandler(HandleBoundListChanged);
+			if (boundManager != null)
+				boundManager.ListChanged += new ListChangedEventHandler(HandleBoundListChanged);
 		}
 
 		private void HandleBoundListChanged(object sender, ListChangedEventArgs e)

@@ -35,7 +35,9 @@ namespace Dalriza.Tests
             using (MainForm2 main = Show(context))
             {
                 Run(main, Commands.FileNewContact);
-                ContactForm form = OpenForm<ContactForm>();
+                ContactForm form = null;
+                foreach (Form open in Application.OpenForms)
+                    form = open as ContactForm ?? form;
                 NoteItemView phones = Grid(Find<ContactDetailPage>(form), "_ultImports");
                 Assert.Equal(0, phones.Rows.Count);
                 phones.Focus();
@@ -82,6 +84,75 @@ namespace Dalriza.Tests
                 grid.SelectRow(grid.Rows[0]);
                 grid.SelectCurrentRows();
                 Assert.IsType<RecordDetailForm3>(context.FindOpenForm(120, task.TaskId));
+                main.Close(true);
+            }
+        }
+
+        static NoteItemView WindowGrid(MainForm2 main, Commands command, DocumentViewContainerId id)
+        {
+            Run(main, command);
+            ToolbarViewBase window = (ToolbarViewBase) main.FindViewContainer((int) id);
+            return Find<NoteItemView>((Control) window.GetView());
+        }
+
+        // Point 2: a note added from File > New while the notes window is open shows there at once.
+        [Fact]
+        public void ANoteAddedFromFileNewShowsInTheOpenNotesWindow()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 main = Show(context))
+            {
+                NoteItemView notes = WindowGrid(main, Commands.ViewGotoNotes, DocumentViewContainerId.Notes);
+                Assert.Equal(0, notes.Rows.Count);
+                Run(main, Commands.FileNewNote);
+                Assert.Equal(1, notes.Rows.Count);
+                main.Close(true);
+            }
+        }
+
+        // Point 3: the result areas, wishes, goals and time charts windows list their records, and
+        // opening a time chart's row opens form 170.
+        [Fact]
+        public void TheResultAreaWishGoalAndTimeChartWindowsListTheirRecords()
+        {
+            ViewContext context = new ViewContext();
+            PlannerDatabase db = context.GetDatabase();
+            ResultArea area = new ResultArea(db);
+            area.Name = "Health";
+            new ResultAreaWish(db).ResultAreaId = (Guid) area.RecordId;
+            Project3 goal = new Project3(db);
+            goal.ProjectType = Dalriza.Achieve.PTA.ProjectGoalType.Goal;
+            new Project3(db).Name = "Not a goal";
+            TimeChartEntry chart = new TimeChartEntry(db);
+            using (MainForm2 main = Show(context))
+            {
+                Assert.Equal(1, WindowGrid(main, Commands.ViewGotoResultAreas, DocumentViewContainerId.ResultAreas).Rows.Count);
+                Assert.Equal(1, WindowGrid(main, Commands.ViewGotoWishList, DocumentViewContainerId.WishList).Rows.Count);
+                NoteItemView goals = WindowGrid(main, Commands.ViewGotoGoals, DocumentViewContainerId.Goals);
+                Assert.Equal(1, goals.Rows.Count);
+                Assert.Equal(goal.RecordId, goals.GetRowRecord(goals.Rows[0]).RecordId);
+                NoteItemView charts = WindowGrid(main, Commands.ViewGotoTimeCharts, DocumentViewContainerId.TimeCharts);
+                Assert.Equal(1, charts.Rows.Count);
+                charts.SelectRow(charts.Rows[0]);
+                charts.SelectCurrentRows();
+                Assert.IsType<RecordTabbedForm>(context.FindOpenForm(170, chart.RecordId));
+                main.Close(true);
+            }
+        }
+
+        // Point 5: a grid lists its records' own fields with captions, not the record class's
+        // members or keys.
+        [Fact]
+        public void TheMetricsWindowShowsTheMetricFieldsWithCaptions()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 main = Show(context))
+            {
+                NoteItemView metrics = WindowGrid(main, Commands.ViewGotoMetrics, DocumentViewContainerId.Metrics);
+                Assert.Equal("Objective Target", metrics.DisplayLayout.Bands[0].Columns["ObjectiveTarget"].Header.Caption);
+                Assert.False(metrics.DisplayLayout.Bands[0].Columns["ObjectiveTarget"].Hidden);
+                foreach (string raw in new[] { "RecordId", "Database", "MetricId", "CanDisplayInMainForm" })
+                    Assert.True(!metrics.DisplayLayout.Bands[0].Columns.Exists(raw) || metrics.DisplayLayout.Bands[0].Columns[raw].Hidden, raw);
                 main.Close(true);
             }
         }

@@ -219,7 +219,7 @@ namespace Dalriza.Tests
                 Field<Button>(find, "btnOpen").PerformClick();
                 MainToolbarForm tasks = (MainToolbarForm) form.FindViewContainer((int) DocumentViewContainerId.Tasks);
                 DataGridViewRow selected = tasks.GetChildView().GetGrid().SelectedRows[0];
-                Assert.Equal(task.TaskId, ((System.Data.DataRowView) selected.DataBoundItem).Row["TaskId"]);
+                Assert.Equal(task.TaskId, ((TaskRecord) selected.DataBoundItem).TaskId);
                 find.Close();
                 form.Close(true);
             }
