@@ -104,6 +104,9 @@ public partial class RecordGrid
 		IRecordTable table = Store() != null ? Store().GetTable() : null;
 		if (table != null && table.Table != null)
 			return table.Table;
+		DataViewRecordList view = Store() as DataViewRecordList;
+		if (view != null && view.GetDataView() != null)
+			return view.GetDataView().Table;
 		IList list = DataSource == null ? null : ListBindingHelper.GetList(DataSource, DataMember) as IList;
 		DataRowRecord record = list != null && list.Count > 0 ? list[0] as DataRowRecord : null;
 		return record != null && record.DataRow != null ? record.DataRow.Table : null;

@@ -156,5 +156,6 @@ namespace Dalriza.Tests
                 main.Close(true);
             }
         }
+
     }
 }
