@@ -232,13 +232,11 @@ public partial class NoteItemView : RecordGrid
 	/// A record collection that is no list is shown live, through a store over it.</summary>
 	public void SetRecordCollection(object source)
 	{
-		// A plain list given again after it was refilled tells no one of its change: it is read again.
-		bool refilled = source != null && source == records && source == DataSource && !(source is IBindingList) && BindingContext != null;
+		// A plain list given again after it was refilled tells no one of its change: it is bound anew.
+		if (source != null && source == records && source == DataSource && !(source is IBindingList))
+			DataSource = null;
 		records = source;
-		if (refilled)
-			((CurrencyManager)BindingContext[DataSource, DataMember]).Refresh();
-		else
-			DataSource = source is RecordCollectionBase && !(source is IList) ? new RecordGrid.CollectionStore((RecordCollectionBase)source) : source;
+		DataSource = source is RecordCollectionBase && !(source is IList) ? new RecordGrid.CollectionStore((RecordCollectionBase)source) : source;
 		ApplySortColumn();
 		if (selectFirstRow && Rows.Count > 0 && ActiveRow == null)
 			ActiveRow = Rows[0];
