@@ -256,7 +256,7 @@ public abstract class DataViewRecordList : RecordCollection
 			return new PropertyDescriptorCollection(dataViewPropertyDescriptors);
 		}
 		else
-			return new PropertyDescriptorCollection(null);
+			return base.GetInitialItemProperties(listAccessors); // a list without a data view (the task chooser's) has its records' properties
 	}
 
 	protected override void RefreshImpl()

@@ -182,7 +182,8 @@ public partial class RecordGrid : Infragistics.Win.UltraWinGrid.UltraGrid
                         }
                         else
                         {
-                            this.RefreshGrid(false, true, true, true, false);
+                            // A plain view still waiting for its records' fields is laid out again.
+                            this.RefreshGrid(this.dropTarget != null && this.dropTarget.IsRecordFieldsView(), true, true, true, false);
                         }
                         break;
                     }
@@ -766,8 +767,9 @@ public partial class RecordGrid : Infragistics.Win.UltraWinGrid.UltraGrid
         this.autoSizeRows = false;
 
         // A grid given no view, or the plain view kept for a view the tree has no definition of,
-        // lists the fields of its records' table.
-        if (this.dropTarget == null && this.GetRecordFieldTable() != null)
+        // lists the fields of its records' table (or, for a record list a model fills, the fields
+        // of its records once it has some).
+        if (this.dropTarget == null && (this.GetRecordFieldTable() != null || this.Store() is DataViewRecordList))
         {
             this.dropTarget = DropTarget.ForRecordFields();
         }

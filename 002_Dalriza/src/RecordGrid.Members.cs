@@ -98,6 +98,54 @@ public partial class RecordGrid
 
 	private RecordTable followedTable;
 
+	/// <summary>
+	/// Records kept in no table (made by a model): their fields are the plain values their own
+	/// class declares (not the record bases' or interfaces' members, keys or links to other objects).
+	/// </summary>
+	private void AddRecordPropertyColumns(DropTarget view, UltraGridLayout layout)
+	{
+		IList list = DataSource == null ? null : ListBindingHelper.GetList(DataSource, DataMember) as IList;
+		GridRecord first = list != null && list.Count > 0 ? list[0] as GridRecord : null;
+		if (first == null || layout.Bands[0].Columns.Count == 0)
+			return;
+		ArrayList fields = new ArrayList();
+		foreach (System.Reflection.PropertyInfo property in first.GetType().GetProperties(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance))
+		{
+			System.Reflection.MethodInfo getter = property.GetGetMethod();
+			Type declaring = getter != null ? getter.GetBaseDefinition().DeclaringType : property.DeclaringType;
+			if (declaring == typeof(GridRecord) || declaring == typeof(DataRowRecord) || declaring == typeof(RecordBase) || !typeof(GridRecord).IsAssignableFrom(declaring) || IsInterfaceMember(first.GetType(), property.Name))
+				continue;
+			Type type = System.Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType;
+			if (!(type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(DateTime) || type == typeof(decimal) || type == typeof(TimeSpan)))
+				continue;
+			if (!layout.Bands[0].Columns.Exists(property.Name) || view.GetColumnInfo(property.Name) != null)
+				continue;
+			fields.Add(NewFieldColumn(property.Name));
+		}
+		view.InsertColumns(0, fields);
+		view.SetRecordFieldsView(false);
+	}
+
+	private static bool IsInterfaceMember(Type type, string name)
+	{
+		foreach (Type contract in type.GetInterfaces())
+		{
+			if (contract.GetProperty(name) != null)
+				return true;
+		}
+		return false;
+	}
+
+	/// <summary>A column of the plain view: captioned by the words of its key, at least as wide as the caption (in characters), so a grid that fits its columns stays readable.</summary>
+	private static ColumnInfo NewFieldColumn(string key)
+	{
+		ColumnInfo info = new ColumnInfo(key);
+		info.SetCaption(System.Text.RegularExpressions.Regex.Replace(key, "(?<=[a-z])(?=[A-Z])", " "));
+		info.SetMinWidth(info.GetCaption().Length + 2);
+		info.SetWidth(info.GetCaption().Length + 6);
+		return info;
+	}
+
 	/// <summary>The table of the grid's records: the store's, else the first record's.</summary>
 	protected System.Data.DataTable GetRecordFieldTable()
 	{
@@ -114,13 +162,17 @@ public partial class RecordGrid
 
 	/// <summary>
 	/// Puts the fields of the records' table that the grid shows (all but keys and the ordinal)
-	/// before the columns the view names, captioned by their words and as wide as their captions;
-	/// the view then is complete.
+	/// before the columns the view names; the view then is complete.
 	/// </summary>
 	protected void AddRecordFieldColumns(DropTarget view, UltraGridLayout layout)
 	{
 		System.Data.DataTable table = GetRecordFieldTable();
-		if (table == null || layout.Bands[0].Columns.Count == 0)
+		if (table == null)
+		{
+			AddRecordPropertyColumns(view, layout);
+			return;
+		}
+		if (layout.Bands[0].Columns.Count == 0)
 			return;
 		RecordTable recordTable = Store() != null ? Store().GetTable() as RecordTable : null;
 		ArrayList fields = new ArrayList();
@@ -137,12 +189,7 @@ public partial class RecordGrid
 			Type type = layout.Bands[0].Columns[key].DataType;
 			if (type == typeof(Guid) || type == typeof(Guid?) || type == typeof(object))
 				continue;
-			ColumnInfo info = new ColumnInfo(key);
-			info.SetCaption(System.Text.RegularExpressions.Regex.Replace(key, "(?<=[a-z])(?=[A-Z])", " "));
-			// At least as wide as the caption (in characters), so a grid that fits its columns stays readable.
-			info.SetMinWidth(info.GetCaption().Length + 2);
-			info.SetWidth(info.GetCaption().Length + 6);
-			fields.Add(info);
+			fields.Add(NewFieldColumn(key));
 		}
 		view.InsertColumns(0, fields);
 		view.SetRecordFieldsView(false);

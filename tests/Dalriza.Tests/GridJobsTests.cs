@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -12,6 +13,7 @@ namespace Dalriza.Tests
 {
     // Issue 21: the grids of the windows and form pages show their records with readable
     // columns, take new ones and follow changes.
+    [Collection("LicenseManager.CurrentContext")]
     public class GridJobsTests
     {
         static void Run(MainForm2 form, Commands id)
@@ -140,6 +142,43 @@ namespace Dalriza.Tests
             }
         }
 
+        // A licence context of the test's own that holds a saved key for the dock manager, which
+        // the task chooser's window creates.
+        class KeyedContext : LicenseContext
+        {
+            public override string GetSavedLicenseKey(Type type, Assembly resourceAssembly)
+            {
+                return type == typeof(Infragistics.Win.UltraWinDock.UltraDockManager) ? "test-key" : null;
+            }
+        }
+
+        // Point 3: the task chooser's grid lists the open tasks it scored.
+        [Fact]
+        public void TheTaskChooserGridListsTheOpenTasks()
+        {
+            LicenseContext old = LicenseManager.CurrentContext;
+            LicenseManager.CurrentContext = new KeyedContext();
+            try
+            {
+                ViewContext context = new ViewContext();
+                TaskRecord task = new TaskRecord(context.GetDatabase());
+                task.Name = "Sort the mail";
+                using (MainForm2 main = Show(context))
+                {
+                    Run(main, Commands.ViewGotoTaskChooser);
+                    ToolbarViewBase window = (ToolbarViewBase) main.FindViewContainer((int) DocumentViewContainerId.TaskChooser);
+                    NoteItemView grid = Grid((Control) window.GetView(), "mTaskGrid");
+                    Assert.Equal(1, grid.Rows.Count);
+                    Assert.Equal("Project Name", grid.DisplayLayout.Bands[0].Columns["ProjectName"].Header.Caption);
+                    main.Close(true);
+                }
+            }
+            finally
+            {
+                LicenseManager.CurrentContext = old;
+            }
+        }
+
         // Point 5: a grid lists its records' own fields with captions, not the record class's
         // members or keys.
         [Fact]
@@ -156,6 +195,5 @@ namespace Dalriza.Tests
                 main.Close(true);
             }
         }
-
     }
 }
