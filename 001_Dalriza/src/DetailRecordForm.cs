@@ -12,6 +12,7 @@ public class DetailRecordForm : RecordInformationForm
 {
 	private System.ComponentModel.Container components;
 	private UltraToolbarsManager toolbarsManager;
+	private UltraToolbarsDockArea topDockArea;
 	private UltraStatusBar statusBar;
 	private TabStrip tabStrip;
 	private DetailRecordTab[] pages;
@@ -86,12 +87,15 @@ public class DetailRecordForm : RecordInformationForm
 	{
 		components = new System.ComponentModel.Container();
 		toolbarsManager = new UltraToolbarsManager(components);
+		topDockArea = new UltraToolbarsDockArea();
 		statusBar = new UltraStatusBar();
 		tabStrip = new TabStrip();
 		pages = new DetailRecordTab[] { new MetricDetailForm(), new ReminderEditor() };
 		tabStrip.SuspendLayout();
 		SuspendLayout();
 		toolbarsManager.DockWithinContainer = this;
+		topDockArea.DockedPosition = DockedPosition.Top;
+		topDockArea.ToolbarsManager = toolbarsManager;
 		foreach (DetailRecordTab page in pages)
 		{
 			TabStripPage tab = new TabStripPage();
@@ -103,6 +107,7 @@ public class DetailRecordForm : RecordInformationForm
 		ClientSize = new System.Drawing.Size(640, 480);
 		Controls.Add(tabStrip);
 		Controls.Add(statusBar);
+		Controls.Add(topDockArea);
 		tabStrip.ResumeLayout(false);
 		ResumeLayout(false);
 	}

@@ -12,6 +12,7 @@ public class GoalDetailForm : RecordInformationForm
 {
 	private System.ComponentModel.Container components;
 	private UltraToolbarsManager toolbarsManager;
+	private UltraToolbarsDockArea topDockArea;
 	private UltraStatusBar statusBar;
 	private TabStrip tabStrip;
 	private RecordPageBase[] pages;
@@ -85,6 +86,7 @@ public class GoalDetailForm : RecordInformationForm
 	{
 		components = new System.ComponentModel.Container();
 		toolbarsManager = new UltraToolbarsManager(components);
+		topDockArea = new UltraToolbarsDockArea();
 		statusBar = new UltraStatusBar();
 		tabStrip = new TabStrip();
 		pages = new RecordPageBase[]
@@ -96,9 +98,16 @@ public class GoalDetailForm : RecordInformationForm
 		tabStrip.SuspendLayout();
 		SuspendLayout();
 		toolbarsManager.DockWithinContainer = this;
-		foreach (RecordPageBase page in pages)
+		topDockArea.DockedPosition = DockedPosition.Top;
+		topDockArea.ToolbarsManager = toolbarsManager;
+		// The tabs named from what each page holds.
+		string[] captions = { "General", "Vision", "Baseline", "Strategy", "Team", "Team Roles", "Resources",
+			"Rewards", "Beliefs", "Benefits", "Metrics", "Notes" };
+		for (int i = 0; i < pages.Length; i++)
 		{
+			RecordPageBase page = pages[i];
 			TabStripPage tab = new TabStripPage();
+			tab.Text = captions[i];
 			page.Dock = DockStyle.Fill;
 			tab.Controls.Add(page);
 			tabStrip.Controls.Add(tab);
@@ -107,6 +116,7 @@ public class GoalDetailForm : RecordInformationForm
 		ClientSize = new System.Drawing.Size(856, 603);
 		Controls.Add(tabStrip);
 		Controls.Add(statusBar);
+		Controls.Add(topDockArea);
 		tabStrip.ResumeLayout(false);
 		ResumeLayout(false);
 	}

@@ -118,8 +118,9 @@ namespace Infragistics.Win.UltraWinToolbars
 		internal virtual void ApplyTo(ToolStripItem item)
 		{
 			SharedProps props = SharedProps;
-			item.Text = props.Caption;
 			item.Image = props.AppearancesSmall.Image;
+			// A tool with neither a caption nor an image shows its key, so that a user can tell it apart.
+			item.Text = props.Caption.Length == 0 && item.Image == null ? key : props.Caption;
 			item.Visible = props.Visible;
 			item.Enabled = props.Enabled;
 			item.DisplayStyle = props.DisplayStyle == ToolDisplayStyle.TextOnlyAlways || item.Image == null ? ToolStripItemDisplayStyle.Text

@@ -4,6 +4,7 @@
 using System;
 using System.Collections;
 using System.ComponentModel;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinToolbars
@@ -256,6 +257,27 @@ namespace Infragistics.Win.UltraWinToolbars
 					Join(manager.CreateStrip(toolbar), toolbar.DockedRow);
 			}
 			ResumeLayout();
+		}
+
+		/// <summary>A top or bottom area is as high as the rows its toolbars take (each row as its highest toolbar).</summary>
+		public override Size GetPreferredSize(Size proposedSize)
+		{
+			if (Orientation != Orientation.Horizontal)
+				return base.GetPreferredSize(proposedSize);
+			int width = 0, height = 0;
+			foreach (ToolStripPanelRow row in Rows)
+			{
+				int rowWidth = 0, rowHeight = 0;
+				foreach (Control strip in row.Controls)
+				{
+					Size size = strip.GetPreferredSize(Size.Empty);
+					rowWidth += size.Width;
+					rowHeight = Math.Max(rowHeight, size.Height);
+				}
+				width = Math.Max(width, rowWidth);
+				height += rowHeight;
+			}
+			return new Size(width, height);
 		}
 
 		private class ToolbarOrder : IComparer

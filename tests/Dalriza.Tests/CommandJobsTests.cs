@@ -1,0 +1,54 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Dalriza.Command;
+using Infragistics.Win.UltraWinToolbars;
+using Xunit;
+using Commands = Dalriza.Achieve.Commands;
+using static Dalriza.Tests.WindowTestHelpers;
+
+namespace Dalriza.Tests
+{
+    // The commands a user reaches: the record forms' own toolbar, the main window's menus and the
+    // planning wizards' commands.
+    [Collection("LicenseManager.CurrentContext")]
+    public class CommandJobsTests
+    {
+        static void Run(MainForm2 form, Commands id)
+        {
+            form.RouteCommand(new CommandArgs((long) id), CommandHandleCode.Execute, null);
+            Application.DoEvents();
+        }
+
+        // The item of the tool with the text in the strips of the form's top toolbar dock area.
+        static ToolStripItem TopToolItem(Form form, string text, out UltraToolbarsDockArea area)
+        {
+            area = form.Controls.OfType<UltraToolbarsDockArea>().First(a => a.DockedPosition == DockedPosition.Top);
+            return area.Controls.OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Text == text);
+        }
+
+        // The record form's Save and Close tool shows inside its toolbar area and, clicked, saves the
+        // record and closes the form.
+        [Fact]
+        public void ARecordFormsSaveAndCloseToolIsVisibleAndSaves()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 main = Show(context))
+            {
+                Run(main, Commands.FileNewResultArea);
+                RecordDetailForm form = OpenForm<RecordDetailForm>();
+                Application.DoEvents();
+                UltraToolbarsDockArea area;
+                ToolStripItem save = TopToolItem(form, "SaveAndClose", out area);
+                Assert.True(save.Owner.Bottom <= area.Height);
+                Find<RecordTextEditor>(form).Value = "Serve the town";
+                Guid id = (Guid) form.RecordId;
+                save.PerformClick();
+                Assert.True(form.IsDisposed);
+                ResultArea saved = (ResultArea) context.GetDatabase().TableOf(DataSetBase.RecordType.ResultAreasTable).GetBaseRecordWithId(id);
+                Assert.Equal("Serve the town", saved.MissionStatement);
+                main.Close(true);
+            }
+        }
+    }
+}
