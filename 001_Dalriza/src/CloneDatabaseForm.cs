@@ -20,12 +20,12 @@ public class CloneDatabaseForm : WizardForm2
 
 		RequiresDatabaseClone = true;
 
+		Project3 objProject = Document.GetCurrentProject(true);
+		m_gProjectId = objProject.ProjectId;
+
 		CommonInitialization();
 
 		SetSaveOnClose(false);
-
-		Project3 objProject = Document.GetCurrentProject(true);
-		m_gProjectId = objProject.ProjectId;
 	}
 
 	protected override void InitializeFormControls()

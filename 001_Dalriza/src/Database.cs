@@ -506,6 +506,7 @@ public partial class PlannerDatabase : DataSetBase
 		RegisterRecordClass(RecordType.DreamsTable, typeof(GoalDream));
 		RegisterRecordClass(RecordType.WishesTable, typeof(ResultAreaWish));
 		RegisterRecordClass(RecordType.ProjectObjectivesTable, typeof(Objective));
+		RegisterRecordClass(RecordType.ProjectIssuesTable, typeof(ProjectIssue));
 		RegisterRecordClass(RecordType.ProjectStakeholdersTable, typeof(ProjectStakeholder));
 		RegisterRecordClass(RecordType.ProjectContactsTable, typeof(ProjectContact));
 		RegisterRecordClass(RecordType.TaskWorkResourcesTable, typeof(ResourceAssignment2));

@@ -22,6 +22,8 @@ public partial class HistoryEntryBase
 
 	protected HistoryEntryBase( System.Data.DataRow row ) : base( row )
 	{
+		if ( !RecordBase.IsValidId( HistoryEntryId ) )
+			HistoryEntryId = System.Guid.NewGuid();
 	}
 
 	[FieldMapping( "HistoryEntryId" )]

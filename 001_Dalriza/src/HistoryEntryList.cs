@@ -14,6 +14,7 @@ public class HistoryEntryList : DataViewRecordList
 
 	public HistoryEntryList( PlannerDatabase database, RecordSelectCriteria criteria )
 	{
+		m_Database = database;
 		//
 		// Create the collection.
 		//

@@ -406,6 +406,7 @@ public partial class ObjectiveList : DataViewRecordList
 {
  public ObjectiveList(PlannerDatabase database, Dalriza.Record.RecordSelectCriteria customSelectCriteria)
  {
+  this.database = database;
   database.TableOf(DataSetBase.RecordType.ProjectObjectivesTable).InitializeList(this, customSelectCriteria);
 
   this.Initialize();

@@ -35,6 +35,8 @@ public partial class PrincipleBase
 
 	public PrincipleBase(System.Data.DataRow row) : base(row)
 	{
+		if (!RecordBase.IsValidId(PrincipleId))
+			PrincipleId = Guid.NewGuid();
 	}
 
 	public virtual Guid PrincipleId

@@ -13,6 +13,7 @@ public partial class PrincipleList : DataViewRecordList
 
 	public PrincipleList(PlannerDatabase pDatabase, RecordSelectCriteria pRecordSelectCriteria)
 	{
+		_Database = pDatabase;
 		pDatabase.TableOf(DataSetBase.RecordType.GuidingPrinciplesTable).InitializeList(this, pRecordSelectCriteria);
 		Initialize(); 
 	}

@@ -243,10 +243,10 @@ public partial class Project2 : ProjectRecord
 			// Issues
 			RecordSelectCriteria objectiveCriteriaInAnyProject = new RecordSelectCriteria(true);
 			objectiveCriteriaInAnyProject.AddFilter( StringDecoder.DecodeString("\n(50?9.\u0013>"), RecordFilterOperator.Equal, RecordId );
-			foreach( Issue originalRecord in ((DataSetBase) database).TableOf(DataSetBase.RecordType.ProjectIssuesTable).Select( objectiveCriteriaInAnyProject ) )
+			foreach( ProjectIssue originalRecord in ((DataSetBase) database).TableOf(DataSetBase.RecordType.ProjectIssuesTable).Select( objectiveCriteriaInAnyProject ) )
 			{
 				// Syncs and returns the duplicated instance
-				Issue duplicatedRecord = (Issue) this.CopyDeep(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
+				ProjectIssue duplicatedRecord = (ProjectIssue) this.CopyDeep(originalRecord, StringDecoder.DecodeString("\n(50?9.\u0013>"), recordIndex);
 				if( duplicatedRecord != null )
 				{
 					duplicatedRecord[StringDecoder.DecodeString("\n(50?9.\u0013>")] = duplicatedProject.RecordId;
@@ -904,7 +904,7 @@ public partial class Project2 : ProjectRecord
 		#region Specialization
 		protected override void AssociateRecord(GridRecord record)
 		{
-			Issue concreteRecord = (Issue) record;
+			ProjectIssue concreteRecord = (ProjectIssue) record;
 
 			// Attach to parent
 			concreteRecord[StringDecoder.DecodeString("\n(50?9.\u0013>")] = m_master_0.ProjectId;

@@ -57,7 +57,7 @@ public class RecordGridPage2 : RecordDetailForm4.ParentFormTab
     {
         if (oGrid == this.m_otaskMilestoneGrid)
         {
-            Issue oRecord = (Issue)this.m_otaskMilestoneGrid.GetRecord(oRow);
+            ProjectIssue oRecord = (ProjectIssue)this.m_otaskMilestoneGrid.GetRecord(oRow);
             if (oRecord != null)
             {
                 using (IssueDialog dlg = new IssueDialog())

@@ -457,6 +457,7 @@ public partial class RiskList : DataViewRecordList
 {
  public RiskList(PlannerDatabase database, Dalriza.Record.RecordSelectCriteria customSelectCriteria)
  {
+  this.database = database;
   database.TableOf(DataSetBase.RecordType.ProjectRisksTable).InitializeList(this, customSelectCriteria);
 
   this.Initialize();

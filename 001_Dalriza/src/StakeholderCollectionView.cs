@@ -8,6 +8,7 @@ public class StakeholderCollectionView : DataViewRecordList {
 
     /// <summary>Initializes an instance of this class.</summary>
     public StakeholderCollectionView(PlannerDatabase database, Dalriza.Record.RecordSelectCriteria select) {
+        this._database = database;
         database.TableOf(DataSetBase.RecordType.ProjectStakeholdersTable).InitializeList(this, select);
         this.Initialize();
     }

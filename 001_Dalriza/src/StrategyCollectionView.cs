@@ -8,6 +8,7 @@ public class StrategyCollectionView : DataViewRecordList {
 
     /// <summary>Initializes an instance of this class.</summary>
     public StrategyCollectionView(PlannerDatabase database, Dalriza.Record.RecordSelectCriteria select) {
+        this._database = database;
         database.TableOf(DataSetBase.RecordType.ProjectStrategiesTable).InitializeList(this, select);
         this.Initialize();
     }

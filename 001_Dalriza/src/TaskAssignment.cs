@@ -36,6 +36,8 @@ public class TaskAssignment : RecordBase
 
 	protected TaskAssignment(DataRow row) : base(row)
 	{
+		if (!RecordBase.IsValidId(AssociationId))
+			AssociationId = Guid.NewGuid();
 	}
 
 	protected override void InitializeDatabaseTable()

@@ -20,5 +20,9 @@ public partial class TaskRecord
 	/// <summary>The record over a row of the tasks table.</summary>
 	public TaskRecord(DataRow row) : base(row)
 	{
+		if (!RecordBase.IsValidId(TaskId))
+		{
+			TaskId = Guid.NewGuid();
+		}
 	}
 }

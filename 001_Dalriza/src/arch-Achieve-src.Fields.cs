@@ -127,6 +127,8 @@ public partial class Reward
 
 	public Reward(System.Data.DataRow dataRow) : base(dataRow)
 	{
+		if (!RecordBase.IsValidId(RewardId))
+			RewardId = Guid.NewGuid();
 	}
 
 	private ProjectGoal _masterGoal;

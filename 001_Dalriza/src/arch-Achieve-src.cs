@@ -13,6 +13,7 @@ public partial class ObstacleListView : DataViewRecordList
 {
 	public ObstacleListView(PlannerDatabase database, RecordSelectCriteria selectCriteria)
 	{
+		_database = database;
 		database.TableOf(DataSetBase.RecordType.GoalObstaclesTable).InitializeList(this, selectCriteria);
 		Initialize();
 	}
@@ -1108,6 +1109,7 @@ public partial class RewardListView : DataViewRecordList
 {
 	public RewardListView(PlannerDatabase database, RecordSelectCriteria selectCriteria)
 	{
+		_database = database;
 		database.TableOf(DataSetBase.RecordType.GoalRewardsTable).InitializeList(this, selectCriteria);
 		Initialize();
 	}
@@ -1763,6 +1765,7 @@ public partial class StepListView : DataViewRecordList
 {
 	public StepListView(PlannerDatabase database, RecordSelectCriteria selectCriteria)
 	{
+		_database = database;
 		database.TableOf(DataSetBase.RecordType.GoalStepsTable).InitializeList(this, selectCriteria);
 		Initialize();
 	}

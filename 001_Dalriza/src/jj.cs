@@ -168,6 +168,7 @@ public partial class ProjectList : DataViewRecordList
     public ProjectList(PlannerDatabase database, RecordSelectCriteria recordSelectCriteria)
         : base()
     {
+        gxe = database;
         ((DataSetBase)database).TableOf(DataSetBase.RecordType.ProjectsTable).InitializeList(this, recordSelectCriteria);
         this.Initialize();
     }

@@ -511,7 +511,7 @@ public partial class IssueList : DataViewRecordList
 
     protected override System.Type GetRecordComponentType()
     {
-        return typeof(Issue);
+        return typeof(ProjectIssue);
     }
 
     public override bool HasNameLevelExpansionColumn

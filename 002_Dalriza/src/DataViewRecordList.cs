@@ -105,6 +105,12 @@ public abstract class DataViewRecordList : RecordCollection
 		return null;
 	}
 
+	/// <summary>The criteria the list's owner set (its row filter): a new record takes their equality values.</summary>
+	public override Dalriza.Record.RecordSelectCriteria GetSelectCriteria()
+	{
+		return userCriteria;
+	}
+
 ///////////////////////////////////////////////////////////////////////////////////////////////////
 // Overrides of IBindingList
 //

@@ -1,0 +1,82 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Dalriza.Command;
+using Xunit;
+using static Dalriza.Tests.WindowTestHelpers;
+using Commands = Dalriza.Achieve.Commands;
+
+namespace Dalriza.Tests
+{
+    // Faults that ended the program: record lists of the project form without their database,
+    // new rows of a form grid without key.
+    public class CrashJobsTests
+    {
+        static void Run(MainForm2 form, Commands id)
+        {
+            form.RouteCommand(new CommandArgs((long) id), CommandHandleCode.Execute, null);
+            Application.DoEvents();
+        }
+
+        static T Field<T>(object owner, string name)
+        {
+            return (T) owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        // The project form of the new project, with each of its tabs shown once.
+        static RecordDetailForm4 OpenProjectForm(MainForm2 form, ViewContext context)
+        {
+            Run(form, Commands.FileNewProject);
+            RecordDetailForm4 projectForm = OpenForm<RecordDetailForm4>();
+            TabControl tabs = Field<TabControl>(projectForm, "tabStrip1");
+            for (int i = 0; i < tabs.TabCount; i++)
+            {
+                tabs.SelectedIndex = i;
+                Application.DoEvents();
+            }
+            return projectForm;
+        }
+
+        [Fact]
+        public void TheDataFileSavesAfterTheProjectFormWithItsListsWasOpen()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "Crash-" + Guid.NewGuid().ToString("N") + ".xml");
+            ViewContext context = new ViewContext();
+            context.GetDataStore().SaveAs(path);
+            using (MainForm2 form = Show(context))
+            {
+                OpenProjectForm(form, context).Close();
+                Run(form, Commands.FileSave);
+                form.Close(true);
+            }
+            context.GetDataStore().Open(path);
+            Assert.Equal(1, context.GetDataTable(DataSetBase.RecordType.ProjectsTable).Rows.Count);
+            File.Delete(path);
+        }
+
+        [Fact]
+        public void ARowAddedOnTheProjectFormsObjectivesGridIsSavedWithTheProject()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "Crash-" + Guid.NewGuid().ToString("N") + ".xml");
+            ViewContext context = new ViewContext();
+            context.GetDataStore().SaveAs(path);
+            using (MainForm2 form = Show(context))
+            {
+                RecordDetailForm4 projectForm = OpenProjectForm(form, context);
+                RecordGrid grid = Find<RecordGrid>(Field<Control>(projectForm, "purposeGridPage"));
+                grid.CreateNewRecord();
+                Assert.Equal(1, grid.Rows.Count);
+                projectForm.SaveRecord();
+                projectForm.Close();
+                Run(form, Commands.FileSave);
+                form.Close(true);
+            }
+            context.GetDataStore().Open(path);
+            System.Data.DataTable objectives = context.GetDataTable(DataSetBase.RecordType.ProjectObjectivesTable);
+            Assert.Equal(1, objectives.Rows.Count);
+            Assert.Equal(context.GetDataTable(DataSetBase.RecordType.ProjectsTable).Rows[0]["ProjectId"], objectives.Rows[0]["ProjectId"]);
+            File.Delete(path);
+        }
+    }
+}
