@@ -8,7 +8,7 @@ using Dalriza.Record;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 
-public partial class ProjectResourceEditor : RecordDetailForm2.DetailFormHost
+public partial class ProjectResourceEditor : RecordDetailForm4.ParentFormTab
 {
 	private System.ComponentModel.IContainer components;
 	private SpringerLayout springer;
@@ -45,7 +45,7 @@ public partial class ProjectResourceEditor : RecordDetailForm2.DetailFormHost
 	{
 		base.LoadData (init);
 
-		ProjectRecord opt = GetCurrentRecord();
+		ProjectRecord opt = GetRecordInformationForm();
 		LoadPoolData();
 		poOpsFishbowl.SelectMatchingItem(opt.ResourcePoolId, 0);
 		LoadResourceData(opt.ResourcePoolId,opt.DefaultResourceId);
@@ -96,7 +96,7 @@ public partial class ProjectResourceEditor : RecordDetailForm2.DetailFormHost
 	{
 		base.SaveData ();
 
-		ProjectRecord opt = GetCurrentRecord();
+		ProjectRecord opt = GetRecordInformationForm();
 
 		if (poOpsFishbowl.HasSelectedItem())
 			opt.ResourcePoolId = (Guid)poOpsFishbowl.GetSelectedValue();

@@ -24,16 +24,16 @@ public partial class RecordDetailForm3 : RecordInformationForm {
     private UltraToolbarsDockArea _dockAreaTop;
     private UltraToolbarsDockArea _dockAreaBottom;
     private UltraStatusBar _statusBar;
-    private OverviewPanel _header;
-    private TaskDetailsForm _taskDetails;
-    private NotesPanel _notes;
-    private HistoryPanel _history;
+    private TaskDetailsPage _header;
+    private TaskSchedulePage _taskDetails;
+    private BillingTab _notes;
+    private RecordGridTab _history;
     private TabStrip _tabstrip;
     private ActiproSoftware.UIStudio.TabStrip.TabStripPage _overviewPage;
     private ActiproSoftware.UIStudio.TabStrip.TabStripPage _taskDetailsPage;
     private ActiproSoftware.UIStudio.TabStrip.TabStripPage _historyPage;
     private TabStripPage _attachmentsPage;
-    private AttachmentsPanel _attachments;
+    private TaskLinksTab _attachments;
     private ActiproSoftware.UIStudio.TabStrip.TabStripPage _notesPage;
     private bool _inHeader;
     private Dalriza.Achieve.PTA.TaskStatus _startingTab;
@@ -106,7 +106,7 @@ public partial class RecordDetailForm3 : RecordInformationForm {
 
 
 
-    public string GetRecordTypeCode() { return _header.GetRecordTypeCode(); }
+    public string GetRecordTypeCode() { return _header.IsDetailsEnabled; }
 
 
 
@@ -139,10 +139,10 @@ public partial class RecordDetailForm3 : RecordInformationForm {
         VisualStudio2005ToolWindowTabStripRenderer tabStripRenderer = new VisualStudio2005ToolWindowTabStripRenderer();
         _tbManager = new UltraToolbarsManager(components);
         _fillPanel = new Panel();
-        _header = new OverviewPanel();
-        _history = new HistoryPanel();
-        _taskDetails = new TaskDetailsForm();
-        _notes = new NotesPanel();
+        _header = new TaskDetailsPage();
+        _history = new RecordGridTab();
+        _taskDetails = new TaskSchedulePage();
+        _notes = new BillingTab();
         _dockAreaLeft = new UltraToolbarsDockArea();
         _dockAreaRight = new UltraToolbarsDockArea();
         _dockAreaTop = new UltraToolbarsDockArea();
@@ -153,7 +153,7 @@ public partial class RecordDetailForm3 : RecordInformationForm {
         _taskDetailsPage = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
         _historyPage = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
         _attachmentsPage = new TabStripPage();
-        _attachments = new AttachmentsPanel();
+        _attachments = new TaskLinksTab();
         _notesPage = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
         ((ISupportInitialize)_tbManager).BeginInit();
         ((ISupportInitialize)_tabstrip).BeginInit();

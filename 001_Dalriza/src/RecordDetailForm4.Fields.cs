@@ -33,12 +33,12 @@ public partial class RecordDetailForm4
 	private Infragistics.Win.UltraWinStatusBar.UltraStatusBar ultraStatusBar1;
 	private ActiproSoftware.UIStudio.TabStrip.TabStripPage visionTabPage;
 	private System.Windows.Forms.Panel workspacePanel;
-	private ProjectGeneralPage detailControl;
-	private VisionSettingsControl visionSettingsControl;
-	private ProjectResourcesPage tab6Control;
-	private ProjectContactsPage tab7Control;
+	private GeneralTab detailControl;
+	private VisionStatementEditor visionSettingsControl;
+	private ProjectResourceEditor tab6Control;
+	private RecordGridForm tab7Control;
 	private ProjectAttachmentsPage attachmentsControl;
-	private ProjectNotesPage tab10Control;
+	private DetailTabJ tab10Control;
 	private bool stateFlag;
 	private Dalriza.Achieve.PTA.ProjectStatus recordTypeCode;
 }

@@ -51,7 +51,7 @@ public partial class RecordDetailForm4 : RecordInformationForm {
     protected override void UpdateCaption() {
         string cur = CurrentCaption;
         string newVal = null;
-        newVal = this.detailControl.GetTitle()+"";
+        newVal = this.detailControl.GetCurrentRecord()+"";
         if ((cur != newVal)) {
             this.Text = newVal;
         }
@@ -72,11 +72,11 @@ public partial class RecordDetailForm4 : RecordInformationForm {
     }
     
     public string GetTabTitle() {
-        return this.detailControl.GetTitle();
+        return this.detailControl.GetCurrentRecord();
     }
     
     public System.DateTime GetTabLastModified() {
-        return this.detailControl.GetLastModified();
+        return this.detailControl.GetFinishDate();
     }
     
     protected override Infragistics.Win.UltraWinToolbars.UltraToolbarsManager ToolbarsManager {
@@ -138,27 +138,27 @@ public partial class RecordDetailForm4 : RecordInformationForm {
         this.workspacePanel = new System.Windows.Forms.Panel();
         this.tabStrip1 = new ActiproSoftware.UIStudio.TabStrip.TabStrip();
         this.detailTabPage = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
-        this.detailControl = new ProjectGeneralPage();
+        this.detailControl = new GeneralTab();
         this.headerTabPage = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
         this.headerGridPage = new HeaderGridPage();
         this.purposeTabPage = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
         this.purposeGridPage = new PurposeGridPage();
         this.visionTabPage = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
-        this.visionSettingsControl = new VisionSettingsControl();
+        this.visionSettingsControl = new VisionStatementEditor();
         this.itemTabPage = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
         this.itemGridPage = new ItemGridPage();
         this.strategyTabPage = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
         this.strategyPage = new StrategyPage2();
         this.tab6Page = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
-        this.tab6Control = new ProjectResourcesPage();
+        this.tab6Control = new ProjectResourceEditor();
         this.tab7Page = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
-        this.tab7Control = new ProjectContactsPage();
+        this.tab7Control = new RecordGridForm();
         this.recordTabPage = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
         this.recordGridPage = new RecordGridPage2();
         this.attachmentsTabPage = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
         this.attachmentsControl = new ProjectAttachmentsPage();
         this.tab10Page = new ActiproSoftware.UIStudio.TabStrip.TabStripPage();
-        this.tab10Control = new ProjectNotesPage();
+        this.tab10Control = new DetailTabJ();
         this.leftDockAreaTool = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
         this.rightDockAreaTool = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
         this.topDockAreaTool = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 
-public partial class RecordGridForm : RecordDetailForm2.DetailFormHost
+public partial class RecordGridForm : RecordDetailForm4.ParentFormTab
 {
 	#region Form Variables
 	private System.ComponentModel.IContainer components;

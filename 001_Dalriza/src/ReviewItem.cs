@@ -74,7 +74,7 @@ public class ReviewItem : FileItem, IInformationFormHost
 	{
 		oid = RecordId;
 		oformId = 210;
-		oformType = typeof( RecordDetailForm2 );
+		oformType = typeof( RecordEditForm );
 	}
 
 	#endregion

@@ -6,7 +6,7 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Dalriza.Achieve.PTA;
 
-public class TaskDetailsForm : RecordDetailForm3.FormTabBase
+public class TaskDetailsPage : RecordDetailForm3.FormTabBase
 {
 	private Label nameLabel;
 	private TextBox nameBox;
@@ -14,7 +14,7 @@ public class TaskDetailsForm : RecordDetailForm3.FormTabBase
 	private TextBox priorityBox;
 	private TextBox projectNameBox;
 	private Label statusLabel;
-	private MetricDetailForm statusCombo;
+	private ChartSelectorCombo statusCombo;
 	private Label scheduleLabel;
 	private UltraTextEditor scheduleStatusEditor;
 	private Label parentTaskLabel;
@@ -22,7 +22,7 @@ public class TaskDetailsForm : RecordDetailForm3.FormTabBase
 	private Label descendantsLabel;
 	private TextBox descendantsBox;
 	private Label descriptionLabel;
-	private DreamImpact descriptionBox;
+	private ActionTrackingBase descriptionBox;
 	private TextBox keywordsBox;
 	private Label taskIdLabel;
 	private TextBox taskIdBox;
@@ -32,9 +32,9 @@ public class TaskDetailsForm : RecordDetailForm3.FormTabBase
 	private UltraButton keywordSearchButton;
 	private IContainer components = null;
 	private Guid projectId;
-	private DeletionCollection projectList;
+	private ProjectCollection2 projectList;
 
-	public TaskDetailsForm()
+	public TaskDetailsPage()
 	{
 		InitializeComponent();
 	}
@@ -49,7 +49,7 @@ public class TaskDetailsForm : RecordDetailForm3.FormTabBase
 	protected override void LoadData(bool reload)
 	{
 		base.LoadData(reload);
-		TaskRecord2 task = base.GetInformationForm();
+		TaskRecord task = base.GetInformationForm();
 
 		taskIdBox.Text = task.TaskId.ToString(StringDecoder.DecodeString("\u0018"));
 		nameBox.Text = task.Name;
@@ -61,7 +61,7 @@ public class TaskDetailsForm : RecordDetailForm3.FormTabBase
 		TaskScheduleStatus scheduleStatus = task.GetScheduleStatus();
 		scheduleStatusEditor.ForeColor = Color.Black;
 		scheduleStatusEditor.Text = task.ScheduleStatusText;
-		scheduleStatusEditor.ForeColor = TaskRecord2.GetScheduleStatusColor(scheduleStatus, GetDocument());
+		scheduleStatusEditor.ForeColor = TaskRecord.GetScheduleColor(scheduleStatus, GetDocument());
 
 		if (task.ParentTask != null)
 		{
@@ -72,7 +72,7 @@ public class TaskDetailsForm : RecordDetailForm3.FormTabBase
 			parentTaskBox.Text = StringDecoder.DecodeString("\u001454?");
 		}
 
-		descendantsBox.Text = task.GetDescendantCount().ToString();
+		descendantsBox.Text = task.GetChildTaskCount().ToString();
 		descriptionBox.Text = task.Description;
 		keywordsBox.Text = task.Keywords;
 		placeBox.Text = task.Place;
@@ -81,7 +81,7 @@ public class TaskDetailsForm : RecordDetailForm3.FormTabBase
 	protected override void SaveData()
 	{
 		base.SaveData();
-		TaskRecord2 task = base.GetInformationForm();
+		TaskRecord task = base.GetInformationForm();
 
 		task.Name = nameBox.Text;
 		task.PriorityText = priorityBox.Text;
@@ -126,7 +126,7 @@ public class TaskDetailsForm : RecordDetailForm3.FormTabBase
 		this.priorityBox = new TextBox();
 		this.projectNameBox = new TextBox();
 		this.statusLabel = new Label();
-		this.statusCombo = new MetricDetailForm();
+		this.statusCombo = new ChartSelectorCombo();
 		this.scheduleLabel = new Label();
 		this.scheduleStatusEditor = new UltraTextEditor();
 		this.parentTaskLabel = new Label();
@@ -134,7 +134,7 @@ public class TaskDetailsForm : RecordDetailForm3.FormTabBase
 		this.descendantsLabel = new Label();
 		this.descendantsBox = new TextBox();
 		this.descriptionLabel = new Label();
-		this.descriptionBox = new DreamImpact();
+		this.descriptionBox = new ActionTrackingBase();
 		this.keywordsBox = new TextBox();
 		this.taskIdLabel = new Label();
 		this.taskIdBox = new TextBox();
@@ -381,7 +381,7 @@ public class TaskDetailsForm : RecordDetailForm3.FormTabBase
 		this.keywordSearchButton.Text = StringDecoder.DecodeString("");
 		this.keywordSearchButton.Click += new EventHandler(this.OnKeywordSearchClick);
 		//
-		// TaskDetailsForm
+		// TaskDetailsPage
 		//
 		this.Controls.Add(this.keywordSearchButton);
 		this.Controls.Add(this.pickProjectButton);
@@ -417,7 +417,7 @@ public class TaskDetailsForm : RecordDetailForm3.FormTabBase
 	{
 		if (projectList == null)
 		{
-			projectList = new DeletionCollection(GetMainDatabase(), null);
+			projectList = new ProjectCollection2(GetMainDatabase(), null);
 			projectList.AddSort(StringDecoder.DecodeString("\u0014;7?"), true);
 			projectList.Refresh();
 		}
@@ -425,8 +425,8 @@ public class TaskDetailsForm : RecordDetailForm3.FormTabBase
 		using (ProjectPickerDialog picker = new ProjectPickerDialog())
 		{
 			picker.SetDocument(GetDocument());
-			picker.SetSelectedProjectId(projectId);
-			picker.SetProjectList(projectList, true);
+			picker.SetProjectId(projectId);
+			picker.SetProjects(projectList, true);
 			picker.LoadProjects();
 			if (DialogHelper.ShowDialog(picker, null) == DialogResult.OK && picker.HasSelection())
 			{
@@ -438,6 +438,6 @@ public class TaskDetailsForm : RecordDetailForm3.FormTabBase
 
 	private void OnKeywordSearchClick(object sender, EventArgs e)
 	{
-		keywordsBox.Text = GetDocument().SelectKeywords(keywordsBox.Text);
+		keywordsBox.Text = GetDocument().FormatKeywordText(keywordsBox.Text);
 	}
 }

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
 
-public partial class TaskLinksTab : RecordEditorForm2.RecordFormBase
+public partial class TaskLinksTab : RecordDetailForm3.FormTabBase
 {
   public TaskLinksTab()
   {
@@ -18,10 +18,10 @@ public partial class TaskLinksTab : RecordEditorForm2.RecordFormBase
     base.LoadData(loading);
     if (loading)
     {
-      ((DataSetBase)GetDatabase()).TableOf(DataSetBase.RecordType.TaskAttachmentsTable).CopyFrom(((DataSetBase)GetHost().GetDatabase()).TableOf(DataSetBase.RecordType.TaskAttachmentsTable), GetDetailRecordCriteria());
-      RegisterRecordTable(((DataSetBase)GetDatabase()).TableOf(DataSetBase.RecordType.TaskAttachmentsTable));
-      attachments = new AttachmentCollection(GetDatabase(), GetDetailRecordCriteria());
-      attachments.FilterOnTaskId(GetTaskId());
+      ((DataSetBase)GetClonedDatabase()).TableOf(DataSetBase.RecordType.TaskAttachmentsTable).CopyFrom(((DataSetBase)GetHost().GetDatabase()).TableOf(DataSetBase.RecordType.TaskAttachmentsTable), GetDetailRecordCriteria());
+      RegisterRecordTable(((DataSetBase)GetClonedDatabase()).TableOf(DataSetBase.RecordType.TaskAttachmentsTable));
+      attachments = new AttachmentCollection(GetClonedDatabase(), GetDetailRecordCriteria());
+      attachments.FilterOnTaskId(GetRecordId());
       attachmentsGrid.SetDataSource(attachments);
       FormattedTextPanel previewPanel = GetHost().GetTextPanel(6020L);
       attachmentsGrid.SetPreviewPanel(previewPanel);

@@ -9,7 +9,7 @@ using Infragistics.Win.UltraWinGrid;
 /// This tab page displays the billing details, the description
 /// and the creation and completion dates of a record.
 /// </summary>
-public class DetailTabJ : RecordDetailForm2.DetailFormHost
+public class DetailTabJ : RecordDetailForm4.ParentFormTab
 {
 	private System.ComponentModel.Container ContainerInfo = null;
 
@@ -44,7 +44,7 @@ public class DetailTabJ : RecordDetailForm2.DetailFormHost
 	{
 		base.LoadData(isSilent);
 		
-		var record = this.GetCurrentRecord();
+		var record = this.GetRecordInformationForm();
 		
 		txtBillInfo.Text = record.BillingInformation;
 		txtMileage.Text = record.Mileage;
@@ -76,6 +76,17 @@ public class DetailTabJ : RecordDetailForm2.DetailFormHost
 		}
 
 	    cboDateFinished.SetDate(record.CompletedDate, record.HasCompletedDate);
+	}
+
+	protected override void SaveData()
+	{
+		base.SaveData();
+
+		var record = this.GetRecordInformationForm();
+		record.BillingInformation = txtBillInfo.Text;
+		record.Mileage = txtMileage.Text;
+		record.Company = txtCompany.Text;
+		record.Description = Desc.Text;
 	}
 
 	protected override bool ValidateData()
@@ -328,6 +339,6 @@ public class DetailTabJ : RecordDetailForm2.DetailFormHost
 
 	private void	button1_Click(object sender, EventArgs e)
 	{
-		if(this.GetCurrentRecord()!=null)	this.GetCurrentRecord().SetCompleteWithSynchronize(base.GetParentForm().TabLastModified);
+		if(this.GetRecordInformationForm()!=null)	this.GetRecordInformationForm().SetCompleteWithSynchronize(base.GetRecordTypeCode().GetTabLastModified());
 	}
 }

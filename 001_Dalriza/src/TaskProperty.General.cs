@@ -5,7 +5,7 @@ using System.Windows.Forms;
 /// This tab page displays the general settings of a record
 /// and its schedule dates.
 /// </summary>
-public partial class GeneralTab : RecordDetailForm2.DetailFormHost
+public partial class GeneralTab : RecordDetailForm4.ParentFormTab
 {
 	private System.ComponentModel.IContainer	_ContainerInfo=null;
 	private	bool			_ScheduleAsActivity=false;
@@ -13,6 +13,43 @@ public partial class GeneralTab : RecordDetailForm2.DetailFormHost
 	public GeneralTab() : base()
 	{
 		this.InitializeComponent();
+	}
+
+	protected override void InitializeControls()
+	{
+		base.InitializeControls();
+		EnumBinder.Bind(statusField, typeof(Dalriza.Achieve.PTA.ProjectStatus));
+	}
+
+	protected override void LoadData(bool initialLoad)
+	{
+		base.LoadData(initialLoad);
+
+		Project3 project = this.GetRecordInformationForm();
+		cboViewElement.Text = project.Name;
+		priorityField.Text = project.PriorityText;
+		statusField.SelectMatchingItem(project.Status, 0);
+		ximComboBox1.Text = project.Keywords;
+		chkUseDates.Checked = project.HasPlannedStartDate || project.HasTargetEndDate;
+		ximDateStart.SetDate(project.TargetStartDate, project.HasPlannedStartDate);
+		ximDateFinish.SetDate(project.TargetEndDate, project.HasTargetEndDate);
+		deadlineField.SetDate(project.Deadline, project.HasDeadline);
+	}
+
+	protected override void SaveData()
+	{
+		base.SaveData();
+
+		Project3 project = this.GetRecordInformationForm();
+		project.Name = cboViewElement.Text;
+		project.PriorityText = priorityField.Text;
+		if (statusField.SelectedItem != null)
+			project.Status = (Dalriza.Achieve.PTA.ProjectStatus)statusField.GetSelectedValue();
+		project.Keywords = ximComboBox1.Text;
+		bool useDates = chkUseDates.Checked;
+		project.TargetStartDate = useDates && ximDateStart.HasDate ? ximDateStart.Value.Date : DateTime.MinValue;
+		project.TargetEndDate = useDates && ximDateFinish.HasDate ? ximDateFinish.Value.Date : DateTime.MinValue;
+		project.Deadline = deadlineField.HasDate ? deadlineField.Value.Date : DateTime.MinValue;
 	}
 
 	public void ShowItem(RecurrenceRule value)

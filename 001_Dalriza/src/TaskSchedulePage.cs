@@ -1,7 +1,7 @@
 using System;
 
 public partial class TaskSchedulePage : 
-	RecordEditorForm2.RecordFormBase
+	RecordDetailForm3.FormTabBase
 {
 	public TaskSchedulePage() : base()
 	{
@@ -61,7 +61,7 @@ public partial class TaskSchedulePage :
 		base.LoadData(initialLoad);
 
 		// Populate controls
-		TaskRecord task =  this.GetRecord();
+		TaskRecord task =  this.GetInformationForm();
 
 		// Ensure the record is consistent
 		task.PerformConsistencyCheck();
@@ -102,10 +102,10 @@ public partial class TaskSchedulePage :
 				((DataSetBase)GetSession().GetDatabase()).TableOf(DataSetBase.RecordType.TaskWorkResourcesTable), GetDetailRecordCriteria());
 			RegisterRecordTable(((DataSetBase)GetClonedDatabase()).TableOf(DataSetBase.RecordType.TaskWorkResourcesTable));
 			taskFilter =
-				new TaskAssignmentCollection(GetDatabase(), GetDetailRecordCriteria());
+				new TaskAssignmentCollection(GetClonedDatabase(), GetDetailRecordCriteria());
 
             // Bind data view to control
-			taskFilter.FilterOnTaskId(GetTaskId());
+			taskFilter.FilterOnTaskId(GetRecordId());
 			taskResourceGrid.SetRecordCollection(taskFilter);
 
 			taskResourceGrid.SetRecordView(GetSession().GetRecordView(6000L));
@@ -128,6 +128,21 @@ public partial class TaskSchedulePage :
 			targetEndPicker.ReadOnly = true;
 			targetStartPicker.ReadOnly = true;
 		}
+	}
+
+	protected override void SaveData()
+	{
+		base.SaveData();
+
+		TaskRecord task = this.GetInformationForm();
+		task.TargetStartDate = targetStartPicker.HasDate ? targetStartPicker.Value.Date : DateTime.MinValue;
+		task.TargetEndDate = targetEndPicker.HasDate ? targetEndPicker.Value.Date : DateTime.MinValue;
+		task.DeferredDate = deferredPicker.HasDate ? deferredPicker.Value.Date : DateTime.MinValue;
+		task.ActualStartDate = actualStartPicker.HasDate ? actualStartPicker.Value.Date : DateTime.MinValue;
+		task.EffortDriven = Effort_Driven_Check.Checked;
+		task.IsMilestone = Has_Is_Milestone_Checkbox.Checked;
+		task.WBS = wbsField.Text;
+		taskResourceGrid.UpdateData();
 	}
 
 	protected override void Dispose(bool disposing)

@@ -7,7 +7,7 @@ using Infragistics.Win.Misc;
 
 
 
-public class VisionStatementEditor : RecordDetailForm2.DetailFormHost
+public class VisionStatementEditor : RecordDetailForm4.ParentFormTab
 {
 	private System.ComponentModel.IContainer components;
 	private SpringerLayout springer;
@@ -46,7 +46,7 @@ public class VisionStatementEditor : RecordDetailForm2.DetailFormHost
 	{
 		base.LoadData (init);
 
-		ProjectRecord opt = GetCurrentRecord();
+		ProjectRecord opt = GetRecordInformationForm();
 		
         txtIdealVision.Text = opt.IdealVision;
         txtSufficientVision.Text = opt.SufficientVision;
@@ -59,7 +59,7 @@ public class VisionStatementEditor : RecordDetailForm2.DetailFormHost
 	{
 		base.SaveData ();
 
-        ProjectRecord opt = GetCurrentRecord(); 
+        ProjectRecord opt = GetRecordInformationForm(); 
 
         opt.IdealVision = txtIdealVision.Text;
         opt.SufficientVision = txtSufficientVision.Text;

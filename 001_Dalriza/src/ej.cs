@@ -165,7 +165,7 @@ public partial class TaskRecord
     if (projectRecord != null && projectRecord.IsValid)
       return projectRecord.Priority;
     else
-      return 100000;
+      return Priority;
   }
   public override bool GetPriorityCompleted()
   {
@@ -362,6 +362,10 @@ public partial class TaskRecord
       {
         projectRecord.PriorityText = value;
         cachedLapPriority = 0;
+      }
+      else
+      {
+        Priority = RecordBase.ParsePriority(value);
       }
     }
   }

@@ -41,7 +41,7 @@ public partial class RecordDetailForm3 {
 		
         rv=CurrentCaption;
         
-        val = String.Concat(_header.GetRecordTypeCode(), StringDecoder.DecodeString(""));
+        val = String.Concat(_header.IsDetailsEnabled, StringDecoder.DecodeString(""));
         if (rv!=val) {
             this.Text=val;
         }
@@ -67,7 +67,7 @@ public partial class RecordDetailForm3 {
     }
 
     public string GetTitle() {
-        return _header.GetRecordTypeCode();
+        return _header.IsDetailsEnabled;
     }
 
     protected override Infragistics.Win.UltraWinToolbars.UltraToolbarsManager ToolbarsManager {

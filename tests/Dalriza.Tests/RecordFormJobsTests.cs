@@ -1,0 +1,107 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Dalriza.Achieve.PTA;
+using Dalriza.Command;
+using Xunit;
+using Commands = Dalriza.Achieve.Commands;
+using static Dalriza.Tests.WindowTestHelpers;
+
+namespace Dalriza.Tests
+{
+    // The project form (20) and the task form (120), opened from the main window: what their pages
+    // take is kept in the record, shown again when the form opens again, and kept in the data file.
+    public class RecordFormJobsTests
+    {
+        static T Field<T>(object owner, string name)
+        {
+            return (T) owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        static PlannerDatabase SaveAndOpen(ViewContext context, string path)
+        {
+            context.GetDatabase().SaveAs(path);
+            PlannerDatabase reopened = new PlannerDatabase();
+            reopened.Open(path);
+            return reopened;
+        }
+
+        [Fact]
+        public void TheProjectFormKeepsNameDatesPriorityStatusAndDescription()
+        {
+            DateTime start = new DateTime(2026, 3, 2), finish = new DateTime(2026, 6, 30);
+            ViewContext context = new ViewContext();
+            using (MainForm2 main = Show(context))
+            {
+                main.RouteCommand(new CommandArgs((long) Commands.FileNewProject), CommandHandleCode.Execute, null);
+                RecordDetailForm4 form = OpenForm<RecordDetailForm4>();
+                GeneralTab general = Find<GeneralTab>(form);
+                Field<ComboBox>(general, "cboViewElement").Text = "Garden";
+                Field<TextBox>(general, "priorityField").Text = "B2";
+                Field<ChartSelectorCombo>(general, "statusField").SelectMatchingItem(ProjectStatus.InProgress, 0);
+                Field<CheckBox>(general, "chkUseDates").Checked = true;
+                Field<DateTimeInput>(general, "ximDateStart").SetDate(start, true);
+                Field<DateTimeInput>(general, "ximDateFinish").SetDate(finish, true);
+                Field<ActionTrackingBase>(Find<DetailTabJ>(form), "Desc").Text = "Beds and paths";
+                Assert.True(form.SaveRecord());
+                object id = form.RecordId;
+                form.Close();
+
+                RecordDetailForm4 again = new RecordDetailForm4(context, id, false);
+                general = Find<GeneralTab>(again);
+                Assert.Equal("Garden", again.GetTabTitle());
+                Assert.Equal("B2", Field<TextBox>(general, "priorityField").Text);
+                Assert.Equal(ProjectStatus.InProgress, Field<ChartSelectorCombo>(general, "statusField").GetSelectedValue());
+                Assert.Equal(start, Field<DateTimeInput>(general, "ximDateStart").Value.Date);
+                Assert.Equal(finish, Field<DateTimeInput>(general, "ximDateFinish").Value.Date);
+                Assert.Equal("Beds and paths", Field<ActionTrackingBase>(Find<DetailTabJ>(again), "Desc").Text);
+                again.Close();
+                main.Close(true);
+            }
+        }
+
+        [Fact]
+        public void TheTaskFormKeepsNameDatesPriorityStatusProjectAndDescription()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "RecordForm-" + Guid.NewGuid().ToString("N") + ".xml");
+            DateTime start = new DateTime(2026, 4, 6), finish = new DateTime(2026, 4, 10);
+            ViewContext context = new ViewContext();
+            Project3 project = new Project3(context.GetDatabase());
+            project.Name = "Garden";
+            using (MainForm2 main = Show(context))
+            {
+                main.RouteCommand(new CommandArgs((long) Commands.FileNewTask), CommandHandleCode.Execute, null);
+                RecordDetailForm3 form = OpenForm<RecordDetailForm3>();
+                TaskDetailsPage general = Find<TaskDetailsPage>(form);
+                Field<TextBox>(general, "nameBox").Text = "Dig the beds";
+                Field<TextBox>(general, "priorityBox").Text = "A1";
+                Field<ChartSelectorCombo>(general, "statusCombo").SelectMatchingItem(TaskStatus.InProgress, 0);
+                general.GetType().GetField("projectId", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(general, project.ProjectId);
+                Field<ActionTrackingBase>(general, "descriptionBox").Text = "Two beds by the wall";
+                TaskSchedulePage schedule = Find<TaskSchedulePage>(form);
+                Field<DateTimeInput>(schedule, "targetStartPicker").SetDate(start, true);
+                Field<DateTimeInput>(schedule, "targetEndPicker").SetDate(finish, true);
+                Assert.True(form.SaveRecord());
+                object id = form.RecordId;
+                form.Close();
+
+                RecordDetailForm3 again = new RecordDetailForm3(context, id, false);
+                general = Find<TaskDetailsPage>(again);
+                Assert.Equal("Dig the beds", again.GetTitle());
+                Assert.Equal("A1", Field<TextBox>(general, "priorityBox").Text);
+                Assert.Equal(TaskStatus.InProgress, Field<ChartSelectorCombo>(general, "statusCombo").GetSelectedValue());
+                Assert.Equal("Garden", Field<TextBox>(general, "projectNameBox").Text);
+                Assert.Equal("Two beds by the wall", Field<ActionTrackingBase>(general, "descriptionBox").Text);
+                Assert.Equal(finish, Field<DateTimeInput>(Find<TaskSchedulePage>(again), "targetEndPicker").Value.Date);
+                again.Close();
+
+                TaskRecord saved = (TaskRecord) SaveAndOpen(context, path).TableOf(DataSetBase.RecordType.TasksTable).GetBaseRecordWithId(id);
+                Assert.Equal(start, saved.TargetStartDate);
+                Assert.Equal(project.ProjectId, saved.ProjectId);
+                main.Close(true);
+            }
+            File.Delete(path);
+        }
+    }
+}
