@@ -96,9 +96,13 @@ public class DetailRecordForm : RecordInformationForm
 		toolbarsManager.DockWithinContainer = this;
 		topDockArea.DockedPosition = DockedPosition.Top;
 		topDockArea.ToolbarsManager = toolbarsManager;
-		foreach (DetailRecordTab page in pages)
+		// The tabs named from what each page holds.
+		string[] captions = { "Metric", "Reminder" };
+		for (int i = 0; i < pages.Length; i++)
 		{
+			DetailRecordTab page = pages[i];
 			TabStripPage tab = new TabStripPage();
+			tab.Text = captions[i];
 			page.Dock = DockStyle.Fill;
 			tab.Controls.Add(page);
 			tabStrip.Controls.Add(tab);

@@ -149,6 +149,34 @@ public partial class MainForm2
 		AddCommand(viewMenu, Commands.ViewGotoMetrics, "Metri&cs");
 		AddCommand(viewMenu, Commands.ViewGotoTaskChooser, "Task Choose&r");
 		AddCommand(viewMenu, Commands.ViewGotoLifePlan, "&Life Plan");
+		// The week schedule's day counts and today.
+		AddCommand(viewMenu, Commands.View1Day, "&1 Day");
+		AddCommand(viewMenu, Commands.View3Days, "&3 Days");
+		AddCommand(viewMenu, Commands.View5Days, "&5 Days");
+		AddCommand(viewMenu, Commands.View7Days, "&7 Days");
+		AddCommand(viewMenu, Commands.View10Days, "1&0 Days");
+		AddCommand(viewMenu, Commands.View20Days, "&20 Days");
+		AddCommand(viewMenu, Commands.ViewGoToToday, "To&day");
+		// The master outline's commands that its own toolbar holds no tool for (they go to the active window's view).
+		PopupMenuTool actionsMenu = AddMenu("ActionsMenu", "&Actions");
+		AddCommand(actionsMenu, Commands.ActionsIndent, "&Indent");
+		AddCommand(actionsMenu, Commands.ActionsOutdent, "&Outdent");
+		AddCommand(actionsMenu, Commands.ActionsMoveUp, "Move &Up");
+		AddCommand(actionsMenu, Commands.ActionsMoveDown, "Move &Down");
+		PopupMenuTool expandMenu = AddMenu("ActionsExpandToLevelMenu", "&Expand To Level");
+		for (Commands level = Commands.ActionsExpandToLevel1; level <= Commands.ActionsExpandToLevel9; level++)
+			AddCommand(expandMenu, level, "&" + (level - Commands.ActionsExpandToLevel1 + 1));
+		actionsMenu.Tools.AddTool(expandMenu.Key);
+		AddCommand(actionsMenu, Commands.ActionsScheduleBlock, "&Schedule Block");
+		AddCommand(actionsMenu, Commands.ActionsSetRecurrence, "Set &Recurrence...");
+		// The selected appointment of the week schedule.
+		PopupMenuTool appointmentMenu = AddMenu("AppointmentMenu", "A&ppointment");
+		PopupMenuTool showTimeAsMenu = AddMenu("AppointmentShowTimeAsMenu", "&Show Time As");
+		AddCommand(showTimeAsMenu, Commands.AppointmentShowTimeAsFree, "&Free");
+		AddCommand(showTimeAsMenu, Commands.AppointmentShowTimeAsBusy, "&Busy");
+		AddCommand(showTimeAsMenu, Commands.AppointmentShowTimeAsTentative, "&Tentative");
+		AddCommand(showTimeAsMenu, Commands.AppointmentShowTimeAsOutOfOffice, "&Out of Office");
+		appointmentMenu.Tools.AddTool(showTimeAsMenu.Key);
 		PopupMenuTool windowMenu = AddMenu("WindowMenu", "&Window");
 		AddStateCommand(windowMenu, Commands.WindowLayout1, "Layout &1");
 		AddStateCommand(windowMenu, Commands.WindowLayout2, "Layout &2");
@@ -161,14 +189,17 @@ public partial class MainForm2
 		AddCommand(toolsMenu, Commands.ToolsDailyPlanningWizard, "&Daily Planning Wizard...");
 		AddCommand(toolsMenu, Commands.ToolsProjectCaptureWizard, "&Project Capture Wizard...");
 		AddCommand(toolsMenu, Commands.ToolsGettingStartedWizard, "&Getting Started Wizard...");
+		AddCommand(toolsMenu, Commands.ToolsWishBrainstormingWizard, "W&ish Brainstorming Wizard...");
+		AddCommand(toolsMenu, Commands.ToolsGoalProgress, "Goal P&rogress...");
 		AddCommand(toolsMenu, Commands.ToolsOutlookSynchronization, "&Mail Client Synchronization...");
 		AddCommand(toolsMenu, Commands.ToolsActiveSync, "&Handheld Synchronization...");
 		AddCommand(toolsMenu, Commands.ToolsOptions, "&Options...");
 		PopupMenuTool helpMenu = AddMenu("HelpMenu", "&Help");
+		AddCommand(helpMenu, Commands.HelpHelp, "&Help");
 		AddCommand(helpMenu, Commands.HelpContents, "&Contents");
 		AddCommand(helpMenu, Commands.HelpSendFeedback, "Send &Feedback...");
 		AddCommand(helpMenu, Commands.HelpBuyItNow, "&Buy It Now");
-		menuBar.Tools.AddRange(new ToolBase[] { fileMenu, viewMenu, toolsMenu, windowMenu, helpMenu });
+		menuBar.Tools.AddRange(new ToolBase[] { fileMenu, viewMenu, actionsMenu, appointmentMenu, toolsMenu, windowMenu, helpMenu });
 		toolbarsManager.Toolbars.AddRange(new UltraToolbar[] { menuBar });
 		toolbarsManager.DockWithinContainer = this;
 		topDockArea.DockedPosition = DockedPosition.Top;

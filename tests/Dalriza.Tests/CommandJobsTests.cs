@@ -50,5 +50,37 @@ namespace Dalriza.Tests
                 main.Close(true);
             }
         }
+
+        // The keys of the tools of the menus, and of their menus, that the toolbar shows.
+        static void CollectKeys(ToolsCollection tools, System.Collections.Generic.HashSet<string> keys)
+        {
+            foreach (ToolBase tool in tools)
+            {
+                keys.Add(tool.Key);
+                if (tool is PopupMenuTool)
+                    CollectKeys(((PopupMenuTool) tool).Tools, keys);
+            }
+        }
+
+        // Every command the main window has an [Execute] handler for has a tool in its menus (the
+        // recent files have tools of their own, whose clicks run FileRecentFileList with the file).
+        [Fact]
+        public void EveryCommandOfTheMainWindowHasAMenuTool()
+        {
+            using (MainForm2 main = Show(new ViewContext()))
+            {
+                UltraToolbarsManager manager = (UltraToolbarsManager) typeof(MainForm2).GetField("toolbarsManager", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(main);
+                var keys = new System.Collections.Generic.HashSet<string>();
+                foreach (UltraToolbar toolbar in manager.Toolbars)
+                    CollectKeys(toolbar.Tools, keys);
+                var missing = typeof(MainForm2).GetMethods(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance)
+                    .SelectMany(m => m.GetCustomAttributes(typeof(ExecuteAttribute), false).Cast<ExecuteAttribute>())
+                    .Select(a => ((Commands) a.Id).ToString())
+                    .Where(name => name != Commands.FileRecentFileList.ToString() && !keys.Contains(name));
+                Assert.Empty(missing);
+                Assert.Contains("RecentFile0", keys);
+                main.Close(true);
+            }
+        }
     }
 }
