@@ -40,18 +40,31 @@ public class WeekScheduleView : RecordTableWindow
 		header.Height = 24;
 		Controls.Add(header);
 		calendar.SetFirstDate(weekStart);
+		// The hours start at the option's time; the header follows the days scrolled to.
+		if (context != null)
+			calendar.SetTimeBarDate(context.CalendarStartTime);
+		calendar.AddChangedHandler(new EventHandler(OnCalendarChanged));
 		UpdateHeader();
 		// Appointments saved elsewhere (their form, a sync) show at once.
 		if (database != null)
 			database.TableOf(DataSetBase.RecordType.AppointmentsTable).DataChanged += new EventHandler(OnDataChanged);
 	}
 
-	// An event double-clicked in the calendar opens in its form.
+	// An event or appointment double-clicked in the calendar opens in its form.
 	private void OnEventActivated(object sender, CalendarEventArgs e)
 	{
 		AppointmentEvent occurrence = e.Event as AppointmentEvent;
 		if (occurrence != null)
 			schedule.OpenAppointmentForm(occurrence.GetEventId(), occurrence.Appointment, occurrence.GetStartDate(), occurrence.GetEndDate(), false);
+		TimeChartAppointment appointment = e.Appointment as TimeChartAppointment;
+		if (appointment != null)
+			schedule.OpenAppointmentForm(appointment.GetAppointmentId(), appointment.GetAppointment(), appointment.GetStartDateTime(), appointment.GetEndDateTime(), false);
+	}
+
+	private void OnCalendarChanged(object sender, EventArgs e)
+	{
+		weekStart = StartOfWeek(calendar.GetFirstDate());
+		UpdateHeader();
 	}
 
 	private void OnDataChanged(object sender, EventArgs e)
@@ -126,7 +139,7 @@ public class WeekScheduleView : RecordTableWindow
 		{
 			DateTime start, end;
 			calendar.GetSelectionRange(out start, out end);
-			AppointmentEvent calendarEvent = schedule.CreateNewEvent(start.Date, start.Date.AddDays(1)) as AppointmentEvent;
+			AppointmentEvent calendarEvent = schedule.CreateNewEvent(start.Date, start.Date) as AppointmentEvent;
 			if (calendarEvent == null)
 				return null;
 			schedule.CompleteEventCreate(calendarEvent, true);
@@ -178,7 +191,7 @@ public class WeekScheduleView : RecordTableWindow
 
 	private void UpdateHeader()
 	{
-		string text = weekStart.ToShortDateString() + " - " + weekStart.AddDays(dayCount - 1).ToShortDateString();
+		string text = calendar.GetFirstDate().ToShortDateString() + " - " + calendar.GetLastDate().ToShortDateString();
 		if (shownItem != null)
 			text += ": " + shownItem;
 		header.Text = text;

@@ -25,6 +25,8 @@ public partial class CalendarControl
 		SetSystemDependentStandardSize();
 		InitializeComponent();
 		Controls.Add(timeBar);
+		timeBar.EventActivated += new CalendarEventHandler(HandleEventActivated);
+		timeBar.Changed += new EventHandler(HandleChanged);
 
 		focusController = new FocusController(this);
 		selectionController = new SelectionController(this);
@@ -110,12 +112,17 @@ public partial class CalendarControl
 
 		// Columns ////////////////////////////////////////////////////////////////////////////
 
+		/// <summary>Raised when the bar shows other days (the calendar was scrolled or got another column count).</summary>
+		public event EventHandler Changed;
+
 		public void SetRecords(int count, ArrayList recordIndexes, bool invalidate)
 		{
 			columnCount = count;
 			records = recordIndexes ?? new ArrayList();
 			if (invalidate)
 				Invalidate();
+			if (Changed != null)
+				Changed(this, EventArgs.Empty);
 		}
 
 		public int GetColumnCount()
@@ -378,6 +385,27 @@ public partial class CalendarControl
 			Capture = true;
 			calendar.SetFocusState(false, false, false);
 			Invalidate();
+		}
+
+		/// <summary>Raised when an appointment is double-clicked, or Enter is pressed on the selected ones.</summary>
+		public event CalendarEventHandler EventActivated;
+
+		protected override void OnMouseDoubleClick(MouseEventArgs e)
+		{
+			base.OnMouseDoubleClick(e);
+			CalendarAppointment appointment = e.Button == MouseButtons.Left && calendar.eventStore != null ? AppointmentAt(e.Location) : null;
+			if (appointment != null && EventActivated != null)
+				EventActivated(this, new CalendarEventArgs(appointment));
+		}
+
+		protected override void OnKeyDown(KeyEventArgs e)
+		{
+			base.OnKeyDown(e);
+			if (e.Handled || e.KeyCode != Keys.Enter || calendar.eventStore == null || EventActivated == null)
+				return;
+			e.Handled = true;
+			foreach (CalendarAppointment appointment in new ArrayList(calendar.eventStore.GetSelectedAppointments()))
+				EventActivated(this, new CalendarEventArgs(appointment));
 		}
 
 		protected override void OnMouseMove(MouseEventArgs e)

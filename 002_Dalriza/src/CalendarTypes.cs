@@ -4,19 +4,33 @@ using System.Drawing;
 
 // The small types of the calendar interfaces (CalendarInterfaces.cs) and the calendar control.
 
-/// <summary>Carries the calendar event an activation, edit or context menu request is about (null for none).</summary>
+/// <summary>
+/// Carries the calendar event an activation, edit or context menu request is about (null for
+/// none), or the time bar's appointment it is about.
+/// </summary>
 public class CalendarEventArgs : EventArgs
 {
 	private readonly ICalendarEvent calendarEvent;
+	private readonly CalendarAppointment appointment;
 
 	public CalendarEventArgs(ICalendarEvent calendarEvent)
 	{
 		this.calendarEvent = calendarEvent;
 	}
 
+	public CalendarEventArgs(CalendarAppointment appointment)
+	{
+		this.appointment = appointment;
+	}
+
 	public ICalendarEvent Event
 	{
 		get { return calendarEvent; }
+	}
+
+	public CalendarAppointment Appointment
+	{
+		get { return appointment; }
 	}
 }
 
