@@ -41,5 +41,10 @@ public partial class ProjectBlockSchedulePanel
 	public ProjectBlockSchedulePanel()
 	{
 		InitializeComponent();
+		// The calendar of the base page goes into the calendar panel, below the page's controls.
+		calendarView.Parent = panelIntervalSizes;
+		calendarView.BringToFront();
+		calendarView.Dock = DockStyle.Fill;
+		calendarView.TabIndex = 1;
 	}
 }

@@ -61,6 +61,7 @@ public partial class ProjectBlockSchedulePanel : AppointmentCalendarForm
 			resourceProvider = new ResourceDataProvider(this.GetMainDatabase(), null);
 			
 			appointmentView.Initialize(this.GetDocument(), appointments, resourceProvider, viewModel.GetWeekStartDate());
+			calendarView.SetFirstDate(appointmentView.WeekStart);
 		}
 		else
 		{

@@ -37,6 +37,7 @@ public partial class ScheduleView : IAppointmentBinding
 		// refresh all instances of recurring records
 		appManager?.RefreshInstances();
 		eventManager?.RefreshInstances();
+		timeChartAreaManager?.RefreshInstances();
 		this.UpdateSelected();
 	}
 
@@ -198,9 +199,13 @@ public partial class ScheduleView : IAppointmentBinding
 		if (appManager != null)
 		{
 			ArrayList newSelected = new ArrayList();
-			foreach (TimeChartAppointment instance in selectedAppointments)
+			foreach (CalendarAppointment selected in selectedAppointments)
 			{
-				if (instance.GetAppointment().IsValid)
+				// A selected time chart area stays selected as it is.
+				TimeChartAppointment instance = selected as TimeChartAppointment;
+				if (instance == null)
+					newSelected.Add(selected);
+				else if (instance.GetAppointment().IsValid)
 				{
 					CalendarAppointment newRecord = appManager.GetAppointmentInstance (instance.GetAppointment(), instance.GetAppointmentId());
 					if (newRecord != null)

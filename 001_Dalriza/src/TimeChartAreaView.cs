@@ -9,6 +9,8 @@ using Dalriza.Record;
 public class TimeChartAreaView : ScheduleView
 {
 	private Guid newAreaResultAreaId = Guid.Empty;
+	private PlannerDatabase database;
+	private object timeChartId;
 
 	public TimeChartAreaView() : base(null, null, null, DateTime.Today)
 	{
@@ -17,9 +19,32 @@ public class TimeChartAreaView : ScheduleView
 	/// <summary>Shows the areas of the time chart in the data file.</summary>
 	public void SetDatabase(PlannerDatabase database, object timeChartId)
 	{
+		this.database = database;
+		this.timeChartId = timeChartId;
 		Initialize(GetViewContext(), null, new TimeChartAreaList(database, null), WeekStart);
 		SetActiveTimeChart(timeChartId);
 		UpdateData();
+	}
+
+	/// <summary>
+	/// Makes a new area of the time chart over the hours (on the weekday of the start), with the
+	/// result area last picked, and selects it; null without a time chart.
+	/// </summary>
+	public override CalendarAppointment CreateNewAppointment(DateTime start, DateTime end)
+	{
+		if (database == null || !RecordBase.IsValidId(timeChartId))
+			return null;
+		ScheduleItem area = new ScheduleItem(database);
+		area.TimeChartId = (Guid)timeChartId;
+		area.Weekday = start.DayOfWeek;
+		area.StartTime = start;
+		area.SetDuration(start, end);
+		area.ResultAreaId = newAreaResultAreaId;
+		DateTime week = start.Date.AddDays(-(((int)start.DayOfWeek + 6) % 7));
+		ScheduleAppointment occurrence = new ScheduleAppointment(area.CreateTimeChartDay(week), area, week, week);
+		AddNewAppointment(occurrence);
+		UpdateData();
+		return occurrence;
 	}
 
 	/// <summary>The result area new areas are given.</summary>

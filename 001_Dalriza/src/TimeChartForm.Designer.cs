@@ -33,9 +33,44 @@ public partial class TimeChartForm
 		timeDisplayController.Dock = DockStyle.Fill;
 		timeDisplayController.SetEventStore(selectedChartAreas);
 		timeDisplayController.SetColumnCount(7);
+		timeDisplayController.AddEventActivatedHandler(new CalendarEventHandler(this.OnAreaActivated));
 		Controls.Add(timeDisplayController);
 		timeDisplayController.BringToFront();
 		areaTree.BringToFront();
+	}
+
+	// An area double-clicked opens in its form; a double-click on free hours makes a new area there.
+	private void OnAreaActivated(object sender, CalendarEventArgs e)
+	{
+		ScheduleAppointment occurrence = e.Appointment as ScheduleAppointment;
+		if (occurrence != null && occurrence.GetItem() != null)
+			OpenTimeChartArea(new ChartAreaSelectedEvent(occurrence.GetItem()));
+		else if (e.Appointment == null && e.Event == null)
+			NewTimeChartArea(null);
+	}
+
+	/// <summary>Makes a new area over the hours selected in the calendar and opens its form (180).</summary>
+	[Execute((long) Dalriza.Achieve.Commands.TMINewTimeChartArea)]
+	protected virtual void NewTimeChartArea(CommandArgs args)
+	{
+		ScheduleAppointment occurrence = timeDisplayController.CreateAppointmentAtSelection() as ScheduleAppointment;
+		if (occurrence == null)
+			return;
+		selectedChartAreas.CompleteAppointmentCreate(occurrence, false);
+		timeDisplayController.TimeChanged(true);
+		OpenTimeChartArea(new ChartAreaSelectedEvent(occurrence.GetItem()));
+	}
+
+	/// <summary>Opens the areas selected in the calendar in their forms.</summary>
+	[Execute((long) Dalriza.Achieve.Commands.TMIOpenTimeChartArea)]
+	protected virtual void OpenSelectedTimeChartAreas(CommandArgs args)
+	{
+		foreach (object selected in selectedChartAreas.GetSelectedAppointments())
+		{
+			ScheduleAppointment occurrence = selected as ScheduleAppointment;
+			if (occurrence != null && occurrence.GetItem() != null)
+				OpenTimeChartArea(new ChartAreaSelectedEvent(occurrence.GetItem()));
+		}
 	}
 
 	/// <summary>Fills the result area picker: a node per result area (its id in the tag).</summary>

@@ -30,6 +30,7 @@ public partial class TimeChartForm : RecordTabbedForm.HostFormAccessor
       RegisterRecordTable(((DataSetBase)this.GetClonedDatabase()).TableOf(DataSetBase.RecordType.TimeChartAreasTable));
       RegisterDetailRecordType(58, ((DataSetBase)this.GetClonedDatabase()).TableOf(DataSetBase.RecordType.TimeChartAreasTable));
       selectedChartAreas.SetDatabase(this.GetClonedDatabase(), this.GetRecordId());
+      timeDisplayController.SetFirstDate(selectedChartAreas.WeekStart);
       timeDisplayController.TimeChanged(true);
     }
   }

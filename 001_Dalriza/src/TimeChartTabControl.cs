@@ -16,6 +16,8 @@ public partial class TimeChartEditForm : AppointmentCalendarForm {
     private Panel m_HeaderPanel;
     private ChartSelectorCombo m_ChartSelector;
     private Label m_ChartLabel;
+    private Infragistics.Win.Misc.UltraButton m_EditButton;
+    private Infragistics.Win.Misc.UltraButton m_NewButton;
     private ImageList m_ImageList;
     private ControlDockManager m_DockManager;
     private AppointmentResults m_Appointments;
@@ -36,6 +38,8 @@ public partial class TimeChartEditForm : AppointmentCalendarForm {
         m_DockManager.SetAutoResize(true);
         m_DockManager.AddControl(m_ChartLabel, 4d);
         m_DockManager.AddControl(m_ChartSelector, 1d);
+        m_DockManager.AddControl(m_EditButton, 2d);
+        m_DockManager.AddControl(m_NewButton, 2d);
 
         FileItemLink.AssignImages(m_ImageList, m_TimeChart);
 
@@ -59,6 +63,7 @@ public partial class TimeChartEditForm : AppointmentCalendarForm {
             m_Appointments = new AppointmentResults(this.GetMainDatabase(), null);
             m_TimeChartAreas = new TimeChartAreaList(this.GetMainDatabase(), null);
             m_TimeChart.Initialize(this.GetDocument(), m_Appointments, m_TimeChartAreas, formContext.GetWeekStartDate());
+            m_ChartView.SetFirstDate(m_TimeChart.WeekStart);
         } else {
             m_TimeChart.UpdateData();
         }
@@ -99,6 +104,8 @@ public partial class TimeChartEditForm : AppointmentCalendarForm {
         this.m_HeaderPanel = new Panel();
         this.m_ChartSelector = new ChartSelectorCombo();
         this.m_ChartLabel = new Label();
+        this.m_EditButton = new Infragistics.Win.Misc.UltraButton();
+        this.m_NewButton = new Infragistics.Win.Misc.UltraButton();
         this.m_ImageList = new ImageList(this.components);
         this.m_ChartPanel.SuspendLayout();
         this.m_HeaderPanel.SuspendLayout();
@@ -133,6 +140,8 @@ public partial class TimeChartEditForm : AppointmentCalendarForm {
         // m_HeaderPanel
         //
         this.m_HeaderPanel.BackColor = SystemColors.ControlDark;
+        this.m_HeaderPanel.Controls.Add(this.m_NewButton);
+        this.m_HeaderPanel.Controls.Add(this.m_EditButton);
         this.m_HeaderPanel.Controls.Add(this.m_ChartSelector);
         this.m_HeaderPanel.Controls.Add(this.m_ChartLabel);
         this.m_HeaderPanel.Dock = DockStyle.Top;
@@ -151,6 +160,27 @@ public partial class TimeChartEditForm : AppointmentCalendarForm {
         StatusBarHelper.SetStatusBarText(this.m_ChartSelector, StringDecoder.DecodeString(""));
         this.m_ChartSelector.TabIndex = 1;
         this.m_ChartSelector.SelectionChanged += new EventHandler(this.OnChartSelectorSelectionChanged);
+        //
+        // m_EditButton
+        //
+        this.m_EditButton.Enabled = false;
+        this.m_EditButton.Location = new Point(236, 4);
+        this.m_EditButton.Name = StringDecoder.DecodeString("7\u001F>3.\u0018/..54");
+        this.m_EditButton.Size = new Size(56, 23);
+        StatusBarHelper.SetStatusBarText(this.m_EditButton, StringDecoder.DecodeString(""));
+        this.m_EditButton.TabIndex = 2;
+        this.m_EditButton.Text = StringDecoder.DecodeString("|\u001F>3.ttt");
+        this.m_EditButton.Click += new EventHandler(this.OnEditButtonClick);
+        //
+        // m_NewButton
+        //
+        this.m_NewButton.Location = new Point(308, 4);
+        this.m_NewButton.Name = StringDecoder.DecodeString("7\u0014?-\u0018/..54");
+        this.m_NewButton.Size = new Size(56, 23);
+        StatusBarHelper.SetStatusBarText(this.m_NewButton, StringDecoder.DecodeString(""));
+        this.m_NewButton.TabIndex = 3;
+        this.m_NewButton.Text = "&New...";
+        this.m_NewButton.Click += new EventHandler(this.OnNewButtonClick);
         //
         // m_ChartLabel
         //
@@ -193,6 +223,15 @@ public partial class TimeChartEditForm : AppointmentCalendarForm {
         }
         m_TimeChart.SetActiveTimeChart((object)m_ChartSelector.GetSelectedValue());
         m_ChartView.SetModified(true);
+        m_EditButton.Enabled = RecordBase.IsSet(m_ChartSelector.GetSelectedValue());
+    }
+
+    private void OnEditButtonClick(object sender, EventArgs e) {
+        EditTimeChart(m_ChartSelector.GetSelectedValue());
+    }
+
+    private void OnNewButtonClick(object sender, EventArgs e) {
+        CreateTimeChart();
     }
 }
 
@@ -218,7 +257,7 @@ public class ChartAreaForm : RecordFormBase {
     /// <summary>
     /// Constructor.
     /// </summary>
-    public ChartAreaForm(RecordFormBase parentForm, ViewContext controlHost, PlannerDatabase database, object record, bool isReadOnly)
+    public ChartAreaForm(RecordInformationForm parentForm, ViewContext controlHost, PlannerDatabase database, object record, bool isReadOnly)
         : base(parentForm, controlHost, database, isReadOnly) {
         InitializeComponent();
         RegisterMainRecordTable(((DataSetBase)database).TableOf(DataSetBase.RecordType.TimeChartAreasTable), record);

@@ -80,6 +80,7 @@ public partial class CalendarControl
 		private int columnCount;
 		private ArrayList records = new ArrayList();
 		private ArrayList appointments = new ArrayList();
+		private ArrayList areas = new ArrayList();
 		private int firstHour = WorkdayStartHour;
 		private bool expanded;
 		private bool hasSelection;
@@ -175,6 +176,9 @@ public partial class CalendarControl
 			appointments = calendar.eventStore != null ? calendar.eventStore.GetAppointmentsInRange(records) : null;
 			if (appointments == null)
 				appointments = new ArrayList();
+			areas = calendar.eventStore != null ? calendar.eventStore.GetTimeChartAreasInRange(records) : null;
+			if (areas == null)
+				areas = new ArrayList();
 			if (invalidate)
 				Invalidate();
 		}
@@ -387,15 +391,18 @@ public partial class CalendarControl
 			Invalidate();
 		}
 
-		/// <summary>Raised when an appointment is double-clicked, or Enter is pressed on the selected ones.</summary>
+		/// <summary>
+		/// Raised when an appointment (or time chart area) is double-clicked, or Enter is pressed on
+		/// the selected ones; a double-click on free hours raises it without an appointment.
+		/// </summary>
 		public event CalendarEventHandler EventActivated;
 
 		protected override void OnMouseDoubleClick(MouseEventArgs e)
 		{
 			base.OnMouseDoubleClick(e);
-			CalendarAppointment appointment = e.Button == MouseButtons.Left && calendar.eventStore != null ? AppointmentAt(e.Location) : null;
-			if (appointment != null && EventActivated != null)
-				EventActivated(this, new CalendarEventArgs(appointment));
+			if (e.Button != MouseButtons.Left || e.X < labelWidth || calendar.eventStore == null || EventActivated == null)
+				return;
+			EventActivated(this, new CalendarEventArgs(AppointmentAt(e.Location)));
 		}
 
 		protected override void OnKeyDown(KeyEventArgs e)
@@ -440,22 +447,27 @@ public partial class CalendarControl
 		}
 
 		/// <summary>
-		/// Draws the appointments of the day in its column, each from its start to its end hour (cut
-		/// to the day), filled with the brush the controller gives it and labelled with its text.
+		/// Draws the time chart's areas and the appointments of the day in its column, each from its
+		/// start to its end hour (cut to the day), filled with the brush the controller gives it and
+		/// labelled with its text.
 		/// </summary>
 		private void PaintAppointments(Graphics g, DateTime day, int x, int width, int fromHour, int rowHeight)
 		{
-			foreach (object item in appointments)
+			ArrayList items = new ArrayList(areas);
+			items.AddRange(appointments);
+			foreach (object item in items)
 			{
 				CalendarAppointment appointment = item as CalendarAppointment;
 				if (appointment == null || !appointment.IsInDate(day))
 					continue;
+				// The time chart's areas lie under the appointments, filled with their own brush.
+				bool area = areas.Contains(appointment);
 				DateTime start = appointment.GetStartDateTime() > day ? appointment.GetStartDateTime() : day;
 				DateTime end = appointment.GetEndDateTime() < day.AddDays(1) ? appointment.GetEndDateTime() : day.AddDays(1);
 				int top = (int)((start - day).TotalHours * rowHeight) - fromHour * rowHeight;
 				int bottom = Math.Max(top + Font.Height, (int)((end - day).TotalHours * rowHeight) - fromHour * rowHeight);
 				Rectangle bounds = new Rectangle(x + 3, top + 1, Math.Max(1, width - 6), Math.Max(1, bottom - top - 1));
-				Brush brush = calendar.eventStore.GetAppointmentBackgroundBrush(appointment);
+				Brush brush = area ? calendar.eventStore.GetTimeChartAreaBrush(appointment) : calendar.eventStore.GetAppointmentBackgroundBrush(appointment);
 				g.FillRectangle(brush, bounds);
 				brush.Dispose();
 				g.DrawRectangle(calendar.eventStore.IsAppointmentSelected(appointment) ? SystemPens.Highlight : SystemPens.ControlDarkDark, bounds);
@@ -463,12 +475,14 @@ public partial class CalendarControl
 			}
 		}
 
-		/// <summary>The appointment drawn at the point, or null.</summary>
+		/// <summary>The appointment drawn at the point (else the time chart area there), or null.</summary>
 		public CalendarAppointment AppointmentAt(Point pt)
 		{
 			DateTime time = TimeAt(pt);
 			DateTime exact = time.Date.AddHours(firstHour + (double)Math.Max(0, pt.Y) / RowHeight());
-			foreach (object item in appointments)
+			ArrayList items = new ArrayList(appointments);
+			items.AddRange(areas);
+			foreach (object item in items)
 			{
 				CalendarAppointment appointment = item as CalendarAppointment;
 				if (appointment != null && appointment.GetStartDateTime() <= exact && exact < appointment.GetEndDateTime())
