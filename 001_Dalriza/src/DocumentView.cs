@@ -53,6 +53,7 @@ public class DocumentView : UserControl
 
 	private static void AppendPart(StringBuilder plan, string part)
 	{
+		part = AssignmentCodes.StripRtfToText(part);
 		if (!string.IsNullOrEmpty(part))
 			plan.AppendLine("  " + part);
 	}

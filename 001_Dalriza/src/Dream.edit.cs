@@ -67,6 +67,31 @@ public class GoalEditForm : RecordMainForm.MainFormAccessor
 	}
 
 	/// <summary>
+	/// Transfers data from the record into the controls; the result area list is filled from the data.
+	/// </summary>  
+	protected override void LoadData(bool initialLoad)
+	{
+		base.LoadData(initialLoad);
+
+		ResultAreaWish dream = base.GetRecordInformationForm();
+
+		if (initialLoad)
+		{
+			foreach (ResultArea area in GetMainDatabase().MasterResultAreas.Select(null))
+			{
+				_resultAreaCombo.Items.Add(area.RecordId, area.Name);
+			}
+		}
+
+		_titleField.Text = dream.Title;
+		_descriptionField.Text = dream.Description;
+		_purposeField.Text = dream.Purpose;
+		_motivationTypeCombo.SelectMatchingItem(dream.Type, 0);
+		_resultAreaCombo.SelectMatchingItem(dream.ResultAreaId, 0);
+		_priorityField.Text = dream.PriorityText;
+	}
+
+	/// <summary>
 	/// Transfers data from controls into database.
 	/// </summary>  
 	protected override void SaveData()

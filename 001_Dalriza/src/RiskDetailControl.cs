@@ -45,6 +45,33 @@ public class RiskDetailControl : RecordDetailForm.RecordDetailPanel
 		base.InitializeControls();
 	}
 
+	protected override void LoadData(bool initialLoad)
+	{
+		base.LoadData(initialLoad);
+		ResultArea record = GetResultArea();
+		if (initialLoad)
+		{
+			foreach (Category category in GetMainDatabase().MasterCategories.Select(null))
+				categoryEditor.Items.Add(category.RecordId, category.Name);
+			foreach (Resource2 resource in GetMainDatabase().MasterResources.Select(null))
+				defaultResourceEditor.Items.Add(resource.RecordId, resource.ResourceName);
+		}
+		nameEditor.Text = record.Name;
+		priorityEditor.Text = record.PriorityText;
+		descriptionEditor.Text = record.Description;
+		importanceEditor.Text = record.Importance.ToString();
+		reasonEditor.Text = record.ImportanceReason;
+		categoryEditor.SelectMatchingItem(record.CategoryId, 0);
+		labelSample.SetForeColor(record.LabelDataRecord.ForeColor);
+		labelSample.SetUseBaseValues(record.LabelDataRecord.IsHatch);
+		if (record.LabelDataRecord.IsHatch)
+		{
+			labelSample.SetBackColor(record.LabelDataRecord.BackColor);
+			labelSample.SetHatchStyle(record.LabelDataRecord.HatchStyle);
+		}
+		defaultResourceEditor.SelectMatchingItem(record.DefaultResourceId, 0);
+	}
+
 	protected override void SaveData()
 	{
 		base.SaveData();
