@@ -24,6 +24,13 @@ public partial class WishesFormBase : ResultAreaForm.ResultAreaPage
     wishGrid.SetSubCaption(WishesGridTitle + wishGrid.GetSubCaption());
 
     RegisterRecordGrid(wishGrid);
+    wishGrid.SetRecordCollection(WishCollection);
+    wishGrid.SetRecordView(GetDocument().GetRecordView((long) Dalriza.Achieve.Model.DocumentViews.WishBrainstormingWishList));
+
+    foreach (ResultArea area in GetMainDatabase().MasterResultAreas.Select(null))
+    {
+      resultList.Items.Add(area.RecordId, area.Name);
+    }
 
     GetRecordTypeCode().RegisterNonModifyControl(resultList);
     GetRecordTypeCode().RegisterNonModifyControl(descriptionLabel);
@@ -194,6 +201,13 @@ public partial class ResultGridForm : ResultAreaForm.ResultAreaPage
     base.InitializeControls();
 
     RegisterRecordGrid(resultGrid, true);
+    resultGrid.SetRecordCollection(GetRecordTypeCode().GetQuinaryFilter());
+    resultGrid.SetRecordView(GetDocument().GetRecordView((long) Dalriza.Achieve.Model.DocumentViews.WishBrainstormingPriorityList));
+
+    foreach (ResultArea area in GetMainDatabase().MasterResultAreas.Select(null))
+    {
+      resultList.Items.Add(area.RecordId, area.Name);
+    }
 
     GetRecordTypeCode().RegisterNonModifyControl(resultList);
     GetRecordTypeCode().RegisterNonModifyControl(descriptionLabel);
@@ -290,6 +304,13 @@ public partial class ResultGridSecondaryForm : ResultAreaForm.ResultAreaPage
     base.InitializeControls();
 
     RegisterRecordGrid(resultGrid, true);
+    resultGrid.SetRecordCollection(GetRecordTypeCode().GetSenaryFilter());
+    resultGrid.SetRecordView(GetDocument().GetRecordView((long) Dalriza.Achieve.Model.DocumentViews.WishBrainstormingPriorityRanking));
+
+    foreach (ResultArea area in GetMainDatabase().MasterResultAreas.Select(null))
+    {
+      resultList.Items.Add(area.RecordId, area.Name);
+    }
 
     GetRecordTypeCode().RegisterNonModifyControl(resultList);
     GetRecordTypeCode().RegisterNonModifyControl(descriptionLabel);

@@ -161,6 +161,7 @@ public partial class MainForm2
 		AddCommand(toolsMenu, Commands.ToolsDailyPlanningWizard, "&Daily Planning Wizard...");
 		AddCommand(toolsMenu, Commands.ToolsProjectCaptureWizard, "&Project Capture Wizard...");
 		AddCommand(toolsMenu, Commands.ToolsGettingStartedWizard, "&Getting Started Wizard...");
+		AddCommand(toolsMenu, Commands.ToolsWishBrainstormingWizard, "Wish &Brainstorming Wizard...");
 		AddCommand(toolsMenu, Commands.ToolsOutlookSynchronization, "&Mail Client Synchronization...");
 		AddCommand(toolsMenu, Commands.ToolsActiveSync, "&Handheld Synchronization...");
 		AddCommand(toolsMenu, Commands.ToolsOptions, "&Options...");

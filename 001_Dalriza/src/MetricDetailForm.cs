@@ -328,6 +328,29 @@ public partial class MetricDetailForm
     private TextBox autoIncreaseMaxTextBox;
     private Label currentValueLabel;
     private NoteItemView trackingGrid;
+    private Label questionLabel;
+    private Label unitsLabel;
+    private Label typeLabel;
+    private Label currentValueCaption;
+    private Label objectiveTargetLabel;
+    private Label contributionTargetTypeLabel;
+    private Label defaultContributionTargetLabel;
+    private Label autoIncreaseTypeLabel;
+    private Label autoIncreaseAmountLabel;
+    private Label autoIncreaseFromLabel;
+    private Label autoIncreaseMinLabel;
+    private Label autoIncreaseMaxLabel;
+
+    // A caption above a field.
+    private Label AddFieldLabel(string text, int x, int y, int width)
+    {
+        Label label = new Label();
+        label.Location = new System.Drawing.Point(x, y);
+        label.Size = new System.Drawing.Size(width, 14);
+        label.Text = text;
+        Controls.Add(label);
+        return label;
+    }
 
     private void InitializeComponent()
     {
@@ -355,52 +378,53 @@ public partial class MetricDetailForm
         trackingGrid = new NoteItemView();
         SuspendLayout();
 
-        activeCheckBox.Location = new System.Drawing.Point(8, 8);
+        activeCheckBox.Location = new System.Drawing.Point(8, 18);
         activeCheckBox.Name = "activeCheckBox";
-        activeCheckBox.Size = new System.Drawing.Size(20, 20);
+        activeCheckBox.Size = new System.Drawing.Size(60, 20);
+        activeCheckBox.Text = "Active";
         activeCheckBox.TabIndex = 0;
 
         questionTextBox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-        questionTextBox.Location = new System.Drawing.Point(36, 8);
+        questionTextBox.Location = new System.Drawing.Point(72, 18);
         questionTextBox.Name = "questionTextBox";
-        questionTextBox.Size = new System.Drawing.Size(420, 20);
+        questionTextBox.Size = new System.Drawing.Size(384, 20);
         questionTextBox.TabIndex = 1;
 
-        unitsTextBox.Location = new System.Drawing.Point(8, 36);
+        unitsTextBox.Location = new System.Drawing.Point(8, 58);
         unitsTextBox.Name = "unitsTextBox";
         unitsTextBox.Size = new System.Drawing.Size(120, 20);
         unitsTextBox.TabIndex = 2;
 
         typeComboEditor.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
-        typeComboEditor.Location = new System.Drawing.Point(136, 36);
+        typeComboEditor.Location = new System.Drawing.Point(136, 58);
         typeComboEditor.Name = "typeComboEditor";
         typeComboEditor.Size = new System.Drawing.Size(160, 21);
         typeComboEditor.TabIndex = 3;
         typeComboEditor.SelectionChanged += new EventHandler(OnTypeChanged);
 
-        currentValueLabel.Location = new System.Drawing.Point(304, 36);
+        currentValueLabel.Location = new System.Drawing.Point(304, 58);
         currentValueLabel.Name = "currentValueLabel";
         currentValueLabel.Size = new System.Drawing.Size(152, 21);
         currentValueLabel.TabIndex = 4;
 
-        hasObjectiveTargetCheckBox.Location = new System.Drawing.Point(8, 64);
+        hasObjectiveTargetCheckBox.Location = new System.Drawing.Point(8, 98);
         hasObjectiveTargetCheckBox.Name = "hasObjectiveTargetCheckBox";
         hasObjectiveTargetCheckBox.Size = new System.Drawing.Size(20, 20);
         hasObjectiveTargetCheckBox.TabIndex = 5;
 
-        objectiveTargetTextBox.Location = new System.Drawing.Point(36, 64);
+        objectiveTargetTextBox.Location = new System.Drawing.Point(36, 98);
         objectiveTargetTextBox.Name = "objectiveTargetTextBox";
         objectiveTargetTextBox.Size = new System.Drawing.Size(92, 20);
         objectiveTargetTextBox.TabIndex = 6;
 
         contributionTargetTypeComboEditor.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
-        contributionTargetTypeComboEditor.Location = new System.Drawing.Point(136, 64);
+        contributionTargetTypeComboEditor.Location = new System.Drawing.Point(136, 98);
         contributionTargetTypeComboEditor.Name = "contributionTargetTypeComboEditor";
         contributionTargetTypeComboEditor.Size = new System.Drawing.Size(160, 21);
         contributionTargetTypeComboEditor.TabIndex = 7;
         contributionTargetTypeComboEditor.SelectionChanged += new EventHandler(OnContributionTargetTypeChanged);
 
-        defaultContributionTargetTextBox.Location = new System.Drawing.Point(304, 64);
+        defaultContributionTargetTextBox.Location = new System.Drawing.Point(304, 98);
         defaultContributionTargetTextBox.Name = "defaultContributionTargetTextBox";
         defaultContributionTargetTextBox.Size = new System.Drawing.Size(92, 20);
         defaultContributionTargetTextBox.TabIndex = 8;
@@ -408,40 +432,41 @@ public partial class MetricDetailForm
         TextBox[] weekdayTextBoxes = { mondayTargetTextBox, tuesdayTargetTextBox, wednesdayTargetTextBox, thursdayTargetTextBox, fridayTargetTextBox, saturdayTargetTextBox, sundayTargetTextBox };
         for (int i = 0; i < weekdayTextBoxes.Length; i++)
         {
-            weekdayTextBoxes[i].Location = new System.Drawing.Point(8 + i * 64, 92);
+            weekdayTextBoxes[i].Location = new System.Drawing.Point(8 + i * 64, 138);
+            AddFieldLabel(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.AbbreviatedDayNames[(i + 1) % 7], 8 + i * 64, 124, 56);
             weekdayTextBoxes[i].Size = new System.Drawing.Size(56, 20);
             weekdayTextBoxes[i].TabIndex = 9 + i;
         }
 
         autoIncreaseTypeComboEditor.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
-        autoIncreaseTypeComboEditor.Location = new System.Drawing.Point(8, 120);
+        autoIncreaseTypeComboEditor.Location = new System.Drawing.Point(8, 178);
         autoIncreaseTypeComboEditor.Name = "autoIncreaseTypeComboEditor";
         autoIncreaseTypeComboEditor.Size = new System.Drawing.Size(120, 21);
         autoIncreaseTypeComboEditor.TabIndex = 16;
 
-        autoIncreaseAmountTextBox.Location = new System.Drawing.Point(136, 120);
+        autoIncreaseAmountTextBox.Location = new System.Drawing.Point(136, 178);
         autoIncreaseAmountTextBox.Name = "autoIncreaseAmountTextBox";
         autoIncreaseAmountTextBox.Size = new System.Drawing.Size(64, 20);
         autoIncreaseAmountTextBox.TabIndex = 17;
 
         autoIncreaseFromComboEditor.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
-        autoIncreaseFromComboEditor.Location = new System.Drawing.Point(208, 120);
+        autoIncreaseFromComboEditor.Location = new System.Drawing.Point(208, 178);
         autoIncreaseFromComboEditor.Name = "autoIncreaseFromComboEditor";
         autoIncreaseFromComboEditor.Size = new System.Drawing.Size(120, 21);
         autoIncreaseFromComboEditor.TabIndex = 18;
 
-        autoIncreaseMinTextBox.Location = new System.Drawing.Point(336, 120);
+        autoIncreaseMinTextBox.Location = new System.Drawing.Point(336, 178);
         autoIncreaseMinTextBox.Name = "autoIncreaseMinTextBox";
         autoIncreaseMinTextBox.Size = new System.Drawing.Size(56, 20);
         autoIncreaseMinTextBox.TabIndex = 19;
 
-        autoIncreaseMaxTextBox.Location = new System.Drawing.Point(400, 120);
+        autoIncreaseMaxTextBox.Location = new System.Drawing.Point(400, 178);
         autoIncreaseMaxTextBox.Name = "autoIncreaseMaxTextBox";
         autoIncreaseMaxTextBox.Size = new System.Drawing.Size(56, 20);
         autoIncreaseMaxTextBox.TabIndex = 20;
 
         trackingGrid.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-        trackingGrid.Location = new System.Drawing.Point(8, 148);
+        trackingGrid.Location = new System.Drawing.Point(8, 208);
         trackingGrid.Name = "trackingGrid";
         trackingGrid.Size = new System.Drawing.Size(448, 200);
         trackingGrid.TabIndex = 21;
@@ -464,8 +489,20 @@ public partial class MetricDetailForm
         Controls.Add(unitsTextBox);
         Controls.Add(questionTextBox);
         Controls.Add(activeCheckBox);
+        questionLabel = AddFieldLabel("Question:", 72, 4, 384);
+        unitsLabel = AddFieldLabel("Units:", 8, 44, 120);
+        typeLabel = AddFieldLabel("Type:", 136, 44, 160);
+        currentValueCaption = AddFieldLabel("Current value:", 304, 44, 152);
+        objectiveTargetLabel = AddFieldLabel("Target:", 8, 84, 120);
+        contributionTargetTypeLabel = AddFieldLabel("Contribution target:", 136, 84, 160);
+        defaultContributionTargetLabel = AddFieldLabel("Default:", 304, 84, 92);
+        autoIncreaseTypeLabel = AddFieldLabel("Auto increase:", 8, 164, 120);
+        autoIncreaseAmountLabel = AddFieldLabel("Amount:", 136, 164, 64);
+        autoIncreaseFromLabel = AddFieldLabel("From:", 208, 164, 120);
+        autoIncreaseMinLabel = AddFieldLabel("Min:", 336, 164, 56);
+        autoIncreaseMaxLabel = AddFieldLabel("Max:", 400, 164, 56);
         Name = "MetricDetailForm";
-        Size = new System.Drawing.Size(464, 356);
+        Size = new System.Drawing.Size(464, 416);
         ResumeLayout(false);
     }
 }
