@@ -546,7 +546,7 @@ public class DateRangeForm : WizardForm2
         }
 
         /// <summary>The page moved to another goal: the wizard's item buttons take the page's item name.</summary>
-        protected void SelectedGoalChanged()
+        protected virtual void SelectedGoalChanged()
         {
             if (base.InformationForm is WizardForm2)
                 SetPageToolbarItemName(ToolbarItemName);

@@ -217,6 +217,34 @@ public class GoalProjectsForm : DateRangeForm.InformationFormHost
 	}
 
 	/// <summary>
+	/// Shows the chosen goal in the page's boxes and its actions in the grid.
+	/// </summary>
+	protected override void SelectedGoalChanged()
+	{
+		base.SelectedGoalChanged();
+
+		Project3 goal = null;
+		if( goalList != null && CurrentItemNumber >= 0 && CurrentItemNumber < goalList.Count )
+		{
+			goal = ( Project3 )goalList[ CurrentItemNumber ];
+		}
+		ProjectGoal details = goal != null ? goal.GetGoalRecord( false ) : null;
+
+		descriptionEditor.Text = goal != null ? goal.Name : string.Empty;
+		notesEditor.Text = goal != null ? goal.GoalDefinition : string.Empty;
+		detailEditor.Text = goal != null ? goal.Name : string.Empty;
+		dateEditor.Text = details != null ? details[ StringDecoder.DecodeString( "\u001B<<3(7;.354" ) ] as string : string.Empty;
+		timeEditor.Text = details != null ? details[ StringDecoder.DecodeString( "\u000B/?).354" ) ] as string : string.Empty;
+		durationEditor.Text = details != null ? details[ StringDecoder.DecodeString( "\u000C;6/?)" ) ] as string : string.Empty;
+		summaryEditor.Text = details != null ? details.Vision : string.Empty;
+
+		if( goalDataSource != null )
+		{
+			goalDataSource.FilterOnGoalId( details != null ? details.RecordId : null );
+		}
+	}
+
+	/// <summary>
 	/// Clean up any resources being used.
 	/// </summary>
 	/// <param name="disposing"></param>
