@@ -20,12 +20,15 @@ public class CloneDatabaseForm : WizardForm2
 
 		RequiresDatabaseClone = true;
 
+		// The project captured is the one handed in; it is known before the pages load its tasks.
+		if (pArg is Guid)
+			SetProjectId((Guid)pArg);
+		else
+			m_gProjectId = Application.GetCurrentProject(true).ProjectId;
+
 		CommonInitialization();
 
 		SetSaveOnClose(false);
-
-		Project3 objProject = Document.GetCurrentProject(true);
-		m_gProjectId = objProject.ProjectId;
 	}
 
 	protected override void InitializeFormControls()

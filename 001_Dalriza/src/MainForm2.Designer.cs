@@ -359,7 +359,14 @@ public partial class MainForm2
 	[Execute((long) Commands.ToolsProjectCaptureWizard)]
 	protected void ToolsProjectCaptureWizard(CommandArgs args)
 	{
-		new CloneDatabaseForm(GetModel(), null).Show();
+		// The wizard captures the tasks of the project chosen in the projects window (none chosen: the model's current project).
+		object projectId = null;
+		ToolbarHostForm2 projects = ActiveMdiChild as ToolbarHostForm2;
+		RecordGridChildView view = projects != null ? projects.GetView() as RecordGridChildView : null;
+		System.Data.DataRowView row = view != null && view.GetGrid().CurrentRow != null ? view.GetGrid().CurrentRow.DataBoundItem as System.Data.DataRowView : null;
+		if (row != null)
+			projectId = row.Row[row.Row.Table.PrimaryKey[0]];
+		new CloneDatabaseForm(GetModel(), projectId).Show();
 	}
 
 	[Execute((long) Commands.ToolsGettingStartedWizard)]

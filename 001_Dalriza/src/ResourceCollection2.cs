@@ -14,6 +14,11 @@ public class ResourceCollection2 : RecordCollectionBase
 		this.initializer = null;
 	}
 
+    public override IRecordTable GetTable()
+    {
+        return Database != null ? Database.TableOf(DataSetBase.RecordType.WorkResourcesTable) : null;
+    }
+
     public Resource2 GetOrAddResource(string resourceName)
     {
         if (resourceName == null || resourceName.Length <= 0 || resourceName.Trim().Length <= 0)

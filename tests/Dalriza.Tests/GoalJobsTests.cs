@@ -199,6 +199,66 @@ namespace Dalriza.Tests
             }
         }
 
+        static T Field<T>(object owner, string name)
+        {
+            for (Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
+                if (field != null)
+                    return (T) field.GetValue(owner);
+            }
+            return default(T);
+        }
+
+        // Issue 26, 1: form 40's category list holds the data file's categories; the one chosen is saved.
+        [Fact]
+        public void AResultAreaGetsTheCategoryChosenFromTheDataFilesList()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 main = Show(context))
+            {
+                Run(main, Commands.FileNewResultArea);
+                RecordDetailForm form = OpenForm<RecordDetailForm>();
+                ChartSelectorCombo categories = Field<ChartSelectorCombo>(Find<RiskDetailControl>(form), "categoryEditor");
+                Assert.Equal(2, categories.Items.Count);
+                Assert.True(categories.SelectMatchingItem(PlannerDatabase.WorkCategoryId, 0));
+                Assert.True(form.SaveRecord());
+                ResultArea area = (ResultArea) context.GetDatabase().TableOf(DataSetBase.RecordType.ResultAreasTable).GetBaseRecordWithId(form.RecordId);
+                Assert.Equal(PlannerDatabase.WorkCategoryId, area.CategoryId);
+                form.Close();
+                main.Close(true);
+            }
+        }
+
+        // Issue 26, 3: the wish form and the wish wizard list the result areas; a wish gets the one chosen.
+        [Fact]
+        public void TheWishFormAndTheWishWizardListTheResultAreas()
+        {
+            ViewContext context = new ViewContext();
+            ResultArea area = new ResultArea(context.GetDatabase());
+            area.Name = "Health";
+            Wish(context.GetDatabase(), area, MotivationType.DontWantAndDontHave);
+            using (MainForm2 main = Show(context))
+            {
+                Run(main, Commands.FileNewWish);
+                RecordMainForm form = OpenForm<RecordMainForm>();
+                ChartSelectorCombo areas = Field<ChartSelectorCombo>(Find<GoalEditForm>(form), "_resultAreaCombo");
+                Assert.True(areas.SelectMatchingItem(area.RecordId, 0));
+                Assert.True(form.SaveRecord());
+                Assert.Equal(area.RecordId, ((ResultAreaWish) context.GetDatabase().TableOf(DataSetBase.RecordType.WishesTable).GetBaseRecordWithId(form.RecordId)).ResultAreaId);
+                form.Close();
+
+                Run(main, Commands.ToolsWishBrainstormingWizard);
+                ResultAreaForm wizard = OpenForm<ResultAreaForm>();
+                WishesPrimaryForm page = Field<WishesPrimaryForm>(wizard, "step1Page");
+                Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(page, "resultList").SelectMatchingItem(area.RecordId, 0);
+                Assert.Equal(area.RecordId, wizard.GetResultAreaId());
+                Assert.Equal(1, Field<NoteItemView>(page, "wishGrid").Rows.Count);
+                wizard.Close();
+                main.Close(true);
+            }
+        }
+
         // Without a licence the check refuses the goal module: a goal opens in the project form.
         [Fact]
         public void WithoutALicenceAGoalOpensInTheProjectForm()

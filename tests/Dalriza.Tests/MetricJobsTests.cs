@@ -80,6 +80,35 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 26, 2: a mission kept as rich text shows in the life plan as its text.
+        [Fact]
+        public void TheLifePlanShowsARichTextMissionAsText()
+        {
+            ViewContext context = new ViewContext();
+            ResultArea area = new ResultArea(context.GetDatabase());
+            area.MissionStatement = @"{\rtf1\ansi Serve the town\par}";
+            Assert.Equal("  Serve the town", new DocumentView(context).BuildPlan().Split(new[] { System.Environment.NewLine }, StringSplitOptions.None)[1]);
+        }
+
+        // Issue 26, 5: metric form 250 names its fields.
+        [Fact]
+        public void TheMetricFormNamesItsFields()
+        {
+            using (MainForm2 main = Show(new ViewContext()))
+            {
+                Run(main, Commands.FileNewMetric);
+                DetailRecordForm form = OpenForm<DetailRecordForm>();
+                MetricDetailForm page = Find<MetricDetailForm>(form);
+                int labels = 0;
+                foreach (Control control in page.Controls)
+                    if (control is Label && control.Text.EndsWith(":"))
+                        labels++;
+                Assert.Equal(12, labels);
+                form.Close();
+                main.Close(true);
+            }
+        }
+
         // Job 5: a new metric from the command opens metric form 250 and is saved into the data;
         // its form shows the value its tracked entries reach, and so does the data file.
         [Fact]

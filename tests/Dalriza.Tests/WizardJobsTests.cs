@@ -150,6 +150,77 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 26, 6: the daily wizard's goal page shows the goal it stands on.
+        [Fact]
+        public void DailyWizardShowsTheChosenGoalInItsBoxes()
+        {
+            System.ComponentModel.LicenseContext old = System.ComponentModel.LicenseManager.CurrentContext;
+            System.ComponentModel.LicenseManager.CurrentContext = new LicensedContext();
+            try
+            {
+                ViewContext context = new ViewContext();
+                Project3 goal = new Project3(context.GetDatabase());
+                goal.Name = "Run a marathon";
+                goal.ProjectType = Dalriza.Achieve.PTA.ProjectGoalType.Goal;
+                goal.Priority = RecordBase.ParsePriority("A1");
+                goal.GoalDefinition = "42 km in one go";
+                using (MainForm2 form = Show(context))
+                {
+                    Run(form, Commands.ToolsDailyPlanningWizard);
+                    DateRangeForm wizard = OpenForm<DateRangeForm>();
+                    GoalProjectsForm page = Field<GoalProjectsForm>(wizard, "goalProjectsPage");
+                    Assert.Equal("Run a marathon", Field<Control>(page, "descriptionEditor").Text);
+                    Assert.Equal("42 km in one go", Field<Control>(page, "notesEditor").Text);
+                    wizard.Close();
+                    form.Close(true);
+                }
+            }
+            finally
+            {
+                System.ComponentModel.LicenseManager.CurrentContext = old;
+            }
+        }
+
+        // Issue 26, 7: the capture wizard works on the project chosen in the projects window.
+        [Fact]
+        public void ProjectCaptureWorksOnTheProjectChosenInTheProjectsWindow()
+        {
+            ViewContext context = new ViewContext();
+            Project3 project = new Project3(context.GetDatabase());
+            project.Name = "Garden";
+            new TaskRecord(context.GetDatabase()).ProjectId = project.ProjectId;
+            using (MainForm2 form = Show(context))
+            {
+                Run(form, Commands.ViewGotoProjects);
+                ToolbarViewBase projects = (ToolbarViewBase) form.FindViewContainer((int) DocumentViewContainerId.Projects);
+                Assert.True(projects.GetView().SelectById(project.ProjectId));
+                Run(form, Commands.ToolsProjectCaptureWizard);
+                CloneDatabaseForm capture = OpenForm<CloneDatabaseForm>();
+                Assert.Equal(project.ProjectId, capture.GetRecordTypeCode());
+                Assert.Equal(1, Field<NoteItemView>(Field<TaskChooserPage>(capture, "m_pgTaskChooser"), "GridControl").Rows.Count);
+                capture.Close();
+                form.Close(true);
+            }
+        }
+
+        // Issue 26, 8: in a new data file the weekly wizard offers the user's work and personal resources.
+        [Fact]
+        public void WeeklyWizardOffersTheUsersResourcesInANewFile()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                Run(form, Commands.ToolsWeeklyPlanningWizard);
+                TimesheetForm wizard = OpenForm<TimesheetForm>();
+                System.Collections.ArrayList resources = Field<System.Collections.ArrayList>(Field<ResourceSettingsForm>(wizard, "dmf"), "m_resources");
+                Assert.Equal(2, resources.Count);
+                Assert.Equal(context.GetCurrentPerson().WorkResourceId, ((Resource2) resources[0]).ResourceId);
+                wizard.Close();
+                form.Close(true);
+            }
+            Assert.Equal(2, context.GetDatabase().TableOf(DataSetBase.RecordType.WorkResourcesTable).Select(null).Count);
+        }
+
         [Fact]
         public void GettingStartedAddsTheResultAreasChosenWhenItCloses()
         {
