@@ -56,17 +56,24 @@ public partial class ContactDetailPage
 		((ISupportInitialize)_ultDeletions).BeginInit();
 		SuspendLayout();
 
-		// The name fields in a row, then company, job and people, then keywords and group.
+		// The name fields in a row, then company, job and people, then keywords and group, each
+		// under its label.
 		UltraTextEditor[] fields = { _ultName, _ultFirstName, _ultMiddleName, _ultLastName, _ultInitials, _ultSuffix, _ultNickname, _ultCompany, _ultJobTitle, _ultManagerName, _ultAssistantName, _ultKeywords, _ultGroup };
+		string[] captions = { "Title", "First name", "Middle name", "Last name", "Initials", "Suffix", "Nickname", "Company", "Job title", "Manager", "Assistant", "Keywords", "Group" };
 		for (int i = 0; i < fields.Length; i++)
 		{
-			fields[i].Location = new Point(8 + (i % 4) * 166, 8 + (i / 4) * 28);
+			Label caption = new Label();
+			caption.Text = captions[i];
+			caption.Location = new Point(8 + (i % 4) * 166, 8 + (i / 4) * 44);
+			caption.Size = new Size(160, 16);
+			dockLeft.Controls.Add(caption);
+			fields[i].Location = new Point(8 + (i % 4) * 166, 24 + (i / 4) * 44);
 			fields[i].Size = new Size(160, 21);
 			fields[i].TabIndex = i;
 			dockLeft.Controls.Add(fields[i]);
 		}
 		dockLeft.Dock = DockStyle.Top;
-		dockLeft.Size = new Size(680, 120);
+		dockLeft.Size = new Size(680, 184);
 		dockLeft.TabIndex = 0;
 
 		_ultImports.Dock = DockStyle.Fill;

@@ -30,12 +30,18 @@ public partial class RecordDetailsForm
         this.dateEditor.Dock = DockStyle.Top;
         this.flagCombo.Dock = DockStyle.Top;
         this.notesEditor.Dock = DockStyle.Fill;
-        this.Controls.Add(this.notesEditor);
-        this.Controls.Add(this.flagCombo);
-        this.Controls.Add(this.dateEditor);
-        this.Controls.Add(this.keywordsBox);
-        this.Controls.Add(this.subjectCombo);
-        this.Controls.Add(this.titleBox);
+        // Each box under its label (docked controls added later lie higher).
+        Control[] boxes = { this.notesEditor, this.flagCombo, this.dateEditor, this.keywordsBox, this.subjectCombo, this.titleBox };
+        string[] captions = { "Text", "Flag", "Date", "Keywords", "Subject", "Title" };
+        for (int i = 0; i < boxes.Length; i++)
+        {
+            this.Controls.Add(boxes[i]);
+            Label caption = new Label();
+            caption.Text = captions[i];
+            caption.Dock = DockStyle.Top;
+            caption.Height = 16;
+            this.Controls.Add(caption);
+        }
         this.ResumeLayout(false);
     }
 }

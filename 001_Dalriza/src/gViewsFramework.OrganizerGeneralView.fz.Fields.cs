@@ -40,19 +40,34 @@ public partial class RecordDetailPanel
 		Control[] rows = new Control[] { this.titletextBox, this.locationitemComboBox, this.folderComboBox,
 			this.organizerTypeComboBox, this.typeComboBox, this.categoriestextBox, this.keywordstextBox,
 			this.creationdateinfoPanel, this.lastuseddateinfoPanel, this.reviewdateinfoPanel, this.needspurgingcheckbox };
+		// Each box beside its label; the purge check box carries its own text.
+		string[] captions = { "Title", "Location", "Folder", "Folder type", "Type", "Categories", "Keywords",
+			"Created", "Last used", "Review", null, "Description" };
+		for (int i = 0; i < captions.Length; i++)
+		{
+			if (captions[i] != null)
+			{
+				Label caption = new Label();
+				caption.Text = captions[i];
+				caption.Location = new Point(8, 11 + i * 28);
+				caption.Size = new Size(96, 16);
+				this.Controls.Add(caption);
+			}
+		}
 		for (int i = 0; i < rows.Length; i++)
 		{
-			rows[i].Location = new Point(8, 8 + i * 28);
+			rows[i].Location = new Point(112, 8 + i * 28);
 			rows[i].Size = new Size(360, 22);
 			rows[i].TabIndex = i;
 			this.Controls.Add(rows[i]);
 		}
+		this.needspurgingcheckbox.Text = "Needs purging";
 		this.descriptiontextBox.Multiline = true;
-		this.descriptiontextBox.Location = new Point(8, 8 + rows.Length * 28);
+		this.descriptiontextBox.Location = new Point(112, 8 + rows.Length * 28);
 		this.descriptiontextBox.Size = new Size(360, 96);
 		this.descriptiontextBox.TabIndex = rows.Length;
 		this.Controls.Add(this.descriptiontextBox);
-		this.Size = new Size(380, 420);
+		this.Size = new Size(484, 420);
 		this.ResumeLayout(false);
 	}
 }
