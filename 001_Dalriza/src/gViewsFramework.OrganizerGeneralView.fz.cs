@@ -73,6 +73,33 @@ public partial class RecordDetailPanel:RecordEditForm.RecordEditFormPart  {
 		descriptiontextBox.Text=porganizer.Description;
 	}
 
+	protected override void SaveData() {
+		base.SaveData();
+
+		FileItem porganizer=base.GetInformationForm();
+
+		porganizer.Title=titletextBox.Text;
+		porganizer.Location=locationitemComboBox.Text;
+		porganizer.Folder=folderComboBox.Text;
+		if (organizerTypeComboBox.SelectedItemValue!=null) {
+			porganizer.FolderType=(Dalriza.Achieve.EFL.FolderType) organizerTypeComboBox.SelectedItemValue;
+		}
+		porganizer.Type=typeComboBox.Text;
+		porganizer.Categories=categoriestextBox.Text;
+		porganizer.Keywords=keywordstextBox.Text;
+		if (creationdateinfoPanel.HasDate) {
+			porganizer.CreationDate=creationdateinfoPanel.Value;
+		}
+		if (lastuseddateinfoPanel.HasDate) {
+			porganizer.LastUseDate=lastuseddateinfoPanel.Value;
+		}
+		if (reviewdateinfoPanel.HasDate) {
+			porganizer.ReviewDate=reviewdateinfoPanel.Value;
+		}
+		porganizer.NeedsPurging=needspurgingcheckbox.Checked;
+		porganizer.Description=descriptiontextBox.Text;
+	}
+
 	protected override bool ValidateData() {
 		if (!base.ValidateData()) {
 			return false;
