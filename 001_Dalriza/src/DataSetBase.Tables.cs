@@ -134,6 +134,7 @@ public abstract partial class DataSetBase
         column.DefaultValue = 0;
         table.Columns.Add(column);
         table.Columns.Add(new DataColumn("Notes", typeof(string)));
+        table.Columns.Add(new DataColumn("Keywords", typeof(string)));
         table.PrimaryKey = new DataColumn[] { table.Columns[0] };
         this.DataSet.Tables.Add(table);
     }

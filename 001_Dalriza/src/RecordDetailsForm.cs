@@ -62,6 +62,27 @@ public partial class RecordDetailsForm : RecordEditorForm.EditorFormBase
         flagCombo.SelectMatchingItem (record.Flag, 0);
         notesEditor.SetNotes (record.Notes);
     }
+    protected override void SaveData ()
+    {
+        base.SaveData ();
+
+        NoteItem record = base.GetInformationForm();
+        record.Title = titleBox.Text;
+        record.Subject = subjectCombo.Text;
+        record.Keywords = keywordsBox.Text;
+        record.HasDate = dateEditor.HasDate;
+        if (dateEditor.HasDate)
+            record.Date = dateEditor.Value;
+        if (flagCombo.SelectedItemValue != null)
+            record.Flag = (NoteFlag) flagCombo.SelectedItemValue;
+
+        // The notes text is kept as the notes window's editor keeps it
+        string notes;
+        notesEditor.Save (out notes, TXTextControl.StringStreamType.InternalUnicodeFormat);
+        if (!record.Notes.Equals (notes))
+            record.Notes = notes;
+        GetDocument ().UpdateAllViews ();
+    }
     /// <summary>
     /// Data validation.
     /// </summary>
