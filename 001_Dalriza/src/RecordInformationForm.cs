@@ -26,14 +26,17 @@ public class RecordInformationForm : InformationDialog
 	private PlannerDatabase database;
 	private bool readOnly;
 	private PlannerDatabase clonedDatabase;
+	private bool isAdd;
 
 	public RecordInformationForm()
 	{
 	}
 
+	/// <summary>A form on a record that exists, or (isAdd) on a new record, dropped again if the form closes unsaved.</summary>
 	public RecordInformationForm(ViewContext context, bool isAdd)
 	{
 		this.context = context;
+		this.isAdd = isAdd;
 	}
 
 	/// <summary>A form on a record that exists.</summary>
@@ -256,9 +259,18 @@ public class RecordInformationForm : InformationDialog
 			tab.SaveTab();
 		if (clonedDatabase != null)
 			MergeDatabaseChanges();
+		isAdd = false;
 		UpdateDocumentViews();
 		UpdateCaption();
 		return true;
+	}
+
+	/// <summary>A new record whose form closes before it was saved is deleted, as undoing its new-record action deletes it.</summary>
+	protected override void OnClosed(EventArgs e)
+	{
+		if (isAdd && Record is RecordBase)
+			new NewRecordAction(Text, (RecordBase)Record).Undo();
+		base.OnClosed(e);
 	}
 
 	protected virtual void UpdateDocumentViews()
