@@ -241,6 +241,114 @@ namespace Dalriza.Tests
             }
         }
 
+        static T Field<T>(object owner, string name)
+        {
+            return (T) owner.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
+        }
+
+        [Fact]
+        public void EveryBoxOfTheContactAndLinkFormsHasALabelBesideOrAboveIt()
+        {
+            var context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                Assert.True(form.RouteCommand(new CommandArgs((long) Commands.FileNewContact), CommandHandleCode.Execute, null));
+                Assert.True(form.RouteCommand(new CommandArgs((long) Commands.FileNewFileItem), CommandHandleCode.Execute, null));
+                Application.DoEvents();
+                foreach (Form opened in new[] { OpenForm<ContactForm>(), (Form) OpenForm<RecordEditForm>() })
+                {
+                    Control page = Find<ContactDetailPage>(opened) ?? (Control) Find<RecordDetailPanel>(opened);
+                    var boxes = page.Controls.Cast<Control>().Concat(page.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()))
+                        .Where(c => c is TextBoxBase || c is ComboBox || c is DateTimePicker).ToArray();
+                    Assert.True(boxes.Length >= 11);
+                    foreach (Control box in boxes)
+                        Assert.Contains(box.Parent.Controls.OfType<Label>(), label => label.Text.Length > 0
+                            && (label.Left == box.Left && label.Bottom <= box.Top && box.Top - label.Bottom < 8
+                                || Math.Abs(label.Top - box.Top) < 8 && label.Right <= box.Left));
+                    opened.Close();
+                }
+                form.Close(true);
+            }
+        }
+
+        [Fact]
+        public void TheLinkFormSavesWhatItsPageShows()
+        {
+            string path = Path.Combine(folder, "links.xml");
+            var context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                Assert.True(form.RouteCommand(new CommandArgs((long) Commands.FileNewFileItem), CommandHandleCode.Execute, null));
+                Application.DoEvents();
+                var item = (FileItem) context.GetDatabase().TableOf(DataSetBase.RecordType.FileItemsTable).Select(null)[0];
+                var edit = (RecordEditForm) (object) context.FindOpenForm(210, item.RecordId);
+                var page = Find<RecordDetailPanel>(edit);
+                Field<Infragistics.Win.UltraWinEditors.UltraTextEditor>(page, "titletextBox").Text = "Plan";
+                Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(page, "locationitemComboBox").Text = "/tmp/plan.txt";
+                Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(page, "folderComboBox").Text = "Taxes";
+                var folderType = Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(page, "organizerTypeComboBox");
+                folderType.SelectedIndex = folderType.Items.Count - 1;
+                Field<Infragistics.Win.UltraWinEditors.UltraTextEditor>(page, "keywordstextBox").Text = "tax";
+                Field<CheckBox>(page, "needspurgingcheckbox").Checked = true;
+                Field<Infragistics.Win.UltraWinEditors.UltraTextEditor>(page, "descriptiontextBox").Text = "The year's plan";
+                Assert.True(edit.SaveRecord());
+                edit.Close();
+                context.GetDatabase().SaveAs(path);
+                form.Close(true);
+
+                var saved = (FileItem) Reopen(path).TableOf(DataSetBase.RecordType.FileItemsTable)[item.RecordId];
+                Assert.Equal(new object[] { "Plan", "/tmp/plan.txt", "Taxes", folderType.Items[folderType.Items.Count - 1].DataValue, "The year's plan", true },
+                    new object[] { saved.Title, saved.Location, saved.Folder, saved.FolderType, saved.Description, saved.NeedsPurging });
+                Assert.StartsWith("tax", saved.Keywords);
+            }
+        }
+
+        [Fact]
+        public void TheNoteFormSavesTitleKeywordsAndText()
+        {
+            string path = Path.Combine(folder, "note.xml");
+            var context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                Assert.True(form.RouteCommand(new CommandArgs((long) Commands.FileNewNote), CommandHandleCode.Execute, null));
+                Application.DoEvents();
+                var note = (NoteItem) context.GetDatabase().TableOf(DataSetBase.RecordType.NoteItemsTable).Select(null)[0];
+                var edit = (RecordEditorForm) (object) context.FindOpenForm(220, note.RecordId);
+                var page = Find<RecordDetailsForm>(edit);
+                Field<Infragistics.Win.UltraWinEditors.UltraTextEditor>(page, "titleBox").Text = "Seeds";
+                Field<Infragistics.Win.UltraWinEditors.UltraTextEditor>(page, "keywordsBox").Text = "garden";
+                Field<AutoLinkTextControl>(page, "notesEditor").Selection.Text = "Buy seeds";
+                Assert.True(edit.SaveRecord());
+                edit.Close();
+                context.GetDatabase().SaveAs(path);
+                form.Close(true);
+
+                var saved = (NoteItem) Reopen(path).TableOf(DataSetBase.RecordType.NoteItemsTable)[note.NoteItemId];
+                Assert.Equal(new[] { "Seeds", "garden", "Buy seeds" }, new[] { saved.Title, saved.Keywords.Trim(), saved.NoteText.Trim() });
+            }
+        }
+
+        [Fact]
+        public void ANewContactClosedUnsavedIsDroppedASavedOneIsKept()
+        {
+            var context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                System.Data.DataTable contacts = context.GetDataTable(DataSetBase.RecordType.ContactsTable);
+                foreach (bool save in new[] { false, true })
+                {
+                    Assert.True(form.RouteCommand(new CommandArgs((long) Commands.FileNewContact), CommandHandleCode.Execute, null));
+                    var contactForm = Application.OpenForms.OfType<ContactForm>().Last();
+                    if (save)
+                        Assert.True(contactForm.SaveRecord());
+                    contactForm.Close();
+                    Application.DoEvents();
+                }
+                Assert.Equal(1, contacts.Select().Length);
+                form.Close(true);
+            }
+        }
+
         static void Click(TXTextControl.TextControl text, TXTextControl.HypertextLink link)
         {
             System.Drawing.Point at = text.GetPositionFromCharIndex(link.Start);
