@@ -71,7 +71,7 @@ public partial class WizardForm2 : RecordInformationForm
                 if (!tbm.Tools.Exists(StringDecoder.DecodeString("\r3 ;(>\u00134<5(7;.354\u0014?\".\n;=?")))
                 {
                     Infragistics.Win.UltraWinToolbars.ButtonTool button = new Infragistics.Win.UltraWinToolbars.ButtonTool(StringDecoder.DecodeString("\r3 ;(>\u00134<5(7;.354\u0014?\".\n;=?"));
-                    button.SharedProps.Caption = "Prev";
+                    button.SharedProps.Caption = "Next";
                     button.SharedProps.Category = StringDecoder.DecodeString("\r3 ;(>");
                     button.SharedProps.CustomizerCaption = "";
                     tbm.Tools.Add(button);
@@ -91,9 +91,9 @@ public partial class WizardForm2 : RecordInformationForm
                 if (!tbm.Tools.Exists(StringDecoder.DecodeString("\r3 ;(>\u00134<5(7;.354\u0014?\".\u0013.?7")))
                 {
                     Infragistics.Win.UltraWinToolbars.ButtonTool button = new Infragistics.Win.UltraWinToolbars.ButtonTool(StringDecoder.DecodeString("\r3 ;(>\u00134<5(7;.354\u0014?\".\u0013.?7"));
-                    button.SharedProps.Caption = "Prev" + itemName;
+                    button.SharedProps.Caption = "Next" + itemName;
                     button.SharedProps.Category = StringDecoder.DecodeString("\r3 ;(>");
-                    button.SharedProps.CustomizerCaption = "Prev" + itemName;
+                    button.SharedProps.CustomizerCaption = "Next" + itemName;
                     tbm.Tools.Add(button);
                 }
                 if (!tbm.Tools.Exists(StringDecoder.DecodeString("\r3 ;(>\u00134<5(7;.354\n(?,35/)\u0013.?7")))
@@ -124,6 +124,9 @@ public partial class WizardForm2 : RecordInformationForm
                     treeMenu.Tools[StringDecoder.DecodeString("\r3 ;(>\u00134<5(7;.354\u0014?\".\u0013.?7")].InstanceProps.IsFirstInGroup = true;
                 }
             }
+            // The wizard's tools run the form's commands.
+            tbm.ToolClick -= new Infragistics.Win.UltraWinToolbars.ToolClickEventHandler(this.OnWizardToolClick);
+            tbm.ToolClick += new Infragistics.Win.UltraWinToolbars.ToolClickEventHandler(this.OnWizardToolClick);
             if (tbm.Toolbars.Exists(StringDecoder.DecodeString("\u0017;34\u0017?4/")))
             {
                 Infragistics.Win.UltraWinToolbars.UltraToolbar tb = tbm.Toolbars[StringDecoder.DecodeString("\u0017;34\u0017?4/")];
@@ -134,6 +137,41 @@ public partial class WizardForm2 : RecordInformationForm
             }
         }
     }
+    private static readonly ToolbarTranslator wizardToolTranslator = new ToolbarTranslator(typeof(Dalriza.Achieve.Commands), true, false);
+
+    private void OnWizardToolClick(object sender, Infragistics.Win.UltraWinToolbars.ToolClickEventArgs e)
+    {
+        long id;
+        if (wizardToolTranslator.TranslateToolHandler(e.Tool, out id))
+            this.RouteCommand(new CommandArgs(id), Dalriza.Command.CommandHandleCode.Execute, null);
+    }
+
+    #region Event Handler
+    [Execute(9500)]
+    protected virtual void WizardNextPageEH(CommandArgs args)
+    {
+        this.NextPage();
+    }
+
+    [Execute(9501)]
+    protected virtual void WizardPreviousPageEH(CommandArgs args)
+    {
+        this.PreviousPage();
+    }
+
+    [Execute(9502)]
+    protected virtual void WizardNextItemEH(CommandArgs args)
+    {
+        this.NextItem();
+    }
+
+    [Execute(9503)]
+    protected virtual void WizardPreviousItemEH(CommandArgs args)
+    {
+        this.PreviousItem();
+    }
+    #endregion
+
     #region UI Handler
     [CommandId(9500)]
     protected virtual void WizardNextPageUIH(CommandEventArgs args)

@@ -9,6 +9,9 @@ namespace ActiproSoftware.UIStudio.TabStrip
 {
     public class TabStrip : TabControl, System.ComponentModel.ISupportInitialize
     {
+        // The tabs are as high as a line of text even when the first tab has none (Mono sizes the row by the first tab's text).
+        public TabStrip() { ItemSize = new Size(0, Font.Height + 7); }
+
         public void BeginInit() { }
 
         public void EndInit() { }

@@ -24,7 +24,7 @@ namespace Dalriza.Tests
         static ToolStripItem TopToolItem(Form form, string text, out UltraToolbarsDockArea area)
         {
             area = form.Controls.OfType<UltraToolbarsDockArea>().First(a => a.DockedPosition == DockedPosition.Top);
-            return area.Controls.OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Text == text);
+            return area.Controls.OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).First(i => i.Text.Replace("&", "") == text);
         }
 
         // The record form's Save and Close tool shows inside its toolbar area and, clicked, saves the
@@ -79,6 +79,29 @@ namespace Dalriza.Tests
                     .Where(name => name != Commands.FileRecentFileList.ToString() && !keys.Contains(name));
                 Assert.Empty(missing);
                 Assert.Contains("RecentFile0", keys);
+                main.Close(true);
+            }
+        }
+
+        // The wish brainstorming wizard's step tabs are a line of text high, and its Wizard menu's
+        // Next item runs the wizard's next item command: past the first step's items it moves on
+        // to the next step.
+        [Fact]
+        public void TheWizardsNextItemToolMovesOnToTheNextStep()
+        {
+            using (MainForm2 main = Show(new ViewContext()))
+            {
+                Run(main, Commands.ToolsWishBrainstormingWizard);
+                ResultAreaForm wizard = OpenForm<ResultAreaForm>();
+                TabControl steps = Find<ActiproSoftware.UIStudio.TabStrip.TabStrip>(wizard);
+                Assert.True(steps.GetTabRect(0).Height >= steps.Font.Height);
+                UltraToolbarsDockArea area;
+                ToolStripMenuItem menu = (ToolStripMenuItem) TopToolItem(wizard, "Wizard", out area);
+                ToolStripItem next = menu.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "Next");
+                for (int i = 0; i < 10 && steps.SelectedIndex == 0; i++)
+                    next.PerformClick();
+                Assert.Equal(1, steps.SelectedIndex);
+                wizard.Dispose();
                 main.Close(true);
             }
         }
