@@ -13,12 +13,49 @@ public partial class ReminderManager
 		_reminderList = new Hashtable();
 		_reminderManager = new ReminderScheduler();
 		_reminderManager.ReminderDue += ReminderScheduler_ReminderDue;
+		if (_main != null)
+		{
+			_main.DatabaseMonitorUnlocked += _main_DatabaseMonitorUnlocked;
+			if (_main.Screen != null)
+			{
+				_main.Screen.FileNameChanged += OnDataFileChanged;
+				AttachDataFile();
+			}
+		}
+	}
+
+	// The data file raises each finalized row change of its metrics table (the records with
+	// reminders) as a record change; after new and open its tables are built again.
+	private void AttachDataFile()
+	{
+		DataSetBase.DataTableHandler metrics = ((DataSetBase)_main.Screen).TableOf(DataSetBase.RecordType.MetricsTable);
+		metrics.RecordChanged -= OnMetricRecordChanged;
+		metrics.RecordChanged += OnMetricRecordChanged;
+	}
+
+	private void OnMetricRecordChanged(object sender, RecordChangedArgs e)
+	{
+		Screen_TableRowFinalized(sender, new NoteEditPanel(e.Record, e.Action));
+	}
+
+	// A data file newly in use (new, open) is read as at login.
+	private void OnDataFileChanged(object sender, EventArgs e)
+	{
+		AttachDataFile();
+		_main_LoginComplete(sender, e);
+		RefreshAppointmentReminders();
 	}
 
 	protected virtual void Dispose(bool disposing)
 	{
 		if (disposing && _reminderManager != null)
 		{
+			if (_main != null)
+			{
+				_main.DatabaseMonitorUnlocked -= _main_DatabaseMonitorUnlocked;
+				if (_main.Screen != null)
+					_main.Screen.FileNameChanged -= OnDataFileChanged;
+			}
 			_reminderManager.ReminderDue -= ReminderScheduler_ReminderDue;
 			_reminderManager.Dispose();
 			_reminderManager = null;
@@ -51,8 +88,14 @@ public partial class ReminderManager
 	/// </summary>
 	public void RefreshAppointmentReminders()
 	{
+		// A snoozed reminder keeps its new time.
+		Hashtable snoozed = new Hashtable();
 		foreach (AppointmentReminder reminder in appointmentReminders)
+		{
 			_reminderManager.RemoveReminder(reminder);
+			if (reminder.IsSnoozed && !reminder.IsExpired)
+				snoozed[reminder.Appointment] = reminder.DueTime;
+		}
 		appointmentReminders.Clear();
 		DataSetBase data = _main != null ? (DataSetBase)_main.Screen : null;
 		if (data == null)
@@ -62,7 +105,9 @@ public partial class ReminderManager
 			Appointment appointment = record as Appointment;
 			if (appointment == null || !appointment.HasReminder)
 				continue;
-			AppointmentReminder reminder = new AppointmentReminder(appointment);
+			AppointmentReminder reminder = new AppointmentReminder(appointment, this);
+			if (snoozed.Contains(appointment))
+				reminder.PutOffUntil((DateTime)snoozed[appointment]);
 			appointmentReminders.Add(reminder);
 			if (!reminder.IsExpired)
 				_reminderManager.RegisterReminder(reminder);
@@ -93,12 +138,15 @@ public partial class ReminderManager
 	public class AppointmentReminder : IReminderItem
 	{
 		private readonly Appointment appointment;
-		private readonly DateTime dueTime;
+		private readonly ReminderManager manager;
+		private DateTime dueTime;
 		private bool isExpired;
+		private bool isSnoozed;
 
-		public AppointmentReminder(Appointment appointment)
+		public AppointmentReminder(Appointment appointment, ReminderManager manager)
 		{
 			this.appointment = appointment;
+			this.manager = manager;
 			dueTime = appointment.GetReminderTime();
 			isExpired = dueTime <= DateTime.Now;
 		}
@@ -117,6 +165,32 @@ public partial class ReminderManager
 		{
 			get { return isExpired; }
 			set { isExpired = value; }
+		}
+
+		public bool IsSnoozed
+		{
+			get { return isSnoozed; }
+		}
+
+		/// <summary>Puts the reminder off by the given time and registers it again.</summary>
+		public void Snooze(TimeSpan delay)
+		{
+			PutOffUntil(DateTime.Now + delay);
+			manager._reminderManager.RegisterReminder(this);
+		}
+
+		// The reminder falls due at the time (a snoozed one, read again with the appointments).
+		internal void PutOffUntil(DateTime time)
+		{
+			dueTime = time;
+			isExpired = dueTime <= DateTime.Now;
+			isSnoozed = true;
+		}
+
+		/// <summary>Dismisses the appointment's reminder (a recurring one moves on to its next occurrence).</summary>
+		public void Dismiss()
+		{
+			appointment.DismissReminder();
 		}
 
 		public override string ToString()
@@ -165,6 +239,12 @@ public partial class ReminderManager
 		{
 			dueTime = task.GetReminderTime();
 			isExpired = dueTime <= DateTime.Now;
+		}
+
+		/// <summary>Dismisses the metric's reminder (a recurring one moves on to its next date).</summary>
+		public void Dismiss()
+		{
+			task.RefreshReminder();
 		}
 
 		/// <summary>Puts the reminder off by the given time and registers it again.</summary>

@@ -47,11 +47,20 @@ public partial class ViewContext
 		get { return GetDatabase(); }
 	}
 
+	/// <summary>Raised when DisableDatabaseMonitor is set back to false.</summary>
+	public event System.EventHandler DatabaseMonitorUnlocked;
+
 	/// <summary>While true, the reminders do not follow the changes of the data file one by one.</summary>
 	public bool DisableDatabaseMonitor
 	{
 		get { return disableDatabaseMonitor; }
-		set { disableDatabaseMonitor = value; }
+		set
+		{
+			bool unlocked = disableDatabaseMonitor && !value;
+			disableDatabaseMonitor = value;
+			if (unlocked && DatabaseMonitorUnlocked != null)
+				DatabaseMonitorUnlocked(this, System.EventArgs.Empty);
+		}
 	}
 
 	/// <summary>

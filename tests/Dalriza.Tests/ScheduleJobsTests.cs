@@ -291,6 +291,143 @@ namespace Dalriza.Tests
             }
         }
 
+        static Control TimeBarOf(CalendarControl calendar)
+        {
+            return (Control) typeof(CalendarControl).GetField("timeBar", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(calendar);
+        }
+
+        // A mouse or key event as the time bar gets it from the user.
+        static void Send(Control control, string handler, EventArgs e)
+        {
+            control.GetType().GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { e });
+        }
+
+        [Fact]
+        public void EnterOnATimedAppointmentOpensItInItsForm()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                WeekScheduleView view = OpenSchedule(form);
+                view.ShowWeek(Monday);
+                Appointment appointment = NewAppointment(context.GetDatabase(), Monday.AddDays(1).AddHours(9), 1);
+                ScheduleView schedule = view.GetSchedule();
+                schedule.SelectAppointment((CalendarAppointment) schedule.GetAppointmentsInRange(Monday.AddDays(1), Monday.AddDays(1))[0], false);
+                Send(TimeBarOf(view.GetCalendar()), "OnKeyDown", new KeyEventArgs(Keys.Enter));
+
+                AppointmentForm2 edit = OpenForm<AppointmentForm2>();
+                Assert.Equal(appointment.AppointmentId, edit.RecordId);
+                edit.Close();
+                form.Close(true);
+            }
+        }
+
+        [Fact]
+        public void ANewEventEndsOnTheDayItStarts()
+        {
+            using (MainForm2 form = Show(new ViewContext()))
+            {
+                WeekScheduleView view = OpenSchedule(form);
+                Appointment made = view.NewAppointment(true);
+                OpenForm<AppointmentForm2>().Close();
+                Assert.Equal(made.StartDateTime.Date, made.EndDateTime.Date);
+                form.Close(true);
+            }
+        }
+
+        [Fact]
+        public void TheScheduleStartsAtTheOptionsHourAndItsHeaderFollowsTheScrolledWeek()
+        {
+            ViewContext context = new ViewContext();
+            context.CalendarStartTime = DateTime.Today.AddHours(10);
+            using (MainForm2 form = Show(context))
+            {
+                WeekScheduleView view = OpenSchedule(form);
+                view.ShowWeek(Monday);
+                Assert.Equal(10, (int) Field(TimeBarOf(view.GetCalendar()), "firstHour"));
+                view.GetCalendar().ScrollByEvent(ScrollEventType.LargeIncrement);
+                Assert.Equal(Monday.AddDays(7), view.GetWeekStart());
+                Assert.StartsWith(Monday.AddDays(7).ToShortDateString(), ((Label) Field(view, "header")).Text);
+                form.Close(true);
+            }
+        }
+
+        [Fact]
+        public void ATimeChartsFormShowsItsAreasOnThisWeek()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                Run(form, Commands.ViewGotoTimeCharts);
+                ToolbarContainerForm charts = (ToolbarContainerForm) form.FindViewContainer((int) DocumentViewContainerId.TimeCharts);
+                PlannerDatabase db = context.GetDatabase();
+                TimeChartEntry chart = new TimeChartEntry(db);
+                NewArea(db, chart, DayOfWeek.Monday, 9, 3);
+                NewArea(db, chart, DayOfWeek.Wednesday, 14, 2);
+
+                RecordTabbedForm chartForm = (RecordTabbedForm) ((ScheduleFormView) Field(charts, "m_detail_page")).OpenRecordForm(chart, false);
+                CalendarView calendar = (CalendarView) Field(Field(chartForm, "tabSearch"), "timeDisplayController");
+                Assert.Equal(WeekScheduleView.StartOfWeek(DateTime.Today), calendar.GetFirstDate());
+                Assert.Equal(2, ((ArrayList) Field(TimeBarOf(calendar), "areas")).Count);
+                chartForm.Close();
+                form.Close(true);
+            }
+        }
+
+        [Fact]
+        public void TheWeeklyWizardMakesATimeChartThatGetsAnAreaWhereDoubleClicked()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                Run(form, Commands.ToolsWeeklyPlanningWizard);
+                TimesheetForm wizard = OpenForm<TimesheetForm>();
+                Send((Button) Field(Field(wizard, "dmg"), "m_NewButton"), "OnClick", EventArgs.Empty);
+                RecordTabbedForm chartForm = OpenForm<RecordTabbedForm>();
+                TimeChartForm page = (TimeChartForm) Field(chartForm, "tabSearch");
+                Control bar = TimeBarOf((CalendarControl) Field(page, "timeDisplayController"));
+                MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 2, 60, 5, 0);
+                Send(bar, "OnMouseDown", click);
+                Send(bar, "OnMouseDoubleClick", click);
+
+                Assert.NotNull(OpenForm<ChartAreaForm>());
+                DateTime week = WeekScheduleView.StartOfWeek(DateTime.Today);
+                Assert.Single(((TimeChartAreaView) Field(page, "selectedChartAreas")).GetTimeChartAreasInRange(week, week.AddDays(6)));
+                Assert.Single(context.GetDatabase().TableOf(DataSetBase.RecordType.TimeChartsTable).Select(null));
+                OpenForm<ChartAreaForm>().Close();
+                chartForm.Close();
+                wizard.Close();
+                form.Close(true);
+            }
+        }
+
+        [Fact]
+        public void ADueReminderIsDismissedAndASnoozedOneFallsDueAgain()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                Appointment dismissed = WithReminder(context.GetDatabase(), DateTime.Now.AddMinutes(5));
+                Appointment snoozed = WithReminder(context.GetDatabase(), DateTime.Now.AddMinutes(10));
+                Run(form, Commands.ViewRemindersForm);
+                ReminderWindow window = context.ShowScheduler(false);
+                ListBox list = Find<ListBox>(window);
+
+                list.SelectedIndex = 0;
+                ((Button) Field(window, "dismissButton")).PerformClick();
+                Assert.False(dismissed.HasReminder);
+                list.SelectedIndex = 0;
+                ((Button) Field(window, "snoozeButton")).PerformClick();
+                Assert.Empty(window.GetReminders());
+
+                ((ReminderScheduler) Field(context.GetReminderManager(), "_reminderManager")).CheckDue(DateTime.Now.AddMinutes(6));
+                ReminderManager.AppointmentReminder back = (ReminderManager.AppointmentReminder) Assert.Single(window.GetReminders());
+                Assert.Equal(snoozed.AppointmentId, back.Appointment.AppointmentId);
+                window.Close();
+                form.Close(true);
+            }
+        }
+
         static AppointmentDetailsPanel FindPanel(Control parent)
         {
             foreach (Control control in parent.Controls)
