@@ -137,6 +137,14 @@ namespace TXTextControl
             }
         }
 
+        /// <summary>The box marks addresses in the text by itself: a click on one that is no link is handed on as a click on a link to it.</summary>
+        protected override void OnLinkClicked(LinkClickedEventArgs e)
+        {
+            base.OnLinkClicked(e);
+            if (HypertextLinks.At(GetCharIndexFromPosition(PointToClient(MousePosition)), false) == null)
+                OnHypertextLinkClicked(new HypertextLinkEventArgs(new HypertextLink(e.LinkText, e.LinkText)));
+        }
+
         /// <summary>Replaces the range [start, start+length) by rich text, keeping the links it carries.</summary>
         internal void LoadRtf(string rtf, int start, int length)
         {

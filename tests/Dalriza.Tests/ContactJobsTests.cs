@@ -349,6 +349,38 @@ namespace Dalriza.Tests
             }
         }
 
+        [Fact]
+        public void AnAddressTypedAtTheEndOfANoteOpensWhenClicked()
+        {
+            var context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                var note = new NoteItem(context.GetDatabase());
+                var view = Open<NoteEditorView>(form, Commands.ViewGotoNotes, DocumentViewContainerId.Notes);
+                Assert.True(Find<NoteItemView>(view).SelectRecord(note));
+                var text = Find<AutoLinkTextControl>(view);
+                text.Focus();
+                Type(text, "See www.example.org/shop.htm");
+                // No space followed it, so it is no link of the note yet; the box shows it as an address.
+                Assert.Empty(text.HypertextLinks.Cast<TXTextControl.HypertextLink>());
+                var linkClick = typeof(RichTextBox).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                string[] handed = AddressesHandedToShell(() => linkClick.Invoke(text, new object[] { new LinkClickedEventArgs("www.example.org/shop.htm") }));
+                Assert.Equal(new[] { "http://www.example.org/shop.htm" }, handed);
+                form.Close(true);
+            }
+        }
+
+        // Each key as the box takes it: the key press first, then the character at the caret.
+        static void Type(TXTextControl.TextControl text, string keys)
+        {
+            var press = typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            foreach (char key in keys)
+            {
+                press.Invoke(text, new object[] { new KeyPressEventArgs(key) });
+                text.Selection.Text = key.ToString();
+            }
+        }
+
         static void Click(TXTextControl.TextControl text, TXTextControl.HypertextLink link)
         {
             System.Drawing.Point at = text.GetPositionFromCharIndex(link.Start);
