@@ -12,6 +12,7 @@ public class DetailRecordForm : RecordInformationForm
 {
 	private System.ComponentModel.Container components;
 	private UltraToolbarsManager toolbarsManager;
+	private UltraToolbarsDockArea topDockArea;
 	private UltraStatusBar statusBar;
 	private TabStrip tabStrip;
 	private DetailRecordTab[] pages;
@@ -86,15 +87,22 @@ public class DetailRecordForm : RecordInformationForm
 	{
 		components = new System.ComponentModel.Container();
 		toolbarsManager = new UltraToolbarsManager(components);
+		topDockArea = new UltraToolbarsDockArea();
 		statusBar = new UltraStatusBar();
 		tabStrip = new TabStrip();
 		pages = new DetailRecordTab[] { new MetricDetailForm(), new ReminderEditor() };
 		tabStrip.SuspendLayout();
 		SuspendLayout();
 		toolbarsManager.DockWithinContainer = this;
-		foreach (DetailRecordTab page in pages)
+		topDockArea.DockedPosition = DockedPosition.Top;
+		topDockArea.ToolbarsManager = toolbarsManager;
+		// The tabs named from what each page holds.
+		string[] captions = { "Metric", "Reminder" };
+		for (int i = 0; i < pages.Length; i++)
 		{
+			DetailRecordTab page = pages[i];
 			TabStripPage tab = new TabStripPage();
+			tab.Text = captions[i];
 			page.Dock = DockStyle.Fill;
 			tab.Controls.Add(page);
 			tabStrip.Controls.Add(tab);
@@ -103,6 +111,7 @@ public class DetailRecordForm : RecordInformationForm
 		ClientSize = new System.Drawing.Size(640, 480);
 		Controls.Add(tabStrip);
 		Controls.Add(statusBar);
+		Controls.Add(topDockArea);
 		tabStrip.ResumeLayout(false);
 		ResumeLayout(false);
 	}
