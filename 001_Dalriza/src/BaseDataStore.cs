@@ -20,6 +20,11 @@ public abstract class BaseDataStore
 	/// </summary>
 	public event EventHandler FileNameChanged;
 
+	/// <summary>
+	/// Raised after Save and SaveAs have written the data to its file.
+	/// </summary>
+	public event EventHandler Saved;
+
 	#region Data hooks (DataSetBase)
 
 	/// <summary>
@@ -101,8 +106,8 @@ public abstract class BaseDataStore
 		}
 		this.ReadDataFile(fullPath);
 		this.MarkSaved();
-		this.SetFileName(fullPath);
 		this.AddRecentFile(fullPath);
+		this.SetFileName(fullPath);
 	}
 
 	/// <summary>
@@ -116,6 +121,7 @@ public abstract class BaseDataStore
 		}
 		this.WriteFile(this.fileName);
 		this.MarkSaved();
+		this.RaiseSaved();
 	}
 
 	/// <summary>
@@ -130,8 +136,9 @@ public abstract class BaseDataStore
 		string fullPath = Path.GetFullPath(path);
 		this.WriteFile(fullPath);
 		this.MarkSaved();
-		this.SetFileName(fullPath);
 		this.AddRecentFile(fullPath);
+		this.SetFileName(fullPath);
+		this.RaiseSaved();
 	}
 
 	/// <summary>
@@ -155,6 +162,14 @@ public abstract class BaseDataStore
 		if (this.FileNameChanged != null)
 		{
 			this.FileNameChanged(this, EventArgs.Empty);
+		}
+	}
+
+	private void RaiseSaved()
+	{
+		if (this.Saved != null)
+		{
+			this.Saved(this, EventArgs.Empty);
 		}
 	}
 

@@ -2,7 +2,7 @@ using System.Collections;
 
 /// <summary>
 /// The program's localized text by key: the text of the string resources (TextFormatter), else
-/// the key itself (the resources are not in the tree).
+/// the key itself where they hold none.
 /// </summary>
 public static class Localizer
 {

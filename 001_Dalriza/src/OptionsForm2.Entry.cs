@@ -27,9 +27,9 @@ public partial class OptionsForm2
 			try
 			{
 				TimeDurationUnits units;
-				Duration.Parse(effort, out units);
+				Duration.Parse(effort, out units, false, true);
 			}
-			catch (FormatException)
+			catch (FilterException)
 			{
 				MessageBox.Show(this, effort, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				this.secondFieldTextBox.Focus();

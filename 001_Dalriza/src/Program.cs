@@ -22,6 +22,8 @@ public static class Program
 		// The settings (the options and what the windows keep) are read back from the last start
 		// and written whenever one changes.
 		SettingsFile.Attach(context.GetSettings().Store, System.IO.Path.Combine(Application.UserAppDataPath, "settings.txt"));
+		// The recent files of the File menu, as the last start left them.
+		context.ReadRecentFiles();
 		// The auto-save the options set runs from the start on (the Options dialog restarts it).
 		context.GetDataStore().SetAutoSaveMinutes(context.Options.AutoSaveMinutes);
 		return new MainForm2(context);

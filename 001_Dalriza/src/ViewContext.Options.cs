@@ -33,6 +33,20 @@ public partial class ViewContext
 		}
 	}
 
+	/// <summary>
+	/// The automated backup after a save, as its options say: the first save of a day writes a
+	/// copy into the backup folder, which keeps the newest DailyRotation copies.
+	/// </summary>
+	private void OnDataSaved(object sender, EventArgs e)
+	{
+		Dalriza.Achieve.Model.AutomatedBackupSettings backup = AutomatedBackup;
+		if (!backup.Enabled || backup.Folder.Length == 0)
+			return;
+		string today = System.IO.Path.GetFileNameWithoutExtension(dataStore.FileName) + " " + DateTime.Now.ToString("yyyy-MM-dd") + " *";
+		if (!System.IO.Directory.Exists(backup.Folder) || System.IO.Directory.GetFiles(backup.Folder, today).Length == 0)
+			dataStore.Backup(backup.Folder, backup.DailyRotation);
+	}
+
 	private bool GetOption(string key, bool defaultValue)
 	{
 		return settings.Store.KeyExists(key) ? settings.Store.GetBool(key) : defaultValue;

@@ -45,7 +45,11 @@ public partial class ViewContext
 		this.settings = new ViewSettings(this);
 		this.convertToTaskHotKey = new HotKeySetting(this, "ClockKey");
 		if (dataStore != null)
+		{
 			dataStore.SetViewContext(this);
+			dataStore.FileNameChanged += new EventHandler(OnFileNameChanged);
+			dataStore.Saved += new EventHandler(OnDataSaved);
+		}
 	}
 
 	private static PlannerDatabase NewDataStore()
@@ -90,6 +94,19 @@ public partial class ViewContext
 	public PlannerDatabase ParentDatabase
 	{
 		get { return dataStore; }
+	}
+
+	/// <summary>
+	/// The data store's recent files from the settings (as OnFileNameChanged keeps them there).
+	/// </summary>
+	public void ReadRecentFiles()
+	{
+		dataStore.SetRecentFiles(GetOption("RecentFiles", string.Empty).Split(new char[] { '\n' }, StringSplitOptions.RemoveEmptyEntries), 4);
+	}
+
+	private void OnFileNameChanged(object sender, EventArgs e)
+	{
+		SetOption("RecentFiles", string.Join("\n", dataStore.RecentFiles));
 	}
 
 	/// <summary>

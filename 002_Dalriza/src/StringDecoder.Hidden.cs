@@ -1,11 +1,11 @@
 /// <summary>
-/// The string table look-up that the framework (002) calls; the table itself is not in the tree.
+/// The string table look-up that the framework (002) calls: the program's string resources.
 /// </summary>
 internal static partial class StringDecoder
 {
-	/// <summary>The stored text under the name; the name itself, since no string table ships.</summary>
+	/// <summary>The stored text under the name; the name itself where the resources hold none.</summary>
 	internal static string GetString(string name)
 	{
-		return name;
+		return TextFormatter.Format(name, name);
 	}
 }
