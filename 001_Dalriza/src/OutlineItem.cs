@@ -262,7 +262,8 @@ public abstract class OutlineItem : RecordBase, IRecordGridNotifications
 		SetParentRecordId(parentId);
 	}
 
-	/// <summary>Makes the record of parent the parent of this row's record when both are of one kind.</summary>
+	/// <summary>Makes the record of parent the parent of this row's record when both are of one kind;
+	/// outdented under a row of another kind that CanMakeParentForOutdent takes, the record loses its parent.</summary>
 	public override void SetParent(RecordBase parent)
 	{
 		if (record == null)
@@ -273,6 +274,8 @@ public abstract class OutlineItem : RecordBase, IRecordGridNotifications
 			record.SetParent((RecordBase)null);
 		else if (parentRecord.GetType() == record.GetType())
 			record.SetParent(parentRecord);
+		else if (ParentItem != null && parentItem == ParentItem.ParentItem && CanMakeParentForOutdent(parentItem))
+			record.SetParent((RecordBase)null);
 	}
 
 	/// <summary>The parent the row hangs under is the tree's; the records keep their own links.</summary>

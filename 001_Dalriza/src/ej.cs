@@ -75,7 +75,7 @@ public partial class TaskRecord
 {
   public override bool HasPotentialParentInCollection()
   {
-    return RecordBase.IsSet(parentProjectId);
+    return RecordBase.IsSet(parentProjectId) || RecordBase.IsRecordId(ParentTaskId);
   }
   public override void BeginEdit()
   {

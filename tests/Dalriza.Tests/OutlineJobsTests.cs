@@ -1,0 +1,102 @@
+using System;
+using System.ComponentModel;
+using System.Reflection;
+using System.Windows.Forms;
+using Dalriza.Command;
+using Infragistics.Win.UltraWinDock;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+using Commands = Dalriza.Achieve.Commands;
+
+namespace Dalriza.Tests
+{
+    // The master outline's commands change the outline (behind the dock manager's licence check).
+    [Collection("LicenseManager.CurrentContext")]
+    public class OutlineJobsTests
+    {
+        // A licence context of the test's own that holds a saved key for the dock manager.
+        class KeyedContext : LicenseContext
+        {
+            public override string GetSavedLicenseKey(Type type, Assembly resourceAssembly)
+            {
+                return type == typeof(UltraDockManager) ? "test-key" : null;
+            }
+        }
+
+        // The main window over a new data file with a project of two tasks, its master outline
+        // open, run on a single-threaded apartment thread under the keyed licence context.
+        static void RunOutline(Action<MainForm2, TaskListView, Project3, TaskRecord, TaskRecord> body)
+        {
+            LicenseContext old = LicenseManager.CurrentContext;
+            LicenseManager.CurrentContext = new KeyedContext();
+            Exception failure = null;
+            var thread = new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    var context = new ViewContext();
+                    using (var form = new MainForm2(context))
+                    {
+                        form.WindowState = FormWindowState.Normal;
+                        form.Show();
+                        Application.DoEvents();
+                        Route(form, Commands.ViewGotoMasterOutline);
+                        var outline = (ObjectFinderContainer) form.FindViewContainer((int) MainForm2.GetViewContainerId(Commands.ViewGotoMasterOutline));
+                        PlannerDatabase db = context.GetDatabase();
+                        var project = new Project3(db);
+                        project.Name = "House";
+                        TaskRecord first = NewTask(db, "Buy paint", project.ProjectId);
+                        TaskRecord second = NewTask(db, "Paint the door", project.ProjectId);
+                        Application.DoEvents();
+                        body(form, outline.FinderView(), project, first, second);
+                        form.Close(true);
+                    }
+                }
+                catch (Exception e) { failure = e; }
+            });
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            LicenseManager.CurrentContext = old;
+            if (failure != null)
+                throw new Exception(failure.ToString(), failure);
+        }
+
+        static TaskRecord NewTask(PlannerDatabase db, string name, Guid projectId)
+        {
+            var task = new TaskRecord(db);
+            task.BeginEdit();
+            task.Name = name;
+            task.ProjectId = projectId;
+            task.EndEdit(true);
+            return task;
+        }
+
+        static bool Route(MainForm2 form, Commands command)
+        {
+            bool handled = form.RouteCommand(new CommandArgs((long) command), CommandHandleCode.Execute, null);
+            Application.DoEvents();
+            return handled;
+        }
+
+        static UltraGridRow RowOf(NoteItemView grid, Guid id)
+        {
+            return grid.FindRow((object) id, grid.Rows, true);
+        }
+
+        [Fact]
+        public void IndentMovesTheRowUnderTheTaskAboveInTheOutlineAndOutdentBack()
+        {
+            RunOutline((form, view, project, first, second) =>
+            {
+                view.Grid.ActiveRow = RowOf(view.Grid, second.TaskId);
+                Route(form, Commands.ActionsIndent);
+                Assert.Same(view.Outline.FindFirstNodeForRecord(first.TaskId), view.Outline.FindFirstNodeForRecord(second.TaskId).Parent);
+
+                view.Grid.ActiveRow = RowOf(view.Grid, second.TaskId);
+                Route(form, Commands.ActionsOutdent);
+                Assert.Same(view.Outline.FindFirstNodeForRecord(project.ProjectId), view.Outline.FindFirstNodeForRecord(second.TaskId).Parent);
+            });
+        }
+    }
+}
