@@ -699,6 +699,7 @@ public partial class TaskListView : ChildView
 	protected void ExecuteExpandToLevelCommand(CommandArgs args)
 	{
 		this.Grid.ExpandToLevel((int) (args.Id - (long) Commands.ActionsExpandToLevel1) + 1, false);
+		this.Grid.ApplyDocumentExpandedMode(false);
 	}
 
 	[Execute((long) Commands.ViewZoomIn)]

@@ -147,7 +147,10 @@ public partial class TaskRecord
 		{
 			dialog.ShowEditors(true);
 			if (DialogHelper.ShowDialog(dialog, null) == System.Windows.Forms.DialogResult.OK)
+			{
 				BinRecurrenceData = dialog.IsNew() ? null : rule.ToBinary();
+				IsRecurring = !dialog.IsNew();
+			}
 		}
 	}
 }

@@ -193,7 +193,7 @@ public class WeekScheduleView : RecordTableWindow
 	{
 		string text = calendar.GetFirstDate().ToShortDateString() + " - " + calendar.GetLastDate().ToShortDateString();
 		if (shownItem != null)
-			text += ": " + shownItem;
+			text += ": " + (shownItem is Project3 ? ((Project3) shownItem).Name : ((TaskRecord) shownItem).Name);
 		header.Text = text;
 	}
 

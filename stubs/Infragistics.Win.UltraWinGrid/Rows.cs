@@ -35,7 +35,8 @@ namespace Infragistics.Win.UltraWinGrid
 		public bool DataChanged { get; internal set; }
 		public bool Disposed { get { return disposed; } }
 		public bool IsFilterRow { get { return false; } }
-		public bool IsFilteredOut { get { return filteredOut; } }
+		/// <summary>Whether the column filters leave the row out; reading it tests the row again, as the grid does.</summary>
+		public bool IsFilteredOut { get { grid.FilterRow(this); return filteredOut; } }
 		public bool Expanded { get { return expanded; } set { expanded = value; } }
 
 		public bool Hidden

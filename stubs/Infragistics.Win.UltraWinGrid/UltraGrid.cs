@@ -357,6 +357,14 @@ namespace Infragistics.Win.UltraWinGrid
 				OnError(new ErrorEventArgs(ErrorType.Data, new DataErrorInfo(e.Exception), e.Exception.Message));
 		}
 
+		/// <summary>Tests one row against the column filters and raises the filter event.</summary>
+		internal override void FilterRow(UltraGridRow row)
+		{
+			bool filteredOut = !DisplayLayout.Bands[0].ColumnFilters.Matches(row);
+			row.SetFilteredOut(filteredOut);
+			OnFilterRow(new FilterRowEventArgs(row, filteredOut));
+		}
+
 		/// <summary>Tests the rows against the column filters and raises the filter events.</summary>
 		internal override void ApplyFilters(UltraGridColumn changedColumn)
 		{

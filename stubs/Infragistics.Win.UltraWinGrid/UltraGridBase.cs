@@ -228,6 +228,12 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 
 		/// <summary>Tests every row against the column filters of band 0.</summary>
+		/// <summary>Tests one row against the column filters.</summary>
+		internal virtual void FilterRow(UltraGridRow row)
+		{
+			row.SetFilteredOut(!displayLayout.Bands[0].ColumnFilters.Matches(row));
+		}
+
 		internal virtual void ApplyFilters(UltraGridColumn changedColumn)
 		{
 			ColumnFiltersCollection filters = displayLayout.Bands[0].ColumnFilters;

@@ -98,5 +98,64 @@ namespace Dalriza.Tests
                 Assert.Same(view.Outline.FindFirstNodeForRecord(project.ProjectId), view.Outline.FindFirstNodeForRecord(second.TaskId).Parent);
             });
         }
+
+        static int Shown(NoteItemView grid)
+        {
+            int shown = 0;
+            foreach (UltraGridRow row in grid.Rows)
+            {
+                if (!row.Hidden)
+                    shown++;
+            }
+            return shown;
+        }
+
+        [Fact]
+        public void ExpandToALevelHidesTheRowsBelowItAndShowsThemAgain()
+        {
+            RunOutline((form, view, project, first, second) =>
+            {
+                Route(form, Commands.ActionsExpandToLevel1);
+                Assert.Equal(1, Shown(view.Grid));
+                Route(form, Commands.ActionsExpandToLevel2);
+                Assert.Equal(3, Shown(view.Grid));
+            });
+        }
+
+        [Fact]
+        public void ScheduleBlockShowsTheTasksNameInTheWeekScheduleHeader()
+        {
+            RunOutline((form, view, project, first, second) =>
+            {
+                view.Grid.ActiveRow = RowOf(view.Grid, second.TaskId);
+                Route(form, Commands.ActionsScheduleBlock);
+                var schedule = (WeekScheduleView) form.FindViewContainer((int) Dalriza.Achieve.Model.DocumentViewContainerId.WeekSchedule);
+                Assert.EndsWith(": Paint the door", WindowTestHelpers.Find<Label>(schedule).Text);
+            });
+        }
+
+        [Fact]
+        public void SetRecurrenceOkMakesTheTaskRecurring()
+        {
+            RunOutline((form, view, project, first, second) =>
+            {
+                view.Grid.ActiveRow = RowOf(view.Grid, second.TaskId);
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += delegate
+                {
+                    ReminderDialog dialog = WindowTestHelpers.OpenForm<ReminderDialog>();
+                    if (dialog != null)
+                    {
+                        timer.Stop();
+                        ((Button) dialog.AcceptButton).PerformClick();
+                    }
+                };
+                timer.Start();
+                Route(form, Commands.ActionsSetRecurrence);
+                timer.Dispose();
+                Assert.True(second.IsRecurring);
+                Assert.NotNull(second.BinRecurrenceData);
+            });
+        }
     }
 }
