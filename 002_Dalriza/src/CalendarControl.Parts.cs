@@ -40,11 +40,21 @@ public partial class CalendarControl
 			controller.HookControl(this);
 	}
 
-	/// <summary>Makes the column of the date (its record) the first one shown.</summary>
+	/// <summary>
+	/// Makes the column of the date (its record) the first one shown. A calendar whose scroll range
+	/// nobody set scrolls over the ten years either side of the date.
+	/// </summary>
 	public void SetFirstDate(DateTime date)
 	{
-		if (eventStore != null)
-			ScrollToRecord(eventStore.GetRecordIndexForDate(date.Date), false);
+		if (eventStore == null)
+			return;
+		int record = eventStore.GetRecordIndexForDate(date.Date);
+		if (scrollRange_Minimum == 0 && scrollRange_Maximum == 0)
+		{
+			scrollRange_Minimum = record - 3653;
+			scrollRange_Maximum = record + 3653;
+		}
+		ScrollToRecord(record, false);
 	}
 
 	protected partial class DayColumn
