@@ -36,7 +36,13 @@ public class MetricEntryDialog : Form
 		FlowLayoutPanel panel = new FlowLayoutPanel();
 		panel.Dock = DockStyle.Fill;
 		panel.FlowDirection = FlowDirection.TopDown;
-		panel.Controls.AddRange(new Control[] { questionLabel, datePicker, typeCombo, targetTextBox, valueTextBox, okButton, cancelButton });
+		Label targetLabel = new Label();
+		targetLabel.AutoSize = true;
+		targetLabel.Text = "Target:";
+		Label valueLabel = new Label();
+		valueLabel.AutoSize = true;
+		valueLabel.Text = "Value:";
+		panel.Controls.AddRange(new Control[] { questionLabel, datePicker, typeCombo, targetLabel, targetTextBox, valueLabel, valueTextBox, okButton, cancelButton });
 		Controls.Add(panel);
 		AcceptButton = okButton;
 		CancelButton = cancelButton;
