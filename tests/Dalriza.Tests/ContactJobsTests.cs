@@ -105,6 +105,7 @@ namespace Dalriza.Tests
                 var listed = historyGrid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>()
                     .Select(row => (HistoryEntry) historyGrid.GetRowRecord(row)).OrderBy(h => h.StartDateTime).Select(h => h.Subject);
                 Assert.Equal(new[] { "Visit", "Call" }, listed);
+                contactForm.Close();
                 form.Close(true);
             }
         }
@@ -255,7 +256,7 @@ namespace Dalriza.Tests
                 Assert.True(form.RouteCommand(new CommandArgs((long) Commands.FileNewContact), CommandHandleCode.Execute, null));
                 Assert.True(form.RouteCommand(new CommandArgs((long) Commands.FileNewFileItem), CommandHandleCode.Execute, null));
                 Application.DoEvents();
-                foreach (Form opened in new[] { OpenForm<ContactForm>(), (Form) OpenForm<RecordEditForm>() })
+                foreach (Form opened in new[] { Application.OpenForms.OfType<ContactForm>().Last(), (Form) Application.OpenForms.OfType<RecordEditForm>().Last() })
                 {
                     Control page = Find<ContactDetailPage>(opened) ?? (Control) Find<RecordDetailPanel>(opened);
                     var boxes = page.Controls.Cast<Control>().Concat(page.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>()))

@@ -46,7 +46,9 @@ namespace Dalriza.Tests
             context.GetDataStore().SaveAs(path);
             using (MainForm2 form = Show(context))
             {
-                OpenProjectForm(form, context).Close();
+                RecordDetailForm4 projectForm = OpenProjectForm(form, context);
+                projectForm.SaveRecord();
+                projectForm.Close();
                 Run(form, Commands.FileSave);
                 form.Close(true);
             }
