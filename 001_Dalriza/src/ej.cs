@@ -75,7 +75,7 @@ public partial class TaskRecord
 {
   public override bool HasPotentialParentInCollection()
   {
-    return RecordBase.IsSet(parentProjectId);
+    return RecordBase.IsSet(parentProjectId) || RecordBase.IsRecordId(ParentTaskId);
   }
   public override void BeginEdit()
   {
@@ -165,7 +165,7 @@ public partial class TaskRecord
     if (projectRecord != null && projectRecord.IsValid)
       return projectRecord.Priority;
     else
-      return 100000;
+      return Priority;
   }
   public override bool GetPriorityCompleted()
   {
@@ -362,6 +362,10 @@ public partial class TaskRecord
       {
         projectRecord.PriorityText = value;
         cachedLapPriority = 0;
+      }
+      else
+      {
+        Priority = RecordBase.ParsePriority(value);
       }
     }
   }
