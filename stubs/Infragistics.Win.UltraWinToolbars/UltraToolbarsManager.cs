@@ -142,7 +142,14 @@ namespace Infragistics.Win.UltraWinToolbars
 			if (initializing)
 				return;
 			foreach (DictionaryEntry entry in itemTools)
-				((ToolBase)entry.Value).ApplyTo((ToolStripItem)entry.Key);
+			{
+				ToolStripItem item = (ToolStripItem)entry.Key;
+				((ToolBase)entry.Value).ApplyTo(item);
+				// A toolbar grows with its tools' new captions (under Mono a docked strip keeps its width and
+				// moves the tools that no longer fit to its overflow).
+				if (item.Owner != null && item.Owner.Parent is UltraToolbarsDockArea && !(item.Owner is MenuStrip))
+					item.Owner.Size = item.Owner.PreferredSize;
+			}
 		}
 
 		internal void AddDockArea(UltraToolbarsDockArea area)
