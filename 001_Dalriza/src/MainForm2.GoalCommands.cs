@@ -17,16 +17,8 @@ public partial class MainForm2
 	[Execute((long)Commands.ToolsGoalProgress)]
 	protected void ToolsGoalProgress(CommandArgs args)
 	{
-		// The chart's licence check stays in force: without a saved key the form does not open, and says why.
-		try
-		{
-			ResultsChartForm chart = new ResultsChartForm(GetModel());
-			chart.Show();
-		}
-		catch (System.ComponentModel.LicenseException ex)
-		{
-			ErrorHandler.ReportException(ex, "Goal Progress");
-		}
+		ResultsChartForm chart = new ResultsChartForm(GetModel());
+		chart.Show();
 	}
 
 	/// <summary>Shows the window of the item kind and makes a new item there (the window opens its form).</summary>
