@@ -21,11 +21,10 @@ public class ResultAreaForm3 : Form
 	{
 		this.resultAreaId = resultAreaId;
 		images = ((DataSetBase)database).TableOf(DataSetBase.RecordType.ImagesTable);
-		DataView view = new DataView(images.Table);
-		view.RowFilter = string.Format("Convert([{0}], 'System.String') = '{1}'", ownerColumn, resultAreaId);
 		images.Table.TableNewRow += OnNewRow;
 
-		grid.DataSource = view;
+		grid.DataSource = new DataView(images.Table);
+		grid.DataBindingComplete += OnDataBindingComplete;
 		grid.Dock = DockStyle.Fill;
 		closeButton.Text = "Close";
 		closeButton.DialogResult = DialogResult.OK;
@@ -37,6 +36,18 @@ public class ResultAreaForm3 : Form
 		ClientSize = new Size(520, 320);
 		StartPosition = FormStartPosition.CenterParent;
 		ShowInTaskbar = false;
+	}
+
+	// The grid shows only the rows the result area owns (the owner compared as text, as it is kept).
+	private void OnDataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+	{
+		grid.CurrentCell = null;
+		foreach (DataGridViewRow row in grid.Rows)
+		{
+			DataRowView item = row.DataBoundItem as DataRowView;
+			if (item != null)
+				row.Visible = Convert.ToString(item[ownerColumn]) == Convert.ToString(resultAreaId);
+		}
 	}
 
 	// A row added in the grid belongs to the result area.

@@ -1,3 +1,7 @@
+// Stand-in for the chart's licensing classes of the vendor's licensing helper (ProductType, UltraProductInfoBase,
+// UltraProductInfo, UltraLicenseBaseAttribute, UltraLicense, IUltraLicensedComponent, UltraLicenseProvider; not in
+// the tree). The provider ships no key: it grants a licence only when the licence context in force holds a saved key
+// for the type, which only a test's own code sets.
 using System;
 using System.ComponentModel;
 

@@ -1,0 +1,169 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Dalriza.Command;
+using Xunit;
+using static Dalriza.Tests.WindowTestHelpers;
+using Commands = Dalriza.Achieve.Commands;
+
+namespace Dalriza.Tests
+{
+    // The shell around the data file: recent files kept between starts, the automated backup, the
+    // week schedule's print preview and the program's string resources.
+    public class ShellJobsTests
+    {
+        static string TempPath(string name)
+        {
+            return Path.Combine(Path.GetTempPath(), "Shell-" + Guid.NewGuid().ToString("N") + name);
+        }
+
+        static bool HasMenuItem(Control parent, string text)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                ToolStrip strip = control as ToolStrip;
+                if (strip != null ? HasMenuItem(strip.Items, text) : HasMenuItem(control, text))
+                    return true;
+            }
+            return false;
+        }
+
+        static bool HasMenuItem(ToolStripItemCollection items, string text)
+        {
+            foreach (ToolStripItem item in items)
+            {
+                ToolStripMenuItem menuItem = item as ToolStripMenuItem;
+                if (menuItem != null && (menuItem.Text == text || HasMenuItem(menuItem.DropDownItems, text)))
+                    return true;
+            }
+            return false;
+        }
+
+        static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        [Fact]
+        public void TheFileMenuListsTheLastFilesInOrderAndAgainAfterARestart()
+        {
+            string settings = TempPath("settings.txt"), plan1 = TempPath("plan1.xml"), plan2 = TempPath("plan2.xml");
+            ViewContext context = new ViewContext();
+            SettingsFile.Attach(context.GetSettings().Store, settings);
+            using (MainForm2 form = Show(context))
+            {
+                context.GetDataStore().SaveAs(plan1);
+                context.GetDataStore().SaveAs(plan2);
+                Assert.True(HasMenuItem(form, "&1 " + plan2));
+                Assert.True(HasMenuItem(form, "&2 " + plan1));
+                form.Close(true);
+            }
+
+            ViewContext restarted = new ViewContext();
+            SettingsFile.Attach(restarted.GetSettings().Store, settings);
+            restarted.ReadRecentFiles();
+            Assert.Equal(new[] { plan2, plan1 }, restarted.GetDataStore().RecentFiles);
+            File.Delete(settings);
+            File.Delete(plan1);
+            File.Delete(plan2);
+        }
+
+        [Fact]
+        public void SavingWritesTheBackupTheOptionsAskFor()
+        {
+            string folder = TempPath("backups"), plan = TempPath("plan.xml");
+            ViewContext context = new ViewContext();
+            context.AutomatedBackup.Enabled = true;
+            context.AutomatedBackup.Folder = folder;
+            context.GetDataStore().SaveAs(plan);
+            context.GetDataStore().Save();
+            // One backup a day, however often the file is saved.
+            Assert.Single(Directory.GetFiles(folder));
+            Directory.Delete(folder, true);
+            File.Delete(plan);
+        }
+
+        [Fact]
+        public void TheWeekSchedulesPrintPreviewShowsItsPage()
+        {
+            using (MainForm2 form = Show(new ViewContext()))
+            {
+                form.RouteCommand(new CommandArgs((long) Commands.ViewGotoWeeklySchedule), CommandHandleCode.Execute, null);
+                form.FindViewContainer((int) Dalriza.Achieve.Model.DocumentViewContainerId.WeekSchedule).Activate();
+                int pages = -1;
+                bool clicked = false;
+                Timer timer = new Timer { Interval = 50 };
+                timer.Tick += delegate
+                {
+                    Infragistics.Win.Printing.UltraPrintPreviewDialog preview = OpenForm<Infragistics.Win.Printing.UltraPrintPreviewDialog>();
+                    RangeReportForm report = OpenForm<RangeReportForm>();
+                    if (preview != null && preview.Visible)
+                    {
+                        pages = Find<FlowLayoutPanel>(preview).Controls.Count;
+                        preview.Close();
+                    }
+                    else if (report != null && report.Visible && !clicked)
+                    {
+                        clicked = true;
+                        // Clicked from the range form's own loop, so that the timer goes on in the preview's.
+                        Button previewButton = (Button) Field(report, "btnPreview");
+                        report.BeginInvoke((Action) previewButton.PerformClick);
+                    }
+                    else if (report != null && report.Visible && pages >= 0)
+                    {
+                        timer.Stop();
+                        report.Close();
+                    }
+                };
+                timer.Start();
+                form.RouteCommand(new CommandArgs((long) Commands.FilePrintPreview), CommandHandleCode.Execute, null);
+                timer.Dispose();
+                Assert.Equal(1, pages);
+                form.Close(true);
+            }
+        }
+
+        [Fact]
+        public void ADurationShowsInTheFormatOfTheStringResources()
+        {
+            string shown = new Duration(90).ToString(TimeDurationUnits.Hours);
+            Assert.StartsWith("1:", shown);
+            Assert.DoesNotContain("TimeDurationToStringFormat", shown);
+        }
+
+        [Fact]
+        public void QuickEntryRefusesAnEffortItCannotRead()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                form.RouteCommand(new CommandArgs((long) Commands.ToolsQuickTaskEntry), CommandHandleCode.Execute, null);
+                OptionsForm2 entry = OpenForm<OptionsForm2>();
+                ((TextBox) Field(entry, "bodyTextBox")).Text = "Paint fence";
+                ((TextBox) Field(entry, "secondFieldTextBox")).Text = "abc";
+                string warned = null;
+                Timer timer = new Timer { Interval = 50 };
+                timer.Tick += delegate
+                {
+                    foreach (Form open in Application.OpenForms)
+                    {
+                        if (open.GetType().Name == "MessageBoxForm" && open.Visible)
+                        {
+                            timer.Stop();
+                            warned = open.Text;
+                            open.Close();
+                            return;
+                        }
+                    }
+                };
+                timer.Start();
+                ((Button) Field(entry, "acceptButton")).PerformClick();
+                timer.Dispose();
+                Assert.Equal(entry.Text, warned);
+                Assert.Equal(0, context.GetDataTable(DataSetBase.RecordType.TasksTable).Rows.Count);
+                entry.Close();
+                form.Close(true);
+            }
+        }
+    }
+}
