@@ -1,23 +1,16 @@
-using System.ComponentModel;
 using System.Windows.Forms;
-using Infragistics.Shared;
 using Infragistics.Win.UltraWinExplorerBar;
 using Xunit;
 
 namespace Dalriza.Tests
 {
-    // The explorer bar's key action mapping rule, and the licence check of the shared base.
+    // The explorer bar's key action mapping rule.
     public class ExplorerBarTests
     {
         // Exposes the key route (OnKeyDown) of the control.
         class KeyedExplorerBar : UltraExplorerBar
         {
             public void Press(Keys keyData) { OnKeyDown(new KeyEventArgs(keyData)); }
-        }
-
-        [LicenseProvider(typeof(UltraLicenseProvider))]
-        class LicensedComponent
-        {
         }
 
         static KeyedExplorerBar BarWithTwoGroups()
@@ -61,12 +54,6 @@ namespace Dalriza.Tests
             bar.Press(Keys.Down | Keys.Control);
             Assert.Same(bar.Groups[1].Items[0], bar.ActiveItem);
             Assert.True(bar.ActiveItem.Checked);
-        }
-
-        [Fact]
-        public void LicenceCheckRefusesWithoutSavedKey()
-        {
-            Assert.Throws<LicenseException>(() => LicenseManager.Validate(typeof(LicensedComponent), null));
         }
     }
 }

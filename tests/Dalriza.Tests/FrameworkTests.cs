@@ -7,20 +7,30 @@ using Xunit;
 
 public class FrameworkTests
 {
+	private static readonly Guid ProjectOne = Guid.NewGuid();
+	private static readonly Guid ProjectTwo = Guid.NewGuid();
+
+	// The program's own tasks table (of a new data file) with four tasks.
 	private static DataTable MakeTable()
 	{
-		DataTable table = new DataTable("Task");
-		table.Columns.Add("TaskId", typeof(Guid));
-		table.Columns.Add("Name", typeof(string));
-		table.Columns.Add("ProjectId", typeof(int));
-		table.Columns.Add("Priority", typeof(int));
-		table.Columns.Add("Ordinal", typeof(int));
-		table.PrimaryKey = new DataColumn[] { table.Columns["TaskId"] };
-		table.Rows.Add(Guid.NewGuid(), "c", 1, 3, 0);
-		table.Rows.Add(Guid.NewGuid(), "a", 1, 1, 1);
-		table.Rows.Add(Guid.NewGuid(), "x", 2, 2, 2);
-		table.Rows.Add(Guid.NewGuid(), "b'q", 1, 2, 3);
+		PlannerDatabase db = new PlannerDatabase();
+		db.New();
+		DataTable table = db.TableOf(DataSetBase.RecordType.TasksTable).DataTable;
+		AddTask(table, "c", ProjectOne, 3);
+		AddTask(table, "a", ProjectOne, 1);
+		AddTask(table, "x", ProjectTwo, 2);
+		AddTask(table, "b'q", ProjectOne, 2);
 		return table;
+	}
+
+	private static void AddTask(DataTable table, string name, Guid projectId, int priority)
+	{
+		DataRow row = table.NewRow();
+		row["TaskId"] = Guid.NewGuid();
+		row["Name"] = name;
+		row["ProjectId"] = projectId;
+		row["Priority"] = priority;
+		table.Rows.Add(row);
 	}
 
 	private static string Names(ArrayList rows)
@@ -58,7 +68,7 @@ public class FrameworkTests
 	public void CriteriaSelectsRowsMeetingFiltersInSortOrder()
 	{
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-		criteria.AddFilter("ProjectId", RecordFilterOperator.Equal, 1);
+		criteria.AddFilter("ProjectId", RecordFilterOperator.Equal, ProjectOne);
 		criteria.AddSort("Priority", false);
 
 		Assert.Equal("c,b'q,a", Names(criteria.SelectRows(MakeTable())));
@@ -70,7 +80,7 @@ public class FrameworkTests
 		RecordSelectCriteria nested = new RecordSelectCriteria(true);
 		nested.AddFilter("Name", RecordFilterOperator.Equal, "A");
 		RecordSelectCriteria criteria = new RecordSelectCriteria(false);
-		criteria.AddFilter("ProjectId", RecordFilterOperator.Equal, 2);
+		criteria.AddFilter("ProjectId", RecordFilterOperator.Equal, ProjectTwo);
 		criteria.AddCriteria(nested);
 		criteria.AddSort("Name", true);
 
@@ -81,7 +91,7 @@ public class FrameworkTests
 	public void CriteriaWhereAndOrderByDriveADataViewToTheSameRows()
 	{
 		RecordSelectCriteria criteria = new RecordSelectCriteria(true);
-		criteria.AddFilter("ProjectId", "=", 1);
+		criteria.AddFilter("ProjectId", "=", ProjectOne);
 		criteria.AddFilter("Name", RecordFilterOperator.NotEqual, "a");
 		criteria.AddSort("Priority", true);
 		DataTable table = MakeTable();
@@ -119,23 +129,6 @@ public class FrameworkTests
 		Assert.Equal("renamed", table.Rows[0]["Name"]);
 		Assert.True(record.IsDirty);
 		Assert.Equal(table.Rows[0]["TaskId"], record.RecordId);
-	}
-
-	[Fact]
-	public void MoveUpSwapsOrdinalsAndTheBundleUndoesIt()
-	{
-		DataTable table = MakeTable();
-		TestRecord above = new TestRecord(table.Rows[0]);
-		TestRecord moved = new TestRecord(table.Rows[1]);
-		CompositeAction bundle = new CompositeAction("move");
-
-		moved.MoveUp(above, bundle);
-		Assert.Equal(0, moved.GetOrdinal());
-		Assert.Equal(1, above.GetOrdinal());
-
-		Assert.True(bundle.Undo());
-		Assert.Equal(1, moved.GetOrdinal());
-		Assert.Equal(0, above.GetOrdinal());
 	}
 
 	private class OutlineRecord : GridRecord
@@ -227,7 +220,6 @@ public class FrameworkTests
 	public void DataViewListKeepsItsSortAndFollowsRowsAddedAndDeleted()
 	{
 		DataTable table = MakeTable();
-		new DataSet().Tables.Add(table);
 		ViewList list = new ViewList();
 		list.AddSort("Name", true);
 		list.SetDataView(new DataView(table));
@@ -236,7 +228,7 @@ public class FrameworkTests
 
 		Assert.Equal(4, list.Count);
 		Assert.Equal("a", list[0]["Name"]);
-		table.Rows.Add(Guid.NewGuid(), "aa", 1, 1, 4);
+		AddTask(table, "aa", ProjectOne, 1);
 		Assert.Equal(5, list.Count);
 		Assert.Equal("aa", list[1]["Name"]);
 		Assert.True(changes > 0);

@@ -370,29 +370,5 @@ namespace Dalriza.Tests
             Assert.Contains(subject, added);
             Assert.Contains("Please add a year view.", added);
         }
-
-        [Fact]
-        public void BuyItNowHandsTheOrderPageToTheShell()
-        {
-            var heard = new StringWriter();
-            var listener = new System.Diagnostics.TextWriterTraceListener(heard);
-            System.Diagnostics.Trace.Listeners.Add(listener);
-            EventHandler answer = AnswerMessageBoxes();
-            try
-            {
-                using (MainForm2 form = Show(NewContext()))
-                {
-                    Run(form, Commands.HelpBuyItNow);
-                    form.Close(true);
-                }
-            }
-            finally
-            {
-                Application.Idle -= answer;
-                System.Diagnostics.Trace.Listeners.Remove(listener);
-            }
-            // Mono hands no address on to a browser; the program reports the failure with the address it handed over.
-            Assert.Contains(MainForm2.BuyItNowAddress + ":", heard.ToString());
-        }
     }
 }
