@@ -390,13 +390,10 @@ public partial class MainForm2
 	protected void ToolsProjectCaptureWizard(CommandArgs args)
 	{
 		// The wizard captures the tasks of the project chosen in the projects window (none chosen: the model's current project).
-		object projectId = null;
 		ToolbarHostForm2 projects = ActiveMdiChild as ToolbarHostForm2;
 		RecordGridChildView view = projects != null ? projects.GetView() as RecordGridChildView : null;
-		System.Data.DataRowView row = view != null && view.GetGrid().CurrentRow != null ? view.GetGrid().CurrentRow.DataBoundItem as System.Data.DataRowView : null;
-		if (row != null)
-			projectId = row.Row[row.Row.Table.PrimaryKey[0]];
-		new CloneDatabaseForm(GetModel(), projectId).Show();
+		GridRecord project = view != null ? view.GetGrid().GetSelectedRecord(false) : null;
+		new CloneDatabaseForm(GetModel(), project != null ? project.RecordId : null).Show();
 	}
 
 	[Execute((long) Commands.ToolsGettingStartedWizard)]
