@@ -68,6 +68,25 @@ public class ResultAreaNode : InformationRecord
 
 	#endregion
 
+	/// <summary>The cells of the result area's row: the fields SetOutlineFieldValueImp writes.</summary>
+	public override object GetOutlineFieldValue( FieldDefinition column )
+	{
+		switch ( (FieldDefinition.ColumnType)column.OutlineColumnId )
+		{
+			case FieldDefinition.ColumnType.PriorityVal:
+				return this.GetResultArea().Priority;
+			case FieldDefinition.ColumnType.PriorityText:
+				return this.GetResultArea().PriorityText;
+			case FieldDefinition.ColumnType.Name:
+				return new OutlineNode( this.GetResultArea().IsExpanded, this.GetResultArea().Name, this );
+			case FieldDefinition.ColumnType.Importance:
+				return this.GetResultArea().Importance;
+			case FieldDefinition.ColumnType.Notes:
+				return this.GetResultArea().Description;
+		}
+		return DBNull.Value;
+	}
+
 	#region Protected methods
 
 	protected override void SetOutlineFieldValueImp( FieldDefinition column, object value)

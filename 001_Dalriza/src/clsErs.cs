@@ -1268,6 +1268,17 @@ public class FieldPropertyDescriptor : PropertyDescriptor
                     }
                 }
             }
+            // The text an editor leaves in an outline (expansion) cell renames the row's value, as the
+            // grid's SetCellValue does; handed on bare, the record would read it as no name.
+            if (value is string && typeof(GridRecord.ExpansionValue).IsAssignableFrom(this.PropertyType) && record.IsValid)
+            {
+                GridRecord.ExpansionValue expansion = record.GetOutlineFieldValue(field) as GridRecord.ExpansionValue;
+                if (expansion != null)
+                {
+                    expansion.Name = (string)value;
+                    value = expansion;
+                }
+            }
             if (allow && record.IsValid)
             {
                 record.SetOutlineFieldValue(field, value);

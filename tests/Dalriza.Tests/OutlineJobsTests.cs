@@ -157,5 +157,34 @@ namespace Dalriza.Tests
                 Assert.NotNull(second.BinRecurrenceData);
             });
         }
+
+        [Fact]
+        public void AResultAreasRowShowsItsName()
+        {
+            RunOutline((form, view, project, first, second) =>
+            {
+                var area = new ResultArea(project.Database);
+                area.Name = "Health";
+                Application.DoEvents();
+                object name = RowOf(view.Grid, area.ResultAreaId).Cells["Name"].Value;
+                Assert.Equal("Health", ((OutlineNode) name).Name);
+            });
+        }
+
+        // Issue 22, 4: a command run while the Name cell is edited keeps the name typed.
+        [Fact]
+        public void IndentWhileTheNameIsEditedKeepsTheNameTyped()
+        {
+            RunOutline((form, view, project, first, second) =>
+            {
+                view.Grid.ActiveRow = RowOf(view.Grid, second.TaskId);
+                view.Grid.ActiveCell = RowOf(view.Grid, second.TaskId).Cells["Name"];
+                view.Grid.PerformAction(UltraGridAction.EnterEditMode);
+                view.Grid.EditingControl.Text = "Paint the red door";
+                Route(form, Commands.ActionsIndent);
+                Assert.Equal("Paint the red door", second.Name);
+                Assert.Equal(first.TaskId, second.ParentTaskId);
+            });
+        }
     }
 }
