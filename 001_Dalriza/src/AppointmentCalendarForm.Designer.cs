@@ -34,6 +34,27 @@ public partial class AppointmentCalendarForm
 			picker.SelectMatchingItem(chosen, 0);
 	}
 
+	private System.ComponentModel.ListChangedEventHandler timeChartListChanged;
+
+	/// <summary>Tells the handler when the time charts of the data file change (one is made, saved or deleted).</summary>
+	protected void WatchTimeCharts(System.ComponentModel.ListChangedEventHandler handler)
+	{
+		if (timeChartListChanged != null || GetMainDatabase() == null)
+			return;
+		timeChartListChanged = handler;
+		GetMainDatabase().TableOf(DataSetBase.RecordType.TimeChartsTable).DataChanged += new EventHandler(OnTimeChartsChanged);
+	}
+
+	private void OnTimeChartsChanged(object sender, EventArgs e)
+	{
+		if (IsDisposed)
+		{
+			((DataSetBase.DataTableHandler)sender).DataChanged -= new EventHandler(OnTimeChartsChanged);
+			return;
+		}
+		timeChartListChanged(this, new System.ComponentModel.ListChangedEventArgs(System.ComponentModel.ListChangedType.Reset, -1));
+	}
+
 	/// <summary>Opens the appointment or event (an item of the scheduler) in its form.</summary>
 	protected virtual void OpenItem(object item)
 	{

@@ -62,6 +62,7 @@ public partial class ProjectBlockSchedulePanel : AppointmentCalendarForm
 			
 			appointmentView.Initialize(this.GetDocument(), appointments, resourceProvider, viewModel.GetWeekStartDate());
 			calendarView.SetFirstDate(appointmentView.WeekStart);
+			WatchTimeCharts(new System.ComponentModel.ListChangedEventHandler(OnTimeChartListChanged));
 		}
 		else
 		{

@@ -64,6 +64,7 @@ public partial class TimeChartEditForm : AppointmentCalendarForm {
             m_TimeChartAreas = new TimeChartAreaList(this.GetMainDatabase(), null);
             m_TimeChart.Initialize(this.GetDocument(), m_Appointments, m_TimeChartAreas, formContext.GetWeekStartDate());
             m_ChartView.SetFirstDate(m_TimeChart.WeekStart);
+            WatchTimeCharts(new ListChangedEventHandler(this.OnTimeChartListChanged));
         } else {
             m_TimeChart.UpdateData();
         }

@@ -393,9 +393,14 @@ namespace Dalriza.Tests
                 Assert.NotNull(OpenForm<ChartAreaForm>());
                 DateTime week = WeekScheduleView.StartOfWeek(DateTime.Today);
                 Assert.Single(((TimeChartAreaView) Field(page, "selectedChartAreas")).GetTimeChartAreasInRange(week, week.AddDays(6)));
-                Assert.Single(context.GetDatabase().TableOf(DataSetBase.RecordType.TimeChartsTable).Select(null));
                 OpenForm<ChartAreaForm>().Close();
+                Assert.True(chartForm.SaveRecord());
                 chartForm.Close();
+
+                // The wizard's time chart pickers list the chart saved.
+                TimeChartEntry made = (TimeChartEntry) Assert.Single(context.GetDatabase().TableOf(DataSetBase.RecordType.TimeChartsTable).Select(null));
+                ChartSelectorCombo picker = (ChartSelectorCombo) Field(Field(wizard, "dmh"), "timeChartPicker");
+                Assert.Equal(made.RecordId, picker.Items[picker.Items.Count - 1].DataValue);
                 wizard.Close();
                 form.Close(true);
             }
