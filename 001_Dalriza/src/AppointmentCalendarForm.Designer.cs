@@ -27,8 +27,8 @@ public partial class AppointmentCalendarForm
 		picker.Items.Clear();
 		if (GetMainDatabase() != null)
 		{
-			foreach (TimeChartRecord chart in new TimeChartList(GetMainDatabase(), null).ToArrayList())
-				picker.Items.Add(chart.RecordId, chart.RecordDisplayName);
+			foreach (TimeChartEntry chart in new TimeChartList(GetMainDatabase(), null).ToArrayList())
+				picker.Items.Add(chart.RecordId, chart.Name);
 		}
 		if (chosen != null)
 			picker.SelectMatchingItem(chosen, 0);
