@@ -433,6 +433,24 @@ namespace Dalriza.Tests
             }
         }
 
+        [Fact]
+        public void AMetricsReminderSetWhileTheProgramRunsFallsDue()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                MetricTask metric = new MetricTask(context.GetDatabase());
+                metric.ReminderTime = DateTime.Now.AddHours(1);
+                metric.HasReminder = true;
+
+                ((ReminderScheduler) Field(context.GetReminderManager(), "_reminderManager")).CheckDue(DateTime.Now.AddHours(2));
+                ReminderManager.Reminder shown = (ReminderManager.Reminder) Assert.Single(context.ShowScheduler(false).GetReminders());
+                Assert.Equal(metric.RecordId, shown.Task.RecordId);
+                context.ShowScheduler(false).Close();
+                form.Close(true);
+            }
+        }
+
         static AppointmentDetailsPanel FindPanel(Control parent)
         {
             foreach (Control control in parent.Controls)
