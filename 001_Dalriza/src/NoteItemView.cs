@@ -229,11 +229,16 @@ public partial class NoteItemView : RecordGrid
 	#region Records
 
 	/// <summary>Shows the records (a record collection or any list); with SelectFirstRow the first row becomes active.
-	/// A collection that is no list (a cached record collection) is shown through a list of its records.</summary>
+	/// A record collection that is no list is shown live, through a store over it.</summary>
 	public void SetRecordCollection(object source)
 	{
+		// A plain list given again after it was refilled tells no one of its change: it is read again.
+		bool refilled = source != null && source == records && source == DataSource && !(source is IBindingList) && BindingContext != null;
 		records = source;
-		DataSource = source is ICollection && !(source is IList) ? new ArrayList((ICollection)source) : source;
+		if (refilled)
+			((CurrencyManager)BindingContext[DataSource, DataMember]).Refresh();
+		else
+			DataSource = source is RecordCollectionBase && !(source is IList) ? new RecordGrid.CollectionStore((RecordCollectionBase)source) : source;
 		ApplySortColumn();
 		if (selectFirstRow && Rows.Count > 0 && ActiveRow == null)
 			ActiveRow = Rows[0];

@@ -329,16 +329,19 @@ namespace Infragistics.Win.UltraWinGrid
 				OnClickCellButton(new CellEventArgs(cell));
 		}
 
+		// The column events follow the user's sizing and moving (with the mouse), not the layout's own settings.
 		protected override void OnColumnWidthChanged(DataGridViewColumnEventArgs e)
 		{
 			base.OnColumnWidthChanged(e);
-			OnAfterColPosChanged(new AfterColPosChangedEventArgs(PosChanged.Sized));
+			if (Control.MouseButtons != MouseButtons.None)
+				OnAfterColPosChanged(new AfterColPosChangedEventArgs(PosChanged.Sized));
 		}
 
 		protected override void OnColumnDisplayIndexChanged(DataGridViewColumnEventArgs e)
 		{
 			base.OnColumnDisplayIndexChanged(e);
-			OnAfterColPosChanged(new AfterColPosChangedEventArgs(PosChanged.Moved));
+			if (Control.MouseButtons != MouseButtons.None)
+				OnAfterColPosChanged(new AfterColPosChangedEventArgs(PosChanged.Moved));
 		}
 
 		/// <summary>A value the cell could not take: the handler decides, then the error event shows it.</summary>
@@ -352,6 +355,14 @@ namespace Infragistics.Win.UltraWinGrid
 			e.Cancel = args.StayInEditMode && !args.RestoreOriginalValue;
 			if (args.RaiseErrorEvent && e.Exception != null)
 				OnError(new ErrorEventArgs(ErrorType.Data, new DataErrorInfo(e.Exception), e.Exception.Message));
+		}
+
+		/// <summary>Tests one row against the column filters and raises the filter event.</summary>
+		internal override void FilterRow(UltraGridRow row)
+		{
+			bool filteredOut = !DisplayLayout.Bands[0].ColumnFilters.Matches(row);
+			row.SetFilteredOut(filteredOut);
+			OnFilterRow(new FilterRowEventArgs(row, filteredOut));
 		}
 
 		/// <summary>Tests the rows against the column filters and raises the filter events.</summary>

@@ -75,9 +75,16 @@ namespace Infragistics.Win.UltraWinGrid
 		protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
 		{
 			base.OnDataBindingComplete(e);
+			InitializeLayoutForSource();
+			RebuildRows();
+		}
+
+		/// <summary>Raises InitializeLayout once a new data source has given the grid its columns (the runtime's grid does not always say that binding completed).</summary>
+		private void InitializeLayoutForSource()
+		{
 			SyncColumns();
 			object source = DataSource == null ? null : new DictionaryEntry(DataSource, DataMember);
-			if (source != null && !source.Equals(layoutSource))
+			if (source != null && !source.Equals(layoutSource) && base.Columns.Count > 0)
 			{
 				layoutSource = source;
 				inInitializeLayout = true;
@@ -85,7 +92,52 @@ namespace Infragistics.Win.UltraWinGrid
 				finally { inInitializeLayout = false; }
 				OnLayoutChanged();
 			}
-			RebuildRows();
+		}
+
+		protected override void OnBindingContextChanged(EventArgs e)
+		{
+			base.OnBindingContextChanged(e);
+			FollowBoundList();
+			InitializeLayoutForSource();
+		}
+
+		private IBindingList boundList;
+
+		/// <summary>Follows the bound list's changes: an item added, removed or moved there makes the rows stale (not every runtime's grid raises its rows events for them).</summary>
+		protected override void OnDataSourceChanged(EventArgs e)
+		{
+			FollowBoundList();
+			base.OnDataSourceChanged(e);
+			InitializeLayoutForSource();
+		}
+
+		protected override void OnDataMemberChanged(EventArgs e)
+		{
+			FollowBoundList();
+			base.OnDataMemberChanged(e);
+		}
+
+		private CurrencyManager boundManager;
+
+		/// <summary>Follows the list's changes, and the binding's (a list that is read again as a whole).</summary>
+		private void FollowBoundList()
+		{
+			if (boundList != null)
+				boundList.ListChanged -= new ListChangedEventHandler(HandleBoundListChanged);
+			if (boundManager != null)
+				boundManager.ListChanged -= new ListChangedEventHandler(HandleBoundListChanged);
+			boundList = DataSource == null ? null : ListBindingHelper.GetList(DataSource, DataMember) as IBindingList;
+			boundManager = DataSource == null || BindingContext == null ? null : BindingContext[DataSource, DataMember] as CurrencyManager;
+			if (boundList != null)
+				boundList.ListChanged += new ListChangedEventHandler(HandleBoundListChanged);
+			if (boundManager != null)
+				boundManager.ListChanged += new ListChangedEventHandler(HandleBoundListChanged);
+		}
+
+		private void HandleBoundListChanged(object sender, ListChangedEventArgs e)
+		{
+			if (e.ListChangedType != ListChangedType.ItemChanged)
+				rowsDirty = true;
 		}
 
 		protected override void OnRowsAdded(DataGridViewRowsAddedEventArgs e)
@@ -185,6 +237,12 @@ namespace Infragistics.Win.UltraWinGrid
 		}
 
 		/// <summary>Tests every row against the column filters of band 0.</summary>
+		/// <summary>Tests one row against the column filters.</summary>
+		internal virtual void FilterRow(UltraGridRow row)
+		{
+			row.SetFilteredOut(!displayLayout.Bands[0].ColumnFilters.Matches(row));
+		}
+
 		internal virtual void ApplyFilters(UltraGridColumn changedColumn)
 		{
 			ColumnFiltersCollection filters = displayLayout.Bands[0].ColumnFilters;
