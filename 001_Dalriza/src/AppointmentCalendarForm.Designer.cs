@@ -27,11 +27,32 @@ public partial class AppointmentCalendarForm
 		picker.Items.Clear();
 		if (GetMainDatabase() != null)
 		{
-			foreach (TimeChartRecord chart in new TimeChartList(GetMainDatabase(), null).ToArrayList())
-				picker.Items.Add(chart.RecordId, chart.RecordDisplayName);
+			foreach (TimeChartEntry chart in new TimeChartList(GetMainDatabase(), null).ToArrayList())
+				picker.Items.Add(chart.RecordId, chart.Name);
 		}
 		if (chosen != null)
 			picker.SelectMatchingItem(chosen, 0);
+	}
+
+	private System.ComponentModel.ListChangedEventHandler timeChartListChanged;
+
+	/// <summary>Tells the handler when the time charts of the data file change (one is made, saved or deleted).</summary>
+	protected void WatchTimeCharts(System.ComponentModel.ListChangedEventHandler handler)
+	{
+		if (timeChartListChanged != null || GetMainDatabase() == null)
+			return;
+		timeChartListChanged = handler;
+		GetMainDatabase().TableOf(DataSetBase.RecordType.TimeChartsTable).DataChanged += new EventHandler(OnTimeChartsChanged);
+	}
+
+	private void OnTimeChartsChanged(object sender, EventArgs e)
+	{
+		if (IsDisposed)
+		{
+			((DataSetBase.DataTableHandler)sender).DataChanged -= new EventHandler(OnTimeChartsChanged);
+			return;
+		}
+		timeChartListChanged(this, new System.ComponentModel.ListChangedEventArgs(System.ComponentModel.ListChangedType.Reset, -1));
 	}
 
 	/// <summary>Opens the appointment or event (an item of the scheduler) in its form.</summary>

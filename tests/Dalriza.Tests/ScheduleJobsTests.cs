@@ -393,9 +393,14 @@ namespace Dalriza.Tests
                 Assert.NotNull(OpenForm<ChartAreaForm>());
                 DateTime week = WeekScheduleView.StartOfWeek(DateTime.Today);
                 Assert.Single(((TimeChartAreaView) Field(page, "selectedChartAreas")).GetTimeChartAreasInRange(week, week.AddDays(6)));
-                Assert.Single(context.GetDatabase().TableOf(DataSetBase.RecordType.TimeChartsTable).Select(null));
                 OpenForm<ChartAreaForm>().Close();
+                Assert.True(chartForm.SaveRecord());
                 chartForm.Close();
+
+                // The wizard's time chart pickers list the chart saved.
+                TimeChartEntry made = (TimeChartEntry) Assert.Single(context.GetDatabase().TableOf(DataSetBase.RecordType.TimeChartsTable).Select(null));
+                ChartSelectorCombo picker = (ChartSelectorCombo) Field(Field(wizard, "dmh"), "timeChartPicker");
+                Assert.Equal(made.RecordId, picker.Items[picker.Items.Count - 1].DataValue);
                 wizard.Close();
                 form.Close(true);
             }
@@ -424,6 +429,24 @@ namespace Dalriza.Tests
                 ReminderManager.AppointmentReminder back = (ReminderManager.AppointmentReminder) Assert.Single(window.GetReminders());
                 Assert.Equal(snoozed.AppointmentId, back.Appointment.AppointmentId);
                 window.Close();
+                form.Close(true);
+            }
+        }
+
+        [Fact]
+        public void AMetricsReminderSetWhileTheProgramRunsFallsDue()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                MetricTask metric = new MetricTask(context.GetDatabase());
+                metric.ReminderTime = DateTime.Now.AddHours(1);
+                metric.HasReminder = true;
+
+                ((ReminderScheduler) Field(context.GetReminderManager(), "_reminderManager")).CheckDue(DateTime.Now.AddHours(2));
+                ReminderManager.Reminder shown = (ReminderManager.Reminder) Assert.Single(context.ShowScheduler(false).GetReminders());
+                Assert.Equal(metric.RecordId, shown.Task.RecordId);
+                context.ShowScheduler(false).Close();
                 form.Close(true);
             }
         }
