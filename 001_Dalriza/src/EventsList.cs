@@ -158,6 +158,7 @@ public partial class ProjectGridView : ChildView
         //  receive DB change events, have any defaults already initilized...
         Project3 project = new Project3(this.ClientApplication.Database);
         project.InAddTodoList = false;
+        project.SetGoalType(false);
         NewRecordAction newTextLocalization = new NewRecordAction(StringDecoder.DecodeString("\u0014?-z\u001D5;6"), project);
         if (parentProject != null)
         {

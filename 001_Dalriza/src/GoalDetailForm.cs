@@ -15,7 +15,7 @@ public class GoalDetailForm : RecordInformationForm
 	private UltraToolbarsDockArea topDockArea;
 	private UltraStatusBar statusBar;
 	private TabStrip tabStrip;
-	private RecordPageBase[] pages;
+	private DetailInformationFormBase[] pages;
 
 	public GoalDetailForm(ViewContext parent, object key, bool bAdd)
 		: base(parent, bAdd)
@@ -89,9 +89,9 @@ public class GoalDetailForm : RecordInformationForm
 		topDockArea = new UltraToolbarsDockArea();
 		statusBar = new UltraStatusBar();
 		tabStrip = new TabStrip();
-		pages = new RecordPageBase[]
+		pages = new DetailInformationFormBase[]
 		{
-			new GoalDetailsPage(), new GoalVisionPage(), new BaselinePage(), new StrategyPage(),
+			new GeneralTab(), new GoalDetailsPage(), new GoalVisionPage(), new BaselinePage(), new StrategyPage(),
 			new GoalProjectsPage(), new ProjectSelectForm(), new GoalDetailForm2(), new GoalItemForm(),
 			new ItemListPage(), new SubItemPage(), new ProjectRecordPage(), new NotesPage()
 		};
@@ -101,11 +101,11 @@ public class GoalDetailForm : RecordInformationForm
 		topDockArea.DockedPosition = DockedPosition.Top;
 		topDockArea.ToolbarsManager = toolbarsManager;
 		// The tabs named from what each page holds.
-		string[] captions = { "General", "Vision", "Baseline", "Strategy", "Team", "Team Roles", "Resources",
+		string[] captions = { "General", "Steps", "Vision", "Baseline", "Strategy", "Team", "Team Roles", "Resources",
 			"Rewards", "Beliefs", "Benefits", "Metrics", "Notes" };
 		for (int i = 0; i < pages.Length; i++)
 		{
-			RecordPageBase page = pages[i];
+			DetailInformationFormBase page = pages[i];
 			TabStripPage tab = new TabStripPage();
 			tab.Text = captions[i];
 			page.Dock = DockStyle.Fill;

@@ -590,7 +590,7 @@ public partial class RecordDetailForm4 : RecordInformationForm {
         }
         
         protected Project3 GetRecordInformationForm() {
-            return ((Project3)(this.GetRecordTypeCode().Record));
+            return ((Project3)(this.InformationForm.Record));
         }
     }
 }

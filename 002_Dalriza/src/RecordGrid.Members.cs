@@ -98,12 +98,15 @@ public partial class RecordGrid
 
 	private RecordTable followedTable;
 
-	/// <summary>The table of the grid's records: the store's, else the first record's.</summary>
+	/// <summary>The table of the grid's records: the store's (a data view list's: its view's), else the first record's.</summary>
 	protected System.Data.DataTable GetRecordFieldTable()
 	{
 		IRecordTable table = Store() != null ? Store().GetTable() : null;
 		if (table != null && table.Table != null)
 			return table.Table;
+		DataViewRecordList viewList = Store() as DataViewRecordList;
+		if (viewList != null && viewList.GetDataView() != null)
+			return viewList.GetDataView().Table;
 		IList list = DataSource == null ? null : ListBindingHelper.GetList(DataSource, DataMember) as IList;
 		DataRowRecord record = list != null && list.Count > 0 ? list[0] as DataRowRecord : null;
 		return record != null && record.DataRow != null ? record.DataRow.Table : null;

@@ -259,6 +259,75 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 26 (a): the goal form's General page takes the goal's name and priority; a goal made
+        // from File > New is of goal type (what the goals window lists).
+        [Fact]
+        public void TheGoalFormsGeneralPageSavesTheGoalsNameAndPriority()
+        {
+            LicenseContext old = LicenseManager.CurrentContext;
+            LicenseManager.CurrentContext = new KeyedContext();
+            try
+            {
+                ViewContext context = new ViewContext();
+                using (MainForm2 main = Show(context))
+                {
+                    Run(main, Commands.FileNewGoal);
+                    GoalDetailForm form = OpenForm<GoalDetailForm>();
+                    GeneralTab page = Find<GeneralTab>(form);
+                    Field<ComboBox>(page, "cboViewElement").Text = "Run a marathon";
+                    Field<TextBox>(page, "priorityField").Text = "A1";
+                    Assert.True(form.SaveRecord());
+                    Project3 goal = (Project3) context.GetDatabase().MasterProjects[form.RecordId];
+                    form.Close();
+                    Assert.Equal("Run a marathon", goal.Name);
+                    Assert.Equal("A1", goal.PriorityText);
+                    Assert.True(goal.IsGoalForm);
+                    main.Close(true);
+                }
+            }
+            finally
+            {
+                LicenseManager.CurrentContext = old;
+            }
+        }
+
+        // Issue 26 (b): the goal form's steps grid shows the step's fields; a step entered there is
+        // saved with the goal.
+        [Fact]
+        public void AStepEnteredOnTheGoalFormIsSavedWithTheGoal()
+        {
+            LicenseContext old = LicenseManager.CurrentContext;
+            LicenseManager.CurrentContext = new KeyedContext();
+            try
+            {
+                ViewContext context = new ViewContext();
+                using (MainForm2 main = Show(context))
+                {
+                    Run(main, Commands.FileNewGoal);
+                    GoalDetailForm form = OpenForm<GoalDetailForm>();
+                    NoteItemView steps = Field<NoteItemView>(Find<GoalDetailsPage>(form), "recordGrid");
+                    Assert.True(steps.Columns["Title"].Visible);
+                    steps.Focus();
+                    steps.CreateNewRecord();
+                    Application.DoEvents();
+                    Assert.True(form.SaveRecord());
+                    Guid goalId = (Guid) form.RecordId;
+                    form.Close();
+
+                    GoalDetailForm again = new GoalDetailForm(context, goalId, false);
+                    again.Show();
+                    Application.DoEvents();
+                    Assert.Equal(1, Field<NoteItemView>(Find<GoalDetailsPage>(again), "recordGrid").Rows.Count);
+                    again.Close();
+                    main.Close(true);
+                }
+            }
+            finally
+            {
+                LicenseManager.CurrentContext = old;
+            }
+        }
+
         // Without a licence the check refuses the goal module: a goal opens in the project form.
         [Fact]
         public void WithoutALicenceAGoalOpensInTheProjectForm()
