@@ -292,6 +292,7 @@ public partial class ResultsChartForm : Form
 
 				// Set Row Labels
 				chartCtrl.Data.RowLabelsColumn = 0;
+				chartCtrl.Data.UseRowLabelsColumn = true;
 			
 				// Make sure scrolling is on
 				chartCtrl.Axis.X.ScrollScale.Visible = true;
@@ -497,6 +498,7 @@ public partial class ResultsChartForm : Form
 
 			// Set Row Labels
 			chartCtrl.Data.RowLabelsColumn = 0;
+			chartCtrl.Data.UseRowLabelsColumn = true;
 
 			// Make sure scrolling is on
 			chartCtrl.Axis.X.ScrollScale.Visible = true;
