@@ -15,12 +15,13 @@ namespace Dalriza.Tests
             return form;
         }
 
+        // The form of the type opened last (a form an earlier test left open is not taken).
         public static T OpenForm<T>() where T : Form
         {
-            foreach (Form open in Application.OpenForms)
+            for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
             {
-                if (open is T)
-                    return (T) open;
+                if (Application.OpenForms[i] is T)
+                    return (T) Application.OpenForms[i];
             }
             return null;
         }
