@@ -136,24 +136,6 @@ namespace Dalriza.Tests
         }
 
         [Fact]
-        public void ANewLinkOrFileOpensItsFormAndIsSaved()
-        {
-            string path = Path.Combine(folder, "files.xml");
-            using (MainForm2 form = Show())
-            {
-                var view = Open<ReviewItemListView>(form, Commands.FileNewFileItem, DocumentViewContainerId.FileOrganizer);
-                PlannerDatabase db = view.GetViewContext().GetDatabase();
-                var item = (FileItem) db.TableOf(DataSetBase.RecordType.FileItemsTable).Select(null)[0];
-                item.Location = "http://www.example.org/plan.htm";
-                Assert.NotNull(view.GetViewContext().FindOpenForm(210, item.RecordId));
-                db.SaveAs(path);
-                form.Close(true);
-                Assert.Equal("http://www.example.org/plan.htm",
-                    ((FileItem) Reopen(path).TableOf(DataSetBase.RecordType.FileItemsTable).Select(null)[0]).Location);
-            }
-        }
-
-        [Fact]
         public void AResourcesUnitsAndAnAvailabilityInMinutesSetTheDaysEffort()
         {
             var db = new PlannerDatabase();

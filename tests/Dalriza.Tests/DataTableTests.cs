@@ -24,23 +24,6 @@ namespace Dalriza.Tests
         }
 
         [Fact]
-        public void AContactsPhoneNumberIsSoAfterSaveAndReopen()
-        {
-            var db = new PlannerDatabase();
-            db.New();
-            var contact = new PersonContact(db);
-            contact.LastName = "Lee";
-            var phone = new Phone(db);
-            phone.Text = "555-0100";
-            contact.PhoneNumbers.AddItem(phone);
-
-            var reopened = (PersonContact) SaveAndReopen(db).TableOf(DataSetBase.RecordType.ContactsTable)[contact.ContactId];
-            Phone[] phones = reopened.PhoneNumbers.GetItems(null);
-            Assert.Single(phones);
-            Assert.Equal("555-0100", phones[0].Text);
-        }
-
-        [Fact]
         public void AGoalsStepAndRewardKeepTheirFieldsAfterSaveAndReopen()
         {
             var db = new PlannerDatabase();

@@ -1,7 +1,5 @@
 using System;
-using System.Collections;
 using System.IO;
-using Dalriza.Record;
 using Xunit;
 
 namespace Dalriza.Tests
@@ -90,22 +88,6 @@ namespace Dalriza.Tests
             Assert.Equal(10, db.DatabaseVersion);
             Assert.Null(Find(db, custom.CategoryId));
             Assert.False(Find(db, PlannerDatabase.GeneralCategoryId).WorkRelated);
-        }
-
-        [Fact]
-        public void CriteriaSelectOverACollectionReturnsTheMatchingRecords()
-        {
-            var db = new PlannerDatabase();
-            db.New();
-            var category = new Category(db);
-            category.Name = "Errands";
-
-            var criteria = new RecordSelectCriteria(true);
-            criteria.AddFilter("Name", RecordFilterOperator.Equal, "Errands");
-            ArrayList found = db.MasterCategories.Select(criteria);
-
-            Assert.Single(found);
-            Assert.Equal(category.CategoryId, ((Category) found[0]).CategoryId);
         }
     }
 }

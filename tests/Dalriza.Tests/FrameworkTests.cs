@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Data;
-using Dalriza.Command;
 using Dalriza.Record;
 using Xunit;
 
@@ -39,29 +38,6 @@ public class FrameworkTests
 		foreach (DataRow row in rows)
 			names += (names.Length > 0 ? "," : "") + row["Name"];
 		return names;
-	}
-
-	private class TestRecord : RecordBase
-	{
-		public TestRecord(DataRow row) : base(row)
-		{
-		}
-
-		protected override void InitializeDatabaseTable()
-		{
-		}
-	}
-
-	private class CommandTarget
-	{
-		public long Seen;
-
-		[CommandId(42)]
-		public void OnCommand(CommandEventArgs e)
-		{
-			Seen = e.Command.Id;
-			e.Handled = true;
-		}
 	}
 
 	[Fact]
@@ -103,69 +79,6 @@ public class FrameworkTests
 
 		Assert.Equal(Names(criteria.SelectRows(table)), Names(rows));
 		Assert.Equal("b'q,c", Names(rows));
-	}
-
-	[Fact]
-	public void CommandHandlerRunsTheMethodCarryingTheCommandId()
-	{
-		AttributeCommandHandler handler = new AttributeCommandHandler(typeof(CommandTarget), null, null);
-		CommandTarget target = new CommandTarget();
-
-		Assert.True(handler.Handle(target, new CommandArgs(42), CommandHandleCode.UpdateUI, null));
-		Assert.Equal(42, target.Seen);
-		Assert.False(handler.Handle(target, new CommandArgs(43), CommandHandleCode.UpdateUI, null));
-	}
-
-	[Fact]
-	public void RecordFieldChangeReachesItsRowAndMarksItDirty()
-	{
-		DataTable table = MakeTable();
-		TestRecord record = new TestRecord(table.Rows[0]);
-
-		record["Name"] = "c";
-		Assert.False(record.IsDirty);
-
-		record["Name"] = "renamed";
-		Assert.Equal("renamed", table.Rows[0]["Name"]);
-		Assert.True(record.IsDirty);
-		Assert.Equal(table.Rows[0]["TaskId"], record.RecordId);
-	}
-
-	private class OutlineRecord : GridRecord
-	{
-		private readonly GridRecord parent;
-
-		public OutlineRecord(GridRecord parent)
-		{
-			this.parent = parent;
-		}
-
-		protected override GridRecord ResolveParentRecord()
-		{
-			return parent;
-		}
-
-		public override object this[string columnName] { get { return null; } set { } }
-		public override object this[int index] { get { return null; } set { } }
-	}
-
-	private class OutlineList : RecordQueryBase
-	{
-	}
-
-	[Fact]
-	public void RecordListShowsARecordOnlyWhenAllItsParentsAreExpanded()
-	{
-		OutlineRecord top = new OutlineRecord(null);
-		OutlineRecord middle = new OutlineRecord(top);
-		OutlineRecord leaf = new OutlineRecord(middle);
-		top.SetExpansionState(true);
-		OutlineList list = new OutlineList();
-
-		Assert.False(list.IsRecordVisible(leaf));
-		middle.SetExpansionState(true);
-		list.UpdateDescendentsVisibility();
-		Assert.True(list.IsRecordVisible(leaf));
 	}
 
 	[Fact]

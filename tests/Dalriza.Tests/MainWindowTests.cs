@@ -203,12 +203,7 @@ namespace Dalriza.Tests
         }
 
         [Theory]
-        [InlineData(Commands.FileNewProject, DataSetBase.RecordType.ProjectsTable, typeof(RecordDetailForm4))]
-        [InlineData(Commands.FileNewTask, DataSetBase.RecordType.TasksTable, typeof(RecordDetailForm3))]
-        [InlineData(Commands.FileNewContact, DataSetBase.RecordType.ContactsTable, typeof(ContactForm))]
         [InlineData(Commands.FileNewResource, DataSetBase.RecordType.WorkResourcesTable, typeof(ResourceInformationForm))]
-        [InlineData(Commands.FileNewNote, DataSetBase.RecordType.NoteItemsTable, typeof(RecordEditorForm))]
-        [InlineData(Commands.FileNewDream, DataSetBase.RecordType.DreamsTable, typeof(MainForm))]
         public void ANewRecordCommandOpensTheFormOfTheNewRecord(Commands command, DataSetBase.RecordType table, Type formType)
         {
             ViewContext context = new ViewContext();

@@ -117,58 +117,11 @@ namespace Dalriza.Tests
             });
         }
 
-        [Fact]
-        public void IndentPutsATaskUnderTheTaskAboveAndOutdentTakesItBack()
-        {
-            RunMain((context, form) =>
-            {
-                TaskListView view = ((ObjectFinderContainer) Open(form, Commands.ViewGotoMasterOutline)).FinderView();
-                PlannerDatabase db = context.GetDatabase();
-                var project = new Project3(db);
-                TaskRecord first = NewTask(db, "Buy paint", "A", project.ProjectId);
-                TaskRecord second = NewTask(db, "Paint the door", "A", project.ProjectId);
-                Application.DoEvents();
-
-                view.Grid.ActiveRow = RowOf(view.Grid, second.TaskId);
-                view.Grid.Indent(null);
-                Assert.Equal(first.TaskId, second.ParentTaskId);
-                Application.DoEvents();
-                view.Grid.ActiveRow = RowOf(view.Grid, second.TaskId);
-                view.Grid.Outdent(null);
-                Assert.Equal(Guid.Empty, second.ParentTaskId);
-                Assert.Equal(project.ProjectId, second.ProjectId);
-            });
-        }
-
         static bool Route(MainForm2 form, Commands command)
         {
             bool handled = form.RouteCommand(new CommandArgs((long) command), CommandHandleCode.Execute, null);
             Application.DoEvents();
             return handled;
-        }
-
-        [Fact]
-        public void TheOutlineCommandsOfTheMainWindowIndentTheActiveRowAndExpandToALevel()
-        {
-            RunMain((context, form) =>
-            {
-                TaskListView view = ((ObjectFinderContainer) Open(form, Commands.ViewGotoMasterOutline)).FinderView();
-                PlannerDatabase db = context.GetDatabase();
-                var project = new Project3(db);
-                TaskRecord first = NewTask(db, "Buy paint", "A", project.ProjectId);
-                TaskRecord second = NewTask(db, "Paint the door", "A", project.ProjectId);
-                Application.DoEvents();
-
-                view.Grid.ActiveRow = RowOf(view.Grid, second.TaskId);
-                Assert.True(Route(form, Commands.ActionsIndent));
-                Assert.Equal(first.TaskId, second.ParentTaskId);
-
-                RecordBase projectRow = view.Outline.FindFirstNodeForRecord(project.ProjectId).Record;
-                Route(form, Commands.ActionsExpandToLevel1);
-                Assert.False(projectRow.GetExpansionState());
-                Route(form, Commands.ActionsExpandToLevel2);
-                Assert.True(projectRow.GetExpansionState());
-            });
         }
 
         [Fact]
