@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Dalriza.Achieve.BRANOLIO;
 using Dalriza.Achieve.PTA;
+using Dalriza.Command;
 using Infragistics.UltraChart.Core;
 using Infragistics.UltraChart.Core.Primitives;
 using Infragistics.UltraChart.Shared.Events;
@@ -16,6 +17,7 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinListView;
 using Xunit;
 using static Dalriza.Tests.WindowTestHelpers;
+using Commands = Dalriza.Achieve.Commands;
 
 namespace Dalriza.Tests
 {
@@ -35,9 +37,10 @@ namespace Dalriza.Tests
             }
         }
 
-        // The goal progress window over a data file with one goal per array, each reviewed with
-        // these scores on the days up to yesterday; opened with a saved key for the chart.
-        static ResultsChartForm GoalProgress(params int[][] scores)
+        // Runs the body on the goal progress window, opened from the main window (Tools > Goal
+        // Progress) with a saved key for the chart, over a data file with one goal per array,
+        // each reviewed with these scores on the days up to yesterday.
+        static void GoalProgress(Action<ResultsChartForm, UltraChart> body, params int[][] scores)
         {
             ViewContext context = new ViewContext();
             PlannerDatabase db = context.GetDatabase();
@@ -58,18 +61,22 @@ namespace Dalriza.Tests
             }
             LicenseContext old = LicenseManager.CurrentContext;
             LicenseManager.CurrentContext = new KeyedContext();
-            ResultsChartForm form;
             try
             {
-                form = new ResultsChartForm(context);
+                using (MainForm2 main = Show(context))
+                {
+                    main.RouteCommand(new CommandArgs((long) Commands.ToolsGoalProgress), CommandHandleCode.Execute, null);
+                    Application.DoEvents();
+                    ResultsChartForm form = OpenForm<ResultsChartForm>();
+                    body(form, Find<UltraChart>(form));
+                    form.Close();
+                    main.Close(true);
+                }
             }
             finally
             {
                 LicenseManager.CurrentContext = old;
             }
-            form.Show();
-            Application.DoEvents();
-            return form;
         }
 
         static List<Primitive> Drawn(UltraChart chart)
@@ -86,11 +93,10 @@ namespace Dalriza.Tests
         [Fact]
         public void TheGoalProgressChartDrawsALinePerGoalThroughItsReviewScoresOverTheReviewDays()
         {
-            using (ResultsChartForm form = GoalProgress(new[] { 1, 2, 5 }, new[] { 4, 3, 1 }))
+            GoalProgress((form, chart) =>
             {
                 // Not only the chosen goal: the goals next to it too.
                 ((UltraCheckEditor) typeof(ResultsChartForm).GetField("relProgressChk", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).Checked = false;
-                UltraChart chart = Find<UltraChart>(form);
 
                 List<Primitive> drawn = Drawn(chart);
 
@@ -107,32 +113,28 @@ namespace Dalriza.Tests
                 Assert.True(lines[0].points[2].point.Y < lines[1].points[1].point.Y);
                 string format = chart.Axis.X.Labels.ItemFormatString;
                 Assert.Equal(new[] { -3, -2, -1 }.Select(d => DateTime.Today.AddDays(d).ToString(format)), XLabels(drawn));
-                form.Close();
-            }
+            }, new[] { 1, 2, 5 }, new[] { 4, 3, 1 });
         }
 
         [Fact]
         public void ScalingTheGoalProgressChartDrawsOnlyTheDaysInItsWindow()
         {
-            using (ResultsChartForm form = GoalProgress(new[] { 1, 2, 3, 4, 5 }))
+            GoalProgress((form, chart) =>
             {
                 Find<UltraListView>(form).Items[0].Activate();
-                UltraChart chart = Find<UltraChart>(form);
                 chart.Axis.X.ScrollScale.Scale = 0.5;
                 chart.Axis.X.ScrollScale.Scroll = 1;
 
                 Assert.Equal(new[] { 3.0, 4.0, 5.0 }, Drawn(chart).OfType<Polyline>().Single().points.Select(p => (double) p.Value));
-                form.Close();
-            }
+            }, new[] { 1, 2, 3, 4, 5 });
         }
 
         [Fact]
         public void PressingTheScaleButtonOfTheGoalProgressChartRaisesScalingAndZoomsIn()
         {
-            using (ResultsChartForm form = GoalProgress(new[] { 1, 2, 3, 4 }))
+            GoalProgress((form, chart) =>
             {
                 Find<UltraListView>(form).Items[0].Activate();
-                UltraChart chart = Find<UltraChart>(form);
                 Box plus = Drawn(chart).OfType<Box>().Single(b => b.Path != null && b.Path.EndsWith("ScrollBar.Scale.Plus"));
                 ChartScrollScaleEventArgs raised = null;
                 chart.Scaling += (sender, e) => raised = e;
@@ -147,8 +149,7 @@ namespace Dalriza.Tests
                 Assert.Equal(1.0, raised.OldValue);
                 Assert.Equal(0.95, raised.NewValue, 6);
                 Assert.Equal(0.95, chart.Axis.X.ScrollScale.Scale, 6);
-                form.Close();
-            }
+            }, new[] { 1, 2, 3, 4 });
         }
 
         [Fact]

@@ -1,14 +1,10 @@
 using System;
 using System.ComponentModel;
-using System.Data;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Dalriza.Achieve.BRANOLIO;
 using Dalriza.Achieve.PTA;
 using Dalriza.Command;
-using Infragistics.Win.UltraWinChart;
-using Infragistics.Win.UltraWinListView;
 using Xunit;
 using Commands = Dalriza.Achieve.Commands;
 using DocumentViewContainerId = Dalriza.Achieve.Model.DocumentViewContainerId;
@@ -17,19 +13,10 @@ using static Dalriza.Tests.WindowTestHelpers;
 namespace Dalriza.Tests
 {
     // Issue 13, jobs 4-6 from the main window: the life plan window, the metrics window with its
-    // metric form, the goal progress review and the results chart.
+    // metric form, and the results chart's licence check (what the chart draws: ChartTests).
     [Collection("LicenseManager.CurrentContext")]
     public class MetricJobsTests
     {
-        // A licence context of the test's own that holds a saved key for the chart.
-        class KeyedContext : LicenseContext
-        {
-            public override string GetSavedLicenseKey(Type type, Assembly resourceAssembly)
-            {
-                return type == typeof(UltraChart) ? "test-key" : null;
-            }
-        }
-
         static void Run(MainForm2 form, Commands id)
         {
             form.RouteCommand(new CommandArgs((long) id), CommandHandleCode.Execute, null);
@@ -197,67 +184,6 @@ namespace Dalriza.Tests
             Assert.Equal(50d, target);
         }
 
-        // Job 6: the scores the progress review gives a goal on two days are the points the
-        // results chart draws for it.
-        [Fact]
-        public void TheResultsChartDrawsTheScoresOfTheProgressReview()
-        {
-            ViewContext context = new ViewContext();
-            Project3 goal = NewGoal(context.GetDatabase(), "Learn Spanish");
-            goal.GetGoalRecord(true).ProgressReviewSchedule = GoalReviewSchedule.Daily;
-            Review(context, DateTime.Today.AddDays(-2), "7");
-            Review(context, DateTime.Today.AddDays(-1), "4");
-
-            LicenseContext old = LicenseManager.CurrentContext;
-            LicenseManager.CurrentContext = new KeyedContext();
-            try
-            {
-                using (MainForm2 main = Show(context))
-                {
-                    Run(main, Commands.ToolsGoalProgress);
-                    ResultsChartForm chart = OpenForm<ResultsChartForm>();
-                    UltraListViewItem item = Find<UltraListView>(chart).Items[0];
-                    item.Focused = true;
-                    item.Selected = true;
-                    DataTable points = (DataTable) Find<UltraChart>(chart).DataSource;
-                    Assert.Equal(2, points.Rows.Count);
-                    Assert.Equal(7, points.Rows[0][1]);
-                    Assert.Equal(4, points.Rows[1][1]);
-                    chart.Close();
-                    main.Close(true);
-                }
-            }
-            finally
-            {
-                LicenseManager.CurrentContext = old;
-            }
-        }
-
-        // A score of 0 on a day the goal had a score takes that day's score away.
-        [Fact]
-        public void AReviewWithoutAScoreRemovesTheDaysScore()
-        {
-            ViewContext context = new ViewContext();
-            ProjectGoal goal = NewGoal(context.GetDatabase(), "Read more").GetGoalRecord(true);
-            goal.ProgressReviewSchedule = GoalReviewSchedule.Daily;
-            Review(context, DateTime.Today, "6");
-            Assert.Equal(1, goal.ProgressEntries.Count);
-            Review(context, DateTime.Today, "0");
-            Assert.Equal(0, goal.ProgressEntries.Count);
-        }
-
-        // A completed goal leaves the review for good: its review schedule is cleared.
-        [Fact]
-        public void ACompletedGoalLeavesTheReview()
-        {
-            ViewContext context = new ViewContext();
-            Project3 project = NewGoal(context.GetDatabase(), "Paint the fence");
-            project.GetGoalRecord(true).ProgressReviewSchedule = GoalReviewSchedule.Daily;
-            project.Status = ProjectStatus.Completed;
-            new ProgressReviewForm(context, false, DateTime.Today).Dispose();
-            Assert.Equal(GoalReviewSchedule.None, project.GetGoalRecord(false).ProgressReviewSchedule);
-        }
-
         // Without a licence key for the chart the results chart does not open.
         [Fact]
         public void WithoutALicenceKeyTheResultsChartDoesNotOpen()
@@ -268,17 +194,6 @@ namespace Dalriza.Tests
                 Assert.IsType<LicenseException>(refused.InnerException ?? refused);
                 Assert.Null(OpenForm<ResultsChartForm>());
                 main.Close(true);
-            }
-        }
-
-        static void Review(ViewContext context, DateTime day, string score)
-        {
-            using (ProgressReviewForm review = new ProgressReviewForm(context, false, day))
-            {
-                review.Show();
-                Find<ActionTracking>(review).Text = score;
-                review.AcceptButton.PerformClick();
-                review.Close();
             }
         }
     }

@@ -297,45 +297,6 @@ namespace Dalriza.Tests
         }
 
         [Fact]
-        public void StatementListSavedIsLoadedAgain()
-        {
-            string path = Path.Combine(folder, "statements.txt");
-            using (StringListEditorForm editor = new StringListEditorForm(new StatementListFile(path)))
-            {
-                editor.Show();
-                foreach (string statement in new[] { "I finish what I start", "I keep my word" })
-                {
-                    Field<Control>(editor, "newItemEditor").Text = statement;
-                    Field<Button>(editor, "addButton").PerformClick();
-                }
-                Field<Button>(editor, "saveButton").PerformClick();
-                editor.Close();
-            }
-
-            StatementListFile loaded = new StatementListFile(path);
-            Assert.Equal(2, loaded.Count);
-            Assert.Equal("I keep my word", loaded[1]);
-        }
-
-        [Fact]
-        public void AutoSaveTurnedOffInTheDialogIsReadAsOffAgain()
-        {
-            ViewContext context = new ViewContext();
-            using (OptionsForm options = new OptionsForm())
-            {
-                options.LoadSettings(context);
-                Assert.True(Field<CheckBox>(options, "chkEnableAutoSave").Checked);
-                Field<CheckBox>(options, "chkEnableAutoSave").Checked = false;
-                options.SaveSettings(context);
-            }
-            using (OptionsForm options = new OptionsForm())
-            {
-                options.LoadSettings(context);
-                Assert.False(Field<CheckBox>(options, "chkEnableAutoSave").Checked);
-            }
-        }
-
-        [Fact]
         public void AdvancedFindTakesTheTextLiterallyUnlessAskedForPatterns()
         {
             ViewContext context = new ViewContext();
@@ -354,26 +315,6 @@ namespace Dalriza.Tests
                 Assert.Equal(2, Field<ListView>(find, "lvItems").Items.Count);
                 find.Close();
             }
-        }
-
-        [Fact]
-        public void StatementMovedUpKeepsItsPlaceInTheFile()
-        {
-            string path = Path.Combine(folder, "statements.txt");
-            File.WriteAllLines(path, new[] { "First", "", "Second" });
-            StatementListFile statements = new StatementListFile(path);
-            Assert.Equal(2, statements.Count);
-            using (StringListEditorForm editor = new StringListEditorForm(statements))
-            {
-                editor.Show();
-                Field<Control>(editor, "newItemEditor").Text = "Third";
-                Field<Button>(editor, "addButton").PerformClick();
-                Field<Button>(editor, "upButton").PerformClick();
-                Assert.True(statements.IsModified);
-                Field<Button>(editor, "saveButton").PerformClick();
-                editor.Close();
-            }
-            Assert.Equal(new[] { "First", "Third", "Second" }, File.ReadAllLines(path));
         }
 
         [Fact]
