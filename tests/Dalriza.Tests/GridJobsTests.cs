@@ -85,7 +85,9 @@ namespace Dalriza.Tests
                 Assert.Same(grid, main.FindActiveGrid());
                 grid.SelectRow(grid.Rows[0]);
                 grid.SelectCurrentRows();
-                Assert.IsType<RecordDetailForm3>(context.FindOpenForm(120, task.TaskId));
+                RecordInformationForm opened = context.FindOpenForm(120, task.TaskId);
+                Assert.IsType<RecordDetailForm3>(opened);
+                opened.Close();
                 main.Close(true);
             }
         }
@@ -137,7 +139,9 @@ namespace Dalriza.Tests
                 Assert.Equal(1, charts.Rows.Count);
                 charts.SelectRow(charts.Rows[0]);
                 charts.SelectCurrentRows();
-                Assert.IsType<RecordTabbedForm>(context.FindOpenForm(170, chart.RecordId));
+                RecordInformationForm opened = context.FindOpenForm(170, chart.RecordId);
+                Assert.IsType<RecordTabbedForm>(opened);
+                opened.Close();
                 main.Close(true);
             }
         }
