@@ -34,6 +34,47 @@ namespace Infragistics.Win.UltraWinGrid
 
 		internal UltraGridBase Grid { get { return Layout != null ? Layout.Grid : null; } }
 
+		private bool applyingPositions;
+
+		/// <summary>
+		/// Puts the grid's columns in the order of their positions (columns without one after them,
+		/// in their present order), giving every column its place at once: one column moved alone
+		/// need not land where the others expect it.
+		/// </summary>
+		internal void ApplyPositions()
+		{
+			if (applyingPositions)
+				return;
+			applyingPositions = true;
+			try
+			{
+				ArrayList placed = new ArrayList();
+				foreach (UltraGridColumn c in columns)
+					if (c.GridColumn != null && c.GridColumn.DataGridView != null)
+						placed.Add(c);
+				placed.Sort(new PositionOrder());
+				for (int i = 0; i < placed.Count; i++)
+					((UltraGridColumn)placed[i]).GridColumn.DisplayIndex = i;
+			}
+			finally
+			{
+				applyingPositions = false;
+			}
+		}
+
+		private class PositionOrder : IComparer
+		{
+			public int Compare(object x, object y)
+			{
+				UltraGridColumn a = (UltraGridColumn)x, b = (UltraGridColumn)y;
+				int pa = a.Header.PresetPosition, pb = b.Header.PresetPosition;
+				if (pa >= 0 && pb >= 0 && pa != pb) return pa.CompareTo(pb);
+				if (pa >= 0 && pb < 0) return -1;
+				if (pa < 0 && pb >= 0) return 1;
+				return a.GridColumn.DisplayIndex.CompareTo(b.GridColumn.DisplayIndex);
+			}
+		}
+
 		/// <summary>The first visible column in display order (null when none is).</summary>
 		public UltraGridColumn GetFirstVisibleCol(ColScrollRegion region, bool includeAllBands)
 		{
@@ -159,8 +200,8 @@ namespace Infragistics.Win.UltraWinGrid
 			if (width > 0) gridColumn.Width = width;
 			if (format != null) gridColumn.DefaultCellStyle.Format = format;
 			if (nullText != null) gridColumn.DefaultCellStyle.NullValue = nullText;
-			if (header.PresetPosition >= 0 && gridColumn.DataGridView != null && header.PresetPosition < gridColumn.DataGridView.Columns.Count)
-				gridColumn.DisplayIndex = header.PresetPosition;
+			if (header.PresetPosition >= 0 && gridColumn.DataGridView != null && gridColumn.DisplayIndex != header.PresetPosition && Band != null)
+				Band.ApplyPositions();
 		}
 	}
 
