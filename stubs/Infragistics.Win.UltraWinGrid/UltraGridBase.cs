@@ -77,6 +77,7 @@ namespace Infragistics.Win.UltraWinGrid
 			base.OnDataBindingComplete(e);
 			InitializeLayoutForSource();
 			RebuildRows();
+			ShowFirstColumn();
 		}
 
 		/// <summary>Raises InitializeLayout once a new data source has given the grid its columns (the runtime's grid does not always say that binding completed).</summary>
@@ -109,6 +110,7 @@ namespace Infragistics.Win.UltraWinGrid
 			FollowBoundList();
 			base.OnDataSourceChanged(e);
 			InitializeLayoutForSource();
+			ShowFirstColumn();
 		}
 
 		protected override void OnDataMemberChanged(EventArgs e)
@@ -137,7 +139,30 @@ namespace Infragistics.Win.UltraWinGrid
 		private void HandleBoundListChanged(object sender, ListChangedEventArgs e)
 		{
 			if (e.ListChangedType != ListChangedType.ItemChanged)
+			{
 				rowsDirty = true;
+				if (IsHandleCreated)
+					BeginInvoke(new MethodInvoker(ShowFirstColumn));
+			}
+		}
+
+		/// <summary>
+		/// The runtime's grid makes a cell of its first column by index current when its list is read
+		/// again or gets its first item, and scrolls to it wherever that column is shown: the current
+		/// cell goes to the first column shown, and the grid scrolls back there (after a list change,
+		/// once every handler of the change has run).
+		/// </summary>
+		private void ShowFirstColumn()
+		{
+			DataGridViewCell cell = CurrentCell;
+			if (cell == null || IsCurrentCellInEditMode)
+				return;
+			DataGridViewColumn first = null;
+			foreach (DataGridViewColumn c in base.Columns)
+				if (c.Visible && (first == null || c.DisplayIndex < first.DisplayIndex))
+					first = c;
+			if (first != null && first.Index != cell.ColumnIndex)
+				CurrentCell = base.Rows[cell.RowIndex].Cells[first.Index];
 		}
 
 		protected override void OnRowsAdded(DataGridViewRowsAddedEventArgs e)
