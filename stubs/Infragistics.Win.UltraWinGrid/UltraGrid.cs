@@ -76,8 +76,21 @@ namespace Infragistics.Win.UltraWinGrid
 			{
 				if (value == null) { CurrentCell = null; return; }
 				DataGridViewCell c = value.GridCell;
+				placingCell = true;
 				if (c != null && c.Visible) CurrentCell = c;
+				placingCell = false;
 			}
+		}
+
+		private bool placingCell;
+
+		// Mono's grid, moving by itself to a row of its data with no cell current (a record added), takes
+		// the first visible column by index; the grid's first cell is in the first column shown.
+		protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+		{
+			if (CurrentCell == null && columnIndex >= 0 && !throughMouseClick && !placingCell)
+				columnIndex = FirstVisibleColumnIndex();
+			return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
 		}
 
 		/// <summary>Where the active cell is: in edit mode, first or last in its row, first or last row.</summary>
@@ -559,9 +572,12 @@ namespace Infragistics.Win.UltraWinGrid
 
 		#endregion
 
+		// Mono's GetFirstColumn finds no column: the first shown is the visible one of the lowest display index.
 		private int FirstVisibleColumnIndex()
 		{
-			DataGridViewColumn c = BaseColumns.GetFirstColumn(DataGridViewElementStates.Visible);
+			DataGridViewColumn c = null;
+			foreach (DataGridViewColumn column in BaseColumns)
+				if (column.Visible && (c == null || column.DisplayIndex < c.DisplayIndex)) c = column;
 			return c != null ? c.Index : -1;
 		}
 
