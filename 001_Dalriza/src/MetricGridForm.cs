@@ -88,7 +88,9 @@ public partial class MetricGridForm:
 
     protected void SaveSplitRatio()
     {
-        if (base.Height > 0)
+        // Mono's splitter also reports a move while its parent lays out, before it has found the
+        // panel it sizes (position -1): that is no ratio.
+        if ((base.Height > 0) && (this.csi.SplitPosition > 0))
         {
             this.csn = (double)this.csi.SplitPosition / (double)base.Height;
         }

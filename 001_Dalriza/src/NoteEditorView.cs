@@ -338,6 +338,10 @@ public partial class NoteEditorView : ChildView
 	
 	protected void SaveSplitRatio()
 	{
+		// Mono's splitter also reports a move while its parent lays out, before it has found the
+		// panel it sizes (position -1): that is no ratio.
+		if (splitter.SplitPosition < 0)
+			return;
 		if (verticalDetails)
 		{
 			verticalSplitterPosition = (((double)splitter.SplitPosition) / (((double)Width) * 1.0));
