@@ -43,7 +43,7 @@ public class DetailPanel : UserControl
 				summaryLabel.Text = string.Empty;
 				return;
 			}
-			summaryLabel.Text = metric.Name + ": " + MetricTask.GetDefaultProgressString(metric.Type, metric, metric.RecordId);
+			summaryLabel.Text = metric.Title + ": " + MetricTask.GetDefaultProgressString(metric.Type, metric, metric.RecordId);
 			foreach (MetricTrackingEntry entry in metric.GetMetricHistory())
 			{
 				ListViewItem item = new ListViewItem(entry.Type.ToString());

@@ -137,6 +137,7 @@ public partial class ProjectGridView : ChildView
     public ProjectGridView(ViewContext view) : base(view)
     {
         this.InitializeComponent();
+        this.notificationGrid.Dock = DockStyle.Fill;
     }
 
     public override long GetCommandContextId()

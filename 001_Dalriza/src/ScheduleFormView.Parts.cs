@@ -9,6 +9,7 @@ public partial class ScheduleFormView
 	public ScheduleFormView(ViewContext context) : base(context)
 	{
 		InitializeComponent();
+		workspace.Dock = System.Windows.Forms.DockStyle.Fill;
 	}
 
 	/// <summary>The grid lists the time charts of the data.</summary>
