@@ -177,6 +177,14 @@ namespace Infragistics.Win.UltraWinGrid
 			rowsDirty = true;
 		}
 
+		/// <summary>Lays the grid out when it is shown: the runtime's grid shows a scroll bar it turned on while hidden (on a page not shown) where it was made, over the headers' top left, until it is laid out.</summary>
+		protected override void OnVisibleChanged(EventArgs e)
+		{
+			base.OnVisibleChanged(e);
+			if (Visible)
+				PerformLayout();
+		}
+
 		protected override void OnSorted(EventArgs e)
 		{
 			base.OnSorted(e);
