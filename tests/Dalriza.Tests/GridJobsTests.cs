@@ -146,6 +146,23 @@ namespace Dalriza.Tests
             }
         }
 
+        // The runtime's grid makes a cell of its first column by index current and scrolls to it,
+        // though the view shows that column last: a window opens on the first column it shows.
+        [Fact]
+        public void TheGoalsWindowOpensOnTheFirstColumnItShows()
+        {
+            ViewContext context = new ViewContext();
+            new Project3(context.GetDatabase()).ProjectType = Dalriza.Achieve.PTA.ProjectGoalType.Goal;
+            using (MainForm2 main = Show(context))
+            {
+                NoteItemView goals = WindowGrid(main, Commands.ViewGotoGoals, DocumentViewContainerId.Goals);
+                Application.DoEvents();
+                Assert.Equal(0, goals.HorizontalScrollingOffset);
+                Assert.Equal("Name", goals.CurrentCell.OwningColumn.DataPropertyName);
+                main.Close(true);
+            }
+        }
+
         // A licence context of the test's own that holds a saved key for the dock manager, which
         // the task chooser's window creates.
         class KeyedContext : LicenseContext
