@@ -103,10 +103,8 @@ namespace Infragistics.Win.UltraWinGrid
 				if (c == null) return state;
 				state |= UltraGridState.Row | UltraGridState.Cell;
 				if (IsCurrentCellInEditMode) state |= UltraGridState.InEdit;
-				DataGridViewColumn first = BaseColumns.GetFirstColumn(DataGridViewElementStates.Visible);
-				DataGridViewColumn last = BaseColumns.GetLastColumn(DataGridViewElementStates.Visible, DataGridViewElementStates.None);
-				if (first != null && first.Index == c.ColumnIndex) state |= UltraGridState.CellFirst;
-				if (last != null && last.Index == c.ColumnIndex) state |= UltraGridState.CellLast;
+				if (FirstVisibleColumnIndex() == c.ColumnIndex) state |= UltraGridState.CellFirst;
+				if (LastVisibleColumnIndex() == c.ColumnIndex) state |= UltraGridState.CellLast;
 				if (BaseRows.GetFirstRow(DataGridViewElementStates.Visible) == c.RowIndex) state |= UltraGridState.RowFirst;
 				if (BaseRows.GetLastRow(DataGridViewElementStates.Visible) == c.RowIndex) state |= UltraGridState.RowLast;
 				return state;
@@ -572,21 +570,6 @@ namespace Infragistics.Win.UltraWinGrid
 
 		#endregion
 
-		// Mono's GetFirstColumn finds no column: the first shown is the visible one of the lowest display index.
-		private int FirstVisibleColumnIndex()
-		{
-			DataGridViewColumn c = null;
-			foreach (DataGridViewColumn column in BaseColumns)
-				if (column.Visible && (c == null || column.DisplayIndex < c.DisplayIndex)) c = column;
-			return c != null ? c.Index : -1;
-		}
-
-		private int LastVisibleColumnIndex()
-		{
-			DataGridViewColumn c = BaseColumns.GetLastColumn(DataGridViewElementStates.Visible, DataGridViewElementStates.None);
-			return c != null ? c.Index : -1;
-		}
-
 		private bool MoveTo(int rowIndex, int columnIndex)
 		{
 			if (rowIndex < 0 || columnIndex < 0)
@@ -599,10 +582,7 @@ namespace Infragistics.Win.UltraWinGrid
 
 		private bool MoveToNeighbourCell(DataGridViewCell c, bool forward)
 		{
-			DataGridViewColumn column = BaseColumns[c.ColumnIndex];
-			DataGridViewColumn next = forward
-				? BaseColumns.GetNextColumn(column, DataGridViewElementStates.Visible, DataGridViewElementStates.None)
-				: BaseColumns.GetPreviousColumn(column, DataGridViewElementStates.Visible, DataGridViewElementStates.None);
+			DataGridViewColumn next = NeighbourColumn(BaseColumns[c.ColumnIndex], forward);
 			if (next != null)
 				return MoveTo(c.RowIndex, next.Index);
 			int row = forward ? BaseRows.GetNextRow(c.RowIndex, DataGridViewElementStates.Visible) : BaseRows.GetPreviousRow(c.RowIndex, DataGridViewElementStates.Visible);

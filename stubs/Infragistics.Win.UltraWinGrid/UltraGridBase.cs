@@ -157,12 +157,37 @@ namespace Infragistics.Win.UltraWinGrid
 			DataGridViewCell cell = CurrentCell;
 			if (cell == null || IsCurrentCellInEditMode)
 				return;
-			DataGridViewColumn first = null;
-			foreach (DataGridViewColumn c in base.Columns)
-				if (c.Visible && (first == null || c.DisplayIndex < first.DisplayIndex))
-					first = c;
-			if (first != null && first.Index != cell.ColumnIndex)
-				CurrentCell = base.Rows[cell.RowIndex].Cells[first.Index];
+			int first = FirstVisibleColumnIndex();
+			if (first >= 0 && first != cell.ColumnIndex)
+				CurrentCell = base.Rows[cell.RowIndex].Cells[first];
+		}
+
+		// Mono's GetFirstColumn, GetLastColumn, GetNextColumn and GetPreviousColumn find no column: the columns
+		// shown are taken here by display index.
+		internal int FirstVisibleColumnIndex()
+		{
+			DataGridViewColumn c = null;
+			foreach (DataGridViewColumn column in base.Columns)
+				if (column.Visible && (c == null || column.DisplayIndex < c.DisplayIndex)) c = column;
+			return c != null ? c.Index : -1;
+		}
+
+		internal int LastVisibleColumnIndex()
+		{
+			DataGridViewColumn c = null;
+			foreach (DataGridViewColumn column in base.Columns)
+				if (column.Visible && (c == null || column.DisplayIndex > c.DisplayIndex)) c = column;
+			return c != null ? c.Index : -1;
+		}
+
+		/// <summary>The column shown next after (or before) a column; null at the end of the row.</summary>
+		internal DataGridViewColumn NeighbourColumn(DataGridViewColumn of, bool forward)
+		{
+			DataGridViewColumn c = null;
+			foreach (DataGridViewColumn column in base.Columns)
+				if (column.Visible && (forward ? column.DisplayIndex > of.DisplayIndex && (c == null || column.DisplayIndex < c.DisplayIndex)
+					: column.DisplayIndex < of.DisplayIndex && (c == null || column.DisplayIndex > c.DisplayIndex))) c = column;
+			return c;
 		}
 
 		protected override void OnRowsAdded(DataGridViewRowsAddedEventArgs e)
