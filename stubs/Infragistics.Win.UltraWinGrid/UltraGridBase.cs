@@ -121,15 +121,15 @@ namespace Infragistics.Win.UltraWinGrid
 
 		private CurrencyManager boundManager;
 
-		/// <summary>Follows the list's changes, and the binding's (a list that is read again as a whole).</summary>
+		/// <summary>Follows the binding's changes (the list's, passed on, and a list that is read again as a whole), or the list's when there is no binding yet.</summary>
 		private void FollowBoundList()
 		{
 			if (boundList != null)
 				boundList.ListChanged -= new ListChangedEventHandler(HandleBoundListChanged);
 			if (boundManager != null)
 				boundManager.ListChanged -= new ListChangedEventHandler(HandleBoundListChanged);
-			boundList = DataSource == null ? null : ListBindingHelper.GetList(DataSource, DataMember) as IBindingList;
 			boundManager = DataSource == null || BindingContext == null ? null : BindingContext[DataSource, DataMember] as CurrencyManager;
+			boundList = DataSource == null || boundManager != null ? null : ListBindingHelper.GetList(DataSource, DataMember) as IBindingList;
 			if (boundList != null)
 				boundList.ListChanged += new ListChangedEventHandler(HandleBoundListChanged);
 			if (boundManager != null)
@@ -294,18 +294,17 @@ namespace Infragistics.Win.UltraWinGrid
 			catch (InvalidOperationException) { }
 		}
 
-		/// <summary>Tests every row against the column filters of band 0.</summary>
-		/// <summary>Tests one row against the column filters.</summary>
+		/// <summary>Tests one row against the column filters of band 0.</summary>
 		internal virtual void FilterRow(UltraGridRow row)
 		{
 			row.SetFilteredOut(!displayLayout.Bands[0].ColumnFilters.Matches(row));
 		}
 
+		/// <summary>Tests every row against the column filters of band 0.</summary>
 		internal virtual void ApplyFilters(UltraGridColumn changedColumn)
 		{
-			ColumnFiltersCollection filters = displayLayout.Bands[0].ColumnFilters;
 			foreach (UltraGridRow row in Rows)
-				row.SetFilteredOut(!filters.Matches(row));
+				FilterRow(row);
 		}
 
 		private GridCellEditor cellEditor;
