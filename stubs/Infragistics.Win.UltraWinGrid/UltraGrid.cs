@@ -379,13 +379,7 @@ namespace Infragistics.Win.UltraWinGrid
 		/// <summary>Tests the rows against the column filters and raises the filter events.</summary>
 		internal override void ApplyFilters(UltraGridColumn changedColumn)
 		{
-			ColumnFiltersCollection filters = DisplayLayout.Bands[0].ColumnFilters;
-			foreach (UltraGridRow row in Rows)
-			{
-				bool filteredOut = !filters.Matches(row);
-				row.SetFilteredOut(filteredOut);
-				OnFilterRow(new FilterRowEventArgs(row, filteredOut));
-			}
+			base.ApplyFilters(changedColumn);
 			if (changedColumn != null)
 				OnAfterRowFilterChanged(new AfterRowFilterChangedEventArgs(changedColumn));
 		}
