@@ -249,16 +249,7 @@ public partial class RecordGrid
 
 		protected override long GetRecords()
 		{
-			ArrayList records = source.GetCachedRecords();
-			InnerList.Clear();
-			itemHash.Clear();
-			foreach (GridRecord record in records)
-			{
-				InnerList.Add(record);
-				if (record.RecordId != null)
-					itemHash[record.RecordId] = record;
-			}
-			cachedRecords = InnerList;
+			FillInnerList(source.GetCachedRecords());
 			return GetTable() != null ? GetTable().TableRevision : cacheRevision;
 		}
 

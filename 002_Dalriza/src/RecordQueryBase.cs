@@ -51,7 +51,13 @@ public class RecordQueryBase : RecordCollectionBase, IBindingList, ITypedList
 			return cacheRevision;
 		}
 		long revision = base.GetRecords();
-		ArrayList records = cachedRecords;
+		FillInnerList(cachedRecords);
+		return revision;
+	}
+
+	/// <summary>Puts records into InnerList and the records by id, and makes InnerList the cached records.</summary>
+	protected void FillInnerList(ArrayList records)
+	{
 		InnerList.Clear();
 		itemHash.Clear();
 		foreach (GridRecord record in records)
@@ -61,7 +67,6 @@ public class RecordQueryBase : RecordCollectionBase, IBindingList, ITypedList
 				itemHash[record.RecordId] = record;
 		}
 		cachedRecords = InnerList;
-		return revision;
 	}
 
 	/// <summary>Reads the records again and tells the bound lists.</summary>
