@@ -150,7 +150,9 @@ namespace Infragistics.Win.UltraWinGrid
 		/// The runtime's grid makes a cell of its first column by index current when its list is read
 		/// again or gets its first item, and scrolls to it wherever that column is shown: the current
 		/// cell goes to the first column shown, and the grid scrolls back there (after a list change,
-		/// once every handler of the change has run).
+		/// once every handler of the change has run). A cell of the first column shown that is current
+		/// but not selected was made current in place of the first by index (UltraGrid's
+		/// SetCurrentCellAddressCore), while the runtime's grid selected and scrolled to that one.
 		/// </summary>
 		private void ShowFirstColumn()
 		{
@@ -158,7 +160,7 @@ namespace Infragistics.Win.UltraWinGrid
 			if (cell == null || IsCurrentCellInEditMode)
 				return;
 			int first = FirstVisibleColumnIndex();
-			if (first >= 0 && first != cell.ColumnIndex)
+			if (first >= 0 && (first != cell.ColumnIndex || !cell.Selected))
 				CurrentCell = base.Rows[cell.RowIndex].Cells[first];
 		}
 
