@@ -163,6 +163,33 @@ namespace Dalriza.Tests
             }
         }
 
+        // File > New > Task with the tasks window open: the runtime's grid selects and scrolls to
+        // its first column by index for the new row; the row shows on the first column it shows,
+        // which is the current, selected cell and the first in its row.
+        [Fact]
+        public void ANewTaskShowsInTheTasksWindowOnTheFirstColumnItShows()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 main = Show(context))
+            {
+                Run(main, Commands.ViewGotoTasks);
+                MainToolbarForm window = (MainToolbarForm) main.FindViewContainer((int) DocumentViewContainerId.Tasks);
+                NoteItemView grid = window.GetChildView().GetGrid();
+                Run(main, Commands.FileNewTask);
+                RecordDetailForm3 form = null;
+                foreach (Form open in Application.OpenForms)
+                    form = open as RecordDetailForm3 ?? form;
+                Assert.True(form.SaveRecord());
+                form.Close();
+                Application.DoEvents();
+                Assert.Equal("Name", grid.CurrentCell.OwningColumn.DataPropertyName);
+                Assert.True(grid.CurrentCell.Selected);
+                Assert.Equal(0, grid.HorizontalScrollingOffset);
+                Assert.True((grid.CurrentState & Infragistics.Win.UltraWinGrid.UltraGridState.CellFirst) != 0);
+                main.Close(true);
+            }
+        }
+
         // A licence context of the test's own that holds a saved key for the dock manager, which
         // the task chooser's window creates.
         class KeyedContext : LicenseContext
