@@ -259,6 +259,13 @@ namespace Infragistics.Win.UltraWinGrid
 				OnAfterCellActivate();
 		}
 
+		// A key the grid's subclass handled in OnKeyDown is not acted on again by the runtime's grid
+		// (Mono's moves Ctrl+End to no cell, finding no last column).
+		protected override bool ProcessDataGridViewKey(KeyEventArgs e)
+		{
+			return e.Handled || base.ProcessDataGridViewKey(e);
+		}
+
 		protected override void OnSelectionChanged(EventArgs e)
 		{
 			base.OnSelectionChanged(e);

@@ -190,6 +190,36 @@ namespace Dalriza.Tests
             }
         }
 
+        // Ctrl+End in the tasks window goes to the last column the grid shows, and Ctrl+Home back
+        // to the first.
+        [Fact]
+        public void CtrlEndAndCtrlHomeInTheTasksWindowGoToTheLastAndFirstColumnsShown()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 main = Show(context))
+            {
+                Run(main, Commands.ViewGotoTasks);
+                MainToolbarForm window = (MainToolbarForm) main.FindViewContainer((int) DocumentViewContainerId.Tasks);
+                NoteItemView grid = window.GetChildView().GetGrid();
+                TaskRecord task = new TaskRecord(context.GetDatabase());
+                task.BeginEdit();
+                task.Name = "Write report";
+                task.EndEdit(true);
+                Application.DoEvents();
+                grid.ActiveRow = grid.Rows[0];
+                MethodInfo keyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
+                keyDown.Invoke(grid, new object[] { new KeyEventArgs(Keys.Control | Keys.End) });
+                DataGridViewColumn last = null;
+                foreach (DataGridViewColumn c in grid.Columns)
+                    if (c.Visible && (last == null || c.DisplayIndex > last.DisplayIndex))
+                        last = c;
+                Assert.Same(last, grid.CurrentCell.OwningColumn);
+                keyDown.Invoke(grid, new object[] { new KeyEventArgs(Keys.Control | Keys.Home) });
+                Assert.Equal("Name", grid.CurrentCell.OwningColumn.DataPropertyName);
+                main.Close(true);
+            }
+        }
+
         // A licence context of the test's own that holds a saved key for the dock manager, which
         // the task chooser's window creates.
         class KeyedContext : LicenseContext
