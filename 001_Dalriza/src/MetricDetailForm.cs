@@ -328,28 +328,15 @@ public partial class MetricDetailForm
     private TextBox autoIncreaseMaxTextBox;
     private Label currentValueLabel;
     private NoteItemView trackingGrid;
-    private Label questionLabel;
-    private Label unitsLabel;
-    private Label typeLabel;
-    private Label currentValueCaption;
-    private Label objectiveTargetLabel;
-    private Label contributionTargetTypeLabel;
-    private Label defaultContributionTargetLabel;
-    private Label autoIncreaseTypeLabel;
-    private Label autoIncreaseAmountLabel;
-    private Label autoIncreaseFromLabel;
-    private Label autoIncreaseMinLabel;
-    private Label autoIncreaseMaxLabel;
 
     // A caption above a field.
-    private Label AddFieldLabel(string text, int x, int y, int width)
+    private void AddFieldLabel(string text, int x, int y, int width)
     {
         Label label = new Label();
         label.Location = new System.Drawing.Point(x, y);
         label.Size = new System.Drawing.Size(width, 14);
         label.Text = text;
         Controls.Add(label);
-        return label;
     }
 
     private void InitializeComponent()
@@ -489,18 +476,18 @@ public partial class MetricDetailForm
         Controls.Add(unitsTextBox);
         Controls.Add(questionTextBox);
         Controls.Add(activeCheckBox);
-        questionLabel = AddFieldLabel("Question:", 72, 4, 384);
-        unitsLabel = AddFieldLabel("Units:", 8, 44, 120);
-        typeLabel = AddFieldLabel("Type:", 136, 44, 160);
-        currentValueCaption = AddFieldLabel("Current value:", 304, 44, 152);
-        objectiveTargetLabel = AddFieldLabel("Target:", 8, 84, 120);
-        contributionTargetTypeLabel = AddFieldLabel("Contribution target:", 136, 84, 160);
-        defaultContributionTargetLabel = AddFieldLabel("Default:", 304, 84, 92);
-        autoIncreaseTypeLabel = AddFieldLabel("Auto increase:", 8, 164, 120);
-        autoIncreaseAmountLabel = AddFieldLabel("Amount:", 136, 164, 64);
-        autoIncreaseFromLabel = AddFieldLabel("From:", 208, 164, 120);
-        autoIncreaseMinLabel = AddFieldLabel("Min:", 336, 164, 56);
-        autoIncreaseMaxLabel = AddFieldLabel("Max:", 400, 164, 56);
+        AddFieldLabel("Question:", 72, 4, 384);
+        AddFieldLabel("Units:", 8, 44, 120);
+        AddFieldLabel("Type:", 136, 44, 160);
+        AddFieldLabel("Current value:", 304, 44, 152);
+        AddFieldLabel("Target:", 8, 84, 120);
+        AddFieldLabel("Contribution target:", 136, 84, 160);
+        AddFieldLabel("Default:", 304, 84, 92);
+        AddFieldLabel("Auto increase:", 8, 164, 120);
+        AddFieldLabel("Amount:", 136, 164, 64);
+        AddFieldLabel("From:", 208, 164, 120);
+        AddFieldLabel("Min:", 336, 164, 56);
+        AddFieldLabel("Max:", 400, 164, 56);
         Name = "MetricDetailForm";
         Size = new System.Drawing.Size(464, 416);
         ResumeLayout(false);
