@@ -141,15 +141,18 @@ namespace Infragistics.Win.UltraWinToolbars
 		{
 			if (initializing)
 				return;
+			ArrayList strips = new ArrayList();
 			foreach (DictionaryEntry entry in itemTools)
 			{
 				ToolStripItem item = (ToolStripItem)entry.Key;
 				((ToolBase)entry.Value).ApplyTo(item);
-				// A toolbar grows with its tools' new captions (under Mono a docked strip keeps its width and
-				// moves the tools that no longer fit to its overflow).
-				if (item.Owner != null && item.Owner.Parent is UltraToolbarsDockArea && !(item.Owner is MenuStrip))
-					item.Owner.Size = item.Owner.PreferredSize;
+				if (item.Owner != null && item.Owner.Parent is UltraToolbarsDockArea && !(item.Owner is MenuStrip) && !strips.Contains(item.Owner))
+					strips.Add(item.Owner);
 			}
+			// A toolbar grows with its tools' new captions (under Mono a docked strip keeps its width and
+			// moves the tools that no longer fit to its overflow).
+			foreach (ToolStrip strip in strips)
+				strip.Size = strip.PreferredSize;
 		}
 
 		internal void AddDockArea(UltraToolbarsDockArea area)
