@@ -176,7 +176,7 @@ public partial class ReminderManager
 		public void Snooze(TimeSpan delay)
 		{
 			PutOffUntil(DateTime.Now + delay);
-			manager._reminderManager.RegisterReminder(this);
+			manager.Snoozed(this);
 		}
 
 		// The reminder falls due at the time (a snoozed one, read again with the appointments).

@@ -63,7 +63,7 @@ using System.Windows.Forms;
                 }
 
                 /// <summary> Re-register a snoozed reminder with the manager </summary>
-                public virtual void Snoozed(Reminder r) {
+                public virtual void Snoozed(IReminderItem r) {
                         _reminderManager.RegisterReminder(r);
                 }
 
