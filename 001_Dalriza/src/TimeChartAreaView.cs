@@ -40,7 +40,7 @@ public class TimeChartAreaView : ScheduleView
 		area.StartTime = start;
 		area.SetDuration(start, end);
 		area.ResultAreaId = newAreaResultAreaId;
-		DateTime week = start.Date.AddDays(-(((int)start.DayOfWeek + 6) % 7));
+		DateTime week = WeekScheduleView.StartOfWeek(start);
 		ScheduleAppointment occurrence = new ScheduleAppointment(area.CreateTimeChartDay(week), area, week, week);
 		AddNewAppointment(occurrence);
 		UpdateData();
