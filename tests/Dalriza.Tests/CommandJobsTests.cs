@@ -14,12 +14,6 @@ namespace Dalriza.Tests
     [Collection("LicenseManager.CurrentContext")]
     public class CommandJobsTests
     {
-        static void Run(MainForm2 form, Commands id)
-        {
-            form.RouteCommand(new CommandArgs((long) id), CommandHandleCode.Execute, null);
-            Application.DoEvents();
-        }
-
         // The item of the tool with the text in the strips of the form's top toolbar dock area.
         static ToolStripItem TopToolItem(Form form, string text, out UltraToolbarsDockArea area)
         {

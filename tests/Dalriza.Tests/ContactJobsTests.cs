@@ -224,11 +224,6 @@ namespace Dalriza.Tests
             }
         }
 
-        static T Field<T>(object owner, string name)
-        {
-            return (T) owner.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
-        }
-
         [Fact]
         public void EveryBoxOfTheContactAndLinkFormsHasALabelBesideOrAboveIt()
         {

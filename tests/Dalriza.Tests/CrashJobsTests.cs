@@ -13,17 +13,6 @@ namespace Dalriza.Tests
     // new rows of a form grid without key.
     public class CrashJobsTests
     {
-        static void Run(MainForm2 form, Commands id)
-        {
-            form.RouteCommand(new CommandArgs((long) id), CommandHandleCode.Execute, null);
-            Application.DoEvents();
-        }
-
-        static T Field<T>(object owner, string name)
-        {
-            return (T) owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
         // The project form of the new project, with each of its tabs shown once.
         static RecordDetailForm4 OpenProjectForm(MainForm2 form, ViewContext context)
         {

@@ -25,12 +25,6 @@ namespace Dalriza.Tests
             }
         }
 
-        static void Run(MainForm2 form, Commands id)
-        {
-            form.RouteCommand(new CommandArgs((long) id), CommandHandleCode.Execute, null);
-            Application.DoEvents();
-        }
-
         // The controls of the type inside the control, in order.
         static System.Collections.Generic.IEnumerable<T> All<T>(Control parent) where T : Control
         {

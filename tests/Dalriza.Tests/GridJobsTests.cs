@@ -16,17 +16,6 @@ namespace Dalriza.Tests
     [Collection("LicenseManager.CurrentContext")]
     public class GridJobsTests
     {
-        static void Run(MainForm2 form, Commands id)
-        {
-            form.RouteCommand(new CommandArgs((long) id), CommandHandleCode.Execute, null);
-            Application.DoEvents();
-        }
-
-        static NoteItemView Grid(Control owner, string field)
-        {
-            return (NoteItemView) owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
         // Point 1: the empty phone grid of the contact form (a contact's child collection) takes a
         // new row on Insert, and the phone is saved with the data file.
         [Fact]
@@ -40,7 +29,7 @@ namespace Dalriza.Tests
                 ContactForm form = null;
                 foreach (Form open in Application.OpenForms)
                     form = open as ContactForm ?? form;
-                NoteItemView phones = Grid(Find<ContactDetailPage>(form), "_ultImports");
+                NoteItemView phones = Field<NoteItemView>(Find<ContactDetailPage>(form), "_ultImports");
                 Assert.Equal(0, phones.Rows.Count);
                 phones.Focus();
                 phones.CreateNewRecord();
@@ -171,7 +160,7 @@ namespace Dalriza.Tests
                 {
                     Run(main, Commands.ViewGotoTaskChooser);
                     ToolbarViewBase window = (ToolbarViewBase) main.FindViewContainer((int) DocumentViewContainerId.TaskChooser);
-                    NoteItemView grid = Grid((Control) window.GetView(), "mTaskGrid");
+                    NoteItemView grid = Field<NoteItemView>((Control) window.GetView(), "mTaskGrid");
                     Assert.Equal(1, grid.Rows.Count);
                     Assert.Equal("Project Name", grid.DisplayLayout.Bands[0].Columns["ProjectName"].Header.Caption);
                     main.Close(true);

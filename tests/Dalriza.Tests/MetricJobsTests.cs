@@ -17,12 +17,6 @@ namespace Dalriza.Tests
     [Collection("LicenseManager.CurrentContext")]
     public class MetricJobsTests
     {
-        static void Run(MainForm2 form, Commands id)
-        {
-            form.RouteCommand(new CommandArgs((long) id), CommandHandleCode.Execute, null);
-            Application.DoEvents();
-        }
-
         static Project3 NewGoal(PlannerDatabase db, string name)
         {
             Project3 goal = new Project3(db);

@@ -10,6 +10,7 @@ using Infragistics.Win.UltraWinGrid;
 using Xunit;
 using Commands = Dalriza.Achieve.Commands;
 using DocumentViewContainerId = Dalriza.Achieve.Model.DocumentViewContainerId;
+using static Dalriza.Tests.WindowTestHelpers;
 
 namespace Dalriza.Tests
 {
@@ -76,11 +77,6 @@ namespace Dalriza.Tests
                 task.ProjectId = projectId;
             task.EndEdit(true);
             return task;
-        }
-
-        static T Field<T>(object owner, string name)
-        {
-            return (T) owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }
 
         static UltraGridRow RowOf(NoteItemView grid, Guid id)

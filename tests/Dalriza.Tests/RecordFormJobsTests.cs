@@ -14,11 +14,6 @@ namespace Dalriza.Tests
     // take is kept in the record, shown again when the form opens again, and kept in the data file.
     public class RecordFormJobsTests
     {
-        static T Field<T>(object owner, string name)
-        {
-            return (T) owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
         static PlannerDatabase SaveAndOpen(ViewContext context, string path)
         {
             context.GetDatabase().SaveAs(path);

@@ -206,11 +206,6 @@ namespace Dalriza.Tests
             }
         }
 
-        static object Field(object owner, string name)
-        {
-            return owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner);
-        }
-
         static ScheduleItem NewArea(PlannerDatabase db, TimeChartEntry chart, DayOfWeek day, int hour, int hours)
         {
             ScheduleItem area = new ScheduleItem(db);
@@ -221,21 +216,26 @@ namespace Dalriza.Tests
             return area;
         }
 
+        // The form of a new time chart with areas Monday 9-12 and Wednesday 14-16, opened from the
+        // time charts window.
+        static RecordTabbedForm OpenChartWithTwoAreas(MainForm2 form, ViewContext context)
+        {
+            Run(form, Commands.ViewGotoTimeCharts);
+            ToolbarContainerForm charts = (ToolbarContainerForm) form.FindViewContainer((int) DocumentViewContainerId.TimeCharts);
+            PlannerDatabase db = context.GetDatabase();
+            TimeChartEntry chart = new TimeChartEntry(db);
+            NewArea(db, chart, DayOfWeek.Monday, 9, 3);
+            NewArea(db, chart, DayOfWeek.Wednesday, 14, 2);
+            return (RecordTabbedForm) ((ScheduleFormView) Field(charts, "m_detail_page")).OpenRecordForm(chart, false);
+        }
+
         [Fact]
         public void ATimeChartsAreasSumToTheHoursSet()
         {
             ViewContext context = new ViewContext();
             using (MainForm2 form = Show(context))
             {
-                Run(form, Commands.ViewGotoTimeCharts);
-                ToolbarContainerForm charts = (ToolbarContainerForm) form.FindViewContainer((int) DocumentViewContainerId.TimeCharts);
-                PlannerDatabase db = context.GetDatabase();
-                TimeChartEntry chart = new TimeChartEntry(db);
-                NewArea(db, chart, DayOfWeek.Monday, 9, 3);
-                NewArea(db, chart, DayOfWeek.Wednesday, 14, 2);
-
-                ScheduleFormView view = (ScheduleFormView) Field(charts, "m_detail_page");
-                RecordTabbedForm chartForm = (RecordTabbedForm) view.OpenRecordForm(chart, false);
+                RecordTabbedForm chartForm = OpenChartWithTwoAreas(form, context);
                 TimeChartAreaView areas = (TimeChartAreaView) Field(Field(chartForm, "tabSearch"), "selectedChartAreas");
                 TimeSpan total = TimeSpan.Zero;
                 foreach (CalendarAppointment area in areas.GetTimeChartAreasInRange(Monday, Monday.AddDays(6)))
@@ -358,14 +358,7 @@ namespace Dalriza.Tests
             ViewContext context = new ViewContext();
             using (MainForm2 form = Show(context))
             {
-                Run(form, Commands.ViewGotoTimeCharts);
-                ToolbarContainerForm charts = (ToolbarContainerForm) form.FindViewContainer((int) DocumentViewContainerId.TimeCharts);
-                PlannerDatabase db = context.GetDatabase();
-                TimeChartEntry chart = new TimeChartEntry(db);
-                NewArea(db, chart, DayOfWeek.Monday, 9, 3);
-                NewArea(db, chart, DayOfWeek.Wednesday, 14, 2);
-
-                RecordTabbedForm chartForm = (RecordTabbedForm) ((ScheduleFormView) Field(charts, "m_detail_page")).OpenRecordForm(chart, false);
+                RecordTabbedForm chartForm = OpenChartWithTwoAreas(form, context);
                 CalendarView calendar = (CalendarView) Field(Field(chartForm, "tabSearch"), "timeDisplayController");
                 Assert.Equal(WeekScheduleView.StartOfWeek(DateTime.Today), calendar.GetFirstDate());
                 Assert.Equal(2, ((ArrayList) Field(TimeBarOf(calendar), "areas")).Count);

@@ -39,11 +39,6 @@ namespace Dalriza.Tests
             return false;
         }
 
-        static object Field(object owner, string name)
-        {
-            return owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner);
-        }
-
         [Fact]
         public void TheFileMenuListsTheLastFilesInOrderAndAgainAfterARestart()
         {

@@ -87,11 +87,6 @@ namespace Dalriza.Tests
             Run(form, Commands.ToolsOutlookSynchronization);
         }
 
-        static T Field<T>(object owner, string name)
-        {
-            return (T) owner.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
-        }
-
         [Fact]
         public void AnAppointmentGoesToTheMailClientAndOneFromThereComesBack()
         {

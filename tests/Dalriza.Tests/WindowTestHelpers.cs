@@ -1,9 +1,12 @@
+using System.Reflection;
 using System.Windows.Forms;
+using Dalriza.Command;
+using Commands = Dalriza.Achieve.Commands;
 
 namespace Dalriza.Tests
 {
-    // What the job tests share: the main window shown over a model, the open form of a type, and
-    // the first control of a type inside a control.
+    // What the job tests share: the main window shown over a model, a command run from it, the open
+    // form of a type, the first control of a type inside a control, and a private field of an object.
     static class WindowTestHelpers
     {
         public static MainForm2 Show(ViewContext context)
@@ -13,6 +16,12 @@ namespace Dalriza.Tests
             form.Show();
             Application.DoEvents();
             return form;
+        }
+
+        public static void Run(MainForm2 form, Commands id)
+        {
+            form.RouteCommand(new CommandArgs((long) id), CommandHandleCode.Execute, null);
+            Application.DoEvents();
         }
 
         // The form of the type opened last (a form an earlier test left open is not taken).
@@ -35,6 +44,16 @@ namespace Dalriza.Tests
                     return found;
             }
             return null;
+        }
+
+        public static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        public static T Field<T>(object owner, string name)
+        {
+            return (T) Field(owner, name);
         }
     }
 }

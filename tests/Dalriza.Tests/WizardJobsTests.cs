@@ -29,17 +29,6 @@ namespace Dalriza.Tests
             Directory.Delete(folder, true);
         }
 
-        static void Run(MainForm2 form, Commands command)
-        {
-            form.RouteCommand(new CommandArgs((long) command), CommandHandleCode.Execute, null);
-            Application.DoEvents();
-        }
-
-        static T Field<T>(object owner, string name)
-        {
-            return (T) owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
         [Fact]
         public void WeeklyWizardCommitmentsLandOnTheWeekPlanned()
         {
