@@ -27,10 +27,7 @@ public partial class WishesFormBase : ResultAreaForm.ResultAreaPage
     wishGrid.SetRecordCollection(WishCollection);
     wishGrid.SetRecordView(GetDocument().GetRecordView((long) Dalriza.Achieve.Model.DocumentViews.WishBrainstormingWishList));
 
-    foreach (ResultArea area in GetMainDatabase().MasterResultAreas.Select(null))
-    {
-      resultList.Items.Add(area.RecordId, area.Name);
-    }
+    FillResultAreas(resultList);
 
     GetRecordTypeCode().RegisterNonModifyControl(resultList);
     GetRecordTypeCode().RegisterNonModifyControl(descriptionLabel);
@@ -204,10 +201,7 @@ public partial class ResultGridForm : ResultAreaForm.ResultAreaPage
     resultGrid.SetRecordCollection(GetRecordTypeCode().GetQuinaryFilter());
     resultGrid.SetRecordView(GetDocument().GetRecordView((long) Dalriza.Achieve.Model.DocumentViews.WishBrainstormingPriorityList));
 
-    foreach (ResultArea area in GetMainDatabase().MasterResultAreas.Select(null))
-    {
-      resultList.Items.Add(area.RecordId, area.Name);
-    }
+    FillResultAreas(resultList);
 
     GetRecordTypeCode().RegisterNonModifyControl(resultList);
     GetRecordTypeCode().RegisterNonModifyControl(descriptionLabel);
@@ -307,10 +301,7 @@ public partial class ResultGridSecondaryForm : ResultAreaForm.ResultAreaPage
     resultGrid.SetRecordCollection(GetRecordTypeCode().GetSenaryFilter());
     resultGrid.SetRecordView(GetDocument().GetRecordView((long) Dalriza.Achieve.Model.DocumentViews.WishBrainstormingPriorityRanking));
 
-    foreach (ResultArea area in GetMainDatabase().MasterResultAreas.Select(null))
-    {
-      resultList.Items.Add(area.RecordId, area.Name);
-    }
+    FillResultAreas(resultList);
 
     GetRecordTypeCode().RegisterNonModifyControl(resultList);
     GetRecordTypeCode().RegisterNonModifyControl(descriptionLabel);

@@ -663,6 +663,12 @@ public class ResultAreaForm : WizardForm2 {
     protected ResultAreaForm GetRecordTypeCode() {
       return GetResultAreaForm();
     }
+    /// <summary>Lists the data file's result areas in the page's result area list.</summary>
+    protected void FillResultAreas(UltraComboEditor resultList) {
+      foreach (ResultArea area in GetMainDatabase().MasterResultAreas.Select(null)) {
+        resultList.Items.Add(area.RecordId, area.Name);
+      }
+    }
     /// <summary>Sets the appearance priority of a record's row in the page's grid; the base leaves the values as they are.</summary>
     protected virtual void GetRecordCellAppearancePriorityInfo(RecordBase record, long columnIndex, ref int priority, ref bool indeterminatePriority, ref bool lowestPriority, ref bool highestPriority) {
     }
