@@ -414,6 +414,8 @@ namespace Infragistics.Win.UltraWinGrid
 
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
+			// Mono's grid keeps the focus where it is (on its scroll bar, once that was clicked): keys would miss the cell clicked.
+			if (!Focused && !IsCurrentCellInEditMode) Focus();
 			base.OnMouseDown(e);
 			dragItem = null;
 			HitTestInfo hit = HitTest(e.X, e.Y);
