@@ -371,6 +371,40 @@ namespace Dalriza.Tests
             }
         }
 
+        [Fact]
+        public void AnEmailAddedOnTheContactFormStartsInItsFirstColumnShown()
+        {
+            using (MainForm2 form = Show())
+            {
+                Assert.True(form.RouteCommand(new CommandArgs((long) Commands.FileNewContact), CommandHandleCode.Execute, null));
+                var contactForm = Application.OpenForms.OfType<ContactForm>().Last();
+                var emails = Field<NoteItemView>(Find<ContactDetailPage>(contactForm), "_ultDeletions");
+                emails.Focus();
+                emails.CreateNewRecord();
+                Assert.Equal("Name", emails.ActiveCell.Column.Key);
+                contactForm.Close();
+                form.Close(true);
+            }
+        }
+
+        [Fact]
+        public void AClickOnTheLinksListAfterItsScrollBarLetsTheKeysEditTheCell()
+        {
+            using (MainForm2 form = Show())
+            {
+                var view = Open<ReviewItemListView>(form, Commands.ViewGotoFileOrganizer, DocumentViewContainerId.FileOrganizer);
+                view.NewItem();
+                foreach (Form opened in Application.OpenForms.OfType<RecordEditForm>().ToArray())
+                    opened.Close();
+                var grid = Find<NoteItemView>(view);
+                Find<HScrollBar>(grid).Focus();
+                var down = typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                down.Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
+                Assert.True(grid.Focused);
+                form.Close(true);
+            }
+        }
+
         // Each key as the box takes it: the key press first, then the character at the caret.
         static void Type(TXTextControl.TextControl text, string keys)
         {
