@@ -46,6 +46,9 @@ public abstract partial class DataSetBase
         table.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
         DataColumn column = new DataColumn("TimeChartId", typeof(Guid));
         table.Columns.Add(column);
+        // The chart's name and description (RecordBase.Name, TimeChartEntry.Fields.cs), edited on its item page.
+        table.Columns.Add(new DataColumn("Name", typeof(string)));
+        table.Columns.Add(new DataColumn("Description", typeof(string)));
         table.PrimaryKey = new DataColumn[] { table.Columns[0] };
         this.DataSet.Tables.Add(table);
     }

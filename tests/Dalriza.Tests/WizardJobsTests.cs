@@ -221,6 +221,28 @@ namespace Dalriza.Tests
             Assert.Equal(2, context.GetDatabase().TableOf(DataSetBase.RecordType.WorkResourcesTable).Select(null).Count);
         }
 
+        // The weekly wizard's New time chart keeps the name given on the chart form's General tab.
+        [Fact]
+        public void WeeklyWizardsNewTimeChartKeepsItsName()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                Run(form, Commands.ToolsWeeklyPlanningWizard);
+                TimesheetForm wizard = OpenForm<TimesheetForm>();
+                Button create = Field<Button>(Field<TimeChartEditForm>(wizard, "dmg"), "m_NewButton");
+                typeof(Button).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(create, new object[] { EventArgs.Empty });
+                RecordTabbedForm chartForm = OpenForm<RecordTabbedForm>();
+                Field<TextBox>(Field<ItemEditForm>(chartForm, "tabInfo"), "nameTextBox").Text = "Ideal week";
+                Assert.True(chartForm.SaveRecord());
+                chartForm.Close();
+                TimeChartEntry made = (TimeChartEntry) Assert.Single(context.GetDatabase().TableOf(DataSetBase.RecordType.TimeChartsTable).Select(null));
+                Assert.Equal("Ideal week", made.Name);
+                wizard.Close();
+                form.Close(true);
+            }
+        }
+
         [Fact]
         public void GettingStartedAddsTheResultAreasChosenWhenItCloses()
         {
