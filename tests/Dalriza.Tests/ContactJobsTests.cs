@@ -358,7 +358,7 @@ namespace Dalriza.Tests
                 var emails = Field<NoteItemView>(Find<ContactDetailPage>(contactForm), "_ultDeletions");
                 emails.Focus();
                 emails.CreateNewRecord();
-                Assert.Equal("Name", emails.ActiveCell.Column.Key);
+                Assert.Equal(0, emails.ActiveCell.Column.Header.VisiblePosition);
                 contactForm.Close();
                 form.Close(true);
             }
