@@ -14,6 +14,14 @@ status=0
 rm -f /tmp/dalriza-tests.xml
 # One test at a time: Windows Forms and the drawing library under Mono take one thread only.
 xvfb-run -a mono "$runner" tests/Dalriza.Tests/bin/Debug/Dalriza.Tests.dll -noshadow -parallel none -xml /tmp/dalriza-tests.xml "$@" || status=$?
+# Mono itself now and then dies natively while drawing (a signal, no result file): then the run is
+# made once more, and the second run's result counts.
+if [ $status -ge 128 ] || [ ! -s /tmp/dalriza-tests.xml ]; then
+    echo "The test runner ended without a result (status $status); running the tests once more."
+    status=0
+    rm -f /tmp/dalriza-tests.xml
+    xvfb-run -a mono "$runner" tests/Dalriza.Tests/bin/Debug/Dalriza.Tests.dll -noshadow -parallel none -xml /tmp/dalriza-tests.xml "$@" || status=$?
+fi
 total=$(grep -o 'total="[0-9]*"' /tmp/dalriza-tests.xml | head -1 | grep -o '[0-9]*')
 failed=$(grep -o 'failed="[0-9]*"' /tmp/dalriza-tests.xml | head -1 | grep -o '[0-9]*')
 skipped=$(grep -o 'skipped="[0-9]*"' /tmp/dalriza-tests.xml | head -1 | grep -o '[0-9]*')
