@@ -259,16 +259,10 @@ public partial class RecordGrid
 			return table != null && table.RecordClass != null ? table.RecordClass : typeof(GridRecord);
 		}
 
-		/// <summary>A new record of the table's record class, given to the collection.</summary>
-		public override GridRecord AddNewRecord(bool fireListChanged)
+		/// <summary>A new record of the table's record class (given to the collection as it is added).</summary>
+		protected override GridRecord NewListRecord()
 		{
-			GridRecord record = (GridRecord)Activator.CreateInstance(GetRecordComponentType(), new object[] { Database });
-			CheckCache();
-			InnerList.Add(record);
-			AdjustNewRecord(record);
-			if (fireListChanged)
-				OnListChanged(new ListChangedEventArgs(ListChangedType.ItemAdded, InnerList.Count - 1));
-			return record;
+			return (GridRecord)Activator.CreateInstance(GetRecordComponentType(), new object[] { Database });
 		}
 
 		protected override void AssociateRecord(GridRecord record)

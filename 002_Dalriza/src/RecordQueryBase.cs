@@ -86,13 +86,19 @@ public class RecordQueryBase : RecordCollectionBase, IBindingList, ITypedList
 	/// <summary>Adds a new record of the list's record type at its end.</summary>
 	public virtual GridRecord AddNewRecord(bool fireListChanged)
 	{
-		GridRecord record = (GridRecord)Activator.CreateInstance(GetRecordComponentType());
+		GridRecord record = NewListRecord();
 		CheckCache();
 		InnerList.Add(record);
 		AdjustNewRecord(record);
 		if (fireListChanged)
 			OnListChanged(new ListChangedEventArgs(ListChangedType.ItemAdded, InnerList.Count - 1));
 		return record;
+	}
+
+	/// <summary>A new record of the list's record type.</summary>
+	protected virtual GridRecord NewListRecord()
+	{
+		return (GridRecord)Activator.CreateInstance(GetRecordComponentType());
 	}
 
 	/// <summary>Gives a new record the values that make it belong to the list (the criteria's equality filters).</summary>
