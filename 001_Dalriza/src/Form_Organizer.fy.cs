@@ -22,7 +22,7 @@ public partial class RecordEditForm:DependentInformationForm {
 		return result;
 	}
 
-	public RecordEditForm(ViewContext @this,Object recordId) : base(@this) {
+	public RecordEditForm(ViewContext @this,Object recordId,bool isAdd) : base(@this,isAdd) {
 		InitializeComponent();
 
 		Dalriza.Record.RecordSelectCriteria selectCriteria=new Dalriza.Record.RecordSelectCriteria(true);

@@ -80,7 +80,7 @@ public partial class ReviewItemListView : ChildView
 		RecordBase fvRecord,
 		bool parbOpenExisting)
 	{
-		return new RecordEditForm( GetViewContext(), parecordId );
+		return new RecordEditForm( GetViewContext(), parecordId, parbOpenExisting );
 	}
 
 	protected override void LoadLayoutData( DirtyTracker acmd )

@@ -307,6 +307,56 @@ namespace Dalriza.Tests
         }
 
         [Fact]
+        public void ANoteOpenedFromTheNotesWindowShowsInItsFormAndItsSavedTextInTheWindow()
+        {
+            var context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                var note = new NoteItem(context.GetDatabase());
+                note.Title = "Shopping";
+                note.Keywords = "food";
+                note.Notes = @"{\rtf1\ansi Buy milk\par}";
+                var view = Open<NoteEditorView>(form, Commands.ViewGotoNotes, DocumentViewContainerId.Notes);
+                var grid = Find<NoteItemView>(view);
+                Assert.True(grid.SelectRecord(note));
+                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(grid, new object[] { new KeyEventArgs(Keys.Control | Keys.Return) });
+                var edit = (RecordEditorForm) (object) context.FindOpenForm(220, note.RecordId);
+                var page = Find<RecordDetailsForm>(edit);
+                var text = Field<AutoLinkTextControl>(page, "notesEditor");
+                Assert.Equal(new[] { "Shopping", "food", "Buy milk" },
+                    new[] { Field<Infragistics.Win.UltraWinEditors.UltraTextEditor>(page, "titleBox").Text, Field<Infragistics.Win.UltraWinEditors.UltraTextEditor>(page, "keywordsBox").Text, text.Text.Trim() });
+                text.SelectAll();
+                text.Selection.Text = "Buy eggs";
+                Assert.True(edit.SaveRecord());
+                edit.Close();
+                Application.DoEvents();
+                Assert.Equal("Buy eggs", Find<AutoLinkTextControl>(view).Text.Trim());
+                form.Close(true);
+            }
+        }
+
+        [Fact]
+        public void ANewLinkClosedUnsavedIsDroppedASavedOneIsKept()
+        {
+            var context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                foreach (bool save in new[] { false, true })
+                {
+                    Assert.True(form.RouteCommand(new CommandArgs((long) Commands.FileNewFileItem), CommandHandleCode.Execute, null));
+                    var linkForm = Application.OpenForms.OfType<RecordEditForm>().Last();
+                    if (save)
+                        Assert.True(linkForm.SaveRecord());
+                    linkForm.Close();
+                    Application.DoEvents();
+                }
+                Assert.Equal(1, context.GetDataTable(DataSetBase.RecordType.FileItemsTable).Select().Length);
+                form.Close(true);
+            }
+        }
+
+        [Fact]
         public void ANewContactClosedUnsavedIsDroppedASavedOneIsKept()
         {
             var context = new ViewContext();
