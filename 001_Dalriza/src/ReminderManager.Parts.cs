@@ -25,17 +25,28 @@ public partial class ReminderManager
 	}
 
 	// The data file raises each finalized row change of its metrics table (the records with
-	// reminders) as a record change; after new and open its tables are built again.
+	// reminders) as a record change, and each change of its appointments table; after new and
+	// open its tables are built again.
 	private void AttachDataFile()
 	{
 		DataSetBase.DataTableHandler metrics = ((DataSetBase)_main.Screen).TableOf(DataSetBase.RecordType.MetricsTable);
 		metrics.RecordChanged -= OnMetricRecordChanged;
 		metrics.RecordChanged += OnMetricRecordChanged;
+		DataSetBase.DataTableHandler appointments = ((DataSetBase)_main.Screen).TableOf(DataSetBase.RecordType.AppointmentsTable);
+		appointments.DataChanged -= OnAppointmentsChanged;
+		appointments.DataChanged += OnAppointmentsChanged;
 	}
 
 	private void OnMetricRecordChanged(object sender, RecordChangedArgs e)
 	{
 		Screen_TableRowFinalized(sender, new NoteEditPanel(e.Record, e.Action));
+	}
+
+	// An appointment saved with a new reminder time is watched from then on.
+	private void OnAppointmentsChanged(object sender, EventArgs e)
+	{
+		if (!_main.DisableDatabaseMonitor)
+			RefreshAppointmentReminders();
 	}
 
 	// A data file newly in use (new, open) is read as at login.

@@ -18,9 +18,6 @@ public partial class ViewContext
 			reminderManager = new ReminderManager(this);
 			reminderManager.RefreshReminders();
 			reminderManager.RefreshAppointmentReminders();
-			// An appointment saved with a new reminder time is watched from then on.
-			if (GetDataStore() != null)
-				GetDataStore().TableOf(DataSetBase.RecordType.AppointmentsTable).DataChanged += new System.EventHandler(OnRemindersDataChanged);
 		}
 		return reminderManager;
 	}
@@ -33,12 +30,6 @@ public partial class ViewContext
 			reminderManager.RefreshReminders();
 			reminderManager.RefreshAppointmentReminders();
 		}
-	}
-
-	private void OnRemindersDataChanged(object sender, System.EventArgs e)
-	{
-		if (!disableDatabaseMonitor)
-			reminderManager.RefreshAppointmentReminders();
 	}
 
 	/// <summary>The data file the reminders are read from.</summary>

@@ -88,11 +88,11 @@ public class WeekScheduleView : RecordTableWindow
 		return weekStart;
 	}
 
-	/// <summary>Shows the week that holds the date.</summary>
+	/// <summary>Shows the week that holds the date; when the days shown from its start do not reach the date, the days from the date.</summary>
 	public void ShowWeek(DateTime date)
 	{
 		weekStart = StartOfWeek(date);
-		calendar.SetFirstDate(weekStart);
+		calendar.SetFirstDate(date.Date < weekStart.AddDays(dayCount) ? weekStart : date.Date);
 		RefreshSchedule();
 	}
 

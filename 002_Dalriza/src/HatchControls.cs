@@ -94,23 +94,26 @@ public class TimeComboEditor : HatchStyleComboBase
 			SelectMatchingItem(selected, 0);
 	}
 
-	/// <summary>The chosen time of day (on today's date); the typed text when it is a time; midnight otherwise.</summary>
+	/// <summary>The time of day shown, typed or chosen (on today's date); the chosen item's when the text is no time; midnight otherwise.</summary>
 	public DateTime GetTime()
 	{
-		object value = Value;
-		if (value is TimeSpan)
-			return DateTime.Today.Add((TimeSpan)value);
 		DateTime typed;
 		if (DateTime.TryParse(Text, out typed))
 			return DateTime.Today.Add(typed.TimeOfDay);
+		object value = Value;
+		if (value is TimeSpan)
+			return DateTime.Today.Add((TimeSpan)value);
 		return DateTime.Today;
 	}
 
-	/// <summary>Shows the time of day of the value, selecting its item when the list has one.</summary>
+	/// <summary>Shows the time of day of the value, selecting its item when the list has one (else no item, so no earlier one stays chosen).</summary>
 	public void SetTime(DateTime value)
 	{
 		if (!SelectMatchingItem(value.TimeOfDay, 0))
+		{
+			SelectedIndex = -1;
 			Text = value.ToShortTimeString();
+		}
 	}
 
 	/// <summary>Shows the time of day of the date (as SetTime).</summary>

@@ -444,6 +444,69 @@ namespace Dalriza.Tests
             }
         }
 
+        [Fact]
+        public void ATypedStartTimeAndTheEndShownAfterItAreTheTimesSaved()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                OpenSchedule(form);
+                Run(form, Commands.FileNewAppointment);
+                AppointmentForm2 edit = OpenForm<AppointmentForm2>();
+                AppointmentDetailsPanel panel = FindPanel(edit);
+                ((Control) Field(panel, "startTimePicker")).Text = new DateTime(1, 1, 1, 15, 45, 0).ToShortTimeString();
+                string shown = ((Control) Field(panel, "startTimePicker")).Text + "-" + ((Control) Field(panel, "endTimePicker")).Text;
+                Assert.True(edit.SaveRecord());
+                edit.Close();
+
+                Appointment made = (Appointment) Assert.Single(context.GetDatabase().TableOf(DataSetBase.RecordType.AppointmentsTable).Select(null));
+                Assert.Equal(new DateTime(1, 1, 1, 15, 45, 0).ToShortTimeString() + "-" + new DateTime(1, 1, 1, 16, 45, 0).ToShortTimeString(), shown);
+                Assert.Equal(shown, made.StartDateTime.ToShortTimeString() + "-" + made.EndDateTime.ToShortTimeString());
+                form.Close(true);
+            }
+        }
+
+        [Fact]
+        public void TodayShowsTodayInEveryDayCount()
+        {
+            using (MainForm2 form = Show(new ViewContext()))
+            {
+                CalendarControl calendar = OpenSchedule(form).GetCalendar();
+                foreach (Commands days in new[] { Commands.View1Day, Commands.View3Days, Commands.View5Days, Commands.View7Days })
+                {
+                    Run(form, days);
+                    Run(form, Commands.ViewGoToToday);
+                    Assert.InRange(DateTime.Today, calendar.GetFirstDate(), calendar.GetLastDate());
+                }
+                form.Close(true);
+            }
+        }
+
+        [Fact]
+        public void AReminderSetAfterNewOrOpenFallsDue()
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "reminders-" + Guid.NewGuid().ToString("N") + ".xml");
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                ReminderScheduler scheduler = (ReminderScheduler) Field(context.GetReminderManager(), "_reminderManager");
+                Run(form, Commands.FileNew);
+                Appointment afterNew = WithReminder(context.GetDatabase(), DateTime.Now.AddHours(2));
+                scheduler.CheckDue(afterNew.StartDateTime.AddMinutes(-15));
+                Assert.Equal(afterNew.AppointmentId, ((ReminderManager.AppointmentReminder) Assert.Single(context.ShowScheduler(false).GetReminders())).Appointment.AppointmentId);
+                context.ShowScheduler(false).Close();
+
+                context.GetDataStore().SaveAs(path);
+                Assert.True(form.RouteCommand(new CommandArgs((long) Commands.FileRecentFileList), CommandHandleCode.Execute, path));
+                System.IO.File.Delete(path);
+                Appointment afterOpen = WithReminder(context.GetDatabase(), DateTime.Now.AddHours(1));
+                scheduler.CheckDue(afterOpen.StartDateTime.AddMinutes(-15));
+                Assert.Equal(afterOpen.AppointmentId, ((ReminderManager.AppointmentReminder) Assert.Single(context.ShowScheduler(false).GetReminders())).Appointment.AppointmentId);
+                context.ShowScheduler(false).Close();
+                form.Close(true);
+            }
+        }
+
         static AppointmentDetailsPanel FindPanel(Control parent)
         {
             foreach (Control control in parent.Controls)
