@@ -126,7 +126,12 @@ public partial class AppointmentDetailsPanel : AppointmentForm2.AppointmentFormA
 
 		projectId = evEvent.ProjectId;
 		Project3 project = (Project3)((DataSetBase)((DetailRecordControl)this).GetMainDatabase()).ProjectTable[projectId];
-		if (project != null)
+		// The linked task shows before the project (as the left-out AppointmentPage has it).
+		if (evEvent.AssociatedTask != null)
+		{
+			projectTextBox.Text = evEvent.AssociatedTask.Name;
+		}
+		else if (project != null)
 		{
 			projectTextBox.Text = project.Name;
 		}

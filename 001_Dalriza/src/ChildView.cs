@@ -458,6 +458,8 @@ public class ChildView : UserControl
 				grid.AddRecordState(new ModelEventHandler(RecordInsertedHandler));
 				grid.RowOpen += delegate(object sender, NoteItemView.GridClickEventArgs args) { OpenRecordRow(args.Row, args.Action); };
 				InitializeGridIconImages(grid);
+				if (context != null)
+					grid.SetTreeLevel(context.GridIndentationLevel);
 			}
 			ConnectRecordGrids(control.Controls);
 		}

@@ -453,7 +453,7 @@ public partial class ScheduleView
 	}
 
 	/// <summary>
-	/// Creates a new appointment for the times (for the view's project) and selects it; it shows
+	/// Creates a new appointment for the times (for the view's project and task) and selects it; it shows
 	/// once CompleteAppointmentCreate has taken it in.
 	/// </summary>
 	public override CalendarAppointment CreateNewAppointment(DateTime start, DateTime end)
@@ -464,7 +464,10 @@ public partial class ScheduleView
 		AddNewAppointment(appointment);
 		TimeChartAppointment occurrence = appointment as TimeChartAppointment;
 		if (occurrence != null)
+		{
 			occurrence.GetAppointment().ProjectId = projectId;
+			occurrence.GetAppointment().TaskId = taskId;
+		}
 		return appointment;
 	}
 

@@ -17,6 +17,7 @@ public partial class ScheduleView : IAppointmentBinding
 	private TimeChartAreaManager timeChartAreaManager;
 	private ResourceDataProvider addActions;
 	private Guid projectId;
+	private object taskId;
 
 	/// <summary>
 	/// Creates a new instance of a scheduler.
@@ -117,7 +118,10 @@ public partial class ScheduleView : IAppointmentBinding
 
 			AppointmentEvent appointmentEvent = eventInstance as AppointmentEvent;
 			if (appointmentEvent != null)
+			{
 				appointmentEvent.Appointment.ProjectId = projectId;
+				appointmentEvent.Appointment.TaskId = taskId;
+			}
 
 			return eventInstance;
 		}
@@ -258,6 +262,15 @@ public partial class ScheduleView : IAppointmentBinding
 	{
 		get { return projectId; }
 		set { projectId = value; }
+	}
+
+	/// <summary>
+	/// Gets or sets the task that newly created events are linked to (null: none).
+	/// </summary>
+	public object TaskId
+	{
+		get { return taskId; }
+		set { taskId = value; }
 	}
 }
 

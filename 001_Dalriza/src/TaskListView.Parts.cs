@@ -73,6 +73,17 @@ public partial class TaskListView
 			get { return true; }
 		}
 
+		/// <summary>The name column shows a row's level (indent) and its expansion button.</summary>
+		public override string GetNameLevelExpansionColumn()
+		{
+			return FieldDefinition.ColumnType.Name.ToString();
+		}
+
+		public override bool HasNameLevelExpansionColumn
+		{
+			get { return true; }
+		}
+
 		protected override System.ComponentModel.PropertyDescriptorCollection GetInitialItemProperties(System.ComponentModel.PropertyDescriptor[] listAccessors)
 		{
 			return this.model.BuildColumnDescriptors(listAccessors);

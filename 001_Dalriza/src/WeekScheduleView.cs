@@ -174,12 +174,14 @@ public class WeekScheduleView : RecordTableWindow
 
 	/// <summary>
 	/// Shows the project (or, without one, the task) in the schedule: new appointments are made
-	/// for the project.
+	/// for the project (or for the task and its project).
 	/// </summary>
 	public void ShowScheduleItem(Project3 project, object task)
 	{
 		shownItem = project != null ? (object) project : task;
-		schedule.ProjectId = project != null ? project.ProjectId : Guid.Empty;
+		TaskRecord shownTask = shownItem as TaskRecord;
+		schedule.ProjectId = project != null ? project.ProjectId : shownTask != null ? shownTask.ProjectId : Guid.Empty;
+		schedule.TaskId = shownTask != null ? (object) shownTask.TaskId : null;
 		UpdateHeader();
 		Activate();
 	}

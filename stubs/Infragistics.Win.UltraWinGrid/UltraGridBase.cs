@@ -254,6 +254,47 @@ namespace Infragistics.Win.UltraWinGrid
 			}
 		}
 
+		/// <summary>
+		/// A cell of a column with an editor of its own is drawn through the editor's element (an
+		/// outline cell: its level's indent, expansion indicator and images), with the cell's text
+		/// where that element puts its text.
+		/// </summary>
+		protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
+		{
+			base.OnCellPainting(e);
+			if (e.Handled || e.RowIndex < 0 || e.ColumnIndex < 0)
+				return;
+			UltraGridRow row = RowFromGridRow(BaseRows[e.RowIndex]);
+			UltraGridColumn column = ColumnFromGridColumn(BaseColumns[e.ColumnIndex]);
+			if (row == null || column == null || column.Editor == null)
+				return;
+			UIElement element = column.Editor.GetEmbeddableElement(new UIElement(this, null), editorOwner ?? (editorOwner = new CellEditorOwner(this)), row.Cells[column], false, false, false, false, null);
+			element.Rect = e.CellBounds;
+			element.VerifyChildElements();
+			e.Paint(e.ClipBounds, e.PaintParts & ~DataGridViewPaintParts.ContentForeground);
+			Color color = (e.State & DataGridViewElementStates.Selected) != 0 ? e.CellStyle.SelectionForeColor : e.CellStyle.ForeColor;
+			foreach (UIElement part in element is EditorWithTextUIElement ? new UIElement[] { element } : (IEnumerable)element.ChildElements)
+			{
+				if (part is EditorWithTextUIElement)
+					TextRenderer.DrawText(e.Graphics, Convert.ToString(e.FormattedValue), e.CellStyle.Font, part.RectInsideBorders, color,
+						TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.NoPrefix);
+				else
+					part.Draw(e.Graphics);
+			}
+			e.Handled = true;
+		}
+
+		private CellEditorOwner editorOwner;
+
+		/// <summary>The grid as its cell editors' owner: a cell's value, shown in the grid.</summary>
+		private class CellEditorOwner : EmbeddableEditorOwnerBase
+		{
+			private readonly UltraGridBase grid;
+			public CellEditorOwner(UltraGridBase grid) { this.grid = grid; }
+			public override object GetValue(object ownerContext) { return ((UltraGridCell)ownerContext).Value; }
+			public override Control GetControl(object ownerContext) { return grid; }
+		}
+
 		/// <summary>Colours and font of an appearance put on a cell style.</summary>
 		internal void ApplyAppearance(DataGridViewCellStyle style, Appearance appearance)
 		{

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using Dalriza.Command;
@@ -108,6 +109,35 @@ namespace Dalriza.Tests
                     shown++;
             }
             return shown;
+        }
+
+        // The left of what the grid draws in a row's Name cell (its first pixel unlike the cell's background).
+        static int DrawnLeft(NoteItemView grid, Bitmap shot, Guid id)
+        {
+            Rectangle cell = grid.GetCellDisplayRectangle(((DataGridView) grid).Columns["Name"].Index, RowOf(grid, id).Index, false);
+            Color background = shot.GetPixel(cell.Right - 3, cell.Top + 2);
+            for (int x = cell.Left + 1; x < cell.Right - 2; x++)
+                for (int y = cell.Top + 1; y < cell.Bottom - 2; y++)
+                    if (shot.GetPixel(x, y) != background)
+                        return x;
+            return cell.Right;
+        }
+
+        // Issue 33, 3: a task indented under another is drawn further right than it.
+        [Fact]
+        public void AnIndentedTaskIsDrawnFurtherRightThanTheTaskAboveIt()
+        {
+            RunOutline((form, view, project, first, second) =>
+            {
+                view.Grid.ActiveRow = RowOf(view.Grid, second.TaskId);
+                Route(form, Commands.ActionsIndent);
+                view.Grid.ActiveRow = RowOf(view.Grid, project.ProjectId);
+                using (var shot = new Bitmap(view.Grid.Width, view.Grid.Height))
+                {
+                    view.Grid.DrawToBitmap(shot, new Rectangle(Point.Empty, shot.Size));
+                    Assert.True(DrawnLeft(view.Grid, shot, second.TaskId) > DrawnLeft(view.Grid, shot, first.TaskId) + 8);
+                }
+            });
         }
 
         [Fact]

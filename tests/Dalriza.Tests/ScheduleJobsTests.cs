@@ -103,6 +103,38 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 33, 5: an appointment made in a task's block is the task's (and its project's), shows
+        // the task on its form and keeps it in the data file.
+        [Fact]
+        public void AnAppointmentMadeWhileATaskIsShownBelongsToItAndItsProject()
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "taskblock-" + Guid.NewGuid().ToString("N") + ".xml");
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                Project3 project = new Project3(context.GetDatabase());
+                TaskRecord task = new TaskRecord(context.GetDatabase());
+                task.Name = "Draft plan";
+                task.ProjectId = project.ProjectId;
+                form.ShowWeekScheduleTask(task);
+                Run(form, Commands.FileNewAppointment);
+                AppointmentForm2 edit = OpenForm<AppointmentForm2>();
+                Assert.Equal("Draft plan", ((Control) Field(FindPanel(edit), "projectTextBox")).Text);
+                Assert.True(edit.SaveRecord());
+                edit.Close();
+
+                Appointment made = (Appointment) Assert.Single(context.GetDatabase().TableOf(DataSetBase.RecordType.AppointmentsTable).Select(null));
+                Assert.Equal((object) project.ProjectId, made.ProjectId);
+                context.GetDatabase().SaveAs(path);
+                form.Close(true);
+            }
+            PlannerDatabase reopened = new PlannerDatabase();
+            reopened.Open(path);
+            System.IO.File.Delete(path);
+            Appointment read = (Appointment) Assert.Single(reopened.TableOf(DataSetBase.RecordType.AppointmentsTable).Select(null));
+            Assert.Equal("Draft plan", read.AssociatedTask.Name);
+        }
+
         [Fact]
         public void AnEventDoubleClickedInTheCalendarOpensInItsForm()
         {
