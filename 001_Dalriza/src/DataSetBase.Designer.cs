@@ -232,6 +232,12 @@ public abstract partial class DataSetBase : BaseDataStore
         column.DefaultValue = ((int)(0));
         table.Columns.Add(column);
 
+        // The ordinal column RecordTable looks for (a task's place among its siblings in the
+        // outline); a new row takes the next number.
+        column = new System.Data.DataColumn("GUIDtableORDINAL", typeof(int));
+        column.AutoIncrement = true;
+        table.Columns.Add(column);
+
         table.PrimaryKey = new System.Data.DataColumn[] {
             table.Columns[StringDecoder.DecodeString("\u000E;)1\u0013>")]};
         this.DataSet.Tables.Add(table);

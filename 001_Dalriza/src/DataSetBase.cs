@@ -641,6 +641,11 @@ public abstract partial class DataSetBase : BaseDataStore
         column = new DataColumn(StringDecoder.DecodeString(""), typeof(int));
         column.DefaultValue = 0;
         table.Columns.Add(column);
+        // The ordinal column RecordTable looks for (a project's place among its siblings in the
+        // outline); a new row takes the next number.
+        column = new DataColumn("GUIDtableORDINAL", typeof(int));
+        column.AutoIncrement = true;
+        table.Columns.Add(column);
         table.PrimaryKey = new DataColumn[] { table.Columns[StringDecoder.DecodeString("\n(50?9.\u0013>")] };
         this.DataSet.Tables.Add(table);
     }

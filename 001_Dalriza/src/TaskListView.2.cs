@@ -241,6 +241,7 @@ public partial class TaskListView
 		// 
 		this.outlineGrid.AlphaBlendMode = Infragistics.Win.AlphaBlendMode.Optimized;
 		this.outlineGrid.SetOutlineMode(true);
+		this.outlineGrid.IsRecordMode(true);
 		this.outlineGrid.Dock = System.Windows.Forms.DockStyle.Fill;
 		this.outlineGrid.ShowGridHelpToolTip((string)null);
 		this.outlineGrid.Location = new System.Drawing.Point(0, 32);

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
 using Dalriza.Achieve.Model;
 
 /// <summary>
@@ -14,6 +15,7 @@ public partial class TaskListView
 	{
 		this.InitializeComponent();
 		this.outline = new DocumentOutlineModel();
+		this.outline.SetSorter(new RecordSortComparer(this.outline, null), false);
 		this.outline.OutlineChanged += new ItemEventHandler(this.OnOutlineRowsChanged);
 		this.outline.OutlineChanged += new ItemEventHandler(this.OnOutlineChanged);
 		if (context != null)
@@ -51,7 +53,13 @@ public partial class TaskListView
 	{
 		if (this.outline.IsBusy || this.outlineGrid == null)
 			return;
+		GridRecord active = this.outlineGrid.GetRecord(this.outlineGrid.ActiveRow);
 		this.outlineGrid.SetRecordCollection(new OutlineRows(this.outline, this.outline.GetRecords()));
+		// The row that was active stays active where it now shows (Indent, Outdent, Move Up and
+		// Move Down change the tree, and the rows are made anew).
+		UltraGridRow row = active != null ? this.outlineGrid.FindRow(active.RecordId, this.outlineGrid.Rows, true) : null;
+		if (row != null)
+			this.outlineGrid.ActiveRow = row;
 	}
 
 	/// <summary>

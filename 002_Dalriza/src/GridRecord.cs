@@ -341,7 +341,7 @@ public abstract class GridRecord
 		int mine = GetOrdinal();
 		int theirs = other.GetOrdinal();
 		if (mine == theirs)
-			mine = theirs + (GetOrdinalIndex() < other.GetOrdinalIndex() ? 1 : -1);
+			mine = theirs + (GetOrdinalIndex() < other.GetOrdinalIndex() ? -1 : 1);
 		AddTo(bundle, SetOrdinal(theirs, bundle != null));
 		AddTo(bundle, other.SetOrdinal(mine, bundle != null));
 	}

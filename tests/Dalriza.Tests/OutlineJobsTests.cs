@@ -186,5 +186,74 @@ namespace Dalriza.Tests
                 Assert.Equal(first.TaskId, second.ParentTaskId);
             });
         }
+
+        // The outline again after its data file was saved to a new file and opened through File's
+        // recent file list.
+        static TaskListView SaveAndOpen(MainForm2 form, PlannerDatabase db)
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "Outline-" + Guid.NewGuid().ToString("N") + ".xml");
+            db.SaveAs(path);
+            form.RouteCommand(new CommandArgs((long) Commands.FileRecentFileList), CommandHandleCode.Execute, path);
+            Application.DoEvents();
+            System.IO.File.Delete(path);
+            Route(form, Commands.ViewGotoMasterOutline);
+            return ((ObjectFinderContainer) form.FindViewContainer((int) MainForm2.GetViewContainerId(Commands.ViewGotoMasterOutline))).FinderView();
+        }
+
+        static bool Above(NoteItemView grid, Guid upper, Guid lower)
+        {
+            return RowOf(grid, upper).Index < RowOf(grid, lower).Index;
+        }
+
+        // Issue 33, 1: Move Up and Move Down move the task among its siblings, and the order is
+        // the same after the data file is saved and opened.
+        [Fact]
+        public void MoveUpAndMoveDownMoveTheTaskAndTheOrderIsKeptInTheFile()
+        {
+            RunOutline((form, view, project, first, second) =>
+            {
+                view.Grid.ActiveRow = RowOf(view.Grid, second.TaskId);
+                Route(form, Commands.ActionsMoveUp);
+                Assert.True(Above(view.Grid, second.TaskId, first.TaskId));
+                view = SaveAndOpen(form, project.Database);
+                Assert.True(Above(view.Grid, second.TaskId, first.TaskId));
+                view.Grid.ActiveRow = RowOf(view.Grid, second.TaskId);
+                Route(form, Commands.ActionsMoveDown);
+                Assert.True(Above(view.Grid, first.TaskId, second.TaskId));
+            });
+        }
+
+        // Issue 33, 2: the order of a project's tasks after Indent and Outdent is the order the
+        // data file shows when it is opened again.
+        [Fact]
+        public void TheTasksOrderAfterIndentAndOutdentIsTheOrderOpenedAgain()
+        {
+            RunOutline((form, view, project, first, second) =>
+            {
+                TaskRecord third = NewTask(project.Database, "Clean the brush", project.ProjectId);
+                Application.DoEvents();
+                view.Grid.ActiveRow = RowOf(view.Grid, second.TaskId);
+                Route(form, Commands.ActionsIndent);
+                view.Grid.ActiveRow = RowOf(view.Grid, second.TaskId);
+                Route(form, Commands.ActionsOutdent);
+                Assert.True(Above(view.Grid, second.TaskId, third.TaskId));
+                view = SaveAndOpen(form, project.Database);
+                Assert.True(Above(view.Grid, first.TaskId, second.TaskId) && Above(view.Grid, second.TaskId, third.TaskId));
+            });
+        }
+
+        // Issue 33, 4: after Indent and after Outdent the row moved stays the active row.
+        [Fact]
+        public void IndentAndOutdentKeepTheMovedRowActive()
+        {
+            RunOutline((form, view, project, first, second) =>
+            {
+                view.Grid.ActiveRow = RowOf(view.Grid, second.TaskId);
+                Route(form, Commands.ActionsIndent);
+                Assert.Same(RowOf(view.Grid, second.TaskId), view.Grid.ActiveRow);
+                Route(form, Commands.ActionsOutdent);
+                Assert.Same(RowOf(view.Grid, second.TaskId), view.Grid.ActiveRow);
+            });
+        }
     }
 }
