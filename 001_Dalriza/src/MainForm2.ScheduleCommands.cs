@@ -69,7 +69,7 @@ public partial class MainForm2
 
 	/// <summary>
 	/// With the week schedule the active window, the print commands ask for the date range of its
-	/// calendar to print (the range report form); false when another window is active.
+	/// calendar and the hours to print (the range report form); false when another window is active.
 	/// </summary>
 	private bool PrintScheduleRange()
 	{
@@ -79,6 +79,9 @@ public partial class MainForm2
 		using (RangeReportForm report = new RangeReportForm())
 		{
 			report.LoadSchedule(view.GetCalendar(), null);
+			// The hours offered: from the option's calendar start time to the last half hour of the day.
+			report.SetStartTime(GetModel().CalendarStartTime);
+			report.SetEndTime(DateTime.Today.AddHours(23.5));
 			report.ShowDialog(this);
 		}
 		return true;

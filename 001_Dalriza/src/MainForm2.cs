@@ -666,6 +666,12 @@ public partial class MainForm2 : Assessment, IReminderTaskDisplay, IFindObjectSe
 				stateManager.RemoveDataChangedHandler( new EventHandler( CloseMatchingChildren ) );
 				stateManager = null;
 			}
+			if ( components != null )
+			{
+				components.Dispose();
+			}
+			// Mono's tray icon joins no container; left to the finalizer, it hangs the exit.
+			notifyIcon.Dispose();
 		}
 		base.Dispose( disposing );
 

@@ -1,6 +1,8 @@
 // Part of the stand-in for Infragistics.Win.UltraWinGrid.UltraGrid (vendor grid library, not in the tree): printing through
 // Windows Forms' own printing. Before printing the grid raises OnInitializePrint (and OnInitializePrintPreview for a
-// preview) with a print layout of its own; the pages show the visible columns' headers and the rows that are not hidden.
+// preview) with a print layout of its own; the pages show the visible columns' headers and the rows that are not hidden,
+// each column as wide as on the grid or as its texts need: the columns that do not fit the page's width go on further
+// pages of the same rows.
 // Where no printer is installed (Mono refuses any PrintDocument then) the preview shows the pages drawn on images, and
 // PrintToFile writes them as PNG files.
 using System;
@@ -133,6 +135,8 @@ namespace Infragistics.Win.UltraWinGrid
 			public string[] Header;
 			public float[] Widths;
 			public readonly List<string[]> Lines = new List<string[]>();
+			// the columns' widths on the page, measured on the first page drawn
+			private float[] pageWidths;
 
 			public PrintPages(Font font)
 			{
@@ -143,11 +147,11 @@ namespace Infragistics.Win.UltraWinGrid
 			{
 				PrintDocument document = new PrintDocument();
 				document.DocumentName = name;
-				int next = 0;
-				document.BeginPrint += delegate { next = 0; };
+				int next = 0, column = 0;
+				document.BeginPrint += delegate { next = 0; column = 0; };
 				document.PrintPage += delegate (object sender, PrintPageEventArgs p)
 				{
-					p.HasMorePages = DrawPage(p.Graphics, p.MarginBounds, ref next);
+					p.HasMorePages = DrawPage(p.Graphics, p.MarginBounds, ref next, ref column);
 				};
 				return document;
 			}
@@ -156,7 +160,7 @@ namespace Infragistics.Win.UltraWinGrid
 			public List<Bitmap> Render()
 			{
 				List<Bitmap> images = new List<Bitmap>();
-				int next = 0;
+				int next = 0, column = 0;
 				bool more = true;
 				while (more)
 				{
@@ -164,44 +168,71 @@ namespace Infragistics.Win.UltraWinGrid
 					using (Graphics g = Graphics.FromImage(page))
 					{
 						g.Clear(Color.White);
-						more = DrawPage(g, PageArea, ref next);
+						more = DrawPage(g, PageArea, ref next, ref column);
 					}
 					images.Add(page);
 				}
 				return images;
 			}
 
-			/// <summary>Draws the header and the lines from next on that fit; true when lines are left.</summary>
-			private bool DrawPage(Graphics g, Rectangle area, ref int next)
+			/// <summary>
+			/// Draws the header and the lines from next on that fit, in the columns from column on that fit the
+			/// page's width (at least one, cut to the page); true when lines or columns are left.
+			/// </summary>
+			private bool DrawPage(Graphics g, Rectangle area, ref int next, ref int column)
 			{
 				using (Font text = new Font(font.FontFamily, 8f))
 				using (Font bold = new Font(text, FontStyle.Bold))
 				{
 					float lineHeight = text.GetHeight(g) + 2;
+					if (pageWidths == null)
+					{
+						pageWidths = new float[Widths.Length];
+						for (int i = 0; i < pageWidths.Length; i++)
+							pageWidths[i] = ColumnWidth(g, text, bold, i, area.Width);
+					}
 					float total = 0;
-					foreach (float w in Widths)
-						total += w;
-					float[] widths = new float[Widths.Length];
-					for (int i = 0; i < widths.Length; i++)
-						widths[i] = total > 0 ? Widths[i] * area.Width / total : 0;
+					int end = column;
+					while (end < pageWidths.Length && (end == column || total + pageWidths[end] <= area.Width))
+						total += pageWidths[end++];
 
 					float y = area.Top;
-					DrawLine(g, bold, Header, widths, area.Left, y, lineHeight);
+					DrawLine(g, bold, Header, pageWidths, column, end, area.Left, y, lineHeight);
 					y += lineHeight;
 					int first = next;
 					while (next < Lines.Count && (y + lineHeight <= area.Bottom || next == first))
 					{
-						DrawLine(g, text, Lines[next], widths, area.Left, y, lineHeight);
+						DrawLine(g, text, Lines[next], pageWidths, column, end, area.Left, y, lineHeight);
 						y += lineHeight;
 						next++;
 					}
+					// The columns left go on the next page, with the same lines.
+					if (end < Widths.Length)
+					{
+						column = end;
+						next = first;
+						return true;
+					}
+					column = 0;
 				}
 				return next < Lines.Count;
 			}
 
-			private static void DrawLine(Graphics g, Font font, string[] cells, float[] widths, float x, float y, float height)
+			/// <summary>
+			/// The column's width on the grid, or the width its header and cells need (with a gap to the next column)
+			/// when more; at most the page's.
+			/// </summary>
+			private float ColumnWidth(Graphics g, Font text, Font bold, int column, int page)
 			{
-				for (int i = 0; i < cells.Length; i++)
+				float need = g.MeasureString(Header[column], bold).Width;
+				foreach (string[] line in Lines)
+					need = Math.Max(need, g.MeasureString(line[column] ?? string.Empty, text).Width);
+				return Math.Min(Math.Max(Widths[column], need + 6), page);
+			}
+
+			private static void DrawLine(Graphics g, Font font, string[] cells, float[] widths, int from, int to, float x, float y, float height)
+			{
+				for (int i = from; i < to; i++)
 				{
 					g.DrawString(cells[i] ?? string.Empty, font, Brushes.Black, new RectangleF(x, y, widths[i], height));
 					x += widths[i];

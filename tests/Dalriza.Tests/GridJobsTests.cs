@@ -81,6 +81,36 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 36, point 1: the tasks window prints its columns at a readable width, the columns that
+        // do not fit the page's width on further pages (squeezed into one page, the names were unreadable).
+        [Fact]
+        public void ThePrintPreviewOfTheTasksWindowCarriesTheColumnsThatDoNotFitToFurtherPages()
+        {
+            ViewContext context = new ViewContext();
+            new TaskRecord(context.GetDatabase()).Name = "Garden fence repair";
+            new TaskRecord(context.GetDatabase()).Name = "Kitchen paint order";
+            using (MainForm2 main = Show(context))
+            {
+                Run(main, Commands.ViewGotoTasks);
+                int pages = -1;
+                Timer timer = new Timer { Interval = 50 };
+                timer.Tick += delegate
+                {
+                    Form preview = OpenForm<Form>();
+                    if (preview == null || preview.Text != "Print Preview" || !preview.Visible)
+                        return;
+                    timer.Stop();
+                    pages = Find<FlowLayoutPanel>(preview).Controls.Count;
+                    preview.Close();
+                };
+                timer.Start();
+                Run(main, Commands.FilePrintPreview);
+                timer.Dispose();
+                Assert.True(pages > 1);
+                main.Close(true);
+            }
+        }
+
         static NoteItemView WindowGrid(MainForm2 main, Commands command, DocumentViewContainerId id)
         {
             Run(main, command);

@@ -188,6 +188,7 @@ namespace Dalriza.Tests
                 OpenSchedule(form).Activate();
                 Run(form, Commands.View3Days);
                 int offered = 0;
+                DateTime start = DateTime.MinValue, end = DateTime.MinValue;
                 Timer timer = new Timer { Interval = 50 };
                 timer.Tick += delegate
                 {
@@ -196,12 +197,18 @@ namespace Dalriza.Tests
                         return;
                     timer.Stop();
                     offered = report.GetDayCount();
+                    start = report.GetStartTime();
+                    end = report.GetEndTime();
                     report.Close();
                 };
                 timer.Start();
                 Run(form, Commands.FilePrint);
                 timer.Dispose();
                 Assert.Equal(3, offered);
+                // Issue 36, point 2: the hours offered run from the calendar's start time (08:00) on,
+                // past an appointment at 10:00, without the user picking them.
+                Assert.Equal(8, start.Hour);
+                Assert.True(end.Hour > 10);
                 form.Close(true);
             }
         }

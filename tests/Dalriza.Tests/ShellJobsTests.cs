@@ -118,6 +118,23 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 36, point 3: Exit from the tray menu of the window hidden to the tray takes the tray
+        // icon with it (left to Mono's finalizer, the icon hangs the process's exit).
+        [Fact]
+        public void ExitFromTheTrayMenuDisposesTheTrayIcon()
+        {
+            ViewContext context = new ViewContext();
+            context.SetMinimizeToTrayOnClose(true);
+            MainForm2 form = Show(context);
+            form.Close();
+            bool disposed = false;
+            Field<NotifyIcon>(form, "notifyIcon").Disposed += delegate { disposed = true; };
+            Field<ContextMenu>(form, "notifyMenu").MenuItems[2].PerformClick();
+            Application.DoEvents();
+            Assert.True(form.IsDisposed);
+            Assert.True(disposed);
+        }
+
         [Fact]
         public void ADurationShowsInTheFormatOfTheStringResources()
         {

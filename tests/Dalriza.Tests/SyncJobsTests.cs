@@ -314,7 +314,8 @@ namespace Dalriza.Tests
                 }, "Print Preview");
                 Run(form, Commands.FilePrintPreview);
                 form.Close(true);
-                Assert.Equal(2, pages);
+                // Two pages of rows, each carried over five pages of the columns.
+                Assert.Equal(10, pages);
             }
         }
 
