@@ -37,6 +37,7 @@ public class GoalDetailsPage : GoalDetailForm.RecordPageBase
         if (record.HasDeadline) {
             deadlineEditor.Value = record.Deadline;
         }
+        loadedDeadline = deadlineEditor.Value;
         targetStartEditor.Value = null;
         if (record.HasTargetStartDate) {
             targetStartEditor.Value = record.TargetStartDate;
@@ -60,7 +61,8 @@ public class GoalDetailsPage : GoalDetailForm.RecordPageBase
         base.SaveData();
         ProjectGoal record = this.b();
         record.Strategy = strategyText.Text;
-        if (deadlineEditor.Value != null) {
+        // The General tab, saved before, edits the deadline too: only a change made here replaces it.
+        if (deadlineEditor.Value != null && !deadlineEditor.Value.Equals(loadedDeadline)) {
             record.Deadline = deadlineEditor.DateTime;
         }
         if (targetStartEditor.Value != null) {
@@ -263,6 +265,8 @@ public class GoalDetailsPage : GoalDetailForm.RecordPageBase
 	private Label deadlineLabel;
 
 	private global::Infragistics.Win.UltraWinEditors.UltraDateTimeEditor deadlineEditor;
+
+	private object loadedDeadline;
 
 	private global::System.Windows.Forms.Label targetStartLabel;
 

@@ -16,6 +16,7 @@ public class StrategyPage : GoalDetailForm.RecordPageBase
 	private NoteItemView _metricsGrid;
 	private Label _strategyLabel;
 	private ActionTrackingBase _strategyEdit;
+	private string _loadedStrategy;
 	private Container _components;
 	private ActionCollection _actions;
 
@@ -52,6 +53,7 @@ public class StrategyPage : GoalDetailForm.RecordPageBase
 		Project3 project = GetProjectRecord();
 
 		_strategyEdit.Text = project.Strategy;
+		_loadedStrategy = _strategyEdit.Text;
 
 		if ( on )
 		{
@@ -80,7 +82,9 @@ public class StrategyPage : GoalDetailForm.RecordPageBase
 
 		Project3 project = GetProjectRecord();
 
-		project.Strategy = _strategyEdit.Text;
+		// The Steps tab, saved before, edits the strategy too: only a change made here replaces it.
+		if ( _strategyEdit.Text != _loadedStrategy )
+			project.Strategy = _strategyEdit.Text;
 
 		// Force any deferred grid updates to be written to the underlying table
 		this._metricsGrid.UpdateData();

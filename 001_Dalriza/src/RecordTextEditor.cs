@@ -11,6 +11,13 @@ public class RecordTextEditor : AutoLinkTextControl
 		set { DocumentText = value; }
 	}
 
+	/// <summary>The text as the record keeps it (rich text), under the name the weekly wizard's result area page uses.</summary>
+	public string FormattedText
+	{
+		get { return DocumentText; }
+		set { DocumentText = value; }
+	}
+
 	public void LoadRtf(string text)
 	{
 		DocumentText = text;

@@ -1,7 +1,7 @@
 // Designer part of ResultAreaForm2 (missing from the tree), in its plainest working form: the fields
 // the page uses - the result areas grid and the grid of what the mission applies to (one above the
-// other), the result area's name and description, its mission statement with the local check, and
-// the control that takes the focus on save.
+// other), the result area's name and description, its mission statement (rich text, as form 40 keeps
+// it) with the local check, and the control that takes the focus on save.
 public partial class ResultAreaForm2 : TimesheetForm.WeekPage
 {
     private SpringLayoutManager m_layoutGrids;
@@ -15,7 +15,7 @@ public partial class ResultAreaForm2 : TimesheetForm.WeekPage
     private NoteItemView m_gridAppliesTo;
     private ActionTrackingBase m_displayName;
     private ActionTrackingBase m_displayDescription;
-    private ActionTrackingBase m_missionStatement;
+    private RecordTextEditor m_missionStatement;
     private System.Windows.Forms.CheckBox m_checkLocal;
     private System.Windows.Forms.Control m_focusControl;
 
@@ -31,7 +31,7 @@ public partial class ResultAreaForm2 : TimesheetForm.WeekPage
         this.m_gridAppliesTo = new NoteItemView();
         this.m_displayName = new ActionTrackingBase();
         this.m_displayDescription = new ActionTrackingBase();
-        this.m_missionStatement = new ActionTrackingBase();
+        this.m_missionStatement = new RecordTextEditor();
         this.m_checkLocal = new System.Windows.Forms.CheckBox();
         this.m_focusControl = new System.Windows.Forms.Label();
         this.m_panelMain.SuspendLayout();

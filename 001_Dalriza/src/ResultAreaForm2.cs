@@ -61,7 +61,7 @@ using Dalriza.Common.Layout;
 
             m_focusControl.Focus();
             if (m_recordMission != null){              
-                m_recordMission.MissionStatement = m_missionStatement.Text;
+                m_recordMission.MissionStatement = m_missionStatement.FormattedText;
                 GetRecordTypeCode().SetFocusArea(m_recordMission, m_checkLocal.Checked);
             }
             m_gridResultAreas.UpdateData();
@@ -110,7 +110,7 @@ using Dalriza.Common.Layout;
             m_recordMission = null;
             m_displayName.Text = resultArea != null ? resultArea.Name : String.Empty;
             m_displayDescription.Text = resultArea != null ? resultArea.Description : String.Empty;
-            m_missionStatement.Text = resultArea != null ? resultArea.MissionStatement : String.Empty;
+            m_missionStatement.FormattedText = resultArea != null ? resultArea.MissionStatement : String.Empty;
             m_recordMission = resultArea;
             if (resultArea != null)
             {
@@ -123,7 +123,7 @@ using Dalriza.Common.Layout;
         {
           if(m_recordMission != null)
           {
-            m_recordMission.MissionStatement = m_missionStatement.Text;
+            m_recordMission.MissionStatement = m_missionStatement.FormattedText;
           }
         }
 

@@ -63,6 +63,19 @@ namespace Infragistics.Win.UltraWinEditors
             base.OnValueChanged(eventargs);
         }
 
+        // Mono's date picker ticks or clears its box without raising ValueChanged (Windows raises it).
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            if (ShowCheckBox && isNull == Checked) OnValueChanged(EventArgs.Empty);
+        }
+
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (ShowCheckBox && isNull == Checked) OnValueChanged(EventArgs.Empty);
+        }
+
         private void ShowNull()
         {
             if (isNull)

@@ -1,6 +1,6 @@
 // Stand-in for Infragistics.Win.UltraWinListView (vendor control library, not in the tree) over ListView: UltraListView,
 // its items, columns, settings, enumerations and event types, with the members this tree calls. Item appearances are
-// put on the items by EndUpdate and Refresh.
+// put on the items when they change, and again by EndUpdate and Refresh.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -42,10 +42,18 @@ namespace Infragistics.Win.UltraWinListView
             Name = key;
         }
 
-        /// <summary>The item's colours and font, shown after the list's EndUpdate or Refresh.</summary>
+        /// <summary>The item's colours and font, shown as they are set (and again by the list's EndUpdate or Refresh).</summary>
         public Appearance Appearance
         {
-            get { return appearance ?? (appearance = new Appearance()); }
+            get
+            {
+                if (appearance == null)
+                {
+                    appearance = new Appearance();
+                    appearance.SubObjectPropChanged += change => { if (ListView != null) ApplyAppearance(ListView); };
+                }
+                return appearance;
+            }
         }
 
         /// <summary>Makes the item the active (focused and selected) one.</summary>

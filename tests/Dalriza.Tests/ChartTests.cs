@@ -116,6 +116,20 @@ namespace Dalriza.Tests
             }, new[] { 1, 2, 5 }, new[] { 4, 3, 1 });
         }
 
+        // Issue 35, 4: the list shows each goal's name in its line's colour.
+        [Fact]
+        public void TheGoalProgressListShowsEachGoalInItsLinesColour()
+        {
+            GoalProgress((form, chart) =>
+            {
+                Field<UltraCheckEditor>(form, "relProgressChk").Checked = false;
+                List<Polyline> lines = Drawn(chart).OfType<Polyline>().ToList();
+                UltraListView list = Find<UltraListView>(form);
+                for (int i = 0; i < 2; i++)
+                    Assert.Equal(Color.FromArgb(255, lines[i].PE.Stroke).ToArgb(), list.Items[i].ForeColor.ToArgb());
+            }, new[] { 1, 2 }, new[] { 2, 1 });
+        }
+
         [Fact]
         public void ScalingTheGoalProgressChartDrawsOnlyTheDaysInItsWindow()
         {

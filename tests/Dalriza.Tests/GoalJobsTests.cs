@@ -322,6 +322,57 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 35, 3: goal form 80's Steps tab shares the strategy with the Strategy tab and the
+        // deadline with the General tab; a change made on either tab is the one saved to the file.
+        [Fact]
+        public void AStrategyAndADeadlineChangedOnEitherTabAreSaved()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "GoalJobs-" + Guid.NewGuid().ToString("N") + ".xml");
+            ViewContext context = new ViewContext();
+            Project3 goal = new Project3(context.GetDatabase());
+            goal.SetGoalType(true);
+            // A goal record with a deadline of its own (as a data file may hold): the Steps tab shows it.
+            ProjectGoal record = goal.GetGoalRecord(true);
+            record.SetUseBaseValues(true);
+            record.Deadline = new DateTime(2027, 3, 1);
+            record.SetUseBaseValues(false);
+            LicenseContext old = LicenseManager.CurrentContext;
+            LicenseManager.CurrentContext = new KeyedContext();
+            try
+            {
+                using (MainForm2 main = Show(context))
+                {
+                    GoalDetailForm form = new GoalDetailForm(context, goal.RecordId, false);
+                    form.Show();
+                    Field<TextBox>(Find<GoalDetailsPage>(form), "strategyText").Text = "Train daily";
+                    Field<DateTimeInput>(Find<GeneralTab>(form), "deadlineField").SetDate(new DateTime(2027, 4, 1), true);
+                    Assert.True(form.SaveRecord());
+                    form.Close();
+                    Assert.Equal("Train daily", goal.Strategy);
+                    Assert.Equal(new DateTime(2027, 4, 1), goal.Deadline);
+
+                    form = new GoalDetailForm(context, goal.RecordId, false);
+                    form.Show();
+                    Field<TextBox>(Find<StrategyPage>(form), "_strategyEdit").Text = "Train twice a day";
+                    Field<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(Find<GoalDetailsPage>(form), "deadlineEditor").Value = new DateTime(2027, 5, 1);
+                    Assert.True(form.SaveRecord());
+                    form.Close();
+                    context.GetDatabase().SaveAs(path);
+                    main.Close(true);
+                }
+                PlannerDatabase reopened = new PlannerDatabase();
+                reopened.Open(path);
+                Project3 saved = (Project3) reopened.MasterProjects[goal.RecordId];
+                Assert.Equal("Train twice a day", saved.Strategy);
+                Assert.Equal(new DateTime(2027, 5, 1), saved.Deadline);
+            }
+            finally
+            {
+                LicenseManager.CurrentContext = old;
+                File.Delete(path);
+            }
+        }
+
         // Without a licence the check refuses the goal module: a goal opens in the project form.
         [Fact]
         public void WithoutALicenceAGoalOpensInTheProjectForm()

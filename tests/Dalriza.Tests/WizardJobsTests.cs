@@ -210,6 +210,33 @@ namespace Dalriza.Tests
             Assert.Equal(2, context.GetDatabase().TableOf(DataSetBase.RecordType.WorkResourcesTable).Select(null).Count);
         }
 
+        // Issue 35, 5: the weekly wizard's result area page shows the mission typed on form 40 as text.
+        [Fact]
+        public void WeeklyWizardShowsTheMissionTypedOnTheResultAreaForm()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                Run(form, Commands.FileNewResultArea);
+                RecordDetailForm area = OpenForm<RecordDetailForm>();
+                RecordTextEditor mission = Find<RecordTextEditor>(area);
+                Control missionTab = mission;
+                while (!(missionTab is TabPage))
+                    missionTab = missionTab.Parent;
+                ((TabControl) missionTab.Parent).SelectedTab = (TabPage) missionTab;
+                Application.DoEvents();
+                mission.Text = "Serve the town";
+                Assert.True(area.SaveRecord());
+                area.Close();
+
+                Run(form, Commands.ToolsWeeklyPlanningWizard);
+                TimesheetForm wizard = OpenForm<TimesheetForm>();
+                Assert.Equal("Serve the town", Field<Control>(Field<ResultAreaForm2>(wizard, "dmd"), "m_missionStatement").Text.Trim());
+                wizard.Close();
+                form.Close(true);
+            }
+        }
+
         // The weekly wizard's New time chart keeps the name given on the chart form's General tab.
         [Fact]
         public void WeeklyWizardsNewTimeChartKeepsItsName()

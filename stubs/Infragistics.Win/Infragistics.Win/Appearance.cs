@@ -4,7 +4,7 @@ using System.Drawing;
 
 namespace Infragistics.Win
 {
-	/// <summary>A set of colours, font, image and alignments; remembers which of them were set.</summary>
+	/// <summary>A set of colours, font, image and alignments; remembers which of them were set and tells its listeners of each change.</summary>
 	[Serializable]
 	public class Appearance : AppearanceBase
 	{
@@ -15,9 +15,9 @@ namespace Infragistics.Win
 		private VAlign textVAlign, imageVAlign;
 		private readonly FontData fontData = new FontData();
 
-		public Appearance() { }
+		public Appearance() { fontData.SubObjectPropChanged += SubObjectPropChangeHandler; }
 
-		public Appearance(string key) { Key = key; }
+		public Appearance(string key) : this() { Key = key; }
 
 		public string Key { get; set; }
 
@@ -69,6 +69,7 @@ namespace Infragistics.Win
 		private void Mark(AppearancePropFlags flag, bool set)
 		{
 			if (set) setFlags |= flag; else setFlags &= ~flag;
+			NotifyPropChange(flag);
 		}
 	}
 }

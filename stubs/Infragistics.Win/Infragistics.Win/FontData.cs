@@ -3,24 +3,24 @@ using System;
 
 namespace Infragistics.Win
 {
-	/// <summary>Font settings of an appearance; unset values fall back to the control's font.</summary>
+	/// <summary>Font settings of an appearance; unset values fall back to the control's font. Tells its listeners of each change.</summary>
 	[Serializable]
-	public class FontData
+	public class FontData : Infragistics.Shared.SubObjectBase
 	{
 		private string name;
 		private float sizeInPoints;
 		private DefaultableBoolean bold, italic, strikeout;
 
-		public string Name { get { return name; } set { name = value; } }
-		public float SizeInPoints { get { return sizeInPoints; } set { sizeInPoints = value; } }
-		public DefaultableBoolean Bold { get { return bold; } set { bold = value; } }
-		public DefaultableBoolean Italic { get { return italic; } set { italic = value; } }
-		public DefaultableBoolean Strikeout { get { return strikeout; } set { strikeout = value; } }
+		public string Name { get { return name; } set { name = value; NotifyPropChange(AppearancePropFlags.FontData); } }
+		public float SizeInPoints { get { return sizeInPoints; } set { sizeInPoints = value; NotifyPropChange(AppearancePropFlags.FontData); } }
+		public DefaultableBoolean Bold { get { return bold; } set { bold = value; NotifyPropChange(AppearancePropFlags.FontData); } }
+		public DefaultableBoolean Italic { get { return italic; } set { italic = value; NotifyPropChange(AppearancePropFlags.FontData); } }
+		public DefaultableBoolean Strikeout { get { return strikeout; } set { strikeout = value; NotifyPropChange(AppearancePropFlags.FontData); } }
 
 		public string BoldAsString
 		{
 			get { return bold.ToString(); }
-			set { bold = (DefaultableBoolean)Enum.Parse(typeof(DefaultableBoolean), value, true); }
+			set { Bold = (DefaultableBoolean)Enum.Parse(typeof(DefaultableBoolean), value, true); }
 		}
 
 		/// <summary>Number of settings that differ from the default (0 when nothing is set).</summary>
@@ -43,6 +43,7 @@ namespace Infragistics.Win
 			name = null;
 			sizeInPoints = 0;
 			bold = italic = strikeout = DefaultableBoolean.Default;
+			NotifyPropChange(AppearancePropFlags.FontData);
 		}
 
 		/// <summary>Creates the font these settings give over a base font (null when nothing is set).</summary>
