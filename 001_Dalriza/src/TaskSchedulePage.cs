@@ -1,4 +1,5 @@
 using System;
+using Dalriza.Achieve.PTA;
 
 public partial class TaskSchedulePage : 
 	RecordDetailForm3.FormTabBase
@@ -53,6 +54,17 @@ public partial class TaskSchedulePage :
 
 		// Focus on first field
 		targetStartPicker.Focus();
+	}
+
+	protected override void InitializeControls()
+	{
+		base.InitializeControls();
+
+		constraintTypeField.Items.Clear();
+		EnumBinder.AddCustomizedItems(constraintTypeField, typeof(TaskConstraintType));
+		constraintTypeField.RemoveMatchingItems(TaskConstraintType.AsLateAsPossible);
+		constraintTypeField.RemoveMatchingItems(TaskConstraintType.FinishNoEarlier);
+		constraintTypeField.RemoveMatchingItems(TaskConstraintType.MustEndOn);
 	}
 
 	protected override void LoadData(bool initialLoad)
@@ -139,9 +151,22 @@ public partial class TaskSchedulePage :
 		task.TargetEndDate = targetEndPicker.HasDate ? targetEndPicker.Value.Date : DateTime.MinValue;
 		task.DeferredDate = deferredPicker.HasDate ? deferredPicker.Value.Date : DateTime.MinValue;
 		task.ActualStartDate = actualStartPicker.HasDate ? actualStartPicker.Value.Date : DateTime.MinValue;
+		task.CompletedDate = completedPicker.HasDate ? completedPicker.Value.Date : DateTime.MinValue;
+		task.PercentCompletedText = percentCompleteField.Text;
+		task.ExpectedEffortText = expectedEffortField.Text;
+		task.EffortLeftText = effortLeftField.Text;
+		task.DurationText = durationField.Text;
 		task.EffortDriven = Effort_Driven_Check.Checked;
 		task.IsMilestone = Has_Is_Milestone_Checkbox.Checked;
+		task.ExpectedCostLowText = expectedCostLowField.Text;
+		task.ExpectedCostHighText = expectedCostHighField.Text;
+		task.ActualCostText = actualCostField.Text;
+		task.ActualEffortText = actualEffortField.Text;
+		if (constraintTypeField.HasSelectedValue())
+			task.ConstraintType = (TaskConstraintType)constraintTypeField.GetSelectedValue();
+		task.ConstraintDate = constraintDatePicker.HasDate ? constraintDatePicker.Value.Date : DateTime.MinValue;
 		task.WBS = wbsField.Text;
+		task.LeadTimeText = leadTimeField.Text;
 		taskResourceGrid.UpdateData();
 	}
 

@@ -200,8 +200,18 @@ public partial class RecordGrid
 	{
 		if (dataManager == null || IsDisposed)
 			return;
-		if (dataManager.Count != ((DataGridView)this).Rows.Count)
+		// The table tells of a deletion while the row is still there (a new record's row is then
+		// detached without a word): the record leaves the store's list now.
+		if (e.Action == System.Data.DataRowAction.Delete)
+			((IList)dataManager).Remove(e.Record);
+		else if (dataManager.Count != ((DataGridView)this).Rows.Count)
+		{
+			// The list read again must not write the cell being edited into its record: the record
+			// would tell its table again, and the list be read again, without end.
+			if (IsCurrentCellInEditMode)
+				CancelEdit();
 			dataManager.ForceListChanged(RecordCollection.Reset);
+		}
 		else
 			Invalidate();
 	}

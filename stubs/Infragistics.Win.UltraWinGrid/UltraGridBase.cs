@@ -113,6 +113,13 @@ namespace Infragistics.Win.UltraWinGrid
 			ShowFirstColumn();
 		}
 
+		/// <summary>A grid bound before its window was made (a window opened again on a file read) is bound again by the runtime's grid then.</summary>
+		protected override void OnHandleCreated(EventArgs e)
+		{
+			base.OnHandleCreated(e);
+			ShowFirstColumn();
+		}
+
 		protected override void OnDataMemberChanged(EventArgs e)
 		{
 			FollowBoundList();

@@ -327,6 +327,23 @@ namespace Dalriza.Tests
             }
         }
 
+        // A new contact whose form is closed unsaved leaves no row in the open contacts window.
+        [Fact]
+        public void ANewContactClosedUnsavedLeavesNoRowInTheContactsWindow()
+        {
+            using (MainForm2 form = Show())
+            {
+                var view = Open<ContactInformationView>(form, Commands.ViewGotoContacts, DocumentViewContainerId.Contacts);
+                var grid = Find<NoteItemView>(view);
+                Assert.True(form.RouteCommand(new CommandArgs((long) Commands.FileNewContact), CommandHandleCode.Execute, null));
+                Application.DoEvents();
+                Application.OpenForms.OfType<ContactForm>().Last().Close();
+                Application.DoEvents();
+                Assert.Equal(0, grid.Rows.Count);
+                form.Close(true);
+            }
+        }
+
         [Fact]
         public void AnAddressTypedAtTheEndOfANoteOpensWhenClicked()
         {

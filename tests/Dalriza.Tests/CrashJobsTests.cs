@@ -69,5 +69,29 @@ namespace Dalriza.Tests
             Assert.Equal(context.GetDataTable(DataSetBase.RecordType.ProjectsTable).Rows[0]["ProjectId"], objectives.Rows[0]["ProjectId"]);
             File.Delete(path);
         }
+
+        // A goal (kept in the projects table) made while the projects window edits a Name cell: the
+        // grid reads its list again without writing the cell into the project (a stack overflow).
+        [Fact]
+        public void ANewGoalWhileTheProjectsWindowEditsANameEndsNothing()
+        {
+            ViewContext context = new ViewContext();
+            Project3 project = new Project3(context.GetDatabase());
+            project.Name = "Garden";
+            using (MainForm2 form = Show(context))
+            {
+                Run(form, Commands.ViewGotoProjects);
+                ToolbarViewBase projects = (ToolbarViewBase) form.FindViewContainer((int) Dalriza.Achieve.Model.DocumentViewContainerId.Projects);
+                NoteItemView grid = Find<NoteItemView>((Control) projects.GetView());
+                grid.ActiveCell = grid.Rows[0].Cells["Name"];
+                Assert.True(grid.BeginEdit(true));
+                grid.EditingControl.Text = "Gardens";
+                Run(form, Commands.ViewGotoTasks);
+                Run(form, Commands.FileNewGoal);
+                Assert.Equal("Garden", project.Name);
+                Assert.Equal(2, grid.Rows.Count);
+                form.Close(true);
+            }
+        }
     }
 }

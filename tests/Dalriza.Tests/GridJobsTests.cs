@@ -179,6 +179,32 @@ namespace Dalriza.Tests
             }
         }
 
+        // File > Open opens the projects and tasks windows again on the data read (their grids bound
+        // before they are shown): maximized, they show their first column, Name, not their last.
+        [Fact]
+        public void TheProjectsAndTasksWindowsOfAnOpenedFileShowTheirFirstColumn()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "GridJobs-" + Guid.NewGuid().ToString("N") + ".xml");
+            ViewContext context = new ViewContext();
+            new Project3(context.GetDatabase()).Name = "Garden";
+            new TaskRecord(context.GetDatabase()).Name = "Write report";
+            context.GetDataStore().SaveAs(path);
+            using (MainForm2 main = Show(context))
+            {
+                main.RouteCommand(new CommandArgs((long) Commands.FileRecentFileList), CommandHandleCode.Execute, path);
+                Run(main, Commands.WindowToggleMaximize);
+                ToolbarHostForm2 projects = (ToolbarHostForm2) main.FindViewContainer((int) DocumentViewContainerId.Projects);
+                MainToolbarForm tasks = (MainToolbarForm) main.FindViewContainer((int) DocumentViewContainerId.Tasks);
+                foreach (NoteItemView grid in new[] { ((RecordGridChildView) projects.GetHostedView()).GetGrid(), tasks.GetChildView().GetGrid() })
+                {
+                    Assert.Equal(0, grid.HorizontalScrollingOffset);
+                    Assert.Equal("Name", grid.CurrentCell.OwningColumn.DataPropertyName);
+                }
+                main.Close(true);
+            }
+            File.Delete(path);
+        }
+
         // Ctrl+End in the tasks window goes to the last column the grid shows, and Ctrl+Home back
         // to the first.
         [Fact]

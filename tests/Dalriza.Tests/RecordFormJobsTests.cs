@@ -98,5 +98,46 @@ namespace Dalriza.Tests
             }
             File.Delete(path);
         }
+
+        // The schedule tab keeps % complete, completed date, costs, lead time and constraint
+        // through Save, Open and the form opened again.
+        [Fact]
+        public void TheTaskFormsScheduleTabKeepsCompletionCostsLeadTimeAndConstraint()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "RecordForm-" + Guid.NewGuid().ToString("N") + ".xml");
+            DateTime done = new DateTime(2026, 4, 9), constraint = new DateTime(2026, 4, 7);
+            string[] fields = { "percentCompleteField", "expectedCostLowField", "expectedCostHighField", "actualCostField", "leadTimeField" };
+            string[] typed = { "25", "100", "250.50", "80", "3" };
+            ViewContext context = new ViewContext();
+            context.GetDataStore().SaveAs(path);
+            using (MainForm2 main = Show(context))
+            {
+                Run(main, Commands.FileNewTask);
+                RecordDetailForm3 form = OpenForm<RecordDetailForm3>();
+                Field<TextBox>(Find<TaskDetailsPage>(form), "nameBox").Text = "Write report";
+                TaskSchedulePage schedule = Find<TaskSchedulePage>(form);
+                for (int i = 0; i < fields.Length; i++)
+                    Field<TextBox>(schedule, fields[i]).Text = typed[i];
+                Field<DateTimeInput>(schedule, "completedPicker").SetDate(done, true);
+                Field<ChartSelectorCombo>(schedule, "constraintTypeField").SelectMatchingItem(TaskConstraintType.MustStartOn, 0);
+                Field<DateTimeInput>(schedule, "constraintDatePicker").SetDate(constraint, true);
+                Assert.True(form.SaveRecord());
+                object id = form.RecordId;
+                form.Close();
+                Run(main, Commands.FileSave);
+                main.RouteCommand(new CommandArgs((long) Commands.FileRecentFileList), CommandHandleCode.Execute, path);
+
+                RecordDetailForm3 again = new RecordDetailForm3(context, id, false);
+                schedule = Find<TaskSchedulePage>(again);
+                Assert.Equal(new[] { "25", 100m.ToString("C"), 250.50m.ToString("C"), 80m.ToString("C"), "3" },
+                    Array.ConvertAll(fields, name => Field<TextBox>(schedule, name).Text));
+                Assert.Equal(done, Field<DateTimeInput>(schedule, "completedPicker").Value.Date);
+                Assert.Equal(TaskConstraintType.MustStartOn, Field<ChartSelectorCombo>(schedule, "constraintTypeField").GetSelectedValue());
+                Assert.Equal(constraint, Field<DateTimeInput>(schedule, "constraintDatePicker").Value.Date);
+                again.Close();
+                main.Close(true);
+            }
+            File.Delete(path);
+        }
     }
 }
