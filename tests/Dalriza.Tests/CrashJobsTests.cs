@@ -10,7 +10,7 @@ using Commands = Dalriza.Achieve.Commands;
 namespace Dalriza.Tests
 {
     // Faults that ended the program: record lists of the project form without their database,
-    // new rows of a form grid without key.
+    // new rows of a form grid without key, a window's grid read again while it edits a cell.
     public class CrashJobsTests
     {
         // The project form of the new project, with each of its tabs shown once.
