@@ -10,7 +10,7 @@ using Commands = Dalriza.Achieve.Commands;
 namespace Dalriza.Tests
 {
     // Faults that ended the program: record lists of the project form without their database,
-    // new rows of a form grid without key.
+    // new rows of a form grid without key, a window's grid read again while it edits a cell.
     public class CrashJobsTests
     {
         // The project form of the new project, with each of its tabs shown once.
@@ -68,6 +68,30 @@ namespace Dalriza.Tests
             Assert.Equal(1, objectives.Rows.Count);
             Assert.Equal(context.GetDataTable(DataSetBase.RecordType.ProjectsTable).Rows[0]["ProjectId"], objectives.Rows[0]["ProjectId"]);
             File.Delete(path);
+        }
+
+        // A goal (kept in the projects table) made while the projects window edits a Name cell: the
+        // grid reads its list again without writing the cell into the project (a stack overflow).
+        [Fact]
+        public void ANewGoalWhileTheProjectsWindowEditsANameEndsNothing()
+        {
+            ViewContext context = new ViewContext();
+            Project3 project = new Project3(context.GetDatabase());
+            project.Name = "Garden";
+            using (MainForm2 form = Show(context))
+            {
+                Run(form, Commands.ViewGotoProjects);
+                ToolbarViewBase projects = (ToolbarViewBase) form.FindViewContainer((int) Dalriza.Achieve.Model.DocumentViewContainerId.Projects);
+                NoteItemView grid = Find<NoteItemView>((Control) projects.GetView());
+                grid.ActiveCell = grid.Rows[0].Cells["Name"];
+                Assert.True(grid.BeginEdit(true));
+                grid.EditingControl.Text = "Gardens";
+                Run(form, Commands.ViewGotoTasks);
+                Run(form, Commands.FileNewGoal);
+                Assert.Equal("Garden", project.Name);
+                Assert.Equal(2, grid.Rows.Count);
+                form.Close(true);
+            }
         }
     }
 }
