@@ -628,7 +628,6 @@ public partial class NoteItemView : RecordGrid
 
 	public bool ShowRowNumbers { get { return GetShowRecordNumbers(); } set { SetShowRecordNumbers(value); } }
 	public void SetRowSelectors(bool value) { RowHeadersVisible = value; }
-	public void SetHideHeaders(bool value) { ColumnHeadersVisible = !value; }
 	public void SetFullRowSelect(bool value) { SelectionMode = value ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.RowHeaderSelect; }
 	public void SetAllowRowSelection(bool value) { SetSelectingEnabled(value); }
 	public void SetAllowDrop(bool value) { AllowDrop = value; }

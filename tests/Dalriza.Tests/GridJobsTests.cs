@@ -182,6 +182,22 @@ namespace Dalriza.Tests
             }
         }
 
+        // The goals window's grid shows its column headers, as the other windows' grids do (its
+        // designer turns on row numbers there, not a hiding of the headers).
+        [Fact]
+        public void TheGoalsWindowsGridShowsItsColumnHeaders()
+        {
+            ViewContext context = new ViewContext();
+            new Project3(context.GetDatabase()).ProjectType = Dalriza.Achieve.PTA.ProjectGoalType.Goal;
+            using (MainForm2 main = Show(context))
+            {
+                NoteItemView goals = WindowGrid(main, Commands.ViewGotoGoals, DocumentViewContainerId.Goals);
+                Assert.True(goals.ColumnHeadersVisible);
+                Assert.NotEmpty(goals.CurrentCell.OwningColumn.HeaderText);
+                main.Close(true);
+            }
+        }
+
         // File > New > Task with the tasks window open: the runtime's grid selects and scrolls to
         // its first column by index for the new row; the row shows on the first column it shows,
         // which is the current, selected cell and the first in its row.
