@@ -436,7 +436,7 @@ public partial class ProjectGridView : ChildView
         this.notificationGrid.Name = StringDecoder.DecodeString("7\u001D5;6\u001D(3>");
         this.notificationGrid.SetSortKey(null);
         this.notificationGrid.SetShowNotifications(true);
-        this.notificationGrid.ShowRowNumbers = true;
+        this.notificationGrid.SetHideHeaders(true);
         this.notificationGrid.Size = new System.Drawing.Size(320, 120);
         this.notificationGrid.TabIndex = 0;
         // 

@@ -628,6 +628,8 @@ public partial class NoteItemView : RecordGrid
 
 	public bool ShowRowNumbers { get { return GetShowRecordNumbers(); } set { SetShowRecordNumbers(value); } }
 	public void SetRowSelectors(bool value) { RowHeadersVisible = value; }
+	// The designer's name for the row numbers in that place (its twin TeamRoleListView.cs sets ShowRowNumbers there).
+	public void SetHideHeaders(bool value) { ShowRowNumbers = value; }
 	public void SetFullRowSelect(bool value) { SelectionMode = value ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.RowHeaderSelect; }
 	public void SetAllowRowSelection(bool value) { SetSelectingEnabled(value); }
 	public void SetAllowDrop(bool value) { AllowDrop = value; }
