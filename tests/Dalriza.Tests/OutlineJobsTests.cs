@@ -285,5 +285,19 @@ namespace Dalriza.Tests
                 Assert.Same(RowOf(view.Grid, second.TaskId), view.Grid.ActiveRow);
             });
         }
+
+        // A click on a row's selector makes that row the active row: Move Up moves it.
+        [Fact]
+        public void MoveUpAfterAClickOnARowsSelectorMovesThatRow()
+        {
+            RunOutline((form, view, project, first, second) =>
+            {
+                Rectangle header = view.Grid.GetCellDisplayRectangle(-1, RowOf(view.Grid, second.TaskId).Index, false);
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(view.Grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, header.X + 5, header.Y + 5, 0) });
+                Route(form, Commands.ActionsMoveUp);
+                Assert.True(Above(view.Grid, second.TaskId, first.TaskId));
+            });
+        }
     }
 }
