@@ -30,6 +30,8 @@ public class ChildView : UserControl
 	public ChildView(ViewContext context)
 	{
 		this.context = context;
+		if (context != null)
+			context.Updated += new StoreUpdateHandler(ModelUpdateEventHandler);
 	}
 
 	public ViewContext GetViewContext()
@@ -301,9 +303,12 @@ public class ChildView : UserControl
 	{
 	}
 
-	/// <summary>The model the view shows changed: the view refreshes after its refresh delay (SetRefreshRate).</summary>
+	/// <summary>The model the view shows changed (by another view): the view is told the level of the change and refreshes after its refresh delay (SetRefreshRate).</summary>
 	public virtual void ModelUpdateEventHandler(object sender, ModelUpdateArgs args)
 	{
+		if (sender == this)
+			return;
+		ModelUpdated((DocumentChangeLevel) args.Hint);
 		if (refreshTimer != null)
 		{
 			refreshTimer.Stop();
@@ -411,6 +416,20 @@ public class ChildView : UserControl
 
 	protected virtual void ModelUpdated(DocumentChangeLevel level)
 	{
+	}
+
+	protected override void Dispose(bool disposing)
+	{
+		if (disposing && context != null)
+			context.Updated -= new StoreUpdateHandler(ModelUpdateEventHandler);
+		base.Dispose(disposing);
+	}
+
+	/// <summary>Tells the other views of the data that the view changed it at the level.</summary>
+	protected void UpdateDocumentViews(ChildView sender, DocumentChangeLevel level)
+	{
+		if (context != null)
+			context.UpdateAllViews(sender, level);
 	}
 
 	protected virtual void RecordInsertingHandler(object sender, CancelEventArgs e)

@@ -309,7 +309,7 @@ public partial class NoteEditorView : ChildView
 				if (!lastDocumentUpdated.Notes.Equals(notes))
 				{
 					lastDocumentUpdated.Notes = notes;
-					GetViewContext().UpdateAllViews();
+					UpdateDocumentViews(this, DocumentChangeLevel.Content);
 				}
 			}
 		}

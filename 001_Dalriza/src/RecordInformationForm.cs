@@ -275,6 +275,7 @@ public class RecordInformationForm : InformationDialog
 
 	protected virtual void UpdateDocumentViews()
 	{
+		Document.UpdateAllViews();
 	}
 
 	#endregion

@@ -78,10 +78,22 @@ public partial class ViewContext
 			resultArea.DeleteRecord(false, false);
 	}
 
+	/// <summary>Raised by UpdateAllViews: each open view (ChildView.ModelUpdateEventHandler) is told the level of the change (ModelUpdateArgs.Hint).</summary>
+	public event StoreUpdateHandler Updated;
+
 	/// <summary>Tells the views that the data has changed (not while updates are suspended).</summary>
 	public void UpdateAllViews()
 	{
-		if (!IsUpdateSuspended())
-			settings.RaiseChanged();
+		UpdateAllViews(null, DocumentChangeLevel.Model);
+	}
+
+	/// <summary>Tells the views but the sender that the data has changed at the level.</summary>
+	public void UpdateAllViews(object sender, DocumentChangeLevel level)
+	{
+		if (IsUpdateSuspended())
+			return;
+		settings.RaiseChanged();
+		if (Updated != null)
+			Updated(sender, new ModelUpdateArgs(level));
 	}
 }

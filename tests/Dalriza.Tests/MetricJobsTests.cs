@@ -138,6 +138,28 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 34: a metric's form saved tells the open views (ChildView.ModelUpdated): the metrics
+        // window's detail pane shows the entries tracked meanwhile.
+        [Fact]
+        public void SavingAMetricsFormShowsItsEntriesInTheMetricsWindowsPane()
+        {
+            ViewContext context = new ViewContext();
+            MetricTask metric = new MetricTask(context.GetDatabase());
+            metric.Title = "Miles run";
+            using (MainForm2 main = Show(context))
+            {
+                Run(main, Commands.ViewGotoMetrics);
+                ToolbarViewBase window = (ToolbarViewBase) main.FindViewContainer((int) DocumentViewContainerId.Metrics);
+                ListView entries = Find<ListView>(Find<DetailPanel>(window));
+                RecordInformationForm form = window.GetView().OpenRecordForm(metric, false);
+                Track(metric, 2, MetricTrackingEntryType.Cumulative, 3);
+                Assert.True(form.SaveRecord());
+                Assert.Equal(1, entries.Items.Count);
+                ((Form) form).Close();
+                main.Close(true);
+            }
+        }
+
         // A cumulative metric adds its entries up in the order they were tracked, a new total
         // starting the sum again from its value; a total metric stands at its latest entry.
         [Fact]
