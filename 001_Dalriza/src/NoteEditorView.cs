@@ -563,10 +563,7 @@ public partial class NoteEditorView : ChildView
 
 	protected override RecordInformationForm CreateInformationForm(object recordId, RecordBase record, bool newMode)
 	{
-		RecordEditorForm form = new RecordEditorForm(GetViewContext(), recordId);
-		// The note pane shows the note again as its form left it (else leaving the pane writes its old text back).
-		form.Closed += delegate { if (!IsDisposed) ModelUpdated(DocumentChangeLevel.Content); };
-		return form;
+		return new RecordEditorForm(GetViewContext(), recordId);
 	}
 	#endregion
 	#region Properties

@@ -81,7 +81,6 @@ public partial class RecordDetailsForm : RecordEditorForm.EditorFormBase
         notesEditor.Save (out notes, TXTextControl.StringStreamType.InternalUnicodeFormat);
         if (!record.Notes.Equals (notes))
             record.Notes = notes;
-        GetDocument ().UpdateAllViews ();
     }
     /// <summary>
     /// Data validation.
