@@ -92,6 +92,13 @@ public partial class TaskListView
 			get { return true; }
 		}
 
+		/// <summary>A new row is the outline's new record of the kind it offers at the top (DocumentOutlineModel.ColumnAt); null, and the grid refuses the insert.</summary>
+		public override GridRecord AddNewRecord(bool fireListChanged)
+		{
+			DocumentOutlineModel outline = this.model as DocumentOutlineModel;
+			return outline != null ? outline.ColumnAt(outline.GetChildKinds(null, false)[0]) : null;
+		}
+
 		protected override System.ComponentModel.PropertyDescriptorCollection GetInitialItemProperties(System.ComponentModel.PropertyDescriptor[] listAccessors)
 		{
 			return this.model.BuildColumnDescriptors(listAccessors);

@@ -299,5 +299,20 @@ namespace Dalriza.Tests
                 Assert.True(Above(view.Grid, second.TaskId, first.TaskId));
             });
         }
+
+        // Issue 40, 3: a double-click on the outline's empty area (the grid's new record) adds the
+        // outline's new row, a result area, and ends nothing.
+        [Fact]
+        public void ANewRecordOnTheOutlinesEmptyAreaAddsAResultAreaRow()
+        {
+            RunOutline((form, view, project, first, second) =>
+            {
+                int rows = view.Grid.Rows.Count;
+                view.Grid.CreateNewRecord();
+                Application.DoEvents();
+                Assert.Equal(rows + 1, view.Grid.Rows.Count);
+                Assert.Equal(1, view.GetAchieveForm().GetDataTable(DataSetBase.RecordType.ResultAreasTable).Rows.Count);
+            });
+        }
     }
 }
