@@ -420,7 +420,7 @@ namespace Infragistics.Win.UltraWinGrid
 			HitTestInfo hit = HitTest(e.X, e.Y);
 			// Mono's grid selects the row whose selector is clicked but leaves the current cell where it was: that row becomes the active row.
 			if (hit.Type == DataGridViewHitTestType.RowHeader && BaseRows[hit.RowIndex].Selected)
-				SetCurrentCellAddressCore(CurrentCell != null ? CurrentCell.ColumnIndex : FirstVisibleColumnIndex(), hit.RowIndex, false, true, true);
+				SetCurrentCellAddressCore(CurrentCell != null ? CurrentCell.ColumnIndex : FirstVisibleColumnIndex(), hit.RowIndex, false, true, false);
 			if (e.Button == MouseButtons.Left && hit.RowIndex >= 0 && BaseRows[hit.RowIndex].Selected)
 			{
 				dragItem = RowFromGridRow(BaseRows[hit.RowIndex]);

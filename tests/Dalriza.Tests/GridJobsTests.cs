@@ -334,5 +334,26 @@ namespace Dalriza.Tests
                 main.Close(true);
             }
         }
+
+        // Issue 40, 4: a click on the selector of the row already active selects it without opening
+        // its Name cell for editing.
+        [Fact]
+        public void AClickOnTheActiveRowsSelectorEditsNoCell()
+        {
+            ViewContext context = new ViewContext();
+            new Project3(context.GetDatabase()).Name = "House";
+            using (MainForm2 main = Show(context))
+            {
+                Run(main, Commands.ViewGotoProjects);
+                ToolbarHostForm2 projects = (ToolbarHostForm2) main.FindViewContainer((int) DocumentViewContainerId.Projects);
+                NoteItemView grid = ((RecordGridChildView) projects.GetHostedView()).GetGrid();
+                System.Drawing.Rectangle header = grid.GetCellDisplayRectangle(-1, 0, false);
+                MethodInfo mouseDown = typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance);
+                mouseDown.Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, header.X + 5, header.Y + 5, 0) });
+                Assert.True(grid.Rows[0].Selected);
+                Assert.False(grid.IsCurrentCellInEditMode);
+                main.Close(true);
+            }
+        }
     }
 }
