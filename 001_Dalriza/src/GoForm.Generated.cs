@@ -224,7 +224,8 @@ public partial class MainForm2 : Assessment, IReminderTaskDisplay, IFindObjectSe
 	}
 
     private void OnExitRequested(Object sender, EventArgs e) {
-        Close(true);
+        if (SaveChangesFirst())
+            Close(true);
     }
 
 	private void OnShowSettings(Object sender, EventArgs e) { // [TRN:81]

@@ -369,7 +369,8 @@ public partial class MainForm2
 	[Execute((long) Commands.FileExit)]
 	protected void FileExit(CommandArgs args)
 	{
-		Close(true);
+		if (SaveChangesFirst())
+			Close(true);
 	}
 
 	// The planning wizards: each opens on the data of the main window's model.

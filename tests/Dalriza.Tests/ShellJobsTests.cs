@@ -135,6 +135,46 @@ namespace Dalriza.Tests
             Assert.True(disposed);
         }
 
+        // Issue 42, point 1: File > Exit asks first whether to save unsaved changes, as new and open
+        // do; Yes saves the task added by quick entry to the data file before the program ends.
+        [Fact]
+        public void FileExitAsksToSaveUnsavedChangesFirst()
+        {
+            string path = TempPath("plan.xml");
+            ViewContext context = new ViewContext();
+            context.GetDataStore().SaveAs(path);
+            MainForm2 form = Show(context);
+            Run(form, Commands.ToolsQuickTaskEntry);
+            OptionsForm2 entry = OpenForm<OptionsForm2>();
+            ((TextBox) Field(entry, "bodyTextBox")).Text = "Paint fence";
+            ((Button) Field(entry, "acceptButton")).PerformClick();
+            entry.Close();
+            string asked = null;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open.GetType().Name == "MessageBoxForm" && open.Visible)
+                    {
+                        timer.Stop();
+                        asked = open.Text;
+                        open.DialogResult = DialogResult.Yes;
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            Run(form, Commands.FileExit);
+            timer.Dispose();
+            Assert.NotNull(asked);
+            Assert.True(form.IsDisposed);
+            PlannerDatabase reopened = new PlannerDatabase();
+            reopened.Open(path);
+            Assert.Single(reopened.TableOf(DataSetBase.RecordType.TasksTable).DataTable.Select("Name = 'Paint fence'"));
+            File.Delete(path);
+        }
+
         [Fact]
         public void ADurationShowsInTheFormatOfTheStringResources()
         {
