@@ -75,6 +75,15 @@ public class GoalDetailForm : RecordInformationForm
 		return (Project3)Record;
 	}
 
+	/// <summary>The goal record the pages made as the form opened goes with a new goal closed unsaved.</summary>
+	protected override void OnClosed(System.EventArgs e)
+	{
+		ProjectGoal goal = GetRecord() != null ? GetRecord().GetGoalRecord(false) : null;
+		base.OnClosed(e);
+		if (goal != null && !GetRecord().IsValid)
+			goal.DeleteRecord(false, true);
+	}
+
 	protected override void Dispose(bool disposing)
 	{
 		if (disposing && components != null)

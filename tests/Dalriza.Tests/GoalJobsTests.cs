@@ -373,6 +373,29 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 42, point 6: a new goal whose form closes unsaved leaves no row in the data file
+        // (the goal form makes the goal's record of the Goals table as it opens).
+        [Fact]
+        public void ANewGoalClosedUnsavedLeavesNothingInTheFile()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "GoalJobs-" + Guid.NewGuid().ToString("N") + ".xml");
+            ViewContext context = new ViewContext();
+            using (MainForm2 main = Show(context))
+            {
+                Run(main, Commands.FileNewGoal);
+                GoalDetailForm form = OpenForm<GoalDetailForm>();
+                Field<ComboBox>(Find<GeneralTab>(form), "cboViewElement").Text = "Temp";
+                form.Close();
+                context.GetDatabase().SaveAs(path);
+                main.Close(true);
+            }
+            PlannerDatabase reopened = new PlannerDatabase();
+            reopened.Open(path);
+            Assert.Empty(reopened.MasterProjects.Select(null));
+            Assert.Empty(reopened.TableOf(DataSetBase.RecordType.GoalsTable).Select(null));
+            File.Delete(path);
+        }
+
         // Without a licence the check refuses the goal module: a goal opens in the project form.
         [Fact]
         public void WithoutALicenceAGoalOpensInTheProjectForm()
