@@ -166,7 +166,7 @@ namespace TXTextControl
             if (start == 0 && length >= TextLength)
             {
                 HypertextLinks.List.Clear();
-                Rtf = rtf;
+                Rtf = Regex.Replace(rtf, @"\\par ?(?=[\s}]*$)", string.Empty); // the closing paragraph mark ends the text (Mono's box would add a line for it)
                 lastText = Text;
                 Select(0, 0);
             }

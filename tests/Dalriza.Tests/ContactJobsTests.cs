@@ -336,6 +336,38 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 41, 1: a note opened in form 220 and saved again without an edit is saved as it was
+        // (no empty paragraph added by each load and save of the rich text editor).
+        [Fact]
+        public void ANoteSavedAgainWithoutAnEditKeepsItsText()
+        {
+            var context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                Assert.True(form.RouteCommand(new CommandArgs((long) Commands.FileNewNote), CommandHandleCode.Execute, null));
+                Application.DoEvents();
+                var note = (NoteItem) context.GetDatabase().TableOf(DataSetBase.RecordType.NoteItemsTable).Select(null)[0];
+                var edit = (RecordEditorForm) (object) context.FindOpenForm(220, note.RecordId);
+                Field<AutoLinkTextControl>(Find<RecordDetailsForm>(edit), "notesEditor").Selection.Text = "Buy seeds";
+                Assert.True(edit.SaveRecord());
+                edit.Close();
+                string saved = note.Notes;
+                var grid = Find<NoteItemView>(Open<NoteEditorView>(form, Commands.ViewGotoNotes, DocumentViewContainerId.Notes));
+                for (int i = 0; i < 2; i++)
+                {
+                    Assert.True(grid.SelectRecord(note));
+                    typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(grid, new object[] { new KeyEventArgs(Keys.Control | Keys.Return) });
+                    edit = (RecordEditorForm) (object) context.FindOpenForm(220, note.RecordId);
+                    Assert.True(edit.SaveRecord());
+                    edit.Close();
+                    Application.DoEvents();
+                }
+                Assert.Equal(saved, note.Notes);
+                form.Close(true);
+            }
+        }
+
         [Fact]
         public void ANewLinkClosedUnsavedIsDroppedASavedOneIsKept()
         {
