@@ -5,14 +5,14 @@ using Dalriza.Achieve.PTA;
 
 /// <summary>
 /// The life plan: every result area with its mission statement and ideal vision, and the dreams
-/// and goals that belong to it, as one read-only document.
+/// and goals that belong to it, as one read-only document, written anew when the data changes.
 /// </summary>
-public class DocumentView : UserControl
+public class DocumentView : ChildView
 {
 	private readonly ViewContext document;
 	private readonly RichTextBox text;
 
-	public DocumentView(ViewContext document)
+	public DocumentView(ViewContext document) : base(document)
 	{
 		this.document = document;
 		text = new RichTextBox();
@@ -26,6 +26,11 @@ public class DocumentView : UserControl
 	public void RefreshPlan()
 	{
 		text.Text = BuildPlan();
+	}
+
+	protected override void ModelUpdated(Dalriza.Achieve.Model.DocumentChangeLevel level)
+	{
+		RefreshPlan();
 	}
 
 	/// <summary>The text of the plan.</summary>

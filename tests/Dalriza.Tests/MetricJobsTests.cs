@@ -71,6 +71,27 @@ namespace Dalriza.Tests
             Assert.Equal("  Serve the town", new DocumentView(context).BuildPlan().Split(new[] { System.Environment.NewLine }, StringSplitOptions.None)[1]);
         }
 
+        // Issue 41, 4: a result area and its mission saved while the life plan is open show in it.
+        [Fact]
+        public void AResultAreaSavedWhileTheLifePlanIsOpenShowsInIt()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 main = Show(context))
+            {
+                Run(main, Commands.ViewGotoLifePlan);
+                RichTextBox plan = Find<RichTextBox>((Control) main.FindViewContainer((int) DocumentViewContainerId.LifePlan));
+                Run(main, Commands.FileNewResultArea);
+                RecordDetailForm form = OpenForm<RecordDetailForm>();
+                Field<TextBox>(Find<RiskDetailControl>(form), "nameEditor").Text = "Health";
+                Find<RecordTextEditor>(form).Value = "Stay fit";
+                Assert.True(form.SaveRecord());
+                form.Close();
+                Assert.Contains("Health", plan.Text);
+                Assert.Contains("  Stay fit", plan.Text);
+                main.Close(true);
+            }
+        }
+
         // Issue 26, 5: metric form 250 names its fields.
         [Fact]
         public void TheMetricFormNamesItsFields()
