@@ -97,6 +97,10 @@ public partial class TaskChooserView : ChildView {
       }
    }
 
+   protected override void ModelUpdated(Dalriza.Achieve.Model.DocumentChangeLevel level) {
+      mDateFilter.SetSaveState(true);
+   }
+
    protected override void  RowCellAppearanceHandler(object sender, NoteItemView.GridRowArgs appdata)
    {
      base.RowCellAppearanceHandler(sender, appdata);

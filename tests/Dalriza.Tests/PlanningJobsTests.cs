@@ -319,6 +319,30 @@ namespace Dalriza.Tests
             });
         }
 
+        // Issue 41, 5: a task saved while the chooser is open is listed there at once, in its score order.
+        [Fact]
+        public void ATaskSavedWhileTheChooserIsOpenIsListedThereInItsScoreOrder()
+        {
+            RunMain((context, form) =>
+            {
+                TaskRecord low = NewTask(context.GetDatabase(), "Sort the mail", "C", Guid.Empty);
+                var chooser = (DockedToolbarForm) Open(form, Commands.ViewGotoTaskChooser);
+                Route(form, Commands.FileNewTask);
+                RecordDetailForm3 edit = OpenForm<RecordDetailForm3>();
+                Field<TextBox>(Find<TaskDetailsPage>(edit), "nameBox").Text = "File the taxes";
+                Field<TextBox>(Find<TaskDetailsPage>(edit), "priorityBox").Text = "A";
+                Assert.True(edit.SaveRecord());
+                object high = edit.RecordId;
+                edit.Close();
+                Application.DoEvents();
+
+                var listed = new ArrayList();
+                foreach (UltraGridRow row in Field<NoteItemView>((Control) chooser.GetView(), "mTaskGrid").Rows)
+                    listed.Add(((TaskChooserEntry) row.ListObject).Id);
+                Assert.Equal(new[] { high, low.TaskId }, listed.ToArray());
+            });
+        }
+
         [Fact]
         public void TheChooserLeavesOutTasksOfAStatusSwitchedOffInItsSettings()
         {
