@@ -710,7 +710,7 @@ public partial class ResultAreaBase
 			this[11] = value;
 		}
 	}
-	[FieldMapping("")]
+	[FieldMapping("Strengths")]
 	[PropertyMapping("")]
 	public virtual string Strengths
 	{

@@ -357,7 +357,7 @@ public abstract class GridRecord
 	#region Search
 
 	/// <summary>
-	/// Hands each text field of the record to the search request, which decides what matches.
+	/// Hands each text field of the record (rich text as its text) to the search request, which decides what matches.
 	/// </summary>
 	public virtual void PerformSearch(ISearchCriteria request, ArrayList fields, string recordDisplayName, string recordTypeDisplayName, string path, object key, object items, object searchFilter)
 	{
@@ -367,7 +367,7 @@ public abstract class GridRecord
 		{
 			if (!request.ContinueSearch)
 				break;
-			string text = field.GetValue(this, null) as string;
+			string text = AssignmentCodes.StripRtfToText(field.GetValue(this, null) as string);
 			if (text != null && text.Length > 0)
 				request.FindMatches(text, field.Name, recordDisplayName, recordTypeDisplayName, path, this, key, items);
 		}
@@ -398,15 +398,14 @@ public abstract class GridRecord
 		return date > DateTime.MinValue && date < MaximumDate;
 	}
 
-	/// <summary>The record type's public readable text properties, the fields a search looks in.</summary>
-	public static ArrayList GetRecordFields(Type recordType)
+	/// <summary>The fields a search looks in: for each column of the table, the record's readable text property kept in it.</summary>
+	public static ArrayList GetRecordFields(RecordTable table)
 	{
 		ArrayList fields = new ArrayList();
-		if (recordType == null)
-			return fields;
-		foreach (PropertyInfo property in recordType.GetProperties(BindingFlags.Public | BindingFlags.Instance))
+		foreach (DataColumn column in table.Table.Columns)
 		{
-			if (property.PropertyType == typeof(string) && property.CanRead && property.GetIndexParameters().Length == 0)
+			PropertyInfo property = table.GetPropertyInfo(column.ColumnName);
+			if (property != null && property.PropertyType == typeof(string) && property.CanRead)
 				fields.Add(property);
 		}
 		return fields;

@@ -195,7 +195,7 @@ public class RecordTable : IRecordTable
 			if (request.ContinueSearch)
 			{
 				if (this.contactRecordTypeFields == null)
-					this.contactRecordTypeFields = GridRecord.GetRecordFields(this.recordType);
+					this.contactRecordTypeFields = GridRecord.GetRecordFields(this);
 
 				ArrayList recordList = SelectBase(criteria);
 				foreach (GridRecord record in recordList)

@@ -334,6 +334,30 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 42, 2: a record is listed once for each of its own fields that match, rich text as its text.
+        [Fact]
+        public void AdvancedFindListsEachMatchingFieldOnceAndRichTextAsText()
+        {
+            ViewContext context = new ViewContext();
+            new Project3(context.GetDatabase()).Name = "Paint the shed";
+            new ResultArea(context.GetDatabase()).MissionStatement = @"{\rtf1\ansi Serve the town\par}";
+            using (MainForm2 form = Show(context))
+            {
+                Run(form, Commands.EditAdvancedFind);
+                SearchResultsForm find = OpenForm<SearchResultsForm>();
+                Field<Control>(find, "cbLookIn").Text = "the";
+                Field<Button>(find, "btnOK").PerformClick();
+
+                ListView results = Field<ListView>(find, "lvItems");
+                string[] found = new string[results.Items.Count];
+                for (int i = 0; i < found.Length; i++)
+                    found[i] = ((RegexMatchCursor) results.Items[i].Tag).FieldName + ": " + results.Items[i].SubItems[3].Text;
+                Assert.Equal(new[] { "Name: Paint the shed", "MissionStatement: Serve the town\n" }, found);
+                find.Close();
+                form.Close(true);
+            }
+        }
+
         [Fact]
         public void AdvancedFindTakesTheTextLiterallyUnlessAskedForPatterns()
         {
