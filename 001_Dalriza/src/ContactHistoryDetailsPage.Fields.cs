@@ -75,7 +75,7 @@ public partial class ContactHistoryDetailsPage
 		startDateEditor.Size = new Size(104, 21);
 		startDateEditor.TabIndex = 7;
 		timeLabel.Location = new Point(184, 72);
-		timeLabel.Size = new Size(40, 23);
+		timeLabel.Size = new Size(32, 23);
 		timeLabel.Text = StringDecoder.DecodeString("\u000E37?`");
 		timeLabel.TextAlign = ContentAlignment.MiddleLeft;
 		startTimeEditor.Location = new Point(216, 72);

@@ -110,6 +110,38 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 42, 4: form 140, opened from the contact form's History grid, shows the entry's time in
+        // its Time box, with nothing in front of the box.
+        [Fact]
+        public void TheHistoryEntryFormShowsTheWholeTime()
+        {
+            var context = new ViewContext();
+            var ann = new PersonContact(context.GetDatabase());
+            var history = new HistoryEntry(context.GetDatabase());
+            history.Subject = "Call";
+            history.StartDateTime = new DateTime(2026, 3, 2, 15, 0, 0);
+            ann.ContactHistoryEntries.AddRecord(history);
+            using (MainForm2 form = Show(context))
+            {
+                var view = Open<ContactInformationView>(form, Commands.ViewGotoContacts, DocumentViewContainerId.Contacts);
+                var contactForm = (Form) (object) view.OpenRecordForm(ann, false);
+                var historyGrid = Find<NoteItemView>(Find<ContactGridPage>(contactForm));
+                typeof(RecordGrid).GetMethod("RaiseRowActionRequested", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(historyGrid, new object[] { new RecordGrid.RowOpenEventArgs(historyGrid.Rows[0], RecordGrid.RowOpenEventArgs.RowOpenAction.DoubleClick) });
+                Application.DoEvents();
+                ContactHistoryForm entryForm = OpenForm<ContactHistoryForm>();
+                TimeComboEditor time = Find<TimeComboEditor>(entryForm);
+                Assert.Equal(history.StartDateTime.ToShortTimeString(), time.Text);
+                Control.ControlCollection siblings = time.Parent.Controls;
+                foreach (Control before in siblings)
+                    if (siblings.GetChildIndex(before) < siblings.GetChildIndex(time))
+                        Assert.False(before.Bounds.IntersectsWith(time.Bounds), "\"" + before.Text + "\" covers the Time box");
+                entryForm.Close();
+                contactForm.Close();
+                form.Close(true);
+            }
+        }
+
         [Fact]
         public void AResourceIsNotAvailableOnTheDaysOfANilAvailability()
         {
