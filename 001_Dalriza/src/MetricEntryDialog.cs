@@ -29,7 +29,6 @@ public class MetricEntryDialog : Form
 		foreach (MetricTrackingEntryType entryType in Enum.GetValues(typeof(MetricTrackingEntryType)))
 			typeCombo.Items.Add(entryType);
 		okButton.Text = "OK";
-		okButton.DialogResult = DialogResult.OK;
 		okButton.Click += new EventHandler(OnOkClick);
 		cancelButton.Text = "Cancel";
 		cancelButton.DialogResult = DialogResult.Cancel;
@@ -93,14 +92,17 @@ public class MetricEntryDialog : Form
 			targetTextBox.Text = MetricTask.ToDisplayString(targetForDate(datePicker.Value));
 	}
 
-	// The dialog stays open until the value and the target are numbers.
+	// The dialog stays open, with a message, until the value and the target are numbers (the OK
+	// button has no DialogResult of its own: under Mono that closes the dialog before this runs).
 	private void OnOkClick(object sender, EventArgs e)
 	{
 		TextBox wrong = !MetricTask.IsNumeric(valueTextBox.Text) ? valueTextBox : !MetricTask.IsNumeric(targetTextBox.Text) ? targetTextBox : null;
 		if (wrong != null)
 		{
-			DialogResult = DialogResult.None;
+			DialogHelper.ShowMessage("Please enter a number.", StringDecoder.DecodeString("\u001F((5("), MessageBoxButtons.OK, MessageBoxIcon.Error);
 			wrong.Focus();
 		}
+		else
+			DialogResult = DialogResult.OK;
 	}
 }

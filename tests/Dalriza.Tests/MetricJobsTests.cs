@@ -90,6 +90,49 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 42, 5: the tracking entry dialog (a new row of metric form 250's tracking grid) stays
+        // open with a message on a value that is no number, and adds the entry for a number.
+        [Fact]
+        public void TheTrackingEntryDialogKeepsABadValueWithAMessage()
+        {
+            using (MainForm2 main = Show(new ViewContext()))
+            {
+                Run(main, Commands.FileNewMetric);
+                DetailRecordForm form = OpenForm<DetailRecordForm>();
+                MetricDetailForm page = Find<MetricDetailForm>(form);
+                string warned = null;
+                bool keptOpen = false;
+                int step = 0;
+                Timer timer = new Timer { Interval = 50 };
+                timer.Tick += delegate
+                {
+                    MetricEntryDialog dialog = OpenForm<MetricEntryDialog>();
+                    foreach (Form open in Application.OpenForms)
+                        if (open.GetType().Name == "MessageBoxForm" && open.Visible)
+                        {
+                            warned = ((Control) open).Text;
+                            open.Close();
+                            return;
+                        }
+                    if (dialog == null || !dialog.Visible || step == 2)
+                        return;
+                    keptOpen = step == 1;
+                    Field<TextBox>(dialog, "valueTextBox").Text = step++ == 0 ? "abc" : "5";
+                    dialog.BeginInvoke((MethodInvoker) Field<Button>(dialog, "okButton").PerformClick);
+                };
+                timer.Start();
+                NoteItemView grid = Field<NoteItemView>(page, "trackingGrid");
+                grid.CreateNewRecord();
+                timer.Dispose();
+                Assert.NotNull(warned);
+                Assert.True(keptOpen);
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal(5d, ((MetricTrackingEntry) grid.GetRowRecord(grid.Rows[0])).Value);
+                form.Close();
+                main.Close(true);
+            }
+        }
+
         // Job 5: a new metric from the command opens metric form 250 and is saved into the data;
         // its form shows the value its tracked entries reach, and so does the data file.
         [Fact]
