@@ -92,14 +92,15 @@ public class MetricEntryDialog : Form
 			targetTextBox.Text = MetricTask.ToDisplayString(targetForDate(datePicker.Value));
 	}
 
-	// The dialog stays open, with a message, until the value and the target are numbers (the OK
-	// button has no DialogResult of its own: under Mono that closes the dialog before this runs).
+	// The dialog stays open, with the message metric form 250 shows for a field that is no number,
+	// until the value and the target are numbers (the OK button has no DialogResult of its own:
+	// under Mono that closes the dialog before this runs).
 	private void OnOkClick(object sender, EventArgs e)
 	{
 		TextBox wrong = !MetricTask.IsNumeric(valueTextBox.Text) ? valueTextBox : !MetricTask.IsNumeric(targetTextBox.Text) ? targetTextBox : null;
 		if (wrong != null)
 		{
-			DialogHelper.ShowMessage("Please enter a number.", StringDecoder.DecodeString("\u001F((5("), MessageBoxButtons.OK, MessageBoxIcon.Error);
+			DialogHelper.ShowMessage(StringDecoder.DecodeString(""), StringDecoder.DecodeString("\u001F((5("), MessageBoxButtons.OK, MessageBoxIcon.Error);
 			wrong.Focus();
 		}
 		else
