@@ -1045,6 +1045,7 @@ public partial class CalendarControl : XControl, ICalendarEventRenderer, IContro
 	}
 
 	public void PrintCalendar(Graphics g, Rectangle bounds, DateTime startDate, DateTime endDate) {
+		Size size = Size;
 		drawForPrinting = true;
 		try {
 			if (scrollbar_horz != null) {
@@ -1076,6 +1077,14 @@ public partial class CalendarControl : XControl, ICalendarEventRenderer, IContro
 			}
 		} finally {
 			drawForPrinting = false;
+			if (scrollbar_horz != null) {
+				scrollbar_horz.Visible = true;
+			}
+			if (scrollbar_vert != null) {
+				scrollbar_vert.Visible = true;
+			}
+			Size = size;
+			LayoutControls();
 		}
 	}
 

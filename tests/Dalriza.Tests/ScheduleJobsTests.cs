@@ -245,6 +245,44 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 41, point 2: a preview of the week leaves the calendar its scroll bars and its size.
+        [Fact]
+        public void AfterAPreviewTheScheduleShowsItsScrollBarsAtItsOwnSize()
+        {
+            using (MainForm2 form = Show(new ViewContext()))
+            {
+                WeekScheduleView view = OpenSchedule(form);
+                view.Activate();
+                System.Drawing.Size size = view.GetCalendar().Size;
+                bool previewed = false;
+                Timer timer = new Timer { Interval = 50 };
+                timer.Tick += delegate
+                {
+                    PrintPreviewDialog preview = OpenForm<PrintPreviewDialog>();
+                    RangeReportForm report = OpenForm<RangeReportForm>();
+                    if (preview != null)
+                    {
+                        previewed = true;
+                        preview.Close();
+                    }
+                    else if (report != null && previewed)
+                    {
+                        timer.Stop();
+                        report.Close();
+                    }
+                    else if (report != null)
+                        report.BeginInvoke((MethodInvoker) Field<Button>(report, "btnPreview").PerformClick);
+                };
+                timer.Start();
+                Run(form, Commands.FilePrintPreview);
+                timer.Dispose();
+                Assert.True(previewed);
+                Assert.True(Field<Control>(view.GetCalendar(), "scrollbar_vert").Visible);
+                Assert.Equal(size, view.GetCalendar().Size);
+                form.Close(true);
+            }
+        }
+
         static ScheduleItem NewArea(PlannerDatabase db, TimeChartEntry chart, DayOfWeek day, int hour, int hours)
         {
             ScheduleItem area = new ScheduleItem(db);
