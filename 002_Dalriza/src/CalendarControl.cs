@@ -373,7 +373,7 @@ public partial class CalendarControl : XControl, ICalendarEventRenderer, IContro
 		this.dataTip.AddLine(dataTipText);
 
 		Rectangle eventRect = GetCalendarEventRect(hit.Event, false);
-		Point dataTipPos = eventRect.Location;
+		Point dataTipPos = new Point(eventRect.Left, eventRect.Bottom);
 		dataTipPos.X += timeBar.GetTimeBarWidth();
 		if (dataTipPos.Y <= 0)
 			dataTipPos.Y = 1;

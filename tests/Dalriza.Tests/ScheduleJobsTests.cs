@@ -412,6 +412,37 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 41, point 3: with the pointer resting on the right part of an all-day event, its tip
+        // shows off the pointer, so the calendar is not left for the tip and the tip not shown again.
+        [Fact]
+        public void TheTipOfAnEventShowsOnceWhileThePointerRestsOnIt()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                WeekScheduleView view = OpenSchedule(form);
+                view.Activate();
+                Run(form, Commands.WindowToggleMaximize);
+                view.ShowWeek(Monday);
+                NewAppointment(context.GetDatabase(), Monday, 0).IsAllDayEvent = true;
+                CalendarControl calendar = view.GetCalendar();
+                calendar.Refresh();
+                System.Drawing.Rectangle shown = calendar.GetCalendarEventRect((ICalendarEvent) Assert.Single(view.GetSchedule().GetEventsInRange(Monday, Monday)), false);
+                int leaves = 0;
+                // Leaving the calendar (for the tip) moves the pointer away, or the tip would be shown and hidden on end.
+                calendar.MouseLeave += delegate { leaves++; Cursor.Position = System.Drawing.Point.Empty; };
+                Cursor.Position = calendar.PointToScreen(new System.Drawing.Point(shown.Left + shown.Width * 3 / 4, shown.Top + shown.Height / 2));
+                for (int i = 0; i < 50; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
+                Assert.True(Field<Control>(calendar, "dataTip").Visible);
+                Assert.Equal(0, leaves);
+                form.Close(true);
+            }
+        }
+
         [Fact]
         public void TheScheduleStartsAtTheOptionsHourAndItsHeaderFollowsTheScrolledWeek()
         {
