@@ -245,6 +245,44 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 41, point 2: a preview of the week leaves the calendar its scroll bars and its size.
+        [Fact]
+        public void AfterAPreviewTheScheduleShowsItsScrollBarsAtItsOwnSize()
+        {
+            using (MainForm2 form = Show(new ViewContext()))
+            {
+                WeekScheduleView view = OpenSchedule(form);
+                view.Activate();
+                System.Drawing.Size size = view.GetCalendar().Size;
+                bool previewed = false;
+                Timer timer = new Timer { Interval = 50 };
+                timer.Tick += delegate
+                {
+                    PrintPreviewDialog preview = OpenForm<PrintPreviewDialog>();
+                    RangeReportForm report = OpenForm<RangeReportForm>();
+                    if (preview != null)
+                    {
+                        previewed = true;
+                        preview.Close();
+                    }
+                    else if (report != null && previewed)
+                    {
+                        timer.Stop();
+                        report.Close();
+                    }
+                    else if (report != null)
+                        report.BeginInvoke((MethodInvoker) Field<Button>(report, "btnPreview").PerformClick);
+                };
+                timer.Start();
+                Run(form, Commands.FilePrintPreview);
+                timer.Dispose();
+                Assert.True(previewed);
+                Assert.True(Field<Control>(view.GetCalendar(), "scrollbar_vert").Visible);
+                Assert.Equal(size, view.GetCalendar().Size);
+                form.Close(true);
+            }
+        }
+
         static ScheduleItem NewArea(PlannerDatabase db, TimeChartEntry chart, DayOfWeek day, int hour, int hours)
         {
             ScheduleItem area = new ScheduleItem(db);
@@ -370,6 +408,37 @@ namespace Dalriza.Tests
                 Appointment made = view.NewAppointment(true);
                 OpenForm<AppointmentForm2>().Close();
                 Assert.Equal(made.StartDateTime.Date, made.EndDateTime.Date);
+                form.Close(true);
+            }
+        }
+
+        // Issue 41, point 3: with the pointer resting on the right part of an all-day event, its tip
+        // shows off the pointer, so the calendar is not left for the tip and the tip not shown again.
+        [Fact]
+        public void TheTipOfAnEventShowsOnceWhileThePointerRestsOnIt()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                WeekScheduleView view = OpenSchedule(form);
+                view.Activate();
+                Run(form, Commands.WindowToggleMaximize);
+                view.ShowWeek(Monday);
+                NewAppointment(context.GetDatabase(), Monday, 0).IsAllDayEvent = true;
+                CalendarControl calendar = view.GetCalendar();
+                calendar.Refresh();
+                System.Drawing.Rectangle shown = calendar.GetCalendarEventRect((ICalendarEvent) Assert.Single(view.GetSchedule().GetEventsInRange(Monday, Monday)), false);
+                int leaves = 0;
+                // Leaving the calendar (for the tip) moves the pointer away, or the tip would be shown and hidden on end.
+                calendar.MouseLeave += delegate { leaves++; Cursor.Position = System.Drawing.Point.Empty; };
+                Cursor.Position = calendar.PointToScreen(new System.Drawing.Point(shown.Left + shown.Width * 3 / 4, shown.Top + shown.Height / 2));
+                for (int i = 0; i < 50; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
+                Assert.True(Field<Control>(calendar, "dataTip").Visible);
+                Assert.Equal(0, leaves);
                 form.Close(true);
             }
         }
