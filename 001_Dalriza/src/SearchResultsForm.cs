@@ -117,9 +117,9 @@ public partial class SearchResultsForm : System.Windows.Forms.Form, IFindMatchNo
 			try {
 				// This is a list.  Add the object.
 				string[] addParm = {
-					   string.Format("{0} [{1}]", match.State, match.FieldName),
+					   string.Format("{0} [{1}]", match.Label, match.FieldName),
 					   match.Category,
-					   match.Note,
+					   match.FieldName,
 					   match.Subject
 				   };
 				ListViewItem item = new ListViewItem(addParm);
@@ -248,9 +248,9 @@ public partial class SearchResultsForm : System.Windows.Forms.Form, IFindMatchNo
 				foreach (RegexMatchCursor result in mrMatchResult.GetMatches()) {
 					// Reload the item
 					string[] addParm = {
-						   string.Format("{0} [{1}]", result.State, result.FieldName),
+						   string.Format("{0} [{1}]", result.Label, result.FieldName),
 						   result.Category,
-						   result.Note,
+						   result.FieldName,
 						   result.Subject
 					   };
 					ListViewItem item = new ListViewItem(addParm);
@@ -338,7 +338,7 @@ public partial class SearchResultsForm : System.Windows.Forms.Form, IFindMatchNo
 			edData.Text = item.Subject;
 
 			//  Setup the object tag display
-			edSelectedItemObject.Text = string.Format("{0} [{1}]", item.State, item.FieldName);
+			edSelectedItemObject.Text = string.Format("{0} [{1}]", item.Label, item.FieldName);
 
 			//  Setup the data.
 			int tagLength = item.Subject.Length;

@@ -319,6 +319,12 @@ public abstract class RecordBase : DataRowRecord
 			PropagateRelatedProperties(other);
 	}
 
+	/// <summary>Searches the record's fields under its own name and type unless the caller names them.</summary>
+	public override void PerformSearch(ISearchCriteria request, ArrayList fields, string recordDisplayName, string recordTypeDisplayName, string path, object key, object items, object searchFilter)
+	{
+		base.PerformSearch(request, fields, recordDisplayName ?? RecordDisplayName, recordTypeDisplayName ?? RecordTypeDisplayName, path, key, items, searchFilter);
+	}
+
 	/// <summary>Searches the records below this one; a record type with children overrides it.</summary>
 	protected virtual void DeepSearchHelper(ISearchCriteria search, string path, object referenceMap, object searchCriteria)
 	{

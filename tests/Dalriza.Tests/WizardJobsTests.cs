@@ -359,6 +359,33 @@ namespace Dalriza.Tests
         }
 
         [Fact]
+        public void AdvancedFindResultsShowTheRecordsNameTypeAndField()
+        {
+            ViewContext context = new ViewContext();
+            Project3 project = new Project3(context.GetDatabase());
+            project.Name = "Paint the shed";
+            ResultArea area = new ResultArea(context.GetDatabase());
+            area.Name = "Health";
+            area.MissionStatement = "Serve the town";
+            using (MainForm2 form = Show(context))
+            {
+                Run(form, Commands.EditAdvancedFind);
+                SearchResultsForm find = OpenForm<SearchResultsForm>();
+                Field<Control>(find, "cbLookIn").Text = "the";
+                Field<Button>(find, "btnOK").PerformClick();
+
+                ListView results = Field<ListView>(find, "lvItems");
+                string[] found = new string[results.Items.Count];
+                for (int i = 0; i < found.Length; i++)
+                    found[i] = results.Items[i].SubItems[0].Text + " | " + results.Items[i].SubItems[1].Text + " | " + results.Items[i].SubItems[2].Text;
+                Assert.Equal(new[] { "Paint the shed [Name] | " + project.RecordTypeDisplayName + " | Name",
+                    "Health [MissionStatement] | " + area.RecordTypeDisplayName + " | MissionStatement" }, found);
+                find.Close();
+                form.Close(true);
+            }
+        }
+
+        [Fact]
         public void AdvancedFindTakesTheTextLiterallyUnlessAskedForPatterns()
         {
             ViewContext context = new ViewContext();
