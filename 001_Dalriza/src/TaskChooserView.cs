@@ -430,6 +430,7 @@ public partial class TaskChooserView : ChildView {
       mTaskGrid.AlphaBlendMode = default(Infragistics.Win.AlphaBlendMode);
       mTaskGrid.SetRowSelectors(true);
       mTaskGrid.SetViewKey(null);
+      mTaskGrid.Dock = DockStyle.Fill;
       mTaskGrid.Location = new Point(32, 144);
       mTaskGrid.Name = StringDecoder.DecodeString("7\u000E;)1\u0019255)?(\u001D(3>");
       mTaskGrid.SetLayoutName(null);
@@ -664,8 +665,8 @@ public partial class TaskChooserView : ChildView {
       // 
       // TaskChooserView
       // 
-      Controls.Add(mCueHolderPanel);
       Controls.Add(mTaskGrid);
+      Controls.Add(mCueHolderPanel);
       Name = StringDecoder.DecodeString("\u000E;)1\u0019255)?(\u000C3?-");
       Size = new Size(928, 328);
       Leave += new EventHandler(OnCommitGroupingText);

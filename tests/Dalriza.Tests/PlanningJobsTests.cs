@@ -343,6 +343,20 @@ namespace Dalriza.Tests
             });
         }
 
+        // The chooser's grid fills its window under the filter bar (its designer left it at its drop size).
+        [Fact]
+        public void TheTaskChooserGridFillsItsWindowUnderTheFilterBar()
+        {
+            RunMain((context, form) =>
+            {
+                NewTask(context.GetDatabase(), "File the taxes", "A", Guid.Empty);
+                var view = (Control) ((DockedToolbarForm) Open(form, Commands.ViewGotoTaskChooser)).GetView();
+                int top = Field<Panel>(view, "mCueHolderPanel").Bottom;
+                var filled = new System.Drawing.Rectangle(0, top, view.ClientSize.Width, view.ClientSize.Height - top);
+                Assert.Equal(filled, Field<NoteItemView>(view, "mTaskGrid").Bounds);
+            });
+        }
+
         [Fact]
         public void TheChooserLeavesOutTasksOfAStatusSwitchedOffInItsSettings()
         {
