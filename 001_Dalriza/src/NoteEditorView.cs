@@ -155,6 +155,8 @@ public partial class NoteEditorView : ChildView
 	protected override void ModelUpdated(DocumentChangeLevel level)
 	{
 		base.ModelUpdated(level);
+		if (noteText.Modified)
+			SaveNoteText();
 		lastDocumentUpdated = null;
 		RefreshEditorState();
 	}
@@ -292,6 +294,7 @@ public partial class NoteEditorView : ChildView
 				}
 			}
 			
+			noteText.Modified = false;
 			lastDocumentUpdated = note;
 		}
 	}
@@ -305,6 +308,7 @@ public partial class NoteEditorView : ChildView
 				
 				string notes;
 				noteText.Save(out notes, TXTextControl.StringStreamType.InternalUnicodeFormat);
+				noteText.Modified = false;
 			
 				if (!lastDocumentUpdated.Notes.Equals(notes))
 				{

@@ -42,7 +42,7 @@ public partial class RecordDetailsForm : RecordEditorForm.EditorFormBase
         subjectCombo.Items.Clear ();
         foreach (NoteItem a in affected_records)
         {
-            string a_subject = a.Subject;
+            string a_subject = ResourceAssociation.GetNonNull(a.Subject);
             if (!ht.ContainsKey(a_subject))
             {
                 ht[a_subject] = true;

@@ -336,6 +336,65 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 40, point 1: text typed in the notes window's pane survives another record form's save and is in the file.
+        [Fact]
+        public void TextTypedInTheNotesPaneSurvivesAContactFormsSaveAndIsInTheFile()
+        {
+            string path = Path.Combine(folder, "pane.xml");
+            var context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                var note = new NoteItem(context.GetDatabase());
+                note.Title = "Car";
+                var view = Open<NoteEditorView>(form, Commands.ViewGotoNotes, DocumentViewContainerId.Notes);
+                Assert.True(Find<NoteItemView>(view).SelectRecord(note));
+                var text = Find<AutoLinkTextControl>(view);
+                text.Focus();
+                Type(text, "Book garage");
+                Assert.True(form.RouteCommand(new CommandArgs((long) Commands.FileNewContact), CommandHandleCode.Execute, null));
+                var contactForm = Application.OpenForms.OfType<ContactForm>().Last();
+                Assert.True(contactForm.SaveRecord());
+                contactForm.Close();
+                Application.DoEvents();
+                Assert.Equal("Book garage", text.Text.Trim());
+                context.GetDatabase().SaveAs(path);
+                form.Close(true);
+
+                Assert.Equal("Book garage", ((NoteItem) Reopen(path).TableOf(DataSetBase.RecordType.NoteItemsTable)[note.NoteItemId]).NoteText.Trim());
+            }
+        }
+
+        // Issue 40, point 2: with a note the grid added (Enter on the last row, no subject), a note opens in form 220, the blank one too.
+        [Fact]
+        public void NotesOpenInTheirFormWhileANoteWithoutASubjectExists()
+        {
+            var context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                var note = new NoteItem(context.GetDatabase());
+                note.Title = "Car";
+                var view = Open<NoteEditorView>(form, Commands.ViewGotoNotes, DocumentViewContainerId.Notes);
+                var grid = Find<NoteItemView>(view);
+                Assert.True(grid.SelectRecord(note));
+                grid.ActiveCell = grid.ActiveRow.Cells["Title"];
+                var keyDown = typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                keyDown.Invoke(grid, new object[] { new KeyEventArgs(Keys.Return) });
+                Application.DoEvents();
+                var blank = context.GetDatabase().TableOf(DataSetBase.RecordType.NoteItemsTable).Select(null).Cast<NoteItem>().Single(item => !item.RecordId.Equals(note.RecordId));
+                Assert.Null(blank.Subject);
+                foreach (NoteItem opened in new[] { note, blank })
+                {
+                    Assert.True(grid.SelectRecord(opened));
+                    keyDown.Invoke(grid, new object[] { new KeyEventArgs(Keys.Control | Keys.Return) });
+                    var edit = (RecordEditorForm) (object) context.FindOpenForm(220, opened.RecordId);
+                    Assert.Equal(opened.Subject ?? "", Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(Find<RecordDetailsForm>(edit), "subjectCombo").Text);
+                    edit.Close();
+                    Application.DoEvents();
+                }
+                form.Close(true);
+            }
+        }
+
         [Fact]
         public void ANewLinkClosedUnsavedIsDroppedASavedOneIsKept()
         {
