@@ -195,7 +195,7 @@ public partial class RecordGrid
 		view.SetRecordFieldsView(false);
 	}
 
-	/// <summary>A record joined or left the store's table (or a change moved it in or out of the store): the store's bound lists read it again.</summary>
+	/// <summary>A record joined or left the store's table (or a change moved it in or out of the store): the store's bound lists read it again; a record changed in place gets its row's appearance again (its priority's colour).</summary>
 	private void HandleStoreTableChanged(object sender, RecordChangedArgs e)
 	{
 		if (dataManager == null || IsDisposed)
@@ -213,7 +213,10 @@ public partial class RecordGrid
 			dataManager.ForceListChanged(RecordCollection.Reset);
 		}
 		else
+		{
+			ApplyRowAppearance(FindRow(e.Record, Rows, true));
 			Invalidate();
+		}
 	}
 
 	/// <summary>

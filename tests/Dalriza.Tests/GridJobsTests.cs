@@ -81,6 +81,35 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 41, point 6: a task's priority saved in its form colours its row in the tasks window
+        // at once, for a new task and for a priority changed later.
+        [Fact]
+        public void APrioritySavedInTheTaskFormColoursTheTasksRowAtOnce()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 main = Show(context))
+            {
+                Run(main, Commands.ViewGotoTasks);
+                NoteItemView grid = ((MainToolbarForm) main.FindViewContainer((int) DocumentViewContainerId.Tasks)).GetChildView().GetGrid();
+                Run(main, Commands.FileNewTask);
+                foreach (string priority in new[] { "A", "D" })
+                {
+                    if (priority == "D")
+                    {
+                        grid.SelectRow(grid.Rows[0]);
+                        grid.SelectCurrentRows();
+                    }
+                    RecordDetailForm3 form = OpenForm<RecordDetailForm3>();
+                    Field<TextBox>(Find<TaskDetailsPage>(form), "priorityBox").Text = priority;
+                    Assert.True(form.SaveRecord());
+                    form.Close();
+                    Application.DoEvents();
+                    Assert.Equal(priority == "A" ? context.GetHighPriorityColor() : context.GetBelowNormalPriorityColor(), grid.Rows[0].CellAppearance.ForeColor);
+                }
+                main.Close(true);
+            }
+        }
+
         // Issue 36, point 1: the tasks window prints its columns at a readable width, the columns that
         // do not fit the page's width on further pages (squeezed into one page, the names were unreadable).
         [Fact]
