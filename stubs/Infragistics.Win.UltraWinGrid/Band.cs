@@ -43,18 +43,24 @@ namespace Infragistics.Win.UltraWinGrid
 		/// </summary>
 		internal void ApplyPositions()
 		{
-			if (applyingPositions)
+			if (applyingPositions || Grid != null && Grid.PlacesColumnsLater)
 				return;
 			applyingPositions = true;
 			try
 			{
 				ArrayList placed = new ArrayList();
 				foreach (UltraGridColumn c in columns)
-					if (c.GridColumn != null && c.GridColumn.DataGridView != null)
+					if (c.GridColumn != null && Grid != null && Grid.BaseColumns.Contains(c.GridColumn))
 						placed.Add(c);
 				placed.Sort(new PositionOrder());
-				for (int i = 0; i < placed.Count; i++)
-					((UltraGridColumn)placed[i]).GridColumn.DisplayIndex = i;
+				// The runtime's grid sorts its columns by display index at each change, two with the same
+				// index in no set order: the columns from the first out of place on go to the end in turn
+				// (an index no other column holds).
+				int first = 0;
+				while (first < placed.Count && ((UltraGridColumn)placed[first]).GridColumn.DisplayIndex == first)
+					first++;
+				for (int i = first; i < placed.Count; i++)
+					((UltraGridColumn)placed[i]).GridColumn.DisplayIndex = placed.Count;
 			}
 			finally
 			{

@@ -383,11 +383,11 @@ namespace Infragistics.Win.UltraWinGrid
 			OnFilterRow(new FilterRowEventArgs(row, filteredOut));
 		}
 
-		/// <summary>Tests the rows against the column filters and raises the filter events.</summary>
+		/// <summary>Tests the rows against the column filters and raises the filter events (AfterRowFilterChanged not for the filters InitializeLayout sets up).</summary>
 		internal override void ApplyFilters(UltraGridColumn changedColumn)
 		{
 			base.ApplyFilters(changedColumn);
-			if (changedColumn != null)
+			if (changedColumn != null && !InInitializeLayout)
 				OnAfterRowFilterChanged(new AfterRowFilterChangedEventArgs(changedColumn));
 		}
 

@@ -15,7 +15,7 @@ namespace Infragistics.Win.UltraWinGrid
 		private readonly UltraGridLayout displayLayout;
 		private readonly RowsCollection rows = new RowsCollection();
 		private readonly Hashtable rowsByItem = new Hashtable();
-		private bool rowsDirty = true, inInitializeLayout, rebuilding;
+		private bool rowsDirty = true, inInitializeLayout, rebuilding, bindingColumn;
 		private object layoutSource;
 
 		public UltraGridBase()
@@ -43,6 +43,9 @@ namespace Infragistics.Win.UltraWinGrid
 
 		/// <summary>True while the InitializeLayout event runs.</summary>
 		public bool InInitializeLayout { get { return inInitializeLayout; } }
+
+		/// <summary>True while the columns are placed once afterwards: while InitializeLayout runs and while the binding adds its columns.</summary>
+		internal bool PlacesColumnsLater { get { return inInitializeLayout || bindingColumn; } }
 
 		/// <summary>Ends editing and writes pending changes to the data source.</summary>
 		public void UpdateData()
@@ -84,6 +87,7 @@ namespace Infragistics.Win.UltraWinGrid
 		private void InitializeLayoutForSource()
 		{
 			SyncColumns();
+			displayLayout.Bands[0].ApplyPositions();
 			object source = DataSource == null ? null : new DictionaryEntry(DataSource, DataMember);
 			if (source != null && !source.Equals(layoutSource) && base.Columns.Count > 0)
 			{
@@ -91,6 +95,7 @@ namespace Infragistics.Win.UltraWinGrid
 				inInitializeLayout = true;
 				try { OnInitializeLayout(new InitializeLayoutEventArgs(displayLayout)); }
 				finally { inInitializeLayout = false; }
+				displayLayout.Bands[0].ApplyPositions();
 				OnLayoutChanged();
 			}
 		}
@@ -228,7 +233,9 @@ namespace Infragistics.Win.UltraWinGrid
 		protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
 		{
 			base.OnColumnAdded(e);
-			SyncColumns();
+			bindingColumn = DataSource != null;
+			try { SyncColumn(e.Column); }
+			finally { bindingColumn = false; }
 		}
 
 		/// <summary>Shows a value list's text for a column's values, and the row and cell appearances.</summary>
@@ -400,18 +407,23 @@ namespace Infragistics.Win.UltraWinGrid
 		/// <summary>Matches band 0's columns to the grid's columns (pre-set ones by key).</summary>
 		private void SyncColumns()
 		{
-			UltraGridBand band = displayLayout.Bands[0];
 			foreach (DataGridViewColumn gc in base.Columns)
+				SyncColumn(gc);
+		}
+
+		/// <summary>Matches a grid's column to band 0's column of its key (a new one when the band has none); a column matched already is left as it is.</summary>
+		private void SyncColumn(DataGridViewColumn gc)
+		{
+			UltraGridBand band = displayLayout.Bands[0];
+			string key = string.IsNullOrEmpty(gc.DataPropertyName) ? gc.Name : gc.DataPropertyName;
+			UltraGridColumn column = band.Columns.Find(key);
+			if (column == null)
 			{
-				string key = string.IsNullOrEmpty(gc.DataPropertyName) ? gc.Name : gc.DataPropertyName;
-				UltraGridColumn column = band.Columns.Find(key);
-				if (column == null)
-				{
-					column = new UltraGridColumn(key);
-					band.Columns.Add(column);
-				}
-				column.GridColumn = gc;
+				column = new UltraGridColumn(key);
+				band.Columns.Add(column);
 			}
+			if (column.GridColumn != gc)
+				column.GridColumn = gc;
 		}
 
 		/// <summary>Makes the rows list again from the grid's rows, keeping the row objects of items still there.</summary>
