@@ -334,39 +334,17 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 42, 2: a record is listed once for each of its own fields that match, rich text as its text.
+        // Issue 42, 2: a record is listed once for each of its own fields that match (under its name,
+        // type and field), rich text as its text.
         [Fact]
-        public void AdvancedFindListsEachMatchingFieldOnceAndRichTextAsText()
-        {
-            ViewContext context = new ViewContext();
-            new Project3(context.GetDatabase()).Name = "Paint the shed";
-            new ResultArea(context.GetDatabase()).MissionStatement = @"{\rtf1\ansi Serve the town\par}";
-            using (MainForm2 form = Show(context))
-            {
-                Run(form, Commands.EditAdvancedFind);
-                SearchResultsForm find = OpenForm<SearchResultsForm>();
-                Field<Control>(find, "cbLookIn").Text = "the";
-                Field<Button>(find, "btnOK").PerformClick();
-
-                ListView results = Field<ListView>(find, "lvItems");
-                string[] found = new string[results.Items.Count];
-                for (int i = 0; i < found.Length; i++)
-                    found[i] = ((RegexMatchCursor) results.Items[i].Tag).FieldName + ": " + results.Items[i].SubItems[3].Text;
-                Assert.Equal(new[] { "Name: Paint the shed", "MissionStatement: Serve the town\n" }, found);
-                find.Close();
-                form.Close(true);
-            }
-        }
-
-        [Fact]
-        public void AdvancedFindResultsShowTheRecordsNameTypeAndField()
+        public void AdvancedFindListsEachMatchingFieldOnceWithTheRecordsNameTypeAndFieldAndRichTextAsText()
         {
             ViewContext context = new ViewContext();
             Project3 project = new Project3(context.GetDatabase());
             project.Name = "Paint the shed";
             ResultArea area = new ResultArea(context.GetDatabase());
             area.Name = "Health";
-            area.MissionStatement = "Serve the town";
+            area.MissionStatement = @"{\rtf1\ansi Serve the town\par}";
             using (MainForm2 form = Show(context))
             {
                 Run(form, Commands.EditAdvancedFind);
@@ -377,9 +355,9 @@ namespace Dalriza.Tests
                 ListView results = Field<ListView>(find, "lvItems");
                 string[] found = new string[results.Items.Count];
                 for (int i = 0; i < found.Length; i++)
-                    found[i] = results.Items[i].SubItems[0].Text + " | " + results.Items[i].SubItems[1].Text + " | " + results.Items[i].SubItems[2].Text;
-                Assert.Equal(new[] { "Paint the shed [Name] | " + project.RecordTypeDisplayName + " | Name",
-                    "Health [MissionStatement] | " + area.RecordTypeDisplayName + " | MissionStatement" }, found);
+                    found[i] = results.Items[i].SubItems[0].Text + " | " + results.Items[i].SubItems[1].Text + " | " + results.Items[i].SubItems[2].Text + " | " + results.Items[i].SubItems[3].Text;
+                Assert.Equal(new[] { "Paint the shed [Name] | " + project.RecordTypeDisplayName + " | Name | Paint the shed",
+                    "Health [MissionStatement] | " + area.RecordTypeDisplayName + " | MissionStatement | Serve the town\n" }, found);
                 find.Close();
                 form.Close(true);
             }
