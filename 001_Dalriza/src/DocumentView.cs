@@ -9,12 +9,10 @@ using Dalriza.Achieve.PTA;
 /// </summary>
 public class DocumentView : ChildView
 {
-	private readonly ViewContext document;
 	private readonly RichTextBox text;
 
 	public DocumentView(ViewContext document) : base(document)
 	{
-		this.document = document;
 		text = new RichTextBox();
 		text.ReadOnly = true;
 		text.Dock = DockStyle.Fill;
@@ -37,7 +35,7 @@ public class DocumentView : ChildView
 	public string BuildPlan()
 	{
 		StringBuilder plan = new StringBuilder();
-		PlannerDatabase database = document != null ? document.GetDatabase() : null;
+		PlannerDatabase database = GetViewContext() != null ? GetViewContext().GetDatabase() : null;
 		if (database == null)
 			return string.Empty;
 		foreach (ResultArea area in database.MasterResultAreas.GetAllTableRecords())
