@@ -9,7 +9,7 @@ using Dalriza;
 // chooses the project.
 public partial class OptionsForm2
 {
-	/// <summary>Add: creates the tasks of the text, then clears the text for the next entry.</summary>
+	/// <summary>Add: creates the tasks of the text, tells the open views, then clears the text for the next entry.</summary>
 	private void b(object sender, EventArgs e)
 	{
 		if (this.viewContext == null)
@@ -61,6 +61,7 @@ public partial class OptionsForm2
 			task.DateModified = DateTime.Now;
 			task.EndEdit(true);
 		}
+		this.viewContext.UpdateAllViews();
 
 		this.bodyTextBox.Text = string.Empty;
 		this.bodyTextBox.Focus();

@@ -343,6 +343,28 @@ namespace Dalriza.Tests
             });
         }
 
+        // Issue 45, 3: a task added by quick task entry while the chooser is open is listed there at once, in its score order.
+        [Fact]
+        public void ATaskAddedByQuickEntryWhileTheChooserIsOpenIsListedThereInItsScoreOrder()
+        {
+            RunMain((context, form) =>
+            {
+                TaskRecord low = NewTask(context.GetDatabase(), "Sort the mail", "C", Guid.Empty);
+                var chooser = (DockedToolbarForm) Open(form, Commands.ViewGotoTaskChooser);
+                using (OptionsForm2 entry = OpenQuickEntry(form, "File the taxes", true))
+                {
+                    Field<TextBox>(entry, "firstFieldTextBox").Text = "A";
+                    Field<Infragistics.Win.Misc.UltraButton>(entry, "acceptButton").PerformClick();
+                }
+                Application.DoEvents();
+
+                var listed = new ArrayList();
+                foreach (UltraGridRow row in Field<NoteItemView>((Control) chooser.GetView(), "mTaskGrid").Rows)
+                    listed.Add(((TaskChooserEntry) row.ListObject).Id);
+                Assert.Equal(new object[] { TasksNamed(context, "File the taxes")[0]["TaskId"], low.TaskId }, listed.ToArray());
+            });
+        }
+
         // The chooser's grid fills its window under the filter bar (its designer left it at its drop size).
         [Fact]
         public void TheTaskChooserGridFillsItsWindowUnderTheFilterBar()
