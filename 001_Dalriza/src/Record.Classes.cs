@@ -837,19 +837,6 @@ public partial class Task : TaskRecord {
 		}
 	}
 
-	public override string RecordTypeDisplayName {
-		get {
-			return StringDecoder.DecodeString( "\u000E;)1" );
-		}
-	}
-
-	public override string RecordDisplayName {
-		get {
-			return NameLevelExpansionCombo.Name;
-		}
-	}
-
-
 }
 
 public partial class TaskContactRecord : RecordBase {

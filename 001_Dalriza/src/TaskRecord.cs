@@ -1544,6 +1544,20 @@ public virtual PlannerDatabase Database
 			}
 		}
 
+		public override string RecordTypeDisplayName
+		{
+			get {
+				return StringDecoder.DecodeString( "\u000E;)1" );
+			}
+		}
+
+		public override string RecordDisplayName
+		{
+			get {
+				return Name;
+			}
+		}
+
 #endregion
 
 	public class PlaceholderState

@@ -305,8 +305,9 @@ namespace Dalriza.Tests
             Assert.True(restarted.MinimizeToTrayOnClose());
         }
 
+        // Issue 45, 4: a task is listed under its name and type (not its id and class name).
         [Fact]
-        public void AdvancedFindFindsATaskByAWordOfItsNotesAndOpensIt()
+        public void AdvancedFindFindsATaskByAWordOfItsNotesUnderItsNameAndTypeAndOpensIt()
         {
             ViewContext context = new ViewContext();
             TaskRecord task = new TaskRecord(context.GetDatabase());
@@ -322,6 +323,8 @@ namespace Dalriza.Tests
                 ListView results = Field<ListView>(find, "lvItems");
                 Assert.Equal(1, results.Items.Count);
                 Assert.Equal(task.TaskId, ((TaskRecord) ((RegexMatchCursor) results.Items[0].Tag).Payload).TaskId);
+                Assert.Equal("Call the vet [Notes]", results.Items[0].SubItems[0].Text);
+                Assert.NotEqual(typeof(TaskRecord).Name, results.Items[0].SubItems[1].Text);
 
                 // A task has no form of its own: it is shown in the tasks window (without a licence
                 // key the master outline, where it would be shown first, does not open).
