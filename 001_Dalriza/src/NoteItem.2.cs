@@ -183,4 +183,14 @@ public class NoteItem : Note
             this.NoteText = AssignmentCodes.StripRtfToText(value);
         }
     }
+
+    /// <summary>Searches the note's fields but NoteText, the plain copy of the Notes the search reads as text already.</summary>
+    public override void PerformSearch(ISearchCriteria request, System.Collections.ArrayList fields, string recordDisplayName, string recordTypeDisplayName, string path, object key, object items, object searchFilter)
+    {
+        System.Collections.ArrayList searched = new System.Collections.ArrayList();
+        foreach (System.Reflection.PropertyInfo field in fields)
+            if (field.Name != "NoteText")
+                searched.Add(field);
+        base.PerformSearch(request, searched, recordDisplayName, recordTypeDisplayName, path, key, items, searchFilter);
+    }
 }

@@ -338,7 +338,7 @@ namespace Dalriza.Tests
         }
 
         // Issue 42, 2: a record is listed once for each of its own fields that match (under its name,
-        // type and field), rich text as its text.
+        // type and field), rich text as its text. Issue 45, 5: a note's text once (not again as its plain copy).
         [Fact]
         public void AdvancedFindListsEachMatchingFieldOnceWithTheRecordsNameTypeAndFieldAndRichTextAsText()
         {
@@ -348,6 +348,9 @@ namespace Dalriza.Tests
             ResultArea area = new ResultArea(context.GetDatabase());
             area.Name = "Health";
             area.MissionStatement = @"{\rtf1\ansi Serve the town\par}";
+            NoteItem note = new NoteItem(context.GetDatabase());
+            note.Title = "Shed";
+            note.Notes = "Oil the hinges";
             using (MainForm2 form = Show(context))
             {
                 Run(form, Commands.EditAdvancedFind);
@@ -360,7 +363,8 @@ namespace Dalriza.Tests
                 for (int i = 0; i < found.Length; i++)
                     found[i] = results.Items[i].SubItems[0].Text + " | " + results.Items[i].SubItems[1].Text + " | " + results.Items[i].SubItems[2].Text + " | " + results.Items[i].SubItems[3].Text;
                 Assert.Equal(new[] { "Paint the shed [Name] | " + project.RecordTypeDisplayName + " | Name | Paint the shed",
-                    "Health [MissionStatement] | " + area.RecordTypeDisplayName + " | MissionStatement | Serve the town\n" }, found);
+                    "Health [MissionStatement] | " + area.RecordTypeDisplayName + " | MissionStatement | Serve the town\n",
+                    "Shed [Notes] | " + note.RecordTypeDisplayName + " | Notes | Oil the hinges" }, found);
                 find.Close();
                 form.Close(true);
             }
