@@ -15,6 +15,11 @@ public partial class TaskRecord
 		this.DateModified = value;
 	}
 
+	protected override void OnRecordChanged()
+	{
+		this.DateModified = DateTime.Now;
+	}
+
 	/// <summary>The name of the task's project; empty for a task without one.</summary>
 	public string FullProjectName
 	{

@@ -7,6 +7,7 @@ using Dalriza.Command;
 using Xunit;
 using Outlook = Microsoft.Office.Interop.Outlook;
 using Commands = Dalriza.Achieve.Commands;
+using DocumentViewContainerId = Dalriza.Achieve.Model.DocumentViewContainerId;
 using static Dalriza.Tests.WindowTestHelpers;
 
 namespace Dalriza.Tests
@@ -163,7 +164,6 @@ namespace Dalriza.Tests
                 Assert.NotNull(item);
                 Thread.Sleep(20);
                 task.Name = "Draft changed here";
-                task.DateModified = DateTime.Now;
                 item.Subject = "Draft changed there";
                 item.Save();
 
@@ -178,6 +178,41 @@ namespace Dalriza.Tests
                 form.Close(true);
                 Assert.True(raised);
                 Assert.Equal("Draft changed there", task.Name);
+            }
+        }
+
+        // Issue 45, point 6: a synced task renamed in its form (120) opened from the tasks window has its
+        // new name in the mail client after the next sync; a change made there later still comes in.
+        [Fact]
+        public void ATaskRenamedInItsFormReachesTheMailClientAndAChangeThereStillComesIn()
+        {
+            ViewContext context = NewContext();
+            TaskRecord task = new TaskRecord(context.GetDatabase());
+            task.Name = "Outline " + Guid.NewGuid();
+            string renamed = "Outline renamed " + Guid.NewGuid();
+            using (MainForm2 form = Show(context))
+            {
+                Sync(form);
+                Thread.Sleep(20);
+                Run(form, Commands.ViewGotoTasks);
+                NoteItemView grid = ((MainToolbarForm) form.FindViewContainer((int) DocumentViewContainerId.Tasks)).GetChildView().GetGrid();
+                grid.SelectRow(grid.FindRow(task.TaskId, grid.Rows, true));
+                grid.SelectCurrentRows();
+                RecordDetailForm3 details = OpenForm<RecordDetailForm3>();
+                Field<TextBox>(Find<TaskDetailsPage>(details), "nameBox").Text = renamed;
+                Assert.True(details.SaveRecord());
+                details.Close();
+                Sync(form);
+                Outlook.TaskItem item = null;
+                foreach (Outlook.TaskItem each in Folder(Outlook.OlDefaultFolders.olFolderTasks).Items)
+                    if (each.Subject.Contains(renamed)) item = each;
+                Assert.NotNull(item);
+                Thread.Sleep(20);
+                item.Subject = renamed + " there";
+                item.Save();
+                Sync(form);
+                form.Close(true);
+                Assert.Equal(renamed + " there", task.Name);
             }
         }
 
