@@ -57,6 +57,19 @@ public class GoalDetailsPage : GoalDetailForm.RecordPageBase
             recordGrid.SetRecordView(rcdView);
         }
     }
+    // The General tab edits the deadline too: shown, this tab takes the one set there unless it was changed here.
+    protected override void OnVisibleChanged(EventArgs e) {
+        base.OnVisibleChanged(e);
+        if (Visible && InformationForm != null && Equals(deadlineEditor.Value, loadedDeadline)) {
+            foreach (DetailInformationFormBase tab in InformationForm.GetTabs()) {
+                GeneralTab general = tab as GeneralTab;
+                if (general != null) {
+                    deadlineEditor.Value = RecordBase.IsValidDate(general.GetDeadline()) ? (object)general.GetDeadline() : null;
+                    loadedDeadline = deadlineEditor.Value;
+                }
+            }
+        }
+    }
     protected override void SaveData() {
         base.SaveData();
         ProjectGoal record = this.b();

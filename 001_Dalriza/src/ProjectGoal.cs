@@ -305,6 +305,23 @@ public class ProjectGoal : GoalRecord
 	/// </summary>
 	public override DateTime Deadline
 	{
+		get
+		{
+			if( useBaseValues )
+			{
+				return base.Deadline;
+			}	//	if( useBaseValues )
+			else
+			{
+				Project3 project = Project;
+				if( project != null )
+				{
+					return project.Deadline;
+				}	//	if( project != null )
+			}	//	else
+
+			return DateTime.MinValue;
+		}	//	get
 		set
 		{
 			if( useBaseValues )

@@ -63,6 +63,12 @@ public partial class GeneralTab : RecordDetailForm4.ParentFormTab
 		ximLabel0.Text=value.Label; 
 	}
 
+	/// <summary>The deadline the tab shows, saved or not (DateTime.MinValue: none).</summary>
+	public DateTime GetDeadline()
+	{
+		return deadlineField.HasDate ? deadlineField.Value.Date : DateTime.MinValue;
+	}
+
 	public new string GetCurrentRecord()
 	{
 		return cboViewElement.Text;

@@ -331,7 +331,7 @@ namespace Dalriza.Tests
             ViewContext context = new ViewContext();
             Project3 goal = new Project3(context.GetDatabase());
             goal.SetGoalType(true);
-            // A goal record with a deadline of its own (as a data file may hold): the Steps tab shows it.
+            // A goal record with a deadline of its own (as a data file may hold): the goal's project's deadline is the one shown.
             ProjectGoal record = goal.GetGoalRecord(true);
             record.SetUseBaseValues(true);
             record.Deadline = new DateTime(2027, 3, 1);
@@ -370,6 +370,41 @@ namespace Dalriza.Tests
             {
                 LicenseManager.CurrentContext = old;
                 File.Delete(path);
+            }
+        }
+
+        // Issue 47, point 2: the Steps tab shows the deadline set on the General tab, in a new goal's
+        // form before saving and when the saved goal opens again.
+        [Fact]
+        public void TheStepsTabShowsTheDeadlineSetOnTheGeneralTab()
+        {
+            DateTime deadline = new DateTime(2027, 4, 1);
+            LicenseContext old = LicenseManager.CurrentContext;
+            LicenseManager.CurrentContext = new KeyedContext();
+            try
+            {
+                ViewContext context = new ViewContext();
+                using (MainForm2 main = Show(context))
+                {
+                    Run(main, Commands.FileNewGoal);
+                    GoalDetailForm form = OpenForm<GoalDetailForm>();
+                    Field<DateTimeInput>(Find<GeneralTab>(form), "deadlineField").SetDate(deadline, true);
+                    Field<TabControl>(form, "tabStrip").SelectedIndex = 1;
+                    Application.DoEvents();
+                    Assert.Equal(deadline, Field<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(Find<GoalDetailsPage>(form), "deadlineEditor").Value);
+                    Assert.True(form.SaveRecord());
+                    form.Close();
+
+                    form = new GoalDetailForm(context, form.RecordId, false);
+                    form.Show();
+                    Assert.Equal(deadline, Field<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(Find<GoalDetailsPage>(form), "deadlineEditor").Value);
+                    form.Close();
+                    main.Close(true);
+                }
+            }
+            finally
+            {
+                LicenseManager.CurrentContext = old;
             }
         }
 
