@@ -446,14 +446,14 @@ public partial class CalendarControl
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			base.OnPaint(e);
-			PaintHours(e.Graphics, firstHour, 24);
+			PaintHours(e.Graphics, firstHour, 24, RowHeight());
 		}
 
-		/// <summary>Draws the bar for printing, the hours from the start's to the end's (all the day when they are the same).</summary>
+		/// <summary>Draws the bar for printing, the hours from the start's to the end's (all the day when they are the same) over its height.</summary>
 		public void Print(Graphics g, DateTime startDate, DateTime endDate)
 		{
-			int last = endDate.Hour > startDate.Hour ? endDate.Hour : 24;
-			PaintHours(g, startDate.Hour, last);
+			int last = endDate.Hour > startDate.Hour ? endDate.Hour + (endDate.Minute > 0 ? 1 : 0) : 24;
+			PaintHours(g, startDate.Hour, last, Math.Max(1, Height / (last - startDate.Hour)));
 		}
 
 		/// <summary>
@@ -501,9 +501,8 @@ public partial class CalendarControl
 			return null;
 		}
 
-		private void PaintHours(Graphics g, int fromHour, int toHour)
+		private void PaintHours(Graphics g, int fromHour, int toHour, int rowHeight)
 		{
-			int rowHeight = RowHeight();
 			using (SolidBrush back = new SolidBrush(BackColor))
 				g.FillRectangle(back, ClientRectangle);
 			g.FillRectangle(SystemBrushes.Control, GetLabelBounds());

@@ -1046,6 +1046,7 @@ public partial class CalendarControl : XControl, ICalendarEventRenderer, IContro
 
 	public void PrintCalendar(Graphics g, Rectangle bounds, DateTime startDate, DateTime endDate) {
 		Size size = Size;
+		DockStyle dock = Dock;
 		drawForPrinting = true;
 		try {
 			if (scrollbar_horz != null) {
@@ -1054,6 +1055,8 @@ public partial class CalendarControl : XControl, ICalendarEventRenderer, IContro
 			if (scrollbar_vert != null) {
 				scrollbar_vert.Visible = false;
 			}
+			// A docked calendar takes the size of its window again at once: it is undocked while printing.
+			Dock = DockStyle.None;
 			Size = bounds.Size;
 			LayoutControls();
 
@@ -1084,6 +1087,7 @@ public partial class CalendarControl : XControl, ICalendarEventRenderer, IContro
 				scrollbar_vert.Visible = true;
 			}
 			Size = size;
+			Dock = dock;
 			LayoutControls();
 		}
 	}

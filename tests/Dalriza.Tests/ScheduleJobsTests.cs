@@ -283,6 +283,41 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 46, point 1: the week is drawn over the page's margin area (letter page, inch margins),
+        // not at the size of its window.
+        [Fact]
+        public void APreviewOfTheWeekFillsThePagesMarginArea()
+        {
+            using (MainForm2 form = Show(new ViewContext()))
+            {
+                OpenSchedule(form).Activate();
+                System.Drawing.Color corner = System.Drawing.Color.Empty;
+                Timer timer = new Timer { Interval = 50 };
+                timer.Tick += delegate
+                {
+                    PrintPreviewDialog preview = OpenForm<PrintPreviewDialog>();
+                    RangeReportForm report = OpenForm<RangeReportForm>();
+                    if (preview != null)
+                    {
+                        corner = ((System.Drawing.Bitmap) ((PictureBox) Find<FlowLayoutPanel>(preview).Controls[0]).Image).GetPixel(749, 999);
+                        preview.Close();
+                    }
+                    else if (report != null && !corner.IsEmpty)
+                    {
+                        timer.Stop();
+                        report.Close();
+                    }
+                    else if (report != null)
+                        report.BeginInvoke((MethodInvoker) Field<Button>(report, "btnPreview").PerformClick);
+                };
+                timer.Start();
+                Run(form, Commands.FilePrintPreview);
+                timer.Dispose();
+                Assert.Equal(System.Drawing.Color.Black.ToArgb(), corner.ToArgb());
+                form.Close(true);
+            }
+        }
+
         static ScheduleItem NewArea(PlannerDatabase db, TimeChartEntry chart, DayOfWeek day, int hour, int hours)
         {
             ScheduleItem area = new ScheduleItem(db);
