@@ -1,7 +1,8 @@
 // Stand-in for Infragistics.Win.Printing.UltraPrintPreviewDialog, PrintingEventArgs and PrintingEventHandler (vendor
 // control library, not in the tree) over PrintPreviewDialog: when it is shown it draws the document's pages itself, as a
-// preview does, and shows them one below the other (a preview through PrintDocument.Print needs an installed printer
-// under Mono); Printing is raised before the previewed document goes to the printer, and cancelling it stops the print.
+// preview does, and shows them one below the other at the zoom picked on its toolbar (a preview through PrintDocument.Print
+// needs an installed printer under Mono); Printing is raised before the previewed document goes to the printer, and
+// cancelling it stops the print.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -59,6 +60,29 @@ namespace Infragistics.Win.Printing
             {
                 drawingPages = false;
             }
+            // The toolbar's Zoom (Auto) and its menu's percentages set the hidden preview control's zoom, after which the pages take it.
+            foreach (Control control in Controls)
+            {
+                ToolBar bar = control as ToolBar;
+                if (bar == null) continue;
+                bar.ButtonClick += delegate { ZoomPages(); };
+                foreach (ToolBarButton button in bar.Buttons)
+                    if (button.DropDownMenu != null)
+                        foreach (MenuItem item in button.DropDownMenu.MenuItems) item.Click += delegate { ZoomPages(); };
+            }
+            pagePanel.Resize += delegate { ZoomPages(); };
+            ZoomPages();
+        }
+
+        // Sizes each page at the preview control's zoom, or (Auto) so that a whole page fits in the window.
+        private void ZoomPages()
+        {
+            foreach (Control box in pagePanel.Controls)
+            {
+                Size page = ((PictureBox) box).Image.Size;
+                double zoom = PrintPreviewControl.AutoZoom ? Math.Min((double) (pagePanel.ClientSize.Width - 10) / page.Width, (double) (pagePanel.ClientSize.Height - 10) / page.Height) : PrintPreviewControl.Zoom;
+                box.Size = new Size(Math.Max(1, (int) (page.Width * zoom)), Math.Max(1, (int) (page.Height * zoom)));
+            }
         }
 
         // Raises the document's BeginPrint, PrintPage (while it has more pages) and EndPrint over a picture of each page.
@@ -93,7 +117,6 @@ namespace Infragistics.Win.Printing
                 PictureBox box = new PictureBox();
                 box.Image = picture;
                 box.SizeMode = PictureBoxSizeMode.Zoom;
-                box.Size = new Size(page.Width / 2, page.Height / 2);
                 pagePanel.Controls.Add(box);
             }
             Raise(document, "OnEndPrint", new PrintEventArgs());
