@@ -20,7 +20,7 @@ public class InformationFormTab : ResourceInformationForm.FormAccessor
 	{
 		int top = 8;
 		AddRow("Name", nameTextBox, ref top);
-		maxUnitsEditor.Maximum = 10000;
+		maxUnitsEditor.Maximum = 100;
 		AddRow("Max. units %", maxUnitsEditor, ref top);
 		effectivenessEditor.Maximum = 100;
 		AddRow("Effectiveness %", effectivenessEditor, ref top);
@@ -57,8 +57,8 @@ public class InformationFormTab : ResourceInformationForm.FormAccessor
 		if (resource == null)
 			return;
 		nameTextBox.Text = resource.ResourceName;
-		maxUnitsEditor.Value = Math.Min(maxUnitsEditor.Maximum, Math.Max(0, resource.MaxUnits));
-		effectivenessEditor.Value = Math.Min(effectivenessEditor.Maximum, Math.Max(0, resource.Effectiveness));
+		maxUnitsEditor.Value = Math.Min(maxUnitsEditor.Maximum, Math.Max(0, resource.MaxUnits / 100m));
+		effectivenessEditor.Value = Math.Min(effectivenessEditor.Maximum, Math.Max(0, resource.Effectiveness / 100m));
 		for (int i = 0; i < Days.Length; i++)
 			workHoursEditors[i].Value = Math.Min(24m, resource.GetWorkHoursForDay(Days[i]).UnitTotal / 60m);
 		descriptionTextBox.Text = resource.Description;
@@ -84,8 +84,8 @@ public class InformationFormTab : ResourceInformationForm.FormAccessor
 		if (resource == null)
 			return;
 		resource.ResourceName = nameTextBox.Text;
-		resource.MaxUnits = (int)maxUnitsEditor.Value;
-		resource.Effectiveness = (int)effectivenessEditor.Value;
+		resource.MaxUnitsText = maxUnitsEditor.Value.ToString();
+		resource.EffectivenessText = effectivenessEditor.Value.ToString();
 		resource.WorkHoursMonday = Minutes(0);
 		resource.WorkHoursTuesday = Minutes(1);
 		resource.WorkHoursWednesday = Minutes(2);

@@ -45,6 +45,30 @@ namespace Dalriza.Tests
             }
         }
 
+        // A new resource's form shows its units and effectiveness in percent, and saved unchanged
+        // they stay 10000 (hundredths of a percent).
+        [Fact]
+        public void ANewResourceSavedUnchangedKeepsItsUnitsAndEffectiveness()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 main = Show(context))
+            {
+                Run(main, Commands.FileNewResource);
+                ResourceInformationForm form = OpenForm<ResourceInformationForm>();
+                InformationFormTab tab = Find<InformationFormTab>(form);
+                Assert.Equal(100m, Field<NumericUpDown>(tab, "effectivenessEditor").Value);
+                Assert.Equal(100m, Field<NumericUpDown>(tab, "maxUnitsEditor").Value);
+                Field<TextBox>(tab, "nameTextBox").Text = "Ann";
+                Guid id = (Guid) form.RecordId;
+                UltraToolbarsDockArea area;
+                TopToolItem(form, "SaveAndClose", out area).PerformClick();
+                Resource2 saved = (Resource2) context.GetDatabase().TableOf(DataSetBase.RecordType.WorkResourcesTable).GetBaseRecordWithId(id);
+                Assert.Equal(10000, saved.Effectiveness);
+                Assert.Equal(10000, saved.MaxUnits);
+                main.Close(true);
+            }
+        }
+
         // The keys of the tools of the menus, and of their menus, that the toolbar shows.
         static void CollectKeys(ToolsCollection tools, System.Collections.Generic.HashSet<string> keys)
         {
