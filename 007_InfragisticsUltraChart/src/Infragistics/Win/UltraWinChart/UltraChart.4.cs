@@ -1012,10 +1012,10 @@ namespace Infragistics.Win.UltraWinChart
 								//when the selection layer wants this (legacy code)
 								if (ttplayer.Text != string.Empty)  
 								{
-									// Bounds are set before Show, and the scene is assigned after
+									// The size is set before Show, and the scene is assigned after
 									// it, so the window is sized to the layer's outer bounds
 									// before it appears.
-									tooltip.Bounds = ttplayer.GetOuterBounds();
+									tooltip.Size = ttplayer.GetOuterBounds().Size;
 									tooltip.Show();
 									tooltip.Scene = ttplayerscene;
 								}
