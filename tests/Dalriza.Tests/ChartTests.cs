@@ -166,6 +166,23 @@ namespace Dalriza.Tests
             }, new[] { 1, 2, 3, 4 });
         }
 
+        // Issue 47, 3: the hover tip shows its value beside the pointer, not in the form's corner.
+        [Fact]
+        public void TheGoalProgressChartsHoverTipShowsBesideThePointer()
+        {
+            GoalProgress((form, chart) =>
+            {
+                Find<UltraListView>(form).Items[0].Activate();
+                Point point = Drawn(chart).OfType<Polyline>().Single().points[1].point;
+                typeof(Control).GetMethod("OnMouseMove", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(chart, new object[] { new MouseEventArgs(MouseButtons.None, 0, point.X, point.Y, 0) });
+
+                IGWinTooltip tip = Field<IGWinTooltip>(chart, "tooltip");
+                Assert.True(tip.Visible);
+                Assert.Equal(chart.PointToScreen(new Point(point.X + 15, point.Y + 25)), tip.Parent.PointToScreen(tip.Location));
+            }, new[] { 1, 5, 2 });
+        }
+
         [Fact]
         public void TheChartRefusesToBeCreatedWithoutASavedLicenceKey()
         {
