@@ -97,6 +97,7 @@ namespace Infragistics.Win.UltraWinTree
 
         private Override settings = new Override();
         private readonly TreeElement element;
+        private bool gettingFocus;
 
         public UltraTree()
         {
@@ -139,7 +140,22 @@ namespace Infragistics.Win.UltraWinTree
         protected override void OnAfterSelect(TreeViewEventArgs e)
         {
             base.OnAfterSelect(e);
-            if (AfterActivate != null) AfterActivate(this, new NodeEventArgs(e.Node as UltraTreeNode));
+            if (AfterActivate != null && !gettingFocus) AfterActivate(this, new NodeEventArgs(e.Node as UltraTreeNode));
+        }
+
+        // Mono's TreeView selects its first node as it gets the focus; the vendor's tree activates
+        // none then.
+        protected override void OnGotFocus(EventArgs e)
+        {
+            gettingFocus = true;
+            try
+            {
+                base.OnGotFocus(e);
+            }
+            finally
+            {
+                gettingFocus = false;
+            }
         }
 
         protected override void OnHandleCreated(EventArgs e)

@@ -475,6 +475,32 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 47, 5: form 170's Result Area drop-down closes on a choice and keeps it.
+        [Fact]
+        public void TheResultAreaDropDownOfATimeChartClosesOnAChoice()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                new ResultArea(context.GetDatabase()).Name = "Health";
+                new ResultArea(context.GetDatabase()).Name = "Work";
+                RecordTabbedForm chartForm = OpenChartWithTwoAreas(form, context);
+                object page = Field(chartForm, "tabSearch");
+                Button button = (Button) Field(page, "chartAreaButton");
+                TreeView tree = (TreeView) Field(page, "areaTree");
+                button.PerformClick();
+                Application.DoEvents();
+                Assert.True(tree.Visible);
+                tree.SelectedNode = tree.Nodes[1];
+                Application.DoEvents();
+
+                Assert.False(tree.Visible);
+                Assert.Equal("Work", button.Text);
+                chartForm.Close();
+                form.Close(true);
+            }
+        }
+
         [Fact]
         public void TheWeeklyWizardMakesATimeChartThatGetsAnAreaWhereDoubleClicked()
         {
