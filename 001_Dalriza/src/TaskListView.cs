@@ -111,6 +111,14 @@ public partial class TaskListView : ChildView
 		base.OnViewContainerDataLoaded(loaded);
 	}
 
+	/// <summary>A new row of the outline opens its Name cell, unless the grid keeps a column.</summary>
+	protected override void RecordInsertedHandler(object sender, BindingInfo e)
+	{
+		if (e.GetIgnoredColumn() == null)
+			e.SetIgnoredColumn(FieldDefinition.ColumnType.Name.ToString());
+		base.RecordInsertedHandler(sender, e);
+	}
+
 	#endregion
 
 	#region Utility Methods

@@ -348,7 +348,7 @@ public partial class RecordGrid
 				continue;
 			}
 			GridRecord shown = GetRecord(row);
-			if (shown != null && shown.Matches(record))
+			if (shown != null && (shown == record || shown.Matches(record)))
 				return row;
 		}
 		return null;

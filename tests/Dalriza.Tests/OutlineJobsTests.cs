@@ -314,5 +314,24 @@ namespace Dalriza.Tests
                 Assert.Equal(1, view.GetAchieveForm().GetDataTable(DataSetBase.RecordType.ResultAreasTable).Rows.Count);
             });
         }
+
+        // Issue 45, 1: after a new record on the outline's empty area, the Name cell of the new row
+        // is the one open: typing names the new result area and changes no other row.
+        [Fact]
+        public void TypingAfterANewRecordOnTheEmptyAreaNamesTheNewRow()
+        {
+            RunOutline((form, view, project, first, second) =>
+            {
+                second.Priority = 1;
+                view.Grid.ActiveCell = RowOf(view.Grid, second.TaskId).Cells["PriorityText"];
+                view.Grid.CreateNewRecord();
+                Application.DoEvents();
+                view.Grid.EditingControl.Text = "Fitness";
+                view.Grid.PerformAction(UltraGridAction.ExitEditMode);
+                Assert.Equal(1, second.Priority);
+                Assert.Equal("Fitness", view.GetAchieveForm().GetDataTable(DataSetBase.RecordType.ResultAreasTable).Rows[0]["Name"]);
+            });
+        }
+
     }
 }
