@@ -108,13 +108,15 @@ public partial class DocumentOutlineModel : OutlineModel, IDisposable
 
 		if (record != null)
 		{
-			// The node lookup uses the id of the record just created, which may have no node yet,
-			// in which case null is returned.
+			// The node lookup uses the id of the record just created; where the outline shows no row
+			// of it (no node, zoomed elsewhere, its kind not shown) the record is taken back and null
+			// is returned.
 			RecordNode node = this.FindFirstNodeForRecord((Guid)record.RecordId);
-			if (node != null)
+			if (node != null && this.GetRecords().Contains(node.Record))
 			{
 				return node.Record;
 			}
+			record.DeleteRecord(false, true);
 		}
 		return null;
 	}

@@ -333,5 +333,19 @@ namespace Dalriza.Tests
             });
         }
 
+        // Issue 45, 2: zoomed into a project the outline shows no new result area row: the insert
+        // refused leaves no result area in the data.
+        [Fact]
+        public void ANewRecordRefusedWhileZoomedLeavesNoResultArea()
+        {
+            RunOutline((form, view, project, first, second) =>
+            {
+                view.Grid.ActiveRow = RowOf(view.Grid, project.ProjectId);
+                Route(form, Commands.ViewZoomIn);
+                view.Grid.CreateNewRecord();
+                Application.DoEvents();
+                Assert.Empty(view.GetAchieveForm().GetDataTable(DataSetBase.RecordType.ResultAreasTable).Select());
+            });
+        }
     }
 }
