@@ -69,6 +69,6 @@ public partial class AppointmentCalendarForm
 	/// <summary>Opens the form of the appointment; with modifyMode a recurring one opens as its series.</summary>
 	protected virtual void ShowAppointmentInformationForm(EventId appointmentId, Appointment appointment, DateTime start, DateTime end, bool modifyMode)
 	{
-		appointmentView.OpenAppointmentForm(appointmentId, appointment, start, end, modifyMode);
+		appointmentView.OpenAppointmentForm(appointmentId, appointment, start, end, modifyMode, false);
 	}
 }

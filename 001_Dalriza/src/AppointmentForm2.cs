@@ -57,7 +57,7 @@ public class AppointmentForm2 : DependentInformationForm
 		return 1000L;
 	}
       
-	public AppointmentForm2(ViewContext parent, EventId context, Appointment appointment, DateTime dt1, DateTime dt2, bool isOccurrence) : base(parent)
+	public AppointmentForm2(ViewContext parent, EventId context, Appointment appointment, DateTime dt1, DateTime dt2, bool isOccurrence, bool isAdd) : base(parent, isAdd)
 	{
 		#region C# Initialization
 		recurrenceModified = false;

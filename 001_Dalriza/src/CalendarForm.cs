@@ -62,7 +62,7 @@ public partial class CalendarForm : MainForm3.ParentFormAccessor
                         return;
                 }
             }
-            form = new AppointmentForm2(GetDocument(), appointmentId, appointment, start, end, openSeries);
+            form = new AppointmentForm2(GetDocument(), appointmentId, appointment, start, end, openSeries, false);
             GetDocument().RegisterAppointmentForm(appointmentId, form);
             form.Show();
             return;

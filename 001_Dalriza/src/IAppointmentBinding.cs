@@ -481,7 +481,7 @@ public partial class ScheduleView
 		base.CompleteAppointmentCreate(appointment, edit);
 		TimeChartAppointment occurrence = appointment as TimeChartAppointment;
 		if (edit && occurrence != null)
-			OpenAppointmentForm(occurrence.GetAppointmentId(), occurrence.GetAppointment(), occurrence.GetStartDateTime(), occurrence.GetEndDateTime(), false);
+			OpenAppointmentForm(occurrence.GetAppointmentId(), occurrence.GetAppointment(), occurrence.GetStartDateTime(), occurrence.GetEndDateTime(), false, true);
 	}
 
 	/// <summary>As CompleteAppointmentCreate, for a new all-day event.</summary>
@@ -492,7 +492,7 @@ public partial class ScheduleView
 		base.CompleteEventCreate(calendarEvent, edit);
 		AppointmentEvent occurrence = calendarEvent as AppointmentEvent;
 		if (edit && occurrence != null)
-			OpenAppointmentForm(occurrence.GetEventId(), occurrence.Appointment, occurrence.GetStartDate(), occurrence.GetEndDate(), false);
+			OpenAppointmentForm(occurrence.GetEventId(), occurrence.Appointment, occurrence.GetStartDate(), occurrence.GetEndDate(), false, true);
 	}
 
 	/// <summary>The form id of the appointment form (AppointmentForm2).</summary>
@@ -500,9 +500,10 @@ public partial class ScheduleView
 
 	/// <summary>
 	/// Opens the form of the appointment (activates it when it is open already). An occurrence of
-	/// a series opens as that occurrence, unless openSeries asks for the series.
+	/// a series opens as that occurrence, unless openSeries asks for the series. A new appointment
+	/// (isAdd) is dropped again if its form closes unsaved.
 	/// </summary>
-	public AppointmentForm2 OpenAppointmentForm(EventId appointmentId, Appointment appointment, DateTime start, DateTime end, bool openSeries)
+	public AppointmentForm2 OpenAppointmentForm(EventId appointmentId, Appointment appointment, DateTime start, DateTime end, bool openSeries, bool isAdd)
 	{
 		ViewContext context = GetViewContext();
 		if (context == null || appointment == null)
@@ -510,7 +511,7 @@ public partial class ScheduleView
 		AppointmentForm2 form = context.FindOpenForm(AppointmentFormId, appointmentId) as AppointmentForm2;
 		if (form == null)
 		{
-			form = new AppointmentForm2(context, appointmentId, appointment, start, end, appointment.IsRecurring && !appointment.BreaksRecurrence && !openSeries);
+			form = new AppointmentForm2(context, appointmentId, appointment, start, end, appointment.IsRecurring && !appointment.BreaksRecurrence && !openSeries, isAdd);
 			context.RegisterOpenForm(AppointmentFormId, appointmentId, form);
 			form.Show();
 		}

@@ -55,10 +55,10 @@ public class WeekScheduleView : RecordTableWindow
 	{
 		AppointmentEvent occurrence = e.Event as AppointmentEvent;
 		if (occurrence != null)
-			schedule.OpenAppointmentForm(occurrence.GetEventId(), occurrence.Appointment, occurrence.GetStartDate(), occurrence.GetEndDate(), false);
+			schedule.OpenAppointmentForm(occurrence.GetEventId(), occurrence.Appointment, occurrence.GetStartDate(), occurrence.GetEndDate(), false, false);
 		TimeChartAppointment appointment = e.Appointment as TimeChartAppointment;
 		if (appointment != null)
-			schedule.OpenAppointmentForm(appointment.GetAppointmentId(), appointment.GetAppointment(), appointment.GetStartDateTime(), appointment.GetEndDateTime(), false);
+			schedule.OpenAppointmentForm(appointment.GetAppointmentId(), appointment.GetAppointment(), appointment.GetStartDateTime(), appointment.GetEndDateTime(), false, false);
 	}
 
 	private void OnCalendarChanged(object sender, EventArgs e)

@@ -549,6 +549,7 @@ public class RecordTable : IRecordTable
 			{
 				this.table.RowChanged += new DataRowChangeEventHandler(this.RowChanged);
 				this.table.RowDeleting += new DataRowChangeEventHandler(this.RowChanged);
+				this.table.RowDeleted += new DataRowChangeEventHandler(this.RowDeleted);
 				this.table.ColumnChanged += new DataColumnChangeEventHandler(this.ColumnChanged);
 			}
 		}
@@ -570,6 +571,12 @@ public class RecordTable : IRecordTable
 		}
 
 		
+		// The data changed once more when a deleted row is gone, for those that read it again.
+		private void RowDeleted(object sender, DataRowChangeEventArgs e)
+		{
+			OnDataChanged();
+		}
+
 		protected virtual GridRecord GetBaseRecord(DataRow row, bool byHand)
 		{
 			GridRecord result = strategy.GetRecord(row);
@@ -603,6 +610,7 @@ public class RecordTable : IRecordTable
 			{
 				this.table.RowChanged -= new DataRowChangeEventHandler(this.RowChanged);
 				this.table.RowDeleting -= new DataRowChangeEventHandler(this.RowChanged);
+				this.table.RowDeleted -= new DataRowChangeEventHandler(this.RowDeleted);
 				this.table.ColumnChanged -= new DataColumnChangeEventHandler(this.ColumnChanged);
 			}
 

@@ -84,6 +84,29 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 46, point 2: a new appointment whose form closes unsaved leaves nothing in the week or the file.
+        [Fact]
+        public void ANewAppointmentClosedUnsavedIsDroppedASavedOneIsKept()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                WeekScheduleView view = OpenSchedule(form);
+                foreach (bool save in new[] { false, true })
+                {
+                    Run(form, Commands.FileNewAppointment);
+                    AppointmentForm2 edit = OpenForm<AppointmentForm2>();
+                    ((Control) Field(FindPanel(edit), "subjectTextBox")).Text = "Dentist";
+                    if (save)
+                        Assert.True(edit.SaveRecord());
+                    edit.Close();
+                    Assert.Equal(save ? 1 : 0, context.GetDatabase().TableOf(DataSetBase.RecordType.AppointmentsTable).Select(null).Count);
+                    Assert.Equal(save ? 1 : 0, Field<ArrayList>(TimeBarOf(view.GetCalendar()), "appointments").Count);
+                }
+                form.Close(true);
+            }
+        }
+
         [Fact]
         public void AnAppointmentMadeWhileAProjectIsShownBelongsToIt()
         {
@@ -179,7 +202,7 @@ namespace Dalriza.Tests
                 Appointment series = NewWeekly(context.GetDatabase(), Monday.AddHours(9));
                 ScheduleView schedule = view.GetSchedule();
                 TimeChartAppointment second = (TimeChartAppointment) schedule.GetAppointmentsInRange(Monday.AddDays(7), Monday.AddDays(7))[0];
-                AppointmentForm2 edit = schedule.OpenAppointmentForm(second.GetAppointmentId(), series, second.GetStartDateTime(), second.GetEndDateTime(), false);
+                AppointmentForm2 edit = schedule.OpenAppointmentForm(second.GetAppointmentId(), series, second.GetStartDateTime(), second.GetEndDateTime(), false, false);
                 ((Control) Field(FindPanel(edit), "subjectTextBox")).Text = "Moved";
                 Assert.True(edit.SaveRecord());
                 edit.Close();
