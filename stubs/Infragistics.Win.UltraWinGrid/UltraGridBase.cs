@@ -238,7 +238,7 @@ namespace Infragistics.Win.UltraWinGrid
 			finally { bindingColumn = false; }
 		}
 
-		/// <summary>Shows a value list's text for a column's values, and the row and cell appearances.</summary>
+		/// <summary>Shows a value list's text for a column's values, rich text as its text, and the row and cell appearances.</summary>
 		protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
 		{
 			base.OnCellFormatting(e);
@@ -252,6 +252,21 @@ namespace Infragistics.Win.UltraWinGrid
 				{
 					e.Value = text;
 					e.FormattingApplied = true;
+				}
+			}
+			else if (e.Value is string && ((string)e.Value).StartsWith(@"{\rtf", StringComparison.Ordinal))
+			{
+				using (RichTextBox box = new RichTextBox())
+				{
+					try
+					{
+						box.Rtf = (string)e.Value;
+						e.Value = box.Text;
+						e.FormattingApplied = true;
+					}
+					catch (ArgumentException)
+					{
+					}
 				}
 			}
 			UltraGridRow row = RowFromGridRow(BaseRows[e.RowIndex]);

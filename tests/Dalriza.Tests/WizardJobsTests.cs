@@ -232,6 +232,8 @@ namespace Dalriza.Tests
                 Run(form, Commands.ToolsWeeklyPlanningWizard);
                 TimesheetForm wizard = OpenForm<TimesheetForm>();
                 Assert.Equal("Serve the town", Field<Control>(Field<ResultAreaForm2>(wizard, "dmd"), "m_missionStatement").Text.Trim());
+                // Issue 47, 4: the result areas grid shows the mission as text too.
+                Assert.Equal("Serve the town", Field<NoteItemView>(Field<ResultAreaForm2>(wizard, "dmd"), "m_gridResultAreas").Rows[0].Cells["MissionStatement"].Text.Trim());
                 wizard.Close();
                 form.Close(true);
             }
