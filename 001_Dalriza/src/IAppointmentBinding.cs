@@ -481,7 +481,7 @@ public partial class ScheduleView
 		base.CompleteAppointmentCreate(appointment, edit);
 		TimeChartAppointment occurrence = appointment as TimeChartAppointment;
 		if (edit && occurrence != null)
-			OpenAppointmentForm(occurrence.GetAppointmentId(), occurrence.GetAppointment(), occurrence.GetStartDateTime(), occurrence.GetEndDateTime(), false, true);
+			OpenAppointmentForm(occurrence.GetAppointmentId(), occurrence.GetAppointment(), occurrence.GetStartDateTime(), occurrence.GetEndDateTime(), false, false);
 	}
 
 	/// <summary>As CompleteAppointmentCreate, for a new all-day event.</summary>
@@ -492,7 +492,7 @@ public partial class ScheduleView
 		base.CompleteEventCreate(calendarEvent, edit);
 		AppointmentEvent occurrence = calendarEvent as AppointmentEvent;
 		if (edit && occurrence != null)
-			OpenAppointmentForm(occurrence.GetEventId(), occurrence.Appointment, occurrence.GetStartDate(), occurrence.GetEndDate(), false, true);
+			OpenAppointmentForm(occurrence.GetEventId(), occurrence.Appointment, occurrence.GetStartDate(), occurrence.GetEndDate(), false, false);
 	}
 
 	/// <summary>The form id of the appointment form (AppointmentForm2).</summary>

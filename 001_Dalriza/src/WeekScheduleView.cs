@@ -58,7 +58,7 @@ public class WeekScheduleView : RecordTableWindow
 			schedule.OpenAppointmentForm(occurrence.GetEventId(), occurrence.Appointment, occurrence.GetStartDate(), occurrence.GetEndDate(), false, false);
 		TimeChartAppointment appointment = e.Appointment as TimeChartAppointment;
 		if (appointment != null)
-			schedule.OpenAppointmentForm(appointment.GetAppointmentId(), appointment.GetAppointment(), appointment.GetStartDateTime(), appointment.GetEndDateTime(), false, false);
+			schedule.OpenAppointmentForm(appointment.GetAppointmentId(), appointment.GetAppointment(), appointment.GetStartDateTime(), appointment.GetEndDateTime(), false, true);
 	}
 
 	private void OnCalendarChanged(object sender, EventArgs e)
@@ -131,7 +131,8 @@ public class WeekScheduleView : RecordTableWindow
 
 	/// <summary>
 	/// Makes a new appointment at the hours selected in the calendar (an all-day event on the
-	/// selected day with allDay) and opens its form; null when no appointment could be made.
+	/// selected day with allDay) and opens its form, which drops it again if it closes unsaved;
+	/// null when no appointment could be made.
 	/// </summary>
 	public Appointment NewAppointment(bool allDay)
 	{
@@ -142,13 +143,15 @@ public class WeekScheduleView : RecordTableWindow
 			AppointmentEvent calendarEvent = schedule.CreateNewEvent(start.Date, start.Date) as AppointmentEvent;
 			if (calendarEvent == null)
 				return null;
-			schedule.CompleteEventCreate(calendarEvent, true);
+			schedule.CompleteEventCreate(calendarEvent, false);
+			schedule.OpenAppointmentForm(calendarEvent.GetEventId(), calendarEvent.Appointment, calendarEvent.GetStartDate(), calendarEvent.GetEndDate(), false, true);
 			return calendarEvent.Appointment;
 		}
 		TimeChartAppointment appointment = calendar.CreateAppointmentAtSelection() as TimeChartAppointment;
 		if (appointment == null)
 			return null;
-		schedule.CompleteAppointmentCreate(appointment, true);
+		schedule.CompleteAppointmentCreate(appointment, false);
+		schedule.OpenAppointmentForm(appointment.GetAppointmentId(), appointment.GetAppointment(), appointment.GetStartDateTime(), appointment.GetEndDateTime(), false, true);
 		return appointment.GetAppointment();
 	}
 
