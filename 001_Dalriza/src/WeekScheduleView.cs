@@ -58,7 +58,7 @@ public class WeekScheduleView : RecordTableWindow
 			schedule.OpenAppointmentForm(occurrence.GetEventId(), occurrence.Appointment, occurrence.GetStartDate(), occurrence.GetEndDate(), false, false);
 		TimeChartAppointment appointment = e.Appointment as TimeChartAppointment;
 		if (appointment != null)
-			schedule.OpenAppointmentForm(appointment.GetAppointmentId(), appointment.GetAppointment(), appointment.GetStartDateTime(), appointment.GetEndDateTime(), false, true);
+			schedule.OpenAppointmentForm(appointment.GetAppointmentId(), appointment.GetAppointment(), appointment.GetStartDateTime(), appointment.GetEndDateTime(), false, false);
 	}
 
 	private void OnCalendarChanged(object sender, EventArgs e)

@@ -453,6 +453,7 @@ namespace Dalriza.Tests
                 AppointmentForm2 edit = OpenForm<AppointmentForm2>();
                 Assert.Equal(appointment.AppointmentId, edit.RecordId);
                 edit.Close();
+                Assert.Single(context.GetDatabase().TableOf(DataSetBase.RecordType.AppointmentsTable).Select(null));
                 form.Close(true);
             }
         }
