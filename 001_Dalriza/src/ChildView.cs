@@ -31,7 +31,10 @@ public class ChildView : UserControl
 	{
 		this.context = context;
 		if (context != null)
+		{
 			context.Updated += new StoreUpdateHandler(ModelUpdateEventHandler);
+			context.SaveViewDataRequested += new EventHandler(SaveViewDataRequestedHandler);
+		}
 	}
 
 	public ViewContext GetViewContext()
@@ -298,6 +301,11 @@ public class ChildView : UserControl
 	{
 	}
 
+	private void SaveViewDataRequestedHandler(object sender, EventArgs e)
+	{
+		SaveViewDataToDocument();
+	}
+
 	/// <summary>Finds the next match of the text in the view; the base view has no text to search.</summary>
 	protected virtual void FindNextTextMatch(string text, bool matchCase, bool nextMatch)
 	{
@@ -421,7 +429,10 @@ public class ChildView : UserControl
 	protected override void Dispose(bool disposing)
 	{
 		if (disposing && context != null)
+		{
 			context.Updated -= new StoreUpdateHandler(ModelUpdateEventHandler);
+			context.SaveViewDataRequested -= new EventHandler(SaveViewDataRequestedHandler);
+		}
 		base.Dispose(disposing);
 	}
 

@@ -44,6 +44,7 @@ public partial class MainForm2
 	[Execute((long) Commands.FileSave)]
 	protected void FileSave(CommandArgs args)
 	{
+		GetModel().SaveViewData();
 		if (GetModel().GetDataStore().FileName == null)
 			FileSaveAs(args);
 		else
@@ -53,6 +54,7 @@ public partial class MainForm2
 	[Execute((long) Commands.FileSaveAs)]
 	protected void FileSaveAs(CommandArgs args)
 	{
+		GetModel().SaveViewData();
 		using (SaveFileDialog dialog = new SaveFileDialog())
 		{
 			dialog.Filter = DataFileFilter;
@@ -82,6 +84,7 @@ public partial class MainForm2
 	/// <summary>Asks whether to save unsaved changes; false when the user cancels.</summary>
 	private bool SaveChangesFirst()
 	{
+		GetModel().SaveViewData();
 		PlannerDatabase store = GetModel().GetDataStore();
 		if (!store.IsModified)
 			return true;

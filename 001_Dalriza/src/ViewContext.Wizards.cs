@@ -96,4 +96,14 @@ public partial class ViewContext
 		if (Updated != null)
 			Updated(sender, new ModelUpdateArgs(level));
 	}
+
+	/// <summary>Raised by SaveViewData: each open view (ChildView.SaveViewDataToDocument) stores what it holds into the data.</summary>
+	public event System.EventHandler SaveViewDataRequested;
+
+	/// <summary>Asks the views to store what they hold into the data before it is saved (or asked about).</summary>
+	public void SaveViewData()
+	{
+		if (SaveViewDataRequested != null)
+			SaveViewDataRequested(this, System.EventArgs.Empty);
+	}
 }

@@ -428,6 +428,27 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 46, point 3: File > Save asks the views to store what they hold, so text typed in the notes pane is in the file without leaving the pane.
+        [Fact]
+        public void FileSaveWritesTheTextTypedInTheNotesPane()
+        {
+            string path = Path.Combine(folder, "typed.xml");
+            var context = new ViewContext();
+            var note = new NoteItem(context.GetDatabase());
+            context.GetDataStore().SaveAs(path);
+            using (MainForm2 form = Show(context))
+            {
+                var view = Open<NoteEditorView>(form, Commands.ViewGotoNotes, DocumentViewContainerId.Notes);
+                Assert.True(Find<NoteItemView>(view).SelectRecord(note));
+                var text = Find<AutoLinkTextControl>(view);
+                text.Focus();
+                Type(text, "Book garage");
+                WindowTestHelpers.Run(form, Commands.FileSave);
+                form.Close(true);
+            }
+            Assert.Equal("Book garage", ((NoteItem) Reopen(path).TableOf(DataSetBase.RecordType.NoteItemsTable)[note.NoteItemId]).NoteText?.Trim());
+        }
+
         // Issue 40, point 2: with a note the grid added (Enter on the last row, no subject), a note opens in form 220, the blank one too.
         [Fact]
         public void NotesOpenInTheirFormWhileANoteWithoutASubjectExists()
