@@ -402,7 +402,8 @@ public partial class MainForm2 : Assessment, IReminderTaskDisplay, IFindObjectSe
 	}
 
 	/// <summary>
-	/// Overridden to hide the window to the system tray instead of closing.
+	/// Overridden to hide the window to the system tray instead of closing, or else to ask first
+	/// whether to save unsaved changes, as File > Exit does.
 	/// </summary>
 	/// <param name="index"></param>
 	protected override void OnClosing ( System.ComponentModel.CancelEventArgs index )
@@ -414,6 +415,8 @@ public partial class MainForm2 : Assessment, IReminderTaskDisplay, IFindObjectSe
 				GetRecordId();
 				index.Cancel = true;
 			}
+			else if ((model != null) && !SaveChangesFirst())
+				index.Cancel = true;
 		}
 		closing = false;
 		base.OnClosing (index);

@@ -175,6 +175,40 @@ namespace Dalriza.Tests
             File.Delete(path);
         }
 
+        // Issue 46, point 5: the main window's close box asks as File > Exit does; Cancel keeps the window open.
+        [Fact]
+        public void TheCloseBoxAsksToSaveUnsavedChangesFirst()
+        {
+            ViewContext context = new ViewContext();
+            MainForm2 form = Show(context);
+            Run(form, Commands.ToolsQuickTaskEntry);
+            OptionsForm2 entry = OpenForm<OptionsForm2>();
+            ((TextBox) Field(entry, "bodyTextBox")).Text = "Paint fence";
+            ((Button) Field(entry, "acceptButton")).PerformClick();
+            entry.Close();
+            string asked = null;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open.GetType().Name == "MessageBoxForm" && open.Visible)
+                    {
+                        timer.Stop();
+                        asked = open.Text;
+                        open.DialogResult = DialogResult.Cancel;
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            form.Close();
+            timer.Dispose();
+            Assert.NotNull(asked);
+            Assert.False(form.IsDisposed);
+            form.Close(true);
+        }
+
         [Fact]
         public void ADurationShowsInTheFormatOfTheStringResources()
         {
