@@ -303,7 +303,8 @@ public partial class NoteEditorView : ChildView
 	{
 		try
 		{
-			if (lastDocumentUpdated != null && lastDocumentUpdated.IsValid)
+			// Text not typed in is left as the note holds it: its rich text saved again differs.
+			if (lastDocumentUpdated != null && lastDocumentUpdated.IsValid && noteText.Modified)
 			{
 				
 				string notes;

@@ -449,6 +449,39 @@ namespace Dalriza.Tests
             Assert.Equal("Book garage", ((NoteItem) Reopen(path).TableOf(DataSetBase.RecordType.NoteItemsTable)[note.NoteItemId]).NoteText?.Trim());
         }
 
+        // Issue 46, point 4: a note shown in the notes pane, whose text is not typed in, is left as it was when the pane is left,
+        // so File > Exit after a save asks nothing.
+        [Fact]
+        public void LeavingTheNotesPaneWithoutTypingLeavesTheDataSaved()
+        {
+            var context = new ViewContext();
+            var note = new NoteItem(context.GetDatabase());
+            note.Notes = @"{\rtf1\ansi Buy milk\par}";
+            context.GetDataStore().SaveAs(Path.Combine(folder, "read.xml"));
+            MainForm2 form = Show(context);
+            var view = Open<NoteEditorView>(form, Commands.ViewGotoNotes, DocumentViewContainerId.Notes);
+            var grid = Find<NoteItemView>(view);
+            Assert.True(grid.SelectRecord(note));
+            Find<AutoLinkTextControl>(view).Focus();
+            grid.Focus();
+            bool asked = false;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(open => open.GetType().Name == "MessageBoxForm" && open.Visible);
+                if (box != null)
+                {
+                    asked = true;
+                    box.DialogResult = DialogResult.No;
+                }
+            };
+            timer.Start();
+            WindowTestHelpers.Run(form, Commands.FileExit);
+            timer.Dispose();
+            Assert.False(asked);
+            Assert.True(form.IsDisposed);
+        }
+
         // Issue 40, point 2: with a note the grid added (Enter on the last row, no subject), a note opens in form 220, the blank one too.
         [Fact]
         public void NotesOpenInTheirFormWhileANoteWithoutASubjectExists()
