@@ -464,21 +464,7 @@ namespace Dalriza.Tests
             Assert.True(grid.SelectRecord(note));
             Find<AutoLinkTextControl>(view).Focus();
             grid.Focus();
-            bool asked = false;
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(open => open.GetType().Name == "MessageBoxForm" && open.Visible);
-                if (box != null)
-                {
-                    asked = true;
-                    box.DialogResult = DialogResult.No;
-                }
-            };
-            timer.Start();
-            WindowTestHelpers.Run(form, Commands.FileExit);
-            timer.Dispose();
-            Assert.False(asked);
+            Assert.Null(WindowTestHelpers.Answer(DialogResult.No, () => WindowTestHelpers.Run(form, Commands.FileExit)));
             Assert.True(form.IsDisposed);
         }
 

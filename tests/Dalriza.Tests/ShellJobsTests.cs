@@ -149,24 +149,7 @@ namespace Dalriza.Tests
             ((TextBox) Field(entry, "bodyTextBox")).Text = "Paint fence";
             ((Button) Field(entry, "acceptButton")).PerformClick();
             entry.Close();
-            string asked = null;
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                foreach (Form open in Application.OpenForms)
-                {
-                    if (open.GetType().Name == "MessageBoxForm" && open.Visible)
-                    {
-                        timer.Stop();
-                        asked = open.Text;
-                        open.DialogResult = DialogResult.Yes;
-                        return;
-                    }
-                }
-            };
-            timer.Start();
-            Run(form, Commands.FileExit);
-            timer.Dispose();
+            string asked = Answer(DialogResult.Yes, () => Run(form, Commands.FileExit));
             Assert.NotNull(asked);
             Assert.True(form.IsDisposed);
             PlannerDatabase reopened = new PlannerDatabase();
@@ -186,24 +169,7 @@ namespace Dalriza.Tests
             ((TextBox) Field(entry, "bodyTextBox")).Text = "Paint fence";
             ((Button) Field(entry, "acceptButton")).PerformClick();
             entry.Close();
-            string asked = null;
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                foreach (Form open in Application.OpenForms)
-                {
-                    if (open.GetType().Name == "MessageBoxForm" && open.Visible)
-                    {
-                        timer.Stop();
-                        asked = open.Text;
-                        open.DialogResult = DialogResult.Cancel;
-                        return;
-                    }
-                }
-            };
-            timer.Start();
-            form.Close();
-            timer.Dispose();
+            string asked = Answer(DialogResult.Cancel, () => form.Close());
             Assert.NotNull(asked);
             Assert.False(form.IsDisposed);
             form.Close(true);
@@ -227,24 +193,7 @@ namespace Dalriza.Tests
                 OptionsForm2 entry = OpenForm<OptionsForm2>();
                 ((TextBox) Field(entry, "bodyTextBox")).Text = "Paint fence";
                 ((TextBox) Field(entry, "secondFieldTextBox")).Text = "abc";
-                string warned = null;
-                Timer timer = new Timer { Interval = 50 };
-                timer.Tick += delegate
-                {
-                    foreach (Form open in Application.OpenForms)
-                    {
-                        if (open.GetType().Name == "MessageBoxForm" && open.Visible)
-                        {
-                            timer.Stop();
-                            warned = open.Text;
-                            open.Close();
-                            return;
-                        }
-                    }
-                };
-                timer.Start();
-                ((Button) Field(entry, "acceptButton")).PerformClick();
-                timer.Dispose();
+                string warned = Answer(DialogResult.OK, ((Button) Field(entry, "acceptButton")).PerformClick);
                 Assert.Equal(entry.Text, warned);
                 Assert.Equal(0, context.GetDataTable(DataSetBase.RecordType.TasksTable).Rows.Count);
                 entry.Close();

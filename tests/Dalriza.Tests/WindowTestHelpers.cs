@@ -6,7 +6,8 @@ using Commands = Dalriza.Achieve.Commands;
 namespace Dalriza.Tests
 {
     // What the job tests share: the main window shown over a model, a command run from it, the open
-    // form of a type, the first control of a type inside a control, and a private field of an object.
+    // form of a type, the first control of a type inside a control, a private field of an object, and
+    // the answer to a message box.
     static class WindowTestHelpers
     {
         public static MainForm2 Show(ViewContext context)
@@ -54,6 +55,29 @@ namespace Dalriza.Tests
         public static T Field<T>(object owner, string name)
         {
             return (T) Field(owner, name);
+        }
+
+        // Runs the action and answers the first message box it shows; the box's caption, null when none showed.
+        public static string Answer(DialogResult answer, System.Action action)
+        {
+            string asked = null;
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form open in Application.OpenForms)
+                        if (open.GetType().Name == "MessageBoxForm" && open.Visible)
+                        {
+                            timer.Stop();
+                            asked = open.Text;
+                            open.DialogResult = answer;
+                            return;
+                        }
+                };
+                timer.Start();
+                action();
+            }
+            return asked;
         }
     }
 }
