@@ -268,52 +268,17 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 41, point 2: a preview of the week leaves the calendar its scroll bars and its size.
+        // Issue 41, point 2 and issue 46, point 1: the week is drawn over the page's margin area
+        // (letter page, inch margins), not at the size of its window, and a preview leaves the
+        // calendar its scroll bars and its size.
         [Fact]
-        public void AfterAPreviewTheScheduleShowsItsScrollBarsAtItsOwnSize()
+        public void APreviewOfTheWeekFillsThePagesMarginAreaAndLeavesTheScheduleItsScrollBarsAndSize()
         {
             using (MainForm2 form = Show(new ViewContext()))
             {
                 WeekScheduleView view = OpenSchedule(form);
                 view.Activate();
                 System.Drawing.Size size = view.GetCalendar().Size;
-                bool previewed = false;
-                Timer timer = new Timer { Interval = 50 };
-                timer.Tick += delegate
-                {
-                    PrintPreviewDialog preview = OpenForm<PrintPreviewDialog>();
-                    RangeReportForm report = OpenForm<RangeReportForm>();
-                    if (preview != null)
-                    {
-                        previewed = true;
-                        preview.Close();
-                    }
-                    else if (report != null && previewed)
-                    {
-                        timer.Stop();
-                        report.Close();
-                    }
-                    else if (report != null)
-                        report.BeginInvoke((MethodInvoker) Field<Button>(report, "btnPreview").PerformClick);
-                };
-                timer.Start();
-                Run(form, Commands.FilePrintPreview);
-                timer.Dispose();
-                Assert.True(previewed);
-                Assert.True(Field<Control>(view.GetCalendar(), "scrollbar_vert").Visible);
-                Assert.Equal(size, view.GetCalendar().Size);
-                form.Close(true);
-            }
-        }
-
-        // Issue 46, point 1: the week is drawn over the page's margin area (letter page, inch margins),
-        // not at the size of its window.
-        [Fact]
-        public void APreviewOfTheWeekFillsThePagesMarginArea()
-        {
-            using (MainForm2 form = Show(new ViewContext()))
-            {
-                OpenSchedule(form).Activate();
                 System.Drawing.Color corner = System.Drawing.Color.Empty;
                 Timer timer = new Timer { Interval = 50 };
                 timer.Tick += delegate
@@ -337,6 +302,8 @@ namespace Dalriza.Tests
                 Run(form, Commands.FilePrintPreview);
                 timer.Dispose();
                 Assert.Equal(System.Drawing.Color.Black.ToArgb(), corner.ToArgb());
+                Assert.True(Field<Control>(view.GetCalendar(), "scrollbar_vert").Visible);
+                Assert.Equal(size, view.GetCalendar().Size);
                 form.Close(true);
             }
         }
