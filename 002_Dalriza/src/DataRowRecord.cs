@@ -85,7 +85,8 @@ public abstract class DataRowRecord : GridRecord
 			{
 				DataRow			aDataRow	= aRecord.DataRow;
 				
-				if ( aDataRow != null && ( aDataRow.RowState != DataRowState.Deleted ) )
+				// A value written back unchanged (a grid cell whose editing ends) leaves the row as it was.
+				if ( aDataRow != null && ( aDataRow.RowState != DataRowState.Deleted ) && !Equals( aRecord.GetValue( this.mColumn ), aValue ) )
 				{
 					aRecord.SetColumnValue( this.mColumn, aValue );
 					OnValueChanged( aComponent, EventArgs.Empty );

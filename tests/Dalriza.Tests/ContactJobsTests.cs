@@ -482,6 +482,26 @@ namespace Dalriza.Tests
             Assert.True(form.IsDisposed);
         }
 
+        // Issue 46, point 4: a grid cell whose editing (a click on the active cell) ends unchanged writes nothing, so the saved data stays saved.
+        [Fact]
+        public void AGridCellEditedUnchangedLeavesTheDataSaved()
+        {
+            var context = new ViewContext();
+            var note = new NoteItem(context.GetDatabase());
+            note.Title = "Car";
+            context.GetDataStore().SaveAs(Path.Combine(folder, "cell.xml"));
+            using (MainForm2 form = Show(context))
+            {
+                var grid = Find<NoteItemView>(Open<NoteEditorView>(form, Commands.ViewGotoNotes, DocumentViewContainerId.Notes));
+                Assert.True(grid.SelectRecord(note));
+                grid.ActiveCell = grid.ActiveRow.Cells["Title"];
+                Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode));
+                Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.ExitEditMode));
+                Assert.False(context.GetDataStore().IsModified);
+                form.Close(true);
+            }
+        }
+
         // Issue 40, point 2: with a note the grid added (Enter on the last row, no subject), a note opens in form 220, the blank one too.
         [Fact]
         public void NotesOpenInTheirFormWhileANoteWithoutASubjectExists()
