@@ -56,7 +56,7 @@ public partial class MainForm2
 			case Commands.FileNewTask: return new RecordDetailForm3(context, recordId, true);
 			case Commands.FileNewContact: return new ContactForm(context, recordId, true);
 			case Commands.FileNewResource: return new ResourceInformationForm(context, recordId, true);
-			case Commands.FileNewNote: return new RecordEditorForm(context, recordId);
+			case Commands.FileNewNote: return new RecordEditorForm(context, recordId, true);
 			case Commands.FileNewDream: return new MainForm(context, recordId);
 		}
 		throw new System.ArgumentOutOfRangeException("id");

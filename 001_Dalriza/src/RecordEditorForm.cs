@@ -21,7 +21,7 @@ public class RecordEditorForm : DependentInformationForm
         CommandRouter = new AttributeCommandHandler(typeof(RecordEditorForm), null, null);
     }
 
-    public RecordEditorForm(ViewContext context, object recordId) : base(context)
+    public RecordEditorForm(ViewContext context, object recordId, bool isAdd = false) : base(context, isAdd)
     {
         InitializeComponent();
         RecordSelectCriteria criteria = new RecordSelectCriteria(true);

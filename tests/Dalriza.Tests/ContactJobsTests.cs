@@ -313,6 +313,7 @@ namespace Dalriza.Tests
             }
         }
 
+        // A new note's form closed unsaved leaves no note; a saved one keeps its fields.
         [Fact]
         public void TheNoteFormSavesTitleKeywordsAndText()
         {
@@ -320,6 +321,9 @@ namespace Dalriza.Tests
             var context = new ViewContext();
             using (MainForm2 form = Show(context))
             {
+                WindowTestHelpers.Run(form, Commands.FileNewNote);
+                WindowTestHelpers.OpenForm<RecordEditorForm>().Close();
+                Assert.Empty(context.GetDatabase().TableOf(DataSetBase.RecordType.NoteItemsTable).Select(null));
                 Assert.True(form.RouteCommand(new CommandArgs((long) Commands.FileNewNote), CommandHandleCode.Execute, null));
                 Application.DoEvents();
                 var note = (NoteItem) context.GetDatabase().TableOf(DataSetBase.RecordType.NoteItemsTable).Select(null)[0];
