@@ -42,6 +42,7 @@ public class GoalDetailsPage : GoalDetailForm.RecordPageBase
         if (record.HasTargetStartDate) {
             targetStartEditor.Value = record.TargetStartDate;
         }
+        loadedTargetStart = targetStartEditor.Value;
         actualStartEditor.Value = null;
         if (record.HasActualStartDate) {
             actualStartEditor.Value = record.ActualStartDate;
@@ -57,15 +58,19 @@ public class GoalDetailsPage : GoalDetailForm.RecordPageBase
             recordGrid.SetRecordView(rcdView);
         }
     }
-    // The General tab edits the deadline too: shown, this tab takes the one set there unless it was changed here.
+    // The General tab edits the deadline and the start date too: shown, this tab takes the ones set there unless changed here.
     protected override void OnVisibleChanged(EventArgs e) {
         base.OnVisibleChanged(e);
-        if (Visible && InformationForm != null && Equals(deadlineEditor.Value, loadedDeadline)) {
+        if (Visible && InformationForm != null) {
             foreach (DetailInformationFormBase tab in InformationForm.GetTabs()) {
                 GeneralTab general = tab as GeneralTab;
-                if (general != null) {
+                if (general != null && Equals(deadlineEditor.Value, loadedDeadline)) {
                     deadlineEditor.Value = RecordBase.IsValidDate(general.GetDeadline()) ? (object)general.GetDeadline() : null;
                     loadedDeadline = deadlineEditor.Value;
+                }
+                if (general != null && Equals(targetStartEditor.Value, loadedTargetStart)) {
+                    targetStartEditor.Value = RecordBase.IsValidDate(general.GetTargetStart()) ? (object)general.GetTargetStart() : null;
+                    loadedTargetStart = targetStartEditor.Value;
                 }
             }
         }
@@ -74,11 +79,11 @@ public class GoalDetailsPage : GoalDetailForm.RecordPageBase
         base.SaveData();
         ProjectGoal record = this.b();
         record.Strategy = strategyText.Text;
-        // The General tab, saved before, edits the deadline too: only a change made here replaces it.
+        // The General tab, saved before, edits the deadline and the start date too: only a change made here replaces them.
         if (deadlineEditor.Value != null && !deadlineEditor.Value.Equals(loadedDeadline)) {
             record.Deadline = deadlineEditor.DateTime;
         }
-        if (targetStartEditor.Value != null) {
+        if (targetStartEditor.Value != null && !targetStartEditor.Value.Equals(loadedTargetStart)) {
             record.TargetStartDate = targetStartEditor.DateTime;
         }
         if (actualStartEditor.Value != null)
@@ -280,6 +285,7 @@ public class GoalDetailsPage : GoalDetailForm.RecordPageBase
 	private global::Infragistics.Win.UltraWinEditors.UltraDateTimeEditor deadlineEditor;
 
 	private object loadedDeadline;
+	private object loadedTargetStart;
 
 	private global::System.Windows.Forms.Label targetStartLabel;
 

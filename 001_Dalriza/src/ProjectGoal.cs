@@ -359,6 +359,23 @@ public class ProjectGoal : GoalRecord
 	/// </summary>
 	public override DateTime TargetStartDate
 	{
+		get
+		{
+			if( useBaseValues )
+			{
+				return base.TargetStartDate;
+			}	//	if( useBaseValues )
+			else
+			{
+				Project3 project = Project;
+				if( project != null )
+				{
+					return project.TargetStartDate;
+				}	//	if( project != null )
+			}	//	else
+
+			return DateTime.MinValue;
+		}	//	get
 		set
 		{
 			if( useBaseValues )
@@ -396,6 +413,23 @@ public class ProjectGoal : GoalRecord
 	/// </summary>
 	public override DateTime ActualStartDate
 	{
+		get
+		{
+			if( useBaseValues )
+			{
+				return base.ActualStartDate;
+			}	//	if( useBaseValues )
+			else
+			{
+				Project3 project = Project;
+				if( project != null )
+				{
+					return project.ActualStartDate;
+				}	//	if( project != null )
+			}	//	else
+
+			return DateTime.MinValue;
+		}	//	get
 		set
 		{
 			if( useBaseValues )

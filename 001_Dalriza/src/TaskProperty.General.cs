@@ -69,6 +69,12 @@ public partial class GeneralTab : RecordDetailForm4.ParentFormTab
 		return deadlineField.HasDate ? deadlineField.Value.Date : DateTime.MinValue;
 	}
 
+	/// <summary>The start date the tab shows, saved or not (DateTime.MinValue: none).</summary>
+	public DateTime GetTargetStart()
+	{
+		return chkUseDates.Checked && ximDateStart.HasDate ? ximDateStart.Value.Date : DateTime.MinValue;
+	}
+
 	public new string GetCurrentRecord()
 	{
 		return cboViewElement.Text;

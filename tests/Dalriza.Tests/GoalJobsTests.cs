@@ -408,6 +408,44 @@ namespace Dalriza.Tests
             }
         }
 
+        // The start dates set on the Steps tab show there again when the saved goal opens again;
+        // the start date changed then on the General tab is the one saved.
+        [Fact]
+        public void TheStepsTabShowsItsStartDatesWhenTheGoalOpensAgain()
+        {
+            DateTime start = new DateTime(2027, 2, 1), actual = new DateTime(2027, 2, 3);
+            LicenseContext old = LicenseManager.CurrentContext;
+            LicenseManager.CurrentContext = new KeyedContext();
+            try
+            {
+                ViewContext context = new ViewContext();
+                using (MainForm2 main = Show(context))
+                {
+                    Run(main, Commands.FileNewGoal);
+                    GoalDetailForm form = OpenForm<GoalDetailForm>();
+                    Field<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(Find<GoalDetailsPage>(form), "targetStartEditor").Value = start;
+                    Field<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(Find<GoalDetailsPage>(form), "actualStartEditor").Value = actual;
+                    Assert.True(form.SaveRecord());
+                    form.Close();
+
+                    form = new GoalDetailForm(context, form.RecordId, false);
+                    form.Show();
+                    Assert.Equal(start, Field<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(Find<GoalDetailsPage>(form), "targetStartEditor").Value);
+                    Assert.Equal(actual, Field<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(Find<GoalDetailsPage>(form), "actualStartEditor").Value);
+                    // The General tab edits the start date too: a change made there is not undone by the Steps tab's.
+                    Field<DateTimeInput>(Find<GeneralTab>(form), "ximDateStart").SetDate(actual, true);
+                    Assert.True(form.SaveRecord());
+                    Assert.Equal(actual, ((Project3) context.GetDatabase().MasterProjects[form.RecordId]).TargetStartDate);
+                    form.Close();
+                    main.Close(true);
+                }
+            }
+            finally
+            {
+                LicenseManager.CurrentContext = old;
+            }
+        }
+
         // Issue 42, point 6: a new goal whose form closes unsaved leaves no row in the data file
         // (the goal form makes the goal's record of the Goals table as it opens).
         [Fact]
