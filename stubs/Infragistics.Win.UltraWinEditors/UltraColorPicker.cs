@@ -27,12 +27,15 @@ namespace Infragistics.Win.UltraWinEditors
 
         public event EventHandler ColorChanged;
 
-        /// <summary>The chosen colour; a colour not in the list is added to it.</summary>
+        /// <summary>The chosen colour; a colour not in the list is added to it (one of the same value read back is the listed one).</summary>
         public Color Color
         {
             get { return color; }
             set
             {
+                if (!value.IsEmpty && !Items.Contains(value))
+                    foreach (Color c in Items)
+                        if (c.ToArgb() == value.ToArgb()) { value = c; break; }
                 if (color == value) return;
                 color = value;
                 if (!value.IsEmpty)

@@ -307,6 +307,35 @@ namespace Dalriza.Tests
             Assert.True(restarted.MinimizeToTrayOnClose());
         }
 
+        // Options opened a second time shows the priority colours saved by the first by name (Red, not #FF0000).
+        [Fact]
+        public void OptionsOpenedAgainShowsThePriorityColoursByName()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                string shown = null;
+                Timer timer = new Timer();
+                timer.Interval = 100;
+                timer.Tick += delegate
+                {
+                    OptionsForm options = OpenForm<OptionsForm>();
+                    if (options == null || !options.Visible)
+                        return;
+                    timer.Stop();
+                    shown = ((System.Drawing.Color) Field<Infragistics.Win.UltraWinEditors.UltraColorPicker>(options, "colorPickerPriorityA").SelectedItem).Name;
+                    Field<Button>(options, "UltraOKButton").PerformClick();
+                };
+                timer.Start();
+                Run(form, Commands.ToolsOptions);
+                timer.Start();
+                Run(form, Commands.ToolsOptions);
+                timer.Dispose();
+                Assert.Equal("Red", shown);
+                form.Close(true);
+            }
+        }
+
         // Issue 45, 4: a task is listed under its name and type (not its id and class name).
         [Fact]
         public void AdvancedFindFindsATaskByAWordOfItsNotesUnderItsNameAndTypeAndOpensIt()
