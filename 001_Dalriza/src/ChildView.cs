@@ -296,9 +296,23 @@ public class ChildView : UserControl
 		SelectNextControl(ActiveControl, true, true, true, true);
 	}
 
-	/// <summary>Writes the view's settings into the document before it is saved; the base has none.</summary>
+	/// <summary>Writes the view's settings into the document before it is saved; the base ends the typed cell edits of the view's grids.</summary>
 	protected virtual void SaveViewDataToDocument()
 	{
+		UpdateRecordGrids(Controls);
+	}
+
+	/// <summary>Writes the cell typed in and still being edited in one of the grids (at any depth) to its record.</summary>
+	private static void UpdateRecordGrids(Control.ControlCollection controls)
+	{
+		foreach (Control control in controls)
+		{
+			NoteItemView grid = control as NoteItemView;
+			IDataGridViewEditingControl editor = grid != null ? grid.EditingControl as IDataGridViewEditingControl : null;
+			if (editor != null && editor.EditingControlValueChanged)
+				grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.ExitEditMode);
+			UpdateRecordGrids(control.Controls);
+		}
 	}
 
 	private void SaveViewDataRequestedHandler(object sender, EventArgs e)

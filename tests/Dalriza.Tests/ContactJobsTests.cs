@@ -453,6 +453,27 @@ namespace Dalriza.Tests
             Assert.Equal("Book garage", ((NoteItem) Reopen(path).TableOf(DataSetBase.RecordType.NoteItemsTable)[note.NoteItemId]).NoteText?.Trim());
         }
 
+        // File > Save ends the cell edit of the views' grids, so text typed in a cell is in the file without leaving the cell.
+        [Fact]
+        public void FileSaveWritesTheTextTypedInAGridCell()
+        {
+            string path = Path.Combine(folder, "nickname.xml");
+            var context = new ViewContext();
+            var contact = new Contact(context.GetDatabase());
+            context.GetDataStore().SaveAs(path);
+            using (MainForm2 form = Show(context))
+            {
+                var grid = Find<NoteItemView>(Open<ContactInformationView>(form, Commands.ViewGotoContacts, DocumentViewContainerId.Contacts));
+                grid.Focus();
+                grid.ActiveCell = grid.Rows[0].Cells["Nickname"];
+                Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode));
+                grid.EditingControl.Text = "Bobby";
+                WindowTestHelpers.Run(form, Commands.FileSave);
+                form.Close(true);
+            }
+            Assert.Equal("Bobby", ((Contact) Reopen(path).TableOf(DataSetBase.RecordType.ContactsTable)[contact.RecordId]).Nickname);
+        }
+
         // Issue 46, point 4: a note shown in the notes pane, whose text is not typed in, is left as it was when the pane is left,
         // so File > Exit after a save asks nothing.
         [Fact]
