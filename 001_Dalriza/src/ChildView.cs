@@ -296,13 +296,13 @@ public class ChildView : UserControl
 		SelectNextControl(ActiveControl, true, true, true, true);
 	}
 
-	/// <summary>Writes the view's settings into the document before it is saved; the base ends the typed cell edits of the view's grids.</summary>
+	/// <summary>Writes the view's settings into the document before it is saved; the base ends the cell edits of the view's grids.</summary>
 	protected virtual void SaveViewDataToDocument()
 	{
 		UpdateRecordGrids(Controls);
 	}
 
-	/// <summary>Writes the cell typed in and still being edited in one of the grids (at any depth) to its record.</summary>
+	/// <summary>Writes the cell typed in and still being edited in one of the grids (at any depth) to its record; an edit typed nothing in ends unwritten.</summary>
 	private static void UpdateRecordGrids(Control.ControlCollection controls)
 	{
 		foreach (Control control in controls)
@@ -311,6 +311,8 @@ public class ChildView : UserControl
 			IDataGridViewEditingControl editor = grid != null ? grid.EditingControl as IDataGridViewEditingControl : null;
 			if (editor != null && editor.EditingControlValueChanged)
 				grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.ExitEditMode);
+			else if (editor != null)
+				grid.CancelEdit();
 			UpdateRecordGrids(control.Controls);
 		}
 	}
