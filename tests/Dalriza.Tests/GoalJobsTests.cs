@@ -374,11 +374,12 @@ namespace Dalriza.Tests
         }
 
         // Issue 47, point 2: the Steps tab shows the deadline set on the General tab, in a new goal's
-        // form before saving and when the saved goal opens again.
+        // form before saving and when the saved goal opens again; its start dates show again too, and
+        // a start date changed then on the General tab is the one saved.
         [Fact]
-        public void TheStepsTabShowsTheDeadlineSetOnTheGeneralTab()
+        public void TheStepsTabShowsTheDeadlineSetOnTheGeneralTabAndItsStartDatesWhenTheGoalOpensAgain()
         {
-            DateTime deadline = new DateTime(2027, 4, 1);
+            DateTime deadline = new DateTime(2027, 4, 1), start = new DateTime(2027, 2, 1), actual = new DateTime(2027, 2, 3);
             LicenseContext old = LicenseManager.CurrentContext;
             LicenseManager.CurrentContext = new KeyedContext();
             try
@@ -391,48 +392,16 @@ namespace Dalriza.Tests
                     Field<DateTimeInput>(Find<GeneralTab>(form), "deadlineField").SetDate(deadline, true);
                     Field<TabControl>(form, "tabStrip").SelectedIndex = 1;
                     Application.DoEvents();
-                    Assert.Equal(deadline, Field<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(Find<GoalDetailsPage>(form), "deadlineEditor").Value);
+                    Assert.Equal(deadline, Editor(form, "deadlineEditor").Value);
+                    Editor(form, "targetStartEditor").Value = start;
+                    Editor(form, "actualStartEditor").Value = actual;
                     Assert.True(form.SaveRecord());
                     form.Close();
 
                     form = new GoalDetailForm(context, form.RecordId, false);
                     form.Show();
-                    Assert.Equal(deadline, Field<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(Find<GoalDetailsPage>(form), "deadlineEditor").Value);
-                    form.Close();
-                    main.Close(true);
-                }
-            }
-            finally
-            {
-                LicenseManager.CurrentContext = old;
-            }
-        }
-
-        // The start dates set on the Steps tab show there again when the saved goal opens again;
-        // the start date changed then on the General tab is the one saved.
-        [Fact]
-        public void TheStepsTabShowsItsStartDatesWhenTheGoalOpensAgain()
-        {
-            DateTime start = new DateTime(2027, 2, 1), actual = new DateTime(2027, 2, 3);
-            LicenseContext old = LicenseManager.CurrentContext;
-            LicenseManager.CurrentContext = new KeyedContext();
-            try
-            {
-                ViewContext context = new ViewContext();
-                using (MainForm2 main = Show(context))
-                {
-                    Run(main, Commands.FileNewGoal);
-                    GoalDetailForm form = OpenForm<GoalDetailForm>();
-                    Field<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(Find<GoalDetailsPage>(form), "targetStartEditor").Value = start;
-                    Field<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(Find<GoalDetailsPage>(form), "actualStartEditor").Value = actual;
-                    Assert.True(form.SaveRecord());
-                    form.Close();
-
-                    form = new GoalDetailForm(context, form.RecordId, false);
-                    form.Show();
-                    Assert.Equal(start, Field<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(Find<GoalDetailsPage>(form), "targetStartEditor").Value);
-                    Assert.Equal(actual, Field<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(Find<GoalDetailsPage>(form), "actualStartEditor").Value);
-                    // The General tab edits the start date too: a change made there is not undone by the Steps tab's.
+                    Assert.Equal(new object[] { deadline, start, actual },
+                        new[] { Editor(form, "deadlineEditor").Value, Editor(form, "targetStartEditor").Value, Editor(form, "actualStartEditor").Value });
                     Field<DateTimeInput>(Find<GeneralTab>(form), "ximDateStart").SetDate(actual, true);
                     Assert.True(form.SaveRecord());
                     Assert.Equal(actual, ((Project3) context.GetDatabase().MasterProjects[form.RecordId]).TargetStartDate);
@@ -444,6 +413,11 @@ namespace Dalriza.Tests
             {
                 LicenseManager.CurrentContext = old;
             }
+        }
+
+        static Infragistics.Win.UltraWinEditors.UltraDateTimeEditor Editor(GoalDetailForm form, string name)
+        {
+            return Field<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(Find<GoalDetailsPage>(form), name);
         }
 
         // Issue 42, point 6: a new goal whose form closes unsaved leaves no row in the data file
