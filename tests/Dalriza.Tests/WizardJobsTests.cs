@@ -277,41 +277,14 @@ namespace Dalriza.Tests
             }
         }
 
+        // An option set in the dialog is read back after a restart; Options opened a second time shows
+        // the priority colours saved by the first by name (Red, not #FF0000).
         [Fact]
-        public void AnOptionSetInTheDialogIsReadBackAfterRestart()
+        public void AnOptionSetInTheDialogIsReadBackAfterRestartAndTheColoursByName()
         {
             string path = Path.Combine(folder, "settings.txt");
             ViewContext context = new ViewContext();
             SettingsFile.Attach(context.GetSettings().Store, path);
-            using (MainForm2 form = Show(context))
-            {
-                Timer timer = new Timer();
-                timer.Interval = 100;
-                timer.Tick += delegate
-                {
-                    OptionsForm options = OpenForm<OptionsForm>();
-                    if (options == null || !options.Visible)
-                        return;
-                    timer.Stop();
-                    Field<CheckBox>(options, "chkMinimizeToTrayOnClose").Checked = true;
-                    Field<Button>(options, "UltraOKButton").PerformClick();
-                };
-                timer.Start();
-                Run(form, Commands.ToolsOptions);
-                timer.Dispose();
-                form.Close(true);
-            }
-
-            ViewContext restarted = new ViewContext();
-            SettingsFile.Attach(restarted.GetSettings().Store, path);
-            Assert.True(restarted.MinimizeToTrayOnClose());
-        }
-
-        // Options opened a second time shows the priority colours saved by the first by name (Red, not #FF0000).
-        [Fact]
-        public void OptionsOpenedAgainShowsThePriorityColoursByName()
-        {
-            ViewContext context = new ViewContext();
             using (MainForm2 form = Show(context))
             {
                 string shown = null;
@@ -324,6 +297,7 @@ namespace Dalriza.Tests
                         return;
                     timer.Stop();
                     shown = ((System.Drawing.Color) Field<Infragistics.Win.UltraWinEditors.UltraColorPicker>(options, "colorPickerPriorityA").SelectedItem).Name;
+                    Field<CheckBox>(options, "chkMinimizeToTrayOnClose").Checked = true;
                     Field<Button>(options, "UltraOKButton").PerformClick();
                 };
                 timer.Start();
@@ -334,6 +308,10 @@ namespace Dalriza.Tests
                 Assert.Equal("Red", shown);
                 form.Close(true);
             }
+
+            ViewContext restarted = new ViewContext();
+            SettingsFile.Attach(restarted.GetSettings().Store, path);
+            Assert.True(restarted.MinimizeToTrayOnClose());
         }
 
         // Issue 45, 4: a task is listed under its name and type (not its id and class name).
