@@ -13,14 +13,15 @@ runner=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.ex
 status=0
 rm -f /tmp/dalriza-tests.xml
 # One test at a time: Windows Forms and the drawing library under Mono take one thread only.
-xvfb-run -a mono "$runner" tests/Dalriza.Tests/bin/Debug/Dalriza.Tests.dll -noshadow -parallel none -xml /tmp/dalriza-tests.xml "$@" || status=$?
-# Mono itself now and then dies natively while drawing (a signal, no result file): then the run is
-# made once more, and the second run's result counts.
+xvfb-run -a timeout -s KILL 900 mono "$runner" tests/Dalriza.Tests/bin/Debug/Dalriza.Tests.dll -noshadow -parallel none -xml /tmp/dalriza-tests.xml "$@" || status=$?
+# Mono itself now and then dies natively while drawing (a signal, no result file), and its crash
+# reporter may then hang (hence the time limit): then the run is made once more, and the second
+# run's result counts.
 if [ $status -ge 128 ] || [ ! -s /tmp/dalriza-tests.xml ]; then
     echo "The test runner ended without a result (status $status); running the tests once more."
     status=0
     rm -f /tmp/dalriza-tests.xml
-    xvfb-run -a mono "$runner" tests/Dalriza.Tests/bin/Debug/Dalriza.Tests.dll -noshadow -parallel none -xml /tmp/dalriza-tests.xml "$@" || status=$?
+    xvfb-run -a timeout -s KILL 900 mono "$runner" tests/Dalriza.Tests/bin/Debug/Dalriza.Tests.dll -noshadow -parallel none -xml /tmp/dalriza-tests.xml "$@" || status=$?
 fi
 total=$(grep -o 'total="[0-9]*"' /tmp/dalriza-tests.xml | head -1 | grep -o '[0-9]*')
 failed=$(grep -o 'failed="[0-9]*"' /tmp/dalriza-tests.xml | head -1 | grep -o '[0-9]*')
