@@ -64,16 +64,19 @@ public class GoalDetailsPage : GoalDetailForm.RecordPageBase
         if (Visible && InformationForm != null) {
             foreach (DetailInformationFormBase tab in InformationForm.GetTabs()) {
                 GeneralTab general = tab as GeneralTab;
-                if (general != null && Equals(deadlineEditor.Value, loadedDeadline)) {
-                    deadlineEditor.Value = RecordBase.IsValidDate(general.GetDeadline()) ? (object)general.GetDeadline() : null;
-                    loadedDeadline = deadlineEditor.Value;
-                }
-                if (general != null && Equals(targetStartEditor.Value, loadedTargetStart)) {
-                    targetStartEditor.Value = RecordBase.IsValidDate(general.GetTargetStart()) ? (object)general.GetTargetStart() : null;
-                    loadedTargetStart = targetStartEditor.Value;
+                if (general != null) {
+                    TakeDate(deadlineEditor, ref loadedDeadline, general.GetDeadline());
+                    TakeDate(targetStartEditor, ref loadedTargetStart, general.GetTargetStart());
                 }
             }
         }
+    }
+    // The editor shows the date (none for DateTime.MinValue) unless it was changed since loaded.
+    private static void TakeDate(global::Infragistics.Win.UltraWinEditors.UltraDateTimeEditor editor, ref object loaded, DateTime date) {
+        if (!Equals(editor.Value, loaded))
+            return;
+        editor.Value = RecordBase.IsValidDate(date) ? (object)date : null;
+        loaded = editor.Value;
     }
     protected override void SaveData() {
         base.SaveData();

@@ -44,11 +44,13 @@ public partial class MainForm2
 	[Execute((long) Commands.FileSave)]
 	protected void FileSave(CommandArgs args)
 	{
-		GetModel().SaveViewData();
 		if (GetModel().GetDataStore().FileName == null)
 			FileSaveAs(args);
 		else
+		{
+			GetModel().SaveViewData();
 			GetModel().GetDataStore().Save();
+		}
 	}
 
 	[Execute((long) Commands.FileSaveAs)]
