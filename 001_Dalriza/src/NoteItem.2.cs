@@ -9,7 +9,7 @@ using System.Drawing;
 /// <summary>
 ///This Component decribes a Note.
 /// </summary>
-public class NoteItem : Note
+public class NoteItem : Note, IInformationFormHost
 {
     public class NoteRecordDefaults : Note.NoteDescriptor
     {
@@ -182,6 +182,36 @@ public class NoteItem : Note
             base.Notes = value;
             this.NoteText = AssignmentCodes.StripRtfToText(value);
         }
+    }
+
+    // A note as a result of the advanced find: shown in the notes window, opened in form 220.
+    public bool CanDisplayInMainForm {
+        get {
+            return true;
+        }
+    }
+    
+    public int FindDisplayViewContainerId {
+        get {
+            // 16 if NoteItemId equals ViewContext.Project, else 12 (the notes window).
+            if (this.NoteItemId.Equals(ViewContext.Project))
+                return 16;
+            else
+                return 12;
+        }
+    }
+    
+    public bool CanOpenInformationForm {
+        get {
+            return true;
+        }
+    }
+    
+    public void GetInformationFormDetails(out object entityId, out int screenNumber, out Type typeOfForm)
+    {
+        entityId = this.RecordId;
+        screenNumber = 220;
+        typeOfForm = typeof(RecordEditorForm);
     }
 
     /// <summary>Searches the note's fields but NoteText, the plain copy of the Notes the search reads as text already.</summary>

@@ -346,6 +346,31 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 50, 2: a note's hit is shown in the notes window (View Item) and opened in form 220.
+        [Fact]
+        public void AdvancedFindShowsANoteInTheNotesWindowAndOpensItInItsForm()
+        {
+            ViewContext context = new ViewContext();
+            NoteItem note = new NoteItem(context.GetDatabase());
+            note.Notes = "Feed the pelican";
+            using (MainForm2 form = Show(context))
+            {
+                Run(form, Commands.EditAdvancedFind);
+                SearchResultsForm find = OpenForm<SearchResultsForm>();
+                Field<Control>(find, "cbLookIn").Text = "pelican";
+                Field<Button>(find, "btnOK").PerformClick();
+                Field<ListView>(find, "lvItems").Items[0].Selected = true;
+
+                Field<Button>(find, "btnOpen").PerformClick();
+                Control notes = (Control) form.FindViewContainer((int) DocumentViewContainerId.Notes);
+                Assert.Equal(note.NoteItemId, ((NoteItem) Find<NoteItemView>(notes).SelectedRows[0].DataBoundItem).NoteItemId);
+                Field<Button>(find, "btnNext").PerformClick();
+                Assert.NotNull(context.FindOpenForm(220, note.RecordId));
+                find.Close();
+                form.Close(true);
+            }
+        }
+
         // Issue 42, 2: a record is listed once for each of its own fields that match (under its name,
         // type and field), rich text as its text. Issue 45, 5: a note's text once (not again as its plain copy).
         [Fact]

@@ -8,7 +8,7 @@ namespace Dalriza.Achieve.EFL.Notes.Types
 	[ColumnName("Title")]
     [ColumnName("Notes")]
     public class NoteListItem
-		: Note, IInformationFormHost
+		: Note
 	{
 		public NoteListItem(PlannerDatabase otherDataRecord)
 			: base(otherDataRecord)
@@ -26,41 +26,6 @@ namespace Dalriza.Achieve.EFL.Notes.Types
         public NoteListItem(DataRow dataRow)
             : base(dataRow)
 		{
-		}
-        public bool CanDisplayInMainForm
-        {
-            get
-            {
-                return (true);
-            }
-        }
-        public int FindDisplayViewContainerId
-	        {
-			get
-			{
-				// The container id depends on whether NoteItemId equals ViewContext.Project: 16 if
-				// it does, 12 if not.
-				if (NoteItemId.Equals(ViewContext.Project))
-					return 16;
-				else
-					return 12;
-			}
-		}
-		public bool CanOpenInformationForm
-		{
-			get
-			{
-				return (true);
-			}
-		}
-		public void GetInformationFormDetails(out object entityId, 
-											  out int screenNumber, 
-											  out Type typeOfForm)
-		{
-			// The editor opens on this record's RecordId, using screen 220 and RecordEditorForm.
-			entityId = RecordId;
-			screenNumber = 220;
-            typeOfForm = typeof(RecordEditorForm);
 		}
 		public static System.Drawing.Color FlagColor(NoteFlag flag)
 		{
