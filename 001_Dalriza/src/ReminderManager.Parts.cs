@@ -94,18 +94,21 @@ public partial class ReminderManager
 
 	/// <summary>
 	/// Reads the appointments' reminders again: each appointment with a reminder is watched until
-	/// its reminder time (its start less the reminder's minutes); one whose time has passed is
-	/// listed when the window shows.
+	/// its reminder time (its start less the reminder's minutes); one whose time had passed before
+	/// it was watched is listed when the window shows, one watched still falls due at that time.
 	/// </summary>
 	public void RefreshAppointmentReminders()
 	{
-		// A snoozed reminder keeps its new time.
+		// A snoozed reminder keeps its new time; a watched one not yet shown stays watched while its time is unchanged.
 		Hashtable snoozed = new Hashtable();
+		Hashtable watched = new Hashtable();
 		foreach (AppointmentReminder reminder in appointmentReminders)
 		{
 			_reminderManager.RemoveReminder(reminder);
 			if (reminder.IsSnoozed && !reminder.IsExpired)
 				snoozed[reminder.Appointment] = reminder.DueTime;
+			if (!reminder.IsExpired)
+				watched[reminder.Appointment] = reminder.DueTime;
 		}
 		appointmentReminders.Clear();
 		DataSetBase data = _main != null ? (DataSetBase)_main.Screen : null;
@@ -119,6 +122,8 @@ public partial class ReminderManager
 			AppointmentReminder reminder = new AppointmentReminder(appointment, this);
 			if (snoozed.Contains(appointment))
 				reminder.PutOffUntil((DateTime)snoozed[appointment]);
+			if (reminder.DueTime.Equals(watched[appointment]))
+				reminder.IsExpired = false;
 			appointmentReminders.Add(reminder);
 			if (!reminder.IsExpired)
 				_reminderManager.RegisterReminder(reminder);

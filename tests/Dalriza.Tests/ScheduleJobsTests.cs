@@ -587,6 +587,30 @@ namespace Dalriza.Tests
         }
 
         [Fact]
+        public void AReminderDueWhenAnotherAppointmentIsSavedStillFallsDueAndADismissedOneStaysDismissed()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                ReminderScheduler scheduler = (ReminderScheduler) Field(context.GetReminderManager(), "_reminderManager");
+                Appointment due = WithReminder(context.GetDatabase(), DateTime.Now.AddMinutes(15).AddSeconds(1));
+                System.Threading.Thread.Sleep(1500);
+                WithReminder(context.GetDatabase(), DateTime.Now.AddDays(1));
+                scheduler.CheckDue(DateTime.Now);
+                ReminderWindow window = context.ShowScheduler(false);
+                Assert.Equal(due.AppointmentId, ((ReminderManager.AppointmentReminder) Assert.Single(window.GetReminders())).Appointment.AppointmentId);
+
+                Find<ListBox>(window).SelectedIndex = 0;
+                ((Button) Field(window, "dismissButton")).PerformClick();
+                WithReminder(context.GetDatabase(), DateTime.Now.AddDays(2));
+                scheduler.CheckDue(DateTime.Now);
+                Assert.Empty(window.GetReminders());
+                window.Close();
+                form.Close(true);
+            }
+        }
+
+        [Fact]
         public void AMetricsReminderSetWhileTheProgramRunsFallsDue()
         {
             ViewContext context = new ViewContext();
