@@ -84,14 +84,14 @@ public class GoalDetailsPage : GoalDetailForm.RecordPageBase
         record.Strategy = strategyText.Text;
         // The General tab, saved before, edits the deadline and the start date too: only a change made here replaces them.
         if (deadlineEditor.Value != null && !deadlineEditor.Value.Equals(loadedDeadline)) {
-            record.Deadline = deadlineEditor.DateTime;
+            record.Deadline = deadlineEditor.DateTime.Date;
         }
         if (targetStartEditor.Value != null && !targetStartEditor.Value.Equals(loadedTargetStart)) {
-            record.TargetStartDate = targetStartEditor.DateTime;
+            record.TargetStartDate = targetStartEditor.DateTime.Date;
         }
         if (actualStartEditor.Value != null)
         {
-            record.ActualStartDate = actualStartEditor.DateTime;
+            record.ActualStartDate = actualStartEditor.DateTime.Date;
         }
         recordGrid.UpdateData();
 	}

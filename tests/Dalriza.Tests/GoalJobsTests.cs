@@ -415,6 +415,37 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 51, point 2: a date picked on the Steps tab (the picker keeps the time of day) is
+        // stored as the date, as the General tab's are.
+        [Fact]
+        public void ADatePickedOnTheStepsTabIsStoredWithoutTheTimeOfDay()
+        {
+            LicenseContext old = LicenseManager.CurrentContext;
+            LicenseManager.CurrentContext = new KeyedContext();
+            try
+            {
+                ViewContext context = new ViewContext();
+                using (MainForm2 main = Show(context))
+                {
+                    Run(main, Commands.FileNewGoal);
+                    GoalDetailForm form = OpenForm<GoalDetailForm>();
+                    Field<TabControl>(form, "tabStrip").SelectedIndex = 1;
+                    Application.DoEvents();
+                    DateTimePicker picker = Editor(form, "deadlineEditor");
+                    picker.Checked = true;
+                    picker.Value = new DateTime(2027, 6, 30, 6, 21, 52);
+                    Assert.True(form.SaveRecord());
+                    Assert.Equal(new DateTime(2027, 6, 30), ((Project3) context.GetDatabase().MasterProjects[form.RecordId]).Deadline);
+                    form.Close();
+                    main.Close(true);
+                }
+            }
+            finally
+            {
+                LicenseManager.CurrentContext = old;
+            }
+        }
+
         static Infragistics.Win.UltraWinEditors.UltraDateTimeEditor Editor(GoalDetailForm form, string name)
         {
             return Field<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(Find<GoalDetailsPage>(form), name);
