@@ -112,5 +112,6 @@ public partial class TimeChartForm
 				return;
 			}
 		}
+		chartAreaButton.Text = StringDecoder.DecodeString("\u001454?");
 	}
 }
