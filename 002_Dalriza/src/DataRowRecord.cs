@@ -85,8 +85,7 @@ public abstract class DataRowRecord : GridRecord
 			{
 				DataRow			aDataRow	= aRecord.DataRow;
 				
-				// A value written back unchanged (a grid cell whose editing ends) leaves the row as it was.
-				if ( aDataRow != null && ( aDataRow.RowState != DataRowState.Deleted ) && !Equals( aRecord.GetValue( this.mColumn ), aValue ) )
+				if ( aDataRow != null && ( aDataRow.RowState != DataRowState.Deleted ) )
 				{
 					aRecord.SetColumnValue( this.mColumn, aValue );
 					OnValueChanged( aComponent, EventArgs.Empty );
@@ -566,6 +565,12 @@ public abstract class DataRowRecord : GridRecord
 			{
 				try
 				{
+					// A value written back unchanged (a grid cell whose editing ends) leaves the row as it was.
+					if ( mDataRow.HasVersion( DataRowVersion.Default ) && Equals( mDataRow[aColumn], aValue ) )
+					{
+						return;
+					}
+					
 					if ( this.bTransactionStarted )
 					{
 						this.bTransactionStarted = false;

@@ -513,6 +513,28 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 50, point 3: so too in the grids bound to the records' own properties (Projects, Tasks).
+        [Fact]
+        public void ARecordPropertyCellEditedUnchangedLeavesTheDataSaved()
+        {
+            var context = new ViewContext();
+            new Project3(context.GetDatabase()).Name = "Garden";
+            new TaskRecord(context.GetDatabase()).Name = "Dig";
+            context.GetDataStore().SaveAs(Path.Combine(folder, "property.xml"));
+            using (MainForm2 form = Show(context))
+            {
+                foreach (var window in new[] { Tuple.Create(Commands.ViewGotoProjects, DocumentViewContainerId.Projects), Tuple.Create(Commands.ViewGotoTasks, DocumentViewContainerId.Tasks) })
+                {
+                    var grid = Find<NoteItemView>(Open<ChildView>(form, window.Item1, window.Item2));
+                    grid.ActiveCell = grid.Rows[0].Cells["Name"];
+                    Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode));
+                    Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.ExitEditMode));
+                    Assert.False(context.GetDataStore().IsModified, window.Item1.ToString());
+                }
+                form.Close(true);
+            }
+        }
+
         // Issue 40, point 2: with a note the grid added (Enter on the last row, no subject), a note opens in form 220, the blank one too.
         [Fact]
         public void NotesOpenInTheirFormWhileANoteWithoutASubjectExists()
