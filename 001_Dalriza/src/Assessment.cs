@@ -233,6 +233,17 @@ public class Assessment : Form
 	/// </summary>
 	protected void SwitchLayout(int layout)
 	{
+		CloseChildLayout();
+		SetLayout(layout);
+		CreateChildLayout();
+		UpdateToolStates();
+	}
+
+	/// <summary>
+	/// Keeps the open windows as the current layout and closes them.
+	/// </summary>
+	protected void CloseChildLayout()
+	{
 		if (model != null)
 		{
 			ArrayList ids = new ArrayList();
@@ -246,9 +257,6 @@ public class Assessment : Form
 		}
 		foreach (Form child in MdiChildren)
 			child.Close();
-		SetLayout(layout);
-		CreateChildLayout();
-		UpdateToolStates();
 	}
 
 	protected override void OnLoad(EventArgs e)

@@ -6,8 +6,8 @@ using Commands = Dalriza.Achieve.Commands;
 
 /// <summary>
 /// The main window's File commands of the data file: new, open, save, save as and the recent
-/// files, run through the model's data store. After new and open the open windows are opened again
-/// on the data now in the store.
+/// files, run through the model's data store. The open windows close before new and open change
+/// the data in the store, and open again on the data now in it.
 /// </summary>
 public partial class MainForm2
 {
@@ -19,6 +19,7 @@ public partial class MainForm2
 	{
 		if (!SaveChangesFirst())
 			return;
+		CloseChildLayout();
 		GetModel().GetDataStore().New();
 		ReopenWindows();
 	}
@@ -69,14 +70,16 @@ public partial class MainForm2
 	{
 		if (!SaveChangesFirst())
 			return;
+		CloseChildLayout();
 		try
 		{
 			GetModel().GetDataStore().Open(path);
 		}
 		catch (Exception e)
 		{
-			// A file no longer there left the recent files.
+			// A file no longer there left the recent files; the windows open again on the data kept.
 			UpdateRecentFileTools(this, EventArgs.Empty);
+			ReopenWindows();
 			MessageBox.Show(this, e.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			return;
 		}
@@ -96,10 +99,16 @@ public partial class MainForm2
 		return answer == DialogResult.No || (answer == DialogResult.Yes && !store.IsModified);
 	}
 
-	/// <summary>The windows were showing the data the store held before: they open again on its new data.</summary>
+	/// <summary>
+	/// Opens the windows closed before the store's data changed, on the data now in it. (Closed after
+	/// the change, their record lists read the new data unasked while their grids still showed the
+	/// old rows: a grid entered as another window closed moved to a row its list no longer had, and
+	/// the program ended.)
+	/// </summary>
 	private void ReopenWindows()
 	{
-		SwitchLayout(GetLayout());
+		CreateChildLayout();
+		UpdateToolStates();
 	}
 
 	/// <summary>The File menu's tools of the recent files (hidden while unused).</summary>

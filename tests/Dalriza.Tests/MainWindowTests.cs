@@ -202,6 +202,34 @@ namespace Dalriza.Tests
             File.Delete(path);
         }
 
+        // Issue 50, point 1: File > Open of a file with fewer tasks, and File > New, with the tasks
+        // window's second row active ended the program (the windows closed after the data changed).
+        [Fact]
+        public void OpenAndNewWithALaterRowActiveInTheTasksWindowShowTheNewData()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "MainWindow-" + Guid.NewGuid().ToString("N") + ".xml");
+            ViewContext context = new ViewContext();
+            new TaskRecord(context.GetDatabase()).Name = "Alpha";
+            context.GetDataStore().SaveAs(path);
+            using (MainForm2 form = Show(new MainForm2(context)))
+            {
+                form.RouteCommand(new CommandArgs((long) Commands.ViewGotoTasks), CommandHandleCode.Execute, null);
+                foreach (bool open in new[] { true, false })
+                {
+                    new TaskRecord(context.GetDatabase()).Name = "Beta";
+                    Application.DoEvents();
+                    NoteItemView grid = ((MainToolbarForm) form.FindViewContainer((int) DocumentViewContainerId.Tasks)).GetChildView().GetGrid();
+                    grid.Focus();
+                    grid.ActiveRow = grid.Rows[1];
+                    WindowTestHelpers.Answer(DialogResult.No, () => { if (open) FindItem(form, "&1 " + path).PerformClick(); else form.RouteCommand(new CommandArgs((long) Commands.FileNew), CommandHandleCode.Execute, null); });
+                    grid = ((MainToolbarForm) form.FindViewContainer((int) DocumentViewContainerId.Tasks)).GetChildView().GetGrid();
+                    Assert.Equal(open ? 1 : 0, grid.Rows.Count);
+                }
+                form.Close(true);
+            }
+            File.Delete(path);
+        }
+
         [Theory]
         [InlineData(Commands.FileNewResource, DataSetBase.RecordType.WorkResourcesTable, typeof(ResourceInformationForm))]
         public void ANewRecordCommandOpensTheFormOfTheNewRecord(Commands command, DataSetBase.RecordType table, Type formType)
