@@ -99,12 +99,7 @@ public partial class MainForm2
 		return answer == DialogResult.No || (answer == DialogResult.Yes && !store.IsModified);
 	}
 
-	/// <summary>
-	/// Opens the windows closed before the store's data changed, on the data now in it. (Closed after
-	/// the change, their record lists read the new data unasked while their grids still showed the
-	/// old rows: a grid entered as another window closed moved to a row its list no longer had, and
-	/// the program ended.)
-	/// </summary>
+	/// <summary>Opens the windows closed before the store's data changed, on the data now in it.</summary>
 	private void ReopenWindows()
 	{
 		CreateChildLayout();
