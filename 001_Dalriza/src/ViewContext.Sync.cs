@@ -501,7 +501,7 @@ public partial class ViewContext : IImportAppointmentProcessor, IImportEmailProc
 
 		public void SetShowShortcutKeys(bool value)
 		{
-			Store.SetValue("ShowShortcutKeys", value);
+			Store.SetValue("ShowShortcutKeys", value, true);
 		}
 
 		/// <summary>Whether records deleted on the handheld are deleted in the program too.</summary>
@@ -512,7 +512,7 @@ public partial class ViewContext : IImportAppointmentProcessor, IImportEmailProc
 
 		public void SetDeleteSyncedRecords(bool value)
 		{
-			Store.SetValue("DeleteSyncedRecords", value);
+			Store.SetValue("DeleteSyncedRecords", value, true);
 		}
 	}
 }

@@ -312,6 +312,30 @@ namespace Dalriza.Tests
             Assert.True(context.GetDatabase().GetSettings().GetDeleteSyncedRecords());
         }
 
+        // Issue 50, point 4: the shortcut message once shown and the handheld form's delete choice are each in the settings file a next start reads.
+        [Fact]
+        public void TheShownShortcutMessageAndTheDeleteChoiceAreReadBackAfterARestart()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "SyncJobsTests-" + Guid.NewGuid().ToString("N"), "settings.txt");
+            Func<ViewContext> start = () => { ViewContext started = new ViewContext(); SettingsFile.Attach(started.GetSettings().Store, path); return started; };
+            EventHandler answer = AnswerMessageBoxes();
+            using (MainForm2 form = Show(start()))
+            {
+                Sync(form);
+                Application.Idle -= answer;
+                Assert.True(start().GetSettings().GetShowShortcutKeys());
+                Run(form, Commands.ToolsActiveSync);
+                foreach (Form open in OpenForms())
+                    if (open is SyncForm)
+                    {
+                        Field<CheckBox>(open, "m_chkDeleteRecords").Checked = true;
+                        open.Close();
+                    }
+                form.Close(true);
+            }
+            Assert.True(start().GetSettings().GetDeleteSyncedRecords());
+        }
+
         [Fact]
         public void AHandheldDeleteOtherwiseKeepsTheTaskUnsentUntilTheHistoryIsReset()
         {
