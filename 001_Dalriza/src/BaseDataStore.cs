@@ -247,7 +247,7 @@ public abstract class BaseDataStore
 	/// <summary>
 	/// Saves when the data has a file and unsaved changes; returns whether it saved.
 	/// </summary>
-	public bool AutoSave()
+	public virtual bool AutoSave()
 	{
 		if (this.fileName == null || !this.IsModified)
 		{

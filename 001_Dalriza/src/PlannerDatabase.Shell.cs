@@ -4,7 +4,8 @@ using System.ComponentModel;
 
 /// <summary>
 /// What the main window asks of the data store: its data-changed handlers, the toolbar and tab
-/// managers shown over the data, and the clock hot key of the model the store belongs to.
+/// managers shown over the data, and the clock hot key of the model the store belongs to (whose
+/// views store what they hold before an auto-save).
 /// </summary>
 public partial class PlannerDatabase
 {
@@ -40,6 +41,16 @@ public partial class PlannerDatabase
 	internal void SetViewContext(ViewContext context)
 	{
 		_dataManager = context;
+	}
+
+	/// <summary>
+	/// The views of the model first store what they hold into the data, as File > Save has them do.
+	/// </summary>
+	public override bool AutoSave()
+	{
+		if (_dataManager != null)
+			_dataManager.SaveViewData();
+		return base.AutoSave();
 	}
 
 	/// <summary>

@@ -453,6 +453,30 @@ namespace Dalriza.Tests
             Assert.Equal("Book garage", ((NoteItem) Reopen(path).TableOf(DataSetBase.RecordType.NoteItemsTable)[note.NoteItemId]).NoteText?.Trim());
         }
 
+        // Issue 50, point 5: the auto-save asks the views to store what they hold, as File > Save does.
+        [Fact]
+        public void AutoSaveWritesTheTextTypedInTheNotesPane()
+        {
+            string path = Path.Combine(folder, "autosaved.xml");
+            var context = new ViewContext();
+            var note = new NoteItem(context.GetDatabase());
+            context.GetDataStore().SaveAs(path);
+            context.GetDataStore().SetAutoSaveMinutes(1);
+            using (MainForm2 form = Show(context))
+            {
+                var view = Open<NoteEditorView>(form, Commands.ViewGotoNotes, DocumentViewContainerId.Notes);
+                Assert.True(Find<NoteItemView>(view).SelectRecord(note));
+                var text = Find<AutoLinkTextControl>(view);
+                text.Focus();
+                Type(text, "Book garage");
+                var timer = (Timer) typeof(BaseDataStore).GetField("autoSaveTimer", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(context.GetDataStore());
+                typeof(Timer).GetMethod("OnTick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(timer, new object[] { EventArgs.Empty });
+                context.GetDataStore().SetAutoSaveMinutes(0);
+                form.Close(true);
+            }
+            Assert.Equal("Book garage", ((NoteItem) Reopen(path).TableOf(DataSetBase.RecordType.NoteItemsTable)[note.NoteItemId]).NoteText?.Trim());
+        }
+
         // File > Save ends the cell edit of the views' grids, so text typed in a cell is in the file without leaving the cell.
         [Fact]
         public void FileSaveWritesTheTextTypedInAGridCell()
