@@ -393,8 +393,10 @@ namespace Dalriza.Tests
                     Field<TabControl>(form, "tabStrip").SelectedIndex = 1;
                     Application.DoEvents();
                     Assert.Equal(deadline, Editor(form, "deadlineEditor").Value);
-                    Editor(form, "targetStartEditor").Value = start;
-                    Editor(form, "actualStartEditor").Value = actual;
+                    // A date picked keeps the picker's time of day, which is not stored (issue 51, point 2).
+                    Editor(form, "deadlineEditor").Value = deadline.AddHours(6.5);
+                    Editor(form, "targetStartEditor").Value = start.AddHours(6.5);
+                    Editor(form, "actualStartEditor").Value = actual.AddHours(6.5);
                     Assert.True(form.SaveRecord());
                     form.Close();
 
@@ -405,37 +407,6 @@ namespace Dalriza.Tests
                     Field<DateTimeInput>(Find<GeneralTab>(form), "ximDateStart").SetDate(actual, true);
                     Assert.True(form.SaveRecord());
                     Assert.Equal(actual, ((Project3) context.GetDatabase().MasterProjects[form.RecordId]).TargetStartDate);
-                    form.Close();
-                    main.Close(true);
-                }
-            }
-            finally
-            {
-                LicenseManager.CurrentContext = old;
-            }
-        }
-
-        // Issue 51, point 2: a date picked on the Steps tab (the picker keeps the time of day) is
-        // stored as the date, as the General tab's are.
-        [Fact]
-        public void ADatePickedOnTheStepsTabIsStoredWithoutTheTimeOfDay()
-        {
-            LicenseContext old = LicenseManager.CurrentContext;
-            LicenseManager.CurrentContext = new KeyedContext();
-            try
-            {
-                ViewContext context = new ViewContext();
-                using (MainForm2 main = Show(context))
-                {
-                    Run(main, Commands.FileNewGoal);
-                    GoalDetailForm form = OpenForm<GoalDetailForm>();
-                    Field<TabControl>(form, "tabStrip").SelectedIndex = 1;
-                    Application.DoEvents();
-                    DateTimePicker picker = Editor(form, "deadlineEditor");
-                    picker.Checked = true;
-                    picker.Value = new DateTime(2027, 6, 30, 6, 21, 52);
-                    Assert.True(form.SaveRecord());
-                    Assert.Equal(new DateTime(2027, 6, 30), ((Project3) context.GetDatabase().MasterProjects[form.RecordId]).Deadline);
                     form.Close();
                     main.Close(true);
                 }
