@@ -296,23 +296,25 @@ public class ChildView : UserControl
 		SelectNextControl(ActiveControl, true, true, true, true);
 	}
 
-	/// <summary>Writes the view's settings into the document before it is saved; the base ends the cell edits of the view's grids.</summary>
+	/// <summary>Writes the view's settings into the document before it is saved; the base writes the cell edits of the view's grids.</summary>
 	protected virtual void SaveViewDataToDocument()
 	{
 		UpdateRecordGrids(Controls);
 	}
 
-	/// <summary>Writes the cell typed in and still being edited in one of the grids (at any depth) to its record; an edit typed nothing in ends unwritten.</summary>
+	/// <summary>Writes the cell typed in and still being edited in one of the grids (at any depth) to its record; the edit goes on (auto-save ticks while the user types), the caret after the text; an edit typed nothing in is left as it is.</summary>
 	private static void UpdateRecordGrids(Control.ControlCollection controls)
 	{
 		foreach (Control control in controls)
 		{
 			NoteItemView grid = control as NoteItemView;
 			IDataGridViewEditingControl editor = grid != null ? grid.EditingControl as IDataGridViewEditingControl : null;
-			if (editor != null && editor.EditingControlValueChanged)
-				grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.ExitEditMode);
-			else if (editor != null)
-				grid.CancelEdit();
+			if (editor != null && editor.EditingControlValueChanged && grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.ExitEditMode) && grid.BeginEdit(false))
+			{
+				TextBoxBase box = grid.EditingControl as TextBoxBase;
+				if (box != null)
+					box.Select(box.TextLength, 0);
+			}
 			UpdateRecordGrids(control.Controls);
 		}
 	}

@@ -477,7 +477,32 @@ namespace Dalriza.Tests
             Assert.Equal("Book garage", ((NoteItem) Reopen(path).TableOf(DataSetBase.RecordType.NoteItemsTable)[note.NoteItemId]).NoteText?.Trim());
         }
 
-        // File > Save ends the cell edit of the views' grids, so text typed in a cell is in the file without leaving the cell.
+        // An auto-save tick writes the text typed in a grid cell and leaves the cell being edited, the caret after the text, so typing goes on.
+        [Fact]
+        public void AutoSaveLeavesTheGridCellEditGoing()
+        {
+            string path = Path.Combine(folder, "typing.xml");
+            var context = new ViewContext();
+            var project = new Project3(context.GetDatabase());
+            context.GetDataStore().SaveAs(path);
+            context.GetDataStore().SetAutoSaveMinutes(1);
+            using (MainForm2 form = Show(context))
+            {
+                var grid = Find<NoteItemView>(Open<ChildView>(form, Commands.ViewGotoProjects, DocumentViewContainerId.Projects));
+                grid.ActiveCell = grid.Rows[0].Cells["Description"];
+                Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode));
+                grid.EditingControl.Text = "abc";
+                var timer = (Timer) typeof(BaseDataStore).GetField("autoSaveTimer", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(context.GetDataStore());
+                typeof(Timer).GetMethod("OnTick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(timer, new object[] { EventArgs.Empty });
+                ((TextBox) grid.EditingControl).SelectedText = "def";
+                Assert.Equal("abcdef", grid.EditingControl.Text);
+                context.GetDataStore().SetAutoSaveMinutes(0);
+                form.Close(true);
+            }
+            Assert.Equal("abc", ((Project3) Reopen(path).TableOf(DataSetBase.RecordType.ProjectsTable)[project.RecordId]).Description);
+        }
+
+        // File > Save writes the cell edit of the views' grids to its record, so text typed in a cell is in the file without leaving the cell.
         [Fact]
         public void FileSaveWritesTheTextTypedInAGridCell()
         {
