@@ -527,6 +527,37 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 51, 3: an area without a result area shows the button's first text, not the area chosen before.
+        [Fact]
+        public void TheResultAreaButtonShowsItsFirstTextForAnAreaWithoutAResultArea()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                new ResultArea(context.GetDatabase()).Name = "Health";
+                new ResultArea(context.GetDatabase()).Name = "Work";
+                RecordTabbedForm chartForm = OpenChartWithTwoAreas(form, context);
+                object page = Field(chartForm, "tabSearch");
+                Button button = (Button) Field(page, "chartAreaButton");
+                TreeView tree = (TreeView) Field(page, "areaTree");
+                TimeChartAreaView areas = (TimeChartAreaView) Field(page, "selectedChartAreas");
+                DateTime week = WeekScheduleView.StartOfWeek(DateTime.Today);
+                ArrayList both = areas.GetTimeChartAreasInRange(week, week.AddDays(6));
+                string first = button.Text;
+                areas.SelectAppointment((CalendarAppointment) both[0], false);
+                button.PerformClick();
+                Application.DoEvents();
+                tree.SelectedNode = tree.Nodes[1];
+                Application.DoEvents();
+                Assert.Equal("Work", button.Text);
+
+                areas.SelectAppointment((CalendarAppointment) both[1], false);
+                Assert.Equal(first, button.Text);
+                chartForm.Close();
+                form.Close(true);
+            }
+        }
+
         [Fact]
         public void TheWeeklyWizardMakesATimeChartThatGetsAnAreaWhereDoubleClicked()
         {
