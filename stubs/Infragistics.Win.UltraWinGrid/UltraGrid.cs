@@ -58,7 +58,7 @@ namespace Infragistics.Win.UltraWinGrid
 				DataGridViewRow r = value.GridRow;
 				if (r == null || !r.Visible || r.Index < 0) return;
 				int col = CurrentCell != null ? CurrentCell.ColumnIndex : FirstVisibleColumnIndex();
-				if (col >= 0) CurrentCell = r.Cells[col];
+				if (col >= 0) MakeCurrent(r.Cells[col]);
 			}
 		}
 
@@ -77,7 +77,7 @@ namespace Infragistics.Win.UltraWinGrid
 				if (value == null) { CurrentCell = null; return; }
 				DataGridViewCell c = value.GridCell;
 				placingCell = true;
-				if (c != null && c.Visible) CurrentCell = c;
+				if (c != null && c.Visible) MakeCurrent(c);
 				placingCell = false;
 			}
 		}
@@ -91,6 +91,26 @@ namespace Infragistics.Win.UltraWinGrid
 			if (CurrentCell == null && columnIndex >= 0 && !throughMouseClick && !placingCell)
 				columnIndex = FirstVisibleColumnIndex();
 			return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+		}
+
+		// Mono's grid, showing no whole row, scrolls down to a row counting from the row above the first shown (row -1
+		// at the top: it throws; else a row too far). There the stand-in has the row shown first, as the grid library
+		// does, before and after Mono's grid makes it current (that grid takes its first row from its scroll bar on a resize).
+		private void MakeCurrent(DataGridViewCell c)
+		{
+			bool noWholeRow = DisplayedRowCount(false) == 0 && c.RowIndex > 0;
+			if (noWholeRow) ShowFirst(c.RowIndex);
+			CurrentCell = c;
+			if (noWholeRow) ShowFirst(c.RowIndex);
+		}
+
+		private void ShowFirst(int rowIndex)
+		{
+			int top = 0;
+			for (int i = 0; i < rowIndex; i++)
+				if (BaseRows[i].Visible) top += BaseRows[i].Height;
+			VerticalScrollBar.Value = top;
+			base.OnResize(EventArgs.Empty);
 		}
 
 		/// <summary>Where the active cell is: in edit mode, first or last in its row, first or last row.</summary>
@@ -582,7 +602,7 @@ namespace Infragistics.Win.UltraWinGrid
 				return false;
 			if (IsCurrentCellInEditMode && !EndEdit())
 				return false;
-			CurrentCell = BaseRows[rowIndex].Cells[columnIndex];
+			MakeCurrent(BaseRows[rowIndex].Cells[columnIndex]);
 			return true;
 		}
 

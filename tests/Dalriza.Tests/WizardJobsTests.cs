@@ -347,12 +347,15 @@ namespace Dalriza.Tests
         }
 
         // Issue 50, 2: a note's hit is shown in the notes window (View Item) and opened in form 220.
+        // Also the middle note of three, while the new notes window's grid shows no whole row.
         [Fact]
         public void AdvancedFindShowsANoteInTheNotesWindowAndOpensItInItsForm()
         {
             ViewContext context = new ViewContext();
+            new NoteItem(context.GetDatabase()).Notes = "Alpha";
             NoteItem note = new NoteItem(context.GetDatabase());
             note.Notes = "Feed the pelican";
+            new NoteItem(context.GetDatabase()).Notes = "Gamma";
             using (MainForm2 form = Show(context))
             {
                 Run(form, Commands.EditAdvancedFind);
