@@ -102,13 +102,13 @@ public static class ActiveSyncHelper
 		if (!deleted.Contains(syncId.ToString()))
 		{
 			deleted.Add(syncId.ToString());
-			context.GetSettings().Store.SetValue(DeletedKey, string.Join(";", (string[]) deleted.ToArray(typeof(string))));
+			context.GetSettings().Store.SetValue(DeletedKey, string.Join(";", (string[]) deleted.ToArray(typeof(string))), true);
 		}
 	}
 
 	public static void ClearDeletedFlags(ViewContext context)
 	{
-		context.GetSettings().Store.SetValue(DeletedKey, string.Empty);
+		context.GetSettings().Store.SetValue(DeletedKey, string.Empty, true);
 	}
 
 	/// <summary>Starts the handheld sync afresh: nothing counts as deleted and synced records are kept.</summary>

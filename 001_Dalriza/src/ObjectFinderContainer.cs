@@ -608,7 +608,7 @@ public class ObjectFinderContainer : ToolbarViewBase, IFindObjectDisplay
 
     private static void SetObjectTreeShown(ViewContext context, bool shown)
     {
-        context.Settings.Store.SetValue(ShowObjectTreeKey, shown);
+        context.Settings.Store.SetValue(ShowObjectTreeKey, shown, true);
     }
 
     private void ClosePane(Control control)

@@ -334,6 +334,10 @@ namespace Dalriza.Tests
                 form.Close(true);
             }
             Assert.True(start().GetSettings().GetDeleteSyncedRecords());
+            // A record deleted on the handheld stays unsent after a restart too.
+            Guid id = Guid.NewGuid();
+            ActiveSyncHelper.MarkDeletedInPi(start(), id);
+            Assert.Contains(id.ToString(), start().GetSettings().Store.GetString("HandheldDeleted"));
         }
 
         [Fact]
