@@ -469,12 +469,18 @@ namespace Dalriza.Tests
                 var text = Find<AutoLinkTextControl>(view);
                 text.Focus();
                 Type(text, "Book garage");
-                var timer = (Timer) typeof(BaseDataStore).GetField("autoSaveTimer", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(context.GetDataStore());
-                typeof(Timer).GetMethod("OnTick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(timer, new object[] { EventArgs.Empty });
+                AutoSaveTick(context);
                 context.GetDataStore().SetAutoSaveMinutes(0);
                 form.Close(true);
             }
             Assert.Equal("Book garage", ((NoteItem) Reopen(path).TableOf(DataSetBase.RecordType.NoteItemsTable)[note.NoteItemId]).NoteText?.Trim());
+        }
+
+        /// <summary>A tick of the data store's auto-save timer, as its interval ends.</summary>
+        static void AutoSaveTick(ViewContext context)
+        {
+            var timer = (Timer) typeof(BaseDataStore).GetField("autoSaveTimer", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(context.GetDataStore());
+            typeof(Timer).GetMethod("OnTick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(timer, new object[] { EventArgs.Empty });
         }
 
         // An auto-save tick writes the text typed in a grid cell and leaves the cell being edited, the caret after the text, so typing goes on.
@@ -492,8 +498,7 @@ namespace Dalriza.Tests
                 grid.ActiveCell = grid.Rows[0].Cells["Description"];
                 Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode));
                 grid.EditingControl.Text = "abc";
-                var timer = (Timer) typeof(BaseDataStore).GetField("autoSaveTimer", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(context.GetDataStore());
-                typeof(Timer).GetMethod("OnTick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(timer, new object[] { EventArgs.Empty });
+                AutoSaveTick(context);
                 ((TextBox) grid.EditingControl).SelectedText = "def";
                 Assert.Equal("abcdef", grid.EditingControl.Text);
                 context.GetDataStore().SetAutoSaveMinutes(0);

@@ -501,35 +501,10 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 47, 5: form 170's Result Area drop-down closes on a choice and keeps it.
+        // Issue 47, 5: form 170's Result Area drop-down closes on a choice and keeps it; issue 51, 3: an area
+        // without a result area shows the button's first text, not the area chosen before.
         [Fact]
-        public void TheResultAreaDropDownOfATimeChartClosesOnAChoice()
-        {
-            ViewContext context = new ViewContext();
-            using (MainForm2 form = Show(context))
-            {
-                new ResultArea(context.GetDatabase()).Name = "Health";
-                new ResultArea(context.GetDatabase()).Name = "Work";
-                RecordTabbedForm chartForm = OpenChartWithTwoAreas(form, context);
-                object page = Field(chartForm, "tabSearch");
-                Button button = (Button) Field(page, "chartAreaButton");
-                TreeView tree = (TreeView) Field(page, "areaTree");
-                button.PerformClick();
-                Application.DoEvents();
-                Assert.True(tree.Visible);
-                tree.SelectedNode = tree.Nodes[1];
-                Application.DoEvents();
-
-                Assert.False(tree.Visible);
-                Assert.Equal("Work", button.Text);
-                chartForm.Close();
-                form.Close(true);
-            }
-        }
-
-        // Issue 51, 3: an area without a result area shows the button's first text, not the area chosen before.
-        [Fact]
-        public void TheResultAreaButtonShowsItsFirstTextForAnAreaWithoutAResultArea()
+        public void TheResultAreaDropDownOfATimeChartClosesOnAChoiceAndAnAreaWithoutOneShowsTheButtonsFirstText()
         {
             ViewContext context = new ViewContext();
             using (MainForm2 form = Show(context))
@@ -547,8 +522,10 @@ namespace Dalriza.Tests
                 areas.SelectAppointment((CalendarAppointment) both[0], false);
                 button.PerformClick();
                 Application.DoEvents();
+                Assert.True(tree.Visible);
                 tree.SelectedNode = tree.Nodes[1];
                 Application.DoEvents();
+                Assert.False(tree.Visible);
                 Assert.Equal("Work", button.Text);
 
                 areas.SelectAppointment((CalendarAppointment) both[1], false);
