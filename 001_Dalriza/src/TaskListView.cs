@@ -738,6 +738,14 @@ public partial class TaskListView : ChildView
 			record.ViewDetailItem(this.GetMainForm() as MainForm2);
 	}
 
+	[Execute((long) Commands.OutlineViewCommandsPane)]
+	protected void ExecuteViewCommandsPaneCommand(CommandArgs args)
+	{
+		ObjectFinderContainer outline = this.FindForm() as ObjectFinderContainer;
+		if (outline != null)
+			outline.ShowDockedPane();
+	}
+
 	[Execute((long) Commands.OutlineActionsViewTasks)]
 	protected void ExecuteViewTasksCommand(CommandArgs args)
 	{

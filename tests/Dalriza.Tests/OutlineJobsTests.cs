@@ -333,6 +333,20 @@ namespace Dalriza.Tests
             });
         }
 
+        // The object tree pane closed stays closed (a setting), and the outline's View Commands Pane shows it again.
+        [Fact]
+        public void TheOutlinesViewCommandsPaneShowsTheObjectTreePaneClosedBefore()
+        {
+            RunOutline((form, view, project, first, second) =>
+            {
+                var outline = (ObjectFinderContainer) view.FindForm();
+                DockablePaneBase pane = WindowTestHelpers.Field<UltraDockManager>(outline, "dockManager").PaneFromControl(WindowTestHelpers.Field<Control>(outline, "objectTree"));
+                pane.Close();
+                Assert.True(Route(form, Commands.OutlineViewCommandsPane));
+                Assert.False(pane.Closed);
+            });
+        }
+
         // Issue 45, 2: zoomed into a project the outline shows no new result area row: the insert
         // refused leaves no result area in the data.
         [Fact]
