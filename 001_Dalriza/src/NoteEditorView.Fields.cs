@@ -30,11 +30,7 @@ public partial class NoteEditorView
 	/// <summary>Selects the row of the note with the id (as the advanced find's View Item asks); false when no shown row has it.</summary>
 	public override bool SelectById(object id)
 	{
-		Infragistics.Win.UltraWinGrid.UltraGridRow row = id != null ? grid.FindRow(id, grid.Rows, true) : null;
-		if (row == null || row.Hidden)
-			return false;
-		grid.SelectRow(row);
-		return true;
+		return grid.SelectRowById(id);
 	}
 
 	/// <summary>The id of the record view the window shows, as its settings keep it (the simple list when none is kept).</summary>

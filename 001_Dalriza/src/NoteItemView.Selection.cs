@@ -34,6 +34,16 @@ public partial class NoteItemView
 		return records.Count > 0 ? (GridRecord)records[0] : null;
 	}
 
+	/// <summary>Selects the shown row of the record with the id (as the advanced find's View Item asks); false when no shown row has it.</summary>
+	public bool SelectRowById(object id)
+	{
+		UltraGridRow row = id != null ? FindRow(id, Rows, true) : null;
+		if (row == null || row.Hidden)
+			return false;
+		SelectRow(row);
+		return true;
+	}
+
 	/// <summary>Makes the row the active and only selected one, opening its parents.</summary>
 	public void ActivateRow(UltraGridRow row)
 	{

@@ -35,11 +35,7 @@ public class RecordGridChildView : ChildView
 	/// </summary>
 	public override bool SelectById(object id)
 	{
-		UltraGridRow row = id != null ? grid.FindRow(id, grid.Rows, true) : null;
-		if (row == null || row.Hidden)
-			return false;
-		grid.SelectRow(row);
-		return true;
+		return grid.SelectRowById(id);
 	}
 
 	/// <summary>
