@@ -27,16 +27,30 @@ public abstract partial class DataSetBase
 	{
 		DataSet dataSet = new DataSet();
 		dataSet.ReadXml(path, XmlReadMode.ReadSchema);
+		DataSet oldDataSet = this.MainDataSet;
+		TableCollection oldHandlerSet = this.HandlerSet;
+		RecordStrategy oldStrategy = this.Strategy;
 		this.CreateDatabase();
 		this.InitializeVersion();
-		if (this.GetCurrentVersion(dataSet) < 0)
+		try
 		{
-			// A file written without its schema (SetName) carries no version: its data is read
-			// into the tables CreateTables built.
-			dataSet = this.DataSet.Clone();
-			dataSet.ReadXml(path, XmlReadMode.IgnoreSchema);
+			if (this.GetCurrentVersion(dataSet) < 0)
+			{
+				// A file written without its schema (SetName) carries no version: its data is read
+				// into the tables CreateTables built.
+				dataSet = this.DataSet.Clone();
+				dataSet.ReadXml(path, XmlReadMode.IgnoreSchema);
+			}
+			this.LoadDataSet(dataSet);
 		}
-		this.LoadDataSet(dataSet);
+		catch
+		{
+			// A file that cannot be read leaves the data as it was (BaseDataStore.Open).
+			this.SetStrategy(oldStrategy);
+			this.MainDataSet = oldDataSet;
+			this.HandlerSet = oldHandlerSet;
+			throw;
+		}
 	}
 
 	protected override void WriteDataFile(string path)

@@ -230,6 +230,33 @@ namespace Dalriza.Tests
             File.Delete(path);
         }
 
+        // Issue 54, point 2: a file that failed to open emptied the data, and File > Save then wrote
+        // the empty data over the file open before.
+        [Fact]
+        public void AFileThatFailsToOpenLeavesTheDataAndTheFileOpenBefore()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "MainWindow-" + Guid.NewGuid().ToString("N") + ".xml");
+            string bad = Path.Combine(Path.GetTempPath(), "MainWindow-" + Guid.NewGuid().ToString("N") + ".xml");
+            ViewContext context = new ViewContext();
+            TaskRecord task = new TaskRecord(context.GetDatabase());
+            task.Name = "Alpha";
+            context.GetDataStore().SaveAs(path);
+            context.GetDatabase().DataSet.WriteXml(bad, System.Data.XmlWriteMode.IgnoreSchema);
+            File.WriteAllText(bad, File.ReadAllText(bad).Replace("<Priority>100000</Priority>", "<Priority>abc</Priority>"));
+            using (MainForm2 form = Show(new MainForm2(context)))
+            {
+                Assert.NotNull(WindowTestHelpers.Answer(DialogResult.OK, () => form.RouteCommand(new CommandArgs((long) Commands.FileRecentFileList), CommandHandleCode.Execute, bad)));
+                Assert.Equal(1, context.GetDataTable(DataSetBase.RecordType.TasksTable).Rows.Count);
+                form.RouteCommand(new CommandArgs((long) Commands.FileSave), CommandHandleCode.Execute, null);
+                PlannerDatabase saved = new PlannerDatabase();
+                saved.Open(path);
+                Assert.Equal("Alpha", ((TaskRecord) saved.TableOf(DataSetBase.RecordType.TasksTable).GetBaseRecordWithId(task.TaskId)).Name);
+                form.Close(true);
+            }
+            File.Delete(path);
+            File.Delete(bad);
+        }
+
         [Theory]
         [InlineData(Commands.FileNewResource, DataSetBase.RecordType.WorkResourcesTable, typeof(ResourceInformationForm))]
         public void ANewRecordCommandOpensTheFormOfTheNewRecord(Commands command, DataSetBase.RecordType table, Type formType)
