@@ -6,8 +6,8 @@ using Commands = Dalriza.Achieve.Commands;
 
 /// <summary>
 /// The main window's File commands of the data file: new, open, save, save as and the recent
-/// files, run through the model's data store. The open windows close before new and open change
-/// the data in the store, and open again on the data now in it.
+/// files, run through the model's data store. The open record forms and windows close before new
+/// and open change the data in the store, and the windows open again on the data now in it.
 /// </summary>
 public partial class MainForm2
 {
@@ -17,7 +17,7 @@ public partial class MainForm2
 	[Execute((long) Commands.FileNew)]
 	protected void FileNew(CommandArgs args)
 	{
-		if (!SaveChangesFirst())
+		if (!GetModel().CloseOpenForms() || !SaveChangesFirst())
 			return;
 		CloseChildLayout();
 		GetModel().GetDataStore().New();
@@ -68,7 +68,7 @@ public partial class MainForm2
 
 	private void OpenDataFile(string path)
 	{
-		if (!SaveChangesFirst())
+		if (!GetModel().CloseOpenForms() || !SaveChangesFirst())
 			return;
 		CloseChildLayout();
 		try

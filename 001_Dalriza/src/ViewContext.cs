@@ -447,6 +447,22 @@ public partial class ViewContext
 		openForms[formKind + "|" + recordId] = form;
 	}
 
+	/// <summary>
+	/// Closes the open information forms, each as its own close does (File > New and Open, before
+	/// the data they show is replaced); false when one stays open.
+	/// </summary>
+	public bool CloseOpenForms()
+	{
+		foreach (RecordInformationForm form in new ArrayList(openForms.Values))
+		{
+			form.Close();
+			if (!form.IsDisposed)
+				return false;
+		}
+		openForms.Clear();
+		return true;
+	}
+
 	#endregion
 
 	#region Window layouts

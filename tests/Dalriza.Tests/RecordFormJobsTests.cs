@@ -6,6 +6,7 @@ using Dalriza.Achieve.PTA;
 using Dalriza.Command;
 using Xunit;
 using Commands = Dalriza.Achieve.Commands;
+using DocumentViewContainerId = Dalriza.Achieve.Model.DocumentViewContainerId;
 using static Dalriza.Tests.WindowTestHelpers;
 
 namespace Dalriza.Tests
@@ -135,6 +136,36 @@ namespace Dalriza.Tests
                 Assert.Equal(TaskConstraintType.MustStartOn, Field<ChartSelectorCombo>(schedule, "constraintTypeField").GetSelectedValue());
                 Assert.Equal(constraint, Field<DateTimeInput>(schedule, "constraintDatePicker").Value.Date);
                 again.Close();
+                main.Close(true);
+            }
+            File.Delete(path);
+        }
+
+        // Issue 54, point 3: a task form left open across File > Open or New saved its edit into the
+        // data replaced, so neither file got it; the forms now close before the data changes.
+        [Fact]
+        public void FileOpenAndNewCloseTheOpenTaskForm()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "RecordForm-" + Guid.NewGuid().ToString("N") + ".xml");
+            ViewContext context = new ViewContext();
+            TaskRecord task = new TaskRecord(context.GetDatabase());
+            task.Name = "Alpha";
+            context.GetDataStore().SaveAs(path);
+            using (MainForm2 main = Show(context))
+            {
+                Run(main, Commands.ViewGotoTasks);
+                foreach (bool open in new[] { true, false })
+                {
+                    NoteItemView grid = ((MainToolbarForm) main.FindViewContainer((int) DocumentViewContainerId.Tasks)).GetChildView().GetGrid();
+                    grid.SelectRow(grid.Rows[0]);
+                    grid.SelectCurrentRows();
+                    Form form = (Form) (object) context.FindOpenForm(120, task.TaskId);
+                    if (open)
+                        main.RouteCommand(new CommandArgs((long) Commands.FileRecentFileList), CommandHandleCode.Execute, path);
+                    else
+                        Run(main, Commands.FileNew);
+                    Assert.True(form.IsDisposed);
+                }
                 main.Close(true);
             }
             File.Delete(path);
