@@ -565,8 +565,9 @@ public abstract class DataRowRecord : GridRecord
 			{
 				try
 				{
-					// A value written back unchanged (a grid cell whose editing ends) leaves the row as it was.
-					if ( mDataRow.HasVersion( DataRowVersion.Default ) && Equals( mDataRow[aColumn], aValue ) )
+					// A value written back unchanged (a grid cell whose editing ends, "" for an empty text cell) leaves the row as it was.
+					if ( mDataRow.HasVersion( DataRowVersion.Default ) && ( Equals( mDataRow[aColumn], aValue )
+						|| ( aColumn.DataType == typeof( string ) && mDataRow[aColumn] == DBNull.Value && "".Equals( aValue ) ) ) )
 					{
 						return;
 					}

@@ -567,6 +567,30 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 54, point 4: so too an empty cell (the grid hands back "" for it), while text typed into it still counts.
+        [Fact]
+        public void AnEmptyGridCellEditedUnchangedLeavesTheDataSaved()
+        {
+            var context = new ViewContext();
+            var note = new NoteItem(context.GetDatabase());
+            note.Title = "Car";
+            context.GetDataStore().SaveAs(Path.Combine(folder, "empty.xml"));
+            using (MainForm2 form = Show(context))
+            {
+                var grid = Find<NoteItemView>(Open<NoteEditorView>(form, Commands.ViewGotoNotes, DocumentViewContainerId.Notes));
+                Assert.True(grid.SelectRecord(note));
+                grid.ActiveCell = grid.ActiveRow.Cells["Keywords"];
+                Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode));
+                Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.ExitEditMode));
+                Assert.False(context.GetDataStore().IsModified);
+                Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode));
+                grid.EditingControl.Text = "car";
+                Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.ExitEditMode));
+                Assert.True(context.GetDataStore().IsModified);
+                form.Close(true);
+            }
+        }
+
         // Issue 50, point 3: so too in the grids bound to the records' own properties (Projects, Tasks).
         [Fact]
         public void ARecordPropertyCellEditedUnchangedLeavesTheDataSaved()
