@@ -47,6 +47,6 @@ public partial class FileItemRecord
 	public virtual DateTime ReviewDate
 	{
 		get { return this[8] is DateTime ? (DateTime)this[8] : DateTime.MinValue; }
-		set { this[8] = value; }
+		set { this[8] = RecordFieldValues.SetDate(value); }
 	}
 }

@@ -95,6 +95,8 @@ public partial class RecordDetailPanel:RecordEditForm.RecordEditFormPart  {
 		}
 		if (reviewdateinfoPanel.HasDate) {
 			porganizer.ReviewDate=reviewdateinfoPanel.Value;
+		} else {
+			porganizer.ReviewDate=DateTime.MinValue;
 		}
 		porganizer.NeedsPurging=needspurgingcheckbox.Checked;
 		porganizer.Description=descriptiontextBox.Text;

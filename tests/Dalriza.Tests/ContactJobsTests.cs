@@ -313,6 +313,29 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 54, point 5: a Review date unticked in form 210 is stored as none, and so is in the file saved.
+        [Fact]
+        public void TheLinkFormClearsAnUntickedReviewDate()
+        {
+            string path = Path.Combine(folder, "review.xml");
+            var context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                Assert.True(form.RouteCommand(new CommandArgs((long) Commands.FileNewFileItem), CommandHandleCode.Execute, null));
+                Application.DoEvents();
+                var item = (FileItem) context.GetDatabase().TableOf(DataSetBase.RecordType.FileItemsTable).Select(null)[0];
+                var edit = (RecordEditForm) (object) context.FindOpenForm(210, item.RecordId);
+                Assert.True(item.HasReviewDate);
+                Field<DateTimeInput>(Find<RecordDetailPanel>(edit), "reviewdateinfoPanel").Checked = false;
+                Assert.True(edit.SaveRecord());
+                edit.Close();
+                Assert.False(item.HasReviewDate);
+                context.GetDatabase().SaveAs(path);
+                form.Close(true);
+            }
+            Assert.False(((FileItem) Reopen(path).TableOf(DataSetBase.RecordType.FileItemsTable).Select(null)[0]).HasReviewDate);
+        }
+
         // A new note's form closed unsaved leaves no note; a saved one keeps its fields.
         [Fact]
         public void TheNoteFormSavesTitleKeywordsAndText()
