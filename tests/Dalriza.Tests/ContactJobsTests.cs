@@ -313,6 +313,29 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 54, point 5: a Review date unticked in form 210 is stored as none, and so is in the file saved.
+        [Fact]
+        public void TheLinkFormClearsAnUntickedReviewDate()
+        {
+            string path = Path.Combine(folder, "review.xml");
+            var context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                Assert.True(form.RouteCommand(new CommandArgs((long) Commands.FileNewFileItem), CommandHandleCode.Execute, null));
+                Application.DoEvents();
+                var item = (FileItem) context.GetDatabase().TableOf(DataSetBase.RecordType.FileItemsTable).Select(null)[0];
+                var edit = (RecordEditForm) (object) context.FindOpenForm(210, item.RecordId);
+                Assert.True(item.HasReviewDate);
+                Field<DateTimeInput>(Find<RecordDetailPanel>(edit), "reviewdateinfoPanel").Checked = false;
+                Assert.True(edit.SaveRecord());
+                edit.Close();
+                Assert.False(item.HasReviewDate);
+                context.GetDatabase().SaveAs(path);
+                form.Close(true);
+            }
+            Assert.False(((FileItem) Reopen(path).TableOf(DataSetBase.RecordType.FileItemsTable).Select(null)[0]).HasReviewDate);
+        }
+
         // A new note's form closed unsaved leaves no note; a saved one keeps its fields.
         [Fact]
         public void TheNoteFormSavesTitleKeywordsAndText()
@@ -563,6 +586,30 @@ namespace Dalriza.Tests
                 Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode));
                 Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.ExitEditMode));
                 Assert.False(context.GetDataStore().IsModified);
+                form.Close(true);
+            }
+        }
+
+        // Issue 54, point 4: so too an empty cell (the grid hands back "" for it), while text typed into it still counts.
+        [Fact]
+        public void AnEmptyGridCellEditedUnchangedLeavesTheDataSaved()
+        {
+            var context = new ViewContext();
+            var note = new NoteItem(context.GetDatabase());
+            note.Title = "Car";
+            context.GetDataStore().SaveAs(Path.Combine(folder, "empty.xml"));
+            using (MainForm2 form = Show(context))
+            {
+                var grid = Find<NoteItemView>(Open<NoteEditorView>(form, Commands.ViewGotoNotes, DocumentViewContainerId.Notes));
+                Assert.True(grid.SelectRecord(note));
+                grid.ActiveCell = grid.ActiveRow.Cells["Keywords"];
+                Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode));
+                Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.ExitEditMode));
+                Assert.False(context.GetDataStore().IsModified);
+                Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode));
+                grid.EditingControl.Text = "car";
+                Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.ExitEditMode));
+                Assert.True(context.GetDataStore().IsModified);
                 form.Close(true);
             }
         }
