@@ -238,11 +238,7 @@ public partial class AppointmentDetailsPanel : AppointmentForm2.AppointmentFormA
 			return false;
 		}
 
-		try
-		{
-			dt2 = startTimePicker.GetTime();
-		}
-		catch (Exception)
+		if (!startTimePicker.IsTime())
 		{
 			DialogHelper.ShowMessage(StringDecoder.DecodeString(""), StringDecoder.DecodeString("\t.;(.z\u000E37?"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			startTimePicker.Focus();
@@ -250,6 +246,7 @@ public partial class AppointmentDetailsPanel : AppointmentForm2.AppointmentFormA
 
 			return false;
 		}
+		dt2 = startTimePicker.GetTime();
 
 		dtStartDateTime = DurationParser.CombineDateAndTime(dt1, dt2);
 
@@ -270,11 +267,7 @@ public partial class AppointmentDetailsPanel : AppointmentForm2.AppointmentFormA
 			return false;
 		}
 
-		try
-		{
-			dt5 = endTimePicker.GetTime();
-		}
-		catch (Exception)
+		if (!endTimePicker.IsTime())
 		{
 			DialogHelper.ShowMessage(StringDecoder.DecodeString(""), StringDecoder.DecodeString("\u001F4>z\u000E37?"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 			endTimePicker.Focus();
@@ -282,6 +275,7 @@ public partial class AppointmentDetailsPanel : AppointmentForm2.AppointmentFormA
 
 			return false;
 		}
+		dt5 = endTimePicker.GetTime();
 		dtEndDateTime = DurationParser.CombineDateAndTime(dt4, dt5);
 
 		if (dtStartDateTime > dtEndDateTime)

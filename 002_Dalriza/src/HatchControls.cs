@@ -122,11 +122,11 @@ public class TimeComboEditor : HatchStyleComboBase
 		SetTime(value);
 	}
 
-	/// <summary>True when a time of day is chosen or typed.</summary>
+	/// <summary>True when the text shown (typed or chosen) is a time of day.</summary>
 	public bool IsTime()
 	{
 		DateTime typed;
-		return Value is TimeSpan || DateTime.TryParse(Text, out typed);
+		return DateTime.TryParse(Text, out typed);
 	}
 }
 

@@ -658,6 +658,39 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 55, point 8: a start or end time that can't be read is refused, each with its own message,
+        // and the appointment keeps its times.
+        [Fact]
+        public void AStartOrEndTimeThatCantBeReadIsRefusedWithItsOwnMessage()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                OpenSchedule(form);
+                Run(form, Commands.FileNewAppointment);
+                AppointmentForm2 edit = OpenForm<AppointmentForm2>();
+                Assert.True(edit.SaveRecord());
+                Appointment made = (Appointment) Assert.Single(context.GetDatabase().TableOf(DataSetBase.RecordType.AppointmentsTable).Select(null));
+                DateTime start = made.StartDateTime, end = made.EndDateTime;
+                string[] shown = new string[2];
+                for (int i = 0; i < 2; i++)
+                {
+                    Control picker = (Control) Field(FindPanel(edit), i == 0 ? "startTimePicker" : "endTimePicker");
+                    string time = picker.Text;
+                    picker.Text = "25:99";
+                    shown[i] = Answer(DialogResult.OK, () => Assert.False(edit.SaveRecord()));
+                    picker.Text = time;
+                }
+                Assert.NotNull(shown[0]);
+                Assert.NotNull(shown[1]);
+                Assert.NotEqual(shown[0], shown[1]);
+                Assert.Equal(start, made.StartDateTime);
+                Assert.Equal(end, made.EndDateTime);
+                edit.Close();
+                form.Close(true);
+            }
+        }
+
         [Fact]
         public void TodayShowsTodayInEveryDayCount()
         {
