@@ -98,6 +98,7 @@ namespace Infragistics.Win.UltraWinTree
         private Override settings = new Override();
         private readonly TreeElement element;
         private bool gettingFocus;
+        private bool creatingHandle;
 
         public UltraTree()
         {
@@ -140,7 +141,22 @@ namespace Infragistics.Win.UltraWinTree
         protected override void OnAfterSelect(TreeViewEventArgs e)
         {
             base.OnAfterSelect(e);
-            if (AfterActivate != null && !gettingFocus) AfterActivate(this, new NodeEventArgs(e.Node as UltraTreeNode));
+            if (AfterActivate != null && !gettingFocus && !creatingHandle) AfterActivate(this, new NodeEventArgs(e.Node as UltraTreeNode));
+        }
+
+        // Mono's TreeView selects the node set before its window existed only as the window is
+        // created; the vendor's tree activated that node when it was set.
+        protected override void CreateHandle()
+        {
+            creatingHandle = true;
+            try
+            {
+                base.CreateHandle();
+            }
+            finally
+            {
+                creatingHandle = false;
+            }
         }
 
         // Mono's TreeView selects its first node as it gets the focus; the vendor's tree activates

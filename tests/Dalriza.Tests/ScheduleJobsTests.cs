@@ -318,15 +318,15 @@ namespace Dalriza.Tests
             return area;
         }
 
-        // The form of a new time chart with areas Monday 9-12 and Wednesday 14-16, opened from the
-        // time charts window.
-        static RecordTabbedForm OpenChartWithTwoAreas(MainForm2 form, ViewContext context)
+        // The form of a new time chart with areas Monday 9-12 (of the result area given) and Wednesday
+        // 14-16, opened from the time charts window.
+        static RecordTabbedForm OpenChartWithTwoAreas(MainForm2 form, ViewContext context, Guid mondaysResultArea = default(Guid))
         {
             Run(form, Commands.ViewGotoTimeCharts);
             ToolbarContainerForm charts = (ToolbarContainerForm) form.FindViewContainer((int) DocumentViewContainerId.TimeCharts);
             PlannerDatabase db = context.GetDatabase();
             TimeChartEntry chart = new TimeChartEntry(db);
-            NewArea(db, chart, DayOfWeek.Monday, 9, 3);
+            NewArea(db, chart, DayOfWeek.Monday, 9, 3).ResultAreaId = mondaysResultArea;
             NewArea(db, chart, DayOfWeek.Wednesday, 14, 2);
             return (RecordTabbedForm) ((ScheduleFormView) Field(charts, "m_detail_page")).OpenRecordForm(chart, false);
         }
@@ -530,6 +530,38 @@ namespace Dalriza.Tests
 
                 areas.SelectAppointment((CalendarAppointment) both[1], false);
                 Assert.Equal(first, button.Text);
+                chartForm.Close();
+                form.Close(true);
+            }
+        }
+
+        // Issue 55, 7: the first drop-down of Result Area, closed without a choice, gives the area shown
+        // (one without a result area) none, not the result area of the area shown before.
+        [Fact]
+        public void TheFirstResultAreaDropDownClosedWithoutAChoiceChangesNoArea()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                ResultArea career = new ResultArea(context.GetDatabase());
+                career.Name = "Career";
+                RecordTabbedForm chartForm = OpenChartWithTwoAreas(form, context, (Guid) career.RecordId);
+                object page = Field(chartForm, "tabSearch");
+                Button button = (Button) Field(page, "chartAreaButton");
+                TimeChartAreaView areas = (TimeChartAreaView) Field(page, "selectedChartAreas");
+                DateTime week = WeekScheduleView.StartOfWeek(DateTime.Today);
+                ArrayList both = areas.GetTimeChartAreasInRange(week, week.AddDays(6));
+                string first = button.Text;
+                areas.SelectAppointment((CalendarAppointment) both[0], false);
+                Assert.Equal("Career", button.Text);
+                areas.SelectAppointment((CalendarAppointment) both[1], false);
+                button.PerformClick();
+                Application.DoEvents();
+                button.PerformClick();
+                Application.DoEvents();
+
+                Assert.Equal(first, button.Text);
+                Assert.Equal(Guid.Empty, ((ScheduleAppointment) both[1]).GetItem().ResultAreaId);
                 chartForm.Close();
                 form.Close(true);
             }
