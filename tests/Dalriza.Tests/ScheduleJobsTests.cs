@@ -318,15 +318,15 @@ namespace Dalriza.Tests
             return area;
         }
 
-        // The form of a new time chart with areas Monday 9-12 and Wednesday 14-16, opened from the
-        // time charts window.
-        static RecordTabbedForm OpenChartWithTwoAreas(MainForm2 form, ViewContext context)
+        // The form of a new time chart with areas Monday 9-12 (of the result area given) and Wednesday
+        // 14-16, opened from the time charts window.
+        static RecordTabbedForm OpenChartWithTwoAreas(MainForm2 form, ViewContext context, Guid mondaysResultArea = default(Guid))
         {
             Run(form, Commands.ViewGotoTimeCharts);
             ToolbarContainerForm charts = (ToolbarContainerForm) form.FindViewContainer((int) DocumentViewContainerId.TimeCharts);
             PlannerDatabase db = context.GetDatabase();
             TimeChartEntry chart = new TimeChartEntry(db);
-            NewArea(db, chart, DayOfWeek.Monday, 9, 3);
+            NewArea(db, chart, DayOfWeek.Monday, 9, 3).ResultAreaId = mondaysResultArea;
             NewArea(db, chart, DayOfWeek.Wednesday, 14, 2);
             return (RecordTabbedForm) ((ScheduleFormView) Field(charts, "m_detail_page")).OpenRecordForm(chart, false);
         }
@@ -535,6 +535,38 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 55, 7: the first drop-down of Result Area, closed without a choice, gives the area shown
+        // (one without a result area) none, not the result area of the area shown before.
+        [Fact]
+        public void TheFirstResultAreaDropDownClosedWithoutAChoiceChangesNoArea()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                ResultArea career = new ResultArea(context.GetDatabase());
+                career.Name = "Career";
+                RecordTabbedForm chartForm = OpenChartWithTwoAreas(form, context, (Guid) career.RecordId);
+                object page = Field(chartForm, "tabSearch");
+                Button button = (Button) Field(page, "chartAreaButton");
+                TimeChartAreaView areas = (TimeChartAreaView) Field(page, "selectedChartAreas");
+                DateTime week = WeekScheduleView.StartOfWeek(DateTime.Today);
+                ArrayList both = areas.GetTimeChartAreasInRange(week, week.AddDays(6));
+                string first = button.Text;
+                areas.SelectAppointment((CalendarAppointment) both[0], false);
+                Assert.Equal("Career", button.Text);
+                areas.SelectAppointment((CalendarAppointment) both[1], false);
+                button.PerformClick();
+                Application.DoEvents();
+                button.PerformClick();
+                Application.DoEvents();
+
+                Assert.Equal(first, button.Text);
+                Assert.Equal(Guid.Empty, ((ScheduleAppointment) both[1]).GetItem().ResultAreaId);
+                chartForm.Close();
+                form.Close(true);
+            }
+        }
+
         [Fact]
         public void TheWeeklyWizardMakesATimeChartThatGetsAnAreaWhereDoubleClicked()
         {
@@ -654,6 +686,39 @@ namespace Dalriza.Tests
                 Appointment made = (Appointment) Assert.Single(context.GetDatabase().TableOf(DataSetBase.RecordType.AppointmentsTable).Select(null));
                 Assert.Equal(new DateTime(1, 1, 1, 15, 45, 0).ToShortTimeString() + "-" + new DateTime(1, 1, 1, 16, 45, 0).ToShortTimeString(), shown);
                 Assert.Equal(shown, made.StartDateTime.ToShortTimeString() + "-" + made.EndDateTime.ToShortTimeString());
+                form.Close(true);
+            }
+        }
+
+        // Issue 55, point 8: a start or end time that can't be read is refused, each with its own message,
+        // and the appointment keeps its times.
+        [Fact]
+        public void AStartOrEndTimeThatCantBeReadIsRefusedWithItsOwnMessage()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                OpenSchedule(form);
+                Run(form, Commands.FileNewAppointment);
+                AppointmentForm2 edit = OpenForm<AppointmentForm2>();
+                Assert.True(edit.SaveRecord());
+                Appointment made = (Appointment) Assert.Single(context.GetDatabase().TableOf(DataSetBase.RecordType.AppointmentsTable).Select(null));
+                DateTime start = made.StartDateTime, end = made.EndDateTime;
+                string[] shown = new string[2];
+                for (int i = 0; i < 2; i++)
+                {
+                    Control picker = (Control) Field(FindPanel(edit), i == 0 ? "startTimePicker" : "endTimePicker");
+                    string time = picker.Text;
+                    picker.Text = "25:99";
+                    shown[i] = Answer(DialogResult.OK, () => Assert.False(edit.SaveRecord()));
+                    picker.Text = time;
+                }
+                Assert.NotNull(shown[0]);
+                Assert.NotNull(shown[1]);
+                Assert.NotEqual(shown[0], shown[1]);
+                Assert.Equal(start, made.StartDateTime);
+                Assert.Equal(end, made.EndDateTime);
+                edit.Close();
                 form.Close(true);
             }
         }
