@@ -56,6 +56,7 @@ public partial class WishesFormBase : ResultAreaForm.ResultAreaPage
   protected override void SelectedResultAreaChanged()
   {
     CurrentItemNumber = 0;
+    wishGrid.Store().Refresh();
 
     if (GetRecordTypeCode().GetSelectedResultArea() != null)
     {
@@ -238,6 +239,7 @@ public partial class ResultGridForm : ResultAreaForm.ResultAreaPage
   protected override void SelectedResultAreaChanged()
   {
     CurrentItemNumber = 0;
+    resultGrid.Store().Refresh();
 
     if (GetRecordTypeCode().GetSelectedResultArea() != null)
     {
@@ -338,6 +340,7 @@ public partial class ResultGridSecondaryForm : ResultAreaForm.ResultAreaPage
   protected override void SelectedResultAreaChanged()
   {
     CurrentItemNumber = 0;
+    resultGrid.Store().Refresh();
 
     if (GetRecordTypeCode().GetSelectedResultArea() != null)
     {

@@ -144,6 +144,32 @@ namespace Dalriza.Tests
             }
         }
 
+        // Choosing another area in the wizard's area list lists that area's wishes at once.
+        [Fact]
+        public void TheWishWizardListsTheChosenAreasWishes()
+        {
+            ViewContext context = new ViewContext();
+            ResultArea career = new ResultArea(context.GetDatabase());
+            ResultArea home = new ResultArea(context.GetDatabase());
+            for (int i = 0; i < 3; i++)
+                Wish(context.GetDatabase(), career, MotivationType.DontWantAndDontHave);
+            Wish(context.GetDatabase(), home, MotivationType.DontWantAndDontHave);
+            using (MainForm2 main = Show(context))
+            {
+                Run(main, Commands.ToolsWishBrainstormingWizard);
+                ResultAreaForm wizard = OpenForm<ResultAreaForm>();
+                WishesPrimaryForm page = System.Linq.Enumerable.First(All<WishesPrimaryForm>(wizard));
+                Infragistics.Win.UltraWinEditors.UltraComboEditor list = System.Linq.Enumerable.First(All<Infragistics.Win.UltraWinEditors.UltraComboEditor>(page));
+                NoteItemView grid = System.Linq.Enumerable.First(All<NoteItemView>(page));
+                list.SelectMatchingItem(career.RecordId, 0);
+                Assert.Equal(3, grid.Rows.Count);
+                list.SelectMatchingItem(home.RecordId, 0);
+                Assert.Equal(1, grid.Rows.Count);
+                wizard.Close();
+                main.Close(true);
+            }
+        }
+
         // Behind the goal module check, with a licence of the test's own: a goal opens in form 80.
         [Fact]
         public void AGoalOpensTheGoalFormAndHoldsItsProjects()
