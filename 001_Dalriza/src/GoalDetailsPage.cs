@@ -56,6 +56,24 @@ public class GoalDetailsPage : GoalDetailForm.RecordPageBase
             DropTarget rcdView = GetDocument().GetRecordView(510L);
             LoadProjectsField(rcdView);
             recordGrid.SetRecordView(rcdView);
+            foreach (DetailInformationFormBase tab in InformationForm.GetTabs()) {
+                if (tab is GeneralTab)
+                    tab.VisibleChanged += new EventHandler(GeneralTab_VisibleChanged);
+            }
+        }
+    }
+    // Shown, the General tab takes the deadline and the start date changed here since loaded or taken.
+    private void GeneralTab_VisibleChanged(object sender, EventArgs e) {
+        GeneralTab general = (GeneralTab)sender;
+        if (!general.Visible)
+            return;
+        if (!Equals(deadlineEditor.Value, loadedDeadline)) {
+            general.SetDeadline(deadlineEditor.Value != null ? deadlineEditor.DateTime.Date : DateTime.MinValue);
+            loadedDeadline = deadlineEditor.Value;
+        }
+        if (!Equals(targetStartEditor.Value, loadedTargetStart)) {
+            general.SetTargetStart(targetStartEditor.Value != null ? targetStartEditor.DateTime.Date : DateTime.MinValue);
+            loadedTargetStart = targetStartEditor.Value;
         }
     }
     // The General tab edits the deadline and the start date too: shown, this tab takes the ones set there unless changed here.

@@ -75,6 +75,20 @@ public partial class GeneralTab : RecordDetailForm4.ParentFormTab
 		return chkUseDates.Checked && ximDateStart.HasDate ? ximDateStart.Value.Date : DateTime.MinValue;
 	}
 
+	/// <summary>Shows the deadline (DateTime.MinValue: none).</summary>
+	public void SetDeadline(DateTime date)
+	{
+		deadlineField.SetDate(date, RecordBase.IsValidDate(date));
+	}
+
+	/// <summary>Shows the start date (DateTime.MinValue: none), with the dates in use when there is one.</summary>
+	public void SetTargetStart(DateTime date)
+	{
+		if (RecordBase.IsValidDate(date))
+			chkUseDates.Checked = true;
+		ximDateStart.SetDate(date, RecordBase.IsValidDate(date));
+	}
+
 	public new string GetCurrentRecord()
 	{
 		return cboViewElement.Text;

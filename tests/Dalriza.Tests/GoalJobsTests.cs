@@ -443,6 +443,45 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 55, point 4: dates picked on the Steps tab show on the General tab; changed there
+        // afterwards, the General tab's dates are the ones saved.
+        [Fact]
+        public void TheDatesOfTheTabChangedLastAreSaved()
+        {
+            LicenseContext old = LicenseManager.CurrentContext;
+            LicenseManager.CurrentContext = new KeyedContext();
+            try
+            {
+                ViewContext context = new ViewContext();
+                using (MainForm2 main = Show(context))
+                {
+                    Run(main, Commands.FileNewGoal);
+                    GoalDetailForm form = OpenForm<GoalDetailForm>();
+                    GeneralTab general = Find<GeneralTab>(form);
+                    Field<TabControl>(form, "tabStrip").SelectedIndex = 1;
+                    Application.DoEvents();
+                    Editor(form, "deadlineEditor").Value = new DateTime(2027, 5, 5);
+                    Editor(form, "targetStartEditor").Value = new DateTime(2027, 4, 4);
+                    Field<TabControl>(form, "tabStrip").SelectedIndex = 0;
+                    Application.DoEvents();
+                    Assert.Equal(new DateTime(2027, 5, 5), general.GetDeadline());
+                    Assert.Equal(new DateTime(2027, 4, 4), general.GetTargetStart());
+                    Field<DateTimeInput>(general, "deadlineField").SetDate(new DateTime(2027, 9, 9), true);
+                    Field<DateTimeInput>(general, "ximDateStart").SetDate(new DateTime(2027, 8, 8), true);
+                    Assert.True(form.SaveRecord());
+                    Project3 goal = (Project3) context.GetDatabase().MasterProjects[form.RecordId];
+                    Assert.Equal(new DateTime(2027, 9, 9), goal.Deadline);
+                    Assert.Equal(new DateTime(2027, 8, 8), goal.TargetStartDate);
+                    form.Close();
+                    main.Close(true);
+                }
+            }
+            finally
+            {
+                LicenseManager.CurrentContext = old;
+            }
+        }
+
         static Infragistics.Win.UltraWinEditors.UltraDateTimeEditor Editor(GoalDetailForm form, string name)
         {
             return Field<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(Find<GoalDetailsPage>(form), name);
