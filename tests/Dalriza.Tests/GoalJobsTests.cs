@@ -144,6 +144,32 @@ namespace Dalriza.Tests
             }
         }
 
+        // Choosing another area in the wizard's area list lists that area's wishes at once.
+        [Fact]
+        public void TheWishWizardListsTheChosenAreasWishes()
+        {
+            ViewContext context = new ViewContext();
+            ResultArea career = new ResultArea(context.GetDatabase());
+            ResultArea home = new ResultArea(context.GetDatabase());
+            for (int i = 0; i < 3; i++)
+                Wish(context.GetDatabase(), career, MotivationType.DontWantAndDontHave);
+            Wish(context.GetDatabase(), home, MotivationType.DontWantAndDontHave);
+            using (MainForm2 main = Show(context))
+            {
+                Run(main, Commands.ToolsWishBrainstormingWizard);
+                ResultAreaForm wizard = OpenForm<ResultAreaForm>();
+                WishesPrimaryForm page = System.Linq.Enumerable.First(All<WishesPrimaryForm>(wizard));
+                Infragistics.Win.UltraWinEditors.UltraComboEditor list = System.Linq.Enumerable.First(All<Infragistics.Win.UltraWinEditors.UltraComboEditor>(page));
+                NoteItemView grid = System.Linq.Enumerable.First(All<NoteItemView>(page));
+                list.SelectMatchingItem(career.RecordId, 0);
+                Assert.Equal(3, grid.Rows.Count);
+                list.SelectMatchingItem(home.RecordId, 0);
+                Assert.Equal(1, grid.Rows.Count);
+                wizard.Close();
+                main.Close(true);
+            }
+        }
+
         // Behind the goal module check, with a licence of the test's own: a goal opens in form 80.
         [Fact]
         public void AGoalOpensTheGoalFormAndHoldsItsProjects()
@@ -407,6 +433,45 @@ namespace Dalriza.Tests
                     Field<DateTimeInput>(Find<GeneralTab>(form), "ximDateStart").SetDate(actual, true);
                     Assert.True(form.SaveRecord());
                     Assert.Equal(actual, ((Project3) context.GetDatabase().MasterProjects[form.RecordId]).TargetStartDate);
+                    form.Close();
+                    main.Close(true);
+                }
+            }
+            finally
+            {
+                LicenseManager.CurrentContext = old;
+            }
+        }
+
+        // Issue 55, point 4: dates picked on the Steps tab show on the General tab; changed there
+        // afterwards, the General tab's dates are the ones saved.
+        [Fact]
+        public void TheDatesOfTheTabChangedLastAreSaved()
+        {
+            LicenseContext old = LicenseManager.CurrentContext;
+            LicenseManager.CurrentContext = new KeyedContext();
+            try
+            {
+                ViewContext context = new ViewContext();
+                using (MainForm2 main = Show(context))
+                {
+                    Run(main, Commands.FileNewGoal);
+                    GoalDetailForm form = OpenForm<GoalDetailForm>();
+                    GeneralTab general = Find<GeneralTab>(form);
+                    Field<TabControl>(form, "tabStrip").SelectedIndex = 1;
+                    Application.DoEvents();
+                    Editor(form, "deadlineEditor").Value = new DateTime(2027, 5, 5);
+                    Editor(form, "targetStartEditor").Value = new DateTime(2027, 4, 4);
+                    Field<TabControl>(form, "tabStrip").SelectedIndex = 0;
+                    Application.DoEvents();
+                    Assert.Equal(new DateTime(2027, 5, 5), general.GetDeadline());
+                    Assert.Equal(new DateTime(2027, 4, 4), general.GetTargetStart());
+                    Field<DateTimeInput>(general, "deadlineField").SetDate(new DateTime(2027, 9, 9), true);
+                    Field<DateTimeInput>(general, "ximDateStart").SetDate(new DateTime(2027, 8, 8), true);
+                    Assert.True(form.SaveRecord());
+                    Project3 goal = (Project3) context.GetDatabase().MasterProjects[form.RecordId];
+                    Assert.Equal(new DateTime(2027, 9, 9), goal.Deadline);
+                    Assert.Equal(new DateTime(2027, 8, 8), goal.TargetStartDate);
                     form.Close();
                     main.Close(true);
                 }
