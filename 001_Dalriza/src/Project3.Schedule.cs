@@ -170,7 +170,10 @@ public partial class Project3
 		{
 			dialog.ShowEditors(true);
 			if (DialogHelper.ShowDialog(dialog, null) == System.Windows.Forms.DialogResult.OK)
+			{
 				BinRecurrenceData = dialog.IsNew() ? null : rule.ToBinary();
+				IsRecurring = !dialog.IsNew();
+			}
 		}
 	}
 }

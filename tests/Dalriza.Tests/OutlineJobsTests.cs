@@ -164,27 +164,45 @@ namespace Dalriza.Tests
             });
         }
 
+        // Actions > Set Recurrence on the active row, and OK in the recurrence dialog.
+        static void SetRecurrenceOk(MainForm2 form)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                ReminderDialog dialog = WindowTestHelpers.OpenForm<ReminderDialog>();
+                if (dialog != null)
+                {
+                    timer.Stop();
+                    ((Button) dialog.AcceptButton).PerformClick();
+                }
+            };
+            timer.Start();
+            Route(form, Commands.ActionsSetRecurrence);
+            timer.Dispose();
+        }
+
         [Fact]
         public void SetRecurrenceOkMakesTheTaskRecurring()
         {
             RunOutline((form, view, project, first, second) =>
             {
                 view.Grid.ActiveRow = RowOf(view.Grid, second.TaskId);
-                var timer = new Timer { Interval = 100 };
-                timer.Tick += delegate
-                {
-                    ReminderDialog dialog = WindowTestHelpers.OpenForm<ReminderDialog>();
-                    if (dialog != null)
-                    {
-                        timer.Stop();
-                        ((Button) dialog.AcceptButton).PerformClick();
-                    }
-                };
-                timer.Start();
-                Route(form, Commands.ActionsSetRecurrence);
-                timer.Dispose();
+                SetRecurrenceOk(form);
                 Assert.True(second.IsRecurring);
                 Assert.NotNull(second.BinRecurrenceData);
+            });
+        }
+
+        // Issue 55, 1: Set Recurrence on a project makes it recurring as on a task.
+        [Fact]
+        public void SetRecurrenceOkMakesTheProjectRecurring()
+        {
+            RunOutline((form, view, project, first, second) =>
+            {
+                view.Grid.ActiveRow = RowOf(view.Grid, project.ProjectId);
+                SetRecurrenceOk(form);
+                Assert.True(project.IsRecurring);
             });
         }
 
