@@ -111,11 +111,10 @@ public partial class TaskListView : ChildView
 		base.OnViewContainerDataLoaded(loaded);
 	}
 
-	/// <summary>A new row of the outline opens its Name cell, unless the grid keeps a column.</summary>
+	/// <summary>A new row of the outline opens its Name cell, also where the grid would keep another column.</summary>
 	protected override void RecordInsertedHandler(object sender, BindingInfo e)
 	{
-		if (e.GetIgnoredColumn() == null)
-			e.SetIgnoredColumn(FieldDefinition.ColumnType.Name.ToString());
+		e.SetIgnoredColumn(FieldDefinition.ColumnType.Name.ToString());
 		base.RecordInsertedHandler(sender, e);
 	}
 

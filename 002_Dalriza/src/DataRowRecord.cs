@@ -210,7 +210,7 @@ public abstract class DataRowRecord : GridRecord
     {
         DataRowRecord anotherRecordRow = aRecord as DataRowRecord;
         
-        return anotherRecordRow != null && anotherRecordRow.mDataRow != null && anotherRecordRow.mDataRow.Equals( this.mDataRow );
+        return ReferenceEquals( aRecord, this ) || anotherRecordRow != null && anotherRecordRow.mDataRow != null && anotherRecordRow.mDataRow.Equals( this.mDataRow );
     }
 	
 	public override ExpansionBatch DeleteRecord( bool aUndeletable, bool aForce )

@@ -494,8 +494,9 @@ public partial class RecordGrid : Infragistics.Win.UltraWinGrid.UltraGrid
 						// one.
 						if (activeRecord != null && activeRow != null && this.PendingRecord.Matches(activeRecord))
 						{
-							// An untouched new record is cancelled. It is removed between
-							// BeginUpdate and EndUpdate so that the grid repaints once.
+							// An untouched new record is taken back: the insert added it to the data, so
+							// it is deleted. It is removed between BeginUpdate and EndUpdate so that the
+							// grid repaints once.
 							if (!activeRow.DataChanged)
 							{
 								if (this.HasActiveCell())
@@ -514,9 +515,9 @@ public partial class RecordGrid : Infragistics.Win.UltraWinGrid.UltraGrid
 
 									// Checked again because the Navigated handlers can change or
 									// invalidate PendingRecord.
-									if (this.PendingRecord != null && this.PendingRecord.IsValid && this.PendingRecord.IsNew)
+									if (this.PendingRecord != null && this.PendingRecord.IsValid)
 									{
-										this.PendingRecord.CancelEdit();
+										this.PendingRecord.DeleteRecord(false, true);
 									}
 
 									this.PendingRecord = null;

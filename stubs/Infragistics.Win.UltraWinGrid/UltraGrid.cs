@@ -286,6 +286,20 @@ namespace Infragistics.Win.UltraWinGrid
 			return e.Handled || base.ProcessDataGridViewKey(e);
 		}
 
+		// Mono's grid takes Escape in ProcessDialogKey (cancelling a cell edit there), so it never
+		// reaches OnKeyDown: it is handed to OnKeyDown first, which ends in the runtime's own handling.
+		protected override bool ProcessDialogKey(Keys keyData)
+		{
+			if (keyData == Keys.Escape)
+			{
+				KeyEventArgs e = new KeyEventArgs(keyData);
+				OnKeyDown(e);
+				if (e.Handled)
+					return true;
+			}
+			return base.ProcessDialogKey(keyData);
+		}
+
 		protected override void OnSelectionChanged(EventArgs e)
 		{
 			base.OnSelectionChanged(e);

@@ -351,6 +351,41 @@ namespace Dalriza.Tests
             });
         }
 
+        // Issue 55, 2: Escape, as the open Name cell of a new row gets it, takes the new row back:
+        // no row and no result area stay.
+        [Fact]
+        public void EscapeOnANewRowLeavesNoRow()
+        {
+            RunOutline((form, view, project, first, second) =>
+            {
+                int rows = view.Grid.Rows.Count;
+                view.Grid.CreateNewRecord();
+                Application.DoEvents();
+                Message escape = Message.Create(view.Grid.EditingControl.Handle, 0x100, (IntPtr) Keys.Escape, IntPtr.Zero);
+                view.Grid.EditingControl.PreProcessMessage(ref escape);
+                Application.DoEvents();
+                Assert.Equal(rows, view.Grid.Rows.Count);
+                Assert.Empty(view.GetAchieveForm().GetDataTable(DataSetBase.RecordType.ResultAreasTable).Select());
+            });
+        }
+
+        // Issue 55, 2: Insert while another column's cell is active opens the new row's Name cell:
+        // typing names the new result area.
+        [Fact]
+        public void TypingAfterInsertOnAnotherColumnNamesTheNewRow()
+        {
+            RunOutline((form, view, project, first, second) =>
+            {
+                view.Grid.ActiveCell = RowOf(view.Grid, second.TaskId).Cells["PriorityText"];
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(view.Grid, new object[] { new KeyEventArgs(Keys.Insert) });
+                Application.DoEvents();
+                view.Grid.EditingControl.Text = "Fitness";
+                view.Grid.PerformAction(UltraGridAction.ExitEditMode);
+                Assert.Equal("Fitness", view.GetAchieveForm().GetDataTable(DataSetBase.RecordType.ResultAreasTable).Rows[0]["Name"]);
+            });
+        }
+
         // The object tree pane closed stays closed (a setting), and the outline's View Commands Pane shows it again.
         [Fact]
         public void TheOutlinesViewCommandsPaneShowsTheObjectTreePaneClosedBefore()
