@@ -164,27 +164,45 @@ namespace Dalriza.Tests
             });
         }
 
+        // Actions > Set Recurrence on the active row, and OK in the recurrence dialog.
+        static void SetRecurrenceOk(MainForm2 form)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                ReminderDialog dialog = WindowTestHelpers.OpenForm<ReminderDialog>();
+                if (dialog != null)
+                {
+                    timer.Stop();
+                    ((Button) dialog.AcceptButton).PerformClick();
+                }
+            };
+            timer.Start();
+            Route(form, Commands.ActionsSetRecurrence);
+            timer.Dispose();
+        }
+
         [Fact]
         public void SetRecurrenceOkMakesTheTaskRecurring()
         {
             RunOutline((form, view, project, first, second) =>
             {
                 view.Grid.ActiveRow = RowOf(view.Grid, second.TaskId);
-                var timer = new Timer { Interval = 100 };
-                timer.Tick += delegate
-                {
-                    ReminderDialog dialog = WindowTestHelpers.OpenForm<ReminderDialog>();
-                    if (dialog != null)
-                    {
-                        timer.Stop();
-                        ((Button) dialog.AcceptButton).PerformClick();
-                    }
-                };
-                timer.Start();
-                Route(form, Commands.ActionsSetRecurrence);
-                timer.Dispose();
+                SetRecurrenceOk(form);
                 Assert.True(second.IsRecurring);
                 Assert.NotNull(second.BinRecurrenceData);
+            });
+        }
+
+        // Issue 55, 1: Set Recurrence on a project makes it recurring as on a task.
+        [Fact]
+        public void SetRecurrenceOkMakesTheProjectRecurring()
+        {
+            RunOutline((form, view, project, first, second) =>
+            {
+                view.Grid.ActiveRow = RowOf(view.Grid, project.ProjectId);
+                SetRecurrenceOk(form);
+                Assert.True(project.IsRecurring);
             });
         }
 
@@ -329,6 +347,41 @@ namespace Dalriza.Tests
                 view.Grid.EditingControl.Text = "Fitness";
                 view.Grid.PerformAction(UltraGridAction.ExitEditMode);
                 Assert.Equal(1, second.Priority);
+                Assert.Equal("Fitness", view.GetAchieveForm().GetDataTable(DataSetBase.RecordType.ResultAreasTable).Rows[0]["Name"]);
+            });
+        }
+
+        // Issue 55, 2: Escape, as the open Name cell of a new row gets it, takes the new row back:
+        // no row and no result area stay.
+        [Fact]
+        public void EscapeOnANewRowLeavesNoRow()
+        {
+            RunOutline((form, view, project, first, second) =>
+            {
+                int rows = view.Grid.Rows.Count;
+                view.Grid.CreateNewRecord();
+                Application.DoEvents();
+                Message escape = Message.Create(view.Grid.EditingControl.Handle, 0x100, (IntPtr) Keys.Escape, IntPtr.Zero);
+                view.Grid.EditingControl.PreProcessMessage(ref escape);
+                Application.DoEvents();
+                Assert.Equal(rows, view.Grid.Rows.Count);
+                Assert.Empty(view.GetAchieveForm().GetDataTable(DataSetBase.RecordType.ResultAreasTable).Select());
+            });
+        }
+
+        // Issue 55, 2: Insert while another column's cell is active opens the new row's Name cell:
+        // typing names the new result area.
+        [Fact]
+        public void TypingAfterInsertOnAnotherColumnNamesTheNewRow()
+        {
+            RunOutline((form, view, project, first, second) =>
+            {
+                view.Grid.ActiveCell = RowOf(view.Grid, second.TaskId).Cells["PriorityText"];
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(view.Grid, new object[] { new KeyEventArgs(Keys.Insert) });
+                Application.DoEvents();
+                view.Grid.EditingControl.Text = "Fitness";
+                view.Grid.PerformAction(UltraGridAction.ExitEditMode);
                 Assert.Equal("Fitness", view.GetAchieveForm().GetDataTable(DataSetBase.RecordType.ResultAreasTable).Rows[0]["Name"]);
             });
         }
