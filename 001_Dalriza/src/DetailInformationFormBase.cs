@@ -11,7 +11,6 @@ public class DetailInformationFormBase : UserControl, IDataEditor
 {
 	private RecordInformationForm informationForm;
 	private ArrayList recordGrids = new ArrayList();
-	private ArrayList recordTables = new ArrayList();
 	private int updateDepth;
 
 	/// <summary>The components of the tab's designer part; the tabs dispose them.</summary>
@@ -259,11 +258,10 @@ public class DetailInformationFormBase : UserControl, IDataEditor
 		};
 	}
 
-	/// <summary>Registers a table whose records the tab edits.</summary>
+	/// <summary>Registers a table whose records the tab edits with the form, whose Save brings their changes into the main data.</summary>
 	protected void RegisterRecordTable(RecordTable table)
 	{
-		if (table != null && !recordTables.Contains(table))
-			recordTables.Add(table);
+		informationForm.RegisterRecordTable(table);
 	}
 
 	#endregion

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Data;
 using System.Windows.Forms;
 using ActiproSoftware.UIStudio.TabStrip;
 using Dalriza.Command;
@@ -98,17 +99,44 @@ public class RecordInformationForm : InformationDialog
 	}
 
 	/// <summary>
-	/// The data a form that asks for a copy edits. The data layer makes no copies of a data file,
-	/// so the form edits the main data itself; derived forms prepare it further.
+	/// The data a form that asks for a copy edits: a copy of the main data, holding no changes of
+	/// its own yet; derived forms prepare it further.
 	/// </summary>
 	protected virtual PlannerDatabase CloneDatabase()
 	{
-		return GetMainDatabase();
+		PlannerDatabase copy = new PlannerDatabase();
+		copy.LoadDataSet(GetMainDatabase().DataSet.Copy());
+		copy.AcceptAllChanges();
+		return copy;
 	}
 
-	/// <summary>Brings the changes of the edited data into the main data (nothing to do when they are the same).</summary>
+	/// <summary>
+	/// Brings the rows added, changed and deleted in the registered tables of the edited data into
+	/// the main data; the edited data then holds no changes until the next edit.
+	/// </summary>
 	protected virtual void MergeDatabaseChanges()
 	{
+		foreach (RecordTable table in recordTables)
+		{
+			if (table.Database != clonedDatabase)
+				continue;
+			DataTable target = GetMainDatabase().DataSet.Tables[table.Name];
+			foreach (DataRow row in table.Table.Rows)
+			{
+				if (row.RowState == DataRowState.Added || row.RowState == DataRowState.Modified)
+					target.LoadDataRow(row.ItemArray, LoadOption.Upsert);
+				else if (row.RowState == DataRowState.Deleted)
+				{
+					object[] key = new object[target.PrimaryKey.Length];
+					for (int i = 0; i < key.Length; i++)
+						key[i] = row[target.PrimaryKey[i].ColumnName, DataRowVersion.Original];
+					DataRow found = target.Rows.Find(key);
+					if (found != null)
+						found.Delete();
+				}
+			}
+		}
+		clonedDatabase.AcceptAllChanges();
 	}
 
 	/// <summary>The form this form was opened from (null: opened from a view).</summary>
@@ -156,7 +184,7 @@ public class RecordInformationForm : InformationDialog
 	private ArrayList recordTables = new ArrayList();
 
 	/// <summary>Registers a table of the form's data whose records the form edits.</summary>
-	protected void RegisterRecordTable(RecordTable table)
+	protected internal void RegisterRecordTable(RecordTable table)
 	{
 		if (table != null && !recordTables.Contains(table))
 			recordTables.Add(table);
@@ -265,11 +293,24 @@ public class RecordInformationForm : InformationDialog
 		return true;
 	}
 
-	/// <summary>A new record whose form closes before it was saved is deleted, as undoing its new-record action deletes it.</summary>
+	/// <summary>
+	/// A new record whose form closes before it was saved is deleted, as undoing its new-record action
+	/// deletes it; one that was never in the data file leaves no change behind.
+	/// </summary>
 	protected override void OnClosed(EventArgs e)
 	{
 		if (isAdd && Record is RecordBase)
+		{
+			DataRow row = ((RecordBase)Record).DataRow;
+			bool unsaved = row != null && row.RowState == DataRowState.Added;
 			new NewRecordAction(Text, (RecordBase)Record).Undo();
+			if (unsaved)
+			{
+				row.AcceptChanges();
+				if (!GetMainDatabase().DataSet.HasChanges())
+					GetMainDatabase().ClearDirty();
+			}
+		}
 		base.OnClosed(e);
 	}
 

@@ -119,15 +119,14 @@ public class RecordTable : IRecordTable
 		}
 
 		/// <summary>
-		/// Brings the records of the source table that meet the criteria into this table. A table
-		/// holds its own records already (a form's copy of the data is the data itself): nothing is copied.
+		/// Brings the records of the source table that meet the criteria into this table. A record
+		/// this table holds already (a form's copy of the data copies all of it) is not copied again.
 		/// </summary>
 		public void CopyRecords(RecordTable source, RecordSelectCriteria criteria)
 		{
-			if (source == this)
-				return;
 			foreach (GridRecord record in source.SelectBase(criteria))
-				ImportRecord(record, false);
+				if (GetBaseRecordWithId(record.RecordId) == null)
+					ImportRecord(record, false);
 		}
 
 		public GridRecord ImportRecord(GridRecord record, bool newRecord)

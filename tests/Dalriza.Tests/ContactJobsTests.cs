@@ -708,6 +708,34 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 54, point 1: a phone added on the contact form reaches the data only through Save; a new
+        // contact closed unsaved leaves no phone behind and nothing to save.
+        [Fact]
+        public void APhoneAddedOnTheContactFormIsKeptOnlyBySave()
+        {
+            var context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                System.Data.DataTable phones = context.GetDataTable(DataSetBase.RecordType.ContactPhonesTable);
+                foreach (bool save in new[] { false, true })
+                {
+                    Assert.True(form.RouteCommand(new CommandArgs((long) Commands.FileNewContact), CommandHandleCode.Execute, null));
+                    var contactForm = Application.OpenForms.OfType<ContactForm>().Last();
+                    var grid = Field<NoteItemView>(Find<ContactDetailPage>(contactForm), "_ultImports");
+                    grid.Focus();
+                    grid.CreateNewRecord();
+                    Application.DoEvents();
+                    if (save)
+                        Assert.True(contactForm.SaveRecord());
+                    contactForm.Close();
+                    Application.DoEvents();
+                    Assert.Equal(save ? 1 : 0, phones.Select().Length);
+                    Assert.Equal(save, context.GetDatabase().IsModified);
+                }
+                form.Close(true);
+            }
+        }
+
         // A new contact whose form is closed unsaved leaves no row in the open contacts window.
         [Fact]
         public void ANewContactClosedUnsavedLeavesNoRowInTheContactsWindow()

@@ -124,6 +124,7 @@ namespace Dalriza.Tests
                 TaskRecord task = new TaskRecord(capture.ClonedDatabase);
                 task.Name = "Dig the beds";
                 task.ProjectId = project.ProjectId;
+                Assert.True(capture.SaveRecord());
                 capture.Close();
 
                 Run(form, Commands.ToolsProjectCaptureWizard);
