@@ -105,7 +105,9 @@ public class RecordInformationForm : InformationDialog
 	protected virtual PlannerDatabase CloneDatabase()
 	{
 		PlannerDatabase copy = new PlannerDatabase();
-		copy.LoadDataSet(GetMainDatabase().DataSet.Copy());
+		DataSet data = GetMainDatabase().DataSet.Copy();
+		data.AcceptChanges();
+		copy.LoadDataSet(data);
 		copy.AcceptAllChanges();
 		return copy;
 	}
@@ -293,25 +295,20 @@ public class RecordInformationForm : InformationDialog
 		return true;
 	}
 
-	/// <summary>
-	/// A new record whose form closes before it was saved is deleted, as undoing its new-record action
-	/// deletes it; one that was never in the data file leaves no change behind.
-	/// </summary>
+	/// <summary>A new record whose form closes before it was saved is deleted, as undoing its new-record action deletes it.</summary>
 	protected override void OnClosed(EventArgs e)
 	{
 		if (isAdd && Record is RecordBase)
-		{
-			DataRow row = ((RecordBase)Record).DataRow;
-			bool unsaved = row != null && row.RowState == DataRowState.Added;
 			new NewRecordAction(Text, (RecordBase)Record).Undo();
-			if (unsaved)
-			{
-				row.AcceptChanges();
-				if (!GetMainDatabase().DataSet.HasChanges())
-					GetMainDatabase().ClearDirty();
-			}
-		}
 		base.OnClosed(e);
+	}
+
+	/// <summary>Once the new record and what its form made with it are gone, data left without changes needs no save.</summary>
+	protected override void OnFormClosed(FormClosedEventArgs e)
+	{
+		if (isAdd && !GetMainDatabase().DataSet.HasChanges())
+			GetMainDatabase().ClearDirty();
+		base.OnFormClosed(e);
 	}
 
 	protected virtual void UpdateDocumentViews()

@@ -228,8 +228,10 @@ public abstract class DataRowRecord : GridRecord
 
 			//	Accept any changes, since we are going to delete this.
 			//	Applying changes may have side-effects.
-			//	We also need to prevent effects of canceling an update
-			dataRow.AcceptChanges();
+			//	We also need to prevent effects of canceling an update.
+			//	A row never saved whose deletion is not undone simply goes.
+			if ( aUndeletable || dataRow.RowState != DataRowState.Added )
+				dataRow.AcceptChanges();
 
 			if ( aUndeletable )
 			{
