@@ -237,6 +237,7 @@ partial class SyncForm
             if (redo_result == DialogResult.Yes)
             {
                 ActiveSyncHelper.ResetSyncState(m_context);
+                m_chkDeleteRecords.Checked = m_context.GetDatabase().GetSettings().GetDeleteSyncedRecords();
             }
             else if (redo_result == DialogResult.No)
             {

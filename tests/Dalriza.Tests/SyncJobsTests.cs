@@ -359,6 +359,21 @@ namespace Dalriza.Tests
             Assert.Contains(task.Name, afterReset);
         }
 
+        // Issue 55, point 5: Reset Locations unticks the Delete box as well, so a delete from the handheld then keeps the record.
+        [Fact]
+        public void AfterResetLocationsTheDeleteBoxIsUntickedAndAHandheldDeleteKeepsTheTask()
+        {
+            ViewContext context = NewContext();
+            TaskRecord task = new TaskRecord(context.GetDatabase());
+            Handheld(context, sync =>
+            {
+                Field<CheckBox>(sync, "m_chkDeleteRecords").Checked = true;
+                Field<Button>(sync, "m_btnReset").PerformClick();
+            }, service => service.Send(HandheldSyncService.SyncServiceClient.Delete, task.TaskId.ToString()));
+            Assert.NotNull(context.GetDatabase().TableOf(DataSetBase.RecordType.TasksTable)[task.TaskId]);
+            Assert.False(context.GetDatabase().GetSettings().GetDeleteSyncedRecords());
+        }
+
         [Fact]
         public void PrintPreviewOfTheContactsWindowHoldsItsRows()
         {
