@@ -99,16 +99,12 @@ public partial class ReminderManager
 	/// </summary>
 	public void RefreshAppointmentReminders()
 	{
-		// A snoozed reminder keeps its new time; a watched one not yet shown stays watched while its time is unchanged.
-		Hashtable snoozed = new Hashtable();
-		Hashtable watched = new Hashtable();
+		// An appointment keeps its reminder (the one listed in the window, or snoozed), read again.
+		Hashtable known = new Hashtable();
 		foreach (AppointmentReminder reminder in appointmentReminders)
 		{
 			_reminderManager.RemoveReminder(reminder);
-			if (reminder.IsSnoozed && !reminder.IsExpired)
-				snoozed[reminder.Appointment] = reminder.DueTime;
-			if (!reminder.IsExpired)
-				watched[reminder.Appointment] = reminder.DueTime;
+			known[reminder.Appointment] = reminder;
 		}
 		appointmentReminders.Clear();
 		DataSetBase data = _main != null ? (DataSetBase)_main.Screen : null;
@@ -119,11 +115,11 @@ public partial class ReminderManager
 			Appointment appointment = record as Appointment;
 			if (appointment == null || !appointment.HasReminder)
 				continue;
-			AppointmentReminder reminder = new AppointmentReminder(appointment, this);
-			if (snoozed.Contains(appointment))
-				reminder.PutOffUntil((DateTime)snoozed[appointment]);
-			if (reminder.DueTime.Equals(watched[appointment]))
-				reminder.IsExpired = false;
+			AppointmentReminder reminder = (AppointmentReminder)known[appointment];
+			if (reminder == null)
+				reminder = new AppointmentReminder(appointment, this);
+			else
+				reminder.ReadAgain();
 			appointmentReminders.Add(reminder);
 			if (!reminder.IsExpired)
 				_reminderManager.RegisterReminder(reminder);
@@ -195,12 +191,25 @@ public partial class ReminderManager
 			manager.Snoozed(this);
 		}
 
-		// The reminder falls due at the time (a snoozed one, read again with the appointments).
+		// The reminder falls due at the time (a snoozed one).
 		internal void PutOffUntil(DateTime time)
 		{
 			dueTime = time;
 			isExpired = dueTime <= DateTime.Now;
 			isSnoozed = true;
+		}
+
+		// The appointment saved again: a snoozed reminder keeps its new time; any other one falls due
+		// at the appointment's reminder time, and stays as it was while that time is unchanged.
+		internal void ReadAgain()
+		{
+			DateTime time = appointment.GetReminderTime();
+			if ((!isSnoozed || isExpired) && time != dueTime)
+			{
+				dueTime = time;
+				isExpired = dueTime <= DateTime.Now;
+				isSnoozed = false;
+			}
 		}
 
 		/// <summary>Dismisses the appointment's reminder (a recurring one moves on to its next occurrence).</summary>

@@ -618,6 +618,32 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 55, point 6: a reminder left in the list shows once however often other appointments are saved, and once snoozed it does not pop up over a new data file.
+        [Fact]
+        public void AListedReminderShowsOnceAfterOthersAreSavedAndSnoozedDoesNotPopUpAfterNew()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                ReminderScheduler scheduler = (ReminderScheduler) Field(context.GetReminderManager(), "_reminderManager");
+                WithReminder(context.GetDatabase(), DateTime.Now.AddMinutes(5));
+                Run(form, Commands.ViewRemindersForm);
+                WithReminder(context.GetDatabase(), DateTime.Now.AddDays(1));
+                WithReminder(context.GetDatabase(), DateTime.Now.AddDays(2));
+                Run(form, Commands.ViewRemindersForm);
+                ReminderWindow window = context.ShowScheduler(false);
+                Assert.Single(window.GetReminders());
+
+                Find<ListBox>(window).SelectedIndex = 0;
+                ((Button) Field(window, "snoozeButton")).PerformClick();
+                window.Close();
+                Answer(DialogResult.No, () => Run(form, Commands.FileNew));
+                scheduler.CheckDue(DateTime.Now.AddMinutes(6));
+                Assert.Null(context.ShowScheduler(false));
+                form.Close(true);
+            }
+        }
+
         [Fact]
         public void AMetricsReminderSetWhileTheProgramRunsFallsDue()
         {
