@@ -570,7 +570,8 @@ namespace Dalriza.Tests
             Assert.True(form.IsDisposed);
         }
 
-        // Issue 46, point 4: a grid cell whose editing (a click on the active cell) ends unchanged writes nothing, so the saved data stays saved.
+        // Issue 46, point 4: a grid cell whose editing (a click on the active cell) ends unchanged writes nothing, so the saved data stays saved;
+        // issue 54, point 4: so too an empty cell (the grid hands back "" for it), while text typed into it still counts.
         [Fact]
         public void AGridCellEditedUnchangedLeavesTheDataSaved()
         {
@@ -582,30 +583,13 @@ namespace Dalriza.Tests
             {
                 var grid = Find<NoteItemView>(Open<NoteEditorView>(form, Commands.ViewGotoNotes, DocumentViewContainerId.Notes));
                 Assert.True(grid.SelectRecord(note));
-                grid.ActiveCell = grid.ActiveRow.Cells["Title"];
-                Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode));
-                Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.ExitEditMode));
-                Assert.False(context.GetDataStore().IsModified);
-                form.Close(true);
-            }
-        }
-
-        // Issue 54, point 4: so too an empty cell (the grid hands back "" for it), while text typed into it still counts.
-        [Fact]
-        public void AnEmptyGridCellEditedUnchangedLeavesTheDataSaved()
-        {
-            var context = new ViewContext();
-            var note = new NoteItem(context.GetDatabase());
-            note.Title = "Car";
-            context.GetDataStore().SaveAs(Path.Combine(folder, "empty.xml"));
-            using (MainForm2 form = Show(context))
-            {
-                var grid = Find<NoteItemView>(Open<NoteEditorView>(form, Commands.ViewGotoNotes, DocumentViewContainerId.Notes));
-                Assert.True(grid.SelectRecord(note));
-                grid.ActiveCell = grid.ActiveRow.Cells["Keywords"];
-                Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode));
-                Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.ExitEditMode));
-                Assert.False(context.GetDataStore().IsModified);
+                foreach (string column in new[] { "Title", "Keywords" })
+                {
+                    grid.ActiveCell = grid.ActiveRow.Cells[column];
+                    Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode));
+                    Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.ExitEditMode));
+                    Assert.False(context.GetDataStore().IsModified);
+                }
                 Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode));
                 grid.EditingControl.Text = "car";
                 Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.ExitEditMode));

@@ -182,8 +182,9 @@ namespace Dalriza.Tests
             timer.Dispose();
         }
 
+        // Issue 55, 1: Set Recurrence on a project makes it recurring as on a task.
         [Fact]
-        public void SetRecurrenceOkMakesTheTaskRecurring()
+        public void SetRecurrenceOkMakesTheTaskAndTheProjectRecurring()
         {
             RunOutline((form, view, project, first, second) =>
             {
@@ -191,15 +192,6 @@ namespace Dalriza.Tests
                 SetRecurrenceOk(form);
                 Assert.True(second.IsRecurring);
                 Assert.NotNull(second.BinRecurrenceData);
-            });
-        }
-
-        // Issue 55, 1: Set Recurrence on a project makes it recurring as on a task.
-        [Fact]
-        public void SetRecurrenceOkMakesTheProjectRecurring()
-        {
-            RunOutline((form, view, project, first, second) =>
-            {
                 view.Grid.ActiveRow = RowOf(view.Grid, project.ProjectId);
                 SetRecurrenceOk(form);
                 Assert.True(project.IsRecurring);
