@@ -90,7 +90,12 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 			if (CurrentCell == null && columnIndex >= 0 && !throughMouseClick && !placingCell)
 				columnIndex = FirstVisibleColumnIndex();
-			return base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+			if (base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick))
+				return true;
+			// Mono's grid, dropping its current cell as its rows go (read again), keeps it when the cell's edit could not end (a data error)
+			// even though the error's handler took the edit back, and that cell then stays current outside the grid: it is dropped then.
+			return columnIndex < 0 && rowIndex < 0 && CurrentCell != null && !IsCurrentCellInEditMode
+				&& base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
 		}
 
 		// Mono's grid, showing no whole row, scrolls down to a row counting from the row above the first shown (row -1

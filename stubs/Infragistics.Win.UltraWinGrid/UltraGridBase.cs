@@ -233,9 +233,25 @@ namespace Infragistics.Win.UltraWinGrid
 		protected override void OnColumnAdded(DataGridViewColumnEventArgs e)
 		{
 			base.OnColumnAdded(e);
+			if (e.Column.CellTemplate != null && e.Column.CellTemplate.GetType() == typeof(DataGridViewTextBoxCell))
+				e.Column.CellTemplate = new TextCell();
 			bindingColumn = DataSource != null;
 			try { SyncColumn(e.Column); }
 			finally { bindingColumn = false; }
+		}
+
+		/// <summary>
+		/// A text cell whose empty text (the cell style's null text) stands for no value where its column's type cannot
+		/// take that text (a number): the grid writes the data source's null value for it, as .NET's grid does, where
+		/// Mono's grid parses "" as that type and fails with a data error.
+		/// </summary>
+		private class TextCell : DataGridViewTextBoxCell
+		{
+			public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+			{
+				try { return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter); }
+				catch (Exception) when (Equals(formattedValue, cellStyle.NullValue)) { return cellStyle.DataSourceNullValue; }
+			}
 		}
 
 		/// <summary>Shows a value list's text for a column's values, rich text as its text, and the row and cell appearances.</summary>

@@ -598,6 +598,42 @@ namespace Dalriza.Tests
             }
         }
 
+        // The number cell Flag of a note inserted in the Notes window, left empty by Tab, shows no data error (the grid
+        // hands back "" for it, no number): Tab moves on to the Subject cell.
+        [Fact]
+        public void AnEmptyFlagCellLeftByTabShowsNoDataError()
+        {
+            using (MainForm2 form = Show())
+            {
+                var grid = Find<NoteItemView>(Open<NoteEditorView>(form, Commands.ViewGotoNotes, DocumentViewContainerId.Notes));
+                var keyDown = typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                grid.Focus();
+                keyDown.Invoke(grid, new object[] { new KeyEventArgs(Keys.Insert) });
+                Assert.Null(WindowTestHelpers.Answer(DialogResult.OK, () => keyDown.Invoke(grid, new object[] { new KeyEventArgs(Keys.Tab) })));
+                Assert.Equal("Subject", grid.ActiveCell.Column.Key);
+                form.Close(true);
+            }
+        }
+
+        // A Flag cell whose text is no number, still edited at File > Save (which reads the Notes grid's rows again), leaves the
+        // grid after the data error with a cell of its own active, not a cell of a row gone (a click on the grid ended the program).
+        [Fact]
+        public void AFlagCellRefusedAtFileSaveLeavesTheGridACellOfItsOwn()
+        {
+            var context = new ViewContext();
+            context.GetDataStore().SaveAs(Path.Combine(folder, "flag.xml"));
+            using (MainForm2 form = Show(context))
+            {
+                var grid = Find<NoteItemView>(Open<NoteEditorView>(form, Commands.ViewGotoNotes, DocumentViewContainerId.Notes));
+                grid.Focus();
+                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.Insert) });
+                grid.EditingControl.Text = "x";
+                Assert.NotNull(WindowTestHelpers.Answer(DialogResult.OK, () => WindowTestHelpers.Run(form, Commands.FileSave)));
+                Assert.Equal("Flag", grid.ActiveCell.Column.Key);
+                form.Close(true);
+            }
+        }
+
         // Issue 50, point 3: so too in the grids bound to the records' own properties (Projects, Tasks).
         [Fact]
         public void ARecordPropertyCellEditedUnchangedLeavesTheDataSaved()
