@@ -458,12 +458,14 @@ namespace Dalriza.Tests
                 // Leaving the calendar (for the tip) moves the pointer away, or the tip would be shown and hidden on end.
                 calendar.MouseLeave += delegate { leaves++; Cursor.Position = System.Drawing.Point.Empty; };
                 Cursor.Position = calendar.PointToScreen(new System.Drawing.Point(shown.Left + shown.Width * 3 / 4, shown.Top + shown.Height / 2));
-                for (int i = 0; i < 50; i++)
+                // Up to 5 s for the tip on a busy machine, then a while longer for a leave to come.
+                Func<bool> tipShown = () => Field<Control>(calendar, "dataTip") != null && Field<Control>(calendar, "dataTip").Visible;
+                for (int i = 0, after = 0; i < 500 && after < 50; i++, after += tipShown() ? 1 : 0)
                 {
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(10);
                 }
-                Assert.True(Field<Control>(calendar, "dataTip").Visible);
+                Assert.True(tipShown());
                 Assert.Equal(0, leaves);
                 form.Close(true);
             }
