@@ -457,15 +457,17 @@ namespace Dalriza.Tests
                 int leaves = 0;
                 // Leaving the calendar (for the tip) moves the pointer away, or the tip would be shown and hidden on end.
                 calendar.MouseLeave += delegate { leaves++; Cursor.Position = System.Drawing.Point.Empty; };
+                // Forms that other tests left open may lie over the calendar: they are hidden first.
+                foreach (Form other in new System.Collections.ArrayList(Application.OpenForms))
+                    if (other != form && !other.IsMdiChild)
+                        other.Hide();
                 Cursor.Position = calendar.PointToScreen(new System.Drawing.Point(shown.Left + shown.Width * 3 / 4, shown.Top + shown.Height / 2));
-                // Up to 5 s for the tip on a busy machine, then a while longer for a leave to come.
-                Func<bool> tipShown = () => Field<Control>(calendar, "dataTip") != null && Field<Control>(calendar, "dataTip").Visible;
-                for (int i = 0, after = 0; i < 500 && after < 50; i++, after += tipShown() ? 1 : 0)
+                for (int i = 0; i < 50; i++)
                 {
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(10);
                 }
-                Assert.True(tipShown());
+                Assert.True(Field<Control>(calendar, "dataTip").Visible);
                 Assert.Equal(0, leaves);
                 form.Close(true);
             }
