@@ -297,12 +297,29 @@ namespace Infragistics.Win.UltraWinGrid
 		{
 			if (keyData == Keys.Escape)
 			{
+				// An edit whose text its cell can't take can't end: Escape undoes it first (Mono's grid would keep
+				// that cell current on a new row Escape takes away).
+				if (IsCurrentCellInEditMode && !CanTakeEditedText())
+					CancelEdit();
 				KeyEventArgs e = new KeyEventArgs(keyData);
 				OnKeyDown(e);
 				if (e.Handled)
 					return true;
 			}
 			return base.ProcessDialogKey(keyData);
+		}
+
+		private bool CanTakeEditedText()
+		{
+			try
+			{
+				CurrentCell.ParseFormattedValue(CurrentCell.EditedFormattedValue, CurrentCell.InheritedStyle, null, null);
+				return true;
+			}
+			catch (Exception)
+			{
+				return false;
+			}
 		}
 
 		protected override void OnSelectionChanged(EventArgs e)

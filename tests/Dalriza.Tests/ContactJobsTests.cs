@@ -615,6 +615,26 @@ namespace Dalriza.Tests
             }
         }
 
+        // Escape on a new row whose Flag cell holds text that is no number takes the row back with no data error, and leaves the
+        // grid a cell of its own (the program stopped answering).
+        [Fact]
+        public void EscapeOnANewRowWithARefusedCellTakesItBack()
+        {
+            using (MainForm2 form = Show())
+            {
+                var grid = Find<NoteItemView>(Open<NoteEditorView>(form, Commands.ViewGotoNotes, DocumentViewContainerId.Notes));
+                grid.Focus();
+                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.Insert) });
+                grid.EditingControl.Text = "x";
+                Message escape = Message.Create(grid.EditingControl.Handle, 0x100, (IntPtr) Keys.Escape, IntPtr.Zero);
+                Assert.Null(WindowTestHelpers.Answer(DialogResult.OK, () => grid.EditingControl.PreProcessMessage(ref escape)));
+                Application.DoEvents();
+                Assert.Equal(0, grid.Rows.Count);
+                Assert.Null(grid.ActiveCell);
+                form.Close(true);
+            }
+        }
+
         // A Flag cell whose text is no number, still edited at File > Save (which reads the Notes grid's rows again), leaves the
         // grid after the data error with a cell of its own active, not a cell of a row gone (a click on the grid ended the program).
         [Fact]
