@@ -281,6 +281,7 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 54, point 5: so too a Review date unticked (stored as none).
         [Fact]
         public void TheLinkFormSavesWhatItsPageShows()
         {
@@ -301,6 +302,8 @@ namespace Dalriza.Tests
                 Field<Infragistics.Win.UltraWinEditors.UltraTextEditor>(page, "keywordstextBox").Text = "tax";
                 Field<CheckBox>(page, "needspurgingcheckbox").Checked = true;
                 Field<Infragistics.Win.UltraWinEditors.UltraTextEditor>(page, "descriptiontextBox").Text = "The year's plan";
+                Assert.True(item.HasReviewDate);
+                Field<DateTimeInput>(page, "reviewdateinfoPanel").Checked = false;
                 Assert.True(edit.SaveRecord());
                 edit.Close();
                 context.GetDatabase().SaveAs(path);
@@ -310,30 +313,8 @@ namespace Dalriza.Tests
                 Assert.Equal(new object[] { "Plan", "/tmp/plan.txt", "Taxes", folderType.Items[folderType.Items.Count - 1].DataValue, "The year's plan", true },
                     new object[] { saved.Title, saved.Location, saved.Folder, saved.FolderType, saved.Description, saved.NeedsPurging });
                 Assert.StartsWith("tax", saved.Keywords);
+                Assert.False(saved.HasReviewDate);
             }
-        }
-
-        // Issue 54, point 5: a Review date unticked in form 210 is stored as none, and so is in the file saved.
-        [Fact]
-        public void TheLinkFormClearsAnUntickedReviewDate()
-        {
-            string path = Path.Combine(folder, "review.xml");
-            var context = new ViewContext();
-            using (MainForm2 form = Show(context))
-            {
-                Assert.True(form.RouteCommand(new CommandArgs((long) Commands.FileNewFileItem), CommandHandleCode.Execute, null));
-                Application.DoEvents();
-                var item = (FileItem) context.GetDatabase().TableOf(DataSetBase.RecordType.FileItemsTable).Select(null)[0];
-                var edit = (RecordEditForm) (object) context.FindOpenForm(210, item.RecordId);
-                Assert.True(item.HasReviewDate);
-                Field<DateTimeInput>(Find<RecordDetailPanel>(edit), "reviewdateinfoPanel").Checked = false;
-                Assert.True(edit.SaveRecord());
-                edit.Close();
-                Assert.False(item.HasReviewDate);
-                context.GetDatabase().SaveAs(path);
-                form.Close(true);
-            }
-            Assert.False(((FileItem) Reopen(path).TableOf(DataSetBase.RecordType.FileItemsTable).Select(null)[0]).HasReviewDate);
         }
 
         // A new note's form closed unsaved leaves no note; a saved one keeps its fields.
