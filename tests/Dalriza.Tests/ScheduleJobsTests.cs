@@ -457,10 +457,13 @@ namespace Dalriza.Tests
                 int leaves = 0;
                 // Leaving the calendar (for the tip) moves the pointer away, or the tip would be shown and hidden on end.
                 calendar.MouseLeave += delegate { leaves++; Cursor.Position = System.Drawing.Point.Empty; };
-                // Forms that other tests left open may lie over the calendar: they are hidden first.
+                // Forms that other tests left open may lie over the calendar: they are hidden first. The main
+                // window goes to the screen's top left, as its cascaded place may push the tip under the pointer.
                 foreach (Form other in new System.Collections.ArrayList(Application.OpenForms))
                     if (other != form && !other.IsMdiChild)
                         other.Hide();
+                form.Location = System.Drawing.Point.Empty;
+                Application.DoEvents();
                 Cursor.Position = calendar.PointToScreen(new System.Drawing.Point(shown.Left + shown.Width * 3 / 4, shown.Top + shown.Height / 2));
                 for (int i = 0; i < 50; i++)
                 {
