@@ -359,8 +359,7 @@ namespace Dalriza.Tests
                 var view = Open<NoteEditorView>(form, Commands.ViewGotoNotes, DocumentViewContainerId.Notes);
                 var grid = Find<NoteItemView>(view);
                 Assert.True(grid.SelectRecord(note));
-                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(grid, new object[] { new KeyEventArgs(Keys.Control | Keys.Return) });
+                KeyDown(grid, Keys.Control | Keys.Return);
                 var edit = (RecordEditorForm) (object) context.FindOpenForm(220, note.RecordId);
                 var page = Find<RecordDetailsForm>(edit);
                 var text = Field<AutoLinkTextControl>(page, "notesEditor");
@@ -396,8 +395,7 @@ namespace Dalriza.Tests
                 for (int i = 0; i < 2; i++)
                 {
                     Assert.True(grid.SelectRecord(note));
-                    typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                        .Invoke(grid, new object[] { new KeyEventArgs(Keys.Control | Keys.Return) });
+                    KeyDown(grid, Keys.Control | Keys.Return);
                     edit = (RecordEditorForm) (object) context.FindOpenForm(220, note.RecordId);
                     Assert.True(edit.SaveRecord());
                     edit.Close();
@@ -587,10 +585,9 @@ namespace Dalriza.Tests
             using (MainForm2 form = Show())
             {
                 var grid = Find<NoteItemView>(Open<NoteEditorView>(form, Commands.ViewGotoNotes, DocumentViewContainerId.Notes));
-                var keyDown = typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
                 grid.Focus();
-                keyDown.Invoke(grid, new object[] { new KeyEventArgs(Keys.Insert) });
-                Assert.Null(WindowTestHelpers.Answer(DialogResult.OK, () => keyDown.Invoke(grid, new object[] { new KeyEventArgs(Keys.Tab) })));
+                KeyDown(grid, Keys.Insert);
+                Assert.Null(WindowTestHelpers.Answer(DialogResult.OK, () => KeyDown(grid, Keys.Tab)));
                 Assert.Equal("Subject", grid.ActiveCell.Column.Key);
                 form.Close(true);
             }
@@ -605,7 +602,7 @@ namespace Dalriza.Tests
             {
                 var grid = Find<NoteItemView>(Open<NoteEditorView>(form, Commands.ViewGotoNotes, DocumentViewContainerId.Notes));
                 grid.Focus();
-                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.Insert) });
+                KeyDown(grid, Keys.Insert);
                 grid.EditingControl.Text = "x";
                 Message escape = Message.Create(grid.EditingControl.Handle, 0x100, (IntPtr) Keys.Escape, IntPtr.Zero);
                 Assert.Null(WindowTestHelpers.Answer(DialogResult.OK, () => grid.EditingControl.PreProcessMessage(ref escape)));
@@ -627,7 +624,7 @@ namespace Dalriza.Tests
             {
                 var grid = Find<NoteItemView>(Open<NoteEditorView>(form, Commands.ViewGotoNotes, DocumentViewContainerId.Notes));
                 grid.Focus();
-                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.Insert) });
+                KeyDown(grid, Keys.Insert);
                 grid.EditingControl.Text = "x";
                 Assert.NotNull(WindowTestHelpers.Answer(DialogResult.OK, () => WindowTestHelpers.Run(form, Commands.FileSave)));
                 Assert.Equal("Flag", grid.ActiveCell.Column.Key);
@@ -670,15 +667,14 @@ namespace Dalriza.Tests
                 var grid = Find<NoteItemView>(view);
                 Assert.True(grid.SelectRecord(note));
                 grid.ActiveCell = grid.ActiveRow.Cells["Title"];
-                var keyDown = typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-                keyDown.Invoke(grid, new object[] { new KeyEventArgs(Keys.Return) });
+                KeyDown(grid, Keys.Return);
                 Application.DoEvents();
                 var blank = context.GetDatabase().TableOf(DataSetBase.RecordType.NoteItemsTable).Select(null).Cast<NoteItem>().Single(item => !item.RecordId.Equals(note.RecordId));
                 Assert.Null(blank.Subject);
                 foreach (NoteItem opened in new[] { note, blank })
                 {
                     Assert.True(grid.SelectRecord(opened));
-                    keyDown.Invoke(grid, new object[] { new KeyEventArgs(Keys.Control | Keys.Return) });
+                    KeyDown(grid, Keys.Control | Keys.Return);
                     var edit = (RecordEditorForm) (object) context.FindOpenForm(220, opened.RecordId);
                     Assert.Equal(opened.Subject ?? "", Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(Find<RecordDetailsForm>(edit), "subjectCombo").Text);
                     edit.Close();

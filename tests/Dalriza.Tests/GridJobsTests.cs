@@ -297,14 +297,13 @@ namespace Dalriza.Tests
                 task.EndEdit(true);
                 Application.DoEvents();
                 grid.ActiveRow = grid.Rows[0];
-                MethodInfo keyDown = typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance);
-                keyDown.Invoke(grid, new object[] { new KeyEventArgs(Keys.Control | Keys.End) });
+                KeyDown(grid, Keys.Control | Keys.End);
                 DataGridViewColumn last = null;
                 foreach (DataGridViewColumn c in grid.Columns)
                     if (c.Visible && (last == null || c.DisplayIndex > last.DisplayIndex))
                         last = c;
                 Assert.Same(last, grid.CurrentCell.OwningColumn);
-                keyDown.Invoke(grid, new object[] { new KeyEventArgs(Keys.Control | Keys.Home) });
+                KeyDown(grid, Keys.Control | Keys.Home);
                 Assert.Equal("Name", grid.CurrentCell.OwningColumn.DataPropertyName);
                 main.Close(true);
             }

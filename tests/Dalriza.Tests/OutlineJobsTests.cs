@@ -369,8 +369,7 @@ namespace Dalriza.Tests
             RunOutline((form, view, project, first, second) =>
             {
                 view.Grid.ActiveCell = RowOf(view.Grid, second.TaskId).Cells["PriorityText"];
-                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(view.Grid, new object[] { new KeyEventArgs(Keys.Insert) });
+                WindowTestHelpers.KeyDown(view.Grid, Keys.Insert);
                 Application.DoEvents();
                 view.Grid.EditingControl.Text = "Fitness";
                 view.Grid.PerformAction(UltraGridAction.ExitEditMode);

@@ -6,8 +6,8 @@ using Commands = Dalriza.Achieve.Commands;
 namespace Dalriza.Tests
 {
     // What the job tests share: the main window shown over a model, a command run from it, the open
-    // form of a type, the first control of a type inside a control, a private field of an object, and
-    // the answer to a message box.
+    // form of a type, the first control of a type inside a control, a private field of an object, a key
+    // pressed on a control, and the answer to a message box.
     static class WindowTestHelpers
     {
         public static MainForm2 Show(ViewContext context)
@@ -55,6 +55,12 @@ namespace Dalriza.Tests
         public static T Field<T>(object owner, string name)
         {
             return (T) Field(owner, name);
+        }
+
+        // Raises the control's KeyDown for the key, as a key pressed on it does.
+        public static void KeyDown(Control control, Keys key)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { new KeyEventArgs(key) });
         }
 
         // Runs the action and answers the first message box it shows; the box's caption, null when none showed.
