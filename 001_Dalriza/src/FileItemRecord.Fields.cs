@@ -41,7 +41,7 @@ public partial class FileItemRecord
 	public virtual DateTime LastUseDate
 	{
 		get { return this[5] is DateTime ? (DateTime)this[5] : DateTime.MinValue; }
-		set { this[5] = value; }
+		set { this[5] = RecordFieldValues.SetDate(value); }
 	}
 
 	public virtual DateTime ReviewDate

@@ -92,6 +92,8 @@ public partial class RecordDetailPanel:RecordEditForm.RecordEditFormPart  {
 		}
 		if (lastuseddateinfoPanel.HasDate) {
 			porganizer.LastUseDate=lastuseddateinfoPanel.Value;
+		} else {
+			porganizer.LastUseDate=DateTime.MinValue;
 		}
 		if (reviewdateinfoPanel.HasDate) {
 			porganizer.ReviewDate=reviewdateinfoPanel.Value;

@@ -281,7 +281,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 54, point 5: so too a Review date unticked (stored as none).
+        // Issue 54, point 5, and 58, point 8: so too a Review and a Last used date unticked (stored as none).
         [Fact]
         public void TheLinkFormSavesWhatItsPageShows()
         {
@@ -304,6 +304,10 @@ namespace Dalriza.Tests
                 Field<Infragistics.Win.UltraWinEditors.UltraTextEditor>(page, "descriptiontextBox").Text = "The year's plan";
                 Assert.True(item.HasReviewDate);
                 Field<DateTimeInput>(page, "reviewdateinfoPanel").Checked = false;
+                var lastUsed = Field<DateTimeInput>(page, "lastuseddateinfoPanel");
+                lastUsed.Checked = true;
+                Assert.True(edit.SaveRecord() && item.HasLastUseDate);
+                lastUsed.Checked = false;
                 Assert.True(edit.SaveRecord());
                 edit.Close();
                 context.GetDatabase().SaveAs(path);
@@ -314,6 +318,8 @@ namespace Dalriza.Tests
                     new object[] { saved.Title, saved.Location, saved.Folder, saved.FolderType, saved.Description, saved.NeedsPurging });
                 Assert.StartsWith("tax", saved.Keywords);
                 Assert.False(saved.HasReviewDate);
+                Assert.False(saved.HasLastUseDate);
+                Assert.True(saved.HasCreationDate);
             }
         }
 
