@@ -114,7 +114,8 @@ public class RecordInformationForm : InformationDialog
 
 	/// <summary>
 	/// Brings the rows added, changed and deleted in the registered tables of the edited data into
-	/// the main data; the edited data then holds no changes until the next edit.
+	/// the main data (of a changed row, the columns changed); the edited data then holds no changes
+	/// until the next edit.
 	/// </summary>
 	protected virtual void MergeDatabaseChanges()
 	{
@@ -125,17 +126,27 @@ public class RecordInformationForm : InformationDialog
 			DataTable target = GetMainDatabase().DataSet.Tables[table.Name];
 			foreach (DataRow row in table.Table.Rows)
 			{
-				if (row.RowState == DataRowState.Added || row.RowState == DataRowState.Modified)
-					target.LoadDataRow(row.ItemArray, LoadOption.Upsert);
-				else if (row.RowState == DataRowState.Deleted)
+				DataRow found = null;
+				if (row.RowState == DataRowState.Modified || row.RowState == DataRowState.Deleted)
 				{
 					object[] key = new object[target.PrimaryKey.Length];
 					for (int i = 0; i < key.Length; i++)
 						key[i] = row[target.PrimaryKey[i].ColumnName, DataRowVersion.Original];
-					DataRow found = target.Rows.Find(key);
-					if (found != null)
-						found.Delete();
+					found = target.Rows.Find(key);
 				}
+				if (row.RowState == DataRowState.Modified && found != null)
+				{
+					// Only the columns the form changed: an edit made elsewhere meanwhile stays.
+					object[] values = found.ItemArray;
+					for (int i = 0; i < values.Length; i++)
+						if (!Equals(row[i, DataRowVersion.Original], row[i]))
+							values[i] = row[i];
+					found.ItemArray = values;
+				}
+				else if (row.RowState == DataRowState.Added || row.RowState == DataRowState.Modified)
+					target.LoadDataRow(row.ItemArray, LoadOption.Upsert);
+				else if (row.RowState == DataRowState.Deleted && found != null)
+					found.Delete();
 			}
 		}
 		clonedDatabase.AcceptAllChanges();
@@ -271,7 +282,7 @@ public class RecordInformationForm : InformationDialog
 
 	/// <summary>
 	/// Saves the record: every tab must validate first; then every tab saves. False when a tab
-	/// refused or the form is read-only.
+	/// refused, a tab's value broke a rule of the data (its message shown), or the form is read-only.
 	/// </summary>
 	public virtual bool SaveRecord()
 	{
@@ -286,7 +297,19 @@ public class RecordInformationForm : InformationDialog
 			}
 		}
 		foreach (DetailInformationFormBase tab in tabs.Values)
-			tab.SaveTab();
+		{
+			try
+			{
+				tab.SaveTab();
+			}
+			catch (UserMessageException ex)
+			{
+				// A value the data refuses (a resource name in use): the user reads why, and the form stays open unsaved.
+				SyncItemRecord.ShowError(ex.GetUserMessage());
+				SetActiveTab(tab);
+				return false;
+			}
+		}
 		if (clonedDatabase != null)
 			MergeDatabaseChanges();
 		isAdd = false;

@@ -69,6 +69,29 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 58, point 2: a new resource saved under a name in use shows the data's message; the
+        // form stays open with nothing saved, and the program goes on.
+        [Fact]
+        public void ANewResourceSavedUnderANameInUseStaysOpenUnsaved()
+        {
+            ViewContext context = new ViewContext();
+            new Resource2(context.GetDatabase()).ResourceName = "Dan Wu";
+            using (MainForm2 main = Show(context))
+            {
+                Run(main, Commands.FileNewResource);
+                ResourceInformationForm form = OpenForm<ResourceInformationForm>();
+                InformationFormTab tab = Find<InformationFormTab>(form);
+                Field<TextBox>(tab, "nameTextBox").Text = "Dan Wu";
+                Field<NumericUpDown>(tab, "maxUnitsEditor").Value = 50;
+                UltraToolbarsDockArea area;
+                Assert.NotNull(Answer(DialogResult.OK, () => TopToolItem(form, "SaveAndClose", out area).PerformClick()));
+                Assert.False(form.IsDisposed);
+                Assert.Equal(10000, ((Resource2) form.Record).MaxUnits);
+                form.Close();
+                main.Close(true);
+            }
+        }
+
         // The keys of the tools of the menus, and of their menus, that the toolbar shows.
         static void CollectKeys(ToolsCollection tools, System.Collections.Generic.HashSet<string> keys)
         {

@@ -140,6 +140,28 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 58, point 3: the capture wizard's Save brings back the columns it changed; a
+        // description set meanwhile in the main data (the Tasks window) stays.
+        [Fact]
+        public void ProjectCaptureSaveKeepsAnEditMadeElsewhereMeanwhile()
+        {
+            ViewContext context = new ViewContext();
+            TaskRecord task = new TaskRecord(context.GetDatabase());
+            task.Name = "Hire a plumber";
+            using (MainForm2 form = Show(context))
+            {
+                Run(form, Commands.ToolsProjectCaptureWizard);
+                CloneDatabaseForm capture = OpenForm<CloneDatabaseForm>();
+                task.Description = "call Tom";
+                ((TaskRecord) capture.ClonedDatabase.TableOf(DataSetBase.RecordType.TasksTable).GetBaseRecordWithId(task.TaskId)).Name = "Hire a licensed plumber";
+                Assert.True(capture.SaveRecord());
+                capture.Close();
+                Assert.Equal("Hire a licensed plumber", task.Name);
+                Assert.Equal("call Tom", task.Description);
+                form.Close(true);
+            }
+        }
+
         // Issue 26, 6: the daily wizard's goal page shows the goal it stands on.
         [Fact]
         public void DailyWizardShowsTheChosenGoalInItsBoxes()
