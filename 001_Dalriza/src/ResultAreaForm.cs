@@ -174,9 +174,11 @@ public class ResultAreaForm : WizardForm2 {
   }
   
   // The wishes of the wizard's pages, in the data the form edits: one collection for each motivation
-  // type, and two of all wishes for the result pages.
+  // type, and two of all wishes for the result pages. Their table is registered: Save brings the
+  // wishes added, changed or deleted in the copy into the data.
   private void CreateFilters() {
     PlannerDatabase database = GetClonedDatabase();
+    RegisterRecordTable(database.TableOf(DataSetBase.RecordType.WishesTable));
     _primaryFilter = new WishCollection(database, DetailRecordCriteria);
     _primaryFilter.FilterOnType(true, Dalriza.Achieve.BRANOLIO.MotivationType.DontWantAndDontHave);
     _secondaryFilter = new WishCollection(database, DetailRecordCriteria);

@@ -279,6 +279,37 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 58, 1: the wizard (110) edits a copy of the data: a wish typed on step 1 and a wish renamed there reach the data by its Save.
+        [Fact]
+        public void WishesTypedInTheWishWizardReachTheDataByItsSave()
+        {
+            ViewContext context = new ViewContext();
+            ResultArea area = new ResultArea(context.GetDatabase());
+            ResultAreaWish old = Wish(context.GetDatabase(), area, MotivationType.DontWantAndDontHave);
+            using (MainForm2 main = Show(context))
+            {
+                Run(main, Commands.ToolsWishBrainstormingWizard);
+                ResultAreaForm wizard = OpenForm<ResultAreaForm>();
+                WishesPrimaryForm page = Field<WishesPrimaryForm>(wizard, "step1Page");
+                Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(page, "resultList").SelectMatchingItem(area.RecordId, 0);
+                NoteItemView grid = Field<NoteItemView>(page, "wishGrid");
+                grid.Focus();
+                grid.ActiveCell = grid.Rows[0].Cells["Title"];
+                Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode));
+                grid.EditingControl.Text = "Eat well";
+                KeyDown(grid, Keys.Insert);
+                grid.EditingControl.Text = "Sleep well";
+                Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.ExitEditMode));
+                Assert.True(wizard.SaveRecord());
+                System.Collections.ArrayList wishes = context.GetDatabase().TableOf(DataSetBase.RecordType.WishesTable).Select(null);
+                Assert.Equal(2, wishes.Count);
+                Assert.Contains(wishes.ToArray(), w => ((ResultAreaWish) w).Title == "Sleep well" && ((ResultAreaWish) w).ResultAreaId == (Guid) area.RecordId);
+                Assert.Equal("Eat well", old.Title);
+                wizard.Close();
+                main.Close(true);
+            }
+        }
+
         // Issue 26 (a): the goal form's General page takes the goal's name and priority; a goal made
         // from File > New is of goal type (what the goals window lists).
         [Fact]
