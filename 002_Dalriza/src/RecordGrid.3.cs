@@ -514,10 +514,16 @@ public partial class RecordGrid : Infragistics.Win.UltraWinGrid.UltraGrid
 									this.RaiseNavigated(new BindingInfo(this.PendingRecord));
 
 									// Checked again because the Navigated handlers can change or
-									// invalidate PendingRecord.
+									// invalidate PendingRecord. Once the record is gone, data left without
+									// changes needs no save (the insert marked it changed).
 									if (this.PendingRecord != null && this.PendingRecord.IsValid)
 									{
+										IRecordTable table = this.PendingRecord.DatabaseTable;
 										this.PendingRecord.DeleteRecord(false, true);
+										if (table != null && table.Table.DataSet != null && !table.Table.DataSet.HasChanges())
+										{
+											table.Database.ClearDirty();
+										}
 									}
 
 									this.PendingRecord = null;

@@ -95,6 +95,7 @@ public interface IRecordDatabase
     IRecordTable GetTable(int index);
     IRecordTable GetTable(string name);
     void SetDirty();
+    void ClearDirty();
     RecordStrategy Strategy
     {
         get;

@@ -363,6 +363,33 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 58, 4: Insert, then Escape, in the Projects and Tasks windows of a saved file takes the new row back and leaves
+        // the data saved (no save question).
+        [Fact]
+        public void InsertThenEscapeLeavesTheDataSaved()
+        {
+            ViewContext context = new ViewContext();
+            new Project3(context.GetDatabase()).Name = "House";
+            new TaskRecord(context.GetDatabase()).Name = "Dig";
+            string path = Path.Combine(Path.GetTempPath(), "GridJobs-" + Guid.NewGuid().ToString("N") + ".xml");
+            context.GetDataStore().SaveAs(path);
+            using (MainForm2 main = Show(context))
+            {
+                foreach (var window in new[] { Tuple.Create(Commands.ViewGotoProjects, DocumentViewContainerId.Projects), Tuple.Create(Commands.ViewGotoTasks, DocumentViewContainerId.Tasks) })
+                {
+                    Run(main, window.Item1);
+                    NoteItemView grid = Find<NoteItemView>((Control) main.FindViewContainer((int) window.Item2));
+                    grid.SelectRow(grid.Rows[0]);
+                    KeyDown(grid, Keys.Insert);
+                    KeyDown(grid, Keys.Escape);
+                    Assert.Equal(1, grid.Rows.Count);
+                    Assert.False(context.GetDataStore().IsModified, window.Item1.ToString());
+                }
+                main.Close(true);
+            }
+            File.Delete(path);
+        }
+
         // Issue 40, 4: a click on the selector of the row already active selects it without opening
         // its Name cell for editing.
         [Fact]
