@@ -1113,10 +1113,17 @@ public partial class RecordGrid : Infragistics.Win.UltraWinGrid.UltraGrid
 	/// </summary>
 	/// <param name="keepColumn">Whether to keep the active column for the new record</param>
 	/// <param name="mode">Where to insert the record</param>
-	/// <param name="force">Whether to insert regardless of the grid state</param>
+	/// <param name="force">Whether to insert regardless of the grid state (a read-only grid adds none)</param>
 	/// <param name="expand">Whether to expand the parent of the new record</param>
 	protected void InsertRecord(bool keepColumn, RecordGridInsertMode mode, bool force, bool expand)
 	{
+		// A read-only grid shows its records and adds none (a blank record no one can name).
+		if ( ReadOnly )
+		{
+			AlertService.Beep();
+			return;
+		}
+
 		if ( force || this.GetAutoScrollEnabled() )
 		{
 			if ( this.Store() != null )

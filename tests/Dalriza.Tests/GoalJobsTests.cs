@@ -98,6 +98,28 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 58, 5: the quadrant grids are read-only (the first commit), so Insert there adds no blank wish that Save would keep.
+        [Fact]
+        public void InsertInTheReadOnlyQuadrantGridsAddsNoWish()
+        {
+            ViewContext context = new ViewContext();
+            ResultArea area = new ResultArea(context.GetDatabase());
+            Wish(context.GetDatabase(), area, MotivationType.WantAndHave);
+            using (MainForm2 main = Show(context))
+            {
+                Run(main, Commands.ViewGotoResultAreas);
+                RecordInformationForm form = ((WishViewHost) main.FindViewContainer((int) DocumentViewContainerId.ResultAreas)).GetGridView().OpenRecordForm(area, false);
+                foreach (DetailInformationFormBase tab in form.GetTabs())
+                    if (tab is MotivationQuadrantScreen)
+                        foreach (NoteItemView grid in All<NoteItemView>(tab))
+                            KeyDown(grid, Keys.Insert);
+                Assert.True(form.SaveRecord());
+                form.Close();
+                Assert.Equal(1, context.GetDatabase().TableOf(DataSetBase.RecordType.WishesTable).Count);
+                main.Close(true);
+            }
+        }
+
         [Fact]
         public void ANewWishIsSavedToTheDataFile()
         {
