@@ -65,8 +65,8 @@ public class MainForm : DependentInformationForm
 	#region Constructors
 
 	public MainForm (ViewContext FormParent,
-	                 object StartingRecord)
-		: base (FormParent)
+	                 object StartingRecord, bool isAdd = false)
+		: base (FormParent, isAdd)
 		{
 		InitializeComponent ();
 		RecordSelectCriteria criteria = new RecordSelectCriteria (true);

@@ -57,7 +57,7 @@ public partial class MainForm2
 			case Commands.FileNewContact: return new ContactForm(context, recordId, true);
 			case Commands.FileNewResource: return new ResourceInformationForm(context, recordId, true);
 			case Commands.FileNewNote: return new RecordEditorForm(context, recordId, true);
-			case Commands.FileNewDream: return new MainForm(context, recordId);
+			case Commands.FileNewDream: return new MainForm(context, recordId, true);
 		}
 		throw new System.ArgumentOutOfRangeException("id");
 	}

@@ -219,6 +219,21 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 58, point 6: a new dream whose form 60 closes unsaved leaves no dream and nothing to save.
+        [Fact]
+        public void ANewDreamClosedUnsavedLeavesNoDreamAndNoSaveQuestion()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 main = Show(context))
+            {
+                Run(main, Commands.FileNewDream);
+                OpenForm<MainForm>().Close();
+                Assert.Empty(context.GetDatabase().TableOf(DataSetBase.RecordType.DreamsTable).Select(null));
+                Assert.False(context.GetDatabase().IsModified);
+                main.Close(true);
+            }
+        }
+
         static T Field<T>(object owner, string name)
         {
             for (Type type = owner.GetType(); type != null; type = type.BaseType)
