@@ -71,7 +71,7 @@ public partial class HistoryEntryBase
 
 		set
 		{
-			this[ 2 ] = value;
+			this[ 2 ] = RecordFieldValues.SetDate( value );
 		}
 	}
 

@@ -142,6 +142,34 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 58, point 7: a history row whose date cell is left empty by Tab is saved with no date (form 140 shows its date box unticked).
+        [Fact]
+        public void AnEmptyHistoryDateIsSavedAsNone()
+        {
+            string path = Path.Combine(folder, "history.xml");
+            var context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                WindowTestHelpers.Run(form, Commands.FileNewContact);
+                ContactForm contactForm = OpenForm<ContactForm>();
+                var grid = Find<NoteItemView>(Find<ContactGridPage>(contactForm));
+                grid.Focus();
+                grid.CreateNewRecord();
+                KeyDown(grid, Keys.Tab);
+                KeyDown(grid, Keys.Tab);
+                Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode));
+                grid.EditingControl.Text = "No date";
+                Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.ExitEditMode));
+                Assert.True(contactForm.SaveRecord());
+                contactForm.Close();
+                context.GetDataStore().SaveAs(path);
+                form.Close(true);
+            }
+            var entry = (HistoryEntry) Reopen(path).TableOf(DataSetBase.RecordType.ContactHistoryTable).Select(null)[0];
+            Assert.Equal("No date", entry.Subject);
+            Assert.False(entry.HasStartDateTime);
+        }
+
         [Fact]
         public void AResourceIsNotAvailableOnTheDaysOfANilAvailability()
         {
