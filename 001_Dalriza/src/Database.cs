@@ -499,6 +499,7 @@ public partial class PlannerDatabase : DataSetBase
 		RegisterRecordClass(RecordType.ProjectStrategiesTable, typeof(ProjectStrategy));
 		RegisterRecordClass(RecordType.ProjectRisksTable, typeof(Risk));
 		RegisterRecordClass(RecordType.ProjectTeamRolesTable, typeof(ProjectTeamRole));
+		RegisterRecordClass(RecordType.ProjectWorkResourcesTable, typeof(ScheduledPeriod));
 		RegisterRecordClass(RecordType.MetricsTable, typeof(MetricTask));
 		RegisterRecordClass(RecordType.MetricTrackingTable, typeof(MetricTrackingEntry));
 		RegisterRecordClass(RecordType.GoalProgressEntriesTable, typeof(GoalProgressEntry));

@@ -70,6 +70,26 @@ namespace Dalriza.Tests
             File.Delete(path);
         }
 
+        // The Team tab's Resources grid (view 3070) makes assignments of the project work resources
+        // table's record class; one added there is saved with the project.
+        [Fact]
+        public void AResourceAssignmentAddedOnTheProjectFormsTeamTabIsSavedWithTheProject()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                RecordDetailForm4 projectForm = OpenProjectForm(form, context);
+                NoteItemView grid = Field<NoteItemView>(Find<ProjectResourceEditor>(projectForm), "opsFishbowlFieldGrid");
+                Assert.True(grid.Columns["Assignment"].Visible);
+                grid.CreateNewRecord();
+                Assert.True(projectForm.SaveRecord());
+                projectForm.Close();
+                ScheduledPeriod assignment = (ScheduledPeriod) context.GetDatabase().TableOf(DataSetBase.RecordType.ProjectWorkResourcesTable).Select(null)[0];
+                Assert.Equal(projectForm.RecordId, assignment.ProjectId);
+                form.Close(true);
+            }
+        }
+
         // A goal (kept in the projects table) made while the projects window edits a Name cell: the
         // grid reads its list again without writing the cell into the project (a stack overflow).
         [Fact]
