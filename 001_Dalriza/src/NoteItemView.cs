@@ -363,6 +363,7 @@ public partial class NoteItemView : RecordGrid
 	public object GridLayout { get { return recordView; } set { SetRecordView(value); } }
 	public void UpdateGrid(object view) { SetRecordView(view); }
 	public void BindLayout(object view) { SetRecordView(view); }
+	public void BindLayout(RecordCollectionBase records) { SetRecordCollection(records); }
 	public void SetFieldCustomizations(object view) { SetRecordView(view); }
 	public void SyncFields(object view) { SetRecordView(view); }
 

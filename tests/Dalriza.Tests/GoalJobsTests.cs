@@ -62,6 +62,33 @@ namespace Dalriza.Tests
             File.Delete(path);
         }
 
+        // Form 40's Mission tab: the Guiding Principles grid shows the principles' columns, and one
+        // typed there is saved with the area and reaches the file.
+        [Fact]
+        public void AGuidingPrincipleTypedOnTheMissionTabReachesTheFile()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "GoalJobs-" + Guid.NewGuid().ToString("N") + ".xml");
+            ViewContext context = new ViewContext();
+            using (MainForm2 main = Show(context))
+            {
+                Run(main, Commands.FileNewResultArea);
+                RecordDetailForm form = OpenForm<RecordDetailForm>();
+                NoteItemView grid = Field<NoteItemView>(Find<MissionStatementForm>(form), "ResponseTable");
+                Assert.True(grid.Columns["Title"].Visible);
+                grid.Focus();
+                grid.CreateNewRecord();
+                grid.EditingControl.Text = "Be kind";
+                Assert.True(form.SaveRecord());
+                form.Close();
+                context.GetDatabase().SaveAs(path);
+                main.Close(true);
+            }
+            PlannerDatabase reopened = new PlannerDatabase();
+            reopened.Open(path);
+            Assert.Equal("Be kind", ((Principle) reopened.TableOf(DataSetBase.RecordType.GuidingPrinciplesTable).Select(null)[0]).Title);
+            File.Delete(path);
+        }
+
         static ResultAreaWish Wish(PlannerDatabase db, ResultArea area, MotivationType type)
         {
             ResultAreaWish wish = new ResultAreaWish(db);
