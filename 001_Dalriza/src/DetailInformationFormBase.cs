@@ -235,7 +235,7 @@ public class DetailInformationFormBase : UserControl, IDataEditor
 		return form;
 	}
 
-	/// <summary>Registers a grid of the tab: opening one of its rows calls OnGridRowOpen.</summary>
+	/// <summary>Registers a grid of the tab: opening one of its rows calls OnGridRowOpen; Delete deletes its selected rows' records.</summary>
 	protected void RegisterRecordGrid(RecordGrid grid)
 	{
 		RegisterRecordGrid(grid, false);
@@ -256,6 +256,14 @@ public class DetailInformationFormBase : UserControl, IDataEditor
 			if (grid.ActiveRow != null)
 				OnGridRowOpen(grid, grid.ActiveRow);
 		};
+		// Delete on selected rows (the grid's Expanded) deletes their records in the form's copy of the
+		// data, which Save brings in; none in a grid registered read-only or whose AllowDelete is off.
+		grid.AddExpanded(delegate
+		{
+			if (!readOnly && grid.AllowDelete)
+				foreach (GridRecord record in grid.SelectedRecordsWithChildren(false))
+					record.DeleteRecord(false, true);
+		});
 	}
 
 	/// <summary>Registers a table whose records the tab edits with the form, whose Save brings their changes into the main data.</summary>

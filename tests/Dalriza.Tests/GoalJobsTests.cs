@@ -347,6 +347,34 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 58, 1: a wish whose row is selected on the wizard's step 1 and deleted (Delete) leaves the data by its Save.
+        [Fact]
+        public void AWishDeletedInTheWishWizardLeavesTheDataByItsSave()
+        {
+            ViewContext context = new ViewContext();
+            ResultArea area = new ResultArea(context.GetDatabase());
+            Wish(context.GetDatabase(), area, MotivationType.DontWantAndDontHave);
+            Wish(context.GetDatabase(), area, MotivationType.DontWantAndDontHave);
+            using (MainForm2 main = Show(context))
+            {
+                Run(main, Commands.ToolsWishBrainstormingWizard);
+                ResultAreaForm wizard = OpenForm<ResultAreaForm>();
+                WishesPrimaryForm page = Field<WishesPrimaryForm>(wizard, "step1Page");
+                Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(page, "resultList").SelectMatchingItem(area.RecordId, 0);
+                NoteItemView grid = Field<NoteItemView>(page, "wishGrid");
+                grid.Focus();
+                grid.ActiveRow = grid.Rows[1];
+                grid.Rows[1].Selected = true;
+                object kept = grid.GetRecord(grid.Rows[0]).RecordId;
+                KeyDown(grid, Keys.Delete);
+                Assert.True(wizard.SaveRecord());
+                System.Collections.ArrayList wishes = context.GetDatabase().TableOf(DataSetBase.RecordType.WishesTable).Select(null);
+                Assert.Equal(kept, ((ResultAreaWish) Assert.Single(wishes)).RecordId);
+                wizard.Close();
+                main.Close(true);
+            }
+        }
+
         // Issue 26 (a): the goal form's General page takes the goal's name and priority; a goal made
         // from File > New is of goal type (what the goals window lists).
         [Fact]
