@@ -243,13 +243,20 @@ namespace Infragistics.Win.UltraWinGrid
 		/// <summary>
 		/// A text cell whose empty text (the cell style's null text) stands for no value where its column's type cannot
 		/// take that text (a number): the grid writes the data source's null value for it, as .NET's grid does, where
-		/// Mono's grid parses "" as that type and fails with a data error.
+		/// Mono's grid parses "" as that type and fails with a data error. Digits parse as an enum's value even where
+		/// no member has it, which the cell then cannot show: such a value is refused (a data error) as the vendor grid does.
 		/// </summary>
 		private class TextCell : DataGridViewTextBoxCell
 		{
 			public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
 			{
-				try { return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter); }
+				try
+				{
+					object value = base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+					if (value is Enum)
+						TypeDescriptor.GetConverter(value).ConvertToString(value);
+					return value;
+				}
 				catch (Exception) when (Equals(formattedValue, cellStyle.NullValue)) { return cellStyle.DataSourceNullValue; }
 			}
 		}

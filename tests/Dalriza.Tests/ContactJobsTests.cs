@@ -787,6 +787,27 @@ namespace Dalriza.Tests
             }
         }
 
+        // Digits typed in a new phone's Type cell (no PhoneType has that number) are refused with a data error, where the
+        // grid took them and could paint itself no more; a type's name is taken.
+        [Fact]
+        public void DigitsInAPhonesTypeCellAreRefused()
+        {
+            using (MainForm2 form = Show())
+            {
+                Assert.True(form.RouteCommand(new CommandArgs((long) Commands.FileNewContact), CommandHandleCode.Execute, null));
+                var grid = Field<NoteItemView>(Find<ContactDetailPage>(Application.OpenForms.OfType<ContactForm>().Last()), "_ultImports");
+                grid.Focus();
+                KeyDown(grid, Keys.Insert);
+                foreach (string text in new[] { "111", "Mobile" })
+                {
+                    grid.EditingControl.Text = text;
+                    Assert.Equal(text == "111", WindowTestHelpers.Answer(DialogResult.OK, () => KeyDown(grid, Keys.Tab)) != null);
+                }
+                Assert.Equal(Dalriza.Achieve.CRM.PhoneType.Mobile, grid.Rows[0].Cells["Type"].Value);
+                form.Close(true);
+            }
+        }
+
         // A new contact whose form is closed unsaved leaves no row in the open contacts window.
         [Fact]
         public void ANewContactClosedUnsavedLeavesNoRowInTheContactsWindow()
