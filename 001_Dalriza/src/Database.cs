@@ -521,6 +521,7 @@ public partial class PlannerDatabase : DataSetBase
 		RegisterRecordClass(RecordType.GoalStepsTable, typeof(GoalStep));
 		RegisterRecordClass(RecordType.GuidingPrinciplesTable, typeof(Principle));
 		RegisterRecordClass(RecordType.GoalLimitingBeliefsTable, typeof(ChildIntention));
+		RegisterRecordClass(RecordType.GoalEmpoweringBeliefsTable, typeof(EmpoweringBelief));
 		RegisterRecordClass(RecordType.GoalRewardsTable, typeof(RewardRecord));
 		RegisterRecordClass(RecordType.GoalBenefitsTable, typeof(BenefitView));
 		RegisterRecordClass(RecordType.ContactPhonesTable, typeof(Phone));

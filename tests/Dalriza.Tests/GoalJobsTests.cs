@@ -443,6 +443,36 @@ namespace Dalriza.Tests
             }
         }
 
+        // Goal form 80, Beliefs tab: a double-click on the empty grid adds a belief of the empowering
+        // beliefs table's record class (none was registered: MissingMethodException ended the program).
+        [Fact]
+        public void ABeliefAddedOnTheGoalFormIsSavedWithTheGoal()
+        {
+            LicenseContext old = LicenseManager.CurrentContext;
+            LicenseManager.CurrentContext = new KeyedContext();
+            try
+            {
+                ViewContext context = new ViewContext();
+                using (MainForm2 main = Show(context))
+                {
+                    Run(main, Commands.FileNewGoal);
+                    GoalDetailForm form = OpenForm<GoalDetailForm>();
+                    NoteItemView beliefs = Field<NoteItemView>(Find<ItemListPage>(form), "beliefsGrid");
+                    beliefs.Focus();
+                    beliefs.CreateNewRecord();
+                    Assert.True(form.SaveRecord());
+                    form.Close();
+                    EmpoweringBelief belief = (EmpoweringBelief) context.GetDatabase().TableOf(DataSetBase.RecordType.GoalEmpoweringBeliefsTable).Select(null)[0];
+                    Assert.Equal(form.RecordId, belief.GoalId);
+                    main.Close(true);
+                }
+            }
+            finally
+            {
+                LicenseManager.CurrentContext = old;
+            }
+        }
+
         // Issue 35, 3: goal form 80's Steps tab shares the strategy with the Strategy tab and the
         // deadline with the General tab; a change made on either tab is the one saved to the file.
         [Fact]
