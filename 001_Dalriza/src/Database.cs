@@ -519,6 +519,7 @@ public partial class PlannerDatabase : DataSetBase
 		RegisterRecordClass(RecordType.GoalTeamTable, typeof(TeamRole2));
 		RegisterRecordClass(RecordType.GoalEnvironmentTable, typeof(ChildEnvironment));
 		RegisterRecordClass(RecordType.GoalStepsTable, typeof(GoalStep));
+		RegisterRecordClass(RecordType.GoalActionsTable, typeof(NestedGoalAction));
 		RegisterRecordClass(RecordType.GuidingPrinciplesTable, typeof(Principle));
 		RegisterRecordClass(RecordType.GoalLimitingBeliefsTable, typeof(ChildIntention));
 		RegisterRecordClass(RecordType.GoalEmpoweringBeliefsTable, typeof(EmpoweringBelief));

@@ -501,6 +501,36 @@ namespace Dalriza.Tests
             }
         }
 
+        // Goal form 80, Strategy tab: a double-click on the empty actions grid adds an action of the goal
+        // actions table's record class (none was registered: MissingMethodException ended the program).
+        [Fact]
+        public void AnActionAddedOnTheStrategyTabIsSavedWithTheGoal()
+        {
+            LicenseContext old = LicenseManager.CurrentContext;
+            LicenseManager.CurrentContext = new KeyedContext();
+            try
+            {
+                ViewContext context = new ViewContext();
+                using (MainForm2 main = Show(context))
+                {
+                    Run(main, Commands.FileNewGoal);
+                    GoalDetailForm form = OpenForm<GoalDetailForm>();
+                    NoteItemView actions = Field<NoteItemView>(Find<StrategyPage>(form), "_metricsGrid");
+                    actions.Focus();
+                    actions.CreateNewRecord();
+                    Assert.True(form.SaveRecord());
+                    form.Close();
+                    NestedGoalAction action = (NestedGoalAction) context.GetDatabase().TableOf(DataSetBase.RecordType.GoalActionsTable).Select(null)[0];
+                    Assert.Equal(form.RecordId, action.GoalId);
+                    main.Close(true);
+                }
+            }
+            finally
+            {
+                LicenseManager.CurrentContext = old;
+            }
+        }
+
         // Issue 35, 3: goal form 80's Steps tab shares the strategy with the Strategy tab and the
         // deadline with the General tab; a change made on either tab is the one saved to the file.
         [Fact]
