@@ -471,10 +471,10 @@ namespace Dalriza.Tests
             }
         }
 
-        // Goal form 80, Beliefs tab: a double-click on the empty grid adds a belief of the empowering
-        // beliefs table's record class (none was registered: MissingMethodException ended the program).
+        // Goal form 80, Beliefs and Strategy tabs: a double-click on the empty grid adds a record of its
+        // table's record class (none was registered: MissingMethodException ended the program).
         [Fact]
-        public void ABeliefAddedOnTheGoalFormIsSavedWithTheGoal()
+        public void ABeliefAndAnActionAddedOnTheGoalFormAreSavedWithTheGoal()
         {
             LicenseContext old = LicenseManager.CurrentContext;
             LicenseManager.CurrentContext = new KeyedContext();
@@ -485,42 +485,16 @@ namespace Dalriza.Tests
                 {
                     Run(main, Commands.FileNewGoal);
                     GoalDetailForm form = OpenForm<GoalDetailForm>();
-                    NoteItemView beliefs = Field<NoteItemView>(Find<ItemListPage>(form), "beliefsGrid");
-                    beliefs.Focus();
-                    beliefs.CreateNewRecord();
+                    foreach (NoteItemView grid in new NoteItemView[] { Field<NoteItemView>(Find<ItemListPage>(form), "beliefsGrid"), Field<NoteItemView>(Find<StrategyPage>(form), "_metricsGrid") })
+                    {
+                        grid.Focus();
+                        grid.CreateNewRecord();
+                    }
                     Assert.True(form.SaveRecord());
                     form.Close();
                     EmpoweringBelief belief = (EmpoweringBelief) context.GetDatabase().TableOf(DataSetBase.RecordType.GoalEmpoweringBeliefsTable).Select(null)[0];
-                    Assert.Equal(form.RecordId, belief.GoalId);
-                    main.Close(true);
-                }
-            }
-            finally
-            {
-                LicenseManager.CurrentContext = old;
-            }
-        }
-
-        // Goal form 80, Strategy tab: a double-click on the empty actions grid adds an action of the goal
-        // actions table's record class (none was registered: MissingMethodException ended the program).
-        [Fact]
-        public void AnActionAddedOnTheStrategyTabIsSavedWithTheGoal()
-        {
-            LicenseContext old = LicenseManager.CurrentContext;
-            LicenseManager.CurrentContext = new KeyedContext();
-            try
-            {
-                ViewContext context = new ViewContext();
-                using (MainForm2 main = Show(context))
-                {
-                    Run(main, Commands.FileNewGoal);
-                    GoalDetailForm form = OpenForm<GoalDetailForm>();
-                    NoteItemView actions = Field<NoteItemView>(Find<StrategyPage>(form), "_metricsGrid");
-                    actions.Focus();
-                    actions.CreateNewRecord();
-                    Assert.True(form.SaveRecord());
-                    form.Close();
                     NestedGoalAction action = (NestedGoalAction) context.GetDatabase().TableOf(DataSetBase.RecordType.GoalActionsTable).Select(null)[0];
+                    Assert.Equal(form.RecordId, belief.GoalId);
                     Assert.Equal(form.RecordId, action.GoalId);
                     main.Close(true);
                 }

@@ -463,7 +463,12 @@ namespace Dalriza.Tests
                     if (other != form && !other.IsMdiChild)
                         other.Hide();
                 form.Location = System.Drawing.Point.Empty;
-                Application.DoEvents();
+                // The X server takes the move in its own time (slower in a full run): the pointer is placed once it has.
+                for (int i = 0; i < 20; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
                 Cursor.Position = calendar.PointToScreen(new System.Drawing.Point(shown.Left + shown.Width * 3 / 4, shown.Top + shown.Height / 2));
                 for (int i = 0; i < 50; i++)
                 {
