@@ -458,17 +458,20 @@ namespace Dalriza.Tests
                 // Leaving the calendar (for the tip) moves the pointer away, or the tip would be shown and hidden on end.
                 calendar.MouseLeave += delegate { leaves++; Cursor.Position = System.Drawing.Point.Empty; };
                 // Forms that other tests left open may lie over the calendar: they are hidden first. The main
-                // window goes to the screen's top left, as its cascaded place may push the tip under the pointer.
+                // window goes to the screen's top left, as its cascaded place may push the tip under the pointer, and on top.
                 foreach (Form other in new System.Collections.ArrayList(Application.OpenForms))
                     if (other != form && !other.IsMdiChild)
                         other.Hide();
                 form.Location = System.Drawing.Point.Empty;
+                form.TopMost = true;
                 // The X server takes the move in its own time (slower in a full run): the pointer is placed once it has.
                 for (int i = 0; i < 20; i++)
                 {
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(10);
                 }
+                // Only the pointer's leaving once placed counts (a pointer an earlier test left may cross the calendar as the window moves).
+                leaves = 0;
                 Cursor.Position = calendar.PointToScreen(new System.Drawing.Point(shown.Left + shown.Width * 3 / 4, shown.Top + shown.Height / 2));
                 for (int i = 0; i < 50; i++)
                 {
