@@ -97,7 +97,8 @@ namespace Dalriza.Tests
             return wish;
         }
 
-        // The motivation page of form 40 shows each wish of the area in the grid of its type only.
+        // The motivation page of form 40 shows each wish of the area in the grid of its type only. Issue 58, 5: the
+        // grids are read-only (the first commit), so Insert there adds no blank wish that Save would keep.
         [Fact]
         public void AResultAreasWishesShowInTheQuadrantOfTheirType()
         {
@@ -120,29 +121,13 @@ namespace Dalriza.Tests
                         }
                 Assert.Equal(4, grids);
                 Assert.Equal(1, rows);
-                form.Close();
-                main.Close(true);
-            }
-        }
-
-        // Issue 58, 5: the quadrant grids are read-only (the first commit), so Insert there adds no blank wish that Save would keep.
-        [Fact]
-        public void InsertInTheReadOnlyQuadrantGridsAddsNoWish()
-        {
-            ViewContext context = new ViewContext();
-            ResultArea area = new ResultArea(context.GetDatabase());
-            Wish(context.GetDatabase(), area, MotivationType.WantAndHave);
-            using (MainForm2 main = Show(context))
-            {
-                Run(main, Commands.ViewGotoResultAreas);
-                RecordInformationForm form = ((WishViewHost) main.FindViewContainer((int) DocumentViewContainerId.ResultAreas)).GetGridView().OpenRecordForm(area, false);
                 foreach (DetailInformationFormBase tab in form.GetTabs())
                     if (tab is MotivationQuadrantScreen)
                         foreach (NoteItemView grid in All<NoteItemView>(tab))
                             KeyDown(grid, Keys.Insert);
                 Assert.True(form.SaveRecord());
+                Assert.Equal(2, context.GetDatabase().TableOf(DataSetBase.RecordType.WishesTable).Count);
                 form.Close();
-                Assert.Equal(1, context.GetDatabase().TableOf(DataSetBase.RecordType.WishesTable).Count);
                 main.Close(true);
             }
         }
@@ -343,40 +328,10 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 58, 1: the wizard (110) edits a copy of the data: a wish typed on step 1 and a wish renamed there reach the data by its Save.
+        // Issue 58, 1: the wizard (110) edits a copy of the data: a wish typed on step 1, a wish renamed there and a
+        // wish whose row is selected and deleted (Delete) reach the data by its Save.
         [Fact]
-        public void WishesTypedInTheWishWizardReachTheDataByItsSave()
-        {
-            ViewContext context = new ViewContext();
-            ResultArea area = new ResultArea(context.GetDatabase());
-            ResultAreaWish old = Wish(context.GetDatabase(), area, MotivationType.DontWantAndDontHave);
-            using (MainForm2 main = Show(context))
-            {
-                Run(main, Commands.ToolsWishBrainstormingWizard);
-                ResultAreaForm wizard = OpenForm<ResultAreaForm>();
-                WishesPrimaryForm page = Field<WishesPrimaryForm>(wizard, "step1Page");
-                Field<Infragistics.Win.UltraWinEditors.UltraComboEditor>(page, "resultList").SelectMatchingItem(area.RecordId, 0);
-                NoteItemView grid = Field<NoteItemView>(page, "wishGrid");
-                grid.Focus();
-                grid.ActiveCell = grid.Rows[0].Cells["Title"];
-                Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode));
-                grid.EditingControl.Text = "Eat well";
-                KeyDown(grid, Keys.Insert);
-                grid.EditingControl.Text = "Sleep well";
-                Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.ExitEditMode));
-                Assert.True(wizard.SaveRecord());
-                System.Collections.ArrayList wishes = context.GetDatabase().TableOf(DataSetBase.RecordType.WishesTable).Select(null);
-                Assert.Equal(2, wishes.Count);
-                Assert.Contains(wishes.ToArray(), w => ((ResultAreaWish) w).Title == "Sleep well" && ((ResultAreaWish) w).ResultAreaId == (Guid) area.RecordId);
-                Assert.Equal("Eat well", old.Title);
-                wizard.Close();
-                main.Close(true);
-            }
-        }
-
-        // Issue 58, 1: a wish whose row is selected on the wizard's step 1 and deleted (Delete) leaves the data by its Save.
-        [Fact]
-        public void AWishDeletedInTheWishWizardLeavesTheDataByItsSave()
+        public void WishesTypedRenamedAndDeletedInTheWishWizardReachTheDataByItsSave()
         {
             ViewContext context = new ViewContext();
             ResultArea area = new ResultArea(context.GetDatabase());
@@ -392,11 +347,19 @@ namespace Dalriza.Tests
                 grid.Focus();
                 grid.ActiveRow = grid.Rows[1];
                 grid.Rows[1].Selected = true;
-                object kept = grid.GetRecord(grid.Rows[0]).RecordId;
+                ResultAreaWish kept = (ResultAreaWish) context.GetDatabase().TableOf(DataSetBase.RecordType.WishesTable).GetBaseRecordWithId(grid.GetRecord(grid.Rows[0]).RecordId);
                 KeyDown(grid, Keys.Delete);
+                grid.ActiveCell = grid.Rows[0].Cells["Title"];
+                Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode));
+                grid.EditingControl.Text = "Eat well";
+                KeyDown(grid, Keys.Insert);
+                grid.EditingControl.Text = "Sleep well";
+                Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.ExitEditMode));
                 Assert.True(wizard.SaveRecord());
                 System.Collections.ArrayList wishes = context.GetDatabase().TableOf(DataSetBase.RecordType.WishesTable).Select(null);
-                Assert.Equal(kept, ((ResultAreaWish) Assert.Single(wishes)).RecordId);
+                Assert.Equal(2, wishes.Count);
+                Assert.Contains(wishes.ToArray(), w => ((ResultAreaWish) w).Title == "Sleep well" && ((ResultAreaWish) w).ResultAreaId == (Guid) area.RecordId);
+                Assert.Equal("Eat well", kept.Title);
                 wizard.Close();
                 main.Close(true);
             }
