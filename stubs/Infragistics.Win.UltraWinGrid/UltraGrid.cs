@@ -293,13 +293,14 @@ namespace Infragistics.Win.UltraWinGrid
 
 		// Mono's grid takes Escape in ProcessDialogKey (cancelling a cell edit there), so it never
 		// reaches OnKeyDown: it is handed to OnKeyDown first, which ends in the runtime's own handling.
+		// A plain Insert in an editing cell, which the editing box would swallow, is handed on the same way.
 		protected override bool ProcessDialogKey(Keys keyData)
 		{
-			if (keyData == Keys.Escape)
+			if (keyData == Keys.Escape || keyData == Keys.Insert && IsCurrentCellInEditMode)
 			{
 				// An edit whose text its cell can't take can't end: Escape undoes it first (Mono's grid would keep
 				// that cell current on a new row Escape takes away).
-				if (IsCurrentCellInEditMode && !CanTakeEditedText())
+				if (keyData == Keys.Escape && IsCurrentCellInEditMode && !CanTakeEditedText())
 					CancelEdit();
 				KeyEventArgs e = new KeyEventArgs(keyData);
 				OnKeyDown(e);

@@ -365,6 +365,33 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 61, 2: a plain Insert pressed in the wizard's editing Title cell keeps the typed title and adds the next row.
+        [Fact]
+        public void InsertInAnEditingCellOfTheWishWizardAddsTheNextWish()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 main = Show(context))
+            {
+                Run(main, Commands.ToolsWishBrainstormingWizard);
+                ResultAreaForm wizard = OpenForm<ResultAreaForm>();
+                NoteItemView grid = Field<NoteItemView>(Field<WishesPrimaryForm>(wizard, "step1Page"), "wishGrid");
+                grid.Focus();
+                KeyDown(grid, Keys.Insert);
+                grid.EditingControl.Text = "Eat well";
+                Message insert = Message.Create(grid.EditingControl.Handle, 0x100, (IntPtr) Keys.Insert, IntPtr.Zero);
+                grid.EditingControl.PreProcessMessage(ref insert);
+                grid.EditingControl.Text = "Sleep well";
+                Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.ExitEditMode));
+                Assert.True(wizard.SaveRecord());
+                System.Collections.ArrayList wishes = context.GetDatabase().TableOf(DataSetBase.RecordType.WishesTable).Select(null);
+                Assert.Equal(2, wishes.Count);
+                Assert.Contains(wishes.ToArray(), w => ((ResultAreaWish) w).Title == "Eat well");
+                Assert.Contains(wishes.ToArray(), w => ((ResultAreaWish) w).Title == "Sleep well");
+                wizard.Close();
+                main.Close(true);
+            }
+        }
+
         // Issue 26 (a): the goal form's General page takes the goal's name and priority; a goal made
         // from File > New is of goal type (what the goals window lists).
         [Fact]
