@@ -457,26 +457,85 @@ public partial class CalendarControl
 		}
 
 		/// <summary>
-		/// Draws the time chart's areas and the appointments of the day in its column, each from its
-		/// start to its end hour (cut to the day), filled with the brush the controller gives it and
-		/// labelled with its text.
+		/// Lays out the day's column: the time chart's areas of the day first (drawn under the
+		/// appointments, over the column's width), then the appointments in the order of their tops,
+		/// each from its start to its end hour (cut to the day, at least a line high). Appointments
+		/// that overlap share the width: each takes the first lane free at its top, and a group of
+		/// them that overlap gets as many lanes as it uses. Fills places with each one's place.
 		/// </summary>
-		private void PaintAppointments(Graphics g, DateTime day, int x, int width, int fromHour, int rowHeight)
+		private ArrayList LayOutDay(DateTime day, int x, int width, int fromHour, int rowHeight, ArrayList places)
 		{
-			ArrayList items = new ArrayList(areas);
-			items.AddRange(appointments);
-			foreach (object item in items)
+			ArrayList items = new ArrayList();
+			ArrayList all = new ArrayList(areas);
+			all.AddRange(appointments);
+			int areaCount = 0;
+			foreach (object item in all)
 			{
 				CalendarAppointment appointment = item as CalendarAppointment;
 				if (appointment == null || !appointment.IsInDate(day))
 					continue;
-				// The time chart's areas lie under the appointments, filled with their own brush.
-				bool area = areas.Contains(appointment);
 				DateTime start = appointment.GetStartDateTime() > day ? appointment.GetStartDateTime() : day;
 				DateTime end = appointment.GetEndDateTime() < day.AddDays(1) ? appointment.GetEndDateTime() : day.AddDays(1);
 				int top = (int)((start - day).TotalHours * rowHeight) - fromHour * rowHeight;
 				int bottom = Math.Max(top + Font.Height, (int)((end - day).TotalHours * rowHeight) - fromHour * rowHeight);
-				Rectangle bounds = new Rectangle(x + 3, top + 1, Math.Max(1, width - 6), Math.Max(1, bottom - top - 1));
+				int at = items.Count;
+				if (areas.Contains(appointment))
+					at = areaCount++;
+				else
+					while (at > areaCount && ((Rectangle)places[at - 1]).Top > top)
+						at--;
+				items.Insert(at, appointment);
+				places.Insert(at, new Rectangle(x, top, width, bottom - top));
+			}
+			int[] lanes = new int[items.Count];
+			ArrayList laneBottoms = new ArrayList();
+			int groupStart = areaCount;
+			int groupBottom = int.MinValue;
+			for (int i = areaCount; i <= items.Count; i++)
+			{
+				Rectangle place = i < items.Count ? (Rectangle)places[i] : Rectangle.Empty;
+				if (i == items.Count || place.Top >= groupBottom)
+				{
+					// The group ends: its appointments get their lanes' share of the width.
+					for (int j = groupStart; j < i; j++)
+					{
+						Rectangle done = (Rectangle)places[j];
+						int left = x + width * lanes[j] / laneBottoms.Count;
+						int right = x + width * (lanes[j] + 1) / laneBottoms.Count;
+						places[j] = new Rectangle(left, done.Top, right - left, done.Height);
+					}
+					if (i == items.Count)
+						break;
+					laneBottoms.Clear();
+					groupStart = i;
+				}
+				int lane = 0;
+				while (lane < laneBottoms.Count && (int)laneBottoms[lane] > place.Top)
+					lane++;
+				if (lane == laneBottoms.Count)
+					laneBottoms.Add(0);
+				laneBottoms[lane] = place.Bottom;
+				lanes[i] = lane;
+				groupBottom = Math.Max(groupBottom, place.Bottom);
+			}
+			return items;
+		}
+
+		/// <summary>
+		/// Draws the time chart's areas and the appointments of the day in its column, each in its
+		/// place (LayOutDay), filled with the brush the controller gives it and labelled with its text.
+		/// </summary>
+		private void PaintAppointments(Graphics g, DateTime day, int x, int width, int fromHour, int rowHeight)
+		{
+			ArrayList places = new ArrayList();
+			ArrayList items = LayOutDay(day, x, width, fromHour, rowHeight, places);
+			for (int i = 0; i < items.Count; i++)
+			{
+				CalendarAppointment appointment = (CalendarAppointment)items[i];
+				// The time chart's areas lie under the appointments, filled with their own brush.
+				bool area = areas.Contains(appointment);
+				Rectangle place = (Rectangle)places[i];
+				Rectangle bounds = new Rectangle(place.X + 3, place.Y + 1, Math.Max(1, place.Width - 6), Math.Max(1, place.Height - 1));
 				Brush brush = area ? calendar.eventStore.GetTimeChartAreaBrush(appointment) : calendar.eventStore.GetAppointmentBackgroundBrush(appointment);
 				g.FillRectangle(brush, bounds);
 				brush.Dispose();
@@ -488,15 +547,18 @@ public partial class CalendarControl
 		/// <summary>The appointment drawn at the point (else the time chart area there), or null.</summary>
 		public CalendarAppointment AppointmentAt(Point pt)
 		{
-			DateTime time = TimeAt(pt);
-			DateTime exact = time.Date.AddHours(firstHour + (double)Math.Max(0, pt.Y) / RowHeight());
-			ArrayList items = new ArrayList(appointments);
-			items.AddRange(areas);
-			foreach (object item in items)
+			DateTime day = TimeAt(pt).Date;
+			int x = labelWidth;
+			int column = 0;
+			for (; column < columnCount - 1 && pt.X >= x + GetColumnWidth(column); column++)
+				x += GetColumnWidth(column);
+			ArrayList places = new ArrayList();
+			ArrayList items = LayOutDay(day, x, GetColumnWidth(column), firstHour, RowHeight(), places);
+			// The appointments lie over the areas: the last one drawn at the point is the one found.
+			for (int i = items.Count - 1; i >= 0; i--)
 			{
-				CalendarAppointment appointment = item as CalendarAppointment;
-				if (appointment != null && appointment.GetStartDateTime() <= exact && exact < appointment.GetEndDateTime())
-					return appointment;
+				if (((Rectangle)places[i]).Contains(pt))
+					return (CalendarAppointment)items[i];
 			}
 			return null;
 		}

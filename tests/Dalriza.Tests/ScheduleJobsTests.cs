@@ -438,6 +438,37 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 61, point 3: two appointments that overlap share their day's column, and a double-click
+        // on each one's half opens that one.
+        [Fact]
+        public void OverlappingAppointmentsShareTheirColumnAndEachOpensByADoubleClick()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                WeekScheduleView view = OpenSchedule(form);
+                Appointment early = NewAppointment(context.GetDatabase(), Monday.AddHours(13), 2);
+                Appointment late = NewAppointment(context.GetDatabase(), Monday.AddHours(13.5), 2);
+                view.ShowWeek(Monday);
+                view.GetCalendar().SetTimeBarDate(Monday.AddHours(13));
+                Control bar = TimeBarOf(view.GetCalendar());
+                int row = (int) bar.GetType().GetMethod("RowHeight", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(bar, null);
+                int y = (int) ((14 - (int) Field(bar, "firstHour")) * row);
+                int label = (int) Field(bar, "labelWidth");
+                int column = (bar.Width - label) / 7;
+                foreach (Appointment appointment in new[] { early, late })
+                {
+                    MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 2, label + column * (appointment == early ? 1 : 3) / 4, y, 0);
+                    Send(bar, "OnMouseDown", click);
+                    Send(bar, "OnMouseDoubleClick", click);
+                    AppointmentForm2 edit = OpenForm<AppointmentForm2>();
+                    Assert.Equal(appointment.AppointmentId, edit.RecordId);
+                    edit.Close();
+                }
+                form.Close(true);
+            }
+        }
+
         // Issue 41, point 3: with the pointer resting on the right part of an all-day event, its tip
         // shows off the pointer, so the calendar is not left for the tip and the tip not shown again.
         [Fact]
