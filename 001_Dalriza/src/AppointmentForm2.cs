@@ -192,6 +192,14 @@ public class AppointmentForm2 : DependentInformationForm
 		base.UpdateCaption ();
 	}
 
+	/// <summary>The series of an occurrence the tabs save as an exception of its own is changed in the copy too (its DateModified): Save brings it in.</summary>
+	protected override PlannerDatabase CloneDatabase()
+	{
+		PlannerDatabase copy = base.CloneDatabase();
+		RegisterRecordTable(copy.TableOf(DataSetBase.RecordType.AppointmentRecurrenceTable));
+		return copy;
+	}
+
 	protected override void MergeDatabaseChanges()
 	{
 		base.MergeDatabaseChanges();
@@ -444,9 +452,11 @@ public class AppointmentForm2 : DependentInformationForm
 			return IsDetailsEnabled().context;
 		}
 
+		// The tabs edit the form's record in its copy (Save brings back only the columns changed); the
+		// form's own appointment, whose series MergeDatabaseChanges sets after, is the data's.
 		protected new Appointment GetRecordId()
 		{
-			return IsDetailsEnabled().appointment;
+			return (Appointment)IsDetailsEnabled().Record;
 		}
 
 		protected bool GetIsOccurrence()

@@ -75,13 +75,12 @@ public class GoalDetailForm : RecordInformationForm
 		return (Project3)Record;
 	}
 
-	/// <summary>The goal record the pages made as the form opened goes with a new goal closed unsaved.</summary>
-	protected override void OnClosed(System.EventArgs e)
+	/// <summary>The goal record of the form's project (GetGoalRecord), which the pages make and edit in the copy with it, is brought in by Save too.</summary>
+	protected override PlannerDatabase CloneDatabase()
 	{
-		ProjectGoal goal = GetRecord() != null ? GetRecord().GetGoalRecord(false) : null;
-		base.OnClosed(e);
-		if (goal != null && !GetRecord().IsValid)
-			goal.DeleteRecord(false, true);
+		PlannerDatabase copy = base.CloneDatabase();
+		RegisterRecordTable(copy.TableOf(DataSetBase.RecordType.GoalsTable));
+		return copy;
 	}
 
 	protected override void Dispose(bool disposing)

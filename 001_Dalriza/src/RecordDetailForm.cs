@@ -93,6 +93,14 @@ public class RecordDetailForm : RecordFormBase
     // ApplicationFormId
     //----------------------
 
+    /// <summary>The area's label (LabelDataRecord makes one for an area without), made in the copy with the area, is brought in by Save too.</summary>
+    protected override PlannerDatabase CloneDatabase()
+    {
+        PlannerDatabase copy = base.CloneDatabase();
+        RegisterRecordTable(copy.TableOf(DataSetBase.RecordType.LabelDataTable));
+        return copy;
+    }
+
     protected ResultArea GetRecord()
     {
         return (ResultArea)Record;

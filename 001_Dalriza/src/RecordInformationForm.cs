@@ -175,13 +175,13 @@ public class RecordInformationForm : InformationDialog
 		get { return mainRecordId; }
 	}
 
-	/// <summary>The record the form shows (null until the main table is registered and holds it).</summary>
+	/// <summary>The record the form shows (null until the main table is registered and holds it): in the copy when the form edits one.</summary>
 	public GridRecord Record
 	{
 		get
 		{
 			if (record == null && mainTable != null && mainRecordId != null)
-				record = mainTable.GetBaseRecordWithId(mainRecordId);
+				record = (clonedDatabase != null ? (RecordTable)clonedDatabase.GetTable(mainTable.Name) : mainTable).GetBaseRecordWithId(mainRecordId);
 			return record;
 		}
 		protected set { record = value; }
@@ -267,7 +267,13 @@ public class RecordInformationForm : InformationDialog
 			return;
 		initialized = true;
 		if (requiresDatabaseClone)
+		{
+			// The form edits its own record in the copy too (one read before is dropped): Save brings back only the columns it changed.
 			clonedDatabase = CloneDatabase();
+			record = null;
+			if (mainTable != null)
+				RegisterRecordTable((RecordTable)clonedDatabase.GetTable(mainTable.Name));
+		}
 		InitializeFormControls();
 		foreach (DetailInformationFormBase tab in tabs.Values)
 			tab.InitializeTab();
@@ -321,8 +327,9 @@ public class RecordInformationForm : InformationDialog
 	/// <summary>A new record whose form closes before it was saved is deleted, as undoing its new-record action deletes it.</summary>
 	protected override void OnClosed(EventArgs e)
 	{
-		if (isAdd && Record is RecordBase)
-			new NewRecordAction(Text, (RecordBase)Record).Undo();
+		GridRecord added = isAdd && mainTable != null ? mainTable.GetBaseRecordWithId(mainRecordId) : null;
+		if (added is RecordBase)
+			new NewRecordAction(Text, (RecordBase)added).Undo();
 		base.OnClosed(e);
 	}
 

@@ -221,6 +221,7 @@ namespace Dalriza.Tests
                     goal.SetGoalType(true);
                     Assert.True(form.SaveRecord());
                     form.Close();
+                    goal = (Project3) context.GetDatabase().TableOf(DataSetBase.RecordType.ProjectsTable).GetBaseRecordWithId(goal.RecordId);
 
                     Project3 project = new Project3(context.GetDatabase());
                     project.ParentProjectId = (Guid) goal.RecordId;

@@ -141,6 +141,34 @@ namespace Dalriza.Tests
             File.Delete(path);
         }
 
+        // Issue 61, point 1: the project form's Save wrote every box of its record back, so a rename made
+        // in the Projects window while the form was open was lost; the form edits its record in its copy,
+        // and Save brings back only the company typed in it.
+        [Fact]
+        public void TheProjectFormsSaveKeepsARenameMadeInTheProjectsWindow()
+        {
+            ViewContext context = new ViewContext();
+            Project3 project = new Project3(context.GetDatabase());
+            project.Name = "Beta Rollout";
+            using (MainForm2 main = Show(context))
+            {
+                Run(main, Commands.ViewGotoProjects);
+                NoteItemView grid = ((RecordGridChildView) ((ToolbarHostForm2) main.FindViewContainer((int) DocumentViewContainerId.Projects)).GetHostedView()).GetGrid();
+                grid.SelectRow(grid.Rows[0]);
+                grid.SelectCurrentRows();
+                RecordDetailForm4 form = OpenForm<RecordDetailForm4>();
+                grid.ActiveCell = grid.Rows[0].Cells["Name"];
+                Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode));
+                grid.EditingControl.Text = "Beta Rollout v2";
+                Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.ExitEditMode));
+                Field<TextBox>(Find<DetailTabJ>(form), "txtCompany").Text = "Gamma Ltd";
+                Assert.True(form.SaveRecord());
+                form.Close();
+                Assert.Equal(new[] { "Beta Rollout v2", "Gamma Ltd" }, new[] { project.Name, project.Company });
+                main.Close(true);
+            }
+        }
+
         // Issue 54, point 3: a task form left open across File > Open or New saved its edit into the
         // data replaced, so neither file got it; the forms now close before the data changes.
         [Fact]
