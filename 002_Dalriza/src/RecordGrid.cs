@@ -1140,7 +1140,13 @@ public partial class RecordGrid : Infragistics.Win.UltraWinGrid.UltraGrid
 					columnKey = ActiveCell.Column.Key;
 
 				if ( this.HasActiveCell() && ActiveCell.IsInEditMode )
+				{
 					PerformAction(UltraGridAction.ExitEditMode);
+
+					// A value its cell refuses keeps the cell in edit mode: nothing is inserted.
+					if ( ActiveCell.IsInEditMode )
+						return;
+				}
 
 				insertMode = mode;
 				if ( this.SupportsParentChildRecords() )

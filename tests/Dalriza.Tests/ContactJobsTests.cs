@@ -647,6 +647,26 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 61, 2: Insert in a Flag cell whose text is no number refuses the text once and adds no row; the cell keeps the text (as Enter does).
+        [Fact]
+        public void InsertInARefusedCellAddsNoRow()
+        {
+            using (MainForm2 form = Show())
+            {
+                var grid = Find<NoteItemView>(Open<NoteEditorView>(form, Commands.ViewGotoNotes, DocumentViewContainerId.Notes));
+                grid.Focus();
+                KeyDown(grid, Keys.Insert);
+                grid.EditingControl.Text = "x";
+                Message insert = Message.Create(grid.EditingControl.Handle, 0x100, (IntPtr) Keys.Insert, IntPtr.Zero);
+                // (two answers: without the fix the refusal showed twice)
+                WindowTestHelpers.Answer(DialogResult.OK, () => WindowTestHelpers.Answer(DialogResult.OK, () => grid.EditingControl.PreProcessMessage(ref insert)));
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.True(grid.IsCurrentCellInEditMode);
+                Assert.Equal("x", grid.EditingControl.Text);
+                form.Close(true);
+            }
+        }
+
         // A Flag cell whose text is no number, still edited at File > Save (which reads the Notes grid's rows again), leaves the
         // grid after the data error with a cell of its own active, not a cell of a row gone (a click on the grid ended the program).
         [Fact]
