@@ -1141,6 +1141,9 @@ public partial class RecordGrid : Infragistics.Win.UltraWinGrid.UltraGrid
 	/// </summary>
 	protected override void OnDoubleClick(System.EventArgs e)
 	{
+		// Where the double-click was: a dialog the DoubleClick handlers show (a tab's risk, belief, ...)
+		// leaves the pointer on its OK button, which is no place of this double-click.
+		System.Drawing.Point location = System.Windows.Forms.Cursor.Position;
 		base.OnDoubleClick(e);
 		this.clickPending = false;
 		if (this.doubleClickTimer != null)
@@ -1158,7 +1161,6 @@ public partial class RecordGrid : Infragistics.Win.UltraWinGrid.UltraGrid
 			}
 			this.doubleClickTimer = null;
 		}
-		System.Drawing.Point location = System.Windows.Forms.Cursor.Position;
 		location = base.PointToClient(location);
 		Infragistics.Win.UIElement element = base.DisplayLayout.UIElement.ElementFromPoint(location);
 		if (element != null)

@@ -169,6 +169,47 @@ namespace Dalriza.Tests
             }
         }
 
+        // A risk opened by a double-click on the project form's Risks tab: its dialog's OK left the
+        // pointer over the grid's empty area, where the double-click then also added an empty risk,
+        // which Save put into the data; the grid now takes the place where the double-click was.
+        [Fact]
+        public void OkOnARiskOpenedFromTheProjectFormAddsNoEmptyRisk()
+        {
+            ViewContext context = new ViewContext();
+            Project3 project = new Project3(context.GetDatabase());
+            project.Name = "Beta Rollout";
+            Risk risk = new Risk(context.GetDatabase());
+            risk.ProjectId = (Guid) project.RecordId;
+            risk.Title = "Delay";
+            using (MainForm2 main = Show(context))
+            {
+                RecordDetailForm4 form = new RecordDetailForm4(context, project.RecordId, false);
+                form.Show();
+                Application.DoEvents();
+                NoteItemView grid = Field<NoteItemView>(Find<ItemGridPage>(form), "m_oitemGrid");
+                System.Drawing.Rectangle row = grid.GetRowDisplayRectangle(0, true);
+                Cursor.Position = grid.PointToScreen(new System.Drawing.Point(row.Left + row.Width / 2, row.Top + row.Height / 2));
+                using (Timer ok = new Timer { Interval = 50 })
+                {
+                    ok.Tick += delegate
+                    {
+                        RiskEditForm dialog = OpenForm<RiskEditForm>();
+                        if (dialog == null || !dialog.Visible)
+                            return;
+                        ok.Stop();
+                        Cursor.Position = grid.PointToScreen(new System.Drawing.Point(row.Left + row.Width / 2, grid.Height - 10));
+                        dialog.DialogResult = DialogResult.OK;
+                    };
+                    ok.Start();
+                    typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { EventArgs.Empty });
+                }
+                Assert.True(form.SaveRecord());
+                form.Close();
+                Assert.Single(context.GetDatabase().TableOf(DataSetBase.RecordType.ProjectRisksTable).Select(null));
+                main.Close(true);
+            }
+        }
+
         // Issue 54, point 3: a task form left open across File > Open or New saved its edit into the
         // data replaced, so neither file got it; the forms now close before the data changes.
         [Fact]
