@@ -62,6 +62,28 @@ namespace Dalriza.Tests
             File.Delete(path);
         }
 
+        // Issue 61, point 1 (form 40's tabs): the Strengths box of the strengths/weaknesses tab was never
+        // saved, the area's table knew no column for its field; all four boxes reach the area now.
+        [Fact]
+        public void TheResultAreaFormSavesAllFourStrengthsWeaknessesBoxes()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 main = Show(context))
+            {
+                Run(main, Commands.FileNewResultArea);
+                RecordDetailForm form = OpenForm<RecordDetailForm>();
+                SwotControl swot = Find<SwotControl>(form);
+                foreach (string box in new[] { "strengthsEditor", "weaknessesEditor", "opportunitiesEditor", "threatsEditor" })
+                    Field<TextBox>(swot, box).Text = box;
+                Assert.True(form.SaveRecord());
+                ResultArea area = (ResultArea) context.GetDatabase().TableOf(DataSetBase.RecordType.ResultAreasTable).GetBaseRecordWithId(form.RecordId);
+                form.Close();
+                Assert.Equal(new[] { "strengthsEditor", "weaknessesEditor", "opportunitiesEditor", "threatsEditor" },
+                    new[] { area.Strengths, area.Weaknesses, area.Opportunities, area.Threats });
+                main.Close(true);
+            }
+        }
+
         // Form 40's Mission tab: the Guiding Principles grid shows the principles' columns, and one
         // typed there is saved with the area and reaches the file.
         [Fact]
