@@ -181,10 +181,16 @@ public class RecordInformationForm : InformationDialog
 		get
 		{
 			if (record == null && mainTable != null && mainRecordId != null)
-				record = (clonedDatabase != null ? (RecordTable)clonedDatabase.GetTable(mainTable.Name) : mainTable).GetBaseRecordWithId(mainRecordId);
+				record = EditedTable.GetBaseRecordWithId(mainRecordId);
 			return record;
 		}
 		protected set { record = value; }
+	}
+
+	/// <summary>The table the form edits its record in: the copy's table of the main table's name when the form edits a copy.</summary>
+	private RecordTable EditedTable
+	{
+		get { return clonedDatabase != null ? (RecordTable)clonedDatabase.GetTable(mainTable.Name) : mainTable; }
 	}
 
 	protected void RegisterMainRecordTable(RecordTable table, object recordId)
@@ -272,7 +278,7 @@ public class RecordInformationForm : InformationDialog
 			clonedDatabase = CloneDatabase();
 			record = null;
 			if (mainTable != null)
-				RegisterRecordTable((RecordTable)clonedDatabase.GetTable(mainTable.Name));
+				RegisterRecordTable(EditedTable);
 		}
 		InitializeFormControls();
 		foreach (DetailInformationFormBase tab in tabs.Values)
@@ -327,7 +333,7 @@ public class RecordInformationForm : InformationDialog
 	/// <summary>A new record whose form closes before it was saved is deleted, as undoing its new-record action deletes it.</summary>
 	protected override void OnClosed(EventArgs e)
 	{
-		GridRecord added = isAdd && mainTable != null ? mainTable.GetBaseRecordWithId(mainRecordId) : null;
+		GridRecord added = isAdd && mainTable != null && mainRecordId != null ? mainTable.GetBaseRecordWithId(mainRecordId) : null;
 		if (added is RecordBase)
 			new NewRecordAction(Text, (RecordBase)added).Undo();
 		base.OnClosed(e);

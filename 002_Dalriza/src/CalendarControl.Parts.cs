@@ -359,18 +359,27 @@ public partial class CalendarControl
 			return Math.Max(0, Math.Min(hour, 24 - Math.Min(24, VisibleRows())));
 		}
 
+		// The column under a point (the last one right of all), and where that column starts.
+		private int ColumnAt(Point pt, out int left)
+		{
+			left = labelWidth;
+			int column = 0;
+			for (; column < columnCount - 1 && pt.X >= left + GetColumnWidth(column); column++)
+				left += GetColumnWidth(column);
+			return column;
+		}
+
+		// The day a column shows.
+		private DateTime DayOf(int column)
+		{
+			return column < records.Count && calendar.eventStore != null ? calendar.eventStore.GetDateInfo((int)records[column]).Date : DateTime.Today;
+		}
+
 		// The time under a point: the day of the column and the hour of the row.
 		private DateTime TimeAt(Point pt)
 		{
-			int x = labelWidth;
-			int column = 0;
-			for (; column < columnCount - 1; column++)
-			{
-				x += GetColumnWidth(column);
-				if (pt.X < x)
-					break;
-			}
-			DateTime day = column < records.Count && calendar.eventStore != null ? calendar.eventStore.GetDateInfo((int)records[column]).Date : DateTime.Today;
+			int left;
+			DateTime day = DayOf(ColumnAt(pt, out left));
 			int hour = Math.Max(0, Math.Min(23, firstHour + Math.Max(0, pt.Y) / RowHeight()));
 			return day.AddHours(hour);
 		}
@@ -547,13 +556,10 @@ public partial class CalendarControl
 		/// <summary>The appointment drawn at the point (else the time chart area there), or null.</summary>
 		public CalendarAppointment AppointmentAt(Point pt)
 		{
-			DateTime day = TimeAt(pt).Date;
-			int x = labelWidth;
-			int column = 0;
-			for (; column < columnCount - 1 && pt.X >= x + GetColumnWidth(column); column++)
-				x += GetColumnWidth(column);
+			int x;
+			int column = ColumnAt(pt, out x);
 			ArrayList places = new ArrayList();
-			ArrayList items = LayOutDay(day, x, GetColumnWidth(column), firstHour, RowHeight(), places);
+			ArrayList items = LayOutDay(DayOf(column), x, GetColumnWidth(column), firstHour, RowHeight(), places);
 			// The appointments lie over the areas: the last one drawn at the point is the one found.
 			for (int i = items.Count - 1; i >= 0; i--)
 			{
@@ -575,7 +581,7 @@ public partial class CalendarControl
 			for (int column = 0; column < columnCount; column++)
 			{
 				int width = GetColumnWidth(column);
-				DateTime day = column < records.Count && calendar.eventStore != null ? calendar.eventStore.GetDateInfo((int)records[column]).Date : DateTime.Today;
+				DateTime day = DayOf(column);
 				for (int hour = fromHour; hour < toHour; hour++)
 				{
 					int y = (hour - fromHour) * rowHeight;
