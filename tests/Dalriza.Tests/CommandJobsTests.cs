@@ -92,6 +92,36 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 64, point 3: a resource's open form refuses the name a new resource's form saved
+        // meanwhile (the form stays open), and saves a free name.
+        [Fact]
+        public void AResourceFormRefusesANameAnotherFormSavedMeanwhile()
+        {
+            ViewContext context = new ViewContext();
+            Resource2 bob = new Resource2(context.GetDatabase());
+            bob.ResourceName = "Bob Ray";
+            using (MainForm2 main = Show(context))
+            {
+                Run(main, Commands.ViewGotoResources);
+                DataGridView grid = Find<DataGridView>((Control) main.FindViewContainer((int) Dalriza.Achieve.Model.DocumentViewContainerId.Resources));
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, 0) });
+                ResourceInformationForm bobForm = OpenForm<ResourceInformationForm>();
+                Run(main, Commands.FileNewResource);
+                ResourceInformationForm zedForm = OpenForm<ResourceInformationForm>();
+                Field<TextBox>(Find<InformationFormTab>(zedForm), "nameTextBox").Text = "Zed";
+                UltraToolbarsDockArea area;
+                TopToolItem(zedForm, "SaveAndClose", out area).PerformClick();
+                TextBox name = Field<TextBox>(Find<InformationFormTab>(bobForm), "nameTextBox");
+                name.Text = "Zed";
+                Assert.NotNull(Answer(DialogResult.OK, () => TopToolItem(bobForm, "SaveAndClose", out area).PerformClick()));
+                Assert.False(bobForm.IsDisposed);
+                name.Text = "Zoe";
+                TopToolItem(bobForm, "SaveAndClose", out area).PerformClick();
+                Assert.Equal("Zoe", bob.ResourceName);
+                main.Close(true);
+            }
+        }
+
         // The keys of the tools of the menus, and of their menus, that the toolbar shows.
         static void CollectKeys(ToolsCollection tools, System.Collections.Generic.HashSet<string> keys)
         {
