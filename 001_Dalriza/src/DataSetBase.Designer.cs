@@ -487,7 +487,7 @@ public abstract partial class DataSetBase : BaseDataStore
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\u0013>?;6\u000C3)354\u001344?(\u001F\"*?(3?49?"), typeof(string));
         table.Columns.Add(column);
 
-        column = new System.Data.DataColumn(StringDecoder.DecodeString(""), typeof(System.Guid));
+        column = new System.Data.DataColumn("LabelDataId", typeof(System.Guid));
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\t.(?4=.2)"), typeof(string));

@@ -349,7 +349,7 @@ public abstract partial class DataSetBase
 	{
 		public TableHandler29(DataSetBase owner)
 			: base(owner, DataSetBase.RecordType.ResultAreasTable, StringDecoder.DecodeString("\u0008?)/6.\u001B(?;)"),
-				new string[] { StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), "UserId", null, "Name", "Description", null, "IsExpanded", "Importance", "ImportanceReason", "MissionStatement", "IdealVisionOuterExperience", "IdealVisionInnerExperience", null, "Strengths", "Weaknesses", "Opportunities", "Threats", "Baseline" })
+				new string[] { StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), "UserId", null, "Name", "Description", null, "IsExpanded", "Importance", "ImportanceReason", "MissionStatement", "IdealVisionOuterExperience", "IdealVisionInnerExperience", "LabelDataId", "Strengths", "Weaknesses", "Opportunities", "Threats", "Baseline" })
 		{
 		}
 	}
