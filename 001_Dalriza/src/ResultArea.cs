@@ -79,13 +79,13 @@ public class ResultArea : ResultAreaBase, IInformationFormHost
 	{}
 
 	//overrides the base getter to create the label on demand.
-	public override LabelStyle LabelDataRecord
+	public override ColorStyle LabelDataRecord
 	{
 		get
 		{
 			if (base.LabelDataRecord == null)
 			{
-				LabelStyle label_record = new LabelStyle((PlannerDatabase) Database);
+				ColorStyle label_record = new ColorStyle((PlannerDatabase) Database);
 				label_record.ForeColor = Color.White;
 				label_record.BackColor = Color.Transparent;
 				label_record.IsHatch = false;

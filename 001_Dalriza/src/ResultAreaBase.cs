@@ -434,8 +434,8 @@ public partial class ResultAreaBase : RecordBase
 
 	//LabelDataRecord identifies the related record Label using the local LabelDataId value
 	private object labelDataCacheKey = null;
-	private LabelStyle labelDataCache = null;
-	public virtual LabelStyle LabelDataRecord
+	private ColorStyle labelDataCache = null;
+	public virtual ColorStyle LabelDataRecord
 	{
 		get
 		{
@@ -451,7 +451,7 @@ public partial class ResultAreaBase : RecordBase
 
 			PlannerDatabase database = Database;
 			if (database != null) {
-				labelDataCache = (LabelStyle)database.TableOf(DataSetBase.RecordType.LabelDataTable)[relationship_id];
+				labelDataCache = (ColorStyle)database.TableOf(DataSetBase.RecordType.LabelDataTable)[relationship_id];
 				labelDataCacheKey = relationship_id;
 			}
 			return labelDataCache;
