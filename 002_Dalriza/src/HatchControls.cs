@@ -214,6 +214,7 @@ public class HatchPreviewControl : Control
 		borderColor = source.borderColor;
 		hatched = source.hatched;
 		hatchStyle = source.hatchStyle;
+		Invalidate();
 	}
 
 	protected override void OnPaint(PaintEventArgs e)
