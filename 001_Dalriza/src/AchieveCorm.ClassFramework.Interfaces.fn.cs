@@ -37,7 +37,7 @@ public partial class ScheduleAppointment:CalendarAppointment,IComparable {
 		SetText(cappointment.Text);
 	}
 
-	public virtual Brush CreateBackgroundBrush() {
+	public override Brush CreateBackgroundBrush() {
 		return cappointment.CreateBackgroundBrush();
 	}
 
