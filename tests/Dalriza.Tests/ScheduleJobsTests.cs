@@ -331,6 +331,51 @@ namespace Dalriza.Tests
             return (RecordTabbedForm) ((ScheduleFormView) Field(charts, "m_detail_page")).OpenRecordForm(chart, false);
         }
 
+        // Issue 64, 1: the label colour chosen on result area form 40 (Label Edit..., OK) is kept, its area
+        // pointed at no label (the result areas table's label column had lost its name) and each Save made
+        // one more; a time chart area of the result area is filled with it.
+        [Fact]
+        public void AResultAreasLabelColourIsKeptAndFillsItsTimeChartAreas()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                ResultArea area = new ResultArea(context.GetDatabase());
+                Run(form, Commands.ViewGotoResultAreas);
+                WishViewHost window = (WishViewHost) form.FindViewContainer((int) DocumentViewContainerId.ResultAreas);
+                for (int save = 0; save < 2; save++)
+                {
+                    RecordInformationForm areaForm = window.GetGridView().OpenRecordForm(area, false);
+                    RiskDetailControl general = Find<RiskDetailControl>(areaForm);
+                    using (Timer ok = new Timer { Interval = 50 })
+                    {
+                        ok.Tick += delegate
+                        {
+                            HatchColorDialog dialog = OpenForm<HatchColorDialog>();
+                            if (dialog == null || !dialog.Visible)
+                                return;
+                            ok.Stop();
+                            dialog.ApplyColor(save == 0 ? System.Drawing.Color.YellowGreen : System.Drawing.Color.Tomato);
+                            dialog.DialogResult = save == 0 ? DialogResult.OK : DialogResult.Cancel;
+                        };
+                        ok.Start();
+                        Field<Button>(general, "editLabelButton").PerformClick();
+                    }
+                    Assert.Equal(System.Drawing.Color.YellowGreen, Field<HatchPreviewControl>(general, "labelSample").GetForeColor());
+                    Assert.True(areaForm.SaveRecord());
+                    areaForm.Close();
+                }
+                Assert.Equal(1, context.GetDatabase().TableOf(DataSetBase.RecordType.LabelDataTable).Count);
+                RecordTabbedForm chartForm = OpenChartWithTwoAreas(form, context, area.ResultAreaId);
+                TimeChartAreaView areas = (TimeChartAreaView) Field(Field(chartForm, "tabSearch"), "selectedChartAreas");
+                DateTime week = WeekScheduleView.StartOfWeek(DateTime.Today);
+                CalendarAppointment monday = (CalendarAppointment) areas.GetTimeChartAreasInRange(week, week.AddDays(6))[0];
+                Assert.Equal(System.Drawing.Color.YellowGreen, ((System.Drawing.SolidBrush) areas.GetTimeChartAreaBrush(monday)).Color);
+                chartForm.Close();
+                form.Close(true);
+            }
+        }
+
         [Fact]
         public void ATimeChartsAreasSumToTheHoursSet()
         {
