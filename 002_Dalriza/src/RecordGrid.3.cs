@@ -107,8 +107,8 @@ public partial class RecordGrid : Infragistics.Win.UltraWinGrid.UltraGrid
 					}
 
 					// Plain Enter with no modifiers, on a pending or last record, inserts a new
-					// record and keeps the active column key.
-					if (this.GetAutoScrollEnabled() &&
+					// record and keeps the active column key; a read-only grid adds none.
+					if (this.GetAutoScrollEnabled() && !base.ReadOnly &&
 						(this.PendingRecord != null || lastRecord != null) &&
 						!e.Shift &&
 						!e.Control &&

@@ -390,6 +390,22 @@ namespace Dalriza.Tests
             File.Delete(path);
         }
 
+        // Issue 64, 2: Enter on the last row of the Result Areas window, whose grid takes no edits, adds no nameless area.
+        [Fact]
+        public void EnterOnTheLastRowOfTheResultAreasWindowAddsNoArea()
+        {
+            ViewContext context = new ViewContext();
+            new ResultArea(context.GetDatabase()).Name = "Health";
+            using (MainForm2 main = Show(context))
+            {
+                NoteItemView grid = WindowGrid(main, Commands.ViewGotoResultAreas, DocumentViewContainerId.ResultAreas);
+                grid.ActiveCell = grid.Rows[0].Cells["Name"];
+                KeyDown(grid, Keys.Return);
+                Assert.Equal(1, context.GetDatabase().TableOf(DataSetBase.RecordType.ResultAreasTable).Count);
+                main.Close(true);
+            }
+        }
+
         // Issue 40, 4: a click on the selector of the row already active selects it without opening
         // its Name cell for editing.
         [Fact]
