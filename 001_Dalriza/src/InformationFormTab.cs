@@ -83,9 +83,9 @@ public class InformationFormTab : ResourceInformationForm.FormAccessor
 		Resource2 resource = GetRecordInformationForm();
 		if (resource == null)
 			return;
-		// The copy the form edits was made before other forms saved theirs: the name is checked in the main data too.
+		// The copy the form edits was made before other forms saved theirs (a name taken or freed): the name is checked in the main data only.
 		((Resource2)GetMainDatabase().TableOf(DataSetBase.RecordType.WorkResourcesTable).GetBaseRecordWithId(resource.ResourceId)).CheckUniqueResourceName(nameTextBox.Text.Trim());
-		resource.ResourceName = nameTextBox.Text;
+		resource["ResourceName"] = nameTextBox.Text.Trim();
 		resource.MaxUnitsText = maxUnitsEditor.Value.ToString();
 		resource.EffectivenessText = effectivenessEditor.Value.ToString();
 		resource.WorkHoursMonday = Minutes(0);

@@ -122,6 +122,33 @@ namespace Dalriza.Tests
             }
         }
 
+        // Walk of issue 64, point 3: a new resource's form saves a name another open form freed
+        // meanwhile (its copy of the data, made before, still held the name).
+        [Fact]
+        public void AResourceFormSavesANameAnotherFormFreedMeanwhile()
+        {
+            ViewContext context = new ViewContext();
+            Resource2 bob = new Resource2(context.GetDatabase());
+            bob.ResourceName = "Bob Ray";
+            using (MainForm2 main = Show(context))
+            {
+                Run(main, Commands.ViewGotoResources);
+                DataGridView grid = Find<DataGridView>((Control) main.FindViewContainer((int) Dalriza.Achieve.Model.DocumentViewContainerId.Resources));
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, 0) });
+                ResourceInformationForm bobForm = OpenForm<ResourceInformationForm>();
+                Run(main, Commands.FileNewResource);
+                ResourceInformationForm newForm = OpenForm<ResourceInformationForm>();
+                Field<TextBox>(Find<InformationFormTab>(bobForm), "nameTextBox").Text = "Amy";
+                UltraToolbarsDockArea area;
+                TopToolItem(bobForm, "SaveAndClose", out area).PerformClick();
+                Field<TextBox>(Find<InformationFormTab>(newForm), "nameTextBox").Text = "Bob Ray";
+                Guid id = (Guid) newForm.RecordId;
+                Assert.Null(Answer(DialogResult.OK, () => TopToolItem(newForm, "SaveAndClose", out area).PerformClick()));
+                Assert.Equal("Bob Ray", ((Resource2) context.GetDatabase().TableOf(DataSetBase.RecordType.WorkResourcesTable).GetBaseRecordWithId(id)).ResourceName);
+                main.Close(true);
+            }
+        }
+
         // The keys of the tools of the menus, and of their menus, that the toolbar shows.
         static void CollectKeys(ToolsCollection tools, System.Collections.Generic.HashSet<string> keys)
         {
