@@ -100,6 +100,7 @@ public partial class TimeChartForm : RecordTabbedForm.HostFormAccessor
   {
     selectedChartAreas.SetNewAreaResultAreaId(resultAreaId);
     selectedChartAreas.SetSelectedTimeChartAreasResultAreaId(resultAreaId);
+    timeDisplayController.Invalidate(true);
   }
 
   protected override void Dispose(bool disposing)
