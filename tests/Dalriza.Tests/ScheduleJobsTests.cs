@@ -626,6 +626,33 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 64, 1: a result area picked on form 170 for the selected area showed there (its colour) only
+        // when something else redrew the calendar; the calendar is redrawn at once.
+        [Fact]
+        public void AnAreaGivenAResultAreaOnATimeChartIsRedrawnAtOnce()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                new ResultArea(context.GetDatabase()).Name = "Health";
+                new ResultArea(context.GetDatabase()).Name = "Work";
+                RecordTabbedForm chartForm = OpenChartWithTwoAreas(form, context);
+                object page = Field(chartForm, "tabSearch");
+                TreeView tree = (TreeView) Field(page, "areaTree");
+                TimeChartAreaView areas = (TimeChartAreaView) Field(page, "selectedChartAreas");
+                DateTime week = WeekScheduleView.StartOfWeek(DateTime.Today);
+                areas.SelectAppointment((CalendarAppointment) areas.GetTimeChartAreasInRange(week, week.AddDays(6))[0], false);
+                ((Button) Field(page, "chartAreaButton")).PerformClick();
+                Application.DoEvents();
+                bool redrawn = false;
+                ((Control) Field(page, "timeDisplayController")).Invalidated += delegate { redrawn = true; };
+                tree.SelectedNode = tree.Nodes[1];
+                Assert.True(redrawn);
+                chartForm.Close();
+                form.Close(true);
+            }
+        }
+
         // Issue 55, 7: the first drop-down of Result Area, closed without a choice, gives the area shown
         // (one without a result area) none, not the result area of the area shown before.
         [Fact]
