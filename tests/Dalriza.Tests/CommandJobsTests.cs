@@ -93,39 +93,10 @@ namespace Dalriza.Tests
         }
 
         // Issue 64, point 3: a resource's open form refuses the name a new resource's form saved
-        // meanwhile (the form stays open), and saves a free name.
+        // meanwhile (the form stays open) and saves a free name; a form opened before saves the name
+        // it freed (the forms' copies of the data were made before those saves).
         [Fact]
-        public void AResourceFormRefusesANameAnotherFormSavedMeanwhile()
-        {
-            ViewContext context = new ViewContext();
-            Resource2 bob = new Resource2(context.GetDatabase());
-            bob.ResourceName = "Bob Ray";
-            using (MainForm2 main = Show(context))
-            {
-                Run(main, Commands.ViewGotoResources);
-                DataGridView grid = Find<DataGridView>((Control) main.FindViewContainer((int) Dalriza.Achieve.Model.DocumentViewContainerId.Resources));
-                typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, 0) });
-                ResourceInformationForm bobForm = OpenForm<ResourceInformationForm>();
-                Run(main, Commands.FileNewResource);
-                ResourceInformationForm zedForm = OpenForm<ResourceInformationForm>();
-                Field<TextBox>(Find<InformationFormTab>(zedForm), "nameTextBox").Text = "Zed";
-                UltraToolbarsDockArea area;
-                TopToolItem(zedForm, "SaveAndClose", out area).PerformClick();
-                TextBox name = Field<TextBox>(Find<InformationFormTab>(bobForm), "nameTextBox");
-                name.Text = "Zed";
-                Assert.NotNull(Answer(DialogResult.OK, () => TopToolItem(bobForm, "SaveAndClose", out area).PerformClick()));
-                Assert.False(bobForm.IsDisposed);
-                name.Text = "Zoe";
-                TopToolItem(bobForm, "SaveAndClose", out area).PerformClick();
-                Assert.Equal("Zoe", bob.ResourceName);
-                main.Close(true);
-            }
-        }
-
-        // Walk of issue 64, point 3: a new resource's form saves a name another open form freed
-        // meanwhile (its copy of the data, made before, still held the name).
-        [Fact]
-        public void AResourceFormSavesANameAnotherFormFreedMeanwhile()
+        public void AResourceFormChecksItsNameAgainstWhatOtherFormsSavedMeanwhile()
         {
             ViewContext context = new ViewContext();
             Resource2 bob = new Resource2(context.GetDatabase());
@@ -138,9 +109,18 @@ namespace Dalriza.Tests
                 ResourceInformationForm bobForm = OpenForm<ResourceInformationForm>();
                 Run(main, Commands.FileNewResource);
                 ResourceInformationForm newForm = OpenForm<ResourceInformationForm>();
-                Field<TextBox>(Find<InformationFormTab>(bobForm), "nameTextBox").Text = "Amy";
+                Run(main, Commands.FileNewResource);
+                ResourceInformationForm zedForm = OpenForm<ResourceInformationForm>();
+                Field<TextBox>(Find<InformationFormTab>(zedForm), "nameTextBox").Text = "Zed";
                 UltraToolbarsDockArea area;
+                TopToolItem(zedForm, "SaveAndClose", out area).PerformClick();
+                TextBox name = Field<TextBox>(Find<InformationFormTab>(bobForm), "nameTextBox");
+                name.Text = "Zed";
+                Assert.NotNull(Answer(DialogResult.OK, () => TopToolItem(bobForm, "SaveAndClose", out area).PerformClick()));
+                Assert.False(bobForm.IsDisposed);
+                name.Text = "Zoe";
                 TopToolItem(bobForm, "SaveAndClose", out area).PerformClick();
+                Assert.Equal("Zoe", bob.ResourceName);
                 Field<TextBox>(Find<InformationFormTab>(newForm), "nameTextBox").Text = "Bob Ray";
                 Guid id = (Guid) newForm.RecordId;
                 Assert.Null(Answer(DialogResult.OK, () => TopToolItem(newForm, "SaveAndClose", out area).PerformClick()));

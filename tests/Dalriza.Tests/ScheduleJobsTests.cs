@@ -592,8 +592,9 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 47, 5: form 170's Result Area drop-down closes on a choice and keeps it; issue 51, 3: an area
-        // without a result area shows the button's first text, not the area chosen before.
+        // Issue 47, 5: form 170's Result Area drop-down closes on a choice and keeps it, and (issue 64, 1) the
+        // calendar is redrawn at once with the area's new colour; issue 51, 3: an area without a result area
+        // shows the button's first text, not the area chosen before.
         [Fact]
         public void TheResultAreaDropDownOfATimeChartClosesOnAChoiceAndAnAreaWithoutOneShowsTheButtonsFirstText()
         {
@@ -614,40 +615,16 @@ namespace Dalriza.Tests
                 button.PerformClick();
                 Application.DoEvents();
                 Assert.True(tree.Visible);
+                bool redrawn = false;
+                ((Control) Field(page, "timeDisplayController")).Invalidated += delegate { redrawn = true; };
                 tree.SelectedNode = tree.Nodes[1];
+                Assert.True(redrawn);
                 Application.DoEvents();
                 Assert.False(tree.Visible);
                 Assert.Equal("Work", button.Text);
 
                 areas.SelectAppointment((CalendarAppointment) both[1], false);
                 Assert.Equal(first, button.Text);
-                chartForm.Close();
-                form.Close(true);
-            }
-        }
-
-        // Issue 64, 1: a result area picked on form 170 for the selected area showed there (its colour) only
-        // when something else redrew the calendar; the calendar is redrawn at once.
-        [Fact]
-        public void AnAreaGivenAResultAreaOnATimeChartIsRedrawnAtOnce()
-        {
-            ViewContext context = new ViewContext();
-            using (MainForm2 form = Show(context))
-            {
-                new ResultArea(context.GetDatabase()).Name = "Health";
-                new ResultArea(context.GetDatabase()).Name = "Work";
-                RecordTabbedForm chartForm = OpenChartWithTwoAreas(form, context);
-                object page = Field(chartForm, "tabSearch");
-                TreeView tree = (TreeView) Field(page, "areaTree");
-                TimeChartAreaView areas = (TimeChartAreaView) Field(page, "selectedChartAreas");
-                DateTime week = WeekScheduleView.StartOfWeek(DateTime.Today);
-                areas.SelectAppointment((CalendarAppointment) areas.GetTimeChartAreasInRange(week, week.AddDays(6))[0], false);
-                ((Button) Field(page, "chartAreaButton")).PerformClick();
-                Application.DoEvents();
-                bool redrawn = false;
-                ((Control) Field(page, "timeDisplayController")).Invalidated += delegate { redrawn = true; };
-                tree.SelectedNode = tree.Nodes[1];
-                Assert.True(redrawn);
                 chartForm.Close();
                 form.Close(true);
             }
