@@ -627,29 +627,11 @@ namespace Dalriza.Tests
             }
         }
 
-        // Escape on a new row whose Flag cell holds text that is no number takes the row back with no data error, and leaves the
-        // grid a cell of its own (the program stopped answering).
+        // Issue 61, 2: Insert in a new row's Flag cell whose text is no number refuses the text once and adds no row; the cell
+        // keeps the text (as Enter does). Escape then takes the row back with no data error, and leaves the grid a cell of its
+        // own (the program stopped answering).
         [Fact]
-        public void EscapeOnANewRowWithARefusedCellTakesItBack()
-        {
-            using (MainForm2 form = Show())
-            {
-                var grid = Find<NoteItemView>(Open<NoteEditorView>(form, Commands.ViewGotoNotes, DocumentViewContainerId.Notes));
-                grid.Focus();
-                KeyDown(grid, Keys.Insert);
-                grid.EditingControl.Text = "x";
-                Message escape = Message.Create(grid.EditingControl.Handle, 0x100, (IntPtr) Keys.Escape, IntPtr.Zero);
-                Assert.Null(WindowTestHelpers.Answer(DialogResult.OK, () => grid.EditingControl.PreProcessMessage(ref escape)));
-                Application.DoEvents();
-                Assert.Equal(0, grid.Rows.Count);
-                Assert.Null(grid.ActiveCell);
-                form.Close(true);
-            }
-        }
-
-        // Issue 61, 2: Insert in a Flag cell whose text is no number refuses the text once and adds no row; the cell keeps the text (as Enter does).
-        [Fact]
-        public void InsertInARefusedCellAddsNoRow()
+        public void InsertOrEscapeOnANewRowWithARefusedCell()
         {
             using (MainForm2 form = Show())
             {
@@ -663,6 +645,11 @@ namespace Dalriza.Tests
                 Assert.Equal(1, grid.Rows.Count);
                 Assert.True(grid.IsCurrentCellInEditMode);
                 Assert.Equal("x", grid.EditingControl.Text);
+                Message escape = Message.Create(grid.EditingControl.Handle, 0x100, (IntPtr) Keys.Escape, IntPtr.Zero);
+                Assert.Null(WindowTestHelpers.Answer(DialogResult.OK, () => grid.EditingControl.PreProcessMessage(ref escape)));
+                Application.DoEvents();
+                Assert.Equal(0, grid.Rows.Count);
+                Assert.Null(grid.ActiveCell);
                 form.Close(true);
             }
         }
