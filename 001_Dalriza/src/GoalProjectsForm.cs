@@ -240,7 +240,8 @@ public class GoalProjectsForm : DateRangeForm.InformationFormHost
 
 		if( goalDataSource != null )
 		{
-			goalDataSource.FilterOnGoalId( details != null ? details.RecordId : null );
+			goalDataSource.FilterOnGoalId( goal != null ? goal.ProjectId : Guid.Empty );
+			goalGrid.Store().Refresh();
 		}
 	}
 

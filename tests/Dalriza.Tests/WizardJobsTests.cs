@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Dalriza.Command;
@@ -183,6 +184,52 @@ namespace Dalriza.Tests
                     GoalProjectsForm page = Field<GoalProjectsForm>(wizard, "goalProjectsPage");
                     Assert.Equal("Run a marathon", Field<Control>(page, "descriptionEditor").Text);
                     Assert.Equal("42 km in one go", Field<Control>(page, "notesEditor").Text);
+                    wizard.Close();
+                    form.Close(true);
+                }
+            }
+            finally
+            {
+                System.ComponentModel.LicenseManager.CurrentContext = old;
+            }
+        }
+
+        // Issue 67, 2: the goal page's grid lists the chosen goal's own actions (by the goal column
+        // form 80's Strategy tab gives them) and follows Next Item and Previous Item.
+        [Fact]
+        public void DailyWizardsGoalGridListsTheChosenGoalsOwnActions()
+        {
+            System.ComponentModel.LicenseContext old = System.ComponentModel.LicenseManager.CurrentContext;
+            System.ComponentModel.LicenseManager.CurrentContext = new LicensedContext();
+            try
+            {
+                ViewContext context = new ViewContext();
+                foreach (string name in new[] { "Learn Welsh", "Run a marathon" })
+                {
+                    Project3 goal = new Project3(context.GetDatabase());
+                    goal.Name = name;
+                    goal.ProjectType = Dalriza.Achieve.PTA.ProjectGoalType.Goal;
+                    goal.Priority = RecordBase.ParsePriority(name == "Learn Welsh" ? "A2" : "A1");
+                    foreach (string title in name == "Learn Welsh" ? new string[0] : new[] { "Practice daily", "Run 5 km" })
+                    {
+                        NestedGoalAction action = new NestedGoalAction(context.GetDatabase());
+                        action.GoalId = goal.ProjectId;
+                        action.Title = title;
+                    }
+                }
+                using (MainForm2 form = Show(context))
+                {
+                    Run(form, Commands.ToolsDailyPlanningWizard);
+                    DateRangeForm wizard = OpenForm<DateRangeForm>();
+                    GoalProjectsForm page = Field<GoalProjectsForm>(wizard, "goalProjectsPage");
+                    Field<CheckBox>(page, "autoSelectCheck").Checked = false;
+                    NoteItemView grid = Field<NoteItemView>(page, "goalGrid");
+                    Func<string> titles = () => string.Join(",", grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Select(r => r.Cells["Title"].Text));
+                    Assert.Equal("Practice daily,Run 5 km", titles());
+                    wizard.NextItem();
+                    Assert.Equal("", titles());
+                    wizard.PreviousItem();
+                    Assert.Equal("Practice daily,Run 5 km", titles());
                     wizard.Close();
                     form.Close(true);
                 }
