@@ -406,6 +406,37 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 67, 1: Enter in the editing Name cell of the Tasks window's last row keeps the name and adds the next task,
+        // which the next text names; a priority the cell refuses there adds no task and stays in the cell to mend.
+        [Fact]
+        public void EnterInAnEditingCellOfTheLastRowAddsTheNextTask()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 main = Show(context))
+            {
+                NoteItemView grid = WindowGrid(main, Commands.ViewGotoTasks, DocumentViewContainerId.Tasks);
+                grid.Focus();
+                KeyDown(grid, Keys.Insert);
+                foreach (string text in new[] { "Tasks by enter", "Tasks by enter 2", "zz" })
+                {
+                    if (text == "zz")
+                    {
+                        grid.ActiveCell = grid.Rows[2].Cells["Priority"];
+                        Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode));
+                    }
+                    grid.EditingControl.Text = text;
+                    Message enter = Message.Create(grid.EditingControl.Handle, 0x100, (IntPtr) Keys.Enter, IntPtr.Zero);
+                    Assert.Equal(text == "zz", Answer(DialogResult.OK, () => grid.EditingControl.PreProcessMessage(ref enter)) != null);
+                }
+                Assert.Equal(3, grid.Rows.Count);
+                Assert.Equal("zz", grid.EditingControl.Text);
+                System.Collections.ArrayList tasks = context.GetDatabase().TableOf(DataSetBase.RecordType.TasksTable).Select(null);
+                Assert.Contains(tasks.ToArray(), t => ((TaskRecord) t).Name == "Tasks by enter");
+                Assert.Contains(tasks.ToArray(), t => ((TaskRecord) t).Name == "Tasks by enter 2");
+                main.Close(true);
+            }
+        }
+
         // Issue 40, 4: a click on the selector of the row already active selects it without opening
         // its Name cell for editing.
         [Fact]
