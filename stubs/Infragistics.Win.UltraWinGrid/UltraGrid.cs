@@ -294,10 +294,10 @@ namespace Infragistics.Win.UltraWinGrid
 		// Mono's grid takes Escape in ProcessDialogKey (cancelling a cell edit there), so it never
 		// reaches OnKeyDown: it is handed to OnKeyDown first, which ends in the runtime's own handling.
 		// A plain Insert in an editing cell, which the editing box would swallow, is handed on the same way,
-		// and so is a plain Enter there, which Mono's grid would take itself.
+		// and so is a plain Enter there, which Mono's grid would take itself, and a Ctrl+Enter, which it would drop.
 		protected override bool ProcessDialogKey(Keys keyData)
 		{
-			if (keyData == Keys.Escape || (keyData == Keys.Insert || keyData == Keys.Enter) && IsCurrentCellInEditMode)
+			if (keyData == Keys.Escape || (keyData == Keys.Insert || (keyData & ~Keys.Control) == Keys.Enter) && IsCurrentCellInEditMode)
 			{
 				// An edit whose text its cell can't take can't end: Escape undoes it first (Mono's grid would keep
 				// that cell current on a new row Escape takes away).

@@ -437,6 +437,27 @@ namespace Dalriza.Tests
             }
         }
 
+        // Ctrl+Enter in the editing Name cell of a task ends the edit and opens the task, with that name, in form 120.
+        [Fact]
+        public void CtrlEnterInAnEditingCellOpensTheTaskWithTheTypedName()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 main = Show(context))
+            {
+                NoteItemView grid = WindowGrid(main, Commands.ViewGotoTasks, DocumentViewContainerId.Tasks);
+                grid.Focus();
+                KeyDown(grid, Keys.Insert);
+                grid.EditingControl.Text = "Open by ctrl enter";
+                typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid.EditingControl, new object[] { Keys.Control | Keys.Enter });
+                TaskRecord task = (TaskRecord) Assert.Single(context.GetDatabase().TableOf(DataSetBase.RecordType.TasksTable).Select(null).ToArray());
+                Assert.Equal("Open by ctrl enter", task.Name);
+                Form opened = (Form) (object) context.FindOpenForm(120, task.TaskId);
+                Assert.NotNull(opened);
+                opened.Close();
+                main.Close(true);
+            }
+        }
+
         // Issue 40, 4: a click on the selector of the row already active selects it without opening
         // its Name cell for editing.
         [Fact]
