@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Dalriza.Command;
@@ -407,9 +408,10 @@ namespace Dalriza.Tests
         }
 
         // Issue 67, 1: Enter in the editing Name cell of the Tasks window's last row keeps the name and adds the next task,
-        // which the next text names; a priority the cell refuses there adds no task and stays in the cell to mend.
+        // which the next text names; Ctrl+Enter there ends the edit and opens the task, with that name, in form 120; a
+        // priority the cell refuses there adds no task and stays in the cell to mend.
         [Fact]
-        public void EnterInAnEditingCellOfTheLastRowAddsTheNextTask()
+        public void EnterOrCtrlEnterInAnEditingCellOfTheLastRow()
         {
             ViewContext context = new ViewContext();
             using (MainForm2 main = Show(context))
@@ -417,43 +419,27 @@ namespace Dalriza.Tests
                 NoteItemView grid = WindowGrid(main, Commands.ViewGotoTasks, DocumentViewContainerId.Tasks);
                 grid.Focus();
                 KeyDown(grid, Keys.Insert);
-                foreach (string text in new[] { "Tasks by enter", "Tasks by enter 2", "zz" })
+                foreach (string text in new[] { "Tasks by enter", "Tasks by enter 2" })
                 {
-                    if (text == "zz")
-                    {
-                        grid.ActiveCell = grid.Rows[2].Cells["Priority"];
-                        Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode));
-                    }
                     grid.EditingControl.Text = text;
                     Message enter = Message.Create(grid.EditingControl.Handle, 0x100, (IntPtr) Keys.Enter, IntPtr.Zero);
-                    Assert.Equal(text == "zz", Answer(DialogResult.OK, () => grid.EditingControl.PreProcessMessage(ref enter)) != null);
+                    grid.EditingControl.PreProcessMessage(ref enter);
                 }
-                Assert.Equal(3, grid.Rows.Count);
-                Assert.Equal("zz", grid.EditingControl.Text);
-                System.Collections.ArrayList tasks = context.GetDatabase().TableOf(DataSetBase.RecordType.TasksTable).Select(null);
-                Assert.Contains(tasks.ToArray(), t => ((TaskRecord) t).Name == "Tasks by enter");
-                Assert.Contains(tasks.ToArray(), t => ((TaskRecord) t).Name == "Tasks by enter 2");
-                main.Close(true);
-            }
-        }
-
-        // Ctrl+Enter in the editing Name cell of a task ends the edit and opens the task, with that name, in form 120.
-        [Fact]
-        public void CtrlEnterInAnEditingCellOpensTheTaskWithTheTypedName()
-        {
-            ViewContext context = new ViewContext();
-            using (MainForm2 main = Show(context))
-            {
-                NoteItemView grid = WindowGrid(main, Commands.ViewGotoTasks, DocumentViewContainerId.Tasks);
-                grid.Focus();
-                KeyDown(grid, Keys.Insert);
                 grid.EditingControl.Text = "Open by ctrl enter";
                 typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid.EditingControl, new object[] { Keys.Control | Keys.Enter });
-                TaskRecord task = (TaskRecord) Assert.Single(context.GetDatabase().TableOf(DataSetBase.RecordType.TasksTable).Select(null).ToArray());
-                Assert.Equal("Open by ctrl enter", task.Name);
-                Form opened = (Form) (object) context.FindOpenForm(120, task.TaskId);
-                Assert.NotNull(opened);
-                opened.Close();
+                TaskRecord[] tasks = context.GetDatabase().TableOf(DataSetBase.RecordType.TasksTable).Select(null).Cast<TaskRecord>().ToArray();
+                Assert.Equal(new[] { "Open by ctrl enter", "Tasks by enter", "Tasks by enter 2" }, tasks.Select(t => t.Name).OrderBy(n => n));
+                TaskRecord opened = tasks.Single(t => context.FindOpenForm(120, t.TaskId) != null);
+                Assert.Equal("Open by ctrl enter", opened.Name);
+                ((Form) (object) context.FindOpenForm(120, opened.TaskId)).Close();
+                grid.Focus();
+                grid.ActiveCell = grid.Rows[2].Cells["Priority"];
+                Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode));
+                grid.EditingControl.Text = "zz";
+                Message refused = Message.Create(grid.EditingControl.Handle, 0x100, (IntPtr) Keys.Enter, IntPtr.Zero);
+                Assert.NotNull(Answer(DialogResult.OK, () => grid.EditingControl.PreProcessMessage(ref refused)));
+                Assert.Equal(3, grid.Rows.Count);
+                Assert.Equal("zz", grid.EditingControl.Text);
                 main.Close(true);
             }
         }
