@@ -163,41 +163,11 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 26, 6: the daily wizard's goal page shows the goal it stands on.
+        // Issue 26, 6: the daily wizard's goal page shows the goal it stands on in its boxes; issue 67, 2: its grid
+        // lists that goal's own actions (by the goal column form 80's Strategy tab gives them) and follows Next Item
+        // and Previous Item.
         [Fact]
-        public void DailyWizardShowsTheChosenGoalInItsBoxes()
-        {
-            System.ComponentModel.LicenseContext old = System.ComponentModel.LicenseManager.CurrentContext;
-            System.ComponentModel.LicenseManager.CurrentContext = new LicensedContext();
-            try
-            {
-                ViewContext context = new ViewContext();
-                Project3 goal = new Project3(context.GetDatabase());
-                goal.Name = "Run a marathon";
-                goal.ProjectType = Dalriza.Achieve.PTA.ProjectGoalType.Goal;
-                goal.Priority = RecordBase.ParsePriority("A1");
-                goal.GoalDefinition = "42 km in one go";
-                using (MainForm2 form = Show(context))
-                {
-                    Run(form, Commands.ToolsDailyPlanningWizard);
-                    DateRangeForm wizard = OpenForm<DateRangeForm>();
-                    GoalProjectsForm page = Field<GoalProjectsForm>(wizard, "goalProjectsPage");
-                    Assert.Equal("Run a marathon", Field<Control>(page, "descriptionEditor").Text);
-                    Assert.Equal("42 km in one go", Field<Control>(page, "notesEditor").Text);
-                    wizard.Close();
-                    form.Close(true);
-                }
-            }
-            finally
-            {
-                System.ComponentModel.LicenseManager.CurrentContext = old;
-            }
-        }
-
-        // Issue 67, 2: the goal page's grid lists the chosen goal's own actions (by the goal column
-        // form 80's Strategy tab gives them) and follows Next Item and Previous Item.
-        [Fact]
-        public void DailyWizardsGoalGridListsTheChosenGoalsOwnActions()
+        public void DailyWizardsGoalPageShowsTheChosenGoalAndItsOwnActions()
         {
             System.ComponentModel.LicenseContext old = System.ComponentModel.LicenseManager.CurrentContext;
             System.ComponentModel.LicenseManager.CurrentContext = new LicensedContext();
@@ -210,6 +180,8 @@ namespace Dalriza.Tests
                     goal.Name = name;
                     goal.ProjectType = Dalriza.Achieve.PTA.ProjectGoalType.Goal;
                     goal.Priority = RecordBase.ParsePriority(name == "Learn Welsh" ? "A2" : "A1");
+                    if (name == "Run a marathon")
+                        goal.GoalDefinition = "42 km in one go";
                     foreach (string title in name == "Learn Welsh" ? new string[0] : new[] { "Practice daily", "Run 5 km" })
                     {
                         NestedGoalAction action = new NestedGoalAction(context.GetDatabase());
@@ -225,6 +197,8 @@ namespace Dalriza.Tests
                     Field<CheckBox>(page, "autoSelectCheck").Checked = false;
                     NoteItemView grid = Field<NoteItemView>(page, "goalGrid");
                     Func<string> titles = () => string.Join(",", grid.Rows.Cast<Infragistics.Win.UltraWinGrid.UltraGridRow>().Select(r => r.Cells["Title"].Text));
+                    Assert.Equal("Run a marathon", Field<Control>(page, "descriptionEditor").Text);
+                    Assert.Equal("42 km in one go", Field<Control>(page, "notesEditor").Text);
                     Assert.Equal("Practice daily,Run 5 km", titles());
                     wizard.NextItem();
                     Assert.Equal("", titles());
