@@ -295,8 +295,10 @@ namespace Infragistics.Win.UltraWinGrid
 		// reaches OnKeyDown: it is handed to OnKeyDown first, which ends in the runtime's own handling.
 		// A plain Insert in an editing cell, which the editing box would swallow, is handed on the same way,
 		// and so is a plain Enter there, which Mono's grid would take itself, and a Ctrl+Enter, which it would drop.
+		// An edit Escape undoes gives the keyboard back to the grid (Mono's grid takes away the editing box that had it, focusing nothing).
 		protected override bool ProcessDialogKey(Keys keyData)
 		{
+			bool escapeInEdit = keyData == Keys.Escape && IsCurrentCellInEditMode;
 			if (keyData == Keys.Escape || (keyData == Keys.Insert || (keyData & ~Keys.Control) == Keys.Enter) && IsCurrentCellInEditMode)
 			{
 				// An edit whose text its cell can't take can't end: Escape undoes it first (Mono's grid would keep
@@ -305,6 +307,8 @@ namespace Infragistics.Win.UltraWinGrid
 					CancelEdit();
 				KeyEventArgs e = new KeyEventArgs(keyData);
 				OnKeyDown(e);
+				if (escapeInEdit && !IsCurrentCellInEditMode)
+					Focus();
 				if (e.Handled)
 					return true;
 			}

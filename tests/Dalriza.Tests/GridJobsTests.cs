@@ -444,6 +444,29 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 70, 2: after Escape undoes an edit of an existing task's Name cell in the Tasks window, the grid has the
+        // keyboard again, so the keys pressed next (Up, Down, a letter) act on it without a click.
+        [Fact]
+        public void AfterEscapeUndoesAnEditTheGridTakesKeys()
+        {
+            ViewContext context = new ViewContext();
+            foreach (string name in new[] { "One", "Two" })
+                new TaskRecord(context.GetDatabase()).Name = name;
+            using (MainForm2 main = Show(context))
+            {
+                NoteItemView grid = WindowGrid(main, Commands.ViewGotoTasks, DocumentViewContainerId.Tasks);
+                grid.Focus();
+                grid.ActiveCell = grid.Rows[1].Cells["Name"];
+                Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode));
+                grid.EditingControl.Text = "abc";
+                Message escape = Message.Create(grid.EditingControl.Handle, 0x100, (IntPtr) Keys.Escape, IntPtr.Zero);
+                grid.EditingControl.PreProcessMessage(ref escape);
+                Assert.Equal("Two", grid.Rows[1].Cells["Name"].Text);
+                Assert.True(grid.Focused);
+                main.Close(true);
+            }
+        }
+
         // Issue 40, 4: a click on the selector of the row already active selects it without opening
         // its Name cell for editing.
         [Fact]
