@@ -341,11 +341,28 @@ namespace Infragistics.Win.UltraWinGrid
 			}
 		}
 
-		protected override void OnCurrentCellDirtyStateChanged(EventArgs e)
+		// CellChange follows each change made to the text of the cell being edited (Mono's grid marks no cell dirty),
+		// not the text the edit opens with.
+		private bool openingEdit;
+
+		public override bool BeginEdit(bool selectAll)
 		{
-			base.OnCurrentCellDirtyStateChanged(e);
+			openingEdit = true;
+			try { return base.BeginEdit(selectAll); }
+			finally { openingEdit = false; }
+		}
+
+		protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
+		{
+			base.OnEditingControlShowing(e);
+			e.Control.TextChanged -= OnEditedTextChanged;
+			e.Control.TextChanged += OnEditedTextChanged;
+		}
+
+		private void OnEditedTextChanged(object sender, EventArgs e)
+		{
 			UltraGridCell cell = ActiveCell;
-			if (IsCurrentCellDirty && cell != null)
+			if (!openingEdit && IsCurrentCellInEditMode && cell != null)
 				OnCellChange(new CellEventArgs(cell));
 		}
 

@@ -444,6 +444,35 @@ namespace Dalriza.Tests
             }
         }
 
+        // Issue 70, 1: a second, different priority the cell refuses is refused again (the message, the text kept, no task
+        // added); the same text pressed again puts the old priority back.
+        [Fact]
+        public void ASecondDifferentWrongValueInACellIsRefusedAgain()
+        {
+            ViewContext context = new ViewContext();
+            new TaskRecord(context.GetDatabase()).Name = "Dig";
+            using (MainForm2 main = Show(context))
+            {
+                NoteItemView grid = WindowGrid(main, Commands.ViewGotoTasks, DocumentViewContainerId.Tasks);
+                grid.Focus();
+                grid.ActiveCell = grid.Rows[0].Cells["Priority"];
+                string old = grid.ActiveCell.Text;
+                Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode));
+                foreach (string text in new[] { "zz", "yy" })
+                {
+                    grid.EditingControl.Text = text;
+                    Message enter = Message.Create(grid.EditingControl.Handle, 0x100, (IntPtr) Keys.Enter, IntPtr.Zero);
+                    Assert.NotNull(Answer(DialogResult.OK, () => grid.EditingControl.PreProcessMessage(ref enter)));
+                    Assert.Equal(text, grid.EditingControl.Text);
+                    Assert.Equal(1, grid.Rows.Count);
+                }
+                Message again = Message.Create(grid.EditingControl.Handle, 0x100, (IntPtr) Keys.Enter, IntPtr.Zero);
+                Assert.Null(Answer(DialogResult.OK, () => grid.EditingControl.PreProcessMessage(ref again)));
+                Assert.Equal(old, grid.Rows[0].Cells["Priority"].Text);
+                main.Close(true);
+            }
+        }
+
         // Issue 40, 4: a click on the selector of the row already active selects it without opening
         // its Name cell for editing.
         [Fact]
