@@ -408,8 +408,8 @@ namespace Dalriza.Tests
         }
 
         // Issue 67, 1: Enter in the editing Name cell of the Tasks window's last row keeps the name and adds the next task,
-        // which the next text names; Ctrl+Enter there ends the edit and opens the task, with that name, in form 120; a
-        // priority the cell refuses there adds no task and stays in the cell to mend.
+        // which the next text names; Ctrl+Enter there ends the edit and opens the task, with that name, in form 120 (a
+        // priority the cell refuses there: ASecondDifferentWrongValueInACellIsRefusedAgain).
         [Fact]
         public void EnterOrCtrlEnterInAnEditingCellOfTheLastRow()
         {
@@ -432,14 +432,6 @@ namespace Dalriza.Tests
                 TaskRecord opened = tasks.Single(t => context.FindOpenForm(120, t.TaskId) != null);
                 Assert.Equal("Open by ctrl enter", opened.Name);
                 ((Form) (object) context.FindOpenForm(120, opened.TaskId)).Close();
-                grid.Focus();
-                grid.ActiveCell = grid.Rows[2].Cells["Priority"];
-                Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode));
-                grid.EditingControl.Text = "zz";
-                Message refused = Message.Create(grid.EditingControl.Handle, 0x100, (IntPtr) Keys.Enter, IntPtr.Zero);
-                Assert.NotNull(Answer(DialogResult.OK, () => grid.EditingControl.PreProcessMessage(ref refused)));
-                Assert.Equal(3, grid.Rows.Count);
-                Assert.Equal("zz", grid.EditingControl.Text);
                 main.Close(true);
             }
         }
@@ -463,6 +455,35 @@ namespace Dalriza.Tests
                 grid.EditingControl.PreProcessMessage(ref escape);
                 Assert.Equal("Two", grid.Rows[1].Cells["Name"].Text);
                 Assert.True(grid.Focused);
+                main.Close(true);
+            }
+        }
+
+        // Issue 70, 1 (and issue 67, 1): a priority the editing cell of the Tasks window's last row refuses adds no task and
+        // stays in the cell to mend, and so does a second, different one; the same text pressed again puts the old priority back.
+        [Fact]
+        public void ASecondDifferentWrongValueInACellIsRefusedAgain()
+        {
+            ViewContext context = new ViewContext();
+            new TaskRecord(context.GetDatabase()).Name = "Dig";
+            using (MainForm2 main = Show(context))
+            {
+                NoteItemView grid = WindowGrid(main, Commands.ViewGotoTasks, DocumentViewContainerId.Tasks);
+                grid.Focus();
+                grid.ActiveCell = grid.Rows[0].Cells["Priority"];
+                string old = grid.ActiveCell.Text;
+                Assert.True(grid.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.EnterEditMode));
+                foreach (string text in new[] { "zz", "yy" })
+                {
+                    grid.EditingControl.Text = text;
+                    Message enter = Message.Create(grid.EditingControl.Handle, 0x100, (IntPtr) Keys.Enter, IntPtr.Zero);
+                    Assert.NotNull(Answer(DialogResult.OK, () => grid.EditingControl.PreProcessMessage(ref enter)));
+                    Assert.Equal(text, grid.EditingControl.Text);
+                    Assert.Equal(1, grid.Rows.Count);
+                }
+                Message again = Message.Create(grid.EditingControl.Handle, 0x100, (IntPtr) Keys.Enter, IntPtr.Zero);
+                Assert.Null(Answer(DialogResult.OK, () => grid.EditingControl.PreProcessMessage(ref again)));
+                Assert.Equal(old, grid.Rows[0].Cells["Priority"].Text);
                 main.Close(true);
             }
         }
