@@ -174,20 +174,20 @@ namespace Dalriza.Tests
             try
             {
                 ViewContext context = new ViewContext();
-                foreach (string name in new[] { "Learn Welsh", "Run a marathon" })
+                Project3 welsh = new Project3(context.GetDatabase());
+                welsh.Name = "Learn Welsh";
+                welsh.ProjectType = Dalriza.Achieve.PTA.ProjectGoalType.Goal;
+                welsh.Priority = RecordBase.ParsePriority("A2");
+                Project3 goal = new Project3(context.GetDatabase());
+                goal.Name = "Run a marathon";
+                goal.ProjectType = Dalriza.Achieve.PTA.ProjectGoalType.Goal;
+                goal.Priority = RecordBase.ParsePriority("A1");
+                goal.GoalDefinition = "42 km in one go";
+                foreach (string title in new[] { "Practice daily", "Run 5 km" })
                 {
-                    Project3 goal = new Project3(context.GetDatabase());
-                    goal.Name = name;
-                    goal.ProjectType = Dalriza.Achieve.PTA.ProjectGoalType.Goal;
-                    goal.Priority = RecordBase.ParsePriority(name == "Learn Welsh" ? "A2" : "A1");
-                    if (name == "Run a marathon")
-                        goal.GoalDefinition = "42 km in one go";
-                    foreach (string title in name == "Learn Welsh" ? new string[0] : new[] { "Practice daily", "Run 5 km" })
-                    {
-                        NestedGoalAction action = new NestedGoalAction(context.GetDatabase());
-                        action.GoalId = goal.ProjectId;
-                        action.Title = title;
-                    }
+                    NestedGoalAction action = new NestedGoalAction(context.GetDatabase());
+                    action.GoalId = goal.ProjectId;
+                    action.Title = title;
                 }
                 using (MainForm2 form = Show(context))
                 {
