@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Globalization;
 
 /// <summary>
 /// Label display style whose colours and hatch pattern are stored as text (colour names and a
@@ -32,6 +33,17 @@ public class LabelStyle : HatchFillRecord
 	private void Initialize()
 	{
 
+	}
+
+	private static Color ColorFromStoredName ( string _name )
+	{
+		Color color = Color.FromName ( _name ) ;
+		int argb ;
+		if ( !color.IsKnownColor && int.TryParse ( _name , NumberStyles.HexNumber , CultureInfo.InvariantCulture , out argb ) )
+		{
+			return Color.FromArgb ( argb ) ;
+		}
+		return color ;
 	}
 	#endregion
 
@@ -126,7 +138,7 @@ public class LabelStyle : HatchFillRecord
 		{
 			// Color.FromName never throws; an unknown name gives a colour with zero alpha, R, G
 			// and B that still reports IsKnownColor false.
-			return Color.FromName ( this.ColorName ) ;
+			return ColorFromStoredName ( this.ColorName ) ;
 		}
 		set 
 		{
@@ -140,7 +152,7 @@ public class LabelStyle : HatchFillRecord
 	{
 		get
 		{
-			return Color.FromName ( this.BackColorName ) ;
+			return ColorFromStoredName ( this.BackColorName ) ;
 		}
 		set 
 		{
