@@ -543,12 +543,15 @@ public class OutlineCellEditor : EditorWithText, IEmbeddableTextBoxListener
 		// Font restore happens before the base exit so the text box leaves edit mode with its
 		// original font.
 		TextBox.Font								= _originalFont;
-		_originalFont								= null;
 		base.OnBeforeExitEditMode(ref Cancel, revert, cancelCurrentEdit);
 		
 		// Cleared after the base exit, so Value can still return the renamed record while the edit
 		// is committed.
-		this._theValue = null;			
+		if (!Cancel)
+		{
+			_originalFont							= null;
+			this._theValue = null;
+		}
 	}
 	protected override void OnBeforeEnterEditMode(ref bool Cancel)
 	{
