@@ -1054,13 +1054,18 @@ public partial class RecordGrid : Infragistics.Win.UltraWinGrid.UltraGrid
 
 	/// <summary>
 	/// Each click starts a timer lasting one system double-click interval. Clicks on child controls
-	/// that arrive before it ticks count as double-clicks. A new timer replaces the field without
-	/// stopping the old one.
+	/// that arrive before it ticks count as double-clicks. A new timer replaces the field after
+	/// the old one is stopped and disposed.
 	/// </summary>
 	protected override void OnClick(System.EventArgs e)
 	{
 		base.OnClick(e);
 		this.clickPending = true;
+		if (this.doubleClickTimer != null)
+		{
+			this.doubleClickTimer.Stop();
+			this.doubleClickTimer.Dispose();
+		}
 		this.doubleClickTimer = new System.Windows.Forms.Timer();
 		this.doubleClickTimer.Tick += new System.EventHandler(this.HandleDoubleClickTimerTick);
 		this.doubleClickTimer.Interval = System.Windows.Forms.SystemInformation.DoubleClickTime;
