@@ -31,9 +31,9 @@ public partial class RecordGrid : UltraGrid
 
 		public bool BeforeCreateChildElements(UIElement element)
 		{
-			// Only row selectors are handled, and only while AllowAdd() is true; returning false
+			// Only row selectors are handled, and only while record numbers are shown; returning false
 			// for everything else lets the grid build those elements itself.
-			if (grid.AllowAdd() && element is RowSelectorUIElement)
+			if (grid.GetShowRecordNumbers() && element is RowSelectorUIElement)
 			{
 				UltraGridRow row;
 				RowSelectorUIElement selector;
@@ -940,7 +940,7 @@ public partial class RecordGrid : UltraGrid
 
 	public bool IsFilterUIExcelStyle()
 	{
-		return DisplayLayout.Override.FilterUIType == FilterUIType.FilterRow;
+		return DisplayLayout.Override.FilterUIType == FilterUIType.HeaderIcons;
 	}
 	#endregion Properties
 
