@@ -50,7 +50,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
 					new UltraExplorerBarKeyActionMapping( Keys.PageUp, UltraExplorerBarAction.ScrollPageUp,												UltraExplorerBarStates.InEditMode,				UltraExplorerBarStates.ActiveGroupOrItemExists | UltraExplorerBarStates.ExplorerBarMode | UltraExplorerBarStates.ActiveGroupOrItemIsFirstCurrentlyVisibleGroupOrItem, 0, 0 ),
 					new UltraExplorerBarKeyActionMapping( Keys.PageUp, UltraExplorerBarAction.ScrollPageUpThenActivateAndCheckFirstVisibleGroupOrItem,	UltraExplorerBarStates.InEditMode,	UltraExplorerBarStates.ActiveGroupOrItemExists | UltraExplorerBarStates.ActiveGroupOrItemIsFirstCurrentlyVisibleGroupOrItem | UltraExplorerBarStates.VisualStudio2005ToolboxMode, 0, 0 ),
 					new UltraExplorerBarKeyActionMapping( Keys.PageUp, UltraExplorerBarAction.ActivateAndCheckFirstCurrentlyVisibleGroupOrItem,			UltraExplorerBarStates.ActiveGroupOrItemIsFirstCurrentlyVisibleGroupOrItem | UltraExplorerBarStates.InEditMode,	UltraExplorerBarStates.ActiveGroupOrItemExists | UltraExplorerBarStates.VisualStudio2005ToolboxMode, 0, 0 ),
-					new UltraExplorerBarKeyActionMapping( Keys.PageUp, UltraExplorerBarAction.ActivateFirstCurrentlyVisibleItem,							UltraExplorerBarStates.InEditMode, UltraExplorerBarStates.ActiveItemExists | UltraExplorerBarStates.ListbarMode | UltraExplorerBarStates.OutlookNavigationPaneMode, 0, 0 ),
+					new UltraExplorerBarKeyActionMapping( Keys.PageUp, UltraExplorerBarAction.ActivateFirstCurrentlyVisibleItem,							UltraExplorerBarStates.InEditMode, UltraExplorerBarStates.ActiveItemExists | UltraExplorerBarStates.ListbarMode, 0, 0 ),
 					new UltraExplorerBarKeyActionMapping( Keys.PageUp, UltraExplorerBarAction.ActivateFirstCurrentlyVisibleGroupOrItem,					UltraExplorerBarStates.ActiveGroupOrItemIsFirstCurrentlyVisibleGroupOrItem | UltraExplorerBarStates.InEditMode, UltraExplorerBarStates.ActiveGroupOrItemExists | UltraExplorerBarStates.ExplorerBarMode, 0, 0 ),
 					new UltraExplorerBarKeyActionMapping( Keys.PageDown, UltraExplorerBarAction.ScrollPageDown,											UltraExplorerBarStates.InEditMode,					UltraExplorerBarStates.ActiveItemExists | UltraExplorerBarStates.ListbarMode | UltraExplorerBarStates.ActiveItemIsLastCurrentlyVisibleItemInGroup, 0, 0 ),
 					new UltraExplorerBarKeyActionMapping( Keys.PageDown, UltraExplorerBarAction.ScrollPageDown,											UltraExplorerBarStates.InEditMode,				UltraExplorerBarStates.ActiveGroupOrItemExists | UltraExplorerBarStates.ExplorerBarMode | UltraExplorerBarStates.ActiveGroupOrItemIsLastCurrentlyVisibleGroupOrItem, 0, 0 ),
@@ -314,8 +314,8 @@ namespace Infragistics.Win.UltraWinExplorerBar
 				// the row is skipped. A row whose required set is zero matches on that test in
 				// every state.
 				if ( item.ActionCode == actionCode )
-					if ( (( int ) currentState & ( int ) item.StateRequired ) == ( int ) item.StateRequired )
-						if ( (( int ) currentState & ( int ) item.StateDisallowed ) == 0 )
+					if ( (( long ) currentState & ( long ) item.StateRequired ) == ( long ) item.StateRequired )
+						if ( (( long ) currentState & ( long ) item.StateDisallowed ) == 0 )
 							return true;
 			}
 
