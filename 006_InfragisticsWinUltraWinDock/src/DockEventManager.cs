@@ -211,8 +211,8 @@ namespace Infragistics.Win.UltraWinDock
 
 		internal bool CanFireEvent( DockManagerEventIds eventid )
 		{
-			// Only the per-event flag is checked here; AllEventsEnabled is not consulted.
-			return this.IsEnabled( eventid );
+			// Both AllEventsEnabled and the per-event flag must be set for the event to fire.
+			return this.AllEventsEnabled && this.IsEnabled( eventid );
 		}
 	}
 }
