@@ -414,7 +414,8 @@ namespace Infragistics.Win.UltraWinDock
 					indicator.Location = location;
 
 					// store current indicator
-					this.indicators.Add( indicator );
+					if ( !this.indicators.Contains( indicator ) )
+						this.indicators.Add( indicator );
 
 					// right
 					indicator = this.CreateDockingIndicator( DockingIndicatorPosition.Right, centerIndicator );
@@ -429,7 +430,8 @@ namespace Infragistics.Win.UltraWinDock
 					indicator.Location = location;
 
 					// store current indicator
-					this.indicators.Add( indicator );
+					if ( !this.indicators.Contains( indicator ) )
+						this.indicators.Add( indicator );
 				}
 
 				{
@@ -461,7 +463,8 @@ namespace Infragistics.Win.UltraWinDock
 					indicator.Location = location;
 
 					// store current indicator
-					this.indicators.Add( indicator );
+					if ( !this.indicators.Contains( indicator ) )
+						this.indicators.Add( indicator );
 
 					// bottom
 					indicator = this.CreateDockingIndicator( DockingIndicatorPosition.Bottom, centerIndicator );
@@ -476,7 +479,8 @@ namespace Infragistics.Win.UltraWinDock
 					indicator.Location = location;
 
 					// store current indicator
-					this.indicators.Add( indicator );
+					if ( !this.indicators.Contains( indicator ) )
+						this.indicators.Add( indicator );
 				}
 			}
 			
@@ -503,7 +507,8 @@ namespace Infragistics.Win.UltraWinDock
 				centerIndicator.Location = location;
 
 				// store current indicator
-				this.indicators.Add( centerIndicator );
+				if ( !this.indicators.Contains( centerIndicator ) )
+					this.indicators.Add( centerIndicator );
 
 				// assign it to other indicators so they can see if central indicator is currently visible
 				this.GiveCenterIndicatorToGlobalIndicators( centerIndicator );
