@@ -128,7 +128,7 @@ namespace Infragistics.Win.UltraWinDock
             if ( maxSz.Width > this.frm.MaximumSize.Width && this.frm.MaximumSize.Width > 0)
                 maxSz.Width = this.frm.MaximumSize.Width;
 
-            if ( maxSz.Width < minSz.Width && maxSz.Height > 0 )
+            if ( maxSz.Width < minSz.Width && maxSz.Width > 0 )
                 maxSz.Width = minSz.Width;
 
             if ( maxSz.Height < minSz.Height && maxSz.Height > 0 )
