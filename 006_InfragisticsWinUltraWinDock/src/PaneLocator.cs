@@ -135,6 +135,7 @@ namespace Infragistics.Win.UltraWinDock
 		{
 			this.locatedPane			= null;
 			this.locatedElement			= null;
+			this.isCursorOverSplitterBar = false;
 			this.controlToIgnore		= controlToIgnore;
 			this.paneToIgnore			= paneToIgnore ;
 						
