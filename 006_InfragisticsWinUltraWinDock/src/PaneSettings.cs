@@ -3455,6 +3455,16 @@ namespace Infragistics.Win.UltraWinDock
 				this.NotifyPropChange( PropertyIds.VerticalCaptionGrabHandleAppearance, propChange );
 			}
 
+			else if ( ( this.HasSelectedTabAppearance ) && (propChange.Source == this.selectedTabAppearanceHolder.RootAppearance) )
+			{
+				this.NotifyPropChange( PropertyIds.SelectedTabAppearance, propChange );
+			}
+
+			else if ( ( this.HasSelectedSlidingGroupAppearance ) && (propChange.Source == this.selectedSlidingGroupAppearanceHolder.RootAppearance) )
+			{
+				this.NotifyPropChange( PropertyIds.SelectedSlidingGroupAppearance, propChange );
+			}
+
 
 			// The base handler runs after the property-specific notification, whether or not a
 			// holder matched.
