@@ -1109,7 +1109,7 @@ namespace Infragistics.Win.UltraWinDock
                     if ( nextChild.CanSelect && nextChild.TabStop || null == nextChild.Parent )
                         break;
 
-                    nextChild = nextChild.Parent.GetNextControl( nextChild, true );
+                    nextChild = container.GetNextControl( nextChild, true );
                 }
 
                 if ( nextChild != null )
