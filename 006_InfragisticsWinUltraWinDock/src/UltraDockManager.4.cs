@@ -764,7 +764,7 @@ namespace Infragistics.Win.UltraWinDock
 			{
 				if ( value != this.verticalCaptionGrabHandleHeight )
 				{
-					if ( this.verticalCaptionGrabHandleHeight < 0 )
+					if ( value < 0 )
 						throw new ArgumentOutOfRangeException("value", value, SR.GetString("InvalidGrabHandleExtent"));
 
 					this.verticalCaptionGrabHandleHeight = value;
@@ -825,7 +825,7 @@ namespace Infragistics.Win.UltraWinDock
 			{
 				if ( value != this.horizontalCaptionGrabHandleWidth )
 				{
-					if ( this.horizontalCaptionGrabHandleWidth < 0 )
+					if ( value < 0 )
 						throw new ArgumentOutOfRangeException("value", value, SR.GetString("InvalidGrabHandleExtent"));
 
 					this.horizontalCaptionGrabHandleWidth = value;
