@@ -1005,8 +1005,8 @@ namespace Infragistics.Win.UltraWinDock
 						for ( int i = groupPane.Panes.Count - 1; i >= 0; i-- )
 						{
 							DockablePaneBase paneToMove = groupPane.Panes[i];
-							// Each child keeps its original index inside the new area.
-							this.MovePanes(paneToMove, (DockableGroupPane)newDockArea, i, false);
+							// Reverse order with index 0 keeps the children's original order.
+							this.MovePanes(paneToMove, (DockableGroupPane)newDockArea, 0, false);
 						}
 					}
 					else
