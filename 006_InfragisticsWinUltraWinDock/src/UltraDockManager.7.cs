@@ -1207,6 +1207,7 @@ namespace Infragistics.Win.UltraWinDock
 									nextPane.Activate();
 
 									reachedTopUnclosedGroup = false;
+									break;
 								}
 							}
 
