@@ -149,7 +149,10 @@ namespace Infragistics.UltraChart.Core.Annotations
 		/// </remarks>
 		public void Remove(IAnnotation annotation)
 		{
-			// Invalidates even when the item was not in the list.
+			// Items not in the list are ignored and do not invalidate.
+			if ( !List.Contains(annotation) )
+				return;
+
 			List.Remove(annotation);
 			
 			// Dirty the chart
