@@ -987,10 +987,10 @@ namespace Infragistics.UltraChart.Core.Layers
 				seriesLabelFormat							= aa.Labels.SeriesLabels.FormatString;
 				seriesLabelStyle.Font						= aa.Labels.Font;
 				seriesLabelStyle.FontColor					= aa.Labels.FontColor;
-				// Item labels and series labels are both switched by the one Visible setting of
+				// Item labels and series labels are each switched by their own Visible setting of
 				// the appearance.
 				setStyle( (int)DrawingStyleFlags.SHOW_ITEM_LABELS, aa.Labels.Visible);
-				setStyle( (int)DrawingStyleFlags.SHOW_SERIES_LABELS, aa.Labels.Visible);
+				setStyle( (int)DrawingStyleFlags.SHOW_SERIES_LABELS, aa.Labels.SeriesLabels.Visible);
 
 				tickInterval								= aa.TickmarkInterval;
 				tickPercentage								= aa.TickmarkPercentage;
