@@ -134,7 +134,7 @@ namespace Infragistics.UltraChart.Core.Layers
 					}
 
 					// get starting row
-					while (min > colCount)
+					while (colCount > 0 && min > colCount)
 					{
 						// skip to the next row
 						minSeries++;
@@ -159,7 +159,7 @@ namespace Infragistics.UltraChart.Core.Layers
 					}
 
 					// get ending row
-					while (max > colCount)
+					while (colCount > 0 && max > colCount)
 					{
 						// skip to the next row
 						maxSeries++;
@@ -241,6 +241,8 @@ namespace Infragistics.UltraChart.Core.Layers
 										// If the author wants to not plot the null values
 										// then continue with the next point, which will
 										// display a gap in the chart
+										if (col != colCount - 1)
+											offset = offset + barSpacing;
 										continue;
 									case NullHandling.Zero:
 
@@ -295,6 +297,8 @@ namespace Infragistics.UltraChart.Core.Layers
 								switch (NullHandling)
 								{
 									case NullHandling.DontPlot:
+										if (col != colCount - 1)
+											offset = offset + barSpacing;
 										continue;
 									case NullHandling.Zero:
 										this.EmptyValues = true;
@@ -577,7 +581,7 @@ namespace Infragistics.UltraChart.Core.Layers
 					double total = Math.Max(Math.Abs(ColumnLayer._getPositiveStackForRow(data, row)), Math.Abs(ColumnLayer._getNegativeStackForRow(data, row)));
 
 					// adjust for primary data max and min
-					pskew = range / total;
+					pskew = total != 0 ? range / total : 1.0d;
 					nskew = pskew;
 
 					// With mixed signs the axis is made symmetric around zero, and each side gets
