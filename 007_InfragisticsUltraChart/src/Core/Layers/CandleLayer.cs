@@ -111,9 +111,9 @@ namespace Infragistics.UltraChart.Core.Layers
 
 			for ( int i = 0; i < count; i++ )
 			{
-				// A candle is drawn when either neighbour is visible, so candles at the edges of
-				// the axis window are still drawn and clipped rather than dropped.
-				if ( iax.ItemVisible( i - 1 ) || iax.ItemVisible( i + 1 ) )
+				// A candle spans i to i + 1 and is drawn when either edge is visible in the axis
+				// window, so candles at the edges of the window are still drawn and clipped.
+				if ( iax.ItemVisible( i ) || iax.ItemVisible( i + 1 ) )
 				{
 					CandleDataPoint cp = null;
 					if ( cs != null )
