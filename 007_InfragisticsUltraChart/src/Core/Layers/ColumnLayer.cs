@@ -391,10 +391,10 @@ namespace Infragistics.UltraChart.Core.Layers
 				{
 					// A complete stack stretches each row's largest stack over the whole axis
 					// span. Example: span 100 with row stack 25 gives a scale factor of 4. A row
-					// whose values are all zero divides by zero here.
+					// whose values are all zero keeps a scale factor of 1.
 					double mapSize = Math.Abs((double)axisY.Maximum - (double)axisY.Minimum);
 					double stackedMax = Math.Max(Math.Abs(ColumnLayer._getPositiveStackForRow(data,row)),Math.Abs(ColumnLayer._getNegativeStackForRow(data,row)));
-					scaleFactor = mapSize/stackedMax;
+					scaleFactor = stackedMax == 0 ? 1 : mapSize/stackedMax;
 
 
 					negativeScaleFactor = scaleFactor;
