@@ -210,7 +210,7 @@ namespace Infragistics.UltraChart.Core.Layers
 				path3D.Visibles[2] = new Vector3(0, z, 1);
 				path3D.Light = new Vector3[2];
 				path3D.Light[0] = new Vector3(0, 10, 0);
-				path3D.Light[1] = new Vector3(0, 10, 0);
+				path3D.Light[1] = new Vector3(0, -10, 0);
 			}
 			Elements.Add(path3D);
 		}
@@ -500,7 +500,7 @@ namespace Infragistics.UltraChart.Core.Layers
 			// In the two incremental modes, the starting radius depends on sort order and shape. A
 			// slice grows from minRadius when the sort runs opposite to the tip direction;
 			// otherwise it shrinks from maxRadius.
-			if (FunnelApp.Axis != HierarchicalChartAxis.HeightWithRadiusIncrementConstant && FunnelApp.Axis != HierarchicalChartAxis.HeightWithSlopeConstant)
+			if (FunnelApp.Axis != HierarchicalChartAxis.HeightWithSlopeConstant)
 			{
 				bool pointsUp = FunnelApp is Pyramid3DAppearance || FunnelApp is Cone3DAppearance;
 				switch (FunnelApp.Sort)
@@ -520,7 +520,7 @@ namespace Infragistics.UltraChart.Core.Layers
 						}
 						break;
 					case SortStyle.None:
-						if (funnelApp != null && FunnelParts.Count > 0)
+						if (funnelApp != null && FunnelParts.Count > 0 && FunnelApp.Axis != HierarchicalChartAxis.HeightWithRadiusIncrementConstant)
 							prevR = (float)rr.Map(((FunnelPartInfo)FunnelParts[0]).Value);
 						break;
 				}
