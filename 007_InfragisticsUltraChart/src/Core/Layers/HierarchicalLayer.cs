@@ -351,7 +351,7 @@ namespace Infragistics.UltraChart.Core.Layers
 			axisHeight.MapMaximum = rulerPart.Height;
 
 			NumericRuler axisRadius = new NumericRuler( 0, funnelResult.Max );
-			axisRadius.MapMinimum = radiusMinPx;
+			axisRadius.MapMinimum = radiusMinPx / 2;
 			axisRadius.MapMaximum = radiusMaxPx / 2;
 
 			// Both constant steps divide by the source series count, not by the drawn point count,
