@@ -223,9 +223,9 @@ namespace Infragistics.UltraChart.Core.Layers
 			// Scale is the fraction of the data range that is visible, and scroll is the window
 			// start as a fraction of the room left to scroll. Example: data 0..100 and window
 			// 20..70 give a scale of 0.5 and a scroll of 20/50 = 0.4. When the window covers all
-			// the data, 1-scale is zero and scroll becomes NaN or infinity.
+			// the data, 1-scale is zero and scroll is 0.
 			m_Scale = (double)WindowRange/(double)TotalRange;
-			m_Scroll = (m_WindowMinimum - dataMin)/((1-m_Scale)*(double)TotalRange);
+			m_Scroll = (m_Scale == 1) ? 0 : (m_WindowMinimum - dataMin)/((1-m_Scale)*(double)TotalRange);
 		}
 		
 		/// <summary>
@@ -306,8 +306,8 @@ namespace Infragistics.UltraChart.Core.Layers
 		}
 		private double logmapInverse(double d_i)
 		{// map logarithmic value first
-			double  Ex  = (d_i == 0) ? 1 : Math.Log(Math.Abs(d_i), this.LogBase) ;
-			return MapMinimum + MapRange * ((Ex - Exponent_min)/Exponent_Range) ;
+			double  Ex  = Exponent_min + Exponent_Range * ((d_i - MapMinimum) / (double)MapRange) ;
+			return Math.Pow(this.LogBase, Ex) ;
 
 		}
 		/// <summary>
