@@ -330,9 +330,9 @@ namespace Infragistics.UltraChart.Core.Layers
 					{
 						value = Math.Abs(ns2.Points[rows].Value);
 
-						// Series points at the threshold are added here, including zeros. The
-						// slice loop below adds nonzero ones a second time.
-						if (value <= othersThreshold)
+						// Nonzero series points at the threshold are added here. The slice loop
+						// below adds only grid points.
+						if (value != 0 && value <= othersThreshold)
 						{
 							pio.PointsInOthers.Add(ns2.Points[rows]);
 						}
@@ -381,7 +381,8 @@ namespace Infragistics.UltraChart.Core.Layers
 					{
 						if ( val <= othersThreshold )
 						{
-							pio.PointsInOthers.Add(dp2);
+							if (dataSeriesEmpty)
+								pio.PointsInOthers.Add(dp2);
 							// Grouped values are drawn only as part of the combined "others"
 							// slice, never on their own.
 							continue;
@@ -519,7 +520,7 @@ namespace Infragistics.UltraChart.Core.Layers
 				bbox = Platform.GetStringSizePixels("Test String", fontDef);
 				bbox.Height += 2;
 				// The loop stops when both sides fit or the font reaches size 1. A capacity of
-				// zero makes the index clamps below produce -1.
+				// zero leaves the labels where they are.
 				capacity = (int)(outerBound.Height/bbox.Height);
 				done = (capacity >= labelsLeftBuckets.Count) &&
 					(capacity >= labelsRightBuckets.Count);
@@ -527,6 +528,9 @@ namespace Infragistics.UltraChart.Core.Layers
 					fontDef = new Font(fontDef.Name, fontDef.Size - 1, fontDef.Style);
 			}
 			while (fontDef.Size > 1 && !done);
+
+			if (capacity <= 0)
+				return fontDef;
 
 			TextSlot[] leftSlots  = new TextSlot[capacity];
 			TextSlot[] rightSlots = new TextSlot[capacity];
@@ -609,11 +613,15 @@ namespace Infragistics.UltraChart.Core.Layers
 		/// <summary>
 		/// Each pass moves one surplus label from every crowded slot to the next slot, then sweeps
 		/// back moving one to the previous slot. It repeats until every slot holds one label or
-		/// none. It ends only if the labels fit, which the capacity check in ResolveOverlaps
-		/// ensures.
+		/// none. When there are more labels than slots, the labels are left where they are.
 		/// </summary>
 		internal static void Spread(TextSlot[] slots)
 		{
+			int totalLabels = 0;
+			foreach (TextSlot ts in slots)
+				totalLabels += ts.Labels.Count;
+			if (totalLabels > slots.Length)
+				return;
 			bool done = false;
 			while(!done)
 			{
