@@ -127,9 +127,9 @@ namespace Infragistics.UltraChart.Core.Primitives{
 								y = bounds.Y;
 								break;
 							case StringAlignment.Far:
-								// For vertical text, Far places the text below the anchor, while
-								// horizontal Far places it above or to the left.
-								y = bounds.Y + (int)textSize.Height;
+								// For vertical text, Far ends the text at the anchor, placing it
+								// above, as horizontal Far places it above or to the left.
+								y = bounds.Y - (int)textSize.Height;
 								break;
 							case StringAlignment.Center:
 							default:
