@@ -420,8 +420,8 @@ namespace Infragistics.UltraChart.Data
                 ChartDataAdapter ttAdapter;
                 object[] result = (object[])data;
                 // Only the first element decides the shape: if it is an array the data is treated
-                // as jagged rows. An empty object[] throws IndexOutOfRangeException here.
-                if (result[0] is System.Array)
+                // as jagged rows. An empty object[] goes to the list adapter.
+                if (result.Length > 0 && result[0] is System.Array)
                 {
                     ttAdapter = new ArrayToChartAdapter2((object[])data);
                 }
