@@ -44,9 +44,11 @@ namespace Infragistics.UltraChart.Data
 			}
 			set
 			{
-				// Setting by string changes only the dictionary; a new key gets no entry in
-				// OrderedKeys and cannot be reached by index.
+				// Setting by string records a new key in OrderedKeys so it can be reached by index.
+				bool isNewKey = !this.Dictionary.Contains(key);
 				this.Dictionary[key] = value;
+				if (isNewKey)
+					this.OrderedKeys.Add(key);
 			}
 		}
 
