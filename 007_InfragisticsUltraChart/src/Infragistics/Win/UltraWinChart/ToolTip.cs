@@ -83,6 +83,7 @@ namespace Infragistics.Win.UltraWinChart
 			// remove from the control's collection
 			if (this.topLevel != null)
 			{
+				this.topLevel.Paint -= new PaintEventHandler(this.topLevel_Paint);
 				this.topLevel.Controls.Remove(this);
 				this.topLevel = null;
 			}
@@ -406,11 +407,11 @@ namespace Infragistics.Win.UltraWinChart
 		private void AddToControlsCollection(System.Windows.Forms.Control controlToAttachTo)
 		{
 			// add it to the last in the list
-			topLevel.SuspendLayout();
+			controlToAttachTo.SuspendLayout();
 			// Child index 0 puts the tip at the front of the z-order above its siblings.
-			topLevel.Controls.Add(this);
-			topLevel.Controls.SetChildIndex(this, 0);
-			topLevel.ResumeLayout(false);
+			controlToAttachTo.Controls.Add(this);
+			controlToAttachTo.Controls.SetChildIndex(this, 0);
+			controlToAttachTo.ResumeLayout(false);
 
 		}
 
