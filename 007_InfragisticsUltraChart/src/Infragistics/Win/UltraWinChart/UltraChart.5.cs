@@ -673,9 +673,9 @@ namespace Infragistics.Win.UltraWinChart {
             // combination that arrived, not what is left after the reset.
             int lastState = this.DFAState;
 
-            // The key-down bit follows the real Ctrl state, so a Ctrl release this control never
-            // received cannot leave rotate and zoom mode on.
-            if ((Control.ModifierKeys & Keys.Control) == 0)
+            // In 3D the key-down bit follows the real Ctrl state, so a Ctrl release this control
+            // never received cannot leave rotate and zoom mode on. In 2D it is always cleared.
+            if (!chartCore.Is3D || (Control.ModifierKeys & Keys.Control) == 0)
                 this.DFAState &= ~WinChartConstants.D2STATEKEYDOWN;
             else
                 this.DFAState |= WinChartConstants.D2STATEKEYDOWN;
