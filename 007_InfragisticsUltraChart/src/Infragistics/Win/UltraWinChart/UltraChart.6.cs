@@ -329,24 +329,42 @@ namespace Infragistics.Win.UltraWinChart
 	    public void LoadPreset (string filePath, bool reset)
 	    {
 		    // Loading runs between BeginInit and EndInit so property changes applied by the
-		    // serializer are batched; if loading throws, EndInit is not reached.
+		    // serializer are batched; EndInit is reached even if loading throws.
 		    this.BeginInit();
-		    Serializer.LoadPreset(this, filePath, reset);
-		    this.EndInit();
+		    try
+		    {
+			    Serializer.LoadPreset(this, filePath, reset);
+		    }
+		    finally
+		    {
+			    this.EndInit();
+		    }
 	    }
 		
 	    public void LoadPreset (Stream xtw, bool reset)
 	    {
 		    this.BeginInit();
-		    Serializer.LoadPreset(this, xtw, reset);
-		    this.EndInit();
+		    try
+		    {
+			    Serializer.LoadPreset(this, xtw, reset);
+		    }
+		    finally
+		    {
+			    this.EndInit();
+		    }
 	    }
 			
 	    public void LoadPreset (TextReader xtw, bool reset)
 	    {
 		    this.BeginInit();
-		    Serializer.LoadPreset(this, xtw, reset);
-		    this.EndInit();
+		    try
+		    {
+			    Serializer.LoadPreset(this, xtw, reset);
+		    }
+		    finally
+		    {
+			    this.EndInit();
+		    }
 	    }
 		#endregion // ISupportPresetSerialization Members
 
