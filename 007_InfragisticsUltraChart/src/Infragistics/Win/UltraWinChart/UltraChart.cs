@@ -421,7 +421,7 @@ namespace Infragistics.Win.UltraWinChart {
 			// primitive the mouse is hovered above.
 			//
 			ClearHighlightedPrimitives( );
-			ArrayList highlightedPrims = FindHighlightedPrimitives( primrectPS );
+			ArrayList highlightedPrims = null != primrectPS ? FindHighlightedPrimitives( primrectPS ) : new ArrayList( );
 			foreach ( Path hlPrim in highlightedPrims )
 			{
 				if ( null == hlPrim.HighlightPE )
@@ -434,7 +434,7 @@ namespace Infragistics.Win.UltraWinChart {
 
 			// Only invalidate when a data point is being highlighted.
 			// 
-			if ( primrectPS.Row != -1 && primrectPS.Column != -1 )
+			if ( null != primrectPS && primrectPS.Row != -1 && primrectPS.Column != -1 )
 			{
 				((IChartComponent)this).Invalidate( CacheLevel.SceneGraphLevelCache );
 			}
@@ -509,16 +509,19 @@ namespace Infragistics.Win.UltraWinChart {
 				}
 				// The opacity is folded into the alpha of the saved colour so that the restore can
 				// put both fill and opacity back from one value.
-				oldFillColor = Color.FromArgb((int)hit.PE.FillOpacity, hit.PE.Fill);
-				oldDrawColor = Color.FromArgb((int)hit.PE.StrokeOpacity, hit.PE.Stroke);
-				hit.PE.FillOpacity = Tooltips.HighlightFillColor.A;
-				hit.PE.Fill = Tooltips.HighlightFillColor;
-				hit.PE.StrokeOpacity = Tooltips.HighlightOutlineColor.A; 
-				hit.PE.Stroke = Tooltips.HighlightOutlineColor;
+				if (hit != null)
+				{
+					oldFillColor = Color.FromArgb((int)hit.PE.FillOpacity, hit.PE.Fill);
+					oldDrawColor = Color.FromArgb((int)hit.PE.StrokeOpacity, hit.PE.Stroke);
+					hit.PE.FillOpacity = Tooltips.HighlightFillColor.A;
+					hit.PE.Fill = Tooltips.HighlightFillColor;
+					hit.PE.StrokeOpacity = Tooltips.HighlightOutlineColor.A; 
+					hit.PE.Stroke = Tooltips.HighlightOutlineColor;
+				}
 
 				// Only invalidate when a data point is being highlighted.
 				// 
-				if ( hit.Row != -1 && hit.Column != -1 )
+				if ( hit != null && hit.Row != -1 && hit.Column != -1 )
 				{
 					((IChartComponent)this).Invalidate(CacheLevel.SceneGraphLevelCache);
 				}
