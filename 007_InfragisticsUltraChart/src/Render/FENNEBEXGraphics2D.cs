@@ -1221,7 +1221,10 @@ namespace Infragistics.UltraChart.Render
 					{
 						this.drawPath = new GraphicsPath();
 						this.drawPath.AddCurve(points, polyline.splineTension);
-						this.graphics.DrawPath(this.fillPen, this.drawPath);	
+						if(this.fillPen != null && this.fillPen.Color.A > 0)
+							this.graphics.DrawPath(this.fillPen, this.drawPath);
+						else if(this.linePen != null)
+							this.graphics.DrawPath(this.linePen, this.drawPath);
 					}
 					catch { } // ignore
 					finally
@@ -1926,7 +1929,7 @@ namespace Infragistics.UltraChart.Render
 			if(this.drawPath != null)
 				this.drawPath.Dispose();
 
-			if(this.fillBrush != null)
+			if(this.fillBrush != null && (b.PE == null || b.PE.ElementType != PaintElementType.CustomBrush))
 				this.fillBrush.Dispose();
 
 			if(this.linePen != null)
@@ -2040,7 +2043,7 @@ namespace Infragistics.UltraChart.Render
 
 							try
 							{
-								this.graphics.DrawLine(p, new Point(rect.Top, rect.Left), new Point(rect.Bottom, rect.Right));
+								this.graphics.DrawLine(p, new Point(rect.Left, rect.Top), new Point(rect.Right - 1, rect.Bottom - 1));
 							}
 							finally
 							{
