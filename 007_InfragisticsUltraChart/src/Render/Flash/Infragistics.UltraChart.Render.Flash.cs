@@ -449,9 +449,9 @@ namespace Infragistics.UltraChart.Render.Flash
 			this.Set( FT.UI8, 0 ); // End of buttonRecords
 			
 			this.Set( FT.UI8, 0x83 ); // Event flags ( 03 means defaults )
-			// The length of the url string field. FlashString writes one byte per char plus a
+			// The length of the url and target string fields. FlashString writes one byte per char plus a
 			// terminator, so non-ASCII text will not match this length.
-			this.Set( FT.UI16, url.Length );
+			this.Set( FT.UI16, url.Length + 2 );
 			{
 				FlashString flashString = new FlashString();
 				flashString.Set( url );
