@@ -129,8 +129,9 @@ namespace Infragistics.UltraChart.Render
 			// encoding.
 			System.Drawing.Image		image = new Bitmap ( rect.Width, rect.Height, graphics );
 			Graphics		tempGraphics = Graphics.FromImage ( image );
-			// This draws at rect's own offset inside a bitmap of rect's size, so any area outside
-			// the bitmap is clipped when rect does not start at 0,0.
+			// The bitmap is shifted so rect's own offset maps to its origin, keeping the whole
+			// rect inside the bitmap and the texture aligned as on the chart.
+			tempGraphics.TranslateTransform ( -rect.X, -rect.Y );
 			tempGraphics.FillRectangle ( brush,	rect );
 			MemoryStream				stream = new MemoryStream ( );
 			image.Save ( stream, System.Drawing.Imaging.ImageFormat.Jpeg );
@@ -230,7 +231,9 @@ namespace Infragistics.UltraChart.Render
 
 		public override void DrawArc ( Pen pen, float x, float y, float width, float height, float startAngle, float sweepAngle )
 		{
-			graphics.DrawArc ( pen, x, y, width, height, startAngle, sweepAngle );
+			GraphicsPath	path = new GraphicsPath ( );
+			path.AddArc ( x, y, width, height, startAngle, sweepAngle );
+			this.DrawPath ( pen, path );
 		}
 
 		public override void DrawPolygon ( Pen pen, Point[] points )
@@ -274,16 +277,16 @@ namespace Infragistics.UltraChart.Render
 				SetAttribute ( "font-style", "italic" );
 			} 
 
-			if ( font.Strikeout ) 
+			if ( font.Strikeout && !font.Underline ) 
 			{
 				SetAttribute ( "text-decoration", "line-through" );
 			} 
 
-			// Underline overwrites line-through when both are set, because the same attribute is
-			// written twice.
+			// When both are set, underline and line-through are written together in one
+			// attribute.
 			if ( font.Underline ) 
 			{
-				SetAttribute ( "text-decoration", "underline" );
+				SetAttribute ( "text-decoration", font.Strikeout ? "underline line-through" : "underline" );
 			} 
 
 			SetString ( s ); 
@@ -389,7 +392,8 @@ namespace Infragistics.UltraChart.Render
 			
 			OpenSections ( );
 
-			SetStart ( "polyline" ); 
+			byte[]	types = path.PathTypes;
+			SetStart ( types.Length > 0 && (types [ types.Length - 1 ] & (byte)PathPointType.CloseSubpath) != 0 ? "polygon" : "polyline" ); 
 			SetPen ( pen );
 			SetAttribute ( "points", path.PathPoints );
 			SetEnd ( true );
