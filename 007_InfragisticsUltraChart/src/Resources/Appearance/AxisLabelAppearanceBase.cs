@@ -740,9 +740,8 @@ namespace Infragistics.UltraChart.Resources.Appearance
 			// source, between the original and the copy; only the label style and its font are
 			// replaced below.
 			object clone= base.MemberwiseClone();
-			// The deep part only runs when the object is an AxisLabelAppearance; other subclasses
-			// get a shallow copy that shares the original's label style.
-			AxisLabelAppearance axAp = clone as AxisLabelAppearance;
+			// The deep part runs for every subclass, so no copy shares the original's label style.
+			AxisLabelAppearanceBase axAp = clone as AxisLabelAppearanceBase;
 			if(axAp!=null)
 			{
 				axAp.labelStyle = this.labelStyle.Copy();
