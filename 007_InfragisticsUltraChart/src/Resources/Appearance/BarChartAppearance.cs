@@ -136,10 +136,11 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		[LocalizedDescription("SR_278")]
 		public NullHandling NullHandling 
 		{
-			get { return this.nullHandling; }
+			get { return base.NullHandling; }
 			set 
 			{ 
 				this.nullHandling = value;
+				base.NullHandling = value;
 				this.UpdateAll(false, true);
 			}
 		}
@@ -151,7 +152,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		protected bool ShouldSerializeNullHandling() 
 		{
-			return this.nullHandling == NullHandling.Zero ? false : true ;
+			return base.NullHandling == NullHandling.Zero ? false : true ;
 		}
 
 		/// <summary>
@@ -160,9 +161,10 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void ResetNullHandling() 
 		{
-			// This writes the field directly, so unlike the setter it raises no UpdateAll and the
-			// chart is not redrawn.
+			// Unlike the setter, this does not call UpdateAll itself, so the chart is not
+			// redrawn here.
 			this.nullHandling = NullHandling.Zero;
+			base.NullHandling = NullHandling.Zero;
 		}
 
 		#endregion //NullHandling
@@ -214,7 +216,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		/// </summary>
 		/// <returns>True if any of the properties have changed, false otherwise</returns>
 		[EditorBrowsable(EditorBrowsableState.Never)]
-		public bool ShouldSerialize()
+		public override bool ShouldSerialize()
 		{
 			// BarSpacing is checked here too, so a changed inherited spacing alone keeps this
 			// appearance serialized.
