@@ -167,9 +167,9 @@ namespace Infragistics.UltraChart.Resources.Appearance
 			this.PE.SetNoUpdate(true);
 			if ( this.PE != null )
 			{
-				// The box shares this PE instance, so the stroke and gradient values set here stay
-				// on the annotation's PE after rendering.
-				box.PE = this.PE;
+				// The box gets its own copy of this PE, so the stroke and gradient values set here do
+				// not stay on the annotation's PE after rendering.
+				box.PE = this.PE.Clone();
 				
 				if (this.Border != null)
 				{
