@@ -367,12 +367,11 @@ namespace Infragistics.UltraChart.Resources.Appearance
 
             if (this.Border != null)
             {
-                ca.Border = this.Border;
+                ca.Border = this.Border.Clone();
             }
 
             ca.Offset = this.Offset;
             ca.OffsetMode = this.OffsetMode;
-            ca.Location = this.Location;
 
 
             // A -1 size is copied as it is, so the copy auto-sizes in the same way.
