@@ -14,8 +14,8 @@ namespace Infragistics.UltraChart.Resources.Appearance
         }
 
 		/// <summary>
-		/// The label and empty flag are never copied here, so a cloned candle has an empty label
-		/// and is not marked empty. PE is cloned so the copy does not share appearance with the
+		/// The label and empty flag are copied, so a cloned candle keeps its label and empty state.
+		/// PE is cloned so the copy does not share appearance with the
 		/// original.
 		/// </summary>
 		public CandleDataPoint Clone()
@@ -28,6 +28,8 @@ namespace Infragistics.UltraChart.Resources.Appearance
 			re.High=this.High;
 			re.Low=this.Low;
 			re.Volume=this.Volume;
+			re.Label = this.Label;
+			re.Empty = this.Empty;
 			re.PE = this.PE.Clone();
 			return re;
 		}
