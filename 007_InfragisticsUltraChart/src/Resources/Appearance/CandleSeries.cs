@@ -49,10 +49,24 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		#region Clone
         public CandleSeries Clone()
         {
-            // The copy shares this series' Data appearance object, so a change to its columns or
-            // source shows in both series. The points and PEs are cloned.
+            // The copy gets its own Data appearance object with the same columns and source, so
+            // a later change to one series does not show in the other. The points and PEs are cloned.
             CandleSeries re = new CandleSeries(this.ChartComponent);
-            re.Data = this.Data;
+            if (this.Data != null)
+            {
+                re.Data.DataSource = this.Data.DataSource;
+                re.Data.CloseColumn = this.Data.CloseColumn;
+                re.Data.DateColumn = this.Data.DateColumn;
+                re.Data.HighColumn = this.Data.HighColumn;
+                re.Data.LowColumn = this.Data.LowColumn;
+                re.Data.OpenColumn = this.Data.OpenColumn;
+                re.Data.VolumeColumn = this.Data.VolumeColumn;
+                re.Data.LabelColumn = this.Data.LabelColumn;
+            }
+            else
+            {
+                re.Data = null;
+            }
             re.Key = this.Key;
             re.Label = this.Label;
             re.Visible = this.Visible;
@@ -208,8 +222,8 @@ namespace Infragistics.UltraChart.Resources.Appearance
         #region Databind - DataTable & DataSet helper
 
 		/// <summary>
-		/// Overwrites the shared Data settings before binding. If Data was taken from another
-		/// series by Clone, that series now sees the new source too.
+		/// Overwrites the Data settings before binding. A series made from this one by Clone
+		/// keeps its own Data settings and does not see the new source.
 		/// </summary>
 		public void DataBind(DataTable dataTable,
 			string closeColumn, string dateColumn, 
