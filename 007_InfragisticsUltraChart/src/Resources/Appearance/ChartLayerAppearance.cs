@@ -369,6 +369,8 @@ namespace Infragistics.UltraChart.Resources.Appearance
             // SeriesListInternal holds keys separated by "|". Empty entries from doubled or
             // trailing separators are skipped. For example, "a||b|" adds the series keyed "a" and
             // "b".
+            if (this.SeriesListInternal == null)
+                return;
             foreach(string i in this.SeriesListInternal.Split("|".ToCharArray()))
             {
                 if (i == null || i.Length <= 0)
