@@ -209,9 +209,11 @@ namespace Infragistics.UltraChart.Resources.Appearance
             if ( index < 0 || ( index != 0 && index >= this.chartTextAppearances.Count ) )
                 throw new IndexOutOfRangeException(String.Format(SR.GetString("SR_210"),0,chartTextAppearances.Count));
 
-            // Unlike Add and RemoveAt, Insert does not call UpdateAll, so the chart and designer
-            // are not notified here.
+            // Like Add and RemoveAt, Insert calls UpdateAll, so the chart and designer
+            // are notified here.
             this.chartTextAppearances.Insert( index, item );
+
+			this.UpdateAll( true, true );
         }
 
         public void RemoveAt( int index )
