@@ -392,9 +392,16 @@ namespace Infragistics.UltraChart.Resources.Appearance
 			ca.ColorEnd = this.ColorEnd;
 
 			// The palette is copied into a new array so the clone does not share entries with this
-			// object. This throws when CustomPalette is null.
-			ca.CustomPalette = new Color[this.CustomPalette.Length];
-			this.CustomPalette.CopyTo( ca.CustomPalette, 0 );
+			// object. A null CustomPalette stays null in the clone.
+			if ( this.CustomPalette == null )
+			{
+				ca.CustomPalette = null;
+			}
+			else
+			{
+				ca.CustomPalette = new Color[this.CustomPalette.Length];
+				this.CustomPalette.CopyTo( ca.CustomPalette, 0 );
+			}
 		
 			ca.Grayscale = this.Grayscale;
 			ca.ModelStyle = this.ModelStyle;
