@@ -228,6 +228,12 @@ namespace Infragistics.UltraChart.Resources.Appearance
             // ListChanged is unhooked from the previous manager's list before a new manager is
             // chosen, so handlers do not pile up across rebinds.
             cm = this.bindingManager as CurrencyManager;
+            if(cm != null)
+                {
+                cm.CurrentChanged -= new EventHandler(CurrentChanged);
+                cm.ItemChanged -= new ItemChangedEventHandler(ItemChanged);
+                cm.PositionChanged -= new EventHandler(PositionChanged);
+                }
             if(cm != null && cm.List is IBindingList)
                 {
                 IBindingList bl = cm.List as IBindingList;
@@ -552,6 +558,8 @@ namespace Infragistics.UltraChart.Resources.Appearance
 				// Including a column searches only the table that is already cached.
 				if ( this.dataTable == null )
 					this.dataTable = GetTable( this.DataSource );
+				if ( this.dataTable == null )
+					return;
 				for ( int i=0; i < this.dataTable.Columns.Count; i++ )
 					if ( this.dataTable.Columns[i] == dataColumn ) 
 						{
@@ -563,6 +571,8 @@ namespace Infragistics.UltraChart.Resources.Appearance
 				return;
 				}
 
+			if ( this.dataTable == null )
+				return;
 			bool find = false;
 			int p = 0;
 			for ( ; p < this.dataTable.Columns.Count; p++ ) 
@@ -589,6 +599,8 @@ namespace Infragistics.UltraChart.Resources.Appearance
 				{
 				if ( this.dataTable == null )
 					this.dataTable = GetTable( this.DataSource );
+				if ( this.dataTable == null )
+					return;
 				for ( int i=0; i < this.dataTable.Columns.Count; i++ )
 					if ( this.dataTable.Columns[i].ColumnName.Equals( dataColumnName ) )
 						{
@@ -598,6 +610,8 @@ namespace Infragistics.UltraChart.Resources.Appearance
 				return;
 				}
 
+			if ( this.dataTable == null )
+				return;
 			bool find = false;
 			int p = 0;
 			for ( ; p < this.dataTable.Columns.Count; p++ ) 
