@@ -360,7 +360,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 
             if (this.TextStyle != null)
             {
-                ea.TextStyle = this.TextStyle;
+                ea.TextStyle = this.TextStyle.Clone();
             }
 
             ea.Height = this.Height;
