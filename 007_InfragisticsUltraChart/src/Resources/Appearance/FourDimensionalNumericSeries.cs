@@ -191,9 +191,9 @@ namespace Infragistics.UltraChart.Resources.Appearance
 				{
 					FourDimensionalNumericDataPoint dp = new FourDimensionalNumericDataPoint();
 
-					// None of the four column names is checked against the table, so a missing or
-					// null name throws from the row indexer.
-					object value = dt.Rows[ r ][ this.Data.ValueWColumn ];				
+					// An empty or null W column name leaves W at 0. The X, Y and Z column names are not
+					// checked against the table, so a missing or null name throws from the row indexer.
+					object value = string.IsNullOrEmpty( this.Data.ValueWColumn ) ? (object)System.DBNull.Value : dt.Rows[ r ][ this.Data.ValueWColumn ];
 					object objX = dt.Rows[ r ][ this.Data.ValueXColumn ];
 					object objY = dt.Rows[ r ][ this.Data.ValueYColumn ];
 					object objZ = dt.Rows[ r ][ this.Data.ValueZColumn ];
