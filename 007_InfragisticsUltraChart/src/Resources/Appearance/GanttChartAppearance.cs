@@ -585,9 +585,13 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		[ System.ComponentModel.EditorBrowsableAttribute( System.ComponentModel.EditorBrowsableState.Never ) ]
 		public void ResetOwnersLabelStyle()
 		{
-			// Assigns the shared default instance itself, not a clone as the field initializer
-			// does.
-			this.OwnersLabelStyle = DefaultConstants.D_GanttChartOwnersLabelStyle;
+			// Assigns a clone of the shared default, as the field initializer does, attached to
+			// this appearance.
+			Infragistics.UltraChart.Shared.Styles.LabelStyle style = DefaultConstants.D_GanttChartOwnersLabelStyle.Clone();
+			style.component = this.component;
+			style.SetParentAppearance( this );
+			style.SetParentProperty( "OwnersLabelStyle" );
+			this.OwnersLabelStyle = style;
 		}
 		#endregion //ShowOwnersLabelStyle
 
