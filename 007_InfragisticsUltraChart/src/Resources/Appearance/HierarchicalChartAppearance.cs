@@ -32,8 +32,8 @@ namespace Infragistics.UltraChart.Resources.Appearance
 			// Both child objects are created in the constructor, so the read-only Labels and
 			// ChartText never return null. They are handed the same component as this object.
 			this._Labels					= new HierarchicalChartLabelsAppearance( chartComponent );
-			// The collection is built here with this appearance object as its argument.
-			// ResetChartText below passes ChartComponent instead.
+			// The collection is built here with this appearance object as its argument, as
+			// ResetChartText below does, so added texts take this appearance's component.
 			this._ChartText					= new ChartTextCollection( this );
 		}
 		#endregion
@@ -200,7 +200,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		protected virtual bool ShouldSerializeChartText() { return ChartText != null && ChartText.Count > 0; }
 
 		[EditorBrowsableAttribute(EditorBrowsableState.Never)]
-		public virtual void ResetChartText() { this._ChartText = new ChartTextCollection(ChartComponent); }
+		public virtual void ResetChartText() { this._ChartText = new ChartTextCollection(this); }
 		
 		[EditorBrowsableAttribute(EditorBrowsableState.Never)]
 		public override bool ShouldSerialize() 
