@@ -240,9 +240,11 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		[ EditorBrowsable(EditorBrowsableState.Never) ]
 		public virtual void ResetPE()
 		{
-			// A reset builds a PaintElement with the parameterless constructor, so it lacks the
-			// owner, name and None element type the constructor sets.
-			this.PE = new PaintElement();
+			// A reset builds a PaintElement with the same owner, name and None element type the
+			// constructor sets.
+			PaintElement pe = new PaintElement( this, "PE");
+			pe.ElementType = PaintElementType.None;
+			this.PE = pe;
 		}
 		private PaintElement _PE;
 
