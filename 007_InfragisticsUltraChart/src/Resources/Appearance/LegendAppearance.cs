@@ -414,11 +414,10 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		[EditorBrowsableAttribute(EditorBrowsableState.Never)]
 		public bool ShouldSerialize()
 		{
-			// Covers every saved legend property except DataAssociation, so a legend whose only
-			// change is DataAssociation is reported as unchanged here.
+			// Covers every saved legend property, including DataAssociation.
 			return this.ShouldSerializeAlphaLevel() || this.ShouldSerializeBackgroundColor() || this.ShouldSerializeBorderColor() || this.ShouldSerializeBorderStyle() || this.ShouldSerializeBorderThickness() || 
 				this.ShouldSerializeFont() || this.ShouldSerializeFontColor() || this.ShouldSerializeFormatString() || this.ShouldSerializeLocation() || this.ShouldSerializeMargins() || 
-				this.ShouldSerializeSpanPercentage() || this.ShouldSerializeVisible() || this.ShouldSerializeMoreIndicatorText();
+				this.ShouldSerializeSpanPercentage() || this.ShouldSerializeVisible() || this.ShouldSerializeMoreIndicatorText() || this.ShouldSerializeDataAssociation();
 		}
 		
 		/// <summary>
