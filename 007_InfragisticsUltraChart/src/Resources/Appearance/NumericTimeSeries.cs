@@ -184,10 +184,13 @@ namespace Infragistics.UltraChart.Resources.Appearance
 				bool useLabelColumn = (null != this.Data.LabelColumn && 
 										dt.Columns.Contains( this.Data.LabelColumn ));
 
-				// Deleted rows are not skipped here, unlike in NumericSeries. Reading a deleted
-				// row's values throws.
+				// Deleted rows are skipped, as in NumericSeries, since reading a deleted row's
+				// values throws.
 				for (int r = 0; r < dt.Rows.Count; r++)
 				{
+					if (dt.Rows[r].RowState == System.Data.DataRowState.Deleted)
+						continue;
+
 					NumericTimeDataPoint dp = new NumericTimeDataPoint();
 
 					object Value = dt.Rows[r][this.Data.ValueColumn];					
@@ -211,10 +214,16 @@ namespace Infragistics.UltraChart.Resources.Appearance
 					Double.TryParse(Value.ToString(), System.Globalization.NumberStyles.Any, null, out d );
 
 					dp.NumericValue = d;
-					// DateTime.Parse uses the current culture and throws on text it cannot read. A
-					// DBNull time becomes "" and throws FormatException, so one bad row stops the
-					// whole fill.
-					dp.TimeValue = System.DateTime.Parse( dt.Rows[r][this.Data.TimeValueColumn].ToString() );
+					// DateTime values are used as they are. A null time marks the point empty.
+					// Other values go through DateTime.Parse, which uses the current culture and
+					// throws on text it cannot read.
+					object timeValue = dt.Rows[r][this.Data.TimeValueColumn];
+					if (timeValue is System.DateTime)
+						dp.TimeValue = (System.DateTime)timeValue;
+					else if (timeValue is System.DBNull || timeValue == null)
+						dp.Empty = true;
+					else
+						dp.TimeValue = System.DateTime.Parse( timeValue.ToString() );
 					dp.DataBound = true;					
 					this.Points.Add(dp);
 				}
