@@ -108,10 +108,9 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		/// <param name="elementType"></param>
 		public PaintElement(Color fill, Color fillStopColor, byte fillOpacity, byte fillStopOpacity, GradientStyle fillGradientStyle, PaintElementType elementType)
 		{
-			// This constructor skips initFields, so stroke, width, hatch and the other fields not
-			// passed in keep their C# defaults instead of the template's values. For example,
-			// StrokeWidth becomes 0 and Stroke becomes Empty.
+			// Fields not passed in take the template's values from initFields.
 			defaultPE = standardPE;
+			initFields();
 			this.Fill = fill;
 			this.FillStopColor = fillStopColor;
 			this.FillOpacity = fillOpacity;
@@ -1060,10 +1059,13 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		[EditorBrowsable(EditorBrowsableState.Advanced)]
 		public bool ShouldSerialize()
 		{
-			// FillStopOpacity, FillImage, ImagePath and ImageFitStyle are not included, so an
-			// element that differs only in those settings reports nothing to serialise.
+			// Every serialisable setting is included, so any change from the defaults is reported.
 			return ShouldSerializeElementType() ||
 				   ShouldSerializeFill() ||
+				   ShouldSerializeFillStopOpacity() ||
+				   ShouldSerializeFillImage() ||
+				   ShouldSerializeImagePath() ||
+				   ShouldSerializeImageFitStyle() ||
 				   ShouldSerializeFillGradientStyle() ||
 				   ShouldSerializeFillOpacity() ||
 				   ShouldSerializeFillStopColor() ||
@@ -1139,6 +1141,8 @@ namespace Infragistics.UltraChart.Resources.Appearance
 					tex_buf = TextureValues.FromImage( img as Bitmap );
                 else
                     tex_buf = TextureValues.Invert( TextureValues.FromImage( img as Bitmap ) );
+				if ( img != ele.FillImage )
+					img.Dispose( );
             }
             else
             {
@@ -1370,7 +1374,12 @@ namespace Infragistics.UltraChart.Resources.Appearance
 				{
 					Image fillImage = ele.GetImage() as Image;
 					if (fillImage != null)
-						return new TextureBrush(fillImage, ele.ImageWrapMode);
+					{
+						TextureBrush imageBrush = new TextureBrush(fillImage, ele.ImageWrapMode);
+						if (fillImage != ele.FillImage)
+							fillImage.Dispose();
+						return imageBrush;
+					}
 					else
 						return Brushes.Transparent;
 					}
@@ -1606,6 +1615,8 @@ namespace Infragistics.UltraChart.Resources.Appearance
 								// close matrix
 								if(transform!=null)
 									transform.Dispose();
+								if (fillImage != ele.FillImage)
+									fillImage.Dispose();
 							}
 						}
 						else
@@ -1694,10 +1705,11 @@ namespace Infragistics.UltraChart.Resources.Appearance
 				// Filter out non-browsable properties
 				if (pd.IsBrowsable && !pd.IsReadOnly)
 				{
-					// Every browsable, writable property is written through ToString. A null
-					// FillImage would throw at this point, and Image and Brush values do not write
-					// back as data.
-					xml.SetAttribute(pd.Name, pd.GetValue(this).ToString());
+					// Every browsable, writable property is written through ToString. Null values
+					// are skipped, and Image and Brush values do not write back as data.
+					object value = pd.GetValue(this);
+					if (value != null)
+						xml.SetAttribute(pd.Name, value.ToString());
 				}
 			}
 			return xml;
@@ -1756,8 +1768,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		#region Data Members
 
 		/// <summary>
-		/// The initialiser of 255 is overwritten by initFields in every constructor except the
-		/// fully specified one.
+		/// The initialiser of 255 is overwritten by initFields in every constructor.
 		/// </summary>
 		private byte fill_stop_opacity = 255;
 		private Color fill;
