@@ -510,7 +510,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 			});
 			return new System.ComponentModel.Design.Serialization.InstanceDescriptor(ctor, 
 				new object[] {
-				});
+				}, false);
 		}
 	}
 
