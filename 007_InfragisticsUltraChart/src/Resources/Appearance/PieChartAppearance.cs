@@ -753,6 +753,8 @@ namespace Infragistics.UltraChart.Resources.Appearance
 			// any single property differs from its default.
 			bool retval = this.ShouldSerializeConcentric() || 
 						  this.ShouldSerializeConcentricSpacing() ||
+						  this.ShouldSerializeShowConcentricLegend() ||
+						  this.ShouldSerializeRadiusFactor() ||
 						  this.ShouldSerializeBreakAllSlices() ||
 						  this.ShouldSerializeBreakAlternatingSlices() ||
 						  this.ShouldSerializeBreakDistancePercentage() ||
