@@ -246,10 +246,9 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void ResetFormatString()
 		{
-			// The reset goes through ResetFormat, which sets Custom, and GenerateFormatString
-			// leaves the string unchanged for Custom. So after a change, this reset does not bring
-			// back the default string.
-			this.ResetFormat( );
+			// The reset restores the default percent string; the FormatString setter also sets
+			// the style back to Custom, which is its default.
+			this.FormatString = "<PERCENT_VALUE:#0.00>%";
 		}
 		#endregion FormatString
 
