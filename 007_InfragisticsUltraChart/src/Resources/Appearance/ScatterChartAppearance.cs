@@ -579,14 +579,14 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public override bool ShouldSerialize()
 		{
-			// This list includes the spline's own ShouldSerialize, so splineAppearance must not be
-			// null when it is called.
+			// This list includes the spline's own ShouldSerialize, which is only asked when
+			// splineAppearance is not null.
 			return ( this.ShouldSerializeCharacter() || this.ShouldSerializeCharacterFont() || 
 				this.ShouldSerializeChartText() || this.ShouldSerializeColumnX() || 
 				this.ShouldSerializeColumnY() || this.ShouldSerializeConnectWithLines() ||
 				this.ShouldSerializeGroupByColumn() || this.ShouldSerializeIcon() || 
 				this.ShouldSerializeIconSize() || this.ShouldSerializeNullHandling() ||
-				this.ShouldSerializeUseGroupByColumn() || this.splineAppearance.ShouldSerialize());
+				this.ShouldSerializeUseGroupByColumn() || (this.splineAppearance != null && this.splineAppearance.ShouldSerialize()));
 		}
 
 		/// <summary>
