@@ -133,7 +133,8 @@ namespace Infragistics.UltraChart.Resources.Appearance
             te.Enabled = this.Enabled;
             te.Texture = this.Texture;
             // The image is cloned so that disposing one effect's image does not affect the copy.
-            // ApplyTo is not copied, so the clone starts in Background mode.
+            // ApplyTo is copied, so the clone keeps the same application mode.
+            te.ApplyTo = this.ApplyTo;
             if ( this.CustomImage != null )
                 te.CustomImage = this.CustomImage.Clone() as System.Drawing.Image;
             te.CustomImagePath = this.CustomImagePath;
