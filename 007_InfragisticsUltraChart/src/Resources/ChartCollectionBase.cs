@@ -190,16 +190,16 @@ namespace Infragistics.UltraChart.Resources
 		}
 
 		/// <summary>
-		/// Items that are not ChartLayerAppearance are passed as null to Contains.
+		/// Items of any type are looked up in the underlying list.
 		/// </summary>
 		bool System.Collections.IList.Contains(object item)
 		{
-			return this.Contains(item as ChartLayerAppearance);
+			return this.List.Contains(item);
 		}
 
 		int System.Collections.IList.IndexOf(object item)
 		{
-			return this.IndexOf(item as ChartLayerAppearance);
+			return this.IndexOf(item);
 		}
 
 		object System.Collections.IList.this[int index]
