@@ -29,9 +29,9 @@ namespace Infragistics.UltraChart.Resources.Editor
 				if ( bca == this.DefaultValue )
 					return true;
 
-				// Uses object ==, which compares boxed values by reference, so two separate boxes
-				// of equal values are not equal here.
-				return ( this.Value == bca.Value );
+				// Uses object.Equals, which compares boxed values by value, so two separate boxes
+				// of equal values are equal here.
+				return object.Equals( this.Value, bca.Value );
 			}
 
 			return false;
