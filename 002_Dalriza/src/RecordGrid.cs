@@ -583,7 +583,7 @@ public partial class RecordGrid : Infragistics.Win.UltraWinGrid.UltraGrid
 	/// <returns></returns>
 	public int GetRowHeightForCount()
 	{
-		if(AllowAdd())
+		if(GetShowRecordNumbers())
 		{
 			if(GetMaxRowIndex() > 9999) return 50;
 			if(GetMaxRowIndex() > 999) return 40;
