@@ -594,7 +594,7 @@ namespace Infragistics.Win.UltraWinDock
                 for ( int i = dockArea.Panes.Count - 1; i >= 0; i-- )
                 {
                     DockablePaneBase pane = dockArea.Panes[i];
-                    this.MovePanes(pane, groupClone, i, flatten);
+                    this.MovePanes(pane, groupClone, 0, flatten);
                 }
             }
             else
