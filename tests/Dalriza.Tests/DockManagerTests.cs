@@ -123,6 +123,26 @@ namespace Dalriza.Tests
         }
 
         [Fact]
+        public void DockingAFloatingAreaKeepsTheOrderOfItsPanes()
+        {
+            using (var form = new Form { ClientSize = new System.Drawing.Size(600, 400) })
+            {
+                UltraDockManager manager = LicensedManager();
+                manager.HostControl = form;
+                form.Show();
+                var controls = new Control[] { new TreeView { Name = "a" }, new TreeView { Name = "b" }, new TreeView { Name = "c" } };
+                DockAreaPane floating = manager.DockControls(controls, DockedLocation.Floating, ChildPaneStyle.HorizontalSplit);
+
+                floating.Dock(false);
+
+                DockAreaPane docked = manager.PaneFromControl(controls[0]).DockAreaPane;
+                Assert.Equal(DockedState.Docked, docked.DockedState);
+                for (int i = 0; i < controls.Length; i++)
+                    Assert.Same(manager.PaneFromControl(controls[i]), docked.Panes[i]);
+            }
+        }
+
+        [Fact]
         public void LicenceCheckRefusesWithoutASavedKey()
         {
             Assert.Throws<LicenseException>(() => new UltraDockManager());
