@@ -143,6 +143,31 @@ namespace Dalriza.Tests
         }
 
         [Fact]
+        public void ClosingTheActivePaneActivatesItsNeighbourInTheSameGroup()
+        {
+            var pane = Dock(DockedLocation.DockedLeft, out Form form, out UltraDockManager manager);
+            using (form)
+            {
+                DockAreaPane area = pane.DockAreaPane;
+                var group = new DockableGroupPane();
+                area.Panes.Insert(group, 0);
+                var neighbour = new DockableControlPane(new TextBox { Name = "neighbour" });
+                group.Panes.Add(pane);
+                group.Panes.Add(neighbour);
+                var other = new DockableControlPane(new TextBox { Name = "other" });
+                area.Panes.Add(other);
+                form.PerformLayout();
+
+                pane.Activate();
+                Assert.Same(pane, manager.ActivePane);
+                pane.Close();
+
+                Assert.True(neighbour.IsActive);
+                Assert.False(other.IsActive);
+            }
+        }
+
+        [Fact]
         public void LicenceCheckRefusesWithoutASavedKey()
         {
             Assert.Throws<LicenseException>(() => new UltraDockManager());
