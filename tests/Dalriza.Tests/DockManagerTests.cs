@@ -168,6 +168,16 @@ namespace Dalriza.Tests
         }
 
         [Fact]
+        public void NegativeGrabHandleExtentIsRefused()
+        {
+            UltraDockManager manager = LicensedManager();
+            Assert.Throws<ArgumentOutOfRangeException>(() => manager.VerticalCaptionGrabHandleHeight = -1);
+            Assert.Throws<ArgumentOutOfRangeException>(() => manager.HorizontalCaptionGrabHandleWidth = -1);
+            Assert.Equal(0, manager.VerticalCaptionGrabHandleHeight);
+            Assert.Equal(0, manager.HorizontalCaptionGrabHandleWidth);
+        }
+
+        [Fact]
         public void LicenceCheckRefusesWithoutASavedKey()
         {
             Assert.Throws<LicenseException>(() => new UltraDockManager());
