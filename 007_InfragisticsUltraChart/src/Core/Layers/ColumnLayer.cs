@@ -763,16 +763,19 @@ namespace Infragistics.UltraChart.Core.Layers
 							// A data point that is not numeric is skipped without building a box,
 							// but the bar spacing below still advances.
 							if (null == n)
+							{
+								if (column != columnsPerItem-1)
+									xOffset += spaceBetweenBars;
 								continue;
+							}
 							
 							if (n.Empty)
 							{
 								switch (this.NullHandling)
 								{
 									case NullHandling.DontPlot:
-										// In this loop, continue jumps past the bar spacing step
-										// at the bottom, so a DontPlot gap leaves out one spacing
-										// unit.
+										if (column != columnsPerItem-1)
+											xOffset += spaceBetweenBars;
 										continue;
 									case NullHandling.Zero:
 										// we will internally evaluate the NullValue as "0"
@@ -800,6 +803,8 @@ namespace Infragistics.UltraChart.Core.Layers
 								switch ( this.NullHandling )
 								{
 									case NullHandling.DontPlot:
+										if (column != columnsPerItem-1)
+											xOffset += spaceBetweenBars;
 										continue;
 									case NullHandling.Zero:
 										// we will internally evaluate the NullValue as "0"
