@@ -9,6 +9,7 @@ using Dalriza.Achieve.BRANOLIO;
 using Dalriza.Achieve.PTA;
 using Dalriza.Command;
 using Infragistics.UltraChart.Core;
+using Infragistics.UltraChart.Core.Layers;
 using Infragistics.UltraChart.Core.Primitives;
 using Infragistics.UltraChart.Shared.Events;
 using Infragistics.UltraChart.Shared.Styles;
@@ -77,6 +78,43 @@ namespace Dalriza.Tests
             {
                 LicenseManager.CurrentContext = old;
             }
+        }
+
+        // Runs the body on a chart of the given type, made with a saved key for the chart.
+        static void Chart(ChartType type, Action<UltraChart> body)
+        {
+            LicenseContext old = LicenseManager.CurrentContext;
+            LicenseManager.CurrentContext = new KeyedContext();
+            try
+            {
+                using (UltraChart chart = new UltraChart())
+                {
+                    chart.Size = new Size(400, 300);
+                    chart.ChartType = type;
+                    body(chart);
+                }
+            }
+            finally
+            {
+                LicenseManager.CurrentContext = old;
+            }
+        }
+
+        static System.Data.DataTable Table(params double?[][] rows)
+        {
+            System.Data.DataTable table = new System.Data.DataTable();
+            for (int c = 0; c < rows[0].Length; c++)
+                table.Columns.Add("C" + c, typeof(double));
+            foreach (double?[] row in rows)
+                table.Rows.Add(row.Select(v => v.HasValue ? (object) v.Value : DBNull.Value).ToArray());
+            return table;
+        }
+
+        static List<Box> Bars(UltraChart chart, object data)
+        {
+            chart.Data.DataSource = data;
+            chart.Data.DataBind();
+            return Drawn(chart).OfType<Box>().Where(b => b.Layer is ChartLayer && b.Row >= 0).ToList();
         }
 
         static List<Primitive> Drawn(UltraChart chart)
@@ -181,6 +219,25 @@ namespace Dalriza.Tests
                 Assert.True(tip.Visible);
                 Assert.Equal(chart.PointToScreen(new Point(point.X + 15, point.Y + 25)), tip.Parent.PointToScreen(tip.Location));
             }, new[] { 1, 5, 2 });
+        }
+
+        [Theory]
+        [InlineData(ChartType.StackBarChart)]
+        [InlineData(ChartType.StackColumnChart)]
+        public void ACompleteStackDrawsARowOfZerosOnTheZeroLine(ChartType type)
+        {
+            Chart(type, chart =>
+            {
+                chart.StackChart.StackStyle = StackStyle.Complete;
+                List<Box> bars = Bars(chart, Table(new double?[] { 1, 2 }, new double?[] { 0, 0 }));
+
+                // The zero row lies where the first row's stack starts: its left edge for bars, its
+                // bottom for columns.
+                bool across = type == ChartType.StackBarChart;
+                Box first = bars.Single(b => b.Row == 0 && b.Column == 0);
+                foreach (Box zero in bars.Where(b => b.Row == 1))
+                    Assert.Equal(across ? first.rect.Left : first.rect.Bottom, across ? zero.rect.Left : zero.rect.Top);
+            });
         }
 
         [Fact]
