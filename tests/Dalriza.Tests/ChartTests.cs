@@ -241,6 +241,22 @@ namespace Dalriza.Tests
         }
 
         [Fact]
+        public void BarsAfterAnEmptyValueThatIsNotPlottedKeepTheirPlaces()
+        {
+            Chart(ChartType.BarChart, chart =>
+            {
+                chart.BarChart.NullHandling = NullHandling.DontPlot;
+                chart.BarChart.BarSpacing = 1;
+                List<Box> full = Bars(chart, Table(new double?[] { 1, 2, 3 }, new double?[] { 4, 5, 6 }));
+                List<Box> gap = Bars(chart, Table(new double?[] { 1, null, 3 }, new double?[] { 4, 5, 6 }));
+
+                Assert.DoesNotContain(gap, b => b.Row == 0 && b.Column == 1);
+                foreach (Box bar in gap)
+                    Assert.Equal(full.Single(b => b.Row == bar.Row && b.Column == bar.Column).rect, bar.rect);
+            });
+        }
+
+        [Fact]
         public void TheChartRefusesToBeCreatedWithoutASavedLicenceKey()
         {
             Assert.Throws<LicenseException>(() => new UltraChart());
