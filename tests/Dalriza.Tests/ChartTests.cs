@@ -257,6 +257,12 @@ namespace Dalriza.Tests
         }
 
         [Fact]
+        public void AChartBoundToAnEmptyArrayDrawsNoBars()
+        {
+            Chart(ChartType.ColumnChart, chart => Assert.Empty(Bars(chart, new object[0])));
+        }
+
+        [Fact]
         public void TheChartRefusesToBeCreatedWithoutASavedLicenceKey()
         {
             Assert.Throws<LicenseException>(() => new UltraChart());
