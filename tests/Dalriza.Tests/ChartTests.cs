@@ -262,6 +262,53 @@ namespace Dalriza.Tests
             Chart(ChartType.ColumnChart, chart => Assert.Empty(Bars(chart, new object[0])));
         }
 
+        // Runs the body on a chart of its own, shown on a form, with a saved key for the chart.
+        static void BareChart(Action<UltraChart> body)
+        {
+            LicenseContext old = LicenseManager.CurrentContext;
+            LicenseManager.CurrentContext = new KeyedContext();
+            try
+            {
+                using (Form form = new Form())
+                {
+                    UltraChart chart = new UltraChart();
+                    chart.Size = new Size(400, 300);
+                    form.Controls.Add(chart);
+                    form.Show();
+                    Application.DoEvents();
+                    body(chart);
+                }
+            }
+            finally
+            {
+                LicenseManager.CurrentContext = old;
+            }
+        }
+
+        static void Paint(UltraChart chart)
+        {
+            using (Bitmap bitmap = new Bitmap(chart.Width, chart.Height))
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+                typeof(Control).GetMethod("OnPaint", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(chart, new object[] { new PaintEventArgs(graphics, chart.ClientRectangle) });
+        }
+
+        [Fact]
+        public void AChartWhosePresetFailsToLoadStillShowsLaterChanges()
+        {
+            BareChart(chart =>
+            {
+                chart.TitleTop.Text = "Title";
+                Paint(chart);
+
+                Assert.ThrowsAny<System.IO.IOException>(() => chart.LoadPreset(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "no-such-chart-preset.xml"), false));
+                chart.TitleTop.Font = new Font(chart.TitleTop.Font.FontFamily, 20);
+                Paint(chart);
+
+                Assert.Equal(20, ((SceneGraph) chart.Primitives).OfType<Text>().Single(t => t.GetTextString() == "Title").labelStyle.Font.Size);
+            });
+        }
+
         [Fact]
         public void TheChartRefusesToBeCreatedWithoutASavedLicenceKey()
         {
