@@ -310,6 +310,18 @@ namespace Dalriza.Tests
         }
 
         [Fact]
+        public void AChartCollectionFindsItsItemsAsAList()
+        {
+            System.Collections.IList list = new Infragistics.UltraChart.Resources.Appearance.LineAppearanceCollection();
+            object line = new Infragistics.UltraChart.Resources.Appearance.LineAppearance();
+            list.Add(new Infragistics.UltraChart.Resources.Appearance.LineAppearance());
+            list.Add(line);
+
+            Assert.True(list.Contains(line));
+            Assert.Equal(1, list.IndexOf(line));
+        }
+
+        [Fact]
         public void TheChartRefusesToBeCreatedWithoutASavedLicenceKey()
         {
             Assert.Throws<LicenseException>(() => new UltraChart());
