@@ -322,6 +322,26 @@ namespace Dalriza.Tests
         }
 
         [Fact]
+        public void AChartSavedAsSvgWithAnUnderlinedStruckOutTitleIsWellFormed()
+        {
+            BareChart(chart =>
+            {
+                chart.TitleTop.Text = "Title";
+                chart.TitleTop.Font = new Font(chart.TitleTop.Font.FontFamily, 10, FontStyle.Underline | FontStyle.Strikeout);
+                System.Xml.XmlDocument svg = new System.Xml.XmlDocument();
+                using (System.IO.MemoryStream stream = new System.IO.MemoryStream())
+                {
+                    chart.SaveTo(stream, RenderingType.Svg);
+                    stream.Position = 0;
+                    svg.Load(stream);
+                }
+
+                System.Xml.XmlElement title = svg.GetElementsByTagName("text").Cast<System.Xml.XmlElement>().First(t => t.InnerText.Trim() == "Title");
+                Assert.Equal("underline line-through", title.GetAttribute("text-decoration"));
+            });
+        }
+
+        [Fact]
         public void TheChartRefusesToBeCreatedWithoutASavedLicenceKey()
         {
             Assert.Throws<LicenseException>(() => new UltraChart());
