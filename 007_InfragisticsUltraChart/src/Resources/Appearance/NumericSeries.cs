@@ -129,9 +129,16 @@ namespace Infragistics.UltraChart.Resources.Appearance
 			// replace.
 			NumericSeries cloneObject = new NumericSeries( this.ChartComponent );
 
-			// Data is shared by reference, not cloned. Both series bind to the same data source
-			// and columns.
-			cloneObject.Data = this.Data;
+			// The copy gets its own Data object with the same source and columns, so rebinding
+			// either series leaves the other as it is.
+			if (this.Data != null)
+			{
+				cloneObject.Data.DataSource = this.Data.DataSource;
+				cloneObject.Data.ValueColumn = this.Data.ValueColumn;
+				cloneObject.Data.LabelColumn = this.Data.LabelColumn;
+			}
+			else
+				cloneObject.Data = null;
 			cloneObject.Key = this.Key;
 			cloneObject.Label = this.Label;
 			cloneObject.Visible = this.Visible;
