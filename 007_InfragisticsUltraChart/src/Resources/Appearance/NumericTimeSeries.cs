@@ -92,9 +92,17 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		{
 			NumericTimeSeries cloneObject = new NumericTimeSeries( this.ChartComponent );
 
-			// Data is shared by reference. Rebinding either series changes the columns used by
-			// both.
-			cloneObject.Data = this.Data;
+			// The copy gets its own Data object with the same source and columns, so rebinding
+			// either series leaves the other as it is.
+			if (this.Data != null)
+			{
+				cloneObject.Data.DataSource = this.Data.DataSource;
+				cloneObject.Data.TimeValueColumn = this.Data.TimeValueColumn;
+				cloneObject.Data.ValueColumn = this.Data.ValueColumn;
+				cloneObject.Data.LabelColumn = this.Data.LabelColumn;
+			}
+			else
+				cloneObject.Data = null;
 			cloneObject.Key = this.Key;
 			cloneObject.Label = this.Label;
 			cloneObject.Visible = this.Visible;
