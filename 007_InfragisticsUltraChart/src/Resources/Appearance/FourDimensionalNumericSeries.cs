@@ -94,9 +94,19 @@ namespace Infragistics.UltraChart.Resources.Appearance
 			// replaced below.
 			FourDimensionalNumericSeries cloneObject = new FourDimensionalNumericSeries( this.ChartComponent );
 
-			// Shares the same data appearance object. Changing a column name or data source
-			// through either series affects both.
-			cloneObject.Data = this.Data;
+			// The copy gets its own Data object with the same source and columns, so rebinding
+			// either series leaves the other as it is.
+			if (this.Data != null)
+			{
+				cloneObject.Data.DataSource = this.Data.DataSource;
+				cloneObject.Data.ValueWColumn = this.Data.ValueWColumn;
+				cloneObject.Data.ValueXColumn = this.Data.ValueXColumn;
+				cloneObject.Data.ValueYColumn = this.Data.ValueYColumn;
+				cloneObject.Data.ValueZColumn = this.Data.ValueZColumn;
+				cloneObject.Data.LabelColumn = this.Data.LabelColumn;
+			}
+			else
+				cloneObject.Data = null;
 			cloneObject.Key = this.Key;
 			cloneObject.Visible = this.Visible;
 			// The paint elements are cloned, so editing the clone's appearance does not touch the
