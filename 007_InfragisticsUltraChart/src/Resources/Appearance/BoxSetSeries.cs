@@ -83,9 +83,20 @@ namespace Infragistics.UltraChart.Resources.Appearance
         public BoxSetSeries Clone()
         {
             BoxSetSeries copy = new BoxSetSeries(ChartComponent);
-            // Data is assigned by reference, so the copy and the original share column mappings;
-            // changing one changes both.
-            copy.Data = this.Data;
+            // The copy gets its own Data object with the same source and columns, so rebinding
+            // either series leaves the other as it is.
+            if (this.Data != null)
+            {
+                copy.Data.DataSource = this.Data.DataSource;
+                copy.Data.MinColumn = this.Data.MinColumn;
+                copy.Data.MaxColumn = this.Data.MaxColumn;
+                copy.Data.Q1Column = this.Data.Q1Column;
+                copy.Data.Q2Column = this.Data.Q2Column;
+                copy.Data.Q3Column = this.Data.Q3Column;
+                copy.Data.LabelColumn = this.Data.LabelColumn;
+            }
+            else
+                copy.Data = null;
             // Box sets are cloned point by point, so the copy's points are independent of the
             // original's.
             copy._BoxSets = this.BoxSets.Clone();
