@@ -11,6 +11,7 @@ using Dalriza.Command;
 using Infragistics.UltraChart.Core;
 using Infragistics.UltraChart.Core.Layers;
 using Infragistics.UltraChart.Core.Primitives;
+using Infragistics.UltraChart.Resources.Appearance;
 using Infragistics.UltraChart.Shared.Events;
 using Infragistics.UltraChart.Shared.Styles;
 using Infragistics.Win.UltraWinChart;
@@ -339,6 +340,15 @@ namespace Dalriza.Tests
                 System.Xml.XmlElement title = svg.GetElementsByTagName("text").Cast<System.Xml.XmlElement>().First(t => t.InnerText.Trim() == "Title");
                 Assert.Equal("underline line-through", title.GetAttribute("text-decoration"));
             });
+        }
+
+        [Fact]
+        public void AColourModelWithoutACustomPaletteClonesWithoutOne()
+        {
+            ColorAppearance colours = new ColorAppearance(null);
+            colours.CustomPalette = null;
+
+            Assert.Null(colours.Clone().CustomPalette);
         }
 
         [Fact]
