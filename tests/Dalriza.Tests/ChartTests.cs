@@ -352,6 +352,17 @@ namespace Dalriza.Tests
         }
 
         [Fact]
+        public void IncludingAColumnBeforeTheDataHasATableLeavesTheColumnsAsTheyAre()
+        {
+            DataAppearance data = new DataAppearance();
+
+            data.IncludeColumn("Score", false);
+            data.IncludeColumn("Score", true);
+            data.IncludeColumn(new System.Data.DataColumn("Score"), true);
+            Assert.False(data.IsColumnExcluded(0));
+        }
+
+        [Fact]
         public void TheChartRefusesToBeCreatedWithoutASavedLicenceKey()
         {
             Assert.Throws<LicenseException>(() => new UltraChart());
