@@ -363,6 +363,18 @@ namespace Dalriza.Tests
         }
 
         [Fact]
+        public void ABarChartWithItsOwnSpacingOrNullHandlingIsSaved()
+        {
+            BarChartAppearance bar = new BarChartAppearance();
+            bar.NullHandling = NullHandling.DontPlot;
+
+            Assert.Equal(NullHandling.DontPlot, ((BarChart3DAppearance) bar).NullHandling);
+            bar.ResetNullHandling();
+            bar.SeriesSpacing = 5;
+            Assert.True(((ChartTypeAppearance) bar).ShouldSerialize());
+        }
+
+        [Fact]
         public void TheChartRefusesToBeCreatedWithoutASavedLicenceKey()
         {
             Assert.Throws<LicenseException>(() => new UltraChart());
