@@ -375,6 +375,22 @@ namespace Dalriza.Tests
         }
 
         [Fact]
+        public void ACloneOfACandleSeriesKeepsItsPointsLabelsAndItsSourceWhenTheOriginalIsRebound()
+        {
+            System.Data.DataTable first = new System.Data.DataTable(), second = new System.Data.DataTable();
+            CandleSeries series = new CandleSeries();
+            series.Data.DataSource = first;
+            series.Points.Add(new CandleDataPoint(DateTime.Today, 1, 2, 3, 0, 10, "Monday", true));
+
+            CandleSeries clone = series.Clone();
+            series.DataBind(second, "Close", "Date", "High", "Low", "Open", "Volume");
+
+            Assert.Same(first, clone.Data.DataSource);
+            Assert.Equal("Monday", clone.Points[0].Label);
+            Assert.True(clone.Points[0].Empty);
+        }
+
+        [Fact]
         public void TheChartRefusesToBeCreatedWithoutASavedLicenceKey()
         {
             Assert.Throws<LicenseException>(() => new UltraChart());
