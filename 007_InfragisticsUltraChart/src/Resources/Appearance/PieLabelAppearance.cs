@@ -22,14 +22,12 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		/// </summary>
 		private string labelFormatString = "<PERCENT_VALUE:#0.00>%";
         /// <summary>
-        /// The label style and line style start as the shared default objects from
+        /// The label style and line style start as clones of the shared default objects from
         /// DefaultConstants. The Font, FontColor, LeaderEndStyle and LeaderDrawStyle setters write
-        /// into those objects instead of replacing them, so a change may reach other users of the
-        /// same defaults. It may also make the ShouldSerialize comparisons against those defaults
-        /// report no change.
+        /// into these objects, so the shared defaults stay unchanged.
         /// </summary>
-        private LabelStyle labelStyle = DefaultConstants.D_PieChartLabelStyle;
-		private LineStyle lineStyle = DefaultConstants.D_PieChartLineStyle;
+        private LabelStyle labelStyle = DefaultConstants.D_PieChartLabelStyle.Clone();
+		private LineStyle lineStyle = DefaultConstants.D_PieChartLineStyle.Clone();
 		private bool labelLines = true;
 		private int labelLineThickness = 1;
 		private Color borderColor = DefaultConstants.D_PieChartLabelBorderColor;
@@ -369,8 +367,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public void ResetFont()
 		{
-			// The clone is written into the label style object, which may itself be the shared
-			// default.
+			// The clone is written into this appearance's own label style object.
 			this.Font = (Font)DefaultConstants.D_PieChartLabelStyleFont.Clone( );
 		}
 		#endregion Font
@@ -442,8 +439,8 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		protected bool ShouldSerializeLeaderEndStyle()
 		{
-			// This compares against the same shared default line style that lineStyle starts out
-			// referencing.
+			// This compares against the shared default line style that lineStyle starts out as a
+			// clone of.
 			return this.lineStyle.EndStyle != DefaultConstants.D_PieChartLineStyle.EndStyle;
 		}
 
