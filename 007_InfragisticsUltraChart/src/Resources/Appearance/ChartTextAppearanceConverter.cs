@@ -34,7 +34,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
                 // The parameterless constructor is chosen with no arguments. The properties are
                 // then serialized one by one, not passed in through the constructor.
                 ci = myType.GetConstructor(new Type[] { });
-                return new InstanceDescriptor(ci, new object[] { });
+                return new InstanceDescriptor(ci, new object[] { }, false);
             }
             return base.ConvertTo(context, culture, chartText, destinationType);
         }
