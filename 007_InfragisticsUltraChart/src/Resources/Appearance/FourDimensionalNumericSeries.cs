@@ -196,9 +196,12 @@ namespace Infragistics.UltraChart.Resources.Appearance
 				System.Data.DataTable dt = (System.Data.DataTable)Data.DataSource;
 				
 				// One point per row, in row order. An empty table adds no points. Deleted rows are
-				// not skipped here.
+				// skipped, as in NumericSeries, since reading a deleted row's values throws.
 				for (int r = 0; r < dt.Rows.Count; r++)
 				{
+					if (dt.Rows[r].RowState == System.Data.DataRowState.Deleted)
+						continue;
+
 					FourDimensionalNumericDataPoint dp = new FourDimensionalNumericDataPoint();
 
 					// An empty or null W column name leaves W at 0. The X, Y and Z column names are not
