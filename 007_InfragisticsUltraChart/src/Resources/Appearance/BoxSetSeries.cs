@@ -151,6 +151,10 @@ namespace Infragistics.UltraChart.Resources.Appearance
                 // rows on top of existing points.
                 for (int i = 0; i < dtbl.Rows.Count; i++)
                 {
+                    // Deleted rows are skipped, as in NumericSeries, since reading their values throws.
+                    if (dtbl.Rows[i].RowState == DataRowState.Deleted)
+                        continue;
+
                     BoxSet point = new BoxSet();
 
                     // A column name that is null or missing from the table makes this row lookup
