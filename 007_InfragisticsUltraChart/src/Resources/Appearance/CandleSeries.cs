@@ -118,6 +118,10 @@ namespace Infragistics.UltraChart.Resources.Appearance
 				// adds the rows a second time.
 				for(int i=0 ; i<table.Rows.Count; i++)
 				{
+					// Deleted rows are skipped, as in NumericSeries, since reading their values throws.
+					if (table.Rows[i].RowState == System.Data.DataRowState.Deleted)
+						continue;
+
 					CandleDataPoint point = new CandleDataPoint();
 					// DateTime.Parse uses the current culture and throws on a null or unreadable
 					// date, which stops the load partway through.
