@@ -123,9 +123,11 @@ namespace Infragistics.UltraChart.Resources.Appearance
 						continue;
 
 					CandleDataPoint point = new CandleDataPoint();
-					// DateTime.Parse uses the current culture and throws on a null or unreadable
-					// date, which stops the load partway through.
-					point.Date = DateTime.Parse(table.Rows[i][Data.DateColumn].ToString());
+					// DateTime values are used as they are. Other values go through DateTime.Parse,
+					// which uses the current culture and throws on a null or unreadable date, which
+					// stops the load partway through.
+					object date = table.Rows[i][Data.DateColumn];
+					point.Date = date is DateTime ? (DateTime)date : DateTime.Parse(date.ToString());
 					double open = 0;
 					double low = 0;
 					double high = 0;
