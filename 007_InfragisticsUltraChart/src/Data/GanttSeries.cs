@@ -164,6 +164,10 @@ namespace Infragistics.UltraChart.Data
 
 				for (int i = 0; i < dt.Rows.Count; i++)
 				{					
+					// Deleted rows are skipped, as in NumericSeries, since reading their values throws.
+					if (dt.Rows[i].RowState == DataRowState.Deleted)
+						continue;
+
 					// Rows with the same label collect into one item, one time entry per row, in
 					// row order.
 					string key = dt.Rows[i][this.Data.LabelColumn].ToString();
