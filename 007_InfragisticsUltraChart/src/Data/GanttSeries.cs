@@ -174,10 +174,12 @@ namespace Infragistics.UltraChart.Data
 					if (this.Items[key] == null)
 						this.Items.Add(new GanttItem(key));
 
-					// Start and end go through culture-dependent DateTime.Parse, so an unparsable
-					// or DBNull cell throws here.
-					DateTime startTime = DateTime.Parse(dt.Rows[i][this.Data.StartTimeColumn].ToString());
-					DateTime endTime = DateTime.Parse(dt.Rows[i][this.Data.EndTimeColumn].ToString());
+					// DateTime values are used as they are. Others go through culture-dependent
+					// DateTime.Parse, so an unparsable or DBNull cell throws here.
+					object start = dt.Rows[i][this.Data.StartTimeColumn];
+					object end = dt.Rows[i][this.Data.EndTimeColumn];
+					DateTime startTime = start is DateTime ? (DateTime)start : DateTime.Parse(start.ToString());
+					DateTime endTime = end is DateTime ? (DateTime)end : DateTime.Parse(end.ToString());
 					int index = this.Items[key].Times.Add(new GanttTimeEntry(startTime, endTime));
 					double id = 0;
 					// Numeric cells parse leniently; a blank or invalid value stays 0, and
