@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml;
 using Dalriza.Achieve.BRANOLIO;
 using Dalriza.Achieve.PTA;
 using Dalriza.Command;
@@ -394,6 +395,23 @@ namespace Dalriza.Tests
         public void TheChartRefusesToBeCreatedWithoutASavedLicenceKey()
         {
             Assert.Throws<LicenseException>(() => new UltraChart());
+        }
+
+        [Fact]
+        public void AFourValueSeriesBoundWithoutAWColumnTakesAPointPerRow()
+        {
+            System.Data.DataTable table = new System.Data.DataTable();
+            foreach (string column in new[] { "X", "Y", "Z" })
+                table.Columns.Add(column, typeof(double));
+            table.Rows.Add(1.0, 2.0, 3.0);
+            table.Rows.Add(4.0, 5.0, 6.0);
+            FourDimensionalNumericSeries series = new FourDimensionalNumericSeries();
+
+            series.DataBind(table, "X", "Y", "Z");
+
+            Assert.Equal(2, series.Points.Count);
+            FourDimensionalNumericDataPoint point = series.Points[1];
+            Assert.Equal(new[] { 4.0, 5.0, 6.0, 0.0 }, new[] { point.ValueX, point.ValueY, point.ValueZ, point.ValueW });
         }
     }
 }
