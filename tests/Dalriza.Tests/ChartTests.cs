@@ -413,5 +413,27 @@ namespace Dalriza.Tests
             FourDimensionalNumericDataPoint point = series.Points[1];
             Assert.Equal(new[] { 4.0, 5.0, 6.0, 0.0 }, new[] { point.ValueX, point.ValueY, point.ValueZ, point.ValueW });
         }
+
+        [Fact]
+        public void ATimeSeriesKeepsEachTimeExactlyMarksAMissingTimeEmptyAndPassesOverDeletedRows()
+        {
+            System.Data.DataTable table = new System.Data.DataTable();
+            table.Columns.Add("Time", typeof(DateTime));
+            table.Columns.Add("Value", typeof(double));
+            DateTime time = new DateTime(2020, 1, 2, 3, 4, 5, 678);
+            table.Rows.Add(time, 1.0);
+            table.Rows.Add(DBNull.Value, 2.0);
+            table.Rows.Add(time.AddDays(1), 3.0);
+            table.AcceptChanges();
+            table.Rows[2].Delete();
+            NumericTimeSeries series = new NumericTimeSeries();
+
+            series.DataBind(table, "Time", "Value");
+
+            Assert.Equal(2, series.Points.Count);
+            Assert.Equal(time, series.Points[0].TimeValue);
+            Assert.False(series.Points[0].Empty);
+            Assert.True(series.Points[1].Empty);
+        }
     }
 }
