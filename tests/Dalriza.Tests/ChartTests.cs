@@ -435,5 +435,13 @@ namespace Dalriza.Tests
             Assert.False(series.Points[0].Empty);
             Assert.True(series.Points[1].Empty);
         }
+
+        [Fact]
+        public void APaintElementWithoutAnImageWritesItselfAsXml()
+        {
+            XmlElement xml = new PaintElement(Color.Red).ToXml(new XmlDocument());
+
+            Assert.Equal(Color.Red.ToString(), xml.GetAttribute("Fill"));
+        }
     }
 }
