@@ -443,5 +443,20 @@ namespace Dalriza.Tests
 
             Assert.Equal(Color.Red.ToString(), xml.GetAttribute("Fill"));
         }
+
+        [Fact]
+        public void EditingOneChartsLabelStylesLeavesTheNextChartsDefaultsAlone()
+        {
+            Color ganttColor = new GanttChartAppearance().OwnersLabelStyle.FontColor;
+            Color pieColor = new PieLabelAppearance().FontColor;
+            GanttChartAppearance gantt = new GanttChartAppearance();
+            gantt.ResetOwnersLabelStyle();
+
+            gantt.OwnersLabelStyle.FontColor = Color.Red;
+            new PieLabelAppearance().FontColor = Color.Red;
+
+            Assert.Equal(ganttColor, new GanttChartAppearance().OwnersLabelStyle.FontColor);
+            Assert.Equal(pieColor, new PieLabelAppearance().FontColor);
+        }
     }
 }
