@@ -264,29 +264,6 @@ namespace Dalriza.Tests
             Chart(ChartType.ColumnChart, chart => Assert.Empty(Bars(chart, new object[0])));
         }
 
-        // Runs the body on a chart of its own, shown on a form, with a saved key for the chart.
-        static void BareChart(Action<UltraChart> body)
-        {
-            LicenseContext old = LicenseManager.CurrentContext;
-            LicenseManager.CurrentContext = new KeyedContext();
-            try
-            {
-                using (Form form = new Form())
-                {
-                    UltraChart chart = new UltraChart();
-                    chart.Size = new Size(400, 300);
-                    form.Controls.Add(chart);
-                    form.Show();
-                    Application.DoEvents();
-                    body(chart);
-                }
-            }
-            finally
-            {
-                LicenseManager.CurrentContext = old;
-            }
-        }
-
         static void Paint(UltraChart chart)
         {
             using (Bitmap bitmap = new Bitmap(chart.Width, chart.Height))
@@ -298,7 +275,7 @@ namespace Dalriza.Tests
         [Fact]
         public void AChartWhosePresetFailsToLoadStillShowsLaterChanges()
         {
-            BareChart(chart =>
+            Chart(ChartType.ColumnChart, chart =>
             {
                 chart.TitleTop.Text = "Title";
                 Paint(chart);
@@ -326,7 +303,7 @@ namespace Dalriza.Tests
         [Fact]
         public void AChartSavedAsSvgWithAnUnderlinedStruckOutTitleIsWellFormed()
         {
-            BareChart(chart =>
+            Chart(ChartType.ColumnChart, chart =>
             {
                 chart.TitleTop.Text = "Title";
                 chart.TitleTop.Font = new Font(chart.TitleTop.Font.FontFamily, 10, FontStyle.Underline | FontStyle.Strikeout);
