@@ -110,7 +110,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 42, 4: form 140, opened from the contact form's History grid, shows the entry's time in
+        // Form 140, opened from the contact form's History grid, shows the entry's time in
         // its Time box, with nothing in front of the box.
         [Fact]
         public void TheHistoryEntryFormShowsTheWholeTime()
@@ -142,7 +142,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 58, point 7: a history row whose date cell is left empty by Tab is saved with no date (form 140 shows its date box unticked).
+        // A history row whose date cell is left empty by Tab is saved with no date (form 140 shows its date box unticked).
         [Fact]
         public void AnEmptyHistoryDateIsSavedAsNone()
         {
@@ -309,7 +309,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 54, point 5, and 58, point 8: so too a Review and a Last used date unticked (stored as none).
+        // So too a Review and a Last used date unticked (stored as none).
         [Fact]
         public void TheLinkFormSavesWhatItsPageShows()
         {
@@ -409,7 +409,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 41, 1: a note opened in form 220 and saved again without an edit is saved as it was
+        // A note opened in form 220 and saved again without an edit is saved as it was
         // (no empty paragraph added by each load and save of the rich text editor).
         [Fact]
         public void ANoteSavedAgainWithoutAnEditKeepsItsText()
@@ -440,7 +440,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 40, point 1: text typed in the notes window's pane survives another record form's save and is in the file.
+        // Text typed in the notes window's pane survives another record form's save and is in the file.
         [Fact]
         public void TextTypedInTheNotesPaneSurvivesAContactFormsSaveAndIsInTheFile()
         {
@@ -468,7 +468,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 46, point 3: File > Save asks the views to store what they hold, so text typed in the notes pane is in the file without leaving the pane.
+        // File > Save asks the views to store what they hold, so text typed in the notes pane is in the file without leaving the pane.
         [Fact]
         public void FileSaveWritesTheTextTypedInTheNotesPane()
         {
@@ -489,7 +489,7 @@ namespace Dalriza.Tests
             Assert.Equal("Book garage", ((NoteItem) Reopen(path).TableOf(DataSetBase.RecordType.NoteItemsTable)[note.NoteItemId]).NoteText?.Trim());
         }
 
-        // Issue 50, point 5: the auto-save asks the views to store what they hold, as File > Save does.
+        // The auto-save asks the views to store what they hold, as File > Save does.
         [Fact]
         public void AutoSaveWritesTheTextTypedInTheNotesPane()
         {
@@ -564,7 +564,7 @@ namespace Dalriza.Tests
             Assert.Equal("Bobby", ((Contact) Reopen(path).TableOf(DataSetBase.RecordType.ContactsTable)[contact.RecordId]).Nickname);
         }
 
-        // Issue 46, point 4: a note shown in the notes pane, whose text is not typed in, is left as it was when the pane is left,
+        // A note shown in the notes pane, whose text is not typed in, is left as it was when the pane is left,
         // so File > Exit after a save asks nothing.
         [Fact]
         public void LeavingTheNotesPaneWithoutTypingLeavesTheDataSaved()
@@ -583,8 +583,8 @@ namespace Dalriza.Tests
             Assert.True(form.IsDisposed);
         }
 
-        // Issue 46, point 4: a grid cell whose editing (a click on the active cell) ends unchanged writes nothing, so the saved data stays saved;
-        // issue 54, point 4: so too an empty cell (the grid hands back "" for it), while text typed into it still counts.
+        // A grid cell whose editing (a click on the active cell) ends unchanged writes nothing, so the saved data stays saved;
+        // so too an empty cell (the grid hands back "" for it), while text typed into it still counts.
         [Fact]
         public void AGridCellEditedUnchangedLeavesTheDataSaved()
         {
@@ -627,7 +627,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 61, 2: Insert in a new row's Flag cell whose text is no number refuses the text once and adds no row; the cell
+        // Insert in a new row's Flag cell whose text is no number refuses the text once and adds no row; the cell
         // keeps the text (as Enter does). Escape then takes the row back with no data error, and leaves the grid a cell of its
         // own (the program stopped answering).
         [Fact]
@@ -673,7 +673,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 50, point 3: so too in the grids bound to the records' own properties (Projects, Tasks).
+        // So too in the grids bound to the records' own properties (Projects, Tasks).
         [Fact]
         public void ARecordPropertyCellEditedUnchangedLeavesTheDataSaved()
         {
@@ -695,7 +695,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 40, point 2: with a note the grid added (Enter on the last row, no subject), a note opens in form 220, the blank one too.
+        // With a note the grid added (Enter on the last row, no subject), a note opens in form 220, the blank one too.
         [Fact]
         public void NotesOpenInTheirFormWhileANoteWithoutASubjectExists()
         {
@@ -766,7 +766,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 54, point 1: a phone added on the contact form reaches the data only through Save; a new
+        // A phone added on the contact form reaches the data only through Save; a new
         // contact closed unsaved leaves no phone behind and nothing to save.
         [Fact]
         public void APhoneAddedOnTheContactFormIsKeptOnlyBySave()
