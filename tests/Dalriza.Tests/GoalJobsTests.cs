@@ -62,7 +62,7 @@ namespace Dalriza.Tests
             File.Delete(path);
         }
 
-        // Issue 61, point 1 (form 40's tabs): the Strengths box of the strengths/weaknesses tab was never
+        // Form 40's tabs: the Strengths box of the strengths/weaknesses tab was never
         // saved, the area's table knew no column for its field; all four boxes reach the area now.
         [Fact]
         public void TheResultAreaFormSavesAllFourStrengthsWeaknessesBoxes()
@@ -119,7 +119,7 @@ namespace Dalriza.Tests
             return wish;
         }
 
-        // The motivation page of form 40 shows each wish of the area in the grid of its type only. Issue 58, 5: the
+        // The motivation page of form 40 shows each wish of the area in the grid of its type only. The
         // grids are read-only (the first commit), so Insert there adds no blank wish that Save would keep.
         [Fact]
         public void AResultAreasWishesShowInTheQuadrantOfTheirType()
@@ -276,7 +276,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 58, point 6: a new dream whose form 60 closes unsaved leaves no dream and nothing to save.
+        // A new dream whose form 60 closes unsaved leaves no dream and nothing to save.
         [Fact]
         public void ANewDreamClosedUnsavedLeavesNoDreamAndNoSaveQuestion()
         {
@@ -302,7 +302,7 @@ namespace Dalriza.Tests
             return default(T);
         }
 
-        // Issue 26, 1: form 40's category list holds the data file's categories; the one chosen is saved.
+        // Form 40's category list holds the data file's categories; the one chosen is saved.
         [Fact]
         public void AResultAreaGetsTheCategoryChosenFromTheDataFilesList()
         {
@@ -322,7 +322,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 26, 3: the wish form and the wish wizard list the result areas; a wish gets the one chosen.
+        // The wish form and the wish wizard list the result areas; a wish gets the one chosen.
         [Fact]
         public void TheWishFormAndTheWishWizardListTheResultAreas()
         {
@@ -351,7 +351,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 58, 1: the wizard (110) edits a copy of the data: a wish typed on step 1, a wish renamed there and a
+        // The wizard (110) edits a copy of the data: a wish typed on step 1, a wish renamed there and a
         // wish whose row is selected and deleted (Delete) reach the data by its Save.
         [Fact]
         public void WishesTypedRenamedAndDeletedInTheWishWizardReachTheDataByItsSave()
@@ -388,7 +388,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 61, 2: a plain Insert pressed in the wizard's editing Title cell keeps the typed title and adds the next row.
+        // A plain Insert pressed in the wizard's editing Title cell keeps the typed title and adds the next row.
         [Fact]
         public void InsertInAnEditingCellOfTheWishWizardAddsTheNextWish()
         {
@@ -415,7 +415,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 26 (a): the goal form's General page takes the goal's name and priority; a goal made
+        // The goal form's General page takes the goal's name and priority; a goal made
         // from File > New is of goal type (what the goals window lists).
         [Fact]
         public void TheGoalFormsGeneralPageSavesTheGoalsNameAndPriority()
@@ -447,7 +447,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 26 (b): the goal form's steps grid shows the step's fields; a step entered there is
+        // The goal form's steps grid shows the step's fields; a step entered there is
         // saved with the goal.
         [Fact]
         public void AStepEnteredOnTheGoalFormIsSavedWithTheGoal()
@@ -518,7 +518,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 35, 3: goal form 80's Steps tab shares the strategy with the Strategy tab and the
+        // Goal form 80's Steps tab shares the strategy with the Strategy tab and the
         // deadline with the General tab; a change made on either tab is the one saved to the file.
         [Fact]
         public void AStrategyAndADeadlineChangedOnEitherTabAreSaved()
@@ -569,7 +569,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 47, point 2: the Steps tab shows the deadline set on the General tab, in a new goal's
+        // The Steps tab shows the deadline set on the General tab, in a new goal's
         // form before saving and when the saved goal opens again; its start dates show again too, and
         // a start date changed then on the General tab is the one saved.
         [Fact]
@@ -589,7 +589,7 @@ namespace Dalriza.Tests
                     Field<TabControl>(form, "tabStrip").SelectedIndex = 1;
                     Application.DoEvents();
                     Assert.Equal(deadline, Editor(form, "deadlineEditor").Value);
-                    // A date picked keeps the picker's time of day, which is not stored (issue 51, point 2).
+                    // A date picked keeps the picker's time of day, which is not stored.
                     Editor(form, "deadlineEditor").Value = deadline.AddHours(6.5);
                     Editor(form, "targetStartEditor").Value = start.AddHours(6.5);
                     Editor(form, "actualStartEditor").Value = actual.AddHours(6.5);
@@ -613,7 +613,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 55, point 4: dates picked on the Steps tab show on the General tab; changed there
+        // Dates picked on the Steps tab show on the General tab; changed there
         // afterwards, the General tab's dates are the ones saved.
         [Fact]
         public void TheDatesOfTheTabChangedLastAreSaved()
@@ -657,7 +657,7 @@ namespace Dalriza.Tests
             return Field<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(Find<GoalDetailsPage>(form), name);
         }
 
-        // Issue 42, point 6: a new goal whose form closes unsaved leaves no row in the data file
+        // A new goal whose form closes unsaved leaves no row in the data file
         // (the goal form makes the goal's record of the Goals table as it opens).
         [Fact]
         public void ANewGoalClosedUnsavedLeavesNothingInTheFile()
