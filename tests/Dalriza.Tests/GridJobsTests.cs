@@ -12,12 +12,12 @@ using static Dalriza.Tests.WindowTestHelpers;
 
 namespace Dalriza.Tests
 {
-    // Issue 21: the grids of the windows and form pages show their records with readable
+    // The grids of the windows and form pages show their records with readable
     // columns, take new ones and follow changes.
     [Collection("LicenseManager.CurrentContext")]
     public class GridJobsTests
     {
-        // Point 1: the empty phone grid of the contact form (a contact's child collection) takes a
+        // The empty phone grid of the contact form (a contact's child collection) takes a
         // new row on Insert, and the phone is saved with the data file.
         [Fact]
         public void AnInsertOnTheContactFormsPhoneGridAddsAPhoneThatIsSaved()
@@ -49,7 +49,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Point 4: the tasks window's grid is the program's record grid: a new task shows at once,
+        // The tasks window's grid is the program's record grid: a new task shows at once,
         // takes its priority's colour, print preview finds the grid, and opening the row opens
         // task form 120.
         [Fact]
@@ -82,7 +82,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 41, point 6: a task's priority saved in its form colours its row in the tasks window
+        // A task's priority saved in its form colours its row in the tasks window
         // at once, for a new task and for a priority changed later.
         [Fact]
         public void APrioritySavedInTheTaskFormColoursTheTasksRowAtOnce()
@@ -111,7 +111,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 36, point 1: the tasks window prints its columns at a readable width, the columns that
+        // The tasks window prints its columns at a readable width, the columns that
         // do not fit the page's width on further pages (squeezed into one page, the names were unreadable).
         [Fact]
         public void ThePrintPreviewOfTheTasksWindowCarriesTheColumnsThatDoNotFitToFurtherPages()
@@ -148,7 +148,7 @@ namespace Dalriza.Tests
             return Find<NoteItemView>((Control) window.GetView());
         }
 
-        // Point 2: a note added from File > New while the notes window is open shows there at once.
+        // A note added from File > New while the notes window is open shows there at once.
         [Fact]
         public void ANoteAddedFromFileNewShowsInTheOpenNotesWindow()
         {
@@ -163,7 +163,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Point 3: the result areas, wishes, goals and time charts windows list their records, and
+        // The result areas, wishes, goals and time charts windows list their records, and
         // opening a time chart's row opens form 170.
         [Fact]
         public void TheResultAreaWishGoalAndTimeChartWindowsListTheirRecords()
@@ -320,7 +320,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Point 3: the task chooser's grid lists the open tasks it scored.
+        // The task chooser's grid lists the open tasks it scored.
         [Fact]
         public void TheTaskChooserGridListsTheOpenTasks()
         {
@@ -347,7 +347,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Point 5: a grid lists its records' own fields with captions, not the record class's
+        // A grid lists its records' own fields with captions, not the record class's
         // members or keys.
         [Fact]
         public void TheMetricsWindowShowsTheMetricFieldsWithCaptions()
@@ -364,7 +364,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 58, 4: Insert, then Escape, in the Projects and Tasks windows of a saved file takes the new row back and leaves
+        // Insert, then Escape, in the Projects and Tasks windows of a saved file takes the new row back and leaves
         // the data saved (no save question).
         [Fact]
         public void InsertThenEscapeLeavesTheDataSaved()
@@ -391,7 +391,7 @@ namespace Dalriza.Tests
             File.Delete(path);
         }
 
-        // Issue 64, 2: Enter on the last row of the Result Areas window, whose grid takes no edits, adds no nameless area.
+        // Enter on the last row of the Result Areas window, whose grid takes no edits, adds no nameless area.
         [Fact]
         public void EnterOnTheLastRowOfTheResultAreasWindowAddsNoArea()
         {
@@ -407,7 +407,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 67, 1: Enter in the editing Name cell of the Tasks window's last row keeps the name and adds the next task,
+        // Enter in the editing Name cell of the Tasks window's last row keeps the name and adds the next task,
         // which the next text names; Ctrl+Enter there ends the edit and opens the task, with that name, in form 120 (a
         // priority the cell refuses there: ASecondDifferentWrongValueInACellIsRefusedAgain).
         [Fact]
@@ -436,7 +436,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 70, 2: after Escape undoes an edit of an existing task's Name cell in the Tasks window, the grid has the
+        // After Escape undoes an edit of an existing task's Name cell in the Tasks window, the grid has the
         // keyboard again, so the keys pressed next (Up, Down, a letter) act on it without a click.
         [Fact]
         public void AfterEscapeUndoesAnEditTheGridTakesKeys()
@@ -459,7 +459,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 70, 1 (and issue 67, 1): a priority the editing cell of the Tasks window's last row refuses adds no task and
+        // A priority the editing cell of the Tasks window's last row refuses adds no task and
         // stays in the cell to mend, and so does a second, different one; the same text pressed again puts the old priority back.
         [Fact]
         public void ASecondDifferentWrongValueInACellIsRefusedAgain()
@@ -488,7 +488,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 40, 4: a click on the selector of the row already active selects it without opening
+        // A click on the selector of the row already active selects it without opening
         // its Name cell for editing.
         [Fact]
         public void AClickOnTheActiveRowsSelectorEditsNoCell()
