@@ -84,7 +84,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 46, point 2: a new appointment whose form closes unsaved leaves nothing in the week or the file.
+        // A new appointment whose form closes unsaved leaves nothing in the week or the file.
         [Fact]
         public void ANewAppointmentClosedUnsavedIsDroppedASavedOneIsKept()
         {
@@ -126,7 +126,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 33, 5: an appointment made in a task's block is the task's (and its project's), shows
+        // An appointment made in a task's block is the task's (and its project's), shows
         // the task on its form and keeps it in the data file.
         [Fact]
         public void AnAppointmentMadeWhileATaskIsShownBelongsToItAndItsProject()
@@ -260,7 +260,7 @@ namespace Dalriza.Tests
                 Run(form, Commands.FilePrint);
                 timer.Dispose();
                 Assert.Equal(3, offered);
-                // Issue 36, point 2: the hours offered run from the calendar's start time (08:00) on,
+                // The hours offered run from the calendar's start time (08:00) on,
                 // past an appointment at 10:00, without the user picking them.
                 Assert.Equal(8, start.Hour);
                 Assert.True(end.Hour > 10);
@@ -268,7 +268,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 41, point 2 and issue 46, point 1: the week is drawn over the page's margin area
+        // The week is drawn over the page's margin area
         // (letter page, inch margins), not at the size of its window, and a preview leaves the
         // calendar its scroll bars and its size.
         [Fact]
@@ -331,7 +331,7 @@ namespace Dalriza.Tests
             return (RecordTabbedForm) ((ScheduleFormView) Field(charts, "m_detail_page")).OpenRecordForm(chart, false);
         }
 
-        // Issue 64, 1: the label colour chosen on result area form 40 (Label Edit..., OK) is kept, its area
+        // The label colour chosen on result area form 40 (Label Edit..., OK) is kept, its area
         // pointed at no label (the result areas table's label column had lost its name) and each Save made
         // one more; a time chart area of the result area is filled with it.
         [Fact]
@@ -483,7 +483,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 61, point 3: two appointments that overlap share their day's column, and a double-click
+        // Two appointments that overlap share their day's column, and a double-click
         // on each one's half opens that one.
         [Fact]
         public void OverlappingAppointmentsShareTheirColumnAndEachOpensByADoubleClick()
@@ -514,7 +514,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 41, point 3: with the pointer resting on the right part of an all-day event, its tip
+        // With the pointer resting on the right part of an all-day event, its tip
         // shows off the pointer, so the calendar is not left for the tip and the tip not shown again.
         [Fact]
         public void TheTipOfAnEventShowsOnceWhileThePointerRestsOnIt()
@@ -592,8 +592,8 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 47, 5: form 170's Result Area drop-down closes on a choice and keeps it, and (issue 64, 1) the
-        // calendar is redrawn at once with the area's new colour; issue 51, 3: an area without a result area
+        // Form 170's Result Area drop-down closes on a choice and keeps it, and the
+        // calendar is redrawn at once with the area's new colour; an area without a result area
         // shows the button's first text, not the area chosen before.
         [Fact]
         public void TheResultAreaDropDownOfATimeChartClosesOnAChoiceAndAnAreaWithoutOneShowsTheButtonsFirstText()
@@ -630,7 +630,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 55, 7: the first drop-down of Result Area, closed without a choice, gives the area shown
+        // The first drop-down of Result Area, closed without a choice, gives the area shown
         // (one without a result area) none, not the result area of the area shown before.
         [Fact]
         public void TheFirstResultAreaDropDownClosedWithoutAChoiceChangesNoArea()
@@ -745,7 +745,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 55, point 6: a reminder left in the list shows once however often other appointments are saved, and once snoozed it does not pop up over a new data file.
+        // A reminder left in the list shows once however often other appointments are saved, and once snoozed it does not pop up over a new data file.
         [Fact]
         public void AListedReminderShowsOnceAfterOthersAreSavedAndSnoozedDoesNotPopUpAfterNew()
         {
@@ -811,7 +811,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 55, point 8: a start or end time that can't be read is refused, each with its own message,
+        // A start or end time that can't be read is refused, each with its own message,
         // and the appointment keeps its times.
         [Fact]
         public void AStartOrEndTimeThatCantBeReadIsRefusedWithItsOwnMessage()
