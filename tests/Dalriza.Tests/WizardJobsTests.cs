@@ -141,7 +141,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 58, point 3: the capture wizard's Save brings back the columns it changed; a
+        // The capture wizard's Save brings back the columns it changed; a
         // description set meanwhile in the main data (the Tasks window) stays.
         [Fact]
         public void ProjectCaptureSaveKeepsAnEditMadeElsewhereMeanwhile()
@@ -163,7 +163,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 26, 6: the daily wizard's goal page shows the goal it stands on in its boxes; issue 67, 2: its grid
+        // The daily wizard's goal page shows the goal it stands on in its boxes; its grid
         // lists that goal's own actions (by the goal column form 80's Strategy tab gives them) and follows Next Item
         // and Previous Item.
         [Fact]
@@ -214,7 +214,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 26, 7: the capture wizard works on the project chosen in the projects window.
+        // The capture wizard works on the project chosen in the projects window.
         [Fact]
         public void ProjectCaptureWorksOnTheProjectChosenInTheProjectsWindow()
         {
@@ -236,7 +236,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 26, 8: in a new data file the weekly wizard offers the user's work and personal resources.
+        // In a new data file the weekly wizard offers the user's work and personal resources.
         [Fact]
         public void WeeklyWizardOffersTheUsersResourcesInANewFile()
         {
@@ -254,7 +254,7 @@ namespace Dalriza.Tests
             Assert.Equal(2, context.GetDatabase().TableOf(DataSetBase.RecordType.WorkResourcesTable).Select(null).Count);
         }
 
-        // Issue 35, 5: the weekly wizard's result area page shows the mission typed on form 40 as text.
+        // The weekly wizard's result area page shows the mission typed on form 40 as text.
         [Fact]
         public void WeeklyWizardShowsTheMissionTypedOnTheResultAreaForm()
         {
@@ -276,7 +276,7 @@ namespace Dalriza.Tests
                 Run(form, Commands.ToolsWeeklyPlanningWizard);
                 TimesheetForm wizard = OpenForm<TimesheetForm>();
                 Assert.Equal("Serve the town", Field<Control>(Field<ResultAreaForm2>(wizard, "dmd"), "m_missionStatement").Text.Trim());
-                // Issue 47, 4: the result areas grid shows the mission as text too.
+                // The result areas grid shows the mission as text too.
                 Assert.Equal("Serve the town", Field<NoteItemView>(Field<ResultAreaForm2>(wizard, "dmd"), "m_gridResultAreas").Rows[0].Cells["MissionStatement"].Text.Trim());
                 wizard.Close();
                 form.Close(true);
@@ -358,7 +358,7 @@ namespace Dalriza.Tests
             Assert.True(restarted.MinimizeToTrayOnClose());
         }
 
-        // Issue 45, 4: a task is listed under its name and type (not its id and class name).
+        // A task is listed under its name and type (not its id and class name).
         [Fact]
         public void AdvancedFindFindsATaskByAWordOfItsNotesUnderItsNameAndTypeAndOpensIt()
         {
@@ -390,7 +390,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 50, 2: a note's hit is shown in the notes window (View Item) and opened in form 220.
+        // A note's hit is shown in the notes window (View Item) and opened in form 220.
         // Also the middle note of three, while the new notes window's grid shows no whole row.
         [Fact]
         public void AdvancedFindShowsANoteInTheNotesWindowAndOpensItInItsForm()
@@ -418,8 +418,8 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 42, 2: a record is listed once for each of its own fields that match (under its name,
-        // type and field), rich text as its text. Issue 45, 5: a note's text once (not again as its plain copy).
+        // A record is listed once for each of its own fields that match (under its name,
+        // type and field), rich text as its text, and a note's text once (not again as its plain copy).
         [Fact]
         public void AdvancedFindListsEachMatchingFieldOnceWithTheRecordsNameTypeAndFieldAndRichTextAsText()
         {
