@@ -12,7 +12,7 @@ using static Dalriza.Tests.WindowTestHelpers;
 
 namespace Dalriza.Tests
 {
-    // Issue 13, jobs 4-6 from the main window: the life plan window, the metrics window with its
+    // Jobs from the main window: the life plan window, the metrics window with its
     // metric form, and the results chart's licence check (what the chart draws: ChartTests).
     [Collection("LicenseManager.CurrentContext")]
     public class MetricJobsTests
@@ -35,7 +35,7 @@ namespace Dalriza.Tests
             return entry;
         }
 
-        // Job 4: the life plan window writes each result area with its mission and its goals.
+        // The life plan window writes each result area with its mission and its goals.
         [Fact]
         public void TheLifePlanShowsEachResultAreaWithItsMissionAndGoals()
         {
@@ -61,7 +61,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 26, 2: a mission kept as rich text shows in the life plan as its text.
+        // A mission kept as rich text shows in the life plan as its text.
         [Fact]
         public void TheLifePlanShowsARichTextMissionAsText()
         {
@@ -71,7 +71,7 @@ namespace Dalriza.Tests
             Assert.Equal("  Serve the town", new DocumentView(context).BuildPlan().Split(new[] { System.Environment.NewLine }, StringSplitOptions.None)[1]);
         }
 
-        // Issue 41, 4: a result area and its mission saved while the life plan is open show in it.
+        // A result area and its mission saved while the life plan is open show in it.
         [Fact]
         public void AResultAreaSavedWhileTheLifePlanIsOpenShowsInIt()
         {
@@ -92,7 +92,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 26, 5: metric form 250 names its fields.
+        // Metric form 250 names its fields.
         [Fact]
         public void TheMetricFormNamesItsFields()
         {
@@ -111,7 +111,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 42, 5: the tracking entry dialog (a new row of metric form 250's tracking grid) stays
+        // The tracking entry dialog (a new row of metric form 250's tracking grid) stays
         // open with a message on a value that is no number, and adds the entry for a number.
         [Fact]
         public void TheTrackingEntryDialogKeepsABadValueWithAMessage()
@@ -154,7 +154,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Job 5: a new metric from the command opens metric form 250 and is saved into the data;
+        // A new metric from the command opens metric form 250 and is saved into the data;
         // its form shows the value its tracked entries reach, and so does the data file.
         [Fact]
         public void ANewMetricIsSavedAndItsTrackedEntriesSum()
@@ -202,7 +202,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 34: a metric's form saved tells the open views (ChildView.ModelUpdated): the metrics
+        // A metric's form saved tells the open views (ChildView.ModelUpdated): the metrics
         // window's detail pane shows the entries tracked meanwhile.
         [Fact]
         public void SavingAMetricsFormShowsItsEntriesInTheMetricsWindowsPane()

@@ -123,7 +123,7 @@ namespace Dalriza.Tests
             return cell.Right;
         }
 
-        // Issue 33, 3: a task indented under another is drawn further right than it.
+        // A task indented under another is drawn further right than it.
         [Fact]
         public void AnIndentedTaskIsDrawnFurtherRightThanTheTaskAboveIt()
         {
@@ -182,7 +182,7 @@ namespace Dalriza.Tests
             timer.Dispose();
         }
 
-        // Issue 55, 1: Set Recurrence on a project makes it recurring as on a task.
+        // Set Recurrence on a project makes it recurring as on a task.
         [Fact]
         public void SetRecurrenceOkMakesTheTaskAndTheProjectRecurring()
         {
@@ -211,7 +211,7 @@ namespace Dalriza.Tests
             });
         }
 
-        // Issue 22, 4: a command run while the Name cell is edited keeps the name typed.
+        // A command run while the Name cell is edited keeps the name typed.
         [Fact]
         public void IndentWhileTheNameIsEditedKeepsTheNameTyped()
         {
@@ -245,7 +245,7 @@ namespace Dalriza.Tests
             return RowOf(grid, upper).Index < RowOf(grid, lower).Index;
         }
 
-        // Issue 33, 1: Move Up and Move Down move the task among its siblings, and the order is
+        // Move Up and Move Down move the task among its siblings, and the order is
         // the same after the data file is saved and opened.
         [Fact]
         public void MoveUpAndMoveDownMoveTheTaskAndTheOrderIsKeptInTheFile()
@@ -263,7 +263,7 @@ namespace Dalriza.Tests
             });
         }
 
-        // Issue 33, 2: the order of a project's tasks after Indent and Outdent is the order the
+        // The order of a project's tasks after Indent and Outdent is the order the
         // data file shows when it is opened again.
         [Fact]
         public void TheTasksOrderAfterIndentAndOutdentIsTheOrderOpenedAgain()
@@ -282,7 +282,7 @@ namespace Dalriza.Tests
             });
         }
 
-        // Issue 33, 4: after Indent and after Outdent the row moved stays the active row.
+        // After Indent and after Outdent the row moved stays the active row.
         [Fact]
         public void IndentAndOutdentKeepTheMovedRowActive()
         {
@@ -310,7 +310,7 @@ namespace Dalriza.Tests
             });
         }
 
-        // Issue 40, 3: a double-click on the outline's empty area (the grid's new record) adds the
+        // A double-click on the outline's empty area (the grid's new record) adds the
         // outline's new row, a result area, and ends nothing.
         [Fact]
         public void ANewRecordOnTheOutlinesEmptyAreaAddsAResultAreaRow()
@@ -325,7 +325,7 @@ namespace Dalriza.Tests
             });
         }
 
-        // Issue 45, 1: after a new record on the outline's empty area, the Name cell of the new row
+        // After a new record on the outline's empty area, the Name cell of the new row
         // is the one open: typing names the new result area and changes no other row.
         [Fact]
         public void TypingAfterANewRecordOnTheEmptyAreaNamesTheNewRow()
@@ -343,7 +343,7 @@ namespace Dalriza.Tests
             });
         }
 
-        // Issue 55, 2: Escape, as the open Name cell of a new row gets it, takes the new row back:
+        // Escape, as the open Name cell of a new row gets it, takes the new row back:
         // no row and no result area stay.
         [Fact]
         public void EscapeOnANewRowLeavesNoRow()
@@ -361,7 +361,7 @@ namespace Dalriza.Tests
             });
         }
 
-        // Issue 55, 2: Insert while another column's cell is active opens the new row's Name cell:
+        // Insert while another column's cell is active opens the new row's Name cell:
         // typing names the new result area.
         [Fact]
         public void TypingAfterInsertOnAnotherColumnNamesTheNewRow()
@@ -391,7 +391,7 @@ namespace Dalriza.Tests
             });
         }
 
-        // Issue 45, 2: zoomed into a project the outline shows no new result area row: the insert
+        // Zoomed into a project the outline shows no new result area row: the insert
         // refused leaves no result area in the data.
         [Fact]
         public void ANewRecordRefusedWhileZoomedLeavesNoResultArea()
