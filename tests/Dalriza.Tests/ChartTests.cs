@@ -116,7 +116,7 @@ namespace Dalriza.Tests
             }, new[] { 1, 2, 5 }, new[] { 4, 3, 1 });
         }
 
-        // Issue 35, 4: the list shows each goal's name in its line's colour.
+        // The list shows each goal's name in its line's colour.
         [Fact]
         public void TheGoalProgressListShowsEachGoalInItsLinesColour()
         {
@@ -166,7 +166,7 @@ namespace Dalriza.Tests
             }, new[] { 1, 2, 3, 4 });
         }
 
-        // Issue 47, 3: the hover tip shows its value beside the pointer, not in the form's corner.
+        // The hover tip shows its value beside the pointer, not in the form's corner.
         [Fact]
         public void TheGoalProgressChartsHoverTipShowsBesideThePointer()
         {

@@ -69,7 +69,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 58, point 2: a new resource saved under a name in use shows the data's message; the
+        // A new resource saved under a name in use shows the data's message; the
         // form stays open with nothing saved, and the program goes on.
         [Fact]
         public void ANewResourceSavedUnderANameInUseStaysOpenUnsaved()
@@ -92,7 +92,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 64, point 3: a resource's open form refuses the name a new resource's form saved
+        // A resource's open form refuses the name a new resource's form saved
         // meanwhile (the form stays open) and saves a free name; a form opened before saves the name
         // it freed (the forms' copies of the data were made before those saves).
         [Fact]

@@ -202,7 +202,7 @@ namespace Dalriza.Tests
             File.Delete(path);
         }
 
-        // Issue 50, point 1: File > Open of a file with fewer tasks, and File > New, with the tasks
+        // File > Open of a file with fewer tasks, and File > New, with the tasks
         // window's second row active ended the program (the windows closed after the data changed).
         [Fact]
         public void OpenAndNewWithALaterRowActiveInTheTasksWindowShowTheNewData()
@@ -230,7 +230,7 @@ namespace Dalriza.Tests
             File.Delete(path);
         }
 
-        // Issue 54, point 2: a file that failed to open emptied the data, and File > Save then wrote
+        // A file that failed to open emptied the data, and File > Save then wrote
         // the empty data over the file open before.
         [Fact]
         public void AFileThatFailsToOpenLeavesTheDataAndTheFileOpenBefore()

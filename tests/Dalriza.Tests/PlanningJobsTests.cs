@@ -319,7 +319,7 @@ namespace Dalriza.Tests
             });
         }
 
-        // Issue 41, 5: a task saved while the chooser is open is listed there at once, in its score order.
+        // A task saved while the chooser is open is listed there at once, in its score order.
         [Fact]
         public void ATaskSavedWhileTheChooserIsOpenIsListedThereInItsScoreOrder()
         {
@@ -343,7 +343,7 @@ namespace Dalriza.Tests
             });
         }
 
-        // Issue 45, 3: a task added by quick task entry while the chooser is open is listed there at once, in its score order.
+        // A task added by quick task entry while the chooser is open is listed there at once, in its score order.
         [Fact]
         public void ATaskAddedByQuickEntryWhileTheChooserIsOpenIsListedThereInItsScoreOrder()
         {

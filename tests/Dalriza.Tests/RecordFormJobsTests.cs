@@ -141,7 +141,7 @@ namespace Dalriza.Tests
             File.Delete(path);
         }
 
-        // Issue 61, point 1: the project form's Save wrote every box of its record back, so a rename made
+        // The project form's Save wrote every box of its record back, so a rename made
         // in the Projects window while the form was open was lost; the form edits its record in its copy,
         // and Save brings back only the company typed in it.
         [Fact]
@@ -210,7 +210,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 54, point 3: a task form left open across File > Open or New saved its edit into the
+        // A task form left open across File > Open or New saved its edit into the
         // data replaced, so neither file got it; the forms now close before the data changes.
         [Fact]
         public void FileOpenAndNewCloseTheOpenTaskForm()

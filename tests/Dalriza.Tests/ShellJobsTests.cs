@@ -118,7 +118,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 36, point 3: Exit from the tray menu of the window hidden to the tray takes the tray
+        // Exit from the tray menu of the window hidden to the tray takes the tray
         // icon with it (left to Mono's finalizer, the icon hangs the process's exit).
         [Fact]
         public void ExitFromTheTrayMenuDisposesTheTrayIcon()
@@ -135,7 +135,7 @@ namespace Dalriza.Tests
             Assert.True(disposed);
         }
 
-        // Issue 42, point 1: File > Exit asks first whether to save unsaved changes, as new and open
+        // File > Exit asks first whether to save unsaved changes, as new and open
         // do; Yes saves the task added by quick entry to the data file before the program ends.
         [Fact]
         public void FileExitAsksToSaveUnsavedChangesFirst()
@@ -158,7 +158,7 @@ namespace Dalriza.Tests
             File.Delete(path);
         }
 
-        // Issue 46, point 5: the main window's close box asks as File > Exit does; Cancel keeps the window open.
+        // The main window's close box asks as File > Exit does; Cancel keeps the window open.
         [Fact]
         public void TheCloseBoxAsksToSaveUnsavedChangesFirst()
         {

@@ -181,7 +181,7 @@ namespace Dalriza.Tests
             }
         }
 
-        // Issue 45, point 6: a synced task renamed in its form (120) opened from the tasks window has its
+        // A synced task renamed in its form (120) opened from the tasks window has its
         // new name in the mail client after the next sync; a change made there later still comes in.
         [Fact]
         public void ATaskRenamedInItsFormReachesTheMailClientAndAChangeThereStillComesIn()
@@ -312,7 +312,7 @@ namespace Dalriza.Tests
             Assert.True(context.GetDatabase().GetSettings().GetDeleteSyncedRecords());
         }
 
-        // Issue 50, point 4: the shortcut message once shown and the handheld form's delete choice are each in the settings file a next start reads.
+        // The shortcut message once shown and the handheld form's delete choice are each in the settings file a next start reads.
         [Fact]
         public void TheShownShortcutMessageAndTheDeleteChoiceAreReadBackAfterARestart()
         {
@@ -359,7 +359,7 @@ namespace Dalriza.Tests
             Assert.Contains(task.Name, afterReset);
         }
 
-        // Issue 55, point 5: Reset Locations unticks the Delete box as well, so a delete from the handheld then keeps the record.
+        // Reset Locations unticks the Delete box as well, so a delete from the handheld then keeps the record.
         [Fact]
         public void AfterResetLocationsTheDeleteBoxIsUntickedAndAHandheldDeleteKeepsTheTask()
         {
