@@ -108,7 +108,7 @@ public class GridFilterSnapshot
         }
         catch ( System.Exception anExc )
         {
-            ErrorHandler.ReportException( anExc , EPRTR.GetString("#ERROR_WHILE_READING"));
+            ErrorHandler.ReportException( anExc , SettingsErrorStrings.GetString("#ERROR_WHILE_READING"));
             outStream = new MemoryStream();
             outBinaryStream = new BinaryWriter( outStream );
             outBinaryStream.Write( 0 );

@@ -169,11 +169,11 @@ public class DirtyTracker
 }
 
 /// <summary>The messages of errors met while reading or writing stored settings.</summary>
-public class EPRTR
+public class SettingsErrorStrings
 {
 	private static readonly Hashtable messages = new Hashtable();
 
-	static EPRTR()
+	static SettingsErrorStrings()
 	{
 		messages["#ERROR_WHILE_READING"] = "An error occurred while reading or writing the stored settings.";
 	}
