@@ -190,46 +190,46 @@ public partial class RecordGrid : UltraGrid
           //-----------------------------
 
           oFilter = new ColumnFilter(e.Column, FilterLogicalOperator.Or);
-          oFilter.FilterConditions.Add(FilterComparisionOperator.Match, clsStrings.const_fclsEFXGridMain_6);
+          oFilter.FilterConditions.Add(FilterComparisionOperator.Match, GridFilterStrings.const_fclsEFXGridMain_6);
 
           e.ValueList.ValueListItems.Add(oFilter, StringDecoder.DecodeString("\u001546#z\u001B)"));
 
           //-----------------------------
 
           oFilter = new ColumnFilter(e.Column, FilterLogicalOperator.Or);
-          oFilter.FilterConditions.Add(FilterComparisionOperator.Match, clsStrings.const_fclsEFXGridMain_4);
-          oFilter.FilterConditions.Add(FilterComparisionOperator.Match, clsStrings.const_fclsEFXGridMain_4);
+          oFilter.FilterConditions.Add(FilterComparisionOperator.Match, GridFilterStrings.const_fclsEFXGridMain_4);
+          oFilter.FilterConditions.Add(FilterComparisionOperator.Match, GridFilterStrings.const_fclsEFXGridMain_4);
 
-          e.ValueList.ValueListItems.Add(oFilter, clsStrings.const_fclsEFXGridMain_4);
-
-          //-----------------------------
-
-          oFilter = new ColumnFilter(e.Column, FilterLogicalOperator.Or);
-          oFilter.FilterConditions.Add(FilterComparisionOperator.Match, clsStrings.const_fclsEFXGridMain_4);
-          oFilter.FilterConditions.Add(FilterComparisionOperator.Match, clsStrings.const_fclsEFXGridMain_4);
-          oFilter.FilterConditions.Add(FilterComparisionOperator.Match, clsStrings.const_fclsEFXGridMain_4);
-
-          e.ValueList.ValueListItems.Add(oFilter, clsStrings.const_fclsEFXGridMain_4);
+          e.ValueList.ValueListItems.Add(oFilter, GridFilterStrings.const_fclsEFXGridMain_4);
 
           //-----------------------------
 
           oFilter = new ColumnFilter(e.Column, FilterLogicalOperator.Or);
-          oFilter.FilterConditions.Add(FilterComparisionOperator.Match, clsStrings.const_fclsEFXGridMain_4);
+          oFilter.FilterConditions.Add(FilterComparisionOperator.Match, GridFilterStrings.const_fclsEFXGridMain_4);
+          oFilter.FilterConditions.Add(FilterComparisionOperator.Match, GridFilterStrings.const_fclsEFXGridMain_4);
+          oFilter.FilterConditions.Add(FilterComparisionOperator.Match, GridFilterStrings.const_fclsEFXGridMain_4);
+
+          e.ValueList.ValueListItems.Add(oFilter, GridFilterStrings.const_fclsEFXGridMain_4);
+
+          //-----------------------------
+
+          oFilter = new ColumnFilter(e.Column, FilterLogicalOperator.Or);
+          oFilter.FilterConditions.Add(FilterComparisionOperator.Match, GridFilterStrings.const_fclsEFXGridMain_4);
 
           e.ValueList.ValueListItems.Add(oFilter, StringDecoder.DecodeString("\u001546#z\u0018)"));
 
           //-----------------------------
 
           oFilter = new ColumnFilter(e.Column, FilterLogicalOperator.Or);
-          oFilter.FilterConditions.Add(FilterComparisionOperator.Match, clsStrings.const_fclsEFXGridMain_8);
-          oFilter.FilterConditions.Add(FilterComparisionOperator.Match, clsStrings.const_fclsEFXGridMain_8);
+          oFilter.FilterConditions.Add(FilterComparisionOperator.Match, GridFilterStrings.const_fclsEFXGridMain_8);
+          oFilter.FilterConditions.Add(FilterComparisionOperator.Match, GridFilterStrings.const_fclsEFXGridMain_8);
 
-          e.ValueList.ValueListItems.Add(oFilter, clsStrings.const_fclsEFXGridMain_6 + clsStrings.const_fclsEFXGridMain_7);
+          e.ValueList.ValueListItems.Add(oFilter, GridFilterStrings.const_fclsEFXGridMain_6 + GridFilterStrings.const_fclsEFXGridMain_7);
 
           //-----------------------------
 
           oFilter = new ColumnFilter(e.Column, FilterLogicalOperator.Or);
-          oFilter.FilterConditions.Add(FilterComparisionOperator.Match, clsStrings.const_fclsEFXGridMain_9);
+          oFilter.FilterConditions.Add(FilterComparisionOperator.Match, GridFilterStrings.const_fclsEFXGridMain_9);
 
           e.ValueList.ValueListItems.Add(oFilter, StringDecoder.DecodeString("\u001546#z\u0019)"));
 
@@ -243,14 +243,14 @@ public partial class RecordGrid : UltraGrid
           //-----------------------------
 
           oFilter = new ColumnFilter(e.Column, FilterLogicalOperator.Or);
-          oFilter.FilterConditions.Add(FilterComparisionOperator.Match, clsStrings.const_fclsEFXGridMain_4);
+          oFilter.FilterConditions.Add(FilterComparisionOperator.Match, GridFilterStrings.const_fclsEFXGridMain_4);
 
           e.ValueList.ValueListItems.Add(oFilter, StringDecoder.DecodeString("\u0008;41?>"));
 
           //-----------------------------
 
           oFilter = new ColumnFilter(e.Column, FilterLogicalOperator.Or);
-          oFilter.FilterConditions.Add(FilterComparisionOperator.Match, clsStrings.const_fclsEFXGridMain_4);
+          oFilter.FilterConditions.Add(FilterComparisionOperator.Match, GridFilterStrings.const_fclsEFXGridMain_4);
 
           e.ValueList.ValueListItems.Add(oFilter, StringDecoder.DecodeString("\u000F4(;41?>"));
 
@@ -298,14 +298,14 @@ public partial class RecordGrid : UltraGrid
             oFilter = new ColumnFilter(e.Column, FilterLogicalOperator.And);
             oFilter.FilterConditions.Add(FilterComparisionOperator.LessThanOrEqualTo, DateUtil.EndOfDay(dt_Yesterday));
 
-            e.ValueList.ValueListItems.Insert(i_Pos++, oFilter, clsStrings.const_fclsEFXGridMain_18);
+            e.ValueList.ValueListItems.Insert(i_Pos++, oFilter, GridFilterStrings.const_fclsEFXGridMain_18);
             //-----------------------------
 
             oFilter = new ColumnFilter(e.Column, FilterLogicalOperator.And);
             oFilter.FilterConditions.Add(FilterComparisionOperator.LessThanOrEqualTo, DateUtil.EndOfDay(dt_Yesterday));
             oFilter.FilterConditions.Add(FilterComparisionOperator.GreaterThan, GridRecord.MaximumDate.AddDays(1));
 
-            e.ValueList.ValueListItems.Insert(i_Pos++, oFilter, clsStrings.const_fclsEFXGridMain_19);
+            e.ValueList.ValueListItems.Insert(i_Pos++, oFilter, GridFilterStrings.const_fclsEFXGridMain_19);
 
             //-----------------------------
 
@@ -321,7 +321,7 @@ public partial class RecordGrid : UltraGrid
             oFilter.FilterConditions.Add(FilterComparisionOperator.GreaterThanOrEqualTo, dt_Now.AddDays(-1));
             oFilter.FilterConditions.Add(FilterComparisionOperator.LessThan, dt_Now);
 
-            e.ValueList.ValueListItems.Insert(i_Pos++, oFilter, clsStrings.const_fclsEFXGridMain_21);
+            e.ValueList.ValueListItems.Insert(i_Pos++, oFilter, GridFilterStrings.const_fclsEFXGridMain_21);
 
             //-----------------------------
 
@@ -329,7 +329,7 @@ public partial class RecordGrid : UltraGrid
             oFilter = new ColumnFilter(e.Column, FilterLogicalOperator.And);
             oFilter.FilterConditions.Add(FilterComparisionOperator.LessThanOrEqualTo, DateUtil.EndOfDay(dt_WeekEnd));
 
-            e.ValueList.ValueListItems.Insert(i_Pos++, oFilter, clsStrings.const_fclsEFXGridMain_22);
+            e.ValueList.ValueListItems.Insert(i_Pos++, oFilter, GridFilterStrings.const_fclsEFXGridMain_22);
 
             //-----------------------------
 
@@ -337,14 +337,14 @@ public partial class RecordGrid : UltraGrid
             oFilter.FilterConditions.Add(FilterComparisionOperator.LessThanOrEqualTo, DateUtil.EndOfDay(dt_WeekEnd));
             oFilter.FilterConditions.Add(FilterComparisionOperator.GreaterThan, GridRecord.MaximumDate.AddDays(1));
 
-            e.ValueList.ValueListItems.Insert(i_Pos++, oFilter, clsStrings.const_fclsEFXGridMain_23);
+            e.ValueList.ValueListItems.Insert(i_Pos++, oFilter, GridFilterStrings.const_fclsEFXGridMain_23);
 
             //-----------------------------
 
             oFilter = new ColumnFilter(e.Column, FilterLogicalOperator.And);
             oFilter.FilterConditions.Add(FilterComparisionOperator.LessThanOrEqualTo, DateUtil.EndOfDay(dt_Now));
 
-            e.ValueList.ValueListItems.Insert(i_Pos++, oFilter, clsStrings.const_fclsEFXGridMain_16);
+            e.ValueList.ValueListItems.Insert(i_Pos++, oFilter, GridFilterStrings.const_fclsEFXGridMain_16);
 
             //-----------------------------
 
@@ -428,7 +428,7 @@ public partial class RecordGrid : UltraGrid
           oFilter = new ColumnFilter(e.Column, FilterLogicalOperator.And);
           oFilter.FilterConditions.Add(FilterComparisionOperator.NotEquals, string.Empty);
 
-          e.ValueList.ValueListItems.Insert(3, oFilter, clsStrings.const_fclsEFXGridMain_16);
+          e.ValueList.ValueListItems.Insert(3, oFilter, GridFilterStrings.const_fclsEFXGridMain_16);
         }
 
         if (e.ValueList != null && e.ValueList.MaxDropDownItems < 14)

@@ -370,7 +370,7 @@ public class CustomDateTimeEditor : DateTimeEditor
 /// The patterns of the grid's date column filters, read from the program's string resources
 /// under their names; the resources do not ship, so each stands as a pattern no value matches.
 /// </summary>
-public class clsStrings
+public class GridFilterStrings
 {
 	private const string NoMatch = "(?!)";
 
