@@ -1619,7 +1619,7 @@ public class OptionsDialog : System.Windows.Forms.Form
         // lblDescription
         // 
         this.lblDescription.Location = new System.Drawing.Point(8, 8);
-        this.lblDescription.Name = srStrConstants.sTALNELOR_LABEL_DESCRIPTION50;
+        this.lblDescription.Name = OptionsDialogStrings.sTALNELOR_LABEL_DESCRIPTION50;
         this.lblDescription.Size = new System.Drawing.Size(184, 23);
         this.lblDescription.TabIndex = 0;
         this.lblDescription.Text = "Select items to use for next selection of users:";
@@ -1694,7 +1694,7 @@ public class OptionsDialog : System.Windows.Forms.Form
         this.MinimizeBox = false;
         this.Name = StringDecoder.DecodeString("\u00196?;(\t#49\u00123).5(#\u000E#*?\u001E3;65=");
         this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-        this.Text = srStrConstants.sSCR_USRCRITDLG;
+        this.Text = OptionsDialogStrings.sSCR_USRCRITDLG;
         this.ResumeLayout(false);
 
     }
