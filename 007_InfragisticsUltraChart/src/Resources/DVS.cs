@@ -7,7 +7,7 @@ namespace Infragistics.UltraChart.Resources
 	/// Reads and writes a property of an object by its dotted path ("Axis.X.Labels.Font"),
 	/// following the properties from the root object.
 	/// </summary>
-	internal static class DVS
+	internal static class PropertyPathAccessor
 	{
 		public static object DigAndGetProperty(string path, object root)
 		{

@@ -1083,9 +1083,9 @@ namespace Infragistics.Win.UltraWinChart
 		/// <exclude />
 		object Infragistics.UltraChart.Resources.IChartComponent.GetProperty(string propName)
 		{
-			// Resolves the property path against this control through DVS, and the caller must
+			// Resolves the property path against this control through PropertyPathAccessor, and the caller must
 			// convert the returned object to its real type.
-			return Infragistics.UltraChart.Resources.DVS.DigAndGetProperty(propName, this);
+			return Infragistics.UltraChart.Resources.PropertyPathAccessor.DigAndGetProperty(propName, this);
 		}
 
 		/// <summary>
@@ -1098,7 +1098,7 @@ namespace Infragistics.Win.UltraWinChart
 		/// <exclude />
 		object Infragistics.UltraChart.Resources.IChartComponent.SetProperty(string propName, object newValue)
 		{
-			return Infragistics.UltraChart.Resources.DVS.DigAndSetProperty(propName, this, newValue);
+			return Infragistics.UltraChart.Resources.PropertyPathAccessor.DigAndSetProperty(propName, this, newValue);
 		}
 		#endregion // IDataAccessor methods
 	}
