@@ -142,7 +142,7 @@ namespace Infragistics.UltraChart.Render
 			// the length matches what is written.
 			int size = this.flashDocument.GetSize(true);
 			BasicType type = new BasicType();
-			type.Set(FT.UI32,size);
+			type.Set(FieldType.UI32,size);
             int pos = 0;
             this.flashDocument.Add(bytes, ref pos);
             // Bytes 4 to 7 hold the 32-bit file length field written as 0 by the header; they are

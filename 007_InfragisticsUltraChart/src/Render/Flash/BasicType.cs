@@ -4,7 +4,7 @@ using System.Drawing;
 namespace Infragistics.UltraChart.Render.Flash
 {
 	/// <summary>The field types of the Flash file format.</summary>
-	internal enum FT
+	internal enum FieldType
 	{
 		UI8,
 		UI16,
@@ -40,9 +40,9 @@ namespace Infragistics.UltraChart.Render.Flash
 			this.bytes.Clear();
 		}
 
-		public void Set(FT type, long val)
+		public void Set(FieldType type, long val)
 		{
-			int count = type == FT.UI32 ? 4 : type == FT.UI16 ? 2 : 1;
+			int count = type == FieldType.UI32 ? 4 : type == FieldType.UI16 ? 2 : 1;
 			this.Aligned = true;
 			this.Size = count * 8;
 			this.bytes.Clear();
@@ -50,7 +50,7 @@ namespace Infragistics.UltraChart.Render.Flash
 				this.bytes.Add((byte)((val >> (8 * i)) & 0xFF));
 		}
 
-		public void Set(FT type, long val, int bitsNum)
+		public void Set(FieldType type, long val, int bitsNum)
 		{
 			this.Aligned = false;
 			this.Size = bitsNum;
@@ -64,19 +64,19 @@ namespace Infragistics.UltraChart.Render.Flash
 		}
 
 		/// <summary>A fixed-point (16.16) bit field.</summary>
-		public void Set(FT type, float val, int numOfBits)
+		public void Set(FieldType type, float val, int numOfBits)
 		{
-			this.Set(FT.SBN, (long)(val * 65536f), numOfBits);
+			this.Set(FieldType.SBN, (long)(val * 65536f), numOfBits);
 		}
 
-		public void Set(FT type, Color val)
+		public void Set(FieldType type, Color val)
 		{
 			this.Aligned = true;
 			this.bytes.Clear();
 			this.bytes.Add(val.R);
 			this.bytes.Add(val.G);
 			this.bytes.Add(val.B);
-			if (type == FT.RGBA)
+			if (type == FieldType.RGBA)
 				this.bytes.Add(val.A);
 			this.Size = this.bytes.Count * 8;
 		}

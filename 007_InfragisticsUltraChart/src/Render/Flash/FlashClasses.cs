@@ -38,27 +38,27 @@ namespace Infragistics.UltraChart.Render.Flash
 			}
 		}
 
-		internal void Set(FT type, long val)
+		internal void Set(FieldType type, long val)
 		{
 			BasicType basicType = new BasicType();
 			basicType.Set(type, val);
 			basicTypes.Add(basicType);
 		}
 
-        internal void Set(FT type, float val, int numOfBits)
+        internal void Set(FieldType type, float val, int numOfBits)
         {
             BasicType basicType = new BasicType();
             basicType.Set(type, val, numOfBits);
             this.basicTypes.Add(basicType);
         }
 
-		internal void Set(FT type, Color val)
+		internal void Set(FieldType type, Color val)
 		{
 			BasicType basicType = new BasicType();
 			basicType.Set(type, val);
 			basicTypes.Add(basicType);
 		}
-        internal void Set(FT type, long val, int bitsNum)
+        internal void Set(FieldType type, long val, int bitsNum)
         {
             BasicType basicType = new BasicType();
             basicType.Set(type, val, bitsNum);
@@ -294,12 +294,12 @@ namespace Infragistics.UltraChart.Render.Flash
 
 			// One 5-bit count sets a shared field width, taken from the widest of the four edges,
 			// so every edge fits.
-			Set(FT.UBN, maxBitCount, 5);
+			Set(FieldType.UBN, maxBitCount, 5);
 
-			Set(FT.SBN, rect.X, maxBitCount);
-			Set(FT.SBN, rect.X+rect.Width, maxBitCount);
-			Set(FT.SBN, rect.Y, maxBitCount);
-			Set(FT.SBN, rect.Y+rect.Height, maxBitCount);
+			Set(FieldType.SBN, rect.X, maxBitCount);
+			Set(FieldType.SBN, rect.X+rect.Width, maxBitCount);
+			Set(FieldType.SBN, rect.Y, maxBitCount);
+			Set(FieldType.SBN, rect.Y+rect.Height, maxBitCount);
 			// The rectangle ends on a byte boundary, so the following fields start aligned.
 			SetAligned();
 		}
@@ -319,12 +319,12 @@ namespace Infragistics.UltraChart.Render.Flash
 			maxBitCount = Math.Max(GetNumBits(rect.X + rect.Width, true), maxBitCount);
 			maxBitCount = Math.Max(GetNumBits(rect.Y + rect.Height, true), maxBitCount);
 
-			Set(FT.UBN, maxBitCount, 5);
+			Set(FieldType.UBN, maxBitCount, 5);
 
-			Set(FT.SBN, rect.X, maxBitCount);
-			Set(FT.SBN, rect.X+rect.Width, maxBitCount);
-			Set(FT.SBN, rect.Y, maxBitCount);
-			Set(FT.SBN, rect.Y+rect.Height, maxBitCount);
+			Set(FieldType.SBN, rect.X, maxBitCount);
+			Set(FieldType.SBN, rect.X+rect.Width, maxBitCount);
+			Set(FieldType.SBN, rect.Y, maxBitCount);
+			Set(FieldType.SBN, rect.Y+rect.Height, maxBitCount);
 			SetAligned();
 		}
 
@@ -365,15 +365,15 @@ namespace Infragistics.UltraChart.Render.Flash
 
         internal void Set(int width, int height, long size)
         {
-            Set(FT.UI8, 70);//F
-            Set(FT.UI8, 87);//W
-            Set(FT.UI8, 83);//S
+            Set(FieldType.UI8, 70);//F
+            Set(FieldType.UI8, 87);//W
+            Set(FieldType.UI8, 83);//S
             // Signature plus format version byte; the length after it is 0 here and patched in
             // CloseFile.
-            Set(FT.UI8, 6);
+            Set(FieldType.UI8, 6);
 
 //SWF does not contain compressed data
-			Set(FT.UI32, size);
+			Set(FieldType.UI32, size);
 
 			//Frame size
 			Rect rect = new Rect();
@@ -381,13 +381,13 @@ namespace Infragistics.UltraChart.Render.Flash
 			Set(rect);
 
 			//frame rate in low, hack.
-			Set(FT.UI8, 0);
+			Set(FieldType.UI8, 0);
 			// Frame rate is 8.8 fixed point stored low byte first, so 0 then 12 gives 12 frames
 			// per second.
-			Set(FT.UI8, 12);
+			Set(FieldType.UI8, 12);
 
 			//count of Frames
-			Set(FT.UI16, 1);
+			Set(FieldType.UI16, 1);
 			this.SetAligned();
         }
     }
@@ -412,14 +412,14 @@ namespace Infragistics.UltraChart.Render.Flash
 			{
 				// The tag code takes the top 10 bits and the length the low 6 bits of a 16-bit
 				// field.
-				newHeader.Set(FT.UBN, tag, 10);
-				newHeader.Set(FT.UBN, 63, 6);
-				newHeader.Set(FT.UI32, size);
+				newHeader.Set(FieldType.UBN, tag, 10);
+				newHeader.Set(FieldType.UBN, 63, 6);
+				newHeader.Set(FieldType.UI32, size);
 			}
 			else
 			{
-				newHeader.Set(FT.UBN, tag, 10);
-				newHeader.Set(FT.UBN, size, 6);
+				newHeader.Set(FieldType.UBN, tag, 10);
+				newHeader.Set(FieldType.UBN, size, 6);
 			}
 
             bytes = newHeader.GetCompressed();
@@ -434,7 +434,7 @@ namespace Infragistics.UltraChart.Render.Flash
             //create new header
             newHeader.BasicTypes.Clear();
             foreach(byte b in bytes)
-                newHeader.Set(FT.UI8, b);
+                newHeader.Set(FieldType.UI8, b);
 
 			//set header
 			newHeader.Set(this);
@@ -456,7 +456,7 @@ namespace Infragistics.UltraChart.Render.Flash
 
 		internal void Set(System.Drawing.Color color)
 		{
-			this.Set(FT.RGB, color);
+			this.Set(FieldType.RGB, color);
 			this.SetRecordHeader(9);
 		}
 	}
@@ -501,7 +501,7 @@ namespace Infragistics.UltraChart.Render.Flash
 
 		internal void Set(int shapeID, RectangleF boundRect)
 		{
-			Set(FT.UI16, shapeID);
+			Set(FieldType.UI16, shapeID);
 			Rect bounds = new Rect();
 			bounds.Set(boundRect);
 			Set(bounds);
@@ -521,8 +521,8 @@ namespace Infragistics.UltraChart.Render.Flash
 
 		internal void Set(System.Drawing.Color color)
 		{
-			Set(FT.UI8, 0);
-			Set(FT.RGBA, color);
+			Set(FieldType.UI8, 0);
+			Set(FieldType.RGBA, color);
 		}
 
         internal void Set(int imageID)
@@ -533,8 +533,8 @@ namespace Infragistics.UltraChart.Render.Flash
             mat.Scale(19.9F, 19.9F);
             matrix.Set(mat);
 
-			Set(FT.UI8, 64);
-			Set(FT.UI16, imageID);
+			Set(FieldType.UI8, 64);
+			Set(FieldType.UI16, imageID);
 			Set(matrix);
 		}
 
@@ -555,7 +555,7 @@ namespace Infragistics.UltraChart.Render.Flash
             
 			if(gradientStyle == GradientStyle.Horizontal)
 			{
-				Set(FT.UI8, 0x10);//linear gradient
+				Set(FieldType.UI8, 0x10);//linear gradient
 
                 mat.Scale(rectangle.Width, rectangle.Width);
 
@@ -564,7 +564,7 @@ namespace Infragistics.UltraChart.Render.Flash
 			}
             else if(gradientStyle == GradientStyle.Vertical)
 			{
-				Set(FT.UI8, 0x10);//linear gradien
+				Set(FieldType.UI8, 0x10);//linear gradien
 
                 mat.Scale(rectangle.Height, rectangle.Height);
                 mat.Rotate(90);
@@ -574,7 +574,7 @@ namespace Infragistics.UltraChart.Render.Flash
 			}
             else if(gradientStyle == GradientStyle.BackwardDiagonal || gradientStyle == GradientStyle.Default)
             {
-                Set(FT.UI8, 0x10);//linear gradien
+                Set(FieldType.UI8, 0x10);//linear gradien
 
                 float width_or_heigth = Math.Max(rectangle.Height, rectangle.Width);
                 mat.Scale(width_or_heigth, width_or_heigth);
@@ -585,7 +585,7 @@ namespace Infragistics.UltraChart.Render.Flash
             }
             else if(gradientStyle == GradientStyle.ForwardDiagonal)
             {
-                Set(FT.UI8, 0x10);//linear gradien
+                Set(FieldType.UI8, 0x10);//linear gradien
 
                 float width_or_heigth = Math.Max(rectangle.Height, rectangle.Width);
                 mat.Scale(width_or_heigth, width_or_heigth);
@@ -596,7 +596,7 @@ namespace Infragistics.UltraChart.Render.Flash
             }
             else if(gradientStyle == GradientStyle.HorizontalBump)
 			{
-				Set(FT.UI8, 0x10);//linear gradient
+				Set(FieldType.UI8, 0x10);//linear gradient
 
                 mat.Scale(rectangle.Width, rectangle.Width);
 
@@ -607,7 +607,7 @@ namespace Infragistics.UltraChart.Render.Flash
 			}
             else if(gradientStyle == GradientStyle.VerticalBump)
 			{
-				Set(FT.UI8, 0x10);//linear gradient
+				Set(FieldType.UI8, 0x10);//linear gradient
 
                 mat.Scale(rectangle.Height, rectangle.Height);
                 mat.Rotate(90);
@@ -619,7 +619,7 @@ namespace Infragistics.UltraChart.Render.Flash
 			else
 			{
 				// Any style not matched above, including None, falls through to a radial gradient.
-				Set(FT.UI8, 0x12);//radial gradient
+				Set(FieldType.UI8, 0x12);//radial gradient
 
                 float width_or_heigth = Math.Max(rectangle.Height, rectangle.Width);
                 mat.Scale(width_or_heigth, width_or_heigth);
@@ -645,8 +645,8 @@ namespace Infragistics.UltraChart.Render.Flash
         internal void Set(int width, System.Drawing.Color color)
 		{
 			// Line width is converted from pixels to twips; a width of 2 becomes 40.
-			Set(FT.UI16, width*20);
-			Set(FT.RGBA, color);
+			Set(FieldType.UI16, width*20);
+			Set(FieldType.RGBA, color);
 		}
 			
 	}

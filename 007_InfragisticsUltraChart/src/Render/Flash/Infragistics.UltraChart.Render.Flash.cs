@@ -39,12 +39,12 @@ namespace Infragistics.UltraChart.Render.Flash
 			// the 16-bit form rather than being written as a single byte.
 			if ( this.fillStyles.Count >= 255 )
 			{
-				Set( FT.UI8, 255 );
-				Set( FT.UI16, this.fillStyles.Count );
+				Set( FieldType.UI8, 255 );
+				Set( FieldType.UI16, this.fillStyles.Count );
 			}
 			else
 			{
-				Set( FT.UI8, this.fillStyles.Count );
+				Set( FieldType.UI8, this.fillStyles.Count );
 			}
 			// Style indexes used by style change records are positions in this list, so reordering
 			// it changes which style a shape uses.
@@ -80,12 +80,12 @@ namespace Infragistics.UltraChart.Render.Flash
 		{
 			if ( this.lineStyles.Count >= 255 )
 			{
-				Set( FT.UI8, 255 );
-				Set( FT.UI16, this.lineStyles.Count );
+				Set( FieldType.UI8, 255 );
+				Set( FieldType.UI16, this.lineStyles.Count );
 			}
 			else
 			{
-				Set( FT.UI8, this.lineStyles.Count );
+				Set( FieldType.UI8, this.lineStyles.Count );
 			}
 			foreach ( LineStyle lineStyle in this.lineStyles )
 			{
@@ -107,8 +107,8 @@ namespace Infragistics.UltraChart.Render.Flash
 		internal void Set( int x, int y )
 		{
 			// Type flag and straight flag, both 1.
-			Set( FT.UBN, 1, 1 );
-			Set( FT.UBN, 1, 1 );
+			Set( FieldType.UBN, 1, 1 );
+			Set( FieldType.UBN, 1, 1 );
 
 			// One width must hold both deltas, so it is the larger of the two signed bit counts.
 			int numDeltaBits = Math.Max( GetNumBits( x, true ), GetNumBits( y, true ) );
@@ -116,11 +116,11 @@ namespace Infragistics.UltraChart.Render.Flash
 			// bits, so 6 is stored and both deltas are written in 8 bits.
 			numDeltaBits = ( numDeltaBits <= 1 ) ? numDeltaBits : numDeltaBits - 2;
 
-			Set( FT.UBN, numDeltaBits, 4 );
+			Set( FieldType.UBN, numDeltaBits, 4 );
 			// General line flag of 1, so both the x and y deltas follow.
-			Set( FT.UBN, 1, 1 );
-			Set( FT.SBN, x, numDeltaBits + 2 );
-			Set( FT.SBN, y, numDeltaBits + 2 );
+			Set( FieldType.UBN, 1, 1 );
+			Set( FieldType.SBN, x, numDeltaBits + 2 );
+			Set( FieldType.SBN, y, numDeltaBits + 2 );
 		}
 	}
 
@@ -132,8 +132,8 @@ namespace Infragistics.UltraChart.Render.Flash
 		/// </summary>
 		internal void Set( int x, int y, int xA, int yA )
 		{
-			Set( FT.UBN, 1, 1 ); // Type flag (1 means edge)
-			Set( FT.UBN, 0, 1 ); // Edge flag (0 means curved)
+			Set( FieldType.UBN, 1, 1 ); // Type flag (1 means edge)
+			Set( FieldType.UBN, 0, 1 ); // Edge flag (0 means curved)
 
 			// The width must fit the largest of the four deltas, or a field would be cut short.
 			int numDeltaBits = Math.Max( GetNumBits( x, true ), GetNumBits( y, true ) );
@@ -141,11 +141,11 @@ namespace Infragistics.UltraChart.Render.Flash
 			numDeltaBits = Math.Max( GetNumBits( yA, true ), numDeltaBits );
 			numDeltaBits = ( numDeltaBits <= 1 ) ? numDeltaBits : numDeltaBits - 2;
 
-			Set( FT.UBN, numDeltaBits, 4 );
-			Set( FT.SBN, x, numDeltaBits + 2 );
-			Set( FT.SBN, y, numDeltaBits + 2 );
-			Set( FT.SBN, xA, numDeltaBits + 2 );
-			Set( FT.SBN, yA, numDeltaBits + 2 );
+			Set( FieldType.UBN, numDeltaBits, 4 );
+			Set( FieldType.SBN, x, numDeltaBits + 2 );
+			Set( FieldType.SBN, y, numDeltaBits + 2 );
+			Set( FieldType.SBN, xA, numDeltaBits + 2 );
+			Set( FieldType.SBN, yA, numDeltaBits + 2 );
 		}
 	}
 
@@ -178,27 +178,27 @@ namespace Infragistics.UltraChart.Render.Flash
 		/// </summary>
 		internal void Set( int x, int y )
 		{
-			Set( FT.UBN, 0, 1 );  // Type flag (0 means not an edge)
-			Set( FT.UBN, 0, 1 );  // StateNewStyles
-			Set( FT.UBN, 1, 1 );  // StateLineStyle
-			Set( FT.UBN, 0, 1 );  // StateFillStyle1
-			Set( FT.UBN, 1, 1 );  // StateFillStyle0
-			Set( FT.UBN, 1, 1 );  // StateMoveTo
+			Set( FieldType.UBN, 0, 1 );  // Type flag (0 means not an edge)
+			Set( FieldType.UBN, 0, 1 );  // StateNewStyles
+			Set( FieldType.UBN, 1, 1 );  // StateLineStyle
+			Set( FieldType.UBN, 0, 1 );  // StateFillStyle1
+			Set( FieldType.UBN, 1, 1 );  // StateFillStyle0
+			Set( FieldType.UBN, 1, 1 );  // StateMoveTo
 
 			// The move-to width is stored in 5 bits as the real width, without the minus-2 offset
 			// that edge records use.
 			int numBits = Math.Max( GetNumBits( x, true ), GetNumBits( y, true ) );
 
-			Set( FT.UBN, numBits, 5 );
+			Set( FieldType.UBN, numBits, 5 );
 
-			Set( FT.SBN, x, numBits );
-			Set( FT.SBN, y, numBits );
+			Set( FieldType.SBN, x, numBits );
+			Set( FieldType.SBN, y, numBits );
 
 			// Each style index gets exactly one bit. This matches the 1-bit index widths that the
 			// shape header gives for arrays holding 0 or 1 styles. An index above 1 would not fit.
-			Set( FT.UBN, this.fillStyle0, 1 );
+			Set( FieldType.UBN, this.fillStyle0, 1 );
 
-			Set( FT.UBN, this.lineStyle, 1 );
+			Set( FieldType.UBN, this.lineStyle, 1 );
 		}
 	}
 
@@ -209,8 +209,8 @@ namespace Infragistics.UltraChart.Render.Flash
 		/// </summary>
 		internal void Set()
 		{
-			Set( FT.UBN, 0, 1 ); // Type flag ( 0 means StyleChangeRecord)
-			Set( FT.UBN, 0, 5 ); // all flags zeroes
+			Set( FieldType.UBN, 0, 1 ); // Type flag ( 0 means StyleChangeRecord)
+			Set( FieldType.UBN, 0, 5 ); // all flags zeroes
 		}
 	}
 
@@ -231,39 +231,39 @@ namespace Infragistics.UltraChart.Render.Flash
 			// placements.
 			if ( matrix.Elements[0] != 1 || matrix.Elements[3] != 1 )
 			{
-				this.Set( FT.UBN, 1, 1 );
+				this.Set( FieldType.UBN, 1, 1 );
 				// Scale and skew use FBN fixed-point fields with a shared width taken from the
 				// larger magnitude.
 				bits = GetNumBits( System.Math.Abs( matrix.Elements[0] ) );
 				bits = System.Math.Max( bits, GetNumBits( System.Math.Abs( matrix.Elements[3] ) ) );
-				this.Set( FT.UBN, bits, 5 );
-				this.Set( FT.FBN, matrix.Elements[0],  bits );
-				this.Set( FT.FBN, matrix.Elements[3],  bits );
+				this.Set( FieldType.UBN, bits, 5 );
+				this.Set( FieldType.FBN, matrix.Elements[0],  bits );
+				this.Set( FieldType.FBN, matrix.Elements[3],  bits );
 			}
 			else
 			{
-				this.Set( FT.UBN, 0, 1 );
+				this.Set( FieldType.UBN, 0, 1 );
 			}
 			// Rotate and Skew terms
 			if ( matrix.Elements[1] != 0 || matrix.Elements[2] != 0 )
 			{
-				this.Set( FT.UBN, 1, 1 );
+				this.Set( FieldType.UBN, 1, 1 );
 				bits = GetNumBits( System.Math.Abs( matrix.Elements[1] ) );
 				bits = System.Math.Max( bits, GetNumBits( System.Math.Abs( matrix.Elements[2] ) ) );
-				this.Set( FT.UBN, bits, 5 );
-				this.Set( FT.FBN, matrix.Elements[1],  bits );
-				this.Set( FT.FBN, matrix.Elements[2],  bits );
+				this.Set( FieldType.UBN, bits, 5 );
+				this.Set( FieldType.FBN, matrix.Elements[1],  bits );
+				this.Set( FieldType.FBN, matrix.Elements[2],  bits );
 			}
 			else
 			{
-				this.Set( FT.UBN, 0, 1 );
+				this.Set( FieldType.UBN, 0, 1 );
 			}
 			// Translate terms
 			bits = GetNumBits( (int)System.Math.Abs( matrix.Elements[4] * 20 ), true );
 			bits = System.Math.Max( bits, GetNumBits( (int)System.Math.Abs( matrix.Elements[5] * 20 ), true ) );
-			this.Set( FT.UBN, bits, 5 );
-			this.Set( FT.SBN, (int)( matrix.Elements[4] * 20 ), bits );
-			this.Set( FT.SBN, (int)( matrix.Elements[5] * 20 ), bits );
+			this.Set( FieldType.UBN, bits, 5 );
+			this.Set( FieldType.SBN, (int)( matrix.Elements[4] * 20 ), bits );
+			this.Set( FieldType.SBN, (int)( matrix.Elements[5] * 20 ), bits );
 			// Pads to a byte boundary so the next field starts aligned.
 			this.SetAligned( );
 		}
@@ -310,8 +310,8 @@ namespace Infragistics.UltraChart.Render.Flash
 			this.Set( this.lineStyles );
 			// The index width comes from the style count. It must agree with the 1-bit indexes
 			// that style change records write.
-			this.Set( FT.UBN, GetNumBits( this.fillStyles.FillStyles.Count, false ), 4 );
-			this.Set( FT.UBN, GetNumBits( this.lineStyles.LineStyles.Count, false ), 4 );
+			this.Set( FieldType.UBN, GetNumBits( this.fillStyles.FillStyles.Count, false ), 4 );
+			this.Set( FieldType.UBN, GetNumBits( this.lineStyles.LineStyles.Count, false ), 4 );
 
 			foreach ( ShapeRecord shapeRecord in this.shapeRecords )
 			{
@@ -345,35 +345,35 @@ namespace Infragistics.UltraChart.Render.Flash
 		/// </summary>
 		internal void Set( int characterID, Matrix matrix )
 		{
-			this.Set( FT.UBN, 0, 1 ); // PlaceFlagHasClipActions
+			this.Set( FieldType.UBN, 0, 1 ); // PlaceFlagHasClipActions
 			// A clip depth of 0 means no clipping, and then no clip depth field is written.
 			if ( this.clipDepth == 0 )
 			{
-				this.Set( FT.UBN, 0, 1 ); // PlaceFlagHasClipDepth
+				this.Set( FieldType.UBN, 0, 1 ); // PlaceFlagHasClipDepth
 			}
 			else
 			{
-				this.Set( FT.UBN, 1, 1 ); // PlaceFlagHasClipDepth
+				this.Set( FieldType.UBN, 1, 1 ); // PlaceFlagHasClipDepth
 			}
-			this.Set( FT.UBN, 0, 1 ); // PlaceFlagHasName
-			this.Set( FT.UBN, 0, 1 ); // PlaceFlagHasRatio
-			this.Set( FT.UBN, 0, 1 ); // PlaceFlagHasColorTransform
+			this.Set( FieldType.UBN, 0, 1 ); // PlaceFlagHasName
+			this.Set( FieldType.UBN, 0, 1 ); // PlaceFlagHasRatio
+			this.Set( FieldType.UBN, 0, 1 ); // PlaceFlagHasColorTransform
 			// An identity matrix is left out. Its flag and its field must agree.
 			if ( matrix.IsIdentity )
 			{
-				this.Set( FT.UBN, 0, 1 ); // PlaceFlagHasMatrix
+				this.Set( FieldType.UBN, 0, 1 ); // PlaceFlagHasMatrix
 			}
 			else
 			{
-				this.Set( FT.UBN, 1, 1 ); // PlaceFlagHasMatrix
+				this.Set( FieldType.UBN, 1, 1 ); // PlaceFlagHasMatrix
 			}
-			this.Set( FT.UBN, 1, 1 ); // PlaceFlagHasCharacter
-			this.Set( FT.UBN, 0, 1 ); // PlaceFlagMove
+			this.Set( FieldType.UBN, 1, 1 ); // PlaceFlagHasCharacter
+			this.Set( FieldType.UBN, 0, 1 ); // PlaceFlagMove
 
 			// The first 16-bit value is the depth and the second is the character id. Both are set
 			// to characterID, so each character sits at its own depth.
-			this.Set( FT.UI16, characterID );
-			this.Set( FT.UI16, characterID );
+			this.Set( FieldType.UI16, characterID );
+			this.Set( FieldType.UI16, characterID );
 			if ( matrix.IsIdentity == false )
 			{
 				MatrixFlash matrixFlash = new MatrixFlash();
@@ -384,7 +384,7 @@ namespace Infragistics.UltraChart.Render.Flash
 			// The clip depth comes after the matrix, in flag order.
 			if ( this.clipDepth != 0 )
 			{
-				this.Set( FT.UI16, this.clipDepth );
+				this.Set( FieldType.UI16, this.clipDepth );
 			}
 			
 			// Record tag 26. Writing the header last lets it use the finished body.
@@ -401,24 +401,24 @@ namespace Infragistics.UltraChart.Render.Flash
 		internal void Set( int characterID, Matrix matrix, bool overState )
 		{
 			// Four reserved zero bits come before the state flags.
-			this.Set( FT.UBN, 0, 4 );
+			this.Set( FieldType.UBN, 0, 4 );
 			if ( overState )
 			{
-				this.Set( FT.UBN, 1, 1 );
-				this.Set( FT.UBN, 0, 1 );
-				this.Set( FT.UBN, 1, 1 );
-				this.Set( FT.UBN, 0, 1 );
+				this.Set( FieldType.UBN, 1, 1 );
+				this.Set( FieldType.UBN, 0, 1 );
+				this.Set( FieldType.UBN, 1, 1 );
+				this.Set( FieldType.UBN, 0, 1 );
 			}
 			else
 			{
-				this.Set( FT.UBN, 1, 1 );
-				this.Set( FT.UBN, 1, 1 );
-				this.Set( FT.UBN, 0, 1 );
-				this.Set( FT.UBN, 1, 1 );
+				this.Set( FieldType.UBN, 1, 1 );
+				this.Set( FieldType.UBN, 1, 1 );
+				this.Set( FieldType.UBN, 0, 1 );
+				this.Set( FieldType.UBN, 1, 1 );
 			}
 			// The character id, then a depth equal to that id.
-			this.Set( FT.UI16, characterID );
-			this.Set( FT.UI16, characterID );
+			this.Set( FieldType.UI16, characterID );
+			this.Set( FieldType.UI16, characterID );
 			// A matrix is always written here, even an identity one.
 			MatrixFlash matrixFlash = new MatrixFlash();
 			matrixFlash.Set( matrix );
@@ -440,18 +440,18 @@ namespace Infragistics.UltraChart.Render.Flash
 		/// </summary>
 		internal void Set( int characterID, string url )
 		{
-			this.Set( FT.UI16, characterID );
+			this.Set( FieldType.UI16, characterID );
 			foreach ( ButtonRecord buttonRecord in this.buttonRecords )
 			{
 				Set( buttonRecord );
 			}
 			// A zero byte ends the button records.
-			this.Set( FT.UI8, 0 ); // End of buttonRecords
+			this.Set( FieldType.UI8, 0 ); // End of buttonRecords
 			
-			this.Set( FT.UI8, 0x83 ); // Event flags ( 03 means defaults )
+			this.Set( FieldType.UI8, 0x83 ); // Event flags ( 03 means defaults )
 			// The length of the url string field. FlashString writes one byte per char plus a
 			// terminator, so non-ASCII text will not match this length.
-			this.Set( FT.UI16, url.Length );
+			this.Set( FieldType.UI16, url.Length );
 			{
 				FlashString flashString = new FlashString();
 				flashString.Set( url );
@@ -460,7 +460,7 @@ namespace Infragistics.UltraChart.Render.Flash
 				flashString = new FlashString();
 				flashString.Set( "" );
 				this.Set( flashString );
-				this.Set( FT.UI8 , 0 ); // End of events
+				this.Set( FieldType.UI8 , 0 ); // End of events
 				// Record tag 7. The header is written after the body.
 				this.SetRecordHeader( 7 );
 			}
@@ -477,9 +477,9 @@ namespace Infragistics.UltraChart.Render.Flash
 			char[] chars = text.ToCharArray();
 			foreach( char datum in chars )
 			{
-				this.Set( FT.UI8, (int)datum );
+				this.Set( FieldType.UI8, (int)datum );
 			}
-			this.Set( FT.UI8, 0 );
+			this.Set( FieldType.UI8, 0 );
 		}
 	}
 
@@ -501,12 +501,12 @@ namespace Infragistics.UltraChart.Render.Flash
 		internal void Set()
 		{
 			// The stop count is one byte, so more than 255 stops does not fit.
-			this.Set( FT.UI8, numOfRecord );
+			this.Set( FieldType.UI8, numOfRecord );
 			for ( int i = 0; i < numOfRecord; i ++ )
 			{
 				// Each ratio is written as one byte, so it should be in the range 0 to 255.
-				this.Set( FT.UI8, (int)ratios[i] );
-				this.Set( FT.RGBA, (System.Drawing.Color)colors[i] );
+				this.Set( FieldType.UI8, (int)ratios[i] );
+				this.Set( FieldType.RGBA, (System.Drawing.Color)colors[i] );
 			}
 		}
 	}
@@ -519,22 +519,22 @@ namespace Infragistics.UltraChart.Render.Flash
 		/// </summary>
 		internal void Set( int characterID, Image image )
 		{
-			this.Set( FT.UI16, characterID );
+			this.Set( FieldType.UI16, characterID );
 			// These marker bytes come before the encoded image. Do not drop or reorder them.
-			this.Set( FT.UI8, 0xFF );
-			this.Set( FT.UI8, 0xD9 );
-			this.Set( FT.UI8, 0xFF );
-			this.Set( FT.UI8, 0xD8 );
+			this.Set( FieldType.UI8, 0xFF );
+			this.Set( FieldType.UI8, 0xD9 );
+			this.Set( FieldType.UI8, 0xFF );
+			this.Set( FieldType.UI8, 0xD8 );
 			MemoryStream memoryStream = new MemoryStream();
 			// GDI+ re-encodes the image as JPEG, so the output is lossy.
 			image.Save( memoryStream, ImageFormat.Jpeg );
 			byte[] bytes = memoryStream.ToArray();
 			foreach ( byte imageByte in bytes )
 			{
-				this.Set( FT.UI8, (int)imageByte );
+				this.Set( FieldType.UI8, (int)imageByte );
 			}
-			this.Set( FT.UI8, 0xFF );
-			this.Set( FT.UI8, 0xD9 );
+			this.Set( FieldType.UI8, 0xFF );
+			this.Set( FieldType.UI8, 0xD9 );
 			// Record tag 21. The header is written after all the image bytes.
 			this.SetRecordHeader( 21 );
 		}
