@@ -477,7 +477,7 @@ namespace Infragistics.UltraChart.Render.Flash
 			char[] chars = text.ToCharArray();
 			foreach( char datum in chars )
 			{
-				this.Set( FieldType.UI8, (int)datum );
+				this.Set( FieldType.UI8, datum );
 			}
 			this.Set( FieldType.UI8, 0 );
 		}
@@ -531,7 +531,7 @@ namespace Infragistics.UltraChart.Render.Flash
 			byte[] bytes = memoryStream.ToArray();
 			foreach ( byte imageByte in bytes )
 			{
-				this.Set( FieldType.UI8, (int)imageByte );
+				this.Set( FieldType.UI8, imageByte );
 			}
 			this.Set( FieldType.UI8, 0xFF );
 			this.Set( FieldType.UI8, 0xD9 );
