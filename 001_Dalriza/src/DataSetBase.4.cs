@@ -453,227 +453,227 @@ public abstract partial class DataSetBase : BaseDataStore
          this.handlers = new ArrayList();
          this.owner = d;
 
-         this.handler01 = new TableHandler01(this.owner);
-         this.handlers.Add(this.handler01);
+         this.appointmentsTableHandler = new AppointmentsTableHandler(this.owner);
+         this.handlers.Add(this.appointmentsTableHandler);
 
-         this.handler02 = new TableHandler02(this.owner);
-         this.handlers.Add(this.handler02);
+         this.appointmentRecurrenceTableHandler = new AppointmentRecurrenceTableHandler(this.owner);
+         this.handlers.Add(this.appointmentRecurrenceTableHandler);
 
-         this.handler03 = new TableHandler03(this.owner);
-         this.handlers.Add(this.handler03);
+         this.appointmentRecurrenceDeletionsTableHandler = new AppointmentRecurrenceDeletionsTableHandler(this.owner);
+         this.handlers.Add(this.appointmentRecurrenceDeletionsTableHandler);
 
-         this.handler04 = new TableHandler04(this.owner);
-         this.handlers.Add(this.handler04);
+         this.projectsTableHandler = new ProjectsTableHandler(this.owner);
+         this.handlers.Add(this.projectsTableHandler);
 
-         this.handler05 = new TableHandler05(this.owner);
-         this.handlers.Add(this.handler05);
+         this.projectObjectivesTableHandler = new ProjectObjectivesTableHandler(this.owner);
+         this.handlers.Add(this.projectObjectivesTableHandler);
 
-         this.handler06 = new TableHandler06(this.owner);
-         this.handlers.Add(this.handler06);
+         this.projectPrioritiesTableHandler = new ProjectPrioritiesTableHandler(this.owner);
+         this.handlers.Add(this.projectPrioritiesTableHandler);
 
-         this.handler07 = new TableHandler07(this.owner);
-         this.handlers.Add(this.handler07);
+         this.projectRisksTableHandler = new ProjectRisksTableHandler(this.owner);
+         this.handlers.Add(this.projectRisksTableHandler);
 
-         this.handler08 = new TableHandler08(this.owner);
-         this.handlers.Add(this.handler08);
+         this.projectWorkResourcesTableHandler = new ProjectWorkResourcesTableHandler(this.owner);
+         this.handlers.Add(this.projectWorkResourcesTableHandler);
 
-         this.handler09 = new TableHandler09(this.owner);
-         this.handlers.Add(this.handler09);
+         this.projectStakeholdersTableHandler = new ProjectStakeholdersTableHandler(this.owner);
+         this.handlers.Add(this.projectStakeholdersTableHandler);
 
-         this.handler10 = new TableHandler10(this.owner);
-         this.handlers.Add(this.handler10);
+         this.projectIssuesTableHandler = new ProjectIssuesTableHandler(this.owner);
+         this.handlers.Add(this.projectIssuesTableHandler);
 
-         this.handler11 = new TableHandler11(this.owner);
-         this.handlers.Add(this.handler11);
+         this.projectCategoriesTableHandler = new ProjectCategoriesTableHandler(this.owner);
+         this.handlers.Add(this.projectCategoriesTableHandler);
 
-         this.handler12 = new TableHandler12(this.owner);
-         this.handlers.Add(this.handler12);
+         this.projectStrategiesTableHandler = new ProjectStrategiesTableHandler(this.owner);
+         this.handlers.Add(this.projectStrategiesTableHandler);
 
-         this.handler13 = new TableHandler13(this.owner);
-         this.handlers.Add(this.handler13);
+         this.projectTeamRolesTableHandler = new ProjectTeamRolesTableHandler(this.owner);
+         this.handlers.Add(this.projectTeamRolesTableHandler);
 
-         this.handler14 = new TableHandler14(this.owner);
-         this.handlers.Add(this.handler14);
+         this.projectContactsTableHandler = new ProjectContactsTableHandler(this.owner);
+         this.handlers.Add(this.projectContactsTableHandler);
 
-         this.handler15 = new TableHandler15(this.owner);
-         this.handlers.Add(this.handler15);
+         this.projectAttachmentsTableHandler = new ProjectAttachmentsTableHandler(this.owner);
+         this.handlers.Add(this.projectAttachmentsTableHandler);
 
-         this.handler16 = new TableHandler16(this.owner);
-         this.handlers.Add(this.handler16);
+         this.resourcePoolsTableHandler = new ResourcePoolsTableHandler(this.owner);
+         this.handlers.Add(this.resourcePoolsTableHandler);
 
-         this.handler17 = new TableHandler17(this.owner);
-         this.handlers.Add(this.handler17);
+         this.projectTimeCommitmentsTableHandler = new ProjectTimeCommitmentsTableHandler(this.owner);
+         this.handlers.Add(this.projectTimeCommitmentsTableHandler);
 
-         this.handler18 = new TableHandler18(this.owner);
-         this.handlers.Add(this.handler18);
+         this.workResourcesTableHandler = new WorkResourcesTableHandler(this.owner);
+         this.handlers.Add(this.workResourcesTableHandler);
 
-         this.handler19 = new TableHandler19(this.owner);
-         this.handlers.Add(this.handler19);
+         this.resourceAvailabilityTableHandler = new ResourceAvailabilityTableHandler(this.owner);
+         this.handlers.Add(this.resourceAvailabilityTableHandler);
 
-         this.handler20 = new TableHandler20(this.owner);
-         this.handlers.Add(this.handler20);
+         this.resourcePoolAndResourceIdAssociationTableHandler = new ResourcePoolAndResourceIdAssociationTableHandler(this.owner);
+         this.handlers.Add(this.resourcePoolAndResourceIdAssociationTableHandler);
 
-         this.handler21 = new TableHandler21(this.owner);
-         this.handlers.Add(this.handler21);
+         this.tasksTableHandler = new TasksTableHandler(this.owner);
+         this.handlers.Add(this.tasksTableHandler);
 
-         this.handler22 = new TableHandler22(this.owner);
-         this.handlers.Add(this.handler22);
+         this.taskDependenciesTableHandler = new TaskDependenciesTableHandler(this.owner);
+         this.handlers.Add(this.taskDependenciesTableHandler);
 
-         this.handler23 = new TableHandler23(this.owner);
-         this.handlers.Add(this.handler23);
+         this.taskWorkResourcesTableHandler = new TaskWorkResourcesTableHandler(this.owner);
+         this.handlers.Add(this.taskWorkResourcesTableHandler);
 
-         this.handler24 = new TableHandler24(this.owner);
-         this.handlers.Add(this.handler24);
+         this.taskContactsTableHandler = new TaskContactsTableHandler(this.owner);
+         this.handlers.Add(this.taskContactsTableHandler);
 
-         this.handler25 = new TableHandler25(this.owner);
-         this.handlers.Add(this.handler25);
+         this.taskAttachmentsTableHandler = new TaskAttachmentsTableHandler(this.owner);
+         this.handlers.Add(this.taskAttachmentsTableHandler);
 
-         this.handler26 = new TableHandler26(this.owner);
-         this.handlers.Add(this.handler26);
+         this.formLayoutsTableHandler = new FormLayoutsTableHandler(this.owner);
+         this.handlers.Add(this.formLayoutsTableHandler);
 
-         this.handler27 = new TableHandler27(this.owner);
-         this.handlers.Add(this.handler27);
+         this.labelsTableHandler = new LabelsTableHandler(this.owner);
+         this.handlers.Add(this.labelsTableHandler);
 
-         this.handler28 = new TableHandler28(this.owner);
-         this.handlers.Add(this.handler28);
+         this.resultAreaCategoriesTableHandler = new ResultAreaCategoriesTableHandler(this.owner);
+         this.handlers.Add(this.resultAreaCategoriesTableHandler);
 
-         this.handler29 = new TableHandler29(this.owner);
-         this.handlers.Add(this.handler29);
+         this.resultAreasTableHandler = new ResultAreasTableHandler(this.owner);
+         this.handlers.Add(this.resultAreasTableHandler);
 
-         this.handler30 = new TableHandler30(this.owner);
-         this.handlers.Add(this.handler30);
+         this.wishesTableHandler = new WishesTableHandler(this.owner);
+         this.handlers.Add(this.wishesTableHandler);
 
-         this.handler31 = new TableHandler31(this.owner);
-         this.handlers.Add(this.handler31);
+         this.dreamsTableHandler = new DreamsTableHandler(this.owner);
+         this.handlers.Add(this.dreamsTableHandler);
 
-         this.handler32 = new TableHandler32(this.owner);
-         this.handlers.Add(this.handler32);
+         this.dreamImpactsTableHandler = new DreamImpactsTableHandler(this.owner);
+         this.handlers.Add(this.dreamImpactsTableHandler);
 
-         this.handler33 = new TableHandler33(this.owner);
-         this.handlers.Add(this.handler33);
+         this.dreamTeamTableHandler = new DreamTeamTableHandler(this.owner);
+         this.handlers.Add(this.dreamTeamTableHandler);
 
-         this.handler34 = new TableHandler34(this.owner);
-         this.handlers.Add(this.handler34);
+         this.goalsTableHandler = new GoalsTableHandler(this.owner);
+         this.handlers.Add(this.goalsTableHandler);
 
-         this.handler35 = new TableHandler35(this.owner);
-         this.handlers.Add(this.handler35);
+         this.goalObstaclesTableHandler = new GoalObstaclesTableHandler(this.owner);
+         this.handlers.Add(this.goalObstaclesTableHandler);
 
-         this.handler36 = new TableHandler36(this.owner);
-         this.handlers.Add(this.handler36);
+         this.goalResourcesTableHandler = new GoalResourcesTableHandler(this.owner);
+         this.handlers.Add(this.goalResourcesTableHandler);
 
-         this.handler37 = new TableHandler37(this.owner);
-         this.handlers.Add(this.handler37);
+         this.goalTeamTableHandler = new GoalTeamTableHandler(this.owner);
+         this.handlers.Add(this.goalTeamTableHandler);
 
-         this.handler38 = new TableHandler38(this.owner);
-         this.handlers.Add(this.handler38);
+         this.goalEnvironmentTableHandler = new GoalEnvironmentTableHandler(this.owner);
+         this.handlers.Add(this.goalEnvironmentTableHandler);
 
-         this.handler39 = new TableHandler39(this.owner);
-         this.handlers.Add(this.handler39);
+         this.goalStepsTableHandler = new GoalStepsTableHandler(this.owner);
+         this.handlers.Add(this.goalStepsTableHandler);
 
-         this.handler40 = new TableHandler40(this.owner);
-         this.handlers.Add(this.handler40);
+         this.goalActionsTableHandler = new GoalActionsTableHandler(this.owner);
+         this.handlers.Add(this.goalActionsTableHandler);
 
-         this.syTable = new SyTable(this.owner);
-         this.handlers.Add(this.syTable);
+         this.goalActionTrackingTableHandler = new GoalActionTrackingTableHandler(this.owner);
+         this.handlers.Add(this.goalActionTrackingTableHandler);
 
-         this.szTable = new SzTable(this.owner);
-         this.handlers.Add(this.szTable);
+         this.guidingPrinciplesTableHandler = new GuidingPrinciplesTableHandler(this.owner);
+         this.handlers.Add(this.guidingPrinciplesTableHandler);
 
-         this.taTable = new TaTable(this.owner);
-         this.handlers.Add(this.taTable);
+         this.goalEmpoweringBeliefsTableHandler = new GoalEmpoweringBeliefsTableHandler(this.owner);
+         this.handlers.Add(this.goalEmpoweringBeliefsTableHandler);
 
-         this.handler44 = new TableHandler44(this.owner);
-         this.handlers.Add(this.handler44);
+         this.goalLimitingBeliefsTableHandler = new GoalLimitingBeliefsTableHandler(this.owner);
+         this.handlers.Add(this.goalLimitingBeliefsTableHandler);
 
-         this.handler45 = new TableHandler45(this.owner);
-         this.handlers.Add(this.handler45);
+         this.goalRewardsTableHandler = new GoalRewardsTableHandler(this.owner);
+         this.handlers.Add(this.goalRewardsTableHandler);
 
-         this.handler46 = new TableHandler46(this.owner);
-         this.handlers.Add(this.handler46);
+         this.goalBenefitsTableHandler = new GoalBenefitsTableHandler(this.owner);
+         this.handlers.Add(this.goalBenefitsTableHandler);
 
-         this.handler47 = new TableHandler47(this.owner);
-         this.handlers.Add(this.handler47);
+         this.goalProgressEntriesTableHandler = new GoalProgressEntriesTableHandler(this.owner);
+         this.handlers.Add(this.goalProgressEntriesTableHandler);
 
-         this.handler48 = new TableHandler48(this.owner);
-         this.handlers.Add(this.handler48);
+         this.contactsTableHandler = new ContactsTableHandler(this.owner);
+         this.handlers.Add(this.contactsTableHandler);
 
-         this.handler49 = new TableHandler49(this.owner);
-         this.handlers.Add(this.handler49);
+         this.contactAddressTableHandler = new ContactAddressTableHandler(this.owner);
+         this.handlers.Add(this.contactAddressTableHandler);
 
-         this.handler50 = new TableHandler50(this.owner);
-         this.handlers.Add(this.handler50);
+         this.contactEmailTableHandler = new ContactEmailTableHandler(this.owner);
+         this.handlers.Add(this.contactEmailTableHandler);
 
-         this.handler51 = new TableHandler51(this.owner);
-         this.handlers.Add(this.handler51);
+         this.contactPhonesTableHandler = new ContactPhonesTableHandler(this.owner);
+         this.handlers.Add(this.contactPhonesTableHandler);
 
-         this.handler52 = new TableHandler52(this.owner);
-         this.handlers.Add(this.handler52);
+         this.contactWebTableHandler = new ContactWebTableHandler(this.owner);
+         this.handlers.Add(this.contactWebTableHandler);
 
-         this.handler53 = new TableHandler53(this.owner);
-         this.handlers.Add(this.handler53);
+         this.contactImportantDatesTableHandler = new ContactImportantDatesTableHandler(this.owner);
+         this.handlers.Add(this.contactImportantDatesTableHandler);
 
-         this.handler54 = new TableHandler54(this.owner);
-         this.handlers.Add(this.handler54);
+         this.contactDiscussionsTableHandler = new ContactDiscussionsTableHandler(this.owner);
+         this.handlers.Add(this.contactDiscussionsTableHandler);
 
-         this.handler55 = new TableHandler55(this.owner);
-         this.handlers.Add(this.handler55);
+         this.contactHistoryTableHandler = new ContactHistoryTableHandler(this.owner);
+         this.handlers.Add(this.contactHistoryTableHandler);
 
-         this.handler56 = new TableHandler56(this.owner);
-         this.handlers.Add(this.handler56);
+         this.usersTableHandler = new UsersTableHandler(this.owner);
+         this.handlers.Add(this.usersTableHandler);
 
-         this.handler57 = new TableHandler57(this.owner);
-         this.handlers.Add(this.handler57);
+         this.labelDataTableHandler = new LabelDataTableHandler(this.owner);
+         this.handlers.Add(this.labelDataTableHandler);
 
-         this.handler58 = new TableHandler58(this.owner);
-         this.handlers.Add(this.handler58);
+         this.timeChartsTableHandler = new TimeChartsTableHandler(this.owner);
+         this.handlers.Add(this.timeChartsTableHandler);
 
-         this.handler59 = new TableHandler59(this.owner);
-         this.handlers.Add(this.handler59);
+         this.timeChartAreasTableHandler = new TimeChartAreasTableHandler(this.owner);
+         this.handlers.Add(this.timeChartAreasTableHandler);
 
-         this.handler60 = new TableHandler60(this.owner);
-         this.handlers.Add(this.handler60);
+         this.fileItemsTableHandler = new FileItemsTableHandler(this.owner);
+         this.handlers.Add(this.fileItemsTableHandler);
 
-         this.handler61 = new TableHandler61(this.owner);
-         this.handlers.Add(this.handler61);
+         this.noteItemsTableHandler = new NoteItemsTableHandler(this.owner);
+         this.handlers.Add(this.noteItemsTableHandler);
 
-         this.handler62 = new TableHandler62(this.owner);
-         this.handlers.Add(this.handler62);
+         this.syncItemsTableHandler = new SyncItemsTableHandler(this.owner);
+         this.handlers.Add(this.syncItemsTableHandler);
 
-         this.handler63 = new TableHandler63(this.owner);
-         this.handlers.Add(this.handler63);
+         this.resourceCalendarsTableHandler = new ResourceCalendarsTableHandler(this.owner);
+         this.handlers.Add(this.resourceCalendarsTableHandler);
 
-         this.handler64 = new TableHandler64(this.owner);
-         this.handlers.Add(this.handler64);
+         this.resourceCalendarsSpecialDatesTableHandler = new ResourceCalendarsSpecialDatesTableHandler(this.owner);
+         this.handlers.Add(this.resourceCalendarsSpecialDatesTableHandler);
 
-         this.handler65 = new TableHandler65(this.owner);
-         this.handlers.Add(this.handler65);
+         this.metricsTableHandler = new MetricsTableHandler(this.owner);
+         this.handlers.Add(this.metricsTableHandler);
 
-         this.handler66 = new TableHandler66(this.owner);
-         this.handlers.Add(this.handler66);
+         this.metricTrackingTableHandler = new MetricTrackingTableHandler(this.owner);
+         this.handlers.Add(this.metricTrackingTableHandler);
 
-         this.handler67 = new TableHandler67(this.owner);
-         this.handlers.Add(this.handler67);
+         this.masterKeywordsTableHandler = new MasterKeywordsTableHandler(this.owner);
+         this.handlers.Add(this.masterKeywordsTableHandler);
 
-         this.handler68 = new TableHandler68(this.owner);
-         this.handlers.Add(this.handler68);
+         this.recordViewCustomizationsTableHandler = new RecordViewCustomizationsTableHandler(this.owner);
+         this.handlers.Add(this.recordViewCustomizationsTableHandler);
 
-         this.handler69 = new TableHandler69(this.owner);
-         this.handlers.Add(this.handler69);
+         this.recordViewFieldCustomizationsTableHandler = new RecordViewFieldCustomizationsTableHandler(this.owner);
+         this.handlers.Add(this.recordViewFieldCustomizationsTableHandler);
 
-         this.handler70 = new TableHandler70(this.owner);
-         this.handlers.Add(this.handler70);
+         this.activeSyncIDMappingTableHandler = new ActiveSyncIDMappingTableHandler(this.owner);
+         this.handlers.Add(this.activeSyncIDMappingTableHandler);
 
-         this.handler71 = new TableHandler71(this.owner);
-         this.handlers.Add(this.handler71);
+         this.imagesTableHandler = new ImagesTableHandler(this.owner);
+         this.handlers.Add(this.imagesTableHandler);
 
-         this.handler72 = new TableHandler72(this.owner);
-         this.handlers.Add(this.handler72);
+         this.recordViewFilterCustomizationsTableHandler = new RecordViewFilterCustomizationsTableHandler(this.owner);
+         this.handlers.Add(this.recordViewFilterCustomizationsTableHandler);
 
-         this.handler73 = new TableHandler73(this.owner);
-         this.handlers.Add(this.handler73);
+         this.customRecordViewsTableHandler = new CustomRecordViewsTableHandler(this.owner);
+         this.handlers.Add(this.customRecordViewsTableHandler);
 
-         this.handler74 = new TableHandler74(this.owner);
-         this.handlers.Add(this.handler74);
+         this.recordViewCategoryCustomizationsTableHandler = new RecordViewCategoryCustomizationsTableHandler(this.owner);
+         this.handlers.Add(this.recordViewCategoryCustomizationsTableHandler);
          }
 
       #region public Member functions
@@ -778,50 +778,50 @@ public abstract partial class DataSetBase : BaseDataStore
 
       #region property definitions
 
-      public TableHandler01 Handler01 { get { return this.handler01; } }
-      public TableHandler02 Handler02 { get { return this.handler02; } }
-      public TableHandler03 Handler03 { get { return this.handler03; } }
-      public TableHandler04 Handler04 { get { return this.handler04; } }
-      public TableHandler05 Handler05 { get { return this.handler05; } }
-      public TableHandler06 Handler06 { get { return this.handler06; } }
-      public TableHandler07 Handler07 { get { return this.handler07; } }
-      public TableHandler08 Handler08 { get { return this.handler08; } }
-      public TableHandler09 Handler09 { get { return this.handler09; } }
-      public TableHandler10 Handler10 { get { return this.handler10; } }
-      public TableHandler18 Handler18 { get { return this.handler18; } }
-      public TableHandler11 Handler11 { get { return this.handler11; } }
-      public TableHandler12 Handler12 { get { return this.handler12; } }
-      public TableHandler52 Handler52 { get { return this.handler52; } }
-      public TableHandler19 Handler19 { get { return this.handler19; } }
-      public TableHandler17 Handler17 { get { return this.handler17; } }
-      public TableHandler53 Handler53 { get { return this.handler53; } }
-      public TableHandler13 Handler13 { get { return this.handler13; } }
-      public TableHandler14 Handler14 { get { return this.handler14; } }
-      public TableHandler20 Handler20 { get { return this.handler20; } }
-      public TableHandler15 Handler15 { get { return this.handler15; } }
-      public TableHandler21 Handler21 { get { return this.handler21; } }
-      public TableHandler16 Handler16 { get { return this.handler16; } }
-      public TableHandler54 Handler54 { get { return this.handler54; } }
-      public TableHandler69 Handler69 { get { return this.handler69; } }
-      public TableHandler22 Handler22 { get { return this.handler22; } }
-      public TableHandler23 Handler23 { get { return this.handler23; } }
-      public TableHandler24 Handler24 { get { return this.handler24; } }
-      public TableHandler25 Handler25 { get { return this.handler25; } }
-      public TableHandler26 Handler26 { get { return this.handler26; } }
-      public TableHandler27 Handler27 { get { return this.handler27; } }
-      public TableHandler28 Handler28 { get { return this.handler28; } }
-      public TableHandler29 Handler29 { get { return this.handler29; } }
-      public TableHandler30 Handler30 { get { return this.handler30; } }
-      public TableHandler31 Handler31 { get { return this.handler31; } }
-      public TableHandler32 Handler32 { get { return this.handler32; } }
-      public TableHandler33 Handler33 { get { return this.handler33; } }
-      public TableHandler34 Handler34 { get { return this.handler34; } }
-      public TableHandler35 Handler35 { get { return this.handler35; } }
-      public TableHandler36 Handler36 { get { return this.handler36; } }
-      public TableHandler37 Handler37 { get { return this.handler37; } }
-      public TableHandler38 Handler38 { get { return this.handler38; } }
-      public TableHandler39 Handler39 { get { return this.handler39; } }
-      public TableHandler40 Handler40 { get { return this.handler40; } }
+      public AppointmentsTableHandler AppointmentsTableHandler { get { return this.appointmentsTableHandler; } }
+      public AppointmentRecurrenceTableHandler AppointmentRecurrenceTableHandler { get { return this.appointmentRecurrenceTableHandler; } }
+      public AppointmentRecurrenceDeletionsTableHandler AppointmentRecurrenceDeletionsTableHandler { get { return this.appointmentRecurrenceDeletionsTableHandler; } }
+      public ProjectsTableHandler ProjectsTableHandler { get { return this.projectsTableHandler; } }
+      public ProjectObjectivesTableHandler ProjectObjectivesTableHandler { get { return this.projectObjectivesTableHandler; } }
+      public ProjectPrioritiesTableHandler ProjectPrioritiesTableHandler { get { return this.projectPrioritiesTableHandler; } }
+      public ProjectRisksTableHandler ProjectRisksTableHandler { get { return this.projectRisksTableHandler; } }
+      public ProjectWorkResourcesTableHandler ProjectWorkResourcesTableHandler { get { return this.projectWorkResourcesTableHandler; } }
+      public ProjectStakeholdersTableHandler ProjectStakeholdersTableHandler { get { return this.projectStakeholdersTableHandler; } }
+      public ProjectIssuesTableHandler ProjectIssuesTableHandler { get { return this.projectIssuesTableHandler; } }
+      public WorkResourcesTableHandler WorkResourcesTableHandler { get { return this.workResourcesTableHandler; } }
+      public ProjectCategoriesTableHandler ProjectCategoriesTableHandler { get { return this.projectCategoriesTableHandler; } }
+      public ProjectStrategiesTableHandler ProjectStrategiesTableHandler { get { return this.projectStrategiesTableHandler; } }
+      public ContactWebTableHandler ContactWebTableHandler { get { return this.contactWebTableHandler; } }
+      public ResourceAvailabilityTableHandler ResourceAvailabilityTableHandler { get { return this.resourceAvailabilityTableHandler; } }
+      public ProjectTimeCommitmentsTableHandler ProjectTimeCommitmentsTableHandler { get { return this.projectTimeCommitmentsTableHandler; } }
+      public ContactImportantDatesTableHandler ContactImportantDatesTableHandler { get { return this.contactImportantDatesTableHandler; } }
+      public ProjectTeamRolesTableHandler ProjectTeamRolesTableHandler { get { return this.projectTeamRolesTableHandler; } }
+      public ProjectContactsTableHandler ProjectContactsTableHandler { get { return this.projectContactsTableHandler; } }
+      public ResourcePoolAndResourceIdAssociationTableHandler ResourcePoolAndResourceIdAssociationTableHandler { get { return this.resourcePoolAndResourceIdAssociationTableHandler; } }
+      public ProjectAttachmentsTableHandler ProjectAttachmentsTableHandler { get { return this.projectAttachmentsTableHandler; } }
+      public TasksTableHandler TasksTableHandler { get { return this.tasksTableHandler; } }
+      public ResourcePoolsTableHandler ResourcePoolsTableHandler { get { return this.resourcePoolsTableHandler; } }
+      public ContactDiscussionsTableHandler ContactDiscussionsTableHandler { get { return this.contactDiscussionsTableHandler; } }
+      public RecordViewFieldCustomizationsTableHandler RecordViewFieldCustomizationsTableHandler { get { return this.recordViewFieldCustomizationsTableHandler; } }
+      public TaskDependenciesTableHandler TaskDependenciesTableHandler { get { return this.taskDependenciesTableHandler; } }
+      public TaskWorkResourcesTableHandler TaskWorkResourcesTableHandler { get { return this.taskWorkResourcesTableHandler; } }
+      public TaskContactsTableHandler TaskContactsTableHandler { get { return this.taskContactsTableHandler; } }
+      public TaskAttachmentsTableHandler TaskAttachmentsTableHandler { get { return this.taskAttachmentsTableHandler; } }
+      public FormLayoutsTableHandler FormLayoutsTableHandler { get { return this.formLayoutsTableHandler; } }
+      public LabelsTableHandler LabelsTableHandler { get { return this.labelsTableHandler; } }
+      public ResultAreaCategoriesTableHandler ResultAreaCategoriesTableHandler { get { return this.resultAreaCategoriesTableHandler; } }
+      public ResultAreasTableHandler ResultAreasTableHandler { get { return this.resultAreasTableHandler; } }
+      public WishesTableHandler WishesTableHandler { get { return this.wishesTableHandler; } }
+      public DreamsTableHandler DreamsTableHandler { get { return this.dreamsTableHandler; } }
+      public DreamImpactsTableHandler DreamImpactsTableHandler { get { return this.dreamImpactsTableHandler; } }
+      public DreamTeamTableHandler DreamTeamTableHandler { get { return this.dreamTeamTableHandler; } }
+      public GoalsTableHandler GoalsTableHandler { get { return this.goalsTableHandler; } }
+      public GoalObstaclesTableHandler GoalObstaclesTableHandler { get { return this.goalObstaclesTableHandler; } }
+      public GoalResourcesTableHandler GoalResourcesTableHandler { get { return this.goalResourcesTableHandler; } }
+      public GoalTeamTableHandler GoalTeamTableHandler { get { return this.goalTeamTableHandler; } }
+      public GoalEnvironmentTableHandler GoalEnvironmentTableHandler { get { return this.goalEnvironmentTableHandler; } }
+      public GoalStepsTableHandler GoalStepsTableHandler { get { return this.goalStepsTableHandler; } }
+      public GoalActionsTableHandler GoalActionsTableHandler { get { return this.goalActionsTableHandler; } }
 
       #endregion
       }

@@ -8,36 +8,36 @@ public abstract partial class DataSetBase : BaseDataStore, IRecordDatabase
 {
 	public partial class TableCollection
 	{
-		public DataSetBase.SyTable SyTable { get { return syTable; } }
-		public DataSetBase.SzTable SzTable { get { return szTable; } }
-		public DataSetBase.TaTable TaTable { get { return taTable; } }
-		public DataSetBase.TableHandler44 TableHandler44 { get { return handler44; } }
-		public DataSetBase.TableHandler45 TableHandler45 { get { return handler45; } }
-		public DataSetBase.TableHandler46 TableHandler46 { get { return handler46; } }
-		public DataSetBase.TableHandler47 TableHandler47 { get { return handler47; } }
-		public DataSetBase.TableHandler48 TableHandler48 { get { return handler48; } }
-		public DataSetBase.TableHandler49 TableHandler49 { get { return handler49; } }
-		public DataSetBase.TableHandler50 TableHandler50 { get { return handler50; } }
-		public DataSetBase.TableHandler51 TableHandler51 { get { return handler51; } }
-		public DataSetBase.TableHandler55 TableHandler55 { get { return handler55; } }
-		public DataSetBase.TableHandler56 TableHandler56 { get { return handler56; } }
-		public DataSetBase.TableHandler57 TableHandler57 { get { return handler57; } }
-		public DataSetBase.TableHandler58 TableHandler58 { get { return handler58; } }
-		public DataSetBase.TableHandler59 TableHandler59 { get { return handler59; } }
-		public DataSetBase.TableHandler60 TableHandler60 { get { return handler60; } }
-		public DataSetBase.TableHandler61 TableHandler61 { get { return handler61; } }
-		public DataSetBase.TableHandler62 TableHandler62 { get { return handler62; } }
-		public DataSetBase.TableHandler63 TableHandler63 { get { return handler63; } }
-		public DataSetBase.TableHandler64 TableHandler64 { get { return handler64; } }
-		public DataSetBase.TableHandler65 TableHandler65 { get { return handler65; } }
-		public DataSetBase.TableHandler66 TableHandler66 { get { return handler66; } }
-		public DataSetBase.TableHandler67 TableHandler67 { get { return handler67; } }
-		public DataSetBase.TableHandler68 TableHandler68 { get { return handler68; } }
-		public DataSetBase.TableHandler70 TableHandler70 { get { return handler70; } }
-		public DataSetBase.TableHandler71 TableHandler71 { get { return handler71; } }
-		public DataSetBase.TableHandler72 TableHandler72 { get { return handler72; } }
-		public DataSetBase.TableHandler73 TableHandler73 { get { return handler73; } }
-		public DataSetBase.TableHandler74 TableHandler74 { get { return handler74; } }
+		public DataSetBase.GoalActionTrackingTableHandler GoalActionTrackingTableHandler { get { return goalActionTrackingTableHandler; } }
+		public DataSetBase.GuidingPrinciplesTableHandler GuidingPrinciplesTableHandler { get { return guidingPrinciplesTableHandler; } }
+		public DataSetBase.GoalEmpoweringBeliefsTableHandler GoalEmpoweringBeliefsTableHandler { get { return goalEmpoweringBeliefsTableHandler; } }
+		public DataSetBase.GoalLimitingBeliefsTableHandler GoalLimitingBeliefsTableHandler { get { return goalLimitingBeliefsTableHandler; } }
+		public DataSetBase.GoalRewardsTableHandler GoalRewardsTableHandler { get { return goalRewardsTableHandler; } }
+		public DataSetBase.GoalBenefitsTableHandler GoalBenefitsTableHandler { get { return goalBenefitsTableHandler; } }
+		public DataSetBase.GoalProgressEntriesTableHandler GoalProgressEntriesTableHandler { get { return goalProgressEntriesTableHandler; } }
+		public DataSetBase.ContactsTableHandler ContactsTableHandler { get { return contactsTableHandler; } }
+		public DataSetBase.ContactAddressTableHandler ContactAddressTableHandler { get { return contactAddressTableHandler; } }
+		public DataSetBase.ContactEmailTableHandler ContactEmailTableHandler { get { return contactEmailTableHandler; } }
+		public DataSetBase.ContactPhonesTableHandler ContactPhonesTableHandler { get { return contactPhonesTableHandler; } }
+		public DataSetBase.ContactHistoryTableHandler ContactHistoryTableHandler { get { return contactHistoryTableHandler; } }
+		public DataSetBase.UsersTableHandler UsersTableHandler { get { return usersTableHandler; } }
+		public DataSetBase.LabelDataTableHandler LabelDataTableHandler { get { return labelDataTableHandler; } }
+		public DataSetBase.TimeChartsTableHandler TimeChartsTableHandler { get { return timeChartsTableHandler; } }
+		public DataSetBase.TimeChartAreasTableHandler TimeChartAreasTableHandler { get { return timeChartAreasTableHandler; } }
+		public DataSetBase.FileItemsTableHandler FileItemsTableHandler { get { return fileItemsTableHandler; } }
+		public DataSetBase.NoteItemsTableHandler NoteItemsTableHandler { get { return noteItemsTableHandler; } }
+		public DataSetBase.SyncItemsTableHandler SyncItemsTableHandler { get { return syncItemsTableHandler; } }
+		public DataSetBase.ResourceCalendarsTableHandler ResourceCalendarsTableHandler { get { return resourceCalendarsTableHandler; } }
+		public DataSetBase.ResourceCalendarsSpecialDatesTableHandler ResourceCalendarsSpecialDatesTableHandler { get { return resourceCalendarsSpecialDatesTableHandler; } }
+		public DataSetBase.MetricsTableHandler MetricsTableHandler { get { return metricsTableHandler; } }
+		public DataSetBase.MetricTrackingTableHandler MetricTrackingTableHandler { get { return metricTrackingTableHandler; } }
+		public DataSetBase.MasterKeywordsTableHandler MasterKeywordsTableHandler { get { return masterKeywordsTableHandler; } }
+		public DataSetBase.RecordViewCustomizationsTableHandler RecordViewCustomizationsTableHandler { get { return recordViewCustomizationsTableHandler; } }
+		public DataSetBase.ActiveSyncIDMappingTableHandler ActiveSyncIDMappingTableHandler { get { return activeSyncIDMappingTableHandler; } }
+		public DataSetBase.ImagesTableHandler ImagesTableHandler { get { return imagesTableHandler; } }
+		public DataSetBase.RecordViewFilterCustomizationsTableHandler RecordViewFilterCustomizationsTableHandler { get { return recordViewFilterCustomizationsTableHandler; } }
+		public DataSetBase.CustomRecordViewsTableHandler CustomRecordViewsTableHandler { get { return customRecordViewsTableHandler; } }
+		public DataSetBase.RecordViewCategoryCustomizationsTableHandler RecordViewCategoryCustomizationsTableHandler { get { return recordViewCategoryCustomizationsTableHandler; } }
 
 		/// <summary>
 		/// Counts registered handlers, not the typed table properties above.
