@@ -1,6 +1,6 @@
 public abstract partial class DataSetBase : BaseDataStore {
 
-	protected void CreateTableOne2() {
+	protected void CreateGuidingPrinciplesTable() {
 		System.Data.DataTable dsConfigType = new System.Data.DataTable(StringDecoder.DecodeString("\u001D/3>34=\n(3493*6?)"));
 		dsConfigType.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
 
@@ -36,7 +36,7 @@ public abstract partial class DataSetBase : BaseDataStore {
 		this.DataSet.Tables.Add(dsConfigType);
 	}
 
-	protected void CreateTableTwo2()
+	protected void CreateGoalEmpoweringBeliefsTable()
 	{
 		System.Data.DataTable dsConfigType = new System.Data.DataTable(StringDecoder.DecodeString("\u001D5;6\u001F7*5-?(34=\u0018?63?<)"));
 		dsConfigType.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -76,7 +76,7 @@ public abstract partial class DataSetBase : BaseDataStore {
 		this.DataSet.Tables.Add(dsConfigType);
 	}
 
-	protected void CreateTableThree2()
+	protected void CreateGoalLimitingBeliefsTable()
 	{
 		System.Data.DataTable dsConfigType = new System.Data.DataTable(StringDecoder.DecodeString("\u001D5;6\u0016373.34=\u0018?63?<)"));
 		dsConfigType.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -119,7 +119,7 @@ public abstract partial class DataSetBase : BaseDataStore {
 		this.DataSet.Tables.Add(dsConfigType);
 	}
 
-	protected void CreateTableFour2()
+	protected void CreateGoalRewardsTable()
 	{
 		System.Data.DataTable dsConfigType = new System.Data.DataTable(StringDecoder.DecodeString("\u001D5;6\u0008?-;(>)"));
 		dsConfigType.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 1);
@@ -166,7 +166,7 @@ public abstract partial class DataSetBase : BaseDataStore {
 		this.DataSet.Tables.Add(dsConfigType);
 	}
 
-	protected void CreateTableFive2()
+	protected void CreateGoalBenefitsTable()
 	{
 		System.Data.DataTable dsConfigType = new System.Data.DataTable(StringDecoder.DecodeString("\u001D5;6\u0018?4?<3.)"));
 		dsConfigType.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 1);
@@ -210,7 +210,7 @@ public abstract partial class DataSetBase : BaseDataStore {
 		this.DataSet.Tables.Add(dsConfigType);
 	}
 
-	protected void CreateTableSix2()
+	protected void CreateGoalProgressEntriesTable()
 	{
 		System.Data.DataTable dsConfigType = new System.Data.DataTable(StringDecoder.DecodeString("\u001D5;6\n(5=(?))\u001F4.(3?)"));
 		dsConfigType.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 1);
@@ -240,7 +240,7 @@ public abstract partial class DataSetBase : BaseDataStore {
 		this.DataSet.Tables.Add(dsConfigType);
 	}
 
-	protected void CreateTableSeven2()
+	protected void CreateContactsTable()
 	{
 		System.Data.DataTable dsConfigType = new System.Data.DataTable(StringDecoder.DecodeString("\u001954.;9.)"));
 		dsConfigType.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 3);
@@ -344,7 +344,7 @@ public abstract partial class DataSetBase : BaseDataStore {
 		this.DataSet.Tables.Add(dsConfigType);
 	}
 
-	protected void CreateTableEight2()
+	protected void CreateContactAddressTable()
 	{
 		System.Data.DataTable dsConfigType = new System.Data.DataTable(StringDecoder.DecodeString("\u001954.;9.\u001B>>(?))"));
 		dsConfigType.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -389,7 +389,7 @@ public abstract partial class DataSetBase : BaseDataStore {
 		this.DataSet.Tables.Add(dsConfigType);
 	}
 
-	protected void CreateTableNine2()
+	protected void CreateContactEmailTable()
 	{
 		System.Data.DataTable dsConfigType = new System.Data.DataTable(StringDecoder.DecodeString("\u001954.;9.\u001F7;36"));
 		dsConfigType.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 1);
@@ -429,7 +429,7 @@ public abstract partial class DataSetBase : BaseDataStore {
 		this.DataSet.Tables.Add(dsConfigType);
 	}
 
-	protected void CreateTableTen2()
+	protected void CreateContactPhonesTable()
 	{
 		System.Data.DataTable dsConfigType = new System.Data.DataTable(StringDecoder.DecodeString("\u001954.;9.\n254?)"));
 		dsConfigType.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -462,7 +462,7 @@ public abstract partial class DataSetBase : BaseDataStore {
 		this.DataSet.Tables.Add(dsConfigType);
 	}
 
-	protected void CreateTableEleven2()
+	protected void CreateContactWebTable()
 	{
 		System.Data.DataTable dsConfigType = new System.Data.DataTable(StringDecoder.DecodeString("\u001954.;9.\r?8"));
 		dsConfigType.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -491,7 +491,7 @@ public abstract partial class DataSetBase : BaseDataStore {
 		this.DataSet.Tables.Add(dsConfigType);
 	}
 
-	protected void CreateTableTwelve()
+	protected void CreateContactImportantDatesTable()
 	{
 		System.Data.DataTable dsConfigType = new System.Data.DataTable(StringDecoder.DecodeString("\u001954.;9.\u00137*5(.;4.\u001E;.?)"));
 		dsConfigType.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -540,7 +540,7 @@ public abstract partial class DataSetBase : BaseDataStore {
 		this.DataSet.Tables.Add(dsConfigType);
 	}
 
-	protected void CreateTableThirteen()
+	protected void CreateContactDiscussionsTable()
 	{
 		System.Data.DataTable dsConfigType = new System.Data.DataTable(StringDecoder.DecodeString("\u001954.;9.\u001E3)9/))354)"));
 		dsConfigType.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 1);
@@ -595,7 +595,7 @@ public abstract partial class DataSetBase : BaseDataStore {
 		this.DataSet.Tables.Add(dsConfigType);
 	}
 
-	protected void CreateTableFourteen()
+	protected void CreateContactHistoryTable()
 	{
 		System.Data.DataTable dsConfigType = new System.Data.DataTable(StringDecoder.DecodeString("\u001954.;9.\u00123).5(#"));
 		dsConfigType.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 4);

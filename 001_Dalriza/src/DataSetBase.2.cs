@@ -3,7 +3,7 @@ using System.Data;
 
 public abstract partial class DataSetBase : BaseDataStore
 {
-    protected void CreateSixColumnTable()
+    protected void CreateProjectPrioritiesTable()
     {
         var dataTable = new DataTable(StringDecoder.DecodeString("\n(50?9.\n(35(3.3?)"));
         dataTable.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -28,7 +28,7 @@ public abstract partial class DataSetBase : BaseDataStore
         this.DataSet.Tables.Add(dataTable);
     }
 
-    protected void CreateFourteenColumnTable()
+    protected void CreateProjectRisksTable()
     {
         var dataTable = new DataTable(StringDecoder.DecodeString("\n(50?9.\u00083)1)"));
         dataTable.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 1);
@@ -71,7 +71,7 @@ public abstract partial class DataSetBase : BaseDataStore
         this.DataSet.Tables.Add(dataTable);
     }
 
-    protected void CreateNineColumnTable()
+    protected void CreateProjectWorkResourcesTable()
     {
         var dataTable = new DataTable(StringDecoder.DecodeString("\n(50?9.\r5(1\u0008?)5/(9?)"));
         dataTable.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 1);
@@ -104,7 +104,7 @@ public abstract partial class DataSetBase : BaseDataStore
         this.DataSet.Tables.Add(dataTable);
     }
 
-    protected void CreateTenColumnTable()
+    protected void CreateProjectStakeholdersTable()
     {
         var dataTable = new DataTable(StringDecoder.DecodeString("\n(50?9.\t.;1?256>?()"));
         dataTable.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -139,7 +139,7 @@ public abstract partial class DataSetBase : BaseDataStore
         this.DataSet.Tables.Add(dataTable);
     }
 
-    protected void CreateElevenColumnTable()
+    protected void CreateProjectIssuesTable()
     {
         var dataTable = new DataTable(StringDecoder.DecodeString("\n(50?9.\u0013))/?)"));
         dataTable.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -176,7 +176,7 @@ public abstract partial class DataSetBase : BaseDataStore
         this.DataSet.Tables.Add(dataTable);
     }
 
-    protected void CreateFourColumnTable()
+    protected void CreateProjectCategoriesTable()
     {
         var dataTable = new DataTable(StringDecoder.DecodeString("\n(50?9.\u0019;.?=5(3?)"));
         dataTable.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -196,7 +196,7 @@ public abstract partial class DataSetBase : BaseDataStore
         this.DataSet.Tables.Add(dataTable);
     }
 
-    protected void CreateElevenColumnTableB()
+    protected void CreateProjectStrategiesTable()
     {
         var dataTable = new DataTable(StringDecoder.DecodeString("\n(50?9.\t.(;.?=3?)"));
         dataTable.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -232,7 +232,7 @@ public abstract partial class DataSetBase : BaseDataStore
         this.DataSet.Tables.Add(dataTable);
     }
 
-    protected void CreateFourteenColumnTableB()
+    protected void CreateProjectTeamRolesTable()
     {
         var dataTable = new DataTable(StringDecoder.DecodeString("\n(50?9.\u000E?;7\u000856?)"));
         dataTable.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -276,7 +276,7 @@ public abstract partial class DataSetBase : BaseDataStore
         this.DataSet.Tables.Add(dataTable);
     }
 
-    protected void CreateEightColumnTable()
+    protected void CreateProjectContactsTable()
     {
         var dataTable = new DataTable(StringDecoder.DecodeString("\n(50?9.\u001954.;9.)"));
         dataTable.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -305,7 +305,7 @@ public abstract partial class DataSetBase : BaseDataStore
         this.DataSet.Tables.Add(dataTable);
     }
 
-    protected void CreateSevenColumnTable()
+    protected void CreateProjectAttachmentsTable()
     {
         var dataTable = new DataTable(StringDecoder.DecodeString("\n(50?9.\u001B..;927?4.)"));
         dataTable.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -332,7 +332,7 @@ public abstract partial class DataSetBase : BaseDataStore
         this.DataSet.Tables.Add(dataTable);
     }
 
-    protected void CreateThreeColumnTable()
+    protected void CreateResourcePoolsTable()
     {
         var dataTable = new DataTable(StringDecoder.DecodeString("\u0008?)5/(9?\n556)"));
         dataTable.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -350,7 +350,7 @@ public abstract partial class DataSetBase : BaseDataStore
         this.DataSet.Tables.Add(dataTable);
     }
 
-    protected void CreateEightColumnTableB()
+    protected void CreateProjectTimeCommitmentsTable()
     {
         var dataTable = new DataTable(StringDecoder.DecodeString("\n(50?9.\u000E37?\u00195773.7?4.)"));
         dataTable.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -379,7 +379,7 @@ public abstract partial class DataSetBase : BaseDataStore
         this.DataSet.Tables.Add(dataTable);
     }
 
-    protected void CreateFourteenColumnTableC()
+    protected void CreateWorkResourcesTable()
     {
         var dataTable = new DataTable(StringDecoder.DecodeString("\r5(1\u0008?)5/(9?)"));
         dataTable.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 3);
@@ -430,7 +430,7 @@ public abstract partial class DataSetBase : BaseDataStore
         this.DataSet.Tables.Add(dataTable);
     }
 
-    protected void CreateSevenColumnTableB()
+    protected void CreateResourceAvailabilityTable()
     {
         var dataTable = new DataTable(StringDecoder.DecodeString("\u0008?)5/(9?\u001B,;36;8363.#"));
         dataTable.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -457,7 +457,7 @@ public abstract partial class DataSetBase : BaseDataStore
         this.DataSet.Tables.Add(dataTable);
     }
 
-    protected void CreateThreeColumnTableB()
+    protected void CreateResourcePoolAndResourceIdAssociationTable()
     {
         var dataTable = new DataTable(StringDecoder.DecodeString("\u0008?)5/(9?\n556\u001B4>\u0008?)5/(9?\u0013>\u001B))593;.354"));
         dataTable.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);

@@ -4,7 +4,7 @@ using System.Data;
 
 public abstract partial class DataSetBase : BaseDataStore
 {
-    protected void CreateTableOne()
+    protected void CreateDreamsTable()
     {
         DataTable t = new DataTable(StringDecoder.DecodeString("\u001E(?;7)"));
         t.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -69,7 +69,7 @@ public abstract partial class DataSetBase : BaseDataStore
         this.DataSet.Tables.Add(t);
     }
 
-    protected void CreateTableTwo()
+    protected void CreateDreamImpactsTable()
     {
         DataTable t = new DataTable(StringDecoder.DecodeString("\u001E(?;7\u00137*;9.)"));
         t.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -97,7 +97,7 @@ public abstract partial class DataSetBase : BaseDataStore
         this.DataSet.Tables.Add(t);
     }
 
-    protected void CreateTableThree()
+    protected void CreateDreamTeamTable()
     {
         DataTable t = new DataTable(StringDecoder.DecodeString("\u001E(?;7\u000E?;7"));
         t.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -138,7 +138,7 @@ public abstract partial class DataSetBase : BaseDataStore
         this.DataSet.Tables.Add(t);
     }
 
-    protected void CreateTableFour()
+    protected void CreateGoalsTable()
     {
         DataTable t = new DataTable(StringDecoder.DecodeString("\u001D5;6)"));
         t.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 8);
@@ -219,7 +219,7 @@ public abstract partial class DataSetBase : BaseDataStore
         this.DataSet.Tables.Add(t);
     }
 
-    protected void CreateTableFive()
+    protected void CreateGoalObstaclesTable()
     {
         DataTable t = new DataTable(StringDecoder.DecodeString("\u001D5;6\u00158).;96?)"));
         t.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 1);
@@ -260,7 +260,7 @@ public abstract partial class DataSetBase : BaseDataStore
         t.PrimaryKey = new DataColumn[] { t.Columns[StringDecoder.DecodeString("\u00158).;96?\u0013>")] };
         this.DataSet.Tables.Add(t);
     }
-    protected void CreateTableSix()
+    protected void CreateGoalResourcesTable()
     {
         DataTable t = new DataTable(StringDecoder.DecodeString("\u001D5;6\u0008?)5/(9?)"));
         t.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -281,7 +281,7 @@ public abstract partial class DataSetBase : BaseDataStore
         t.PrimaryKey = new DataColumn[] { t.Columns[StringDecoder.DecodeString("\u0008?)5/(9?\u0013>")] };
         this.DataSet.Tables.Add(t);
     }
-    protected void CreateTableSeven()
+    protected void CreateGoalTeamTable()
     {
         DataTable t = new DataTable(StringDecoder.DecodeString("\u001D5;6\u000E?;7"));
         t.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -321,7 +321,7 @@ public abstract partial class DataSetBase : BaseDataStore
         t.PrimaryKey = new DataColumn[] { t.Columns[StringDecoder.DecodeString("\u000856?\u0013>")] };
         this.DataSet.Tables.Add(t);
     }
-    protected void CreateTableEight()
+    protected void CreateGoalEnvironmentTable()
     {
         DataTable t = new DataTable(StringDecoder.DecodeString("\u001D5;6\u001F4,3(547?4."));
         t.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -341,7 +341,7 @@ public abstract partial class DataSetBase : BaseDataStore
         t.PrimaryKey = new DataColumn[] { t.Columns[StringDecoder.DecodeString("\u001F4,3(547?4.\u0013>")] };
         this.DataSet.Tables.Add(t);
     }
-    protected void CreateTableNine()
+    protected void CreateGoalStepsTable()
     {
         DataTable t = new DataTable(StringDecoder.DecodeString("\u001D5;6\t.?*)"));
         t.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -379,7 +379,7 @@ public abstract partial class DataSetBase : BaseDataStore
         t.PrimaryKey = new DataColumn[] { t.Columns[StringDecoder.DecodeString("\t.?*\u0013>")] };
         this.DataSet.Tables.Add(t);
     }
-    protected void CreateTableTen()
+    protected void CreateGoalActionsTable()
     {
         DataTable t = new DataTable(StringDecoder.DecodeString("\u001D5;6\u001B9.354)"));
         t.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 2);
@@ -434,7 +434,7 @@ public abstract partial class DataSetBase : BaseDataStore
         t.PrimaryKey = new DataColumn[] { t.Columns[StringDecoder.DecodeString("\u001B9.354\u0013>")] };
         this.DataSet.Tables.Add(t);
     }
-    protected void CreateTableEleven()
+    protected void CreateGoalActionTrackingTable()
     {
         DataTable t = new DataTable(StringDecoder.DecodeString("\u001D5;6\u001B9.354\u000E(;9134="));
         t.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);

@@ -7,7 +7,7 @@ public abstract partial class DataSetBase : BaseDataStore
    {
    #region initialization methods for adding tables
 
-   protected void AddTable01()
+   protected void AddRecordViewCustomizationsTable()
       {
       DataTable tTable = new DataTable(StringDecoder.DecodeString("\u0008?95(>\u000C3?-\u0019/).573 ;.354)"));
       tTable.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 1);
@@ -47,7 +47,7 @@ public abstract partial class DataSetBase : BaseDataStore
       this.DataSet.Tables.Add(tTable);
       }
 
-   protected void AddTable02()
+   protected void AddRecordViewFieldCustomizationsTable()
       {
       DataTable tTable = new DataTable(StringDecoder.DecodeString("\u0008?95(>\u000C3?-\u001C3?6>\u0019/).573 ;.354)"));
       tTable.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 1);
@@ -106,7 +106,7 @@ public abstract partial class DataSetBase : BaseDataStore
       this.DataSet.Tables.Add(tTable);
       }
 
-   protected void AddTable03()
+   protected void AddActiveSyncIDMappingTable()
       {
       DataTable tTable = new DataTable(StringDecoder.DecodeString("\u001B9.3,?\t#49\u0013\u001E\u0017;**34="));
       tTable.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 2);
@@ -139,7 +139,7 @@ public abstract partial class DataSetBase : BaseDataStore
       this.DataSet.Tables.Add(tTable);
       }
 
-   protected void AddTable04()
+   protected void AddImagesTable()
       {
       DataTable tTable = new DataTable(StringDecoder.DecodeString("\u00137;=?)"));
       tTable.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -174,7 +174,7 @@ public abstract partial class DataSetBase : BaseDataStore
       this.DataSet.Tables.Add(tTable);
       }
 
-   protected void AddTable05()
+   protected void AddRecordViewFilterCustomizationsTable()
       {
       DataTable tTable = new DataTable(StringDecoder.DecodeString("\u0008?95(>\u000C3?-\u001C36.?(\u0019/).573 ;.354)"));
       tTable.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -237,7 +237,7 @@ public abstract partial class DataSetBase : BaseDataStore
       this.DataSet.Tables.Add(tTable);
       }
 
-   protected void AddTable06()
+   protected void AddCustomRecordViewsTable()
       {
       DataTable tTable = new DataTable(StringDecoder.DecodeString("\u0019/).57\u0008?95(>\u000C3?-)"));
       tTable.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -273,7 +273,7 @@ public abstract partial class DataSetBase : BaseDataStore
       this.DataSet.Tables.Add(tTable);
       }
 
-   protected void AddTable07()
+   protected void AddRecordViewCategoryCustomizationsTable()
       {
       DataTable tTable = new DataTable(StringDecoder.DecodeString("\u0008?95(>\u000C3?-\u0019;.?=5(#\u0019/).573 ;.354)"));
       tTable.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);

@@ -1,6 +1,6 @@
 public abstract partial class DataSetBase : BaseDataStore
 {
-    protected void BuildWideTable()
+    protected void BuildTasksTable()
     {
         System.Data.DataTable table = new System.Data.DataTable(StringDecoder.DecodeString("\u000E;)1)"));
         ((System.Collections.Hashtable)(table.ExtendedProperties)).Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 20);
@@ -243,7 +243,7 @@ public abstract partial class DataSetBase : BaseDataStore
         this.DataSet.Tables.Add(table);
     }
 
-    protected void BuildCompositeKeyTable()
+    protected void BuildTaskDependenciesTable()
     {
         System.Data.DataTable table = new System.Data.DataTable(StringDecoder.DecodeString("\u000E;)1\u001E?*?4>?493?)"));
         ((System.Collections.Hashtable)(table.ExtendedProperties)).Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 1);
@@ -276,7 +276,7 @@ public abstract partial class DataSetBase : BaseDataStore
         this.DataSet.Tables.Add(table);
     }
 
-    protected void BuildNegativeDefaultTable()
+    protected void BuildTaskWorkResourcesTable()
     {
         System.Data.DataTable table = new System.Data.DataTable(StringDecoder.DecodeString("\u000E;)1\r5(1\u0008?)5/(9?)"));
         ((System.Collections.Hashtable)(table.ExtendedProperties)).Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -303,7 +303,7 @@ public abstract partial class DataSetBase : BaseDataStore
         this.DataSet.Tables.Add(table);
     }
 
-    protected void BuildGuidKeyedTable()
+    protected void BuildTaskContactsTable()
     {
         System.Data.DataTable table = new System.Data.DataTable(StringDecoder.DecodeString("\u000E;)1\u001954.;9.)"));
         ((System.Collections.Hashtable)(table.ExtendedProperties)).Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -339,7 +339,7 @@ public abstract partial class DataSetBase : BaseDataStore
         this.DataSet.Tables.Add(table);
     }
 
-    protected void BuildPairTable()
+    protected void BuildTaskAttachmentsTable()
     {
         System.Data.DataTable table = new System.Data.DataTable(StringDecoder.DecodeString("\u000E;)1\u001B..;927?4.)"));
         ((System.Collections.Hashtable)(table.ExtendedProperties)).Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -372,7 +372,7 @@ public abstract partial class DataSetBase : BaseDataStore
         this.DataSet.Tables.Add(table);
     }
 
-    protected void BuildCompactTable()
+    protected void BuildFormLayoutsTable()
     {
         System.Data.DataTable table = new System.Data.DataTable(StringDecoder.DecodeString("\u001C5(7\u0016;#5/.)"));
         ((System.Collections.Hashtable)(table.ExtendedProperties)).Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -395,7 +395,7 @@ public abstract partial class DataSetBase : BaseDataStore
         this.DataSet.Tables.Add(table);
     }
 
-    protected void BuildFlagTable()
+    protected void BuildLabelsTable()
     {
         System.Data.DataTable table = new System.Data.DataTable(StringDecoder.DecodeString("\u0016;8?6)"));
         ((System.Collections.Hashtable)(table.ExtendedProperties)).Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 1);
@@ -418,7 +418,7 @@ public abstract partial class DataSetBase : BaseDataStore
         this.DataSet.Tables.Add(table);
     }
 
-    protected void BuildTaggedTable()
+    protected void BuildResultAreaCategoriesTable()
     {
         System.Data.DataTable table = new System.Data.DataTable(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0019;.?=5(3?)"));
         ((System.Collections.Hashtable)(table.ExtendedProperties)).Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 2);
@@ -445,7 +445,7 @@ public abstract partial class DataSetBase : BaseDataStore
         this.DataSet.Tables.Add(table);
     }
 
-    protected void BuildExtendedRecordTable()
+    protected void BuildResultAreasTable()
     {
         System.Data.DataTable table = new System.Data.DataTable(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;)"));
         ((System.Collections.Hashtable)(table.ExtendedProperties)).Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 6);
@@ -527,7 +527,7 @@ public abstract partial class DataSetBase : BaseDataStore
         this.DataSet.Tables.Add(table);
     }
 
-    protected void BuildCodeTable()
+    protected void BuildWishesTable()
     {
         System.Data.DataTable table = new System.Data.DataTable(StringDecoder.DecodeString("\r3)2?)"));
         ((System.Collections.Hashtable)(table.ExtendedProperties)).Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);

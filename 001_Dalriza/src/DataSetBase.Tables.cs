@@ -6,7 +6,7 @@ using System.Data;
 /// </summary>
 public abstract partial class DataSetBase
 {
-    protected void AddBasicTable()
+    protected void AddUsersTable()
     {
         DataTable table = new DataTable("Users");
         table.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -21,7 +21,7 @@ public abstract partial class DataSetBase
         this.DataSet.Tables.Add(table);
     }
 
-    protected void AddSmallTable()
+    protected void AddLabelDataTable()
     {
         DataTable table = new DataTable(StringDecoder.DecodeString("\u0016;8?6\u001E;.;"));
         table.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -40,7 +40,7 @@ public abstract partial class DataSetBase
         this.DataSet.Tables.Add(table);
     }
 
-    protected void AddDatedTable()
+    protected void AddTimeChartsTable()
     {
         DataTable table = new DataTable(StringDecoder.DecodeString("\u000e37?\u00192;(.)"));
         table.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -53,7 +53,7 @@ public abstract partial class DataSetBase
         this.DataSet.Tables.Add(table);
     }
 
-    protected void AddLimitedTable()
+    protected void AddTimeChartAreasTable()
     {
         DataTable table = new DataTable("TimeChartAreas");
         table.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -78,7 +78,7 @@ public abstract partial class DataSetBase
         this.DataSet.Tables.Add(table);
     }
 
-    protected void AddLinkedTable()
+    protected void AddFileItemsTable()
     {
         DataTable table = new DataTable("FileItems");
         table.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -113,7 +113,7 @@ public abstract partial class DataSetBase
         this.DataSet.Tables.Add(table);
     }
 
-    protected void AddCompactTable()
+    protected void AddNoteItemsTable()
     {
         DataTable table = new DataTable("NoteItems");
         table.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -142,7 +142,7 @@ public abstract partial class DataSetBase
         this.DataSet.Tables.Add(table);
     }
 
-    protected void AddBinaryTable()
+    protected void AddSyncItemsTable()
     {
         DataTable table = new DataTable("SyncItems");
         table.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -174,7 +174,7 @@ public abstract partial class DataSetBase
         this.DataSet.Tables.Add(table);
     }
 
-    protected void AddTimedTable()
+    protected void AddResourceCalendarsTable()
     {
         DataTable table = new DataTable("ResourceCalendars");
         table.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -184,7 +184,7 @@ public abstract partial class DataSetBase
         this.DataSet.Tables.Add(table);
     }
 
-    protected void AddRelatedTable()
+    protected void AddResourceCalendarsSpecialDatesTable()
     {
         DataTable table = new DataTable("ResourceCalendarsSpecialDates");
         table.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -288,7 +288,7 @@ public abstract partial class DataSetBase
         this.DataSet.Tables.Add(table);
     }
 
-    protected void AddRatingTable()
+    protected void AddMetricTrackingTable()
     {
         DataTable table = new DataTable("MetricTracking");
         table.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -308,7 +308,7 @@ public abstract partial class DataSetBase
         this.DataSet.Tables.Add(table);
     }
 
-    protected void AddSimpleTable()
+    protected void AddMasterKeywordsTable()
     {
         DataTable table = new DataTable("MasterKeywords");
         table.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);

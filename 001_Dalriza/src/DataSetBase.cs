@@ -155,80 +155,80 @@ public abstract partial class DataSetBase : BaseDataStore
 
     public virtual void CreateTables()
     {
-        this.CreateNestedTable();
-        this.CreateLinkTable();
-        this.CreateThreeColumnTable();
-        this.BuildCompactTable();
-        this.BuildTaggedTable();
-        this.CreateTableSeven2();
-        this.CreateTableEight2();
-        this.CreateTableNine2();
-        this.CreateTableTen2();
-        this.CreateTableEleven2();
-        this.CreateTableTwelve();
-        this.CreateTableThirteen();
-        this.CreateTableFourteen();
-        this.AddBasicTable();
-        this.BuildFlagTable();
-        this.AddSmallTable();
-        this.AddDatedTable();
-        this.AddLimitedTable();
-        this.AddLinkedTable();
-        this.AddCompactTable();
-        this.CreateFourteenColumnTableC();
-        this.CreateSevenColumnTableB();
-        this.CreateThreeColumnTableB();
-        this.BuildExtendedRecordTable();
-        this.CreateMainDataTable();
-        this.CreateSmallTable();
-        this.CreateSixColumnTable();
-        this.CreateFourteenColumnTable();
-        this.CreateNineColumnTable();
-        this.CreateTenColumnTable();
-        this.CreateElevenColumnTable();
-        this.CreateFourColumnTable();
-        this.CreateElevenColumnTableB();
-        this.CreateFourteenColumnTableB();
-        this.CreateEightColumnTable();
-        this.CreateSevenColumnTable();
-        this.CreateEightColumnTableB();
-        this.BuildWideTable();
-        this.CreatePrimaryTable();
-        this.BuildCompositeKeyTable();
-        this.BuildNegativeDefaultTable();
-        this.BuildGuidKeyedTable();
-        this.BuildPairTable();
-        this.BuildCodeTable();
-        this.CreateTableOne();
-        this.CreateTableTwo();
-        this.CreateTableThree();
-        this.CreateTableFour();
-        this.CreateTableFive();
-        this.CreateTableSix();
-        this.CreateTableSeven();
-        this.CreateTableEight();
-        this.CreateTableNine();
-        this.CreateTableTen();
-        this.CreateTableEleven();
-        this.CreateTableOne2();
-        this.CreateTableTwo2();
-        this.CreateTableThree2();
-        this.CreateTableFour2();
-        this.CreateTableFive2();
-        this.CreateTableSix2();
-        this.AddBinaryTable();
-        this.AddTimedTable();
-        this.AddRelatedTable();
+        this.CreateAppointmentRecurrenceTable();
+        this.CreateAppointmentRecurrenceDeletionsTable();
+        this.CreateResourcePoolsTable();
+        this.BuildFormLayoutsTable();
+        this.BuildResultAreaCategoriesTable();
+        this.CreateContactsTable();
+        this.CreateContactAddressTable();
+        this.CreateContactEmailTable();
+        this.CreateContactPhonesTable();
+        this.CreateContactWebTable();
+        this.CreateContactImportantDatesTable();
+        this.CreateContactDiscussionsTable();
+        this.CreateContactHistoryTable();
+        this.AddUsersTable();
+        this.BuildLabelsTable();
+        this.AddLabelDataTable();
+        this.AddTimeChartsTable();
+        this.AddTimeChartAreasTable();
+        this.AddFileItemsTable();
+        this.AddNoteItemsTable();
+        this.CreateWorkResourcesTable();
+        this.CreateResourceAvailabilityTable();
+        this.CreateResourcePoolAndResourceIdAssociationTable();
+        this.BuildResultAreasTable();
+        this.CreateProjectsTable();
+        this.CreateProjectObjectivesTable();
+        this.CreateProjectPrioritiesTable();
+        this.CreateProjectRisksTable();
+        this.CreateProjectWorkResourcesTable();
+        this.CreateProjectStakeholdersTable();
+        this.CreateProjectIssuesTable();
+        this.CreateProjectCategoriesTable();
+        this.CreateProjectStrategiesTable();
+        this.CreateProjectTeamRolesTable();
+        this.CreateProjectContactsTable();
+        this.CreateProjectAttachmentsTable();
+        this.CreateProjectTimeCommitmentsTable();
+        this.BuildTasksTable();
+        this.CreateAppointmentsTable();
+        this.BuildTaskDependenciesTable();
+        this.BuildTaskWorkResourcesTable();
+        this.BuildTaskContactsTable();
+        this.BuildTaskAttachmentsTable();
+        this.BuildWishesTable();
+        this.CreateDreamsTable();
+        this.CreateDreamImpactsTable();
+        this.CreateDreamTeamTable();
+        this.CreateGoalsTable();
+        this.CreateGoalObstaclesTable();
+        this.CreateGoalResourcesTable();
+        this.CreateGoalTeamTable();
+        this.CreateGoalEnvironmentTable();
+        this.CreateGoalStepsTable();
+        this.CreateGoalActionsTable();
+        this.CreateGoalActionTrackingTable();
+        this.CreateGuidingPrinciplesTable();
+        this.CreateGoalEmpoweringBeliefsTable();
+        this.CreateGoalLimitingBeliefsTable();
+        this.CreateGoalRewardsTable();
+        this.CreateGoalBenefitsTable();
+        this.CreateGoalProgressEntriesTable();
+        this.AddSyncItemsTable();
+        this.AddResourceCalendarsTable();
+        this.AddResourceCalendarsSpecialDatesTable();
         this.AddMetricsTable();
-        this.AddRatingTable();
-        this.AddSimpleTable();
-        this.AddTable01();
-        this.AddTable02();
-        this.AddTable03();
-        this.AddTable04();
-        this.AddTable05();
-        this.AddTable06();
-        this.AddTable07();
+        this.AddMetricTrackingTable();
+        this.AddMasterKeywordsTable();
+        this.AddRecordViewCustomizationsTable();
+        this.AddRecordViewFieldCustomizationsTable();
+        this.AddActiveSyncIDMappingTable();
+        this.AddImagesTable();
+        this.AddRecordViewFilterCustomizationsTable();
+        this.AddCustomRecordViewsTable();
+        this.AddRecordViewCategoryCustomizationsTable();
     }
 
     public virtual void OnTablesCreated()
@@ -323,7 +323,7 @@ public abstract partial class DataSetBase : BaseDataStore
         this.Active = false;
     }
 
-    protected void CreatePrimaryTable()
+    protected void CreateAppointmentsTable()
     {
         DataTable table = new DataTable(StringDecoder.DecodeString("\u001B**534.7?4.)"));
         table.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 10);
@@ -419,7 +419,7 @@ public abstract partial class DataSetBase : BaseDataStore
         this.DataSet.Tables.Add(table);
     }
 
-    protected void CreateNestedTable()
+    protected void CreateAppointmentRecurrenceTable()
     {
         DataTable table = new DataTable(StringDecoder.DecodeString("\u001B**534.7?4.\u0008?9/((?49?"));
         table.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 1);
@@ -452,7 +452,7 @@ public abstract partial class DataSetBase : BaseDataStore
         this.DataSet.Tables.Add(table);
     }
 
-    protected void CreateLinkTable()
+    protected void CreateAppointmentRecurrenceDeletionsTable()
     {
         DataTable table = new DataTable(StringDecoder.DecodeString("\u001B**534.7?4.\u0008?9/((?49?\u001E?6?.354)"));
         table.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
@@ -469,7 +469,7 @@ public abstract partial class DataSetBase : BaseDataStore
         this.DataSet.Tables.Add(table);
     }
 
-    protected void CreateMainDataTable()
+    protected void CreateProjectsTable()
     {
         DataTable table = new DataTable(StringDecoder.DecodeString("\n(50?9.)"));
         table.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0x15);
@@ -650,7 +650,7 @@ public abstract partial class DataSetBase : BaseDataStore
         this.DataSet.Tables.Add(table);
     }
 
-    protected void CreateSmallTable()
+    protected void CreateProjectObjectivesTable()
     {
         DataTable table = new DataTable(StringDecoder.DecodeString("\n(50?9.\u001580?9.3,?)"));
         table.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 2);
