@@ -3,7 +3,7 @@ public abstract partial class DataSetBase : BaseDataStore
     protected void BuildTasksTable()
     {
         System.Data.DataTable table = new System.Data.DataTable(StringDecoder.DecodeString("\u000E;)1)"));
-        ((System.Collections.Hashtable)(table.ExtendedProperties)).Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 20);
+        table.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 20);
 
         System.Data.DataColumn column = new System.Data.DataColumn(StringDecoder.DecodeString("\u000E;)1\u0013>"), typeof(System.Guid));
         table.Columns.Add(column);
@@ -18,7 +18,7 @@ public abstract partial class DataSetBase : BaseDataStore
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\n(35(3.#"), typeof(int));
-        column.DefaultValue = ((int)(100000));
+        column.DefaultValue = 100000;
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\u001E?)9(3*.354"), typeof(string));
@@ -88,15 +88,15 @@ public abstract partial class DataSetBase : BaseDataStore
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\u001F\"*;4>?>"), typeof(bool));
-        column.DefaultValue = ((bool)(true));
+        column.DefaultValue = true;
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\t?4)3.3,3.#"), typeof(int));
-        column.DefaultValue = ((int)(2));
+        column.DefaultValue = 2;
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\u001B))3=4?>"), typeof(bool));
-        column.DefaultValue = ((bool)(false));
+        column.DefaultValue = false;
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\u001836634=\u00134<5(7;.354"), typeof(string));
@@ -109,11 +109,11 @@ public abstract partial class DataSetBase : BaseDataStore
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\t.;./)"), typeof(int));
-        column.DefaultValue = ((int)(0));
+        column.DefaultValue = 0;
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\n?(9?4.\u001957*6?.?>"), typeof(int));
-        column.DefaultValue = ((int)(0));
+        column.DefaultValue = 0;
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\u001E;.?\u0019(?;.?>"), typeof(System.DateTime));
@@ -126,26 +126,26 @@ public abstract partial class DataSetBase : BaseDataStore
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\u0013)\u001736?).54?"), typeof(bool));
-        column.DefaultValue = ((bool)(false));
+        column.DefaultValue = false;
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\u001F<<5(.\u001E(3,?4"), typeof(bool));
-        column.DefaultValue = ((bool)(true));
+        column.DefaultValue = true;
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\u001954).(;34.\u000E#*?"), typeof(int));
-        column.DefaultValue = ((int)(0));
+        column.DefaultValue = 0;
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\u001954).(;34.\u001E;.?"), typeof(System.DateTime));
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\u0013)\u001C5(?3=4"), typeof(bool));
-        column.DefaultValue = ((bool)(false));
+        column.DefaultValue = false;
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\u0013)\u001957*6?.?>"), typeof(bool));
-        column.DefaultValue = ((bool)(false));
+        column.DefaultValue = false;
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\u0011?#-5(>)"), typeof(string));
@@ -158,26 +158,26 @@ public abstract partial class DataSetBase : BaseDataStore
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\u0013)\u0008?9/((34="), typeof(bool));
-        column.DefaultValue = ((bool)(false));
+        column.DefaultValue = false;
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\u001834\u0008?9/((?49?\u001E;.;"), typeof(byte[]));
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\u0016?;>\u000E37?"), typeof(int));
-        column.DefaultValue = ((int)(-1));
+        column.DefaultValue = -1;
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\u0008?9/((?49?\u00134).;49?"), typeof(int));
-        column.DefaultValue = ((int)(-1));
+        column.DefaultValue = -1;
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\u001C59/)"), typeof(bool));
-        column.DefaultValue = ((bool)(false));
+        column.DefaultValue = false;
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\u0008?734>?(\t?."), typeof(bool));
-        column.DefaultValue = ((bool)(false));
+        column.DefaultValue = false;
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\u0008?734>?(\u001E;.?\u000E37?"), typeof(System.DateTime));
@@ -199,37 +199,37 @@ public abstract partial class DataSetBase : BaseDataStore
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\u000F)?(\u0018556k"), typeof(bool));
-        column.DefaultValue = ((bool)(false));
+        column.DefaultValue = false;
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString(""), typeof(System.DateTime));
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\u0008?734>?(\t?.\u000F\u0015"), typeof(bool));
-        column.DefaultValue = ((bool)(false));
+        column.DefaultValue = false;
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\u001E?;>634?\u0016?;>\u000E37?"), typeof(int));
-        column.DefaultValue = ((int)(0));
+        column.DefaultValue = 0;
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\u001E?;>634?\u0016?;>\u000E37?\t5/(9?"), typeof(int));
-        column.DefaultValue = ((int)(0));
+        column.DefaultValue = 0;
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\u001E?<?((?>\u001E;.?"), typeof(System.DateTime));
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\u0008?734>?(\t455 ?"), typeof(int));
-        column.DefaultValue = ((int)(0));
+        column.DefaultValue = 0;
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\u000E\u0019\n(35(3.#"), typeof(int));
-        column.DefaultValue = ((int)(100000));
+        column.DefaultValue = 100000;
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString(""), typeof(int));
-        column.DefaultValue = ((int)(0));
+        column.DefaultValue = 0;
         table.Columns.Add(column);
 
         // The ordinal column RecordTable looks for (a task's place among its siblings in the
@@ -246,7 +246,7 @@ public abstract partial class DataSetBase : BaseDataStore
     protected void BuildTaskDependenciesTable()
     {
         System.Data.DataTable table = new System.Data.DataTable(StringDecoder.DecodeString("\u000E;)1\u001E?*?4>?493?)"));
-        ((System.Collections.Hashtable)(table.ExtendedProperties)).Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 1);
+        table.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 1);
 
         System.Data.DataColumn column = new System.Data.DataColumn(StringDecoder.DecodeString("\u001E?*?4>?49#\u0013>"), typeof(System.Guid));
         table.Columns.Add(column);
@@ -258,7 +258,7 @@ public abstract partial class DataSetBase : BaseDataStore
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\u000E#*?"), typeof(int));
-        column.DefaultValue = ((int)(0));
+        column.DefaultValue = 0;
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\u0016;="), typeof(int));
@@ -268,7 +268,7 @@ public abstract partial class DataSetBase : BaseDataStore
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString(""), typeof(int));
-        column.DefaultValue = ((int)(0));
+        column.DefaultValue = 0;
         table.Columns.Add(column);
 
         table.PrimaryKey = new System.Data.DataColumn[] {
@@ -279,7 +279,7 @@ public abstract partial class DataSetBase : BaseDataStore
     protected void BuildTaskWorkResourcesTable()
     {
         System.Data.DataTable table = new System.Data.DataTable(StringDecoder.DecodeString("\u000E;)1\r5(1\u0008?)5/(9?)"));
-        ((System.Collections.Hashtable)(table.ExtendedProperties)).Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
+        table.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
 
         System.Data.DataColumn column = new System.Data.DataColumn(StringDecoder.DecodeString("\u001B))593;.354\u0013>"), typeof(System.Guid));
         table.Columns.Add(column);
@@ -291,11 +291,11 @@ public abstract partial class DataSetBase : BaseDataStore
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\u001B))3=47?4."), typeof(int));
-        column.DefaultValue = ((int)(-1));
+        column.DefaultValue = -1;
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString(""), typeof(int));
-        column.DefaultValue = ((int)(0));
+        column.DefaultValue = 0;
         table.Columns.Add(column);
 
         table.PrimaryKey = new System.Data.DataColumn[] {
@@ -306,7 +306,7 @@ public abstract partial class DataSetBase : BaseDataStore
     protected void BuildTaskContactsTable()
     {
         System.Data.DataTable table = new System.Data.DataTable(StringDecoder.DecodeString("\u000E;)1\u001954.;9.)"));
-        ((System.Collections.Hashtable)(table.ExtendedProperties)).Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
+        table.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
 
         System.Data.DataColumn column = new System.Data.DataColumn(StringDecoder.DecodeString("\u000E;)1\u001954.;9.\u0013>"), typeof(System.Guid));
         table.Columns.Add(column);
@@ -321,7 +321,7 @@ public abstract partial class DataSetBase : BaseDataStore
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\u0013)\u001F\"*;4>?>"), typeof(bool));
-        column.DefaultValue = ((bool)(true));
+        column.DefaultValue = true;
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\u0014;7?"), typeof(string));
@@ -331,7 +331,7 @@ public abstract partial class DataSetBase : BaseDataStore
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString(""), typeof(int));
-        column.DefaultValue = ((int)(0));
+        column.DefaultValue = 0;
         table.Columns.Add(column);
 
         table.PrimaryKey = new System.Data.DataColumn[] {
@@ -342,7 +342,7 @@ public abstract partial class DataSetBase : BaseDataStore
     protected void BuildTaskAttachmentsTable()
     {
         System.Data.DataTable table = new System.Data.DataTable(StringDecoder.DecodeString("\u000E;)1\u001B..;927?4.)"));
-        ((System.Collections.Hashtable)(table.ExtendedProperties)).Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
+        table.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
 
         System.Data.DataColumn column = new System.Data.DataColumn(StringDecoder.DecodeString("\u001B..;927?4.\u0013>"), typeof(System.Guid));
         table.Columns.Add(column);
@@ -360,11 +360,11 @@ public abstract partial class DataSetBase : BaseDataStore
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\n(35(3.#"), typeof(int));
-        column.DefaultValue = ((int)(100000));
+        column.DefaultValue = 100000;
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString(""), typeof(int));
-        column.DefaultValue = ((int)(0));
+        column.DefaultValue = 0;
         table.Columns.Add(column);
 
         table.PrimaryKey = new System.Data.DataColumn[] {
@@ -375,7 +375,7 @@ public abstract partial class DataSetBase : BaseDataStore
     protected void BuildFormLayoutsTable()
     {
         System.Data.DataTable table = new System.Data.DataTable(StringDecoder.DecodeString("\u001C5(7\u0016;#5/.)"));
-        ((System.Collections.Hashtable)(table.ExtendedProperties)).Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
+        table.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
 
         System.Data.DataColumn column = new System.Data.DataColumn(StringDecoder.DecodeString("\u0016;#5/.\u0013>"), typeof(System.Guid));
         table.Columns.Add(column);
@@ -387,7 +387,7 @@ public abstract partial class DataSetBase : BaseDataStore
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString(""), typeof(int));
-        column.DefaultValue = ((int)(0));
+        column.DefaultValue = 0;
         table.Columns.Add(column);
 
         table.PrimaryKey = new System.Data.DataColumn[] {
@@ -398,7 +398,7 @@ public abstract partial class DataSetBase : BaseDataStore
     protected void BuildLabelsTable()
     {
         System.Data.DataTable table = new System.Data.DataTable(StringDecoder.DecodeString("\u0016;8?6)"));
-        ((System.Collections.Hashtable)(table.ExtendedProperties)).Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 1);
+        table.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 1);
 
         System.Data.DataColumn column = new System.Data.DataColumn(StringDecoder.DecodeString("\u0016;8?6\u0013>"), typeof(System.Guid));
         table.Columns.Add(column);
@@ -410,7 +410,7 @@ public abstract partial class DataSetBase : BaseDataStore
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString(""), typeof(int));
-        column.DefaultValue = ((int)(0));
+        column.DefaultValue = 0;
         table.Columns.Add(column);
 
         table.PrimaryKey = new System.Data.DataColumn[] {
@@ -421,7 +421,7 @@ public abstract partial class DataSetBase : BaseDataStore
     protected void BuildResultAreaCategoriesTable()
     {
         System.Data.DataTable table = new System.Data.DataTable(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0019;.?=5(3?)"));
-        ((System.Collections.Hashtable)(table.ExtendedProperties)).Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 2);
+        table.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 2);
 
         System.Data.DataColumn column = new System.Data.DataColumn(StringDecoder.DecodeString("\u0019;.?=5(#\u0013>"), typeof(System.Guid));
         table.Columns.Add(column);
@@ -433,11 +433,11 @@ public abstract partial class DataSetBase : BaseDataStore
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\r5(1\u0008?6;.?>"), typeof(bool));
-        column.DefaultValue = ((bool)(false));
+        column.DefaultValue = false;
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString(""), typeof(int));
-        column.DefaultValue = ((int)(0));
+        column.DefaultValue = 0;
         table.Columns.Add(column);
 
         table.PrimaryKey = new System.Data.DataColumn[] {
@@ -448,7 +448,7 @@ public abstract partial class DataSetBase : BaseDataStore
     protected void BuildResultAreasTable()
     {
         System.Data.DataTable table = new System.Data.DataTable(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;)"));
-        ((System.Collections.Hashtable)(table.ExtendedProperties)).Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 6);
+        table.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 6);
 
         System.Data.DataColumn column = new System.Data.DataColumn(StringDecoder.DecodeString("\u0008?)/6.\u001B(?;\u0013>"), typeof(System.Guid));
         table.Columns.Add(column);
@@ -469,7 +469,7 @@ public abstract partial class DataSetBase : BaseDataStore
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\u0013)\u001F\"*;4>?>"), typeof(bool));
-        column.DefaultValue = ((bool)(true));
+        column.DefaultValue = true;
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\u00137*5(.;49?"), typeof(int));
@@ -509,7 +509,7 @@ public abstract partial class DataSetBase : BaseDataStore
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\n(35(3.#"), typeof(int));
-        column.DefaultValue = ((int)(100000));
+        column.DefaultValue = 100000;
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\u00175>3<3?>\u001E;.?"), typeof(System.DateTime));
@@ -519,7 +519,7 @@ public abstract partial class DataSetBase : BaseDataStore
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString(""), typeof(int));
-        column.DefaultValue = ((int)(0));
+        column.DefaultValue = 0;
         table.Columns.Add(column);
 
         table.PrimaryKey = new System.Data.DataColumn[] {
@@ -530,7 +530,7 @@ public abstract partial class DataSetBase : BaseDataStore
     protected void BuildWishesTable()
     {
         System.Data.DataTable table = new System.Data.DataTable(StringDecoder.DecodeString("\r3)2?)"));
-        ((System.Collections.Hashtable)(table.ExtendedProperties)).Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
+        table.ExtendedProperties.Add(StringDecoder.DecodeString("\u000E;86?\u000C?()354"), 0);
 
         System.Data.DataColumn column = new System.Data.DataColumn(StringDecoder.DecodeString("\r3)2\u0013>"), typeof(System.Guid));
         table.Columns.Add(column);
@@ -548,25 +548,25 @@ public abstract partial class DataSetBase : BaseDataStore
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\n(35(3.#"), typeof(int));
-        column.DefaultValue = ((int)(100000));
+        column.DefaultValue = 100000;
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\n/(*5)?"), typeof(string));
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\u000E#*?"), typeof(int));
-        column.DefaultValue = ((int)(0));
+        column.DefaultValue = 0;
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\n;(?4.\r3)2\u0013>"), typeof(System.Guid));
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString("\u0013)\u001F\"*;4>?>"), typeof(bool));
-        column.DefaultValue = ((bool)(false));
+        column.DefaultValue = false;
         table.Columns.Add(column);
 
         column = new System.Data.DataColumn(StringDecoder.DecodeString(""), typeof(int));
-        column.DefaultValue = ((int)(0));
+        column.DefaultValue = 0;
         table.Columns.Add(column);
 
         table.PrimaryKey = new System.Data.DataColumn[] {
