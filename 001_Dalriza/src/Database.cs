@@ -713,13 +713,13 @@ public partial class PlannerDatabase : DataSetBase
 	}
 	#endregion
 
-	#region CreatePrimaryTable
+	#region DeleteOrphanedTaskDependencies
 	
 	/// <summary>
 	/// This removes dependencies whose provider or dependent task id is no longer in the task
 	/// table. A dependency is removed if either end is missing.
 	/// </summary>
-	public void CreatePrimaryTable()
+	public void DeleteOrphanedTaskDependencies()
 	{
 		ArrayList taskDependenciesToDelete = new ArrayList();
 
@@ -851,7 +851,7 @@ public partial class PlannerDatabase : DataSetBase
 		// category pass and the dependency cleanup.
 		if ( fileVersion < 13 )
 		{
-			CreatePrimaryTable();
+			DeleteOrphanedTaskDependencies();
 		}
 
 		// The pending-delete list is emptied, so nothing queued during load is treated as a user
