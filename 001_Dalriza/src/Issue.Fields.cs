@@ -6,11 +6,11 @@ using Dalriza.Record;
 // parent state, child collection and list keep.
 public partial class Issue
 {
-	private Project3 gxy;
-	private object gxz;
-	private Issue gya;
-	private object gyb;
-	private ChildIssueCollection gyc;
+	private Project3 masterProject;
+	private object masterProjectKey;
+	private Issue masterParentIssue;
+	private object masterParentIssueKey;
+	private ChildIssueCollection childIssues;
 
 	[FieldMapping("IssueId")]
 	public virtual Guid IssueId
@@ -36,30 +36,30 @@ public partial class Issue
 	public partial class IssueParentState
 	{
 		/// <summary>The project the issue belonged to when the state was saved.</summary>
-		private new Guid a;
+		private Guid projectId;
 	}
 
 	public partial class ChildIssueCollection
 	{
-		private PlannerDatabase gym;
-		private Issue gyn;
-		private RecordSelectCriteria gyo;
+		private PlannerDatabase database;
+		private Issue owner;
+		private RecordSelectCriteria ownerCriteria;
 
 		public override RecordSelectCriteria GetSelectCriteria()
 		{
-			return gyo;
+			return ownerCriteria;
 		}
 
 		public override IRecordTable GetTable()
 		{
-			return gym.TableOf(DataSetBase.RecordType.ProjectIssuesTable);
+			return database.TableOf(DataSetBase.RecordType.ProjectIssuesTable);
 		}
 	}
 }
 
 public partial class IssueList
 {
-	private PlannerDatabase gyp;
-	private object gyq;
-	private object b;
+	private PlannerDatabase database;
+	private object defaultProjectId;
+	private object defaultParentIssueId;
 }

@@ -23,12 +23,12 @@ public partial class Issue : RecordBase
         public virtual void SaveState(Issue record)
         {
             base.a(record.ParentIssueId);
-            this.a = record.ProjectId;
+            this.projectId = record.ProjectId;
         }
         public virtual void RestoreState(Issue record)
         {
             record.ParentIssueId = (System.Guid)(base.a());
-            record.ProjectId = this.a;
+            record.ProjectId = this.projectId;
         }
     }
 
@@ -44,18 +44,18 @@ public partial class Issue : RecordBase
     {
         public ChildIssueCollection(Issue hierarchicalRecord)
         {
-            gym = hierarchicalRecord.Database;
-            gyn = hierarchicalRecord;
-            gyo = new Dalriza.Record.RecordSelectCriteria(true);
-            gyo.AddFilter(StringDecoder.DecodeString("\n;(?4.\u0013))/?\u0013>"), StringDecoder.DecodeString("g"), gyn.RecordId);
+            database = hierarchicalRecord.Database;
+            owner = hierarchicalRecord;
+            ownerCriteria = new Dalriza.Record.RecordSelectCriteria(true);
+            ownerCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u0013))/?\u0013>"), StringDecoder.DecodeString("g"), owner.RecordId);
         }
 
         public Issue[] SelectMatching(Dalriza.Record.RecordSelectCriteria recordSelectCriteria)
         {
             Dalriza.Record.RecordSelectCriteria localRecordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
             localRecordSelectCriteria.AddCriteria(recordSelectCriteria);
-            localRecordSelectCriteria.AddCriteria(gyo);
-            return (Issue[])gym.TableOf(DataSetBase.RecordType.ProjectIssuesTable).Select(localRecordSelectCriteria).ToArray(typeof(Issue));
+            localRecordSelectCriteria.AddCriteria(ownerCriteria);
+            return (Issue[])database.TableOf(DataSetBase.RecordType.ProjectIssuesTable).Select(localRecordSelectCriteria).ToArray(typeof(Issue));
         }
 
         public void RemoveChild(Issue assocRecord)
@@ -347,22 +347,22 @@ public partial class Issue : RecordBase
         get
         {
             object key = ProjectId;
-            if (gxy != null)
+            if (masterProject != null)
             {
-                if(key != null &&  key.Equals(gxz))
+                if(key != null &&  key.Equals(masterProjectKey))
                 {
-                    return gxy;
+                    return masterProject;
                 }
-                gxy = null;
-                gxz = key;
+                masterProject = null;
+                masterProjectKey = key;
             }
             PlannerDatabase Database = this.Database;
             if (Database != null)
             {
-                gxy = (Project3)((DataSetBase)Database).TableOf(DataSetBase.RecordType.ProjectsTable)[key];
-                gxz = key;
+                masterProject = (Project3)((DataSetBase)Database).TableOf(DataSetBase.RecordType.ProjectsTable)[key];
+                masterProjectKey = key;
             }
-            return gxy;
+            return masterProject;
         }
     }
 
@@ -371,22 +371,22 @@ public partial class Issue : RecordBase
         get
         {
             object key = ParentIssueId;
-            if (gya != null)
+            if (masterParentIssue != null)
             {
-                if(key != null &&  key.Equals(gyb))
+                if(key != null &&  key.Equals(masterParentIssueKey))
                 {
-                    return gya;
+                    return masterParentIssue;
                 }
-                gya = null;
-                gyb = key;
+                masterParentIssue = null;
+                masterParentIssueKey = key;
             }
             PlannerDatabase Database = this.Database;
             if (Database != null)
             {
-                gya = (Issue)((DataSetBase)Database).TableOf(DataSetBase.RecordType.ProjectIssuesTable)[key];
-                gyb = key;
+                masterParentIssue = (Issue)((DataSetBase)Database).TableOf(DataSetBase.RecordType.ProjectIssuesTable)[key];
+                masterParentIssueKey = key;
             }
-            return gya;
+            return masterParentIssue;
         }
     }
 
@@ -394,11 +394,11 @@ public partial class Issue : RecordBase
     {
         get
         {
-            if ( gyc == null )
+            if ( childIssues == null )
             {
-                gyc = CreateChildIssuesCollection();
+                childIssues = CreateChildIssuesCollection();
             }
-            return gyc;
+            return childIssues;
         }
     }
 
@@ -473,7 +473,7 @@ public partial class IssueList : DataViewRecordList
     public IssueList(PlannerDatabase database, RecordSelectCriteria recordSelectCriteria)
         : base()
     {
-        gyp = database;
+        this.database = database;
         ((DataSetBase)database).TableOf(DataSetBase.RecordType.ProjectIssuesTable).InitializeList(this, recordSelectCriteria);
         this.Initialize();
     }
@@ -534,11 +534,11 @@ public partial class IssueList : DataViewRecordList
     {
         get
         {
-            return gyq;
+            return defaultProjectId;
         }
         set
         {
-            gyq = value;
+            defaultProjectId = value;
         }
     }
 
@@ -546,11 +546,11 @@ public partial class IssueList : DataViewRecordList
     {
         get
         {
-            return this.b;
+            return this.defaultParentIssueId;
         }
         set
         {
-            this.b = value;
+            this.defaultParentIssueId = value;
         }
     }
 
@@ -558,11 +558,11 @@ public partial class IssueList : DataViewRecordList
     {
         get
         {
-            return gyp;
+            return database;
         }
         set
         {
-            gyp = value;
+            database = value;
         }
     }
 
@@ -570,7 +570,7 @@ public partial class IssueList : DataViewRecordList
     {
         get
         {
-            return gyp;
+            return database;
         }
     }
 
@@ -578,7 +578,7 @@ public partial class IssueList : DataViewRecordList
     {
         get
         {
-            return ((DataSetBase)(gyp)).TableOf(DataSetBase.RecordType.ProjectIssuesTable);
+            return ((DataSetBase)(database)).TableOf(DataSetBase.RecordType.ProjectIssuesTable);
         }
     }
 }
