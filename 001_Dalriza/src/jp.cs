@@ -108,12 +108,12 @@ public partial class Issue : RecordBase
 
     public override System.Reflection.PropertyInfo GetProperty(string serializationName)
     {
-        return ((DataSetBase)(Database)).TableOf(DataSetBase.RecordType.ProjectIssuesTable).GetPropertyInfo(serializationName);
+        return Database.TableOf(DataSetBase.RecordType.ProjectIssuesTable).GetPropertyInfo(serializationName);
     }
 
     public override System.Reflection.PropertyInfo[] GetProperties(params string[] serializationNames)
     {
-        return ((DataSetBase)(Database)).TableOf(DataSetBase.RecordType.ProjectIssuesTable).GetPropertyInfo(serializationNames);
+        return Database.TableOf(DataSetBase.RecordType.ProjectIssuesTable).GetPropertyInfo(serializationNames);
     }
 
     public static object GetColumnValue(System.Data.DataRow row)
@@ -170,7 +170,7 @@ public partial class Issue : RecordBase
             PlannerDatabase database = (PlannerDatabase)(dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")]);
             if (database != null)
             {
-                SetDatabaseTable(((DataSetBase)database).TableOf(DataSetBase.RecordType.ProjectIssuesTable));
+                SetDatabaseTable(database.TableOf(DataSetBase.RecordType.ProjectIssuesTable));
             }
         }
     }
@@ -359,7 +359,7 @@ public partial class Issue : RecordBase
             PlannerDatabase Database = this.Database;
             if (Database != null)
             {
-                masterProject = (Project3)((DataSetBase)Database).TableOf(DataSetBase.RecordType.ProjectsTable)[key];
+                masterProject = (Project3)Database.TableOf(DataSetBase.RecordType.ProjectsTable)[key];
                 masterProjectKey = key;
             }
             return masterProject;
@@ -383,7 +383,7 @@ public partial class Issue : RecordBase
             PlannerDatabase Database = this.Database;
             if (Database != null)
             {
-                masterParentIssue = (Issue)((DataSetBase)Database).TableOf(DataSetBase.RecordType.ProjectIssuesTable)[key];
+                masterParentIssue = (Issue)Database.TableOf(DataSetBase.RecordType.ProjectIssuesTable)[key];
                 masterParentIssueKey = key;
             }
             return masterParentIssue;
@@ -461,8 +461,7 @@ public partial class Issue : RecordBase
     {
         get
         {
-            IssuePrioritizer prioritizer = new IssuePrioritizer();
-            return prioritizer;
+            return new IssuePrioritizer();
         }
     }
 }
@@ -474,7 +473,7 @@ public partial class IssueList : DataViewRecordList
         : base()
     {
         this.database = database;
-        ((DataSetBase)database).TableOf(DataSetBase.RecordType.ProjectIssuesTable).InitializeList(this, recordSelectCriteria);
+        database.TableOf(DataSetBase.RecordType.ProjectIssuesTable).InitializeList(this, recordSelectCriteria);
         this.Initialize();
     }
 
@@ -578,7 +577,7 @@ public partial class IssueList : DataViewRecordList
     {
         get
         {
-            return ((DataSetBase)(database)).TableOf(DataSetBase.RecordType.ProjectIssuesTable);
+            return database.TableOf(DataSetBase.RecordType.ProjectIssuesTable);
         }
     }
 }
