@@ -1,9 +1,9 @@
 namespace Dalriza.Achieve
 {
 	/// <summary>
-	/// LogF defines an enumeration of all logged features.
+	/// LogFeature defines an enumeration of all logged features.
 	/// </summary>
-	public enum LogF
+	public enum LogFeature
 	{
 		/// <summary>
 		/// Members use implicit values, so BaseFeature is 0; add new features at the end to keep
