@@ -6,12 +6,12 @@ using Dalriza.Record;
 // values its child collection and its list keep.
 public partial class ProjectContact
 {
-	private Project3 gxg;
-	private object gxh;
-	private Person2 gxi;
-	private object gxj;
-	private ProjectContact gxk;
-	private object gxl;
+	private Project3 project;
+	private object projectKey;
+	private Person2 contact;
+	private object contactKey;
+	private ProjectContact masterParentProjectContact;
+	private object masterParentProjectContactKey;
 	private ProjectContactChildCollection child;
 
 	[FieldMapping("AssociationId")]
@@ -44,28 +44,28 @@ public partial class ProjectContact
 
 	public partial class ChildProjectContactCollection
 	{
-		private PlannerDatabase gxt;
-		private ProjectContact gxu;
-		private RecordSelectCriteria gxv;
+		private PlannerDatabase database;
+		private ProjectContact owner;
+		private RecordSelectCriteria ownerCriteria;
 
 		public override RecordSelectCriteria GetSelectCriteria()
 		{
-			return gxv;
+			return ownerCriteria;
 		}
 
 		public override IRecordTable GetTable()
 		{
-			return gxt.TableOf(DataSetBase.RecordType.ProjectContactsTable);
+			return database.TableOf(DataSetBase.RecordType.ProjectContactsTable);
 		}
 	}
 }
 
 public partial class ProjectContactList
 {
-	private PlannerDatabase gxw;
-	private object gxx;
-	private object b;
-	private object c;
+	private PlannerDatabase database;
+	private object defaultProjectId;
+	private object defaultContactId;
+	private object defaultParentProjectContactId;
 }
 
 public partial class ProjectContact

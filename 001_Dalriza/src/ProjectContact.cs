@@ -5,9 +5,9 @@ using Dalriza.Record;
 public partial class ProjectContact : RecordBase {
 public ProjectContact (DataSetBase baseDatabase)
 {
-	gxg = null;
-	gxi = null;
-	gxk = null;
+	project = null;
+	contact = null;
+	masterParentProjectContact = null;
 	baseDatabase.TableOf(DataSetBase.RecordType.ProjectContactsTable).InitializeRecord(this);
 	if(!RecordBase.IsSet(AssociationId)) {
 		AssociationId = Guid.NewGuid();
@@ -16,9 +16,9 @@ public ProjectContact (DataSetBase baseDatabase)
 
 public ProjectContact (ProjectContact original)
 {
-	gxg = null;
-	gxi = null;
-	gxk = null;
+	project = null;
+	contact = null;
+	masterParentProjectContact = null;
 	PlannerDatabase localDatabase = original.Database;
 	if(localDatabase != null) {
 		((DataSetBase)(localDatabase)).TableOf(DataSetBase.RecordType.ProjectContactsTable).DuplicateRecord(original, this);
@@ -33,9 +33,9 @@ public ProjectContact (ProjectContact original)
 
 public ProjectContact (DataRow row) : base (row)
 {
-	gxg = null;
-	gxi = null;
-	gxk = null;
+	project = null;
+	contact = null;
+	masterParentProjectContact = null;
 	if(!RecordBase.IsSet(AssociationId)) {
 		AssociationId = Guid.NewGuid();
 	}

@@ -20,18 +20,18 @@ public partial class ProjectContact
     {
         public ChildProjectContactCollection(ProjectContact hierarchicalRecord)
         {
-            gxt = hierarchicalRecord.Database;
-            gxu = hierarchicalRecord;
-            gxv = new Dalriza.Record.RecordSelectCriteria(true);
-            gxv.AddFilter(StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), StringDecoder.DecodeString("g"), gxu.RecordId);
+            database = hierarchicalRecord.Database;
+            owner = hierarchicalRecord;
+            ownerCriteria = new Dalriza.Record.RecordSelectCriteria(true);
+            ownerCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), StringDecoder.DecodeString("g"), owner.RecordId);
         }
 
         public ProjectContact[] SelectMatching(Dalriza.Record.RecordSelectCriteria recordSelectCriteria)
         {
             Dalriza.Record.RecordSelectCriteria localRecordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
             localRecordSelectCriteria.AddCriteria(recordSelectCriteria);
-            localRecordSelectCriteria.AddCriteria(gxv);
-            return (ProjectContact[])gxt.TableOf(DataSetBase.RecordType.ProjectContactsTable).Select(localRecordSelectCriteria).ToArray(typeof(ProjectContact));
+            localRecordSelectCriteria.AddCriteria(ownerCriteria);
+            return (ProjectContact[])database.TableOf(DataSetBase.RecordType.ProjectContactsTable).Select(localRecordSelectCriteria).ToArray(typeof(ProjectContact));
         }
 
         public void RemoveChild(ProjectContact assocRecord)
@@ -214,22 +214,22 @@ public partial class ProjectContact
         get
         {
             object key = ProjectId;
-            if (gxg != null)
+            if (project != null)
             {
-                if(key != null &&  key.Equals(gxh))
+                if(key != null &&  key.Equals(projectKey))
                 {
-                    return gxg;
+                    return project;
                 }
-                gxg = null;
-                gxh = key;
+                project = null;
+                projectKey = key;
             }
             PlannerDatabase Database = this.Database;
             if (Database != null)
             {
-                gxg = (Project3)((DataSetBase)Database).TableOf(DataSetBase.RecordType.ProjectsTable)[key];
-                gxh = key;
+                project = (Project3)((DataSetBase)Database).TableOf(DataSetBase.RecordType.ProjectsTable)[key];
+                projectKey = key;
             }
-            return gxg;
+            return project;
         }
     }
 
@@ -238,22 +238,22 @@ public partial class ProjectContact
         get
         {
             object key = ContactId;
-            if (gxi != null)
+            if (contact != null)
             {
-                if(key != null &&  key.Equals(gxj))
+                if(key != null &&  key.Equals(contactKey))
                 {
-                    return gxi;
+                    return contact;
                 }
-                gxi = null;
-                gxj = key;
+                contact = null;
+                contactKey = key;
             }
             PlannerDatabase Database = this.Database;
             if (Database != null)
             {
-                gxi = (Person2)((DataSetBase)Database).TableOf(DataSetBase.RecordType.ContactsTable)[key];
-                gxj = key;
+                contact = (Person2)((DataSetBase)Database).TableOf(DataSetBase.RecordType.ContactsTable)[key];
+                contactKey = key;
             }
-            return gxi;
+            return contact;
         }
     }
 
@@ -262,22 +262,22 @@ public partial class ProjectContact
         get
         {
             object key = ParentProjectContactId;
-            if (gxk != null)
+            if (masterParentProjectContact != null)
             {
-                if(key != null &&  key.Equals(gxl))
+                if(key != null &&  key.Equals(masterParentProjectContactKey))
                 {
-                    return gxk;
+                    return masterParentProjectContact;
                 }
-                gxk = null;
-                gxl = key;
+                masterParentProjectContact = null;
+                masterParentProjectContactKey = key;
             }
             PlannerDatabase Database = this.Database;
             if (Database != null)
             {
-                gxk = (ProjectContact)((DataSetBase)Database).TableOf(DataSetBase.RecordType.ProjectContactsTable)[key];
-                gxl = key;
+                masterParentProjectContact = (ProjectContact)((DataSetBase)Database).TableOf(DataSetBase.RecordType.ProjectContactsTable)[key];
+                masterParentProjectContactKey = key;
             }
-            return gxk;
+            return masterParentProjectContact;
         }
     }
 
@@ -340,7 +340,7 @@ public partial class ProjectContactList : DataViewRecordList
     public ProjectContactList(PlannerDatabase database, RecordSelectCriteria recordSelectCriteria)
         : base()
     {
-        gxw = database;
+        this.database = database;
         ((DataSetBase)database).TableOf(DataSetBase.RecordType.ProjectContactsTable).InitializeList(this, recordSelectCriteria);
         this.Initialize();
     }
@@ -414,11 +414,11 @@ public partial class ProjectContactList : DataViewRecordList
     {
         get
         {
-            return gxx;
+            return defaultProjectId;
         }
         set
         {
-            gxx = value;
+            defaultProjectId = value;
         }
     }
 
@@ -426,11 +426,11 @@ public partial class ProjectContactList : DataViewRecordList
     {
         get
         {
-            return this.b;
+            return this.defaultContactId;
         }
         set
         {
-            this.b = value;
+            this.defaultContactId = value;
         }
     }
 
@@ -438,11 +438,11 @@ public partial class ProjectContactList : DataViewRecordList
     {
         get
         {
-            return this.c;
+            return this.defaultParentProjectContactId;
         }
         set
         {
-            this.c = value;
+            this.defaultParentProjectContactId = value;
         }
     }
 
@@ -450,11 +450,11 @@ public partial class ProjectContactList : DataViewRecordList
     {
         get
         {
-            return gxw;
+            return database;
         }
         set
         {
-            gxw = value;
+            database = value;
         }
     }
 
@@ -462,7 +462,7 @@ public partial class ProjectContactList : DataViewRecordList
     {
         get
         {
-            return gxw;
+            return database;
         }
     }
 
@@ -470,7 +470,7 @@ public partial class ProjectContactList : DataViewRecordList
     {
         get
         {
-            return ((DataSetBase)(gxw)).TableOf(DataSetBase.RecordType.ProjectContactsTable);
+            return ((DataSetBase)(database)).TableOf(DataSetBase.RecordType.ProjectContactsTable);
         }
     }
 }
