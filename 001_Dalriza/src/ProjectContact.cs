@@ -21,7 +21,7 @@ public ProjectContact (ProjectContact original)
 	masterParentProjectContact = null;
 	PlannerDatabase localDatabase = original.Database;
 	if(localDatabase != null) {
-		((DataSetBase)(localDatabase)).TableOf(DataSetBase.RecordType.ProjectContactsTable).DuplicateRecord(original, this);
+		localDatabase.TableOf(DataSetBase.RecordType.ProjectContactsTable).DuplicateRecord(original, this);
 	if(!RecordBase.IsSet(AssociationId)) {
 		AssociationId = Guid.NewGuid();
 	}
@@ -77,12 +77,12 @@ public override void RestoreParentState(object parentState)
 
 public static ProjectContact LoadProjectContact (DataSetBase baseDatabase, Guid id)
 {
-	return (ProjectContact )((DataSetBase)(baseDatabase)).TableOf(DataSetBase.RecordType.ProjectContactsTable)[id];
+	return (ProjectContact )baseDatabase.TableOf(DataSetBase.RecordType.ProjectContactsTable)[id];
 }
 
 public static ArrayList FindProjectContacts (DataSetBase baseDatabase, RecordSelectCriteria selectCriteria)
 {
-	return ((DataSetBase)(baseDatabase)).TableOf(DataSetBase.RecordType.ProjectContactsTable).Select(selectCriteria);
+	return baseDatabase.TableOf(DataSetBase.RecordType.ProjectContactsTable).Select(selectCriteria);
 }
 
 public static object GetValueOrNull (DataRow row)
@@ -117,7 +117,7 @@ void CopyChildRecords (ProjectContact record, Hashtable visitedNodes) {
     if(localDatabase != null) {
         RecordSelectCriteria criteria = new RecordSelectCriteria (true);
         criteria.AddFilter (StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), RecordFilterOperator.Equal, RecordId);
-        foreach(ProjectContact child in ((DataSetBase)(localDatabase)).TableOf(DataSetBase.RecordType.ProjectContactsTable).Select(criteria)) {
+        foreach(ProjectContact child in localDatabase.TableOf(DataSetBase.RecordType.ProjectContactsTable).Select(criteria)) {
             ProjectContact newChild = (ProjectContact)base.CopyDeep (child, StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), visitedNodes);
             if(newChild != null) {
                 newChild.ParentProjectContactId = record.AssociationId;

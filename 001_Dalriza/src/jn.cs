@@ -70,12 +70,12 @@ public partial class ProjectContact
 
     public override System.Reflection.PropertyInfo GetProperty(string serializationName)
     {
-        return ((DataSetBase)(Database)).TableOf(DataSetBase.RecordType.ProjectContactsTable).GetPropertyInfo(serializationName);
+        return Database.TableOf(DataSetBase.RecordType.ProjectContactsTable).GetPropertyInfo(serializationName);
     }
 
     public override System.Reflection.PropertyInfo[] GetProperties(params string[] serializationNames)
     {
-        return ((DataSetBase)(Database)).TableOf(DataSetBase.RecordType.ProjectContactsTable).GetPropertyInfo(serializationNames);
+        return Database.TableOf(DataSetBase.RecordType.ProjectContactsTable).GetPropertyInfo(serializationNames);
     }
 
     public static object GetColumnValue(System.Data.DataRow row)
@@ -114,7 +114,7 @@ public partial class ProjectContact
             PlannerDatabase database = (PlannerDatabase)(dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")]);
             if (database != null)
             {
-                SetDatabaseTable(((DataSetBase)database).TableOf(DataSetBase.RecordType.ProjectContactsTable));
+                SetDatabaseTable(database.TableOf(DataSetBase.RecordType.ProjectContactsTable));
             }
         }
     }
@@ -226,7 +226,7 @@ public partial class ProjectContact
             PlannerDatabase Database = this.Database;
             if (Database != null)
             {
-                project = (Project3)((DataSetBase)Database).TableOf(DataSetBase.RecordType.ProjectsTable)[key];
+                project = (Project3)Database.TableOf(DataSetBase.RecordType.ProjectsTable)[key];
                 projectKey = key;
             }
             return project;
@@ -250,7 +250,7 @@ public partial class ProjectContact
             PlannerDatabase Database = this.Database;
             if (Database != null)
             {
-                contact = (Person2)((DataSetBase)Database).TableOf(DataSetBase.RecordType.ContactsTable)[key];
+                contact = (Person2)Database.TableOf(DataSetBase.RecordType.ContactsTable)[key];
                 contactKey = key;
             }
             return contact;
@@ -274,7 +274,7 @@ public partial class ProjectContact
             PlannerDatabase Database = this.Database;
             if (Database != null)
             {
-                masterParentProjectContact = (ProjectContact)((DataSetBase)Database).TableOf(DataSetBase.RecordType.ProjectContactsTable)[key];
+                masterParentProjectContact = (ProjectContact)Database.TableOf(DataSetBase.RecordType.ProjectContactsTable)[key];
                 masterParentProjectContactKey = key;
             }
             return masterParentProjectContact;
@@ -341,7 +341,7 @@ public partial class ProjectContactList : DataViewRecordList
         : base()
     {
         this.database = database;
-        ((DataSetBase)database).TableOf(DataSetBase.RecordType.ProjectContactsTable).InitializeList(this, recordSelectCriteria);
+        database.TableOf(DataSetBase.RecordType.ProjectContactsTable).InitializeList(this, recordSelectCriteria);
         this.Initialize();
     }
 
@@ -470,7 +470,7 @@ public partial class ProjectContactList : DataViewRecordList
     {
         get
         {
-            return ((DataSetBase)(database)).TableOf(DataSetBase.RecordType.ProjectContactsTable);
+            return database.TableOf(DataSetBase.RecordType.ProjectContactsTable);
         }
     }
 }
