@@ -6,15 +6,15 @@ using Dalriza.Record;
 // back from the text DescriptionOf gives.
 public partial class TaskRecord
 {
-	private Project3 hhs;
-	private object hht;
-	private TaskRecord hhu;
-	private object hhv;
-	private ChildTasksCollection hhw;
-	private DependentTaskDependenciesCollection hhx;
-	private ProviderTaskDependenciesCollection hhy;
-	private TaskWorkResourcesCollection hhz;
-	private TaskContactsCollection hia;
+	private Project3 project;
+	private object projectKey;
+	private TaskRecord masterParentTask;
+	private object masterParentTaskKey;
+	private ChildTasksCollection childTasks;
+	private DependentTaskDependenciesCollection dependentTaskDependencies;
+	private ProviderTaskDependenciesCollection providerTaskDependencies;
+	private TaskWorkResourcesCollection taskWorkResources;
+	private TaskContactsCollection taskContacts;
 
 	/// <summary>
 	/// The member of the enumeration whose description (or name) is the text, letter case ignored.
@@ -31,36 +31,36 @@ public partial class TaskRecord
 
 	public partial class ChildTasksCollection
 	{
-		private PlannerDatabase hjx;
-		private TaskRecord hjy;
-		private RecordSelectCriteria hjz;
+		private PlannerDatabase database;
+		private TaskRecord owner;
+		private RecordSelectCriteria ownerCriteria;
 	}
 
 	public partial class DependentTaskDependenciesCollection
 	{
-		private PlannerDatabase hka;
-		private TaskRecord hkb;
-		private RecordSelectCriteria hkc;
+		private PlannerDatabase database;
+		private TaskRecord owner;
+		private RecordSelectCriteria ownerCriteria;
 	}
 
 	public partial class ProviderTaskDependenciesCollection
 	{
-		private PlannerDatabase hkd;
-		private TaskRecord hke;
-		private RecordSelectCriteria hkf;
+		private PlannerDatabase database;
+		private TaskRecord owner;
+		private RecordSelectCriteria ownerCriteria;
 	}
 
 	public partial class TaskWorkResourcesCollection
 	{
-		private PlannerDatabase hkg;
-		private TaskRecord hkh;
-		private RecordSelectCriteria hki;
+		private PlannerDatabase database;
+		private TaskRecord owner;
+		private RecordSelectCriteria ownerCriteria;
 	}
 
 	public partial class TaskContactsCollection
 	{
-		private PlannerDatabase hkj;
-		private TaskRecord hkk;
-		private RecordSelectCriteria hkl;
+		private PlannerDatabase database;
+		private TaskRecord owner;
+		private RecordSelectCriteria ownerCriteria;
 	}
 }

@@ -1315,22 +1315,22 @@ public virtual Project3 Project
 	get
 	{
 		object foreignKeyValue = ProjectId;
-		if(hhs != null)
+		if(project != null)
 		{ 
-			if (foreignKeyValue != null && foreignKeyValue.Equals(hht)) {
-				return hhs;
+			if (foreignKeyValue != null && foreignKeyValue.Equals(projectKey)) {
+				return project;
 			} else {
-				hhs = null;
-				hht = foreignKeyValue;
+				project = null;
+				projectKey = foreignKeyValue;
 			}
 		}
 		PlannerDatabase theRecordset = Database;
 		if (theRecordset != null)
 		{
-			hhs = (Project3)((DataSetBase)theRecordset).TableOf(DataSetBase.RecordType.ProjectsTable)[foreignKeyValue];
-			hht = foreignKeyValue;
+			project = (Project3)((DataSetBase)theRecordset).TableOf(DataSetBase.RecordType.ProjectsTable)[foreignKeyValue];
+			projectKey = foreignKeyValue;
 		}
-		return hhs;
+		return project;
 	}
 }
 public virtual TaskRecord MasterParentTask
@@ -1338,22 +1338,22 @@ public virtual TaskRecord MasterParentTask
 	get
 	{
 		object foreignKeyValue = ParentTaskId;
-		if(hhu != null)
+		if(masterParentTask != null)
 		{ 
-			if (foreignKeyValue != null && foreignKeyValue.Equals(hhv)) {
-				return hhu;
+			if (foreignKeyValue != null && foreignKeyValue.Equals(masterParentTaskKey)) {
+				return masterParentTask;
 			} else {
-				hhu = null;
-				hhv = foreignKeyValue;
+				masterParentTask = null;
+				masterParentTaskKey = foreignKeyValue;
 			}
 		}
 		PlannerDatabase theRecordset = Database;
 		if (theRecordset != null)
 		{
-			hhu = (TaskRecord)((DataSetBase)theRecordset).TableOf(DataSetBase.RecordType.TasksTable)[foreignKeyValue];
-			hhv = foreignKeyValue;
+			masterParentTask = (TaskRecord)((DataSetBase)theRecordset).TableOf(DataSetBase.RecordType.TasksTable)[foreignKeyValue];
+			masterParentTaskKey = foreignKeyValue;
 		}
-		return hhu;
+		return masterParentTask;
 	}
 }
 /// <summary>
@@ -1364,11 +1364,11 @@ public virtual TaskRecord.ChildTasksCollection ChildTasks
 {
 	get
 	{
-		if(hhw == null)
+		if(childTasks == null)
 		{
-			hhw = CreateChildTasksCollection();
+			childTasks = CreateChildTasksCollection();
 		}
-		return hhw;
+		return childTasks;
 	}
 }
 
@@ -1390,11 +1390,11 @@ public virtual TaskRecord.DependentTaskDependenciesCollection DependentTaskDepen
 {
 	get
 	{
-		if(hhx == null)
+		if(dependentTaskDependencies == null)
 		{
-			hhx = CreateDependentTaskDependenciesCollection();
+			dependentTaskDependencies = CreateDependentTaskDependenciesCollection();
 		}
-		return hhx;
+		return dependentTaskDependencies;
 	}
 }
 
@@ -1416,11 +1416,11 @@ public virtual TaskRecord.ProviderTaskDependenciesCollection ProviderTaskDepende
 {
 	get
 	{
-		if(hhy == null)
+		if(providerTaskDependencies == null)
 		{
-			hhy = CreateProviderTaskDependenciesCollection();
+			providerTaskDependencies = CreateProviderTaskDependenciesCollection();
 		}
-		return hhy;
+		return providerTaskDependencies;
 	}
 }
 
@@ -1441,11 +1441,11 @@ public virtual TaskRecord.TaskWorkResourcesCollection TaskWorkResources
 {
 	get
 	{
-		if(hhz == null)
+		if(taskWorkResources == null)
 		{
-			hhz = CreateTaskWorkResourcesCollection();
+			taskWorkResources = CreateTaskWorkResourcesCollection();
 		}
-		return hhz;
+		return taskWorkResources;
 	}
 }
 
@@ -1466,11 +1466,11 @@ public virtual TaskRecord.TaskContactsCollection TaskContacts
 {
 	get
 	{
-		if(hia == null)
+		if(taskContacts == null)
 		{
-			hia = CreateTaskContactsCollection();
+			taskContacts = CreateTaskContactsCollection();
 		}
-		return hia;
+		return taskContacts;
 	}
 }
 
@@ -1611,18 +1611,18 @@ public virtual PlannerDatabase Database
 	[DefaultMemberAttribute("Item")] 
 	public partial class ChildTasksCollection : RecordCollectionBase 
 	{
-		public override IRecordTable GetTable() { return hjx == null ? null : hjx.TableOf(DataSetBase.RecordType.TasksTable); }
-		public override RecordSelectCriteria GetSelectCriteria() { return hjz; }
+		public override IRecordTable GetTable() { return database == null ? null : database.TableOf(DataSetBase.RecordType.TasksTable); }
+		public override RecordSelectCriteria GetSelectCriteria() { return ownerCriteria; }
 		/// <summary>
 		/// Initializes a new instance of the <see cref="ChildTasksCollection"/> class.
 		/// </summary>
 		/// <param name="owner">The parent record</param>
 		public ChildTasksCollection(TaskRecord owner) 
 		{
-			hjx = owner.Database;
-			hjy = owner;
-			hjz = new RecordSelectCriteria(true);
-			hjz.AddFilter(StringDecoder.DecodeString("\n;(?4.\u000E;)1\u0013>"), StringDecoder.DecodeString("g"), hjy.RecordId);
+			database = owner.Database;
+			this.owner = owner;
+			ownerCriteria = new RecordSelectCriteria(true);
+			ownerCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u000E;)1\u0013>"), StringDecoder.DecodeString("g"), owner.RecordId);
 		}
 
 		/// <summary>
@@ -1634,8 +1634,8 @@ public virtual PlannerDatabase Database
 		public TaskRecord[] SelectChildTasks(RecordSelectCriteria additionalSelectCriteria) {
 			RecordSelectCriteria actualSelectCriteria = new RecordSelectCriteria(true);
 			actualSelectCriteria.AddCriteria(additionalSelectCriteria);
-			actualSelectCriteria.AddCriteria(hjz);
-			return (TaskRecord[])hjx.TableOf(DataSetBase.RecordType.TasksTable).Select(actualSelectCriteria).ToArray(typeof(TaskRecord));
+			actualSelectCriteria.AddCriteria(ownerCriteria);
+			return (TaskRecord[])database.TableOf(DataSetBase.RecordType.TasksTable).Select(actualSelectCriteria).ToArray(typeof(TaskRecord));
 		}
 
 		/// <summary>
@@ -1680,18 +1680,18 @@ public virtual PlannerDatabase Database
 	[DefaultMemberAttribute("Item")] 
 	public partial class DependentTaskDependenciesCollection : RecordCollectionBase 
 	{
-		public override IRecordTable GetTable() { return hka == null ? null : hka.TableOf(DataSetBase.RecordType.TaskDependenciesTable); }
-		public override RecordSelectCriteria GetSelectCriteria() { return hkc; }
+		public override IRecordTable GetTable() { return database == null ? null : database.TableOf(DataSetBase.RecordType.TaskDependenciesTable); }
+		public override RecordSelectCriteria GetSelectCriteria() { return ownerCriteria; }
 		/// <summary>
 		/// Initializes a new instance of the <see cref="DependentTaskDependenciesCollection"/> class.
 		/// </summary>
 		/// <param name="owner">The parent record</param>
 		public DependentTaskDependenciesCollection(TaskRecord owner) 
 		{
-			hka = owner.Database;
-			hkb = owner;
-			hkc = new RecordSelectCriteria(true);
-			hkc.AddFilter(StringDecoder.DecodeString("\u001E?*?4>?4.\u000E;)1\u0013>"), StringDecoder.DecodeString("g"), hkb.RecordId);
+			database = owner.Database;
+			this.owner = owner;
+			ownerCriteria = new RecordSelectCriteria(true);
+			ownerCriteria.AddFilter(StringDecoder.DecodeString("\u001E?*?4>?4.\u000E;)1\u0013>"), StringDecoder.DecodeString("g"), owner.RecordId);
 		}
 
 		/// <summary>
@@ -1703,8 +1703,8 @@ public virtual PlannerDatabase Database
 		public TaskDependency2[] SelectDependentDependencies(RecordSelectCriteria additionalSelectCriteria) {
 			RecordSelectCriteria actualSelectCriteria = new RecordSelectCriteria(true);
 			actualSelectCriteria.AddCriteria(additionalSelectCriteria);
-			actualSelectCriteria.AddCriteria(hkc);
-			return (TaskDependency2[])hka.TableOf(DataSetBase.RecordType.TaskDependenciesTable).Select(actualSelectCriteria).ToArray(typeof(TaskDependency2));
+			actualSelectCriteria.AddCriteria(ownerCriteria);
+			return (TaskDependency2[])database.TableOf(DataSetBase.RecordType.TaskDependenciesTable).Select(actualSelectCriteria).ToArray(typeof(TaskDependency2));
 		}
 
 		/// <summary>
@@ -1749,18 +1749,18 @@ public virtual PlannerDatabase Database
 	[DefaultMemberAttribute("Item")] 
 	public partial class ProviderTaskDependenciesCollection : RecordCollectionBase 
 	{
-		public override IRecordTable GetTable() { return hkd == null ? null : hkd.TableOf(DataSetBase.RecordType.TaskDependenciesTable); }
-		public override RecordSelectCriteria GetSelectCriteria() { return hkf; }
+		public override IRecordTable GetTable() { return database == null ? null : database.TableOf(DataSetBase.RecordType.TaskDependenciesTable); }
+		public override RecordSelectCriteria GetSelectCriteria() { return ownerCriteria; }
 		/// <summary>
 		/// Initializes a new instance of the <see cref="ProviderTaskDependenciesCollection"/> class.
 		/// </summary>
 		/// <param name="owner">The parent record</param>
 		public ProviderTaskDependenciesCollection(TaskRecord owner) 
 		{
-			hkd = owner.Database;
-			hke = owner;
-			hkf = new RecordSelectCriteria(true);
-			hkf.AddFilter(StringDecoder.DecodeString("\n(5,3>?(\u000E;)1\u0013>"), StringDecoder.DecodeString("g"), hke.RecordId);
+			database = owner.Database;
+			this.owner = owner;
+			ownerCriteria = new RecordSelectCriteria(true);
+			ownerCriteria.AddFilter(StringDecoder.DecodeString("\n(5,3>?(\u000E;)1\u0013>"), StringDecoder.DecodeString("g"), owner.RecordId);
 		}
 
 		/// <summary>
@@ -1772,8 +1772,8 @@ public virtual PlannerDatabase Database
 		public TaskDependency2[] SelectProviderDependencies(RecordSelectCriteria additionalSelectCriteria) {
 			RecordSelectCriteria actualSelectCriteria = new RecordSelectCriteria(true);
 			actualSelectCriteria.AddCriteria(additionalSelectCriteria);
-			actualSelectCriteria.AddCriteria(hkf);
-			return (TaskDependency2[])hkd.TableOf(DataSetBase.RecordType.TaskDependenciesTable).Select(actualSelectCriteria).ToArray(typeof(TaskDependency2));
+			actualSelectCriteria.AddCriteria(ownerCriteria);
+			return (TaskDependency2[])database.TableOf(DataSetBase.RecordType.TaskDependenciesTable).Select(actualSelectCriteria).ToArray(typeof(TaskDependency2));
 		}
 
 		/// <summary>
@@ -1818,18 +1818,18 @@ public virtual PlannerDatabase Database
 	[DefaultMemberAttribute("Item")] 
 	public partial class TaskWorkResourcesCollection : RecordCollectionBase 
 	{
-		public override IRecordTable GetTable() { return hkg == null ? null : hkg.TableOf(DataSetBase.RecordType.TaskWorkResourcesTable); }
-		public override RecordSelectCriteria GetSelectCriteria() { return hki; }
+		public override IRecordTable GetTable() { return database == null ? null : database.TableOf(DataSetBase.RecordType.TaskWorkResourcesTable); }
+		public override RecordSelectCriteria GetSelectCriteria() { return ownerCriteria; }
 		/// <summary>
 		/// Initializes a new instance of the <see cref="TaskWorkResourcesCollection"/> class.
 		/// </summary>
 		/// <param name="owner">The parent record</param>
 		public TaskWorkResourcesCollection(TaskRecord owner) 
 		{
-			hkg = owner.Database;
-			hkh = owner;
-			hki = new RecordSelectCriteria(true);
-			hki.AddFilter(StringDecoder.DecodeString("\u000E;)1\u0013>"), StringDecoder.DecodeString("g"), hkh.RecordId);
+			database = owner.Database;
+			this.owner = owner;
+			ownerCriteria = new RecordSelectCriteria(true);
+			ownerCriteria.AddFilter(StringDecoder.DecodeString("\u000E;)1\u0013>"), StringDecoder.DecodeString("g"), owner.RecordId);
 		}
 
 		/// <summary>
@@ -1841,8 +1841,8 @@ public virtual PlannerDatabase Database
 		public ResourceAssignment2[] SelectTaskWorkResources(RecordSelectCriteria additionalSelectCriteria) {
 			RecordSelectCriteria actualSelectCriteria = new RecordSelectCriteria(true);
 			actualSelectCriteria.AddCriteria(additionalSelectCriteria);
-			actualSelectCriteria.AddCriteria(hki);
-			return (ResourceAssignment2[])hkg.TableOf(DataSetBase.RecordType.TaskWorkResourcesTable).Select(actualSelectCriteria).ToArray(typeof(ResourceAssignment2));
+			actualSelectCriteria.AddCriteria(ownerCriteria);
+			return (ResourceAssignment2[])database.TableOf(DataSetBase.RecordType.TaskWorkResourcesTable).Select(actualSelectCriteria).ToArray(typeof(ResourceAssignment2));
 		}
 
 		/// <summary>
@@ -1887,18 +1887,18 @@ public virtual PlannerDatabase Database
 	[DefaultMemberAttribute("Item")] 
 	public partial class TaskContactsCollection : RecordCollectionBase 
 	{
-		public override IRecordTable GetTable() { return hkj == null ? null : hkj.TableOf(DataSetBase.RecordType.TaskContactsTable); }
-		public override RecordSelectCriteria GetSelectCriteria() { return hkl; }
+		public override IRecordTable GetTable() { return database == null ? null : database.TableOf(DataSetBase.RecordType.TaskContactsTable); }
+		public override RecordSelectCriteria GetSelectCriteria() { return ownerCriteria; }
 		/// <summary>
 		/// Initializes a new instance of the <see cref="TaskContactsCollection"/> class.
 		/// </summary>
 		/// <param name="owner">The parent record</param>
 		public TaskContactsCollection(TaskRecord owner) 
 		{
-			hkj = owner.Database;
-			hkk = owner;
-			hkl = new RecordSelectCriteria(true);
-			hkl.AddFilter(StringDecoder.DecodeString("\u000E;)1\u0013>"), StringDecoder.DecodeString("g"), hkk.RecordId);
+			database = owner.Database;
+			this.owner = owner;
+			ownerCriteria = new RecordSelectCriteria(true);
+			ownerCriteria.AddFilter(StringDecoder.DecodeString("\u000E;)1\u0013>"), StringDecoder.DecodeString("g"), owner.RecordId);
 		}
 
 		/// <summary>
@@ -1910,8 +1910,8 @@ public virtual PlannerDatabase Database
 		public TaskContactRecord[] SelectTaskContacts(RecordSelectCriteria additionalSelectCriteria) {
 			RecordSelectCriteria actualSelectCriteria = new RecordSelectCriteria(true);
 			actualSelectCriteria.AddCriteria(additionalSelectCriteria);
-			actualSelectCriteria.AddCriteria(hkl);
-			return (TaskContactRecord[])hkj.TableOf(DataSetBase.RecordType.TaskContactsTable).Select(actualSelectCriteria).ToArray(typeof(TaskContactRecord));
+			actualSelectCriteria.AddCriteria(ownerCriteria);
+			return (TaskContactRecord[])database.TableOf(DataSetBase.RecordType.TaskContactsTable).Select(actualSelectCriteria).ToArray(typeof(TaskContactRecord));
 		}
 
 		/// <summary>
