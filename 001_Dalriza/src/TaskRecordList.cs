@@ -21,7 +21,7 @@ public partial class TaskRecordList : DataViewRecordList
 	/// by this instance</param>
 	public TaskRecordList(PlannerDatabase Database, RecordSelectCriteria initialSelectCriteria) 
 	{
-		hkm = Database;
+		database = Database;
 		Database.TableOf(DataSetBase.RecordType.TasksTable).InitializeList(this, initialSelectCriteria);
 		Initialize();
 	}
@@ -94,11 +94,11 @@ public partial class TaskRecordList : DataViewRecordList
 	{
 		get
 		{
-			return hkn;
+			return defaultProjectId;
 		}
 		set
 		{
-			hkn = value;
+			defaultProjectId = value;
 		}
 	}
 
@@ -109,11 +109,11 @@ public partial class TaskRecordList : DataViewRecordList
 	{
 		get
 		{
-			return this.b;
+			return this.defaultParentTaskId;
 		}
 		set
 		{
-			this.b = value;
+			this.defaultParentTaskId = value;
 		}
 	}
 
@@ -124,11 +124,11 @@ public partial class TaskRecordList : DataViewRecordList
 	{
 		get
 		{
-			return hkm;
+			return database;
 		}
 		set
 		{
-			hkm = value;
+			database = value;
 		}
 	}
 
@@ -139,7 +139,7 @@ public partial class TaskRecordList : DataViewRecordList
 	{
 		get
 		{
-			return hkm;
+			return database;
 		}
 	}
 
@@ -150,7 +150,7 @@ public partial class TaskRecordList : DataViewRecordList
 	{
 		get
 		{
-			return hkm.TableOf(DataSetBase.RecordType.TasksTable);
+			return database.TableOf(DataSetBase.RecordType.TasksTable);
 		}
 	}
 }
