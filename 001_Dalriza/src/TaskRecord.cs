@@ -159,7 +159,7 @@ protected override void InitializeDatabaseTable()
 		PlannerDatabase Database = (PlannerDatabase)dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 		if (Database != null)
 		{
-			SetDatabaseTable(((DataSetBase)Database).TableOf(DataSetBase.RecordType.TasksTable));
+			SetDatabaseTable(Database.TableOf(DataSetBase.RecordType.TasksTable));
 		}
 	}
 }
@@ -1327,7 +1327,7 @@ public virtual Project3 Project
 		PlannerDatabase theRecordset = Database;
 		if (theRecordset != null)
 		{
-			project = (Project3)((DataSetBase)theRecordset).TableOf(DataSetBase.RecordType.ProjectsTable)[foreignKeyValue];
+			project = (Project3)theRecordset.TableOf(DataSetBase.RecordType.ProjectsTable)[foreignKeyValue];
 			projectKey = foreignKeyValue;
 		}
 		return project;
@@ -1350,7 +1350,7 @@ public virtual TaskRecord MasterParentTask
 		PlannerDatabase theRecordset = Database;
 		if (theRecordset != null)
 		{
-			masterParentTask = (TaskRecord)((DataSetBase)theRecordset).TableOf(DataSetBase.RecordType.TasksTable)[foreignKeyValue];
+			masterParentTask = (TaskRecord)theRecordset.TableOf(DataSetBase.RecordType.TasksTable)[foreignKeyValue];
 			masterParentTaskKey = foreignKeyValue;
 		}
 		return masterParentTask;
