@@ -114,22 +114,22 @@ public partial class CategoryRecord : RecordBase
         get
         {
             object key = ProjectId;
-            if (gwy != null)
+            if (masterProject != null)
             {
-                if(key != null &&  key.Equals(gwz))
+                if(key != null &&  key.Equals(masterProjectKey))
                 {
-                    return gwy;
+                    return masterProject;
                 }
-                gwy = null;
-                gwz = key;
+                masterProject = null;
+                masterProjectKey = key;
             }
             PlannerDatabase Database = this.Database;
             if (Database != null)
             {
-                gwy = (Project3) ((DataSetBase)Database).TableOf(DataSetBase.RecordType.ProjectsTable)[key];
-                gwz = key;
+                masterProject = (Project3) ((DataSetBase)Database).TableOf(DataSetBase.RecordType.ProjectsTable)[key];
+                masterProjectKey = key;
             }
-            return gwy;
+            return masterProject;
         }
     }
 
@@ -168,7 +168,7 @@ public partial class ProjectList : DataViewRecordList
     public ProjectList(PlannerDatabase database, RecordSelectCriteria recordSelectCriteria)
         : base()
     {
-        gxe = database;
+        this.database = database;
         ((DataSetBase)database).TableOf(DataSetBase.RecordType.ProjectsTable).InitializeList(this, recordSelectCriteria);
         this.Initialize();
     }
@@ -268,11 +268,11 @@ public partial class ProjectList : DataViewRecordList
     {
         get
         {
-            return gxf;
+            return defaultResultAreaId;
         }
         set
         {
-            gxf = value;
+            defaultResultAreaId = value;
         }
     }
 
@@ -280,11 +280,11 @@ public partial class ProjectList : DataViewRecordList
     {
         get
         {
-            return this.b;
+            return this.defaultParentProjectId;
         }
         set
         {
-            this.b = value;
+            this.defaultParentProjectId = value;
         }
     }
 
@@ -292,11 +292,11 @@ public partial class ProjectList : DataViewRecordList
     {
         get
         {
-            return this.c;
+            return this.defaultDefaultResourceId;
         }
         set
         {
-            this.c = value;
+            this.defaultDefaultResourceId = value;
         }
     }
 
@@ -304,11 +304,11 @@ public partial class ProjectList : DataViewRecordList
     {
         get
         {
-            return this.d;
+            return this.defaultResourcePoolId;
         }
         set
         {
-            this.d = value;
+            this.defaultResourcePoolId = value;
         }
     }
 
@@ -316,11 +316,11 @@ public partial class ProjectList : DataViewRecordList
     {
         get
         {
-            return this.e;
+            return this.defaultLabelDataId;
         }
         set
         {
-            this.e = value;
+            this.defaultLabelDataId = value;
         }
     }
 
@@ -328,11 +328,11 @@ public partial class ProjectList : DataViewRecordList
     {
         get
         {
-            return gxe;
+            return database;
         }
         set
         {
-            gxe = value;
+            database = value;
         }
     }
 
@@ -340,7 +340,7 @@ public partial class ProjectList : DataViewRecordList
     {
         get
         {
-            return gxe;
+            return database;
         }
     }
 
@@ -348,7 +348,7 @@ public partial class ProjectList : DataViewRecordList
     {
         get
         {
-            return ((DataSetBase)(gxe)).TableOf(DataSetBase.RecordType.ProjectsTable);
+            return ((DataSetBase)(database)).TableOf(DataSetBase.RecordType.ProjectsTable);
         }
     }
 }
@@ -358,8 +358,8 @@ public partial class ProjectList : DataViewRecordList
 // (key and project columns as ProjectCategory reads them; list defaults as the Default* properties keep them).
 public partial class CategoryRecord
 {
-	private Project3 gwy;
-	private object gwz;
+	private Project3 masterProject;
+	private object masterProjectKey;
 
 	public virtual Guid CategoryId
 	{
@@ -376,10 +376,10 @@ public partial class CategoryRecord
 
 public partial class ProjectList
 {
-	private PlannerDatabase gxe;
-	private object gxf;
-	private object b;
-	private object c;
-	private object d;
-	private object e;
+	private PlannerDatabase database;
+	private object defaultResultAreaId;
+	private object defaultParentProjectId;
+	private object defaultDefaultResourceId;
+	private object defaultResourcePoolId;
+	private object defaultLabelDataId;
 }
