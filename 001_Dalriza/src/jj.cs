@@ -26,12 +26,12 @@ public partial class CategoryRecord : RecordBase
 
     public override System.Reflection.PropertyInfo GetProperty(string serializationName)
     {
-        return ((DataSetBase)(Database)).TableOf(DataSetBase.RecordType.ProjectCategoriesTable).GetPropertyInfo(serializationName);
+        return Database.TableOf(DataSetBase.RecordType.ProjectCategoriesTable).GetPropertyInfo(serializationName);
     }
 
     public override System.Reflection.PropertyInfo[] GetProperties(params string[] serializationNames)
     {
-        return ((DataSetBase)(Database)).TableOf(DataSetBase.RecordType.ProjectCategoriesTable).GetPropertyInfo(serializationNames);
+        return Database.TableOf(DataSetBase.RecordType.ProjectCategoriesTable).GetPropertyInfo(serializationNames);
     }
 
     public static object GetColumnValue(System.Data.DataRow row)
@@ -68,7 +68,7 @@ public partial class CategoryRecord : RecordBase
             PlannerDatabase database = (PlannerDatabase)(dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")]);
             if (database != null)
             {
-                SetDatabaseTable(((DataSetBase)database).TableOf(DataSetBase.RecordType.ProjectCategoriesTable));
+                SetDatabaseTable(database.TableOf(DataSetBase.RecordType.ProjectCategoriesTable));
             }
         }
     }
@@ -126,7 +126,7 @@ public partial class CategoryRecord : RecordBase
             PlannerDatabase Database = this.Database;
             if (Database != null)
             {
-                masterProject = (Project3) ((DataSetBase)Database).TableOf(DataSetBase.RecordType.ProjectsTable)[key];
+                masterProject = (Project3) Database.TableOf(DataSetBase.RecordType.ProjectsTable)[key];
                 masterProjectKey = key;
             }
             return masterProject;
@@ -169,7 +169,7 @@ public partial class ProjectList : DataViewRecordList
         : base()
     {
         this.database = database;
-        ((DataSetBase)database).TableOf(DataSetBase.RecordType.ProjectsTable).InitializeList(this, recordSelectCriteria);
+        database.TableOf(DataSetBase.RecordType.ProjectsTable).InitializeList(this, recordSelectCriteria);
         this.Initialize();
     }
 
@@ -348,7 +348,7 @@ public partial class ProjectList : DataViewRecordList
     {
         get
         {
-            return ((DataSetBase)(database)).TableOf(DataSetBase.RecordType.ProjectsTable);
+            return database.TableOf(DataSetBase.RecordType.ProjectsTable);
         }
     }
 }
