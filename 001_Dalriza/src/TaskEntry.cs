@@ -12,20 +12,20 @@ public class TaskEntry : TaskChooserEntry
 {
     // The task of the entry; the deadline it inherits (as of the last score refresh) and the
     // record that deadline comes from.
-    private TaskRecord jci;
-    private DateTime jcj;
-    private object jck;
+    private TaskRecord task;
+    private DateTime inheritedDeadline;
+    private object inheritedDeadlineSource;
 
     public TaskEntry(ScheduleModel model, TaskRecord task) : base(model)
     {
-        this.jci = task;
+        this.task = task;
     }
 
     public override bool HasRecordGridCellNotifications
     {
         get
         {
-            return jci.IsValid && jci.HasRecordGridCellNotifications;
+            return task.IsValid && task.HasRecordGridCellNotifications;
         }
     }
 
@@ -33,9 +33,9 @@ public class TaskEntry : TaskChooserEntry
     {
         get
         {
-            if (jci.IsValid)
+            if (task.IsValid)
             {
-                return jci.RecordGridCellNotifications;
+                return task.RecordGridCellNotifications;
             }
             return base.RecordGridCellNotifications;
         }
@@ -47,7 +47,7 @@ public class TaskEntry : TaskChooserEntry
     /// </summary>
     public override void RefreshScore()
     {
-        if (jci.IsValid)
+        if (task.IsValid)
         {
             // Resets the base state before it is recomputed below.
             SetAppearanceEnabled(false);
@@ -57,17 +57,17 @@ public class TaskEntry : TaskChooserEntry
             int heightToRoot = 0;
             bool focus = false;
             double resultAreaFactor = 1;
-            ProjectRecord project = jci.Project;
+            ProjectRecord project = task.Project;
             if (project != null)
             {
                 // With a project, the factor comes from the project chain, and this call also
                 // seeds heightToRoot, focus and taskDepth, which the task loop then continues
                 // from.
-                resultAreaFactor = OwningCollection.GetProjectFactor(jci.Project, ref heightToRoot, ref focus, ref taskDepth);
+                resultAreaFactor = OwningCollection.GetProjectFactor(task.Project, ref heightToRoot, ref focus, ref taskDepth);
             }
             else
             {
-                ResultArea resultArea = jci.DirectResultArea;
+                ResultArea resultArea = task.DirectResultArea;
                 // Without a project, only taskDepth is seeded, so heightToRoot starts at 0 for the
                 // task chain.
                 resultAreaFactor = OwningCollection.GetResultAreaFactor(resultArea, ref taskDepth);
@@ -77,7 +77,7 @@ public class TaskEntry : TaskChooserEntry
             ArrayList taskParents = new ArrayList(15);
             // Walks up from this task through its parents; the walk stops at the first invalid
             // record, so parents above it add no factor and no focus.
-            for (TaskRecord currentTask = jci; currentTask != null; currentTask = currentTask.ParentTask)
+            for (TaskRecord currentTask = task; currentTask != null; currentTask = currentTask.ParentTask)
             {
                 if (!currentTask.IsValid)
                 {
@@ -110,15 +110,15 @@ public class TaskEntry : TaskChooserEntry
             // The result-area term uses the factor before task priorities were applied, so it does
             // not depend on the task chain.
             entryScore += resultAreaFactor * OwningCollection.Options.GeneralGoalPriority;
-            entryScore += OwningCollection.Options.StatusScoreFactors.ComputeForTask(resourceAssignmentFactor, jci.Status);
+            entryScore += OwningCollection.Options.StatusScoreFactors.ComputeForTask(resourceAssignmentFactor, task.Status);
 
-            // Takes the deadline inherited from the root-first chain into jcj and its source
-            // record into jck; GetInheritedDeadline, HasDeadline and HasValidAncestorDeadline read
-            // these, so they stay as of the last score refresh.
-            jcj = GetChainDeadline(taskParents, ref jck);
+            // Takes the deadline inherited from the root-first chain and its source record;
+            // GetInheritedDeadline, HasDeadline and HasValidAncestorDeadline read these, so they
+            // stay as of the last score refresh.
+            inheritedDeadline = GetChainDeadline(taskParents, ref inheritedDeadlineSource);
             // The deadline term also takes whether the task is overdue and whether it has left
             // NotStarted.
-            entryScore += OwningCollection.Options.StartDateScoreFactors.ComputeForTask(resourceAssignmentFactor, jcj, jci.TargetStartDate, jci.TargetEndDate, jci.GetScheduleStatus() == TaskScheduleStatus.Overdue, jci.EffortLeft, jci.Status != PTA.TaskStatus.NotStarted);
+            entryScore += OwningCollection.Options.StartDateScoreFactors.ComputeForTask(resourceAssignmentFactor, inheritedDeadline, task.TargetStartDate, task.TargetEndDate, task.GetScheduleStatus() == TaskScheduleStatus.Overdue, task.EffortLeft, task.Status != PTA.TaskStatus.NotStarted);
 
             if (focus)
             {
@@ -139,53 +139,53 @@ public class TaskEntry : TaskChooserEntry
     {
         // The base edit begins first, then the record; cancel and end follow the same order.
         base.BeginEdit();
-        if (jci.IsValid)
+        if (task.IsValid)
         {
-            jci.BeginEdit();
+            task.BeginEdit();
         }
     }
 
     public override void CancelEdit()
     {
         base.CancelEdit();
-        if (jci.IsValid)
+        if (task.IsValid)
         {
-            jci.CancelEdit();
+            task.CancelEdit();
         }
     }
 
     public override void EndEdit(bool updateServer)
     {
         base.EndEdit(updateServer);
-        if (jci.IsValid)
+        if (task.IsValid)
         {
-            jci.EndEdit(updateServer);
+            task.EndEdit(updateServer);
         }
     }
 
     public override void SetExpansionState(bool expanded)
     {
-        if (jci.IsValid)
+        if (task.IsValid)
         {
-            jci.SetExpansionState(expanded);
+            task.SetExpansionState(expanded);
         }
     }
 
     public override bool GetExpansionState()
     {
-        if (!jci.IsValid)
+        if (!task.IsValid)
         {
             // An invalid record reports expanded, so its node is not shown collapsed.
             return true;
         }
-        return jci.GetExpansionState();
+        return task.GetExpansionState();
     }
 
     public override int GetPriority()
     {
-        if (jci.IsValid)
+        if (task.IsValid)
         {
-            return jci.GetPriority();
+            return task.GetPriority();
         }
         // 100000 is the priority used for an invalid record; TCPriority uses the same value.
         return 100000;
@@ -193,7 +193,7 @@ public class TaskEntry : TaskChooserEntry
 
     public override bool GetPriorityCompleted()
     {
-        return jci.IsValid && jci.GetPriorityCompleted();
+        return task.IsValid && task.GetPriorityCompleted();
     }
 
     public override ArrayList GetChildRecords()
@@ -209,9 +209,9 @@ public class TaskEntry : TaskChooserEntry
 
     public override int GetOrdinal()
     {
-        if (jci.IsValid)
+        if (task.IsValid)
         {
-            return jci.GetOrdinal();
+            return task.GetOrdinal();
         }
         return 0;
     }
@@ -219,9 +219,9 @@ public class TaskEntry : TaskChooserEntry
     public override void AdjustParentTreeAppearance(UltraTreeNode node)
     {
         // Only checked for null, not IsValid, unlike most members.
-        if (jci != null)
+        if (task != null)
         {
-            var status = jci.GetScheduleStatus();
+            var status = task.GetScheduleStatus();
             switch (status)
             {
                 case TaskScheduleStatus.BehindSchedule:
@@ -232,7 +232,7 @@ public class TaskEntry : TaskChooserEntry
                     {
                         // Only the five warning statuses recolour the node; other statuses leave
                         // the current colour as it is.
-                        node.Override.NodeAppearance.ForeColor = TaskRecord.GetScheduleColor(status, jci.Database.ViewContext);
+                        node.Override.NodeAppearance.ForeColor = TaskRecord.GetScheduleColor(status, task.Database.ViewContext);
                         break;
                     }
 
@@ -252,20 +252,20 @@ public class TaskEntry : TaskChooserEntry
     /// </summary>
     public override bool IsSelectable(FilterSettings filterOptions, ViewContext chooserSet)
     {
-        return jci != null &&
-            jci.IsValid &&
-            filterOptions.ShowsStatus(jci.Status) &&
-            (filterOptions.Critical || RecordBase.GetPriorityRange(jci.GetHighestPriorityOfChildren(true, true, true)) != Dalriza.Record.PriorityRange.Later || jci.GetScheduleStatus() == Dalriza.Achieve.PTA.TaskScheduleStatus.Overdue);
+        return task != null &&
+            task.IsValid &&
+            filterOptions.ShowsStatus(task.Status) &&
+            (filterOptions.Critical || RecordBase.GetPriorityRange(task.GetHighestPriorityOfChildren(true, true, true)) != Dalriza.Record.PriorityRange.Later || task.GetScheduleStatus() == Dalriza.Achieve.PTA.TaskScheduleStatus.Overdue);
     }
 
     /// <summary>
-    /// Same as IsSelectable but skips the record filter filterOptions.ShowsStatus(jci.Status).
+    /// Same as IsSelectable but skips the record filter filterOptions.ShowsStatus(task.Status).
     /// </summary>
     public override bool IsSelectableAsChildEntry(FilterSettings filterOptions, ViewContext chooserSet)
     {
-        return jci != null &&
-            jci.IsValid &&
-            (filterOptions.Critical || (RecordBase.GetPriorityRange(jci.GetHighestPriorityOfChildren(true, true, true)) != Dalriza.Record.PriorityRange.Later) || jci.GetScheduleStatus() == PTA.TaskScheduleStatus.Overdue);
+        return task != null &&
+            task.IsValid &&
+            (filterOptions.Critical || (RecordBase.GetPriorityRange(task.GetHighestPriorityOfChildren(true, true, true)) != Dalriza.Record.PriorityRange.Later) || task.GetScheduleStatus() == PTA.TaskScheduleStatus.Overdue);
     }
 
     /// <summary>
@@ -279,12 +279,12 @@ public class TaskEntry : TaskChooserEntry
             return true;
         }
 
-        if (jci == null || !jci.IsValid)
+        if (task == null || !task.IsValid)
         {
             return false;
         }
 
-        for (TaskRecord parentTask = jci.ParentTask; parentTask != null; parentTask = parentTask.ParentTask)
+        for (TaskRecord parentTask = task.ParentTask; parentTask != null; parentTask = parentTask.ParentTask)
         {
             if (taskBlockId.Equals(parentTask.TaskId))
             {
@@ -306,27 +306,27 @@ public class TaskEntry : TaskChooserEntry
     public override bool AllProviderTaskDependenciesCompletedOrCancelled()
     {
         // An invalid or missing record counts as having all dependencies done, so it never blocks.
-        return jci == null || !jci.IsValid || jci.ldl();
+        return task == null || !task.IsValid || task.ldl();
     }
 
     public override bool HasValidAncestorDeadline(Hashtable alreadyTraversed)
     {
-        // True whenever jcj passes the RecordBase.IsSet check; the hashtable only stops a revisit of
-        // the same source jck.
-        if (RecordBase.IsSet(jcj))
+        // True whenever inheritedDeadline passes the RecordBase.IsSet check; the hashtable only
+        // stops a revisit of the same source.
+        if (RecordBase.IsSet(inheritedDeadline))
         {
-            if (RecordBase.IsSet(jck))
+            if (RecordBase.IsSet(inheritedDeadlineSource))
             {
                 // A source already in the table gives false, which stops loops when entries point
                 // back at each other.
-                if (alreadyTraversed.ContainsKey(jck))
+                if (alreadyTraversed.ContainsKey(inheritedDeadlineSource))
                 {
                     return false;
                 }
 
                 // Add runs only after the ContainsKey check, so it cannot throw on a duplicate
                 // key.
-                alreadyTraversed.Add(jck, true);
+                alreadyTraversed.Add(inheritedDeadlineSource, true);
             }
 
             return true;
@@ -337,18 +337,18 @@ public class TaskEntry : TaskChooserEntry
 
     public override bool IsInBranch(ArrayList acceptableParentIds, Hashtable alreadyTraversed)
     {
-        return jci.IsValid && TaskChooserEntry.MatchesBranch(jci, acceptableParentIds, alreadyTraversed);
+        return task.IsValid && TaskChooserEntry.MatchesBranch(task, acceptableParentIds, alreadyTraversed);
     }
 
     public override RecordBase EntryRecord
     {
         get
         {
-            if (!jci.IsValid)
+            if (!task.IsValid)
             {
                 return null;
             }
-            return jci;
+            return task;
         }
     }
 
@@ -356,12 +356,12 @@ public class TaskEntry : TaskChooserEntry
     {
         get
         {
-            if (!jci.IsValid)
+            if (!task.IsValid)
             {
                 return base.Id;
             }
 
-            return jci.TaskId;
+            return task.TaskId;
         }
     }
 
@@ -369,7 +369,7 @@ public class TaskEntry : TaskChooserEntry
     {
         get
         {
-            return jci.IsValid;
+            return task.IsValid;
         }
     }
 
@@ -377,11 +377,11 @@ public class TaskEntry : TaskChooserEntry
     {
         get
         {
-            if (!jci.IsValid)
+            if (!task.IsValid)
             {
                 return false;
             }
-            return jci.GetScheduleStatus() == TaskScheduleStatus.Overdue;
+            return task.GetScheduleStatus() == TaskScheduleStatus.Overdue;
         }
     }
 
@@ -389,11 +389,11 @@ public class TaskEntry : TaskChooserEntry
     {
         get
         {
-            if (!jci.IsValid)
+            if (!task.IsValid)
             {
                 return false;
             }
-            return jci.GetScheduleStatus() == TaskScheduleStatus.BehindSchedule;
+            return task.GetScheduleStatus() == TaskScheduleStatus.BehindSchedule;
         }
     }
 
@@ -405,9 +405,9 @@ public class TaskEntry : TaskChooserEntry
     {
         get
         {
-            if (jci.IsValid)
+            if (task.IsValid)
             {
-                var status = jci.Status;
+                var status = task.Status;
                 switch (status)
                 {
                     case PTA.TaskStatus.Proposed:
@@ -427,9 +427,9 @@ public class TaskEntry : TaskChooserEntry
     {
         get
         {
-            if (jci.IsValid)
+            if (task.IsValid)
             {
-                return jci.ProjectName;
+                return task.ProjectName;
             }
             return base.ProjectName;
         }
@@ -447,17 +447,17 @@ public class TaskEntry : TaskChooserEntry
     {
         get
         {
-            if (!jci.IsValid)
+            if (!task.IsValid)
             {
                 return string.Empty;
             }
-            return jci.Name;
+            return task.Name;
         }
         set
         {
-            if (jci.IsValid)
+            if (task.IsValid)
             {
-                jci.Name = value;
+                task.Name = value;
             }
         }
     }
@@ -469,9 +469,9 @@ public class TaskEntry : TaskChooserEntry
     {
         get
         {
-            if (jci != null && jci.IsValid)
+            if (task != null && task.IsValid)
             {
-                var status = jci.Status;
+                var status = task.Status;
                 switch (status)
                 {
                     case PTA.TaskStatus.Cancelled:
@@ -518,53 +518,53 @@ public class TaskEntry : TaskChooserEntry
         set
         {
             // Only the display text is set here, not the Status; an unknown value changes nothing.
-            if (jci != null && jci.IsValid)
+            if (task != null && task.IsValid)
             {
                 switch (value)
                 {
                     case PTA.TaskChooser.AbbreviatedStateEnum.Completed:
                         {
-                            jci.AbbreviatedStatusText = StringDecoder.DecodeString("\u0019");
+                            task.AbbreviatedStatusText = StringDecoder.DecodeString("\u0019");
                             return;
                         }
                     case PTA.TaskChooser.AbbreviatedStateEnum.Cancelled:
                         {
-                            jci.AbbreviatedStatusText = StringDecoder.DecodeString("\u00194");
+                            task.AbbreviatedStatusText = StringDecoder.DecodeString("\u00194");
                             return;
                         }
                     case PTA.TaskChooser.AbbreviatedStateEnum.Delegated:
                         {
-                            jci.AbbreviatedStatusText = StringDecoder.DecodeString("\u001E");
+                            task.AbbreviatedStatusText = StringDecoder.DecodeString("\u001E");
                             return;
                         }
                     case PTA.TaskChooser.AbbreviatedStateEnum.InProgress:
                         {
-                            jci.AbbreviatedStatusText = StringDecoder.DecodeString("\u0013\n");
+                            task.AbbreviatedStatusText = StringDecoder.DecodeString("\u0013\n");
                             return;
                         }
                     case PTA.TaskChooser.AbbreviatedStateEnum.NotStarted:
                         {
-                            jci.AbbreviatedStatusText = StringDecoder.DecodeString("\u0014\t");
+                            task.AbbreviatedStatusText = StringDecoder.DecodeString("\u0014\t");
                             return;
                         }
                     case PTA.TaskChooser.AbbreviatedStateEnum.Postponed:
                         {
-                            jci.AbbreviatedStatusText = StringDecoder.DecodeString("\n");
+                            task.AbbreviatedStatusText = StringDecoder.DecodeString("\n");
                             return;
                         }
                     case PTA.TaskChooser.AbbreviatedStateEnum.Proposed:
                         {
-                            jci.AbbreviatedStatusText = StringDecoder.DecodeString("\n\u0008");
+                            task.AbbreviatedStatusText = StringDecoder.DecodeString("\n\u0008");
                             return;
                         }
                     case PTA.TaskChooser.AbbreviatedStateEnum.ShouldDelegate:
                         {
-                            jci.AbbreviatedStatusText = StringDecoder.DecodeString("\t\u001E");
+                            task.AbbreviatedStatusText = StringDecoder.DecodeString("\t\u001E");
                             return;
                         }
                     case PTA.TaskChooser.AbbreviatedStateEnum.Waiting:
                         {
-                            jci.AbbreviatedStatusText = StringDecoder.DecodeString("\r");
+                            task.AbbreviatedStatusText = StringDecoder.DecodeString("\r");
                             return;
                         }
                 }
@@ -576,17 +576,17 @@ public class TaskEntry : TaskChooserEntry
     {
         get
         {
-            if (!jci.IsValid)
+            if (!task.IsValid)
             {
                 return string.Empty;
             }
-            return jci.PriorityText;
+            return task.PriorityText;
         }
         set
         {
-            if (jci.IsValid)
+            if (task.IsValid)
             {
-                jci.PriorityText = value;
+                task.PriorityText = value;
             }
         }
     }
@@ -595,17 +595,17 @@ public class TaskEntry : TaskChooserEntry
     {
         get
         {
-            if (!jci.IsValid)
+            if (!task.IsValid)
             {
                 return string.Empty;
             }
-            return jci.TCPriorityText;
+            return task.TCPriorityText;
         }
         set
         {
-            if (jci.IsValid)
+            if (task.IsValid)
             {
-                jci.TCPriorityText = value;
+                task.TCPriorityText = value;
             }
         }
     }
@@ -614,11 +614,11 @@ public class TaskEntry : TaskChooserEntry
     {
         get
         {
-            if (!jci.IsValid)
+            if (!task.IsValid)
             {
                 return 100000;
             }
-            return jci.TCPriority;
+            return task.TCPriority;
         }
     }
 
@@ -626,17 +626,17 @@ public class TaskEntry : TaskChooserEntry
     {
         get
         {
-            if (!jci.IsValid)
+            if (!task.IsValid)
             {
                 return false;
             }
-            return jci.Focus;
+            return task.Focus;
         }
         set
         {
-            if (jci.IsValid)
+            if (task.IsValid)
             {
-                jci.Focus = value;
+                task.Focus = value;
             }
         }
     }
@@ -645,17 +645,17 @@ public class TaskEntry : TaskChooserEntry
     {
         get
         {
-            if (!jci.IsValid)
+            if (!task.IsValid)
             {
                 return string.Empty;
             }
-            return jci.EffortLeftText;
+            return task.EffortLeftText;
         }
         set
         {
-            if (jci.IsValid)
+            if (task.IsValid)
             {
-                jci.EffortLeftText = value;
+                task.EffortLeftText = value;
             }
         }
     }
@@ -664,9 +664,9 @@ public class TaskEntry : TaskChooserEntry
     {
         set
         {
-            if (jci.IsValid)
+            if (task.IsValid)
             {
-                jci.Deadline = value;
+                task.Deadline = value;
             }
         }
     }
@@ -675,11 +675,11 @@ public class TaskEntry : TaskChooserEntry
     {
         get
         {
-            if (!jci.IsValid)
+            if (!task.IsValid)
             {
                 return string.Empty;
             }
-            return jci.ScheduleStatusText;
+            return task.ScheduleStatusText;
         }
     }
 
@@ -691,17 +691,17 @@ public class TaskEntry : TaskChooserEntry
     {
         get
         {
-            if (jci.IsValid)
+            if (task.IsValid)
             {
                 ResultArea p = null;
-                ProjectRecord project = jci.Project;
+                ProjectRecord project = task.Project;
                 if (project != null && project.IsValid)
                 {
                     p = project.ResultArea;
                 }
                 else
                 {
-                    p = jci.DirectResultArea;
+                    p = task.DirectResultArea;
                 }
                 if ((p != null) && (p.IsValid))
                 {
@@ -721,17 +721,17 @@ public class TaskEntry : TaskChooserEntry
     {
         get
         {
-            if (!jci.IsValid)
+            if (!task.IsValid)
             {
                 return string.Empty;
             }
-            return jci.Keywords;
+            return task.Keywords;
         }
         set
         {
-            if (jci.IsValid)
+            if (task.IsValid)
             {
-                jci.Keywords = value;
+                task.Keywords = value;
             }
         }
     }
@@ -740,9 +740,9 @@ public class TaskEntry : TaskChooserEntry
     {
         set
         {
-            if (jci.IsValid)
+            if (task.IsValid)
             {
-                jci.TargetStartDate = value;
+                task.TargetStartDate = value;
             }
         }
     }
@@ -751,9 +751,9 @@ public class TaskEntry : TaskChooserEntry
     {
         set
         {
-            if (jci.IsValid)
+            if (task.IsValid)
             {
-                jci.TargetEndDate = value;
+                task.TargetEndDate = value;
             }
         }
     }
@@ -762,11 +762,11 @@ public class TaskEntry : TaskChooserEntry
     {
         get
         {
-            if (!jci.IsValid)
+            if (!task.IsValid)
             {
                 return base.FullProjectName;
             }
-            return jci.FullProjectName;
+            return task.FullProjectName;
         }
     }
 
@@ -774,9 +774,9 @@ public class TaskEntry : TaskChooserEntry
     {
         get
         {
-            if (jci.IsValid)
+            if (task.IsValid)
             {
-                var project = jci.Project;
+                var project = task.Project;
                 if (project != null)
                 {
                     // Only for a task with a project; tasks without one use the base text.
@@ -792,17 +792,17 @@ public class TaskEntry : TaskChooserEntry
         get
         {
             // Checks for null as well as IsValid, while the setter only checks IsValid.
-            if (jci == null || !jci.IsValid)
+            if (task == null || !task.IsValid)
             {
                 return string.Empty;
             }
-            return jci.TaskResourceAssignmentText;
+            return task.TaskResourceAssignmentText;
         }
         set
         {
-            if (jci.IsValid)
+            if (task.IsValid)
             {
-                jci.TaskResourceAssignmentText = value;
+                task.TaskResourceAssignmentText = value;
             }
         }
     }
@@ -826,14 +826,14 @@ public class TaskEntry : TaskChooserEntry
     public DateTime GetInheritedDeadline()
     {
         // Value cached by the last RefreshScore, not read again from the record.
-        return jcj;
+        return inheritedDeadline;
     }
 
     public override bool HasDeadline
     {
         get
         {
-            return RecordBase.IsSet(jcj);
+            return RecordBase.IsSet(inheritedDeadline);
         }
     }
 }
