@@ -306,7 +306,7 @@ public class TaskEntry : TaskChooserEntry
     public override bool AllProviderTaskDependenciesCompletedOrCancelled()
     {
         // An invalid or missing record counts as having all dependencies done, so it never blocks.
-        return task == null || !task.IsValid || task.ldl();
+        return task == null || !task.IsValid || task.AllProviderTaskDependenciesCompletedOrCancelled();
     }
 
     public override bool HasValidAncestorDeadline(Hashtable alreadyTraversed)

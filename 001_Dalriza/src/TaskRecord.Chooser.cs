@@ -33,7 +33,7 @@ public partial class TaskRecord
 	/// <summary>
 	/// True when every task this task depends on is completed or cancelled (also when it depends on none).
 	/// </summary>
-	public virtual bool ldl()
+	public virtual bool AllProviderTaskDependenciesCompletedOrCancelled()
 	{
 		foreach (TaskDependency dependency in this.DependentTaskDependencies.ToArrayList())
 		{
