@@ -7,7 +7,7 @@ public partial class MetricTask
 {
 	private DateTime cpz;
 	private long cqa;
-	private MetricHistory cqb;
+	private MetricHistory metricHistory;
 	// The metric's reminder and recurrence dates (columns 29, 30, 32 and 39 of the metrics table,
 	// whose Has... flags MetricBase reads).
 	[FieldMapping("ReminderTime")]

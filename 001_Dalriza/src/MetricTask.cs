@@ -264,14 +264,14 @@ public partial class MetricTask:
     
     public MetricHistory GetMetricHistory()
     {
-        if (this.cqb == null)
+        if (this.metricHistory == null)
         {
             RecordSelectCriteria recordSelectCriteria = new RecordSelectCriteria(true);
             recordSelectCriteria.AddFilter(StringDecoder.DecodeString("\u0017?.(39\u0013>"), RecordFilterOperator.Equal, this.MetricId);
             recordSelectCriteria.AddSort(new RecordSelectSort(StringDecoder.DecodeString("\u001F4.(#\u001E;.?\u000E37?"), true));
-            this.cqb = new MetricHistory(this.Database, recordSelectCriteria);
+            this.metricHistory = new MetricHistory(this.Database, recordSelectCriteria);
         }
-        return this.cqb;
+        return this.metricHistory;
     }
 
     public class MetricTaskStub: MetricBase.MetricMarker
