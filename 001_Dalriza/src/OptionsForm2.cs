@@ -67,7 +67,7 @@ public partial class OptionsForm2 : Form
 
 	private Guid thirdId;
 
-	private MainForm2 kce;
+	private MainForm2 mainWindow;
 
 	/// <summary>
 	/// Quick task entry over the model, for the main window (which it closes with).
@@ -77,7 +77,7 @@ public partial class OptionsForm2 : Form
 		InitializeComponent();
 		layoutState = new WindowBoundsTracker(this);
 		this.viewContext = context;
-		this.kce = owner;
+		this.mainWindow = owner;
 		FillContexts();
 		if (owner != null)
 		{
@@ -100,9 +100,9 @@ public partial class OptionsForm2 : Form
 	protected override void OnClosing(CancelEventArgs e)
 	{
 		base.OnClosing(e);
-		if (thirdCheckBox.Checked && !e.Cancel && this.kce != null && !this.kce.IsDisposed)
+		if (thirdCheckBox.Checked && !e.Cancel && this.mainWindow != null && !this.mainWindow.IsDisposed)
 		{
-			Dalriza.Common.Win32.User32.SetForegroundWindow(this.kce.Handle);
+			Dalriza.Common.Win32.User32.SetForegroundWindow(this.mainWindow.Handle);
 		}
 	}
 
@@ -143,11 +143,11 @@ public partial class OptionsForm2 : Form
 	{
 		if (disposing)
 		{
-			if (this.kce != null)
+			if (this.mainWindow != null)
 			{
-				this.kce.Closed -= OnOwnerClosed;
-				this.kce.Closing -= OnOwnerClosing;
-				this.kce = null;
+				this.mainWindow.Closed -= OnOwnerClosed;
+				this.mainWindow.Closing -= OnOwnerClosing;
+				this.mainWindow = null;
 			}
 			this.viewContext = null;
 			if (this.components != null)
