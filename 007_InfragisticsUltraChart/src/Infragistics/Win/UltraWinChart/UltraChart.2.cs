@@ -479,10 +479,10 @@ namespace Infragistics.Win.UltraWinChart
                 stackXform.scale((float).25, (float)1.0, (float)1.0);
             }
             ((ISupportInitialize)this).EndInit();
-            // Listeners in dl are told only after EndInit, so they see the finished type, layer
+            // ChartTypeChanged listeners are told only after EndInit, so they see the finished type, layer
             // and transform.
-            if (this.dl != null)
-                this.dl(this, new EventArgs());
+            if (this.chartTypeChangedHandler != null)
+                this.chartTypeChangedHandler(this, new EventArgs());
 
             this.OnUpdated();
         }

@@ -809,7 +809,7 @@ namespace Infragistics.Win.UltraWinChart
 		{
 			if ((4096 & signal) > 0)
 			{
-				if ((dd != null) && ( dd.GetInvocationList().Length > 0))
+				if ((chartDataDoubleClickedHandler != null) && ( chartDataDoubleClickedHandler.GetInvocationList().Length > 0))
 				{
 					ChartDataEventArgs args = chartCore.GetChartInfoFromPrimitive(p);
 						
@@ -819,7 +819,7 @@ namespace Infragistics.Win.UltraWinChart
 			}
 			else if ((1024 & signal) > 0)
 			{
-				if ((dc != null) && ( dc.GetInvocationList().Length > 0))
+				if ((chartDataClickedHandler != null) && ( chartDataClickedHandler.GetInvocationList().Length > 0))
 				{
 					ChartDataEventArgs args = chartCore.GetChartInfoFromPrimitive(p);
 						

@@ -283,12 +283,12 @@ namespace Infragistics.Win.UltraWinChart {
             if (evtName.StartsWith("+"))
             {
                 if (evtName == "+ChartTypeChanged")
-                    this.dl += handler;
+                    this.chartTypeChangedHandler += handler;
             }
             else if (evtName.StartsWith("-"))
             {
                 if (evtName == "-ChartTypeChanged")
-                    this.dl -= handler;
+                    this.chartTypeChangedHandler -= handler;
             }
         }
 
@@ -643,7 +643,7 @@ namespace Infragistics.Win.UltraWinChart {
 				this.PositionsCrossHair(this.PrimitiveUnderConsideration, this.DFAState, e);
 			}
 			// Looking up the data item is skipped when nobody listens.
-			if ((this.DFAState & WinChartConstants.D2STATEMOUSEOVER) > 0 && this.dh!=null && this.dh.GetInvocationList().Length>0)
+			if ((this.DFAState & WinChartConstants.D2STATEMOUSEOVER) > 0 && this.dataItemOverHandler!=null && this.dataItemOverHandler.GetInvocationList().Length>0)
 			{
 				ChartDataEventArgs d = this.chartCore.GetChartInfoFromPrimitive(this.PrimitiveUnderConsideration);
 				if ( null != d )
@@ -653,7 +653,7 @@ namespace Infragistics.Win.UltraWinChart {
 			if ((this.DFAState & WinChartConstants.D2STATEMOUSELEAVE) > 0)
 			{
                 this.HideHilight();
-				if (this.di != null && this.di.GetInvocationList().Length>0)		
+				if (this.dataItemOutHandler != null && this.dataItemOutHandler.GetInvocationList().Length>0)		
 				{
 					// The item at the last pointer position is tried first, and the primitive just
 					// left is the fallback.
@@ -913,12 +913,12 @@ namespace Infragistics.Win.UltraWinChart {
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				this.db += value;
+				this.invalidDataReceivedHandler += value;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				this.db -= value;
+				this.invalidDataReceivedHandler -= value;
 			}
 		} // InvalidDataReceived
 
@@ -934,12 +934,12 @@ namespace Infragistics.Win.UltraWinChart {
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				this.dc += value;
+				this.chartDataClickedHandler += value;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				this.dc -= value;
+				this.chartDataClickedHandler -= value;
 			}
 		} // ChartDataClicked
 
@@ -953,12 +953,12 @@ namespace Infragistics.Win.UltraWinChart {
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				this.dd += value;
+				this.chartDataDoubleClickedHandler += value;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				this.dd -= value;
+				this.chartDataDoubleClickedHandler -= value;
 			}
 		} // ChartDataDoubleClicked
 
@@ -970,12 +970,12 @@ namespace Infragistics.Win.UltraWinChart {
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				this.de += value;
+				this.scrollingHandler += value;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				this.de -= value;
+				this.scrollingHandler -= value;
 			}
 		} // Scrolling
 
@@ -987,12 +987,12 @@ namespace Infragistics.Win.UltraWinChart {
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				this.df += value;
+				this.scalingHandler += value;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				this.df -= value;
+				this.scalingHandler -= value;
 			}
 		} // Scaling
 
@@ -1007,12 +1007,12 @@ namespace Infragistics.Win.UltraWinChart {
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				this.dg += value;
+				this.drilledDownHandler += value;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			remove
 			{
-				this.dg -= value;
+				this.drilledDownHandler -= value;
 			}
 		} // DrilledDown
 

@@ -42,12 +42,12 @@ namespace Infragistics.Win.UltraWinChart
 		{
 			add
 			{
-				this.dh += value;
+				this.dataItemOverHandler += value;
 			}
 
 			remove
 			{
-				this.dh -= value;
+				this.dataItemOverHandler -= value;
 			}
 		}
 
@@ -60,12 +60,12 @@ namespace Infragistics.Win.UltraWinChart
 		{
 			add
 			{
-				this.di += value;
+				this.dataItemOutHandler += value;
 			}
 
 			remove
 			{
-				this.di -= value;
+				this.dataItemOutHandler -= value;
 			}
 		}
 
@@ -77,12 +77,12 @@ namespace Infragistics.Win.UltraWinChart
 		{
 			add
 			{
-				this.dj += value;
+				this.chart3DTransformedHandler += value;
 			}
 
 			remove
 			{
-				this.dj -= value;
+				this.chart3DTransformedHandler -= value;
 			}
 		}
 
@@ -93,12 +93,12 @@ namespace Infragistics.Win.UltraWinChart
 		{
 			add
 			{
-				this.dk += value;
+				this.interpolateValuesHandler += value;
 			}
 
 			remove
 			{
-				this.dk -= value;
+				this.interpolateValuesHandler -= value;
 			}
 		}
 
@@ -109,12 +109,12 @@ namespace Infragistics.Win.UltraWinChart
 		{
 			add
 			{
-				this.dl += value;
+				this.chartTypeChangedHandler += value;
 			}
 
 			remove
 			{
-				this.dl -= value;
+				this.chartTypeChangedHandler -= value;
 			}
 		}
 		#endregion
@@ -126,9 +126,9 @@ namespace Infragistics.Win.UltraWinChart
 		/// <param name="e"></param>
 		protected void OnChartDataClicked(ChartDataEventArgs e)
 		{
-			if (this.dc != null)
+			if (this.chartDataClickedHandler != null)
 			{
-				this.dc( this, e );
+				this.chartDataClickedHandler( this, e );
 			}
 		}
 
@@ -138,9 +138,9 @@ namespace Infragistics.Win.UltraWinChart
 		/// <param name="e"></param>
 		protected void OnChartDataDoubleClicked(ChartDataEventArgs e)
 		{
-			if (this.dd != null)
+			if (this.chartDataDoubleClickedHandler != null)
 			{
-				this.dd( this, e );
+				this.chartDataDoubleClickedHandler( this, e );
 			}
 		}
 
@@ -150,9 +150,9 @@ namespace Infragistics.Win.UltraWinChart
 		/// <param name="e"></param>
 		protected void OnDataItemOver(ChartDataEventArgs e)
 		{
-			if (this.dh != null)
+			if (this.dataItemOverHandler != null)
 			{
-				this.dh( this, e );
+				this.dataItemOverHandler( this, e );
 			}
 		}
 
@@ -162,9 +162,9 @@ namespace Infragistics.Win.UltraWinChart
 		/// <param name="e"></param>
 		protected void OnDataItemOut(ChartDataEventArgs e)
 		{
-			if (this.di != null)
+			if (this.dataItemOutHandler != null)
 			{
-				this.di( this, e );
+				this.dataItemOutHandler( this, e );
 			}
 		}
 
@@ -178,9 +178,9 @@ namespace Infragistics.Win.UltraWinChart
 		]
 		protected void OnInvalidData(string info)
 		{
-			if (this.da != null)
+			if (this.invalidDataHandler != null)
 			{
-				this.da( this, info );
+				this.invalidDataHandler( this, info );
 			}
 		}
 
@@ -190,9 +190,9 @@ namespace Infragistics.Win.UltraWinChart
 		/// <param name="e"></param>
 		protected void OnDrilledDown(ChartDataEventArgs e)
 		{
-			if (this.dg != null)
+			if (this.drilledDownHandler != null)
 			{
-				this.dg( this, e );
+				this.drilledDownHandler( this, e );
 			}
 		}
 
@@ -202,9 +202,9 @@ namespace Infragistics.Win.UltraWinChart
 		/// <param name="e"></param>
 		protected void OnInvalidDataReceived(ChartDataInvalidEventArgs e)
 		{
-			if (this.db != null)
+			if (this.invalidDataReceivedHandler != null)
 			{
-				this.db( this, e );
+				this.invalidDataReceivedHandler( this, e );
 			}
 		}
 
@@ -214,9 +214,9 @@ namespace Infragistics.Win.UltraWinChart
 		/// <param name="e"></param>
 		protected void OnChart3DTransformed(ChartTransform3DEventArgs e)
 		{
-			if (this.dj != null)
+			if (this.chart3DTransformedHandler != null)
 			{
-				this.dj( this, e );
+				this.chart3DTransformedHandler( this, e );
 			}
 		}
 
@@ -228,7 +228,7 @@ namespace Infragistics.Win.UltraWinChart
 		{
 			// With no handler attached, interpolation is mandatory at run time and throws, but is
 			// silently skipped in the designer so the chart can still be edited.
-			if (this.dk == null)
+			if (this.interpolateValuesHandler == null)
 			{
 				if (!this.IsDesignMode())
 				{
@@ -238,7 +238,7 @@ namespace Infragistics.Win.UltraWinChart
 			}
 			else
 			{
-				this.dk( this, e );
+				this.interpolateValuesHandler( this, e );
 			}
 		}
 		#endregion
@@ -640,11 +640,11 @@ namespace Infragistics.Win.UltraWinChart
 		{
 			add
 			{
-				this.dm += value;
+				this.tabIndexChangedHandler += value;
 			}
 			remove
 			{
-				this.dm -= value;
+				this.tabIndexChangedHandler -= value;
 			}
 		}
 		#endregion
@@ -657,11 +657,11 @@ namespace Infragistics.Win.UltraWinChart
 		{
 			add
 			{
-				this.dn += value;
+				this.tabStopChangedHandler += value;
 			}
 			remove
 			{
-				this.dn -= value;
+				this.tabStopChangedHandler -= value;
 			}
 		}
 		#endregion
@@ -674,11 +674,11 @@ namespace Infragistics.Win.UltraWinChart
 		{
 			add
 			{
-				this.dp += value;
+				this.enterHandler += value;
 			}
 			remove
 			{
-				this.dp -= value;
+				this.enterHandler -= value;
 			}
 		}
 		#endregion
@@ -691,11 +691,11 @@ namespace Infragistics.Win.UltraWinChart
 		{
 			add
 			{
-				this.dq += value;
+				this.leaveHandler += value;
 			}
 			remove
 			{
-				this.dq -= value;
+				this.leaveHandler -= value;
 			}
 		}
 		#endregion
@@ -708,11 +708,11 @@ namespace Infragistics.Win.UltraWinChart
 		{
 			add
 			{
-				this.dr += value;
+				this.validatingHandler += value;
 			}
 			remove
 			{
-				this.dr -= value;
+				this.validatingHandler -= value;
 			}
 		}
 		#endregion
@@ -725,11 +725,11 @@ namespace Infragistics.Win.UltraWinChart
 		{
 			add
 			{
-				this.ds += value;
+				this.validatedHandler += value;
 			}
 			remove
 			{
-				this.ds -= value;
+				this.validatedHandler -= value;
 			}
 		}
 		#endregion
@@ -742,11 +742,11 @@ namespace Infragistics.Win.UltraWinChart
 		{
 			add
 			{
-				this.dt += value;
+				this.causesValidationChangedHandler += value;
 			}
 			remove
 			{
-				this.dt -= value;
+				this.causesValidationChangedHandler -= value;
 			}
 		}
 		#endregion
@@ -759,11 +759,11 @@ namespace Infragistics.Win.UltraWinChart
 		{
 			add
 			{
-				this.du += value;
+				this.textChangedHandler += value;
 			}
 			remove
 			{
-				this.du -= value;
+				this.textChangedHandler -= value;
 			}
 		}
 		#endregion
@@ -1085,20 +1085,20 @@ namespace Infragistics.Win.UltraWinChart
 		{
 			add
 			{
-				this.dv += value;
+				this.updatedHandler += value;
 			}
 			remove
 			{
-				this.dv -= value;
+				this.updatedHandler -= value;
 			}
 		}
 
 		private void OnUpdated( )
 		{
-			if (this.dv != null)
+			if (this.updatedHandler != null)
 			{
 				// A new EventArgs is created for each raise; no data is passed to handlers.
-				this.dv( this, new EventArgs() );
+				this.updatedHandler( this, new EventArgs() );
 			}
 		}
 

@@ -135,29 +135,29 @@ namespace Infragistics.Win.UltraWinChart {
 		private bool ultraChartReady = false;
 		
 		#region Binding/Navigation/Error Support
-		private InvalidDataEventHandler da;
-		private ChartDataInvalidEventHandler db;
-		private ChartDataClickedEventHandler dc;
+		private InvalidDataEventHandler invalidDataHandler;
+		private ChartDataInvalidEventHandler invalidDataReceivedHandler;
+		private ChartDataClickedEventHandler chartDataClickedHandler;
 		// For ContextMenu events
-		private ChartDataClickedEventHandler dd;
-		private ChartScrollScaleEventHandler de,df;
-		private DrillDownEventHandler dg;
-		private DataItemOverEventHandler dh;
-		private DataItemOutEventHandler di;
-		private ChartTransform3DEventHandler dj;
+		private ChartDataClickedEventHandler chartDataDoubleClickedHandler;
+		private ChartScrollScaleEventHandler scrollingHandler,scalingHandler;
+		private DrillDownEventHandler drilledDownHandler;
+		private DataItemOverEventHandler dataItemOverHandler;
+		private DataItemOutEventHandler dataItemOutHandler;
+		private ChartTransform3DEventHandler chart3DTransformedHandler;
 
-		private InterpolateValuesEventHandler dk;
-		private EventHandler dl;
-		private EventHandler dm;
-		private EventHandler dn;
+		private InterpolateValuesEventHandler interpolateValuesHandler;
+		private EventHandler chartTypeChangedHandler;
+		private EventHandler tabIndexChangedHandler;
+		private EventHandler tabStopChangedHandler;
 
-		private EventHandler dp;
-		private EventHandler dq;
-		private EventHandler dr;
-		private EventHandler ds;
-		private EventHandler dt;
-		private EventHandler du;
-		private EventHandler dv;
+		private EventHandler enterHandler;
+		private EventHandler leaveHandler;
+		private EventHandler validatingHandler;
+		private EventHandler validatedHandler;
+		private EventHandler causesValidationChangedHandler;
+		private EventHandler textChangedHandler;
+		private EventHandler updatedHandler;
 		#endregion Binding/Navigation/Error Support
 
 		private CacheLevel cacheLevel;
@@ -185,12 +185,12 @@ namespace Infragistics.Win.UltraWinChart {
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 			add
 			{
-				this.da = (InvalidDataEventHandler)System.Delegate.Combine(this.da, new InvalidDataEventHandler(value));
+				this.invalidDataHandler = (InvalidDataEventHandler)System.Delegate.Combine(this.invalidDataHandler, new InvalidDataEventHandler(value));
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 			remove
 			{
-				this.da = (InvalidDataEventHandler)System.Delegate.Remove(this.da, new InvalidDataEventHandler(value));
+				this.invalidDataHandler = (InvalidDataEventHandler)System.Delegate.Remove(this.invalidDataHandler, new InvalidDataEventHandler(value));
 			}
 		}
 		#endregion invalidData
@@ -306,8 +306,8 @@ namespace Infragistics.Win.UltraWinChart {
 			ChartScrollScaleEventArgs e2 = new ChartScrollScaleEventArgs(aa.ScrollScale.Scroll, newscroll, ScrollScaleEventType.Scrolling, primLayer as Axis);
 			// The event arguments carry the old and proposed values and the axis, so handlers can
 			// see the change before it is applied.
-			if (de != null)
-				de(this, e2);
+			if (scrollingHandler != null)
+				scrollingHandler(this, e2);
 
 			// Handlers of the scrolling event may cancel it; the new value is applied and the axis
 			// redrawn only when they leave Cancel false.
@@ -351,8 +351,8 @@ namespace Infragistics.Win.UltraWinChart {
 
 			// Pass the Axis as the sender
 			ChartScrollScaleEventArgs e2 = new ChartScrollScaleEventArgs(aa.ScrollScale.Scale, newscale, ScrollScaleEventType.Scaling, primLayer as Axis);
-			if (this.df != null)
-				this.df(this, e2);
+			if (this.scalingHandler != null)
+				this.scalingHandler(this, e2);
 
 			if (!e2.Cancel)
 			{
