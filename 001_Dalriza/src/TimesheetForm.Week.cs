@@ -12,7 +12,7 @@ using Infragistics.Win.UltraWinToolbars;
 /// </summary>
 public partial class TimesheetForm
 {
-	private static AttributeCommandHandler dlv;
+	private static AttributeCommandHandler commandRegistration;
 
 	private UltraStatusBar dlw;
 	private UltraToolbarsManager dlx;
@@ -34,27 +34,27 @@ public partial class TimesheetForm
 	private ActiproSoftware.UIStudio.TabStrip.TabStripPage dmn;
 
 	/// <summary>The result areas of the data.</summary>
-	private ResultAreaCollection dmq;
+	private ResultAreaCollection resultAreas;
 	/// <summary>The first day of the week planned.</summary>
-	private DateTime dmr;
+	private DateTime weekStartDate;
 	/// <summary>The data the commitments are kept in.</summary>
-	private PlannerDatabase dms;
+	private PlannerDatabase database;
 	/// <summary>The commitment lists by resource id.</summary>
-	private Hashtable dmt;
-	private CommitmentNavigator dmu;
-	private object dmv;
+	private Hashtable commitmentsByResource;
+	private CommitmentNavigator commitmentNavigator;
+	private object userState;
 	/// <summary>The ids of the result areas in focus this week.</summary>
-	private Hashtable dmw;
+	private Hashtable focusResultAreaIds;
 
 	/// <summary>Opens the wizard on the week that holds the given day (the week starting on weekStartDay).</summary>
 	public TimesheetForm(ViewContext context, DateTime day, DayOfWeek weekStartDay) : base(context, false)
 	{
-		dmr = GetWeekStart(day, weekStartDay);
-		dms = context != null ? context.GetDatabase() : null;
-		dmt = new Hashtable();
-		dmw = new Hashtable();
-		dmq = dms != null ? new ResultAreaCollection(dms, null) : null;
-		dmu = new CommitmentNavigator(new Func<IList>(CollectCommitments));
+		weekStartDate = GetWeekStart(day, weekStartDay);
+		database = context != null ? context.GetDatabase() : null;
+		commitmentsByResource = new Hashtable();
+		focusResultAreaIds = new Hashtable();
+		resultAreas = database != null ? new ResultAreaCollection(database, null) : null;
+		commitmentNavigator = new CommitmentNavigator(new Func<IList>(CollectCommitments));
 		InitializeComponent();
 		RequiresDatabaseClone = false;
 		CommonInitialization();
@@ -63,13 +63,13 @@ public partial class TimesheetForm
 	/// <summary>The first day of the week planned (the week ends six days later).</summary>
 	public DateTime GetCurrentWeek()
 	{
-		return dmr;
+		return weekStartDate;
 	}
 
 	/// <summary>The resource commitment lists made so far.</summary>
 	public ICollection GetCommitmentLists()
 	{
-		return dmt.Values;
+		return commitmentsByResource.Values;
 	}
 
 	/// <summary>
@@ -80,7 +80,7 @@ public partial class TimesheetForm
 	{
 		ArrayList result = new ArrayList();
 		Hashtable projectsSeen = new Hashtable();
-		foreach (ProjectCommitmentCollection list in dmt.Values)
+		foreach (ProjectCommitmentCollection list in commitmentsByResource.Values)
 		{
 			foreach (ProjectTimeCommitment commitment in list)
 			{
@@ -90,7 +90,7 @@ public partial class TimesheetForm
 				projectsSeen[project.RecordId] = true;
 				RecordSelectCriteria criteria = new RecordSelectCriteria(true);
 				criteria.AddFilter("ProjectId", RecordFilterOperator.Equal, project.RecordId);
-				foreach (TaskRecord task in new TaskRecordList(dms, criteria))
+				foreach (TaskRecord task in new TaskRecordList(database, criteria))
 				{
 					if (task.HasUnscheduledTime)
 						result.Add(task);

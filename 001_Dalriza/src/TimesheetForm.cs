@@ -29,7 +29,7 @@ public partial class TimesheetForm : WizardForm2, ICommitmentHost
    //------------------------------------------------------------------
    static TimesheetForm()
    {
-      dlv = new AttributeCommandHandler(typeof(TimesheetForm), (MethodInvokeHandler)null, (AttributeCommandHandler)null);
+      commandRegistration = new AttributeCommandHandler(typeof(TimesheetForm), (MethodInvokeHandler)null, (AttributeCommandHandler)null);
    }
 
 	public override long GetCommandContextId() { return 7000L; }
@@ -52,11 +52,11 @@ public partial class TimesheetForm : WizardForm2, ICommitmentHost
 	//------------------------------------------------------------------
 	public virtual ProjectCommitmentCollection GetProjectTimeCommitments(Resource2 project)
 	{
-	   ProjectCommitmentCollection pc = (ProjectCommitmentCollection)dmt[project.ResourceId];
+	   ProjectCommitmentCollection pc = (ProjectCommitmentCollection)commitmentsByResource[project.ResourceId];
 	   if (pc == null)
 	   {
-	      pc = new ProjectCommitmentCollection(Document, dms, project, GetWeekStartDate(), this);
-	      dmt[project.ResourceId] = pc;
+	      pc = new ProjectCommitmentCollection(Document, database, project, GetWeekStartDate(), this);
+	      commitmentsByResource[project.ResourceId] = pc;
 	   }
 	   return pc;
 	}
@@ -66,7 +66,7 @@ public partial class TimesheetForm : WizardForm2, ICommitmentHost
 	//------------------------------------------------------------------
 	public bool IsFocusArea(ResultArea resultArea)
 	{
-	   return dmw.ContainsKey(resultArea.ResultAreaId);
+	   return focusResultAreaIds.ContainsKey(resultArea.ResultAreaId);
 	}
 	
 	//------------------------------------------------------------------
@@ -76,16 +76,16 @@ public partial class TimesheetForm : WizardForm2, ICommitmentHost
 	{ 
 	   if (focus)
 	   {
-         if (!dmw.ContainsKey(resultArea.ResultAreaId))
+         if (!focusResultAreaIds.ContainsKey(resultArea.ResultAreaId))
          {
-            dmw[resultArea.ResultAreaId] = true;
-            dmu.kum(true);
+            focusResultAreaIds[resultArea.ResultAreaId] = true;
+            commitmentNavigator.kum(true);
          }
       }
-      else if(dmw.ContainsKey(resultArea.ResultAreaId))
+      else if(focusResultAreaIds.ContainsKey(resultArea.ResultAreaId))
       {
-         dmw.Remove(resultArea.ResultAreaId);
-         dmu.kum(true);
+         focusResultAreaIds.Remove(resultArea.ResultAreaId);
+         commitmentNavigator.kum(true);
       }
    }	
    
@@ -132,7 +132,7 @@ public partial class TimesheetForm : WizardForm2, ICommitmentHost
    {
 	   // Set the main forms caption
 	   string caption = string.Format("{0} : {1} to {2}", TextFormatter.Format(StringDecoder.DecodeString("\r\n\0\u0005\u0019;*.354"), "Projects"), 
-	      dmr.ToShortDateString(), dmr.AddDays(6).ToShortDateString());
+	      weekStartDate.ToShortDateString(), weekStartDate.AddDays(6).ToShortDateString());
 	   this.Text = caption;
    }
 
@@ -145,11 +145,11 @@ public partial class TimesheetForm : WizardForm2, ICommitmentHost
       base.SaveFormGeneralData();
       
       // Save all the dirty commitment lists
-      foreach (ProjectCommitmentCollection pc in dmt.Values)
+      foreach (ProjectCommitmentCollection pc in commitmentsByResource.Values)
          pc.kui();
          
       // Update the end week
-      Document.GetSettings().Store.SetValue("WeeklyPlanning.EndWeek", dmr.AddDays(6), true);
+      Document.GetSettings().Store.SetValue("WeeklyPlanning.EndWeek", weekStartDate.AddDays(6), true);
    }
 
    //------------------------------------------------------------------
@@ -162,10 +162,10 @@ public partial class TimesheetForm : WizardForm2, ICommitmentHost
 			if (dmo != null) dmo.Dispose();
 			
 			// Cleanup events
-	      if (dmu != null)
+	      if (commitmentNavigator != null)
 	      {
-	         dmu.kun();
-	         dmu = null;
+	         commitmentNavigator.kun();
+	         commitmentNavigator = null;
 	      }
 		}
 		
@@ -196,23 +196,23 @@ public partial class TimesheetForm : WizardForm2, ICommitmentHost
 	//------------------------------------------------------------------
 	// Method to return the result areas
 	//------------------------------------------------------------------
-	public ResultAreaCollection GetWeekContext() { return dmq; }
+	public ResultAreaCollection GetWeekContext() { return resultAreas; }
 	//------------------------------------------------------------------
 	// Method to return the week start
 	//------------------------------------------------------------------
-	public DateTime GetWeekStartDate() { return dmr; }
+	public DateTime GetWeekStartDate() { return weekStartDate; }
 	//------------------------------------------------------------------
 	// Method to return the commitment navigator
 	//------------------------------------------------------------------
-	public CommitmentNavigator GetStateManager() { return dmu; }
+	public CommitmentNavigator GetStateManager() { return commitmentNavigator; }
 	//------------------------------------------------------------------
 	// Method to return the user state
 	//------------------------------------------------------------------
-	public object GetUserState() { return dmv; }
+	public object GetUserState() { return userState; }
 	//------------------------------------------------------------------
 	// Method to set the user state
 	//------------------------------------------------------------------
-	public void SetUserState(object value) { dmv = value; }
+	public void SetUserState(object value) { userState = value; }
 	#endregion
 
 	System.ComponentModel.IContainer dmo;
