@@ -79,13 +79,13 @@ public partial class TimesheetForm : WizardForm2, ICommitmentHost
          if (!focusResultAreaIds.ContainsKey(resultArea.ResultAreaId))
          {
             focusResultAreaIds[resultArea.ResultAreaId] = true;
-            commitmentNavigator.kum(true);
+            commitmentNavigator.ReloadCommitments(true);
          }
       }
       else if(focusResultAreaIds.ContainsKey(resultArea.ResultAreaId))
       {
          focusResultAreaIds.Remove(resultArea.ResultAreaId);
-         commitmentNavigator.kum(true);
+         commitmentNavigator.ReloadCommitments(true);
       }
    }	
    
@@ -146,7 +146,7 @@ public partial class TimesheetForm : WizardForm2, ICommitmentHost
       
       // Save all the dirty commitment lists
       foreach (ProjectCommitmentCollection pc in commitmentsByResource.Values)
-         pc.kui();
+         pc.EndEdits();
          
       // Update the end week
       Document.GetSettings().Store.SetValue("WeeklyPlanning.EndWeek", weekStartDate.AddDays(6), true);
@@ -164,7 +164,7 @@ public partial class TimesheetForm : WizardForm2, ICommitmentHost
 			// Cleanup events
 	      if (commitmentNavigator != null)
 	      {
-	         commitmentNavigator.kun();
+	         commitmentNavigator.Release();
 	         commitmentNavigator = null;
 	      }
 		}

@@ -97,7 +97,7 @@ public class ProjectCommitmentCollection : RecordCollectionBase
 		if (availabilityChanged && availableChanged != null)
 			availableChanged(this, EventArgs.Empty);
 		if (host != null && host.GetStateManager() != null)
-			host.GetStateManager().kum(true);
+			host.GetStateManager().ReloadCommitments(true);
 	}
 
 	protected override void AssociateRecord(GridRecord record)
@@ -116,7 +116,7 @@ public class ProjectCommitmentCollection : RecordCollectionBase
 	/// Ends the list's edits: the commitments live in the data's table already (the data file keeps
 	/// them on its next save); the list reads them afresh and the views update their totals.
 	/// </summary>
-	public void kui()
+	public void EndEdits()
 	{
 		if (!dirty)
 			return;
@@ -219,7 +219,7 @@ public class CommitmentNavigator
 	}
 
 	/// <summary>The commitments changed (focus areas or a list): reload them, and with notify tell the pages.</summary>
-	public void kum(bool notify)
+	public void ReloadCommitments(bool notify)
 	{
 		UpdateSelectionState(null);
 		if (notify && selectedProjectChanged != null)
@@ -227,7 +227,7 @@ public class CommitmentNavigator
 	}
 
 	/// <summary>Lets the pages go: the navigator tells no one any more.</summary>
-	public void kun()
+	public void Release()
 	{
 		selectedProjectChanged = null;
 		commitments = null;
