@@ -3,7 +3,7 @@
 public partial class TaskRecord
 {
 	/// <summary>The time committed goes into the block's project time commitment record.</summary>
-	private void kuf()
+	private void SaveTimeCommitment()
 	{
 		if (timeCommitmentProject != null && timeCommitmentProject.IsValid)
 		{
@@ -15,7 +15,7 @@ public partial class TaskRecord
 	}
 
 	/// <summary>The block's outline state changed: it is marked for saving with the page.</summary>
-	private void kug()
+	private void OnExpansionLevelChanged()
 	{
 		MarkDirty();
 	}

@@ -7,7 +7,7 @@ public partial class TaskRecord
 	/// <summary>Writes the block's time commitment into its commitment record and returns that record's id (empty without one).</summary>
 	public Guid SaveToDatabase()
 	{
-		kuf();
+		SaveTimeCommitment();
 		return timeCommitmentProject != null ? (Guid)timeCommitmentProject.RecordId : Guid.Empty;
 	}
 }

@@ -308,7 +308,7 @@ public partial class TaskRecord
       timeCommitment = duration;
 
       if (!(base.IsInRecordDataUpdate()))
-        kuf();
+        SaveTimeCommitment();
 
 
       OnDataChanged();
@@ -476,7 +476,7 @@ public partial class TaskRecord
     {
       expansionLevel = value;
       if (!(base.IsInRecordDataUpdate()))
-        kug();
+        OnExpansionLevelChanged();
 
       OnDataChanged();
     }
