@@ -187,8 +187,8 @@ public class TaskEntry : TaskChooserEntry
         {
             return task.GetPriority();
         }
-        // 100000 is the priority used for an invalid record; TCPriority uses the same value.
-        return 100000;
+        // UnprioritizedValue is the priority used for an invalid record; TCPriority uses the same value.
+        return RecordBase.UnprioritizedValue;
     }
 
     public override bool GetPriorityCompleted()
@@ -616,7 +616,7 @@ public class TaskEntry : TaskChooserEntry
         {
             if (!task.IsValid)
             {
-                return 100000;
+                return RecordBase.UnprioritizedValue;
             }
             return task.TCPriority;
         }

@@ -250,9 +250,9 @@ public virtual int Priority
 		object oo = this[3];
 		if (oo is DBNull)
 		{
-			return 100000;
+			return UnprioritizedValue;
 		}
-		return Math.Min((int)oo, 100000);
+		return Math.Min((int)oo, UnprioritizedValue);
 	}
 	set
 	{

@@ -282,11 +282,11 @@ public partial class Issue : RecordBase
             object value = this[5];
             if (value is System.DBNull)
             {
-                return 100000;
+                return UnprioritizedValue;
             }
             else
             {
-                return System.Math.Min((int)(value), 100000);
+                return System.Math.Min((int)(value), UnprioritizedValue);
             }
         }
 
