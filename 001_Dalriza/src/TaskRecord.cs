@@ -222,12 +222,12 @@ public virtual string Name
 {
 	get
 	{
-		object oo = this[2];
-		if (oo is DBNull)
+		object value = this[2];
+		if (value is DBNull)
 		{
 			return string.Empty;
 		}
-		return (string)oo;
+		return (string)value;
 	}
 	set
 	{
@@ -247,12 +247,12 @@ public virtual int Priority
 {
 	get
 	{
-		object oo = this[3];
-		if (oo is DBNull)
+		object value = this[3];
+		if (value is DBNull)
 		{
 			return UnprioritizedValue;
 		}
-		return Math.Min((int)oo, UnprioritizedValue);
+		return Math.Min((int)value, UnprioritizedValue);
 	}
 	set
 	{
@@ -269,12 +269,12 @@ public virtual string Description
 {
 	get
 	{
-		object oo = this[4];
-		if (oo is DBNull)
+		object value = this[4];
+		if (value is DBNull)
 		{
 			return string.Empty;
 		}
-		return (string)oo;
+		return (string)value;
 	}
 	set
 	{
@@ -353,11 +353,11 @@ public virtual Duration Duration
 {
 	get
 	{
-		object oo = this[10];
+		object value = this[10];
 		int actualValue = 0;
-		if (!(oo is DBNull))
+		if (!(value is DBNull))
 		{
-			actualValue = (int)oo;
+			actualValue = (int)value;
 		}
 		return new Duration(actualValue);
 	}
@@ -374,12 +374,12 @@ public virtual TimeDurationUnits DurationUnits
 {
 	get
 	{
-		object oo = this[StringDecoder.DecodeString("\u001E/(;.354\u000F43.)")];
-		if (oo is DBNull)
+		object value = this[StringDecoder.DecodeString("\u001E/(;.354\u000F43.)")];
+		if (value is DBNull)
 		{
 			return TimeDurationUnits.Hours;
 		}
-		return (TimeDurationUnits)(byte)oo;
+		return (TimeDurationUnits)(byte)value;
 	}
 	set
 	{
@@ -421,11 +421,11 @@ public virtual Duration ExpectedEffortLow
 {
 	get
 	{
-		object oo = this[11];
+		object value = this[11];
 		int actualValue = 0;
-		if (!(oo is DBNull))
+		if (!(value is DBNull))
 		{
-			actualValue = (int)oo;
+			actualValue = (int)value;
 		}
 		return new Duration(actualValue);
 	}
@@ -442,12 +442,12 @@ public virtual TimeDurationUnits ExpectedEffortLowUnits
 {
 	get
 	{
-		object oo = this[StringDecoder.DecodeString("\u001F\"*?9.?>\u001F<<5(.\u00165-\u000F43.)")];
-		if (oo is DBNull)
+		object value = this[StringDecoder.DecodeString("\u001F\"*?9.?>\u001F<<5(.\u00165-\u000F43.)")];
+		if (value is DBNull)
 		{
 			return TimeDurationUnits.Hours;
 		}
-		return (TimeDurationUnits)(byte)oo;
+		return (TimeDurationUnits)(byte)value;
 	}
 	set
 	{
@@ -487,11 +487,11 @@ public virtual Duration ExpectedEffortHigh
 {
 	get
 	{
-		object oo = this[12];
+		object value = this[12];
 		int actualValue = 0;
-		if (!(oo is DBNull))
+		if (!(value is DBNull))
 		{
-			actualValue = (int)oo;
+			actualValue = (int)value;
 		}
 		return new Duration(actualValue);
 	}
@@ -508,12 +508,12 @@ public virtual TimeDurationUnits ExpectedEffortHighUnits
 {
 	get
 	{
-		object oo = this[StringDecoder.DecodeString("\u001F\"*?9.?>\u001F<<5(.\u00123=2\u000F43.)")];
-		if (oo is DBNull)
+		object value = this[StringDecoder.DecodeString("\u001F\"*?9.?>\u001F<<5(.\u00123=2\u000F43.)")];
+		if (value is DBNull)
 		{
 			return TimeDurationUnits.Hours;
 		}
-		return (TimeDurationUnits)(byte)oo;
+		return (TimeDurationUnits)(byte)value;
 	}
 	set
 	{
@@ -553,11 +553,11 @@ public virtual Duration ExpectedEffortBest
 {
 	get
 	{
-		object oo = this[13];
+		object value = this[13];
 		int actualValue = 0;
-		if (!(oo is DBNull))
+		if (!(value is DBNull))
 		{
-			actualValue = (int)oo;
+			actualValue = (int)value;
 		}
 		return new Duration(actualValue);
 	}
@@ -574,12 +574,12 @@ public virtual TimeDurationUnits ExpectedEffortBestUnits
 {
 	get
 	{
-		object oo = this[StringDecoder.DecodeString("\u001F\"*?9.?>\u001F<<5(.\u0018?).\u000F43.)")];
-		if (oo is DBNull)
+		object value = this[StringDecoder.DecodeString("\u001F\"*?9.?>\u001F<<5(.\u0018?).\u000F43.)")];
+		if (value is DBNull)
 		{
 			return TimeDurationUnits.Hours;
 		}
-		return (TimeDurationUnits)(byte)oo;
+		return (TimeDurationUnits)(byte)value;
 	}
 	set
 	{
@@ -619,11 +619,11 @@ public virtual Duration ActualEffort
 {
 	get
 	{
-		object oo = this[14];
+		object value = this[14];
 		int actualValue = 0;
-		if (!(oo is DBNull))
+		if (!(value is DBNull))
 		{
-			actualValue = (int)oo;
+			actualValue = (int)value;
 		}
 		return new Duration(actualValue);
 	}
@@ -640,12 +640,12 @@ public virtual TimeDurationUnits ActualEffortUnits
 {
 	get
 	{
-		object oo = this[StringDecoder.DecodeString("\u001B9./;6\u001F<<5(.\u000F43.)")];
-		if (oo is DBNull)
+		object value = this[StringDecoder.DecodeString("\u001B9./;6\u001F<<5(.\u000F43.)")];
+		if (value is DBNull)
 		{
 			return TimeDurationUnits.Hours;
 		}
-		return (TimeDurationUnits)(byte)oo;
+		return (TimeDurationUnits)(byte)value;
 	}
 	set
 	{
@@ -685,11 +685,11 @@ public virtual Duration EffortLeft
 {
 	get
 	{
-		object oo = this[15];
+		object value = this[15];
 		int actualValue = 0;
-		if (!(oo is DBNull))
+		if (!(value is DBNull))
 		{
-			actualValue = (int)oo;
+			actualValue = (int)value;
 		}
 		return new Duration(actualValue);
 	}
@@ -706,12 +706,12 @@ public virtual TimeDurationUnits EffortLeftUnits
 {
 	get
 	{
-		object oo = this[StringDecoder.DecodeString("\u001F<<5(.\u0016?<.\u000F43.)")];
-		if (oo is DBNull)
+		object value = this[StringDecoder.DecodeString("\u001F<<5(.\u0016?<.\u000F43.)")];
+		if (value is DBNull)
 		{
 			return TimeDurationUnits.Hours;
 		}
-		return (TimeDurationUnits)(byte)oo;
+		return (TimeDurationUnits)(byte)value;
 	}
 	set
 	{
@@ -750,12 +750,12 @@ public virtual decimal ExpectedCostLow
 {
 	get
 	{
-		object oo = this[16];
-		if (oo is DBNull)
+		object value = this[16];
+		if (value is DBNull)
 		{
 			return 0m;
 		}
-		return (decimal)oo;
+		return (decimal)value;
 	}
 	set
 	{
@@ -772,12 +772,12 @@ public virtual decimal ExpectedCostHigh
 {
 	get
 	{
-		object oo = this[17];
-		if (oo is DBNull)
+		object value = this[17];
+		if (value is DBNull)
 		{
 			return 0m;
 		}
-		return (decimal)oo;
+		return (decimal)value;
 	}
 	set
 	{
@@ -794,12 +794,12 @@ public virtual decimal ActualCost
 {
 	get
 	{
-		object oo = this[18];
-		if (oo is DBNull)
+		object value = this[18];
+		if (value is DBNull)
 		{
 			return 0m;
 		}
-		return (decimal)oo;
+		return (decimal)value;
 	}
 	set
 	{
@@ -816,12 +816,12 @@ public virtual bool Expanded
 {
 	get
 	{
-		object oo = this[20];
-		if (oo is DBNull)
+		object value = this[20];
+		if (value is DBNull)
 		{
 			return true;
 		}
-		return (bool)oo;
+		return (bool)value;
 	}
 	set
 	{
@@ -838,12 +838,12 @@ public virtual int Sensitivity
 {
 	get
 	{
-		object oo = this[21];
-		if (oo is DBNull)
+		object value = this[21];
+		if (value is DBNull)
 		{
 			return 0;
 		}
-		return (int)oo;
+		return (int)value;
 	}
 	set
 	{
@@ -860,12 +860,12 @@ public virtual bool Assigned
 {
 	get
 	{
-		object oo = this[22];
-		if (oo is DBNull)
+		object value = this[22];
+		if (value is DBNull)
 		{
 			return false;
 		}
-		return (bool)oo;
+		return (bool)value;
 	}
 	set
 	{
@@ -882,12 +882,12 @@ public virtual string BillingInformation
 {
 	get
 	{
-		object oo = this[23];
-		if (oo is DBNull)
+		object value = this[23];
+		if (value is DBNull)
 		{
 			return string.Empty;
 		}
-		return (string)oo;
+		return (string)value;
 	}
 	set
 	{
@@ -904,12 +904,12 @@ public virtual string Company
 {
 	get
 	{
-		object oo = this[24];
-		if (oo is DBNull)
+		object value = this[24];
+		if (value is DBNull)
 		{
 			return string.Empty;
 		}
-		return (string)oo;
+		return (string)value;
 	}
 	set
 	{
@@ -926,12 +926,12 @@ public virtual string Mileage
 {
 	get
 	{
-		object oo = this[25];
-		if (oo is DBNull)
+		object value = this[25];
+		if (value is DBNull)
 		{
 			return string.Empty;
 		}
-		return (string)oo;
+		return (string)value;
 	}
 	set
 	{
@@ -947,12 +947,12 @@ public virtual TaskStatus Status
 {
 	get
 	{
-		object oo = this[26];
-		if (oo is DBNull)
+		object value = this[26];
+		if (value is DBNull)
 		{
 			return TaskStatus.NotStarted;
 		}
-		return (TaskStatus)(int)oo;
+		return (TaskStatus)(int)value;
 	}
 	set
 	{
@@ -1017,12 +1017,12 @@ public virtual int PercentCompleted
 {
 	get
 	{
-		object oo = this[27];
-		if (oo is DBNull)
+		object value = this[27];
+		if (value is DBNull)
 		{
 			return 0;
 		}
-		return (int)oo;
+		return (int)value;
 	}
 	set
 	{
@@ -1063,12 +1063,12 @@ public virtual string Notes
 {
 	get
 	{
-		object oo = this[30];
-		if (oo is DBNull)
+		object value = this[30];
+		if (value is DBNull)
 		{
 			return string.Empty;
 		}
-		return (string)oo;
+		return (string)value;
 	}
 	set
 	{
@@ -1085,12 +1085,12 @@ public virtual bool IsMilestone
 {
 	get
 	{
-		object oo = this[31];
-		if (oo is DBNull)
+		object value = this[31];
+		if (value is DBNull)
 		{
 			return false;
 		}
-		return (bool)oo;
+		return (bool)value;
 	}
 	set
 	{
@@ -1107,12 +1107,12 @@ public virtual bool EffortDriven
 {
 	get
 	{
-		object oo = this[32];
-		if (oo is DBNull)
+		object value = this[32];
+		if (value is DBNull)
 		{
 			return true;
 		}
-		return (bool)oo;
+		return (bool)value;
 	}
 	set
 	{
@@ -1128,12 +1128,12 @@ public virtual TaskConstraintType ConstraintType
 {
 	get
 	{
-		object oo = this[33];
-		if (oo is DBNull)
+		object value = this[33];
+		if (value is DBNull)
 		{
 			return TaskConstraintType.AsSoonAsPossible;
 		}
-		return (TaskConstraintType)(int)oo;
+		return (TaskConstraintType)(int)value;
 	}
 	set
 	{
@@ -1210,12 +1210,12 @@ public virtual bool IsForeign
 {
 	get
 	{
-		object oo = this[35];
-		if (oo is DBNull)
+		object value = this[35];
+		if (value is DBNull)
 		{
 			return false;
 		}
-		return (bool)oo;
+		return (bool)value;
 	}
 	set
 	{
@@ -1232,12 +1232,12 @@ public virtual bool IsCompleted
 {
 	get
 	{
-		object oo = this[36];
-		if (oo is DBNull)
+		object value = this[36];
+		if (value is DBNull)
 		{
 			return false;
 		}
-		return (bool)oo;
+		return (bool)value;
 	}
 	set
 	{
@@ -1254,12 +1254,12 @@ public virtual string Keywords
 {
 	get
 	{
-		object oo = this[37];
-		if (oo is DBNull)
+		object value = this[37];
+		if (value is DBNull)
 		{
 			return string.Empty;
 		}
-		return (string)oo;
+		return (string)value;
 	}
 	set
 	{
@@ -1276,12 +1276,12 @@ public virtual string WBS
 {
 	get
 	{
-		object oo = this[38];
-		if (oo is DBNull)
+		object value = this[38];
+		if (value is DBNull)
 		{
 			return string.Empty;
 		}
-		return (string)oo;
+		return (string)value;
 	}
 	set
 	{
@@ -1298,12 +1298,12 @@ public virtual string Place
 {
 	get
 	{
-		object oo = this[39];
-		if (oo is DBNull)
+		object value = this[39];
+		if (value is DBNull)
 		{
 			return string.Empty;
 		}
-		return (string)oo;
+		return (string)value;
 	}
 	set
 	{
