@@ -17,21 +17,21 @@ public partial class MetricTask:
     public MetricTask(PlannerDatabase database) : base(database)
     {
         this.cpz = DateTime.MinValue;
-        this.cqa = -2147483648L;
+        this.cqa = int.MinValue;
         this.InitializeDefaults();
     }
     
     public MetricTask(MetricTask source) : base(source)
     {
         this.cpz = DateTime.MinValue;
-        this.cqa = -2147483648L;
+        this.cqa = int.MinValue;
         this.InitializeDefaults();
     }
     
     public MetricTask(DataRow row) : base(row)
     {
         this.cpz = DateTime.MinValue;
-        this.cqa = -2147483648L;
+        this.cqa = int.MinValue;
     }
     
     private void InitializeDefaults()
