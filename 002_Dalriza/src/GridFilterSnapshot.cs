@@ -38,8 +38,7 @@ public class GridFilterSnapshot
         {
             if ( filter.FilterConditions.Count > 0 )
             {
-                ColumnFilterEntry columnFilterInfo = new ColumnFilterEntry( filter );
-                columnFilterInfos.Add( columnFilterInfo );
+                columnFilterInfos.Add( new ColumnFilterEntry( filter ) );
             }
         }
 
@@ -136,8 +135,7 @@ public class GridFilterSnapshot
             //  Read column filter info
             for ( int i = 0 ; i < nItems ; i++ )
             {
-                ColumnFilterEntry columnFilterInfo = ColumnFilterEntry.ReadColumnFilterInfo( inBinaryStream, version );
-                columnFilterInfos.Add( columnFilterInfo );
+                columnFilterInfos.Add( ColumnFilterEntry.ReadColumnFilterInfo( inBinaryStream, version ) );
             }
             inBinaryStream.Close();
         }
