@@ -5,9 +5,9 @@ using Dalriza.Record;
 public partial class ProjectContact : RecordBase {
 public ProjectContact (DataSetBase baseDatabase)
 {
-	gxg = null;
-	gxi = null;
-	gxk = null;
+	project = null;
+	contact = null;
+	masterParentProjectContact = null;
 	baseDatabase.TableOf(DataSetBase.RecordType.ProjectContactsTable).InitializeRecord(this);
 	if(!RecordBase.IsSet(AssociationId)) {
 		AssociationId = Guid.NewGuid();
@@ -16,12 +16,12 @@ public ProjectContact (DataSetBase baseDatabase)
 
 public ProjectContact (ProjectContact original)
 {
-	gxg = null;
-	gxi = null;
-	gxk = null;
+	project = null;
+	contact = null;
+	masterParentProjectContact = null;
 	PlannerDatabase localDatabase = original.Database;
 	if(localDatabase != null) {
-		((DataSetBase)(localDatabase)).TableOf(DataSetBase.RecordType.ProjectContactsTable).DuplicateRecord(original, this);
+		localDatabase.TableOf(DataSetBase.RecordType.ProjectContactsTable).DuplicateRecord(original, this);
 	if(!RecordBase.IsSet(AssociationId)) {
 		AssociationId = Guid.NewGuid();
 	}
@@ -33,9 +33,9 @@ public ProjectContact (ProjectContact original)
 
 public ProjectContact (DataRow row) : base (row)
 {
-	gxg = null;
-	gxi = null;
-	gxk = null;
+	project = null;
+	contact = null;
+	masterParentProjectContact = null;
 	if(!RecordBase.IsSet(AssociationId)) {
 		AssociationId = Guid.NewGuid();
 	}
@@ -77,12 +77,12 @@ public override void RestoreParentState(object parentState)
 
 public static ProjectContact LoadProjectContact (DataSetBase baseDatabase, Guid id)
 {
-	return (ProjectContact )((DataSetBase)(baseDatabase)).TableOf(DataSetBase.RecordType.ProjectContactsTable)[id];
+	return (ProjectContact )baseDatabase.TableOf(DataSetBase.RecordType.ProjectContactsTable)[id];
 }
 
 public static ArrayList FindProjectContacts (DataSetBase baseDatabase, RecordSelectCriteria selectCriteria)
 {
-	return ((DataSetBase)(baseDatabase)).TableOf(DataSetBase.RecordType.ProjectContactsTable).Select(selectCriteria);
+	return baseDatabase.TableOf(DataSetBase.RecordType.ProjectContactsTable).Select(selectCriteria);
 }
 
 public static object GetValueOrNull (DataRow row)
@@ -117,7 +117,7 @@ void CopyChildRecords (ProjectContact record, Hashtable visitedNodes) {
     if(localDatabase != null) {
         RecordSelectCriteria criteria = new RecordSelectCriteria (true);
         criteria.AddFilter (StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), RecordFilterOperator.Equal, RecordId);
-        foreach(ProjectContact child in ((DataSetBase)(localDatabase)).TableOf(DataSetBase.RecordType.ProjectContactsTable).Select(criteria)) {
+        foreach(ProjectContact child in localDatabase.TableOf(DataSetBase.RecordType.ProjectContactsTable).Select(criteria)) {
             ProjectContact newChild = (ProjectContact)base.CopyDeep (child, StringDecoder.DecodeString("\n;(?4.\n(50?9.\u001954.;9.\u0013>"), visitedNodes);
             if(newChild != null) {
                 newChild.ParentProjectContactId = record.AssociationId;

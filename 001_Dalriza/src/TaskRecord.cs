@@ -159,7 +159,7 @@ protected override void InitializeDatabaseTable()
 		PlannerDatabase Database = (PlannerDatabase)dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
 		if (Database != null)
 		{
-			SetDatabaseTable(((DataSetBase)Database).TableOf(DataSetBase.RecordType.TasksTable));
+			SetDatabaseTable(Database.TableOf(DataSetBase.RecordType.TasksTable));
 		}
 	}
 }
@@ -222,12 +222,12 @@ public virtual string Name
 {
 	get
 	{
-		object oo = this[2];
-		if (oo is DBNull)
+		object value = this[2];
+		if (value is DBNull)
 		{
 			return string.Empty;
 		}
-		return (string)oo;
+		return (string)value;
 	}
 	set
 	{
@@ -247,12 +247,12 @@ public virtual int Priority
 {
 	get
 	{
-		object oo = this[3];
-		if (oo is DBNull)
+		object value = this[3];
+		if (value is DBNull)
 		{
-			return 100000;
+			return UnprioritizedValue;
 		}
-		return Math.Min((int)oo, 100000);
+		return Math.Min((int)value, UnprioritizedValue);
 	}
 	set
 	{
@@ -269,12 +269,12 @@ public virtual string Description
 {
 	get
 	{
-		object oo = this[4];
-		if (oo is DBNull)
+		object value = this[4];
+		if (value is DBNull)
 		{
 			return string.Empty;
 		}
-		return (string)oo;
+		return (string)value;
 	}
 	set
 	{
@@ -353,11 +353,11 @@ public virtual Duration Duration
 {
 	get
 	{
-		object oo = this[10];
+		object value = this[10];
 		int actualValue = 0;
-		if (!(oo is DBNull))
+		if (!(value is DBNull))
 		{
-			actualValue = (int)oo;
+			actualValue = (int)value;
 		}
 		return new Duration(actualValue);
 	}
@@ -374,12 +374,12 @@ public virtual TimeDurationUnits DurationUnits
 {
 	get
 	{
-		object oo = this[StringDecoder.DecodeString("\u001E/(;.354\u000F43.)")];
-		if (oo is DBNull)
+		object value = this[StringDecoder.DecodeString("\u001E/(;.354\u000F43.)")];
+		if (value is DBNull)
 		{
 			return TimeDurationUnits.Hours;
 		}
-		return (TimeDurationUnits)(byte)oo;
+		return (TimeDurationUnits)(byte)value;
 	}
 	set
 	{
@@ -421,11 +421,11 @@ public virtual Duration ExpectedEffortLow
 {
 	get
 	{
-		object oo = this[11];
+		object value = this[11];
 		int actualValue = 0;
-		if (!(oo is DBNull))
+		if (!(value is DBNull))
 		{
-			actualValue = (int)oo;
+			actualValue = (int)value;
 		}
 		return new Duration(actualValue);
 	}
@@ -442,12 +442,12 @@ public virtual TimeDurationUnits ExpectedEffortLowUnits
 {
 	get
 	{
-		object oo = this[StringDecoder.DecodeString("\u001F\"*?9.?>\u001F<<5(.\u00165-\u000F43.)")];
-		if (oo is DBNull)
+		object value = this[StringDecoder.DecodeString("\u001F\"*?9.?>\u001F<<5(.\u00165-\u000F43.)")];
+		if (value is DBNull)
 		{
 			return TimeDurationUnits.Hours;
 		}
-		return (TimeDurationUnits)(byte)oo;
+		return (TimeDurationUnits)(byte)value;
 	}
 	set
 	{
@@ -487,11 +487,11 @@ public virtual Duration ExpectedEffortHigh
 {
 	get
 	{
-		object oo = this[12];
+		object value = this[12];
 		int actualValue = 0;
-		if (!(oo is DBNull))
+		if (!(value is DBNull))
 		{
-			actualValue = (int)oo;
+			actualValue = (int)value;
 		}
 		return new Duration(actualValue);
 	}
@@ -508,12 +508,12 @@ public virtual TimeDurationUnits ExpectedEffortHighUnits
 {
 	get
 	{
-		object oo = this[StringDecoder.DecodeString("\u001F\"*?9.?>\u001F<<5(.\u00123=2\u000F43.)")];
-		if (oo is DBNull)
+		object value = this[StringDecoder.DecodeString("\u001F\"*?9.?>\u001F<<5(.\u00123=2\u000F43.)")];
+		if (value is DBNull)
 		{
 			return TimeDurationUnits.Hours;
 		}
-		return (TimeDurationUnits)(byte)oo;
+		return (TimeDurationUnits)(byte)value;
 	}
 	set
 	{
@@ -553,11 +553,11 @@ public virtual Duration ExpectedEffortBest
 {
 	get
 	{
-		object oo = this[13];
+		object value = this[13];
 		int actualValue = 0;
-		if (!(oo is DBNull))
+		if (!(value is DBNull))
 		{
-			actualValue = (int)oo;
+			actualValue = (int)value;
 		}
 		return new Duration(actualValue);
 	}
@@ -574,12 +574,12 @@ public virtual TimeDurationUnits ExpectedEffortBestUnits
 {
 	get
 	{
-		object oo = this[StringDecoder.DecodeString("\u001F\"*?9.?>\u001F<<5(.\u0018?).\u000F43.)")];
-		if (oo is DBNull)
+		object value = this[StringDecoder.DecodeString("\u001F\"*?9.?>\u001F<<5(.\u0018?).\u000F43.)")];
+		if (value is DBNull)
 		{
 			return TimeDurationUnits.Hours;
 		}
-		return (TimeDurationUnits)(byte)oo;
+		return (TimeDurationUnits)(byte)value;
 	}
 	set
 	{
@@ -619,11 +619,11 @@ public virtual Duration ActualEffort
 {
 	get
 	{
-		object oo = this[14];
+		object value = this[14];
 		int actualValue = 0;
-		if (!(oo is DBNull))
+		if (!(value is DBNull))
 		{
-			actualValue = (int)oo;
+			actualValue = (int)value;
 		}
 		return new Duration(actualValue);
 	}
@@ -640,12 +640,12 @@ public virtual TimeDurationUnits ActualEffortUnits
 {
 	get
 	{
-		object oo = this[StringDecoder.DecodeString("\u001B9./;6\u001F<<5(.\u000F43.)")];
-		if (oo is DBNull)
+		object value = this[StringDecoder.DecodeString("\u001B9./;6\u001F<<5(.\u000F43.)")];
+		if (value is DBNull)
 		{
 			return TimeDurationUnits.Hours;
 		}
-		return (TimeDurationUnits)(byte)oo;
+		return (TimeDurationUnits)(byte)value;
 	}
 	set
 	{
@@ -685,11 +685,11 @@ public virtual Duration EffortLeft
 {
 	get
 	{
-		object oo = this[15];
+		object value = this[15];
 		int actualValue = 0;
-		if (!(oo is DBNull))
+		if (!(value is DBNull))
 		{
-			actualValue = (int)oo;
+			actualValue = (int)value;
 		}
 		return new Duration(actualValue);
 	}
@@ -706,12 +706,12 @@ public virtual TimeDurationUnits EffortLeftUnits
 {
 	get
 	{
-		object oo = this[StringDecoder.DecodeString("\u001F<<5(.\u0016?<.\u000F43.)")];
-		if (oo is DBNull)
+		object value = this[StringDecoder.DecodeString("\u001F<<5(.\u0016?<.\u000F43.)")];
+		if (value is DBNull)
 		{
 			return TimeDurationUnits.Hours;
 		}
-		return (TimeDurationUnits)(byte)oo;
+		return (TimeDurationUnits)(byte)value;
 	}
 	set
 	{
@@ -750,12 +750,12 @@ public virtual decimal ExpectedCostLow
 {
 	get
 	{
-		object oo = this[16];
-		if (oo is DBNull)
+		object value = this[16];
+		if (value is DBNull)
 		{
 			return 0m;
 		}
-		return (decimal)oo;
+		return (decimal)value;
 	}
 	set
 	{
@@ -772,12 +772,12 @@ public virtual decimal ExpectedCostHigh
 {
 	get
 	{
-		object oo = this[17];
-		if (oo is DBNull)
+		object value = this[17];
+		if (value is DBNull)
 		{
 			return 0m;
 		}
-		return (decimal)oo;
+		return (decimal)value;
 	}
 	set
 	{
@@ -794,12 +794,12 @@ public virtual decimal ActualCost
 {
 	get
 	{
-		object oo = this[18];
-		if (oo is DBNull)
+		object value = this[18];
+		if (value is DBNull)
 		{
 			return 0m;
 		}
-		return (decimal)oo;
+		return (decimal)value;
 	}
 	set
 	{
@@ -816,12 +816,12 @@ public virtual bool Expanded
 {
 	get
 	{
-		object oo = this[20];
-		if (oo is DBNull)
+		object value = this[20];
+		if (value is DBNull)
 		{
 			return true;
 		}
-		return (bool)oo;
+		return (bool)value;
 	}
 	set
 	{
@@ -838,12 +838,12 @@ public virtual int Sensitivity
 {
 	get
 	{
-		object oo = this[21];
-		if (oo is DBNull)
+		object value = this[21];
+		if (value is DBNull)
 		{
 			return 0;
 		}
-		return (int)oo;
+		return (int)value;
 	}
 	set
 	{
@@ -860,12 +860,12 @@ public virtual bool Assigned
 {
 	get
 	{
-		object oo = this[22];
-		if (oo is DBNull)
+		object value = this[22];
+		if (value is DBNull)
 		{
 			return false;
 		}
-		return (bool)oo;
+		return (bool)value;
 	}
 	set
 	{
@@ -882,12 +882,12 @@ public virtual string BillingInformation
 {
 	get
 	{
-		object oo = this[23];
-		if (oo is DBNull)
+		object value = this[23];
+		if (value is DBNull)
 		{
 			return string.Empty;
 		}
-		return (string)oo;
+		return (string)value;
 	}
 	set
 	{
@@ -904,12 +904,12 @@ public virtual string Company
 {
 	get
 	{
-		object oo = this[24];
-		if (oo is DBNull)
+		object value = this[24];
+		if (value is DBNull)
 		{
 			return string.Empty;
 		}
-		return (string)oo;
+		return (string)value;
 	}
 	set
 	{
@@ -926,12 +926,12 @@ public virtual string Mileage
 {
 	get
 	{
-		object oo = this[25];
-		if (oo is DBNull)
+		object value = this[25];
+		if (value is DBNull)
 		{
 			return string.Empty;
 		}
-		return (string)oo;
+		return (string)value;
 	}
 	set
 	{
@@ -947,12 +947,12 @@ public virtual TaskStatus Status
 {
 	get
 	{
-		object oo = this[26];
-		if (oo is DBNull)
+		object value = this[26];
+		if (value is DBNull)
 		{
 			return TaskStatus.NotStarted;
 		}
-		return (TaskStatus)(int)oo;
+		return (TaskStatus)(int)value;
 	}
 	set
 	{
@@ -1017,12 +1017,12 @@ public virtual int PercentCompleted
 {
 	get
 	{
-		object oo = this[27];
-		if (oo is DBNull)
+		object value = this[27];
+		if (value is DBNull)
 		{
 			return 0;
 		}
-		return (int)oo;
+		return (int)value;
 	}
 	set
 	{
@@ -1063,12 +1063,12 @@ public virtual string Notes
 {
 	get
 	{
-		object oo = this[30];
-		if (oo is DBNull)
+		object value = this[30];
+		if (value is DBNull)
 		{
 			return string.Empty;
 		}
-		return (string)oo;
+		return (string)value;
 	}
 	set
 	{
@@ -1085,12 +1085,12 @@ public virtual bool IsMilestone
 {
 	get
 	{
-		object oo = this[31];
-		if (oo is DBNull)
+		object value = this[31];
+		if (value is DBNull)
 		{
 			return false;
 		}
-		return (bool)oo;
+		return (bool)value;
 	}
 	set
 	{
@@ -1107,12 +1107,12 @@ public virtual bool EffortDriven
 {
 	get
 	{
-		object oo = this[32];
-		if (oo is DBNull)
+		object value = this[32];
+		if (value is DBNull)
 		{
 			return true;
 		}
-		return (bool)oo;
+		return (bool)value;
 	}
 	set
 	{
@@ -1128,12 +1128,12 @@ public virtual TaskConstraintType ConstraintType
 {
 	get
 	{
-		object oo = this[33];
-		if (oo is DBNull)
+		object value = this[33];
+		if (value is DBNull)
 		{
 			return TaskConstraintType.AsSoonAsPossible;
 		}
-		return (TaskConstraintType)(int)oo;
+		return (TaskConstraintType)(int)value;
 	}
 	set
 	{
@@ -1210,12 +1210,12 @@ public virtual bool IsForeign
 {
 	get
 	{
-		object oo = this[35];
-		if (oo is DBNull)
+		object value = this[35];
+		if (value is DBNull)
 		{
 			return false;
 		}
-		return (bool)oo;
+		return (bool)value;
 	}
 	set
 	{
@@ -1232,12 +1232,12 @@ public virtual bool IsCompleted
 {
 	get
 	{
-		object oo = this[36];
-		if (oo is DBNull)
+		object value = this[36];
+		if (value is DBNull)
 		{
 			return false;
 		}
-		return (bool)oo;
+		return (bool)value;
 	}
 	set
 	{
@@ -1254,12 +1254,12 @@ public virtual string Keywords
 {
 	get
 	{
-		object oo = this[37];
-		if (oo is DBNull)
+		object value = this[37];
+		if (value is DBNull)
 		{
 			return string.Empty;
 		}
-		return (string)oo;
+		return (string)value;
 	}
 	set
 	{
@@ -1276,12 +1276,12 @@ public virtual string WBS
 {
 	get
 	{
-		object oo = this[38];
-		if (oo is DBNull)
+		object value = this[38];
+		if (value is DBNull)
 		{
 			return string.Empty;
 		}
-		return (string)oo;
+		return (string)value;
 	}
 	set
 	{
@@ -1298,12 +1298,12 @@ public virtual string Place
 {
 	get
 	{
-		object oo = this[39];
-		if (oo is DBNull)
+		object value = this[39];
+		if (value is DBNull)
 		{
 			return string.Empty;
 		}
-		return (string)oo;
+		return (string)value;
 	}
 	set
 	{
@@ -1315,22 +1315,22 @@ public virtual Project3 Project
 	get
 	{
 		object foreignKeyValue = ProjectId;
-		if(hhs != null)
+		if(project != null)
 		{ 
-			if (foreignKeyValue != null && foreignKeyValue.Equals(hht)) {
-				return hhs;
+			if (foreignKeyValue != null && foreignKeyValue.Equals(projectKey)) {
+				return project;
 			} else {
-				hhs = null;
-				hht = foreignKeyValue;
+				project = null;
+				projectKey = foreignKeyValue;
 			}
 		}
 		PlannerDatabase theRecordset = Database;
 		if (theRecordset != null)
 		{
-			hhs = (Project3)((DataSetBase)theRecordset).TableOf(DataSetBase.RecordType.ProjectsTable)[foreignKeyValue];
-			hht = foreignKeyValue;
+			project = (Project3)theRecordset.TableOf(DataSetBase.RecordType.ProjectsTable)[foreignKeyValue];
+			projectKey = foreignKeyValue;
 		}
-		return hhs;
+		return project;
 	}
 }
 public virtual TaskRecord MasterParentTask
@@ -1338,22 +1338,22 @@ public virtual TaskRecord MasterParentTask
 	get
 	{
 		object foreignKeyValue = ParentTaskId;
-		if(hhu != null)
+		if(masterParentTask != null)
 		{ 
-			if (foreignKeyValue != null && foreignKeyValue.Equals(hhv)) {
-				return hhu;
+			if (foreignKeyValue != null && foreignKeyValue.Equals(masterParentTaskKey)) {
+				return masterParentTask;
 			} else {
-				hhu = null;
-				hhv = foreignKeyValue;
+				masterParentTask = null;
+				masterParentTaskKey = foreignKeyValue;
 			}
 		}
 		PlannerDatabase theRecordset = Database;
 		if (theRecordset != null)
 		{
-			hhu = (TaskRecord)((DataSetBase)theRecordset).TableOf(DataSetBase.RecordType.TasksTable)[foreignKeyValue];
-			hhv = foreignKeyValue;
+			masterParentTask = (TaskRecord)theRecordset.TableOf(DataSetBase.RecordType.TasksTable)[foreignKeyValue];
+			masterParentTaskKey = foreignKeyValue;
 		}
-		return hhu;
+		return masterParentTask;
 	}
 }
 /// <summary>
@@ -1364,11 +1364,11 @@ public virtual TaskRecord.ChildTasksCollection ChildTasks
 {
 	get
 	{
-		if(hhw == null)
+		if(childTasks == null)
 		{
-			hhw = CreateChildTasksCollection();
+			childTasks = CreateChildTasksCollection();
 		}
-		return hhw;
+		return childTasks;
 	}
 }
 
@@ -1390,11 +1390,11 @@ public virtual TaskRecord.DependentTaskDependenciesCollection DependentTaskDepen
 {
 	get
 	{
-		if(hhx == null)
+		if(dependentTaskDependencies == null)
 		{
-			hhx = CreateDependentTaskDependenciesCollection();
+			dependentTaskDependencies = CreateDependentTaskDependenciesCollection();
 		}
-		return hhx;
+		return dependentTaskDependencies;
 	}
 }
 
@@ -1416,11 +1416,11 @@ public virtual TaskRecord.ProviderTaskDependenciesCollection ProviderTaskDepende
 {
 	get
 	{
-		if(hhy == null)
+		if(providerTaskDependencies == null)
 		{
-			hhy = CreateProviderTaskDependenciesCollection();
+			providerTaskDependencies = CreateProviderTaskDependenciesCollection();
 		}
-		return hhy;
+		return providerTaskDependencies;
 	}
 }
 
@@ -1441,11 +1441,11 @@ public virtual TaskRecord.TaskWorkResourcesCollection TaskWorkResources
 {
 	get
 	{
-		if(hhz == null)
+		if(taskWorkResources == null)
 		{
-			hhz = CreateTaskWorkResourcesCollection();
+			taskWorkResources = CreateTaskWorkResourcesCollection();
 		}
-		return hhz;
+		return taskWorkResources;
 	}
 }
 
@@ -1466,11 +1466,11 @@ public virtual TaskRecord.TaskContactsCollection TaskContacts
 {
 	get
 	{
-		if(hia == null)
+		if(taskContacts == null)
 		{
-			hia = CreateTaskContactsCollection();
+			taskContacts = CreateTaskContactsCollection();
 		}
-		return hia;
+		return taskContacts;
 	}
 }
 
@@ -1611,18 +1611,18 @@ public virtual PlannerDatabase Database
 	[DefaultMemberAttribute("Item")] 
 	public partial class ChildTasksCollection : RecordCollectionBase 
 	{
-		public override IRecordTable GetTable() { return hjx == null ? null : hjx.TableOf(DataSetBase.RecordType.TasksTable); }
-		public override RecordSelectCriteria GetSelectCriteria() { return hjz; }
+		public override IRecordTable GetTable() { return database == null ? null : database.TableOf(DataSetBase.RecordType.TasksTable); }
+		public override RecordSelectCriteria GetSelectCriteria() { return ownerCriteria; }
 		/// <summary>
 		/// Initializes a new instance of the <see cref="ChildTasksCollection"/> class.
 		/// </summary>
 		/// <param name="owner">The parent record</param>
 		public ChildTasksCollection(TaskRecord owner) 
 		{
-			hjx = owner.Database;
-			hjy = owner;
-			hjz = new RecordSelectCriteria(true);
-			hjz.AddFilter(StringDecoder.DecodeString("\n;(?4.\u000E;)1\u0013>"), StringDecoder.DecodeString("g"), hjy.RecordId);
+			database = owner.Database;
+			this.owner = owner;
+			ownerCriteria = new RecordSelectCriteria(true);
+			ownerCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u000E;)1\u0013>"), StringDecoder.DecodeString("g"), owner.RecordId);
 		}
 
 		/// <summary>
@@ -1634,8 +1634,8 @@ public virtual PlannerDatabase Database
 		public TaskRecord[] SelectChildTasks(RecordSelectCriteria additionalSelectCriteria) {
 			RecordSelectCriteria actualSelectCriteria = new RecordSelectCriteria(true);
 			actualSelectCriteria.AddCriteria(additionalSelectCriteria);
-			actualSelectCriteria.AddCriteria(hjz);
-			return (TaskRecord[])hjx.TableOf(DataSetBase.RecordType.TasksTable).Select(actualSelectCriteria).ToArray(typeof(TaskRecord));
+			actualSelectCriteria.AddCriteria(ownerCriteria);
+			return (TaskRecord[])database.TableOf(DataSetBase.RecordType.TasksTable).Select(actualSelectCriteria).ToArray(typeof(TaskRecord));
 		}
 
 		/// <summary>
@@ -1680,18 +1680,18 @@ public virtual PlannerDatabase Database
 	[DefaultMemberAttribute("Item")] 
 	public partial class DependentTaskDependenciesCollection : RecordCollectionBase 
 	{
-		public override IRecordTable GetTable() { return hka == null ? null : hka.TableOf(DataSetBase.RecordType.TaskDependenciesTable); }
-		public override RecordSelectCriteria GetSelectCriteria() { return hkc; }
+		public override IRecordTable GetTable() { return database == null ? null : database.TableOf(DataSetBase.RecordType.TaskDependenciesTable); }
+		public override RecordSelectCriteria GetSelectCriteria() { return ownerCriteria; }
 		/// <summary>
 		/// Initializes a new instance of the <see cref="DependentTaskDependenciesCollection"/> class.
 		/// </summary>
 		/// <param name="owner">The parent record</param>
 		public DependentTaskDependenciesCollection(TaskRecord owner) 
 		{
-			hka = owner.Database;
-			hkb = owner;
-			hkc = new RecordSelectCriteria(true);
-			hkc.AddFilter(StringDecoder.DecodeString("\u001E?*?4>?4.\u000E;)1\u0013>"), StringDecoder.DecodeString("g"), hkb.RecordId);
+			database = owner.Database;
+			this.owner = owner;
+			ownerCriteria = new RecordSelectCriteria(true);
+			ownerCriteria.AddFilter(StringDecoder.DecodeString("\u001E?*?4>?4.\u000E;)1\u0013>"), StringDecoder.DecodeString("g"), owner.RecordId);
 		}
 
 		/// <summary>
@@ -1703,8 +1703,8 @@ public virtual PlannerDatabase Database
 		public TaskDependency2[] SelectDependentDependencies(RecordSelectCriteria additionalSelectCriteria) {
 			RecordSelectCriteria actualSelectCriteria = new RecordSelectCriteria(true);
 			actualSelectCriteria.AddCriteria(additionalSelectCriteria);
-			actualSelectCriteria.AddCriteria(hkc);
-			return (TaskDependency2[])hka.TableOf(DataSetBase.RecordType.TaskDependenciesTable).Select(actualSelectCriteria).ToArray(typeof(TaskDependency2));
+			actualSelectCriteria.AddCriteria(ownerCriteria);
+			return (TaskDependency2[])database.TableOf(DataSetBase.RecordType.TaskDependenciesTable).Select(actualSelectCriteria).ToArray(typeof(TaskDependency2));
 		}
 
 		/// <summary>
@@ -1749,18 +1749,18 @@ public virtual PlannerDatabase Database
 	[DefaultMemberAttribute("Item")] 
 	public partial class ProviderTaskDependenciesCollection : RecordCollectionBase 
 	{
-		public override IRecordTable GetTable() { return hkd == null ? null : hkd.TableOf(DataSetBase.RecordType.TaskDependenciesTable); }
-		public override RecordSelectCriteria GetSelectCriteria() { return hkf; }
+		public override IRecordTable GetTable() { return database == null ? null : database.TableOf(DataSetBase.RecordType.TaskDependenciesTable); }
+		public override RecordSelectCriteria GetSelectCriteria() { return ownerCriteria; }
 		/// <summary>
 		/// Initializes a new instance of the <see cref="ProviderTaskDependenciesCollection"/> class.
 		/// </summary>
 		/// <param name="owner">The parent record</param>
 		public ProviderTaskDependenciesCollection(TaskRecord owner) 
 		{
-			hkd = owner.Database;
-			hke = owner;
-			hkf = new RecordSelectCriteria(true);
-			hkf.AddFilter(StringDecoder.DecodeString("\n(5,3>?(\u000E;)1\u0013>"), StringDecoder.DecodeString("g"), hke.RecordId);
+			database = owner.Database;
+			this.owner = owner;
+			ownerCriteria = new RecordSelectCriteria(true);
+			ownerCriteria.AddFilter(StringDecoder.DecodeString("\n(5,3>?(\u000E;)1\u0013>"), StringDecoder.DecodeString("g"), owner.RecordId);
 		}
 
 		/// <summary>
@@ -1772,8 +1772,8 @@ public virtual PlannerDatabase Database
 		public TaskDependency2[] SelectProviderDependencies(RecordSelectCriteria additionalSelectCriteria) {
 			RecordSelectCriteria actualSelectCriteria = new RecordSelectCriteria(true);
 			actualSelectCriteria.AddCriteria(additionalSelectCriteria);
-			actualSelectCriteria.AddCriteria(hkf);
-			return (TaskDependency2[])hkd.TableOf(DataSetBase.RecordType.TaskDependenciesTable).Select(actualSelectCriteria).ToArray(typeof(TaskDependency2));
+			actualSelectCriteria.AddCriteria(ownerCriteria);
+			return (TaskDependency2[])database.TableOf(DataSetBase.RecordType.TaskDependenciesTable).Select(actualSelectCriteria).ToArray(typeof(TaskDependency2));
 		}
 
 		/// <summary>
@@ -1818,18 +1818,18 @@ public virtual PlannerDatabase Database
 	[DefaultMemberAttribute("Item")] 
 	public partial class TaskWorkResourcesCollection : RecordCollectionBase 
 	{
-		public override IRecordTable GetTable() { return hkg == null ? null : hkg.TableOf(DataSetBase.RecordType.TaskWorkResourcesTable); }
-		public override RecordSelectCriteria GetSelectCriteria() { return hki; }
+		public override IRecordTable GetTable() { return database == null ? null : database.TableOf(DataSetBase.RecordType.TaskWorkResourcesTable); }
+		public override RecordSelectCriteria GetSelectCriteria() { return ownerCriteria; }
 		/// <summary>
 		/// Initializes a new instance of the <see cref="TaskWorkResourcesCollection"/> class.
 		/// </summary>
 		/// <param name="owner">The parent record</param>
 		public TaskWorkResourcesCollection(TaskRecord owner) 
 		{
-			hkg = owner.Database;
-			hkh = owner;
-			hki = new RecordSelectCriteria(true);
-			hki.AddFilter(StringDecoder.DecodeString("\u000E;)1\u0013>"), StringDecoder.DecodeString("g"), hkh.RecordId);
+			database = owner.Database;
+			this.owner = owner;
+			ownerCriteria = new RecordSelectCriteria(true);
+			ownerCriteria.AddFilter(StringDecoder.DecodeString("\u000E;)1\u0013>"), StringDecoder.DecodeString("g"), owner.RecordId);
 		}
 
 		/// <summary>
@@ -1841,8 +1841,8 @@ public virtual PlannerDatabase Database
 		public ResourceAssignment2[] SelectTaskWorkResources(RecordSelectCriteria additionalSelectCriteria) {
 			RecordSelectCriteria actualSelectCriteria = new RecordSelectCriteria(true);
 			actualSelectCriteria.AddCriteria(additionalSelectCriteria);
-			actualSelectCriteria.AddCriteria(hki);
-			return (ResourceAssignment2[])hkg.TableOf(DataSetBase.RecordType.TaskWorkResourcesTable).Select(actualSelectCriteria).ToArray(typeof(ResourceAssignment2));
+			actualSelectCriteria.AddCriteria(ownerCriteria);
+			return (ResourceAssignment2[])database.TableOf(DataSetBase.RecordType.TaskWorkResourcesTable).Select(actualSelectCriteria).ToArray(typeof(ResourceAssignment2));
 		}
 
 		/// <summary>
@@ -1887,18 +1887,18 @@ public virtual PlannerDatabase Database
 	[DefaultMemberAttribute("Item")] 
 	public partial class TaskContactsCollection : RecordCollectionBase 
 	{
-		public override IRecordTable GetTable() { return hkj == null ? null : hkj.TableOf(DataSetBase.RecordType.TaskContactsTable); }
-		public override RecordSelectCriteria GetSelectCriteria() { return hkl; }
+		public override IRecordTable GetTable() { return database == null ? null : database.TableOf(DataSetBase.RecordType.TaskContactsTable); }
+		public override RecordSelectCriteria GetSelectCriteria() { return ownerCriteria; }
 		/// <summary>
 		/// Initializes a new instance of the <see cref="TaskContactsCollection"/> class.
 		/// </summary>
 		/// <param name="owner">The parent record</param>
 		public TaskContactsCollection(TaskRecord owner) 
 		{
-			hkj = owner.Database;
-			hkk = owner;
-			hkl = new RecordSelectCriteria(true);
-			hkl.AddFilter(StringDecoder.DecodeString("\u000E;)1\u0013>"), StringDecoder.DecodeString("g"), hkk.RecordId);
+			database = owner.Database;
+			this.owner = owner;
+			ownerCriteria = new RecordSelectCriteria(true);
+			ownerCriteria.AddFilter(StringDecoder.DecodeString("\u000E;)1\u0013>"), StringDecoder.DecodeString("g"), owner.RecordId);
 		}
 
 		/// <summary>
@@ -1910,8 +1910,8 @@ public virtual PlannerDatabase Database
 		public TaskContactRecord[] SelectTaskContacts(RecordSelectCriteria additionalSelectCriteria) {
 			RecordSelectCriteria actualSelectCriteria = new RecordSelectCriteria(true);
 			actualSelectCriteria.AddCriteria(additionalSelectCriteria);
-			actualSelectCriteria.AddCriteria(hkl);
-			return (TaskContactRecord[])hkj.TableOf(DataSetBase.RecordType.TaskContactsTable).Select(actualSelectCriteria).ToArray(typeof(TaskContactRecord));
+			actualSelectCriteria.AddCriteria(ownerCriteria);
+			return (TaskContactRecord[])database.TableOf(DataSetBase.RecordType.TaskContactsTable).Select(actualSelectCriteria).ToArray(typeof(TaskContactRecord));
 		}
 
 		/// <summary>

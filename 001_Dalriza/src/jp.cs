@@ -23,12 +23,12 @@ public partial class Issue : RecordBase
         public virtual void SaveState(Issue record)
         {
             base.a(record.ParentIssueId);
-            this.a = record.ProjectId;
+            this.projectId = record.ProjectId;
         }
         public virtual void RestoreState(Issue record)
         {
             record.ParentIssueId = (System.Guid)(base.a());
-            record.ProjectId = this.a;
+            record.ProjectId = this.projectId;
         }
     }
 
@@ -44,18 +44,18 @@ public partial class Issue : RecordBase
     {
         public ChildIssueCollection(Issue hierarchicalRecord)
         {
-            gym = hierarchicalRecord.Database;
-            gyn = hierarchicalRecord;
-            gyo = new Dalriza.Record.RecordSelectCriteria(true);
-            gyo.AddFilter(StringDecoder.DecodeString("\n;(?4.\u0013))/?\u0013>"), StringDecoder.DecodeString("g"), gyn.RecordId);
+            database = hierarchicalRecord.Database;
+            owner = hierarchicalRecord;
+            ownerCriteria = new Dalriza.Record.RecordSelectCriteria(true);
+            ownerCriteria.AddFilter(StringDecoder.DecodeString("\n;(?4.\u0013))/?\u0013>"), StringDecoder.DecodeString("g"), owner.RecordId);
         }
 
         public Issue[] SelectMatching(Dalriza.Record.RecordSelectCriteria recordSelectCriteria)
         {
             Dalriza.Record.RecordSelectCriteria localRecordSelectCriteria = new Dalriza.Record.RecordSelectCriteria(true);
             localRecordSelectCriteria.AddCriteria(recordSelectCriteria);
-            localRecordSelectCriteria.AddCriteria(gyo);
-            return (Issue[])gym.TableOf(DataSetBase.RecordType.ProjectIssuesTable).Select(localRecordSelectCriteria).ToArray(typeof(Issue));
+            localRecordSelectCriteria.AddCriteria(ownerCriteria);
+            return (Issue[])database.TableOf(DataSetBase.RecordType.ProjectIssuesTable).Select(localRecordSelectCriteria).ToArray(typeof(Issue));
         }
 
         public void RemoveChild(Issue assocRecord)
@@ -108,12 +108,12 @@ public partial class Issue : RecordBase
 
     public override System.Reflection.PropertyInfo GetProperty(string serializationName)
     {
-        return ((DataSetBase)(Database)).TableOf(DataSetBase.RecordType.ProjectIssuesTable).GetPropertyInfo(serializationName);
+        return Database.TableOf(DataSetBase.RecordType.ProjectIssuesTable).GetPropertyInfo(serializationName);
     }
 
     public override System.Reflection.PropertyInfo[] GetProperties(params string[] serializationNames)
     {
-        return ((DataSetBase)(Database)).TableOf(DataSetBase.RecordType.ProjectIssuesTable).GetPropertyInfo(serializationNames);
+        return Database.TableOf(DataSetBase.RecordType.ProjectIssuesTable).GetPropertyInfo(serializationNames);
     }
 
     public static object GetColumnValue(System.Data.DataRow row)
@@ -170,7 +170,7 @@ public partial class Issue : RecordBase
             PlannerDatabase database = (PlannerDatabase)(dataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")]);
             if (database != null)
             {
-                SetDatabaseTable(((DataSetBase)database).TableOf(DataSetBase.RecordType.ProjectIssuesTable));
+                SetDatabaseTable(database.TableOf(DataSetBase.RecordType.ProjectIssuesTable));
             }
         }
     }
@@ -282,11 +282,11 @@ public partial class Issue : RecordBase
             object value = this[5];
             if (value is System.DBNull)
             {
-                return 100000;
+                return UnprioritizedValue;
             }
             else
             {
-                return System.Math.Min((int)(value), 100000);
+                return System.Math.Min((int)(value), UnprioritizedValue);
             }
         }
 
@@ -347,22 +347,22 @@ public partial class Issue : RecordBase
         get
         {
             object key = ProjectId;
-            if (gxy != null)
+            if (masterProject != null)
             {
-                if(key != null &&  key.Equals(gxz))
+                if(key != null &&  key.Equals(masterProjectKey))
                 {
-                    return gxy;
+                    return masterProject;
                 }
-                gxy = null;
-                gxz = key;
+                masterProject = null;
+                masterProjectKey = key;
             }
             PlannerDatabase Database = this.Database;
             if (Database != null)
             {
-                gxy = (Project3)((DataSetBase)Database).TableOf(DataSetBase.RecordType.ProjectsTable)[key];
-                gxz = key;
+                masterProject = (Project3)Database.TableOf(DataSetBase.RecordType.ProjectsTable)[key];
+                masterProjectKey = key;
             }
-            return gxy;
+            return masterProject;
         }
     }
 
@@ -371,22 +371,22 @@ public partial class Issue : RecordBase
         get
         {
             object key = ParentIssueId;
-            if (gya != null)
+            if (masterParentIssue != null)
             {
-                if(key != null &&  key.Equals(gyb))
+                if(key != null &&  key.Equals(masterParentIssueKey))
                 {
-                    return gya;
+                    return masterParentIssue;
                 }
-                gya = null;
-                gyb = key;
+                masterParentIssue = null;
+                masterParentIssueKey = key;
             }
             PlannerDatabase Database = this.Database;
             if (Database != null)
             {
-                gya = (Issue)((DataSetBase)Database).TableOf(DataSetBase.RecordType.ProjectIssuesTable)[key];
-                gyb = key;
+                masterParentIssue = (Issue)Database.TableOf(DataSetBase.RecordType.ProjectIssuesTable)[key];
+                masterParentIssueKey = key;
             }
-            return gya;
+            return masterParentIssue;
         }
     }
 
@@ -394,11 +394,11 @@ public partial class Issue : RecordBase
     {
         get
         {
-            if ( gyc == null )
+            if ( childIssues == null )
             {
-                gyc = CreateChildIssuesCollection();
+                childIssues = CreateChildIssuesCollection();
             }
-            return gyc;
+            return childIssues;
         }
     }
 
@@ -461,8 +461,7 @@ public partial class Issue : RecordBase
     {
         get
         {
-            IssuePrioritizer prioritizer = new IssuePrioritizer();
-            return prioritizer;
+            return new IssuePrioritizer();
         }
     }
 }
@@ -473,8 +472,8 @@ public partial class IssueList : DataViewRecordList
     public IssueList(PlannerDatabase database, RecordSelectCriteria recordSelectCriteria)
         : base()
     {
-        gyp = database;
-        ((DataSetBase)database).TableOf(DataSetBase.RecordType.ProjectIssuesTable).InitializeList(this, recordSelectCriteria);
+        this.database = database;
+        database.TableOf(DataSetBase.RecordType.ProjectIssuesTable).InitializeList(this, recordSelectCriteria);
         this.Initialize();
     }
 
@@ -534,11 +533,11 @@ public partial class IssueList : DataViewRecordList
     {
         get
         {
-            return gyq;
+            return defaultProjectId;
         }
         set
         {
-            gyq = value;
+            defaultProjectId = value;
         }
     }
 
@@ -546,11 +545,11 @@ public partial class IssueList : DataViewRecordList
     {
         get
         {
-            return this.b;
+            return this.defaultParentIssueId;
         }
         set
         {
-            this.b = value;
+            this.defaultParentIssueId = value;
         }
     }
 
@@ -558,11 +557,11 @@ public partial class IssueList : DataViewRecordList
     {
         get
         {
-            return gyp;
+            return database;
         }
         set
         {
-            gyp = value;
+            database = value;
         }
     }
 
@@ -570,7 +569,7 @@ public partial class IssueList : DataViewRecordList
     {
         get
         {
-            return gyp;
+            return database;
         }
     }
 
@@ -578,7 +577,7 @@ public partial class IssueList : DataViewRecordList
     {
         get
         {
-            return ((DataSetBase)(gyp)).TableOf(DataSetBase.RecordType.ProjectIssuesTable);
+            return database.TableOf(DataSetBase.RecordType.ProjectIssuesTable);
         }
     }
 }
