@@ -262,6 +262,9 @@ namespace Dalriza.Tests
         public void AChartBoundToAnEmptyArrayDrawsNoBars()
         {
             Chart(ChartType.ColumnChart, chart => Assert.Empty(Bars(chart, new object[0])));
+            // The chart, disposed, leaves the system's shared transparent brush usable (the week
+            // schedule paints with a copy of it).
+            ((Brush) Brushes.Transparent.Clone()).Dispose();
         }
 
         static void Paint(UltraChart chart)

@@ -26,7 +26,8 @@ namespace Infragistics.UltraChart.Render
         #region Dispose
         /// <summary>
         /// Releases the surface wrapper and whichever shared pen, brush or path is still held. Each
-        /// field is checked for null because a draw call may never have assigned it.
+        /// field is checked for null because a draw call may never have assigned it. The system's
+        /// transparent brush, which a draw may leave in the fill brush, is shared and stays.
         /// </summary>
         public void Dispose()
         {
@@ -38,7 +39,7 @@ namespace Infragistics.UltraChart.Render
             if (this.linePen != null)
                 this.linePen.Dispose();
 
-            if (this.fillBrush != null)
+            if (this.fillBrush != null && this.fillBrush != Brushes.Transparent)
                 this.fillBrush.Dispose();
 
             if (this.drawPath != null)
@@ -1896,7 +1897,7 @@ namespace Infragistics.UltraChart.Render
 			else
 				this.graphics.FillPath(this.fillBrush, this.drawPath);
 
-			if(b.PE == null || b.PE.ElementType != PaintElementType.CustomBrush)
+			if(this.fillBrush != Brushes.Transparent && (b.PE == null || b.PE.ElementType != PaintElementType.CustomBrush))
 				this.fillBrush.Dispose();
 
 			if(b.PE != null && b.PE.FillGradientStyle == GradientStyle.Raise)
@@ -1929,7 +1930,7 @@ namespace Infragistics.UltraChart.Render
 			if(this.drawPath != null)
 				this.drawPath.Dispose();
 
-			if(this.fillBrush != null && (b.PE == null || b.PE.ElementType != PaintElementType.CustomBrush))
+			if(this.fillBrush != null && this.fillBrush != Brushes.Transparent && (b.PE == null || b.PE.ElementType != PaintElementType.CustomBrush))
 				this.fillBrush.Dispose();
 
 			if(this.linePen != null)
