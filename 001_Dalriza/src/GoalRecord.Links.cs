@@ -1,7 +1,7 @@
 using System;
 
 // The dream and parent-goal links of a goal, read by ProjectMigrator but declared nowhere
-// (columns as the goals table builder in DataSetBase.3.cs names them).
+// (columns as the goals table builder in DataSetBase.DreamAndGoalTables.cs names them).
 public partial class GoalRecord
 {
 	public virtual Guid DreamId
