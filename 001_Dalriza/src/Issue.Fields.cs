@@ -1,7 +1,7 @@
 using System;
 using Dalriza.Record;
 
-// The stored keys of a project issue that Issue (jp.cs) reads and sets but no file declares (the id in
+// The stored keys of a project issue that Issue (Issue.cs) reads and sets but no file declares (the id in
 // field 0, the project and parent issue by column), the caches of its related records, and the values its
 // parent state, child collection and list keep.
 public partial class Issue

@@ -1,7 +1,7 @@
 using System;
 using Dalriza.Record;
 
-// The stored keys of a project contact that ProjectContact (jn.cs) and the contact's collections read and set
+// The stored keys of a project contact that ProjectContact (ProjectContact.ColumnsAndList.cs) and the contact's collections read and set
 // (the id in field 0, the project, contact and parent by column), the caches of its related records, and the
 // values its child collection and its list keep.
 public partial class ProjectContact

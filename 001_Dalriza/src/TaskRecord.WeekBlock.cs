@@ -1,7 +1,7 @@
 using System;
 using Dalriza;
 
-// What the week schedule keeps of a task block beside its row (ej.cs): the project and resource
+// What the week schedule keeps of a task block beside its row (TaskRecord.Properties.cs): the project and resource
 // it stands for, the time committed and scheduled in the week, its outline state, and the values
 // BeginEdit saves for CancelEdit.
 public partial class TaskRecord

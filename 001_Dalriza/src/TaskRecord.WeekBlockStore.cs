@@ -1,4 +1,4 @@
-// What a week block (ej.cs) does when its time commitment or expansion level changes outside a
+// What a week block (TaskRecord.Properties.cs) does when its time commitment or expansion level changes outside a
 // batch of field changes.
 public partial class TaskRecord
 {
