@@ -3,7 +3,7 @@ using System.Collections;
 using System.Windows.Forms;
 using Dalriza.Common.Layout;
 
-// Designer part of the AppointmentForm page of Achieve.Structure.cs (missing from the tree), in its
+// Designer part of the AppointmentForm page of AppointmentRecord.cs (missing from the tree), in its
 // plainest working form: the fields the page uses - the result areas grid beside the result area's
 // title, active check and mission statement, above the grid of the projects the area applies to -
 // and the showing of the result area at the item counter.

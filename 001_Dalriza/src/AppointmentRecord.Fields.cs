@@ -2,7 +2,7 @@ using System;
 using System.Data;
 
 /// <summary>
-/// The columns of the appointment record that its other part (Achieve.Structure.cs) reads but
+/// The columns of the appointment record that its other part (AppointmentRecord.cs) reads but
 /// does not declare, its constructors and the cached parent records.
 /// </summary>
 public partial class AppointmentRecord

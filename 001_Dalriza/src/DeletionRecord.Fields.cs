@@ -3,7 +3,7 @@ using System.Data;
 
 /// <summary>
 /// The columns of the recurrence-deletion record (one deleted day of a recurring appointment)
-/// that its other part (Achieve.Structure.cs) reads but does not declare, and its constructors.
+/// that its other part (AppointmentRecord.cs) reads but does not declare, and its constructors.
 /// </summary>
 public partial class DeletionRecord
 {
