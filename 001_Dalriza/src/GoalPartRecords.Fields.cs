@@ -1,7 +1,7 @@
 using System;
 using Dalriza.Record;
 
-// The parts of the goal plan records and lists of arch-Achieve-src.cs (journal entries,
+// The parts of the goal plan records and lists of GoalPartRecords.cs (journal entries,
 // resources, rewards, steps, and the lists of obstacles, rewards and steps) that the rest of their
 // classes use but no file declares: the key fields of the records (the id is field 0, the column
 // GetColumnValueOrNull reads; the links by column), their constructors and the caches of their

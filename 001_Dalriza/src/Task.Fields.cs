@@ -1,6 +1,6 @@
 using System;
 
-// The caches and stored fields of the task and task-contact records of Record.Classes.cs that no
+// The caches and stored fields of the task and task-contact records of Task.cs that no
 // other part declares, and the constructor Task calls on TaskRecord.
 public partial class TaskRecord
 {
