@@ -1,473 +1,226 @@
 using System;
-using System.ComponentModel;
-using System.Collections;
-using System.Data;
 using Dalriza.Record;
 using Dalriza.Achieve.EFL;
-using Dalriza.Achieve.EFL.Notes.Types;
+using System.Windows.Forms;
+using System.Data;
+using System.Drawing;
 
-public partial class Note : RecordBase
+
+/// <summary>
+///This Component decribes a Note.
+/// </summary>
+public class NoteItem : Note, IInformationFormHost
 {
-    private NoteItem _parentNoteItem;
-    private object _lastParentNoteId;
-    private NoteChildCollection _noteItems;
-
-    #region Constructors
-
-    public Note(DataSetBase epoingDatabaseBase)
+    public class NoteRecordDefaults : Note.NoteDescriptor
     {
-        _parentNoteItem = null;
-
-        // Associate the Database with the record
-        epoingDatabaseBase.TableOf(DataSetBase.RecordType.NoteItemsTable).InitializeRecord(this);
-
-        // Create a new unique Key?
-        if (!RecordBase.IsSet(NoteItemId))
-            NoteItemId = Guid.NewGuid();
-    }
-
-    public Note(Note paoriginal)
-    {
-        _parentNoteItem = null;
-
-        PlannerDatabase tempdbDatabase = paoriginal.Database;
-        if (tempdbDatabase != null)
+        public NoteRecordDefaults()
         {
-            // Associate the Database with the record
-            tempdbDatabase.TableOf(DataSetBase.RecordType.NoteItemsTable).DuplicateRecord(paoriginal, this);
-
-            // Create a new unique Key?
-            if (!RecordBase.IsSet(NoteItemId))
-                NoteItemId = Guid.NewGuid();
         }
-        else
-            throw new ArgumentException("");
     }
-
-    public Note(DataRow paoingDataRow)
-        : base(paoingDataRow)
+    
+    public NoteItem(PlannerDatabase parentDatabase)
+        : base((DataSetBase)parentDatabase)
     {
-        _parentNoteItem = null;
-
-        // Create a new unique Key?
-        if (!RecordBase.IsSet(NoteItemId))
-            NoteItemId = Guid.NewGuid();
+        this.InitializeNote();
     }
-
-    #endregion
-
-    #region Methods
-
-    public override RecordBase CopyShallow()
+    
+    public NoteItem(NoteItem sourceNote)
+        : base((Note)sourceNote)
     {
-        NoteItem paRecord = new NoteItem((NoteItem)this);
-        return paRecord;
+        this.InitializeNote();
     }
-
-    public override RecordBase CopyDeep(Hashtable paCopied)
+    
+    public NoteItem(DataRowView theRowView)
+        : base(theRowView.Row)
     {
-        if (paCopied == null) paCopied = new Hashtable();
-
-        RecordBase paResult = CopyShallow();
-
-        CopyDeepByClass((NoteItem)paResult, paCopied);
-
-        return paResult;
+        this.InitializeNote();
     }
-
-    public static NoteItem GetNoteById(DataSetBase pafwDatabase, Guid paid)
+    
+    protected NoteItem(DataRow theRow)
+        : base(theRow)
     {
-        return pafwDatabase.TableOf(DataSetBase.RecordType.NoteItemsTable)[paid] as NoteItem;
     }
-
-    public static ArrayList GetNotes(DataSetBase pafwDatabase, RecordSelectCriteria pacmd)
+    
+    private void InitializeNote()
     {
-        return pafwDatabase.TableOf(DataSetBase.RecordType.NoteItemsTable).Select(pacmd);
-    }
-
-    public static object GetValueOrNull(DataRow poingDataRow)
-    {
-        object id = poingDataRow["NoteItemId"];
-        if (id is System.DBNull)
-            return null;
-        return id;
-    }
-
-    public static object GetValueOrNull(DataRow poingDataRow, DataRowVersion pirowVersion)
-    {
-        object id = poingDataRow["NoteItemId", pirowVersion];
-        if (id is System.DBNull)
-            return null;
-        return id;
-    }
-
-    public override bool HasPotentialParentInCollection()
-    {
-        return RecordBase.IsSet(ParentNoteId);
-    }
-
-    private void CopyDeepByClass(NoteItem paRecord, Hashtable paCopied)
-    {
-        PlannerDatabase db = Database;
-        if (db != null)
-        {
-            // Update parent relationships based on copied data
-            RecordSelectCriteria tempparaCmd = new RecordSelectCriteria(true);
-            tempparaCmd.AddFilter(StringDecoder.DecodeString("\n;(?4.\u00145.?\u0013>"), RecordFilterOperator.Equal, RecordId);
-            foreach (NoteItem paRow in db.TableOf(DataSetBase.RecordType.NoteItemsTable).Select(tempparaCmd))
-            {
-                NoteItem paFind = paCopied[paRow.RecordId] as NoteItem;
-                if (paFind != null)
-                    paFind.ParentNoteId = paRecord.NoteItemId;
+        // Initialize values (except those in parent record)
+        if (!this.HasDate) {
+            this.Date = DateTime.Now;
+            if (ResourceAssociation.IsNull(this.Subject)) {
+                this.Subject = TextFormatter.Format(StringDecoder.DecodeString("\u00145.?\u0013.?7\u0005\u001E?<;/6.\t/80?9."), StringDecoder.DecodeString("\u001D?4?(;6"));
             }
         }
     }
-
-    #endregion
-
-    #region Expansion State
-
-    public override void SetExpansionState(bool pbvalue)
+    
+    public static Color FlagToString(NoteFlag theFlag)
     {
-        Expanded = pbvalue;
-    }
-
-    public override bool GetExpansionState()
-    {
-        return Expanded;
-    }
-
-    #endregion
-
-    #region Copy Values
-
-    public override void PropagateValues(RecordBase paoriginal)
-    {
-
-        Note poriginalNote = paoriginal as Note;
-        if (poriginalNote == null) return;
-
-    }
-
-    #endregion
-
-    #region Prioritization
-
-    public override int GetPriority()
-    {
-        return (int)Priority;
-    }
-
-    public override ArrayList GetChildRecords()
-    {
-        if (DatabaseTable != null)
+        switch (theFlag)
         {
-            RecordSelectCriteria tempparaCmd = new RecordSelectCriteria(true);
-            tempparaCmd.AddFilter(StringDecoder.DecodeString("\n;(?4.\u00145.?\u0013>"), RecordFilterOperator.Equal, NoteItemId);
-            return DatabaseTable.SelectBase(tempparaCmd);
-        }
-        else
-            return base.GetChildRecords();
-    }
+            case NoteFlag.Blue:
+                return Color.Blue;
 
-    protected override void InitializeDatabaseTable()
-    {
-        System.Data.DataSet tempoingDataSet = DataSet;
-        if (tempoingDataSet != null)
-        {
-            PlannerDatabase tempafwDatabase = (PlannerDatabase)tempoingDataSet.ExtendedProperties[StringDecoder.DecodeString("\u001E;.;8;)?")];
-            if (tempafwDatabase != null)
-                SetDatabaseTable(tempafwDatabase.TableOf(DataSetBase.RecordType.NoteItemsTable));
+            case NoteFlag.Cyan:
+                return Color.DarkCyan;
+
+            case NoteFlag.Done:
+                return Color.DarkGray;
+
+            case NoteFlag.Green:
+                return Color.DarkGreen;
+
+            case NoteFlag.None:
+                return Color.Black;
+
+            case NoteFlag.Orange:
+                return Color.DarkOrange;
+
+            case NoteFlag.Purple:
+                return Color.Purple;
+
+            case NoteFlag.Red:
+                return Color.Red;
+
+            case NoteFlag.Yellow:
+                return Color.Gold;
+
+            default:
+                return Color.Black;
         }
     }
-
-    protected virtual RecordSelectCriteria GetPrioritizationRelatedRecordCriteria()
-    {
-        RecordSelectCriteria acmdCriteria = new RecordSelectCriteria(true);
-
-        acmdCriteria.AddFilter(
-            StringDecoder.DecodeString("\n;(?4.\u00145.?\u0013>"),
-            RecordFilterOperator.Equal,
-            ParentNoteId);
-
-        return acmdCriteria;
-    }
-
-    protected virtual RecordSelectCriteria GetPrioritizationSelectCriteria(bool pbinFront)
-    {
-        RecordSelectCriteria acmdCriteria = new RecordSelectCriteria(true);
-
-        // Only select records within a similar context if insertion point is in middle or end
-        if (!pbinFront)
-        {
-            acmdCriteria.AddFilter(
-                StringDecoder.DecodeString("\n;(?4.\u00145.?\u0013>"),
-                RecordFilterOperator.Equal,
-                ParentNoteId);
+    
+    public override string Keywords {
+        get {
+            return base.Keywords;
         }
-
-        return acmdCriteria;
+        set {
+            base.Keywords = ResourceAssociation.GetNonNull(value);
+        }
+    }
+    
+    /// <summary>
+  /// Returns or sets a abbreviation that represents the flag, if any.  
+  /// </summary>
+  [RecurringCalendarEvent("AbbreviatedFlagText")]
+  public virtual string AbbreviatedFlagText {
+        get {
+            switch (this.Flag) 
+			{
+				case NoteFlag.None:
+					return string.Empty;
+				case NoteFlag.Done:
+					return StringDecoder.DecodeString("\u001E");
+				case NoteFlag.Blue:
+					return StringDecoder.DecodeString("\u0018");
+				case NoteFlag.Cyan:
+					return StringDecoder.DecodeString("\u0019");
+				case NoteFlag.Green:
+					return StringDecoder.DecodeString("\u001D");
+				case NoteFlag.Orange:
+					return StringDecoder.DecodeString("\u0015");
+				case NoteFlag.Purple:
+					return StringDecoder.DecodeString("\n");
+				case NoteFlag.Red:
+					return StringDecoder.DecodeString("\u0008");
+				case NoteFlag.Yellow:
+					return StringDecoder.DecodeString("\u0003");
+				default:
+					return string.Empty;
+			}
+			
+        }
+        set {
+            if (value == null) {
+				this.Flag = NoteFlag.None;
+				return;
+			}
+			string theData = value.ToUpper().Trim();
+			if (theData.Length > 0) {
+				if (theData[0] == 'D') {
+					this.Flag = NoteFlag.Done;
+					return;
+				}
+				if (theData[0] == 'B') {
+					this.Flag = NoteFlag.Blue;
+					return;
+				}
+				if (theData[0] == 'C') {
+					this.Flag = NoteFlag.Cyan;
+					return;
+				}
+				if (theData[0] == 'G') {
+					this.Flag = NoteFlag.Green;
+					return;
+				}
+				if (theData[0] == 'O') {
+					this.Flag = NoteFlag.Orange;
+					return;
+				}
+				if (theData[0] == 'P') {
+					this.Flag = NoteFlag.Purple;
+					return;
+				}
+				if (theData[0] == 'R') {
+					this.Flag = NoteFlag.Red;
+					return;
+				}
+				if (theData[0] == 'Y') {
+					this.Flag = NoteFlag.Yellow;
+					return;
+				}
+			}
+			else {
+				this.Flag = NoteFlag.None;
+			}
+        }
+    }
+    
+    public override string Notes {
+        get {
+            return base.Notes;
+        }
+        set {
+            base.Notes = value;
+            this.NoteText = AssignmentCodes.StripRtfToText(value);
+        }
     }
 
-    protected class NotePrioritizer : RecordPrioritizerBase
-    {
-        #region Methods
-
-        public override bool AreRelated(RecordBase fvModified, RecordBase fvReference)
-        {
-            Note NoteMod = fvModified as Note;
-            Note NoteRef = fvReference as Note;
-            if (NoteMod == null ||
-                NoteRef == null)
-                return false;
-
-            if (!NoteMod.ParentNoteId.Equals(NoteRef.ParentNoteId))
-                return false;
-
+    // A note as a result of the advanced find: shown in the notes window, opened in form 220.
+    public bool CanDisplayInMainForm {
+        get {
             return true;
         }
-
-        // Selects related records directly
-        override protected RecordSelectCriteria GetRelatedRecordCriteria(RecordBase fvRecord)
-        {
-            return ((Note)fvRecord).GetPrioritizationRelatedRecordCriteria();
-        }
-
-        public override RecordSelectCriteria GetPrioritizationSelectCriteria(RecordBase fvRecord, bool pbinFront)
-        {
-            return ((Note)fvRecord).GetPrioritizationSelectCriteria(pbinFront);
-        }
-        #endregion
     }
-    #endregion
-
-    #region Properties
-
-    [IRecordAttributes(Label = "RecordId")]
-    public override object RecordId
-    {
-        get
-        {
-            return NoteItemId;
-        }
-        set
-        {
-            NoteItemId = ((Guid)(value));
-        }
-    }
-
-    [IRecordAttributes(DefaultProperty = true, SetProperty = "SetParentNoteItem")]
-    public virtual NoteItem ParentNoteItem
-    {
-        get
-        {
-            return ParentNote;
-        }
-        set
-        {
-            SetParent(value);
-        }
-    }
-
-    public override RecordBase ParentRecord
-    {
-        get
-        {
-            return ParentNoteItem;
-        }
-    }
-
-    public override object ParentId
-    {
-        get
-        {
-            return ParentNoteId;
-        }
-    }
-
-    [IRecordAttributes(Label = "Flag")]
-    public virtual int FlagAsint
-    {
-        get
-        {
-            return (int)Flag;
-        }
-        set
-        {
-            Flag = (NoteFlag)value;
-        }
-    }
-
-    public virtual NoteItem ParentNote
-    {
-        get
-        {
-            object poingParentNoteId = ParentNoteId;
-            if (_parentNoteItem != null)
-            {
-                if ((poingParentNoteId != null) && (poingParentNoteId.Equals(_lastParentNoteId)))
-                    return _parentNoteItem;
-                else
-                {
-                    _parentNoteItem = null;
-                    _lastParentNoteId = poingParentNoteId;
-                }
-            }
-
-            PlannerDatabase pafwDatabase = Database;
-            if (pafwDatabase != null)
-            {
-                _parentNoteItem = pafwDatabase.TableOf(DataSetBase.RecordType.NoteItemsTable)[poingParentNoteId] as NoteItem;
-                _lastParentNoteId = poingParentNoteId;
-            }
-
-            return _parentNoteItem;
-        }
-    }
-
-    [IRecordAttributes(Label = "Title")]
-    public virtual NameLevelExpansion NameLevelExpansionCombo
-    {
-        get
-        {
-            return new NameLevelExpansion(this);
-        }
-        set
-        {
-            if (value != null)
-            {
-                Title = value.Name;
-                Expanded = value.IsExpanded;
-            }
+    
+    public int FindDisplayViewContainerId {
+        get {
+            // 16 if NoteItemId equals ViewContext.Project, else 12 (the notes window).
+            if (this.NoteItemId.Equals(ViewContext.Project))
+                return 16;
             else
-            {
-                Title = string.Empty;
-                Expanded = true;
-            }
+                return 12;
         }
     }
-
-    public override int RecordType
+    
+    public bool CanOpenInformationForm {
+        get {
+            return true;
+        }
+    }
+    
+    public void GetInformationFormDetails(out object entityId, out int screenNumber, out Type typeOfForm)
     {
-        get
-        {
-            return 60;
-        }
+        entityId = this.RecordId;
+        screenNumber = 220;
+        typeOfForm = typeof(RecordEditorForm);
     }
 
-    public static int RecordTypeCode()
+    /// <summary>Searches the note's fields but NoteText, the plain copy of the Notes the search reads as text already.</summary>
+    public override void PerformSearch(ISearchCriteria request, System.Collections.ArrayList fields, string recordDisplayName, string recordTypeDisplayName, string path, object key, object items, object searchFilter)
     {
-        return 60;
+        System.Collections.ArrayList searched = new System.Collections.ArrayList();
+        foreach (System.Reflection.PropertyInfo field in fields)
+            if (field.Name != "NoteText")
+                searched.Add(field);
+        base.PerformSearch(request, searched, recordDisplayName, recordTypeDisplayName, path, key, items, searchFilter);
     }
-
-    public virtual ITimeChartArea Collection
-    {
-        get
-        {
-            return (ITimeChartArea)ParentCollection;
-        }
-        set
-        {
-            ParentCollection = value;
-        }
-    }
-
-    public virtual PlannerDatabase Database
-    {
-        get
-        {
-            return (PlannerDatabase)DatabaseBase;
-        }
-    }
-
-    public override IRecordPrioritizer RecordPrioritizer
-    {
-        get
-        {
-            NotePrioritizer prioritizer = new NotePrioritizer();
-            return prioritizer;
-        }
-    }
-
-    public override string RecordTypeDisplayName
-    {
-        get
-        {
-            return StringDecoder.DecodeString("\u00145.?");
-        }
-    }
-
-    public override string RecordDisplayName
-    {
-        get
-        {
-            return NameLevelExpansionCombo.Name;
-        }
-    }
-
-    #endregion
-
-    #region Collections
-    public virtual NoteChildCollection ChildNotes
-    {
-        get
-        {
-            if (_noteItems == null)
-                _noteItems = CreateChildNotesCollection();
-
-            return _noteItems;
-        }
-    }
-
-    protected virtual NoteChildCollection CreateChildNotesCollection()
-    {
-        return new NoteChildCollection(this);
-    }
-    #endregion
-
-    #region Local Class Definitions
-
-    public class NoteDescriptor
-    {
-    }
-
-    public class NoteChildCollection : RecordCollectionBase
-    {
-        private PlannerDatabase atdatabase;
-        private Note atparentRecord;
-
-        public NoteChildCollection(Note aparentRecord)
-        {
-            this.atdatabase = aparentRecord.Database;
-            this.atparentRecord = aparentRecord;
-        }
-
-        public override RecordSelectCriteria GetSelectCriteria()
-        {
-            RecordSelectCriteria acmdCriteria = new RecordSelectCriteria( true );
-
-            acmdCriteria.AddFilter(
-                StringDecoder.DecodeString("\n;(?4.\u00145.?\u0013>"),
-                RecordFilterOperator.Equal,
-                this.atparentRecord.RecordId );
-
-            return acmdCriteria;
-        }
-
-        public override IRecordTable GetTable( )
-        {
-            return this.atdatabase.TableOf(DataSetBase.RecordType.NoteItemsTable);
-        }
-
-        protected override void AssociateRecord( GridRecord fvChildRecord )
-        {
-            NoteItem tempaloChildRecord = (NoteItem)fvChildRecord;
-
-            tempaloChildRecord.ParentNoteId = this.atparentRecord.NoteItemId;
-
-            InvalidateCache( );
-        }
-    }
-
-    #endregion
 }
