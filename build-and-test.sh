@@ -9,6 +9,10 @@ if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null || ! command
 fi
 dotnet build Dalriza.slnx -nologo -v q
 export MONO_IOMAP=all
+# The tests beep (a read-only grid refusing a row, message boxes). With no sound card, Mono's
+# sound thread spins for good and slows the later tests, so the sounds go to ALSA's null device.
+printf 'pcm.!default { type null }\n' > /tmp/dalriza-asound.conf
+export ALSA_CONFIG_PATH=/tmp/dalriza-asound.conf
 runner=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
 status=0
 rm -f /tmp/dalriza-tests.xml
