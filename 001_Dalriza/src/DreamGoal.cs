@@ -94,13 +94,10 @@ public class DreamGoal : Dream2
 		{
 			IsCompleted = false;
 		}
-		else
+		DreamGoal parent = ParentDream;
+		if (parent != null)
 		{
-			DreamGoal parent = ParentDream;
-			if (parent != null)
-			{
-				parent.ClearCompletionUpward(child);
-			}
+			parent.ClearCompletionUpward(child);
 		}
 	}
 	#endregion

@@ -64,14 +64,11 @@ public class GoalDream : Dream2
 		{
 			IsCompleted = false; 
 		}
-		else
-		{
-			// Propagate to master record by recursing upwards
-			//  through the GoalDream hierarchy
-			GoalDream master = (GoalDream)ParentRecord;
-			if (master != null)
-				master.ReopenAncestors(me);
-		}
+		// Propagate to master record by recursing upwards
+		//  through the GoalDream hierarchy
+		GoalDream master = (GoalDream)ParentRecord;
+		if (master != null)
+			master.ReopenAncestors(me);
 	}
 
 
