@@ -238,6 +238,18 @@ public class ProjectGoal : DreamGoal
 	/// </summary>
 	public override System.DateTime Deadline
     {
+		get
+        {
+			if (useBaseValues)
+            {
+				return base.Deadline;
+            }
+            else
+			{
+				ProjectRecord prj = Project;
+				return ((prj != null) ? prj.Deadline : DateTime.MinValue);
+			}
+		}
 		set {
 			if (useBaseValues)
             {
@@ -270,6 +282,18 @@ public class ProjectGoal : DreamGoal
 	/// </summary>
 	public override System.DateTime TargetStartDate
     {
+		get
+        {
+			if (useBaseValues)
+            {
+				return base.TargetStartDate;
+            }
+            else
+			{
+				ProjectRecord prj = Project;
+				return ((prj != null) ? prj.TargetStartDate : DateTime.MinValue);
+			}
+		}
 		set {
 			if (useBaseValues)
             {
@@ -302,6 +326,18 @@ public class ProjectGoal : DreamGoal
 	/// </summary>
 	public override System.DateTime ActualStartDate
     {
+		get
+        {
+			if (useBaseValues)
+            {
+				return base.ActualStartDate;
+            }
+            else
+			{
+				ProjectRecord prj = Project;
+				return ((prj != null) ? prj.ActualStartDate : DateTime.MinValue);
+			}
+		}
 		set
         {
 			if (useBaseValues)
@@ -403,6 +439,18 @@ public class ProjectGoal : DreamGoal
 	/// </summary>
 	public override DateTime DateCompleted
     {
+		get
+        {
+			if (useBaseValues)
+            {
+				return base.DateCompleted;
+            }
+            else
+			{
+				ProjectRecord prj = Project;
+				return ((prj != null) ? prj.CompletedDate : DateTime.MinValue);
+			}
+		}
 		set {
 			if (useBaseValues)
             {

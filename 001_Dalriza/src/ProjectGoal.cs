@@ -553,6 +553,23 @@ public class ProjectGoal : GoalRecord
 	/// </summary>
 	public override DateTime DateCompleted
 	{
+		get
+		{
+			if( useBaseValues )
+			{
+				return base.DateCompleted;
+			}	//	if( useBaseValues )
+			else
+			{
+				Project3 project = Project;
+				if( project != null )
+				{
+					return project.CompletedDate;
+				}	//	if( project != null )
+			}	//	else
+
+			return DateTime.MinValue;
+		}	//	get
 		set
 		{
 			if( useBaseValues )
