@@ -274,5 +274,38 @@ namespace Dalriza.Tests
                 form.Close(true);
             }
         }
+
+        // The task chooser's grid context menu held its export item without a tool of that key in
+        // the window's toolbars manager (the root tool placed for it carried another key).
+        [Fact]
+        public void EachMenuItemOfTheTaskChooserHasItsToolInTheToolbarsManager()
+        {
+            LicenseContext old = LicenseManager.CurrentContext;
+            LicenseManager.CurrentContext = new KeyedContext();
+            try
+            {
+                RunSta(() =>
+                {
+                    using (MainForm2 form = Show(new MainForm2(new ViewContext())))
+                    {
+                        form.RouteCommand(new CommandArgs((long) Commands.ViewGotoTaskChooser), CommandHandleCode.Execute, null);
+                        Form chooser = form.FindViewContainer((int) DocumentViewContainerId.TaskChooser);
+                        var manager = WindowTestHelpers.Field<UltraToolbarsManager>(chooser, "ultraToolbarsManager");
+                        foreach (ToolBase tool in manager.Tools)
+                        {
+                            PopupMenuTool menu = tool as PopupMenuTool;
+                            if (menu != null)
+                                foreach (ToolBase item in menu.Tools)
+                                    Assert.True(manager.Tools.Exists(item.Key), item.Key);
+                        }
+                        form.Close(true);
+                    }
+                });
+            }
+            finally
+            {
+                LicenseManager.CurrentContext = old;
+            }
+        }
     }
 }
