@@ -37,6 +37,8 @@ public class NotesForm : MainForm3.ParentFormAccessor
 	protected override void SaveData()
 	{
 		base.SaveData ();
+
+		GetDocument().SetNotesText(notesEditor.Text);
 	}
 
 	protected override bool ValidateData()
