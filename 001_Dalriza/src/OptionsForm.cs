@@ -1392,7 +1392,7 @@ public partial class OptionsForm : System.Windows.Forms.Form
 		valueListItem24.DisplayText = StringDecoder.DecodeString("\u000E2/()>;#");
 		valueListItem25.DataValue = 5;
 		valueListItem25.DisplayText = StringDecoder.DecodeString("\u001C(3>;#");
-		valueListItem26.DataValue = 7;
+		valueListItem26.DataValue = 6;
 		valueListItem26.DisplayText = StringDecoder.DecodeString("\t;./(>;#");
 		this.calendarStartDayEditor.Items.AddRange(new Infragistics.Win.ValueListItem[] {
 		valueListItem19,

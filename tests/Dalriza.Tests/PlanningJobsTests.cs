@@ -398,5 +398,37 @@ namespace Dalriza.Tests
 
             Assert.DoesNotContain((object) waiting.TaskId, Listed(model).ToArray());
         }
+
+        // Options > Calendar: a stored start day 6 shows as the list's last day, Saturday, and the
+        // last day is saved as 6 (DayOfWeek.Saturday), not past the week's days.
+        [Fact]
+        public void TheCalendarStartDayListShowsAndSavesSaturdayAsSix()
+        {
+            RunMain((context, form) =>
+            {
+                object settings = typeof(ViewContext).GetProperty("Options", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(context);
+                PropertyInfo startDay = settings.GetType().GetProperty("CalendarStartDay");
+                startDay.SetValue(settings, (int) DayOfWeek.Saturday);
+                object shown = null;
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += delegate
+                    {
+                        OptionsForm options = OpenForm<OptionsForm>();
+                        if (options == null || !options.Visible)
+                            return;
+                        timer.Stop();
+                        var days = Field<ChartSelectorCombo>(options, "calendarStartDayEditor");
+                        shown = days.GetSelectedValue();
+                        days.SelectedIndex = days.Items.Count - 1;
+                        Field<Button>(options, "UltraOKButton").PerformClick();
+                    };
+                    timer.Start();
+                    Route(form, Commands.ToolsOptions);
+                }
+                Assert.Equal((object) (int) DayOfWeek.Saturday, shown);
+                Assert.Equal((int) DayOfWeek.Saturday, startDay.GetValue(settings));
+            });
+        }
     }
 }
