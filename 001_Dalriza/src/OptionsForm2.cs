@@ -134,6 +134,7 @@ public partial class OptionsForm2 : Form
 			if (nullable.GetValueOrDefault() == Keys.Return && nullable.HasValue && !((object)this.ActiveControl == this.bodyTextBox))
 			{
 				b(this.acceptButton, EventArgs.Empty);
+				return true;
 			}
 		}
 		return base.ProcessDialogKey(keyData);

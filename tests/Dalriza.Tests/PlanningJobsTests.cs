@@ -430,5 +430,37 @@ namespace Dalriza.Tests
                 Assert.Equal((int) DayOfWeek.Saturday, startDay.GetValue(settings));
             });
         }
+
+        // Enter in quick entry's priority box runs Add once: an effort it cannot read is warned of once.
+        [Fact]
+        public void EnterInQuickEntryOutsideTheTextRunsAddOnce()
+        {
+            RunMain((context, form) =>
+            {
+                using (OptionsForm2 entry = OpenQuickEntry(form, "Paint fence", true))
+                {
+                    Field<TextBox>(entry, "secondFieldTextBox").Text = "2h";
+                    TextBox priority = Field<TextBox>(entry, "firstFieldTextBox");
+                    entry.ActiveControl = priority;
+                    var warnings = new ArrayList();
+                    using (var timer = new Timer { Interval = 50 })
+                    {
+                        timer.Tick += delegate
+                        {
+                            foreach (Form open in Application.OpenForms)
+                                if (open.GetType().Name == "MessageBoxForm" && open.Visible && !warnings.Contains(open))
+                                {
+                                    warnings.Add(open);
+                                    open.DialogResult = DialogResult.OK;
+                                    return;
+                                }
+                        };
+                        timer.Start();
+                        typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(priority, new object[] { Keys.Return });
+                    }
+                    Assert.Single(warnings);
+                }
+            });
+        }
     }
 }
