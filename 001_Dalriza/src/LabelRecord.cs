@@ -117,7 +117,7 @@ public partial class LabelRecord : RecordBase
         if ( dr != null && RecordBase.IsValidId( LabelDataId ) )
         {
             RecordBase record = LabelDataRecord;
-            record.CopyDeep( dupMap );
+            record = record.CopyDeep( dupMap );
             newLabelRecord.LabelDataId = (Guid)record.RecordId;
         }
     }

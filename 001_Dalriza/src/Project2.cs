@@ -361,7 +361,7 @@ public partial class Project2 : ProjectRecord
 			if( RecordBase.IsValidKey( LabelDataId ) )
 			{
 				RecordBase labelDataRecord = LabelDataRecord;
-				labelDataRecord.CopyDeep(recordIndex);
+				labelDataRecord = labelDataRecord.CopyDeep(recordIndex);
 				duplicatedProject.LabelDataId = (System.Guid) labelDataRecord.RecordId;
 			}
 		}

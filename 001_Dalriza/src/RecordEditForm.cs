@@ -173,7 +173,7 @@ public partial class ResultAreaBase : RecordBase
                 if (RecordBase.IsSet(LabelDataId))
                 {
                     label = LabelDataRecord;
-                    label.CopyDeep(copies);
+                    label = label.CopyDeep(copies);
                     instance.LabelDataId = (Guid) label.RecordId;
                 }
             }

@@ -187,7 +187,7 @@ public partial class ResultAreaBase : RecordBase
 			}
 			if (RecordBase.IsValidId(LabelDataId)) {
 				RecordBase label = LabelDataRecord;
-				label.CopyDeep(duplicate_hash_table);
+				label = label.CopyDeep(duplicate_hash_table);
 				new_record.LabelDataId = (Guid) label.RecordId;
 			}
 		}

@@ -654,7 +654,7 @@ public partial class LabelRecord : RecordBase
 		if ((recDb != null) && RecordBase.IsValidId (this.LabelDataId))
 		{
 			RecordBase labelData = this.LabelDataRecord;
-			labelData.CopyDeep (trackedReferences);
+			labelData = labelData.CopyDeep (trackedReferences);
 			dest.LabelDataId = (Guid)labelData.RecordId;
 		}
 	}
@@ -1351,7 +1351,7 @@ public partial class TimeChartAreaRecord : RecordBase
 		if ((recDb != null) && RecordBase.IsValidId (this.LabelDataId))
 		{
 			RecordBase labelData = this.LabelDataRecord;
-			labelData.CopyDeep (trackedReferences);
+			labelData = labelData.CopyDeep (trackedReferences);
 			dest.LabelDataId = (Guid)labelData.RecordId;
 		}
 	}

@@ -127,7 +127,7 @@ public partial class TimeChartArea : RecordBase
         if ( dr != null && RecordBase.IsValidId( LabelDataId ) )
         {
             RecordBase record = LabelDataRecord;
-            record.CopyDeep( dupMap );
+            record = record.CopyDeep( dupMap );
             newTimeChartArea.LabelDataId = (Guid)record.RecordId;
         }
     }

@@ -508,5 +508,17 @@ namespace Dalriza.Tests
                 main.Close(true);
             }
         }
+
+        // A deep copy of a result area takes a copy of its label data (colours) of its own;
+        // the original keeps its own label data.
+        [Fact]
+        public void ADeepCopyOfAResultAreaHasLabelDataOfItsOwn()
+        {
+            ResultArea area = new ResultArea(new ViewContext().GetDatabase());
+            area.LabelDataRecord.BackColor = System.Drawing.Color.Red;
+            ResultArea areaCopy = (ResultArea) area.CopyDeep(new System.Collections.Hashtable());
+            Assert.NotEqual(area.LabelDataId, areaCopy.LabelDataId);
+            Assert.Equal(System.Drawing.Color.Red.ToArgb(), areaCopy.LabelDataRecord.BackColor.ToArgb());
+        }
     }
 }
