@@ -110,7 +110,7 @@ public partial class PairListForm : System.Windows.Forms.Form
 		// now remove the items not on the new list.
 		System.Collections.ArrayList optionColumns = new System.Collections.ArrayList(options.OptionColumns);
 		foreach (DocumentViewForm localColumn in optionColumns) 
-			if (!localColumn.Required && !options.IsProtectedByKey(localColumn.ColumnKey))
+			if (!localColumn.Required && !options.IsProtectedByKey(localColumn.ColumnKey) && !displayedColumns.Contains(availableByKey[localColumn.ColumnKey]))
 				options.RemoveColumn(localColumn);
 
 	}
