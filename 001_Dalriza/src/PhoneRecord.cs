@@ -145,7 +145,7 @@ public partial class PhoneRecord : RecordBase
 			PlannerDatabase temp = (PlannerDatabase)dataSet.ExtendedProperties[Partition.DatabaseTag];
 			if ( temp != null )
 			{
-				SetDatabaseTable( temp.ContactPhoneHistoryTableData);
+				SetDatabaseTable( temp.ContactPhoneTableData);
 			}
 		}
 	}
