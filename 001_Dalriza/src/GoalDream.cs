@@ -5,11 +5,11 @@ using Dalriza.Achieve.BRANOLIO;
 /// <summary>
 /// Represents the Goal record, column and behavioral definitions 
 /// </summary>
-public class GoalDream : Dream2 
+public class GoalDream : DreamGoal
 {
 	#region 'Construction
 	// New record constructor.
-	public GoalDream(PlannerDatabase db) : base((DataSetBase)db)
+	public GoalDream(PlannerDatabase db) : base(db)
 	{
 		Init();
 	}

@@ -692,5 +692,27 @@ namespace Dalriza.Tests
             Assert.IsType<RecordDetailForm4>(form);
             form.Dispose();
         }
+
+        // A row added on the Price page of the dream form 60 is a dream under the form's dream.
+        [Fact]
+        public void ADreamAddedOnTheDreamFormsPricePageIsItsChild()
+        {
+            ViewContext context = new ViewContext();
+            using (MainForm2 main = Show(context))
+            {
+                Run(main, Commands.FileNewDream);
+                MainForm form = OpenForm<MainForm>();
+                ThirdTabForm page = Find<ThirdTabForm>(form);
+                ((TabControl) page.Parent.Parent).SelectedTab = (TabPage) page.Parent;
+                NoteItemView grid = Field<NoteItemView>(page, "grid");
+                grid.Focus();
+                grid.CreateNewRecord();
+                Application.DoEvents();
+                Assert.Equal(1, grid.Rows.Count);
+                Assert.Equal(form.RecordId, ((GoalDream) grid.GetRecord(grid.Rows[0])).ParentDreamId);
+                form.Close();
+                main.Close(true);
+            }
+        }
     }
 }
