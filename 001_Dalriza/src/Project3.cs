@@ -1107,13 +1107,10 @@ public partial class Project3 : Project2, IRecordGridNotifications, IKeywordsEdi
 	  { // BEGIN if
 	    IsCompleted = false;
 	  } // END if
-	  else
-	  { // BEGIN else
-	    Project3 parent_project = ParentProject;
-	    
-	    if (parent_project != null)
-	      parent_project.MarkParentIncomplete(project);
-	  } // END else
+	  Project3 parent_project = ParentProject;
+	  
+	  if (parent_project != null)
+	    parent_project.MarkParentIncomplete(project);
 	} // END protected void MarkParentIncomplete
 
 

@@ -714,5 +714,20 @@ namespace Dalriza.Tests
                 main.Close(true);
             }
         }
+
+        // An open project put under a completed project reopens it and each completed project above it.
+        [Fact]
+        public void AnOpenProjectPutUnderCompletedProjectsReopensEachOfThem()
+        {
+            PlannerDatabase database = new ViewContext().GetDatabase();
+            Project3 top = new Project3(database);
+            Project3 middle = new Project3(database);
+            middle.ParentProjectId = (Guid) top.RecordId;
+            top.IsCompleted = true;
+            middle.IsCompleted = true;
+            new Project3(database).ParentProjectId = (Guid) middle.RecordId;
+            Assert.False(middle.IsCompleted);
+            Assert.False(top.IsCompleted);
+        }
     }
 }
