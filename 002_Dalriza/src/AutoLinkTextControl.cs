@@ -446,7 +446,8 @@ public class AutoLinkTextControl : TextControl
 
 	/// <summary>
 	/// Returns the link target as an absolute web address, or null if the
-	/// target refers to a local file, a network share or cannot be read.
+	/// target is no http or https address (a local file, a network share,
+	/// another scheme) or cannot be read.
 	/// </summary>
 	private static string GetBrowsableAddress( string target )
 	{
@@ -462,7 +463,7 @@ public class AutoLinkTextControl : TextControl
 			if ( !Uri.TryCreate( Uri.UriSchemeHttp + Uri.SchemeDelimiter + target, UriKind.Absolute, out uri ) )
 				return null;
 		}
-		if ( uri.IsFile || uri.IsUnc )
+		if ( uri.Scheme != Uri.UriSchemeHttp && uri.Scheme != Uri.UriSchemeHttps )
 			return null;
 		return uri.AbsoluteUri;
 	}
