@@ -18,7 +18,7 @@ public partial class AppointmentForm {
 
         this.m_VerticalSpringer = new SpringerLayout(this.components);
         m_VerticalSpringer.SetContainer(m_MainPanel);
-        m_VerticalSpringer.SetOrientation(Dalriza.Common.Layout.SpringerOrientation.Horizontal);
+        m_VerticalSpringer.SetOrientation(Dalriza.Common.Layout.SpringerOrientation.Vertical);
         m_VerticalSpringer.AddControl(m_UpperPanel, 0.75);
         m_VerticalSpringer.AddControl(m_LowerPanel, 1d);
     }
