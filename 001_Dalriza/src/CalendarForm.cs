@@ -13,7 +13,7 @@ public partial class CalendarForm : MainForm3.ParentFormAccessor
     {
         if (ea.IsAppointment)
             OpenAppointment((TimeChartAppointment)ea.Item);
-        else
+        else if (ea.IsEvent)
             OpenEvent((RecurringCalendarEvent)ea.Item);
     }
 
