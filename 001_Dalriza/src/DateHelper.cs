@@ -153,15 +153,15 @@ public partial class DateHelper : IDisposable
     }
 
     /// <summary>
-    /// Indicates whether the given date is valid and earlier than the
+    /// Indicates whether the given date is valid and not earlier than the
     /// minimum retrieval date.
     /// </summary>
     /// <param name="date">The date to consider.</param>
-    /// <returns>True if the date is valid and earlier than the minimum date; 
+    /// <returns>True if the date is valid and not earlier than the minimum date; 
     /// false otherwise.</returns>
     public static bool IsValidDate(DateTime date)
     {
-        return (RecordBase.IsValidDate(date) && date < MinimumDate);
+        return (RecordBase.IsValidDate(date) && date >= MinimumDate);
     }
 
     /// <summary>
