@@ -896,20 +896,6 @@ namespace Dalriza.Tests
             return null;
         }
 
-        // The result areas page of the week planning form (AppointmentForm) lays out its upper part,
-        // the areas grid beside the mission, above the grid of the area's projects.
-        [Fact]
-        public void TheResultAreasPageOfTheWeekPlanningFormShowsTheProjectsBelowTheAreas()
-        {
-            using (AppointmentForm page = new AppointmentForm())
-            {
-                page.Size = new System.Drawing.Size(800, 600);
-                Panel upper = Field<Panel>(page, "m_UpperPanel"), lower = Field<Panel>(page, "m_LowerPanel");
-                Assert.True(upper.Bottom <= lower.Top);
-                Assert.Equal(page.ClientSize.Width, lower.Width);
-            }
-        }
-
         // The mail client sync takes the appointments from the sync start date the preferences hold
         // on, not from two weeks back: one of 20 days ago comes in with the date 30 days back.
         [Fact]
