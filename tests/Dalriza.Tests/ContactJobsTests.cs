@@ -263,7 +263,7 @@ namespace Dalriza.Tests
         }
 
         [Fact]
-        public void AWebLinkClickedInANoteReachesTheShellAFileLinkDoesNot()
+        public void AWebLinkClickedInANoteReachesTheShellAFileOrOtherLinkDoesNot()
         {
             var context = new ViewContext();
             using (MainForm2 form = Show(context))
@@ -274,11 +274,14 @@ namespace Dalriza.Tests
                 var text = Find<AutoLinkTextControl>(view);
                 var web = new TXTextControl.HypertextLink("the plan", "www.example.org/plan.htm");
                 var file = new TXTextControl.HypertextLink("the file", "file:///tmp/plan.txt");
+                var other = new TXTextControl.HypertextLink("the session", "telnet://example.org/session");
                 text.HypertextLinks.Add(web);
                 text.Selection.Text = " and ";
                 text.HypertextLinks.Add(file);
+                text.Selection.Text = " and ";
+                text.HypertextLinks.Add(other);
 
-                string[] handed = AddressesHandedToShell(() => { Click(text, web); Click(text, file); });
+                string[] handed = AddressesHandedToShell(() => { Click(text, web); Click(text, file); Click(text, other); });
                 Assert.Equal(new[] { "http://www.example.org/plan.htm" }, handed);
                 form.Close(true);
             }

@@ -1,13 +1,10 @@
 using System;
 using System.IO;
-using System.Linq;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Dalriza.Command;
 using Xunit;
 using static Dalriza.Tests.WindowTestHelpers;
 using Commands = Dalriza.Achieve.Commands;
-using DocumentViewContainerId = Dalriza.Achieve.Model.DocumentViewContainerId;
 
 namespace Dalriza.Tests
 {
@@ -202,72 +199,6 @@ namespace Dalriza.Tests
                 entry.Close();
                 form.Close(true);
             }
-        }
-
-        // A link of a note's text whose target has another scheme than http or https (here a
-        // telnet session) is not handed to the shell when clicked; a web link still is.
-        [Fact]
-        public void ALinkOfAnotherSchemeClickedInANoteDoesNotReachTheShell()
-        {
-            ViewContext context = new ViewContext();
-            using (MainForm2 form = Show(context))
-            {
-                NoteItem note = new NoteItem(context.GetDatabase());
-                Run(form, Commands.ViewGotoNotes);
-                NoteEditorView view = (NoteEditorView) ((ToolbarViewBase) form.FindViewContainer((int) DocumentViewContainerId.Notes)).GetView();
-                Assert.True(Find<NoteItemView>(view).SelectRecord(note));
-                AutoLinkTextControl text = Find<AutoLinkTextControl>(view);
-                TXTextControl.HypertextLink web = new TXTextControl.HypertextLink("the plan", "http://www.example.org/plan.htm");
-                TXTextControl.HypertextLink other = new TXTextControl.HypertextLink("the session", "telnet://example.org/session");
-                text.HypertextLinks.Add(web);
-                text.Selection.Text = " and ";
-                text.HypertextLinks.Add(other);
-
-                string[] handed = AddressesHandedToShell(() => { Click(text, other); Click(text, web); });
-                Assert.Equal(new[] { "http://www.example.org/plan.htm" }, handed);
-                form.Close(true);
-            }
-        }
-
-        static void Click(TXTextControl.TextControl text, TXTextControl.HypertextLink link)
-        {
-            System.Drawing.Point at = text.GetPositionFromCharIndex(link.Start);
-            typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(text, new object[] { new MouseEventArgs(MouseButtons.Left, 1, at.X + 1, at.Y + 1, 0) });
-        }
-
-        // Mono cannot hand an address to the shell on this machine; with its process log switched
-        // on it writes each address it was handed, which is read here from the process's output.
-        [DllImport("__Internal")] static extern void mono_trace_set_level_string(string level);
-        [DllImport("__Internal")] static extern void mono_trace_set_mask_string(string mask);
-        [DllImport("libc")] static extern int dup(int fd);
-        [DllImport("libc")] static extern int dup2(int fd, int fd2);
-        [DllImport("libc")] static extern int open(string path, int flags, int mode);
-        [DllImport("libc")] static extern int close(int fd);
-
-        static string[] AddressesHandedToShell(Action act)
-        {
-            const string prefix = "process_create: Couldn't find executable ";
-            string log = TempPath("shell.log");
-            int fd = open(log, 0x41, 420), stdout = dup(1), stderr = dup(2);
-            dup2(fd, 1);
-            dup2(fd, 2);
-            mono_trace_set_mask_string("io-layer-process");
-            mono_trace_set_level_string("debug");
-            try
-            {
-                act();
-            }
-            finally
-            {
-                mono_trace_set_level_string("error");
-                dup2(stdout, 1);
-                dup2(stderr, 2);
-                close(fd);
-            }
-            string[] handed = File.ReadAllLines(log).Where(l => l.Contains(prefix)).Select(l => l.Substring(l.IndexOf(prefix) + prefix.Length).Trim()).ToArray();
-            File.Delete(log);
-            return handed;
         }
     }
 }
