@@ -895,42 +895,5 @@ namespace Dalriza.Tests
             }
             return null;
         }
-
-        // The mail client sync takes the appointments from the sync start date the preferences hold
-        // on, not from two weeks back: one of 20 days ago comes in with the date 30 days back.
-        [Fact]
-        public void TheMailClientSyncImportsAnAppointmentFromTheSyncStartDateOn()
-        {
-            ViewContext context = new ViewContext();
-            context.GetSettings().SetShowShortcutKeys(true);
-            context.GetOutlookPreferences().SetAppointmentSyncStartDate(DateTime.Today.AddDays(-30));
-            Microsoft.Office.Interop.Outlook.AppointmentItem theirs = (Microsoft.Office.Interop.Outlook.AppointmentItem) new Microsoft.Office.Interop.Outlook.Application().Session
-                .GetDefaultFolder(Microsoft.Office.Interop.Outlook.OlDefaultFolders.olFolderCalendar).Items.Add(Microsoft.Office.Interop.Outlook.OlItemType.olAppointmentItem);
-            theirs.Subject = "Planning day " + Guid.NewGuid();
-            theirs.Start = DateTime.Today.AddDays(-20).AddHours(9);
-            theirs.End = theirs.Start.AddHours(1);
-            theirs.Save();
-            using (MainForm2 form = Show(context))
-            using (Timer timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += delegate
-                {
-                    SyncProgressForm sync = OpenForm<SyncProgressForm>();
-                    if (sync != null && sync.Visible)
-                    {
-                        timer.Stop();
-                        ((Button) sync.AcceptButton).PerformClick();
-                        sync.Close();
-                    }
-                };
-                timer.Start();
-                Run(form, Commands.ToolsOutlookSynchronization);
-                form.Close(true);
-            }
-            bool imported = false;
-            foreach (Appointment record in context.GetDatabase().TableOf(DataSetBase.RecordType.AppointmentsTable).Select(null))
-                imported |= record.Subject == theirs.Subject && record.StartDateTime == theirs.Start;
-            Assert.True(imported);
-        }
     }
 }

@@ -88,10 +88,13 @@ namespace Dalriza.Tests
             Run(form, Commands.ToolsOutlookSynchronization);
         }
 
+        // The mail client's appointments come in from the preferences' sync start date on (one of
+        // 20 days ago with the date 30 days back), not from the default two weeks back.
         [Fact]
         public void AnAppointmentGoesToTheMailClientAndOneFromThereComesBack()
         {
             ViewContext context = NewContext();
+            context.GetOutlookPreferences().SetAppointmentSyncStartDate(DateTime.Today.AddDays(-30));
             PlannerDatabase db = context.GetDatabase();
             Appointment mine = new Appointment(db);
             mine.Subject = "Planner review " + Guid.NewGuid();
@@ -102,6 +105,11 @@ namespace Dalriza.Tests
             theirs.Start = DateTime.Today.AddDays(3).AddHours(12);
             theirs.End = theirs.Start.AddHours(1);
             theirs.Save();
+            Outlook.AppointmentItem earlier = (Outlook.AppointmentItem) Folder(Outlook.OlDefaultFolders.olFolderCalendar).Items.Add(Outlook.OlItemType.olAppointmentItem);
+            earlier.Subject = "Planning day " + Guid.NewGuid();
+            earlier.Start = DateTime.Today.AddDays(-20).AddHours(9);
+            earlier.End = earlier.Start.AddHours(1);
+            earlier.Save();
 
             using (MainForm2 form = Show(context))
             {
@@ -113,10 +121,14 @@ namespace Dalriza.Tests
             foreach (Outlook.AppointmentItem item in Folder(Outlook.OlDefaultFolders.olFolderCalendar).Items)
                 exported |= item.Subject == mine.Subject && item.Start == mine.StartDateTime;
             Assert.True(exported);
-            bool imported = false;
+            bool imported = false, importedEarlier = false;
             foreach (Appointment record in db.TableOf(DataSetBase.RecordType.AppointmentsTable).Select(null))
+            {
                 imported |= record.Subject == theirs.Subject && record.StartDateTime == theirs.Start;
+                importedEarlier |= record.Subject == earlier.Subject && record.StartDateTime == earlier.Start;
+            }
             Assert.True(imported);
+            Assert.True(importedEarlier);
             string log = File.ReadAllText(context.GetOutlookPreferences().GetLogger().GetLogFileName());
             Assert.Contains("Exported appointment " + mine.Subject, log);
             Assert.Contains("Imported appointment " + theirs.Subject, log);
