@@ -50,11 +50,12 @@ public class ProjectContact2: TaskContactRecord
 		this.Name = newContent.Name;
 
 		foreach (ProjectContact c in newContent.ChildProjectContacts) {
-			// The new child is built here but is never added to any collection within this method.
+			// The new child is built here and added to this record's child contacts.
 			ProjectContact2 ptc = new ProjectContact2 (this.Database);
 			// set the task id becasue when performing a copy from  we need to set the task id so
 			// all consistancy checks do not fail
 			ptc.TaskId = this.TaskId;
+			this.ChildTaskContacts.AddRecord (ptc);
 			// Each child gets a new record on this database carrying this record's task id, and
 			// its own children are copied the same way, so the whole tree is rebuilt under this
 			// task.

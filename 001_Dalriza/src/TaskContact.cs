@@ -34,6 +34,7 @@ public class TaskContact :
 		{
 			TaskContact child = new TaskContact(database);
 			child.ProjectId = ProjectId;
+			ChildProjectContacts.AddRecord(child);
 			child.CopyFrom(childSource);
 		}
 	}
