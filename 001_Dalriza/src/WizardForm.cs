@@ -125,7 +125,7 @@ public partial class WizardForm : WizardForm2
     {
         base.OnClosing(e);
 
-        if (!e.Cancel)
+        if (!e.Cancel && this.SaveOnClose)
         {
             bool yes = this.Save();
 
@@ -166,6 +166,7 @@ public partial class WizardForm : WizardForm2
     /// </summary>
     private void CancelButton_Click(object sender, EventArgs e)
     {
+        this.SetSaveOnClose(false);
         this.Close();
     }
     /// <summary>

@@ -306,7 +306,7 @@ namespace Dalriza.Tests
         }
 
         [Fact]
-        public void GettingStartedAddsTheResultAreasChosenWhenItCloses()
+        public void GettingStartedAddsTheResultAreasChosenWhenItClosesAndNoneOnCancel()
         {
             ViewContext context = new ViewContext();
             using (MainForm2 form = Show(context))
@@ -317,6 +317,14 @@ namespace Dalriza.Tests
                 Field<CheckBox>(Field<ResultAreasForm>(wizard, "pageTab4"), "chkbHealthAndFitness").Checked = true;
                 wizard.Close();
                 Assert.True(context.IsDefaultResultArea(DefaultResultAreas.HealthAndFitness));
+
+                // Cancel closes it without adding the areas chosen.
+                Run(form, Commands.ToolsGettingStartedWizard);
+                wizard = OpenForm<WizardForm>();
+                Field<CheckBox>(Field<ResultAreasForm>(wizard, "pageTab4"), "chkbFun").Checked = true;
+                Field<Button>(wizard, "cancelButton").PerformClick();
+                Assert.True(wizard.IsDisposed);
+                Assert.False(context.IsDefaultResultArea(DefaultResultAreas.Fun));
                 form.Close(true);
             }
         }
