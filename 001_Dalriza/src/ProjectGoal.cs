@@ -162,7 +162,7 @@ public class ProjectGoal : GoalRecord
 		{
 			//	Output a line header.
 			output.AppendFormat( "<w:p><w:r><w:t xml:space=\"preserve\">{0}{1}</w:t></w:r></w:p>",
-				Title, System.Security.SecurityElement.Escape( System.Environment.NewLine ) );
+				System.Security.SecurityElement.Escape( Title ), System.Security.SecurityElement.Escape( System.Environment.NewLine ) );
 
 			//	Output all of the note text.
 			foreach( GoalProgressEntry entry in Entries )
@@ -170,7 +170,7 @@ public class ProjectGoal : GoalRecord
 				if( entry.HasValues() )
 				{
 					output.AppendFormat( "<w:p><w:r><w:t xml:space=\"preserve\">{0} {1}{2}</w:t></w:r></w:p>",
-						entry.Date.ToShortDateString(), entry.Text, System.Security.SecurityElement.Escape( System.Environment.NewLine ) );
+						entry.Date.ToShortDateString(), System.Security.SecurityElement.Escape( entry.Text ), System.Security.SecurityElement.Escape( System.Environment.NewLine ) );
 				}	//	if( entry.HasValues() )
 			}	//	foreach( GoalProgressEntry entry in Entries )
 

@@ -239,5 +239,28 @@ namespace Dalriza.Tests
             }
             File.Delete(path);
         }
+
+        // A goal's progress report (the notes of Goal Progress) is word processor XML: the goal's
+        // title and a note keep their & and < as text there.
+        [Fact]
+        public void TheGoalProgressReportKeepsAmpersandsAndAngleBracketsAsText()
+        {
+            PlannerDatabase db = new ViewContext().GetDatabase();
+            Project3 project = new Project3(db);
+            project.Name = "R&D";
+            project.ProjectType = ProjectGoalType.Goal;
+            ProjectGoal goal = project.GetGoalRecord(true);
+            GoalProgressEntry entry = new GoalProgressEntry(db);
+            entry.Date = DateTime.Today;
+            entry.Score = 3;
+            entry.Text = "Beds & paths <done>";
+            goal.ProgressEntries.AddRecord(entry);
+            System.Text.StringBuilder report = new System.Text.StringBuilder();
+            goal.AppendProgressReport(report);
+            System.Xml.XmlDocument document = new System.Xml.XmlDocument();
+            document.LoadXml("<w:body xmlns:w=\"http://schemas.microsoft.com/office/word/2003/wordml\">" + report + "</w:body>");
+            Assert.StartsWith("R&D", document.DocumentElement.InnerText);
+            Assert.Contains("Beds & paths <done>", document.DocumentElement.InnerText);
+        }
     }
 }
