@@ -283,7 +283,7 @@ public class ChartAreaForm : RecordFormBase {
             }
         }
         string currentCaption = CurrentCaption;
-        string newCaption = string.Concat(m_ChartTabContent.GetRecordForm(), parentCaption, StringDecoder.DecodeString(""));
+        string newCaption = string.Concat(record != null ? m_ChartTabContent.GetRecordForm() : string.Empty, parentCaption, StringDecoder.DecodeString(""));
         if (currentCaption != newCaption) {
             this.Text = newCaption;
         }
