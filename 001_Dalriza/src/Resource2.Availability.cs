@@ -177,6 +177,7 @@ public class Resource2 : Resource
             DateTime availableDateTime = AdjustForAvailability(onDateTime);
             if (availableDateTime == onDateTime)
                 return onDateTime;
+            onDateTime = availableDateTime;
         }
 
         return onDateTime;
