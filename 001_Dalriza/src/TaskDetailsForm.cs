@@ -122,7 +122,7 @@ public partial class TaskDetailsForm : RecordDetailForm3.RecordDetailFormPanel {
 					return;
 				}
 
-				if(ResourceAssignment.AssignmentExists(this.GetClonedDatabase(), this.GetRecord().TaskId, frm.PageNumber)) {
+				if(!ta.ResourceId.Equals(frm.PageNumber) && ResourceAssignment.AssignmentExists(this.GetClonedDatabase(), this.GetRecord().TaskId, frm.PageNumber)) {
 					SyncItemRecord.ShowMessage(SR.Message.TaskResourceMustBeReassigned, TXT.Error.InvalidData, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					return;
 				}

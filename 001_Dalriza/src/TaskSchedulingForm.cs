@@ -240,7 +240,7 @@ public partial class TaskSchedulingForm : RecordDetailForm3.FormTabBase
 			dialog.SetAssignment(assignment.Assignment);
 			if (dialog.ShowDialog() == DialogResult.OK)
 			{
-				if (ResourceAssignment2.ExistsAssignment(GetClonedDatabase(), base.GetInformationForm().TaskId, dialog.GetResourceId()))
+				if (!assignment.ResourceId.Equals(dialog.GetResourceId()) && ResourceAssignment2.ExistsAssignment(GetClonedDatabase(), base.GetInformationForm().TaskId, dialog.GetResourceId()))
 				{
 					DialogHelper.ShowMessage(StringDecoder.DecodeString(""), StringDecoder.DecodeString(""), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				}
