@@ -85,6 +85,10 @@ public class RiskDetailControl : RecordDetailForm.RecordDetailPanel
 		{
 			record.CategoryId = (System.Guid)categoryEditor.GetSelectedValue();
 		}
+		else
+		{
+			record.CategoryId = System.Guid.Empty;
+		}
 		record.LabelDataRecord.ForeColor = labelSample.GetForeColor();
 		record.LabelDataRecord.IsHatch = labelSample.GetIsHatch();
 		if (labelSample.GetIsHatch())

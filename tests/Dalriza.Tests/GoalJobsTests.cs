@@ -302,7 +302,7 @@ namespace Dalriza.Tests
             return default(T);
         }
 
-        // Form 40's category list holds the data file's categories; the one chosen is saved.
+        // Form 40's category list holds the data file's categories; the one chosen is saved, and none once it is cleared.
         [Fact]
         public void AResultAreaGetsTheCategoryChosenFromTheDataFilesList()
         {
@@ -317,6 +317,10 @@ namespace Dalriza.Tests
                 Assert.True(form.SaveRecord());
                 ResultArea area = (ResultArea) context.GetDatabase().TableOf(DataSetBase.RecordType.ResultAreasTable).GetBaseRecordWithId(form.RecordId);
                 Assert.Equal(PlannerDatabase.WorkCategoryId, area.CategoryId);
+                // Cleared again, the area is saved with no category.
+                categories.SelectedIndex = -1;
+                Assert.True(form.SaveRecord());
+                Assert.Equal(Guid.Empty, area.CategoryId);
                 form.Close();
                 main.Close(true);
             }
