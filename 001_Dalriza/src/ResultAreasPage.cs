@@ -22,30 +22,56 @@ public partial class ResultAreasPage : DetailInformationFormBase
         base.SaveData();
         if(_checkCareer.Checked)
             Profile.AddResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Career );
+        else
+            Profile.RemoveResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Career );
         if(_checkChildren.Checked )
             Profile.AddResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Children );
+        else
+            Profile.RemoveResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Children );
         if(_checkCommunity.Checked )
             Profile.AddResultArea( Dalriza.Achieve.Model.DefaultResultAreas.CommunityLegacy );
+        else
+            Profile.RemoveResultArea( Dalriza.Achieve.Model.DefaultResultAreas.CommunityLegacy );
         if(_checkFamily.Checked )
             Profile.AddResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Family );
+        else
+            Profile.RemoveResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Family );
         if(_checkFinancial.Checked )
             Profile.AddResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Financial );
+        else
+            Profile.RemoveResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Financial );
         if(_checkFriends.Checked )
             Profile.AddResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Friends );
+        else
+            Profile.RemoveResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Friends );
         if(_checkFun.Checked )
             Profile.AddResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Fun );
+        else
+            Profile.RemoveResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Fun );
         if(_checkHealth.Checked )
             Profile.AddResultArea( Dalriza.Achieve.Model.DefaultResultAreas.HealthAndFitness );
+        else
+            Profile.RemoveResultArea( Dalriza.Achieve.Model.DefaultResultAreas.HealthAndFitness );
         if(_checkHome.Checked )
             Profile.AddResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Home );
+        else
+            Profile.RemoveResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Home );
         if(_checkPersonal.Checked )
             Profile.AddResultArea( Dalriza.Achieve.Model.DefaultResultAreas.PersonalDevelopment );
+        else
+            Profile.RemoveResultArea( Dalriza.Achieve.Model.DefaultResultAreas.PersonalDevelopment );
         if(_checkRelaxation.Checked )
             Profile.AddResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Relaxation );
+        else
+            Profile.RemoveResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Relaxation );
         if(_checkRomance.Checked )
             Profile.AddResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Romance );
+        else
+            Profile.RemoveResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Romance );
         if(_checkSpiritual.Checked )
             Profile.AddResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Spiritual );
+        else
+            Profile.RemoveResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Spiritual );
 
         if(_checkOthers.Checked )
             Profile.AddResultArea( Dalriza.Achieve.Model.DefaultResultAreas.Relationships );
@@ -57,7 +83,7 @@ public partial class ResultAreasPage : DetailInformationFormBase
         base.Dispose( disposing );
     }
 
-    // The result areas of the data file, asked for and added by their default names.
+    // The result areas of the data file, asked for, added and removed by their default names.
     private ResultAreaProfile Profile
     {
         get { return new ResultAreaProfile( GetDocument() ); }
@@ -72,6 +98,8 @@ public partial class ResultAreasPage : DetailInformationFormBase
         public bool HasResultArea( Dalriza.Achieve.Model.DefaultResultAreas area ) { return context.IsDefaultResultArea( area ); }
 
         public void AddResultArea( Dalriza.Achieve.Model.DefaultResultAreas area ) { context.AddDefaultResultArea( area ); }
+
+        public void RemoveResultArea( Dalriza.Achieve.Model.DefaultResultAreas area ) { context.RemoveDefaultResultArea( area ); }
     }
 
 
