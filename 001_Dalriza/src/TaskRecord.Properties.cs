@@ -28,7 +28,7 @@ public partial class ProjectAppointment : CalendarAppointment
   }
   public override bool IsForProject(Guid projectId)
   {
-    return RecordBase.IsValidId(projectId) && project != null && projectId.Equals(project.GetProjectRecord());
+    return RecordBase.IsValidId(projectId) && project != null && project.GetProjectRecord() != null && projectId.Equals(project.GetProjectRecord().ProjectId);
   }
   public override bool IsForTask(Guid taskId)
   {
