@@ -527,6 +527,7 @@ public class AutoLinkTextControl : TextControl
 			linkContextMenu.MenuItems.Add( StringDecoder.DecodeString("\u00134)?(.z|\u0016341"), new EventHandler( this.OnInsertLinkClick ) );
 			linkContextMenu.MenuItems.Add( StringDecoder.DecodeString("|\u00134)?(.z\u001E;.?"), new EventHandler( this.OnInsertDateClick ) );
 			linkContextMenu.MenuItems.Add( StringDecoder.DecodeString(""), new EventHandler( this.OnInsertDateTimeClick ) );
+			linkContextMenu.Popup += new EventHandler( this.OnContextMenuPopup );
 		}
 
 		if ( linkContextMenu != null )
@@ -543,6 +544,11 @@ public class AutoLinkTextControl : TextControl
 			linkContextMenu.MenuItems[ 12 ].Enabled = true;
 		}
 		return linkContextMenu;
+	}
+
+	protected void OnContextMenuPopup( object sender, EventArgs e )
+	{
+		BuildContextMenu();
 	}
 
 	protected void OnUndoClick( object sender, EventArgs e )

@@ -890,6 +890,25 @@ namespace Dalriza.Tests
             }
         }
 
+        [Fact]
+        public void TheNoteTextsMenuOpenedOnSelectedTextOffersCutCopyAndDelete()
+        {
+            var context = new ViewContext();
+            using (MainForm2 form = Show(context))
+            {
+                var view = Open<NoteEditorView>(form, Commands.ViewGotoNotes, DocumentViewContainerId.Notes);
+                Assert.True(Find<NoteItemView>(view).SelectRecord(new NoteItem(context.GetDatabase())));
+                var text = Find<AutoLinkTextControl>(view);
+                text.Focus();
+                Type(text, "Buy seeds");
+                text.SelectAll();
+                typeof(ContextMenu).GetMethod("OnPopup", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(text.ContextMenu, new object[] { EventArgs.Empty });
+                Assert.Equal(new[] { true, true, true }, new[] { 2, 3, 5 }.Select(i => text.ContextMenu.MenuItems[i].Enabled));
+                form.Close(true);
+            }
+        }
+
         // Each key as the box takes it: the key press first, then the character at the caret.
         static void Type(TXTextControl.TextControl text, string keys)
         {
