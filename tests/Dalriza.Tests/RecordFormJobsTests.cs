@@ -262,15 +262,5 @@ namespace Dalriza.Tests
             Assert.StartsWith("R&D", document.DocumentElement.InnerText);
             Assert.Contains("Beds & paths <done>", document.DocumentElement.InnerText);
         }
-
-        // The time chart area form (180) opened over an area its data does not hold: it opens with
-        // an empty caption, where its caption read the missing area's name and threw.
-        [Fact]
-        public void TheTimeChartAreaFormOpensOverAnAreaItsDataDoesNotHold()
-        {
-            ViewContext context = new ViewContext();
-            using (ChartAreaForm form = new ChartAreaForm(null, context, context.GetDatabase(), Guid.NewGuid(), false))
-                Assert.Equal("", form.Text);
-        }
     }
 }

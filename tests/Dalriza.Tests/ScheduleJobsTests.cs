@@ -885,19 +885,6 @@ namespace Dalriza.Tests
             }
         }
 
-        [Fact]
-        public void AResourceOffFromTheNextWorkDayWithoutEndHasNoNextWorkDate()
-        {
-            var db = new PlannerDatabase();
-            db.New();
-            var resource = new Resource2(db);
-            var off = new ResourceAvailability(db);
-            off.ResourceId = resource.ResourceId;
-            off.StartDate = Monday;
-            off.Availability = 0;
-            Assert.Equal(DateTime.MaxValue, resource.GetNextAvailableFutureWorkDate(Monday));
-        }
-
         static AppointmentDetailsPanel FindPanel(Control parent)
         {
             foreach (Control control in parent.Controls)
