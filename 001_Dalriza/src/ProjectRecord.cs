@@ -287,7 +287,7 @@ public partial class ProjectRecord : RecordBase
 
 
     /// <summary>
-    /// Stored as whole seconds in an int column, and a missing value reads as zero.
+    /// Stored as whole minutes in an int column, and a missing value reads as zero.
     /// </summary>
     [FieldMapping("Duration")]
     public virtual Duration Duration
@@ -297,7 +297,7 @@ public partial class ProjectRecord : RecordBase
             int value = ((o is DBNull) ? 0 : (int) o);
             return new Duration(value);
         }
-        set { this[13] = value.Seconds; }
+        set { this[13] = value.AbsoluteMinutes; }
     }
 
 
@@ -319,7 +319,7 @@ public partial class ProjectRecord : RecordBase
     {
         get { return Duration.ToText(DurationUnits); }
         // Text is parsed once into a value and its unit. The unit is written first, then the
-        // seconds. Both come from the same parse, so the text read back is re-rendered in the
+        // minutes. Both come from the same parse, so the text read back is re-rendered in the
         // parsed unit.
         set {
             TimeDurationUnits units;
@@ -338,7 +338,7 @@ public partial class ProjectRecord : RecordBase
             int value = ((o is DBNull) ? 0 : (int) o);
             return new Duration(value);
         }
-        set { this[14] = value.Seconds; }
+        set { this[14] = value.AbsoluteMinutes; }
     }
 
 
@@ -357,7 +357,7 @@ public partial class ProjectRecord : RecordBase
     public virtual string ExpectedEffortText
     {
         get { return ExpectedEffort.ToText(ExpectedEffortUnits); }
-        // Parsed the same way as DurationText: one parse sets the unit and then the seconds.
+        // Parsed the same way as DurationText: one parse sets the unit and then the minutes.
         set {
             TimeDurationUnits units;
             Duration temp = Duration.ConvertFromString(value, out units);
@@ -375,7 +375,7 @@ public partial class ProjectRecord : RecordBase
             int value = ((o is DBNull) ? 0 : (int) o);
             return new Duration(value);
         }
-        set { this[15] = value.Seconds; }
+        set { this[15] = value.AbsoluteMinutes; }
     }
 
 
@@ -394,7 +394,7 @@ public partial class ProjectRecord : RecordBase
     public virtual string ActualEffortText
     {
         get { return ActualEffort.ToText(ActualEffortUnits); }
-        // Parsed the same way as DurationText: one parse sets the unit and then the seconds.
+        // Parsed the same way as DurationText: one parse sets the unit and then the minutes.
         set {
             TimeDurationUnits units;
             Duration temp = Duration.ConvertFromString(value, out units);
@@ -412,7 +412,7 @@ public partial class ProjectRecord : RecordBase
             int value = ((o is DBNull) ? 0 : (int) o);
             return new Duration(value);
         }
-        set { this[16] = value.Seconds; }
+        set { this[16] = value.AbsoluteMinutes; }
     }
 
 
@@ -431,7 +431,7 @@ public partial class ProjectRecord : RecordBase
     public virtual string EffortLeftText
     {
         get { return EffortLeft.ToText(EffortLeftUnits); }
-        // Parsed the same way as DurationText: one parse sets the unit and then the seconds.
+        // Parsed the same way as DurationText: one parse sets the unit and then the minutes.
         set {
             TimeDurationUnits units;
             Duration temp = Duration.ConvertFromString(value, out units);
