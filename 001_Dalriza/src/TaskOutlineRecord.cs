@@ -41,9 +41,9 @@ public class TaskOutlineRecord : InformationRecord, IKeywordsEditor {
                 }
             }
 
-            // otherwise and always check for a result area
+            // otherwise check for a result area
             System.Guid resultAreaId = GetTask().ResultAreaId;
-            if (RecordBase.IsValidId(resultAreaId)) {
+            if (parentNode == null && RecordBase.IsValidId(resultAreaId)) {
                 parentNode = taskTree.FindFirstNodeForRecord(resultAreaId);
                 if (parentNode == null) {
                     hadPotentialParent = true;

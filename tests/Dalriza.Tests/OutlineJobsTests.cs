@@ -405,5 +405,23 @@ namespace Dalriza.Tests
                 Assert.Empty(view.GetAchieveForm().GetDataTable(DataSetBase.RecordType.ResultAreasTable).Select());
             });
         }
+
+        // With the result areas hidden (the outline's check box), a project's task given a result
+        // area stays under its project.
+        [Fact]
+        public void AProjectsTaskGivenAResultAreaStaysUnderItsProjectWithTheResultAreasHidden()
+        {
+            RunOutline((form, view, project, first, second) =>
+            {
+                var area = new ResultArea(project.Database);
+                area.Name = "Home";
+                WindowTestHelpers.Field<CheckBox>(view, "expandStateCheck").Checked = false;
+                first.BeginEdit();
+                first.ResultAreaId = area.ResultAreaId;
+                first.EndEdit(true);
+                Application.DoEvents();
+                Assert.Same(view.Outline.FindFirstNodeForRecord(project.ProjectId), view.Outline.FindFirstNodeForRecord(first.TaskId).Parent);
+            });
+        }
     }
 }
