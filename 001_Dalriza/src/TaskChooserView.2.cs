@@ -67,9 +67,9 @@ public partial class TaskChooserView : RecordViewBase
     {
         base.ApplyDefaultRecordViewFilter();
         RecordSelectionContext tool = this.n().a(this.h(), false);
-        tool.a(string.Empty);
         if (tool != null)
         {
+            tool.a(string.Empty);
             this.jbp.a(tool);
             this.a(tool);
         }
