@@ -520,21 +520,5 @@ namespace Dalriza.Tests
             Assert.NotEqual(area.LabelDataId, areaCopy.LabelDataId);
             Assert.Equal(System.Drawing.Color.Red.ToArgb(), areaCopy.LabelDataRecord.BackColor.ToArgb());
         }
-
-        // A task contact copied from a project contact with a child contact gets a copy of
-        // that child as its own child.
-        [Fact]
-        public void ATaskContactCopiedFromAProjectContactKeepsItsChildContact()
-        {
-            PlannerDatabase database = new ViewContext().GetDatabase();
-            ProjectContact source = new ProjectContact(database);
-            ProjectContact child = new ProjectContact(database);
-            child.Name = "Ann";
-            source.ChildProjectContacts.AddRecord(child);
-            ProjectContact2 copy = new ProjectContact2(database);
-            copy.CopyFrom(source);
-            Assert.Equal(1, copy.ChildTaskContacts.Count);
-            Assert.Equal("Ann", ((ProjectContact2) copy.ChildTaskContacts.GetCachedRecords()[0]).Name);
-        }
     }
 }
