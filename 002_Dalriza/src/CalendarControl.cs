@@ -961,7 +961,7 @@ public partial class CalendarControl : XControl, ICalendarEventRenderer, IContro
 
 	public ClipboardContent CopySelection() {
 		ClipboardContent out_HtmlData = new ClipboardContent();
-		out_HtmlData.CreatesCopies = false;
+		out_HtmlData.CreatesCopies = true;
 		ArrayList selectedAppts = eventStore.GetSelectedAppointments();
 		ArrayList selectedEvents = eventStore.GetSelectedEvents();
 		if (selectedAppts != null) {
@@ -975,7 +975,7 @@ public partial class CalendarControl : XControl, ICalendarEventRenderer, IContro
 
 	public ClipboardContent CutSelection() {
 		ClipboardContent out_HtmlData = new ClipboardContent();
-		out_HtmlData.CreatesCopies = true;
+		out_HtmlData.CreatesCopies = false;
 		ArrayList selectedAppts = eventStore.GetSelectedAppointments();
 		ArrayList selectedEvents = eventStore.GetSelectedEvents();
 		if (selectedAppts != null) {
