@@ -326,7 +326,7 @@ public abstract class DataRowRecord : GridRecord
 
             foreach ( DataColumn myCol in myDataTable.Columns )
             {
-                if ( newPrimaryKeys || ( Array.IndexOf( thisPrimaryKeyColumns, myCol ) < 0 ) )
+                if ( !newPrimaryKeys || ( Array.IndexOf( thisPrimaryKeyColumns, myCol ) < 0 ) )
                 {
                     DataColumn importCol = importTable.Columns[myCol.ColumnName];
                     if ( ( importCol != null ) &&  importCol.DataType.Equals( myCol.DataType ) )
