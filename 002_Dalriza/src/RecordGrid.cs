@@ -1195,11 +1195,11 @@ public partial class RecordGrid : Infragistics.Win.UltraWinGrid.UltraGrid
 				{
 					if ( (value == null && (groupByRow.Value == null || groupByRow.Value is DBNull)) || (value != null && value.Equals(groupByRow.Value)) )
 						return groupByRow;
-
-					UltraGridGroupByRow found = FindGroupByRow(groupByRow.Rows, columnKey, value);
-					if ( found != null )
-						return found;
 				}
+
+				UltraGridGroupByRow found = FindGroupByRow(groupByRow.Rows, columnKey, value);
+				if ( found != null )
+					return found;
 			}
 		}
 
