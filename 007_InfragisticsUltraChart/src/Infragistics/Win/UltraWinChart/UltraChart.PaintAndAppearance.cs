@@ -51,7 +51,7 @@ namespace Infragistics.Win.UltraWinChart
             chartTypeAppearance[(int)ChartType.BubbleChart] = new BubbleChartAppearance(this);
             chartTypeAppearance[(int)ChartType.AreaChart] = new AreaChartAppearance(this);
             chartTypeAppearance[(int)ChartType.HeatMap] = new HeatMapChartAppearance(this);
-            chartTypeAppearance[(int)ChartType.FastLineChart] = new HeatMapChartAppearance(this);
+            chartTypeAppearance[(int)ChartType.FastLineChart] = new LineChartAppearance(this);
             chartTypeAppearance[(int)ChartType.ColumnLineChart] = new ColumnLineChartAppearance(this);
             chartTypeAppearance[(int)ChartType.ScatterLineChart] = new ScatterLineAppearance(this);
             chartTypeAppearance[(int)ChartType.GanttChart] = new GanttChartAppearance(this);
