@@ -246,13 +246,13 @@ namespace Infragistics.UltraChart.Resources.Appearance
 
 
 
-				// The type is stored before validation. If the custom range holds a non-positive
-				// limit, the exception leaves the axis logarithmic without an UpdateAll.
-				this._NumericAxisType = value;
-
 				// 04/15/08 Do not pass a value Custom or Automatic if the current numeric type is Logarithmic
+				// Validation runs before the type is stored, so a custom range with a non-positive
+				// limit throws and leaves the axis type as it was.
 				if (!this.validForLog(value))
 					return;
+
+				this._NumericAxisType = value;
 
 
 				// Demo data is regenerated only on entering log mode in the designer, so
