@@ -87,9 +87,12 @@ namespace Infragistics.UltraChart.Data
 		/// <returns></returns>
 		public override int GetColumnCount()
 		{
-			// Columns count items across all series, so for series shorter than the total,
-			// GetObjectValue and GetValue throw for the higher column indices.
-			return GanttData.Series.ItemCountTotal;
+			// Columns are the items that every series has, as in SeriesCollection, so
+			// GetObjectValue and GetValue hold for every row and column.
+			int count = GanttData.Series.Count == 0 ? 0 : int.MaxValue;
+			foreach(GanttSeries series in GanttData.Series)
+				count = Math.Min(count, series.Items.Count);
+			return count;
 		}
 
 		/// <summary>
