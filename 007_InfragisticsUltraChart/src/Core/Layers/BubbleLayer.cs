@@ -359,13 +359,12 @@ namespace Infragistics.UltraChart.Core.Layers
                 rk.Adornments.Enqueue(textDrawPoint);
                 nextChartText = GetNextChartText(labelQueue);
 			}
-            // A label with Row -2 is attached to every sorted bubble. The value queued is
-            // nextChartText as it stands after the row loop, not the -2 entry itself.
+            // A visible label with Row -2 is attached to every sorted bubble.
             foreach (ChartTextAppearance chartText in bubbleApp.ChartText)
             {
-                if ( chartText.Row == -2)
+                if ( chartText.Row == -2 && chartText.Visible)
                 {
-                    rk.Adornments.Enqueue(nextChartText);
+                    rk.Adornments.Enqueue(chartText);
                     rk.Adornments.Enqueue(textDrawPoint);
                 }
             }
