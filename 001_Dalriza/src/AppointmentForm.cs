@@ -51,17 +51,17 @@ public partial class AppointmentForm : RecordInformationForm
 			}
 			else
 			{
-				s += "lngFormatAptCaptionRecurs";
+				s += StringDecoder.DecodeString("");
 			}
 		}
 
 		if(appointmentPage.GetRecordId())
 		{
-			s += "lngAptCaption_AllDayEvent";
+			s += StringDecoder.DecodeString("");
 		}
 		else
 		{
-			s += "lngAptCaption_AppointmentStartText";
+			s += StringDecoder.DecodeString("");
 		}
 
 		if(old != s)
