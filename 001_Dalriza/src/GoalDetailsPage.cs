@@ -101,16 +101,13 @@ public class GoalDetailsPage : GoalDetailForm.RecordPageBase
         ProjectGoal record = this.b();
         record.Strategy = strategyText.Text;
         // The General tab, saved before, edits the deadline and the start date too: only a change made here replaces them.
-        if (deadlineEditor.Value != null && !deadlineEditor.Value.Equals(loadedDeadline)) {
-            record.Deadline = deadlineEditor.DateTime.Date;
+        if (!Equals(deadlineEditor.Value, loadedDeadline)) {
+            record.Deadline = deadlineEditor.Value != null ? deadlineEditor.DateTime.Date : DateTime.MinValue;
         }
-        if (targetStartEditor.Value != null && !targetStartEditor.Value.Equals(loadedTargetStart)) {
-            record.TargetStartDate = targetStartEditor.DateTime.Date;
+        if (!Equals(targetStartEditor.Value, loadedTargetStart)) {
+            record.TargetStartDate = targetStartEditor.Value != null ? targetStartEditor.DateTime.Date : DateTime.MinValue;
         }
-        if (actualStartEditor.Value != null)
-        {
-            record.ActualStartDate = actualStartEditor.DateTime.Date;
-        }
+        record.ActualStartDate = actualStartEditor.Value != null ? actualStartEditor.DateTime.Date : DateTime.MinValue;
         recordGrid.UpdateData();
 	}
 

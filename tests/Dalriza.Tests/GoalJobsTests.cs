@@ -656,6 +656,45 @@ namespace Dalriza.Tests
             }
         }
 
+        // Dates cleared on the Steps tab are cleared in the goal saved.
+        [Fact]
+        public void DatesClearedOnTheStepsTabAreSaved()
+        {
+            LicenseContext old = LicenseManager.CurrentContext;
+            LicenseManager.CurrentContext = new KeyedContext();
+            try
+            {
+                ViewContext context = new ViewContext();
+                using (MainForm2 main = Show(context))
+                {
+                    Run(main, Commands.FileNewGoal);
+                    GoalDetailForm form = OpenForm<GoalDetailForm>();
+                    Field<TabControl>(form, "tabStrip").SelectedIndex = 1;
+                    Application.DoEvents();
+                    foreach (string name in new[] { "deadlineEditor", "targetStartEditor", "actualStartEditor" })
+                        Editor(form, name).Value = new DateTime(2027, 5, 5);
+                    Assert.True(form.SaveRecord());
+                    form.Close();
+
+                    form = new GoalDetailForm(context, form.RecordId, false);
+                    form.Show();
+                    Field<TabControl>(form, "tabStrip").SelectedIndex = 1;
+                    Application.DoEvents();
+                    foreach (string name in new[] { "deadlineEditor", "targetStartEditor", "actualStartEditor" })
+                        Editor(form, name).Value = null;
+                    Assert.True(form.SaveRecord());
+                    Project3 goal = (Project3) context.GetDatabase().MasterProjects[form.RecordId];
+                    Assert.Equal(new[] { false, false, false }, new[] { goal.HasDeadline, goal.HasPlannedStartDate, goal.HasActualStartDate });
+                    form.Close();
+                    main.Close(true);
+                }
+            }
+            finally
+            {
+                LicenseManager.CurrentContext = old;
+            }
+        }
+
         static Infragistics.Win.UltraWinEditors.UltraDateTimeEditor Editor(GoalDetailForm form, string name)
         {
             return Field<Infragistics.Win.UltraWinEditors.UltraDateTimeEditor>(Find<GoalDetailsPage>(form), name);
