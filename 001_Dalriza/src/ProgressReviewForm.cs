@@ -83,7 +83,7 @@ public partial class ProgressReviewForm : Form {
 
     foreach (Project3 project in projects) {
       status = project.Status;
-      if (RecordBase.GetPriorityRange(project.Priority) == PriorityRange.As)
+      if (RecordBase.GetPriorityRange(project.Priority) == PriorityRange.Cancelled)
         continue;
 
       goal = project.GetGoalRecord(false); 
