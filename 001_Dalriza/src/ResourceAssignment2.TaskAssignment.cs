@@ -60,7 +60,7 @@ public class ResourceAssignment2 : TaskAssignment, IComparable
         // first trim any whitespace off the front and the back.
         text = text.Trim();
 
-        Regex rx = new Regex(@"^(.+?)( *;[^;]+)?$");
+        Regex rx = new Regex(@"^(.+?)(?: *;([^;]+))?$");
 
         // validate the format.
         if (!rx.IsMatch(text))

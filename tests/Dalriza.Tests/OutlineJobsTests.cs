@@ -406,6 +406,21 @@ namespace Dalriza.Tests
             });
         }
 
+        // A task's AssignedTo cell takes a resource with its effort after a semicolon.
+        [Fact]
+        public void TheAssignedToCellTakesAResourceWithItsEffort()
+        {
+            RunOutline((form, view, project, first, second) =>
+            {
+                new Resource2(project.Database).ResourceName = "Bob";
+                view.Grid.ActiveCell = RowOf(view.Grid, second.TaskId).Cells["AssignedTo"];
+                view.Grid.PerformAction(UltraGridAction.EnterEditMode);
+                view.Grid.EditingControl.Text = "Bob; 50%";
+                Assert.Null(WindowTestHelpers.Answer(DialogResult.OK, () => view.Grid.PerformAction(UltraGridAction.ExitEditMode)));
+                Assert.Equal(5000, ((ResourceAssignment2) second.TaskWorkResources.ToArrayList()[0]).Assignment);
+            });
+        }
+
         // With the result areas hidden (the outline's check box), a project's task given a result
         // area stays under its project.
         [Fact]
