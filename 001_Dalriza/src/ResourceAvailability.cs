@@ -61,7 +61,7 @@ public partial class ResourceAvailability : RecordBase {
 	/// </summary>
 	/// <returns></returns>
 	public override RecordBase CopyShallow() {
-		TaskSchedule newRecord = new TaskSchedule((TaskSchedule) this);
+		TaskDataRow newRecord = new TaskDataRow((TaskDataRow) this);
 		return newRecord;
 	}
 	
@@ -76,12 +76,12 @@ public partial class ResourceAvailability : RecordBase {
 			copiedObjects = new Hashtable();
 		}
 		RecordBase newRecord  = this.CopyShallow();
-		this.CopyRelatedRecords((TaskSchedule) newRecord, copiedObjects);
+		this.CopyRelatedRecords((TaskDataRow) newRecord, copiedObjects);
 		return newRecord;
 	}
 
-	public static TaskSchedule LoadById(DataSetBase database, Guid recordId) {
-		return (TaskSchedule) database.TableOf(DataSetBase.RecordType.ResourceAvailabilityTable)[recordId];
+	public static TaskDataRow LoadById(DataSetBase database, Guid recordId) {
+		return (TaskDataRow) database.TableOf(DataSetBase.RecordType.ResourceAvailabilityTable)[recordId];
 	}
 	public static ArrayList SelectRecords(DataSetBase database, RecordSelectCriteria selectCriteria) {
 		return database.TableOf(DataSetBase.RecordType.ResourceAvailabilityTable).Select(selectCriteria);
@@ -103,7 +103,7 @@ public partial class ResourceAvailability : RecordBase {
 		return value;
 	}
 
-	private void CopyRelatedRecords(TaskSchedule newRecord, Hashtable copiedRelationships) {
+	private void CopyRelatedRecords(TaskDataRow newRecord, Hashtable copiedRelationships) {
 	}
 
 
