@@ -175,6 +175,8 @@ public partial class LabelRecord : RecordBase
         set
         {
             _labelData = value;
+            if ( value != null )
+                LabelDataId = value.LabelDataId;
             _labelDataLastFk = LabelDataId;
         }
     }

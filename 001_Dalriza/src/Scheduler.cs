@@ -710,6 +710,8 @@ public partial class LabelRecord : RecordBase
 		set
 		{
 			labelData = value;
+			if (value != null)
+				LabelDataId = value.LabelDataId;
 			labelDataKey = LabelDataId;
 		}
 	}
@@ -1474,6 +1476,8 @@ public partial class TimeChartAreaRecord : RecordBase
 		set
 		{
 			labelData = value;
+			if (value != null)
+				LabelDataId = value.LabelDataId;
 			labelDataKey = LabelDataId;
 		}
 	}

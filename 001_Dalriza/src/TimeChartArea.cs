@@ -250,6 +250,8 @@ public partial class TimeChartArea : RecordBase
         set
         {
             _labelData = value;
+            if ( value != null )
+                LabelDataId = value.LabelDataId;
             _labelDataLastFk = LabelDataId;
         }
     }
