@@ -575,7 +575,7 @@ namespace Dalriza.Tests
 
         // The Steps tab shows the deadline set on the General tab, in a new goal's
         // form before saving and when the saved goal opens again; its start dates show again too, and
-        // a start date changed then on the General tab is the one saved.
+        // a start date changed then on the General tab is the one saved, and dates cleared on the Steps tab are cleared.
         [Fact]
         public void TheStepsTabShowsTheDeadlineSetOnTheGeneralTabAndItsStartDatesWhenTheGoalOpensAgain()
         {
@@ -606,7 +606,13 @@ namespace Dalriza.Tests
                         new[] { Editor(form, "deadlineEditor").Value, Editor(form, "targetStartEditor").Value, Editor(form, "actualStartEditor").Value });
                     Field<DateTimeInput>(Find<GeneralTab>(form), "ximDateStart").SetDate(actual, true);
                     Assert.True(form.SaveRecord());
-                    Assert.Equal(actual, ((Project3) context.GetDatabase().MasterProjects[form.RecordId]).TargetStartDate);
+                    Project3 goal = (Project3) context.GetDatabase().MasterProjects[form.RecordId];
+                    Assert.Equal(actual, goal.TargetStartDate);
+                    // Dates cleared on the Steps tab are cleared in the goal saved.
+                    foreach (string name in new[] { "deadlineEditor", "targetStartEditor", "actualStartEditor" })
+                        Editor(form, name).Value = null;
+                    Assert.True(form.SaveRecord());
+                    Assert.Equal(new[] { false, false, false }, new[] { goal.HasDeadline, goal.HasPlannedStartDate, goal.HasActualStartDate });
                     form.Close();
                     main.Close(true);
                 }
@@ -646,45 +652,6 @@ namespace Dalriza.Tests
                     Project3 goal = (Project3) context.GetDatabase().MasterProjects[form.RecordId];
                     Assert.Equal(new DateTime(2027, 9, 9), goal.Deadline);
                     Assert.Equal(new DateTime(2027, 8, 8), goal.TargetStartDate);
-                    form.Close();
-                    main.Close(true);
-                }
-            }
-            finally
-            {
-                LicenseManager.CurrentContext = old;
-            }
-        }
-
-        // Dates cleared on the Steps tab are cleared in the goal saved.
-        [Fact]
-        public void DatesClearedOnTheStepsTabAreSaved()
-        {
-            LicenseContext old = LicenseManager.CurrentContext;
-            LicenseManager.CurrentContext = new KeyedContext();
-            try
-            {
-                ViewContext context = new ViewContext();
-                using (MainForm2 main = Show(context))
-                {
-                    Run(main, Commands.FileNewGoal);
-                    GoalDetailForm form = OpenForm<GoalDetailForm>();
-                    Field<TabControl>(form, "tabStrip").SelectedIndex = 1;
-                    Application.DoEvents();
-                    foreach (string name in new[] { "deadlineEditor", "targetStartEditor", "actualStartEditor" })
-                        Editor(form, name).Value = new DateTime(2027, 5, 5);
-                    Assert.True(form.SaveRecord());
-                    form.Close();
-
-                    form = new GoalDetailForm(context, form.RecordId, false);
-                    form.Show();
-                    Field<TabControl>(form, "tabStrip").SelectedIndex = 1;
-                    Application.DoEvents();
-                    foreach (string name in new[] { "deadlineEditor", "targetStartEditor", "actualStartEditor" })
-                        Editor(form, name).Value = null;
-                    Assert.True(form.SaveRecord());
-                    Project3 goal = (Project3) context.GetDatabase().MasterProjects[form.RecordId];
-                    Assert.Equal(new[] { false, false, false }, new[] { goal.HasDeadline, goal.HasPlannedStartDate, goal.HasActualStartDate });
                     form.Close();
                     main.Close(true);
                 }
