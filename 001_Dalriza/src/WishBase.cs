@@ -343,7 +343,13 @@ public partial class WishBase : RecordBase
 			}
 			return m_masterParentWish;
 		}
-		set { m_masterParentWish = value; }
+		set
+		{
+			m_masterParentWish = value;
+			if (value != null)
+				ParentWishId = value.WishId;
+			m_masterParentWishId = ParentWishId;
+		}
 	}
 
 	public virtual WishBase.ChildWishCollection ChildWishes
