@@ -414,6 +414,8 @@ public partial class TaskRecord
       if (projectRecord != null && projectRecord.IsValid)
       {
         ResultArea category = projectRecord.ResultArea;
+        if (category == null)
+          return string.Empty;
 
         if (focusAreaSource != null && focusAreaSource.IsFocusArea(category))
         {
