@@ -289,7 +289,11 @@ public partial class NoteEditorView : ChildView
 					}
 					catch
 					{
-						
+						// A note whose text cannot be loaded is shown as none: the empty pane is not typed in
+						// and not saved over the note's text.
+						noteText.Enabled = false;
+						noteText.BackColor = System.Drawing.SystemColors.Control;
+						note = null;
 					}
 				}
 			}
