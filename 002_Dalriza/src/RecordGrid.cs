@@ -297,6 +297,8 @@ public partial class RecordGrid : Infragistics.Win.UltraWinGrid.UltraGrid
 
 			if(uiRow != null && !uiRow.Hidden)
 				break;
+			if(row == null)
+				uiRow = uiRow.ParentRow;
 		}
 
 		if(uiRow == null)
