@@ -948,9 +948,9 @@ public partial class CalendarControl : XControl, ICalendarEventRenderer, IContro
 	}
 
 	public ICalendarEvent GetSelectedCalendarEvent() {
-		CalendarEventUI uiObj = this.GetFocusedEventUI();
-		if (uiObj != null) {
-			return uiObj.Event;
+		ArrayList selectedEvents = eventStore.GetSelectedEvents();
+		if (selectedEvents != null && selectedEvents.Count > 0) {
+			return (ICalendarEvent) selectedEvents[0];
 		}
 		return null;
 	}
