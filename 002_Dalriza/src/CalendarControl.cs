@@ -1398,10 +1398,10 @@ public partial class CalendarControl : XControl, ICalendarEventRenderer, IContro
 					offset_norm = eventStore.GetNextNonSkipRecord(offset_norm, this.skipRecords, this.GetVisibleColumnCount());
 					break;
 				case ScrollEventType.First:
-					offset_norm = this.scrollRange_Minimum;
+					offset_norm = this.scrollRange_Minimum - this.scrollRange_Offset;
 					break;
 				case ScrollEventType.Last:
-					offset_norm = this.scrollRange_Maximum;
+					offset_norm = this.scrollRange_Maximum - this.scrollRange_Offset;
 					break;
 				case ScrollEventType.ThumbPosition:
 				case ScrollEventType.ThumbTrack:
