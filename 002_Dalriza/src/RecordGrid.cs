@@ -289,7 +289,7 @@ public partial class RecordGrid : Infragistics.Win.UltraWinGrid.UltraGrid
 			{
 				uiRow = null;
 				object oParent = row.ParentId;
-				if(GridRecord.IsATopLevelId(oParent))
+				if(!GridRecord.IsATopLevelId(oParent))
 				{
 					uiRow = RowCollFindRecordRow(oParent, Rows, true);
 				}
@@ -412,7 +412,7 @@ public partial class RecordGrid : Infragistics.Win.UltraWinGrid.UltraGrid
 			if(rec != null)
 			{
 				object oParent = rec.ParentId;
-				if(GridRecord.IsATopLevelId(oParent))
+				if(!GridRecord.IsATopLevelId(oParent))
 				{
 					UltraGridRow parent = RowCollFindRecordRow(oParent, Rows, true);
 					if ( parent != null )

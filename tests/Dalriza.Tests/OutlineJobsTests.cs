@@ -296,6 +296,19 @@ namespace Dalriza.Tests
             });
         }
 
+        // Ctrl+Left on a task indented under another climbs to that task, its parent.
+        [Fact]
+        public void CtrlLeftOnAnIndentedTaskSelectsItsParent()
+        {
+            RunOutline((form, view, project, first, second) =>
+            {
+                view.Grid.ActiveRow = RowOf(view.Grid, second.TaskId);
+                Route(form, Commands.ActionsIndent);
+                WindowTestHelpers.KeyDown(view.Grid, Keys.Control | Keys.Left);
+                Assert.Same(RowOf(view.Grid, first.TaskId), view.Grid.ActiveRow);
+            });
+        }
+
         // A click on a row's selector makes that row the active row: Move Up moves it.
         [Fact]
         public void MoveUpAfterAClickOnARowsSelectorMovesThatRow()
