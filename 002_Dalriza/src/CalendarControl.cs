@@ -948,9 +948,9 @@ public partial class CalendarControl : XControl, ICalendarEventRenderer, IContro
 	}
 
 	public ICalendarEvent GetSelectedCalendarEvent() {
-		CalendarEventUI uiObj = this.GetFocusedEventUI();
-		if (uiObj != null) {
-			return uiObj.Event;
+		ArrayList selectedEvents = eventStore.GetSelectedEvents();
+		if (selectedEvents != null && selectedEvents.Count > 0) {
+			return (ICalendarEvent) selectedEvents[0];
 		}
 		return null;
 	}
@@ -1398,10 +1398,10 @@ public partial class CalendarControl : XControl, ICalendarEventRenderer, IContro
 					offset_norm = eventStore.GetNextNonSkipRecord(offset_norm, this.skipRecords, this.GetVisibleColumnCount());
 					break;
 				case ScrollEventType.First:
-					offset_norm = this.scrollRange_Minimum;
+					offset_norm = this.scrollRange_Minimum - this.scrollRange_Offset;
 					break;
 				case ScrollEventType.Last:
-					offset_norm = this.scrollRange_Maximum;
+					offset_norm = this.scrollRange_Maximum - this.scrollRange_Offset;
 					break;
 				case ScrollEventType.ThumbPosition:
 				case ScrollEventType.ThumbTrack:
