@@ -1393,7 +1393,7 @@ public class RecordSortComparer : OutlineSorter, IComparer
     {
         int currentSort = 0;
 
-        bool reuse = MatchesSortKeys(select, ref currentSort);
+        bool reuse = MatchesSortKeys(select, ref currentSort) && currentSort == (criterias == null ? 0 : criterias.Count);
         if (!reuse)
         {
             if (criterias == null)
