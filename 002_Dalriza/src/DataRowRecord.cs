@@ -230,7 +230,7 @@ public abstract class DataRowRecord : GridRecord
 			//	Applying changes may have side-effects.
 			//	We also need to prevent effects of canceling an update.
 			//	A row never saved whose deletion is not undone simply goes.
-			if ( aUndeletable || dataRow.RowState != DataRowState.Added )
+			if ( dataRow != null && ( aUndeletable || dataRow.RowState != DataRowState.Added ) )
 				dataRow.AcceptChanges();
 
 			if ( aUndeletable )
