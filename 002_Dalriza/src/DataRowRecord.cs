@@ -303,7 +303,7 @@ public abstract class DataRowRecord : GridRecord
 
     public virtual void ImportValues( DataRow aRecordToImport, bool newPrimaryKeys )
     {
-		DataColumn[]	thisPrimaryKeyColumns = this.DataTable.PrimaryKey;
+		DataColumn[]	thisPrimaryKeyColumns = this.DataTable != null ? this.DataTable.PrimaryKey : null;
 		
 		if ( newPrimaryKeys )
 		{
