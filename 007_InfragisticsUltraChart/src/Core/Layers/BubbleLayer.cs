@@ -624,10 +624,11 @@ namespace Infragistics.UltraChart.Core.Layers
 			}
 
 			// add 5% to both ends
-			dataMaximum += dataMaximum * 0.05;
-			// The padding scales with the value itself, so a minimum of 0 stays 0 and a negative
-			// minimum moves further down. For example, 10 to 100 becomes 9.5 to 105.
-			dataMinimum -= dataMinimum * 0.05;
+			dataMaximum += Math.Abs(dataMaximum) * 0.05;
+			// The padding scales with the size of the value, so a minimum of 0 stays 0 and either
+			// end moves outwards. For example, 10 to 100 becomes 9.5 to 105, and -100 to -10
+			// becomes -105 to -9.5.
+			dataMinimum -= Math.Abs(dataMinimum) * 0.05;
 
 		
 			((IScrollScaleWindow)zAxis).Maximum		= dataMaximum;
