@@ -350,9 +350,11 @@ namespace Infragistics.UltraChart.Core.Layers
 										 sortedBubbles.Count - 1, 
 										 direction);
 			// Labels are pulled from a queue sorted by row, so every label whose Row equals this
-			// bubble's row is taken here, in order. This works only while bubbles arrive in
-			// increasing row order; a label for a lower row left in front stops the loop and
-			// blocks all later labels.
+			// bubble's row is taken here, in order. Bubbles arrive in increasing row order; a label
+			// for a lower row (a row that was not plotted, or an all-rows label, Row -2, which is
+			// queued below) is passed over first, so that it does not block the later labels.
+			while (nextChartText.Row < bubble.Row && labelQueue.Count > 0)
+				nextChartText = GetNextChartText(labelQueue);
 			while (nextChartText.Row == bubble.Row)
 			{
                 rk.Adornments.Enqueue(nextChartText);
@@ -707,8 +709,11 @@ namespace Infragistics.UltraChart.Core.Layers
                     seriesChartItem = seriesColl[seriesIndex];
                     seriesPoints = seriesChartItem.GetPoints();
                     // For series data, rows becomes the point count of each series in turn,
-                    // overriding the table row count.
+                    // overriding the table row count. Each series numbers its points from row 0
+                    // again, so it takes the labels from a fresh queue.
                     rows = seriesPoints.Count;
+                    this.labelQueue = GetSortedChartTextQueue(bubbleApp.ChartText);
+                    nextChartText = GetNextChartText(labelQueue);
                 }
 			for (int row = 0; row < rows; row++)
 			{
