@@ -350,9 +350,11 @@ namespace Infragistics.UltraChart.Core.Layers
 										 sortedBubbles.Count - 1, 
 										 direction);
 			// Labels are pulled from a queue sorted by row, so every label whose Row equals this
-			// bubble's row is taken here, in order. This works only while bubbles arrive in
-			// increasing row order; a label for a lower row left in front stops the loop and
-			// blocks all later labels.
+			// bubble's row is taken here, in order. Bubbles arrive in increasing row order; a label
+			// for a lower row (a row that was not plotted, or an all-rows label, Row -2, which is
+			// queued below) is passed over first, so that it does not block the later labels.
+			while (nextChartText.Row < bubble.Row && labelQueue.Count > 0)
+				nextChartText = GetNextChartText(labelQueue);
 			while (nextChartText.Row == bubble.Row)
 			{
                 rk.Adornments.Enqueue(nextChartText);
@@ -624,10 +626,11 @@ namespace Infragistics.UltraChart.Core.Layers
 			}
 
 			// add 5% to both ends
-			dataMaximum += dataMaximum * 0.05;
-			// The padding scales with the value itself, so a minimum of 0 stays 0 and a negative
-			// minimum moves further down. For example, 10 to 100 becomes 9.5 to 105.
-			dataMinimum -= dataMinimum * 0.05;
+			dataMaximum += Math.Abs(dataMaximum) * 0.05;
+			// The padding scales with the size of the value, so a minimum of 0 stays 0 and either
+			// end moves outwards. For example, 10 to 100 becomes 9.5 to 105, and -100 to -10
+			// becomes -105 to -9.5.
+			dataMinimum -= Math.Abs(dataMinimum) * 0.05;
 
 		
 			((IScrollScaleWindow)zAxis).Maximum		= dataMaximum;
@@ -706,8 +709,11 @@ namespace Infragistics.UltraChart.Core.Layers
                     seriesChartItem = seriesColl[seriesIndex];
                     seriesPoints = seriesChartItem.GetPoints();
                     // For series data, rows becomes the point count of each series in turn,
-                    // overriding the table row count.
+                    // overriding the table row count. Each series numbers its points from row 0
+                    // again, so it takes the labels from a fresh queue.
                     rows = seriesPoints.Count;
+                    this.labelQueue = GetSortedChartTextQueue(bubbleApp.ChartText);
+                    nextChartText = GetNextChartText(labelQueue);
                 }
 			for (int row = 0; row < rows; row++)
 			{
