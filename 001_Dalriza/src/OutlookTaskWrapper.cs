@@ -111,6 +111,8 @@ public partial class OutlookTaskWrapper : System.IDisposable
                 if (resolveWith == OutlookSyncConflictResolution.UseAchievePlannerData)
                 {
                     appOptions.GetLogger().AddMessage("Use Achieve Planner data explicitly.");
+                    this.UpdateAchieveRecord(remoteIssue, this.mTask, appOptions);
+                    this.mTask.Save();
                 }
                 else if (resolveWith == OutlookSyncConflictResolution.UseOutlookData)
                 {
