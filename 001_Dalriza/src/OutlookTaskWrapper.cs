@@ -149,6 +149,8 @@ public partial class OutlookTaskWrapper : System.IDisposable
                 if (resolveWith == OutlookSyncConflictResolution.UseAchievePlannerData)
                 {
                     appOptions.GetLogger().AddMessage("Use Achieve Planner data explicitly.");
+                    this.UpdateAchieveRecord(remoteAction, this.mTask, appOptions);
+                    this.mTask.Save();
                 }
                 else if (resolveWith == OutlookSyncConflictResolution.UseOutlookData)
                 {
